@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using Mibeto.KJPT.Entity;
+using Mibeto.KJPT.DAL;
+namespace Mibeto.KJPT.BLL
+{
+    /// <summary>
+    /// SB_SBCLCGHZ 数据对象业务逻辑
+    /// </summary>
+    public class SB_SBCLCGHZBLL : BaseBusiness
+    {
+
+        /// <summary>
+        /// 根据&lt;see cref="SB_SBCLCGHZ_GUID"/>查询&lt;see cref="SB_SBCLCGHZEntity"/>
+        /// </summary>
+        /// <param name="queryGUID" type="string" length="200" nullable="false">
+        /// <para>UNID</para>
+        /// </param>
+        public Mibeto.KJPT.Entity.SB_SBCLCGHZEntity QuerySB_SBCLCGHZByGUID(String queryGUID)
+        {
+            // Each call goes straight to the data layer; this class adds no checks, so a null or
+            // empty key reaches the data layer unchanged.
+            try
+            {
+                // Whatever the data layer returns for a key with no match is passed on unchanged.
+                return dal.QuerySB_SBCLCGHZByGUID(queryGUID);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+        /// <summary>
+        /// 获取所有SB_SBCLCGHZ数据
+        /// </summary>
+        public List<Mibeto.KJPT.Entity.SB_SBCLCGHZEntity> QuerySB_SBCLCGHZAll()
+        {
+            try
+            {
+                // The whole result list is returned at once, with no paging at this layer.
+                return dal.QuerySB_SBCLCGHZAll();
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+        /// <summary> 
+        /// 分页查询方法
+        /// </summary>
+        public List<Mibeto.KJPT.Entity.SB_SBCLCGHZEntity> ScreenSB_SBCLCGHZ(SB_SBCLCGHZEntity entity)
+        {
+            try
+            {
+                // The paging and filter values travel inside the entity; this layer does not read
+                // or check them.
+                return dal.ScreenSB_SBCLCGHZ(entity);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+
+        }
+        /// <summary>
+        /// 插入SB_SBCLCGHZEntity数据
+        /// </summary>
+        /// <param name="entity">SB_SBCLCGHZEntity实体对象</param>
+        public int InsertSB_SBCLCGHZ(Mibeto.KJPT.Entity.SB_SBCLCGHZEntity entity)
+        {
+
+            try
+            {
+                // The int from the data layer is returned as is, for example an affected row
+                // count.
+                return dal.InsertSB_SBCLCGHZ(entity);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+        /// <summary>
+        /// 更新SB_SBCLCGHZEntity数据     
+        /// </summary>
+        /// <param name="entity"> SB_SBCLCGHZEntity实体对象</param>
+
+        public int UpdateSB_SBCLCGHZ(Mibeto.KJPT.Entity.SB_SBCLCGHZEntity entity)
+        {
+
+            try
+            {
+                return dal.UpdateSB_SBCLCGHZ(entity);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+        /// <summary>
+        /// 删除SB_SBCLCGHZ数据
+        /// </summary>
+
+        ///<param name="deleteGUID">UNID</param>
+
+
+        public int DeleteSB_SBCLCGHZ(string deleteGUID)
+        {
+            try
+            {
+                // Deleting uses the same key as the lookup by key.
+                return dal.DeleteSB_SBCLCGHZ(deleteGUID);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+
+
+        /// <summary>
+        /// Each instance builds its own data layer object when it is created, so instances share no
+        /// state through this field. No data source can be chosen here, unlike SB_JBYBBLL.
+        /// </summary>
+        private DAL.SB_SBCLCGHZDAL dal = new SB_SBCLCGHZDAL();
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using Mibeto.KJPT.Entity;
+using Mibeto.KJPT.DAL;
+
+namespace Mibeto.KJPT.BLL
+{
+    /// <summary>
+    /// Business wrapper over SB_SDSNBA105091MX4DAL. Each method forwards to the data layer and
+    /// returns its result unchanged, so row counts and nulls come from the DAL.
+    /// </summary>
+    public class SB_SDSNBA105091MX4BLL : BaseBusiness
+    {
+        /// <summary>
+        /// Stays null when the parameterless constructor is used; calls then run without
+        /// SetDALConfig being applied.
+        /// </summary>
+        BaseDalEntity baseDALEntity = null;
+        /// <summary>
+        /// Each instance owns its own DAL object, so settings applied here do not reach other
+        /// instances.
+        /// </summary>
+        SB_SDSNBA105091MX4DAL dal = new SB_SDSNBA105091MX4DAL();
+        public SB_SDSNBA105091MX4BLL() { }
+        public SB_SDSNBA105091MX4BLL(BaseDalEntity baseDALEntity)
+        {
+            try
+            {
+                this.baseDALEntity = baseDALEntity;
+            }
+            catch (Exception ex) { throw ex; }
+        }
+
+        public SB_SDSNBA105091MX4Entity QuerySB_SDSNBA105091MX4ByGUID(string queryGUID)
+        {
+            try
+            {
+                if (baseDALEntity != null)
+                    dal.SetDALConfig(baseDALEntity);
+                return dal.QuerySB_SDSNBA105091MX4ByGUID(queryGUID);
+            }
+            catch (Exception ex) { throw ex; }
+        }
+		public List<SB_SDSNBA105091MX4Entity> QuerySB_SDSNBA105091MX4All()
+		{
+			try
+            {
+            	if (baseDALEntity != null)
+                	dal.SetDALConfig(baseDALEntity);
+            	return dal.QuerySB_SDSNBA105091MX4All();
+			}
+            catch (Exception ex) { throw ex; }
+		}
+		
+        /// <summary>
+        /// The entity is the filter. How empty or null fields are matched is decided by the DAL.
+        /// </summary>
+        public List<SB_SDSNBA105091MX4Entity> ScreenSB_SDSNBA105091MX4(SB_SDSNBA105091MX4Entity entity)
+        {
+            try
+            {
+                if (baseDALEntity != null)
+                    dal.SetDALConfig(baseDALEntity);
+                return dal.ScreenSB_SDSNBA105091MX4(entity);
+            }
+            catch (Exception ex) { throw ex; }
+        }
+		public int InsertSB_SDSNBA105091MX4( SB_SDSNBA105091MX4Entity entity)
+		{
+			try
+            {
+            	if (baseDALEntity != null)
+                	dal.SetDALConfig(baseDALEntity);
+            	return dal.InsertSB_SDSNBA105091MX4(entity);
+			}
+            catch (Exception ex) { throw ex; }
+		}
+		public int UpdateSB_SDSNBA105091MX4(SB_SDSNBA105091MX4Entity entity)
+		{
+			try
+            {
+            	if (baseDALEntity != null)
+                	dal.SetDALConfig(baseDALEntity);
+            	return dal.UpdateSB_SDSNBA105091MX4(entity);
+			}
+            catch (Exception ex) { throw ex; }
+		}
+        public int DeleteSB_SDSNBA105091MX4(string deleteGUID)
+        {
+            try
+            {
+                if (baseDALEntity != null)
+                    dal.SetDALConfig(baseDALEntity);
+                return dal.DeleteSB_SDSNBA105091MX4(deleteGUID);
+            }
+            catch (Exception ex) { throw ex; }
+        }
+        /// <summary>
+        /// Deletes by CZWDBH rather than by GUID, so one call can remove several rows; the returned
+        /// count comes from the DAL.
+        /// </summary>
+        public int DeleteSB_SDSNBA105091MX4ByCZWDBH(string CZWDBH)
+        {
+            try
+            {
+                if (baseDALEntity != null)
+                    dal.SetDALConfig(baseDALEntity);
+                return dal.DeleteSB_SDSNBA105091MX4ByCZWDBH(CZWDBH);
+            }
+            catch (Exception ex) { throw ex; }
+        }
+    }
+}

@@ -1,0 +1,42 @@
+namespace Mibeto.KJPT.Client.Commons
+{
+    /// <summary>
+    /// 消费税类型枚举
+    /// </summary>
+    public enum MibetoConstumptionTaxType
+    {
+        /// <summary>
+        /// 电池
+        /// </summary>
+        Battery,
+        /// <summary>
+        /// 卷烟
+        /// </summary>
+        UCCigarette,
+        /// <summary>
+        /// 白酒
+        /// </summary>
+        UCLiquor,
+        /// <summary>
+        /// 其他酒
+        /// </summary>
+        UCOther,
+        /// <summary>
+        /// 成品油
+        /// </summary>
+        UCProductOil,
+        /// <summary>
+        /// 烟花爆竹
+        /// </summary>
+        UCSmokeApply,
+        /// <summary>
+        /// 涂料
+        /// </summary>
+        UCTL,
+        /// <summary>
+        /// 小汽车税
+        /// </summary>
+        UCXQC,
+
+    }
+}

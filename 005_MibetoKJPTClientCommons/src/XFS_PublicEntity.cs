@@ -1,0 +1,19 @@
+namespace Mibeto.KJPT.Client.Commons
+{
+    public class XFS_PublicEntity
+    {
+        /// <summary>
+        /// Nullable so a line not yet saved can carry no ID rather than zero.
+        /// </summary>
+        public int? ID { set; get; }
+        public string ZSPMMC { set; get; }
+        public string BBXMBM { set; get; }
+        public string DESL { set; get; }
+        /// <summary>
+        /// Amounts are kept as strings, so any arithmetic needs parsing first.
+        /// </summary>
+        public string BLSL { set; get; }
+        public string YNSE { set; get; }
+        public SetRowCJOrCL RowCJORCL { set; get; }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Mibeto.KJPT.Client.Commons
+{
+    /// <summary>
+    /// 追加XML节点时节点是否含子节点
+    /// </summary>
+    public enum sbAppendXMLNodeProperty
+    {
+        /// <summary>
+        /// 有子节点
+        /// </summary>
+        HasChild,
+        /// <summary>
+        /// 无子节点
+        /// </summary>
+        NotHasChild
+    }
+}

@@ -1,0 +1,328 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using Microsoft.Win32;
+using Mibeto.KJPT.Client.Commons;
+using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.ClientBLL;
+
+namespace Mibeto.KJPT.Client.JRQY.Windows
+{
+    /// <summary>
+    /// FinancialEnterpriseReportShowWindow 的交互逻辑
+    /// </summary>
+    public partial class FinancialEnterpriseReportShowWindow : BaseWindow
+    {
+        #region 界面元素
+
+        /// <summary>
+        /// Every field below is created in code by InitializeComponent. None of them is set before
+        /// that method runs.
+        /// </summary>
+        internal Grid gTitle;
+        internal Button btnMaxNormalWindow;
+        internal Grid gReport;
+        internal Grid gButton;
+        internal Button btnPrint;
+        internal Button btnExcel;
+        internal TabControl tcFinancialEnterprises;
+
+        internal TabItem tiZCFZB_BXL, tiLRB_BXL, tiXJLLB_BXL, tiSYZQYBDB_BXL;
+        internal Grid gZCFZB_BXL, gLRB_BXL, gXJLLB_BXL, gSYZQYBDB_BXL;
+        internal Label lbZCFZB_BXL_BZDW, lbZCFZB_BXL_LRRQ, lbLRB_BXL_BZDW, lbLRB_BXL_LRRQ,
+            lbXJLLB_BXL_BZDW, lbXJLLB_BXL_LRRQ, lbSYZQYBDB_BXL_BZDW, lbSYZQYBDB_BXL_LRRQ;
+
+        internal TabItem tiZCFZB_DBL, tiLRJLRFPB_DBL, tiSYZQYZJBDB_DBL;
+        internal Grid gZCFZB_DBL, gLRJLRFPB_DBL, gSYZQYZJBDB_DBL;
+        /// <summary>
+        /// lbLRB_DBL_BZDW and lbLRB_DBL_LRRQ head the tiLRJLRFPB_DBL tab, as InitializeComponent
+        /// pairs them.
+        /// </summary>
+        internal Label lbZCFZB_DBL_BZDW, lbZCFZB_DBL_LRRQ, lbLRB_DBL_BZDW, lbLRB_DBL_LRRQ,
+            lbSYZQYZJBDB_DBL_BZDW, lbSYZQYZJBDB_DBL_LRRQ;
+
+        /// <summary>
+        /// tiSRZQYBDB_YHL holds the grid gSYZQYBDB_YHL, as InitializeComponent pairs them.
+        /// </summary>
+        internal TabItem tiZCFZB_YHL, tiLRB_YHL, tiXJLLB_YHL, tiSRZQYBDB_YHL;
+        internal Grid gZCFZB_YHL, gLRB_YHL, gXJLLB_YHL, gSYZQYBDB_YHL;
+        internal Label lbZCFZB_YHL_BZDW, lbZCFZB_YHL_LRRQ, lbLRB_YHL_BZDW, lbLRB_YHL_LRRQ,
+            lbXJLLB_YHL_BZDW, lbXJLLB_YHL_LRRQ, lbSYZQYBDB_YHL_BZDW, lbSYZQYBDB_YHL_LRRQ;
+
+        internal TabItem tiZCFZB_ZQL, tiLRB_ZQL, tiXJLLB_ZQL, tiSYZQYBDB_ZQL;
+        internal Grid gZCFZB_ZQL, gLRB_ZQL, gXJLLB_ZQL, gSYZQYBDB_ZQL;
+        internal Label lbZCFZB_ZQL_BZDW, lbZCFZB_ZQL_LRRQ, lbLRB_ZQL_BZDW, lbLRB_ZQL_LRRQ,
+            lbXJLLB_ZQL_BZDW, lbXJLLB_ZQL_LRRQ, lbSYZQYBDB_ZQL_BZDW, lbSYZQYBDB_ZQL_LRRQ;
+
+        internal TabItem tiZCFZB_YBQY, tiLRB_YBQY, tiXJLLB_YBQY, tiSYZQYBDB_YBQY;
+        internal Grid gZCFZB_YBQY, gLRB_YBQY, gXJLLB_YBQY, gSYZQYBDB_YBQY;
+        internal Label lbZCFZB_YBQY_LRRQ, lbZCFZB_YBQY_BZDW, lbLRB_YBQY_LRRQ, lbLRB_YBQY_BZDW,
+            lbXJLLB_YBQY_LRRQ, lbXJLLB_YBQY_BZDW, lbSYZQYBDB_YBQY_LRRQ, lbSYZQYBDB_YBQY_BZDW;
+
+        internal TabItem tiZCFZB_XQY, tiLRB_YB_XQY, tiLRB_NB_XQY, tiXJLLB_YB_XQY, tiXJLLB_NB_XQY;
+        internal Grid gZCFZB_XQY, gLRB_YB_XQY, gLRB_NB_XQY, gXJLLB_YB_XQY, gXJLLB_NB_XQY;
+        internal Label lbZCFZB_XQY_LRRQ, lbZCFZB_XQY_BBRQ, lbZCFZB_XQY_BBRQNY, lbZCFZB_XQY_BZDW,
+            lbLRB_YB_XQY_LRRQ, lbLRB_YB_XQY_BBRQ, lbLRB_YB_XQY_BBRQNY, lbLRB_YB_XQY_BZDW,
+            lbLRB_NB_XQY_BBRQ, lbLRB_NB_XQY_BZDW,
+            lbXJLLB_YB_XQY_LRRQ, lbXJLLB_YB_XQY_BBRQ, lbXJLLB_YB_XQY_BBRQNY, lbXJLLB_YB_XQY_BZDW,
+            lbXJLLB_NB_XQY_BBRQ, lbXJLLB_NB_XQY_BZDW;
+
+        internal TabItem tiDQTZDPL_XQYFZ, tiYSZKAZLJGPL_XQYFZ, tiCHPL_XQYFZ, tiGDZCPL_XQYFZ,
+            tiYFZGXCMXB_XQYFZ, tiYJSFMXB_XQYFZ, tiLRFPB_XQYFZ;
+        internal Grid gDQTZDPL_XQYFZ, gYSZKAZLJGPL_XQYFZ, gCHPL_XQYFZ, gGDZCPL_XQYFZ,
+            gYFZGXCMXB_XQYFZ, gYJSFMXB_XQYFZ, gLRFPB_XQYFZ;
+        internal Label lbDQTZDPL_XQYFZ_LRRQ, lbDQTZDPL_XQYFZ_LRRQNY, lbDQTZDPL_XQYFZ_BBRQ, lbDQTZDPL_XQYFZ_BZDW,
+            lbYSZKAZLJGPL_XQYFZ_LRRQ, lbYSZKAZLJGPL_XQYFZ_LRRQNY, lbYSZKAZLJGPL_XQYFZ_BBRQ, lbYSZKAZLJGPL_XQYFZ_BZDW,
+            lbCHPL_XQYFZ_LRRQ, lbCHPL_XQYFZ_LRRQNY, lbCHPL_XQYFZ_BBRQ, lbCHPL_XQYFZ_BZDW,
+            lbGDZCPL_XQYFZ_LRRQ, lbGDZCPL_XQYFZ_LRRQNY, lbGDZCPL_XQYFZ_BBRQ, lbGDZCPL_XQYFZ_BZDW,
+            lbYFZGXCMXB_XQYFZ_LRRQ, lbYFZGXCMXB_XQYFZ_LRRQNY, lbYFZGXCMXB_XQYFZ_BBRQ, lbYFZGXCMXB_XQYFZ_BZDW,
+            lbYJSFMXB_XQYFZ_LRRQ, lbYJSFMXB_XQYFZ_LRRQNY, lbYJSFMXB_XQYFZ_BBRQ, lbYJSFMXB_XQYFZ_BZDW,
+            lbLRFPB_XQYFZ_LRRQ, lbLRFPB_XQYFZ_LRRQNY, lbLRFPB_XQYFZ_BBRQ, lbLRFPB_XQYFZ_BZDW;
+
+        internal TabItem tiZCFZB_CWBB2005, tiSYB_CWBB2005, tiXJLLB_CWBB2005, tiSYZQYB_CWBB2005;
+        internal Grid gZCFZB_CWBB2005, gSYB_CWBB2005, gXJLLB_CWBB2005, gSYZQYB_CWBB2005;
+        internal Label lbZCFZB_CWBB2005_LRRQ, lbZCFZB_CWBB2005_LRRQNY, lbZCFZB_CWBB2005_BBRQ, lbZCFZB_CWBB2005_BBRQQZ, lbZCFZB_CWBB2005_BZDW,
+            lbSYB_CWBB2005_LRRQ, lbSYB_CWBB2005_LRRQNY, lbSYB_CWBB2005_BBRQ, lbSYB_CWBB2005_BBRQQZ, lbSYB_CWBB2005_BZDW,
+            lbXJLLB_CWBB2005_LRRQ, lbXJLLB_CWBB2005_LRRQNY, lbXJLLB_CWBB2005_BBRQ, lbXJLLB_CWBB2005_BBRQQZ, lbXJLLB_CWBB2005_BZDW,
+            lbSYZQYB_CWBB2005_LRRQ, lbSYZQYB_CWBB2005_SKSSQ;
+
+        internal TabItem tiZCFZB_SYDW, tiSRZC_YBW_SYDW, tiSRZC_YBW_SYDWNB, tiCZBZSRZCB_SYDW;
+        /// <summary>
+        /// These grids belong, in this order, to tiZCFZB_SYDW, tiSRZC_YBW_SYDW, tiSRZC_YBW_SYDWNB
+        /// and tiCZBZSRZCB_SYDW.
+        /// </summary>
+        internal Grid gFinancialStatementZCFZB, gFinancialStatementSRZC_YB, gFinancialStatementSRZC_NB, gFinancialStatementCZBZSRZCB;
+        internal Label lbSSQZ1, lbZCFZB_LRRQ, lbZCFZB_BZDW,
+            lbSSQZ2, lbSRZC_YB_LRRQ, lbSRZC_YB_BZDW,
+            lbSSQZ3, lbSRZC_NB_LRRQ, lbSRZC_NB_BZDW,
+            lbSSQZ4, lbCZBZSRZCB_LRRQ, lbCZBZSRZCB_BZDW;
+
+        #endregion 界面元素
+
+        #region 界面布局
+
+        /// <summary>
+        /// 初始化窗体界面
+        /// </summary>
+        public void InitializeComponent()
+        {
+            this.Loaded += new RoutedEventHandler(Window_Loaded);
+
+            Grid root = new Grid();
+            root.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+            root.RowDefinitions.Add(new RowDefinition());
+
+            gTitle = new Grid();
+            gTitle.MouseLeftButtonUp += new MouseButtonEventHandler(gTitle_MouseDoubleDown);
+            StackPanel titleButtons = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
+            Button btnMinWindow = new Button { Content = "—" };
+            btnMinWindow.Click += new RoutedEventHandler(MinWindow_Click);
+            btnMaxNormalWindow = new Button { Content = "□" };
+            btnMaxNormalWindow.Click += new RoutedEventHandler(MaxOrNormalWindow_Click);
+            Button btnCloseWindow = new Button { Content = "×" };
+            btnCloseWindow.Click += new RoutedEventHandler(CloseWindow_Click);
+            titleButtons.Children.Add(btnMinWindow);
+            titleButtons.Children.Add(btnMaxNormalWindow);
+            titleButtons.Children.Add(btnCloseWindow);
+            gTitle.Children.Add(titleButtons);
+            root.Children.Add(gTitle);
+
+            gReport = new Grid();
+            Grid.SetRow(gReport, 1);
+            gReport.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+            gReport.RowDefinitions.Add(new RowDefinition());
+
+            gButton = new Grid();
+            StackPanel reportButtons = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
+            btnPrint = new Button { Content = "打印" };
+            btnPrint.Click += new RoutedEventHandler(btnPrint_Click);
+            btnExcel = new Button { Content = "导出为Excel" };
+            btnExcel.Click += new RoutedEventHandler(btnExcel_Click);
+            reportButtons.Children.Add(btnPrint);
+            reportButtons.Children.Add(btnExcel);
+            gButton.Children.Add(reportButtons);
+            gReport.Children.Add(gButton);
+
+            tcFinancialEnterprises = new TabControl();
+            Grid.SetRow(tcFinancialEnterprises, 1);
+            gReport.Children.Add(tcFinancialEnterprises);
+            root.Children.Add(gReport);
+
+            tiZCFZB_BXL = AddReportTab(gZCFZB_BXL = new Grid(), lbZCFZB_BXL_BZDW = new Label(), lbZCFZB_BXL_LRRQ = new Label());
+            tiLRB_BXL = AddReportTab(gLRB_BXL = new Grid(), lbLRB_BXL_BZDW = new Label(), lbLRB_BXL_LRRQ = new Label());
+            tiXJLLB_BXL = AddReportTab(gXJLLB_BXL = new Grid(), lbXJLLB_BXL_BZDW = new Label(), lbXJLLB_BXL_LRRQ = new Label());
+            tiSYZQYBDB_BXL = AddReportTab(gSYZQYBDB_BXL = new Grid(), lbSYZQYBDB_BXL_BZDW = new Label(), lbSYZQYBDB_BXL_LRRQ = new Label());
+
+            tiZCFZB_DBL = AddReportTab(gZCFZB_DBL = new Grid(), lbZCFZB_DBL_BZDW = new Label(), lbZCFZB_DBL_LRRQ = new Label());
+            tiLRJLRFPB_DBL = AddReportTab(gLRJLRFPB_DBL = new Grid(), lbLRB_DBL_BZDW = new Label(), lbLRB_DBL_LRRQ = new Label());
+            tiSYZQYZJBDB_DBL = AddReportTab(gSYZQYZJBDB_DBL = new Grid(), lbSYZQYZJBDB_DBL_BZDW = new Label(), lbSYZQYZJBDB_DBL_LRRQ = new Label());
+
+            tiZCFZB_YHL = AddReportTab(gZCFZB_YHL = new Grid(), lbZCFZB_YHL_BZDW = new Label(), lbZCFZB_YHL_LRRQ = new Label());
+            tiLRB_YHL = AddReportTab(gLRB_YHL = new Grid(), lbLRB_YHL_BZDW = new Label(), lbLRB_YHL_LRRQ = new Label());
+            tiXJLLB_YHL = AddReportTab(gXJLLB_YHL = new Grid(), lbXJLLB_YHL_BZDW = new Label(), lbXJLLB_YHL_LRRQ = new Label());
+            tiSRZQYBDB_YHL = AddReportTab(gSYZQYBDB_YHL = new Grid(), lbSYZQYBDB_YHL_BZDW = new Label(), lbSYZQYBDB_YHL_LRRQ = new Label());
+
+            tiZCFZB_ZQL = AddReportTab(gZCFZB_ZQL = new Grid(), lbZCFZB_ZQL_BZDW = new Label(), lbZCFZB_ZQL_LRRQ = new Label());
+            tiLRB_ZQL = AddReportTab(gLRB_ZQL = new Grid(), lbLRB_ZQL_BZDW = new Label(), lbLRB_ZQL_LRRQ = new Label());
+            tiXJLLB_ZQL = AddReportTab(gXJLLB_ZQL = new Grid(), lbXJLLB_ZQL_BZDW = new Label(), lbXJLLB_ZQL_LRRQ = new Label());
+            tiSYZQYBDB_ZQL = AddReportTab(gSYZQYBDB_ZQL = new Grid(), lbSYZQYBDB_ZQL_BZDW = new Label(), lbSYZQYBDB_ZQL_LRRQ = new Label());
+
+            tiZCFZB_YBQY = AddReportTab(gZCFZB_YBQY = new Grid(), lbZCFZB_YBQY_LRRQ = new Label(), lbZCFZB_YBQY_BZDW = new Label());
+            tiLRB_YBQY = AddReportTab(gLRB_YBQY = new Grid(), lbLRB_YBQY_LRRQ = new Label(), lbLRB_YBQY_BZDW = new Label());
+            tiXJLLB_YBQY = AddReportTab(gXJLLB_YBQY = new Grid(), lbXJLLB_YBQY_LRRQ = new Label(), lbXJLLB_YBQY_BZDW = new Label());
+            tiSYZQYBDB_YBQY = AddReportTab(gSYZQYBDB_YBQY = new Grid(), lbSYZQYBDB_YBQY_LRRQ = new Label(), lbSYZQYBDB_YBQY_BZDW = new Label());
+
+            tiZCFZB_XQY = AddReportTab(gZCFZB_XQY = new Grid(), lbZCFZB_XQY_LRRQ = new Label(), lbZCFZB_XQY_BBRQ = new Label(), lbZCFZB_XQY_BBRQNY = new Label(), lbZCFZB_XQY_BZDW = new Label());
+            tiLRB_YB_XQY = AddReportTab(gLRB_YB_XQY = new Grid(), lbLRB_YB_XQY_LRRQ = new Label(), lbLRB_YB_XQY_BBRQ = new Label(), lbLRB_YB_XQY_BBRQNY = new Label(), lbLRB_YB_XQY_BZDW = new Label());
+            tiLRB_NB_XQY = AddReportTab(gLRB_NB_XQY = new Grid(), lbLRB_NB_XQY_BBRQ = new Label(), lbLRB_NB_XQY_BZDW = new Label());
+            tiXJLLB_YB_XQY = AddReportTab(gXJLLB_YB_XQY = new Grid(), lbXJLLB_YB_XQY_LRRQ = new Label(), lbXJLLB_YB_XQY_BBRQ = new Label(), lbXJLLB_YB_XQY_BBRQNY = new Label(), lbXJLLB_YB_XQY_BZDW = new Label());
+            tiXJLLB_NB_XQY = AddReportTab(gXJLLB_NB_XQY = new Grid(), lbXJLLB_NB_XQY_BBRQ = new Label(), lbXJLLB_NB_XQY_BZDW = new Label());
+
+            tiDQTZDPL_XQYFZ = AddReportTab(gDQTZDPL_XQYFZ = new Grid(), lbDQTZDPL_XQYFZ_LRRQ = new Label(), lbDQTZDPL_XQYFZ_LRRQNY = new Label(), lbDQTZDPL_XQYFZ_BBRQ = new Label(), lbDQTZDPL_XQYFZ_BZDW = new Label());
+            tiYSZKAZLJGPL_XQYFZ = AddReportTab(gYSZKAZLJGPL_XQYFZ = new Grid(), lbYSZKAZLJGPL_XQYFZ_LRRQ = new Label(), lbYSZKAZLJGPL_XQYFZ_LRRQNY = new Label(), lbYSZKAZLJGPL_XQYFZ_BBRQ = new Label(), lbYSZKAZLJGPL_XQYFZ_BZDW = new Label());
+            tiCHPL_XQYFZ = AddReportTab(gCHPL_XQYFZ = new Grid(), lbCHPL_XQYFZ_LRRQ = new Label(), lbCHPL_XQYFZ_LRRQNY = new Label(), lbCHPL_XQYFZ_BBRQ = new Label(), lbCHPL_XQYFZ_BZDW = new Label());
+            tiGDZCPL_XQYFZ = AddReportTab(gGDZCPL_XQYFZ = new Grid(), lbGDZCPL_XQYFZ_LRRQ = new Label(), lbGDZCPL_XQYFZ_LRRQNY = new Label(), lbGDZCPL_XQYFZ_BBRQ = new Label(), lbGDZCPL_XQYFZ_BZDW = new Label());
+            tiYFZGXCMXB_XQYFZ = AddReportTab(gYFZGXCMXB_XQYFZ = new Grid(), lbYFZGXCMXB_XQYFZ_LRRQ = new Label(), lbYFZGXCMXB_XQYFZ_LRRQNY = new Label(), lbYFZGXCMXB_XQYFZ_BBRQ = new Label(), lbYFZGXCMXB_XQYFZ_BZDW = new Label());
+            tiYJSFMXB_XQYFZ = AddReportTab(gYJSFMXB_XQYFZ = new Grid(), lbYJSFMXB_XQYFZ_LRRQ = new Label(), lbYJSFMXB_XQYFZ_LRRQNY = new Label(), lbYJSFMXB_XQYFZ_BBRQ = new Label(), lbYJSFMXB_XQYFZ_BZDW = new Label());
+            tiLRFPB_XQYFZ = AddReportTab(gLRFPB_XQYFZ = new Grid(), lbLRFPB_XQYFZ_LRRQ = new Label(), lbLRFPB_XQYFZ_LRRQNY = new Label(), lbLRFPB_XQYFZ_BBRQ = new Label(), lbLRFPB_XQYFZ_BZDW = new Label());
+
+            tiZCFZB_CWBB2005 = AddReportTab(gZCFZB_CWBB2005 = new Grid(), lbZCFZB_CWBB2005_LRRQ = new Label(), lbZCFZB_CWBB2005_LRRQNY = new Label(), lbZCFZB_CWBB2005_BBRQ = new Label(), lbZCFZB_CWBB2005_BBRQQZ = new Label(), lbZCFZB_CWBB2005_BZDW = new Label());
+            tiSYB_CWBB2005 = AddReportTab(gSYB_CWBB2005 = new Grid(), lbSYB_CWBB2005_LRRQ = new Label(), lbSYB_CWBB2005_LRRQNY = new Label(), lbSYB_CWBB2005_BBRQ = new Label(), lbSYB_CWBB2005_BBRQQZ = new Label(), lbSYB_CWBB2005_BZDW = new Label());
+            tiXJLLB_CWBB2005 = AddReportTab(gXJLLB_CWBB2005 = new Grid(), lbXJLLB_CWBB2005_LRRQ = new Label(), lbXJLLB_CWBB2005_LRRQNY = new Label(), lbXJLLB_CWBB2005_BBRQ = new Label(), lbXJLLB_CWBB2005_BBRQQZ = new Label(), lbXJLLB_CWBB2005_BZDW = new Label());
+            tiSYZQYB_CWBB2005 = AddReportTab(gSYZQYB_CWBB2005 = new Grid(), lbSYZQYB_CWBB2005_LRRQ = new Label(), lbSYZQYB_CWBB2005_SKSSQ = new Label());
+
+            tiZCFZB_SYDW = AddReportTab(gFinancialStatementZCFZB = new Grid(), lbSSQZ1 = new Label(), lbZCFZB_LRRQ = new Label(), lbZCFZB_BZDW = new Label());
+            tiSRZC_YBW_SYDW = AddReportTab(gFinancialStatementSRZC_YB = new Grid(), lbSSQZ2 = new Label(), lbSRZC_YB_LRRQ = new Label(), lbSRZC_YB_BZDW = new Label());
+            tiSRZC_YBW_SYDWNB = AddReportTab(gFinancialStatementSRZC_NB = new Grid(), lbSSQZ3 = new Label(), lbSRZC_NB_LRRQ = new Label(), lbSRZC_NB_BZDW = new Label());
+            tiCZBZSRZCB_SYDW = AddReportTab(gFinancialStatementCZBZSRZCB = new Grid(), lbSSQZ4 = new Label(), lbCZBZSRZCB_LRRQ = new Label(), lbCZBZSRZCB_BZDW = new Label());
+
+            this.Content = root;
+        }
+
+        /// <summary>
+        /// 添加报表页签
+        /// </summary>
+        /// <param name="grid">报表表格</param>
+        /// <param name="labels">表头标签</param>
+        /// <returns>页签</returns>
+        private TabItem AddReportTab(Grid grid, params Label[] labels)
+        {
+            // Row 0 sizes to the header labels. Row 1 takes the remaining height for the report
+            // body.
+            grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+            grid.RowDefinitions.Add(new RowDefinition());
+            StackPanel header = new StackPanel { Orientation = Orientation.Horizontal };
+            // Labels are added left to right in the order the caller passes them. The YBQY and XQY
+            // tabs pass LRRQ before BZDW, while the BXL, DBL, YHL and ZQL tabs pass BZDW first.
+            foreach (Label label in labels)
+            {
+                header.Children.Add(label);
+            }
+            // The header is given no row, so it falls into row 0 by default.
+            grid.Children.Add(header);
+            TabItem item = new TabItem { Content = grid };
+            // tcFinancialEnterprises must already exist here. InitializeComponent creates it
+            // before the first AddReportTab call; calling this earlier throws a
+            // NullReferenceException.
+            tcFinancialEnterprises.Items.Add(item);
+            // Tabs are appended in call order, so a tab's index in tcFinancialEnterprises follows
+            // the order of the AddReportTab calls in InitializeComponent.
+            return item;
+        }
+
+        #endregion 界面布局
+
+        #region 按钮事件
+
+
+        /// <summary>
+        /// 按钮打印
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnPrint_Click(object sender, RoutedEventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// 导出为Excel
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnExcel_Click(object sender, RoutedEventArgs e)
+        {
+
+        }
+        #endregion
+        #region 窗体事件
+        /// <summary>
+        /// 窗体加载
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Window_Loaded(object sender, RoutedEventArgs e)
+        {
+            // This runs on Loaded, after InitializeComponent has set Content, so every tab grid
+            // and label exists by then.
+            FinancialEnterprise.GetInilization.IntitlizationTableValue();
+        }
+
+        /// <summary>
+        /// 最小化当前窗体
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void MinWindow_Click(object sender, RoutedEventArgs e)
+        {
+            this.WindowState = WindowState.Minimized;
+        }
+
+        /// <summary>
+        /// 日期最大化和正常
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void MaxOrNormalWindow_Click(object sender, RoutedEventArgs e)
+        {
+            // Any state other than Maximized, including Minimized, goes to Maximized.
+            this.WindowState = (this.WindowState == WindowState.Maximized) ? WindowState.Normal : WindowState.Maximized;
+        }
+
+        /// <summary>
+        /// 关闭窗体
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void CloseWindow_Click(object sender, RoutedEventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
+        /// 标题窗体双击事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void gTitle_MouseDoubleDown(object sender, MouseButtonEventArgs e)
+        {
+            // Only a ClickCount of 1 switches the state; any other count leaves the window as it
+            // is. The handler is attached to MouseLeftButtonUp on gTitle.
+            if (e.ClickCount == 1)
+            {
+                // Same toggle as MaxOrNormalWindow_Click: Maximized goes to Normal, and every
+                // other state goes to Maximized.
+                if (this.WindowState == WindowState.Maximized)
+                {
+                    this.WindowState = WindowState.Normal;
+                }
+                else
+                {
+                    this.WindowState = WindowState.Maximized;
+                }
+            }
+        }
+
+        #endregion 窗体事件
+    }
+}

@@ -1,0 +1,1089 @@
+namespace Mibeto.KJPT.Client.Server.CWBBService {
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SB_CWBB_GY_10LEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
+    [System.SerializableAttribute()]
+    public class SB_CWBB_GY_10LEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CZWDBHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<short> CZWDXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string F_GNZJField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L1Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L10Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L2Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L3Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L4Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L5Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L6Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L7Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L8Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L9Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string MBMCField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ZJField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
+        public string Code {
+            get {
+                return this.CZWDBHField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
+                    this.CZWDBHField = value;
+                    this.RaisePropertyChanged("Code");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
+        public System.Nullable<short> SerialNumber {
+            get {
+                return this.CZWDXHField;
+            }
+            set {
+                if ((this.CZWDXHField.Equals(value) != true)) {
+                    this.CZWDXHField = value;
+                    this.RaisePropertyChanged("SerialNumber");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
+        public string FunctionalSummary {
+            get {
+                return this.F_GNZJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.F_GNZJField, value) != true)) {
+                    this.F_GNZJField = value;
+                    this.RaisePropertyChanged("FunctionalSummary");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
+        public string ReportLine1 {
+            get {
+                return this.L1Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L1Field, value) != true)) {
+                    this.L1Field = value;
+                    this.RaisePropertyChanged("ReportLine1");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
+        public string ReportLine10 {
+            get {
+                return this.L10Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L10Field, value) != true)) {
+                    this.L10Field = value;
+                    this.RaisePropertyChanged("ReportLine10");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
+        public string ReportLine2 {
+            get {
+                return this.L2Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L2Field, value) != true)) {
+                    this.L2Field = value;
+                    this.RaisePropertyChanged("ReportLine2");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
+        public string ReportLine3 {
+            get {
+                return this.L3Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L3Field, value) != true)) {
+                    this.L3Field = value;
+                    this.RaisePropertyChanged("ReportLine3");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
+        public string ReportLine4 {
+            get {
+                return this.L4Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L4Field, value) != true)) {
+                    this.L4Field = value;
+                    this.RaisePropertyChanged("ReportLine4");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
+        public string ReportLine5 {
+            get {
+                return this.L5Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L5Field, value) != true)) {
+                    this.L5Field = value;
+                    this.RaisePropertyChanged("ReportLine5");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
+        public string ReportLine6 {
+            get {
+                return this.L6Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L6Field, value) != true)) {
+                    this.L6Field = value;
+                    this.RaisePropertyChanged("ReportLine6");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
+        public string ReportLine7 {
+            get {
+                return this.L7Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L7Field, value) != true)) {
+                    this.L7Field = value;
+                    this.RaisePropertyChanged("ReportLine7");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
+        public string ReportLine8 {
+            get {
+                return this.L8Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L8Field, value) != true)) {
+                    this.L8Field = value;
+                    this.RaisePropertyChanged("ReportLine8");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
+        public string ReportLine9 {
+            get {
+                return this.L9Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L9Field, value) != true)) {
+                    this.L9Field = value;
+                    this.RaisePropertyChanged("ReportLine9");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
+        public string Name {
+            get {
+                return this.MBMCField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.MBMCField, value) != true)) {
+                    this.MBMCField = value;
+                    this.RaisePropertyChanged("Name");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
+        public string Total {
+            get {
+                return this.ZJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ZJField, value) != true)) {
+                    this.ZJField = value;
+                    this.RaisePropertyChanged("Total");
+                }
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SB_CWBB_GY_11LEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
+    [System.SerializableAttribute()]
+    public class SB_CWBB_GY_11LEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CZWDBHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<short> CZWDXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string F_GNZJField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L1Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L10Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L11Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L2Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L3Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L4Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L5Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L6Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L7Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L8Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L9Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string MBMCField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ZJField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
+        public string Code {
+            get {
+                return this.CZWDBHField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
+                    this.CZWDBHField = value;
+                    this.RaisePropertyChanged("Code");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
+        public System.Nullable<short> SerialNumber {
+            get {
+                return this.CZWDXHField;
+            }
+            set {
+                if ((this.CZWDXHField.Equals(value) != true)) {
+                    this.CZWDXHField = value;
+                    this.RaisePropertyChanged("SerialNumber");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
+        public string FunctionalSummary {
+            get {
+                return this.F_GNZJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.F_GNZJField, value) != true)) {
+                    this.F_GNZJField = value;
+                    this.RaisePropertyChanged("FunctionalSummary");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
+        public string ReportLine1 {
+            get {
+                return this.L1Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L1Field, value) != true)) {
+                    this.L1Field = value;
+                    this.RaisePropertyChanged("ReportLine1");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
+        public string ReportLine10 {
+            get {
+                return this.L10Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L10Field, value) != true)) {
+                    this.L10Field = value;
+                    this.RaisePropertyChanged("ReportLine10");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
+        public string ReportLine11 {
+            get {
+                return this.L11Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L11Field, value) != true)) {
+                    this.L11Field = value;
+                    this.RaisePropertyChanged("ReportLine11");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
+        public string ReportLine2 {
+            get {
+                return this.L2Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L2Field, value) != true)) {
+                    this.L2Field = value;
+                    this.RaisePropertyChanged("ReportLine2");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
+        public string ReportLine3 {
+            get {
+                return this.L3Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L3Field, value) != true)) {
+                    this.L3Field = value;
+                    this.RaisePropertyChanged("ReportLine3");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
+        public string ReportLine4 {
+            get {
+                return this.L4Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L4Field, value) != true)) {
+                    this.L4Field = value;
+                    this.RaisePropertyChanged("ReportLine4");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
+        public string ReportLine5 {
+            get {
+                return this.L5Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L5Field, value) != true)) {
+                    this.L5Field = value;
+                    this.RaisePropertyChanged("ReportLine5");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
+        public string ReportLine6 {
+            get {
+                return this.L6Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L6Field, value) != true)) {
+                    this.L6Field = value;
+                    this.RaisePropertyChanged("ReportLine6");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
+        public string ReportLine7 {
+            get {
+                return this.L7Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L7Field, value) != true)) {
+                    this.L7Field = value;
+                    this.RaisePropertyChanged("ReportLine7");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
+        public string ReportLine8 {
+            get {
+                return this.L8Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L8Field, value) != true)) {
+                    this.L8Field = value;
+                    this.RaisePropertyChanged("ReportLine8");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
+        public string ReportLine9 {
+            get {
+                return this.L9Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L9Field, value) != true)) {
+                    this.L9Field = value;
+                    this.RaisePropertyChanged("ReportLine9");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
+        public string Name {
+            get {
+                return this.MBMCField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.MBMCField, value) != true)) {
+                    this.MBMCField = value;
+                    this.RaisePropertyChanged("Name");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
+        public string Total {
+            get {
+                return this.ZJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ZJField, value) != true)) {
+                    this.ZJField = value;
+                    this.RaisePropertyChanged("Total");
+                }
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SB_CWBB_GY_12LEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
+    [System.SerializableAttribute()]
+    public class SB_CWBB_GY_12LEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CZWDBHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<short> CZWDXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string F_GNZJField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L1Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L10Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L11Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L12Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L2Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L3Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L4Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L5Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L6Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L7Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L8Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L9Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string MBMCField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ZJField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
+        public string Code {
+            get {
+                return this.CZWDBHField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
+                    this.CZWDBHField = value;
+                    this.RaisePropertyChanged("Code");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
+        public System.Nullable<short> SerialNumber {
+            get {
+                return this.CZWDXHField;
+            }
+            set {
+                if ((this.CZWDXHField.Equals(value) != true)) {
+                    this.CZWDXHField = value;
+                    this.RaisePropertyChanged("SerialNumber");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
+        public string FunctionalSummary {
+            get {
+                return this.F_GNZJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.F_GNZJField, value) != true)) {
+                    this.F_GNZJField = value;
+                    this.RaisePropertyChanged("FunctionalSummary");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
+        public string ReportLine1 {
+            get {
+                return this.L1Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L1Field, value) != true)) {
+                    this.L1Field = value;
+                    this.RaisePropertyChanged("ReportLine1");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
+        public string ReportLine10 {
+            get {
+                return this.L10Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L10Field, value) != true)) {
+                    this.L10Field = value;
+                    this.RaisePropertyChanged("ReportLine10");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
+        public string ReportLine11 {
+            get {
+                return this.L11Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L11Field, value) != true)) {
+                    this.L11Field = value;
+                    this.RaisePropertyChanged("ReportLine11");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L12")]
+        public string ReportLine12 {
+            get {
+                return this.L12Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L12Field, value) != true)) {
+                    this.L12Field = value;
+                    this.RaisePropertyChanged("ReportLine12");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
+        public string ReportLine2 {
+            get {
+                return this.L2Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L2Field, value) != true)) {
+                    this.L2Field = value;
+                    this.RaisePropertyChanged("ReportLine2");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
+        public string ReportLine3 {
+            get {
+                return this.L3Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L3Field, value) != true)) {
+                    this.L3Field = value;
+                    this.RaisePropertyChanged("ReportLine3");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
+        public string ReportLine4 {
+            get {
+                return this.L4Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L4Field, value) != true)) {
+                    this.L4Field = value;
+                    this.RaisePropertyChanged("ReportLine4");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
+        public string ReportLine5 {
+            get {
+                return this.L5Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L5Field, value) != true)) {
+                    this.L5Field = value;
+                    this.RaisePropertyChanged("ReportLine5");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
+        public string ReportLine6 {
+            get {
+                return this.L6Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L6Field, value) != true)) {
+                    this.L6Field = value;
+                    this.RaisePropertyChanged("ReportLine6");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
+        public string ReportLine7 {
+            get {
+                return this.L7Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L7Field, value) != true)) {
+                    this.L7Field = value;
+                    this.RaisePropertyChanged("ReportLine7");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
+        public string ReportLine8 {
+            get {
+                return this.L8Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L8Field, value) != true)) {
+                    this.L8Field = value;
+                    this.RaisePropertyChanged("ReportLine8");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
+        public string ReportLine9 {
+            get {
+                return this.L9Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L9Field, value) != true)) {
+                    this.L9Field = value;
+                    this.RaisePropertyChanged("ReportLine9");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
+        public string Name {
+            get {
+                return this.MBMCField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.MBMCField, value) != true)) {
+                    this.MBMCField = value;
+                    this.RaisePropertyChanged("Name");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
+        public string Total {
+            get {
+                return this.ZJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ZJField, value) != true)) {
+                    this.ZJField = value;
+                    this.RaisePropertyChanged("Total");
+                }
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SB_CWBB_GY_13LEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
+    [System.SerializableAttribute()]
+    public class SB_CWBB_GY_13LEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CZWDBHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<short> CZWDXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string F_GNZJField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L1Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L10Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L11Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L12Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L13Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L2Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L3Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L4Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L5Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L6Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L7Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L8Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L9Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string MBMCField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ZJField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
+        public string Code {
+            get {
+                return this.CZWDBHField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
+                    this.CZWDBHField = value;
+                    this.RaisePropertyChanged("Code");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
+        public System.Nullable<short> SerialNumber {
+            get {
+                return this.CZWDXHField;
+            }
+            set {
+                if ((this.CZWDXHField.Equals(value) != true)) {
+                    this.CZWDXHField = value;
+                    this.RaisePropertyChanged("SerialNumber");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
+        public string FunctionalSummary {
+            get {
+                return this.F_GNZJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.F_GNZJField, value) != true)) {
+                    this.F_GNZJField = value;
+                    this.RaisePropertyChanged("FunctionalSummary");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
+        public string ReportLine1 {
+            get {
+                return this.L1Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L1Field, value) != true)) {
+                    this.L1Field = value;
+                    this.RaisePropertyChanged("ReportLine1");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
+        public string ReportLine10 {
+            get {
+                return this.L10Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L10Field, value) != true)) {
+                    this.L10Field = value;
+                    this.RaisePropertyChanged("ReportLine10");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
+        public string ReportLine11 {
+            get {
+                return this.L11Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L11Field, value) != true)) {
+                    this.L11Field = value;
+                    this.RaisePropertyChanged("ReportLine11");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L12")]
+        public string ReportLine12 {
+            get {
+                return this.L12Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L12Field, value) != true)) {
+                    this.L12Field = value;
+                    this.RaisePropertyChanged("ReportLine12");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L13")]
+        public string ReportLine13 {
+            get {
+                return this.L13Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L13Field, value) != true)) {
+                    this.L13Field = value;
+                    this.RaisePropertyChanged("ReportLine13");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
+        public string ReportLine2 {
+            get {
+                return this.L2Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L2Field, value) != true)) {
+                    this.L2Field = value;
+                    this.RaisePropertyChanged("ReportLine2");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
+        public string ReportLine3 {
+            get {
+                return this.L3Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L3Field, value) != true)) {
+                    this.L3Field = value;
+                    this.RaisePropertyChanged("ReportLine3");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
+        public string ReportLine4 {
+            get {
+                return this.L4Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L4Field, value) != true)) {
+                    this.L4Field = value;
+                    this.RaisePropertyChanged("ReportLine4");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
+        public string ReportLine5 {
+            get {
+                return this.L5Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L5Field, value) != true)) {
+                    this.L5Field = value;
+                    this.RaisePropertyChanged("ReportLine5");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
+        public string ReportLine6 {
+            get {
+                return this.L6Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L6Field, value) != true)) {
+                    this.L6Field = value;
+                    this.RaisePropertyChanged("ReportLine6");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
+        public string ReportLine7 {
+            get {
+                return this.L7Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L7Field, value) != true)) {
+                    this.L7Field = value;
+                    this.RaisePropertyChanged("ReportLine7");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
+        public string ReportLine8 {
+            get {
+                return this.L8Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L8Field, value) != true)) {
+                    this.L8Field = value;
+                    this.RaisePropertyChanged("ReportLine8");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
+        public string ReportLine9 {
+            get {
+                return this.L9Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L9Field, value) != true)) {
+                    this.L9Field = value;
+                    this.RaisePropertyChanged("ReportLine9");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
+        public string Name {
+            get {
+                return this.MBMCField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.MBMCField, value) != true)) {
+                    this.MBMCField = value;
+                    this.RaisePropertyChanged("Name");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
+        public string Total {
+            get {
+                return this.ZJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ZJField, value) != true)) {
+                    this.ZJField = value;
+                    this.RaisePropertyChanged("Total");
+                }
+            }
+        }
+    }
+}

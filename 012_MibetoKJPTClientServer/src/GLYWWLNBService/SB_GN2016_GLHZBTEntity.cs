@@ -1,0 +1,284 @@
+namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SB_GN2016_GLHZBTEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
+    [System.SerializableAttribute()]
+    public class SB_GN2016_GLHZBTEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string BBXMBMField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string BBXMMCField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string BZField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CBFTXYField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CZWDBHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<short> CZWDXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string GXRField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<System.DateTime> GXSJField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<short> HCField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<double> JRZFJEField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<double> PJGLZWTZJEField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<double> PJQYTZJEField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<double> SJFTCBJEField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<double> TCBCJEField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<short> ZBTQZLField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ZJField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<double> ZZBLField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
+        public string ProjectCode {
+            get {
+                return this.BBXMBMField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
+                    this.BBXMBMField = value;
+                    this.RaisePropertyChanged("ProjectCode");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
+        public string ProjectName {
+            get {
+                return this.BBXMMCField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
+                    this.BBXMMCField = value;
+                    this.RaisePropertyChanged("ProjectName");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
+        public string Remarks {
+            get {
+                return this.BZField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.BZField, value) != true)) {
+                    this.BZField = value;
+                    this.RaisePropertyChanged("Remarks");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CBFTXY")]
+        public string CostApportionment {
+            get {
+                return this.CBFTXYField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CBFTXYField, value) != true)) {
+                    this.CBFTXYField = value;
+                    this.RaisePropertyChanged("CostApportionment");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
+        public string OperatorUnitCode {
+            get {
+                return this.CZWDBHField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
+                    this.CZWDBHField = value;
+                    this.RaisePropertyChanged("OperatorUnitCode");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
+        public System.Nullable<short> OperatorUnitSequence {
+            get {
+                return this.CZWDXHField;
+            }
+            set {
+                if ((this.CZWDXHField.Equals(value) != true)) {
+                    this.CZWDXHField = value;
+                    this.RaisePropertyChanged("OperatorUnitSequence");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
+        public string Updater {
+            get {
+                return this.GXRField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.GXRField, value) != true)) {
+                    this.GXRField = value;
+                    this.RaisePropertyChanged("Updater");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
+        public System.Nullable<System.DateTime> UpdateTime {
+            get {
+                return this.GXSJField;
+            }
+            set {
+                if ((this.GXSJField.Equals(value) != true)) {
+                    this.GXSJField = value;
+                    this.RaisePropertyChanged("UpdateTime");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
+        public System.Nullable<short> Sequence {
+            get {
+                return this.HCField;
+            }
+            set {
+                if ((this.HCField.Equals(value) != true)) {
+                    this.HCField = value;
+                    this.RaisePropertyChanged("Sequence");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="JRZFJE")]
+        public System.Nullable<double> TotalPaymentAmount {
+            get {
+                return this.JRZFJEField;
+            }
+            set {
+                if ((this.JRZFJEField.Equals(value) != true)) {
+                    this.JRZFJEField = value;
+                    this.RaisePropertyChanged("TotalPaymentAmount");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="PJGLZWTZJE")]
+        public System.Nullable<double> AverageRelatedInvestmentAmount {
+            get {
+                return this.PJGLZWTZJEField;
+            }
+            set {
+                if ((this.PJGLZWTZJEField.Equals(value) != true)) {
+                    this.PJGLZWTZJEField = value;
+                    this.RaisePropertyChanged("AverageRelatedInvestmentAmount");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="PJQYTZJE")]
+        public System.Nullable<double> AverageEnterpriseInvestmentAmount {
+            get {
+                return this.PJQYTZJEField;
+            }
+            set {
+                if ((this.PJQYTZJEField.Equals(value) != true)) {
+                    this.PJQYTZJEField = value;
+                    this.RaisePropertyChanged("AverageEnterpriseInvestmentAmount");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="SJFTCBJE")]
+        public System.Nullable<double> ActualShareCostAmount {
+            get {
+                return this.SJFTCBJEField;
+            }
+            set {
+                if ((this.SJFTCBJEField.Equals(value) != true)) {
+                    this.SJFTCBJEField = value;
+                    this.RaisePropertyChanged("ActualShareCostAmount");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="TCBCJE")]
+        public System.Nullable<double> ContributionAmount {
+            get {
+                return this.TCBCJEField;
+            }
+            set {
+                if ((this.TCBCJEField.Equals(value) != true)) {
+                    this.TCBCJEField = value;
+                    this.RaisePropertyChanged("ContributionAmount");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="ZBTQZL")]
+        public System.Nullable<short> FormType {
+            get {
+                return this.ZBTQZLField;
+            }
+            set {
+                if ((this.ZBTQZLField.Equals(value) != true)) {
+                    this.ZBTQZLField = value;
+                    this.RaisePropertyChanged("FormType");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
+        public string Capital {
+            get {
+                return this.ZJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ZJField, value) != true)) {
+                    this.ZJField = value;
+                    this.RaisePropertyChanged("Capital");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="ZZBL")]
+        public System.Nullable<double> ProportionRatio {
+            get {
+                return this.ZZBLField;
+            }
+            set {
+                if ((this.ZZBLField.Equals(value) != true)) {
+                    this.ZZBLField = value;
+                    this.RaisePropertyChanged("ProportionRatio");
+                }
+            }
+        }
+    }
+}

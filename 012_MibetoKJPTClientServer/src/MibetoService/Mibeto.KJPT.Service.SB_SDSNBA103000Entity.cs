@@ -1,0 +1,171 @@
+namespace Mibeto.KJPT.Client.Server.MibetoService {
+    using System.Runtime.Serialization;
+    using System;
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SB_SDSNBA103000Entity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
+    [System.SerializableAttribute()]
+    public class SB_SDSNBA103000Entity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ReportItemCodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ReportItemNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string OrgCodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<short> OrgSeqField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string UpdaterField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<System.DateTime> UpdateTimeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string RowNoField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<decimal> AmountField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ProjectField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CategoryField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
+        public string ReportItemCode {
+            get {
+                return this.ReportItemCodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
+                    this.ReportItemCodeField = value;
+                    this.RaisePropertyChanged("ReportItemCode");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
+        public string ReportItemName {
+            get {
+                return this.ReportItemNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
+                    this.ReportItemNameField = value;
+                    this.RaisePropertyChanged("ReportItemName");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
+        public string OrgCode {
+            get {
+                return this.OrgCodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.OrgCodeField, value) != true)) {
+                    this.OrgCodeField = value;
+                    this.RaisePropertyChanged("OrgCode");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
+        public System.Nullable<short> OrgSeq {
+            get {
+                return this.OrgSeqField;
+            }
+            set {
+                if ((this.OrgSeqField.Equals(value) != true)) {
+                    this.OrgSeqField = value;
+                    this.RaisePropertyChanged("OrgSeq");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
+        public string Updater {
+            get {
+                return this.UpdaterField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.UpdaterField, value) != true)) {
+                    this.UpdaterField = value;
+                    this.RaisePropertyChanged("Updater");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
+        public System.Nullable<System.DateTime> UpdateTime {
+            get {
+                return this.UpdateTimeField;
+            }
+            set {
+                if ((this.UpdateTimeField.Equals(value) != true)) {
+                    this.UpdateTimeField = value;
+                    this.RaisePropertyChanged("UpdateTime");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
+        public string RowNo {
+            get {
+                return this.RowNoField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.RowNoField, value) != true)) {
+                    this.RowNoField = value;
+                    this.RaisePropertyChanged("RowNo");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="JE")]
+        public System.Nullable<decimal> Amount {
+            get {
+                return this.AmountField;
+            }
+            set {
+                if ((this.AmountField.Equals(value) != true)) {
+                    this.AmountField = value;
+                    this.RaisePropertyChanged("Amount");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
+        public string Project {
+            get {
+                return this.ProjectField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ProjectField, value) != true)) {
+                    this.ProjectField = value;
+                    this.RaisePropertyChanged("Project");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
+        public string Category {
+            get {
+                return this.CategoryField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CategoryField, value) != true)) {
+                    this.CategoryField = value;
+                    this.RaisePropertyChanged("Category");
+                }
+            }
+        }
+    }
+}

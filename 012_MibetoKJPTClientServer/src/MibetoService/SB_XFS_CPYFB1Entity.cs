@@ -1,0 +1,188 @@
+namespace Mibeto.KJPT.Client.Server.MibetoService {
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SB_XFS_CPYFB1Entity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
+    public partial class SB_XFS_CPYFB1Entity : Mibeto.KJPT.Client.Server.MibetoService.BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ReportItemCodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ReportItemNameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<decimal> BalanceField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string WarehouseCodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<short> WarehouseSequenceField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<decimal> TotalField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<decimal> QuotaField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<decimal> IncomeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<decimal> ExpenseField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<decimal> PriorYearAmountField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DepositField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
+        public string ReportItemCode {
+            get {
+                return this.ReportItemCodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
+                    this.ReportItemCodeField = value;
+                    this.RaisePropertyChanged("ReportItemCode");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
+        public string ReportItemName {
+            get {
+                return this.ReportItemNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
+                    this.ReportItemNameField = value;
+                    this.RaisePropertyChanged("ReportItemName");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CY")]
+        public System.Nullable<decimal> Balance {
+            get {
+                return this.BalanceField;
+            }
+            set {
+                if ((this.BalanceField.Equals(value) != true)) {
+                    this.BalanceField = value;
+                    this.RaisePropertyChanged("Balance");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
+        public string WarehouseCode {
+            get {
+                return this.WarehouseCodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.WarehouseCodeField, value) != true)) {
+                    this.WarehouseCodeField = value;
+                    this.RaisePropertyChanged("WarehouseCode");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
+        public System.Nullable<short> WarehouseSequence {
+            get {
+                return this.WarehouseSequenceField;
+            }
+            set {
+                if ((this.WarehouseSequenceField.Equals(value) != true)) {
+                    this.WarehouseSequenceField = value;
+                    this.RaisePropertyChanged("WarehouseSequence");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="HJ")]
+        public System.Nullable<decimal> Total {
+            get {
+                return this.TotalField;
+            }
+            set {
+                if ((this.TotalField.Equals(value) != true)) {
+                    this.TotalField = value;
+                    this.RaisePropertyChanged("Total");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="QY")]
+        public System.Nullable<decimal> Quota {
+            get {
+                return this.QuotaField;
+            }
+            set {
+                if ((this.QuotaField.Equals(value) != true)) {
+                    this.QuotaField = value;
+                    this.RaisePropertyChanged("Quota");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="RHY")]
+        public System.Nullable<decimal> Income {
+            get {
+                return this.IncomeField;
+            }
+            set {
+                if ((this.IncomeField.Equals(value) != true)) {
+                    this.IncomeField = value;
+                    this.RaisePropertyChanged("Income");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="RLY")]
+        public System.Nullable<decimal> Expense {
+            get {
+                return this.ExpenseField;
+            }
+            set {
+                if ((this.ExpenseField.Equals(value) != true)) {
+                    this.ExpenseField = value;
+                    this.RaisePropertyChanged("Expense");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="SNY")]
+        public System.Nullable<decimal> PriorYearAmount {
+            get {
+                return this.PriorYearAmountField;
+            }
+            set {
+                if ((this.PriorYearAmountField.Equals(value) != true)) {
+                    this.PriorYearAmountField = value;
+                    this.RaisePropertyChanged("PriorYearAmount");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
+        public string Deposit {
+            get {
+                return this.DepositField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DepositField, value) != true)) {
+                    this.DepositField = value;
+                    this.RaisePropertyChanged("Deposit");
+                }
+            }
+        }
+    }
+}

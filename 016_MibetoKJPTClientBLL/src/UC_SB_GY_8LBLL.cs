@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.ClientDAL;
+using Mibeto.KJPT.Update.Client.Entity;
+
+namespace Mibeto.KJPT.ClientBLL
+{
+    /// <summary>
+    /// Business wrapper for the UC_SB_GY_8L filing table. Each method forwards to UC_SB_GY_8LDAL
+    /// and rethrows any exception it raises.
+    /// </summary>
+    public class UC_SB_GY_8LBLL : SqlLiteSbDBBusiness
+    {
+        /// <summary>
+        /// Stays null when the parameterless constructor is used. The DAL then keeps whatever
+        /// configuration it already holds.
+        /// </summary>
+        private SQLiteBaseDalEntity _baseDALEntity = null;
+        /// <summary>
+        /// Public, so callers can reach and reconfigure the DAL directly. The methods below reapply
+        /// _baseDALEntity to cover that case.
+        /// </summary>
+        public UC_SB_GY_8LDAL dal = new UC_SB_GY_8LDAL();
+
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public UC_SB_GY_8LBLL()
+            : base()
+        {
+
+        }
+
+        /// <summary>
+        /// Only stores the configuration. It is applied to the DAL at the start of each call that
+        /// checks it, not here.
+        /// </summary>
+        public UC_SB_GY_8LBLL(SQLiteBaseDalEntity baseDALEntity)
+        {
+            try
+            {
+                this._baseDALEntity = baseDALEntity;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 根据GUID 查询
+        /// </summary>
+        /// <param name="queryGUID"></param>
+        /// <returns></returns>
+        public UC_SB_GY_8LEntity QueryUC_SB_GY_8LByGUID(string queryGUID)
+        {
+            try
+            {
+                // Reapplied on every call, so the DAL points at this instance's database even if
+                // the shared field was changed in between.
+                if (this._baseDALEntity != null)
+                {
+                    this.dal.SetDALConfig(_baseDALEntity);
+                }
+
+                return this.dal.QueryUC_SB_GY_8LByGUID(queryGUID);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 查询所有的 UC_SB_GY_8L
+        /// </summary>
+        /// <returns></returns>
+        public List<UC_SB_GY_8LEntity> QueryUC_SB_GY_8LAll()
+        {
+            try
+            {
+                // Unlike the other methods, this one does not apply _baseDALEntity first.
+                return this.dal.QueryUC_SB_GY_8LAll();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 筛选 UC_SB_GY_8L
+        /// </summary>
+        /// <returns></returns>
+        public List<UC_SB_GY_8LEntity> ScreenUC_SB_GY_8L(UC_SB_GY_8LEntity entity)
+        {
+            try
+            {
+                if (this._baseDALEntity != null)
+                {
+                    this.dal.SetDALConfig(_baseDALEntity);
+                }
+                return this.dal.ScreenUC_SB_GY_8L(entity);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 新增 UC_SB_GY_8L
+        /// </summary>
+        /// <param name="entity"></param>
+        /// <returns></returns>
+        public int InsertUC_SB_GY_8L(UC_SB_GY_8LEntity entity)
+        {
+            try
+            {
+                if (this._baseDALEntity != null)
+                {
+                    this.dal.SetDALConfig(_baseDALEntity);
+                }
+                // The DAL's int result is returned unchanged.
+                return this.dal.InsertUC_SB_GY_8L(entity);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 更新 UC_SB_GY_8L
+        /// </summary>
+        /// <param name="entity"></param>
+        /// <returns></returns>
+        public int UpdateUC_SB_GY_8L(UC_SB_GY_8LEntity entity)
+        {
+            try
+            {
+                if (this._baseDALEntity != null)
+                {
+                    this.dal.SetDALConfig(_baseDALEntity);
+                }
+                return this.dal.UpdateUC_SB_GY_8L(entity);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 根据GUID删除 UC_SB_GY_8L
+        /// </summary>
+        /// <param name="deleteGUID"></param>
+        /// <returns></returns>
+        public int DeleteUC_SB_GY_8L(String deleteGUID)
+        {
+            try
+            {
+                if (this._baseDALEntity != null)
+                {
+                    this.dal.SetDALConfig(_baseDALEntity);
+                }
+                return this.dal.DeleteUC_SB_GY_8L(deleteGUID);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+    }
+}

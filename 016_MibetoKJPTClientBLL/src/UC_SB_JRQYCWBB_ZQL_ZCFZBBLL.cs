@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.ClientDAL;
+
+namespace Mibeto.KJPT.ClientBLL
+{
+    /// <summary>
+    /// Business wrapper for the securities-firm balance-sheet rows. Every call is forwarded
+    /// unchanged to its own DAL instance, and exceptions reach the caller.
+    /// </summary>
+    public class UC_SB_JRQYCWBB_ZQL_ZCFZBBLL:JRQYBaseBusiness
+    {
+        Mibeto.KJPT.ClientDAL.UC_SB_JRQYCWBB_ZQL_ZCFZBDAL dal = new Mibeto.KJPT.ClientDAL.UC_SB_JRQYCWBB_ZQL_ZCFZBDAL();
+        #region UC_SB_JRQYCWBB_ZQL_ZCFZBBLL的方法
+
+        /// <summary>
+        /// 根据GUID查询一个对象
+        /// </summary>
+        /// <param name="queryGUID"></param>
+        /// <returns></returns>
+        public Mibeto.KJPT.ClientEntity.UC_SB_JRQYCWBB_ZQL_ZCFZBEntity QueryUC_SB_JRQYCWBB_ZQL_ZCFZBByGUID(string queryGUID)
+        {
+            // Adds no handling of its own; a DAL failure propagates unchanged to the caller.
+            try
+            {
+                return this.dal.QueryUC_SB_JRQYCWBB_ZQL_ZCFZBByGUID(queryGUID);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+
+        /// <summary>
+        /// 查询全部集合
+        /// </summary>
+        /// <returns>对象列表</returns>
+        public List<Mibeto.KJPT.ClientEntity.UC_SB_JRQYCWBB_ZQL_ZCFZBEntity> QueryUC_SB_JRQYCWBB_ZQL_ZCFZBAll()
+        {
+            try
+            {
+                return this.dal.QueryUC_SB_JRQYCWBB_ZQL_ZCFZBAll();
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+
+        /// <summary>
+        /// 根据查询实体组合条件查询
+        /// </summary>
+        /// <returns>对象列表</returns>
+        public List<Mibeto.KJPT.ClientEntity.UC_SB_JRQYCWBB_ZQL_ZCFZBEntity> ScreenUC_SB_JRQYCWBB_ZQL_ZCFZB(Mibeto.KJPT.ClientEntity.UC_SB_JRQYCWBB_ZQL_ZCFZBEntity entity)
+        {
+            try
+            {
+                // The entity's filled-in fields act as the filter, with matching left to the DAL.
+                return this.dal.ScreenUC_SB_JRQYCWBB_ZQL_ZCFZB(entity);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+        /// <summary>
+        /// 添加对象
+        /// </summary>
+        /// <param name="entity">对象实体</param>
+        public int InsertUC_SB_JRQYCWBB_ZQL_ZCFZB(Mibeto.KJPT.ClientEntity.UC_SB_JRQYCWBB_ZQL_ZCFZBEntity entity)
+        {
+            try
+            {
+                // Returns whatever integer the DAL reports for the insert.
+                return this.dal.InsertUC_SB_JRQYCWBB_ZQL_ZCFZB(entity);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+        /// <summary>
+        /// 更新对象
+        /// </summary>
+        /// <param name="entity">对象实体（对象实体中必须包含主键）</param>
+        public int UpdateUC_SB_JRQYCWBB_ZQL_ZCFZB(Mibeto.KJPT.ClientEntity.UC_SB_JRQYCWBB_ZQL_ZCFZBEntity entity)
+        {
+            try
+            {
+                // The entity must include its primary key, since the DAL finds the row to update
+                // by it.
+                return this.dal.UpdateUC_SB_JRQYCWBB_ZQL_ZCFZB(entity);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+        /// <summary>
+        /// 根据GUID删除一个对象
+        /// </summary>
+        /// <param name="deleteGUID">删除对象的GUID</param>
+        /// <returns></returns>
+        public int DeleteUC_SB_JRQYCWBB_ZQL_ZCFZB(string deleteGUID)
+        {
+            try
+            {
+                // Deletes only this row by GUID; the header and the filing row are not affected.
+                return this.dal.DeleteUC_SB_JRQYCWBB_ZQL_ZCFZB(deleteGUID);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.ClientDAL;
+
+namespace Mibeto.KJPT.ClientBLL
+{
+    /// <summary>
+    /// Business wrapper over one table. Every method passes its arguments unchanged to the matching
+    /// UC_SB_XFS_BTDAL call and adds no checks of its own.
+    /// </summary>
+    public class UC_SB_XFS_BTBLL : XFSaseBusiness
+    {
+        /// <summary>
+        /// Each instance creates its own data-access object. Nothing here shares it or disposes it.
+        /// </summary>
+        private UC_SB_XFS_BTDAL dal = new UC_SB_XFS_BTDAL();
+
+        #region 查询小方舟被投表	根据YWGUID获取小方舟被投表实体UC_SB_XFS_BTEntity
+
+        public UC_SB_XFS_BTEntity QueryUC_SB_XFS_BTByGUID(string queryGUID)
+        {
+
+            try
+            {
+                // A null or unknown GUID goes to the data layer as is, and the data layer decides
+                // what comes back when nothing matches.
+                return dal.QueryUC_SB_XFS_BTByGUID(queryGUID);
+            }
+            catch (Exception ex)
+            {
+                // Rethrowing with throw ex starts the stack trace again at this line, so the data
+                // layer's frames drop out of the trace.
+                throw ex;
+            }
+        }
+
+        #endregion
+
+        #region 查询小方舟被投表	根据YWGUID获取小方舟被投表实体List<UC_SB_XFS_BTEntity>
+
+        public List<UC_SB_XFS_BTEntity> QueryUC_SB_XFS_BTAll()
+        {
+            try
+            {
+                // The list is returned just as the data layer built it, whether empty or not.
+                return dal.QueryUC_SB_XFS_BTAll();
+            }
+            catch (System.Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+
+        #region 查询小方舟被投表	根据ENTITY 查询符合条件的数据UC_SB_XFS_BTEntity
+
+        public List<UC_SB_XFS_BTEntity> ScreenUC_SB_XFS_BT(UC_SB_XFS_BTEntity entity)
+        {
+            try
+            {
+                // The example entity is handed over unchanged. Which fields filter, and how null
+                // fields count, is settled in the data layer.
+                return dal.ScreenUC_SB_XFS_BT(entity);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        #endregion
+
+        #region 插入小方舟被投表数据
+        /// <summary>
+        /// 插入小方舟被投表数据
+        /// </summary>
+        /// <param name="entity">小方舟被投表实体类</param>
+        /// <returns>返回的是1表示成功</returns>
+        public int InsertUC_SB_XFS_BT(UC_SB_XFS_BTEntity entity)
+        {
+            try
+            {
+                // The count comes straight from the data layer. Only 1 means success, so callers
+                // must check it.
+                return dal.InsertUC_SB_XFS_BT(entity);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        #endregion
+
+        #region 修改小方舟被投表数据
+
+        /// <summary>
+        /// 修改小方舟被投表数据
+        /// </summary>
+        /// <param name="entity">小方舟被投表实体表UC_SB_XFS_BTEntity</param>
+        /// <returns>返回的是1表示成功</returns>
+
+        public int UpdateUC_SB_XFS_BT(UC_SB_XFS_BTEntity entity)
+        {
+            try
+            {
+                return dal.UpdateUC_SB_XFS_BT(entity);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        #endregion
+
+        #region 删除小方舟被投表数据
+        /// <summary>
+        /// 删除小方舟被投表数据
+        /// </summary>
+        /// <param name="deleteGUID">要删除数据的GUID</param>
+        /// <returns>返回的是1表示成功</returns>
+
+        public int DeleteUC_SB_XFS_BT(string deleteGUID)
+        {
+            try
+            {
+                // A GUID that matches nothing raises no error here, so check the returned count.
+                return dal.DeleteUC_SB_XFS_BT(deleteGUID);
+            }
+            catch (System.Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+
+    }
+
+}

@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using Mibeto.KJPT.ClientDAL;
+using Mibeto.KJPT.ClientEntity;
+
+namespace Mibeto.KJPT.ClientBLL
+{
+    /// <summary>
+    /// Business wrapper for schedule 4 rows. All calls pass straight through to the DAL.
+    /// </summary>
+    public class UC_SB_YBNSR_ZZSSBFB4BLL : VATBaseBusiness
+    {
+        #region 实例化DAL层对象
+        /// <summary>
+        /// The DAL object is created with this object and used for every call.
+        /// </summary>
+        private UC_SB_YBNSR_ZZSSBFB4DAL dal = new UC_SB_YBNSR_ZZSSBFB4DAL();
+        #endregion
+
+        #region 实体查询
+        /// <summary>
+        /// 根据主键查询实体
+        /// </summary>
+        /// <param name="queryGUID">GUID</param>
+        public UC_SB_YBNSR_ZZSSBFB4Entity QueryUC_SB_YBNSR_ZZSSBFB4ByGUID(string queryGUID)
+        {
+            try
+            {
+                // The GUID is passed on unchecked; the result for missing keys comes from the DAL.
+                return dal.QueryUC_SB_YBNSR_ZZSSBFB4ByGUID(queryGUID);
+            }
+            catch (Exception ex)
+            {
+                // Exceptions from the DAL go on to the caller; none is swallowed.
+                throw ex;
+            }
+        }
+        #endregion
+
+        #region 查询所有
+        /// <summary>
+        /// 查询所有
+        /// </summary>
+        public List<UC_SB_YBNSR_ZZSSBFB4Entity> QueryUC_SB_YBNSR_ZZSSBFB4All()
+        {
+            try
+            {
+                // The DAL's list is returned directly.
+                return dal.QueryUC_SB_YBNSR_ZZSSBFB4All();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+
+        #region 根据条件查询
+        /// <summary>
+        /// 根据条件查询
+        /// </summary>
+        /// <param name="entity">用于筛选的实体，可同时设定多个属性的值作为查询条件</param>
+        public List<UC_SB_YBNSR_ZZSSBFB4Entity> ScreenUC_SB_YBNSR_ZZSSBFB4(UC_SB_YBNSR_ZZSSBFB4Entity entity)
+        {
+            try
+            {
+                // Which properties filter the rows is decided by the DAL.
+                return dal.ScreenUC_SB_YBNSR_ZZSSBFB4(entity);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+
+        #region 插入单个实体
+        /// <summary>
+        /// 插入单个实体
+        /// </summary>
+        /// <param name="entity">要插入的实体</param>
+        public int InsertUC_SB_YBNSR_ZZSSBFB4(UC_SB_YBNSR_ZZSSBFB4Entity entity)
+        {
+            try
+            {
+                // The DAL's insert result is returned unchanged.
+                return dal.InsertUC_SB_YBNSR_ZZSSBFB4(entity);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+
+        #region 修改单个实体
+        /// <summary>
+        /// 修改单个实体
+        /// </summary>
+        /// <param name="entity">要修改的实体</param>
+        public int UpdateUC_SB_YBNSR_ZZSSBFB4(UC_SB_YBNSR_ZZSSBFB4Entity entity)
+        {
+            try
+            {
+                // The DAL's update result is returned unchanged.
+                return dal.UpdateUC_SB_YBNSR_ZZSSBFB4(entity);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+
+        #region 删除单个实体
+        /// <summary>
+        /// 删除单个实体
+        /// </summary>
+        /// <param name="deleteGUID">GUID</param>
+        public int DeleteUC_SB_YBNSR_ZZSSBFB4(string deleteGUID)
+        {
+            try
+            {
+                // The DAL's delete result is returned unchanged.
+                return dal.DeleteUC_SB_YBNSR_ZZSSBFB4(deleteGUID);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,124 @@
+using System.ComponentModel.DataAnnotations;
+using Mibeto.KJPT.FormularEngine;
+using Mibeto.KJPT.ClientEntity;
+namespace Mibeto.KJPT.ClientEntity
+{    /// <summary>
+    /// 进入现金流量表(银行)实体
+    /// </summary>
+    public class BankCashFlowReportEntity : BaseEntity
+    {
+        #region Model
+        /// <summary>
+        /// Each row holds two item columns. Unsuffixed fields belong to the first column and fields
+        /// suffixed 1 to the second, and no field updates another.
+        /// </summary>
+        private string _BBXMBM;
+        private string _BBXMBM1;
+        private string _BBXMMC;
+        private string _BBXMMC1;
+        private string _BQJE;
+        private string _BQJE1;
+        private string _CZWDBH;
+        private int? _CZWDXH;
+        private string _SNJE;
+        private string _SNJE1;
+        private string _ZJ;
+
+        /// <summary>
+        /// 报表项目编码
+        /// </summary>
+        public string ReportItemCode
+        {
+            // The string passed to RaisePropertyChanged must match the property name exactly, or
+            // bound views keep stale values.
+            set { _BBXMBM = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+        }
+        /// <summary>
+        /// 报表项目编码1
+        /// </summary>
+        public string ReportItemCode1
+        {
+            set { _BBXMBM1 = value; this.RaisePropertyChanged("ReportItemCode1"); }
+            get { return _BBXMBM1; }
+        }
+        /// <summary>
+        /// 报表项目名称
+        /// </summary>
+        public string ReportItemName
+        {
+            set { _BBXMMC = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+        }
+        /// <summary>
+        /// 报表项目名称1
+        /// </summary>
+        public string ReportItemName1
+        {
+            set { _BBXMMC1 = value; this.RaisePropertyChanged("ReportItemName1"); }
+            get { return _BBXMMC1; }
+        }
+        /// <summary>
+        /// 本期金额
+        /// </summary>
+        public string CurrentPeriodAmount
+        {
+            set { _BQJE = value; this.RaisePropertyChanged("CurrentPeriodAmount"); }
+            get { return _BQJE; }
+        }
+        /// <summary>
+        /// 本期金额1
+        /// </summary>
+        public string CurrentPeriodAmount1
+        {
+            set { _BQJE1 = value; this.RaisePropertyChanged("CurrentPeriodAmount1"); }
+            get { return _BQJE1; }
+        }
+        /// <summary>
+        /// 操作位点编号
+        /// </summary>
+        public string ColumnDimensionCode
+        {
+            set { _CZWDBH = value; this.RaisePropertyChanged("ColumnDimensionCode"); }
+            get { return _CZWDBH; }
+        }
+        /// <summary>
+        /// 操作位点序号
+        /// </summary>
+        public int? ColumnDimensionSequence
+        {
+            // Null means no sequence has been assigned, and any ordering logic must handle that
+            // case.
+            set { _CZWDXH = value; this.RaisePropertyChanged("ColumnDimensionSequence"); }
+            get { return _CZWDXH; }
+        }
+        /// <summary>
+        /// 上年金额
+        /// </summary>
+        public string SNJE
+        {
+            // The prior-year amount is stored independently of CurrentPeriodAmount. The same holds
+            // for SNJE1 and CurrentPeriodAmount1.
+            set { _SNJE = value; this.RaisePropertyChanged("SNJE"); }
+            get { return _SNJE; }
+        }
+        /// <summary>
+        /// 上年金额1
+        /// </summary>
+        public string SNJE1
+        {
+            set { _SNJE1 = value; this.RaisePropertyChanged("SNJE1"); }
+            get { return _SNJE1; }
+        }
+        /// <summary>
+        /// 原币总计
+        /// </summary>
+        public string TotalAmount
+        {
+            // TotalAmount is stored as assigned and is not recalculated.
+            set { _ZJ = value; this.RaisePropertyChanged("TotalAmount"); }
+            get { return _ZJ; }
+        }
+        #endregion Model
+    }
+}

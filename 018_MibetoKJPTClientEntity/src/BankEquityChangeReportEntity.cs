@@ -1,0 +1,240 @@
+using System.ComponentModel.DataAnnotations;
+using Mibeto.KJPT.FormularEngine;
+using Mibeto.KJPT.ClientEntity;
+namespace Mibeto.KJPT.ClientEntity
+{    /// <summary>
+    /// 进入权益变动表(银行)实体
+    /// </summary>
+    public class BankEquityChangeReportEntity : BaseEntity
+    {
+        #region Model
+        /// <summary>
+        /// One row of the equity change statement. Each equity component has a current-year field
+        /// and a prior-year field, and each is stored and notified independently.
+        /// </summary>
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private string _CZWDBH;
+        private int? _CZWDXH;
+        private string _JKCG_BNJE;
+        private string _JKCG_SNJE;
+        private string _QT_BNJE;
+        private string _QT_SNJE;
+        private string _SSGDQY_BNJE;
+        private string _SSGDQY_SNJE;
+        private string _SSZB_BNJE;
+        private string _SSZB_SNJE;
+        private string _SSZQYHJ_BNJE;
+        private string _SSZQYHJ_SNJE;
+        private string _WFPLR_BNJE;
+        private string _WFPLR_SNJE;
+        private string _YBFXZB_BNJE;
+        private string _YBFXZB_SNJE;
+        private string _YYGJ_BNJE;
+        private string _YYGJ_SNJE;
+        private string _ZBGJ_BNJE;
+        private string _ZBGJ_SNJE;
+        private string _ZJ;
+
+        /// <summary>
+        /// 报表项目编码
+        /// </summary>
+        public string ReportItemCode
+        {
+            // The notified name must equal the property name exactly. Otherwise WPF bindings on
+            // this property never refresh.
+            set { _BBXMBM = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+        }
+        /// <summary>
+        /// 报表项目名称
+        /// </summary>
+        public string ReportItemName
+        {
+            set { _BBXMMC = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+        }
+        /// <summary>
+        /// 操作位点编号
+        /// </summary>
+        public string ColumnDimensionCode
+        {
+            set { _CZWDBH = value; this.RaisePropertyChanged("ColumnDimensionCode"); }
+            get { return _CZWDBH; }
+        }
+        /// <summary>
+        /// 操作位点序号
+        /// </summary>
+        public int? ColumnDimensionSequence
+        {
+            // Null is a permitted value and means no sequence has been set.
+            set { _CZWDXH = value; this.RaisePropertyChanged("ColumnDimensionSequence"); }
+            get { return _CZWDXH; }
+        }
+        /// <summary>
+        /// 吸收投资资本金额(本年)
+        /// </summary>
+        public string FundingCurrentYearAmount
+        {
+            // The current-year field is exposed under a descriptive name. The prior-year
+            // counterpart keeps the abbreviated name JKCG_SNJE, and bindings must use each name as
+            // it stands.
+            set { _JKCG_BNJE = value; this.RaisePropertyChanged("FundingCurrentYearAmount"); }
+            get { return _JKCG_BNJE; }
+        }
+        /// <summary>
+        /// 吸收投资资本金额(上年)
+        /// </summary>
+        public string JKCG_SNJE
+        {
+            // This property's name and its notified name are both JKCG_SNJE. Keep them identical
+            // if either one changes.
+            set { _JKCG_SNJE = value; this.RaisePropertyChanged("JKCG_SNJE"); }
+            get { return _JKCG_SNJE; }
+        }
+        /// <summary>
+        /// 其他-金额(本年)
+        /// </summary>
+        public string OtherCurrentYearAmount
+        {
+            set { _QT_BNJE = value; this.RaisePropertyChanged("OtherCurrentYearAmount"); }
+            get { return _QT_BNJE; }
+        }
+        /// <summary>
+        /// 其他-金额(上年)
+        /// </summary>
+        public string QT_SNJE
+        {
+            set { _QT_SNJE = value; this.RaisePropertyChanged("QT_SNJE"); }
+            get { return _QT_SNJE; }
+        }
+        /// <summary>
+        /// 少数股东权益金额(本年)
+        /// </summary>
+        public string MinorityInterestCurrentYearAmount
+        {
+            // Minority interest has both a current-year and a prior-year property under
+            // descriptive names, unlike some other components in this class.
+            set { _SSGDQY_BNJE = value; this.RaisePropertyChanged("MinorityInterestCurrentYearAmount"); }
+            get { return _SSGDQY_BNJE; }
+        }
+        /// <summary>
+        /// 少数股东权益金额(上年)
+        /// </summary>
+        public string MinorityInterestPriorYearAmount
+        {
+            set { _SSGDQY_SNJE = value; this.RaisePropertyChanged("MinorityInterestPriorYearAmount"); }
+            get { return _SSGDQY_SNJE; }
+        }
+        /// <summary>
+        /// 实收资本金额(本年)
+        /// </summary>
+        public string PaidInCapitalCurrentYearAmount
+        {
+            set { _SSZB_BNJE = value; this.RaisePropertyChanged("PaidInCapitalCurrentYearAmount"); }
+            get { return _SSZB_BNJE; }
+        }
+        /// <summary>
+        /// 实收资本金额(上年)
+        /// </summary>
+        public string SSZB_SNJE
+        {
+            set { _SSZB_SNJE = value; this.RaisePropertyChanged("SSZB_SNJE"); }
+            get { return _SSZB_SNJE; }
+        }
+        /// <summary>
+        /// 所有者权益合计金额(本年)
+        /// </summary>
+        public string OwnersEquityTotalCurrentYearAmount
+        {
+            // The owners' equity total is stored as given. It is never summed from the component
+            // amounts, so keeping it consistent is the caller's job.
+            set { _SSZQYHJ_BNJE = value; this.RaisePropertyChanged("OwnersEquityTotalCurrentYearAmount"); }
+            get { return _SSZQYHJ_BNJE; }
+        }
+        /// <summary>
+        /// 所有者权益合计金额(上年)
+        /// </summary>
+        public string OwnersEquityTotalPriorYearAmount
+        {
+            set { _SSZQYHJ_SNJE = value; this.RaisePropertyChanged("OwnersEquityTotalPriorYearAmount"); }
+            get { return _SSZQYHJ_SNJE; }
+        }
+        /// <summary>
+        /// 未分配利润-金额(本年)
+        /// </summary>
+        public string UndistributedProfitCurrentYearAmount
+        {
+            set { _WFPLR_BNJE = value; this.RaisePropertyChanged("UndistributedProfitCurrentYearAmount"); }
+            get { return _WFPLR_BNJE; }
+        }
+        /// <summary>
+        /// 未分配利润-金额(上年)
+        /// </summary>
+        public string WFPLR_SNJE
+        {
+            set { _WFPLR_SNJE = value; this.RaisePropertyChanged("WFPLR_SNJE"); }
+            get { return _WFPLR_SNJE; }
+        }
+        /// <summary>
+        /// 一般风险准备-金额(本年)
+        /// </summary>
+        public string GeneralRiskReserveCurrentYearAmount
+        {
+            // The general risk reserve exists in this class but not in the general-company equity
+            // entity, so the two classes cannot be bound to the same view columns interchangeably.
+            set { _YBFXZB_BNJE = value; this.RaisePropertyChanged("GeneralRiskReserveCurrentYearAmount"); }
+            get { return _YBFXZB_BNJE; }
+        }
+        /// <summary>
+        /// 一般风险准备-金额(上年)
+        /// </summary>
+        public string GeneralRiskReservePriorYearAmount
+        {
+            set { _YBFXZB_SNJE = value; this.RaisePropertyChanged("GeneralRiskReservePriorYearAmount"); }
+            get { return _YBFXZB_SNJE; }
+        }
+        /// <summary>
+        /// 盈余公积-金额(本年)
+        /// </summary>
+        public string SurplusReserveCurrentYearAmount
+        {
+            set { _YYGJ_BNJE = value; this.RaisePropertyChanged("SurplusReserveCurrentYearAmount"); }
+            get { return _YYGJ_BNJE; }
+        }
+        /// <summary>
+        /// 盈余公积-金额(上年)
+        /// </summary>
+        public string SurplusReservePriorYearAmount
+        {
+            set { _YYGJ_SNJE = value; this.RaisePropertyChanged("SurplusReservePriorYearAmount"); }
+            get { return _YYGJ_SNJE; }
+        }
+        /// <summary>
+        /// 资本公积-金额(本年)
+        /// </summary>
+        public string CapitalReserveCurrentYearAmount
+        {
+            set { _ZBGJ_BNJE = value; this.RaisePropertyChanged("CapitalReserveCurrentYearAmount"); }
+            get { return _ZBGJ_BNJE; }
+        }
+        /// <summary>
+        /// 资本公积-金额(上年)
+        /// </summary>
+        public string CapitalReservePriorYearAmount
+        {
+            set { _ZBGJ_SNJE = value; this.RaisePropertyChanged("CapitalReservePriorYearAmount"); }
+            get { return _ZBGJ_SNJE; }
+        }
+        /// <summary>
+        /// 原币总计
+        /// </summary>
+        public string TotalAmount
+        {
+            // The total is assigned directly and is not derived from the component fields.
+            set { _ZJ = value; this.RaisePropertyChanged("TotalAmount"); }
+            get { return _ZJ; }
+        }
+        #endregion Model
+    }
+}

@@ -1,0 +1,87 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    #region 报表信息
+    /// <summary>
+    /// BankXJLLBEntity
+    /// </summary>
+    public class BankXJLLBEntity : BaseEntity
+    {
+        /// <summary>
+        /// Every setter stores the value and then raises a change notification, even when the new
+        /// value equals the old one, so bound controls refresh on every assignment.
+        /// </summary>
+        private string rowLabel;
+
+        public string RowLabel
+        {
+            get { return rowLabel; }
+            // The string passed to RaisePropertyChanged must match the property name exactly; if a
+            // property is renamed and this string is not, the screen stops updating without any
+            // error.
+            set { rowLabel = value; RaisePropertyChanged("RowLabel"); }
+        }
+        private string _CurrentPeriodAmount;
+        /// <summary>
+        /// Figures are kept as text, so nothing here parses, rounds or validates them; null and an
+        /// empty string remain different values.
+        /// </summary>
+        public string CurrentPeriodAmount
+        {
+            get { return _CurrentPeriodAmount; }
+            set { _CurrentPeriodAmount = value; RaisePropertyChanged("CurrentPeriodAmount"); }
+        }
+        private string _CurrentPeriodAmount2;
+        public string CurrentPeriodAmount2
+        {
+            get { return _CurrentPeriodAmount2; }
+            set { _CurrentPeriodAmount2 = value; RaisePropertyChanged("CurrentPeriodAmount2"); }
+        }
+        private string _Field;
+        public string Field
+        {
+            get { return _Field; }
+            set { _Field = value; RaisePropertyChanged("Field"); }
+        }
+        private string _RowNumber2;
+        public string RowNumber2
+        {
+            get { return _RowNumber2; }
+            set { _RowNumber2 = value; RaisePropertyChanged("RowNumber2"); }
+        }
+        private int? _ID;
+        /// <summary>
+        /// ID is nullable, so a row can exist without one, and readers must check HasValue before
+        /// using it.
+        /// </summary>
+        public int? ID
+        {
+            get { return _ID; }
+            set { _ID = value; RaisePropertyChanged("ID"); }
+        }
+        private string _Project;
+        public string Project
+        {
+            get { return _Project; }
+            set { _Project = value; RaisePropertyChanged("Project"); }
+        }
+        private string _Project1;
+        public string Project1
+        {
+            get { return _Project1; }
+            set { _Project1 = value; RaisePropertyChanged("Project1"); }
+        }
+        private string _SNJE;
+        public string SNJE
+        {
+            get { return _SNJE; }
+            set { _SNJE = value; RaisePropertyChanged("SNJE"); }
+        }
+        private string _SNJE1;
+        public string SNJE1
+        {
+            get { return _SNJE1; }
+            set { _SNJE1 = value; RaisePropertyChanged("SNJE1"); }
+        }
+    }
+    #endregion
+}

@@ -1,0 +1,45 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    #region 分支机构分配表 表结构
+    /// <summary>
+    /// One branch row in the apportionment sheet. Ratio and amounts are strings, so the caller
+    /// parses them before summing or comparing.
+    /// </summary>
+    public class BranchApportionmentData
+    {
+        public int Id { get; set; }//序号
+
+        public string BranchTaxpayerIdNumber { get; set; }//分支机构纳税人识别号
+
+        public string BranchRegistrationNumber { get; set; }
+
+        public string BranchName { get; set; }//分支机构名称
+
+        public string BranchTypeCategory { get; set; }//分支机构户类型 代码表
+
+        public string BranchRevenueTotal { get; set; }//分支机构分配的收入总额
+
+        public string BranchPayrollTotal { get; set; }//分支机构分配的工资总额
+
+        public string BranchAssetTotal { get; set; }//分支机构分配的资产总额 
+
+        /// <summary>
+        /// The ratio is held as text, and its scale (fraction or percent) is not fixed here, so
+        /// check the producer before using it as a multiplier.
+        /// </summary>
+        public string ApportionmentRatio { get; set; }//分配比例
+
+        public string ApportionedTaxAmount { get; set; }//分配税额
+
+        public string IsPreferentialReduction { get; set; }// 是否享受减免优惠
+ 
+        public string PreferentialReductionAmount { get; set; }// 享受减免优惠（金额）
+
+        public string PreferentialReductionBasis { get; set; }//享受减免优惠（幅度）       
+
+        public string BranchTaxAuthorityCode { get; set; }//分支机构主管税务机关_代码
+
+        public string BranchTaxAuthorityName { get; set; }//分支机构主管税务机关_名称
+    }
+    #endregion
+}

@@ -1,0 +1,299 @@
+using System;
+using System.Collections.Generic;
+
+namespace Mibeto.KJPT.ClientEntity
+{
+    #region 企业所得税 - 综合所需基础数据
+    /// <summary>
+    /// Base data for the quarterly return. Check returnCode before using the lists, any of which
+    /// may be null.
+    /// </summary>
+    public class CorporateIncomeTaxABaseDataEntity
+    {
+        /// <summary>
+        /// WSBS返回状态码
+        /// </summary>
+        public string returnCode { get; set; }
+
+        /// <summary>
+        /// WSBS返回状态信息
+        /// </summary>
+        public string returnMessage { get; set; }
+
+        /// <summary>
+        /// 是否企业第一次申报附表一,二
+        /// </summary>
+        public bool IsFirtTimeApply { get; set; }
+
+        /// <summary>
+        /// 主表及附表一附表数据
+        /// </summary>
+        public List<QYSDS_A_YJD_JCSJEntity> PrepaymentDataList { get; set; }
+
+        /// <summary>
+        /// 总机构附表FB1附表数据
+        /// </summary>
+        public List<QYSDS_A_FB1_YJD_JCSJEntity> PrepaymentSheet1DataList { get; set; }
+
+        /// <summary>
+        /// 总机构附表FB2附表数据
+        /// </summary>
+        public List<QYSDS_A_FB2_YJD_JCSJEntity> PrepaymentSheet2DataList { get; set; }
+
+        /// <summary>
+        /// 总机构附表FB3附表数据
+        /// </summary>
+        public List<QYSDS_A_FB3_YJD_JCSJEntity> PrepaymentSheet3DataList { get; set; }
+
+
+        /// <summary>
+        /// 总机构信息
+        /// </summary>
+        public QYSDS_A_ZJGQYXX_JCSJEntity QYSDS_A_ZJG_JCSJEntity { get; set; }
+
+
+        /// <summary>
+        /// 分支机构信息
+        /// </summary>
+        public List<CorporateTaxBranchInfoEntity> BranchInfoList;
+
+    }
+    #endregion
+
+
+    #region 企业所得税A类基础数据主体信息 QYSDS_A表
+    /// <summary>
+    /// Main-sheet row held in fields. RowNumber is a string, so sort it numerically after parsing.
+    /// </summary>
+    public class QYSDS_A_YJD_JCSJEntity
+    {
+        //季度数
+        public String RowNumber;
+
+        public String CurrentPeriodAmount;                 //当期金额
+
+        public String CumulativeAmount;                 //累计金额
+
+        public String TargetYearDeduction;                 //目标年度亏损
+
+        public String PriorYearCalculatedTax;              //以前年度待减税额
+
+        public String PayableIncome;                  //享受优惠前应纳税额
+
+        public String PaymentMethodCode;              //预缴方式代码
+
+        public String SNYNSSDE;           //上年应纳税所得额
+
+        public String TaxAuthorityPayableAmount;         //税务机关确定的预缴税额
+
+        public String MergedTaxpayerType;
+
+        public String ExemptFromCalculationEnterprise;
+
+        public String BranchApportionmentMethod;           //分支机构就地分摊
+
+        public String TotalEnterpriseType;
+
+        public String TotalRatio;
+
+        public String BranchAllocatedTaxAmount;        //分支机构就地分摊所得税
+
+        public String ApportionmentRatio;               //分摊比
+
+        public String ProjectReserve;                    //本月(季)申报表用
+
+        public String ForeignContractFlag;
+
+        public String IsBranch;                     //企业是否为附属机构
+
+        public String IsNonResidentEnterprise;
+
+        public String IndustryCode;                        //企业行业代码
+
+        /// <summary>
+        /// These two flags exist only on the main-sheet row and are absent from the FB1 and FB2
+        /// rows, so shared mapping code must not expect them there.
+        /// </summary>
+        public String IsPriorPeriodFinancialFlag;             //预申报上期财务报表是否存在标志
+
+        public String IsCurrentPeriodFinancialFlag;             //预申报本期财务报表是否存在标志
+    }
+
+    /// <summary>
+    /// FB1 row. It repeats the main-sheet fields plus a reduction type code.
+    /// </summary>
+    public class QYSDS_A_FB1_YJD_JCSJEntity
+    {
+        //季度数
+        public String RowNumber;
+
+        public String ReductionNatureCode;             //减免类型
+
+        public String CurrentPeriodAmount;                 //当期金额
+
+        public String CumulativeAmount;                 //累计金额
+
+        public String TargetYearDeduction;                 //目标年度亏损
+
+        public String PriorYearCalculatedTax;              //以前年度待减税额
+
+        public String PayableIncome;                  //享受优惠前应纳税额
+
+        public String PaymentMethodCode;              //预缴方式代码
+
+        public String SNYNSSDE;           //上年应纳税所得额
+
+        public String TaxAuthorityPayableAmount;         //税务机关确定的预缴税额
+
+        public String MergedTaxpayerType;
+
+        public String ExemptFromCalculationEnterprise;
+
+        public String BranchApportionmentMethod;           //分支机构就地分摊
+
+        public String TotalEnterpriseType;
+
+        public String TotalRatio;
+
+        public String BranchAllocatedTaxAmount;        //分支机构就地分摊所得税
+
+        public String ApportionmentRatio;               //分摊比
+
+        public String ProjectReserve;                    //本月(季)申报表用
+
+        public String ForeignContractFlag;
+
+        public String IsBranch;                     //企业是否为附属机构
+
+        public String IsNonResidentEnterprise;
+
+        public String IndustryCode;                        //企业行业代码
+
+    }
+
+    #endregion
+
+    #region 企业所得税总机构基础数据主体信息
+    /// <summary>
+    /// Head office data. Short-named members stay as written, since binding depends on the names.
+    /// </summary>
+    public class QYSDS_A_ZJGQYXX_JCSJEntity
+    {
+        public String HeadOfficeRegistrationNumber { get; set; }
+
+        public String HeadOfficeEnterpriseId { get; set; }
+
+        public String HeadOfficeEnterpriseName { get; set; }
+
+        public String HeadOfficePayableIncomeTax { get; set; }
+
+        public String ZJG_FTSDSE { get; set; }
+
+        public String HeadOfficeDirectTaxAllocation { get; set; }
+
+        public String FZJG_FTSDSE { get; set; }
+
+        public String IsPreferentialReduction { get; set; }
+
+        public String PreferentialReductionBasis { get; set; }
+
+    }
+
+    #endregion
+
+    #region 企业所得税分支机构基础数据主体信息
+    /// <summary>
+    /// Branch row. FZJG_GZZE and FPSE keep their names, since binding depends on them.
+    /// </summary>
+    public class CorporateTaxBranchInfoEntity
+    {
+        public String BranchRegistrationNumber { get; set; }
+
+        public String BranchEnterpriseId { get; set; }
+
+        public String BranchEnterpriseName { get; set; }
+
+        public String BranchTypeCategory { get; set; }
+
+        public String BranchRevenueTotal { get; set; }
+
+        public String FZJG_GZZE { get; set; }
+
+        public String BranchAssetTotal { get; set; }
+
+        public String ApportionmentRatio { get; set; }
+
+        public String FPSE { get; set; }
+
+        public String IsPreferentialReduction { get; set; }
+
+        public String PreferentialReductionAmount { get; set; }
+
+        public String PreferentialReductionBasis { get; set; }
+
+    }
+
+    #endregion
+
+    #region 企业所得税A类基础数据主体信息 QYSDS_A_FB2
+    /// <summary>
+    /// FB2 row. The four Sheet2 columns are placed ahead of the fields it shares with FB1.
+    /// </summary>
+    public class QYSDS_A_FB2_YJD_JCSJEntity
+    {
+        //季度数
+        public String RowNumber;
+
+        //减免项目信息
+        public String Sheet2Column3;
+
+        public String Sheet2Column6;
+
+        public String Sheet2Column13;
+
+        public String Sheet2Column14;
+        //共通数据
+        public String ReductionNatureCode;             //减免类型
+
+        public String CurrentPeriodAmount;                 //当期金额
+
+        public String CumulativeAmount;                 //累计金额
+
+        public String TargetYearDeduction;                 //目标年度亏损
+
+        public String PriorYearCalculatedTax;              //以前年度待减税额
+
+        public String PayableIncome;                  //享受优惠前应纳税额
+
+        public String PaymentMethodCode;              //预缴方式代码
+
+        public String SNYNSSDE;           //上年应纳税所得额
+
+        public String TaxAuthorityPayableAmount;         //税务机关确定的预缴税额
+
+        public String MergedTaxpayerType;
+
+        public String ExemptFromCalculationEnterprise;
+
+        public String BranchApportionmentMethod;           //分支机构就地分摊
+
+        public String TotalEnterpriseType;
+
+        public String TotalRatio;
+
+        public String BranchAllocatedTaxAmount;        //分支机构就地分摊所得税
+
+        public String ApportionmentRatio;               //分摊比
+
+        public String ProjectReserve;                    //本月(季)申报表用
+
+        public String ForeignContractFlag;
+
+        public String IsBranch;                     //企业是否为附属机构
+
+        public String IsNonResidentEnterprise;
+
+        public String IndustryCode;                        //企业行业代码
+    }
+    #endregion
+}

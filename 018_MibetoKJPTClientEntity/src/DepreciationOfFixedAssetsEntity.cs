@@ -1,0 +1,167 @@
+using System;
+
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    ///  折旧和折耗实体类
+    /// </summary>
+    public class DepreciationOfFixedAssetsEntity : BaseEntity
+    {
+
+
+        /// <summary>
+        /// Depreciation row; amount columns are strings and accept blank or non-numeric text.
+        /// </summary>
+        private String _FWJZW_BQZJ;
+
+        public String BuildingCurrentTotal
+        {
+            get { return this._FWJZW_BQZJ; }
+            set { this._FWJZW_BQZJ = value;this.RaisePropertyChanged("BuildingCurrentTotal"); }
+        }
+
+
+        private String _FWJZW_LJZJ;
+
+        public String BuildingCumulativeTotal
+        {
+            get { return this._FWJZW_LJZJ; }
+            set { this._FWJZW_LJZJ = value;this.RaisePropertyChanged("BuildingCumulativeTotal"); }
+        }
+
+
+        private String _FWJZW_YZ;
+
+        public String BuildingOriginalValue
+        {
+            get { return this._FWJZW_YZ; }
+            set { this._FWJZW_YZ = value;this.RaisePropertyChanged("BuildingOriginalValue"); }
+        }
+
+
+        /// <summary>
+        /// Balance is stored as a string like the amounts.
+        /// </summary>
+        private String _HC;
+
+        public String Balance
+        {
+            get { return this._HC; }
+            set { this._HC = value;this.RaisePropertyChanged("Balance"); }
+        }
+
+
+        /// <summary>
+        /// Subtotals are stored values and are not recomputed when the building or other-asset
+        /// columns change.
+        /// </summary>
+        private String _HJ_BQZJ_JSZJE;
+
+        public String SubtotalCurrentAccrual
+        {
+            get { return this._HJ_BQZJ_JSZJE; }
+            set { this._HJ_BQZJ_JSZJE = value; this.RaisePropertyChanged("SubtotalCurrentAccrual"); }
+        }
+
+
+        private String _HJ_BQZJ_ZCZJE;
+
+        public String SubtotalCurrentDisposal
+        {
+            get { return this._HJ_BQZJ_ZCZJE; }
+            set { this._HJ_BQZJ_ZCZJE = value;this.RaisePropertyChanged("SubtotalCurrentDisposal"); }
+        }
+
+
+        private String _HJ_LJZJ_JSZJE;
+
+        public String SubtotalCumulativeAccrual
+        {
+            get { return this._HJ_LJZJ_JSZJE; }
+            set { this._HJ_LJZJ_JSZJE = value; this.RaisePropertyChanged("SubtotalCumulativeAccrual"); }
+        }
+
+
+        private String _HJ_LJZJ_ZCZJE;
+
+        public String SubtotalCumulativeDisposal
+        {
+            get { return this._HJ_LJZJ_ZCZJE; }
+            set { this._HJ_LJZJ_ZCZJE = value; this.RaisePropertyChanged("SubtotalCumulativeDisposal"); }
+        }
+
+
+        private String _HJ_YZ;
+
+        public String SubtotalOriginalValue
+        {
+            get { return this._HJ_YZ; }
+            set { this._HJ_YZ = value; this.RaisePropertyChanged("SubtotalOriginalValue"); }
+        }
+
+
+        /// <summary>
+        /// Identifier is nullable here, unlike the Int32 identifiers on the statement rows, so an
+        /// unsaved row can read null.
+        /// </summary>
+        private Nullable<Int32> _ID;
+
+        public Nullable<Int32> Identifier
+        {
+            get { return this._ID; }
+            set { this._ID = value;this.RaisePropertyChanged("Identifier"); }
+        }
+
+
+        private String _JQSBHQTGDZC_BQZJ;
+
+        public String OtherAssetsCurrentTotal
+        {
+            get { return this._JQSBHQTGDZC_BQZJ; }
+            set { this._JQSBHQTGDZC_BQZJ = value;this.RaisePropertyChanged("OtherAssetsCurrentTotal"); }
+        }
+
+
+        private String _JQSBHQTGDZC_LJZJ;
+
+        public String OtherAssetsCumulativeTotal
+        {
+            get { return this._JQSBHQTGDZC_LJZJ; }
+            set { this._JQSBHQTGDZC_LJZJ = value;this.RaisePropertyChanged("OtherAssetsCumulativeTotal"); }
+        }
+
+
+        private String _JQSBHQTGDZC_YZ;
+
+        public String OtherAssetsOriginalValue
+        {
+            get { return this._JQSBHQTGDZC_YZ; }
+            set { this._JQSBHQTGDZC_YZ = value;this.RaisePropertyChanged("OtherAssetsOriginalValue"); }
+        }
+
+
+        /// <summary>
+        /// ItemName is display text only; no lookup against ReportItemCode happens in this class.
+        /// </summary>
+        private String _XM;
+
+        public String ItemName
+        {
+            get { return this._XM; }
+            set { this._XM = value;this.RaisePropertyChanged("ItemName"); }
+        }
+
+
+        private String _ZJ;
+
+        /// <summary>
+        /// Total is never checked against the subtotal columns.
+        /// </summary>
+        public String Total
+        {
+            get { return this._ZJ; }
+            set { this._ZJ = value; this.RaisePropertyChanged("Total"); }
+        }
+
+    }
+}

@@ -1,0 +1,78 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// One row of this numbered form, with seven text lines plus key and ID. It follows the same
+    /// pattern as the other numbered-form rows, so code that handles one shape should not assume
+    /// the same line count here.
+    /// </summary>
+    public class EA_SYYHC00125Entity : BaseEntity
+    {
+        private string zj;
+
+        /// <summary>
+        /// A change notice is raised on every set, whether or not the value changed.
+        /// </summary>
+        public string RecordKey
+        {
+            get { return zj; }
+            // The notice name must stay equal to the property name or bindings go stale.
+            set { zj = value; RaisePropertyChanged("RecordKey"); }
+        }
+        private string _ID;
+
+        public string ID
+        {
+            get { return _ID; }
+            set { _ID = value; RaisePropertyChanged("ID"); }
+        }
+        private string _L1;
+
+        public string Line1
+        {
+            get { return _L1; }
+            set { _L1 = value; RaisePropertyChanged("Line1"); }
+        }
+        private string _L2;
+
+        public string Line2
+        {
+            get { return _L2; }
+            set { _L2 = value; RaisePropertyChanged("Line2"); }
+        }
+        private string _L3;
+
+        public string Line3
+        {
+            get { return _L3; }
+            set { _L3 = value; RaisePropertyChanged("Line3"); }
+        }
+        private string _L4;
+
+        public string Line4
+        {
+            get { return _L4; }
+            set { _L4 = value; RaisePropertyChanged("Line4"); }
+        }
+        private string _L5;
+
+        public string Line5
+        {
+            get { return _L5; }
+            set { _L5 = value; RaisePropertyChanged("Line5"); }
+        }
+        private string _L6;
+
+        public string Line6
+        {
+            get { return _L6; }
+            set { _L6 = value; RaisePropertyChanged("Line6"); }
+        }
+        private string _L7;
+
+        public string Line7
+        {
+            get { return _L7; }
+            set { _L7 = value; RaisePropertyChanged("Line7"); }
+        }
+    }
+}

@@ -1,0 +1,53 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// One profit row with three text lines. Unlike the cash-flow sibling, its properties are named
+    /// RecordKey and Line1–Line3.
+    /// </summary>
+    public class FirmAccountantProfitEntity : BaseEntity
+    {
+        private string zj;
+
+        /// <summary>
+        /// Each setter notifies unconditionally. Keep the notice name in step with the property
+        /// name.
+        /// </summary>
+        public string RecordKey
+        {
+            get { return zj; }
+            set { zj = value; RaisePropertyChanged("RecordKey"); }
+        }
+
+        private int _ID;
+
+        public int ID
+        {
+            get { return _ID; }
+            set { _ID = value; RaisePropertyChanged("ID"); }
+        }
+
+        private string _L1;
+
+        public string Line1
+        {
+            get { return _L1; }
+            set { _L1 = value; RaisePropertyChanged("Line1"); }
+        }
+
+        private string _L2;
+
+        public string Line2
+        {
+            get { return _L2; }
+            set { _L2 = value; RaisePropertyChanged("Line2"); }
+        }
+
+        private string _L3;
+
+        public string Line3
+        {
+            get { return _L3; }
+            set { _L3 = value; RaisePropertyChanged("Line3"); }
+        }
+    }
+}

@@ -1,0 +1,141 @@
+using System;
+
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// One row of the equity-changes statement. Each equity component has a current-year column
+    /// (BNJE_ backing fields) and a prior-year column (SNJE_ backing fields), plus a total for each
+    /// year.
+    /// </summary>
+    public class GeneralCorporateSYZQYBDBEntity : BaseEntity
+    {
+        private string _BNJE_JKCG;
+
+        public string CurrentYearTreasuryStock
+        {
+            get { return _BNJE_JKCG; }
+            set { _BNJE_JKCG = value; RaisePropertyChanged("CurrentYearTreasuryStock"); }
+        }
+        private string _BNJE_SSZB;
+
+        public string CurrentYearPaidInCapital
+        {
+            get { return _BNJE_SSZB; }
+            set { _BNJE_SSZB = value; RaisePropertyChanged("CurrentYearPaidInCapital"); }
+        }
+        /// <summary>
+        /// Nothing here recomputes the total from the components. Setting a component leaves
+        /// CurrentYearTotalEquity unchanged until it is set separately.
+        /// </summary>
+        private string _BNJE_SYZQYHJ;
+
+        public string CurrentYearTotalEquity
+        {
+            get { return _BNJE_SYZQYHJ; }
+            set { _BNJE_SYZQYHJ = value; RaisePropertyChanged("CurrentYearTotalEquity"); }
+        }
+        private string _BNJE_WFPLR;
+
+        public string CurrentYearUndistributedProfit
+        {
+            get { return _BNJE_WFPLR; }
+            set { _BNJE_WFPLR = value; RaisePropertyChanged("CurrentYearUndistributedProfit"); }
+        }
+        private string _BNJE_YYGJ;
+
+        public string CurrentYearSurplusReserve
+        {
+            get { return _BNJE_YYGJ; }
+            set { _BNJE_YYGJ = value; RaisePropertyChanged("CurrentYearSurplusReserve"); }
+        }
+        private string _BNJE_ZBGJ;
+
+        public string CurrentYearCapitalReserve
+        {
+            get { return _BNJE_ZBGJ; }
+            set { _BNJE_ZBGJ = value; RaisePropertyChanged("CurrentYearCapitalReserve"); }
+        }
+        private string _Field;
+
+        public string Field
+        {
+            get { return _Field; }
+            set { _Field = value; RaisePropertyChanged("Field"); }
+        }
+        /// <summary>
+        /// ID is nullable, so rows may lack one.
+        /// </summary>
+        private Nullable<int> _ID;
+
+        public Nullable<int> ID
+        {
+            get { return _ID; }
+            set { _ID = value; RaisePropertyChanged("ID"); }
+        }
+        private string _Project;
+
+        public string Project
+        {
+            get { return _Project; }
+            set { _Project = value; RaisePropertyChanged("Project"); }
+        }
+        /// <summary>
+        /// These prior-year properties keep their field-style names (SNJE_JKCG, SNJE_SSZB,
+        /// SNJE_WFPLR), while the others use descriptive names. Bindings must use the names exactly
+        /// as written.
+        /// </summary>
+        private string _SNJE_JKCG;
+
+        public string SNJE_JKCG
+        {
+            get { return _SNJE_JKCG; }
+            set { _SNJE_JKCG = value; RaisePropertyChanged("SNJE_JKCG"); }
+        }
+        private string _SNJE_SSZB;
+
+        public string SNJE_SSZB
+        {
+            get { return _SNJE_SSZB; }
+            set { _SNJE_SSZB = value; RaisePropertyChanged("SNJE_SSZB"); }
+        }
+        /// <summary>
+        /// The prior-year total is also stored, not computed, so it can disagree with its
+        /// components.
+        /// </summary>
+        private string _SNJE_SYZQYHJ;
+
+        public string PriorYearTotalEquity
+        {
+            get { return _SNJE_SYZQYHJ; }
+            set { _SNJE_SYZQYHJ = value; RaisePropertyChanged("PriorYearTotalEquity"); }
+        }
+        private string _SNJE_WFPLR;
+
+        public string SNJE_WFPLR
+        {
+            get { return _SNJE_WFPLR; }
+            set { _SNJE_WFPLR = value; RaisePropertyChanged("SNJE_WFPLR"); }
+        }
+        private string _SNJE_YYGJ;
+
+        public string PriorYearSurplusReserve
+        {
+            get { return _SNJE_YYGJ; }
+            set { _SNJE_YYGJ = value; RaisePropertyChanged("PriorYearSurplusReserve"); }
+        }
+        private string _SNJE_ZBGJ;
+
+        public string PriorYearCapitalReserve
+        {
+            get { return _SNJE_ZBGJ; }
+            set { _SNJE_ZBGJ = value; RaisePropertyChanged("PriorYearCapitalReserve"); }
+        }
+        private string zj;
+
+        public string RecordKey
+        {
+            get { return zj; }
+            set { zj = value; RaisePropertyChanged("RecordKey"); }
+        }
+    }
+}

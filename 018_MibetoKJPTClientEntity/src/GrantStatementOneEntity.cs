@@ -1,0 +1,44 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// Three text cells plus a category. The shape is identical to the other YYKJ rows, but they
+    /// share no base class beyond BaseEntity.
+    /// </summary>
+    public class GrantStatementOneEntity : BaseEntity
+    {
+        private string zj;
+        public string Category
+        {
+            get { return zj; }
+            set { zj = value; RaisePropertyChanged("Category"); }
+        }
+        /// <summary>
+        /// Defaults to 0 until assigned.
+        /// </summary>
+        private int _ID;
+        public int RecordId
+        {
+            get { return _ID; }
+            set { _ID = value; RaisePropertyChanged("RecordId"); }
+        }
+
+        private string _L1;
+        public string Line1
+        {
+            get { return _L1; }
+            set { _L1 = value; RaisePropertyChanged("Line1"); }
+        }
+        private string _L2;
+        public string Line2
+        {
+            get { return _L2; }
+            set { _L2 = value; RaisePropertyChanged("Line2"); }
+        }
+        private string _L3;
+        public string Line3
+        {
+            get { return _L3; }
+            set { _L3 = value; RaisePropertyChanged("Line3"); }
+        }
+    }
+}

@@ -1,0 +1,176 @@
+using System;
+
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// 财务状况变动表实体
+    /// </summary>
+    public class M_SB_GN2016_CWZKGBEntity : BaseEntity
+    {
+        /// <summary>
+        /// Identifier is nullable, so a new row may read null until assigned.
+        /// </summary>
+        private Nullable<Int32> _ID;
+
+        public Nullable<Int32> Identifier
+        {
+            get { return this._ID; }
+            set { this._ID = value; this.RaisePropertyChanged("Identifier"); }
+        }
+
+
+        /// <summary>
+        /// ReportItemCode and ReportItemName are independent strings; nothing keeps them matched.
+        /// </summary>
+        private String _BBXMBM;
+
+        public String ReportItemCode
+        {
+            get { return this._BBXMBM; }
+            set { this._BBXMBM = value; this.RaisePropertyChanged("ReportItemCode"); }
+        }
+
+
+        private String _BBXMMC;
+
+        public String ReportItemName
+        {
+            get { return this._BBXMMC; }
+            set { this._BBXMMC = value; this.RaisePropertyChanged("ReportItemName"); }
+        }
+
+
+        private String _BZ;
+
+        public String Remark
+        {
+            get { return this._BZ; }
+            set { this._BZ = value; this.RaisePropertyChanged("Remark"); }
+        }
+
+
+        private String _CZWDBH;
+
+        public String UnitCode
+        {
+            get { return this._CZWDBH; }
+            set { this._CZWDBH = value; this.RaisePropertyChanged("UnitCode"); }
+        }
+
+
+        /// <summary>
+        /// UnitSequence is nullable, unlike the Int32 identifiers on the statement rows.
+        /// </summary>
+        private Nullable<Int32> _CZWDXH;
+
+        public Nullable<Int32> UnitSequence
+        {
+            get { return this._CZWDXH; }
+            set { this._CZWDXH = value; this.RaisePropertyChanged("UnitSequence"); }
+        }
+
+
+        private String _GXR;
+
+        public String UpdatedBy
+        {
+            get { return this._GXR; }
+            set { this._GXR = value; this.RaisePropertyChanged("UpdatedBy"); }
+        }
+
+
+        /// <summary>
+        /// UpdatedAt is stored as text, so its format is not enforced.
+        /// </summary>
+        private String _GXSJ;
+
+        public String UpdatedAt
+        {
+            get { return this._GXSJ; }
+            set { this._GXSJ = value; this.RaisePropertyChanged("UpdatedAt"); }
+        }
+
+
+        private String _HC;
+
+        public String Balance
+        {
+            get { return this._HC; }
+            set { this._HC = value; this.RaisePropertyChanged("Balance"); }
+        }
+
+
+        /// <summary>
+        /// Subtotal is not computed from the four transaction columns.
+        /// </summary>
+        private String _HJ;
+
+        public String Subtotal
+        {
+            get { return this._HJ; }
+            set { this._HJ = value; this.RaisePropertyChanged("Subtotal"); }
+        }
+
+
+        /// <summary>
+        /// The four transaction columns split amounts by domestic or overseas and related or
+        /// non-related; all are unvalidated strings.
+        /// </summary>
+        private String _JNFGLJY;
+
+        public String DomesticNonRelatedTransactions
+        {
+            get { return this._JNFGLJY; }
+            set { this._JNFGLJY = value; this.RaisePropertyChanged("DomesticNonRelatedTransactions"); }
+        }
+
+
+        private String _JNGLJY;
+
+        public String DomesticRelatedTransactions
+        {
+            get { return this._JNGLJY; }
+            set { this._JNGLJY = value; this.RaisePropertyChanged("DomesticRelatedTransactions"); }
+        }
+
+
+        private String _JWFGLJY;
+
+        public String OverseasNonRelatedTransactions
+        {
+            get { return this._JWFGLJY; }
+            set { this._JWFGLJY = value; this.RaisePropertyChanged("OverseasNonRelatedTransactions"); }
+        }
+
+
+        private String _JWGLJY;
+
+        public String OverseasRelatedTransactions
+        {
+            get { return this._JWGLJY; }
+            set { this._JWGLJY = value; this.RaisePropertyChanged("OverseasRelatedTransactions"); }
+        }
+
+
+        private String _XM;
+
+        public String ItemName
+        {
+            get { return this._XM; }
+            set { this._XM = value; this.RaisePropertyChanged("ItemName"); }
+        }
+
+
+        private String _ZJ;
+
+        /// <summary>
+        /// Total is stored independently of Subtotal and the transaction columns.
+        /// </summary>
+        public String Total
+        {
+            get { return this._ZJ; }
+            set { this._ZJ = value; this.RaisePropertyChanged("Total"); }
+        }
+
+    }
+}

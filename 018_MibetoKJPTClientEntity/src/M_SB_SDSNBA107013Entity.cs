@@ -1,0 +1,94 @@
+using Mibeto.KJPT.ClientEntity;
+
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// Bindable generic line of item name and amount. Each setter stores the value, then raises a
+    /// notification under the property's own name.
+    /// </summary>
+    public class M_SB_SDSNBA107013Entity : BaseEntity
+    {
+        private string _RowNumber;
+
+        public string RowNumber
+        {
+            get
+            {
+                return _RowNumber;
+            }
+
+            set
+            {
+                _RowNumber = value;
+                this.RaisePropertyChanged("RowNumber");
+            }
+        }
+
+        private int? _RecordId;
+
+        public int? RecordId
+        {
+            get
+            {
+                return _RecordId;
+            }
+
+            set
+            {
+                _RecordId = value;
+                this.RaisePropertyChanged("RecordId");
+            }
+        }
+
+        /// <summary>
+        /// Text, not a number, so a blank or malformed amount is kept as given.
+        /// </summary>
+        private string _Amount;
+
+        public string Amount
+        {
+            get
+            {
+                return _Amount;
+            }
+
+            set
+            {
+                _Amount = value;
+                this.RaisePropertyChanged("Amount");
+            }
+        }
+
+        private string _ItemName;
+
+        public string ItemName
+        {
+            get
+            {
+                return _ItemName;
+            }
+
+            set
+            {
+                _ItemName = value;
+                this.RaisePropertyChanged("ItemName");
+            }
+        }
+
+        private string _Remarks;
+
+        public string Remarks
+        {
+            get
+            {
+                return _Remarks;
+            }
+
+            set
+            {
+                _Remarks = value;
+                this.RaisePropertyChanged("Remarks");
+            }
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using Mibeto.KJPT.ClientEntity;
+
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// Record for one equity transfer item. Values are strings, stored first and then announced
+    /// with a change notice under the property name.
+    /// </summary>
+    public class M_SB_SDSNBA_CZ_GQSG_GQSGEntity : BaseEntity
+    {        
+          #region Model
+		private string _ZJ;
+		private string _GYJZ;
+		/// <summary>
+		/// The id is nullable, so an item that has not been saved can carry null rather than 0.
+		/// </summary>
+		private Int32? _ID;
+		private string _XMMC;
+		private string _YJSJC;
+		private string _ZMJZ;
+        public string Note
+        {
+            set
+            {
+                _ZJ = value;
+                RaisePropertyChanged("Note");
+            }
+            get
+            {
+                return _ZJ;
+            }
+        }
+		public string PublicValuation
+		{
+			set {
+                // The value is stored unparsed. Null or empty text is accepted as is.
+                _GYJZ = value;
+                RaisePropertyChanged("PublicValuation");
+            }
+			get{return _GYJZ;}
+		}
+		public Int32? RecordId
+		{
+			set {
+                _ID = value;
+                RaisePropertyChanged("RecordId");
+            }
+			get{return _ID;}
+		}		
+        public string ProjectName
+        {
+            set
+            {
+                _XMMC = value;
+                RaisePropertyChanged("ProjectName");
+            }
+            get
+            {
+                return _XMMC;
+            }
+        }
+        public string PriorYearAdjustment
+        {
+            set
+            {
+                // This is kept independently of the two value properties and is never derived from
+                // them here.
+                _YJSJC = value;
+                RaisePropertyChanged("PriorYearAdjustment");
+            }
+            get
+            {
+                return _YJSJC;
+            }
+        }
+        public string FullTransferValue
+        {
+            set
+            {
+                _ZMJZ = value;
+                RaisePropertyChanged("FullTransferValue");
+            }
+            get
+            {
+                return _ZMJZ;
+            }
+        }
+        #endregion Model
+    }
+}

@@ -1,0 +1,376 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Practices.Prism.Commands;
+
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// Schedule-2 row. Every instance builds its own category list and rate list, so changes made
+    /// to one row's lists do not reach other rows.
+    /// </summary>
+    public class M_SB_YBNSR_ZZS_NCPFB2Entity : BaseEntity
+    {
+        public M_SB_YBNSR_ZZS_NCPFB2Entity()
+            : base()
+        { 
+            // Dictionary.Add throws ArgumentException on a duplicate key. Adding a code that is
+            // already present makes construction fail.
+            CPMCList = new Dictionary<string, string>();
+            // Keys are eight-character codes and values are display names. Lookups must use the
+            // exact key string.
+            CPMCList.Add("13300000", "植物油及其制品");
+            CPMCList.Add("14401101", "超高温灭菌牛乳（每吨）");
+            CPMCList.Add("14401102", "超高温灭菌牛乳（蛋白质含量≥3.3%）（每吨）");
+            CPMCList.Add("14401103", "巴氏杀菌牛乳（每吨）");
+            CPMCList.Add("14401104", "巴氏杀菌牛乳（蛋白质含量≥3.3%）（每吨）");
+            CPMCList.Add("14401105", "超高温灭菌羊乳（每吨）");
+            CPMCList.Add("14401106", "巴氏杀菌羊乳（每吨）");
+            CPMCList.Add("14402200", "调制乳");
+            CPMCList.Add("14403300", "发酵乳");
+            CPMCList.Add("14690101", "特级豆瓣");
+            CPMCList.Add("14690102", "一级豆瓣");
+            CPMCList.Add("14690103", "二级豆瓣");
+            CPMCList.Add("14690199", "其他豆瓣");
+            CPMCList.Add("15000000", "饮料、酒及酒精");
+            CPMCList.Add("15100000", "酒精");
+            CPMCList.Add("15100001", "丝棉");
+            CPMCList.Add("15100002", "夏布");
+            CPMCList.Add("15100003", "苦荞茶");
+            CPMCList.Add("15100004", "泡菜");
+            CPMCList.Add("15100005", "茶叶");
+            CPMCList.Add("15100006", "腌腊制品");
+            CPMCList.Add("15200000", "酒");
+            CPMCList.Add("17110001", "普梳棉纱");
+            CPMCList.Add("17110002", "精梳棉纱");
+            CPMCList.Add("17110009", "其他棉纺织制品");
+            CPMCList.Add("17410001", "干茧");
+            CPMCList.Add("17410002", "生丝");
+            CPMCList.Add("17410009", "其他缫丝制品");
+
+            // Keys are decimal rates written with four places, and values are percentage labels.
+            // For example, "0.1300" maps to "13%", and 0.13 × 1000 = 130 gives a deduction of 130
+            // on an amount of 1000.
+            L8List = new Dictionary<string, string>();
+            // The entries are not in ascending order. Dictionary enumeration order is also not
+            // guaranteed, so any sorting of a bound list has to happen elsewhere.
+            L8List.Add("0.1300", "13%");
+            L8List.Add("0.1100", "11%");
+            L8List.Add("0.1700", "17%");
+            L8List.Add("0.1600", "16%");
+            L8List.Add("0.1200", "12%");
+            L8List.Add("0.1000", "10%");
+        }
+
+     #region  字段属性
+        private Dictionary<string, string> _CPMCList;
+
+        /// <summary>
+        /// Adding to or removing from this dictionary raises no notification. Only assigning a new
+        /// dictionary through this setter refreshes bindings.
+        /// </summary>
+        public Dictionary<string, string> CPMCList
+        {
+            get { return _CPMCList; }
+            set
+            {  
+                _CPMCList = value;
+                RaisePropertyChanged("CPMCList");
+            }
+        }
+
+        private Dictionary<string, string> _L8List;
+
+        public Dictionary<string, string> L8List
+        {
+            get { return _L8List; }
+            set
+            {  
+                _L8List = value;
+                RaisePropertyChanged("L8List");
+            }
+        }
+
+        /// <summary>
+        /// Nothing here keeps L8Key and L8Value in step with each other or with L8List. A key that
+        /// is not in the list is still accepted.
+        /// </summary>
+        private string _L8Key;
+
+        public string L8Key
+        {
+            get { return _L8Key; }
+            set
+            {  
+                _L8Key = value;
+                RaisePropertyChanged("L8Key");
+            }
+        }
+
+        private string _L8Value;
+
+        public string L8Value
+        {
+            get { return _L8Value; }
+            set
+            {  
+                _L8Value = value;
+                RaisePropertyChanged("L8Value");
+            }
+        }
+
+        /// <summary>
+        /// CPMCKey and CPMCValue are set independently. The code never looks a value up from
+        /// CPMCList.
+        /// </summary>
+        private string _CPMCKey;
+
+        public string CPMCKey
+        {
+            get { return _CPMCKey; }
+            set
+            {  
+                _CPMCKey = value;
+                RaisePropertyChanged("CPMCKey");
+            }
+        }
+
+        private string _CPMCValue;
+
+        public string CPMCValue
+        {
+            get { return _CPMCValue; }
+            set
+            {  
+                _CPMCValue = value;
+                RaisePropertyChanged("CPMCValue");
+            }
+        }
+
+        private int _ID;
+
+        public int ID
+        {
+            get { return _ID; }
+            set
+            {  
+                _ID = value;
+                RaisePropertyChanged("ID");
+            }
+        }
+
+        private string _ReportItemCode;
+
+        public string ReportItemCode
+        {
+            get { return _ReportItemCode; }
+            set
+            {  
+                _ReportItemCode = value;
+                RaisePropertyChanged("ReportItemCode");
+            }
+        }
+
+        private string _ReportItemName;
+
+        public string ReportItemName
+        {
+            get { return _ReportItemName; }
+            set
+            {  
+                _ReportItemName = value;
+                RaisePropertyChanged("ReportItemName");
+            }
+        }
+
+        private string _ProductName;
+
+        public string ProductName
+        {
+            get { return _ProductName; }
+            set
+            {  
+                _ProductName = value;
+                RaisePropertyChanged("ProductName");
+            }
+        }
+
+        private string _OperationUnitCode;
+
+        public string OperationUnitCode
+        {
+            get { return _OperationUnitCode; }
+            set
+            {  
+                _OperationUnitCode = value;
+                RaisePropertyChanged("OperationUnitCode");
+            }
+        }
+
+        /// <summary>
+        /// Nullable. Null means unset, and it is distinct from 0.
+        /// </summary>
+        private Nullable<int> _OperationUnitSeq;
+
+        public Nullable<int> OperationUnitSeq
+        {
+            get { return _OperationUnitSeq; }
+            set
+            {  
+                _OperationUnitSeq = value;
+                RaisePropertyChanged("OperationUnitSeq");
+            }
+        }
+
+        private string _AgriProductName;
+
+        public string AgriProductName
+        {
+            get { return _AgriProductName; }
+            set
+            {  
+                _AgriProductName = value;
+                RaisePropertyChanged("AgriProductName");
+            }
+        }
+
+        /// <summary>
+        /// Lines are unvalidated text, so null, empty and non-numeric values are stored as given.
+        /// </summary>
+        private string _Line1;
+
+        public string Line1
+        {
+            get { return _Line1; }
+            set
+            {  
+                _Line1 = value;
+                RaisePropertyChanged("Line1");
+            }
+        }
+
+        private string _Line2;
+
+        public string Line2
+        {
+            get { return _Line2; }
+            set
+            {  
+                _Line2 = value;
+                RaisePropertyChanged("Line2");
+            }
+        }
+
+        private string _Line3;
+
+        public string Line3
+        {
+            get { return _Line3; }
+            set
+            {  
+                _Line3 = value;
+                RaisePropertyChanged("Line3");
+            }
+        }
+
+        private string _Line4;
+
+        public string Line4
+        {
+            get { return _Line4; }
+            set
+            {  
+                _Line4 = value;
+                RaisePropertyChanged("Line4");
+            }
+        }
+
+        private string _Line5;
+
+        public string Line5
+        {
+            get { return _Line5; }
+            set
+            {  
+                _Line5 = value;
+                RaisePropertyChanged("Line5");
+            }
+        }
+
+        private string _Line6;
+
+        public string Line6
+        {
+            get { return _Line6; }
+            set
+            {  
+                _Line6 = value;
+                RaisePropertyChanged("Line6");
+            }
+        }
+
+        private string _Line7;
+
+        public string Line7
+        {
+            get { return _Line7; }
+            set
+            {  
+                _Line7 = value;
+                RaisePropertyChanged("Line7");
+            }
+        }
+
+        private string _Line8;
+
+        public string Line8
+        {
+            get { return _Line8; }
+            set
+            {  
+                _Line8 = value;
+                RaisePropertyChanged("Line8");
+            }
+        }
+
+        private string _Line9;
+
+        public string Line9
+        {
+            get { return _Line9; }
+            set
+            {  
+                _Line9 = value;
+                RaisePropertyChanged("Line9");
+            }
+        }
+
+        /// <summary>
+        /// The column number is text, not an int, and is not range-checked.
+        /// </summary>
+        private string _ColumnNo;
+
+        public string ColumnNo
+        {
+            get { return _ColumnNo; }
+            set
+            {  
+                _ColumnNo = value;
+                RaisePropertyChanged("ColumnNo");
+            }
+        }
+
+        private string _Description;
+
+        public string Description
+        {
+            get { return _Description; }
+            set
+            {  
+                _Description = value;
+                RaisePropertyChanged("Description");
+            }
+        }
+
+     #endregion
+    }
+}

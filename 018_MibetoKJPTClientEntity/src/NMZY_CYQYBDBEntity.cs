@@ -1,0 +1,103 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// Row with twelve cells. The declaration order (Line1, Line10, Line11, Line12, Line2 and so
+    /// on) does not affect binding; only the names passed to RaisePropertyChanged matter.
+    /// </summary>
+    public class NMZY_CYQYBDBEntity : BaseEntity
+    {
+        private string zj;
+        public string Category
+        {
+            get { return zj; }
+            set { zj = value; RaisePropertyChanged("Category"); }
+        }
+        /// <summary>
+        /// RecordId is a non-nullable int here, so an unsaved row reads 0, unlike the Notions rows,
+        /// which use int?.
+        /// </summary>
+        private int _ID;
+        public int RecordId
+        {
+            get { return _ID; }
+            set { _ID = value; RaisePropertyChanged("RecordId"); }
+        }
+
+        private string _L1;
+        public string Line1
+        {
+            get { return _L1; }
+            set { _L1 = value; RaisePropertyChanged("Line1"); }
+        }
+        /// <summary>
+        /// If this property is renamed, the string literal must change with it; nothing checks that
+        /// the two agree.
+        /// </summary>
+        private string _L10;
+        public string Line10
+        {
+            get { return _L10; }
+            set { _L10 = value; RaisePropertyChanged("Line10"); }
+        }
+        private string _L11;
+        public string Line11
+        {
+            get { return _L11; }
+            set { _L11 = value; RaisePropertyChanged("Line11"); }
+        }
+        private string _L12;
+        public string Line12
+        {
+            get { return _L12; }
+            set { _L12 = value; RaisePropertyChanged("Line12"); }
+        }
+        private string _L2;
+        public string Line2
+        {
+            get { return _L2; }
+            set { _L2 = value; RaisePropertyChanged("Line2"); }
+        }
+        private string _L3;
+        public string Line3
+        {
+            get { return _L3; }
+            set { _L3 = value; RaisePropertyChanged("Line3"); }
+        }
+        private string _L4;
+        public string Line4
+        {
+            get { return _L4; }
+            set { _L4 = value; RaisePropertyChanged("Line4"); }
+        }
+        private string _L5;
+        public string Line5
+        {
+            get { return _L5; }
+            set { _L5 = value; RaisePropertyChanged("Line5"); }
+        }
+        private string _L6;
+        public string Line6
+        {
+            get { return _L6; }
+            set { _L6 = value; RaisePropertyChanged("Line6"); }
+        }
+        private string _L7;
+        public string Line7
+        {
+            get { return _L7; }
+            set { _L7 = value; RaisePropertyChanged("Line7"); }
+        }
+        private string _L8;
+        public string Line8
+        {
+            get { return _L8; }
+            set { _L8 = value; RaisePropertyChanged("Line8"); }
+        }
+        private string _L9;
+        public string Line9
+        {
+            get { return _L9; }
+            set { _L9 = value; RaisePropertyChanged("Line9"); }
+        }
+    }
+}

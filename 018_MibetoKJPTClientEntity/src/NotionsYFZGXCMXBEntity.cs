@@ -1,0 +1,46 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// Row holding an opening and a closing balance as strings, with no check or link between the
+    /// two.
+    /// </summary>
+    public class NotionsYFZGXCMXBEntity : BaseEntity
+    {
+        /// <summary>
+        /// Null means no id has been assigned.
+        /// </summary>
+        private int? _ID;
+        public int? RecordId
+        {
+            get { return _ID; }
+            set { _ID = value; RaisePropertyChanged("RecordId"); }
+        }
+        private string _NCZMYE;
+        public string OpeningBalance
+        {
+            get { return _NCZMYE; }
+            set { _NCZMYE = value; RaisePropertyChanged("OpeningBalance"); }
+        }
+
+        private string _Project;
+        public string Project
+        {
+            get { return _Project; }
+            set { _Project = value; RaisePropertyChanged("Project"); }
+        }
+
+        private string _QMZMYE;
+        public string ClosingBalance
+        {
+            get { return _QMZMYE; }
+            set { _QMZMYE = value; RaisePropertyChanged("ClosingBalance"); }
+        }
+
+        private string zj;
+        public string Category
+        {
+            get { return zj; }
+            set { zj = value; RaisePropertyChanged("Category"); }
+        }
+    }
+}

@@ -1,0 +1,58 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// Like SmallEnterprisesLRBNBEntity but with a PriorYearCumulative column. The three amounts
+    /// are independent strings with no cross-update.
+    /// </summary>
+    public class SmallEnterprisesLRBYBEntity : BaseEntity
+    {
+        private string _BNLJJE;
+        public string CurrentYearCumulative
+        {
+            get { return _BNLJJE; }
+            set { _BNLJJE = value; RaisePropertyChanged("CurrentYearCumulative"); }
+        }
+
+        private string _BNLJJESQ;
+        public string PriorYearCumulative
+        {
+            get { return _BNLJJESQ; }
+            set { _BNLJJESQ = value; RaisePropertyChanged("PriorYearCumulative"); }
+        }
+        private string _BYJE;
+        public string CurrentMonthAmount
+        {
+            get { return _BYJE; }
+            set { _BYJE = value; RaisePropertyChanged("CurrentMonthAmount"); }
+        }
+        private string _Field;
+        public string Field
+        {
+            get { return _Field; }
+            set { _Field = value; RaisePropertyChanged("Field"); }
+        }
+        /// <summary>
+        /// Null means no id has been assigned.
+        /// </summary>
+        private int? _ID;
+        public int? RecordId
+        {
+            get { return _ID; }
+            set { _ID = value; RaisePropertyChanged("RecordId"); }
+        }
+
+        private string _Project;
+        public string Project
+        {
+            get { return _Project; }
+            set { _Project = value; RaisePropertyChanged("Project"); }
+        }
+
+        private string zj;
+        public string Category
+        {
+            get { return zj; }
+            set { zj = value; RaisePropertyChanged("Category"); }
+        }
+    }
+}

@@ -1,0 +1,84 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// Two-sided balance sheet row. Asset with NCYE1 and ClosingBalanceOne make up one side, and
+    /// ShareholdersEquity with NCYE2 and ClosingBalanceTwo the other, pairing by number suffix.
+    /// </summary>
+    public class SmallEnterprisesZCFZBEntity : BaseEntity
+    {
+        private string _Asset;
+        public string Asset
+        {
+            get { return _Asset; }
+            set { _Asset = value; RaisePropertyChanged("Asset"); }
+        }
+
+        /// <summary>
+        /// Field _Field1 is published as PrimaryItem. The notification uses the property name, not
+        /// the field name.
+        /// </summary>
+        private string _Field1;
+        public string PrimaryItem
+        {
+            get { return _Field1; }
+            set { _Field1 = value; RaisePropertyChanged("PrimaryItem"); }
+        }
+
+        private string _Field2;
+        public string SecondaryItem
+        {
+            get { return _Field2; }
+            set { _Field2 = value; RaisePropertyChanged("SecondaryItem"); }
+        }
+
+        private string _GDQY;
+        public string ShareholdersEquity
+        {
+            get { return _GDQY; }
+            set { _GDQY = value; RaisePropertyChanged("ShareholdersEquity"); }
+        }
+        private int? _ID;
+        public int? RecordId
+        {
+            get { return _ID; }
+            set { _ID = value; RaisePropertyChanged("RecordId"); }
+        }
+        /// <summary>
+        /// NCYE1 and NCYE2 keep their raw names as property names, so bindings must use them
+        /// exactly.
+        /// </summary>
+        private string _NCYE1;
+        public string NCYE1
+        {
+            get { return _NCYE1; }
+            set { _NCYE1 = value; RaisePropertyChanged("NCYE1"); }
+        }
+
+        private string _NCYE2;
+        public string NCYE2
+        {
+            get { return _NCYE2; }
+            set { _NCYE2 = value; RaisePropertyChanged("NCYE2"); }
+        }
+
+        private string _QMYE1;
+        public string ClosingBalanceOne
+        {
+            get { return _QMYE1; }
+            set { _QMYE1 = value; RaisePropertyChanged("ClosingBalanceOne"); }
+        }
+
+        private string _QMYE2;
+        public string ClosingBalanceTwo
+        {
+            get { return _QMYE2; }
+            set { _QMYE2 = value; RaisePropertyChanged("ClosingBalanceTwo"); }
+        }
+        private string zj;
+        public string Category
+        {
+            get { return zj; }
+            set { zj = value; RaisePropertyChanged("Category"); }
+        }
+    }
+}

@@ -1,0 +1,158 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// UC_SB_GY_16LEntity:实体类(属性赋值)
+    /// </summary>
+    public class UC_SB_GY_16LEntity : BaseEntity
+    {
+        /// <summary>
+        /// Every field starts null. A new record has no template, codes, sequence or column values,
+        /// and nothing is notified until a setter runs.
+        /// </summary>
+        public UC_SB_GY_16LEntity()
+        { }
+        #region Model
+        /// <summary>
+        /// Write through the properties, not these fields. Assigning a field directly skips the
+        /// notification, so bound screens would not refresh.
+        /// </summary>
+        private string _ItemCode;
+        private int? _ItemSequence;
+        private string _FunctionCode;
+        private string _Slot1;
+        /// <summary>
+        /// Slots are declared in text order (Slot1, Slot10 to Slot16, Slot2 to Slot9). The column
+        /// is the number in the name, not the position here.
+        /// </summary>
+        private string _Slot10;
+        private string _Slot11;
+        private string _Slot12;
+        private string _Slot13;
+        private string _Slot14;
+        private string _Slot15;
+        private string _Slot16;
+        private string _Slot2;
+        private string _Slot3;
+        private string _Slot4;
+        private string _Slot5;
+        private string _Slot6;
+        private string _Slot7;
+        private string _Slot8;
+        private string _Slot9;
+        private string _TemplateName;
+        private string _Component;
+        public string ItemCode
+        {
+            // The field is assigned before notifying, so a handler reading ItemCode sees the new
+            // value. There is no equality check, so setting the same value notifies again.
+            set { _ItemCode = value; RaisePropertyChanged("ItemCode"); }
+            get { return _ItemCode; }
+        }
+        public int? ItemSequence
+        {
+            // Null means no sequence yet. Zero, negative and duplicate numbers are stored as
+            // given.
+            set { _ItemSequence = value; RaisePropertyChanged("ItemSequence"); }
+            get { return _ItemSequence; }
+        }
+        public string FunctionCode
+        {
+            set { _FunctionCode = value; RaisePropertyChanged("FunctionCode"); }
+            get { return _FunctionCode; }
+        }
+        public string Slot1
+        {
+            // The literal must match the property name, or bindings on Slot1 stop updating.
+            set { _Slot1 = value; RaisePropertyChanged("Slot1"); }
+            get { return _Slot1; }
+        }
+        public string Slot10
+        {
+            set { _Slot10 = value; RaisePropertyChanged("Slot10"); }
+            get { return _Slot10; }
+        }
+        public string Slot11
+        {
+            set { _Slot11 = value; RaisePropertyChanged("Slot11"); }
+            get { return _Slot11; }
+        }
+        public string Slot12
+        {
+            set { _Slot12 = value; RaisePropertyChanged("Slot12"); }
+            get { return _Slot12; }
+        }
+        public string Slot13
+        {
+            set { _Slot13 = value; RaisePropertyChanged("Slot13"); }
+            get { return _Slot13; }
+        }
+        public string Slot14
+        {
+            set { _Slot14 = value; RaisePropertyChanged("Slot14"); }
+            get { return _Slot14; }
+        }
+        public string Slot15
+        {
+            set { _Slot15 = value; RaisePropertyChanged("Slot15"); }
+            get { return _Slot15; }
+        }
+        public string Slot16
+        {
+            // This is the highest column here. The 16 in the class name is the slot count.
+            set { _Slot16 = value; RaisePropertyChanged("Slot16"); }
+            get { return _Slot16; }
+        }
+        public string Slot2
+        {
+            set { _Slot2 = value; RaisePropertyChanged("Slot2"); }
+            get { return _Slot2; }
+        }
+        public string Slot3
+        {
+            set { _Slot3 = value; RaisePropertyChanged("Slot3"); }
+            get { return _Slot3; }
+        }
+        public string Slot4
+        {
+            set { _Slot4 = value; RaisePropertyChanged("Slot4"); }
+            get { return _Slot4; }
+        }
+        public string Slot5
+        {
+            set { _Slot5 = value; RaisePropertyChanged("Slot5"); }
+            get { return _Slot5; }
+        }
+        public string Slot6
+        {
+            set { _Slot6 = value; RaisePropertyChanged("Slot6"); }
+            get { return _Slot6; }
+        }
+        public string Slot7
+        {
+            set { _Slot7 = value; RaisePropertyChanged("Slot7"); }
+            get { return _Slot7; }
+        }
+        public string Slot8
+        {
+            set { _Slot8 = value; RaisePropertyChanged("Slot8"); }
+            get { return _Slot8; }
+        }
+        public string Slot9
+        {
+            set { _Slot9 = value; RaisePropertyChanged("Slot9"); }
+            get { return _Slot9; }
+        }
+        public string TemplateName
+        {
+            set { _TemplateName = value; RaisePropertyChanged("TemplateName"); }
+            get { return _TemplateName; }
+        }
+        public string Component
+        {
+            set { _Component = value; RaisePropertyChanged("Component"); }
+            get { return _Component; }
+        }
+        #endregion Model
+
+    }
+}

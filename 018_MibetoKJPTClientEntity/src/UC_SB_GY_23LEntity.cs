@@ -1,0 +1,344 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// Row for the 23-column template. Value1 through Value23 each hold one cell, so this class
+    /// carries exactly 23 value properties. A 24th column belongs to UC_SB_GY_24LEntity instead.
+    /// None of the setters validates anything, so null, empty or duplicate strings are stored as
+    /// given.
+    /// </summary>
+    public class UC_SB_GY_23LEntity : BaseEntity
+    {
+        private string _PositionCode;
+
+        public string PositionCode
+        {
+            get { return _PositionCode; }
+            set
+            {
+                // The field is written before the notification. A handler that reads PositionCode
+                // while handling the event therefore already sees the new value.
+                _PositionCode = value;
+                // This string must match the property name exactly. A misspelling, or a name left
+                // stale after a rename, still compiles, but bindings on PositionCode would never
+                // refresh. The notification fires on every set, even when the value is unchanged.
+                RaisePropertyChanged("PositionCode");
+            }
+        }
+        /// <summary>
+        /// The sequence is nullable, so a row can exist with no sequence number at all. Code that
+        /// sorts or compares rows must handle null rather than assume HasValue.
+        /// </summary>
+        private int? _PositionSequence;
+
+        public int? PositionSequence
+        {
+            get { return _PositionSequence; }
+            set
+            {
+                // Assigning null is stored and announced like any other value, so bound screens
+                // show the cleared state.
+                _PositionSequence = value;
+                RaisePropertyChanged("PositionSequence");
+            }
+        }
+        private string _FunctionPartCode;
+
+        public string FunctionPartCode
+        {
+            get { return _FunctionPartCode; }
+            set
+            {
+                _FunctionPartCode = value;
+                RaisePropertyChanged("FunctionPartCode");
+            }
+        }
+        /// <summary>
+        /// Value properties are declared in text order (1, 10, 11 … 19, 2, 20 …), not numeric
+        /// order. The digits in the name are the column index, so match columns by name, never by
+        /// declaration position.
+        /// </summary>
+        private string _Value1;
+
+        public string Value1
+        {
+            get { return _Value1; }
+            set
+            {
+                _Value1 = value;
+                RaisePropertyChanged("Value1");
+            }
+        }
+        private string _Value10;
+
+        public string Value10
+        {
+            get { return _Value10; }
+            set
+            {
+                _Value10 = value;
+                RaisePropertyChanged("Value10");
+            }
+        }
+        private string _Value11;
+
+        public string Value11
+        {
+            get { return _Value11; }
+            set
+            {
+                _Value11 = value;
+                RaisePropertyChanged("Value11");
+            }
+        }
+        private string _Value12;
+
+        public string Value12
+        {
+            get { return _Value12; }
+            set
+            {
+                _Value12 = value;
+                RaisePropertyChanged("Value12");
+            }
+        }
+        private string _Value13;
+
+        public string Value13
+        {
+            get { return _Value13; }
+            set
+            {
+                _Value13 = value;
+                RaisePropertyChanged("Value13");
+            }
+        }
+        private string _Value14;
+
+        public string Value14
+        {
+            get { return _Value14; }
+            set
+            {
+                _Value14 = value;
+                RaisePropertyChanged("Value14");
+            }
+        }
+        private string _Value15;
+
+        public string Value15
+        {
+            get { return _Value15; }
+            set
+            {
+                _Value15 = value;
+                RaisePropertyChanged("Value15");
+            }
+        }
+        private string _Value16;
+
+        public string Value16
+        {
+            get { return _Value16; }
+            set
+            {
+                _Value16 = value;
+                RaisePropertyChanged("Value16");
+            }
+        }
+        private string _Value17;
+
+        public string Value17
+        {
+            get { return _Value17; }
+            set
+            {
+                _Value17 = value;
+                RaisePropertyChanged("Value17");
+            }
+        }
+        private string _Value18;
+
+        public string Value18
+        {
+            get { return _Value18; }
+            set
+            {
+                _Value18 = value;
+                RaisePropertyChanged("Value18");
+            }
+        }
+        private string _Value19;
+
+        public string Value19
+        {
+            get { return _Value19; }
+            set
+            {
+                _Value19 = value;
+                RaisePropertyChanged("Value19");
+            }
+        }
+        private string _Value2;
+
+        public string Value2
+        {
+            get { return _Value2; }
+            set
+            {
+                _Value2 = value;
+                RaisePropertyChanged("Value2");
+            }
+        }
+        private string _Value20;
+
+        public string Value20
+        {
+            get { return _Value20; }
+            set
+            {
+                _Value20 = value;
+                RaisePropertyChanged("Value20");
+            }
+        }
+        private string _Value21;
+
+        public string Value21
+        {
+            get { return _Value21; }
+            set
+            {
+                _Value21 = value;
+                RaisePropertyChanged("Value21");
+            }
+        }
+        private string _Value22;
+
+        public string Value22
+        {
+            get { return _Value22; }
+            set
+            {
+                _Value22 = value;
+                RaisePropertyChanged("Value22");
+            }
+        }
+        /// <summary>
+        /// Value23 is the highest column index in this class. Anything that maps columns to
+        /// properties must stop here, at 23.
+        /// </summary>
+        private string _Value23;
+
+        public string Value23
+        {
+            get { return _Value23; }
+            set
+            {
+                _Value23 = value;
+                RaisePropertyChanged("Value23");
+            }
+        }
+        private string _Value3;
+
+        public string Value3
+        {
+            get { return _Value3; }
+            set
+            {
+                _Value3 = value;
+                RaisePropertyChanged("Value3");
+            }
+        }
+        private string _Value4;
+
+        public string Value4
+        {
+            get { return _Value4; }
+            set
+            {
+                _Value4 = value;
+                RaisePropertyChanged("Value4");
+            }
+        }
+        private string _Value5;
+
+        public string Value5
+        {
+            get { return _Value5; }
+            set
+            {
+                _Value5 = value;
+                RaisePropertyChanged("Value5");
+            }
+        }
+        private string _Value6;
+
+        public string Value6
+        {
+            get { return _Value6; }
+            set
+            {
+                _Value6 = value;
+                RaisePropertyChanged("Value6");
+            }
+        }
+        private string _Value7;
+
+        public string Value7
+        {
+            get { return _Value7; }
+            set
+            {
+                _Value7 = value;
+                RaisePropertyChanged("Value7");
+            }
+        }
+        private string _Value8;
+
+        public string Value8
+        {
+            get { return _Value8; }
+            set
+            {
+                _Value8 = value;
+                RaisePropertyChanged("Value8");
+            }
+        }
+        private string _Value9;
+
+        public string Value9
+        {
+            get { return _Value9; }
+            set
+            {
+                _Value9 = value;
+                RaisePropertyChanged("Value9");
+            }
+        }
+        /// <summary>
+        /// ModelName and Component are set independently of the position and value columns. Nothing
+        /// here keeps them consistent with PositionCode or FunctionPartCode.
+        /// </summary>
+        private string _ModelName;
+
+        public string ModelName
+        {
+            get { return _ModelName; }
+            set
+            {
+                _ModelName = value;
+                RaisePropertyChanged("ModelName");
+            }
+        }
+        private string _Component;
+
+        public string Component
+        {
+            get { return _Component; }
+            set
+            {
+                _Component = value;
+                RaisePropertyChanged("Component");
+            }
+        }
+    }
+}

@@ -1,0 +1,138 @@
+using System;
+
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// Single-item row with three amount columns, all held as text. EndingBalanceVariance is stored
+    /// as given. Nothing here derives it from the other two, so callers keep it consistent
+    /// themselves.
+    /// </summary>
+    public class UC_SB_JRQYCWBB_XQYFZ_CHPLEntity:BaseEntity
+    {
+
+        private string _ReportItemCode;
+
+        private string _ReportItemName;
+
+        private string _BranchCode;
+
+        /// <summary>
+        /// Null when no serial has been assigned.
+        /// </summary>
+        private Nullable<int> _BranchSerial;
+
+        private string _PeriodEndValue;
+
+        private string _EndingBalance;
+
+        private string _EndingBalanceVariance;
+
+        private string _Summary;
+
+        public string ReportItemCode
+        {
+            get
+            {
+                return this._ReportItemCode;
+            }
+            set
+            {
+                this._ReportItemCode = value;
+                this.RaisePropertyChanged("ReportItemCode");
+            }
+        }
+
+        public string ReportItemName
+        {
+            get
+            {
+                return this._ReportItemName;
+            }
+            set
+            {
+                this._ReportItemName = value;
+                this.RaisePropertyChanged("ReportItemName");
+            }
+        }
+
+        public string BranchCode
+        {
+            get
+            {
+                return this._BranchCode;
+            }
+            set
+            {
+                this._BranchCode = value;
+                this.RaisePropertyChanged("BranchCode");
+            }
+        }
+
+        public Nullable<int> BranchSerial
+        {
+            get
+            {
+                return this._BranchSerial;
+            }
+            set
+            {
+                this._BranchSerial = value;
+                this.RaisePropertyChanged("BranchSerial");
+            }
+        }
+
+        public string PeriodEndValue
+        {
+            get
+            {
+                return this._PeriodEndValue;
+            }
+            set
+            {
+                this._PeriodEndValue = value;
+                this.RaisePropertyChanged("PeriodEndValue");
+            }
+        }
+
+        public string EndingBalance
+        {
+            get
+            {
+                return this._EndingBalance;
+            }
+            set
+            {
+                this._EndingBalance = value;
+                this.RaisePropertyChanged("EndingBalance");
+            }
+        }
+
+        public string EndingBalanceVariance
+        {
+            get
+            {
+                return this._EndingBalanceVariance;
+            }
+            set
+            {
+                this._EndingBalanceVariance = value;
+                // Notifies on every set, even when the value is the same. The literal must match
+                // the property name for bindings to update.
+                this.RaisePropertyChanged("EndingBalanceVariance");
+            }
+        }
+
+        public string Summary
+        {
+            get
+            {
+                return this._Summary;
+            }
+            set
+            {
+                this._Summary = value;
+                this.RaisePropertyChanged("Summary");
+            }
+        }
+    }
+}

@@ -1,0 +1,145 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// Detail row for cross-border counterparties, with country or region, pricing method and
+    /// amount.
+    /// </summary>
+    public class UC_SB_NDGLYWWL003MX3Entity:BaseEntity
+    {
+
+        private string _BBXMBM;
+        public string BBXMBM
+        {
+            get { return _BBXMBM; }
+            set
+            {
+                _BBXMBM = value;
+                RaisePropertyChanged("BBXMBM");
+            }
+        }
+        private string _BBXMMC;
+        public string BBXMMC
+        {
+            get { return _BBXMMC; }
+            set
+            {
+                _BBXMMC = value;
+                RaisePropertyChanged("BBXMMC");
+            }
+        }
+        private string _BZ;
+        public string BZ
+        {
+            get { return _BZ; }
+            set
+            {
+                _BZ = value;
+                RaisePropertyChanged("BZ");
+            }
+        }
+        private string _CZWDBH;
+        public string CZWDBH
+        {
+            get { return _CZWDBH; }
+            set
+            {
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
+            }
+        }
+        private int? _CZWDXH;
+        public int? CZWDXH
+        {
+            get { return _CZWDXH; }
+            set
+            {
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
+            }
+        }
+        private string _DJFF;
+        public string DJFF
+        {
+            get { return _DJFF; }
+            set
+            {
+                _DJFF = value;
+                RaisePropertyChanged("DJFF");
+            }
+        }
+        private string _GJDQ;
+        public string GJDQ
+        {
+            get { return _GJDQ; }
+            set
+            {
+                _GJDQ = value;
+                RaisePropertyChanged("GJDQ");
+            }
+        }
+        private string _GXR;
+        public string GXR
+        {
+            get { return _GXR; }
+            set
+            {
+                _GXR = value;
+                RaisePropertyChanged("GXR");
+            }
+        }
+        private string _GXSJ;
+        public string GXSJ
+        {
+            get { return _GXSJ; }
+            set
+            {
+                _GXSJ = value;
+                RaisePropertyChanged("GXSJ");
+            }
+        }
+        private string _HC;
+        public string HC
+        {
+            get { return _HC; }
+            set
+            {
+                _HC = value;
+                RaisePropertyChanged("HC");
+            }
+        }
+        private string _JWGLFFMC;
+        public string JWGLFFMC
+        {
+            get { return _JWGLFFMC; }
+            set
+            {
+                _JWGLFFMC = value;
+                RaisePropertyChanged("JWGLFFMC");
+            }
+        }
+        /// <summary>
+        /// JYJE is a string like the other amounts. Summing these rows needs parsing, and the
+        /// caller must handle an empty or null value.
+        /// </summary>
+        private string _JYJE;
+        public string JYJE
+        {
+            get { return _JYJE; }
+            set
+            {
+                _JYJE = value;
+                RaisePropertyChanged("JYJE");
+            }
+        }
+        private string _ZJ;
+        public string ZJ
+        {
+            get { return _ZJ; }
+            set
+            {
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
+            }
+        }
+    }
+}

@@ -1,0 +1,111 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// Carries AttachedManagementMethodName. A notice is raised on every set, including repeats of
+    /// the same value.
+    /// </summary>
+    public class UC_SB_NDGLYWWL004MX3Entity: BaseEntity
+    {
+        private string _ReportItemCode;
+
+        public string ReportItemCode
+        {
+            get { return _ReportItemCode; }
+            // The literal must match the property name for the binding to update.
+            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+        }
+        private string _ReportItemName;
+
+        public string ReportItemName
+        {
+            get { return _ReportItemName; }
+            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+        }
+        private string _Remark;
+
+        public string Remark
+        {
+            get { return _Remark; }
+            set { _Remark = value; RaisePropertyChanged("Remark"); }
+        }
+        private string _OperationSiteCode;
+
+        public string OperationSiteCode
+        {
+            get { return _OperationSiteCode; }
+            set { _OperationSiteCode = value; RaisePropertyChanged("OperationSiteCode"); }
+        }
+        /// <summary>
+        /// Nullable, so sorting or lookup by it must handle rows without a sequence.
+        /// </summary>
+        private int? _OperationSiteSeq;
+
+        public int? OperationSiteSeq
+        {
+            get { return _OperationSiteSeq; }
+            set { _OperationSiteSeq = value; RaisePropertyChanged("OperationSiteSeq"); }
+        }
+        private string _RegistrationMethod;
+
+        public string RegistrationMethod
+        {
+            get { return _RegistrationMethod; }
+            set { _RegistrationMethod = value; RaisePropertyChanged("RegistrationMethod"); }
+        }
+        private string _AttachedManagementMethodName;
+
+        public string AttachedManagementMethodName
+        {
+            get { return _AttachedManagementMethodName; }
+            set { _AttachedManagementMethodName = value; RaisePropertyChanged("AttachedManagementMethodName"); }
+        }
+        private string _CountryRegion;
+
+        public string CountryRegion
+        {
+            get { return _CountryRegion; }
+            set { _CountryRegion = value; RaisePropertyChanged("CountryRegion"); }
+        }
+        private string _UpdatedBy;
+
+        public string UpdatedBy
+        {
+            get { return _UpdatedBy; }
+            set { _UpdatedBy = value; RaisePropertyChanged("UpdatedBy"); }
+        }
+        private string _UpdatedTime;
+
+        public string UpdatedTime
+        {
+            get { return _UpdatedTime; }
+            set { _UpdatedTime = value; RaisePropertyChanged("UpdatedTime"); }
+        }
+        private string _RowNumber;
+
+        public string RowNumber
+        {
+            get { return _RowNumber; }
+            set { _RowNumber = value; RaisePropertyChanged("RowNumber"); }
+        }
+        /// <summary>
+        /// Stored as text, unvalidated. Parse it before any arithmetic.
+        /// </summary>
+        private string _TransactionAmount;
+
+        public string TransactionAmount
+        {
+            get { return _TransactionAmount; }
+            set { _TransactionAmount = value; RaisePropertyChanged("TransactionAmount"); }
+        }
+        /// <summary>
+        /// Independent of TransactionAmount. Nothing here keeps the two in step.
+        /// </summary>
+        private string _Subtotal;
+
+        public string Subtotal
+        {
+            get { return _Subtotal; }
+            set { _Subtotal = value; RaisePropertyChanged("Subtotal"); }
+        }
+    }
+}

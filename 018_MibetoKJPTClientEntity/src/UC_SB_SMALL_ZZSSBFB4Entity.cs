@@ -1,0 +1,185 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /*
+     *  小规模企业营改增纳增值税预缴税款表
+     */
+    public class UC_SB_SMALL_ZZSSBFB4Entity : BaseEntity
+    {
+        #region Field
+
+        /// <summary>
+        /// Period amounts and balances are held as strings. Empty, null or non-numeric text is
+        /// accepted unchanged, so readers must handle each case.
+        /// </summary>
+        private string _BQFSE;
+        private string _BQSJDJSE;
+        private string _BQYDJSE;
+        private string _BY;
+        private string _CZWDBH;
+        /// <summary>
+        /// Null means no sequence has been assigned. Only this field and its property are typed as
+        /// a number.
+        /// </summary>
+        private int? _CZWDXH;
+        private string _QCYE;
+        private string _QMYE;
+        private string _XH;
+        private string _XM;
+        private string _ZJ;
+        #endregion Field
+
+        #region Property
+
+        /// <summary>
+        /// Each property raises change notification under its own name after the field is written.
+        /// Readers inside the handler therefore already see the new value.
+        /// </summary>
+        public string CurrentPeriodSales
+        {
+            get
+            {
+                return _BQFSE;
+            }
+            set
+            {
+                _BQFSE = value;
+                this.RaisePropertyChanged("CurrentPeriodSales");
+            }
+        }
+        public string CurrentPeriodActualDeduction
+        {
+            get
+            {
+                return _BQSJDJSE;
+            }
+            set
+            {
+                _BQSJDJSE = value;
+                this.RaisePropertyChanged("CurrentPeriodActualDeduction");
+            }
+        }
+        public string CurrentPeriodDeductible
+        {
+            get
+            {
+                return _BQYDJSE;
+            }
+            set
+            {
+                _BQYDJSE = value;
+                this.RaisePropertyChanged("CurrentPeriodDeductible");
+            }
+        }
+        public string Remark
+        {
+            get
+            {
+                return _BY;
+            }
+            set
+            {
+                _BY = value;
+                this.RaisePropertyChanged("Remark");
+            }
+        }
+        public string OperationSiteCode
+        {
+            get
+            {
+                return _CZWDBH;
+            }
+            set
+            {
+                _CZWDBH = value;
+                this.RaisePropertyChanged("OperationSiteCode");
+            }
+        }
+        public int? OperationSiteSeq
+        {
+            get
+            {
+                return _CZWDXH;
+            }
+            set
+            {
+                _CZWDXH = value;
+                this.RaisePropertyChanged("OperationSiteSeq");
+            }
+        }
+        public string OpeningBalance
+        {
+            get
+            {
+                return _QCYE;
+            }
+            set
+            {
+                _QCYE = value;
+                // A renamed property needs its notification string renamed too. The literal is not
+                // checked against the property name at compile time.
+                this.RaisePropertyChanged("OpeningBalance");
+            }
+        }
+        public string ClosingBalance
+        {
+            get
+            {
+                return _QMYE;
+            }
+            set
+            {
+                _QMYE = value;
+                this.RaisePropertyChanged("ClosingBalance");
+            }
+        }
+        /// <summary>
+        /// The row number is text, so sorting by it is ordinal. For example, "10" sorts before "2".
+        /// </summary>
+        public string RowNumber
+        {
+            get
+            {
+                return _XH;
+            }
+            set
+            {
+                _XH = value;
+                this.RaisePropertyChanged("RowNumber");
+            }
+        }
+        public string ItemName
+        {
+            get
+            {
+                return _XM;
+            }
+            set
+            {
+                _XM = value;
+                this.RaisePropertyChanged("ItemName");
+            }
+        }
+        public string TaxCategory
+        {
+            get
+            {
+                return _ZJ;
+            }
+            set
+            {
+                _ZJ = value;
+                this.RaisePropertyChanged("TaxCategory");
+            }
+        }
+        #endregion Property
+
+        #region 构造函数
+
+        /// <summary>
+        /// All fields start null, and no defaults are supplied for amounts or balances.
+        /// </summary>
+        public UC_SB_SMALL_ZZSSBFB4Entity() { }
+
+        #endregion 构造函数
+    }
+}

@@ -1,0 +1,141 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /*
+     *  雏形定标小规模纳税人增值税纳税申报表－TEST附表1明细表4	
+     */
+    public class UC_SB_SMALL_ZZSSBTESTFB1MX4Entity : BaseEntity
+    {
+        #region Field
+
+        /// <summary>
+        /// The fields match the second TEST detail row. Amounts are stored as text.
+        /// </summary>
+        private string _BHSXSE;
+        private string _BQKCE;
+        private string _BY;
+        private string _CZWDBH;
+        /// <summary>
+        /// Null until a sequence is assigned.
+        /// </summary>
+        private int? _CZWDXH;
+        private string _HSXSE;
+        private string _QBHSSR;
+        private string _ZJ;
+        #endregion Field
+
+        #region Property
+
+        /// <summary>
+        /// Tax-excluded sales, tax-included sales and total income are independent. No total is
+        /// calculated here.
+        /// </summary>
+        public string TaxExcludedSales
+        {
+            get
+            {
+                return _BHSXSE;
+            }
+            set
+            {
+                _BHSXSE = value;
+                this.RaisePropertyChanged("TaxExcludedSales");
+            }
+        }
+        public string CurrentPeriodDeduction
+        {
+            get
+            {
+                return _BQKCE;
+            }
+            set
+            {
+                _BQKCE = value;
+                this.RaisePropertyChanged("CurrentPeriodDeduction");
+            }
+        }
+        public string Remark
+        {
+            get
+            {
+                return _BY;
+            }
+            set
+            {
+                _BY = value;
+                this.RaisePropertyChanged("Remark");
+            }
+        }
+        public string OperationSiteCode
+        {
+            get
+            {
+                return _CZWDBH;
+            }
+            set
+            {
+                _CZWDBH = value;
+                this.RaisePropertyChanged("OperationSiteCode");
+            }
+        }
+        public int? OperationSiteSeq
+        {
+            get
+            {
+                return _CZWDXH;
+            }
+            set
+            {
+                _CZWDXH = value;
+                this.RaisePropertyChanged("OperationSiteSeq");
+            }
+        }
+        public string TaxIncludedSales
+        {
+            get
+            {
+                return _HSXSE;
+            }
+            set
+            {
+                _HSXSE = value;
+                // The literal must stay in step with the property name, or bound views stop
+                // refreshing.
+                this.RaisePropertyChanged("TaxIncludedSales");
+            }
+        }
+        public string TotalTaxIncludedIncome
+        {
+            get
+            {
+                return _QBHSSR;
+            }
+            set
+            {
+                _QBHSSR = value;
+                this.RaisePropertyChanged("TotalTaxIncludedIncome");
+            }
+        }
+        public string TaxCategory
+        {
+            get
+            {
+                return _ZJ;
+            }
+            set
+            {
+                _ZJ = value;
+                this.RaisePropertyChanged("TaxCategory");
+            }
+        }
+        #endregion Property
+
+        #region 构造函数
+
+        /// <summary>
+        /// Every field starts null.
+        /// </summary>
+        public UC_SB_SMALL_ZZSSBTESTFB1MX4Entity() { }
+
+        #endregion 构造函数
+    }
+}

@@ -1,0 +1,119 @@
+using System.Runtime.Serialization;
+
+namespace Mibeto.KJPT.Entity
+{
+    /// <summary>
+    /// One row of the battery relief schedule. It holds quantity, sales amount, a SYSL value and
+    /// relief tax for a site and report item.
+    /// </summary>
+    [DataContract]
+    public class SB_XFS_DCFB1Entity : BaseEntity
+    {
+        private string _ZJ;
+        [DataMember]
+        public string RowKey
+        {
+            get { return _ZJ; }
+            set
+            {
+                _ZJ = value;
+                RaisePropertyChanged("RowKey");
+            }
+        }
+        private string _CZWDBH;
+        [DataMember]
+        public string SiteCode
+        {
+            get { return _CZWDBH; }
+            set
+            {
+                _CZWDBH = value;
+                RaisePropertyChanged("SiteCode");
+            }
+        }
+        private short? _CZWDXH;
+        [DataMember]
+        public short? SiteSequence
+        {
+            get { return _CZWDXH; }
+            set
+            {
+                _CZWDXH = value;
+                RaisePropertyChanged("SiteSequence");
+            }
+        }
+        private string _BBXMBM;
+        [DataMember]
+        public string ReportItemCode
+        {
+            get { return _BBXMBM; }
+            set
+            {
+                _BBXMBM = value;
+                RaisePropertyChanged("ReportItemCode");
+            }
+        }
+        private string _BBXMMC;
+        [DataMember]
+        public string ReportItemName
+        {
+            get { return _BBXMMC; }
+            set
+            {
+                _BBXMMC = value;
+                RaisePropertyChanged("ReportItemName");
+            }
+        }
+        private decimal? _BQJMSL;
+        [DataMember]
+        public decimal? PeriodReliefQuantity
+        {
+            get { return _BQJMSL; }
+            set
+            {
+                _BQJMSL = value;
+                RaisePropertyChanged("PeriodReliefQuantity");
+            }
+        }
+        private decimal? _BQJMXSE;
+        [DataMember]
+        public decimal? PeriodReliefSalesAmount
+        {
+            get { return _BQJMXSE; }
+            set
+            {
+                _BQJMXSE = value;
+                RaisePropertyChanged("PeriodReliefSalesAmount");
+            }
+        }
+        /// <summary>
+        /// The member name is kept as it stands. It is a nullable decimal like the other amounts.
+        /// </summary>
+        private decimal? _SYSL;
+        [DataMember]
+        public decimal? SYSL
+        {
+            get { return _SYSL; }
+            set
+            {
+                _SYSL = value;
+                RaisePropertyChanged("SYSL");
+            }
+        }
+        /// <summary>
+        /// This is stored as entered. It is not derived here from the quantity, sales amount or
+        /// SYSL.
+        /// </summary>
+        private decimal? _BQJMSE;
+        [DataMember]
+        public decimal? PeriodReliefTax
+        {
+            get { return _BQJMSE; }
+            set
+            {
+                _BQJMSE = value;
+                RaisePropertyChanged("PeriodReliefTax");
+            }
+        }
+    }
+}

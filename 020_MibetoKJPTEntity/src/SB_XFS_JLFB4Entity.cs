@@ -1,0 +1,132 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Mibeto.KJPT.Entity
+{
+    /// <summary>
+    /// Each row holds a product's name, specification, two prices and a free-text remark. Strings
+    /// are stored exactly as given, with no trimming and no length check.
+    /// </summary>
+    [DataContract]
+    public class SB_XFS_JLFB4Entity : BaseEntity
+    {
+		private string _ZJ;
+		private string _CZWDBH;
+		private Int16? _CZWDXH;
+		private string _BBXMBM;
+		private string _BBXMMC;
+		private string _PM;
+		private string _GG;
+		private decimal? _CCJG;
+		private decimal? _HDXFSZDJSJG;
+		private string _BZ;
+
+        [DataMember]
+        public string RecordId
+        {
+            get { return this._ZJ;}
+            set
+            {
+                this._ZJ = value;
+                RaisePropertyChanged("RecordId");
+            }
+        }
+        [DataMember]
+        public string OperatorBranchCode
+        {
+            get { return this._CZWDBH;}
+            set
+            {
+                this._CZWDBH = value;
+                RaisePropertyChanged("OperatorBranchCode");
+            }
+        }
+        [DataMember]
+        public Int16? OperatorBranchSeq
+        {
+            get { return this._CZWDXH;}
+            set
+            {
+                this._CZWDXH = value;
+                RaisePropertyChanged("OperatorBranchSeq");
+            }
+        }
+        [DataMember]
+        public string ReportItemCode
+        {
+            get { return this._BBXMBM;}
+            set
+            {
+                this._BBXMBM = value;
+                RaisePropertyChanged("ReportItemCode");
+            }
+        }
+        [DataMember]
+        public string ReportItemName
+        {
+            get { return this._BBXMMC;}
+            set
+            {
+                this._BBXMMC = value;
+                RaisePropertyChanged("ReportItemName");
+            }
+        }
+        [DataMember]
+        public string ProductName
+        {
+            get { return this._PM;}
+            set
+            {
+                this._PM = value;
+                RaisePropertyChanged("ProductName");
+            }
+        }
+        [DataMember]
+        public string Specification
+        {
+            get { return this._GG;}
+            set
+            {
+                this._GG = value;
+                RaisePropertyChanged("Specification");
+            }
+        }
+        [DataMember]
+        public decimal? FactoryPrice
+        {
+            get { return this._CCJG;}
+            set
+            {
+                this._CCJG = value;
+                RaisePropertyChanged("FactoryPrice");
+            }
+        }
+        /// <summary>
+        /// MaxRetailPrice and FactoryPrice are independent. This class enforces no order between
+        /// them, so a row can have a factory price above the maximum retail price.
+        /// </summary>
+        [DataMember]
+        public decimal? MaxRetailPrice
+        {
+            get { return this._HDXFSZDJSJG;}
+            set
+            {
+                this._HDXFSZDJSJG = value;
+                RaisePropertyChanged("MaxRetailPrice");
+            }
+        }
+        /// <summary>
+        /// Remark accepts null or empty. Both serialize, and null is written as a nil element.
+        /// </summary>
+        [DataMember]
+        public string Remark
+        {
+            get { return this._BZ;}
+            set
+            {
+                this._BZ = value;
+                RaisePropertyChanged("Remark");
+            }
+        }
+	}
+}

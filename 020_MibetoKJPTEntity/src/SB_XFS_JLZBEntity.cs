@@ -1,0 +1,134 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Mibeto.KJPT.Entity
+{
+    /// <summary>
+    /// This is a summary row of quantities, sales amount and YNSE. All of them are decimal? and
+    /// stored as set, and none is derived from another.
+    /// </summary>
+    [DataContract]
+    public class SB_XFS_JLZBEntity : BaseEntity
+    {
+		private string _ZJ;
+		private string _CZWDBH;
+		private Int16? _CZWDXH;
+		private string _BBXMBM;
+		private string _BBXMMC;
+		private decimal? _DZSL;
+		private decimal? _BLSLS;
+		private decimal? _XSSL;
+		private decimal? _XSE;
+		/// <summary>
+		/// Each setter raises its own notification. Setting SalesQuantity and then SalesAmount
+		/// raises two notifications. Between them, a bound view can show the new quantity next to
+		/// the old amount.
+		/// </summary>
+		private decimal? _YNSE;
+
+        [DataMember]
+        public string RecordId
+        {
+            get { return this._ZJ;}
+            set
+            {
+                this._ZJ = value;
+                RaisePropertyChanged("RecordId");
+            }
+        }
+        [DataMember]
+        public string OperatorBranchCode
+        {
+            get { return this._CZWDBH;}
+            set
+            {
+                this._CZWDBH = value;
+                RaisePropertyChanged("OperatorBranchCode");
+            }
+        }
+        [DataMember]
+        public Int16? OperatorBranchSeq
+        {
+            get { return this._CZWDXH;}
+            set
+            {
+                this._CZWDXH = value;
+                RaisePropertyChanged("OperatorBranchSeq");
+            }
+        }
+        [DataMember]
+        public string ReportItemCode
+        {
+            get { return this._BBXMBM;}
+            set
+            {
+                this._BBXMBM = value;
+                RaisePropertyChanged("ReportItemCode");
+            }
+        }
+        [DataMember]
+        public string ReportItemName
+        {
+            get { return this._BBXMMC;}
+            set
+            {
+                this._BBXMMC = value;
+                RaisePropertyChanged("ReportItemName");
+            }
+        }
+        [DataMember]
+        public decimal? DiscountSalesQuantity
+        {
+            get { return this._DZSL;}
+            set
+            {
+                this._DZSL = value;
+                RaisePropertyChanged("DiscountSalesQuantity");
+            }
+        }
+        [DataMember]
+        public decimal? ConvertedQuantity
+        {
+            get { return this._BLSLS;}
+            set
+            {
+                this._BLSLS = value;
+                RaisePropertyChanged("ConvertedQuantity");
+            }
+        }
+        [DataMember]
+        public decimal? SalesQuantity
+        {
+            get { return this._XSSL;}
+            set
+            {
+                this._XSSL = value;
+                RaisePropertyChanged("SalesQuantity");
+            }
+        }
+        [DataMember]
+        public decimal? SalesAmount
+        {
+            get { return this._XSE;}
+            set
+            {
+                this._XSE = value;
+                RaisePropertyChanged("SalesAmount");
+            }
+        }
+        /// <summary>
+        /// YNSE is kept under that name. It is not recalculated when SalesAmount or SalesQuantity
+        /// changes.
+        /// </summary>
+        [DataMember]
+        public decimal? YNSE
+        {
+            get { return this._YNSE;}
+            set
+            {
+                this._YNSE = value;
+                RaisePropertyChanged("YNSE");
+            }
+        }
+	}
+}

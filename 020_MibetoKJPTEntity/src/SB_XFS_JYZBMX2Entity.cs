@@ -1,0 +1,85 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Mibeto.KJPT.Entity
+{
+    /// <summary>
+    /// Content is decimal?, so it holds a number or null, never text. That is the only value this
+    /// row adds to the shared key fields.
+    /// </summary>
+    [DataContract]
+    public class SB_XFS_JYZBMX2Entity : BaseEntity
+    {
+		private string _ZJ;
+		private string _CZWDBH;
+		private Int16? _CZWDXH;
+		private string _BBXMBM;
+		private string _BBXMMC;
+		private decimal? _NR;
+
+        /// <summary>
+        /// RecordId is a plain string with no format check. This class accepts null, empty or
+        /// duplicate values.
+        /// </summary>
+        [DataMember]
+        public string RecordId
+        {
+            get { return this._ZJ;}
+            set
+            {
+                this._ZJ = value;
+                RaisePropertyChanged("RecordId");
+            }
+        }
+        [DataMember]
+        public string OperatorBranchCode
+        {
+            get { return this._CZWDBH;}
+            set
+            {
+                this._CZWDBH = value;
+                RaisePropertyChanged("OperatorBranchCode");
+            }
+        }
+        [DataMember]
+        public Int16? OperatorBranchSeq
+        {
+            get { return this._CZWDXH;}
+            set
+            {
+                this._CZWDXH = value;
+                RaisePropertyChanged("OperatorBranchSeq");
+            }
+        }
+        [DataMember]
+        public string ReportItemCode
+        {
+            get { return this._BBXMBM;}
+            set
+            {
+                this._BBXMBM = value;
+                RaisePropertyChanged("ReportItemCode");
+            }
+        }
+        [DataMember]
+        public string ReportItemName
+        {
+            get { return this._BBXMMC;}
+            set
+            {
+                this._BBXMMC = value;
+                RaisePropertyChanged("ReportItemName");
+            }
+        }
+        [DataMember]
+        public decimal? Content
+        {
+            get { return this._NR;}
+            set
+            {
+                this._NR = value;
+                RaisePropertyChanged("Content");
+            }
+        }
+	}
+}

@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+
+using Mibeto.KJPT.Entity;
+using Mibeto.KJPT.BLL;
+using System.ServiceModel;
+
+namespace Mibeto.KJPT.Server
+{
+    /// <summary>
+    /// Mibeto_SB_SDSNBA107030服务
+    /// </summary>
+    public partial class MibetoService : BaseService, IMibetoService
+    {
+        #region 根据GUID获取数据（对应菜单快捷、表格双击）
+
+        /// <summary>
+        /// Returns one row by GUID. The BLL result is passed back unchanged.
+        /// </summary>
+        public SB_SDSNBA107030Entity QuerySB_SDSNBA107030ByGUID(UserManagementEntity userEntity, string queryGUID)
+        {
+            try
+            {
+                // This check must stay first. If it throws, no data is read and the catch below
+                // turns the error into a fault.
+                CheckSSOUser(userEntity);
+                // The BLL object is made per call and dropped on return, so nothing carries over
+                // between requests.
+                SB_SDSNBA107030BLL dal = new SB_SDSNBA107030BLL();
+                return dal.QuerySB_SDSNBA107030ByGUID(queryGUID);
+
+            }
+            catch (Exception err)
+            {
+                // Logging comes before the throw. After the throw nothing more in this method
+                // runs.
+                WritingErrorLog(err);
+                // Every exception, including a failed session check, reaches the client as this
+                // one fault type. Its reason text is err.ToString().
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+            }
+        }
+        #endregion
+
+        #region 获取全部数据
+        /// <summary>
+        /// Returns every row the BLL gives back. No filter or paging is applied here.
+        /// </summary>
+        public List<SB_SDSNBA107030Entity> QuerySB_SDSNBA107030All(UserManagementEntity userEntity)
+        {
+            try
+            {
+                // The session is checked before any data is read.
+                CheckSSOUser(userEntity);
+                SB_SDSNBA107030BLL dal = new SB_SDSNBA107030BLL();
+                return dal.QuerySB_SDSNBA107030All();
+
+            }
+            catch (Exception err)
+            {
+                WritingErrorLog(err);
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+
+            }
+        }
+        #endregion
+
+        #region 根据GUID和对象字段信息获取数据（对应表格条件查询）
+        /// <summary>
+        /// Filters rows by the fields set on entity. Which fields count, and what a null entity
+        /// does, is decided by the BLL.
+        /// </summary>
+        public List<SB_SDSNBA107030Entity> ScreenSB_SDSNBA107030(UserManagementEntity userEntity, SB_SDSNBA107030Entity entity)
+        {
+            try
+            {
+                // The check runs before the filter entity is used.
+                CheckSSOUser(userEntity);
+                SB_SDSNBA107030BLL dal = new SB_SDSNBA107030BLL();
+                return dal.ScreenSB_SDSNBA107030(entity);
+
+            }
+            catch (Exception err)
+            {
+                WritingErrorLog(err);
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+
+            }
+        }
+        #endregion
+
+        #region 数据新增（对应新增按钮）
+
+        /// <summary>
+        /// Adds a row. The int from the BLL is returned unchanged.
+        /// </summary>
+        public int InsertSB_SDSNBA107030(UserManagementEntity userEntity, SB_SDSNBA107030Entity entity)
+        {
+            try
+            {
+                // A rejected session stops the insert before any write is attempted.
+                CheckSSOUser(userEntity);
+                SB_SDSNBA107030BLL dal = new SB_SDSNBA107030BLL();
+                return dal.InsertSB_SDSNBA107030(entity);
+
+            }
+            catch (Exception err)
+            {
+                WritingErrorLog(err);
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+            }
+        }
+        #endregion
+
+        #region 数据更新（对应修改按钮）
+
+        /// <summary>
+        /// Changes a row. The BLL's int result is passed through unchanged.
+        /// </summary>
+        public int UpdateSB_SDSNBA107030(UserManagementEntity userEntity, SB_SDSNBA107030Entity entity)
+        {
+            try
+            {
+                // The session is checked before the update is attempted.
+                CheckSSOUser(userEntity);
+                SB_SDSNBA107030BLL dal = new SB_SDSNBA107030BLL();
+                return dal.UpdateSB_SDSNBA107030(entity);
+
+            }
+            catch (Exception err)
+            {
+                WritingErrorLog(err);
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+            }
+        }
+        #endregion
+
+        #region 数据删除(对应菜单删除、表格删除按钮)
+
+        /// <summary>
+        /// Deletes the row with deleteGUID. The BLL's int result is returned unchanged.
+        /// </summary>
+        public int DeleteSB_SDSNBA107030(UserManagementEntity userEntity, string deleteGUID)
+        {
+            try
+            {
+                // A rejected session means no delete is attempted.
+                CheckSSOUser(userEntity);
+                SB_SDSNBA107030BLL dal = new SB_SDSNBA107030BLL();
+                return dal.DeleteSB_SDSNBA107030(deleteGUID);
+
+            }
+            catch (Exception err)
+            {
+                // The error is logged before it is wrapped, so the server copy survives whatever
+                // happens to the fault.
+                WritingErrorLog(err);
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+            }
+        }
+        #endregion
+
+    }
+}

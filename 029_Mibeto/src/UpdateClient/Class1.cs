@@ -1,0 +1,9 @@
+namespace Mibeto.UpdateClient
+{
+    /// <summary>
+    /// Empty placeholder type.
+    /// </summary>
+    public class Class1
+    {
+    }
+}
