@@ -8,26 +8,26 @@ namespace Mibeto.KJPT.Entity
     /// item by position. Consumers that match rows by code cannot use this type.
     /// </summary>
     [DataContract]
-    public class BalanceSheetEntity : BaseEntity
+    public class SB_JRQYCWBB_ZCFZBEntity : BaseEntity
     {
         #region private field
 
-        private string _Title;
-        private string _ColumnCode;
-        private Nullable<Int16> _ColumnOrder;
+        private string _ZJ;
+        private string _CZWDBH;
+        private Nullable<Int16> _CZWDXH;
         /// <summary>
         /// With no code member, the item name is the only text that identifies each side of the
         /// row.
         /// </summary>
-        private string _LeftItemName;
-        private Nullable<decimal> _LeftEndingBalance;
+        private string _XM1;
+        private Nullable<decimal> _QMYE1;
         /// <summary>
         /// The opening balance for the left side is serialized as "NCYE1". Its key must match the
         /// bank balance-sheet member only if the two types are mapped by name.
         /// </summary>
         private Nullable<decimal> _NCYE1;
-        private string _RightItemName;
-        private Nullable<decimal> _RightEndingBalance;
+        private string _XM2;
+        private Nullable<decimal> _QMYE2;
         /// <summary>
         /// A null balance means the cell is empty. Totals must handle null separately from zero.
         /// </summary>
@@ -36,30 +36,30 @@ namespace Mibeto.KJPT.Entity
         #endregion
 
         [DataMember]
-        public string Title
+        public string ZJ
         {
             get
             {
-                return _Title;
+                return _ZJ;
             }
             set
             {
-                _Title = value;
-                RaisePropertyChanged("Title");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
 
         [DataMember]
-        public string ColumnCode
+        public string CZWDBH
         {
             get
             {
-                return _ColumnCode;
+                return _CZWDBH;
             }
             set
             {
-                _ColumnCode = value;
-                RaisePropertyChanged("ColumnCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -67,17 +67,17 @@ namespace Mibeto.KJPT.Entity
         /// 序号
         /// </summary>
         [DataMember]
-        public Nullable<Int16> ColumnOrder
+        public Nullable<Int16> CZWDXH
         {
             get
             {
-                return _ColumnOrder;
+                return _CZWDXH;
             }
             set
             {
                 // The order is stored as given. Duplicates and gaps are not checked.
-                _ColumnOrder = value;
-                RaisePropertyChanged("ColumnOrder");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -85,16 +85,16 @@ namespace Mibeto.KJPT.Entity
         /// 项目1
         /// </summary>
         [DataMember]
-        public string LeftItemName
+        public string XM1
         {
             get
             {
-                return _LeftItemName;
+                return _XM1;
             }
             set
             {
-                _LeftItemName = value;
-                RaisePropertyChanged("LeftItemName");
+                _XM1 = value;
+                RaisePropertyChanged("XM1");
             }
         }
 
@@ -102,16 +102,16 @@ namespace Mibeto.KJPT.Entity
         /// 期末余额1
         /// </summary>
         [DataMember]
-        public Nullable<decimal> LeftEndingBalance
+        public Nullable<decimal> QMYE1
         {
             get
             {
-                return _LeftEndingBalance;
+                return _QMYE1;
             }
             set
             {
-                _LeftEndingBalance = value;
-                RaisePropertyChanged("LeftEndingBalance");
+                _QMYE1 = value;
+                RaisePropertyChanged("QMYE1");
             }
         }
 
@@ -137,16 +137,16 @@ namespace Mibeto.KJPT.Entity
         /// 项目2
         /// </summary>
         [DataMember]
-        public string RightItemName
+        public string XM2
         {
             get
             {
-                return _RightItemName;
+                return _XM2;
             }
             set
             {
-                _RightItemName = value;
-                RaisePropertyChanged("RightItemName");
+                _XM2 = value;
+                RaisePropertyChanged("XM2");
             }
         }
 
@@ -154,16 +154,16 @@ namespace Mibeto.KJPT.Entity
         /// 期末余额2
         /// </summary>
         [DataMember]
-        public Nullable<decimal> RightEndingBalance
+        public Nullable<decimal> QMYE2
         {
             get
             {
-                return _RightEndingBalance;
+                return _QMYE2;
             }
             set
             {
-                _RightEndingBalance = value;
-                RaisePropertyChanged("RightEndingBalance");
+                _QMYE2 = value;
+                RaisePropertyChanged("QMYE2");
             }
         }
 

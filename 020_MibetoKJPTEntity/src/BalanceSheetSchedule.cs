@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 namespace Mibeto.KJPT.Entity
 {
     /// <summary>
-    /// 实体类BalanceSheetSchedule 。</summary>
+    /// 实体类SB_JRQYCWBB_DBL_ZCFZBEntity 。</summary>
     [DataContract]
-    public class BalanceSheetSchedule : BaseEntity
+    public class SB_JRQYCWBB_DBL_ZCFZBEntity : BaseEntity
     {
         #region Model  
         #region 字段  
@@ -14,24 +14,24 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Each row carries two balance-sheet items, each with an opening and a closing balance.
         /// </summary>
-        private string _Summary;
-        private string _ItemCode;
+        private string _ZJ;
+        private string _CZWDBH;
         /// <summary>
         /// Null means the row has no sequence. A short limits the sequence to 32767.
         /// </summary>
-        private short? _ItemSequence;
-        private string _ReportItemCode1;
-        private string _ReportItemName1;
+        private short? _CZWDXH;
+        private string _BBXMBM1;
+        private string _BBXMMC1;
         /// <summary>
         /// Opening and closing balances are stored as entered. No total or movement is computed
         /// here, so closing minus opening has to be derived by the caller.
         /// </summary>
-        private decimal? _OpeningBalance1;
-        private decimal? _ClosingBalance1;
-        private string _ReportItemCode2;
-        private string _ReportItemName2;
-        private decimal? _OpeningBalance2;
-        private decimal? _ClosingBalance2;
+        private decimal? _NCS1;
+        private decimal? _NMS1;
+        private string _BBXMBM2;
+        private string _BBXMMC2;
+        private decimal? _NCS2;
+        private decimal? _NMS2;
 
       
 		/// <summary>
@@ -39,176 +39,176 @@ namespace Mibeto.KJPT.Entity
 		/// consumers.
 		/// </summary>
 		[DataMember]
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return _Summary;
+                return _ZJ;
             }
             set
             {
-                _Summary=value;
+                _ZJ=value;
                 // The literal must stay in step with the property name when renaming.
-                RaisePropertyChanged("Summary");
+                RaisePropertyChanged("ZJ");
             }
         }
 		[DataMember]
-        public string ItemCode
+        public string CZWDBH
         {
             get
             {
-                return _ItemCode;
+                return _CZWDBH;
             }
             set
             {
-                _ItemCode=value;
-                RaisePropertyChanged("ItemCode");
+                _CZWDBH=value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 		[DataMember]
-        public short? ItemSequence
+        public short? CZWDXH
         {
             get
             {
-                return _ItemSequence;
+                return _CZWDXH;
             }
             set
             {
-                _ItemSequence=value;
-                RaisePropertyChanged("ItemSequence");
+                _CZWDXH=value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
         /// 本报项目编码
         /// </summary>
 		[DataMember]
-        public string ReportItemCode1
+        public string BBXMBM1
         {
             get
             {
-                return _ReportItemCode1;
+                return _BBXMBM1;
             }
             set
             {
-                _ReportItemCode1=value;
-                RaisePropertyChanged("ReportItemCode1");
+                _BBXMBM1=value;
+                RaisePropertyChanged("BBXMBM1");
             }
         }
         /// <summary>
         /// 本报项目名称
         /// </summary>
 		[DataMember]
-        public string ReportItemName1
+        public string BBXMMC1
         {
             get
             {
-                return _ReportItemName1;
+                return _BBXMMC1;
             }
             set
             {
-                _ReportItemName1=value;
-                RaisePropertyChanged("ReportItemName1");
+                _BBXMMC1=value;
+                RaisePropertyChanged("BBXMMC1");
             }
         }
         /// <summary>
         /// 年初数
         /// </summary>
 		[DataMember]
-        public decimal? OpeningBalance1
+        public decimal? NCS1
         {
             get
             {
-                return _OpeningBalance1;
+                return _NCS1;
             }
             set
             {
                 // A null opening balance stays null. It is not converted to 0, so consumers need
                 // to handle the missing case.
-                _OpeningBalance1=value;
-                RaisePropertyChanged("OpeningBalance1");
+                _NCS1=value;
+                RaisePropertyChanged("NCS1");
             }
         }
         /// <summary>
         /// 年末数
         /// </summary>
 		[DataMember]
-        public decimal? ClosingBalance1
+        public decimal? NMS1
         {
             get
             {
-                return _ClosingBalance1;
+                return _NMS1;
             }
             set
             {
                 // The notification fires after the field changes, so a bound total recalculated in
                 // a handler sees this value.
-                _ClosingBalance1=value;
-                RaisePropertyChanged("ClosingBalance1");
+                _NMS1=value;
+                RaisePropertyChanged("NMS1");
             }
         }
         /// <summary>
         /// 本报项目编码2
         /// </summary>
 		[DataMember]
-        public string ReportItemCode2
+        public string BBXMBM2
         {
             get
             {
-                return _ReportItemCode2;
+                return _BBXMBM2;
             }
             set
             {
-                _ReportItemCode2=value;
-                RaisePropertyChanged("ReportItemCode2");
+                _BBXMBM2=value;
+                RaisePropertyChanged("BBXMBM2");
             }
         }
         /// <summary>
         /// 本报项目名称2
         /// </summary>
 		[DataMember]
-        public string ReportItemName2
+        public string BBXMMC2
         {
             get
             {
-                return _ReportItemName2;
+                return _BBXMMC2;
             }
             set
             {
-                _ReportItemName2=value;
-                RaisePropertyChanged("ReportItemName2");
+                _BBXMMC2=value;
+                RaisePropertyChanged("BBXMMC2");
             }
         }
         /// <summary>
         /// 年初数
         /// </summary>
 		[DataMember]
-        public decimal? OpeningBalance2
+        public decimal? NCS2
         {
             get
             {
-                return _OpeningBalance2;
+                return _NCS2;
             }
             set
             {
                 // The right-hand item's balances are kept independently of the left-hand ones.
-                _OpeningBalance2=value;
-                RaisePropertyChanged("OpeningBalance2");
+                _NCS2=value;
+                RaisePropertyChanged("NCS2");
             }
         }
         /// <summary>
         /// 年末数
         /// </summary>
 		[DataMember]
-        public decimal? ClosingBalance2
+        public decimal? NMS2
         {
             get
             {
-                return _ClosingBalance2;
+                return _NMS2;
             }
             set
             {
-                _ClosingBalance2=value;
-                RaisePropertyChanged("ClosingBalance2");
+                _NMS2=value;
+                RaisePropertyChanged("NMS2");
             }
         }
 

@@ -8,32 +8,32 @@ namespace Mibeto.KJPT.Entity
     /// and each side has a code, a name, an ending balance and an opening-year balance.
     /// </summary>
     [DataContract]
-    public class BankBalanceSheetEntity : BaseEntity
+    public class SB_JRQYCWBB_YHL_ZCFZBEntity : BaseEntity
     {
         #region private field
 
-        private string _Title;
-        private string _ColumnCode;
-        private Nullable<Int16> _ColumnOrder;
+        private string _ZJ;
+        private string _CZWDBH;
+        private Nullable<Int16> _CZWDXH;
         /// <summary>
-        /// LeftItemCode and RightItemCode are independent. Nothing ties the two sides of a row to
+        /// BBXMBM1 and BBXMBM2 are independent. Nothing ties the two sides of a row to
         /// each other.
         /// </summary>
-        private string _LeftItemCode;
-        private string _LeftItemName;
+        private string _BBXMBM1;
+        private string _BBXMMC1;
         /// <summary>
         /// The ending and opening balances are nullable, so an unfilled cell is null rather than
         /// zero.
         /// </summary>
-        private Nullable<decimal> _LeftEndingBalance;
+        private Nullable<decimal> _QMYE1;
         /// <summary>
         /// The contract key is "NCYE1". The pairing between NCYE1 and the left side, and NCYE2 and
         /// the right side, is positional only.
         /// </summary>
         private Nullable<decimal> _NCYE1;
-        private string _RightItemCode;
-        private string _RightItemName;
-        private Nullable<decimal> _RightEndingBalance;
+        private string _BBXMBM2;
+        private string _BBXMMC2;
+        private Nullable<decimal> _QMYE2;
         /// <summary>
         /// Unlike the right-hand ending balance, this member carries no "Right" name, so its key
         /// "NCYE2" must be kept as it is.
@@ -43,30 +43,30 @@ namespace Mibeto.KJPT.Entity
         #endregion
 
         [DataMember]
-        public string Title
+        public string ZJ
         {
             get
             {
-                return _Title;
+                return _ZJ;
             }
             set
             {
-                _Title = value;
-                RaisePropertyChanged("Title");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
 
         [DataMember]
-        public string ColumnCode
+        public string CZWDBH
         {
             get
             {
-                return _ColumnCode;
+                return _CZWDBH;
             }
             set
             {
-                _ColumnCode = value;
-                RaisePropertyChanged("ColumnCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -74,17 +74,17 @@ namespace Mibeto.KJPT.Entity
         /// 序号
         /// </summary>
         [DataMember]
-        public Nullable<Int16> ColumnOrder
+        public Nullable<Int16> CZWDXH
         {
-            // ColumnOrder is an Int16, limited to 32767 rows. Null leaves the row unordered.
+            // CZWDXH is an Int16, limited to 32767 rows. Null leaves the row unordered.
             get
             {
-                return _ColumnOrder;
+                return _CZWDXH;
             }
             set
             {
-                _ColumnOrder = value;
-                RaisePropertyChanged("ColumnOrder");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -92,16 +92,16 @@ namespace Mibeto.KJPT.Entity
         /// 报表项目编码1
         /// </summary>
         [DataMember]
-        public string LeftItemCode
+        public string BBXMBM1
         {
             get
             {
-                return _LeftItemCode;
+                return _BBXMBM1;
             }
             set
             {
-                _LeftItemCode = value;
-                RaisePropertyChanged("LeftItemCode");
+                _BBXMBM1 = value;
+                RaisePropertyChanged("BBXMBM1");
             }
         }
 
@@ -109,16 +109,16 @@ namespace Mibeto.KJPT.Entity
         /// 报表项目名称1
         /// </summary>
         [DataMember]
-        public string LeftItemName
+        public string BBXMMC1
         {
             get
             {
-                return _LeftItemName;
+                return _BBXMMC1;
             }
             set
             {
-                _LeftItemName = value;
-                RaisePropertyChanged("LeftItemName");
+                _BBXMMC1 = value;
+                RaisePropertyChanged("BBXMMC1");
             }
         }
 
@@ -126,16 +126,16 @@ namespace Mibeto.KJPT.Entity
         /// 期末余额1
         /// </summary>
         [DataMember]
-        public Nullable<decimal> LeftEndingBalance
+        public Nullable<decimal> QMYE1
         {
             get
             {
-                return _LeftEndingBalance;
+                return _QMYE1;
             }
             set
             {
-                _LeftEndingBalance = value;
-                RaisePropertyChanged("LeftEndingBalance");
+                _QMYE1 = value;
+                RaisePropertyChanged("QMYE1");
             }
         }
 
@@ -162,16 +162,16 @@ namespace Mibeto.KJPT.Entity
         /// 报表项目编码2
         /// </summary>
         [DataMember]
-        public string RightItemCode
+        public string BBXMBM2
         {
             get
             {
-                return _RightItemCode;
+                return _BBXMBM2;
             }
             set
             {
-                _RightItemCode = value;
-                RaisePropertyChanged("RightItemCode");
+                _BBXMBM2 = value;
+                RaisePropertyChanged("BBXMBM2");
             }
         }
 
@@ -179,16 +179,16 @@ namespace Mibeto.KJPT.Entity
         /// 报表项目名称2
         /// </summary>
         [DataMember]
-        public string RightItemName
+        public string BBXMMC2
         {
             get
             {
-                return _RightItemName;
+                return _BBXMMC2;
             }
             set
             {
-                _RightItemName = value;
-                RaisePropertyChanged("RightItemName");
+                _BBXMMC2 = value;
+                RaisePropertyChanged("BBXMMC2");
             }
         }
 
@@ -196,16 +196,16 @@ namespace Mibeto.KJPT.Entity
         /// 期末余额2
         /// </summary>
         [DataMember]
-        public Nullable<decimal> RightEndingBalance
+        public Nullable<decimal> QMYE2
         {
             get
             {
-                return _RightEndingBalance;
+                return _QMYE2;
             }
             set
             {
-                _RightEndingBalance = value;
-                RaisePropertyChanged("RightEndingBalance");
+                _QMYE2 = value;
+                RaisePropertyChanged("QMYE2");
             }
         }
 

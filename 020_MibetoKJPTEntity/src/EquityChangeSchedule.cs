@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 namespace Mibeto.KJPT.Entity
 {
     /// <summary>
-    /// 实体类EquityChangeSchedule 。</summary>
+    /// 实体类SB_JRQYCWBB_DBL_SYZQYZJBDBEntity 。</summary>
     [DataContract]
-    public class EquityChangeSchedule : BaseEntity
+    public class SB_JRQYCWBB_DBL_SYZQYZJBDBEntity : BaseEntity
     {
         #region Model  
         #region 字段  
@@ -15,18 +15,18 @@ namespace Mibeto.KJPT.Entity
         /// Each record holds two report items, each with a single amount, rather than the year-pair
         /// layout used by the profit appropriation schedule.
         /// </summary>
-        private string _Summary;
-        private string _ItemCode;
-        private short? _ItemSequence;
-        private string _ReportItemCode1;
-        private string _ReportItemName1;
-        private decimal? _Amount1;
-        private string _ReportItemCode2;
-        private string _ReportItemName2;
+        private string _ZJ;
+        private string _CZWDBH;
+        private short? _CZWDXH;
+        private string _BBXMBM1;
+        private string _BBXMMC1;
+        private decimal? _JE1;
+        private string _BBXMBM2;
+        private string _BBXMMC2;
         /// <summary>
         /// Null here means no amount was entered for the right-hand item. It does not mean zero.
         /// </summary>
-        private decimal? _Amount2;
+        private decimal? _JE2;
 
       
 		/// <summary>
@@ -34,144 +34,144 @@ namespace Mibeto.KJPT.Entity
 		/// that deserialize these records.
 		/// </summary>
 		[DataMember]
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return _Summary;
+                return _ZJ;
             }
             set
             {
-                _Summary=value;
+                _ZJ=value;
                 // The notification name must equal the property name. A typo breaks binding
                 // silently, with no compile-time error.
-                RaisePropertyChanged("Summary");
+                RaisePropertyChanged("ZJ");
             }
         }
 		[DataMember]
-        public string ItemCode
+        public string CZWDBH
         {
             get
             {
-                return _ItemCode;
+                return _CZWDBH;
             }
             set
             {
-                _ItemCode=value;
-                RaisePropertyChanged("ItemCode");
+                _CZWDBH=value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 		[DataMember]
-        public short? ItemSequence
+        public short? CZWDXH
         {
             get
             {
-                return _ItemSequence;
+                return _CZWDXH;
             }
             set
             {
-                _ItemSequence=value;
-                RaisePropertyChanged("ItemSequence");
+                _CZWDXH=value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
         /// 项目编码
         /// </summary>
 		[DataMember]
-        public string ReportItemCode1
+        public string BBXMBM1
         {
             get
             {
-                return _ReportItemCode1;
+                return _BBXMBM1;
             }
             set
             {
-                _ReportItemCode1=value;
-                RaisePropertyChanged("ReportItemCode1");
+                _BBXMBM1=value;
+                RaisePropertyChanged("BBXMBM1");
             }
         }
         /// <summary>
         /// 项目名称
         /// </summary>
 		[DataMember]
-        public string ReportItemName1
+        public string BBXMMC1
         {
             get
             {
-                return _ReportItemName1;
+                return _BBXMMC1;
             }
             set
             {
-                _ReportItemName1=value;
-                RaisePropertyChanged("ReportItemName1");
+                _BBXMMC1=value;
+                RaisePropertyChanged("BBXMMC1");
             }
         }
         /// <summary>
         /// 金额
         /// </summary>
 		[DataMember]
-        public decimal? Amount1
+        public decimal? JE1
         {
             get
             {
-                return _Amount1;
+                return _JE1;
             }
             set
             {
                 // Assigning before raising the notification guarantees that listeners read the
                 // updated amount.
-                _Amount1=value;
-                RaisePropertyChanged("Amount1");
+                _JE1=value;
+                RaisePropertyChanged("JE1");
             }
         }
         /// <summary>
         /// 本报项目编码2
         /// </summary>
 		[DataMember]
-        public string ReportItemCode2
+        public string BBXMBM2
         {
             get
             {
-                return _ReportItemCode2;
+                return _BBXMBM2;
             }
             set
             {
                 // The field is written unconditionally and then announced, so setting the same
                 // code again still notifies bound views.
-                _ReportItemCode2=value;
-                RaisePropertyChanged("ReportItemCode2");
+                _BBXMBM2=value;
+                RaisePropertyChanged("BBXMBM2");
             }
         }
         /// <summary>
         /// 本报项目名称2
         /// </summary>
 		[DataMember]
-        public string ReportItemName2
+        public string BBXMMC2
         {
             get
             {
-                return _ReportItemName2;
+                return _BBXMMC2;
             }
             set
             {
-                _ReportItemName2=value;
-                RaisePropertyChanged("ReportItemName2");
+                _BBXMMC2=value;
+                RaisePropertyChanged("BBXMMC2");
             }
         }
         /// <summary>
         /// 金额
         /// </summary>
 		[DataMember]
-        public decimal? Amount2
+        public decimal? JE2
         {
             get
             {
-                return _Amount2;
+                return _JE2;
             }
             set
             {
-                _Amount2=value;
-                RaisePropertyChanged("Amount2");
+                _JE2=value;
+                RaisePropertyChanged("JE2");
             }
         }
 

@@ -3,137 +3,137 @@ using System.Runtime.Serialization;
 namespace Mibeto.KJPT.Entity
 {
     /// <summary>
-    /// 实体类ExternalProfitStatement 。</summary>
+    /// 实体类SB_JRQYCWBB_XQY_LRB_YBEntity 。</summary>
     [DataContract]
-    public class ExternalProfitStatement : BaseEntity
+    public class SB_JRQYCWBB_XQY_LRB_YBEntity : BaseEntity
     {
         #region Model  
         #region 字段  
 
 
         /// <summary>
-        /// This has the same fields as InternalProfitStatement: monthly and year-to-date amounts
+        /// This has the same fields as SB_JRQYCWBB_XQY_LRB_NBEntity: monthly and year-to-date amounts
         /// per report item.
         /// </summary>
-        private string _Summary;
-        private string _ItemCode;
-        private short? _ItemSequence;
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private decimal? _CumulativeCurrentYearAmount;
+        private string _ZJ;
+        private string _CZWDBH;
+        private short? _CZWDXH;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private decimal? _BNLJJE;
         /// <summary>
         /// Stored independently of the cumulative amount. Neither is derived from the other.
         /// </summary>
-        private decimal? _CurrentMonthAmount;
+        private decimal? _BYJE;
 
       
 		/// <summary>
 		/// Renaming changes the serialized member name.
 		/// </summary>
 		[DataMember]
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return _Summary;
+                return _ZJ;
             }
             set
             {
-                _Summary=value;
+                _ZJ=value;
                 // The notification string must equal the property name.
-                RaisePropertyChanged("Summary");
+                RaisePropertyChanged("ZJ");
             }
         }
 		[DataMember]
-        public string ItemCode
+        public string CZWDBH
         {
             get
             {
-                return _ItemCode;
+                return _CZWDBH;
             }
             set
             {
-                _ItemCode=value;
-                RaisePropertyChanged("ItemCode");
+                _CZWDBH=value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 		[DataMember]
-        public short? ItemSequence
+        public short? CZWDXH
         {
             get
             {
-                return _ItemSequence;
+                return _CZWDXH;
             }
             set
             {
-                _ItemSequence=value;
-                RaisePropertyChanged("ItemSequence");
+                _CZWDXH=value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
         /// 本报项目编码
         /// </summary>
 		[DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return _ReportItemCode;
+                return _BBXMBM;
             }
             set
             {
-                _ReportItemCode=value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM=value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
         /// <summary>
         /// 本报项目名称
         /// </summary>
 		[DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return _ReportItemName;
+                return _BBXMMC;
             }
             set
             {
-                _ReportItemName=value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC=value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
         /// 本年累计金额
         /// </summary>
 		[DataMember]
-        public decimal? CumulativeCurrentYearAmount
+        public decimal? BNLJJE
         {
             get
             {
-                return _CumulativeCurrentYearAmount;
+                return _BNLJJE;
             }
             set
             {
                 // This keeps the given value with no check against monthly amounts.
-                _CumulativeCurrentYearAmount=value;
-                RaisePropertyChanged("CumulativeCurrentYearAmount");
+                _BNLJJE=value;
+                RaisePropertyChanged("BNLJJE");
             }
         }
         /// <summary>
         /// 本月金额
         /// </summary>
 		[DataMember]
-        public decimal? CurrentMonthAmount
+        public decimal? BYJE
         {
             get
             {
-                return _CurrentMonthAmount;
+                return _BYJE;
             }
             set
             {
                 // Null is kept distinct from a zero month.
-                _CurrentMonthAmount=value;
-                RaisePropertyChanged("CurrentMonthAmount");
+                _BYJE=value;
+                RaisePropertyChanged("BYJE");
             }
         }
 

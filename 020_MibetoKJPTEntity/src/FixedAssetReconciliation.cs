@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 namespace Mibeto.KJPT.Entity
 {
     /// <summary>
-    /// 实体类FixedAssetReconciliation 。</summary>
+    /// 实体类SB_JRQYCWBB_XQYFZ_GDZCPLEntity 。</summary>
     [DataContract]
-    public class FixedAssetReconciliation : BaseEntity
+    public class SB_JRQYCWBB_XQYFZ_GDZCPLEntity : BaseEntity
     {
         #region Model  
         #region 字段  
@@ -14,144 +14,144 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The row holds cost, accumulated depreciation and net value for one report item.
         /// </summary>
-        private string _Summary;
-        private string _ItemCode;
-        private short? _ItemSequence;
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private decimal? _AccruedAmount;
-        private decimal? _AccumulatedDepreciation;
+        private string _ZJ;
+        private string _CZWDBH;
+        private short? _CZWDXH;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private decimal? _YJ;
+        private decimal? _LJZJ;
         /// <summary>
         /// The net value is stored, not derived. For a cost of 1000 and depreciation of 300, 700
         /// appears only if the caller sets it.
         /// </summary>
-        private decimal? _PeriodEndNetValue;
+        private decimal? _QMZMJZ;
 
       
 		/// <summary>
 		/// Property names double as data contract member names. Keep them stable.
 		/// </summary>
 		[DataMember]
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return _Summary;
+                return _ZJ;
             }
             set
             {
-                _Summary=value;
+                _ZJ=value;
                 // The string must equal the property name for bound views to refresh.
-                RaisePropertyChanged("Summary");
+                RaisePropertyChanged("ZJ");
             }
         }
 		[DataMember]
-        public string ItemCode
+        public string CZWDBH
         {
             get
             {
-                return _ItemCode;
+                return _CZWDBH;
             }
             set
             {
-                _ItemCode=value;
-                RaisePropertyChanged("ItemCode");
+                _CZWDBH=value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 		[DataMember]
-        public short? ItemSequence
+        public short? CZWDXH
         {
             get
             {
-                return _ItemSequence;
+                return _CZWDXH;
             }
             set
             {
-                _ItemSequence=value;
-                RaisePropertyChanged("ItemSequence");
+                _CZWDXH=value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
         /// 本报项目编码
         /// </summary>
 		[DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return _ReportItemCode;
+                return _BBXMBM;
             }
             set
             {
-                _ReportItemCode=value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM=value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
         /// <summary>
         /// 本报项目名称
         /// </summary>
 		[DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return _ReportItemName;
+                return _BBXMMC;
             }
             set
             {
-                _ReportItemName=value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC=value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
         /// 原价
         /// </summary>
 		[DataMember]
-        public decimal? AccruedAmount
+        public decimal? YJ
         {
             get
             {
-                return _AccruedAmount;
+                return _YJ;
             }
             set
             {
-                // Changing this does not update PeriodEndNetValue.
-                _AccruedAmount=value;
-                RaisePropertyChanged("AccruedAmount");
+                // Changing this does not update QMZMJZ.
+                _YJ=value;
+                RaisePropertyChanged("YJ");
             }
         }
         /// <summary>
         /// 累计折旧（累计摊销）
         /// </summary>
 		[DataMember]
-        public decimal? AccumulatedDepreciation
+        public decimal? LJZJ
         {
             get
             {
-                return _AccumulatedDepreciation;
+                return _LJZJ;
             }
             set
             {
                 // Null means no value was entered, which differs from zero depreciation.
-                _AccumulatedDepreciation=value;
-                RaisePropertyChanged("AccumulatedDepreciation");
+                _LJZJ=value;
+                RaisePropertyChanged("LJZJ");
             }
         }
         /// <summary>
         /// 期末账面价值
         /// </summary>
 		[DataMember]
-        public decimal? PeriodEndNetValue
+        public decimal? QMZMJZ
         {
             get
             {
-                return _PeriodEndNetValue;
+                return _QMZMJZ;
             }
             set
             {
                 // This keeps the given value even when it disagrees with cost minus depreciation.
-                _PeriodEndNetValue=value;
-                RaisePropertyChanged("PeriodEndNetValue");
+                _QMZMJZ=value;
+                RaisePropertyChanged("QMZMJZ");
             }
         }
 

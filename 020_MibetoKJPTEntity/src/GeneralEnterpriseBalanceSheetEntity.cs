@@ -9,12 +9,12 @@ namespace Mibeto.KJPT.Entity
     /// the small-enterprise balance sheet, but it is a distinct type.
     /// </summary>
     [DataContract()]
-    public class GeneralEnterpriseBalanceSheetEntity : BaseEntity
+    public class SB_JRQYCWBB_YBQY_ZCFZBEntity : BaseEntity
     {
         /// <summary>
         /// Every member starts null, so either side may be left empty.
         /// </summary>
-        public GeneralEnterpriseBalanceSheetEntity()
+        public SB_JRQYCWBB_YBQY_ZCFZBEntity()
         {
         }
 
@@ -22,41 +22,41 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The setter raises a notification unconditionally.
         /// </summary>
-        private string _RowKey;
+        private string _ZJ;
 
         /// <summary>
         /// Contract names equal the property names, so renaming one breaks the wire format.
         /// </summary>
         [DataMember()]
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return this._RowKey;
+                return this._ZJ;
             }
 
             set
             {
-                this._RowKey = value;
-                this.RaisePropertyChanged("RowKey");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 
 
-        private string _CellCode;
+        private string _CZWDBH;
 
         [DataMember()]
-        public string CellCode
+        public string CZWDBH
         {
             get
             {
-                return this._CellCode;
+                return this._CZWDBH;
             }
 
             set
             {
-                this._CellCode = value;
-                this.RaisePropertyChanged("CellCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -64,20 +64,20 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Nullable short: unset differs from 0, and the range is -32768 to 32767.
         /// </summary>
-        private Nullable<short> _CellSequence;
+        private Nullable<short> _CZWDXH;
 
         [DataMember()]
-        public Nullable<short> CellSequence
+        public Nullable<short> CZWDXH
         {
             get
             {
-                return this._CellSequence;
+                return this._CZWDXH;
             }
 
             set
             {
-                this._CellSequence = value;
-                this.RaisePropertyChanged("CellSequence");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -85,38 +85,38 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The Primary group is not validated against the Secondary group.
         /// </summary>
-        private string _PrimaryItemCode;
+        private string _BBXMBM1;
 
         [DataMember()]
-        public string PrimaryItemCode
+        public string BBXMBM1
         {
             get
             {
-                return this._PrimaryItemCode;
+                return this._BBXMBM1;
             }
 
             set
             {
-                this._PrimaryItemCode = value;
-                this.RaisePropertyChanged("PrimaryItemCode");
+                this._BBXMBM1 = value;
+                this.RaisePropertyChanged("BBXMBM1");
             }
         }
 
 
-        private string _PrimaryItemName;
+        private string _BBXMMC1;
 
         [DataMember()]
-        public string PrimaryItemName
+        public string BBXMMC1
         {
             get
             {
-                return this._PrimaryItemName;
+                return this._BBXMMC1;
             }
 
             set
             {
-                this._PrimaryItemName = value;
-                this.RaisePropertyChanged("PrimaryItemName");
+                this._BBXMMC1 = value;
+                this.RaisePropertyChanged("BBXMMC1");
             }
         }
 
@@ -124,20 +124,20 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Null means no balance was given, which differs from 0.
         /// </summary>
-        private Nullable<decimal> _PrimaryEndingBalance;
+        private Nullable<decimal> _QMYE1;
 
         [DataMember()]
-        public Nullable<decimal> PrimaryEndingBalance
+        public Nullable<decimal> QMYE1
         {
             get
             {
-                return this._PrimaryEndingBalance;
+                return this._QMYE1;
             }
 
             set
             {
-                this._PrimaryEndingBalance = value;
-                this.RaisePropertyChanged("PrimaryEndingBalance");
+                this._QMYE1 = value;
+                this.RaisePropertyChanged("QMYE1");
             }
         }
 
@@ -166,56 +166,56 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The Secondary group mirrors the Primary group field by field.
         /// </summary>
-        private string _SecondaryItemCode;
+        private string _BBXMBM2;
 
         [DataMember()]
-        public string SecondaryItemCode
+        public string BBXMBM2
         {
             get
             {
-                return this._SecondaryItemCode;
+                return this._BBXMBM2;
             }
 
             set
             {
-                this._SecondaryItemCode = value;
-                this.RaisePropertyChanged("SecondaryItemCode");
+                this._BBXMBM2 = value;
+                this.RaisePropertyChanged("BBXMBM2");
             }
         }
 
 
-        private string _SecondaryItemName;
+        private string _BBXMMC2;
 
         [DataMember()]
-        public string SecondaryItemName
+        public string BBXMMC2
         {
             get
             {
-                return this._SecondaryItemName;
+                return this._BBXMMC2;
             }
 
             set
             {
-                this._SecondaryItemName = value;
-                this.RaisePropertyChanged("SecondaryItemName");
+                this._BBXMMC2 = value;
+                this.RaisePropertyChanged("BBXMMC2");
             }
         }
 
 
-        private Nullable<decimal> _SecondaryEndingBalance;
+        private Nullable<decimal> _QMYE2;
 
         [DataMember()]
-        public Nullable<decimal> SecondaryEndingBalance
+        public Nullable<decimal> QMYE2
         {
             get
             {
-                return this._SecondaryEndingBalance;
+                return this._QMYE2;
             }
 
             set
             {
-                this._SecondaryEndingBalance = value;
-                this.RaisePropertyChanged("SecondaryEndingBalance");
+                this._QMYE2 = value;
+                this.RaisePropertyChanged("QMYE2");
             }
         }
 

@@ -8,12 +8,12 @@ namespace Mibeto.KJPT.Entity
     /// A general-enterprise cash flow row. Unlike the other rows, its two amounts are strings.
     /// </summary>
     [DataContract()]
-    public class GeneralEnterpriseCashFlowEntity : BaseEntity
+    public class SB_JRQYCWBB_YBQY_XJLLBEntity : BaseEntity
     {
         /// <summary>
         /// Members start null until assigned.
         /// </summary>
-        public GeneralEnterpriseCashFlowEntity()
+        public SB_JRQYCWBB_YBQY_XJLLBEntity()
         {
         }
 
@@ -21,41 +21,41 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Notification fires on every set, even when the value is the same.
         /// </summary>
-        private string _RowKey;
+        private string _ZJ;
 
         /// <summary>
         /// Renaming a property changes its serialized member name.
         /// </summary>
         [DataMember()]
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return this._RowKey;
+                return this._ZJ;
             }
 
             set
             {
-                this._RowKey = value;
-                this.RaisePropertyChanged("RowKey");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 
 
-        private string _CellCode;
+        private string _CZWDBH;
 
         [DataMember()]
-        public string CellCode
+        public string CZWDBH
         {
             get
             {
-                return this._CellCode;
+                return this._CZWDBH;
             }
 
             set
             {
-                this._CellCode = value;
-                this.RaisePropertyChanged("CellCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -63,56 +63,56 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Nullable short: unset differs from 0, and the range is -32768 to 32767.
         /// </summary>
-        private Nullable<short> _CellSequence;
+        private Nullable<short> _CZWDXH;
 
         [DataMember()]
-        public Nullable<short> CellSequence
+        public Nullable<short> CZWDXH
         {
             get
             {
-                return this._CellSequence;
+                return this._CZWDXH;
             }
 
             set
             {
-                this._CellSequence = value;
-                this.RaisePropertyChanged("CellSequence");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
 
-        private string _ItemCode;
+        private string _BBXMBM;
 
         [DataMember()]
-        public string ItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ItemCode;
+                return this._BBXMBM;
             }
 
             set
             {
-                this._ItemCode = value;
-                this.RaisePropertyChanged("ItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
 
-        private string _ItemName;
+        private string _BBXMMC;
 
         [DataMember()]
-        public string ItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ItemName;
+                return this._BBXMMC;
             }
 
             set
             {
-                this._ItemName = value;
-                this.RaisePropertyChanged("ItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
@@ -121,20 +121,20 @@ namespace Mibeto.KJPT.Entity
         /// Held as text, so any number formatting is kept exactly as set and nothing is parsed
         /// here. Changing the type to decimal would change the data contract.
         /// </summary>
-        private string _CurrentPeriodAmount;
+        private string _BQJE;
 
         [DataMember()]
-        public string CurrentPeriodAmount
+        public string BQJE
         {
             get
             {
-                return this._CurrentPeriodAmount;
+                return this._BQJE;
             }
 
             set
             {
-                this._CurrentPeriodAmount = value;
-                this.RaisePropertyChanged("CurrentPeriodAmount");
+                this._BQJE = value;
+                this.RaisePropertyChanged("BQJE");
             }
         }
 

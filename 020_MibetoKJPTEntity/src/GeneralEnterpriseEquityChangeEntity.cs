@@ -10,12 +10,12 @@ namespace Mibeto.KJPT.Entity
     /// notification for that member only.
     /// </summary>
     [DataContract()]
-    public class GeneralEnterpriseEquityChangeEntity : BaseEntity
+    public class SB_JRQYCWBB_YBQY_SYZQYBDBEntity : BaseEntity
     {
         /// <summary>
         /// All components start null. A row may therefore fill some columns and leave others empty.
         /// </summary>
-        public GeneralEnterpriseEquityChangeEntity()
+        public SB_JRQYCWBB_YBQY_SYZQYBDBEntity()
         {
         }
 
@@ -23,42 +23,42 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The setter does not compare values, so equal assignments still notify.
         /// </summary>
-        private string _RowKey;
+        private string _ZJ;
 
         /// <summary>
         /// Serialized names follow the property names. Renaming any of the many columns below
         /// breaks existing payloads.
         /// </summary>
         [DataMember()]
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return this._RowKey;
+                return this._ZJ;
             }
 
             set
             {
-                this._RowKey = value;
-                this.RaisePropertyChanged("RowKey");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 
 
-        private string _CellCode;
+        private string _CZWDBH;
 
         [DataMember()]
-        public string CellCode
+        public string CZWDBH
         {
             get
             {
-                return this._CellCode;
+                return this._CZWDBH;
             }
 
             set
             {
-                this._CellCode = value;
-                this.RaisePropertyChanged("CellCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -66,56 +66,56 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Nullable short: unset differs from 0, and values must fit -32768 to 32767.
         /// </summary>
-        private Nullable<short> _CellSequence;
+        private Nullable<short> _CZWDXH;
 
         [DataMember()]
-        public Nullable<short> CellSequence
+        public Nullable<short> CZWDXH
         {
             get
             {
-                return this._CellSequence;
+                return this._CZWDXH;
             }
 
             set
             {
-                this._CellSequence = value;
-                this.RaisePropertyChanged("CellSequence");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
 
-        private string _ItemCode;
+        private string _BBXMBM;
 
         [DataMember()]
-        public string ItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ItemCode;
+                return this._BBXMBM;
             }
 
             set
             {
-                this._ItemCode = value;
-                this.RaisePropertyChanged("ItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
 
-        private string _ItemName;
+        private string _BBXMMC;
 
         [DataMember()]
-        public string ItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ItemName;
+                return this._BBXMMC;
             }
 
             set
             {
-                this._ItemName = value;
-                this.RaisePropertyChanged("ItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
@@ -124,92 +124,92 @@ namespace Mibeto.KJPT.Entity
         /// Current-year components begin here. Null means no figure was given, which is distinct
         /// from 0.
         /// </summary>
-        private Nullable<decimal> _CurrentYearCapitalReserve;
+        private Nullable<decimal> _BNJE_ZBGJ;
 
         [DataMember()]
-        public Nullable<decimal> CurrentYearCapitalReserve
+        public Nullable<decimal> BNJE_ZBGJ
         {
             get
             {
-                return this._CurrentYearCapitalReserve;
+                return this._BNJE_ZBGJ;
             }
 
             set
             {
-                this._CurrentYearCapitalReserve = value;
-                this.RaisePropertyChanged("CurrentYearCapitalReserve");
+                this._BNJE_ZBGJ = value;
+                this.RaisePropertyChanged("BNJE_ZBGJ");
             }
         }
 
 
-        private Nullable<decimal> _CurrentYearSurplusReserve;
+        private Nullable<decimal> _BNJE_YYGJ;
 
         [DataMember()]
-        public Nullable<decimal> CurrentYearSurplusReserve
+        public Nullable<decimal> BNJE_YYGJ
         {
             get
             {
-                return this._CurrentYearSurplusReserve;
+                return this._BNJE_YYGJ;
             }
 
             set
             {
-                this._CurrentYearSurplusReserve = value;
-                this.RaisePropertyChanged("CurrentYearSurplusReserve");
+                this._BNJE_YYGJ = value;
+                this.RaisePropertyChanged("BNJE_YYGJ");
             }
         }
 
 
-        private Nullable<decimal> _CurrentYearUndistributedProfit;
+        private Nullable<decimal> _BNJE_WFPLR;
 
         [DataMember()]
-        public Nullable<decimal> CurrentYearUndistributedProfit
+        public Nullable<decimal> BNJE_WFPLR
         {
             get
             {
-                return this._CurrentYearUndistributedProfit;
+                return this._BNJE_WFPLR;
             }
 
             set
             {
-                this._CurrentYearUndistributedProfit = value;
-                this.RaisePropertyChanged("CurrentYearUndistributedProfit");
+                this._BNJE_WFPLR = value;
+                this.RaisePropertyChanged("BNJE_WFPLR");
             }
         }
 
 
-        private Nullable<decimal> _CurrentYearTreasuryStock;
+        private Nullable<decimal> _BNJE_JKCG;
 
         [DataMember()]
-        public Nullable<decimal> CurrentYearTreasuryStock
+        public Nullable<decimal> BNJE_JKCG
         {
             get
             {
-                return this._CurrentYearTreasuryStock;
+                return this._BNJE_JKCG;
             }
 
             set
             {
-                this._CurrentYearTreasuryStock = value;
-                this.RaisePropertyChanged("CurrentYearTreasuryStock");
+                this._BNJE_JKCG = value;
+                this.RaisePropertyChanged("BNJE_JKCG");
             }
         }
 
 
-        private Nullable<decimal> _CurrentYearPaidInCapital;
+        private Nullable<decimal> _BNJE_SSZB;
 
         [DataMember()]
-        public Nullable<decimal> CurrentYearPaidInCapital
+        public Nullable<decimal> BNJE_SSZB
         {
             get
             {
-                return this._CurrentYearPaidInCapital;
+                return this._BNJE_SSZB;
             }
 
             set
             {
-                this._CurrentYearPaidInCapital = value;
-                this.RaisePropertyChanged("CurrentYearPaidInCapital");
+                this._BNJE_SSZB = value;
+                this.RaisePropertyChanged("BNJE_SSZB");
             }
         }
 
@@ -220,20 +220,20 @@ namespace Mibeto.KJPT.Entity
         /// themselves. For example, components of 100, 50 and 30 leave this total unchanged unless
         /// it is set to 180 explicitly.
         /// </summary>
-        private Nullable<decimal> _CurrentYearTotalEquity;
+        private Nullable<decimal> _BNJE_SYZQYHJ;
 
         [DataMember()]
-        public Nullable<decimal> CurrentYearTotalEquity
+        public Nullable<decimal> BNJE_SYZQYHJ
         {
             get
             {
-                return this._CurrentYearTotalEquity;
+                return this._BNJE_SYZQYHJ;
             }
 
             set
             {
-                this._CurrentYearTotalEquity = value;
-                this.RaisePropertyChanged("CurrentYearTotalEquity");
+                this._BNJE_SYZQYHJ = value;
+                this.RaisePropertyChanged("BNJE_SYZQYHJ");
             }
         }
 
@@ -264,20 +264,20 @@ namespace Mibeto.KJPT.Entity
         /// Prior-year components are independent of the current-year ones. Nothing copies values
         /// across years.
         /// </summary>
-        private Nullable<decimal> _PriorYearCapitalReserve;
+        private Nullable<decimal> _SNJE_ZBGJ;
 
         [DataMember()]
-        public Nullable<decimal> PriorYearCapitalReserve
+        public Nullable<decimal> SNJE_ZBGJ
         {
             get
             {
-                return this._PriorYearCapitalReserve;
+                return this._SNJE_ZBGJ;
             }
 
             set
             {
-                this._PriorYearCapitalReserve = value;
-                this.RaisePropertyChanged("PriorYearCapitalReserve");
+                this._SNJE_ZBGJ = value;
+                this.RaisePropertyChanged("SNJE_ZBGJ");
             }
         }
 
@@ -303,20 +303,20 @@ namespace Mibeto.KJPT.Entity
         }
 
 
-        private Nullable<decimal> _PriorYearSurplusReserve;
+        private Nullable<decimal> _SNJE_YYGJ;
 
         [DataMember()]
-        public Nullable<decimal> PriorYearSurplusReserve
+        public Nullable<decimal> SNJE_YYGJ
         {
             get
             {
-                return this._PriorYearSurplusReserve;
+                return this._SNJE_YYGJ;
             }
 
             set
             {
-                this._PriorYearSurplusReserve = value;
-                this.RaisePropertyChanged("PriorYearSurplusReserve");
+                this._SNJE_YYGJ = value;
+                this.RaisePropertyChanged("SNJE_YYGJ");
             }
         }
 
@@ -346,20 +346,20 @@ namespace Mibeto.KJPT.Entity
         /// Like the current-year total, this is stored rather than derived, and component changes
         /// do not refresh it.
         /// </summary>
-        private Nullable<decimal> _PriorYearTotalEquity;
+        private Nullable<decimal> _SNJE_SYZQYHJ;
 
         [DataMember()]
-        public Nullable<decimal> PriorYearTotalEquity
+        public Nullable<decimal> SNJE_SYZQYHJ
         {
             get
             {
-                return this._PriorYearTotalEquity;
+                return this._SNJE_SYZQYHJ;
             }
 
             set
             {
-                this._PriorYearTotalEquity = value;
-                this.RaisePropertyChanged("PriorYearTotalEquity");
+                this._SNJE_SYZQYHJ = value;
+                this.RaisePropertyChanged("SNJE_SYZQYHJ");
             }
         }
 
@@ -368,20 +368,20 @@ namespace Mibeto.KJPT.Entity
         /// Declared after the totals, yet it is still a separate member. Neither total includes it
         /// automatically.
         /// </summary>
-        private Nullable<decimal> _CurrentYearOtherComprehensiveIncome;
+        private Nullable<decimal> _BNJE_QTZHSY;
 
         [DataMember()]
-        public Nullable<decimal> CurrentYearOtherComprehensiveIncome
+        public Nullable<decimal> BNJE_QTZHSY
         {
             get
             {
-                return this._CurrentYearOtherComprehensiveIncome;
+                return this._BNJE_QTZHSY;
             }
 
             set
             {
-                this._CurrentYearOtherComprehensiveIncome = value;
-                this.RaisePropertyChanged("CurrentYearOtherComprehensiveIncome");
+                this._BNJE_QTZHSY = value;
+                this.RaisePropertyChanged("BNJE_QTZHSY");
             }
         }
 
@@ -389,20 +389,20 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Null here is independent of the current-year value.
         /// </summary>
-        private Nullable<decimal> _PriorYearOtherComprehensiveIncome;
+        private Nullable<decimal> _SNJE_QTZHSY;
 
         [DataMember()]
-        public Nullable<decimal> PriorYearOtherComprehensiveIncome
+        public Nullable<decimal> SNJE_QTZHSY
         {
             get
             {
-                return this._PriorYearOtherComprehensiveIncome;
+                return this._SNJE_QTZHSY;
             }
 
             set
             {
-                this._PriorYearOtherComprehensiveIncome = value;
-                this.RaisePropertyChanged("PriorYearOtherComprehensiveIncome");
+                this._SNJE_QTZHSY = value;
+                this.RaisePropertyChanged("SNJE_QTZHSY");
             }
         }
     }

@@ -9,12 +9,12 @@ namespace Mibeto.KJPT.Entity
     /// notifies bindings on every set.
     /// </summary>
     [DataContract()]
-    public class GeneralEnterpriseIncomeStatementEntity : BaseEntity
+    public class SB_JRQYCWBB_YBQY_LRBEntity : BaseEntity
     {
         /// <summary>
         /// Members start null until assigned.
         /// </summary>
-        public GeneralEnterpriseIncomeStatementEntity()
+        public SB_JRQYCWBB_YBQY_LRBEntity()
         {
         }
 
@@ -22,41 +22,41 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Notification fires on every set, including repeated equal values.
         /// </summary>
-        private string _RowKey;
+        private string _ZJ;
 
         /// <summary>
         /// Renaming a property renames its serialized member.
         /// </summary>
         [DataMember()]
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return this._RowKey;
+                return this._ZJ;
             }
 
             set
             {
-                this._RowKey = value;
-                this.RaisePropertyChanged("RowKey");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 
 
-        private string _CellCode;
+        private string _CZWDBH;
 
         [DataMember()]
-        public string CellCode
+        public string CZWDBH
         {
             get
             {
-                return this._CellCode;
+                return this._CZWDBH;
             }
 
             set
             {
-                this._CellCode = value;
-                this.RaisePropertyChanged("CellCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -64,56 +64,56 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Nullable short: unset differs from 0, and the range is -32768 to 32767.
         /// </summary>
-        private Nullable<short> _CellSequence;
+        private Nullable<short> _CZWDXH;
 
         [DataMember()]
-        public Nullable<short> CellSequence
+        public Nullable<short> CZWDXH
         {
             get
             {
-                return this._CellSequence;
+                return this._CZWDXH;
             }
 
             set
             {
-                this._CellSequence = value;
-                this.RaisePropertyChanged("CellSequence");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
 
-        private string _ItemCode;
+        private string _BBXMBM;
 
         [DataMember()]
-        public string ItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ItemCode;
+                return this._BBXMBM;
             }
 
             set
             {
-                this._ItemCode = value;
-                this.RaisePropertyChanged("ItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
 
-        private string _ItemName;
+        private string _BBXMMC;
 
         [DataMember()]
-        public string ItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ItemName;
+                return this._BBXMMC;
             }
 
             set
             {
-                this._ItemName = value;
-                this.RaisePropertyChanged("ItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
@@ -122,20 +122,20 @@ namespace Mibeto.KJPT.Entity
         /// Null means no amount was entered, not 0. There is no check against the prior-period
         /// amount.
         /// </summary>
-        private Nullable<decimal> _CurrentPeriodAmount;
+        private Nullable<decimal> _BQJE;
 
         [DataMember()]
-        public Nullable<decimal> CurrentPeriodAmount
+        public Nullable<decimal> BQJE
         {
             get
             {
-                return this._CurrentPeriodAmount;
+                return this._BQJE;
             }
 
             set
             {
-                this._CurrentPeriodAmount = value;
-                this.RaisePropertyChanged("CurrentPeriodAmount");
+                this._BQJE = value;
+                this.RaisePropertyChanged("BQJE");
             }
         }
 
@@ -143,20 +143,20 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Stored independently. Nothing derives it from another row.
         /// </summary>
-        private Nullable<decimal> _PriorPeriodAmount;
+        private Nullable<decimal> _SQJE;
 
         [DataMember()]
-        public Nullable<decimal> PriorPeriodAmount
+        public Nullable<decimal> SQJE
         {
             get
             {
-                return this._PriorPeriodAmount;
+                return this._SQJE;
             }
 
             set
             {
-                this._PriorPeriodAmount = value;
-                this.RaisePropertyChanged("PriorPeriodAmount");
+                this._SQJE = value;
+                this.RaisePropertyChanged("SQJE");
             }
         }
     }

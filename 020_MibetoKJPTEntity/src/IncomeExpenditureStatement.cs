@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 namespace Mibeto.KJPT.Entity
 {
     /// <summary>
-    /// 实体类IncomeExpenditureStatement 。</summary>
+    /// 实体类SB_JRQYCWBB_SRZCEntity 。</summary>
     [DataContract]
-    public class IncomeExpenditureStatement : BaseEntity
+    public class SB_JRQYCWBB_SRZCEntity : BaseEntity
     {
         #region Model  
         #region 字段  
@@ -15,109 +15,109 @@ namespace Mibeto.KJPT.Entity
         /// Each row holds one item name with prior-year and current-year amounts and no separate
         /// report item code.
         /// </summary>
-        private string _Summary;
-        private string _ItemCode;
-        private short? _ItemSequence;
-        private string _ItemName1;
-        private decimal? _PriorYearAmount;
+        private string _ZJ;
+        private string _CZWDBH;
+        private short? _CZWDXH;
+        private string _XM1;
+        private decimal? _SNS;
         /// <summary>
         /// Both year amounts are nullable and independent. Any year-on-year change is derived
         /// elsewhere.
         /// </summary>
-        private decimal? _CurrentYearAmount;
+        private decimal? _BNS;
 
       
 		/// <summary>
 		/// The member name on the wire is the property name.
 		/// </summary>
 		[DataMember]
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return _Summary;
+                return _ZJ;
             }
             set
             {
-                _Summary=value;
+                _ZJ=value;
                 // The string must match the property name for bound views to refresh.
-                RaisePropertyChanged("Summary");
+                RaisePropertyChanged("ZJ");
             }
         }
 		[DataMember]
-        public string ItemCode
+        public string CZWDBH
         {
             get
             {
-                return _ItemCode;
+                return _CZWDBH;
             }
             set
             {
-                _ItemCode=value;
-                RaisePropertyChanged("ItemCode");
+                _CZWDBH=value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 		[DataMember]
-        public short? ItemSequence
+        public short? CZWDXH
         {
             get
             {
-                return _ItemSequence;
+                return _CZWDXH;
             }
             set
             {
-                _ItemSequence=value;
-                RaisePropertyChanged("ItemSequence");
+                _CZWDXH=value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
         /// 项目
         /// </summary>
 		[DataMember]
-        public string ItemName1
+        public string XM1
         {
             get
             {
-                return _ItemName1;
+                return _XM1;
             }
             set
             {
-                _ItemName1=value;
-                RaisePropertyChanged("ItemName1");
+                _XM1=value;
+                RaisePropertyChanged("XM1");
             }
         }
         /// <summary>
         /// 上年数
         /// </summary>
 		[DataMember]
-        public decimal? PriorYearAmount
+        public decimal? SNS
         {
             get
             {
-                return _PriorYearAmount;
+                return _SNS;
             }
             set
             {
                 // A null prior-year amount stays null, not 0.
-                _PriorYearAmount=value;
-                RaisePropertyChanged("PriorYearAmount");
+                _SNS=value;
+                RaisePropertyChanged("SNS");
             }
         }
         /// <summary>
         /// 本年数
         /// </summary>
 		[DataMember]
-        public decimal? CurrentYearAmount
+        public decimal? BNS
         {
             get
             {
-                return _CurrentYearAmount;
+                return _BNS;
             }
             set
             {
                 // Assigned before notification, so handlers read the new value.
-                _CurrentYearAmount=value;
-                RaisePropertyChanged("CurrentYearAmount");
+                _BNS=value;
+                RaisePropertyChanged("BNS");
             }
         }
 

@@ -4,17 +4,17 @@ namespace Mibeto.KJPT.Entity
     using System.Runtime.Serialization;
 
     /// <summary>
-    /// An income statement row with two item groups. The first group has ItemCode and ItemName with
+    /// An income statement row with two item groups. The first group has BBXMBM and BBXMMC with
     /// their amounts, and the second has the Primary-prefixed code, name and amounts. Either group
     /// may stay null.
     /// </summary>
     [DataContract()]
-    public class IncomeStatementTwoPeriodEntity : BaseEntity
+    public class SB_JRQYCWBB_YHL_LRBEntity : BaseEntity
     {
         /// <summary>
         /// All members start null until set.
         /// </summary>
-        public IncomeStatementTwoPeriodEntity()
+        public SB_JRQYCWBB_YHL_LRBEntity()
         {
         }
 
@@ -22,41 +22,41 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Every set raises a notification, even for an equal value.
         /// </summary>
-        private string _RowKey;
+        private string _ZJ;
 
         /// <summary>
         /// Serialized names follow the property names, so renaming breaks existing data.
         /// </summary>
         [DataMember()]
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return this._RowKey;
+                return this._ZJ;
             }
 
             set
             {
-                this._RowKey = value;
-                this.RaisePropertyChanged("RowKey");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 
 
-        private string _CellCode;
+        private string _CZWDBH;
 
         [DataMember()]
-        public string CellCode
+        public string CZWDBH
         {
             get
             {
-                return this._CellCode;
+                return this._CZWDBH;
             }
 
             set
             {
-                this._CellCode = value;
-                this.RaisePropertyChanged("CellCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -64,56 +64,56 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Nullable short: unset differs from 0, and the range is -32768 to 32767.
         /// </summary>
-        private Nullable<short> _CellSequence;
+        private Nullable<short> _CZWDXH;
 
         [DataMember()]
-        public Nullable<short> CellSequence
+        public Nullable<short> CZWDXH
         {
             get
             {
-                return this._CellSequence;
+                return this._CZWDXH;
             }
 
             set
             {
-                this._CellSequence = value;
-                this.RaisePropertyChanged("CellSequence");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
 
-        private string _ItemCode;
+        private string _BBXMBM;
 
         [DataMember()]
-        public string ItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ItemCode;
+                return this._BBXMBM;
             }
 
             set
             {
-                this._ItemCode = value;
-                this.RaisePropertyChanged("ItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
 
-        private string _ItemName;
+        private string _BBXMMC;
 
         [DataMember()]
-        public string ItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ItemName;
+                return this._BBXMMC;
             }
 
             set
             {
-                this._ItemName = value;
-                this.RaisePropertyChanged("ItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
@@ -121,20 +121,20 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Null is kept apart from 0. There is no check against the paired amount.
         /// </summary>
-        private Nullable<decimal> _CurrentPeriodAmount;
+        private Nullable<decimal> _BQJE;
 
         [DataMember()]
-        public Nullable<decimal> CurrentPeriodAmount
+        public Nullable<decimal> BQJE
         {
             get
             {
-                return this._CurrentPeriodAmount;
+                return this._BQJE;
             }
 
             set
             {
-                this._CurrentPeriodAmount = value;
-                this.RaisePropertyChanged("CurrentPeriodAmount");
+                this._BQJE = value;
+                this.RaisePropertyChanged("BQJE");
             }
         }
 
@@ -163,38 +163,38 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The second group is independent of the first. Values are never copied between the two.
         /// </summary>
-        private string _PrimaryItemCode;
+        private string _BBXMBM1;
 
         [DataMember()]
-        public string PrimaryItemCode
+        public string BBXMBM1
         {
             get
             {
-                return this._PrimaryItemCode;
+                return this._BBXMBM1;
             }
 
             set
             {
-                this._PrimaryItemCode = value;
-                this.RaisePropertyChanged("PrimaryItemCode");
+                this._BBXMBM1 = value;
+                this.RaisePropertyChanged("BBXMBM1");
             }
         }
 
 
-        private string _PrimaryItemName;
+        private string _BBXMMC1;
 
         [DataMember()]
-        public string PrimaryItemName
+        public string BBXMMC1
         {
             get
             {
-                return this._PrimaryItemName;
+                return this._BBXMMC1;
             }
 
             set
             {
-                this._PrimaryItemName = value;
-                this.RaisePropertyChanged("PrimaryItemName");
+                this._BBXMMC1 = value;
+                this.RaisePropertyChanged("BBXMMC1");
             }
         }
 
@@ -202,20 +202,20 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Stored as given. It is not derived from the first group's current-period amount.
         /// </summary>
-        private Nullable<decimal> _PrimaryCurrentPeriodAmount;
+        private Nullable<decimal> _BQJE1;
 
         [DataMember()]
-        public Nullable<decimal> PrimaryCurrentPeriodAmount
+        public Nullable<decimal> BQJE1
         {
             get
             {
-                return this._PrimaryCurrentPeriodAmount;
+                return this._BQJE1;
             }
 
             set
             {
-                this._PrimaryCurrentPeriodAmount = value;
-                this.RaisePropertyChanged("PrimaryCurrentPeriodAmount");
+                this._BQJE1 = value;
+                this.RaisePropertyChanged("BQJE1");
             }
         }
 

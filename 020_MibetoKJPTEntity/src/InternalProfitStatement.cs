@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 namespace Mibeto.KJPT.Entity
 {
     /// <summary>
-    /// 实体类InternalProfitStatement 。</summary>
+    /// 实体类SB_JRQYCWBB_XQY_LRB_NBEntity 。</summary>
     [DataContract]
-    public class InternalProfitStatement : BaseEntity
+    public class SB_JRQYCWBB_XQY_LRB_NBEntity : BaseEntity
     {
         #region Model  
         #region 字段  
@@ -14,126 +14,126 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The row holds the current-month and year-to-date amounts of one report item.
         /// </summary>
-        private string _Summary;
-        private string _ItemCode;
-        private short? _ItemSequence;
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private decimal? _CumulativeCurrentYearAmount;
+        private string _ZJ;
+        private string _CZWDBH;
+        private short? _CZWDXH;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private decimal? _BNLJJE;
         /// <summary>
         /// The monthly amount is not added into the cumulative amount here. Keeping them consistent
         /// is left to the caller.
         /// </summary>
-        private decimal? _CurrentMonthAmount;
+        private decimal? _BYJE;
 
       
 		/// <summary>
 		/// The property name is the contract member name, so keep it stable.
 		/// </summary>
 		[DataMember]
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return _Summary;
+                return _ZJ;
             }
             set
             {
-                _Summary=value;
+                _ZJ=value;
                 // The literal must match the property name.
-                RaisePropertyChanged("Summary");
+                RaisePropertyChanged("ZJ");
             }
         }
 		[DataMember]
-        public string ItemCode
+        public string CZWDBH
         {
             get
             {
-                return _ItemCode;
+                return _CZWDBH;
             }
             set
             {
-                _ItemCode=value;
-                RaisePropertyChanged("ItemCode");
+                _CZWDBH=value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 		[DataMember]
-        public short? ItemSequence
+        public short? CZWDXH
         {
             get
             {
-                return _ItemSequence;
+                return _CZWDXH;
             }
             set
             {
-                _ItemSequence=value;
-                RaisePropertyChanged("ItemSequence");
+                _CZWDXH=value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
         /// 本报项目编码
         /// </summary>
 		[DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return _ReportItemCode;
+                return _BBXMBM;
             }
             set
             {
-                _ReportItemCode=value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM=value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
         /// <summary>
         /// 本报项目名称
         /// </summary>
 		[DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return _ReportItemName;
+                return _BBXMMC;
             }
             set
             {
-                _ReportItemName=value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC=value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
         /// 本年累计金额
         /// </summary>
 		[DataMember]
-        public decimal? CumulativeCurrentYearAmount
+        public decimal? BNLJJE
         {
             get
             {
-                return _CumulativeCurrentYearAmount;
+                return _BNLJJE;
             }
             set
             {
                 // This is stored as given, not recomputed from monthly amounts.
-                _CumulativeCurrentYearAmount=value;
-                RaisePropertyChanged("CumulativeCurrentYearAmount");
+                _BNLJJE=value;
+                RaisePropertyChanged("BNLJJE");
             }
         }
         /// <summary>
         /// 本月金额
         /// </summary>
 		[DataMember]
-        public decimal? CurrentMonthAmount
+        public decimal? BYJE
         {
             get
             {
-                return _CurrentMonthAmount;
+                return _BYJE;
             }
             set
             {
-                // Setting the monthly amount does not change CumulativeCurrentYearAmount.
-                _CurrentMonthAmount=value;
-                RaisePropertyChanged("CurrentMonthAmount");
+                // Setting the monthly amount does not change BNLJJE.
+                _BYJE=value;
+                RaisePropertyChanged("BYJE");
             }
         }
 

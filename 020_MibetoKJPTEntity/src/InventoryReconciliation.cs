@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 namespace Mibeto.KJPT.Entity
 {
     /// <summary>
-    /// 实体类InventoryReconciliation 。</summary>
+    /// 实体类SB_JRQYCWBB_XQYFZ_CHPLEntity 。</summary>
     [DataContract]
-    public class InventoryReconciliation : BaseEntity
+    public class SB_JRQYCWBB_XQYFZ_CHPLEntity : BaseEntity
     {
         #region Model  
         #region 字段  
@@ -14,146 +14,146 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The row compares book balance with market price for one report item.
         /// </summary>
-        private string _Summary;
-        private string _ItemCode;
-        private short? _ItemSequence;
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private decimal? _PeriodEndBalance;
-        private decimal? _PeriodEndAmount;
+        private string _ZJ;
+        private string _CZWDBH;
+        private short? _CZWDXH;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private decimal? _QMZMYE;
+        private decimal? _QMSJ;
         /// <summary>
         /// The difference is stored, not computed. Setting either balance does not update it, so
         /// for a balance of 100 and a price of 80 the caller must set the difference to 20 itself.
         /// </summary>
-        private decimal? _PeriodEndBalanceDifference;
+        private decimal? _QMZMYEYQMSJDCE;
 
       
 		/// <summary>
 		/// The member name on the wire is the property name. Keep it stable.
 		/// </summary>
 		[DataMember]
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return _Summary;
+                return _ZJ;
             }
             set
             {
-                _Summary=value;
+                _ZJ=value;
                 // The string must match the property name for binding to refresh.
-                RaisePropertyChanged("Summary");
+                RaisePropertyChanged("ZJ");
             }
         }
 		[DataMember]
-        public string ItemCode
+        public string CZWDBH
         {
             get
             {
-                return _ItemCode;
+                return _CZWDBH;
             }
             set
             {
-                _ItemCode=value;
-                RaisePropertyChanged("ItemCode");
+                _CZWDBH=value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 		[DataMember]
-        public short? ItemSequence
+        public short? CZWDXH
         {
             get
             {
-                return _ItemSequence;
+                return _CZWDXH;
             }
             set
             {
-                _ItemSequence=value;
-                RaisePropertyChanged("ItemSequence");
+                _CZWDXH=value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
         /// 本报项目编码
         /// </summary>
 		[DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return _ReportItemCode;
+                return _BBXMBM;
             }
             set
             {
-                _ReportItemCode=value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM=value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
         /// <summary>
         /// 本报项目名称
         /// </summary>
 		[DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return _ReportItemName;
+                return _BBXMMC;
             }
             set
             {
-                _ReportItemName=value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC=value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
         /// 期末账面余额
         /// </summary>
 		[DataMember]
-        public decimal? PeriodEndBalance
+        public decimal? QMZMYE
         {
             get
             {
-                return _PeriodEndBalance;
+                return _QMZMYE;
             }
             set
             {
-                // Changing this does not recompute PeriodEndBalanceDifference, and no notification
+                // Changing this does not recompute QMZMYEYQMSJDCE, and no notification
                 // is raised for the difference.
-                _PeriodEndBalance=value;
-                RaisePropertyChanged("PeriodEndBalance");
+                _QMZMYE=value;
+                RaisePropertyChanged("QMZMYE");
             }
         }
         /// <summary>
         /// 期末市价
         /// </summary>
 		[DataMember]
-        public decimal? PeriodEndAmount
+        public decimal? QMSJ
         {
             get
             {
-                return _PeriodEndAmount;
+                return _QMSJ;
             }
             set
             {
-                // This is independent of PeriodEndBalance. Either may be null on its own.
-                _PeriodEndAmount=value;
-                RaisePropertyChanged("PeriodEndAmount");
+                // This is independent of QMZMYE. Either may be null on its own.
+                _QMSJ=value;
+                RaisePropertyChanged("QMSJ");
             }
         }
         /// <summary>
         /// 期末账面余额与期末市价的差额
         /// </summary>
 		[DataMember]
-        public decimal? PeriodEndBalanceDifference
+        public decimal? QMZMYEYQMSJDCE
         {
             get
             {
-                return _PeriodEndBalanceDifference;
+                return _QMZMYEYQMSJDCE;
             }
             set
             {
                 // This keeps whatever value it is given, even one inconsistent with the two
                 // amounts above.
-                _PeriodEndBalanceDifference=value;
-                RaisePropertyChanged("PeriodEndBalanceDifference");
+                _QMZMYEYQMSJDCE=value;
+                RaisePropertyChanged("QMZMYEYQMSJDCE");
             }
         }
 

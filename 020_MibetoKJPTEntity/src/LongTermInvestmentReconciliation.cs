@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 namespace Mibeto.KJPT.Entity
 {
     /// <summary>
-    /// 实体类LongTermInvestmentReconciliation 。</summary>
+    /// 实体类SB_JRQYCWBB_XQYFZ_DQTZDPLEntity 。</summary>
     [DataContract]
-    public class LongTermInvestmentReconciliation : BaseEntity
+    public class SB_JRQYCWBB_XQYFZ_DQTZDPLEntity : BaseEntity
     {
         #region Model  
         #region 字段  
@@ -15,18 +15,18 @@ namespace Mibeto.KJPT.Entity
         /// This has the same layout as the inventory reconciliation: book balance, market price and
         /// their stored difference.
         /// </summary>
-        private string _Summary;
-        private string _ItemCode;
-        private short? _ItemSequence;
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private decimal? _PeriodEndBalance;
-        private decimal? _PeriodEndAmount;
+        private string _ZJ;
+        private string _CZWDBH;
+        private short? _CZWDXH;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private decimal? _QMZMYE;
+        private decimal? _QMSJ;
         /// <summary>
         /// Stored rather than derived. For a balance of 500 and a price of 450, the difference is
         /// 50 only if the caller sets it.
         /// </summary>
-        private decimal? _PeriodEndBalanceDifference;
+        private decimal? _QMZMYEYQMSJDCE;
 
       
 		/// <summary>
@@ -34,127 +34,127 @@ namespace Mibeto.KJPT.Entity
 		/// compatibility.
 		/// </summary>
 		[DataMember]
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return _Summary;
+                return _ZJ;
             }
             set
             {
-                _Summary=value;
+                _ZJ=value;
                 // The notification name must match the property exactly.
-                RaisePropertyChanged("Summary");
+                RaisePropertyChanged("ZJ");
             }
         }
 		[DataMember]
-        public string ItemCode
+        public string CZWDBH
         {
             get
             {
-                return _ItemCode;
+                return _CZWDBH;
             }
             set
             {
-                _ItemCode=value;
-                RaisePropertyChanged("ItemCode");
+                _CZWDBH=value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 		[DataMember]
-        public short? ItemSequence
+        public short? CZWDXH
         {
             get
             {
-                return _ItemSequence;
+                return _CZWDXH;
             }
             set
             {
-                _ItemSequence=value;
-                RaisePropertyChanged("ItemSequence");
+                _CZWDXH=value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
         /// 本报项目编码
         /// </summary>
 		[DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return _ReportItemCode;
+                return _BBXMBM;
             }
             set
             {
-                _ReportItemCode=value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM=value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
         /// <summary>
         /// 本报项目名称
         /// </summary>
 		[DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return _ReportItemName;
+                return _BBXMMC;
             }
             set
             {
-                _ReportItemName=value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC=value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
         /// 期末账面余额
         /// </summary>
 		[DataMember]
-        public decimal? PeriodEndBalance
+        public decimal? QMZMYE
         {
             get
             {
-                return _PeriodEndBalance;
+                return _QMZMYE;
             }
             set
             {
                 // Setting the balance leaves the stored difference untouched, so keep them
                 // consistent outside this class.
-                _PeriodEndBalance=value;
-                RaisePropertyChanged("PeriodEndBalance");
+                _QMZMYE=value;
+                RaisePropertyChanged("QMZMYE");
             }
         }
         /// <summary>
         /// 期末市价
         /// </summary>
 		[DataMember]
-        public decimal? PeriodEndAmount
+        public decimal? QMSJ
         {
             get
             {
-                return _PeriodEndAmount;
+                return _QMSJ;
             }
             set
             {
                 // Null is preserved. It is not treated as 0.
-                _PeriodEndAmount=value;
-                RaisePropertyChanged("PeriodEndAmount");
+                _QMSJ=value;
+                RaisePropertyChanged("QMSJ");
             }
         }
         /// <summary>
         /// 期末账面余额与期末市价的差额
         /// </summary>
 		[DataMember]
-        public decimal? PeriodEndBalanceDifference
+        public decimal? QMZMYEYQMSJDCE
         {
             get
             {
-                return _PeriodEndBalanceDifference;
+                return _QMZMYEYQMSJDCE;
             }
             set
             {
                 // This is assigned as given and not checked against the balance or the price.
-                _PeriodEndBalanceDifference=value;
-                RaisePropertyChanged("PeriodEndBalanceDifference");
+                _QMZMYEYQMSJDCE=value;
+                RaisePropertyChanged("QMZMYEYQMSJDCE");
             }
         }
 

@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 namespace Mibeto.KJPT.Entity
 {
     /// <summary>
-    /// 实体类PayrollLiabilityDetail 。</summary>
+    /// 实体类SB_JRQYCWBB_XQYFZ_YFZGXCMXBEntity 。</summary>
     [DataContract]
-    public class PayrollLiabilityDetail : BaseEntity
+    public class SB_JRQYCWBB_XQYFZ_YFZGXCMXBEntity : BaseEntity
     {
         #region Model  
         #region 字段  
@@ -14,125 +14,125 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The row holds the year-opening and period-end book balances of one report item.
         /// </summary>
-        private string _Summary;
-        private string _ItemCode;
-        private short? _ItemSequence;
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private decimal? _PeriodEndBalance;
+        private string _ZJ;
+        private string _CZWDBH;
+        private short? _CZWDXH;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private decimal? _QMZMYE;
         /// <summary>
         /// The opening balance is stored independently. Any movement is derived outside this class.
         /// </summary>
-        private decimal? _OpeningBalance;
+        private decimal? _NCZMYE;
 
       
 		/// <summary>
 		/// Contract member names come from the property names, so keep them stable.
 		/// </summary>
 		[DataMember]
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return _Summary;
+                return _ZJ;
             }
             set
             {
-                _Summary=value;
+                _ZJ=value;
                 // The string must match the property name.
-                RaisePropertyChanged("Summary");
+                RaisePropertyChanged("ZJ");
             }
         }
 		[DataMember]
-        public string ItemCode
+        public string CZWDBH
         {
             get
             {
-                return _ItemCode;
+                return _CZWDBH;
             }
             set
             {
-                _ItemCode=value;
-                RaisePropertyChanged("ItemCode");
+                _CZWDBH=value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 		[DataMember]
-        public short? ItemSequence
+        public short? CZWDXH
         {
             get
             {
-                return _ItemSequence;
+                return _CZWDXH;
             }
             set
             {
-                _ItemSequence=value;
-                RaisePropertyChanged("ItemSequence");
+                _CZWDXH=value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
         /// 本报项目编码
         /// </summary>
 		[DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return _ReportItemCode;
+                return _BBXMBM;
             }
             set
             {
-                _ReportItemCode=value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM=value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
         /// <summary>
         /// 本报项目名称
         /// </summary>
 		[DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return _ReportItemName;
+                return _BBXMMC;
             }
             set
             {
-                _ReportItemName=value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC=value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
         /// 期末账面余额
         /// </summary>
 		[DataMember]
-        public decimal? PeriodEndBalance
+        public decimal? QMZMYE
         {
             get
             {
-                return _PeriodEndBalance;
+                return _QMZMYE;
             }
             set
             {
                 // A null balance stays null and is not defaulted to 0.
-                _PeriodEndBalance=value;
-                RaisePropertyChanged("PeriodEndBalance");
+                _QMZMYE=value;
+                RaisePropertyChanged("QMZMYE");
             }
         }
         /// <summary>
         /// 年初账面余额
         /// </summary>
 		[DataMember]
-        public decimal? OpeningBalance
+        public decimal? NCZMYE
         {
             get
             {
-                return _OpeningBalance;
+                return _NCZMYE;
             }
             set
             {
                 // Assigned before notifying, so handlers read the new opening balance.
-                _OpeningBalance=value;
-                RaisePropertyChanged("OpeningBalance");
+                _NCZMYE=value;
+                RaisePropertyChanged("NCZMYE");
             }
         }
 

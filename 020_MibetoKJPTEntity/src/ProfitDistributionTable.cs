@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 namespace Mibeto.KJPT.Entity
 {
     /// <summary>
-    /// 实体类ProfitDistributionTable 。</summary>
+    /// 实体类SB_JRQYCWBB_XQYFZ_LRFPBEntity 。</summary>
     [DataContract]
-    public class ProfitDistributionTable : BaseEntity
+    public class SB_JRQYCWBB_XQYFZ_LRFPBEntity : BaseEntity
     {
         #region Model  
         #region 字段  
@@ -14,12 +14,12 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The row holds the current-year amount and the prior amount, SNJE, for one report item.
         /// </summary>
-        private string _Summary;
-        private string _ItemCode;
-        private short? _ItemSequence;
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private decimal? _CurrentYearAmount;
+        private string _ZJ;
+        private string _CZWDBH;
+        private short? _CZWDXH;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private decimal? _BNJE;
         /// <summary>
         /// SNJE also serializes under the name SNJE, so renaming it changes the contract.
         /// </summary>
@@ -30,92 +30,92 @@ namespace Mibeto.KJPT.Entity
 		/// The member name on the wire is the property name.
 		/// </summary>
 		[DataMember]
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return _Summary;
+                return _ZJ;
             }
             set
             {
-                _Summary=value;
+                _ZJ=value;
                 // The literal must match the property name exactly.
-                RaisePropertyChanged("Summary");
+                RaisePropertyChanged("ZJ");
             }
         }
 		[DataMember]
-        public string ItemCode
+        public string CZWDBH
         {
             get
             {
-                return _ItemCode;
+                return _CZWDBH;
             }
             set
             {
-                _ItemCode=value;
-                RaisePropertyChanged("ItemCode");
+                _CZWDBH=value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 		[DataMember]
-        public short? ItemSequence
+        public short? CZWDXH
         {
             get
             {
-                return _ItemSequence;
+                return _CZWDXH;
             }
             set
             {
-                _ItemSequence=value;
-                RaisePropertyChanged("ItemSequence");
+                _CZWDXH=value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
         /// 本报项目编码
         /// </summary>
 		[DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return _ReportItemCode;
+                return _BBXMBM;
             }
             set
             {
-                _ReportItemCode=value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM=value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
         /// <summary>
         /// 本报项目名称
         /// </summary>
 		[DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return _ReportItemName;
+                return _BBXMMC;
             }
             set
             {
-                _ReportItemName=value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC=value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
         /// 本年金额
         /// </summary>
 		[DataMember]
-        public decimal? CurrentYearAmount
+        public decimal? BNJE
         {
             get
             {
-                return _CurrentYearAmount;
+                return _BNJE;
             }
             set
             {
                 // This is independent of SNJE, and neither is derived from the other.
-                _CurrentYearAmount=value;
-                RaisePropertyChanged("CurrentYearAmount");
+                _BNJE=value;
+                RaisePropertyChanged("BNJE");
             }
         }
         /// <summary>

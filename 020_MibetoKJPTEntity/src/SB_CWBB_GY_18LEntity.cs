@@ -11,254 +11,254 @@ namespace Mibeto.KJPT.Entity
     public class SB_CWBB_GY_18LEntity : BaseEntity
     {
         /// <summary>
-        /// Same row shape as the 17-column class with one more text column, Column1 to Column18.
+        /// Same row shape as the 17-column class with one more text column, L1 to L18.
         /// The DataContract has no Name or Namespace, so the contract name comes from the class
         /// name and its namespace.
         /// </summary>
-        private string _PrimaryKey;
+        private string _ZJ;
         /// <summary>
         /// 主键
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string PrimaryKey
+        public string ZJ
         {
-            get { return _PrimaryKey; }
-            // Assigning the field first lets a handler reading PrimaryKey during the event get the
+            get { return _ZJ; }
+            // Assigning the field first lets a handler reading ZJ during the event get the
             // new value. Nothing compares old and new, so setting the same value raises the event
             // again.
-            set { _PrimaryKey = value; RaisePropertyChanged("PrimaryKey"); }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
-        private string _CellCode;
+        private string _CZWDBH;
         /// <summary>
         /// CZWDBH
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string CellCode
+        public string CZWDBH
         {
-            get { return _CellCode; }
+            get { return _CZWDBH; }
             // The literal names the property for bindings and is not checked against it, so a
             // rename must change it too.
-            set { _CellCode = value; RaisePropertyChanged("CellCode"); }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
-        private Int16? _CellOrder;
+        private Int16? _CZWDXH;
         /// <summary>
         /// CZWDXH
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public Int16? CellOrder
+        public Int16? CZWDXH
         {
-            get { return _CellOrder; }
+            get { return _CZWDXH; }
             // Nullable: null is a separate state from 0, and the range is -32768 to 32767. Any
             // caller converting a wider number must keep it in range.
-            set { _CellOrder = value; RaisePropertyChanged("CellOrder"); }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
-        private string _TemplateName;
+        private string _MBMC;
         /// <summary>
         /// 模板名称
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string TemplateName
+        public string MBMC
         {
-            get { return _TemplateName; }
-            set { _TemplateName = value; RaisePropertyChanged("TemplateName"); }
+            get { return _MBMC; }
+            set { _MBMC = value; RaisePropertyChanged("MBMC"); }
         }
-        private string _FunctionKey;
+        private string _F_GNZJ;
         /// <summary>
         /// F_GNZJ
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string FunctionKey
+        public string F_GNZJ
         {
-            get { return _FunctionKey; }
-            set { _FunctionKey = value; RaisePropertyChanged("FunctionKey"); }
+            get { return _F_GNZJ; }
+            set { _F_GNZJ = value; RaisePropertyChanged("F_GNZJ"); }
         }
         /// <summary>
-        /// Members without an Order are serialized alphabetically by name, so Column10 through
-        /// Column18 come before Column2: Column1, Column10, …, Column18, Column2, …, Column9.
+        /// Members without an Order are serialized alphabetically by name, so L10 through
+        /// L18 come before L2: L1, L10, …, L18, L2, …, L9.
         /// </summary>
-        private string _Column1;
+        private string _L1;
         /// <summary>
         /// L1
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column1
+        public string L1
         {
-            get { return _Column1; }
+            get { return _L1; }
             // The serializer fills members through their setters, so reading an instance raises
             // one notification per member.
-            set { _Column1 = value; RaisePropertyChanged("Column1"); }
+            set { _L1 = value; RaisePropertyChanged("L1"); }
         }
-        private string _Column2;
+        private string _L2;
         /// <summary>
         /// L2
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column2
+        public string L2
         {
-            get { return _Column2; }
-            set { _Column2 = value; RaisePropertyChanged("Column2"); }
+            get { return _L2; }
+            set { _L2 = value; RaisePropertyChanged("L2"); }
         }
-        private string _Column3;
+        private string _L3;
         /// <summary>
         /// L3
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column3
+        public string L3
         {
-            get { return _Column3; }
-            set { _Column3 = value; RaisePropertyChanged("Column3"); }
+            get { return _L3; }
+            set { _L3 = value; RaisePropertyChanged("L3"); }
         }
-        private string _Column4;
+        private string _L4;
         /// <summary>
         /// L4
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column4
+        public string L4
         {
-            get { return _Column4; }
-            set { _Column4 = value; RaisePropertyChanged("Column4"); }
+            get { return _L4; }
+            set { _L4 = value; RaisePropertyChanged("L4"); }
         }
-        private string _Column5;
+        private string _L5;
         /// <summary>
         /// L5
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column5
+        public string L5
         {
-            get { return _Column5; }
-            set { _Column5 = value; RaisePropertyChanged("Column5"); }
+            get { return _L5; }
+            set { _L5 = value; RaisePropertyChanged("L5"); }
         }
-        private string _Column6;
+        private string _L6;
         /// <summary>
         /// L6
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column6
+        public string L6
         {
-            get { return _Column6; }
-            set { _Column6 = value; RaisePropertyChanged("Column6"); }
+            get { return _L6; }
+            set { _L6 = value; RaisePropertyChanged("L6"); }
         }
-        private string _Column7;
+        private string _L7;
         /// <summary>
         /// L7
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column7
+        public string L7
         {
-            get { return _Column7; }
-            set { _Column7 = value; RaisePropertyChanged("Column7"); }
+            get { return _L7; }
+            set { _L7 = value; RaisePropertyChanged("L7"); }
         }
-        private string _Column8;
+        private string _L8;
         /// <summary>
         /// L8
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column8
+        public string L8
         {
-            get { return _Column8; }
-            set { _Column8 = value; RaisePropertyChanged("Column8"); }
+            get { return _L8; }
+            set { _L8 = value; RaisePropertyChanged("L8"); }
         }
-        private string _Column9;
+        private string _L9;
         /// <summary>
         /// L9
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column9
+        public string L9
         {
-            get { return _Column9; }
-            set { _Column9 = value; RaisePropertyChanged("Column9"); }
+            get { return _L9; }
+            set { _L9 = value; RaisePropertyChanged("L9"); }
         }
-        private string _Column10;
+        private string _L10;
         /// <summary>
         /// L10
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column10
+        public string L10
         {
-            get { return _Column10; }
-            set { _Column10 = value; RaisePropertyChanged("Column10"); }
+            get { return _L10; }
+            set { _L10 = value; RaisePropertyChanged("L10"); }
         }
-        private string _Column11;
+        private string _L11;
         /// <summary>
         /// L11
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column11
+        public string L11
         {
-            get { return _Column11; }
-            set { _Column11 = value; RaisePropertyChanged("Column11"); }
+            get { return _L11; }
+            set { _L11 = value; RaisePropertyChanged("L11"); }
         }
-        private string _Column12;
+        private string _L12;
         /// <summary>
         /// L12
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column12
+        public string L12
         {
-            get { return _Column12; }
-            set { _Column12 = value; RaisePropertyChanged("Column12"); }
+            get { return _L12; }
+            set { _L12 = value; RaisePropertyChanged("L12"); }
         }
-        private string _Column13;
+        private string _L13;
         /// <summary>
         /// L13
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column13
+        public string L13
         {
-            get { return _Column13; }
-            set { _Column13 = value; RaisePropertyChanged("Column13"); }
+            get { return _L13; }
+            set { _L13 = value; RaisePropertyChanged("L13"); }
         }
-        private string _Column14;
+        private string _L14;
         /// <summary>
         /// L14
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column14
+        public string L14
         {
-            get { return _Column14; }
-            set { _Column14 = value; RaisePropertyChanged("Column14"); }
+            get { return _L14; }
+            set { _L14 = value; RaisePropertyChanged("L14"); }
         }
-        private string _Column15;
+        private string _L15;
         /// <summary>
         /// L15
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column15
+        public string L15
         {
-            get { return _Column15; }
-            set { _Column15 = value; RaisePropertyChanged("Column15"); }
+            get { return _L15; }
+            set { _L15 = value; RaisePropertyChanged("L15"); }
         }
-        private string _Column16;
+        private string _L16;
         /// <summary>
         /// L16
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column16
+        public string L16
         {
-            get { return _Column16; }
-            set { _Column16 = value; RaisePropertyChanged("Column16"); }
+            get { return _L16; }
+            set { _L16 = value; RaisePropertyChanged("L16"); }
         }
-        private string _Column17;
+        private string _L17;
         /// <summary>
         /// L17
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column17
+        public string L17
         {
-            get { return _Column17; }
-            set { _Column17 = value; RaisePropertyChanged("Column17"); }
+            get { return _L17; }
+            set { _L17 = value; RaisePropertyChanged("L17"); }
         }
-        private string _Column18;
+        private string _L18;
         /// <summary>
         /// L18
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column18
+        public string L18
         {
-            get { return _Column18; }
-            // Column18 is the last column of this class. The property name doubles as the
+            get { return _L18; }
+            // L18 is the last column of this class. The property name doubles as the
             // serialized name, since DataMember sets no Name.
-            set { _Column18 = value; RaisePropertyChanged("Column18"); }
+            set { _L18 = value; RaisePropertyChanged("L18"); }
         }
     }
 }

@@ -11,72 +11,72 @@ namespace Mibeto.KJPT.Entity
     public class SB_CWBB_GY_1LEntity : BaseEntity
     {
         /// <summary>
-        /// The smallest template row has a single text column, Column1, after the key, cell code,
+        /// The smallest template row has a single text column, L1, after the key, cell code,
         /// cell order, template name and function key.
         /// </summary>
-        private string _PrimaryKey;
+        private string _ZJ;
         /// <summary>
         /// 主键
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string PrimaryKey
+        public string ZJ
         {
-            get { return _PrimaryKey; }
-            set { _PrimaryKey = value; RaisePropertyChanged("PrimaryKey"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
-        private string _CellCode;
+        private string _CZWDBH;
         /// <summary>
         /// CZWDBH
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string CellCode
+        public string CZWDBH
         {
-            get { return _CellCode; }
-            set { _CellCode = value; RaisePropertyChanged("CellCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
-        private Int16? _CellOrder;
+        private Int16? _CZWDXH;
         /// <summary>
         /// CZWDXH
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public Int16? CellOrder
+        public Int16? CZWDXH
         {
-            get { return _CellOrder; }
+            get { return _CZWDXH; }
             // Null means no order and is not 0; values run from -32768 to 32767.
-            set { _CellOrder = value; RaisePropertyChanged("CellOrder"); }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
-        private string _TemplateName;
+        private string _MBMC;
         /// <summary>
         /// 模板名称
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string TemplateName
+        public string MBMC
         {
-            get { return _TemplateName; }
-            set { _TemplateName = value; RaisePropertyChanged("TemplateName"); }
+            get { return _MBMC; }
+            set { _MBMC = value; RaisePropertyChanged("MBMC"); }
         }
-        private string _FunctionKey;
+        private string _F_GNZJ;
         /// <summary>
         /// F_GNZJ
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string FunctionKey
+        public string F_GNZJ
         {
-            get { return _FunctionKey; }
-            set { _FunctionKey = value; RaisePropertyChanged("FunctionKey"); }
+            get { return _F_GNZJ; }
+            set { _F_GNZJ = value; RaisePropertyChanged("F_GNZJ"); }
         }
-        private string _Column1;
+        private string _L1;
         /// <summary>
         /// L1
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public string Column1
+        public string L1
         {
-            get { return _Column1; }
+            get { return _L1; }
             // This is the only column of this class. The string must stay equal to the property
             // name so the change is announced under it. The member is serialized under its
             // property name.
-            set { _Column1 = value; RaisePropertyChanged("Column1"); }
+            set { _L1 = value; RaisePropertyChanged("L1"); }
         }
     }
 }

@@ -11,285 +11,285 @@ namespace Mibeto.KJPT.Entity
     {
         private string _ZJ;
         [DataMember]
-        public string RowKey
+        public string ZJ
         {
             get { return _ZJ; }
             set
             {
                 _ZJ = value;
-                RaisePropertyChanged("RowKey");
+                RaisePropertyChanged("ZJ");
             }
         }
         /// <summary>
-        /// SiteCode and SiteSequence together with ReportItemCode identify the row's place on the
-        /// form. RowKey is a separate string key.
+        /// CZWDBH and CZWDXH together with BBXMBM identify the row's place on the
+        /// form. ZJ is a separate string key.
         /// </summary>
         private string _CZWDBH;
         [DataMember]
-        public string SiteCode
+        public string CZWDBH
         {
             get { return _CZWDBH; }
             set
             {
                 _CZWDBH = value;
-                RaisePropertyChanged("SiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         private short? _CZWDXH;
         [DataMember]
-        public short? SiteSequence
+        public short? CZWDXH
         {
             get { return _CZWDXH; }
             set
             {
                 _CZWDXH = value;
-                RaisePropertyChanged("SiteSequence");
+                RaisePropertyChanged("CZWDXH");
             }
         }
         private string _BBXMBM;
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get { return _BBXMBM; }
             set
             {
                 _BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
         private string _BBXMMC;
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get { return _BBXMMC; }
             set
             {
                 _BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
-        /// These are positional slots as in the sibling schedule. Every item and the Total accept
+        /// These are positional slots as in the sibling schedule. Every item and the HJ accept
         /// null, which means "not filled in" and is distinct from zero.
         /// </summary>
         private decimal? _ZSPM1;
         [DataMember]
-        public decimal? LevyItem1
+        public decimal? ZSPM1
         {
             get { return _ZSPM1; }
             set
             {
                 _ZSPM1 = value;
-                RaisePropertyChanged("LevyItem1");
+                RaisePropertyChanged("ZSPM1");
             }
         }
         private decimal? _ZSPM2;
         [DataMember]
-        public decimal? LevyItem2
+        public decimal? ZSPM2
         {
             get { return _ZSPM2; }
             set
             {
                 _ZSPM2 = value;
-                RaisePropertyChanged("LevyItem2");
+                RaisePropertyChanged("ZSPM2");
             }
         }
         private decimal? _ZSPM3;
         [DataMember]
-        public decimal? LevyItem3
+        public decimal? ZSPM3
         {
             get { return _ZSPM3; }
             set
             {
                 _ZSPM3 = value;
-                RaisePropertyChanged("LevyItem3");
+                RaisePropertyChanged("ZSPM3");
             }
         }
         private decimal? _ZSPM4;
         [DataMember]
-        public decimal? LevyItem4
+        public decimal? ZSPM4
         {
             get { return _ZSPM4; }
             set
             {
                 _ZSPM4 = value;
-                RaisePropertyChanged("LevyItem4");
+                RaisePropertyChanged("ZSPM4");
             }
         }
         private decimal? _ZSPM5;
         [DataMember]
-        public decimal? LevyItem5
+        public decimal? ZSPM5
         {
             get { return _ZSPM5; }
             set
             {
                 _ZSPM5 = value;
-                RaisePropertyChanged("LevyItem5");
+                RaisePropertyChanged("ZSPM5");
             }
         }
         private decimal? _ZSPM6;
         [DataMember]
-        public decimal? LevyItem6
+        public decimal? ZSPM6
         {
             get { return _ZSPM6; }
             set
             {
                 _ZSPM6 = value;
-                RaisePropertyChanged("LevyItem6");
+                RaisePropertyChanged("ZSPM6");
             }
         }
         private decimal? _ZSPM7;
         [DataMember]
-        public decimal? LevyItem7
+        public decimal? ZSPM7
         {
             get { return _ZSPM7; }
             set
             {
                 _ZSPM7 = value;
-                RaisePropertyChanged("LevyItem7");
+                RaisePropertyChanged("ZSPM7");
             }
         }
         private decimal? _ZSPM8;
         [DataMember]
-        public decimal? LevyItem8
+        public decimal? ZSPM8
         {
             get { return _ZSPM8; }
             set
             {
                 _ZSPM8 = value;
-                RaisePropertyChanged("LevyItem8");
+                RaisePropertyChanged("ZSPM8");
             }
         }
         private decimal? _ZSPM9;
         [DataMember]
-        public decimal? LevyItem9
+        public decimal? ZSPM9
         {
             get { return _ZSPM9; }
             set
             {
                 _ZSPM9 = value;
-                RaisePropertyChanged("LevyItem9");
+                RaisePropertyChanged("ZSPM9");
             }
         }
         private decimal? _ZSPM10;
         [DataMember]
-        public decimal? LevyItem10
+        public decimal? ZSPM10
         {
             get { return _ZSPM10; }
             set
             {
                 _ZSPM10 = value;
-                RaisePropertyChanged("LevyItem10");
+                RaisePropertyChanged("ZSPM10");
             }
         }
         private decimal? _ZSPM11;
         [DataMember]
-        public decimal? LevyItem11
+        public decimal? ZSPM11
         {
             get { return _ZSPM11; }
             set
             {
                 _ZSPM11 = value;
-                RaisePropertyChanged("LevyItem11");
+                RaisePropertyChanged("ZSPM11");
             }
         }
         private decimal? _ZSPM12;
         [DataMember]
-        public decimal? LevyItem12
+        public decimal? ZSPM12
         {
             get { return _ZSPM12; }
             set
             {
                 _ZSPM12 = value;
-                RaisePropertyChanged("LevyItem12");
+                RaisePropertyChanged("ZSPM12");
             }
         }
         private decimal? _ZSPM13;
         [DataMember]
-        public decimal? LevyItem13
+        public decimal? ZSPM13
         {
             get { return _ZSPM13; }
             set
             {
                 _ZSPM13 = value;
-                RaisePropertyChanged("LevyItem13");
+                RaisePropertyChanged("ZSPM13");
             }
         }
         private decimal? _ZSPM14;
         [DataMember]
-        public decimal? LevyItem14
+        public decimal? ZSPM14
         {
             get { return _ZSPM14; }
             set
             {
                 _ZSPM14 = value;
-                RaisePropertyChanged("LevyItem14");
+                RaisePropertyChanged("ZSPM14");
             }
         }
         private decimal? _ZSPM15;
         [DataMember]
-        public decimal? LevyItem15
+        public decimal? ZSPM15
         {
             get { return _ZSPM15; }
             set
             {
                 _ZSPM15 = value;
-                RaisePropertyChanged("LevyItem15");
+                RaisePropertyChanged("ZSPM15");
             }
         }
         private decimal? _ZSPM16;
         [DataMember]
-        public decimal? LevyItem16
+        public decimal? ZSPM16
         {
             get { return _ZSPM16; }
             set
             {
                 _ZSPM16 = value;
-                RaisePropertyChanged("LevyItem16");
+                RaisePropertyChanged("ZSPM16");
             }
         }
         private decimal? _ZSPM17;
         [DataMember]
-        public decimal? LevyItem17
+        public decimal? ZSPM17
         {
             get { return _ZSPM17; }
             set
             {
                 _ZSPM17 = value;
-                RaisePropertyChanged("LevyItem17");
+                RaisePropertyChanged("ZSPM17");
             }
         }
         private decimal? _ZSPM18;
         [DataMember]
-        public decimal? LevyItem18
+        public decimal? ZSPM18
         {
             get { return _ZSPM18; }
             set
             {
                 _ZSPM18 = value;
-                RaisePropertyChanged("LevyItem18");
+                RaisePropertyChanged("ZSPM18");
             }
         }
         private decimal? _ZSPM19;
         [DataMember]
-        public decimal? LevyItem19
+        public decimal? ZSPM19
         {
             get { return _ZSPM19; }
             set
             {
                 _ZSPM19 = value;
-                RaisePropertyChanged("LevyItem19");
+                RaisePropertyChanged("ZSPM19");
             }
         }
         private decimal? _ZSPM20;
         [DataMember]
-        public decimal? LevyItem20
+        public decimal? ZSPM20
         {
             get { return _ZSPM20; }
             set
             {
                 _ZSPM20 = value;
-                RaisePropertyChanged("LevyItem20");
+                RaisePropertyChanged("ZSPM20");
             }
         }
         /// <summary>
@@ -297,13 +297,13 @@ namespace Mibeto.KJPT.Entity
         /// </summary>
         private decimal? _HJ;
         [DataMember]
-        public decimal? Total
+        public decimal? HJ
         {
             get { return _HJ; }
             set
             {
                 _HJ = value;
-                RaisePropertyChanged("Total");
+                RaisePropertyChanged("HJ");
             }
         }
     }

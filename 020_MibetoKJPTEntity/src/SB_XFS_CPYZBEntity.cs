@@ -11,57 +11,57 @@ namespace Mibeto.KJPT.Entity
     {
         private string _ZJ;
         [DataMember]
-        public string RowKey
+        public string ZJ
         {
             get { return _ZJ; }
             set
             {
                 _ZJ = value;
-                RaisePropertyChanged("RowKey");
+                RaisePropertyChanged("ZJ");
             }
         }
         private string _CZWDBH;
         [DataMember]
-        public string SiteCode
+        public string CZWDBH
         {
             get { return _CZWDBH; }
             set
             {
                 _CZWDBH = value;
-                RaisePropertyChanged("SiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         private short? _CZWDXH;
         [DataMember]
-        public short? SiteSequence
+        public short? CZWDXH
         {
             get { return _CZWDXH; }
             set
             {
                 _CZWDXH = value;
-                RaisePropertyChanged("SiteSequence");
+                RaisePropertyChanged("CZWDXH");
             }
         }
         private string _BBXMBM;
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get { return _BBXMBM; }
             set
             {
                 _BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
         private string _BBXMMC;
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get { return _BBXMMC; }
             set
             {
                 _BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
@@ -70,46 +70,46 @@ namespace Mibeto.KJPT.Entity
         /// </summary>
         private decimal? _DZSL;
         [DataMember]
-        public decimal? TaxableQuantity
+        public decimal? DZSL
         {
             get { return _DZSL; }
             set
             {
                 _DZSL = value;
-                RaisePropertyChanged("TaxableQuantity");
+                RaisePropertyChanged("DZSL");
             }
         }
         private decimal? _BLSLS;
         [DataMember]
-        public decimal? BlendedSalesQuantity
+        public decimal? BLSLS
         {
             get { return _BLSLS; }
             set
             {
                 _BLSLS = value;
-                RaisePropertyChanged("BlendedSalesQuantity");
+                RaisePropertyChanged("BLSLS");
             }
         }
         private decimal? _XSSL;
         [DataMember]
-        public decimal? SalesQuantity
+        public decimal? XSSL
         {
             get { return _XSSL; }
             set
             {
                 _XSSL = value;
-                RaisePropertyChanged("SalesQuantity");
+                RaisePropertyChanged("XSSL");
             }
         }
         private decimal? _XSE;
         [DataMember]
-        public decimal? SalesAmount
+        public decimal? XSE
         {
             get { return _XSE; }
             set
             {
                 _XSE = value;
-                RaisePropertyChanged("SalesAmount");
+                RaisePropertyChanged("XSE");
             }
         }
         /// <summary>

@@ -11,35 +11,35 @@ namespace Mibeto.KJPT.Entity
     {
         private string _ZJ;
         [DataMember]
-        public string RowKey
+        public string ZJ
         {
             get { return _ZJ; }
             set
             {
                 _ZJ = value;
-                RaisePropertyChanged("RowKey");
+                RaisePropertyChanged("ZJ");
             }
         }
         private string _ZSPMDM;
         [DataMember]
-        public string LevyItemCode
+        public string ZSPMDM
         {
             get { return _ZSPMDM; }
             set
             {
                 _ZSPMDM = value;
-                RaisePropertyChanged("LevyItemCode");
+                RaisePropertyChanged("ZSPMDM");
             }
         }
         private string _ZSPMMC;
         [DataMember]
-        public string LevyItemName
+        public string ZSPMMC
         {
             get { return _ZSPMMC; }
             set
             {
                 _ZSPMMC = value;
-                RaisePropertyChanged("LevyItemName");
+                RaisePropertyChanged("ZSPMMC");
             }
         }
         private string _DESL_JLDW;
@@ -54,18 +54,18 @@ namespace Mibeto.KJPT.Entity
             }
         }
         /// <summary>
-        /// Quantity and DESL are strings, not decimals. Any numeric use needs parsing, and a value
+        /// SL and DESL are strings, not decimals. Any numeric use needs parsing, and a value
         /// that is empty or not a number must be handled by the caller.
         /// </summary>
         private string _SL;
         [DataMember]
-        public string Quantity
+        public string SL
         {
             get { return _SL; }
             set
             {
                 _SL = value;
-                RaisePropertyChanged("Quantity");
+                RaisePropertyChanged("SL");
             }
         }
         private string _DESL;
@@ -81,13 +81,13 @@ namespace Mibeto.KJPT.Entity
         }
         private string _CZWDBH;
         [DataMember]
-        public string SiteCode
+        public string CZWDBH
         {
             get { return _CZWDBH; }
             set
             {
                 _CZWDBH = value;
-                RaisePropertyChanged("SiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         /// <summary>
@@ -95,13 +95,13 @@ namespace Mibeto.KJPT.Entity
         /// </summary>
         private string _LHorHH;
         [DataMember]
-        public string ProductGradeFlag
+        public string LHorHH
         {
             get { return _LHorHH; }
             set
             {
                 _LHorHH = value;
-                RaisePropertyChanged("ProductGradeFlag");
+                RaisePropertyChanged("LHorHH");
             }
         }
     }

@@ -11,79 +11,79 @@ namespace Mibeto.KJPT.Entity
     {
         private string _ZJ;
         [DataMember]
-        public string RowKey
+        public string ZJ
         {
             get { return _ZJ; }
             set
             {
                 _ZJ = value;
-                RaisePropertyChanged("RowKey");
+                RaisePropertyChanged("ZJ");
             }
         }
         private string _CZWDBH;
         [DataMember]
-        public string SiteCode
+        public string CZWDBH
         {
             get { return _CZWDBH; }
             set
             {
                 _CZWDBH = value;
-                RaisePropertyChanged("SiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         private short? _CZWDXH;
         [DataMember]
-        public short? SiteSequence
+        public short? CZWDXH
         {
             get { return _CZWDXH; }
             set
             {
                 _CZWDXH = value;
-                RaisePropertyChanged("SiteSequence");
+                RaisePropertyChanged("CZWDXH");
             }
         }
         private string _BBXMBM;
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get { return _BBXMBM; }
             set
             {
                 _BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
         private string _BBXMMC;
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get { return _BBXMMC; }
             set
             {
                 _BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
         private decimal? _BQJMSL;
         [DataMember]
-        public decimal? PeriodReliefQuantity
+        public decimal? BQJMSL
         {
             get { return _BQJMSL; }
             set
             {
                 _BQJMSL = value;
-                RaisePropertyChanged("PeriodReliefQuantity");
+                RaisePropertyChanged("BQJMSL");
             }
         }
         private decimal? _BQJMXSE;
         [DataMember]
-        public decimal? PeriodReliefSalesAmount
+        public decimal? BQJMXSE
         {
             get { return _BQJMXSE; }
             set
             {
                 _BQJMXSE = value;
-                RaisePropertyChanged("PeriodReliefSalesAmount");
+                RaisePropertyChanged("BQJMXSE");
             }
         }
         /// <summary>
@@ -106,13 +106,13 @@ namespace Mibeto.KJPT.Entity
         /// </summary>
         private decimal? _BQJMSE;
         [DataMember]
-        public decimal? PeriodReliefTax
+        public decimal? BQJMSE
         {
             get { return _BQJMSE; }
             set
             {
                 _BQJMSE = value;
-                RaisePropertyChanged("PeriodReliefTax");
+                RaisePropertyChanged("BQJMSE");
             }
         }
     }

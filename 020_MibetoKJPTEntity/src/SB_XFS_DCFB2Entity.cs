@@ -10,57 +10,57 @@ namespace Mibeto.KJPT.Entity
     {
         private string _ZJ;
         [DataMember]
-        public string RowKey
+        public string ZJ
         {
             get { return _ZJ; }
             set
             {
                 _ZJ = value;
-                RaisePropertyChanged("RowKey");
+                RaisePropertyChanged("ZJ");
             }
         }
         private string _CZWDBH;
         [DataMember]
-        public string SiteCode
+        public string CZWDBH
         {
             get { return _CZWDBH; }
             set
             {
                 _CZWDBH = value;
-                RaisePropertyChanged("SiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         private short? _CZWDXH;
         [DataMember]
-        public short? SiteSequence
+        public short? CZWDXH
         {
             get { return _CZWDXH; }
             set
             {
                 _CZWDXH = value;
-                RaisePropertyChanged("SiteSequence");
+                RaisePropertyChanged("CZWDXH");
             }
         }
         private string _BBXMBM;
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get { return _BBXMBM; }
             set
             {
                 _BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
         private string _BBXMMC;
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get { return _BBXMMC; }
             set
             {
                 _BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
@@ -68,24 +68,24 @@ namespace Mibeto.KJPT.Entity
         /// </summary>
         private decimal? _FJMSDC;
         [DataMember]
-        public decimal? ReducedTaxAmount
+        public decimal? FJMSDC
         {
             get { return _FJMSDC; }
             set
             {
                 _FJMSDC = value;
-                RaisePropertyChanged("ReducedTaxAmount");
+                RaisePropertyChanged("FJMSDC");
             }
         }
         private decimal? _JMSDC;
         [DataMember]
-        public decimal? ReductionAmount
+        public decimal? JMSDC
         {
             get { return _JMSDC; }
             set
             {
                 _JMSDC = value;
-                RaisePropertyChanged("ReductionAmount");
+                RaisePropertyChanged("JMSDC");
             }
         }
     }

@@ -10,57 +10,57 @@ namespace Mibeto.KJPT.Entity
     {
         private string _ZJ;
         [DataMember]
-        public string RowKey
+        public string ZJ
         {
             get { return _ZJ; }
             set
             {
                 _ZJ = value;
-                RaisePropertyChanged("RowKey");
+                RaisePropertyChanged("ZJ");
             }
         }
         private string _CZWDBH;
         [DataMember]
-        public string SiteCode
+        public string CZWDBH
         {
             get { return _CZWDBH; }
             set
             {
                 _CZWDBH = value;
-                RaisePropertyChanged("SiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         private short? _CZWDXH;
         [DataMember]
-        public short? SiteSequence
+        public short? CZWDXH
         {
             get { return _CZWDXH; }
             set
             {
                 _CZWDXH = value;
-                RaisePropertyChanged("SiteSequence");
+                RaisePropertyChanged("CZWDXH");
             }
         }
         private string _BBXMBM;
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get { return _BBXMBM; }
             set
             {
                 _BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
         private string _BBXMMC;
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get { return _BBXMMC; }
             set
             {
                 _BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
@@ -79,28 +79,28 @@ namespace Mibeto.KJPT.Entity
         }
         private decimal? _XSSL;
         [DataMember]
-        public decimal? SalesQuantity
+        public decimal? XSSL
         {
             get { return _XSSL; }
             set
             {
                 _XSSL = value;
-                RaisePropertyChanged("SalesQuantity");
+                RaisePropertyChanged("XSSL");
             }
         }
         private decimal? _XSE;
         [DataMember]
-        public decimal? SalesAmount
+        public decimal? XSE
         {
             get { return _XSE; }
             set
             {
                 _XSE = value;
-                RaisePropertyChanged("SalesAmount");
+                RaisePropertyChanged("XSE");
             }
         }
         /// <summary>
-        /// This is a separate stored value. Changing SYSL or SalesAmount neither recomputes it nor
+        /// This is a separate stored value. Changing SYSL or XSE neither recomputes it nor
         /// raises a change for it.
         /// </summary>
         private decimal? _YNSE;

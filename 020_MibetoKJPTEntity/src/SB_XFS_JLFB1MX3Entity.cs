@@ -20,30 +20,30 @@ namespace Mibeto.KJPT.Entity
 		private DateTime? _KPRQ;
 		private decimal? _SL;
 		/// <summary>
-		/// Quantity and UnitPrice are nullable, so lifted arithmetic passes null through. For
+		/// SL and DJ are nullable, so lifted arithmetic passes null through. For
 		/// example, 3m * (decimal?)null gives null, not zero. Check for null before multiplying.
 		/// </summary>
 		private decimal? _DJ;
 		private decimal? _DESL;
 
         [DataMember]
-        public string RecordId
+        public string ZJ
         {
             get { return this._ZJ;}
             set
             {
                 this._ZJ = value;
-                RaisePropertyChanged("RecordId");
+                RaisePropertyChanged("ZJ");
             }
         }
         [DataMember]
-        public string OperatorBranchCode
+        public string CZWDBH
         {
             get { return this._CZWDBH;}
             set
             {
                 this._CZWDBH = value;
-                RaisePropertyChanged("OperatorBranchCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         /// <summary>
@@ -51,73 +51,73 @@ namespace Mibeto.KJPT.Entity
         /// to -25536.
         /// </summary>
         [DataMember]
-        public Int16? OperatorBranchSeq
+        public Int16? CZWDXH
         {
             get { return this._CZWDXH;}
             set
             {
                 this._CZWDXH = value;
-                RaisePropertyChanged("OperatorBranchSeq");
+                RaisePropertyChanged("CZWDXH");
             }
         }
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get { return this._BBXMBM;}
             set
             {
                 this._BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get { return this._BBXMMC;}
             set
             {
                 this._BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
         [DataMember]
-        public string InvoiceNumber
+        public string HM
         {
             get { return this._HM;}
             set
             {
                 this._HM = value;
-                RaisePropertyChanged("InvoiceNumber");
+                RaisePropertyChanged("HM");
             }
         }
         [DataMember]
-        public DateTime? IssueDate
+        public DateTime? KPRQ
         {
             get { return this._KPRQ;}
             set
             {
                 this._KPRQ = value;
-                RaisePropertyChanged("IssueDate");
+                RaisePropertyChanged("KPRQ");
             }
         }
         [DataMember]
-        public decimal? Quantity
+        public decimal? SL
         {
             get { return this._SL;}
             set
             {
                 this._SL = value;
-                RaisePropertyChanged("Quantity");
+                RaisePropertyChanged("SL");
             }
         }
         [DataMember]
-        public decimal? UnitPrice
+        public decimal? DJ
         {
             get { return this._DJ;}
             set
             {
                 this._DJ = value;
-                RaisePropertyChanged("UnitPrice");
+                RaisePropertyChanged("DJ");
             }
         }
         [DataMember]

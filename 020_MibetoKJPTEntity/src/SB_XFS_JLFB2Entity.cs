@@ -28,147 +28,147 @@ namespace Mibeto.KJPT.Entity
 		private decimal? _JJ;
 		/// <summary>
 		/// _HEJI is a string while every other amount is decimal?. Nothing in this class builds it
-		/// from Subtotal, FundAmount or the tax amounts. Whatever sets it keeps it consistent with
+		/// from HJ, JJ or the tax amounts. Whatever sets it keeps it consistent with
 		/// them and chooses its format.
 		/// </summary>
 		private string _HEJI;
 
         [DataMember]
-        public string RecordId
+        public string ZJ
         {
             get { return this._ZJ;}
             set
             {
                 this._ZJ = value;
-                RaisePropertyChanged("RecordId");
+                RaisePropertyChanged("ZJ");
             }
         }
         [DataMember]
-        public string OperatorBranchCode
+        public string CZWDBH
         {
             get { return this._CZWDBH;}
             set
             {
                 this._CZWDBH = value;
-                RaisePropertyChanged("OperatorBranchCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         [DataMember]
-        public Int16? OperatorBranchSeq
+        public Int16? CZWDXH
         {
             get { return this._CZWDXH;}
             set
             {
                 this._CZWDXH = value;
-                RaisePropertyChanged("OperatorBranchSeq");
+                RaisePropertyChanged("CZWDXH");
             }
         }
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get { return this._BBXMBM;}
             set
             {
                 this._BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get { return this._BBXMMC;}
             set
             {
                 this._BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
         [DataMember]
-        public decimal? RetailPriceTaxIncl
+        public decimal? LSBJ
         {
             get { return this._LSBJ;}
             set
             {
                 this._LSBJ = value;
-                RaisePropertyChanged("RetailPriceTaxIncl");
+                RaisePropertyChanged("LSBJ");
             }
         }
         [DataMember]
-        public decimal? TaxInclusiveAmount
+        public decimal? SLBJ
         {
             get { return this._SLBJ;}
             set
             {
                 this._SLBJ = value;
-                RaisePropertyChanged("TaxInclusiveAmount");
+                RaisePropertyChanged("SLBJ");
             }
         }
         [DataMember]
-        public decimal? Tax220Amount
+        public decimal? PJ220
         {
             get { return this._PJ220;}
             set
             {
                 this._PJ220 = value;
-                RaisePropertyChanged("Tax220Amount");
+                RaisePropertyChanged("PJ220");
             }
         }
         [DataMember]
-        public decimal? Tax250Amount
+        public decimal? PJ250
         {
             get { return this._PJ250;}
             set
             {
                 this._PJ250 = value;
-                RaisePropertyChanged("Tax250Amount");
+                RaisePropertyChanged("PJ250");
             }
         }
         /// <summary>
-        /// Subtotal is stored as set. Assigning Tax220Amount or Tax250Amount does not update it and
-        /// does not raise "Subtotal".
+        /// HJ is stored as set. Assigning PJ220 or PJ250 does not update it and
+        /// does not raise "HJ".
         /// </summary>
         [DataMember]
-        public decimal? Subtotal
+        public decimal? HJ
         {
             get { return this._HJ;}
             set
             {
                 this._HJ = value;
-                RaisePropertyChanged("Subtotal");
+                RaisePropertyChanged("HJ");
             }
         }
         [DataMember]
-        public decimal? OtherAmount
+        public decimal? QTJ
         {
             get { return this._QTJ;}
             set
             {
                 this._QTJ = value;
-                RaisePropertyChanged("OtherAmount");
+                RaisePropertyChanged("QTJ");
             }
         }
         [DataMember]
-        public decimal? FundAmount
+        public decimal? JJ
         {
             get { return this._JJ;}
             set
             {
                 this._JJ = value;
-                RaisePropertyChanged("FundAmount");
+                RaisePropertyChanged("JJ");
             }
         }
         /// <summary>
-        /// The notification uses the property name "TotalSum", not the field name. Bindings match
+        /// The notification uses the property name "HEJI", not the field name. Bindings match
         /// on the property name.
         /// </summary>
         [DataMember]
-        public string TotalSum
+        public string HEJI
         {
             get { return this._HEJI;}
             set
             {
                 this._HEJI = value;
-                RaisePropertyChanged("TotalSum");
+                RaisePropertyChanged("HEJI");
             }
         }
 	}

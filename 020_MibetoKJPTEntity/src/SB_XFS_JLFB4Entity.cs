@@ -22,110 +22,110 @@ namespace Mibeto.KJPT.Entity
 		private string _BZ;
 
         [DataMember]
-        public string RecordId
+        public string ZJ
         {
             get { return this._ZJ;}
             set
             {
                 this._ZJ = value;
-                RaisePropertyChanged("RecordId");
+                RaisePropertyChanged("ZJ");
             }
         }
         [DataMember]
-        public string OperatorBranchCode
+        public string CZWDBH
         {
             get { return this._CZWDBH;}
             set
             {
                 this._CZWDBH = value;
-                RaisePropertyChanged("OperatorBranchCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         [DataMember]
-        public Int16? OperatorBranchSeq
+        public Int16? CZWDXH
         {
             get { return this._CZWDXH;}
             set
             {
                 this._CZWDXH = value;
-                RaisePropertyChanged("OperatorBranchSeq");
+                RaisePropertyChanged("CZWDXH");
             }
         }
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get { return this._BBXMBM;}
             set
             {
                 this._BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get { return this._BBXMMC;}
             set
             {
                 this._BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
         [DataMember]
-        public string ProductName
+        public string PM
         {
             get { return this._PM;}
             set
             {
                 this._PM = value;
-                RaisePropertyChanged("ProductName");
+                RaisePropertyChanged("PM");
             }
         }
         [DataMember]
-        public string Specification
+        public string GG
         {
             get { return this._GG;}
             set
             {
                 this._GG = value;
-                RaisePropertyChanged("Specification");
+                RaisePropertyChanged("GG");
             }
         }
         [DataMember]
-        public decimal? FactoryPrice
+        public decimal? CCJG
         {
             get { return this._CCJG;}
             set
             {
                 this._CCJG = value;
-                RaisePropertyChanged("FactoryPrice");
+                RaisePropertyChanged("CCJG");
             }
         }
         /// <summary>
-        /// MaxRetailPrice and FactoryPrice are independent. This class enforces no order between
+        /// HDXFSZDJSJG and CCJG are independent. This class enforces no order between
         /// them, so a row can have a factory price above the maximum retail price.
         /// </summary>
         [DataMember]
-        public decimal? MaxRetailPrice
+        public decimal? HDXFSZDJSJG
         {
             get { return this._HDXFSZDJSJG;}
             set
             {
                 this._HDXFSZDJSJG = value;
-                RaisePropertyChanged("MaxRetailPrice");
+                RaisePropertyChanged("HDXFSZDJSJG");
             }
         }
         /// <summary>
-        /// Remark accepts null or empty. Both serialize, and null is written as a nil element.
+        /// BZ accepts null or empty. Both serialize, and null is written as a nil element.
         /// </summary>
         [DataMember]
-        public string Remark
+        public string BZ
         {
             get { return this._BZ;}
             set
             {
                 this._BZ = value;
-                RaisePropertyChanged("Remark");
+                RaisePropertyChanged("BZ");
             }
         }
 	}

@@ -20,104 +20,104 @@ namespace Mibeto.KJPT.Entity
 		private decimal? _XSSL;
 		private decimal? _XSE;
 		/// <summary>
-		/// Each setter raises its own notification. Setting SalesQuantity and then SalesAmount
+		/// Each setter raises its own notification. Setting XSSL and then XSE
 		/// raises two notifications. Between them, a bound view can show the new quantity next to
 		/// the old amount.
 		/// </summary>
 		private decimal? _YNSE;
 
         [DataMember]
-        public string RecordId
+        public string ZJ
         {
             get { return this._ZJ;}
             set
             {
                 this._ZJ = value;
-                RaisePropertyChanged("RecordId");
+                RaisePropertyChanged("ZJ");
             }
         }
         [DataMember]
-        public string OperatorBranchCode
+        public string CZWDBH
         {
             get { return this._CZWDBH;}
             set
             {
                 this._CZWDBH = value;
-                RaisePropertyChanged("OperatorBranchCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         [DataMember]
-        public Int16? OperatorBranchSeq
+        public Int16? CZWDXH
         {
             get { return this._CZWDXH;}
             set
             {
                 this._CZWDXH = value;
-                RaisePropertyChanged("OperatorBranchSeq");
+                RaisePropertyChanged("CZWDXH");
             }
         }
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get { return this._BBXMBM;}
             set
             {
                 this._BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get { return this._BBXMMC;}
             set
             {
                 this._BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
         [DataMember]
-        public decimal? DiscountSalesQuantity
+        public decimal? DZSL
         {
             get { return this._DZSL;}
             set
             {
                 this._DZSL = value;
-                RaisePropertyChanged("DiscountSalesQuantity");
+                RaisePropertyChanged("DZSL");
             }
         }
         [DataMember]
-        public decimal? ConvertedQuantity
+        public decimal? BLSLS
         {
             get { return this._BLSLS;}
             set
             {
                 this._BLSLS = value;
-                RaisePropertyChanged("ConvertedQuantity");
+                RaisePropertyChanged("BLSLS");
             }
         }
         [DataMember]
-        public decimal? SalesQuantity
+        public decimal? XSSL
         {
             get { return this._XSSL;}
             set
             {
                 this._XSSL = value;
-                RaisePropertyChanged("SalesQuantity");
+                RaisePropertyChanged("XSSL");
             }
         }
         [DataMember]
-        public decimal? SalesAmount
+        public decimal? XSE
         {
             get { return this._XSE;}
             set
             {
                 this._XSE = value;
-                RaisePropertyChanged("SalesAmount");
+                RaisePropertyChanged("XSE");
             }
         }
         /// <summary>
-        /// YNSE is kept under that name. It is not recalculated when SalesAmount or SalesQuantity
+        /// YNSE is kept under that name. It is not recalculated when XSE or XSSL
         /// changes.
         /// </summary>
         [DataMember]

@@ -29,87 +29,87 @@ namespace Mibeto.KJPT.Entity
 		private decimal? _JMSE;
 
         [DataMember]
-        public string RecordId
+        public string ZJ
         {
             get { return this._ZJ;}
             set
             {
                 this._ZJ = value;
-                RaisePropertyChanged("RecordId");
+                RaisePropertyChanged("ZJ");
             }
         }
         [DataMember]
-        public string OperatorBranchCode
+        public string CZWDBH
         {
             get { return this._CZWDBH;}
             set
             {
                 this._CZWDBH = value;
-                RaisePropertyChanged("OperatorBranchCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         [DataMember]
-        public Int16? OperatorBranchSeq
+        public Int16? CZWDXH
         {
             get { return this._CZWDXH;}
             set
             {
                 this._CZWDXH = value;
-                RaisePropertyChanged("OperatorBranchSeq");
+                RaisePropertyChanged("CZWDXH");
             }
         }
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get { return this._BBXMBM;}
             set
             {
                 this._BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get { return this._BBXMMC;}
             set
             {
                 this._BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
-        /// ReliefTypeCode and ReliefTypeName are set separately. Nothing here keeps the name
+        /// JMXZDM and JMXMMC are set separately. Nothing here keeps the name
         /// matching the code.
         /// </summary>
         [DataMember]
-        public string ReliefTypeCode
+        public string JMXZDM
         {
             get { return this._JMXZDM;}
             set
             {
                 this._JMXZDM = value;
-                RaisePropertyChanged("ReliefTypeCode");
+                RaisePropertyChanged("JMXZDM");
             }
         }
         [DataMember]
-        public string ReliefTypeName
+        public string JMXMMC
         {
             get { return this._JMXMMC;}
             set
             {
                 this._JMXMMC = value;
-                RaisePropertyChanged("ReliefTypeName");
+                RaisePropertyChanged("JMXMMC");
             }
         }
         [DataMember]
-        public decimal? ReliefAmount
+        public decimal? JMJE
         {
             get { return this._JMJE;}
             set
             {
                 this._JMJE = value;
-                RaisePropertyChanged("ReliefAmount");
+                RaisePropertyChanged("JMJE");
             }
         }
         [DataMember]
@@ -123,13 +123,13 @@ namespace Mibeto.KJPT.Entity
             }
         }
         [DataMember]
-        public decimal? ReliefQuantity
+        public decimal? JMSL
         {
             get { return this._JMSL;}
             set
             {
                 this._JMSL = value;
-                RaisePropertyChanged("ReliefQuantity");
+                RaisePropertyChanged("JMSL");
             }
         }
         [DataMember]
@@ -143,7 +143,7 @@ namespace Mibeto.KJPT.Entity
             }
         }
         /// <summary>
-        /// JMSE is stored as set. Changing ReliefAmount, ReliefQuantity or either SYSL_ value does
+        /// JMSE is stored as set. Changing JMJE, JMSL or either SYSL_ value does
         /// not update it.
         /// </summary>
         [DataMember]

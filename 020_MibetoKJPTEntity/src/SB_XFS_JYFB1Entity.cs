@@ -20,8 +20,8 @@ namespace Mibeto.KJPT.Entity
 		private string _JYPHGG;
 		private string _JYLB;
 		/// <summary>
-		/// CeilingPrice is not compared with the sales figures. With SalesQuantity 10 and
-		/// SalesAmount 1200, the average of 120 is accepted even against a ceiling of 100. Dividing
+		/// XEJG is not compared with the sales figures. With XSSL 10 and
+		/// XSE 1200, the average of 120 is accepted even against a ceiling of 100. Dividing
 		/// by a zero quantity throws DivideByZeroException, and dividing by a null quantity gives
 		/// null.
 		/// </summary>
@@ -31,140 +31,140 @@ namespace Mibeto.KJPT.Entity
 		private string _BZ;
 
         [DataMember]
-        public string RecordId
+        public string ZJ
         {
             get { return this._ZJ;}
             set
             {
                 this._ZJ = value;
-                RaisePropertyChanged("RecordId");
+                RaisePropertyChanged("ZJ");
             }
         }
         [DataMember]
-        public string OperatorBranchCode
+        public string CZWDBH
         {
             get { return this._CZWDBH;}
             set
             {
                 this._CZWDBH = value;
-                RaisePropertyChanged("OperatorBranchCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         [DataMember]
-        public Int16? OperatorBranchSeq
+        public Int16? CZWDXH
         {
             get { return this._CZWDXH;}
             set
             {
                 this._CZWDXH = value;
-                RaisePropertyChanged("OperatorBranchSeq");
+                RaisePropertyChanged("CZWDXH");
             }
         }
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get { return this._BBXMBM;}
             set
             {
                 this._BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get { return this._BBXMMC;}
             set
             {
                 this._BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
-        /// ExemptionType and ExemptionCategory accept any string, including null or empty. Nothing
+        /// JYLX and JYLB accept any string, including null or empty. Nothing
         /// checks them against a list of allowed values.
         /// </summary>
         [DataMember]
-        public string ExemptionType
+        public string JYLX
         {
             get { return this._JYLX;}
             set
             {
                 this._JYLX = value;
-                RaisePropertyChanged("ExemptionType");
+                RaisePropertyChanged("JYLX");
             }
         }
         [DataMember]
-        public string ExemptionGoodsName
+        public string JYTBZSPTM
         {
             get { return this._JYTBZSPTM;}
             set
             {
                 this._JYTBZSPTM = value;
-                RaisePropertyChanged("ExemptionGoodsName");
+                RaisePropertyChanged("JYTBZSPTM");
             }
         }
         [DataMember]
-        public string ExemptionSpecification
+        public string JYPHGG
         {
             get { return this._JYPHGG;}
             set
             {
                 this._JYPHGG = value;
-                RaisePropertyChanged("ExemptionSpecification");
+                RaisePropertyChanged("JYPHGG");
             }
         }
         [DataMember]
-        public string ExemptionCategory
+        public string JYLB
         {
             get { return this._JYLB;}
             set
             {
                 this._JYLB = value;
-                RaisePropertyChanged("ExemptionCategory");
+                RaisePropertyChanged("JYLB");
             }
         }
         [DataMember]
-        public decimal? CeilingPrice
+        public decimal? XEJG
         {
             get { return this._XEJG;}
             set
             {
                 this._XEJG = value;
-                RaisePropertyChanged("CeilingPrice");
+                RaisePropertyChanged("XEJG");
             }
         }
         [DataMember]
-        public decimal? SalesQuantity
+        public decimal? XSSL
         {
             get { return this._XSSL;}
             set
             {
                 this._XSSL = value;
-                RaisePropertyChanged("SalesQuantity");
+                RaisePropertyChanged("XSSL");
             }
         }
         [DataMember]
-        public decimal? SalesAmount
+        public decimal? XSE
         {
             get { return this._XSE;}
             set
             {
                 this._XSE = value;
-                RaisePropertyChanged("SalesAmount");
+                RaisePropertyChanged("XSE");
             }
         }
         /// <summary>
-        /// Remark accepts null or empty. Null is written as a nil element.
+        /// BZ accepts null or empty. Null is written as a nil element.
         /// </summary>
         [DataMember]
-        public string Remark
+        public string BZ
         {
             get { return this._BZ;}
             set
             {
                 this._BZ = value;
-                RaisePropertyChanged("Remark");
+                RaisePropertyChanged("BZ");
             }
         }
 	}

@@ -26,53 +26,53 @@ namespace Mibeto.KJPT.Entity
 		private decimal? _YNSE;
 
         [DataMember]
-        public string RecordId
+        public string ZJ
         {
             get { return this._ZJ;}
             set
             {
                 this._ZJ = value;
-                RaisePropertyChanged("RecordId");
+                RaisePropertyChanged("ZJ");
             }
         }
         [DataMember]
-        public string OperatorBranchCode
+        public string CZWDBH
         {
             get { return this._CZWDBH;}
             set
             {
                 this._CZWDBH = value;
-                RaisePropertyChanged("OperatorBranchCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         [DataMember]
-        public Int16? OperatorBranchSeq
+        public Int16? CZWDXH
         {
             get { return this._CZWDXH;}
             set
             {
                 this._CZWDXH = value;
-                RaisePropertyChanged("OperatorBranchSeq");
+                RaisePropertyChanged("CZWDXH");
             }
         }
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get { return this._BBXMBM;}
             set
             {
                 this._BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get { return this._BBXMMC;}
             set
             {
                 this._BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
         [DataMember]
@@ -96,27 +96,27 @@ namespace Mibeto.KJPT.Entity
             }
         }
         [DataMember]
-        public decimal? SalesQuantity
+        public decimal? XSSL
         {
             get { return this._XSSL;}
             set
             {
                 this._XSSL = value;
-                RaisePropertyChanged("SalesQuantity");
+                RaisePropertyChanged("XSSL");
             }
         }
         [DataMember]
-        public decimal? SalesAmount
+        public decimal? XSE
         {
             get { return this._XSE;}
             set
             {
                 this._XSE = value;
-                RaisePropertyChanged("SalesAmount");
+                RaisePropertyChanged("XSE");
             }
         }
         /// <summary>
-        /// YNSE is not recalculated from SalesAmount, SYSL or DESL. Setting any of those leaves it
+        /// YNSE is not recalculated from XSE, SYSL or DESL. Setting any of those leaves it
         /// and its notification untouched.
         /// </summary>
         [DataMember]

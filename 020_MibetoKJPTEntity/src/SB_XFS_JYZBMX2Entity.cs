@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 namespace Mibeto.KJPT.Entity
 {
     /// <summary>
-    /// Content is decimal?, so it holds a number or null, never text. That is the only value this
+    /// NR is decimal?, so it holds a number or null, never text. That is the only value this
     /// row adds to the shared key fields.
     /// </summary>
     [DataContract]
@@ -18,67 +18,67 @@ namespace Mibeto.KJPT.Entity
 		private decimal? _NR;
 
         /// <summary>
-        /// RecordId is a plain string with no format check. This class accepts null, empty or
+        /// ZJ is a plain string with no format check. This class accepts null, empty or
         /// duplicate values.
         /// </summary>
         [DataMember]
-        public string RecordId
+        public string ZJ
         {
             get { return this._ZJ;}
             set
             {
                 this._ZJ = value;
-                RaisePropertyChanged("RecordId");
+                RaisePropertyChanged("ZJ");
             }
         }
         [DataMember]
-        public string OperatorBranchCode
+        public string CZWDBH
         {
             get { return this._CZWDBH;}
             set
             {
                 this._CZWDBH = value;
-                RaisePropertyChanged("OperatorBranchCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         [DataMember]
-        public Int16? OperatorBranchSeq
+        public Int16? CZWDXH
         {
             get { return this._CZWDXH;}
             set
             {
                 this._CZWDXH = value;
-                RaisePropertyChanged("OperatorBranchSeq");
+                RaisePropertyChanged("CZWDXH");
             }
         }
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get { return this._BBXMBM;}
             set
             {
                 this._BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get { return this._BBXMMC;}
             set
             {
                 this._BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
         [DataMember]
-        public decimal? Content
+        public decimal? NR
         {
             get { return this._NR;}
             set
             {
                 this._NR = value;
-                RaisePropertyChanged("Content");
+                RaisePropertyChanged("NR");
             }
         }
 	}

@@ -12,26 +12,26 @@ namespace Mibeto.KJPT.Entity
     {
 
 	    #region
-		string _Summary;
+		string _ZJ;
 
 		[DataMember]
-		public string Summary 
-		{	get{ return _Summary;}
-			set{ _Summary=value;
+		public string ZJ 
+		{	get{ return _ZJ;}
+			set{ _ZJ=value;
 				// The string passed here must match the property name exactly; renaming the
 				// property without it leaves bound fields stale.
-				RaisePropertyChanged("Summary");}
+				RaisePropertyChanged("ZJ");}
 		}
 		#endregion
 
 		#region
-		string _DimensionCode;
+		string _CZWDBH;
 
 		[DataMember]
-		public string DimensionCode 
-		{	get{ return _DimensionCode;}
-			set{ _DimensionCode=value;
-				RaisePropertyChanged("DimensionCode");}
+		public string CZWDBH 
+		{	get{ return _CZWDBH;}
+			set{ _CZWDBH=value;
+				RaisePropertyChanged("CZWDBH");}
 		}
 		#endregion
 
@@ -40,35 +40,35 @@ namespace Mibeto.KJPT.Entity
 		/// Nullable so that an unset row order is told apart from zero; it is a short, so values
 		/// above 32767 do not fit.
 		/// </summary>
-		short? _DimensionSeq;
+		short? _CZWDXH;
 
 		[DataMember]
-		public short? DimensionSeq 
-		{	get{ return _DimensionSeq;}
-			set{ _DimensionSeq=value;
-				RaisePropertyChanged("DimensionSeq");}
+		public short? CZWDXH 
+		{	get{ return _CZWDXH;}
+			set{ _CZWDXH=value;
+				RaisePropertyChanged("CZWDXH");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemCode;
+		string _BBXMBM;
 
 		[DataMember]
-		public string ReportItemCode 
-		{	get{ return _ReportItemCode;}
-			set{ _ReportItemCode = value;
-				RaisePropertyChanged("ReportItemCode");}
+		public string BBXMBM 
+		{	get{ return _BBXMBM;}
+			set{ _BBXMBM = value;
+				RaisePropertyChanged("BBXMBM");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemName1;
+		string _BBXMMC1;
 
 		[DataMember]
-		public string ReportItemName1 
-		{	get{ return _ReportItemName1;}
-			set{ _ReportItemName1 = value;
-				RaisePropertyChanged("ReportItemName1");}
+		public string BBXMMC1 
+		{	get{ return _BBXMMC1;}
+			set{ _BBXMMC1 = value;
+				RaisePropertyChanged("BBXMMC1");}
 		}
 		#endregion
 
@@ -77,90 +77,90 @@ namespace Mibeto.KJPT.Entity
 		/// Amounts are nullable decimals: null means not entered, which is not the same as zero, so
 		/// sums over these fields need to decide how to treat null.
 		/// </summary>
-		decimal? _SpecialInvoiceBase;
+		decimal? _KJZP_XS;
 
 		[DataMember]
-		public decimal? SpecialInvoiceBase 
-		{	get{ return _SpecialInvoiceBase;}
-			set{ _SpecialInvoiceBase = value;
-				RaisePropertyChanged("SpecialInvoiceBase");}
+		public decimal? KJZP_XS 
+		{	get{ return _KJZP_XS;}
+			set{ _KJZP_XS = value;
+				RaisePropertyChanged("KJZP_XS");}
 		}
 		#endregion
 
 		#region
-		decimal? _SpecialInvoiceTax;
+		decimal? _KJZP_SE;
 
 		[DataMember]
-		public decimal? SpecialInvoiceTax 
-		{	get{ return _SpecialInvoiceTax;}
-			set{ _SpecialInvoiceTax = value;
-				RaisePropertyChanged("SpecialInvoiceTax");}
+		public decimal? KJZP_SE 
+		{	get{ return _KJZP_SE;}
+			set{ _KJZP_SE = value;
+				RaisePropertyChanged("KJZP_SE");}
 		}
 		#endregion
 
 		#region
-		decimal? _OtherInvoiceBase;
+		decimal? _KJQTFP_XS;
 
 		[DataMember]
-		public decimal? OtherInvoiceBase 
-		{	get{ return _OtherInvoiceBase;}
-			set{ _OtherInvoiceBase = value;
-				RaisePropertyChanged("OtherInvoiceBase");}
+		public decimal? KJQTFP_XS 
+		{	get{ return _KJQTFP_XS;}
+			set{ _KJQTFP_XS = value;
+				RaisePropertyChanged("KJQTFP_XS");}
 		}
 		#endregion
 
 		#region
-		decimal? _OtherInvoiceTax;
+		decimal? _KJQTFP_SE;
 
 		[DataMember]
-		public decimal? OtherInvoiceTax 
-		{	get{ return _OtherInvoiceTax;}
-			set{ _OtherInvoiceTax = value;
-				RaisePropertyChanged("OtherInvoiceTax");}
+		public decimal? KJQTFP_SE 
+		{	get{ return _KJQTFP_SE;}
+			set{ _KJQTFP_SE = value;
+				RaisePropertyChanged("KJQTFP_SE");}
 		}
 		#endregion
 
 		#region
-		decimal? _UnissuedBase;
+		decimal? _WKJFP_XS;
 
 		[DataMember]
-		public decimal? UnissuedBase 
-		{	get{ return _UnissuedBase;}
-			set{ _UnissuedBase = value;
-				RaisePropertyChanged("UnissuedBase");}
+		public decimal? WKJFP_XS 
+		{	get{ return _WKJFP_XS;}
+			set{ _WKJFP_XS = value;
+				RaisePropertyChanged("WKJFP_XS");}
 		}
 		#endregion
 
 		#region
-		decimal? _UnissuedTax;
+		decimal? _WKJFP_SE;
 
 		[DataMember]
-		public decimal? UnissuedTax 
-		{	get{ return _UnissuedTax;}
-			set{ _UnissuedTax = value;
-				RaisePropertyChanged("UnissuedTax");}
+		public decimal? WKJFP_SE 
+		{	get{ return _WKJFP_SE;}
+			set{ _WKJFP_SE = value;
+				RaisePropertyChanged("WKJFP_SE");}
 		}
 		#endregion
 
 		#region
-		decimal? _TaxAdjustmentBase;
+		decimal? _NSJCTZ_XS;
 
 		[DataMember]
-		public decimal? TaxAdjustmentBase 
-		{	get{ return _TaxAdjustmentBase;}
-			set{ _TaxAdjustmentBase = value;
-				RaisePropertyChanged("TaxAdjustmentBase");}
+		public decimal? NSJCTZ_XS 
+		{	get{ return _NSJCTZ_XS;}
+			set{ _NSJCTZ_XS = value;
+				RaisePropertyChanged("NSJCTZ_XS");}
 		}
 		#endregion
 
 		#region
-		decimal? _TaxAdjustmentTax;
+		decimal? _NSJCTZ_SE;
 
 		[DataMember]
-		public decimal? TaxAdjustmentTax 
-		{	get{ return _TaxAdjustmentTax;}
-			set{ _TaxAdjustmentTax = value;
-				RaisePropertyChanged("TaxAdjustmentTax");}
+		public decimal? NSJCTZ_SE 
+		{	get{ return _NSJCTZ_SE;}
+			set{ _NSJCTZ_SE = value;
+				RaisePropertyChanged("NSJCTZ_SE");}
 		}
 		#endregion
 
@@ -169,35 +169,35 @@ namespace Mibeto.KJPT.Entity
 		/// The totals are stored, not computed from the invoice columns, so nothing here keeps them
 		/// equal to the sum of the parts; whoever sets the parts must also set the totals.
 		/// </summary>
-		decimal? _TotalBase;
+		decimal? _HJ_XS;
 
 		[DataMember]
-		public decimal? TotalBase 
-		{	get{ return _TotalBase;}
-			set{ _TotalBase = value;
-				RaisePropertyChanged("TotalBase");}
+		public decimal? HJ_XS 
+		{	get{ return _HJ_XS;}
+			set{ _HJ_XS = value;
+				RaisePropertyChanged("HJ_XS");}
 		}
 		#endregion
 
 		#region
-		decimal? _TotalTax;
+		decimal? _HJ_SE;
 
 		[DataMember]
-		public decimal? TotalTax 
-		{	get{ return _TotalTax;}
-			set{ _TotalTax = value;
-				RaisePropertyChanged("TotalTax");}
+		public decimal? HJ_SE 
+		{	get{ return _HJ_SE;}
+			set{ _HJ_SE = value;
+				RaisePropertyChanged("HJ_SE");}
 		}
 		#endregion
 
 		#region
-		decimal? _TotalTaxIncluded;
+		decimal? _HJ_JSHJ;
 
 		[DataMember]
-		public decimal? TotalTaxIncluded 
-		{	get{ return _TotalTaxIncluded;}
-			set{ _TotalTaxIncluded = value;
-				RaisePropertyChanged("TotalTaxIncluded");}
+		public decimal? HJ_JSHJ 
+		{	get{ return _HJ_JSHJ;}
+			set{ _HJ_JSHJ = value;
+				RaisePropertyChanged("HJ_JSHJ");}
 		}
 		#endregion
 
@@ -205,35 +205,35 @@ namespace Mibeto.KJPT.Entity
 		/// <summary>
 		/// The deduction fields are plain stored values with no link to the totals above them.
 		/// </summary>
-		decimal? _DeductionAmount;
+		decimal? _KCJE;
 
 		[DataMember]
-		public decimal? DeductionAmount 
-		{	get{ return _DeductionAmount;}
-			set{ _DeductionAmount = value;
-				RaisePropertyChanged("DeductionAmount");}
+		public decimal? KCJE 
+		{	get{ return _KCJE;}
+			set{ _KCJE = value;
+				RaisePropertyChanged("KCJE");}
 		}
 		#endregion
 
 		#region
-		decimal? _DeductionBase;
+		decimal? _KCH_XS;
 
 		[DataMember]
-		public decimal? DeductionBase 
-		{	get{ return _DeductionBase;}
-			set{ _DeductionBase = value;
-				RaisePropertyChanged("DeductionBase");}
+		public decimal? KCH_XS 
+		{	get{ return _KCH_XS;}
+			set{ _KCH_XS = value;
+				RaisePropertyChanged("KCH_XS");}
 		}
 		#endregion
 
 		#region
-		decimal? _DeductionTax;
+		decimal? _KCH_SE;
 
 		[DataMember]
-		public decimal? DeductionTax 
-		{	get{ return _DeductionTax;}
-			set{ _DeductionTax = value;
-				RaisePropertyChanged("DeductionTax");}
+		public decimal? KCH_SE 
+		{	get{ return _KCH_SE;}
+			set{ _KCH_SE = value;
+				RaisePropertyChanged("KCH_SE");}
 		}
 		#endregion
 
@@ -242,35 +242,35 @@ namespace Mibeto.KJPT.Entity
 		/// The extra item name fields are separate data members, so each one travels with the row
 		/// on its own.
 		/// </summary>
-		string _ReportItemName2;
+		string _BBXMMC2;
 
 		[DataMember]
-		public string ReportItemName2 
-		{	get{ return _ReportItemName2;}
-			set{ _ReportItemName2 = value;
-				RaisePropertyChanged("ReportItemName2");}
+		public string BBXMMC2 
+		{	get{ return _BBXMMC2;}
+			set{ _BBXMMC2 = value;
+				RaisePropertyChanged("BBXMMC2");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemName3;
+		string _BBXMMC3;
 
 		[DataMember]
-		public string ReportItemName3 
-		{	get{ return _ReportItemName3;}
-			set{ _ReportItemName3 = value;
-				RaisePropertyChanged("ReportItemName3");}
+		public string BBXMMC3 
+		{	get{ return _BBXMMC3;}
+			set{ _BBXMMC3 = value;
+				RaisePropertyChanged("BBXMMC3");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemName4;
+		string _BBXMMC4;
 
 		[DataMember]
-		public string ReportItemName4 
-		{	get{ return _ReportItemName4;}
-			set{ _ReportItemName4 = value;
-				RaisePropertyChanged("ReportItemName4");}
+		public string BBXMMC4 
+		{	get{ return _BBXMMC4;}
+			set{ _BBXMMC4 = value;
+				RaisePropertyChanged("BBXMMC4");}
 		}
 		#endregion
     }

@@ -12,57 +12,57 @@ namespace Mibeto.KJPT.Entity
     {
 
 	    #region
-		string _Summary;
+		string _ZJ;
 
 		[DataMember]
-		public string Summary 
-		{	get{ return _Summary;}
-			set{ _Summary=value;
-				RaisePropertyChanged("Summary");}
+		public string ZJ 
+		{	get{ return _ZJ;}
+			set{ _ZJ=value;
+				RaisePropertyChanged("ZJ");}
 		}
 		#endregion
 
 		#region
-		string _DimensionCode;
+		string _CZWDBH;
 
 		[DataMember]
-		public string DimensionCode 
-		{	get{ return _DimensionCode;}
-			set{ _DimensionCode=value;
-				RaisePropertyChanged("DimensionCode");}
+		public string CZWDBH 
+		{	get{ return _CZWDBH;}
+			set{ _CZWDBH=value;
+				RaisePropertyChanged("CZWDBH");}
 		}
 		#endregion
 
 		#region
-		short? _DimensionSeq;
+		short? _CZWDXH;
 
 		[DataMember]
-		public short? DimensionSeq 
-		{	get{ return _DimensionSeq;}
-			set{ _DimensionSeq=value;
-				RaisePropertyChanged("DimensionSeq");}
+		public short? CZWDXH 
+		{	get{ return _CZWDXH;}
+			set{ _CZWDXH=value;
+				RaisePropertyChanged("CZWDXH");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemCode;
+		string _BBXMBM;
 
 		[DataMember]
-		public string ReportItemCode 
-		{	get{ return _ReportItemCode;}
-			set{ _ReportItemCode = value;
-				RaisePropertyChanged("ReportItemCode");}
+		public string BBXMBM 
+		{	get{ return _BBXMBM;}
+			set{ _BBXMBM = value;
+				RaisePropertyChanged("BBXMBM");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemName;
+		string _BBXMMC;
 
 		[DataMember]
-		public string ReportItemName 
-		{	get{ return _ReportItemName;}
-			set{ _ReportItemName = value;
-				RaisePropertyChanged("ReportItemName");}
+		public string BBXMMC 
+		{	get{ return _BBXMMC;}
+			set{ _BBXMMC = value;
+				RaisePropertyChanged("BBXMMC");}
 		}
 		#endregion
 
@@ -71,35 +71,35 @@ namespace Mibeto.KJPT.Entity
 		/// Held as a nullable decimal even though the name suggests a method; any code kept in it
 		/// has to fit that type.
 		/// </summary>
-		decimal? _DeclaredDeductionMethod;
+		decimal? _SBDKFS;
 
 		[DataMember]
-		public decimal? DeclaredDeductionMethod 
-		{	get{ return _DeclaredDeductionMethod;}
-			set{ _DeclaredDeductionMethod = value;
-				RaisePropertyChanged("DeclaredDeductionMethod");}
+		public decimal? SBDKFS 
+		{	get{ return _SBDKFS;}
+			set{ _SBDKFS = value;
+				RaisePropertyChanged("SBDKFS");}
 		}
 		#endregion
 
 		#region
-		decimal? _DeclaredDeductionBase;
+		decimal? _SBDKXS;
 
 		[DataMember]
-		public decimal? DeclaredDeductionBase 
-		{	get{ return _DeclaredDeductionBase;}
-			set{ _DeclaredDeductionBase = value;
-				RaisePropertyChanged("DeclaredDeductionBase");}
+		public decimal? SBDKXS 
+		{	get{ return _SBDKXS;}
+			set{ _SBDKXS = value;
+				RaisePropertyChanged("SBDKXS");}
 		}
 		#endregion
 
 		#region
-		decimal? _DeclaredDeductionTax;
+		decimal? _SBDKSE;
 
 		[DataMember]
-		public decimal? DeclaredDeductionTax 
-		{	get{ return _DeclaredDeductionTax;}
-			set{ _DeclaredDeductionTax = value;
-				RaisePropertyChanged("DeclaredDeductionTax");}
+		public decimal? SBDKSE 
+		{	get{ return _SBDKSE;}
+			set{ _SBDKSE = value;
+				RaisePropertyChanged("SBDKSE");}
 		}
 		#endregion
 

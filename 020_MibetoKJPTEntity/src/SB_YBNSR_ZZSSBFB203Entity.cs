@@ -11,57 +11,57 @@ namespace Mibeto.KJPT.Entity
     {
 
 	    #region
-		string _Summary;
+		string _ZJ;
 
 		[DataMember]
-		public string Summary 
-		{	get{ return _Summary;}
-			set{ _Summary=value;
-				RaisePropertyChanged("Summary");}
+		public string ZJ 
+		{	get{ return _ZJ;}
+			set{ _ZJ=value;
+				RaisePropertyChanged("ZJ");}
 		}
 		#endregion
 
 		#region
-		string _DimensionCode;
+		string _CZWDBH;
 
 		[DataMember]
-		public string DimensionCode 
-		{	get{ return _DimensionCode;}
-			set{ _DimensionCode=value;
-				RaisePropertyChanged("DimensionCode");}
+		public string CZWDBH 
+		{	get{ return _CZWDBH;}
+			set{ _CZWDBH=value;
+				RaisePropertyChanged("CZWDBH");}
 		}
 		#endregion
 
 		#region
-		short? _DimensionSeq;
+		short? _CZWDXH;
 
 		[DataMember]
-		public short? DimensionSeq 
-		{	get{ return _DimensionSeq;}
-			set{ _DimensionSeq=value;
-				RaisePropertyChanged("DimensionSeq");}
+		public short? CZWDXH 
+		{	get{ return _CZWDXH;}
+			set{ _CZWDXH=value;
+				RaisePropertyChanged("CZWDXH");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemCode;
+		string _BBXMBM;
 
 		[DataMember]
-		public string ReportItemCode 
-		{	get{ return _ReportItemCode;}
-			set{ _ReportItemCode = value;
-				RaisePropertyChanged("ReportItemCode");}
+		public string BBXMBM 
+		{	get{ return _BBXMBM;}
+			set{ _BBXMBM = value;
+				RaisePropertyChanged("BBXMBM");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemName;
+		string _BBXMMC;
 
 		[DataMember]
-		public string ReportItemName 
-		{	get{ return _ReportItemName;}
-			set{ _ReportItemName = value;
-				RaisePropertyChanged("ReportItemName");}
+		public string BBXMMC 
+		{	get{ return _BBXMMC;}
+			set{ _BBXMMC = value;
+				RaisePropertyChanged("BBXMMC");}
 		}
 		#endregion
 
@@ -69,24 +69,24 @@ namespace Mibeto.KJPT.Entity
 		/// <summary>
 		/// Stored as a nullable decimal like the amounts next to it, so null means not set.
 		/// </summary>
-		decimal? _WithholdingMethod;
+		decimal? _DDDKFS;
 
 		[DataMember]
-		public decimal? WithholdingMethod 
-		{	get{ return _WithholdingMethod;}
-			set{ _WithholdingMethod = value;
-				RaisePropertyChanged("WithholdingMethod");}
+		public decimal? DDDKFS 
+		{	get{ return _DDDKFS;}
+			set{ _DDDKFS = value;
+				RaisePropertyChanged("DDDKFS");}
 		}
 		#endregion
 
 		#region
-		decimal? _WithholdingBase;
+		decimal? _DDDKXS;
 
 		[DataMember]
-		public decimal? WithholdingBase 
-		{	get{ return _WithholdingBase;}
-			set{ _WithholdingBase = value;
-				RaisePropertyChanged("WithholdingBase");}
+		public decimal? DDDKXS 
+		{	get{ return _DDDKXS;}
+			set{ _DDDKXS = value;
+				RaisePropertyChanged("DDDKXS");}
 		}
 		#endregion
 

@@ -12,57 +12,57 @@ namespace Mibeto.KJPT.Entity
     {
 
 	    #region
-		string _Summary;
+		string _ZJ;
 
 		[DataMember]
-		public string Summary 
-		{	get{ return _Summary;}
-			set{ _Summary=value;
-				RaisePropertyChanged("Summary");}
+		public string ZJ 
+		{	get{ return _ZJ;}
+			set{ _ZJ=value;
+				RaisePropertyChanged("ZJ");}
 		}
 		#endregion
 
 		#region
-		string _DimensionCode;
+		string _CZWDBH;
 
 		[DataMember]
-		public string DimensionCode 
-		{	get{ return _DimensionCode;}
-			set{ _DimensionCode=value;
-				RaisePropertyChanged("DimensionCode");}
+		public string CZWDBH 
+		{	get{ return _CZWDBH;}
+			set{ _CZWDBH=value;
+				RaisePropertyChanged("CZWDBH");}
 		}
 		#endregion
 
 		#region
-		short? _DimensionSeq;
+		short? _CZWDXH;
 
 		[DataMember]
-		public short? DimensionSeq 
-		{	get{ return _DimensionSeq;}
-			set{ _DimensionSeq=value;
-				RaisePropertyChanged("DimensionSeq");}
+		public short? CZWDXH 
+		{	get{ return _CZWDXH;}
+			set{ _CZWDXH=value;
+				RaisePropertyChanged("CZWDXH");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemCode;
+		string _BBXMBM;
 
 		[DataMember]
-		public string ReportItemCode 
-		{	get{ return _ReportItemCode;}
-			set{ _ReportItemCode = value;
-				RaisePropertyChanged("ReportItemCode");}
+		public string BBXMBM 
+		{	get{ return _BBXMBM;}
+			set{ _BBXMBM = value;
+				RaisePropertyChanged("BBXMBM");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemName;
+		string _BBXMMC;
 
 		[DataMember]
-		public string ReportItemName 
-		{	get{ return _ReportItemName;}
-			set{ _ReportItemName = value;
-				RaisePropertyChanged("ReportItemName");}
+		public string BBXMMC 
+		{	get{ return _BBXMMC;}
+			set{ _BBXMMC = value;
+				RaisePropertyChanged("BBXMMC");}
 		}
 		#endregion
 
@@ -70,13 +70,13 @@ namespace Mibeto.KJPT.Entity
 		/// <summary>
 		/// Held as a nullable decimal; null means not entered.
 		/// </summary>
-		decimal? _OtherInputMethod;
+		decimal? _QTJXFS;
 
 		[DataMember]
-		public decimal? OtherInputMethod 
-		{	get{ return _OtherInputMethod;}
-			set{ _OtherInputMethod = value;
-				RaisePropertyChanged("OtherInputMethod");}
+		public decimal? QTJXFS 
+		{	get{ return _QTJXFS;}
+			set{ _QTJXFS = value;
+				RaisePropertyChanged("QTJXFS");}
 		}
 		#endregion
 
@@ -84,24 +84,24 @@ namespace Mibeto.KJPT.Entity
 		/// <summary>
 		/// No relation between base and tax is enforced here; both are stored exactly as assigned.
 		/// </summary>
-		decimal? _OtherInputBase;
+		decimal? _QTJXXS;
 
 		[DataMember]
-		public decimal? OtherInputBase 
-		{	get{ return _OtherInputBase;}
-			set{ _OtherInputBase = value;
-				RaisePropertyChanged("OtherInputBase");}
+		public decimal? QTJXXS 
+		{	get{ return _QTJXXS;}
+			set{ _QTJXXS = value;
+				RaisePropertyChanged("QTJXXS");}
 		}
 		#endregion
 
 		#region
-		decimal? _OtherInputTax;
+		decimal? _QTJXSE;
 
 		[DataMember]
-		public decimal? OtherInputTax 
-		{	get{ return _OtherInputTax;}
-			set{ _OtherInputTax = value;
-				RaisePropertyChanged("OtherInputTax");}
+		public decimal? QTJXSE 
+		{	get{ return _QTJXSE;}
+			set{ _QTJXSE = value;
+				RaisePropertyChanged("QTJXSE");}
 		}
 		#endregion
 

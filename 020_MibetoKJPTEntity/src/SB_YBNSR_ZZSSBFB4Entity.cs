@@ -12,57 +12,57 @@ namespace Mibeto.KJPT.Entity
     {
 
 	    #region
-		string _Summary;
+		string _ZJ;
 
 		[DataMember]
-		public string Summary 
-		{	get{ return _Summary;}
-			set{ _Summary=value;
-				RaisePropertyChanged("Summary");}
+		public string ZJ 
+		{	get{ return _ZJ;}
+			set{ _ZJ=value;
+				RaisePropertyChanged("ZJ");}
 		}
 		#endregion
 
 		#region
-		string _DimensionCode;
+		string _CZWDBH;
 
 		[DataMember]
-		public string DimensionCode 
-		{	get{ return _DimensionCode;}
-			set{ _DimensionCode=value;
-				RaisePropertyChanged("DimensionCode");}
+		public string CZWDBH 
+		{	get{ return _CZWDBH;}
+			set{ _CZWDBH=value;
+				RaisePropertyChanged("CZWDBH");}
 		}
 		#endregion
 
 		#region
-		short? _DimensionSeq;
+		short? _CZWDXH;
 
 		[DataMember]
-		public short? DimensionSeq 
-		{	get{ return _DimensionSeq;}
-			set{ _DimensionSeq=value;
-				RaisePropertyChanged("DimensionSeq");}
+		public short? CZWDXH 
+		{	get{ return _CZWDXH;}
+			set{ _CZWDXH=value;
+				RaisePropertyChanged("CZWDXH");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemCode;
+		string _BBXMBM;
 
 		[DataMember]
-		public string ReportItemCode 
-		{	get{ return _ReportItemCode;}
-			set{ _ReportItemCode = value;
-				RaisePropertyChanged("ReportItemCode");}
+		public string BBXMBM 
+		{	get{ return _BBXMBM;}
+			set{ _BBXMBM = value;
+				RaisePropertyChanged("BBXMBM");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemName;
+		string _BBXMMC;
 
 		[DataMember]
-		public string ReportItemName 
-		{	get{ return _ReportItemName;}
-			set{ _ReportItemName = value;
-				RaisePropertyChanged("ReportItemName");}
+		public string BBXMMC 
+		{	get{ return _BBXMMC;}
+			set{ _BBXMMC = value;
+				RaisePropertyChanged("BBXMMC");}
 		}
 		#endregion
 
@@ -70,46 +70,46 @@ namespace Mibeto.KJPT.Entity
 		/// <summary>
 		/// All balances are nullable; null means not entered, not zero.
 		/// </summary>
-		decimal? _OpeningBalance;
+		decimal? _QCYE;
 
 		[DataMember]
-		public decimal? OpeningBalance 
-		{	get{ return _OpeningBalance;}
-			set{ _OpeningBalance = value;
-				RaisePropertyChanged("OpeningBalance");}
+		public decimal? QCYE 
+		{	get{ return _QCYE;}
+			set{ _QCYE = value;
+				RaisePropertyChanged("QCYE");}
 		}
 		#endregion
 
 		#region
-		decimal? _CurrentAmount;
+		decimal? _BQFSE;
 
 		[DataMember]
-		public decimal? CurrentAmount 
-		{	get{ return _CurrentAmount;}
-			set{ _CurrentAmount = value;
-				RaisePropertyChanged("CurrentAmount");}
+		public decimal? BQFSE 
+		{	get{ return _BQFSE;}
+			set{ _BQFSE = value;
+				RaisePropertyChanged("BQFSE");}
 		}
 		#endregion
 
 		#region
-		decimal? _CurrentDeductibleTax;
+		decimal? _BQYDJSE;
 
 		[DataMember]
-		public decimal? CurrentDeductibleTax 
-		{	get{ return _CurrentDeductibleTax;}
-			set{ _CurrentDeductibleTax = value;
-				RaisePropertyChanged("CurrentDeductibleTax");}
+		public decimal? BQYDJSE 
+		{	get{ return _BQYDJSE;}
+			set{ _BQYDJSE = value;
+				RaisePropertyChanged("BQYDJSE");}
 		}
 		#endregion
 
 		#region
-		decimal? _CurrentActualDeduction;
+		decimal? _BQSJDJSE;
 
 		[DataMember]
-		public decimal? CurrentActualDeduction 
-		{	get{ return _CurrentActualDeduction;}
-			set{ _CurrentActualDeduction = value;
-				RaisePropertyChanged("CurrentActualDeduction");}
+		public decimal? BQSJDJSE 
+		{	get{ return _BQSJDJSE;}
+			set{ _BQSJDJSE = value;
+				RaisePropertyChanged("BQSJDJSE");}
 		}
 		#endregion
 
@@ -117,13 +117,13 @@ namespace Mibeto.KJPT.Entity
 		/// <summary>
 		/// Not derived here; it stays as it was set even when the other columns change.
 		/// </summary>
-		decimal? _ClosingBalance;
+		decimal? _QMYE;
 
 		[DataMember]
-		public decimal? ClosingBalance 
-		{	get{ return _ClosingBalance;}
-			set{ _ClosingBalance = value;
-				RaisePropertyChanged("ClosingBalance");}
+		public decimal? QMYE 
+		{	get{ return _QMYE;}
+			set{ _QMYE = value;
+				RaisePropertyChanged("QMYE");}
 		}
 		#endregion
 

@@ -12,57 +12,57 @@ namespace Mibeto.KJPT.Entity
     {
 
 	    #region
-		string _Summary;
+		string _ZJ;
 
 		[DataMember]
-		public string Summary 
-		{	get{ return _Summary;}
-			set{ _Summary=value;
-				RaisePropertyChanged("Summary");}
+		public string ZJ 
+		{	get{ return _ZJ;}
+			set{ _ZJ=value;
+				RaisePropertyChanged("ZJ");}
 		}
 		#endregion
 
 		#region
-		string _DimensionCode;
+		string _CZWDBH;
 
 		[DataMember]
-		public string DimensionCode 
-		{	get{ return _DimensionCode;}
-			set{ _DimensionCode=value;
-				RaisePropertyChanged("DimensionCode");}
+		public string CZWDBH 
+		{	get{ return _CZWDBH;}
+			set{ _CZWDBH=value;
+				RaisePropertyChanged("CZWDBH");}
 		}
 		#endregion
 
 		#region
-		short? _DimensionSeq;
+		short? _CZWDXH;
 
 		[DataMember]
-		public short? DimensionSeq 
-		{	get{ return _DimensionSeq;}
-			set{ _DimensionSeq=value;
-				RaisePropertyChanged("DimensionSeq");}
+		public short? CZWDXH 
+		{	get{ return _CZWDXH;}
+			set{ _CZWDXH=value;
+				RaisePropertyChanged("CZWDXH");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemCode;
+		string _BBXMBM;
 
 		[DataMember]
-		public string ReportItemCode 
-		{	get{ return _ReportItemCode;}
-			set{ _ReportItemCode = value;
-				RaisePropertyChanged("ReportItemCode");}
+		public string BBXMBM 
+		{	get{ return _BBXMBM;}
+			set{ _BBXMBM = value;
+				RaisePropertyChanged("BBXMBM");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemName;
+		string _BBXMMC;
 
 		[DataMember]
-		public string ReportItemName 
-		{	get{ return _ReportItemName;}
-			set{ _ReportItemName = value;
-				RaisePropertyChanged("ReportItemName");}
+		public string BBXMMC 
+		{	get{ return _BBXMMC;}
+			set{ _BBXMMC = value;
+				RaisePropertyChanged("BBXMMC");}
 		}
 		#endregion
 
@@ -70,46 +70,46 @@ namespace Mibeto.KJPT.Entity
 		/// <summary>
 		/// Null means no value was given, not a zero balance.
 		/// </summary>
-		decimal? _OpeningRealEstateDeduction;
+		decimal? _QCDDKBDCJXSE;
 
 		[DataMember]
-		public decimal? OpeningRealEstateDeduction 
-		{	get{ return _OpeningRealEstateDeduction;}
-			set{ _OpeningRealEstateDeduction = value;
-				RaisePropertyChanged("OpeningRealEstateDeduction");}
+		public decimal? QCDDKBDCJXSE 
+		{	get{ return _QCDDKBDCJXSE;}
+			set{ _QCDDKBDCJXSE = value;
+				RaisePropertyChanged("QCDDKBDCJXSE");}
 		}
 		#endregion
 
 		#region
-		decimal? _CurrentRealEstateInputTotal;
+		decimal? _BQBDCJXSEZJE;
 
 		[DataMember]
-		public decimal? CurrentRealEstateInputTotal 
-		{	get{ return _CurrentRealEstateInputTotal;}
-			set{ _CurrentRealEstateInputTotal = value;
-				RaisePropertyChanged("CurrentRealEstateInputTotal");}
+		public decimal? BQBDCJXSEZJE 
+		{	get{ return _BQBDCJXSEZJE;}
+			set{ _BQBDCJXSEZJE = value;
+				RaisePropertyChanged("BQBDCJXSEZJE");}
 		}
 		#endregion
 
 		#region
-		decimal? _CurrentRealEstateDeductible;
+		decimal? _BQKDKBDCJXSE;
 
 		[DataMember]
-		public decimal? CurrentRealEstateDeductible 
-		{	get{ return _CurrentRealEstateDeductible;}
-			set{ _CurrentRealEstateDeductible = value;
-				RaisePropertyChanged("CurrentRealEstateDeductible");}
+		public decimal? BQKDKBDCJXSE 
+		{	get{ return _BQKDKBDCJXSE;}
+			set{ _BQKDKBDCJXSE = value;
+				RaisePropertyChanged("BQKDKBDCJXSE");}
 		}
 		#endregion
 
 		#region
-		decimal? _CurrentRealEstateDeducted;
+		decimal? _BQYYBDDKJXSE;
 
 		[DataMember]
-		public decimal? CurrentRealEstateDeducted 
-		{	get{ return _CurrentRealEstateDeducted;}
-			set{ _CurrentRealEstateDeducted = value;
-				RaisePropertyChanged("CurrentRealEstateDeducted");}
+		public decimal? BQYYBDDKJXSE 
+		{	get{ return _BQYYBDDKJXSE;}
+			set{ _BQYYBDDKJXSE = value;
+				RaisePropertyChanged("BQYYBDDKJXSE");}
 		}
 		#endregion
 
@@ -117,13 +117,13 @@ namespace Mibeto.KJPT.Entity
 		/// <summary>
 		/// Set directly by the caller; changing the current amounts does not recompute it.
 		/// </summary>
-		decimal? _ClosingRealEstateDeduction;
+		decimal? _QMDDKBDCJXSE;
 
 		[DataMember]
-		public decimal? ClosingRealEstateDeduction 
-		{	get{ return _ClosingRealEstateDeduction;}
-			set{ _ClosingRealEstateDeduction = value;
-				RaisePropertyChanged("ClosingRealEstateDeduction");}
+		public decimal? QMDDKBDCJXSE 
+		{	get{ return _QMDDKBDCJXSE;}
+			set{ _QMDDKBDCJXSE = value;
+				RaisePropertyChanged("QMDDKBDCJXSE");}
 		}
 		#endregion
 
@@ -132,13 +132,13 @@ namespace Mibeto.KJPT.Entity
 		/// Its own data member, so it is exchanged even though it is not tied to the closing
 		/// figure.
 		/// </summary>
-		decimal? _CurrentRealEstateTransferDeduction;
+		decimal? _BQZCDDDKBDCJXSE;
 
 		[DataMember]
-		public decimal? CurrentRealEstateTransferDeduction 
-		{	get{ return _CurrentRealEstateTransferDeduction;}
-			set{ _CurrentRealEstateTransferDeduction = value;
-				RaisePropertyChanged("CurrentRealEstateTransferDeduction");}
+		public decimal? BQZCDDDKBDCJXSE 
+		{	get{ return _BQZCDDDKBDCJXSE;}
+			set{ _BQZCDDDKBDCJXSE = value;
+				RaisePropertyChanged("BQZCDDDKBDCJXSE");}
 		}
 		#endregion
 

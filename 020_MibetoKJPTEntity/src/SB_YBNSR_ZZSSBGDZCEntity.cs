@@ -11,68 +11,68 @@ namespace Mibeto.KJPT.Entity
     {
 
 	    #region
-		string _Summary;
+		string _ZJ;
 
 		[DataMember]
-		public string Summary 
-		{	get{ return _Summary;}
-			set{ _Summary=value;
-				RaisePropertyChanged("Summary");}
+		public string ZJ 
+		{	get{ return _ZJ;}
+			set{ _ZJ=value;
+				RaisePropertyChanged("ZJ");}
 		}
 		#endregion
 
 		#region
-		string _DimensionCode;
+		string _CZWDBH;
 
 		[DataMember]
-		public string DimensionCode 
-		{	get{ return _DimensionCode;}
-			set{ _DimensionCode=value;
-				RaisePropertyChanged("DimensionCode");}
+		public string CZWDBH 
+		{	get{ return _CZWDBH;}
+			set{ _CZWDBH=value;
+				RaisePropertyChanged("CZWDBH");}
 		}
 		#endregion
 
 		#region
-		short? _DimensionSeq;
+		short? _CZWDXH;
 
 		[DataMember]
-		public short? DimensionSeq 
-		{	get{ return _DimensionSeq;}
-			set{ _DimensionSeq=value;
-				RaisePropertyChanged("DimensionSeq");}
+		public short? CZWDXH 
+		{	get{ return _CZWDXH;}
+			set{ _CZWDXH=value;
+				RaisePropertyChanged("CZWDXH");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemCode;
+		string _BBXMBM;
 
 		[DataMember]
-		public string ReportItemCode 
-		{	get{ return _ReportItemCode;}
-			set{ _ReportItemCode = value;
-				RaisePropertyChanged("ReportItemCode");}
+		public string BBXMBM 
+		{	get{ return _BBXMBM;}
+			set{ _BBXMBM = value;
+				RaisePropertyChanged("BBXMBM");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemName;
+		string _BBXMMC;
 
 		[DataMember]
-		public string ReportItemName 
-		{	get{ return _ReportItemName;}
-			set{ _ReportItemName = value;
-				RaisePropertyChanged("ReportItemName");}
+		public string BBXMMC 
+		{	get{ return _BBXMMC;}
+			set{ _BBXMMC = value;
+				RaisePropertyChanged("BBXMMC");}
 		}
 		#endregion
 
 		#region
-		decimal? _FixedAssetTax;
+		decimal? _GDZCSE;
 
 		[DataMember]
-		public decimal? FixedAssetTax 
-		{	get{ return _FixedAssetTax;}
-			set{ _FixedAssetTax = value;
-				RaisePropertyChanged("FixedAssetTax");}
+		public decimal? GDZCSE 
+		{	get{ return _GDZCSE;}
+			set{ _GDZCSE = value;
+				RaisePropertyChanged("GDZCSE");}
 		}
 		#endregion
 
@@ -81,13 +81,13 @@ namespace Mibeto.KJPT.Entity
 		/// The cumulative value is stored, not added up from period values here, so it can differ
 		/// from their sum.
 		/// </summary>
-		decimal? _FixedAssetTaxCumulative;
+		decimal? _GDZCSELJ;
 
 		[DataMember]
-		public decimal? FixedAssetTaxCumulative 
-		{	get{ return _FixedAssetTaxCumulative;}
-			set{ _FixedAssetTaxCumulative = value;
-				RaisePropertyChanged("FixedAssetTaxCumulative");}
+		public decimal? GDZCSELJ 
+		{	get{ return _GDZCSELJ;}
+			set{ _GDZCSELJ = value;
+				RaisePropertyChanged("GDZCSELJ");}
 		}
 		#endregion
 

@@ -10,62 +10,62 @@ namespace Mibeto.KJPT.Entity
     [DataContract]
     public class SB_YBNSR_ZZS_HKQY_XXCDD_MX2Entity : BaseEntity
     {
-        private string _ItemCategory;
+        private string _ZJ;
         [DataMember]
-        public string ItemCategory
+        public string ZJ
         {
-            get { return _ItemCategory; }
+            get { return _ZJ; }
             // The notification fires on every assignment, even when the value is unchanged. Its
             // text must match the property name, or bound screens will not refresh.
-            set { _ItemCategory = value; RaisePropertyChanged("ItemCategory"); }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
-        private string _OperationSiteCode;
+        private string _CZWDBH;
         [DataMember]
-        public string OperationSiteCode
+        public string CZWDBH
         {
-            get { return _OperationSiteCode; }
-            set { _OperationSiteCode = value; RaisePropertyChanged("OperationSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
-        private short? _OperationSiteSequence;
+        private short? _CZWDXH;
         [DataMember]
-        public short? OperationSiteSequence
+        public short? CZWDXH
         {
-            get { return _OperationSiteSequence; }
-            set { _OperationSiteSequence = value; RaisePropertyChanged("OperationSiteSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
 
-        private string _InvoiceCode;
+        private string _FPDM;
         [DataMember]
-        public string InvoiceCode
+        public string FPDM
         {
-            get { return _InvoiceCode; }
-            set { _InvoiceCode = value; RaisePropertyChanged("InvoiceCode"); }
+            get { return _FPDM; }
+            set { _FPDM = value; RaisePropertyChanged("FPDM"); }
         }
 
-        private decimal? _Amount;
+        private decimal? _JE;
         [DataMember]
-        public decimal? Amount
+        public decimal? JE
         {
-            get { return _Amount; }
-            set { _Amount = value; RaisePropertyChanged("Amount"); }
+            get { return _JE; }
+            set { _JE = value; RaisePropertyChanged("JE"); }
         }
 
         private decimal? _JXSE;
@@ -79,20 +79,20 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Kept as free text; no period format is checked here.
         /// </summary>
-        private string _CertifiedPeriod;
+        private string _RZJHYF;
         [DataMember]
-        public string CertifiedPeriod
+        public string RZJHYF
         {
-            get { return _CertifiedPeriod; }
-            set { _CertifiedPeriod = value; RaisePropertyChanged("CertifiedPeriod"); }
+            get { return _RZJHYF; }
+            set { _RZJHYF = value; RaisePropertyChanged("RZJHYF"); }
         }
 
-        private string _Remark;
+        private string _BZ;
         [DataMember]
-        public string Remark
+        public string BZ
         {
-            get { return _Remark; }
-            set { _Remark = value; RaisePropertyChanged("Remark"); }
+            get { return _BZ; }
+            set { _BZ = value; RaisePropertyChanged("BZ"); }
         }
 
     }

@@ -9,55 +9,55 @@ namespace Mibeto.KJPT.Entity
     [DataContract]
     public class SB_YBNSR_ZZS_HZNS_ZJGXXEntity : BaseEntity
     {
-        private string _ItemCategory;
+        private string _ZJ;
         [DataMember]
-        public string ItemCategory
+        public string ZJ
         {
-            get { return _ItemCategory; }
-            set { _ItemCategory = value; RaisePropertyChanged("ItemCategory"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
-        private string _OperationSiteCode;
+        private string _CZWDBH;
         [DataMember]
-        public string OperationSiteCode
+        public string CZWDBH
         {
-            get { return _OperationSiteCode; }
-            set { _OperationSiteCode = value; RaisePropertyChanged("OperationSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
         /// <summary>
         /// short holds -32768 to 32767, so an int sequence must be cast down before assignment.
         /// </summary>
-        private short? _OperationSiteSequence;
+        private short? _CZWDXH;
         [DataMember]
-        public short? OperationSiteSequence
+        public short? CZWDXH
         {
-            get { return _OperationSiteSequence; }
-            set { _OperationSiteSequence = value; RaisePropertyChanged("OperationSiteSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
 
-        private string _ItemName1;
+        private string _XM1;
         [DataMember]
-        public string ItemName1
+        public string XM1
         {
-            get { return _ItemName1; }
-            set { _ItemName1 = value; RaisePropertyChanged("ItemName1"); }
+            get { return _XM1; }
+            set { _XM1 = value; RaisePropertyChanged("XM1"); }
         }
 
         /// <summary>
@@ -65,44 +65,44 @@ namespace Mibeto.KJPT.Entity
         /// Code that totals them has to parse each one and decide what a null or unparsable slot
         /// counts as.
         /// </summary>
-        private string _ItemAmount1;
+        private string _JE1;
         [DataMember]
-        public string ItemAmount1
+        public string JE1
         {
-            get { return _ItemAmount1; }
-            set { _ItemAmount1 = value; RaisePropertyChanged("ItemAmount1"); }
+            get { return _JE1; }
+            set { _JE1 = value; RaisePropertyChanged("JE1"); }
         }
 
-        private string _ItemName2;
+        private string _XM2;
         [DataMember]
-        public string ItemName2
+        public string XM2
         {
-            get { return _ItemName2; }
-            set { _ItemName2 = value; RaisePropertyChanged("ItemName2"); }
+            get { return _XM2; }
+            set { _XM2 = value; RaisePropertyChanged("XM2"); }
         }
 
-        private string _ItemAmount2;
+        private string _JE2;
         [DataMember]
-        public string ItemAmount2
+        public string JE2
         {
-            get { return _ItemAmount2; }
-            set { _ItemAmount2 = value; RaisePropertyChanged("ItemAmount2"); }
+            get { return _JE2; }
+            set { _JE2 = value; RaisePropertyChanged("JE2"); }
         }
 
-        private string _ItemName3;
+        private string _XM3;
         [DataMember]
-        public string ItemName3
+        public string XM3
         {
-            get { return _ItemName3; }
-            set { _ItemName3 = value; RaisePropertyChanged("ItemName3"); }
+            get { return _XM3; }
+            set { _XM3 = value; RaisePropertyChanged("XM3"); }
         }
 
-        private string _ItemAmount3;
+        private string _JE3;
         [DataMember]
-        public string ItemAmount3
+        public string JE3
         {
-            get { return _ItemAmount3; }
-            set { _ItemAmount3 = value; RaisePropertyChanged("ItemAmount3"); }
+            get { return _JE3; }
+            set { _JE3 = value; RaisePropertyChanged("JE3"); }
         }
 
     }

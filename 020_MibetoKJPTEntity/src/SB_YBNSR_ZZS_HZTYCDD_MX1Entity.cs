@@ -10,76 +10,76 @@ namespace Mibeto.KJPT.Entity
     [DataContract]
     public class SB_YBNSR_ZZS_HZTYCDD_MX1Entity : BaseEntity
     {
-        private string _ItemCategory;
+        private string _ZJ;
         [DataMember]
-        public string ItemCategory
+        public string ZJ
         {
-            get { return _ItemCategory; }
-            set { _ItemCategory = value; RaisePropertyChanged("ItemCategory"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
-        private string _OperationSiteCode;
+        private string _CZWDBH;
         [DataMember]
-        public string OperationSiteCode
+        public string CZWDBH
         {
-            get { return _OperationSiteCode; }
-            set { _OperationSiteCode = value; RaisePropertyChanged("OperationSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
-        private short? _OperationSiteSequence;
+        private short? _CZWDXH;
         [DataMember]
-        public short? OperationSiteSequence
+        public short? CZWDXH
         {
-            get { return _OperationSiteSequence; }
-            set { _OperationSiteSequence = value; RaisePropertyChanged("OperationSiteSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
 
-        private string _IncomeItemName;
+        private string _YSXM;
         [DataMember]
-        public string IncomeItemName
+        public string YSXM
         {
-            get { return _IncomeItemName; }
-            set { _IncomeItemName = value; RaisePropertyChanged("IncomeItemName"); }
+            get { return _YSXM; }
+            set { _YSXM = value; RaisePropertyChanged("YSXM"); }
         }
 
         /// <summary>
         /// Amounts are nullable, so a blank cell stays null rather than turning into zero. Sums
         /// over these lines must handle null explicitly.
         /// </summary>
-        private decimal? _TaxableSalesRevenue;
+        private decimal? _YSXSSR;
         [DataMember]
-        public decimal? TaxableSalesRevenue
+        public decimal? YSXSSR
         {
-            get { return _TaxableSalesRevenue; }
-            set { _TaxableSalesRevenue = value; RaisePropertyChanged("TaxableSalesRevenue"); }
+            get { return _YSXSSR; }
+            set { _YSXSSR = value; RaisePropertyChanged("YSXSSR"); }
         }
 
-        private decimal? _LevyBase;
+        private decimal? _YZL;
         [DataMember]
-        public decimal? LevyBase
+        public decimal? YZL
         {
-            get { return _LevyBase; }
-            set { _LevyBase = value; RaisePropertyChanged("LevyBase"); }
+            get { return _YZL; }
+            set { _YZL = value; RaisePropertyChanged("YZL"); }
         }
 
         /// <summary>
-        /// Set on its own. Changing LevyBase or TaxableSalesRevenue neither updates YNSE nor raises
+        /// Set on its own. Changing YZL or YSXSSR neither updates YNSE nor raises
         /// a notification for it.
         /// </summary>
         private decimal? _YNSE;
@@ -90,20 +90,20 @@ namespace Mibeto.KJPT.Entity
             set { _YNSE = value; RaisePropertyChanged("YNSE"); }
         }
 
-        private decimal? _InvoicedPaymentAmount;
+        private decimal? _FPSK;
         [DataMember]
-        public decimal? InvoicedPaymentAmount
+        public decimal? FPSK
         {
-            get { return _InvoicedPaymentAmount; }
-            set { _InvoicedPaymentAmount = value; RaisePropertyChanged("InvoicedPaymentAmount"); }
+            get { return _FPSK; }
+            set { _FPSK = value; RaisePropertyChanged("FPSK"); }
         }
 
-        private decimal? _AccruedPaymentAmount;
+        private decimal? _YJSK;
         [DataMember]
-        public decimal? AccruedPaymentAmount
+        public decimal? YJSK
         {
-            get { return _AccruedPaymentAmount; }
-            set { _AccruedPaymentAmount = value; RaisePropertyChanged("AccruedPaymentAmount"); }
+            get { return _YJSK; }
+            set { _YJSK = value; RaisePropertyChanged("YJSK"); }
         }
 
     }

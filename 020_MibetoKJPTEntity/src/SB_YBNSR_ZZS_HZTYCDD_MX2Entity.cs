@@ -9,104 +9,104 @@ namespace Mibeto.KJPT.Entity
     [DataContract]
     public class SB_YBNSR_ZZS_HZTYCDD_MX2Entity : BaseEntity
     {
-        private string _ItemCategory;
+        private string _ZJ;
         [DataMember]
-        public string ItemCategory
+        public string ZJ
         {
-            get { return _ItemCategory; }
-            set { _ItemCategory = value; RaisePropertyChanged("ItemCategory"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
-        private string _OperationSiteCode;
+        private string _CZWDBH;
         [DataMember]
-        public string OperationSiteCode
+        public string CZWDBH
         {
-            get { return _OperationSiteCode; }
-            set { _OperationSiteCode = value; RaisePropertyChanged("OperationSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
-        private short? _OperationSiteSequence;
+        private short? _CZWDXH;
         [DataMember]
-        public short? OperationSiteSequence
+        public short? CZWDXH
         {
-            get { return _OperationSiteSequence; }
-            set { _OperationSiteSequence = value; RaisePropertyChanged("OperationSiteSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
 
         /// <summary>
         /// The setter stores the value as given, with no rounding or sign check, so negative
         /// amounts pass through.
         /// </summary>
-        private decimal? _CurrentPeriodInputTax;
+        private decimal? _BQFSJX;
         [DataMember]
-        public decimal? CurrentPeriodInputTax
+        public decimal? BQFSJX
         {
-            get { return _CurrentPeriodInputTax; }
-            set { _CurrentPeriodInputTax = value; RaisePropertyChanged("CurrentPeriodInputTax"); }
+            get { return _BQFSJX; }
+            set { _BQFSJX = value; RaisePropertyChanged("BQFSJX"); }
         }
 
-        private decimal? _ExemptGoodsSales;
+        private decimal? _MSHWY;
         [DataMember]
-        public decimal? ExemptGoodsSales
+        public decimal? MSHWY
         {
-            get { return _ExemptGoodsSales; }
-            set { _ExemptGoodsSales = value; RaisePropertyChanged("ExemptGoodsSales"); }
+            get { return _MSHWY; }
+            set { _MSHWY = value; RaisePropertyChanged("MSHWY"); }
         }
 
-        private decimal? _TaxReliefAmount;
+        private decimal? _FZCSS;
         [DataMember]
-        public decimal? TaxReliefAmount
+        public decimal? FZCSS
         {
-            get { return _TaxReliefAmount; }
-            set { _TaxReliefAmount = value; RaisePropertyChanged("TaxReliefAmount"); }
+            get { return _FZCSS; }
+            set { _FZCSS = value; RaisePropertyChanged("FZCSS"); }
         }
 
-        private decimal? _OtherItems;
+        private decimal? _QT;
         [DataMember]
-        public decimal? OtherItems
+        public decimal? QT
         {
-            get { return _OtherItems; }
-            set { _OtherItems = value; RaisePropertyChanged("OtherItems"); }
+            get { return _QT; }
+            set { _QT = value; RaisePropertyChanged("QT"); }
         }
 
         /// <summary>
-        /// Stored as given. Assigning ExemptGoodsSales, TaxReliefAmount or OtherItems leaves it
+        /// Stored as given. Assigning MSHWY, FZCSS or QT leaves it
         /// unchanged, so a screen showing it refreshes only when it is set directly.
         /// </summary>
-        private decimal? _Subtotal;
+        private decimal? _XJ;
         [DataMember]
-        public decimal? Subtotal
+        public decimal? XJ
         {
-            get { return _Subtotal; }
-            set { _Subtotal = value; RaisePropertyChanged("Subtotal"); }
+            get { return _XJ; }
+            set { _XJ = value; RaisePropertyChanged("XJ"); }
         }
 
         /// <summary>
-        /// Likewise independent of CurrentPeriodInputTax and Subtotal. Null here is distinct from
+        /// Likewise independent of BQFSJX and XJ. Null here is distinct from
         /// an entered zero.
         /// </summary>
-        private decimal? _CurrentPeriodActualDeduction;
+        private decimal? _BQSJDKE;
         [DataMember]
-        public decimal? CurrentPeriodActualDeduction
+        public decimal? BQSJDKE
         {
-            get { return _CurrentPeriodActualDeduction; }
-            set { _CurrentPeriodActualDeduction = value; RaisePropertyChanged("CurrentPeriodActualDeduction"); }
+            get { return _BQSJDKE; }
+            set { _BQSJDKE = value; RaisePropertyChanged("BQSJDKE"); }
         }
 
     }

@@ -9,103 +9,103 @@ namespace Mibeto.KJPT.Entity
     [DataContract]
     public class SB_YBNSR_ZZS_TLQY_XXCDD_MX1Entity : BaseEntity
     {
-        private string _ItemCategory;
+        private string _ZJ;
         [DataMember]
-        public string ItemCategory
+        public string ZJ
         {
-            get { return _ItemCategory; }
-            set { _ItemCategory = value; RaisePropertyChanged("ItemCategory"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
-        private string _OperationSiteCode;
+        private string _CZWDBH;
         [DataMember]
-        public string OperationSiteCode
+        public string CZWDBH
         {
-            get { return _OperationSiteCode; }
-            set { _OperationSiteCode = value; RaisePropertyChanged("OperationSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
         /// <summary>
         /// Nullable short: null means no sequence was given, and values outside -32768 to 32767
         /// cannot be stored.
         /// </summary>
-        private short? _OperationSiteSequence;
+        private short? _CZWDXH;
         [DataMember]
-        public short? OperationSiteSequence
+        public short? CZWDXH
         {
-            get { return _OperationSiteSequence; }
-            set { _OperationSiteSequence = value; RaisePropertyChanged("OperationSiteSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
 
-        private string _TaxItemName;
+        private string _ZSXM;
         [DataMember]
-        public string TaxItemName
+        public string ZSXM
         {
-            get { return _TaxItemName; }
-            set { _TaxItemName = value; RaisePropertyChanged("TaxItemName"); }
+            get { return _ZSXM; }
+            set { _ZSXM = value; RaisePropertyChanged("ZSXM"); }
         }
 
-        private decimal? _SalesAmount;
+        private decimal? _XSE;
         [DataMember]
-        public decimal? SalesAmount
+        public decimal? XSE
         {
-            get { return _SalesAmount; }
-            set { _SalesAmount = value; RaisePropertyChanged("SalesAmount"); }
+            get { return _XSE; }
+            set { _XSE = value; RaisePropertyChanged("XSE"); }
         }
 
-        private decimal? _LevyBase;
+        private decimal? _YZL;
         [DataMember]
-        public decimal? LevyBase
+        public decimal? YZL
         {
-            get { return _LevyBase; }
-            set { _LevyBase = value; RaisePropertyChanged("LevyBase"); }
+            get { return _YZL; }
+            set { _YZL = value; RaisePropertyChanged("YZL"); }
         }
 
         /// <summary>
-        /// AccruedTax is also stored as given and does not follow LevyBase.
+        /// YJSE is also stored as given and does not follow YZL.
         /// </summary>
-        private decimal? _AccruedTax;
+        private decimal? _YJSE;
         [DataMember]
-        public decimal? AccruedTax
+        public decimal? YJSE
         {
-            get { return _AccruedTax; }
-            set { _AccruedTax = value; RaisePropertyChanged("AccruedTax"); }
+            get { return _YJSE; }
+            set { _YJSE = value; RaisePropertyChanged("YJSE"); }
         }
 
-        private decimal? _CostBasedSales;
+        private decimal? _CBXSE;
         [DataMember]
-        public decimal? CostBasedSales
+        public decimal? CBXSE
         {
-            get { return _CostBasedSales; }
-            set { _CostBasedSales = value; RaisePropertyChanged("CostBasedSales"); }
+            get { return _CBXSE; }
+            set { _CBXSE = value; RaisePropertyChanged("CBXSE"); }
         }
 
         /// <summary>
         /// No range or scale is enforced on the rate, and setting it does not change CBSE or
-        /// CostBasedSales.
+        /// CBXSE.
         /// </summary>
-        private decimal? _TaxRate;
+        private decimal? _SL;
         [DataMember]
-        public decimal? TaxRate
+        public decimal? SL
         {
-            get { return _TaxRate; }
-            set { _TaxRate = value; RaisePropertyChanged("TaxRate"); }
+            get { return _SL; }
+            set { _SL = value; RaisePropertyChanged("SL"); }
         }
 
         private decimal? _CBSE;
@@ -117,14 +117,14 @@ namespace Mibeto.KJPT.Entity
         }
 
         /// <summary>
-        /// Stored separately from SalesAmount and LevyBase; assigning it adjusts neither.
+        /// Stored separately from XSE and YZL; assigning it adjusts neither.
         /// </summary>
-        private decimal? _LandTransferDeduction;
+        private decimal? _TLJSJJ;
         [DataMember]
-        public decimal? LandTransferDeduction
+        public decimal? TLJSJJ
         {
-            get { return _LandTransferDeduction; }
-            set { _LandTransferDeduction = value; RaisePropertyChanged("LandTransferDeduction"); }
+            get { return _TLJSJJ; }
+            set { _TLJSJJ = value; RaisePropertyChanged("TLJSJJ"); }
         }
 
     }

@@ -9,100 +9,100 @@ namespace Mibeto.KJPT.Entity
     [DataContract]
     public class SB_YBNSR_ZZS_YZQY_XXCDD_MX1Entity : BaseEntity
     {
-        private string _ItemCategory;
+        private string _ZJ;
         [DataMember]
-        public string ItemCategory
+        public string ZJ
         {
-            get { return _ItemCategory; }
-            set { _ItemCategory = value; RaisePropertyChanged("ItemCategory"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
-        private string _OperationSiteCode;
+        private string _CZWDBH;
         [DataMember]
-        public string OperationSiteCode
+        public string CZWDBH
         {
-            get { return _OperationSiteCode; }
-            set { _OperationSiteCode = value; RaisePropertyChanged("OperationSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
-        private short? _OperationSiteSequence;
+        private short? _CZWDXH;
         [DataMember]
-        public short? OperationSiteSequence
+        public short? CZWDXH
         {
-            get { return _OperationSiteSequence; }
-            set { _OperationSiteSequence = value; RaisePropertyChanged("OperationSiteSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
 
-        private string _TaxItemName;
+        private string _ZSXM;
         [DataMember]
-        public string TaxItemName
+        public string ZSXM
         {
-            get { return _TaxItemName; }
-            set { _TaxItemName = value; RaisePropertyChanged("TaxItemName"); }
+            get { return _ZSXM; }
+            set { _ZSXM = value; RaisePropertyChanged("ZSXM"); }
         }
 
-        private decimal? _SalesAmount;
+        private decimal? _XSE;
         [DataMember]
-        public decimal? SalesAmount
+        public decimal? XSE
         {
-            get { return _SalesAmount; }
-            set { _SalesAmount = value; RaisePropertyChanged("SalesAmount"); }
+            get { return _XSE; }
+            set { _XSE = value; RaisePropertyChanged("XSE"); }
         }
 
         /// <summary>
-        /// PrepaidTax is stored beside SalesAmount and LevyBase, but is neither added to nor
+        /// YDK is stored beside XSE and YZL, but is neither added to nor
         /// subtracted from them here.
         /// </summary>
-        private decimal? _PrepaidTax;
+        private decimal? _YDK;
         [DataMember]
-        public decimal? PrepaidTax
+        public decimal? YDK
         {
-            get { return _PrepaidTax; }
-            set { _PrepaidTax = value; RaisePropertyChanged("PrepaidTax"); }
+            get { return _YDK; }
+            set { _YDK = value; RaisePropertyChanged("YDK"); }
         }
 
-        private decimal? _LevyBase;
+        private decimal? _YZL;
         [DataMember]
-        public decimal? LevyBase
+        public decimal? YZL
         {
-            get { return _LevyBase; }
-            set { _LevyBase = value; RaisePropertyChanged("LevyBase"); }
+            get { return _YZL; }
+            set { _YZL = value; RaisePropertyChanged("YZL"); }
         }
 
-        private decimal? _AccruedTax;
+        private decimal? _YJSE;
         [DataMember]
-        public decimal? AccruedTax
+        public decimal? YJSE
         {
-            get { return _AccruedTax; }
-            set { _AccruedTax = value; RaisePropertyChanged("AccruedTax"); }
+            get { return _YJSE; }
+            set { _YJSE = value; RaisePropertyChanged("YJSE"); }
         }
 
-        private decimal? _CostBasedSales;
+        private decimal? _CBXSE;
         [DataMember]
-        public decimal? CostBasedSales
+        public decimal? CBXSE
         {
-            get { return _CostBasedSales; }
-            set { _CostBasedSales = value; RaisePropertyChanged("CostBasedSales"); }
+            get { return _CBXSE; }
+            set { _CBXSE = value; RaisePropertyChanged("CBXSE"); }
         }
 
         /// <summary>
-        /// SYSL has no range check and no fixed scale; assigning it leaves CBSE and CostBasedSales
+        /// SYSL has no range check and no fixed scale; assigning it leaves CBSE and CBXSE
         /// unchanged.
         /// </summary>
         private decimal? _SYSL;
@@ -125,15 +125,15 @@ namespace Mibeto.KJPT.Entity
         }
 
         /// <summary>
-        /// A null Remark is written as a nil element rather than an empty string, and reads back as
+        /// A null BZ is written as a nil element rather than an empty string, and reads back as
         /// null.
         /// </summary>
-        private string _Remark;
+        private string _BZ;
         [DataMember]
-        public string Remark
+        public string BZ
         {
-            get { return _Remark; }
-            set { _Remark = value; RaisePropertyChanged("Remark"); }
+            get { return _BZ; }
+            set { _BZ = value; RaisePropertyChanged("BZ"); }
         }
 
     }

@@ -35,7 +35,7 @@ namespace Mibeto.KJPT.Entity {
         }
         
         /// <summary>
-        /// RecordTable is written as sb_sbjlb. The Name pins the wire name, so the property can be
+        /// sb_sbjlb is written as sb_sbjlb. The Name pins the wire name, so the property can be
         /// renamed, but the Name string has to stay as it is.
         /// </summary>
         private SB_SBJLBEntity _recordTable;
@@ -44,7 +44,7 @@ namespace Mibeto.KJPT.Entity {
         /// SB_SBJLB
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name = "sb_sbjlb")]
-        public SB_SBJLBEntity RecordTable
+        public SB_SBJLBEntity sb_sbjlb
         {
             get
             {
@@ -109,7 +109,7 @@ namespace Mibeto.KJPT.Entity {
         /// SB_QYSDS_FZJGSDSFPB_2014_01
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name = "listSB_QYSDS_FZJGSDSFPB_2014_01")]
-        public System.Collections.Generic.List<SB_QYSDS_FZJGSDSFPB_2014_01Entity> BranchAllocation2014First
+        public System.Collections.Generic.List<SB_QYSDS_FZJGSDSFPB_2014_01Entity> listSB_QYSDS_FZJGSDSFPB_2014_01
         {
             get
             {
@@ -127,7 +127,7 @@ namespace Mibeto.KJPT.Entity {
         /// SB_QYSDS_FZJGSDSFPB_2014_02
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name = "listSB_QYSDS_FZJGSDSFPB_2014_02")]
-        public System.Collections.Generic.List<SB_QYSDS_FZJGSDSFPB_2014_02Entity> BranchAllocation2014Second
+        public System.Collections.Generic.List<SB_QYSDS_FZJGSDSFPB_2014_02Entity> listSB_QYSDS_FZJGSDSFPB_2014_02
         {
             get
             {
@@ -203,7 +203,7 @@ namespace Mibeto.KJPT.Entity {
         /// SB_JMQYCGWGQYXXBGB_BT
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name = "sb_JMQYCGWGQYXXBGB_BTEntity")]
-        public SB_JMQYCGWGQYXXBGB_BTEntity ExemptionHeader
+        public SB_JMQYCGWGQYXXBGB_BTEntity sb_JMQYCGWGQYXXBGB_BTEntity
         {
             get
             {
@@ -216,7 +216,7 @@ namespace Mibeto.KJPT.Entity {
         }
         
         /// <summary>
-        /// The four detail lists are independent of one another and of ExemptionHeader. Any of them
+        /// The four detail lists are independent of one another and of sb_JMQYCGWGQYXXBGB_BTEntity. Any of them
         /// may be null or empty whether or not the header is set.
         /// </summary>
         private System.Collections.Generic.List<SB_JMQYCGWGQYXXBGB_MX1Entity> _exemptionDetail1;
@@ -225,7 +225,7 @@ namespace Mibeto.KJPT.Entity {
         /// SB_JMQYCGWGQYXXBGB_MX1
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name = "listSB_JMQYCGWGQYXXBGB_MX1")]
-        public System.Collections.Generic.List<SB_JMQYCGWGQYXXBGB_MX1Entity> ExemptionDetail1
+        public System.Collections.Generic.List<SB_JMQYCGWGQYXXBGB_MX1Entity> listSB_JMQYCGWGQYXXBGB_MX1
         {
             get
             {
@@ -243,7 +243,7 @@ namespace Mibeto.KJPT.Entity {
         /// SB_JMQYCGWGQYXXBGB_MX2
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name = "listSB_JMQYCGWGQYXXBGB_MX2")]
-        public System.Collections.Generic.List<SB_JMQYCGWGQYXXBGB_MX2Entity> ExemptionDetail2
+        public System.Collections.Generic.List<SB_JMQYCGWGQYXXBGB_MX2Entity> listSB_JMQYCGWGQYXXBGB_MX2
         {
             get
             {
@@ -261,7 +261,7 @@ namespace Mibeto.KJPT.Entity {
         /// SB_JMQYCGWGQYXXBGB_MX3
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name = "listSB_JMQYCGWGQYXXBGB_MX3")]
-        public System.Collections.Generic.List<SB_JMQYCGWGQYXXBGB_MX3Entity> ExemptionDetail3
+        public System.Collections.Generic.List<SB_JMQYCGWGQYXXBGB_MX3Entity> listSB_JMQYCGWGQYXXBGB_MX3
         {
             get
             {
@@ -279,7 +279,7 @@ namespace Mibeto.KJPT.Entity {
         /// SB_JMQYCGWGQYXXBGB_MX4
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name = "listSB_JMQYCGWGQYXXBGB_MX4")]
-        public System.Collections.Generic.List<SB_JMQYCGWGQYXXBGB_MX4Entity> ExemptionDetail4
+        public System.Collections.Generic.List<SB_JMQYCGWGQYXXBGB_MX4Entity> listSB_JMQYCGWGQYXXBGB_MX4
         {
             get
             {

@@ -52,7 +52,7 @@ namespace Mibeto.KJPT.Entity
         /// The field name and property name use one naming scheme while the element type uses
         /// another; the property name is what goes on the wire.
         /// </summary>
-        private List<VatCumulativeDeclarationEntity> _ListSB_YBNSR_ZZSSBTLJSJJNSSBBEntity;
+        private List<SB_YBNSR_ZZSSBTLJSJJNSSBBEntity> _ListSB_YBNSR_ZZSSBTLJSJJNSSBBEntity;
         private List<SB_YBNSR_ZZSSBFB5Entity> _ListSB_YBNSR_ZZSSBFB5Entity;
         private List<SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity> _ListSB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity;
         private List<SB_YBNSR_ZZS_YGZSFFXCSMXBEntity> _ListSB_YBNSR_ZZS_YGZSFFXCSMXBEntity;
@@ -323,7 +323,7 @@ namespace Mibeto.KJPT.Entity
         /// since it is the serialized member name.
         /// </summary>
         [DataMember]
-        public List<VatCumulativeDeclarationEntity> ListSB_YBNSR_ZZSSBTLJSJJNSSBBEntity
+        public List<SB_YBNSR_ZZSSBTLJSJJNSSBBEntity> ListSB_YBNSR_ZZSSBTLJSJJNSSBBEntity
         {
             get { return _ListSB_YBNSR_ZZSSBTLJSJJNSSBBEntity; }
             set { _ListSB_YBNSR_ZZSSBTLJSJJNSSBBEntity = value; }

@@ -9,71 +9,71 @@ namespace Mibeto.KJPT.Entity
     /// current year and the prior year.
     /// </summary>
     [DataContract]
-    public class SecuritiesEquityChangeStatementEntity : BaseEntity
+    public class SB_JRQYCWBB_ZQL_SYZQYBDBEntity : BaseEntity
     {
         #region private field
 
         /// <summary>
         /// Fields start null. Deserialization fills only the members present in the payload.
         /// </summary>
-        private string _Title;
-        private string _ColumnCode;
-        private Nullable<Int16> _ColumnOrder;
-        private string _ReportItemCode;
-        private string _ReportItemName;
+        private string _ZJ;
+        private string _CZWDBH;
+        private Nullable<Int16> _CZWDXH;
+        private string _BBXMBM;
+        private string _BBXMMC;
         /// <summary>
         /// Nullable amounts keep an empty cell (null) apart from an entered zero.
         /// </summary>
-        private Nullable<decimal> _PaidInCapitalCurrentYear;
-        private Nullable<decimal> _CapitalReserveCurrentYear;
-        private Nullable<decimal> _TreasuryStockCurrentYear;
-        private Nullable<decimal> _SurplusReserveCurrentYear;
-        private Nullable<decimal> _GeneralRiskReserveCurrentYear;
-        private Nullable<decimal> _UndistributedProfitCurrentYear;
-        private Nullable<decimal> _OtherEquityCurrentYear;
-        private Nullable<decimal> _MinorityInterestCurrentYear;
-        private Nullable<decimal> _TotalEquityCurrentYear;
+        private Nullable<decimal> _SSZB_BNJE;
+        private Nullable<decimal> _ZBGJ_BNJE;
+        private Nullable<decimal> _JKCG_BNJE;
+        private Nullable<decimal> _YYGJ_BNJE;
+        private Nullable<decimal> _YBFXZB_BNJE;
+        private Nullable<decimal> _WFPLR_BNJE;
+        private Nullable<decimal> _QT_BNJE;
+        private Nullable<decimal> _SSGDQY_BNJE;
+        private Nullable<decimal> _SSZQYHJ_BNJE;
         private Nullable<decimal> _SSZB_SNJE;
-        private Nullable<decimal> _CapitalReservePriorYear;
+        private Nullable<decimal> _ZBGJ_SNJE;
         private Nullable<decimal> _JKCG_SNJE;
-        private Nullable<decimal> _SurplusReservePriorYear;
-        private Nullable<decimal> _GeneralRiskReservePriorYear;
+        private Nullable<decimal> _YYGJ_SNJE;
+        private Nullable<decimal> _YBFXZB_SNJE;
         private Nullable<decimal> _WFPLR_SNJE;
         private Nullable<decimal> _QT_SNJE;
-        private Nullable<decimal> _MinorityInterestPriorYear;
-        private Nullable<decimal> _TotalEquityPriorYear;
+        private Nullable<decimal> _SSGDQY_SNJE;
+        private Nullable<decimal> _SSZQYHJ_SNJE;
         #endregion
 
         /// <summary>
         /// The DataMember key defaults to the property name, so renames are contract changes.
         /// </summary>
         [DataMember]
-        public string Title
+        public string ZJ
         {
             get
             {
-                return _Title;
+                return _ZJ;
             }
             set
             {
-                _Title = value;
+                _ZJ = value;
                 // The field is set before the notification, so handlers observe the new value. The
                 // notification fires even when the value is unchanged.
-                RaisePropertyChanged("Title");
+                RaisePropertyChanged("ZJ");
             }
         }
 
         [DataMember]
-        public string ColumnCode
+        public string CZWDBH
         {
             get
             {
-                return _ColumnCode;
+                return _CZWDBH;
             }
             set
             {
-                _ColumnCode = value;
-                RaisePropertyChanged("ColumnCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -81,19 +81,19 @@ namespace Mibeto.KJPT.Entity
         /// 序号
         /// </summary>
         [DataMember]
-        public Nullable<Int16> ColumnOrder
+        public Nullable<Int16> CZWDXH
         {
-            // ColumnOrder is an Int16 capped at 32767. Null leaves the row without a position.
+            // CZWDXH is an Int16 capped at 32767. Null leaves the row without a position.
             get
             {
-                return _ColumnOrder;
+                return _CZWDXH;
             }
             set
             {
-                _ColumnOrder = value;
+                _CZWDXH = value;
                 // The literal must equal the property name. A typo compiles, but bound views then
                 // silently miss updates.
-                RaisePropertyChanged("ColumnOrder");
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -101,16 +101,16 @@ namespace Mibeto.KJPT.Entity
         /// 报表项目编码
         /// </summary>
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return _ReportItemCode;
+                return _BBXMBM;
             }
             set
             {
-                _ReportItemCode = value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM = value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
 
@@ -118,16 +118,16 @@ namespace Mibeto.KJPT.Entity
         /// 报表项目名称
         /// </summary>
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return _ReportItemName;
+                return _BBXMMC;
             }
             set
             {
-                _ReportItemName = value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
@@ -135,16 +135,16 @@ namespace Mibeto.KJPT.Entity
         /// 实收资本本年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> PaidInCapitalCurrentYear
+        public Nullable<decimal> SSZB_BNJE
         {
             get
             {
-                return _PaidInCapitalCurrentYear;
+                return _SSZB_BNJE;
             }
             set
             {
-                _PaidInCapitalCurrentYear = value;
-                RaisePropertyChanged("PaidInCapitalCurrentYear");
+                _SSZB_BNJE = value;
+                RaisePropertyChanged("SSZB_BNJE");
             }
         }
 
@@ -152,16 +152,16 @@ namespace Mibeto.KJPT.Entity
         /// 资本公积本年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> CapitalReserveCurrentYear
+        public Nullable<decimal> ZBGJ_BNJE
         {
             get
             {
-                return _CapitalReserveCurrentYear;
+                return _ZBGJ_BNJE;
             }
             set
             {
-                _CapitalReserveCurrentYear = value;
-                RaisePropertyChanged("CapitalReserveCurrentYear");
+                _ZBGJ_BNJE = value;
+                RaisePropertyChanged("ZBGJ_BNJE");
             }
         }
 
@@ -169,16 +169,16 @@ namespace Mibeto.KJPT.Entity
         /// 库存股本年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> TreasuryStockCurrentYear
+        public Nullable<decimal> JKCG_BNJE
         {
             get
             {
-                return _TreasuryStockCurrentYear;
+                return _JKCG_BNJE;
             }
             set
             {
-                _TreasuryStockCurrentYear = value;
-                RaisePropertyChanged("TreasuryStockCurrentYear");
+                _JKCG_BNJE = value;
+                RaisePropertyChanged("JKCG_BNJE");
             }
         }
 
@@ -186,16 +186,16 @@ namespace Mibeto.KJPT.Entity
         /// 盈余公积本年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> SurplusReserveCurrentYear
+        public Nullable<decimal> YYGJ_BNJE
         {
             get
             {
-                return _SurplusReserveCurrentYear;
+                return _YYGJ_BNJE;
             }
             set
             {
-                _SurplusReserveCurrentYear = value;
-                RaisePropertyChanged("SurplusReserveCurrentYear");
+                _YYGJ_BNJE = value;
+                RaisePropertyChanged("YYGJ_BNJE");
             }
         }
 
@@ -203,16 +203,16 @@ namespace Mibeto.KJPT.Entity
         /// 一般风险准备本年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> GeneralRiskReserveCurrentYear
+        public Nullable<decimal> YBFXZB_BNJE
         {
             get
             {
-                return _GeneralRiskReserveCurrentYear;
+                return _YBFXZB_BNJE;
             }
             set
             {
-                _GeneralRiskReserveCurrentYear = value;
-                RaisePropertyChanged("GeneralRiskReserveCurrentYear");
+                _YBFXZB_BNJE = value;
+                RaisePropertyChanged("YBFXZB_BNJE");
             }
         }
 
@@ -220,16 +220,16 @@ namespace Mibeto.KJPT.Entity
         /// 未分配利润本年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> UndistributedProfitCurrentYear
+        public Nullable<decimal> WFPLR_BNJE
         {
             get
             {
-                return _UndistributedProfitCurrentYear;
+                return _WFPLR_BNJE;
             }
             set
             {
-                _UndistributedProfitCurrentYear = value;
-                RaisePropertyChanged("UndistributedProfitCurrentYear");
+                _WFPLR_BNJE = value;
+                RaisePropertyChanged("WFPLR_BNJE");
             }
         }
 
@@ -237,16 +237,16 @@ namespace Mibeto.KJPT.Entity
         /// 其他本年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> OtherEquityCurrentYear
+        public Nullable<decimal> QT_BNJE
         {
             get
             {
-                return _OtherEquityCurrentYear;
+                return _QT_BNJE;
             }
             set
             {
-                _OtherEquityCurrentYear = value;
-                RaisePropertyChanged("OtherEquityCurrentYear");
+                _QT_BNJE = value;
+                RaisePropertyChanged("QT_BNJE");
             }
         }
 
@@ -254,16 +254,16 @@ namespace Mibeto.KJPT.Entity
         /// 少数股东权益本年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> MinorityInterestCurrentYear
+        public Nullable<decimal> SSGDQY_BNJE
         {
             get
             {
-                return _MinorityInterestCurrentYear;
+                return _SSGDQY_BNJE;
             }
             set
             {
-                _MinorityInterestCurrentYear = value;
-                RaisePropertyChanged("MinorityInterestCurrentYear");
+                _SSGDQY_BNJE = value;
+                RaisePropertyChanged("SSGDQY_BNJE");
             }
         }
 
@@ -271,16 +271,16 @@ namespace Mibeto.KJPT.Entity
         /// 所有者权益合计本年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> TotalEquityCurrentYear
+        public Nullable<decimal> SSZQYHJ_BNJE
         {
             get
             {
-                return _TotalEquityCurrentYear;
+                return _SSZQYHJ_BNJE;
             }
             set
             {
-                _TotalEquityCurrentYear = value;
-                RaisePropertyChanged("TotalEquityCurrentYear");
+                _SSZQYHJ_BNJE = value;
+                RaisePropertyChanged("SSZQYHJ_BNJE");
             }
         }
 
@@ -305,16 +305,16 @@ namespace Mibeto.KJPT.Entity
         /// 资本公积上年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> CapitalReservePriorYear
+        public Nullable<decimal> ZBGJ_SNJE
         {
             get
             {
-                return _CapitalReservePriorYear;
+                return _ZBGJ_SNJE;
             }
             set
             {
-                _CapitalReservePriorYear = value;
-                RaisePropertyChanged("CapitalReservePriorYear");
+                _ZBGJ_SNJE = value;
+                RaisePropertyChanged("ZBGJ_SNJE");
             }
         }
 
@@ -339,16 +339,16 @@ namespace Mibeto.KJPT.Entity
         /// 盈余公积上年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> SurplusReservePriorYear
+        public Nullable<decimal> YYGJ_SNJE
         {
             get
             {
-                return _SurplusReservePriorYear;
+                return _YYGJ_SNJE;
             }
             set
             {
-                _SurplusReservePriorYear = value;
-                RaisePropertyChanged("SurplusReservePriorYear");
+                _YYGJ_SNJE = value;
+                RaisePropertyChanged("YYGJ_SNJE");
             }
         }
 
@@ -356,16 +356,16 @@ namespace Mibeto.KJPT.Entity
         /// 一般风险准备上年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> GeneralRiskReservePriorYear
+        public Nullable<decimal> YBFXZB_SNJE
         {
             get
             {
-                return _GeneralRiskReservePriorYear;
+                return _YBFXZB_SNJE;
             }
             set
             {
-                _GeneralRiskReservePriorYear = value;
-                RaisePropertyChanged("GeneralRiskReservePriorYear");
+                _YBFXZB_SNJE = value;
+                RaisePropertyChanged("YBFXZB_SNJE");
             }
         }
 
@@ -407,16 +407,16 @@ namespace Mibeto.KJPT.Entity
         /// 少数股东权益上年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> MinorityInterestPriorYear
+        public Nullable<decimal> SSGDQY_SNJE
         {
             get
             {
-                return _MinorityInterestPriorYear;
+                return _SSGDQY_SNJE;
             }
             set
             {
-                _MinorityInterestPriorYear = value;
-                RaisePropertyChanged("MinorityInterestPriorYear");
+                _SSGDQY_SNJE = value;
+                RaisePropertyChanged("SSGDQY_SNJE");
             }
         }
 
@@ -424,16 +424,16 @@ namespace Mibeto.KJPT.Entity
         /// 所有者权益合计上年金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> TotalEquityPriorYear
+        public Nullable<decimal> SSZQYHJ_SNJE
         {
             get
             {
-                return _TotalEquityPriorYear;
+                return _SSZQYHJ_SNJE;
             }
             set
             {
-                _TotalEquityPriorYear = value;
-                RaisePropertyChanged("TotalEquityPriorYear");
+                _SSZQYHJ_SNJE = value;
+                RaisePropertyChanged("SSZQYHJ_SNJE");
             }
         }
     }

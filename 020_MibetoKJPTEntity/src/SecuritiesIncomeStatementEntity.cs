@@ -8,19 +8,19 @@ namespace Mibeto.KJPT.Entity
     /// rows: a left item and a right item, each with a current amount and a prior-year amount.
     /// </summary>
     [DataContract]
-    public class SecuritiesIncomeStatementEntity : BaseEntity
+    public class SB_JRQYCWBB_ZQL_LRBEntity : BaseEntity
     {
         #region private field
 
-        private string _Title;
-        private string _ColumnCode;
-        private Nullable<Int16> _ColumnOrder;
-        private string _ReportItemCode;
-        private string _ReportItemName;
+        private string _ZJ;
+        private string _CZWDBH;
+        private Nullable<Int16> _CZWDXH;
+        private string _BBXMBM;
+        private string _BBXMMC;
         /// <summary>
         /// Null amounts stay distinct from zero. Nothing here derives one column from another.
         /// </summary>
-        private Nullable<decimal> _CurrentAmount;
+        private Nullable<decimal> _BQJE;
         /// <summary>
         /// The prior-year amount for the left item is serialized as "SNJE".
         /// </summary>
@@ -28,9 +28,9 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The right-hand item is independent of the left. Either side may be null on a row.
         /// </summary>
-        private string _ReportItemCodeRight;
-        private string _ReportItemNameRight;
-        private Nullable<decimal> _CurrentAmountRight;
+        private string _BBXMBM1;
+        private string _BBXMMC1;
+        private Nullable<decimal> _BQJE1;
         /// <summary>
         /// The right-hand prior-year amount is serialized as "SNJE1". Changing the name breaks
         /// clients.
@@ -40,31 +40,31 @@ namespace Mibeto.KJPT.Entity
         #endregion
 
         [DataMember]
-        public string Title
+        public string ZJ
         {
             get
             {
-                return _Title;
+                return _ZJ;
             }
             set
             {
-                _Title = value;
+                _ZJ = value;
                 // The notification fires on every set, whether or not the value changed.
-                RaisePropertyChanged("Title");
+                RaisePropertyChanged("ZJ");
             }
         }
 
         [DataMember]
-        public string ColumnCode
+        public string CZWDBH
         {
             get
             {
-                return _ColumnCode;
+                return _CZWDBH;
             }
             set
             {
-                _ColumnCode = value;
-                RaisePropertyChanged("ColumnCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -72,17 +72,17 @@ namespace Mibeto.KJPT.Entity
         /// 序号
         /// </summary>
         [DataMember]
-        public Nullable<Int16> ColumnOrder
+        public Nullable<Int16> CZWDXH
         {
-            // ColumnOrder is an Int16 capped at 32767. Null means no position was assigned.
+            // CZWDXH is an Int16 capped at 32767. Null means no position was assigned.
             get
             {
-                return _ColumnOrder;
+                return _CZWDXH;
             }
             set
             {
-                _ColumnOrder = value;
-                RaisePropertyChanged("ColumnOrder");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -90,16 +90,16 @@ namespace Mibeto.KJPT.Entity
         /// 报表项目编码
         /// </summary>
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return _ReportItemCode;
+                return _BBXMBM;
             }
             set
             {
-                _ReportItemCode = value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM = value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
 
@@ -107,16 +107,16 @@ namespace Mibeto.KJPT.Entity
         /// 报表项目名称
         /// </summary>
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return _ReportItemName;
+                return _BBXMMC;
             }
             set
             {
-                _ReportItemName = value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
@@ -124,16 +124,16 @@ namespace Mibeto.KJPT.Entity
         /// 本期金额
         /// </summary>
         [DataMember]
-        public Nullable<decimal> CurrentAmount
+        public Nullable<decimal> BQJE
         {
             get
             {
-                return _CurrentAmount;
+                return _BQJE;
             }
             set
             {
-                _CurrentAmount = value;
-                RaisePropertyChanged("CurrentAmount");
+                _BQJE = value;
+                RaisePropertyChanged("BQJE");
             }
         }
 
@@ -159,16 +159,16 @@ namespace Mibeto.KJPT.Entity
         /// 报表项目编码1
         /// </summary>
         [DataMember]
-        public string ReportItemCodeRight
+        public string BBXMBM1
         {
             get
             {
-                return _ReportItemCodeRight;
+                return _BBXMBM1;
             }
             set
             {
-                _ReportItemCodeRight = value;
-                RaisePropertyChanged("ReportItemCodeRight");
+                _BBXMBM1 = value;
+                RaisePropertyChanged("BBXMBM1");
             }
         }
 
@@ -176,16 +176,16 @@ namespace Mibeto.KJPT.Entity
         /// 报表项目名称1
         /// </summary>
         [DataMember]
-        public string ReportItemNameRight
+        public string BBXMMC1
         {
             get
             {
-                return _ReportItemNameRight;
+                return _BBXMMC1;
             }
             set
             {
-                _ReportItemNameRight = value;
-                RaisePropertyChanged("ReportItemNameRight");
+                _BBXMMC1 = value;
+                RaisePropertyChanged("BBXMMC1");
             }
         }
 
@@ -193,16 +193,16 @@ namespace Mibeto.KJPT.Entity
         /// 本期金额1
         /// </summary>
         [DataMember]
-        public Nullable<decimal> CurrentAmountRight
+        public Nullable<decimal> BQJE1
         {
             get
             {
-                return _CurrentAmountRight;
+                return _BQJE1;
             }
             set
             {
-                _CurrentAmountRight = value;
-                RaisePropertyChanged("CurrentAmountRight");
+                _BQJE1 = value;
+                RaisePropertyChanged("BQJE1");
             }
         }
 

@@ -9,12 +9,12 @@ namespace Mibeto.KJPT.Entity
     /// own code, name and amounts. It notifies bindings on every set.
     /// </summary>
     [DataContract()]
-    public class SmallEnterpriseBalanceSheetEntity : BaseEntity
+    public class SB_JRQYCWBB_XQY_ZCFZBEntity : BaseEntity
     {
         /// <summary>
         /// Every member starts null, so a row can carry only one side filled in.
         /// </summary>
-        public SmallEnterpriseBalanceSheetEntity()
+        public SB_JRQYCWBB_XQY_ZCFZBEntity()
         {
         }
 
@@ -22,42 +22,42 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The setter raises a notification unconditionally, even for an equal value.
         /// </summary>
-        private string _RowKey;
+        private string _ZJ;
 
         /// <summary>
         /// Contract member names equal the property names, so renaming any property changes the
         /// wire format.
         /// </summary>
         [DataMember()]
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return this._RowKey;
+                return this._ZJ;
             }
 
             set
             {
-                this._RowKey = value;
-                this.RaisePropertyChanged("RowKey");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 
 
-        private string _CellCode;
+        private string _CZWDBH;
 
         [DataMember()]
-        public string CellCode
+        public string CZWDBH
         {
             get
             {
-                return this._CellCode;
+                return this._CZWDBH;
             }
 
             set
             {
-                this._CellCode = value;
-                this.RaisePropertyChanged("CellCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -65,20 +65,20 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Nullable short: unset differs from 0, and the range is -32768 to 32767.
         /// </summary>
-        private Nullable<short> _CellSequence;
+        private Nullable<short> _CZWDXH;
 
         [DataMember()]
-        public Nullable<short> CellSequence
+        public Nullable<short> CZWDXH
         {
             get
             {
-                return this._CellSequence;
+                return this._CZWDXH;
             }
 
             set
             {
-                this._CellSequence = value;
-                this.RaisePropertyChanged("CellSequence");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -87,38 +87,38 @@ namespace Mibeto.KJPT.Entity
         /// The Primary group is independent of the Secondary group. Neither is checked against the
         /// other.
         /// </summary>
-        private string _PrimaryItemCode;
+        private string _BBXMBM1;
 
         [DataMember()]
-        public string PrimaryItemCode
+        public string BBXMBM1
         {
             get
             {
-                return this._PrimaryItemCode;
+                return this._BBXMBM1;
             }
 
             set
             {
-                this._PrimaryItemCode = value;
-                this.RaisePropertyChanged("PrimaryItemCode");
+                this._BBXMBM1 = value;
+                this.RaisePropertyChanged("BBXMBM1");
             }
         }
 
 
-        private string _PrimaryItemName;
+        private string _BBXMMC1;
 
         [DataMember()]
-        public string PrimaryItemName
+        public string BBXMMC1
         {
             get
             {
-                return this._PrimaryItemName;
+                return this._BBXMMC1;
             }
 
             set
             {
-                this._PrimaryItemName = value;
-                this.RaisePropertyChanged("PrimaryItemName");
+                this._BBXMMC1 = value;
+                this.RaisePropertyChanged("BBXMMC1");
             }
         }
 
@@ -126,20 +126,20 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Null means no balance was given, which is not the same as a balance of 0.
         /// </summary>
-        private Nullable<decimal> _PrimaryEndingBalance;
+        private Nullable<decimal> _QMYE1;
 
         [DataMember()]
-        public Nullable<decimal> PrimaryEndingBalance
+        public Nullable<decimal> QMYE1
         {
             get
             {
-                return this._PrimaryEndingBalance;
+                return this._QMYE1;
             }
 
             set
             {
-                this._PrimaryEndingBalance = value;
-                this.RaisePropertyChanged("PrimaryEndingBalance");
+                this._QMYE1 = value;
+                this.RaisePropertyChanged("QMYE1");
             }
         }
 
@@ -169,38 +169,38 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The Secondary group mirrors the Primary group field by field.
         /// </summary>
-        private string _SecondaryItemCode;
+        private string _BBXMBM2;
 
         [DataMember()]
-        public string SecondaryItemCode
+        public string BBXMBM2
         {
             get
             {
-                return this._SecondaryItemCode;
+                return this._BBXMBM2;
             }
 
             set
             {
-                this._SecondaryItemCode = value;
-                this.RaisePropertyChanged("SecondaryItemCode");
+                this._BBXMBM2 = value;
+                this.RaisePropertyChanged("BBXMBM2");
             }
         }
 
 
-        private string _SecondaryItemName;
+        private string _BBXMMC2;
 
         [DataMember()]
-        public string SecondaryItemName
+        public string BBXMMC2
         {
             get
             {
-                return this._SecondaryItemName;
+                return this._BBXMMC2;
             }
 
             set
             {
-                this._SecondaryItemName = value;
-                this.RaisePropertyChanged("SecondaryItemName");
+                this._BBXMMC2 = value;
+                this.RaisePropertyChanged("BBXMMC2");
             }
         }
 
@@ -208,20 +208,20 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Null stays apart from 0 here as well.
         /// </summary>
-        private Nullable<decimal> _SecondaryEndingBalance;
+        private Nullable<decimal> _QMYE2;
 
         [DataMember()]
-        public Nullable<decimal> SecondaryEndingBalance
+        public Nullable<decimal> QMYE2
         {
             get
             {
-                return this._SecondaryEndingBalance;
+                return this._QMYE2;
             }
 
             set
             {
-                this._SecondaryEndingBalance = value;
-                this.RaisePropertyChanged("SecondaryEndingBalance");
+                this._QMYE2 = value;
+                this.RaisePropertyChanged("QMYE2");
             }
         }
 

@@ -8,12 +8,12 @@ namespace Mibeto.KJPT.Entity
     /// row of one type cannot be deserialized as the other unless the contracts match.
     /// </summary>
     [DataContract()]
-    public class SmallEnterpriseCashFlowGeneralEntity : BaseEntity
+    public class SB_JRQYCWBB_XQY_XJLLB_NBEntity : BaseEntity
     {
         /// <summary>
         /// All members start null until set.
         /// </summary>
-        public SmallEnterpriseCashFlowGeneralEntity()
+        public SB_JRQYCWBB_XQY_XJLLB_NBEntity()
         {
         }
 
@@ -21,41 +21,41 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Setting raises a notification even when the value is unchanged.
         /// </summary>
-        private string _RowKey;
+        private string _ZJ;
 
         /// <summary>
         /// The serialized name follows the property name, so renaming breaks stored or sent data.
         /// </summary>
         [DataMember()]
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return this._RowKey;
+                return this._ZJ;
             }
 
             set
             {
-                this._RowKey = value;
-                this.RaisePropertyChanged("RowKey");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 
 
-        private string _CellCode;
+        private string _CZWDBH;
 
         [DataMember()]
-        public string CellCode
+        public string CZWDBH
         {
             get
             {
-                return this._CellCode;
+                return this._CZWDBH;
             }
 
             set
             {
-                this._CellCode = value;
-                this.RaisePropertyChanged("CellCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -63,56 +63,56 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// Nullable short: unset differs from zero, and values must fit -32768 to 32767.
         /// </summary>
-        private Nullable<short> _CellSequence;
+        private Nullable<short> _CZWDXH;
 
         [DataMember()]
-        public Nullable<short> CellSequence
+        public Nullable<short> CZWDXH
         {
             get
             {
-                return this._CellSequence;
+                return this._CZWDXH;
             }
 
             set
             {
-                this._CellSequence = value;
-                this.RaisePropertyChanged("CellSequence");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
 
-        private string _ItemCode;
+        private string _BBXMBM;
 
         [DataMember()]
-        public string ItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ItemCode;
+                return this._BBXMBM;
             }
 
             set
             {
-                this._ItemCode = value;
-                this.RaisePropertyChanged("ItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
 
-        private string _ItemName;
+        private string _BBXMMC;
 
         [DataMember()]
-        public string ItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ItemName;
+                return this._BBXMMC;
             }
 
             set
             {
-                this._ItemName = value;
-                this.RaisePropertyChanged("ItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
@@ -121,20 +121,20 @@ namespace Mibeto.KJPT.Entity
         /// Null is kept apart from 0, so callers that total rows must decide how to treat missing
         /// amounts.
         /// </summary>
-        private Nullable<decimal> _YearToDateAmount;
+        private Nullable<decimal> _BNLJJE;
 
         [DataMember()]
-        public Nullable<decimal> YearToDateAmount
+        public Nullable<decimal> BNLJJE
         {
             get
             {
-                return this._YearToDateAmount;
+                return this._BNLJJE;
             }
 
             set
             {
-                this._YearToDateAmount = value;
-                this.RaisePropertyChanged("YearToDateAmount");
+                this._BNLJJE = value;
+                this.RaisePropertyChanged("BNLJJE");
             }
         }
 
@@ -142,20 +142,20 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// No check ties this value to the year-to-date amount. Each is stored as given.
         /// </summary>
-        private Nullable<decimal> _CurrentMonthAmount;
+        private Nullable<decimal> _BYJE;
 
         [DataMember()]
-        public Nullable<decimal> CurrentMonthAmount
+        public Nullable<decimal> BYJE
         {
             get
             {
-                return this._CurrentMonthAmount;
+                return this._BYJE;
             }
 
             set
             {
-                this._CurrentMonthAmount = value;
-                this.RaisePropertyChanged("CurrentMonthAmount");
+                this._BYJE = value;
+                this.RaisePropertyChanged("BYJE");
             }
         }
     }

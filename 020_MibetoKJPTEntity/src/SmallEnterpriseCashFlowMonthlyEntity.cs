@@ -8,13 +8,13 @@ namespace Mibeto.KJPT.Entity
     /// notifies bindings on every property set through the base class.
     /// </summary>
     [DataContract()]
-    public class SmallEnterpriseCashFlowMonthlyEntity : BaseEntity
+    public class SB_JRQYCWBB_XQY_XJLLB_YBEntity : BaseEntity
     {
         /// <summary>
         /// Only the parameterless constructor exists, so every field starts null and is filled
         /// later by setters or by the serializer.
         /// </summary>
-        public SmallEnterpriseCashFlowMonthlyEntity()
+        public SB_JRQYCWBB_XQY_XJLLB_YBEntity()
         {
         }
 
@@ -23,42 +23,42 @@ namespace Mibeto.KJPT.Entity
         /// Setters do not compare old and new values, so assigning the same value still raises a
         /// change notification.
         /// </summary>
-        private string _RowKey;
+        private string _ZJ;
 
         /// <summary>
         /// The member name comes from the property name, so renaming this property changes the
         /// serialized contract and breaks old payloads.
         /// </summary>
         [DataMember()]
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return this._RowKey;
+                return this._ZJ;
             }
 
             set
             {
-                this._RowKey = value;
-                this.RaisePropertyChanged("RowKey");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 
 
-        private string _CellCode;
+        private string _CZWDBH;
 
         [DataMember()]
-        public string CellCode
+        public string CZWDBH
         {
             get
             {
-                return this._CellCode;
+                return this._CZWDBH;
             }
 
             set
             {
-                this._CellCode = value;
-                this.RaisePropertyChanged("CellCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -67,56 +67,56 @@ namespace Mibeto.KJPT.Entity
         /// Being nullable, an unset sequence is distinct from zero. A short limits the value to
         /// -32768 to 32767.
         /// </summary>
-        private Nullable<short> _CellSequence;
+        private Nullable<short> _CZWDXH;
 
         [DataMember()]
-        public Nullable<short> CellSequence
+        public Nullable<short> CZWDXH
         {
             get
             {
-                return this._CellSequence;
+                return this._CZWDXH;
             }
 
             set
             {
-                this._CellSequence = value;
-                this.RaisePropertyChanged("CellSequence");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
 
-        private string _ItemCode;
+        private string _BBXMBM;
 
         [DataMember()]
-        public string ItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ItemCode;
+                return this._BBXMBM;
             }
 
             set
             {
-                this._ItemCode = value;
-                this.RaisePropertyChanged("ItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
 
-        private string _ItemName;
+        private string _BBXMMC;
 
         [DataMember()]
-        public string ItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ItemName;
+                return this._BBXMMC;
             }
 
             set
             {
-                this._ItemName = value;
-                this.RaisePropertyChanged("ItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
@@ -125,20 +125,20 @@ namespace Mibeto.KJPT.Entity
         /// Null means no amount was entered, which differs from an entered 0. Sums over rows must
         /// decide how to treat null.
         /// </summary>
-        private Nullable<decimal> _YearToDateAmount;
+        private Nullable<decimal> _BNLJJE;
 
         [DataMember()]
-        public Nullable<decimal> YearToDateAmount
+        public Nullable<decimal> BNLJJE
         {
             get
             {
-                return this._YearToDateAmount;
+                return this._BNLJJE;
             }
 
             set
             {
-                this._YearToDateAmount = value;
-                this.RaisePropertyChanged("YearToDateAmount");
+                this._BNLJJE = value;
+                this.RaisePropertyChanged("BNLJJE");
             }
         }
 
@@ -147,20 +147,20 @@ namespace Mibeto.KJPT.Entity
         /// Kept separate from the year-to-date value. Nothing here forces the year-to-date amount
         /// to equal the running total of the monthly amounts.
         /// </summary>
-        private Nullable<decimal> _CurrentMonthAmount;
+        private Nullable<decimal> _BYJE;
 
         [DataMember()]
-        public Nullable<decimal> CurrentMonthAmount
+        public Nullable<decimal> BYJE
         {
             get
             {
-                return this._CurrentMonthAmount;
+                return this._BYJE;
             }
 
             set
             {
-                this._CurrentMonthAmount = value;
-                this.RaisePropertyChanged("CurrentMonthAmount");
+                this._BYJE = value;
+                this.RaisePropertyChanged("BYJE");
             }
         }
     }

@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 namespace Mibeto.KJPT.Entity
 {
     /// <summary>
-    /// 实体类TaxPayableDetail 。</summary>
+    /// 实体类SB_JRQYCWBB_XQYFZ_YJSFMXBEntity 。</summary>
     [DataContract]
-    public class TaxPayableDetail : BaseEntity
+    public class SB_JRQYCWBB_XQYFZ_YJSFMXBEntity : BaseEntity
     {
         #region Model  
         #region 字段  
@@ -14,125 +14,125 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// The row holds the beginning and ending book balances of one report item.
         /// </summary>
-        private string _Summary;
-        private string _ItemCode;
-        private short? _ItemSequence;
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private decimal? _EndingBalance;
+        private string _ZJ;
+        private string _CZWDBH;
+        private short? _CZWDXH;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private decimal? _QMZMYE;
         /// <summary>
         /// Stored as given. The change between the two balances is not computed here.
         /// </summary>
-        private decimal? _BeginningBalance;
+        private decimal? _QCZMYE;
 
       
 		/// <summary>
 		/// Renaming a property changes its serialized member name.
 		/// </summary>
 		[DataMember]
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return _Summary;
+                return _ZJ;
             }
             set
             {
-                _Summary=value;
+                _ZJ=value;
                 // The notification name must match the property name exactly.
-                RaisePropertyChanged("Summary");
+                RaisePropertyChanged("ZJ");
             }
         }
 		[DataMember]
-        public string ItemCode
+        public string CZWDBH
         {
             get
             {
-                return _ItemCode;
+                return _CZWDBH;
             }
             set
             {
-                _ItemCode=value;
-                RaisePropertyChanged("ItemCode");
+                _CZWDBH=value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 		[DataMember]
-        public short? ItemSequence
+        public short? CZWDXH
         {
             get
             {
-                return _ItemSequence;
+                return _CZWDXH;
             }
             set
             {
-                _ItemSequence=value;
-                RaisePropertyChanged("ItemSequence");
+                _CZWDXH=value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
         /// 本报项目编码
         /// </summary>
 		[DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return _ReportItemCode;
+                return _BBXMBM;
             }
             set
             {
-                _ReportItemCode=value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM=value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
         /// <summary>
         /// 本报项目名称
         /// </summary>
 		[DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return _ReportItemName;
+                return _BBXMMC;
             }
             set
             {
-                _ReportItemName=value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC=value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
         /// 期末账面余额
         /// </summary>
 		[DataMember]
-        public decimal? EndingBalance
+        public decimal? QMZMYE
         {
             get
             {
-                return _EndingBalance;
+                return _QMZMYE;
             }
             set
             {
                 // Null means not entered, which is not the same as zero.
-                _EndingBalance=value;
-                RaisePropertyChanged("EndingBalance");
+                _QMZMYE=value;
+                RaisePropertyChanged("QMZMYE");
             }
         }
         /// <summary>
         /// 期初账面余额
         /// </summary>
 		[DataMember]
-        public decimal? BeginningBalance
+        public decimal? QCZMYE
         {
             get
             {
-                return _BeginningBalance;
+                return _QCZMYE;
             }
             set
             {
-                // This is independent of EndingBalance. Setting one never touches the other.
-                _BeginningBalance=value;
-                RaisePropertyChanged("BeginningBalance");
+                // This is independent of QMZMYE. Setting one never touches the other.
+                _QCZMYE=value;
+                RaisePropertyChanged("QCZMYE");
             }
         }
 

@@ -12,39 +12,39 @@ namespace Mibeto.KJPT.Entity
 		
 		#region version2
 
-		private string _Code;
+		private string _ZJ;
 		[DataMember]
-		public string Code
+		public string ZJ
 		{
-			get { return _Code; }
+			get { return _ZJ; }
 			set
 			{
-				_Code = value;
+				_ZJ = value;
 				// The string must match the property name exactly; renaming one without the other
 				// leaves bound views stale. The event fires even when the value is unchanged.
-				this.RaisePropertyChanged("Code");
+				this.RaisePropertyChanged("ZJ");
 			}
 		}
-		private string _Abbreviation;
+		private string _F_ZB;
 		[DataMember]
-		public string Abbreviation
+		public string F_ZB
 		{
-			get { return _Abbreviation; }
+			get { return _F_ZB; }
 			set
 			{
-				_Abbreviation = value;
-				this.RaisePropertyChanged("Abbreviation");
+				_F_ZB = value;
+				this.RaisePropertyChanged("F_ZB");
 			}
 		}
-		private string _FormulaDescription;
+		private string _GSSM;
 		[DataMember]
-		public string FormulaDescription
+		public string GSSM
 		{
-			get { return _FormulaDescription; }
+			get { return _GSSM; }
 			set
 			{
-				_FormulaDescription = value;
-				this.RaisePropertyChanged("FormulaDescription");
+				_GSSM = value;
+				this.RaisePropertyChanged("GSSM");
 			}
 		}
 		private string _Tooltip;
@@ -85,15 +85,15 @@ namespace Mibeto.KJPT.Entity
 			}
 		}
 
-		private string _Remark;
+		private string _BZ;
 		[DataMember]
-		public string Remark
+		public string BZ
 		{
-			get { return _Remark; }
+			get { return _BZ; }
 			set
 			{
-				_Remark = value;
-				this.RaisePropertyChanged("Remark");
+				_BZ = value;
+				this.RaisePropertyChanged("BZ");
 			}
 		}
 

@@ -8,92 +8,92 @@ namespace Mibeto.KJPT.Entity
     /// serialized contract name follows the class.
     /// </summary>
     [DataContract]
-    public   class VatCumulativeDeclarationEntity:BaseEntity
+    public   class SB_YBNSR_ZZSSBTLJSJJNSSBBEntity:BaseEntity
     {
 
 	    #region
-		string _Summary;
+		string _ZJ;
 
 		[DataMember]
-		public string Summary 
-		{	get{ return _Summary;}
-			set{ _Summary=value;
-				RaisePropertyChanged("Summary");}
+		public string ZJ 
+		{	get{ return _ZJ;}
+			set{ _ZJ=value;
+				RaisePropertyChanged("ZJ");}
 		}
 		#endregion
 
 		#region
-		string _DimensionCode;
+		string _CZWDBH;
 
 		[DataMember]
-		public string DimensionCode 
-		{	get{ return _DimensionCode;}
-			set{ _DimensionCode=value;
-				RaisePropertyChanged("DimensionCode");}
+		public string CZWDBH 
+		{	get{ return _CZWDBH;}
+			set{ _CZWDBH=value;
+				RaisePropertyChanged("CZWDBH");}
 		}
 		#endregion
 
 		#region
-		short? _DimensionSeq;
+		short? _CZWDXH;
 
 		[DataMember]
-		public short? DimensionSeq 
-		{	get{ return _DimensionSeq;}
-			set{ _DimensionSeq=value;
-				RaisePropertyChanged("DimensionSeq");}
+		public short? CZWDXH 
+		{	get{ return _CZWDXH;}
+			set{ _CZWDXH=value;
+				RaisePropertyChanged("CZWDXH");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemCode;
+		string _BBXMBM;
 
 		[DataMember]
-		public string ReportItemCode 
-		{	get{ return _ReportItemCode;}
-			set{ _ReportItemCode = value;
-				RaisePropertyChanged("ReportItemCode");}
+		public string BBXMBM 
+		{	get{ return _BBXMBM;}
+			set{ _BBXMBM = value;
+				RaisePropertyChanged("BBXMBM");}
 		}
 		#endregion
 
 		#region
-		string _ReportItemName;
+		string _BBXMMC;
 
 		[DataMember]
-		public string ReportItemName 
-		{	get{ return _ReportItemName;}
-			set{ _ReportItemName = value;
-				RaisePropertyChanged("ReportItemName");}
+		public string BBXMMC 
+		{	get{ return _BBXMMC;}
+			set{ _BBXMMC = value;
+				RaisePropertyChanged("BBXMMC");}
 		}
 		#endregion
 
         #region
         /// <summary>
-        /// A separate member from ReportItemName; both are serialized and each raises its own
+        /// A separate member from BBXMMC; both are serialized and each raises its own
         /// change notice.
         /// </summary>
-        string _ItemName;
+        string _XM;
 
         [DataMember]
-        public string ItemName
+        public string XM
         {
-            get { return _ItemName; }
+            get { return _XM; }
             set
             {
-                _ItemName = value;
-                RaisePropertyChanged("ItemName");
+                _XM = value;
+                RaisePropertyChanged("XM");
             }
         }
         #endregion
 
 
 		#region
-		decimal? _CurrentDeclaredAmount;
+		decimal? _DQSBS;
 
 		[DataMember]
-		public decimal? CurrentDeclaredAmount 
-		{	get{ return _CurrentDeclaredAmount;}
-			set{ _CurrentDeclaredAmount = value;
-				RaisePropertyChanged("CurrentDeclaredAmount");}
+		public decimal? DQSBS 
+		{	get{ return _DQSBS;}
+			set{ _DQSBS = value;
+				RaisePropertyChanged("DQSBS");}
 		}
 		#endregion
 
@@ -102,13 +102,13 @@ namespace Mibeto.KJPT.Entity
 		/// Stored independently of the current amount; nothing here adds the current amount into
 		/// the year-to-date total.
 		/// </summary>
-		decimal? _YearToDateDeclared;
+		decimal? _BNSBLJ;
 
 		[DataMember]
-		public decimal? YearToDateDeclared 
-		{	get{ return _YearToDateDeclared;}
-			set{ _YearToDateDeclared = value;
-				RaisePropertyChanged("YearToDateDeclared");}
+		public decimal? BNSBLJ 
+		{	get{ return _BNSBLJ;}
+			set{ _BNSBLJ = value;
+				RaisePropertyChanged("BNSBLJ");}
 		}
 		#endregion
 

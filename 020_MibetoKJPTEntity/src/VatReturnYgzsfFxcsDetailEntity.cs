@@ -8,98 +8,98 @@ namespace Mibeto.KJPT.Entity
     /// members, so renaming a property changes both its wire name and its position.
     /// </summary>
     [DataContract]
-    public class VatReturnYgzsfFxcsDetailEntity : BaseEntity
+    public class SB_YBNSR_ZZS_YGZSFFXCSMXBEntity : BaseEntity
     {
-        private string _ItemCategory;
+        private string _ZJ;
         [DataMember]
-        public string ItemCategory
+        public string ZJ
         {
-            get { return _ItemCategory; }
-            set { _ItemCategory = value; RaisePropertyChanged("ItemCategory"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
-        private string _OperationSiteCode;
+        private string _CZWDBH;
         [DataMember]
-        public string OperationSiteCode
+        public string CZWDBH
         {
-            get { return _OperationSiteCode; }
-            set { _OperationSiteCode = value; RaisePropertyChanged("OperationSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
-        private short? _OperationSiteSequence;
+        private short? _CZWDXH;
         [DataMember]
-        public short? OperationSiteSequence
+        public short? CZWDXH
         {
-            get { return _OperationSiteSequence; }
-            set { _OperationSiteSequence = value; RaisePropertyChanged("OperationSiteSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
         [DataMember]
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
         [DataMember]
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
 
-        private string _TaxItemName;
+        private string _YSXMMC;
         [DataMember]
-        public string TaxItemName
+        public string YSXMMC
         {
-            get { return _TaxItemName; }
-            set { _TaxItemName = value; RaisePropertyChanged("TaxItemName"); }
+            get { return _YSXMMC; }
+            set { _YSXMMC = value; RaisePropertyChanged("YSXMMC"); }
         }
 
         /// <summary>
-        /// TaxItemCode and TaxItemName are separate strings with no link enforced; changing one
+        /// YSXMDM and YSXMMC are separate strings with no link enforced; changing one
         /// leaves the other as it was.
         /// </summary>
-        private string _TaxItemCode;
+        private string _YSXMDM;
         [DataMember]
-        public string TaxItemCode
+        public string YSXMDM
         {
-            get { return _TaxItemCode; }
-            set { _TaxItemCode = value; RaisePropertyChanged("TaxItemCode"); }
+            get { return _YSXMDM; }
+            set { _YSXMDM = value; RaisePropertyChanged("YSXMDM"); }
         }
 
         /// <summary>
-        /// LevyRate and ApplicableRate are stored side by side, with no check that they agree and
+        /// ZZSSLHZSL and YYSSL are stored side by side, with no check that they agree and
         /// no fixed scale. Setting either leaves the sales and tax amounts below unchanged.
         /// </summary>
-        private decimal? _LevyRate;
+        private decimal? _ZZSSLHZSL;
         [DataMember]
-        public decimal? LevyRate
+        public decimal? ZZSSLHZSL
         {
-            get { return _LevyRate; }
-            set { _LevyRate = value; RaisePropertyChanged("LevyRate"); }
+            get { return _ZZSSLHZSL; }
+            set { _ZZSSLHZSL = value; RaisePropertyChanged("ZZSSLHZSL"); }
         }
 
-        private decimal? _ApplicableRate;
+        private decimal? _YYSSL;
         [DataMember]
-        public decimal? ApplicableRate
+        public decimal? YYSSL
         {
-            get { return _ApplicableRate; }
-            set { _ApplicableRate = value; RaisePropertyChanged("ApplicableRate"); }
+            get { return _YYSSL; }
+            set { _YYSSL = value; RaisePropertyChanged("YYSSL"); }
         }
 
         /// <summary>
         /// Exclusive and inclusive sales amounts are held apart. Nothing here converts one into the
         /// other, and each changes only when set directly.
         /// </summary>
-        private decimal? _ExclusiveSalesAmount;
+        private decimal? _ZZS_BHSXSE;
         [DataMember]
-        public decimal? ExclusiveSalesAmount
+        public decimal? ZZS_BHSXSE
         {
-            get { return _ExclusiveSalesAmount; }
-            set { _ExclusiveSalesAmount = value; RaisePropertyChanged("ExclusiveSalesAmount"); }
+            get { return _ZZS_BHSXSE; }
+            set { _ZZS_BHSXSE = value; RaisePropertyChanged("ZZS_BHSXSE"); }
         }
 
         private decimal? _ZZS_XXSE;
@@ -110,32 +110,32 @@ namespace Mibeto.KJPT.Entity
             set { _ZZS_XXSE = value; RaisePropertyChanged("ZZS_XXSE"); }
         }
 
-        private decimal? _TotalInclusiveAmount;
+        private decimal? _ZZS_JSHJ;
         [DataMember]
-        public decimal? TotalInclusiveAmount
+        public decimal? ZZS_JSHJ
         {
-            get { return _TotalInclusiveAmount; }
-            set { _TotalInclusiveAmount = value; RaisePropertyChanged("TotalInclusiveAmount"); }
+            get { return _ZZS_JSHJ; }
+            set { _ZZS_JSHJ = value; RaisePropertyChanged("ZZS_JSHJ"); }
         }
 
-        private decimal? _ServiceRealEstateAmount;
+        private decimal? _ZZS_FWBDC;
         [DataMember]
-        public decimal? ServiceRealEstateAmount
+        public decimal? ZZS_FWBDC
         {
-            get { return _ServiceRealEstateAmount; }
-            set { _ServiceRealEstateAmount = value; RaisePropertyChanged("ServiceRealEstateAmount"); }
+            get { return _ZZS_FWBDC; }
+            set { _ZZS_FWBDC = value; RaisePropertyChanged("ZZS_FWBDC"); }
         }
 
-        private decimal? _DeductibleInclusiveSales;
+        private decimal? _ZZS_KCH_HSXSE;
         [DataMember]
-        public decimal? DeductibleInclusiveSales
+        public decimal? ZZS_KCH_HSXSE
         {
-            get { return _DeductibleInclusiveSales; }
-            set { _DeductibleInclusiveSales = value; RaisePropertyChanged("DeductibleInclusiveSales"); }
+            get { return _ZZS_KCH_HSXSE; }
+            set { _ZZS_KCH_HSXSE = value; RaisePropertyChanged("ZZS_KCH_HSXSE"); }
         }
 
         /// <summary>
-        /// ZZS_KCH_XXSE is its own field and does not follow ZZS_XXSE or DeductibleInclusiveSales
+        /// ZZS_KCH_XXSE is its own field and does not follow ZZS_XXSE or ZZS_KCH_HSXSE
         /// when they change.
         /// </summary>
         private decimal? _ZZS_KCH_XXSE;
@@ -146,77 +146,77 @@ namespace Mibeto.KJPT.Entity
             set { _ZZS_KCH_XXSE = value; RaisePropertyChanged("ZZS_KCH_XXSE"); }
         }
 
-        private decimal? _VatPayableTax;
+        private decimal? _ZZS_ZZSYNSE;
         [DataMember]
-        public decimal? VatPayableTax
+        public decimal? ZZS_ZZSYNSE
         {
-            get { return _VatPayableTax; }
-            set { _VatPayableTax = value; RaisePropertyChanged("VatPayableTax"); }
+            get { return _ZZS_ZZSYNSE; }
+            set { _ZZS_ZZSYNSE = value; RaisePropertyChanged("ZZS_ZZSYNSE"); }
         }
 
         /// <summary>
-        /// The balance fields from OpeningBalance through AccruableBalance are independent values.
-        /// Assigning CurrentPeriodOccurrence or CurrentPeriodActualDeduction does not recalculate
-        /// CurrentPeriodBalance, and only the assigned property raises a notification.
+        /// The balance fields from YYS_QCYE through YYS_YSYYE are independent values.
+        /// Assigning YYS_BQFSE or YYS_BQSJKCJE does not recalculate
+        /// YYS_BQYE, and only the assigned property raises a notification.
         /// </summary>
-        private decimal? _OpeningBalance;
+        private decimal? _YYS_QCYE;
         [DataMember]
-        public decimal? OpeningBalance
+        public decimal? YYS_QCYE
         {
-            get { return _OpeningBalance; }
-            set { _OpeningBalance = value; RaisePropertyChanged("OpeningBalance"); }
+            get { return _YYS_QCYE; }
+            set { _YYS_QCYE = value; RaisePropertyChanged("YYS_QCYE"); }
         }
 
-        private decimal? _CurrentPeriodOccurrence;
+        private decimal? _YYS_BQFSE;
         [DataMember]
-        public decimal? CurrentPeriodOccurrence
+        public decimal? YYS_BQFSE
         {
-            get { return _CurrentPeriodOccurrence; }
-            set { _CurrentPeriodOccurrence = value; RaisePropertyChanged("CurrentPeriodOccurrence"); }
+            get { return _YYS_BQFSE; }
+            set { _YYS_BQFSE = value; RaisePropertyChanged("YYS_BQFSE"); }
         }
 
-        private decimal? _CurrentPeriodDeductedAmount;
+        private decimal? _YYS_BQYKCJE;
         [DataMember]
-        public decimal? CurrentPeriodDeductedAmount
+        public decimal? YYS_BQYKCJE
         {
-            get { return _CurrentPeriodDeductedAmount; }
-            set { _CurrentPeriodDeductedAmount = value; RaisePropertyChanged("CurrentPeriodDeductedAmount"); }
+            get { return _YYS_BQYKCJE; }
+            set { _YYS_BQYKCJE = value; RaisePropertyChanged("YYS_BQYKCJE"); }
         }
 
-        private decimal? _CurrentPeriodActualDeduction;
+        private decimal? _YYS_BQSJKCJE;
         [DataMember]
-        public decimal? CurrentPeriodActualDeduction
+        public decimal? YYS_BQSJKCJE
         {
-            get { return _CurrentPeriodActualDeduction; }
-            set { _CurrentPeriodActualDeduction = value; RaisePropertyChanged("CurrentPeriodActualDeduction"); }
+            get { return _YYS_BQSJKCJE; }
+            set { _YYS_BQSJKCJE = value; RaisePropertyChanged("YYS_BQSJKCJE"); }
         }
 
-        private decimal? _CurrentPeriodBalance;
+        private decimal? _YYS_BQYE;
         [DataMember]
-        public decimal? CurrentPeriodBalance
+        public decimal? YYS_BQYE
         {
-            get { return _CurrentPeriodBalance; }
-            set { _CurrentPeriodBalance = value; RaisePropertyChanged("CurrentPeriodBalance"); }
+            get { return _YYS_BQYE; }
+            set { _YYS_BQYE = value; RaisePropertyChanged("YYS_BQYE"); }
         }
 
-        private decimal? _AccruableBalance;
+        private decimal? _YYS_YSYYE;
         [DataMember]
-        public decimal? AccruableBalance
+        public decimal? YYS_YSYYE
         {
-            get { return _AccruableBalance; }
-            set { _AccruableBalance = value; RaisePropertyChanged("AccruableBalance"); }
+            get { return _YYS_YSYYE; }
+            set { _YYS_YSYYE = value; RaisePropertyChanged("YYS_YSYYE"); }
         }
 
         /// <summary>
-        /// PayableBusinessTax sits alongside VatPayableTax as a separate figure; neither is derived
+        /// YYS_YYSYNSE sits alongside ZZS_ZZSYNSE as a separate figure; neither is derived
         /// from the other here.
         /// </summary>
-        private decimal? _PayableBusinessTax;
+        private decimal? _YYS_YYSYNSE;
         [DataMember]
-        public decimal? PayableBusinessTax
+        public decimal? YYS_YYSYNSE
         {
-            get { return _PayableBusinessTax; }
-            set { _PayableBusinessTax = value; RaisePropertyChanged("PayableBusinessTax"); }
+            get { return _YYS_YYSYNSE; }
+            set { _YYS_YYSYNSE = value; RaisePropertyChanged("YYS_YYSYNSE"); }
         }
 
     }

@@ -1,0 +1,83 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.Entity;
+
+namespace Mibeto.KJPT.DAL
+{
+    /// <summary>
+    /// SB_CWBB_GY_6L表操作类
+    /// </summary>
+    public class SB_CWBB_GY_6LDAL : BaseTableDAL<SB_CWBB_GY_6LEntity>
+    {
+        public SB_CWBB_GY_6LDAL()
+            : base("SB_CWBB_GY_6L", "ZJ")
+        {
+            entityMap.Add("CZWDBH", "CZWDBH");
+            entityMap.Add("CZWDXH", "CZWDXH");
+            entityMap.Add("F_GNZJ", "F_GNZJ");
+            entityMap.Add("L1", "L1");
+            entityMap.Add("L2", "L2");
+            entityMap.Add("L3", "L3");
+            entityMap.Add("L4", "L4");
+            entityMap.Add("L5", "L5");
+            entityMap.Add("L6", "L6");
+            entityMap.Add("MBMC", "MBMC");
+            entityMap.Add("ZJ", "ZJ");
+        }
+
+        /// <summary>
+        /// 根据GUID查询表SB_CWBB_GY_6L中一条记录
+        /// </summary>
+        public SB_CWBB_GY_6LEntity QuerySB_CWBB_GY_6LByGUID(string queryGUID)
+        {
+            return QueryFirstBy(KeyColumn, queryGUID);
+        }
+
+        /// <summary>
+        /// 查询表SB_CWBB_GY_6L中所有记录
+        /// </summary>
+        public List<SB_CWBB_GY_6LEntity> QuerySB_CWBB_GY_6LAll()
+        {
+            return QueryAllRows();
+        }
+
+        /// <summary>
+        /// 根据Entity信息查询表SB_CWBB_GY_6L中的记录
+        /// </summary>
+        public List<SB_CWBB_GY_6LEntity> ScreenSB_CWBB_GY_6L(SB_CWBB_GY_6LEntity entity)
+        {
+            return ScreenRows(entity);
+        }
+
+        /// <summary>
+        /// 插入表SB_CWBB_GY_6L中一条记录
+        /// </summary>
+        public int InsertSB_CWBB_GY_6L(SB_CWBB_GY_6LEntity entity)
+        {
+            return InsertRow(entity);
+        }
+
+        /// <summary>
+        /// 更新表SB_CWBB_GY_6L中一条记录
+        /// </summary>
+        public int UpdateSB_CWBB_GY_6L(SB_CWBB_GY_6LEntity entity)
+        {
+            return UpdateRow(entity);
+        }
+
+        /// <summary>
+        /// 根据GUID删除表SB_CWBB_GY_6L中一条记录
+        /// </summary>
+        public int DeleteSB_CWBB_GY_6L(string deleteGUID)
+        {
+            return DeleteRows(KeyColumn, deleteGUID);
+        }
+
+        /// <summary>
+        /// 根据CZWDBH删除表SB_CWBB_GY_6L中的记录
+        /// </summary>
+        public int DeleteSB_CWBB_GY_6LByCZWDBH(string CZWDBH)
+        {
+            return DeleteRows("CZWDBH", CZWDBH);
+        }
+    }
+}

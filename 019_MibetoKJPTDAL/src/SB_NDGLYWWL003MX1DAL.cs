@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.Entity;
+
+namespace Mibeto.KJPT.DAL
+{
+    /// <summary>
+    /// SB_NDGLYWWL003MX1表操作类
+    /// </summary>
+    public class SB_NDGLYWWL003MX1DAL : BaseTableDAL<SB_NDGLYWWL003MX1Entity>
+    {
+        public SB_NDGLYWWL003MX1DAL()
+            : base("SB_NDGLYWWL003MX1", "ZJ")
+        {
+            entityMap.Add("BBXMBM", "BBXMBM");
+            entityMap.Add("BBXMMC", "BBXMMC");
+            entityMap.Add("CZWDBH", "CZWDBH");
+            entityMap.Add("CZWDXH", "CZWDXH");
+            entityMap.Add("GXR", "GXR");
+            entityMap.Add("GXSJ", "GXSJ");
+            entityMap.Add("HC", "HC");
+            entityMap.Add("JE1", "JE1");
+            entityMap.Add("JE2", "JE2");
+            entityMap.Add("XMMC1", "XMMC1");
+            entityMap.Add("XMMC2", "XMMC2");
+            entityMap.Add("XMMC3", "XMMC3");
+            entityMap.Add("XMMC4", "XMMC4");
+            entityMap.Add("XMMC5", "XMMC5");
+            entityMap.Add("XMMC6", "XMMC6");
+            entityMap.Add("ZJ", "ZJ");
+        }
+
+        /// <summary>
+        /// 根据GUID查询表SB_NDGLYWWL003MX1中一条记录
+        /// </summary>
+        public SB_NDGLYWWL003MX1Entity QuerySB_NDGLYWWL003MX1ByGUID(string queryGUID)
+        {
+            return QueryFirstBy(KeyColumn, queryGUID);
+        }
+
+        /// <summary>
+        /// 查询表SB_NDGLYWWL003MX1中所有记录
+        /// </summary>
+        public List<SB_NDGLYWWL003MX1Entity> QuerySB_NDGLYWWL003MX1All()
+        {
+            return QueryAllRows();
+        }
+
+        /// <summary>
+        /// 根据Entity信息查询表SB_NDGLYWWL003MX1中的记录
+        /// </summary>
+        public List<SB_NDGLYWWL003MX1Entity> ScreenSB_NDGLYWWL003MX1(SB_NDGLYWWL003MX1Entity entity)
+        {
+            return ScreenRows(entity);
+        }
+
+        /// <summary>
+        /// 插入表SB_NDGLYWWL003MX1中一条记录
+        /// </summary>
+        public int InsertSB_NDGLYWWL003MX1(SB_NDGLYWWL003MX1Entity entity)
+        {
+            return InsertRow(entity);
+        }
+
+        /// <summary>
+        /// 更新表SB_NDGLYWWL003MX1中一条记录
+        /// </summary>
+        public int UpdateSB_NDGLYWWL003MX1(SB_NDGLYWWL003MX1Entity entity)
+        {
+            return UpdateRow(entity);
+        }
+
+        /// <summary>
+        /// 根据GUID删除表SB_NDGLYWWL003MX1中一条记录
+        /// </summary>
+        public int DeleteSB_NDGLYWWL003MX1(string deleteGUID)
+        {
+            return DeleteRows(KeyColumn, deleteGUID);
+        }
+
+        /// <summary>
+        /// 根据CZWDBH删除表SB_NDGLYWWL003MX1中的记录
+        /// </summary>
+        public int DeleteSB_NDGLYWWL003MX1ByCZWDBH(string CZWDBH)
+        {
+            return DeleteRows("CZWDBH", CZWDBH);
+        }
+    }
+}

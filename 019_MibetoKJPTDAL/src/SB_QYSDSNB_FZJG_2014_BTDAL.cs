@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.Entity;
+
+namespace Mibeto.KJPT.DAL
+{
+    /// <summary>
+    /// SB_QYSDSNB_FZJG_2014_BT表操作类
+    /// </summary>
+    public class SB_QYSDSNB_FZJG_2014_BTDAL : BaseTableDAL<SB_QYSDSNB_FZJG_2014_BTEntity>
+    {
+        public SB_QYSDSNB_FZJG_2014_BTDAL()
+            : base("SB_QYSDSNB_FZJG_2014_BT", "CZWDBH")
+        {
+            entityMap.Add("CZWDBH", "CZWDBH");
+            entityMap.Add("F_SQZB_ZJ", "F_SQZB_ZJ");
+            entityMap.Add("GXR", "GXR");
+            entityMap.Add("GXSJ", "GXSJ");
+            entityMap.Add("QYMC", "QYMC");
+            entityMap.Add("QYSH", "QYSH");
+            entityMap.Add("SSJSRQ", "SSJSRQ");
+            entityMap.Add("SSKSRQ", "SSKSRQ");
+            entityMap.Add("TBRQ", "TBRQ");
+            entityMap.Add("TBZT", "TBZT");
+            entityMap.Add("ZJGMC", "ZJGMC");
+        }
+
+        /// <summary>
+        /// 根据GUID查询表SB_QYSDSNB_FZJG_2014_BT中一条记录
+        /// </summary>
+        public SB_QYSDSNB_FZJG_2014_BTEntity QuerySB_QYSDSNB_FZJG_2014_BTByGUID(string queryGUID)
+        {
+            return QueryFirstBy(KeyColumn, queryGUID);
+        }
+
+        /// <summary>
+        /// 查询表SB_QYSDSNB_FZJG_2014_BT中所有记录
+        /// </summary>
+        public List<SB_QYSDSNB_FZJG_2014_BTEntity> QuerySB_QYSDSNB_FZJG_2014_BTAll()
+        {
+            return QueryAllRows();
+        }
+
+        /// <summary>
+        /// 根据Entity信息查询表SB_QYSDSNB_FZJG_2014_BT中的记录
+        /// </summary>
+        public List<SB_QYSDSNB_FZJG_2014_BTEntity> ScreenSB_QYSDSNB_FZJG_2014_BT(SB_QYSDSNB_FZJG_2014_BTEntity entity)
+        {
+            return ScreenRows(entity);
+        }
+
+        /// <summary>
+        /// 插入表SB_QYSDSNB_FZJG_2014_BT中一条记录
+        /// </summary>
+        public int InsertSB_QYSDSNB_FZJG_2014_BT(SB_QYSDSNB_FZJG_2014_BTEntity entity)
+        {
+            return InsertRow(entity);
+        }
+
+        /// <summary>
+        /// 更新表SB_QYSDSNB_FZJG_2014_BT中一条记录
+        /// </summary>
+        public int UpdateSB_QYSDSNB_FZJG_2014_BT(SB_QYSDSNB_FZJG_2014_BTEntity entity)
+        {
+            return UpdateRow(entity);
+        }
+
+        /// <summary>
+        /// 根据GUID删除表SB_QYSDSNB_FZJG_2014_BT中一条记录
+        /// </summary>
+        public int DeleteSB_QYSDSNB_FZJG_2014_BT(string deleteGUID)
+        {
+            return DeleteRows(KeyColumn, deleteGUID);
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.Entity;
+
+namespace Mibeto.KJPT.DAL
+{
+    /// <summary>
+    /// SB_QYSDS_FZJGSDSFPB_2014_02表操作类
+    /// </summary>
+    public class SB_QYSDS_FZJGSDSFPB_2014_02DAL : BaseTableDAL<SB_QYSDS_FZJGSDSFPB_2014_02Entity>
+    {
+        public SB_QYSDS_FZJGSDSFPB_2014_02DAL()
+            : base("SB_QYSDS_FZJGSDSFPB_2014_02", "ZJ")
+        {
+            entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("CZWDBH", "CZWDBH");
+            entityMap.Add("CZWDXH", "CZWDXH");
+            entityMap.Add("BBXMBM", "BBXMBM");
+            entityMap.Add("BBXMMC", "BBXMMC");
+            entityMap.Add("FZJGNSRSBH", "FZJGNSRSBH");
+            entityMap.Add("FZJGMC", "FZJGMC");
+            entityMap.Add("YYSR", "YYSR");
+            entityMap.Add("ZGXQ", "ZGXQ");
+            entityMap.Add("ZCZE", "ZCZE");
+            entityMap.Add("FPBL", "FPBL");
+            entityMap.Add("FPSDSE", "FPSDSE");
+            entityMap.Add("XSDFJMFD", "XSDFJMFD");
+            entityMap.Add("XSDFJMJE", "XSDFJMJE");
+            entityMap.Add("SFXSDFJM", "SFXSDFJM");
+        }
+
+        /// <summary>
+        /// 根据GUID查询表SB_QYSDS_FZJGSDSFPB_2014_02中一条记录
+        /// </summary>
+        public SB_QYSDS_FZJGSDSFPB_2014_02Entity QuerySB_QYSDS_FZJGSDSFPB_2014_02ByGUID(string queryGUID)
+        {
+            return QueryFirstBy(KeyColumn, queryGUID);
+        }
+
+        /// <summary>
+        /// 查询表SB_QYSDS_FZJGSDSFPB_2014_02中所有记录
+        /// </summary>
+        public List<SB_QYSDS_FZJGSDSFPB_2014_02Entity> QuerySB_QYSDS_FZJGSDSFPB_2014_02All()
+        {
+            return QueryAllRows();
+        }
+
+        /// <summary>
+        /// 根据Entity信息查询表SB_QYSDS_FZJGSDSFPB_2014_02中的记录
+        /// </summary>
+        public List<SB_QYSDS_FZJGSDSFPB_2014_02Entity> ScreenSB_QYSDS_FZJGSDSFPB_2014_02(SB_QYSDS_FZJGSDSFPB_2014_02Entity entity)
+        {
+            return ScreenRows(entity);
+        }
+
+        /// <summary>
+        /// 插入表SB_QYSDS_FZJGSDSFPB_2014_02中一条记录
+        /// </summary>
+        public int InsertSB_QYSDS_FZJGSDSFPB_2014_02(SB_QYSDS_FZJGSDSFPB_2014_02Entity entity)
+        {
+            return InsertRow(entity);
+        }
+
+        /// <summary>
+        /// 更新表SB_QYSDS_FZJGSDSFPB_2014_02中一条记录
+        /// </summary>
+        public int UpdateSB_QYSDS_FZJGSDSFPB_2014_02(SB_QYSDS_FZJGSDSFPB_2014_02Entity entity)
+        {
+            return UpdateRow(entity);
+        }
+
+        /// <summary>
+        /// 根据GUID删除表SB_QYSDS_FZJGSDSFPB_2014_02中一条记录
+        /// </summary>
+        public int DeleteSB_QYSDS_FZJGSDSFPB_2014_02(string deleteGUID)
+        {
+            return DeleteRows(KeyColumn, deleteGUID);
+        }
+
+        /// <summary>
+        /// 根据CZWDBH删除表SB_QYSDS_FZJGSDSFPB_2014_02中的记录
+        /// </summary>
+        public int DeleteSB_QYSDS_FZJGSDSFPB_2014_02ByCZWDBH(string CZWDBH)
+        {
+            return DeleteRows("CZWDBH", CZWDBH);
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.Entity;
+
+namespace Mibeto.KJPT.DAL
+{
+    /// <summary>
+    /// SB_SDSNBA105060表操作类
+    /// </summary>
+    public class SB_SDSNBA105060DAL : BaseTableDAL<SB_SDSNBA105060Entity>
+    {
+        public SB_SDSNBA105060DAL()
+            : base("SB_SDSNBA105060", "ZJ")
+        {
+            entityMap.Add("BBXMBM", "BBXMBM");
+            entityMap.Add("BBXMMC", "BBXMMC");
+            entityMap.Add("CZWDBH", "CZWDBH");
+            entityMap.Add("CZWDXH", "CZWDXH");
+            entityMap.Add("GXR", "GXR");
+            entityMap.Add("GXSJ", "GXSJ");
+            entityMap.Add("HC", "HC");
+            entityMap.Add("JE", "JE");
+            entityMap.Add("XM", "XM");
+            entityMap.Add("ZJ", "ZJ");
+        }
+
+        /// <summary>
+        /// 根据GUID查询表SB_SDSNBA105060中一条记录
+        /// </summary>
+        public SB_SDSNBA105060Entity QuerySB_SDSNBA105060ByGUID(string queryGUID)
+        {
+            return QueryFirstBy(KeyColumn, queryGUID);
+        }
+
+        /// <summary>
+        /// 查询表SB_SDSNBA105060中所有记录
+        /// </summary>
+        public List<SB_SDSNBA105060Entity> QuerySB_SDSNBA105060All()
+        {
+            return QueryAllRows();
+        }
+
+        /// <summary>
+        /// 根据Entity信息查询表SB_SDSNBA105060中的记录
+        /// </summary>
+        public List<SB_SDSNBA105060Entity> ScreenSB_SDSNBA105060(SB_SDSNBA105060Entity entity)
+        {
+            return ScreenRows(entity);
+        }
+
+        /// <summary>
+        /// 插入表SB_SDSNBA105060中一条记录
+        /// </summary>
+        public int InsertSB_SDSNBA105060(SB_SDSNBA105060Entity entity)
+        {
+            return InsertRow(entity);
+        }
+
+        /// <summary>
+        /// 更新表SB_SDSNBA105060中一条记录
+        /// </summary>
+        public int UpdateSB_SDSNBA105060(SB_SDSNBA105060Entity entity)
+        {
+            return UpdateRow(entity);
+        }
+
+        /// <summary>
+        /// 根据GUID删除表SB_SDSNBA105060中一条记录
+        /// </summary>
+        public int DeleteSB_SDSNBA105060(string deleteGUID)
+        {
+            return DeleteRows(KeyColumn, deleteGUID);
+        }
+
+        /// <summary>
+        /// 根据CZWDBH删除表SB_SDSNBA105060中的记录
+        /// </summary>
+        public int DeleteSB_SDSNBA105060ByCZWDBH(string CZWDBH)
+        {
+            return DeleteRows("CZWDBH", CZWDBH);
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.Entity;
+
+namespace Mibeto.KJPT.DAL
+{
+    /// <summary>
+    /// SB_SDSNBA105091MX3表操作类
+    /// </summary>
+    public class SB_SDSNBA105091MX3DAL : BaseTableDAL<SB_SDSNBA105091MX3Entity>
+    {
+        public SB_SDSNBA105091MX3DAL()
+            : base("SB_SDSNBA105091MX3", "ZJ")
+        {
+            entityMap.Add("BBXMBM", "BBXMBM");
+            entityMap.Add("BBXMMC", "BBXMMC");
+            entityMap.Add("CZSR", "CZSR");
+            entityMap.Add("CZWDBH", "CZWDBH");
+            entityMap.Add("CZWDXH", "CZWDXH");
+            entityMap.Add("GXR", "GXR");
+            entityMap.Add("GXSJ", "GXSJ");
+            entityMap.Add("HC", "HC");
+            entityMap.Add("JSJC", "JSJC");
+            entityMap.Add("NSTZJE", "NSTZJE");
+            entityMap.Add("PCSR", "PCSR");
+            entityMap.Add("SSJE", "SSJE");
+            entityMap.Add("XM", "XM");
+            entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("ZZJE", "ZZJE");
+        }
+
+        /// <summary>
+        /// 根据GUID查询表SB_SDSNBA105091MX3中一条记录
+        /// </summary>
+        public SB_SDSNBA105091MX3Entity QuerySB_SDSNBA105091MX3ByGUID(string queryGUID)
+        {
+            return QueryFirstBy(KeyColumn, queryGUID);
+        }
+
+        /// <summary>
+        /// 查询表SB_SDSNBA105091MX3中所有记录
+        /// </summary>
+        public List<SB_SDSNBA105091MX3Entity> QuerySB_SDSNBA105091MX3All()
+        {
+            return QueryAllRows();
+        }
+
+        /// <summary>
+        /// 根据Entity信息查询表SB_SDSNBA105091MX3中的记录
+        /// </summary>
+        public List<SB_SDSNBA105091MX3Entity> ScreenSB_SDSNBA105091MX3(SB_SDSNBA105091MX3Entity entity)
+        {
+            return ScreenRows(entity);
+        }
+
+        /// <summary>
+        /// 插入表SB_SDSNBA105091MX3中一条记录
+        /// </summary>
+        public int InsertSB_SDSNBA105091MX3(SB_SDSNBA105091MX3Entity entity)
+        {
+            return InsertRow(entity);
+        }
+
+        /// <summary>
+        /// 更新表SB_SDSNBA105091MX3中一条记录
+        /// </summary>
+        public int UpdateSB_SDSNBA105091MX3(SB_SDSNBA105091MX3Entity entity)
+        {
+            return UpdateRow(entity);
+        }
+
+        /// <summary>
+        /// 根据GUID删除表SB_SDSNBA105091MX3中一条记录
+        /// </summary>
+        public int DeleteSB_SDSNBA105091MX3(string deleteGUID)
+        {
+            return DeleteRows(KeyColumn, deleteGUID);
+        }
+
+        /// <summary>
+        /// 根据CZWDBH删除表SB_SDSNBA105091MX3中的记录
+        /// </summary>
+        public int DeleteSB_SDSNBA105091MX3ByCZWDBH(string CZWDBH)
+        {
+            return DeleteRows("CZWDBH", CZWDBH);
+        }
+    }
+}

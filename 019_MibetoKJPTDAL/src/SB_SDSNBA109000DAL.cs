@@ -1,0 +1,82 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.Entity;
+
+namespace Mibeto.KJPT.DAL
+{
+    /// <summary>
+    /// SB_SDSNBA109000表操作类
+    /// </summary>
+    public class SB_SDSNBA109000DAL : BaseTableDAL<SB_SDSNBA109000Entity>
+    {
+        public SB_SDSNBA109000DAL()
+            : base("SB_SDSNBA109000", "ZJ")
+        {
+            entityMap.Add("BBXMBM", "BBXMBM");
+            entityMap.Add("BBXMMC", "BBXMMC");
+            entityMap.Add("CZWDBH", "CZWDBH");
+            entityMap.Add("CZWDXH", "CZWDXH");
+            entityMap.Add("GXR", "GXR");
+            entityMap.Add("GXSJ", "GXSJ");
+            entityMap.Add("HC", "HC");
+            entityMap.Add("JE", "JE");
+            entityMap.Add("XM", "XM");
+            entityMap.Add("ZJ", "ZJ");
+        }
+
+        /// <summary>
+        /// 根据GUID查询表SB_SDSNBA109000中一条记录
+        /// </summary>
+        public SB_SDSNBA109000Entity QuerySB_SDSNBA109000ByGUID(string queryGUID)
+        {
+            return QueryFirstBy(KeyColumn, queryGUID);
+        }
+
+        /// <summary>
+        /// 查询表SB_SDSNBA109000中所有记录
+        /// </summary>
+        public List<SB_SDSNBA109000Entity> QuerySB_SDSNBA109000All()
+        {
+            return QueryAllRows();
+        }
+
+        /// <summary>
+        /// 根据Entity信息查询表SB_SDSNBA109000中的记录
+        /// </summary>
+        public List<SB_SDSNBA109000Entity> ScreenSB_SDSNBA109000(SB_SDSNBA109000Entity entity)
+        {
+            return ScreenRows(entity);
+        }
+
+        /// <summary>
+        /// 插入表SB_SDSNBA109000中一条记录
+        /// </summary>
+        public int InsertSB_SDSNBA109000(SB_SDSNBA109000Entity entity)
+        {
+            return InsertRow(entity);
+        }
+
+        /// <summary>
+        /// 更新表SB_SDSNBA109000中一条记录
+        /// </summary>
+        public int UpdateSB_SDSNBA109000(SB_SDSNBA109000Entity entity)
+        {
+            return UpdateRow(entity);
+        }
+
+        /// <summary>
+        /// 根据GUID删除表SB_SDSNBA109000中一条记录
+        /// </summary>
+        public int DeleteSB_SDSNBA109000(string deleteGUID)
+        {
+            return DeleteRows(KeyColumn, deleteGUID);
+        }
+
+        /// <summary>
+        /// 根据CZWDBH删除表SB_SDSNBA109000中的记录
+        /// </summary>
+        public int DeleteSB_SDSNBA109000ByCZWDBH(string CZWDBH)
+        {
+            return DeleteRows("CZWDBH", CZWDBH);
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.Entity;
+
+namespace Mibeto.KJPT.DAL
+{
+    /// <summary>
+    /// SB_XFS_BT表操作类
+    /// </summary>
+    public class SB_XFS_BTDAL : BaseTableDAL<SB_XFS_BTEntity>
+    {
+        public SB_XFS_BTDAL()
+            : base("SB_XFS_BT", "CZWDBH")
+        {
+            entityMap.Add("CZWDBH", "CZWDBH");
+            entityMap.Add("F_SQZB_ZJ", "F_SQZB_ZJ");
+            entityMap.Add("GXR", "GXR");
+            entityMap.Add("GXSJ", "GXSJ");
+            entityMap.Add("QYMC", "QYMC");
+            entityMap.Add("QYSH", "QYSH");
+            entityMap.Add("SSJSRQ", "SSJSRQ");
+            entityMap.Add("SSKSRQ", "SSKSRQ");
+            entityMap.Add("TBRQ", "TBRQ");
+            entityMap.Add("TBZT", "TBZT");
+        }
+
+        /// <summary>
+        /// 根据GUID查询表SB_XFS_BT中一条记录
+        /// </summary>
+        public SB_XFS_BTEntity QuerySB_XFS_BTByGUID(string queryGUID)
+        {
+            return QueryFirstBy(KeyColumn, queryGUID);
+        }
+
+        /// <summary>
+        /// 查询表SB_XFS_BT中所有记录
+        /// </summary>
+        public List<SB_XFS_BTEntity> QuerySB_XFS_BTAll()
+        {
+            return QueryAllRows();
+        }
+
+        /// <summary>
+        /// 根据Entity信息查询表SB_XFS_BT中的记录
+        /// </summary>
+        public List<SB_XFS_BTEntity> ScreenSB_XFS_BT(SB_XFS_BTEntity entity)
+        {
+            return ScreenRows(entity);
+        }
+
+        /// <summary>
+        /// 插入表SB_XFS_BT中一条记录
+        /// </summary>
+        public int InsertSB_XFS_BT(SB_XFS_BTEntity entity)
+        {
+            return InsertRow(entity);
+        }
+
+        /// <summary>
+        /// 更新表SB_XFS_BT中一条记录
+        /// </summary>
+        public int UpdateSB_XFS_BT(SB_XFS_BTEntity entity)
+        {
+            return UpdateRow(entity);
+        }
+
+        /// <summary>
+        /// 根据GUID删除表SB_XFS_BT中一条记录
+        /// </summary>
+        public int DeleteSB_XFS_BT(string deleteGUID)
+        {
+            return DeleteRows(KeyColumn, deleteGUID);
+        }
+    }
+}

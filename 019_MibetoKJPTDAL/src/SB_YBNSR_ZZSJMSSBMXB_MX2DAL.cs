@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.Entity;
+
+namespace Mibeto.KJPT.DAL
+{
+    /// <summary>
+    /// SB_YBNSR_ZZSJMSSBMXB_MX2表操作类
+    /// </summary>
+    public class SB_YBNSR_ZZSJMSSBMXB_MX2DAL : BaseTableDAL<SB_YBNSR_ZZSJMSSBMXB_MX2Entity>
+    {
+        public SB_YBNSR_ZZSJMSSBMXB_MX2DAL()
+            : base("SB_YBNSR_ZZSJMSSBMXB_MX2", "ZJ")
+        {
+            entityMap.Add("BBXMBM", "BBXMBM");
+            entityMap.Add("BBXMMC", "BBXMMC");
+            entityMap.Add("CZWDBH", "CZWDBH");
+            entityMap.Add("CZWDXH", "CZWDXH");
+            entityMap.Add("JSXZDM", "JSXZDM");
+            entityMap.Add("JSXZMC", "JSXZMC");
+            entityMap.Add("JXSE", "JXSE");
+            entityMap.Add("KCHMSXSE", "KCHMSXSE");
+            entityMap.Add("LC", "LC");
+            entityMap.Add("MSE", "MSE");
+            entityMap.Add("MZXSE", "MZXSE");
+            entityMap.Add("SJKCJE", "SJKCJE");
+            entityMap.Add("ZJ", "ZJ");
+        }
+
+        /// <summary>
+        /// 根据GUID查询表SB_YBNSR_ZZSJMSSBMXB_MX2中一条记录
+        /// </summary>
+        public SB_YBNSR_ZZSJMSSBMXB_MX2Entity QuerySB_YBNSR_ZZSJMSSBMXB_MX2ByGUID(string queryGUID)
+        {
+            return QueryFirstBy(KeyColumn, queryGUID);
+        }
+
+        /// <summary>
+        /// 查询表SB_YBNSR_ZZSJMSSBMXB_MX2中所有记录
+        /// </summary>
+        public List<SB_YBNSR_ZZSJMSSBMXB_MX2Entity> QuerySB_YBNSR_ZZSJMSSBMXB_MX2All()
+        {
+            return QueryAllRows();
+        }
+
+        /// <summary>
+        /// 根据Entity信息查询表SB_YBNSR_ZZSJMSSBMXB_MX2中的记录
+        /// </summary>
+        public List<SB_YBNSR_ZZSJMSSBMXB_MX2Entity> ScreenSB_YBNSR_ZZSJMSSBMXB_MX2(SB_YBNSR_ZZSJMSSBMXB_MX2Entity entity)
+        {
+            return ScreenRows(entity);
+        }
+
+        /// <summary>
+        /// 插入表SB_YBNSR_ZZSJMSSBMXB_MX2中一条记录
+        /// </summary>
+        public int InsertSB_YBNSR_ZZSJMSSBMXB_MX2(SB_YBNSR_ZZSJMSSBMXB_MX2Entity entity)
+        {
+            return InsertRow(entity);
+        }
+
+        /// <summary>
+        /// 更新表SB_YBNSR_ZZSJMSSBMXB_MX2中一条记录
+        /// </summary>
+        public int UpdateSB_YBNSR_ZZSJMSSBMXB_MX2(SB_YBNSR_ZZSJMSSBMXB_MX2Entity entity)
+        {
+            return UpdateRow(entity);
+        }
+
+        /// <summary>
+        /// 根据GUID删除表SB_YBNSR_ZZSJMSSBMXB_MX2中一条记录
+        /// </summary>
+        public int DeleteSB_YBNSR_ZZSJMSSBMXB_MX2(string deleteGUID)
+        {
+            return DeleteRows(KeyColumn, deleteGUID);
+        }
+
+        /// <summary>
+        /// 根据CZWDBH删除表SB_YBNSR_ZZSJMSSBMXB_MX2中的记录
+        /// </summary>
+        public int DeleteSB_YBNSR_ZZSJMSSBMXB_MX2ByCZWDBH(string CZWDBH)
+        {
+            return DeleteRows("CZWDBH", CZWDBH);
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.Entity;
+
+namespace Mibeto.KJPT.DAL
+{
+    /// <summary>
+    /// SB_YBNSR_ZZSSBFB203表操作类
+    /// </summary>
+    public class SB_YBNSR_ZZSSBFB203DAL : BaseTableDAL<SB_YBNSR_ZZSSBFB203Entity>
+    {
+        public SB_YBNSR_ZZSSBFB203DAL()
+            : base("SB_YBNSR_ZZSSBFB203", "ZJ")
+        {
+            entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("CZWDBH", "CZWDBH");
+            entityMap.Add("CZWDXH", "CZWDXH");
+            entityMap.Add("BBXMBM", "BBXMBM");
+            entityMap.Add("BBXMMC", "BBXMMC");
+            entityMap.Add("DDDKFS", "DDDKFS");
+            entityMap.Add("DDDKXS", "DDDKXS");
+            entityMap.Add("DDDKSE", "DDDKSE");
+        }
+
+        /// <summary>
+        /// 根据Entity信息查询表SB_YBNSR_ZZSSBFB203中的记录
+        /// </summary>
+        public List<SB_YBNSR_ZZSSBFB203Entity> ScreenSB_YBNSR_ZZSSBFB203(SB_YBNSR_ZZSSBFB203Entity entity)
+        {
+            return ScreenRows(entity);
+        }
+
+        /// <summary>
+        /// 插入表SB_YBNSR_ZZSSBFB203中一条记录
+        /// </summary>
+        public int InsertSB_YBNSR_ZZSSBFB203(SB_YBNSR_ZZSSBFB203Entity entity)
+        {
+            return InsertRow(entity);
+        }
+
+        /// <summary>
+        /// 更新表SB_YBNSR_ZZSSBFB203中一条记录
+        /// </summary>
+        public int UpdateSB_YBNSR_ZZSSBFB203(SB_YBNSR_ZZSSBFB203Entity entity)
+        {
+            return UpdateRow(entity);
+        }
+
+        /// <summary>
+        /// 根据GUID删除表SB_YBNSR_ZZSSBFB203中一条记录
+        /// </summary>
+        public int DeleteSB_YBNSR_ZZSSBFB203(string deleteGUID)
+        {
+            return DeleteRows(KeyColumn, deleteGUID);
+        }
+
+        /// <summary>
+        /// 根据CZWDBH删除表SB_YBNSR_ZZSSBFB203中的记录
+        /// </summary>
+        public int DeleteSB_YBNSR_ZZSSBFB203ByCZWDBH(string CZWDBH)
+        {
+            return DeleteRows("CZWDBH", CZWDBH);
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Mibeto.KJPT.Entity
+{
+    /// <summary>
+    /// 对象名：SB_CWBB_GY_5L
+    /// 实体类
+    /// </summary>
+    [DataContract]
+    public class SB_CWBB_GY_5LEntity : BaseEntity
+    {
+        private string _CZWDBH;
+        [DataMember]
+        public string CZWDBH
+        {
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
+        }
+        private short? _CZWDXH;
+        [DataMember]
+        public short? CZWDXH
+        {
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
+        }
+        private string _F_GNZJ;
+        [DataMember]
+        public string F_GNZJ
+        {
+            get { return _F_GNZJ; }
+            set { _F_GNZJ = value; RaisePropertyChanged("F_GNZJ"); }
+        }
+        private string _L1;
+        [DataMember]
+        public string L1
+        {
+            get { return _L1; }
+            set { _L1 = value; RaisePropertyChanged("L1"); }
+        }
+        private string _L2;
+        [DataMember]
+        public string L2
+        {
+            get { return _L2; }
+            set { _L2 = value; RaisePropertyChanged("L2"); }
+        }
+        private string _L3;
+        [DataMember]
+        public string L3
+        {
+            get { return _L3; }
+            set { _L3 = value; RaisePropertyChanged("L3"); }
+        }
+        private string _L4;
+        [DataMember]
+        public string L4
+        {
+            get { return _L4; }
+            set { _L4 = value; RaisePropertyChanged("L4"); }
+        }
+        private string _L5;
+        [DataMember]
+        public string L5
+        {
+            get { return _L5; }
+            set { _L5 = value; RaisePropertyChanged("L5"); }
+        }
+        private string _MBMC;
+        [DataMember]
+        public string MBMC
+        {
+            get { return _MBMC; }
+            set { _MBMC = value; RaisePropertyChanged("MBMC"); }
+        }
+        private string _ZJ;
+        [DataMember]
+        public string ZJ
+        {
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
+        }
+    }
+}

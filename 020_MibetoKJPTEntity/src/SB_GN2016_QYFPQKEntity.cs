@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Mibeto.KJPT.Entity
+{
+    /// <summary>
+    /// 对象名：SB_GN2016_QYFPQK
+    /// 实体类
+    /// </summary>
+    [DataContract]
+    public class SB_GN2016_QYFPQKEntity : BaseEntity
+    {
+        private string _BBXMBM;
+        [DataMember]
+        public string BBXMBM
+        {
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
+        }
+        private string _BBXMMC;
+        [DataMember]
+        public string BBXMMC
+        {
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
+        }
+        private string _BZ;
+        [DataMember]
+        public string BZ
+        {
+            get { return _BZ; }
+            set { _BZ = value; RaisePropertyChanged("BZ"); }
+        }
+        private string _CZWDBH;
+        [DataMember]
+        public string CZWDBH
+        {
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
+        }
+        private short? _CZWDXH;
+        [DataMember]
+        public short? CZWDXH
+        {
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
+        }
+        private string _GXHLJE;
+        [DataMember]
+        public string GXHLJE
+        {
+            get { return _GXHLJE; }
+            set { _GXHLJE = value; RaisePropertyChanged("GXHLJE"); }
+        }
+        private string _GXR;
+        [DataMember]
+        public string GXR
+        {
+            get { return _GXR; }
+            set { _GXR = value; RaisePropertyChanged("GXR"); }
+        }
+        private DateTime? _GXSJ;
+        [DataMember]
+        public DateTime? GXSJ
+        {
+            get { return _GXSJ; }
+            set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
+        }
+        private short? _HC;
+        [DataMember]
+        public short? HC
+        {
+            get { return _HC; }
+            set { _HC = value; RaisePropertyChanged("HC"); }
+        }
+        private double? _JNFGLJE;
+        [DataMember]
+        public double? JNFGLJE
+        {
+            get { return _JNFGLJE; }
+            set { _JNFGLJE = value; RaisePropertyChanged("JNFGLJE"); }
+        }
+        private double? _JNGLJE;
+        [DataMember]
+        public double? JNGLJE
+        {
+            get { return _JNGLJE; }
+            set { _JNGLJE = value; RaisePropertyChanged("JNGLJE"); }
+        }
+        private double? _JWFGLJE;
+        [DataMember]
+        public double? JWFGLJE
+        {
+            get { return _JWFGLJE; }
+            set { _JWFGLJE = value; RaisePropertyChanged("JWFGLJE"); }
+        }
+        private double? _JWGLJE;
+        [DataMember]
+        public double? JWGLJE
+        {
+            get { return _JWGLJE; }
+            set { _JWGLJE = value; RaisePropertyChanged("JWGLJE"); }
+        }
+        private string _ZJ;
+        [DataMember]
+        public string ZJ
+        {
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
+        }
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Mibeto.KJPT.Entity
+{
+    /// <summary>
+    /// 对象名：SB_GN2016_QYTZQK
+    /// 实体类
+    /// </summary>
+    [DataContract]
+    public class SB_GN2016_QYTZQKEntity : BaseEntity
+    {
+        private string _BBXMBM;
+        [DataMember]
+        public string BBXMBM
+        {
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
+        }
+        private string _BBXMMC;
+        [DataMember]
+        public string BBXMMC
+        {
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
+        }
+        private string _BZ;
+        [DataMember]
+        public string BZ
+        {
+            get { return _BZ; }
+            set { _BZ = value; RaisePropertyChanged("BZ"); }
+        }
+        private string _CZWDBH;
+        [DataMember]
+        public string CZWDBH
+        {
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
+        }
+        private short? _CZWDXH;
+        [DataMember]
+        public short? CZWDXH
+        {
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
+        }
+        private string _GXR;
+        [DataMember]
+        public string GXR
+        {
+            get { return _GXR; }
+            set { _GXR = value; RaisePropertyChanged("GXR"); }
+        }
+        private DateTime? _GXSJ;
+        [DataMember]
+        public DateTime? GXSJ
+        {
+            get { return _GXSJ; }
+            set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
+        }
+        private short? _HC;
+        [DataMember]
+        public short? HC
+        {
+            get { return _HC; }
+            set { _HC = value; RaisePropertyChanged("HC"); }
+        }
+        private double? _PJQYTZJE;
+        [DataMember]
+        public double? PJQYTZJE
+        {
+            get { return _PJQYTZJE; }
+            set { _PJQYTZJE = value; RaisePropertyChanged("PJQYTZJE"); }
+        }
+        private double? _SSZBJE;
+        [DataMember]
+        public double? SSZBJE
+        {
+            get { return _SSZBJE; }
+            set { _SSZBJE = value; RaisePropertyChanged("SSZBJE"); }
+        }
+        private double? _SYZQYJE;
+        [DataMember]
+        public double? SYZQYJE
+        {
+            get { return _SYZQYJE; }
+            set { _SYZQYJE = value; RaisePropertyChanged("SYZQYJE"); }
+        }
+        private string _YF;
+        [DataMember]
+        public string YF
+        {
+            get { return _YF; }
+            set { _YF = value; RaisePropertyChanged("YF"); }
+        }
+        private double? _ZBFJJE;
+        [DataMember]
+        public double? ZBFJJE
+        {
+            get { return _ZBFJJE; }
+            set { _ZBFJJE = value; RaisePropertyChanged("ZBFJJE"); }
+        }
+        private string _ZJ;
+        [DataMember]
+        public string ZJ
+        {
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
+        }
+    }
+}

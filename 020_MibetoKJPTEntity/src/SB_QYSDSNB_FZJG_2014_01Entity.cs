@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Mibeto.KJPT.Entity
+{
+    /// <summary>
+    /// 对象名：SB_QYSDSNB_FZJG_2014_01
+    /// 实体类
+    /// </summary>
+    [DataContract]
+    public class SB_QYSDSNB_FZJG_2014_01Entity : BaseEntity
+    {
+        private string _BBXMBM;
+        [DataMember]
+        public string BBXMBM
+        {
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
+        }
+        private string _BBXMMC;
+        [DataMember]
+        public string BBXMMC
+        {
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
+        }
+        private string _CZWDBH;
+        [DataMember]
+        public string CZWDBH
+        {
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
+        }
+        private short? _CZWDXH;
+        [DataMember]
+        public short? CZWDXH
+        {
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
+        }
+        private decimal? _FZJGFTSDSE;
+        [DataMember]
+        public decimal? FZJGFTSDSE
+        {
+            get { return _FZJGFTSDSE; }
+            set { _FZJGFTSDSE = value; RaisePropertyChanged("FZJGFTSDSE"); }
+        }
+        private decimal? _YNSDSE;
+        [DataMember]
+        public decimal? YNSDSE
+        {
+            get { return _YNSDSE; }
+            set { _YNSDSE = value; RaisePropertyChanged("YNSDSE"); }
+        }
+        private string _ZJ;
+        [DataMember]
+        public string ZJ
+        {
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
+        }
+        private decimal? _ZJGCZJZFPSDSE;
+        [DataMember]
+        public decimal? ZJGCZJZFPSDSE
+        {
+            get { return _ZJGCZJZFPSDSE; }
+            set { _ZJGCZJZFPSDSE = value; RaisePropertyChanged("ZJGCZJZFPSDSE"); }
+        }
+        private decimal? _ZJGFTSDSE;
+        [DataMember]
+        public decimal? ZJGFTSDSE
+        {
+            get { return _ZJGFTSDSE; }
+            set { _ZJGFTSDSE = value; RaisePropertyChanged("ZJGFTSDSE"); }
+        }
+        private string _ZJGMC;
+        [DataMember]
+        public string ZJGMC
+        {
+            get { return _ZJGMC; }
+            set { _ZJGMC = value; RaisePropertyChanged("ZJGMC"); }
+        }
+        private string _ZJGNSRSBH;
+        [DataMember]
+        public string ZJGNSRSBH
+        {
+            get { return _ZJGNSRSBH; }
+            set { _ZJGNSRSBH = value; RaisePropertyChanged("ZJGNSRSBH"); }
+        }
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Mibeto.KJPT.Entity
+{
+    /// <summary>
+    /// 对象名：SB_SDSNBA105100
+    /// 实体类
+    /// </summary>
+    [DataContract]
+    public class SB_SDSNBA105100Entity : BaseEntity
+    {
+        private string _BBXMBM;
+        [DataMember]
+        public string BBXMBM
+        {
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
+        }
+        private string _BBXMMC;
+        [DataMember]
+        public string BBXMMC
+        {
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
+        }
+        private string _CZWDBH;
+        [DataMember]
+        public string CZWDBH
+        {
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
+        }
+        private short? _CZWDXH;
+        [DataMember]
+        public short? CZWDXH
+        {
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
+        }
+        private string _GXR;
+        [DataMember]
+        public string GXR
+        {
+            get { return _GXR; }
+            set { _GXR = value; RaisePropertyChanged("GXR"); }
+        }
+        private DateTime? _GXSJ;
+        [DataMember]
+        public DateTime? GXSJ
+        {
+            get { return _GXSJ; }
+            set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
+        }
+        private string _HC;
+        [DataMember]
+        public string HC
+        {
+            get { return _HC; }
+            set { _HC = value; RaisePropertyChanged("HC"); }
+        }
+        private decimal? _NSTZJE;
+        [DataMember]
+        public decimal? NSTZJE
+        {
+            get { return _NSTZJE; }
+            set { _NSTZJE = value; RaisePropertyChanged("NSTZJE"); }
+        }
+        private decimal? _TSXSWCLSSJE;
+        [DataMember]
+        public decimal? TSXSWCLSSJE
+        {
+            get { return _TSXSWCLSSJE; }
+            set { _TSXSWCLSSJE = value; RaisePropertyChanged("TSXSWCLSSJE"); }
+        }
+        private decimal? _TSXSWCLSTZJE;
+        [DataMember]
+        public decimal? TSXSWCLSTZJE
+        {
+            get { return _TSXSWCLSTZJE; }
+            set { _TSXSWCLSTZJE = value; RaisePropertyChanged("TSXSWCLSTZJE"); }
+        }
+        private decimal? _TSXSWCLZZJE;
+        [DataMember]
+        public decimal? TSXSWCLZZJE
+        {
+            get { return _TSXSWCLZZJE; }
+            set { _TSXSWCLZZJE = value; RaisePropertyChanged("TSXSWCLZZJE"); }
+        }
+        private string _XM;
+        [DataMember]
+        public string XM
+        {
+            get { return _XM; }
+            set { _XM = value; RaisePropertyChanged("XM"); }
+        }
+        private decimal? _YBXSWCLNSTZJE;
+        [DataMember]
+        public decimal? YBXSWCLNSTZJE
+        {
+            get { return _YBXSWCLNSTZJE; }
+            set { _YBXSWCLNSTZJE = value; RaisePropertyChanged("YBXSWCLNSTZJE"); }
+        }
+        private decimal? _YBXSWCLSSJE;
+        [DataMember]
+        public decimal? YBXSWCLSSJE
+        {
+            get { return _YBXSWCLSSJE; }
+            set { _YBXSWCLSSJE = value; RaisePropertyChanged("YBXSWCLSSJE"); }
+        }
+        private decimal? _YBXSWCLZZJE;
+        [DataMember]
+        public decimal? YBXSWCLZZJE
+        {
+            get { return _YBXSWCLZZJE; }
+            set { _YBXSWCLZZJE = value; RaisePropertyChanged("YBXSWCLZZJE"); }
+        }
+        private string _ZJ;
+        [DataMember]
+        public string ZJ
+        {
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
+        }
+    }
+}

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Mibeto.KJPT.Entity
+{
+    /// <summary>
+    /// 对象名：SB_SDSNBA107041BT
+    /// 实体类
+    /// </summary>
+    [DataContract]
+    public class SB_SDSNBA107041BTEntity : BaseEntity
+    {
+        private string _BBXMBM;
+        [DataMember]
+        public string BBXMBM
+        {
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
+        }
+        private string _BBXMMC;
+        [DataMember]
+        public string BBXMMC
+        {
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
+        }
+        private string _CPFWSYGGCDZCDGXJSLYGDDFW;
+        [DataMember]
+        public string CPFWSYGGCDZCDGXJSLYGDDFW
+        {
+            get { return _CPFWSYGGCDZCDGXJSLYGDDFW; }
+            set { _CPFWSYGGCDZCDGXJSLYGDDFW = value; RaisePropertyChanged("CPFWSYGGCDZCDGXJSLYGDDFW"); }
+        }
+        private string _CZWDBH;
+        [DataMember]
+        public string CZWDBH
+        {
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
+        }
+        private short? _CZWDXH;
+        [DataMember]
+        public short? CZWDXH
+        {
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
+        }
+        private string _GXJSQYZSBH;
+        [DataMember]
+        public string GXJSQYZSBH
+        {
+            get { return _GXJSQYZSBH; }
+            set { _GXJSQYZSBH = value; RaisePropertyChanged("GXJSQYZSBH"); }
+        }
+        private DateTime? _GXJSQYZSQDSJ;
+        [DataMember]
+        public DateTime? GXJSQYZSQDSJ
+        {
+            get { return _GXJSQYZSQDSJ; }
+            set { _GXJSQYZSQDSJ = value; RaisePropertyChanged("GXJSQYZSQDSJ"); }
+        }
+        private string _GXR;
+        [DataMember]
+        public string GXR
+        {
+            get { return _GXR; }
+            set { _GXR = value; RaisePropertyChanged("GXR"); }
+        }
+        private DateTime? _GXSJ;
+        [DataMember]
+        public DateTime? GXSJ
+        {
+            get { return _GXSJ; }
+            set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
+        }
+        private string _HC;
+        [DataMember]
+        public string HC
+        {
+            get { return _HC; }
+            set { _HC = value; RaisePropertyChanged("HC"); }
+        }
+        private short? _SFFSCDAQZLSG;
+        [DataMember]
+        public short? SFFSCDAQZLSG
+        {
+            get { return _SFFSCDAQZLSG; }
+            set { _SFFSCDAQZLSG = value; RaisePropertyChanged("SFFSCDAQZLSG"); }
+        }
+        private short? _SFFSTPSXW;
+        [DataMember]
+        public short? SFFSTPSXW
+        {
+            get { return _SFFSTPSXW; }
+            set { _SFFSTPSXW = value; RaisePropertyChanged("SFFSTPSXW"); }
+        }
+        private short? _SFYHJDWFWGHWSDYGBMCFD;
+        [DataMember]
+        public short? SFYHJDWFWGHWSDYGBMCFD
+        {
+            get { return _SFYHJDWFWGHWSDYGBMCFD; }
+            set { _SFYHJDWFWGHWSDYGBMCFD = value; RaisePropertyChanged("SFYHJDWFWGHWSDYGBMCFD"); }
+        }
+        private string _XM;
+        [DataMember]
+        public string XM
+        {
+            get { return _XM; }
+            set { _XM = value; RaisePropertyChanged("XM"); }
+        }
+        private string _ZJ;
+        [DataMember]
+        public string ZJ
+        {
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
+        }
+    }
+}

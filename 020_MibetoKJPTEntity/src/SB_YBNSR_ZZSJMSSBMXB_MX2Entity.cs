@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Mibeto.KJPT.Entity
+{
+    /// <summary>
+    /// 对象名：SB_YBNSR_ZZSJMSSBMXB_MX2
+    /// 实体类
+    /// </summary>
+    [DataContract]
+    public class SB_YBNSR_ZZSJMSSBMXB_MX2Entity : BaseEntity
+    {
+        private string _BBXMBM;
+        [DataMember]
+        public string BBXMBM
+        {
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
+        }
+        private string _BBXMMC;
+        [DataMember]
+        public string BBXMMC
+        {
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
+        }
+        private string _CZWDBH;
+        [DataMember]
+        public string CZWDBH
+        {
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
+        }
+        private short? _CZWDXH;
+        [DataMember]
+        public short? CZWDXH
+        {
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
+        }
+        private string _JSXZDM;
+        [DataMember]
+        public string JSXZDM
+        {
+            get { return _JSXZDM; }
+            set { _JSXZDM = value; RaisePropertyChanged("JSXZDM"); }
+        }
+        private string _JSXZMC;
+        [DataMember]
+        public string JSXZMC
+        {
+            get { return _JSXZMC; }
+            set { _JSXZMC = value; RaisePropertyChanged("JSXZMC"); }
+        }
+        private decimal? _JXSE;
+        [DataMember]
+        public decimal? JXSE
+        {
+            get { return _JXSE; }
+            set { _JXSE = value; RaisePropertyChanged("JXSE"); }
+        }
+        private decimal? _KCHMSXSE;
+        [DataMember]
+        public decimal? KCHMSXSE
+        {
+            get { return _KCHMSXSE; }
+            set { _KCHMSXSE = value; RaisePropertyChanged("KCHMSXSE"); }
+        }
+        private string _LC;
+        [DataMember]
+        public string LC
+        {
+            get { return _LC; }
+            set { _LC = value; RaisePropertyChanged("LC"); }
+        }
+        private decimal? _MSE;
+        [DataMember]
+        public decimal? MSE
+        {
+            get { return _MSE; }
+            set { _MSE = value; RaisePropertyChanged("MSE"); }
+        }
+        private decimal? _MZXSE;
+        [DataMember]
+        public decimal? MZXSE
+        {
+            get { return _MZXSE; }
+            set { _MZXSE = value; RaisePropertyChanged("MZXSE"); }
+        }
+        private decimal? _SJKCJE;
+        [DataMember]
+        public decimal? SJKCJE
+        {
+            get { return _SJKCJE; }
+            set { _SJKCJE = value; RaisePropertyChanged("SJKCJE"); }
+        }
+        private string _ZJ;
+        [DataMember]
+        public string ZJ
+        {
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
+        }
+    }
+}
