@@ -57,7 +57,18 @@ namespace Mibeto.KJPT
         /// <summary>
         /// 预留字段
         /// </summary>
-        CustomizeOrangeData
+        CustomizeOrangeData,
+        /// <summary>
+        /// Messages that callers name but that SendMessageToTax has no case for: they are ignored.
+        /// </summary>
+        CloseTaxSystem, ConfirmPayment, ConsumptionTaxNewCorriedOut, DataReresh, ErrorMessage,
+        Information, JumpTab, MSG_PopMSgBox, Message, MessageBox, Message_ChooseTaxManager,
+        Message_ErrorReport, Message_NetHallFinancialReportInquiry,
+        Message_NetHallGoToInternetHallPage, Message_NetHallReportFormInquiry,
+        Message_NetHallReportaion, Message_UserControl, ModuleTitleChanged, NavigationMessage, Open,
+        OpenReport, OpenTaxForm, OpenUCNSSBZC, RefreshFCtrl, ReportErrorMes, ShowDialog,
+        ShowMessageBox, ToastMessage, UserMessage, WebBrowserNavigate, WindowAlert, WindowWebBrower,
+        _0, show_warningMessage, 下载公众公告, 申报状态信息查询错误, 辅助工具软件_弹出消息框, 错误窗口
     }
     /// <summary>
     /// BravatorMiddleWare:提供申报服务端和Orange交互帮助类
@@ -103,7 +114,7 @@ namespace Mibeto.KJPT
         /// <param name="taxMessage">发送的消息类型</param>
         /// <param name="parObjects">发送数据消息格式和上面定义的MyLParam格式一致</param>
         /// <returns>返回值永远是true</returns>
-        public static bool SendMessageToTax(MibetoTaxMessage taxMessage, object[] parObjects)
+        public static bool SendMessageToTax(MibetoTaxMessage taxMessage, params object[] parObjects)
         {
             // Each message type maps to a fixed window message number and target window. Types
             // without a case, such as CustomizeOrangeData, are ignored, and the method still

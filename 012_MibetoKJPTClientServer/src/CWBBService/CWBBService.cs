@@ -105,14 +105,14 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private SB_SBJLBEntity DeclarationRecordField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SB_CWBB_GY_BT")]
-        public SB_CWBB_GY_BTEntity Header {
+        public SB_CWBB_GY_BTEntity SB_CWBB_GY_BT {
             get {
                 return this.HeaderField;
             }
             set {
                 if ((object.ReferenceEquals(this.HeaderField, value) != true)) {
                     this.HeaderField = value;
-                    this.RaisePropertyChanged("Header");
+                    this.RaisePropertyChanged("SB_CWBB_GY_BT");
                 }
             }
         }
@@ -521,14 +521,14 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="sb_sbjlb")]
-        public SB_SBJLBEntity DeclarationRecord {
+        public SB_SBJLBEntity sb_sbjlb {
             get {
                 return this.DeclarationRecordField;
             }
             set {
                 if ((object.ReferenceEquals(this.DeclarationRecordField, value) != true)) {
                     this.DeclarationRecordField = value;
-                    this.RaisePropertyChanged("DeclarationRecord");
+                    this.RaisePropertyChanged("sb_sbjlb");
                 }
             }
         }
@@ -571,131 +571,131 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string ReportStatusField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationId {
+        public string CZWDBH {
             get {
                 return this.OperationIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationIdField, value) != true)) {
                     this.OperationIdField = value;
-                    this.RaisePropertyChanged("OperationId");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_SQZB_ZJ")]
-        public string PreTaxIndicatorAmount {
+        public string F_SQZB_ZJ {
             get {
                 return this.PreTaxIndicatorAmountField;
             }
             set {
                 if ((object.ReferenceEquals(this.PreTaxIndicatorAmountField, value) != true)) {
                     this.PreTaxIndicatorAmountField = value;
-                    this.RaisePropertyChanged("PreTaxIndicatorAmount");
+                    this.RaisePropertyChanged("F_SQZB_ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYMC")]
-        public string CompanyName {
+        public string QYMC {
             get {
                 return this.CompanyNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.CompanyNameField, value) != true)) {
                     this.CompanyNameField = value;
-                    this.RaisePropertyChanged("CompanyName");
+                    this.RaisePropertyChanged("QYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYSH")]
-        public string CompanyTaxNumber {
+        public string QYSH {
             get {
                 return this.CompanyTaxNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CompanyTaxNumberField, value) != true)) {
                     this.CompanyTaxNumberField = value;
-                    this.RaisePropertyChanged("CompanyTaxNumber");
+                    this.RaisePropertyChanged("QYSH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSJSRQ")]
-        public System.Nullable<System.DateTime> PeriodEndDate {
+        public System.Nullable<System.DateTime> SSJSRQ {
             get {
                 return this.PeriodEndDateField;
             }
             set {
                 if ((this.PeriodEndDateField.Equals(value) != true)) {
                     this.PeriodEndDateField = value;
-                    this.RaisePropertyChanged("PeriodEndDate");
+                    this.RaisePropertyChanged("SSJSRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSKSRQ")]
-        public System.Nullable<System.DateTime> PeriodStartDate {
+        public System.Nullable<System.DateTime> SSKSRQ {
             get {
                 return this.PeriodStartDateField;
             }
             set {
                 if ((this.PeriodStartDateField.Equals(value) != true)) {
                     this.PeriodStartDateField = value;
-                    this.RaisePropertyChanged("PeriodStartDate");
+                    this.RaisePropertyChanged("SSKSRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TBRQ")]
-        public System.Nullable<System.DateTime> ReportDate {
+        public System.Nullable<System.DateTime> TBRQ {
             get {
                 return this.ReportDateField;
             }
             set {
                 if ((this.ReportDateField.Equals(value) != true)) {
                     this.ReportDateField = value;
-                    this.RaisePropertyChanged("ReportDate");
+                    this.RaisePropertyChanged("TBRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TBZT")]
-        public string ReportStatus {
+        public string TBZT {
             get {
                 return this.ReportStatusField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportStatusField, value) != true)) {
                     this.ReportStatusField = value;
-                    this.RaisePropertyChanged("ReportStatus");
+                    this.RaisePropertyChanged("TBZT");
                 }
             }
         }
@@ -717,40 +717,40 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string AmountField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remark {
+        public string BZ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SBBLB")]
-        public string DeclarationCategory {
+        public string SBBLB {
             get {
                 return this.DeclarationCategoryField;
             }
             set {
                 if ((object.ReferenceEquals(this.DeclarationCategoryField, value) != true)) {
                     this.DeclarationCategoryField = value;
-                    this.RaisePropertyChanged("DeclarationCategory");
+                    this.RaisePropertyChanged("SBBLB");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Amount {
+        public string ZJ {
             get {
                 return this.AmountField;
             }
             set {
                 if ((object.ReferenceEquals(this.AmountField, value) != true)) {
                     this.AmountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -85,326 +85,326 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string SubtotalField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ReportCode {
+        public string CZWDBH {
             get {
                 return this.ReportCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportCodeField, value) != true)) {
                     this.ReportCodeField = value;
-                    this.RaisePropertyChanged("ReportCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> SequenceNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.SequenceNumberField;
             }
             set {
                 if ((this.SequenceNumberField.Equals(value) != true)) {
                     this.SequenceNumberField = value;
-                    this.RaisePropertyChanged("SequenceNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionalSubtotal {
+        public string F_GNZJ {
             get {
                 return this.FunctionalSubtotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.FunctionalSubtotalField, value) != true)) {
                     this.FunctionalSubtotalField = value;
-                    this.RaisePropertyChanged("FunctionalSubtotal");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Column1 {
+        public string L1 {
             get {
                 return this.Column1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column1Field, value) != true)) {
                     this.Column1Field = value;
-                    this.RaisePropertyChanged("Column1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
-        public string Column10 {
+        public string L10 {
             get {
                 return this.Column10Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column10Field, value) != true)) {
                     this.Column10Field = value;
-                    this.RaisePropertyChanged("Column10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
-        public string Column11 {
+        public string L11 {
             get {
                 return this.Column11Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column11Field, value) != true)) {
                     this.Column11Field = value;
-                    this.RaisePropertyChanged("Column11");
+                    this.RaisePropertyChanged("L11");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L12")]
-        public string Column12 {
+        public string L12 {
             get {
                 return this.Column12Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column12Field, value) != true)) {
                     this.Column12Field = value;
-                    this.RaisePropertyChanged("Column12");
+                    this.RaisePropertyChanged("L12");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L13")]
-        public string Column13 {
+        public string L13 {
             get {
                 return this.Column13Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column13Field, value) != true)) {
                     this.Column13Field = value;
-                    this.RaisePropertyChanged("Column13");
+                    this.RaisePropertyChanged("L13");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L14")]
-        public string Column14 {
+        public string L14 {
             get {
                 return this.Column14Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column14Field, value) != true)) {
                     this.Column14Field = value;
-                    this.RaisePropertyChanged("Column14");
+                    this.RaisePropertyChanged("L14");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L15")]
-        public string Column15 {
+        public string L15 {
             get {
                 return this.Column15Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column15Field, value) != true)) {
                     this.Column15Field = value;
-                    this.RaisePropertyChanged("Column15");
+                    this.RaisePropertyChanged("L15");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L16")]
-        public string Column16 {
+        public string L16 {
             get {
                 return this.Column16Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column16Field, value) != true)) {
                     this.Column16Field = value;
-                    this.RaisePropertyChanged("Column16");
+                    this.RaisePropertyChanged("L16");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L17")]
-        public string Column17 {
+        public string L17 {
             get {
                 return this.Column17Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column17Field, value) != true)) {
                     this.Column17Field = value;
-                    this.RaisePropertyChanged("Column17");
+                    this.RaisePropertyChanged("L17");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L18")]
-        public string Column18 {
+        public string L18 {
             get {
                 return this.Column18Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column18Field, value) != true)) {
                     this.Column18Field = value;
-                    this.RaisePropertyChanged("Column18");
+                    this.RaisePropertyChanged("L18");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L19")]
-        public string Column19 {
+        public string L19 {
             get {
                 return this.Column19Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column19Field, value) != true)) {
                     this.Column19Field = value;
-                    this.RaisePropertyChanged("Column19");
+                    this.RaisePropertyChanged("L19");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Column2 {
+        public string L2 {
             get {
                 return this.Column2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column2Field, value) != true)) {
                     this.Column2Field = value;
-                    this.RaisePropertyChanged("Column2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L20")]
-        public string Column20 {
+        public string L20 {
             get {
                 return this.Column20Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column20Field, value) != true)) {
                     this.Column20Field = value;
-                    this.RaisePropertyChanged("Column20");
+                    this.RaisePropertyChanged("L20");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Column3 {
+        public string L3 {
             get {
                 return this.Column3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column3Field, value) != true)) {
                     this.Column3Field = value;
-                    this.RaisePropertyChanged("Column3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Column4 {
+        public string L4 {
             get {
                 return this.Column4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column4Field, value) != true)) {
                     this.Column4Field = value;
-                    this.RaisePropertyChanged("Column4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Column5 {
+        public string L5 {
             get {
                 return this.Column5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column5Field, value) != true)) {
                     this.Column5Field = value;
-                    this.RaisePropertyChanged("Column5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Column6 {
+        public string L6 {
             get {
                 return this.Column6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column6Field, value) != true)) {
                     this.Column6Field = value;
-                    this.RaisePropertyChanged("Column6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string Column7 {
+        public string L7 {
             get {
                 return this.Column7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column7Field, value) != true)) {
                     this.Column7Field = value;
-                    this.RaisePropertyChanged("Column7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string Column8 {
+        public string L8 {
             get {
                 return this.Column8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column8Field, value) != true)) {
                     this.Column8Field = value;
-                    this.RaisePropertyChanged("Column8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public string Column9 {
+        public string L9 {
             get {
                 return this.Column9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column9Field, value) != true)) {
                     this.Column9Field = value;
-                    this.RaisePropertyChanged("Column9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string ItemName {
+        public string MBMC {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Subtotal {
+        public string ZJ {
             get {
                 return this.SubtotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.SubtotalField, value) != true)) {
                     this.SubtotalField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -497,339 +497,339 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string SubtotalField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ReportCode {
+        public string CZWDBH {
             get {
                 return this.ReportCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportCodeField, value) != true)) {
                     this.ReportCodeField = value;
-                    this.RaisePropertyChanged("ReportCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> SequenceNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.SequenceNumberField;
             }
             set {
                 if ((this.SequenceNumberField.Equals(value) != true)) {
                     this.SequenceNumberField = value;
-                    this.RaisePropertyChanged("SequenceNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionalSubtotal {
+        public string F_GNZJ {
             get {
                 return this.FunctionalSubtotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.FunctionalSubtotalField, value) != true)) {
                     this.FunctionalSubtotalField = value;
-                    this.RaisePropertyChanged("FunctionalSubtotal");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Column1 {
+        public string L1 {
             get {
                 return this.Column1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column1Field, value) != true)) {
                     this.Column1Field = value;
-                    this.RaisePropertyChanged("Column1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
-        public string Column10 {
+        public string L10 {
             get {
                 return this.Column10Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column10Field, value) != true)) {
                     this.Column10Field = value;
-                    this.RaisePropertyChanged("Column10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
-        public string Column11 {
+        public string L11 {
             get {
                 return this.Column11Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column11Field, value) != true)) {
                     this.Column11Field = value;
-                    this.RaisePropertyChanged("Column11");
+                    this.RaisePropertyChanged("L11");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L12")]
-        public string Column12 {
+        public string L12 {
             get {
                 return this.Column12Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column12Field, value) != true)) {
                     this.Column12Field = value;
-                    this.RaisePropertyChanged("Column12");
+                    this.RaisePropertyChanged("L12");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L13")]
-        public string Column13 {
+        public string L13 {
             get {
                 return this.Column13Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column13Field, value) != true)) {
                     this.Column13Field = value;
-                    this.RaisePropertyChanged("Column13");
+                    this.RaisePropertyChanged("L13");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L14")]
-        public string Column14 {
+        public string L14 {
             get {
                 return this.Column14Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column14Field, value) != true)) {
                     this.Column14Field = value;
-                    this.RaisePropertyChanged("Column14");
+                    this.RaisePropertyChanged("L14");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L15")]
-        public string Column15 {
+        public string L15 {
             get {
                 return this.Column15Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column15Field, value) != true)) {
                     this.Column15Field = value;
-                    this.RaisePropertyChanged("Column15");
+                    this.RaisePropertyChanged("L15");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L16")]
-        public string Column16 {
+        public string L16 {
             get {
                 return this.Column16Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column16Field, value) != true)) {
                     this.Column16Field = value;
-                    this.RaisePropertyChanged("Column16");
+                    this.RaisePropertyChanged("L16");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L17")]
-        public string Column17 {
+        public string L17 {
             get {
                 return this.Column17Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column17Field, value) != true)) {
                     this.Column17Field = value;
-                    this.RaisePropertyChanged("Column17");
+                    this.RaisePropertyChanged("L17");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L18")]
-        public string Column18 {
+        public string L18 {
             get {
                 return this.Column18Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column18Field, value) != true)) {
                     this.Column18Field = value;
-                    this.RaisePropertyChanged("Column18");
+                    this.RaisePropertyChanged("L18");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L19")]
-        public string Column19 {
+        public string L19 {
             get {
                 return this.Column19Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column19Field, value) != true)) {
                     this.Column19Field = value;
-                    this.RaisePropertyChanged("Column19");
+                    this.RaisePropertyChanged("L19");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Column2 {
+        public string L2 {
             get {
                 return this.Column2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column2Field, value) != true)) {
                     this.Column2Field = value;
-                    this.RaisePropertyChanged("Column2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L20")]
-        public string Column20 {
+        public string L20 {
             get {
                 return this.Column20Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column20Field, value) != true)) {
                     this.Column20Field = value;
-                    this.RaisePropertyChanged("Column20");
+                    this.RaisePropertyChanged("L20");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L21")]
-        public string Column21 {
+        public string L21 {
             get {
                 return this.Column21Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column21Field, value) != true)) {
                     this.Column21Field = value;
-                    this.RaisePropertyChanged("Column21");
+                    this.RaisePropertyChanged("L21");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Column3 {
+        public string L3 {
             get {
                 return this.Column3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column3Field, value) != true)) {
                     this.Column3Field = value;
-                    this.RaisePropertyChanged("Column3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Column4 {
+        public string L4 {
             get {
                 return this.Column4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column4Field, value) != true)) {
                     this.Column4Field = value;
-                    this.RaisePropertyChanged("Column4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Column5 {
+        public string L5 {
             get {
                 return this.Column5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column5Field, value) != true)) {
                     this.Column5Field = value;
-                    this.RaisePropertyChanged("Column5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Column6 {
+        public string L6 {
             get {
                 return this.Column6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column6Field, value) != true)) {
                     this.Column6Field = value;
-                    this.RaisePropertyChanged("Column6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string Column7 {
+        public string L7 {
             get {
                 return this.Column7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column7Field, value) != true)) {
                     this.Column7Field = value;
-                    this.RaisePropertyChanged("Column7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string Column8 {
+        public string L8 {
             get {
                 return this.Column8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column8Field, value) != true)) {
                     this.Column8Field = value;
-                    this.RaisePropertyChanged("Column8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public string Column9 {
+        public string L9 {
             get {
                 return this.Column9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column9Field, value) != true)) {
                     this.Column9Field = value;
-                    this.RaisePropertyChanged("Column9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string ItemName {
+        public string MBMC {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Subtotal {
+        public string ZJ {
             get {
                 return this.SubtotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.SubtotalField, value) != true)) {
                     this.SubtotalField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -925,352 +925,352 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string SubtotalField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ReportCode {
+        public string CZWDBH {
             get {
                 return this.ReportCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportCodeField, value) != true)) {
                     this.ReportCodeField = value;
-                    this.RaisePropertyChanged("ReportCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> SequenceNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.SequenceNumberField;
             }
             set {
                 if ((this.SequenceNumberField.Equals(value) != true)) {
                     this.SequenceNumberField = value;
-                    this.RaisePropertyChanged("SequenceNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionalSubtotal {
+        public string F_GNZJ {
             get {
                 return this.FunctionalSubtotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.FunctionalSubtotalField, value) != true)) {
                     this.FunctionalSubtotalField = value;
-                    this.RaisePropertyChanged("FunctionalSubtotal");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Column1 {
+        public string L1 {
             get {
                 return this.Column1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column1Field, value) != true)) {
                     this.Column1Field = value;
-                    this.RaisePropertyChanged("Column1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
-        public string Column10 {
+        public string L10 {
             get {
                 return this.Column10Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column10Field, value) != true)) {
                     this.Column10Field = value;
-                    this.RaisePropertyChanged("Column10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
-        public string Column11 {
+        public string L11 {
             get {
                 return this.Column11Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column11Field, value) != true)) {
                     this.Column11Field = value;
-                    this.RaisePropertyChanged("Column11");
+                    this.RaisePropertyChanged("L11");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L12")]
-        public string Column12 {
+        public string L12 {
             get {
                 return this.Column12Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column12Field, value) != true)) {
                     this.Column12Field = value;
-                    this.RaisePropertyChanged("Column12");
+                    this.RaisePropertyChanged("L12");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L13")]
-        public string Column13 {
+        public string L13 {
             get {
                 return this.Column13Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column13Field, value) != true)) {
                     this.Column13Field = value;
-                    this.RaisePropertyChanged("Column13");
+                    this.RaisePropertyChanged("L13");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L14")]
-        public string Column14 {
+        public string L14 {
             get {
                 return this.Column14Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column14Field, value) != true)) {
                     this.Column14Field = value;
-                    this.RaisePropertyChanged("Column14");
+                    this.RaisePropertyChanged("L14");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L15")]
-        public string Column15 {
+        public string L15 {
             get {
                 return this.Column15Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column15Field, value) != true)) {
                     this.Column15Field = value;
-                    this.RaisePropertyChanged("Column15");
+                    this.RaisePropertyChanged("L15");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L16")]
-        public string Column16 {
+        public string L16 {
             get {
                 return this.Column16Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column16Field, value) != true)) {
                     this.Column16Field = value;
-                    this.RaisePropertyChanged("Column16");
+                    this.RaisePropertyChanged("L16");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L17")]
-        public string Column17 {
+        public string L17 {
             get {
                 return this.Column17Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column17Field, value) != true)) {
                     this.Column17Field = value;
-                    this.RaisePropertyChanged("Column17");
+                    this.RaisePropertyChanged("L17");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L18")]
-        public string Column18 {
+        public string L18 {
             get {
                 return this.Column18Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column18Field, value) != true)) {
                     this.Column18Field = value;
-                    this.RaisePropertyChanged("Column18");
+                    this.RaisePropertyChanged("L18");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L19")]
-        public string Column19 {
+        public string L19 {
             get {
                 return this.Column19Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column19Field, value) != true)) {
                     this.Column19Field = value;
-                    this.RaisePropertyChanged("Column19");
+                    this.RaisePropertyChanged("L19");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Column2 {
+        public string L2 {
             get {
                 return this.Column2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column2Field, value) != true)) {
                     this.Column2Field = value;
-                    this.RaisePropertyChanged("Column2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L20")]
-        public string Column20 {
+        public string L20 {
             get {
                 return this.Column20Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column20Field, value) != true)) {
                     this.Column20Field = value;
-                    this.RaisePropertyChanged("Column20");
+                    this.RaisePropertyChanged("L20");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L21")]
-        public string Column21 {
+        public string L21 {
             get {
                 return this.Column21Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column21Field, value) != true)) {
                     this.Column21Field = value;
-                    this.RaisePropertyChanged("Column21");
+                    this.RaisePropertyChanged("L21");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L22")]
-        public string Column22 {
+        public string L22 {
             get {
                 return this.Column22Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column22Field, value) != true)) {
                     this.Column22Field = value;
-                    this.RaisePropertyChanged("Column22");
+                    this.RaisePropertyChanged("L22");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Column3 {
+        public string L3 {
             get {
                 return this.Column3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column3Field, value) != true)) {
                     this.Column3Field = value;
-                    this.RaisePropertyChanged("Column3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Column4 {
+        public string L4 {
             get {
                 return this.Column4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column4Field, value) != true)) {
                     this.Column4Field = value;
-                    this.RaisePropertyChanged("Column4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Column5 {
+        public string L5 {
             get {
                 return this.Column5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column5Field, value) != true)) {
                     this.Column5Field = value;
-                    this.RaisePropertyChanged("Column5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Column6 {
+        public string L6 {
             get {
                 return this.Column6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column6Field, value) != true)) {
                     this.Column6Field = value;
-                    this.RaisePropertyChanged("Column6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string Column7 {
+        public string L7 {
             get {
                 return this.Column7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column7Field, value) != true)) {
                     this.Column7Field = value;
-                    this.RaisePropertyChanged("Column7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string Column8 {
+        public string L8 {
             get {
                 return this.Column8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column8Field, value) != true)) {
                     this.Column8Field = value;
-                    this.RaisePropertyChanged("Column8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public string Column9 {
+        public string L9 {
             get {
                 return this.Column9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Column9Field, value) != true)) {
                     this.Column9Field = value;
-                    this.RaisePropertyChanged("Column9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string ItemName {
+        public string MBMC {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Subtotal {
+        public string ZJ {
             get {
                 return this.SubtotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.SubtotalField, value) != true)) {
                     this.SubtotalField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

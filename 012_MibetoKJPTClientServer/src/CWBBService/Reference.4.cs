@@ -112,443 +112,443 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string TotalField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OutletCode {
+        public string CZWDBH {
             get {
                 return this.OutletCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OutletCodeField, value) != true)) {
                     this.OutletCodeField = value;
-                    this.RaisePropertyChanged("OutletCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> SequenceNo {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.SequenceNoField;
             }
             set {
                 if ((this.SequenceNoField.Equals(value) != true)) {
                     this.SequenceNoField = value;
-                    this.RaisePropertyChanged("SequenceNo");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionTotal {
+        public string F_GNZJ {
             get {
                 return this.FunctionTotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.FunctionTotalField, value) != true)) {
                     this.FunctionTotalField = value;
-                    this.RaisePropertyChanged("FunctionTotal");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Line1 {
+        public string L1 {
             get {
                 return this.Line1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line1Field, value) != true)) {
                     this.Line1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
-        public string Line10 {
+        public string L10 {
             get {
                 return this.Line10Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line10Field, value) != true)) {
                     this.Line10Field = value;
-                    this.RaisePropertyChanged("Line10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
-        public string Line11 {
+        public string L11 {
             get {
                 return this.Line11Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line11Field, value) != true)) {
                     this.Line11Field = value;
-                    this.RaisePropertyChanged("Line11");
+                    this.RaisePropertyChanged("L11");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L12")]
-        public string Line12 {
+        public string L12 {
             get {
                 return this.Line12Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line12Field, value) != true)) {
                     this.Line12Field = value;
-                    this.RaisePropertyChanged("Line12");
+                    this.RaisePropertyChanged("L12");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L13")]
-        public string Line13 {
+        public string L13 {
             get {
                 return this.Line13Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line13Field, value) != true)) {
                     this.Line13Field = value;
-                    this.RaisePropertyChanged("Line13");
+                    this.RaisePropertyChanged("L13");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L14")]
-        public string Line14 {
+        public string L14 {
             get {
                 return this.Line14Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line14Field, value) != true)) {
                     this.Line14Field = value;
-                    this.RaisePropertyChanged("Line14");
+                    this.RaisePropertyChanged("L14");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L15")]
-        public string Line15 {
+        public string L15 {
             get {
                 return this.Line15Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line15Field, value) != true)) {
                     this.Line15Field = value;
-                    this.RaisePropertyChanged("Line15");
+                    this.RaisePropertyChanged("L15");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L16")]
-        public string Line16 {
+        public string L16 {
             get {
                 return this.Line16Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line16Field, value) != true)) {
                     this.Line16Field = value;
-                    this.RaisePropertyChanged("Line16");
+                    this.RaisePropertyChanged("L16");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L17")]
-        public string Line17 {
+        public string L17 {
             get {
                 return this.Line17Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line17Field, value) != true)) {
                     this.Line17Field = value;
-                    this.RaisePropertyChanged("Line17");
+                    this.RaisePropertyChanged("L17");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L18")]
-        public string Line18 {
+        public string L18 {
             get {
                 return this.Line18Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line18Field, value) != true)) {
                     this.Line18Field = value;
-                    this.RaisePropertyChanged("Line18");
+                    this.RaisePropertyChanged("L18");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L19")]
-        public string Line19 {
+        public string L19 {
             get {
                 return this.Line19Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line19Field, value) != true)) {
                     this.Line19Field = value;
-                    this.RaisePropertyChanged("Line19");
+                    this.RaisePropertyChanged("L19");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Line2 {
+        public string L2 {
             get {
                 return this.Line2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line2Field, value) != true)) {
                     this.Line2Field = value;
-                    this.RaisePropertyChanged("Line2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L20")]
-        public string Line20 {
+        public string L20 {
             get {
                 return this.Line20Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line20Field, value) != true)) {
                     this.Line20Field = value;
-                    this.RaisePropertyChanged("Line20");
+                    this.RaisePropertyChanged("L20");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L21")]
-        public string Line21 {
+        public string L21 {
             get {
                 return this.Line21Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line21Field, value) != true)) {
                     this.Line21Field = value;
-                    this.RaisePropertyChanged("Line21");
+                    this.RaisePropertyChanged("L21");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L22")]
-        public string Line22 {
+        public string L22 {
             get {
                 return this.Line22Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line22Field, value) != true)) {
                     this.Line22Field = value;
-                    this.RaisePropertyChanged("Line22");
+                    this.RaisePropertyChanged("L22");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L23")]
-        public string Line23 {
+        public string L23 {
             get {
                 return this.Line23Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line23Field, value) != true)) {
                     this.Line23Field = value;
-                    this.RaisePropertyChanged("Line23");
+                    this.RaisePropertyChanged("L23");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L24")]
-        public string Line24 {
+        public string L24 {
             get {
                 return this.Line24Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line24Field, value) != true)) {
                     this.Line24Field = value;
-                    this.RaisePropertyChanged("Line24");
+                    this.RaisePropertyChanged("L24");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L25")]
-        public string Line25 {
+        public string L25 {
             get {
                 return this.Line25Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line25Field, value) != true)) {
                     this.Line25Field = value;
-                    this.RaisePropertyChanged("Line25");
+                    this.RaisePropertyChanged("L25");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L26")]
-        public string Line26 {
+        public string L26 {
             get {
                 return this.Line26Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line26Field, value) != true)) {
                     this.Line26Field = value;
-                    this.RaisePropertyChanged("Line26");
+                    this.RaisePropertyChanged("L26");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L27")]
-        public string Line27 {
+        public string L27 {
             get {
                 return this.Line27Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line27Field, value) != true)) {
                     this.Line27Field = value;
-                    this.RaisePropertyChanged("Line27");
+                    this.RaisePropertyChanged("L27");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L28")]
-        public string Line28 {
+        public string L28 {
             get {
                 return this.Line28Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line28Field, value) != true)) {
                     this.Line28Field = value;
-                    this.RaisePropertyChanged("Line28");
+                    this.RaisePropertyChanged("L28");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L29")]
-        public string Line29 {
+        public string L29 {
             get {
                 return this.Line29Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line29Field, value) != true)) {
                     this.Line29Field = value;
-                    this.RaisePropertyChanged("Line29");
+                    this.RaisePropertyChanged("L29");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Line3 {
+        public string L3 {
             get {
                 return this.Line3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line3Field, value) != true)) {
                     this.Line3Field = value;
-                    this.RaisePropertyChanged("Line3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Line4 {
+        public string L4 {
             get {
                 return this.Line4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line4Field, value) != true)) {
                     this.Line4Field = value;
-                    this.RaisePropertyChanged("Line4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Line5 {
+        public string L5 {
             get {
                 return this.Line5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line5Field, value) != true)) {
                     this.Line5Field = value;
-                    this.RaisePropertyChanged("Line5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Line6 {
+        public string L6 {
             get {
                 return this.Line6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line6Field, value) != true)) {
                     this.Line6Field = value;
-                    this.RaisePropertyChanged("Line6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string Line7 {
+        public string L7 {
             get {
                 return this.Line7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line7Field, value) != true)) {
                     this.Line7Field = value;
-                    this.RaisePropertyChanged("Line7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string Line8 {
+        public string L8 {
             get {
                 return this.Line8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line8Field, value) != true)) {
                     this.Line8Field = value;
-                    this.RaisePropertyChanged("Line8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public string Line9 {
+        public string L9 {
             get {
                 return this.Line9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line9Field, value) != true)) {
                     this.Line9Field = value;
-                    this.RaisePropertyChanged("Line9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string TemplateName {
+        public string MBMC {
             get {
                 return this.TemplateNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TemplateNameField, value) != true)) {
                     this.TemplateNameField = value;
-                    this.RaisePropertyChanged("TemplateName");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -582,92 +582,92 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string TotalField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OutletCode {
+        public string CZWDBH {
             get {
                 return this.OutletCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OutletCodeField, value) != true)) {
                     this.OutletCodeField = value;
-                    this.RaisePropertyChanged("OutletCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> SequenceNo {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.SequenceNoField;
             }
             set {
                 if ((this.SequenceNoField.Equals(value) != true)) {
                     this.SequenceNoField = value;
-                    this.RaisePropertyChanged("SequenceNo");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionTotal {
+        public string F_GNZJ {
             get {
                 return this.FunctionTotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.FunctionTotalField, value) != true)) {
                     this.FunctionTotalField = value;
-                    this.RaisePropertyChanged("FunctionTotal");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Line1 {
+        public string L1 {
             get {
                 return this.Line1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line1Field, value) != true)) {
                     this.Line1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Line2 {
+        public string L2 {
             get {
                 return this.Line2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line2Field, value) != true)) {
                     this.Line2Field = value;
-                    this.RaisePropertyChanged("Line2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string TemplateName {
+        public string MBMC {
             get {
                 return this.TemplateNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TemplateNameField, value) != true)) {
                     this.TemplateNameField = value;
-                    this.RaisePropertyChanged("TemplateName");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -785,456 +785,456 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string TotalField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OutletCode {
+        public string CZWDBH {
             get {
                 return this.OutletCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OutletCodeField, value) != true)) {
                     this.OutletCodeField = value;
-                    this.RaisePropertyChanged("OutletCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> SequenceNo {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.SequenceNoField;
             }
             set {
                 if ((this.SequenceNoField.Equals(value) != true)) {
                     this.SequenceNoField = value;
-                    this.RaisePropertyChanged("SequenceNo");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionTotal {
+        public string F_GNZJ {
             get {
                 return this.FunctionTotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.FunctionTotalField, value) != true)) {
                     this.FunctionTotalField = value;
-                    this.RaisePropertyChanged("FunctionTotal");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Line1 {
+        public string L1 {
             get {
                 return this.Line1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line1Field, value) != true)) {
                     this.Line1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
-        public string Line10 {
+        public string L10 {
             get {
                 return this.Line10Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line10Field, value) != true)) {
                     this.Line10Field = value;
-                    this.RaisePropertyChanged("Line10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
-        public string Line11 {
+        public string L11 {
             get {
                 return this.Line11Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line11Field, value) != true)) {
                     this.Line11Field = value;
-                    this.RaisePropertyChanged("Line11");
+                    this.RaisePropertyChanged("L11");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L12")]
-        public string Line12 {
+        public string L12 {
             get {
                 return this.Line12Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line12Field, value) != true)) {
                     this.Line12Field = value;
-                    this.RaisePropertyChanged("Line12");
+                    this.RaisePropertyChanged("L12");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L13")]
-        public string Line13 {
+        public string L13 {
             get {
                 return this.Line13Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line13Field, value) != true)) {
                     this.Line13Field = value;
-                    this.RaisePropertyChanged("Line13");
+                    this.RaisePropertyChanged("L13");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L14")]
-        public string Line14 {
+        public string L14 {
             get {
                 return this.Line14Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line14Field, value) != true)) {
                     this.Line14Field = value;
-                    this.RaisePropertyChanged("Line14");
+                    this.RaisePropertyChanged("L14");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L15")]
-        public string Line15 {
+        public string L15 {
             get {
                 return this.Line15Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line15Field, value) != true)) {
                     this.Line15Field = value;
-                    this.RaisePropertyChanged("Line15");
+                    this.RaisePropertyChanged("L15");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L16")]
-        public string Line16 {
+        public string L16 {
             get {
                 return this.Line16Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line16Field, value) != true)) {
                     this.Line16Field = value;
-                    this.RaisePropertyChanged("Line16");
+                    this.RaisePropertyChanged("L16");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L17")]
-        public string Line17 {
+        public string L17 {
             get {
                 return this.Line17Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line17Field, value) != true)) {
                     this.Line17Field = value;
-                    this.RaisePropertyChanged("Line17");
+                    this.RaisePropertyChanged("L17");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L18")]
-        public string Line18 {
+        public string L18 {
             get {
                 return this.Line18Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line18Field, value) != true)) {
                     this.Line18Field = value;
-                    this.RaisePropertyChanged("Line18");
+                    this.RaisePropertyChanged("L18");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L19")]
-        public string Line19 {
+        public string L19 {
             get {
                 return this.Line19Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line19Field, value) != true)) {
                     this.Line19Field = value;
-                    this.RaisePropertyChanged("Line19");
+                    this.RaisePropertyChanged("L19");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Line2 {
+        public string L2 {
             get {
                 return this.Line2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line2Field, value) != true)) {
                     this.Line2Field = value;
-                    this.RaisePropertyChanged("Line2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L20")]
-        public string Line20 {
+        public string L20 {
             get {
                 return this.Line20Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line20Field, value) != true)) {
                     this.Line20Field = value;
-                    this.RaisePropertyChanged("Line20");
+                    this.RaisePropertyChanged("L20");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L21")]
-        public string Line21 {
+        public string L21 {
             get {
                 return this.Line21Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line21Field, value) != true)) {
                     this.Line21Field = value;
-                    this.RaisePropertyChanged("Line21");
+                    this.RaisePropertyChanged("L21");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L22")]
-        public string Line22 {
+        public string L22 {
             get {
                 return this.Line22Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line22Field, value) != true)) {
                     this.Line22Field = value;
-                    this.RaisePropertyChanged("Line22");
+                    this.RaisePropertyChanged("L22");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L23")]
-        public string Line23 {
+        public string L23 {
             get {
                 return this.Line23Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line23Field, value) != true)) {
                     this.Line23Field = value;
-                    this.RaisePropertyChanged("Line23");
+                    this.RaisePropertyChanged("L23");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L24")]
-        public string Line24 {
+        public string L24 {
             get {
                 return this.Line24Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line24Field, value) != true)) {
                     this.Line24Field = value;
-                    this.RaisePropertyChanged("Line24");
+                    this.RaisePropertyChanged("L24");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L25")]
-        public string Line25 {
+        public string L25 {
             get {
                 return this.Line25Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line25Field, value) != true)) {
                     this.Line25Field = value;
-                    this.RaisePropertyChanged("Line25");
+                    this.RaisePropertyChanged("L25");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L26")]
-        public string Line26 {
+        public string L26 {
             get {
                 return this.Line26Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line26Field, value) != true)) {
                     this.Line26Field = value;
-                    this.RaisePropertyChanged("Line26");
+                    this.RaisePropertyChanged("L26");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L27")]
-        public string Line27 {
+        public string L27 {
             get {
                 return this.Line27Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line27Field, value) != true)) {
                     this.Line27Field = value;
-                    this.RaisePropertyChanged("Line27");
+                    this.RaisePropertyChanged("L27");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L28")]
-        public string Line28 {
+        public string L28 {
             get {
                 return this.Line28Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line28Field, value) != true)) {
                     this.Line28Field = value;
-                    this.RaisePropertyChanged("Line28");
+                    this.RaisePropertyChanged("L28");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L29")]
-        public string Line29 {
+        public string L29 {
             get {
                 return this.Line29Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line29Field, value) != true)) {
                     this.Line29Field = value;
-                    this.RaisePropertyChanged("Line29");
+                    this.RaisePropertyChanged("L29");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Line3 {
+        public string L3 {
             get {
                 return this.Line3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line3Field, value) != true)) {
                     this.Line3Field = value;
-                    this.RaisePropertyChanged("Line3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L30")]
-        public string Line30 {
+        public string L30 {
             get {
                 return this.Line30Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line30Field, value) != true)) {
                     this.Line30Field = value;
-                    this.RaisePropertyChanged("Line30");
+                    this.RaisePropertyChanged("L30");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Line4 {
+        public string L4 {
             get {
                 return this.Line4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line4Field, value) != true)) {
                     this.Line4Field = value;
-                    this.RaisePropertyChanged("Line4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Line5 {
+        public string L5 {
             get {
                 return this.Line5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line5Field, value) != true)) {
                     this.Line5Field = value;
-                    this.RaisePropertyChanged("Line5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Line6 {
+        public string L6 {
             get {
                 return this.Line6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line6Field, value) != true)) {
                     this.Line6Field = value;
-                    this.RaisePropertyChanged("Line6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string Line7 {
+        public string L7 {
             get {
                 return this.Line7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line7Field, value) != true)) {
                     this.Line7Field = value;
-                    this.RaisePropertyChanged("Line7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string Line8 {
+        public string L8 {
             get {
                 return this.Line8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line8Field, value) != true)) {
                     this.Line8Field = value;
-                    this.RaisePropertyChanged("Line8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public string Line9 {
+        public string L9 {
             get {
                 return this.Line9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line9Field, value) != true)) {
                     this.Line9Field = value;
-                    this.RaisePropertyChanged("Line9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string TemplateName {
+        public string MBMC {
             get {
                 return this.TemplateNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TemplateNameField, value) != true)) {
                     this.TemplateNameField = value;
-                    this.RaisePropertyChanged("TemplateName");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -69,40 +69,40 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Level1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Level1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Level2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Level2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Level3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Level3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
@@ -207,53 +207,53 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Level1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Level1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Level2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Level2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Level3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Level3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Level4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("Level4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
@@ -361,66 +361,66 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Level1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Level1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Level2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Level2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Level3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Level3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Level4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("Level4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Level5 {
+        public string L5 {
             get {
                 return this.L5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L5Field, value) != true)) {
                     this.L5Field = value;
-                    this.RaisePropertyChanged("Level5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
@@ -531,79 +531,79 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Level1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Level1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Level2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Level2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Level3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Level3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Level4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("Level4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Level5 {
+        public string L5 {
             get {
                 return this.L5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L5Field, value) != true)) {
                     this.L5Field = value;
-                    this.RaisePropertyChanged("Level5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Level6 {
+        public string L6 {
             get {
                 return this.L6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L6Field, value) != true)) {
                     this.L6Field = value;
-                    this.RaisePropertyChanged("Level6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
@@ -717,92 +717,92 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Level1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Level1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Level2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Level2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Level3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Level3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Level4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("Level4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Level5 {
+        public string L5 {
             get {
                 return this.L5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L5Field, value) != true)) {
                     this.L5Field = value;
-                    this.RaisePropertyChanged("Level5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Level6 {
+        public string L6 {
             get {
                 return this.L6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L6Field, value) != true)) {
                     this.L6Field = value;
-                    this.RaisePropertyChanged("Level6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string Level7 {
+        public string L7 {
             get {
                 return this.L7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L7Field, value) != true)) {
                     this.L7Field = value;
-                    this.RaisePropertyChanged("Level7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
@@ -919,105 +919,105 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Level1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Level1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Level2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Level2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Level3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Level3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Level4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("Level4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Level5 {
+        public string L5 {
             get {
                 return this.L5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L5Field, value) != true)) {
                     this.L5Field = value;
-                    this.RaisePropertyChanged("Level5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Level6 {
+        public string L6 {
             get {
                 return this.L6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L6Field, value) != true)) {
                     this.L6Field = value;
-                    this.RaisePropertyChanged("Level6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string Level7 {
+        public string L7 {
             get {
                 return this.L7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L7Field, value) != true)) {
                     this.L7Field = value;
-                    this.RaisePropertyChanged("Level7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string Level8 {
+        public string L8 {
             get {
                 return this.L8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L8Field, value) != true)) {
                     this.L8Field = value;
-                    this.RaisePropertyChanged("Level8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }

@@ -55,196 +55,196 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string Code {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("Code");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> SerialNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("SerialNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionalSummary {
+        public string F_GNZJ {
             get {
                 return this.F_GNZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.F_GNZJField, value) != true)) {
                     this.F_GNZJField = value;
-                    this.RaisePropertyChanged("FunctionalSummary");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string ReportLine1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("ReportLine1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
-        public string ReportLine10 {
+        public string L10 {
             get {
                 return this.L10Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L10Field, value) != true)) {
                     this.L10Field = value;
-                    this.RaisePropertyChanged("ReportLine10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string ReportLine2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("ReportLine2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string ReportLine3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("ReportLine3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string ReportLine4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("ReportLine4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string ReportLine5 {
+        public string L5 {
             get {
                 return this.L5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L5Field, value) != true)) {
                     this.L5Field = value;
-                    this.RaisePropertyChanged("ReportLine5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string ReportLine6 {
+        public string L6 {
             get {
                 return this.L6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L6Field, value) != true)) {
                     this.L6Field = value;
-                    this.RaisePropertyChanged("ReportLine6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string ReportLine7 {
+        public string L7 {
             get {
                 return this.L7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L7Field, value) != true)) {
                     this.L7Field = value;
-                    this.RaisePropertyChanged("ReportLine7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string ReportLine8 {
+        public string L8 {
             get {
                 return this.L8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L8Field, value) != true)) {
                     this.L8Field = value;
-                    this.RaisePropertyChanged("ReportLine8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public string ReportLine9 {
+        public string L9 {
             get {
                 return this.L9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L9Field, value) != true)) {
                     this.L9Field = value;
-                    this.RaisePropertyChanged("ReportLine9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string Name {
+        public string MBMC {
             get {
                 return this.MBMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.MBMCField, value) != true)) {
                     this.MBMCField = value;
-                    this.RaisePropertyChanged("Name");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -305,209 +305,209 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string Code {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("Code");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> SerialNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("SerialNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionalSummary {
+        public string F_GNZJ {
             get {
                 return this.F_GNZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.F_GNZJField, value) != true)) {
                     this.F_GNZJField = value;
-                    this.RaisePropertyChanged("FunctionalSummary");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string ReportLine1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("ReportLine1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
-        public string ReportLine10 {
+        public string L10 {
             get {
                 return this.L10Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L10Field, value) != true)) {
                     this.L10Field = value;
-                    this.RaisePropertyChanged("ReportLine10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
-        public string ReportLine11 {
+        public string L11 {
             get {
                 return this.L11Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L11Field, value) != true)) {
                     this.L11Field = value;
-                    this.RaisePropertyChanged("ReportLine11");
+                    this.RaisePropertyChanged("L11");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string ReportLine2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("ReportLine2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string ReportLine3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("ReportLine3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string ReportLine4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("ReportLine4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string ReportLine5 {
+        public string L5 {
             get {
                 return this.L5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L5Field, value) != true)) {
                     this.L5Field = value;
-                    this.RaisePropertyChanged("ReportLine5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string ReportLine6 {
+        public string L6 {
             get {
                 return this.L6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L6Field, value) != true)) {
                     this.L6Field = value;
-                    this.RaisePropertyChanged("ReportLine6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string ReportLine7 {
+        public string L7 {
             get {
                 return this.L7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L7Field, value) != true)) {
                     this.L7Field = value;
-                    this.RaisePropertyChanged("ReportLine7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string ReportLine8 {
+        public string L8 {
             get {
                 return this.L8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L8Field, value) != true)) {
                     this.L8Field = value;
-                    this.RaisePropertyChanged("ReportLine8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public string ReportLine9 {
+        public string L9 {
             get {
                 return this.L9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L9Field, value) != true)) {
                     this.L9Field = value;
-                    this.RaisePropertyChanged("ReportLine9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string Name {
+        public string MBMC {
             get {
                 return this.MBMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.MBMCField, value) != true)) {
                     this.MBMCField = value;
-                    this.RaisePropertyChanged("Name");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -571,222 +571,222 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string Code {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("Code");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> SerialNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("SerialNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionalSummary {
+        public string F_GNZJ {
             get {
                 return this.F_GNZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.F_GNZJField, value) != true)) {
                     this.F_GNZJField = value;
-                    this.RaisePropertyChanged("FunctionalSummary");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string ReportLine1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("ReportLine1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
-        public string ReportLine10 {
+        public string L10 {
             get {
                 return this.L10Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L10Field, value) != true)) {
                     this.L10Field = value;
-                    this.RaisePropertyChanged("ReportLine10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
-        public string ReportLine11 {
+        public string L11 {
             get {
                 return this.L11Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L11Field, value) != true)) {
                     this.L11Field = value;
-                    this.RaisePropertyChanged("ReportLine11");
+                    this.RaisePropertyChanged("L11");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L12")]
-        public string ReportLine12 {
+        public string L12 {
             get {
                 return this.L12Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L12Field, value) != true)) {
                     this.L12Field = value;
-                    this.RaisePropertyChanged("ReportLine12");
+                    this.RaisePropertyChanged("L12");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string ReportLine2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("ReportLine2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string ReportLine3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("ReportLine3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string ReportLine4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("ReportLine4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string ReportLine5 {
+        public string L5 {
             get {
                 return this.L5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L5Field, value) != true)) {
                     this.L5Field = value;
-                    this.RaisePropertyChanged("ReportLine5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string ReportLine6 {
+        public string L6 {
             get {
                 return this.L6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L6Field, value) != true)) {
                     this.L6Field = value;
-                    this.RaisePropertyChanged("ReportLine6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string ReportLine7 {
+        public string L7 {
             get {
                 return this.L7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L7Field, value) != true)) {
                     this.L7Field = value;
-                    this.RaisePropertyChanged("ReportLine7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string ReportLine8 {
+        public string L8 {
             get {
                 return this.L8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L8Field, value) != true)) {
                     this.L8Field = value;
-                    this.RaisePropertyChanged("ReportLine8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public string ReportLine9 {
+        public string L9 {
             get {
                 return this.L9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L9Field, value) != true)) {
                     this.L9Field = value;
-                    this.RaisePropertyChanged("ReportLine9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string Name {
+        public string MBMC {
             get {
                 return this.MBMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.MBMCField, value) != true)) {
                     this.MBMCField = value;
-                    this.RaisePropertyChanged("Name");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -853,235 +853,235 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string Code {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("Code");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> SerialNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("SerialNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionalSummary {
+        public string F_GNZJ {
             get {
                 return this.F_GNZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.F_GNZJField, value) != true)) {
                     this.F_GNZJField = value;
-                    this.RaisePropertyChanged("FunctionalSummary");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string ReportLine1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("ReportLine1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
-        public string ReportLine10 {
+        public string L10 {
             get {
                 return this.L10Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L10Field, value) != true)) {
                     this.L10Field = value;
-                    this.RaisePropertyChanged("ReportLine10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
-        public string ReportLine11 {
+        public string L11 {
             get {
                 return this.L11Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L11Field, value) != true)) {
                     this.L11Field = value;
-                    this.RaisePropertyChanged("ReportLine11");
+                    this.RaisePropertyChanged("L11");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L12")]
-        public string ReportLine12 {
+        public string L12 {
             get {
                 return this.L12Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L12Field, value) != true)) {
                     this.L12Field = value;
-                    this.RaisePropertyChanged("ReportLine12");
+                    this.RaisePropertyChanged("L12");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L13")]
-        public string ReportLine13 {
+        public string L13 {
             get {
                 return this.L13Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L13Field, value) != true)) {
                     this.L13Field = value;
-                    this.RaisePropertyChanged("ReportLine13");
+                    this.RaisePropertyChanged("L13");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string ReportLine2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("ReportLine2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string ReportLine3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("ReportLine3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string ReportLine4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("ReportLine4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string ReportLine5 {
+        public string L5 {
             get {
                 return this.L5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L5Field, value) != true)) {
                     this.L5Field = value;
-                    this.RaisePropertyChanged("ReportLine5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string ReportLine6 {
+        public string L6 {
             get {
                 return this.L6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L6Field, value) != true)) {
                     this.L6Field = value;
-                    this.RaisePropertyChanged("ReportLine6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string ReportLine7 {
+        public string L7 {
             get {
                 return this.L7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L7Field, value) != true)) {
                     this.L7Field = value;
-                    this.RaisePropertyChanged("ReportLine7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string ReportLine8 {
+        public string L8 {
             get {
                 return this.L8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L8Field, value) != true)) {
                     this.L8Field = value;
-                    this.RaisePropertyChanged("ReportLine8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public string ReportLine9 {
+        public string L9 {
             get {
                 return this.L9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L9Field, value) != true)) {
                     this.L9Field = value;
-                    this.RaisePropertyChanged("ReportLine9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string Name {
+        public string MBMC {
             get {
                 return this.MBMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.MBMCField, value) != true)) {
                     this.MBMCField = value;
-                    this.RaisePropertyChanged("Name");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -1,7 +1,7 @@
 namespace Mibeto.KJPT.Client.Server.CWBBService {
     /// <summary>
-    /// One report row holding seventeen value lines, Line1 to Line17, alongside ItemCode,
-    /// ItemSequence, TargetName, Funds and FunctionalFunds. Every value is a string, so amounts
+    /// One report row holding seventeen value lines, L1 to L17, alongside CZWDBH,
+    /// CZWDXH, MBMC, ZJ and F_GNZJ. Every value is a string, so amounts
     /// travel as text, and nothing in this type parses, checks or totals them. The contract Name
     /// and Namespace must match the service's entity exactly, or the serializer cannot map this
     /// type to the rows the service sends. Change notices go out through RaisePropertyChanged on
@@ -29,7 +29,7 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
 
         /// <summary>
         /// Fields and properties follow the ordinal order of their wire names: L1, L10 through L17,
-        /// then L2 through L9. So Line10 sits before Line2. DataContractSerializer writes members
+        /// then L2 through L9. So L10 sits before L2. DataContractSerializer writes members
         /// without an Order in alphabetical order of their data member names, after the base type's
         /// members. Reordering the declarations changes nothing on the wire, but renaming a data
         /// member moves it.
@@ -98,7 +98,7 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         /// stays null.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemCode {
+        public string CZWDBH {
             get {
                 return this.ItemCodeField;
             }
@@ -108,7 +108,7 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
             set {
                 // Strings are compared by reference, not by text. Suppose the field holds "100"
                 // and a separately built string that also reads "100" is assigned. The setter
-                // still stores it and raises ItemCode. Only assigning the very same instance, or
+                // still stores it and raises CZWDBH. Only assigning the very same instance, or
                 // null over null, is skipped. Views that react to every notice may therefore see
                 // events for text that did not change.
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
@@ -116,7 +116,7 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
                     // The text passed here must equal the property name exactly, because bound
                     // views look the property up by it. A misspelt name raises nothing visible and
                     // leaves the bound value stale.
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
@@ -126,298 +126,298 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         /// range from the service cannot be read into this member.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ItemSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ItemSequenceField;
             }
             set {
                 // Nullable<short>.Equals compares values, not references. Setting 3 over 3, or
                 // null over null, raises nothing. Setting null over 5, or 5 over null, raises
-                // ItemSequence. Any short from -32768 to 32767 fits, and an absent number is held
+                // CZWDXH. Any short from -32768 to 32767 fits, and an absent number is held
                 // as null, which is distinct from 0.
                 if ((this.ItemSequenceField.Equals(value) != true)) {
                     this.ItemSequenceField = value;
-                    this.RaisePropertyChanged("ItemSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
 
         /// <summary>
-        /// F_GNZJ is the wire name. It sorts between CZWDXH and L1, which is why FunctionalFunds is
+        /// F_GNZJ is the wire name. It sorts between CZWDXH and L1, which is why F_GNZJ is
         /// declared ahead of the Line members.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionalFunds {
+        public string F_GNZJ {
             get {
                 return this.FunctionalFundsField;
             }
             set {
                 if ((object.ReferenceEquals(this.FunctionalFundsField, value) != true)) {
                     this.FunctionalFundsField = value;
-                    this.RaisePropertyChanged("FunctionalFunds");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
 
         /// <summary>
-        /// Line1 through Line17 all share one pattern: wire name L plus the number, a reference
+        /// L1 through L17 all share one pattern: wire name L plus the number, a reference
         /// check, and a notice named after the property. A null line means the element carried no
         /// value.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Line1 {
+        public string L1 {
             get {
                 return this.Line1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line1Field, value) != true)) {
                     this.Line1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
-        public string Line10 {
+        public string L10 {
             get {
                 return this.Line10Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line10Field, value) != true)) {
                     this.Line10Field = value;
-                    this.RaisePropertyChanged("Line10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
-        public string Line11 {
+        public string L11 {
             get {
                 return this.Line11Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line11Field, value) != true)) {
                     this.Line11Field = value;
-                    this.RaisePropertyChanged("Line11");
+                    this.RaisePropertyChanged("L11");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L12")]
-        public string Line12 {
+        public string L12 {
             get {
                 return this.Line12Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line12Field, value) != true)) {
                     this.Line12Field = value;
-                    this.RaisePropertyChanged("Line12");
+                    this.RaisePropertyChanged("L12");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L13")]
-        public string Line13 {
+        public string L13 {
             get {
                 return this.Line13Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line13Field, value) != true)) {
                     this.Line13Field = value;
-                    this.RaisePropertyChanged("Line13");
+                    this.RaisePropertyChanged("L13");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L14")]
-        public string Line14 {
+        public string L14 {
             get {
                 return this.Line14Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line14Field, value) != true)) {
                     this.Line14Field = value;
-                    this.RaisePropertyChanged("Line14");
+                    this.RaisePropertyChanged("L14");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L15")]
-        public string Line15 {
+        public string L15 {
             get {
                 return this.Line15Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line15Field, value) != true)) {
                     this.Line15Field = value;
-                    this.RaisePropertyChanged("Line15");
+                    this.RaisePropertyChanged("L15");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L16")]
-        public string Line16 {
+        public string L16 {
             get {
                 return this.Line16Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line16Field, value) != true)) {
                     this.Line16Field = value;
-                    this.RaisePropertyChanged("Line16");
+                    this.RaisePropertyChanged("L16");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L17")]
-        public string Line17 {
+        public string L17 {
             get {
                 return this.Line17Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line17Field, value) != true)) {
                     this.Line17Field = value;
-                    this.RaisePropertyChanged("Line17");
+                    this.RaisePropertyChanged("L17");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Line2 {
+        public string L2 {
             get {
                 return this.Line2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line2Field, value) != true)) {
                     this.Line2Field = value;
-                    this.RaisePropertyChanged("Line2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Line3 {
+        public string L3 {
             get {
                 return this.Line3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line3Field, value) != true)) {
                     this.Line3Field = value;
-                    this.RaisePropertyChanged("Line3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Line4 {
+        public string L4 {
             get {
                 return this.Line4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line4Field, value) != true)) {
                     this.Line4Field = value;
-                    this.RaisePropertyChanged("Line4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Line5 {
+        public string L5 {
             get {
                 return this.Line5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line5Field, value) != true)) {
                     this.Line5Field = value;
-                    this.RaisePropertyChanged("Line5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Line6 {
+        public string L6 {
             get {
                 return this.Line6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line6Field, value) != true)) {
                     this.Line6Field = value;
-                    this.RaisePropertyChanged("Line6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string Line7 {
+        public string L7 {
             get {
                 return this.Line7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line7Field, value) != true)) {
                     this.Line7Field = value;
-                    this.RaisePropertyChanged("Line7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string Line8 {
+        public string L8 {
             get {
                 return this.Line8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line8Field, value) != true)) {
                     this.Line8Field = value;
-                    this.RaisePropertyChanged("Line8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public string Line9 {
+        public string L9 {
             get {
                 return this.Line9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line9Field, value) != true)) {
                     this.Line9Field = value;
-                    this.RaisePropertyChanged("Line9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
 
         /// <summary>
-        /// MBMC is the wire name. It sorts after every L member and before ZJ, so TargetName and
-        /// Funds close the class.
+        /// MBMC is the wire name. It sorts after every L member and before ZJ, so MBMC and
+        /// ZJ close the class.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string TargetName {
+        public string MBMC {
             get {
                 return this.TargetNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TargetNameField, value) != true)) {
                     this.TargetNameField = value;
-                    this.RaisePropertyChanged("TargetName");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Funds {
+        public string ZJ {
             get {
                 return this.FundsField;
             }
             set {
                 if ((object.ReferenceEquals(this.FundsField, value) != true)) {
                     this.FundsField = value;
-                    this.RaisePropertyChanged("Funds");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
     }
 
     /// <summary>
-    /// Same layout as the seventeen-line row, with one more value line, Line18. The contract Name
+    /// Same layout as the seventeen-line row, with one more value line, L18. The contract Name
     /// must match the service's entity exactly. Rows of this type and the seventeen-line type are
     /// not interchangeable on the wire, since each contract name maps to one class only.
     /// </summary>
@@ -464,7 +464,7 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string Line17Field;
 
         /// <summary>
-        /// Line18Field sits between Line17 and Line2 because its wire name L18 sorts there
+        /// Line18Field sits between L17 and L2 because its wire name L18 sorts there
         /// ordinally.
         /// </summary>
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -501,315 +501,315 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string FundsField;
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemCode {
+        public string CZWDBH {
             get {
                 return this.ItemCodeField;
             }
             set {
                 // Same rule as in the other rows: a distinct string instance with identical text
-                // still counts as a change and raises ItemCode.
+                // still counts as a change and raises CZWDBH.
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ItemSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ItemSequenceField;
             }
             set {
                 // Value comparison on Nullable<short>: null over null and equal numbers raise
-                // nothing, and any other change raises ItemSequence.
+                // nothing, and any other change raises CZWDXH.
                 if ((this.ItemSequenceField.Equals(value) != true)) {
                     this.ItemSequenceField = value;
-                    this.RaisePropertyChanged("ItemSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionalFunds {
+        public string F_GNZJ {
             get {
                 return this.FunctionalFundsField;
             }
             set {
                 if ((object.ReferenceEquals(this.FunctionalFundsField, value) != true)) {
                     this.FunctionalFundsField = value;
-                    this.RaisePropertyChanged("FunctionalFunds");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Line1 {
+        public string L1 {
             get {
                 return this.Line1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line1Field, value) != true)) {
                     this.Line1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
-        public string Line10 {
+        public string L10 {
             get {
                 return this.Line10Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line10Field, value) != true)) {
                     this.Line10Field = value;
-                    this.RaisePropertyChanged("Line10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
-        public string Line11 {
+        public string L11 {
             get {
                 return this.Line11Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line11Field, value) != true)) {
                     this.Line11Field = value;
-                    this.RaisePropertyChanged("Line11");
+                    this.RaisePropertyChanged("L11");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L12")]
-        public string Line12 {
+        public string L12 {
             get {
                 return this.Line12Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line12Field, value) != true)) {
                     this.Line12Field = value;
-                    this.RaisePropertyChanged("Line12");
+                    this.RaisePropertyChanged("L12");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L13")]
-        public string Line13 {
+        public string L13 {
             get {
                 return this.Line13Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line13Field, value) != true)) {
                     this.Line13Field = value;
-                    this.RaisePropertyChanged("Line13");
+                    this.RaisePropertyChanged("L13");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L14")]
-        public string Line14 {
+        public string L14 {
             get {
                 return this.Line14Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line14Field, value) != true)) {
                     this.Line14Field = value;
-                    this.RaisePropertyChanged("Line14");
+                    this.RaisePropertyChanged("L14");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L15")]
-        public string Line15 {
+        public string L15 {
             get {
                 return this.Line15Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line15Field, value) != true)) {
                     this.Line15Field = value;
-                    this.RaisePropertyChanged("Line15");
+                    this.RaisePropertyChanged("L15");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L16")]
-        public string Line16 {
+        public string L16 {
             get {
                 return this.Line16Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line16Field, value) != true)) {
                     this.Line16Field = value;
-                    this.RaisePropertyChanged("Line16");
+                    this.RaisePropertyChanged("L16");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L17")]
-        public string Line17 {
+        public string L17 {
             get {
                 return this.Line17Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line17Field, value) != true)) {
                     this.Line17Field = value;
-                    this.RaisePropertyChanged("Line17");
+                    this.RaisePropertyChanged("L17");
                 }
             }
         }
 
         /// <summary>
         /// L18 is the only member this row adds over the seventeen-line row. Its setter follows the
-        /// same reference check and raises "Line18".
+        /// same reference check and raises "L18".
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L18")]
-        public string Line18 {
+        public string L18 {
             get {
                 return this.Line18Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line18Field, value) != true)) {
                     this.Line18Field = value;
-                    this.RaisePropertyChanged("Line18");
+                    this.RaisePropertyChanged("L18");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Line2 {
+        public string L2 {
             get {
                 return this.Line2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line2Field, value) != true)) {
                     this.Line2Field = value;
-                    this.RaisePropertyChanged("Line2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Line3 {
+        public string L3 {
             get {
                 return this.Line3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line3Field, value) != true)) {
                     this.Line3Field = value;
-                    this.RaisePropertyChanged("Line3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Line4 {
+        public string L4 {
             get {
                 return this.Line4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line4Field, value) != true)) {
                     this.Line4Field = value;
-                    this.RaisePropertyChanged("Line4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Line5 {
+        public string L5 {
             get {
                 return this.Line5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line5Field, value) != true)) {
                     this.Line5Field = value;
-                    this.RaisePropertyChanged("Line5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Line6 {
+        public string L6 {
             get {
                 return this.Line6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line6Field, value) != true)) {
                     this.Line6Field = value;
-                    this.RaisePropertyChanged("Line6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string Line7 {
+        public string L7 {
             get {
                 return this.Line7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line7Field, value) != true)) {
                     this.Line7Field = value;
-                    this.RaisePropertyChanged("Line7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string Line8 {
+        public string L8 {
             get {
                 return this.Line8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line8Field, value) != true)) {
                     this.Line8Field = value;
-                    this.RaisePropertyChanged("Line8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public string Line9 {
+        public string L9 {
             get {
                 return this.Line9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line9Field, value) != true)) {
                     this.Line9Field = value;
-                    this.RaisePropertyChanged("Line9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string TargetName {
+        public string MBMC {
             get {
                 return this.TargetNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TargetNameField, value) != true)) {
                     this.TargetNameField = value;
-                    this.RaisePropertyChanged("TargetName");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Funds {
+        public string ZJ {
             get {
                 return this.FundsField;
             }
             set {
                 if ((object.ReferenceEquals(this.FundsField, value) != true)) {
                     this.FundsField = value;
-                    this.RaisePropertyChanged("Funds");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
     }
 
     /// <summary>
-    /// Same layout again, with nineteen value lines, Line1 to Line19. The contract Name and
+    /// Same layout again, with nineteen value lines, L1 to L19. The contract Name and
     /// Namespace must match the service's entity exactly. As with the other rows, values are
     /// carried as text, and nothing here checks that a line holds a number.
     /// </summary>
@@ -859,7 +859,7 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string Line18Field;
 
         /// <summary>
-        /// Line19Field follows Line18 and precedes Line2, keeping the ordinal order of the wire
+        /// Line19Field follows L18 and precedes L2, keeping the ordinal order of the wire
         /// names L1, L10 to L19, then L2 to L9.
         /// </summary>
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -896,174 +896,174 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string FundsField;
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemCode {
+        public string CZWDBH {
             get {
                 return this.ItemCodeField;
             }
             set {
                 // Reference comparison again: identical text in a new string instance still raises
-                // ItemCode, while null over null does not.
+                // CZWDBH, while null over null does not.
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ItemSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ItemSequenceField;
             }
             set {
                 // null over null, or an equal number, raises nothing, and every other assignment
-                // raises ItemSequence.
+                // raises CZWDXH.
                 if ((this.ItemSequenceField.Equals(value) != true)) {
                     this.ItemSequenceField = value;
-                    this.RaisePropertyChanged("ItemSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionalFunds {
+        public string F_GNZJ {
             get {
                 return this.FunctionalFundsField;
             }
             set {
                 if ((object.ReferenceEquals(this.FunctionalFundsField, value) != true)) {
                     this.FunctionalFundsField = value;
-                    this.RaisePropertyChanged("FunctionalFunds");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Line1 {
+        public string L1 {
             get {
                 return this.Line1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line1Field, value) != true)) {
                     this.Line1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L10")]
-        public string Line10 {
+        public string L10 {
             get {
                 return this.Line10Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line10Field, value) != true)) {
                     this.Line10Field = value;
-                    this.RaisePropertyChanged("Line10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L11")]
-        public string Line11 {
+        public string L11 {
             get {
                 return this.Line11Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line11Field, value) != true)) {
                     this.Line11Field = value;
-                    this.RaisePropertyChanged("Line11");
+                    this.RaisePropertyChanged("L11");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L12")]
-        public string Line12 {
+        public string L12 {
             get {
                 return this.Line12Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line12Field, value) != true)) {
                     this.Line12Field = value;
-                    this.RaisePropertyChanged("Line12");
+                    this.RaisePropertyChanged("L12");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L13")]
-        public string Line13 {
+        public string L13 {
             get {
                 return this.Line13Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line13Field, value) != true)) {
                     this.Line13Field = value;
-                    this.RaisePropertyChanged("Line13");
+                    this.RaisePropertyChanged("L13");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L14")]
-        public string Line14 {
+        public string L14 {
             get {
                 return this.Line14Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line14Field, value) != true)) {
                     this.Line14Field = value;
-                    this.RaisePropertyChanged("Line14");
+                    this.RaisePropertyChanged("L14");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L15")]
-        public string Line15 {
+        public string L15 {
             get {
                 return this.Line15Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line15Field, value) != true)) {
                     this.Line15Field = value;
-                    this.RaisePropertyChanged("Line15");
+                    this.RaisePropertyChanged("L15");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L16")]
-        public string Line16 {
+        public string L16 {
             get {
                 return this.Line16Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line16Field, value) != true)) {
                     this.Line16Field = value;
-                    this.RaisePropertyChanged("Line16");
+                    this.RaisePropertyChanged("L16");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L17")]
-        public string Line17 {
+        public string L17 {
             get {
                 return this.Line17Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line17Field, value) != true)) {
                     this.Line17Field = value;
-                    this.RaisePropertyChanged("Line17");
+                    this.RaisePropertyChanged("L17");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L18")]
-        public string Line18 {
+        public string L18 {
             get {
                 return this.Line18Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line18Field, value) != true)) {
                     this.Line18Field = value;
-                    this.RaisePropertyChanged("Line18");
+                    this.RaisePropertyChanged("L18");
                 }
             }
         }
@@ -1072,151 +1072,151 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         /// L19 is the last of the L members in this row. MBMC and ZJ still sort after it.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L19")]
-        public string Line19 {
+        public string L19 {
             get {
                 return this.Line19Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line19Field, value) != true)) {
                     this.Line19Field = value;
-                    this.RaisePropertyChanged("Line19");
+                    this.RaisePropertyChanged("L19");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Line2 {
+        public string L2 {
             get {
                 return this.Line2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line2Field, value) != true)) {
                     this.Line2Field = value;
-                    this.RaisePropertyChanged("Line2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Line3 {
+        public string L3 {
             get {
                 return this.Line3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line3Field, value) != true)) {
                     this.Line3Field = value;
-                    this.RaisePropertyChanged("Line3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Line4 {
+        public string L4 {
             get {
                 return this.Line4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line4Field, value) != true)) {
                     this.Line4Field = value;
-                    this.RaisePropertyChanged("Line4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Line5 {
+        public string L5 {
             get {
                 return this.Line5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line5Field, value) != true)) {
                     this.Line5Field = value;
-                    this.RaisePropertyChanged("Line5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Line6 {
+        public string L6 {
             get {
                 return this.Line6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line6Field, value) != true)) {
                     this.Line6Field = value;
-                    this.RaisePropertyChanged("Line6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string Line7 {
+        public string L7 {
             get {
                 return this.Line7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line7Field, value) != true)) {
                     this.Line7Field = value;
-                    this.RaisePropertyChanged("Line7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string Line8 {
+        public string L8 {
             get {
                 return this.Line8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line8Field, value) != true)) {
                     this.Line8Field = value;
-                    this.RaisePropertyChanged("Line8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public string Line9 {
+        public string L9 {
             get {
                 return this.Line9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Line9Field, value) != true)) {
                     this.Line9Field = value;
-                    this.RaisePropertyChanged("Line9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string TargetName {
+        public string MBMC {
             get {
                 return this.TargetNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TargetNameField, value) != true)) {
                     this.TargetNameField = value;
-                    this.RaisePropertyChanged("TargetName");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Funds {
+        public string ZJ {
             get {
                 return this.FundsField;
             }
             set {
                 if ((object.ReferenceEquals(this.FundsField, value) != true)) {
                     this.FundsField = value;
-                    this.RaisePropertyChanged("Funds");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
     }
 
     /// <summary>
-    /// The smallest row: a single value line, Line1, beside the same code, sequence, name and fund
+    /// The smallest row: a single value line, L1, beside the same code, sequence, name and fund
     /// columns. The contract Name must match the service's entity exactly.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -1235,7 +1235,7 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string FunctionalFundsField;
 
         /// <summary>
-        /// Line1 is the only value line here. If an incoming row carries L2 or later elements, they
+        /// L1 is the only value line here. If an incoming row carries L2 or later elements, they
         /// are not mapped to any property of this class.
         /// </summary>
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -1248,85 +1248,85 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string FundsField;
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemCode {
+        public string CZWDBH {
             get {
                 return this.ItemCodeField;
             }
             set {
                 // Strings are compared by reference here as in the other rows, so an equal but
-                // separate string still raises ItemCode.
+                // separate string still raises CZWDBH.
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ItemSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ItemSequenceField;
             }
             set {
                 // Value comparison on the nullable short: equal numbers or null over null raise
-                // nothing, and any other assignment raises ItemSequence.
+                // nothing, and any other assignment raises CZWDXH.
                 if ((this.ItemSequenceField.Equals(value) != true)) {
                     this.ItemSequenceField = value;
-                    this.RaisePropertyChanged("ItemSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionalFunds {
+        public string F_GNZJ {
             get {
                 return this.FunctionalFundsField;
             }
             set {
                 if ((object.ReferenceEquals(this.FunctionalFundsField, value) != true)) {
                     this.FunctionalFundsField = value;
-                    this.RaisePropertyChanged("FunctionalFunds");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Line1 {
+        public string L1 {
             get {
                 return this.Line1Field;
             }
             set {
                 // Same reference check as the other rows. Replacing null with any string, or one
-                // string instance with another, raises Line1.
+                // string instance with another, raises L1.
                 if ((object.ReferenceEquals(this.Line1Field, value) != true)) {
                     this.Line1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string TargetName {
+        public string MBMC {
             get {
                 return this.TargetNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TargetNameField, value) != true)) {
                     this.TargetNameField = value;
-                    this.RaisePropertyChanged("TargetName");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Funds {
+        public string ZJ {
             get {
                 return this.FundsField;
             }
             set {
                 if ((object.ReferenceEquals(this.FundsField, value) != true)) {
                     this.FundsField = value;
-                    this.RaisePropertyChanged("Funds");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -51,183 +51,183 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         private string CertificateField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remarks {
+        public string BZ {
             get {
                 return this.RemarksField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarksField, value) != true)) {
                     this.RemarksField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSequenceField;
             }
             set {
                 if ((this.OperationSiteSequenceField.Equals(value) != true)) {
                     this.OperationSiteSequenceField = value;
-                    this.RaisePropertyChanged("OperationSiteSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GLJYHJ")]
-        public System.Nullable<double> RelatedTransactionTotal {
+        public System.Nullable<double> GLJYHJ {
             get {
                 return this.RelatedTransactionTotalField;
             }
             set {
                 if ((this.RelatedTransactionTotalField.Equals(value) != true)) {
                     this.RelatedTransactionTotalField = value;
-                    this.RaisePropertyChanged("RelatedTransactionTotal");
+                    this.RaisePropertyChanged("GLJYHJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GLJYLX")]
-        public string RelatedTransactionType {
+        public string GLJYLX {
             get {
                 return this.RelatedTransactionTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RelatedTransactionTypeField, value) != true)) {
                     this.RelatedTransactionTypeField = value;
-                    this.RaisePropertyChanged("RelatedTransactionType");
+                    this.RaisePropertyChanged("GLJYLX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public System.Nullable<short> RowNumber {
+        public System.Nullable<short> HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((this.RowNumberField.Equals(value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JNGLJYJE")]
-        public System.Nullable<double> DomesticRelatedAmount {
+        public System.Nullable<double> JNGLJYJE {
             get {
                 return this.DomesticRelatedAmountField;
             }
             set {
                 if ((this.DomesticRelatedAmountField.Equals(value) != true)) {
                     this.DomesticRelatedAmountField = value;
-                    this.RaisePropertyChanged("DomesticRelatedAmount");
+                    this.RaisePropertyChanged("JNGLJYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JWGLJYJE")]
-        public System.Nullable<double> OverseasRelatedAmount {
+        public System.Nullable<double> JWGLJYJE {
             get {
                 return this.OverseasRelatedAmountField;
             }
             set {
                 if ((this.OverseasRelatedAmountField.Equals(value) != true)) {
                     this.OverseasRelatedAmountField = value;
-                    this.RaisePropertyChanged("OverseasRelatedAmount");
+                    this.RaisePropertyChanged("JWGLJYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JYZJE")]
-        public System.Nullable<double> TotalTransactionAmount {
+        public System.Nullable<double> JYZJE {
             get {
                 return this.TotalTransactionAmountField;
             }
             set {
                 if ((this.TotalTransactionAmountField.Equals(value) != true)) {
                     this.TotalTransactionAmountField = value;
-                    this.RaisePropertyChanged("TotalTransactionAmount");
+                    this.RaisePropertyChanged("JYZJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Certificate {
+        public string ZJ {
             get {
                 return this.CertificateField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateField, value) != true)) {
                     this.CertificateField = value;
-                    this.RaisePropertyChanged("Certificate");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -292,222 +292,222 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         private string PositionNameField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remarks {
+        public string BZ {
             get {
                 return this.RemarksField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarksField, value) != true)) {
                     this.RemarksField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSequenceField;
             }
             set {
                 if ((this.OperationSiteSequenceField.Equals(value) != true)) {
                     this.OperationSiteSequenceField = value;
-                    this.RaisePropertyChanged("OperationSiteSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GJDQ")]
-        public string CountryOrRegion {
+        public string GJDQ {
             get {
                 return this.CountryOrRegionField;
             }
             set {
                 if ((object.ReferenceEquals(this.CountryOrRegionField, value) != true)) {
                     this.CountryOrRegionField = value;
-                    this.RaisePropertyChanged("CountryOrRegion");
+                    this.RaisePropertyChanged("GJDQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public System.Nullable<short> RowNumber {
+        public System.Nullable<short> HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((this.RowNumberField.Equals(value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JZRQ")]
-        public System.Nullable<System.DateTime> ClosingDate {
+        public System.Nullable<System.DateTime> JZRQ {
             get {
                 return this.ClosingDateField;
             }
             set {
                 if ((this.ClosingDateField.Equals(value) != true)) {
                     this.ClosingDateField = value;
-                    this.RaisePropertyChanged("ClosingDate");
+                    this.RaisePropertyChanged("JZRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QSRQ")]
-        public System.Nullable<System.DateTime> StartDate {
+        public System.Nullable<System.DateTime> QSRQ {
             get {
                 return this.StartDateField;
             }
             set {
                 if ((this.StartDateField.Equals(value) != true)) {
                     this.StartDateField = value;
-                    this.RaisePropertyChanged("StartDate");
+                    this.RaisePropertyChanged("QSRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="WRFMC")]
-        public string ForeignPartyName {
+        public string WRFMC {
             get {
                 return this.ForeignPartyNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignPartyNameField, value) != true)) {
                     this.ForeignPartyNameField = value;
-                    this.RaisePropertyChanged("ForeignPartyName");
+                    this.RaisePropertyChanged("WRFMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string PersonName {
+        public string XM {
             get {
                 return this.PersonNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.PersonNameField, value) != true)) {
                     this.PersonNameField = value;
-                    this.RaisePropertyChanged("PersonName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Certificate {
+        public string ZJ {
             get {
                 return this.CertificateField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateField, value) != true)) {
                     this.CertificateField = value;
-                    this.RaisePropertyChanged("Certificate");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJHM")]
-        public string CertificateNumber {
+        public string ZJHM {
             get {
                 return this.CertificateNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
-                    this.RaisePropertyChanged("CertificateNumber");
+                    this.RaisePropertyChanged("ZJHM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJMC")]
-        public string CertificateName {
+        public string ZJMC {
             get {
                 return this.CertificateNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNameField, value) != true)) {
                     this.CertificateNameField = value;
-                    this.RaisePropertyChanged("CertificateName");
+                    this.RaisePropertyChanged("ZJMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZWMC")]
-        public string PositionName {
+        public string ZWMC {
             get {
                 return this.PositionNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.PositionNameField, value) != true)) {
                     this.PositionNameField = value;
-                    this.RaisePropertyChanged("PositionName");
+                    this.RaisePropertyChanged("ZWMC");
                 }
             }
         }
@@ -563,183 +563,183 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         private string CertificateField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remarks {
+        public string BZ {
             get {
                 return this.RemarksField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarksField, value) != true)) {
                     this.RemarksField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSequenceField;
             }
             set {
                 if ((this.OperationSiteSequenceField.Equals(value) != true)) {
                     this.OperationSiteSequenceField = value;
-                    this.RaisePropertyChanged("OperationSiteSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GLFMC")]
-        public string RelatedPartyName {
+        public string GLFMC {
             get {
                 return this.RelatedPartyNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.RelatedPartyNameField, value) != true)) {
                     this.RelatedPartyNameField = value;
-                    this.RaisePropertyChanged("RelatedPartyName");
+                    this.RaisePropertyChanged("GLFMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GLJYLX")]
-        public string RelatedTransactionType {
+        public string GLJYLX {
             get {
                 return this.RelatedTransactionTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RelatedTransactionTypeField, value) != true)) {
                     this.RelatedTransactionTypeField = value;
-                    this.RaisePropertyChanged("RelatedTransactionType");
+                    this.RaisePropertyChanged("GLJYLX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GLJYNR")]
-        public string RelatedTransactionContent {
+        public string GLJYNR {
             get {
                 return this.RelatedTransactionContentField;
             }
             set {
                 if ((object.ReferenceEquals(this.RelatedTransactionContentField, value) != true)) {
                     this.RelatedTransactionContentField = value;
-                    this.RaisePropertyChanged("RelatedTransactionContent");
+                    this.RaisePropertyChanged("GLJYNR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public System.Nullable<short> RowNumber {
+        public System.Nullable<short> HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((this.RowNumberField.Equals(value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JYBL")]
-        public System.Nullable<double> TransactionRatio {
+        public System.Nullable<double> JYBL {
             get {
                 return this.TransactionRatioField;
             }
             set {
                 if ((this.TransactionRatioField.Equals(value) != true)) {
                     this.TransactionRatioField = value;
-                    this.RaisePropertyChanged("TransactionRatio");
+                    this.RaisePropertyChanged("JYBL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JYJE")]
-        public System.Nullable<double> TransactionAmount {
+        public System.Nullable<double> JYJE {
             get {
                 return this.TransactionAmountField;
             }
             set {
                 if ((this.TransactionAmountField.Equals(value) != true)) {
                     this.TransactionAmountField = value;
-                    this.RaisePropertyChanged("TransactionAmount");
+                    this.RaisePropertyChanged("JYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Certificate {
+        public string ZJ {
             get {
                 return this.CertificateField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateField, value) != true)) {
                     this.CertificateField = value;
-                    this.RaisePropertyChanged("Certificate");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -804,222 +804,222 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         private string CertificateKindField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remarks {
+        public string BZ {
             get {
                 return this.RemarksField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarksField, value) != true)) {
                     this.RemarksField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CGBL")]
-        public System.Nullable<double> ShareholdingRatio {
+        public System.Nullable<double> CGBL {
             get {
                 return this.ShareholdingRatioField;
             }
             set {
                 if ((this.ShareholdingRatioField.Equals(value) != true)) {
                     this.ShareholdingRatioField = value;
-                    this.RaisePropertyChanged("ShareholdingRatio");
+                    this.RaisePropertyChanged("CGBL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CGQSRQ")]
-        public System.Nullable<System.DateTime> ShareholdingStartDate {
+        public System.Nullable<System.DateTime> CGQSRQ {
             get {
                 return this.ShareholdingStartDateField;
             }
             set {
                 if ((this.ShareholdingStartDateField.Equals(value) != true)) {
                     this.ShareholdingStartDateField = value;
-                    this.RaisePropertyChanged("ShareholdingStartDate");
+                    this.RaisePropertyChanged("CGQSRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSequenceField;
             }
             set {
                 if ((this.OperationSiteSequenceField.Equals(value) != true)) {
                     this.OperationSiteSequenceField = value;
-                    this.RaisePropertyChanged("OperationSiteSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GDLX")]
-        public string ShareholderType {
+        public string GDLX {
             get {
                 return this.ShareholderTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ShareholderTypeField, value) != true)) {
                     this.ShareholderTypeField = value;
-                    this.RaisePropertyChanged("ShareholderType");
+                    this.RaisePropertyChanged("GDLX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GDMC")]
-        public string ShareholderName {
+        public string GDMC {
             get {
                 return this.ShareholderNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ShareholderNameField, value) != true)) {
                     this.ShareholderNameField = value;
-                    this.RaisePropertyChanged("ShareholderName");
+                    this.RaisePropertyChanged("GDMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GJDQ")]
-        public string CountryOrRegion {
+        public string GJDQ {
             get {
                 return this.CountryOrRegionField;
             }
             set {
                 if ((object.ReferenceEquals(this.CountryOrRegionField, value) != true)) {
                     this.CountryOrRegionField = value;
-                    this.RaisePropertyChanged("CountryOrRegion");
+                    this.RaisePropertyChanged("GJDQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public System.Nullable<short> RowNumber {
+        public System.Nullable<short> HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((this.RowNumberField.Equals(value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZCLX")]
-        public string AssetType {
+        public string ZCLX {
             get {
                 return this.AssetTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.AssetTypeField, value) != true)) {
                     this.AssetTypeField = value;
-                    this.RaisePropertyChanged("AssetType");
+                    this.RaisePropertyChanged("ZCLX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Certificate {
+        public string ZJ {
             get {
                 return this.CertificateField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateField, value) != true)) {
                     this.CertificateField = value;
-                    this.RaisePropertyChanged("Certificate");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJHM")]
-        public string CertificateNumber {
+        public string ZJHM {
             get {
                 return this.CertificateNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
-                    this.RaisePropertyChanged("CertificateNumber");
+                    this.RaisePropertyChanged("ZJHM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJZL")]
-        public string CertificateKind {
+        public string ZJZL {
             get {
                 return this.CertificateKindField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateKindField, value) != true)) {
                     this.CertificateKindField = value;
-                    this.RaisePropertyChanged("CertificateKind");
+                    this.RaisePropertyChanged("ZJZL");
                 }
             }
         }
@@ -1072,170 +1072,170 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         private string BusinessScopeField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BMMC")]
-        public string DepartmentName {
+        public string BMMC {
             get {
                 return this.DepartmentNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.DepartmentNameField, value) != true)) {
                     this.DepartmentNameField = value;
-                    this.RaisePropertyChanged("DepartmentName");
+                    this.RaisePropertyChanged("BMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remarks {
+        public string BZ {
             get {
                 return this.RemarksField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarksField, value) != true)) {
                     this.RemarksField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSequenceField;
             }
             set {
                 if ((this.OperationSiteSequenceField.Equals(value) != true)) {
                     this.OperationSiteSequenceField = value;
-                    this.RaisePropertyChanged("OperationSiteSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public System.Nullable<short> RowNumber {
+        public System.Nullable<short> HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((this.RowNumberField.Equals(value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SJBMMC")]
-        public string ParentDepartmentName {
+        public string SJBMMC {
             get {
                 return this.ParentDepartmentNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ParentDepartmentNameField, value) != true)) {
                     this.ParentDepartmentNameField = value;
-                    this.RaisePropertyChanged("ParentDepartmentName");
+                    this.RaisePropertyChanged("SJBMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YGSL")]
-        public System.Nullable<int> EmployeeCount {
+        public System.Nullable<int> YGSL {
             get {
                 return this.EmployeeCountField;
             }
             set {
                 if ((this.EmployeeCountField.Equals(value) != true)) {
                     this.EmployeeCountField = value;
-                    this.RaisePropertyChanged("EmployeeCount");
+                    this.RaisePropertyChanged("YGSL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Certificate {
+        public string ZJ {
             get {
                 return this.CertificateField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateField, value) != true)) {
                     this.CertificateField = value;
-                    this.RaisePropertyChanged("Certificate");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZZFW")]
-        public string BusinessScope {
+        public string ZZFW {
             get {
                 return this.BusinessScopeField;
             }
             set {
                 if ((object.ReferenceEquals(this.BusinessScopeField, value) != true)) {
                     this.BusinessScopeField = value;
-                    this.RaisePropertyChanged("BusinessScope");
+                    this.RaisePropertyChanged("ZZFW");
                 }
             }
         }

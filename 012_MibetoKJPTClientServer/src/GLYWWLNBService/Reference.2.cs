@@ -96,7 +96,7 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         /// with the service.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
@@ -106,65 +106,65 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 // Assigning the same instance, or null over null, does neither.
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remarks {
+        public string BZ {
             get {
                 return this.RemarksField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarksField, value) != true)) {
                     this.RemarksField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CBFTXYMC")]
-        public string CostSharingAgreementName {
+        public string CBFTXYMC {
             get {
                 return this.CostSharingAgreementNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.CostSharingAgreementNameField, value) != true)) {
                     this.CostSharingAgreementNameField = value;
-                    this.RaisePropertyChanged("CostSharingAgreementName");
+                    this.RaisePropertyChanged("CBFTXYMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationNodeCode {
+        public string CZWDBH {
             get {
                 return this.OperationNodeCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationNodeCodeField, value) != true)) {
                     this.OperationNodeCodeField = value;
-                    this.RaisePropertyChanged("OperationNodeCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationNodeSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationNodeSequenceField;
             }
@@ -173,52 +173,52 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 // 0 counts as changed. Only a real change raises the notification.
                 if ((this.OperationNodeSequenceField.Equals(value) != true)) {
                     this.OperationNodeSequenceField = value;
-                    this.RaisePropertyChanged("OperationNodeSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GJDQ")]
-        public string CountryRegion {
+        public string GJDQ {
             get {
                 return this.CountryRegionField;
             }
             set {
                 if ((object.ReferenceEquals(this.CountryRegionField, value) != true)) {
                     this.CountryRegionField = value;
-                    this.RaisePropertyChanged("CountryRegion");
+                    this.RaisePropertyChanged("GJDQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GLGXLX")]
-        public string RelationType {
+        public string GLGXLX {
             get {
                 return this.RelationTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RelationTypeField, value) != true)) {
                     this.RelationTypeField = value;
-                    this.RaisePropertyChanged("RelationType");
+                    this.RaisePropertyChanged("GLGXLX");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
@@ -227,26 +227,26 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 // after Unspecified counts as unchanged and raises no notification.
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JRZFBZ")]
-        public string InvestPaymentCurrency {
+        public string JRZFBZ {
             get {
                 return this.InvestPaymentCurrencyField;
             }
             set {
                 if ((object.ReferenceEquals(this.InvestPaymentCurrencyField, value) != true)) {
                     this.InvestPaymentCurrencyField = value;
-                    this.RaisePropertyChanged("InvestPaymentCurrency");
+                    this.RaisePropertyChanged("JRZFBZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JRZFJE")]
-        public System.Nullable<double> InvestPaymentAmount {
+        public System.Nullable<double> JRZFJE {
             get {
                 return this.InvestPaymentAmountField;
             }
@@ -256,111 +256,111 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 // as equal to NaN, so assigning NaN twice raises only once.
                 if ((this.InvestPaymentAmountField.Equals(value) != true)) {
                     this.InvestPaymentAmountField = value;
-                    this.RaisePropertyChanged("InvestPaymentAmount");
+                    this.RaisePropertyChanged("JRZFJE");
                 }
             }
         }
         
         /// <summary>
-        /// This holds its own value next to InvestPaymentAmount and InvestPaymentCurrency. Nothing
+        /// This holds its own value next to JRZFJE and JRZFBZ. Nothing
         /// here derives it from them, so whoever sets one of the three must keep the others
         /// consistent.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JRZFRMB")]
-        public System.Nullable<double> InvestPaymentAmountCny {
+        public System.Nullable<double> JRZFRMB {
             get {
                 return this.InvestPaymentAmountCnyField;
             }
             set {
                 if ((this.InvestPaymentAmountCnyField.Equals(value) != true)) {
                     this.InvestPaymentAmountCnyField = value;
-                    this.RaisePropertyChanged("InvestPaymentAmountCny");
+                    this.RaisePropertyChanged("JRZFRMB");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SJFTCBBZ")]
-        public string ShareCostCurrency {
+        public string SJFTCBBZ {
             get {
                 return this.ShareCostCurrencyField;
             }
             set {
                 if ((object.ReferenceEquals(this.ShareCostCurrencyField, value) != true)) {
                     this.ShareCostCurrencyField = value;
-                    this.RaisePropertyChanged("ShareCostCurrency");
+                    this.RaisePropertyChanged("SJFTCBBZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SJFTCBJE")]
-        public System.Nullable<double> ShareCostAmount {
+        public System.Nullable<double> SJFTCBJE {
             get {
                 return this.ShareCostAmountField;
             }
             set {
                 if ((this.ShareCostAmountField.Equals(value) != true)) {
                     this.ShareCostAmountField = value;
-                    this.RaisePropertyChanged("ShareCostAmount");
+                    this.RaisePropertyChanged("SJFTCBJE");
                 }
             }
         }
         
         /// <summary>
-        /// This is stored independently of ShareCostAmount. Setting one never updates or notifies
+        /// This is stored independently of SJFTCBJE. Setting one never updates or notifies
         /// the other.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SJFTCBRMB")]
-        public System.Nullable<double> ShareCostAmountCny {
+        public System.Nullable<double> SJFTCBRMB {
             get {
                 return this.ShareCostAmountCnyField;
             }
             set {
                 if ((this.ShareCostAmountCnyField.Equals(value) != true)) {
                     this.ShareCostAmountCnyField = value;
-                    this.RaisePropertyChanged("ShareCostAmountCny");
+                    this.RaisePropertyChanged("SJFTCBRMB");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="TCBCBZ")]
-        public string ContributionCurrency {
+        public string TCBCBZ {
             get {
                 return this.ContributionCurrencyField;
             }
             set {
                 if ((object.ReferenceEquals(this.ContributionCurrencyField, value) != true)) {
                     this.ContributionCurrencyField = value;
-                    this.RaisePropertyChanged("ContributionCurrency");
+                    this.RaisePropertyChanged("TCBCBZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="TCBCJE")]
-        public System.Nullable<double> ContributionAmount {
+        public System.Nullable<double> TCBCJE {
             get {
                 return this.ContributionAmountField;
             }
             set {
                 if ((this.ContributionAmountField.Equals(value) != true)) {
                     this.ContributionAmountField = value;
-                    this.RaisePropertyChanged("ContributionAmount");
+                    this.RaisePropertyChanged("TCBCJE");
                 }
             }
         }
         
         /// <summary>
-        /// This is stored independently of ContributionAmount. Setting one never updates or
+        /// This is stored independently of TCBCJE. Setting one never updates or
         /// notifies the other.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="TCBCRMB")]
-        public System.Nullable<double> ContributionAmountCny {
+        public System.Nullable<double> TCBCRMB {
             get {
                 return this.ContributionAmountCnyField;
             }
             set {
                 if ((this.ContributionAmountCnyField.Equals(value) != true)) {
                     this.ContributionAmountCnyField = value;
-                    this.RaisePropertyChanged("ContributionAmountCny");
+                    this.RaisePropertyChanged("TCBCRMB");
                 }
             }
         }
@@ -370,70 +370,70 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         /// fails.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XH")]
-        public System.Nullable<short> SequenceNumber {
+        public System.Nullable<short> XH {
             get {
                 return this.SequenceNumberField;
             }
             set {
                 if ((this.SequenceNumberField.Equals(value) != true)) {
                     this.SequenceNumberField = value;
-                    this.RaisePropertyChanged("SequenceNumber");
+                    this.RaisePropertyChanged("XH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XYGCYFMC")]
-        public string AgreementProjectPartyName {
+        public string XYGCYFMC {
             get {
                 return this.AgreementProjectPartyNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.AgreementProjectPartyNameField, value) != true)) {
                     this.AgreementProjectPartyNameField = value;
-                    this.RaisePropertyChanged("AgreementProjectPartyName");
+                    this.RaisePropertyChanged("XYGCYFMC");
                 }
             }
         }
         
         /// <summary>
-        /// Nothing here checks that AgreementStartDate is not later than AgreementEndDate. Either
+        /// Nothing here checks that XYQSRQ is not later than XYZZRQ. Either
         /// date may also be null.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XYQSRQ")]
-        public System.Nullable<System.DateTime> AgreementStartDate {
+        public System.Nullable<System.DateTime> XYQSRQ {
             get {
                 return this.AgreementStartDateField;
             }
             set {
                 if ((this.AgreementStartDateField.Equals(value) != true)) {
                     this.AgreementStartDateField = value;
-                    this.RaisePropertyChanged("AgreementStartDate");
+                    this.RaisePropertyChanged("XYQSRQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XYZZRQ")]
-        public System.Nullable<System.DateTime> AgreementEndDate {
+        public System.Nullable<System.DateTime> XYZZRQ {
             get {
                 return this.AgreementEndDateField;
             }
             set {
                 if ((this.AgreementEndDateField.Equals(value) != true)) {
                     this.AgreementEndDateField = value;
-                    this.RaisePropertyChanged("AgreementEndDate");
+                    this.RaisePropertyChanged("XYZZRQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNumber {
+        public string ZJ {
             get {
                 return this.CertificateNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
-                    this.RaisePropertyChanged("CertificateNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -486,33 +486,33 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         private string CertificateNumberField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BNDXJWZFJE")]
-        public System.Nullable<double> CurrentYearOverseasPaymentAmount {
+        public System.Nullable<double> BNDXJWZFJE {
             get {
                 return this.CurrentYearOverseasPaymentAmountField;
             }
@@ -521,72 +521,72 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 // does not, because the two compare equal.
                 if ((this.CurrentYearOverseasPaymentAmountField.Equals(value) != true)) {
                     this.CurrentYearOverseasPaymentAmountField = value;
-                    this.RaisePropertyChanged("CurrentYearOverseasPaymentAmount");
+                    this.RaisePropertyChanged("BNDXJWZFJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remarks {
+        public string BZ {
             get {
                 return this.RemarksField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarksField, value) != true)) {
                     this.RemarksField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationNodeCode {
+        public string CZWDBH {
             get {
                 return this.OperationNodeCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationNodeCodeField, value) != true)) {
                     this.OperationNodeCodeField = value;
-                    this.RaisePropertyChanged("OperationNodeCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationNodeSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationNodeSequenceField;
             }
             set {
                 if ((this.OperationNodeSequenceField.Equals(value) != true)) {
                     this.OperationNodeSequenceField = value;
-                    this.RaisePropertyChanged("OperationNodeSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
@@ -595,57 +595,57 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         /// Nullable short. Values outside the short range cannot be carried.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public System.Nullable<short> BatchNumber {
+        public System.Nullable<short> HC {
             get {
                 return this.BatchNumberField;
             }
             set {
                 if ((this.BatchNumberField.Equals(value) != true)) {
                     this.BatchNumberField = value;
-                    this.RaisePropertyChanged("BatchNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         /// <summary>
-        /// This is held independently of CurrentYearOverseasPaymentAmount. Neither one is computed
+        /// This is held independently of BNDXJWZFJE. Neither one is computed
         /// from the other.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JWGLFJFJE")]
-        public System.Nullable<double> OverseasManagementFeeAmount {
+        public System.Nullable<double> JWGLFJFJE {
             get {
                 return this.OverseasManagementFeeAmountField;
             }
             set {
                 if ((this.OverseasManagementFeeAmountField.Equals(value) != true)) {
                     this.OverseasManagementFeeAmountField = value;
-                    this.RaisePropertyChanged("OverseasManagementFeeAmount");
+                    this.RaisePropertyChanged("JWGLFJFJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ProjectName {
+        public string XM {
             get {
                 return this.ProjectNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectNameField, value) != true)) {
                     this.ProjectNameField = value;
-                    this.RaisePropertyChanged("ProjectName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNumber {
+        public string ZJ {
             get {
                 return this.CertificateNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
-                    this.RaisePropertyChanged("CertificateNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -765,40 +765,40 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         private string CertificateNumberField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remarks {
+        public string BZ {
             get {
                 return this.RemarksField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarksField, value) != true)) {
                     this.RemarksField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
@@ -808,40 +808,40 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         /// and the meaning of each value is left to the caller and the service.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BZGBCWBB")]
-        public System.Nullable<short> ForeignCurrencyReportFlag {
+        public System.Nullable<short> BZGBCWBB {
             get {
                 return this.ForeignCurrencyReportFlagField;
             }
             set {
                 if ((this.ForeignCurrencyReportFlagField.Equals(value) != true)) {
                     this.ForeignCurrencyReportFlagField = value;
-                    this.RaisePropertyChanged("ForeignCurrencyReportFlag");
+                    this.RaisePropertyChanged("BZGBCWBB");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationNodeCode {
+        public string CZWDBH {
             get {
                 return this.OperationNodeCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationNodeCodeField, value) != true)) {
                     this.OperationNodeCodeField = value;
-                    this.RaisePropertyChanged("OperationNodeCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationNodeSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationNodeSequenceField;
             }
             set {
                 if ((this.OperationNodeSequenceField.Equals(value) != true)) {
                     this.OperationNodeSequenceField = value;
-                    this.RaisePropertyChanged("OperationNodeSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -850,186 +850,186 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         /// This is a short code, not bool, so values other than 0 and 1 pass through unchecked.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="DLFR")]
-        public System.Nullable<short> AgentCorporateFlag {
+        public System.Nullable<short> DLFR {
             get {
                 return this.AgentCorporateFlagField;
             }
             set {
                 if ((this.AgentCorporateFlagField.Equals(value) != true)) {
                     this.AgentCorporateFlagField = value;
-                    this.RaisePropertyChanged("AgentCorporateFlag");
+                    this.RaisePropertyChanged("DLFR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="DLHS")]
-        public System.Nullable<short> AgentTypeCode {
+        public System.Nullable<short> DLHS {
             get {
                 return this.AgentTypeCodeField;
             }
             set {
                 if ((this.AgentTypeCodeField.Equals(value) != true)) {
                     this.AgentTypeCodeField = value;
-                    this.RaisePropertyChanged("AgentTypeCode");
+                    this.RaisePropertyChanged("DLHS");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="FDDBR")]
-        public string LegalRepresentative {
+        public string FDDBR {
             get {
                 return this.LegalRepresentativeField;
             }
             set {
                 if ((object.ReferenceEquals(this.LegalRepresentativeField, value) != true)) {
                     this.LegalRepresentativeField = value;
-                    this.RaisePropertyChanged("LegalRepresentative");
+                    this.RaisePropertyChanged("FDDBR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JYDZ")]
-        public string BusinessAddress {
+        public string JYDZ {
             get {
                 return this.BusinessAddressField;
             }
             set {
                 if ((object.ReferenceEquals(this.BusinessAddressField, value) != true)) {
                     this.BusinessAddressField = value;
-                    this.RaisePropertyChanged("BusinessAddress");
+                    this.RaisePropertyChanged("JYDZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JYDZGJDQ")]
-        public string BusinessAddressCountry {
+        public string JYDZGJDQ {
             get {
                 return this.BusinessAddressCountryField;
             }
             set {
                 if ((object.ReferenceEquals(this.BusinessAddressCountryField, value) != true)) {
                     this.BusinessAddressCountryField = value;
-                    this.RaisePropertyChanged("BusinessAddressCountry");
+                    this.RaisePropertyChanged("JYDZGJDQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JZBWB")]
-        public string ResidencyStatus {
+        public string JZBWB {
             get {
                 return this.ResidencyStatusField;
             }
             set {
                 if ((object.ReferenceEquals(this.ResidencyStatusField, value) != true)) {
                     this.ResidencyStatusField = value;
-                    this.RaisePropertyChanged("ResidencyStatus");
+                    this.RaisePropertyChanged("JZBWB");
                 }
             }
         }
         
         /// <summary>
-        /// Nothing here checks this against StartDate. Either date may be null.
+        /// Nothing here checks this against QSRQ. Either date may be null.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JZRQ")]
-        public System.Nullable<System.DateTime> ResidencyEndDate {
+        public System.Nullable<System.DateTime> JZRQ {
             get {
                 return this.ResidencyEndDateField;
             }
             set {
                 if ((this.ResidencyEndDateField.Equals(value) != true)) {
                     this.ResidencyEndDateField = value;
-                    this.RaisePropertyChanged("ResidencyEndDate");
+                    this.RaisePropertyChanged("JZRQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="NSRMC")]
-        public string TaxpayerName {
+        public string NSRMC {
             get {
                 return this.TaxpayerNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxpayerNameField, value) != true)) {
                     this.TaxpayerNameField = value;
-                    this.RaisePropertyChanged("TaxpayerName");
+                    this.RaisePropertyChanged("NSRMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="NSRSBH")]
-        public string TaxpayerIdentificationNumber {
+        public string NSRSBH {
             get {
                 return this.TaxpayerIdentificationNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxpayerIdentificationNumberField, value) != true)) {
                     this.TaxpayerIdentificationNumberField = value;
-                    this.RaisePropertyChanged("TaxpayerIdentificationNumber");
+                    this.RaisePropertyChanged("NSRSBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="QSRQ")]
-        public System.Nullable<System.DateTime> StartDate {
+        public System.Nullable<System.DateTime> QSRQ {
             get {
                 return this.StartDateField;
             }
             set {
                 if ((this.StartDateField.Equals(value) != true)) {
                     this.StartDateField = value;
-                    this.RaisePropertyChanged("StartDate");
+                    this.RaisePropertyChanged("QSRQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SJSF")]
-        public System.Nullable<double> ActualTaxPaid {
+        public System.Nullable<double> SJSF {
             get {
                 return this.ActualTaxPaidField;
             }
             set {
                 if ((this.ActualTaxPaidField.Equals(value) != true)) {
                     this.ActualTaxPaidField = value;
-                    this.RaisePropertyChanged("ActualTaxPaid");
+                    this.RaisePropertyChanged("SJSF");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SSGPDM")]
-        public string ListedStockCode {
+        public string SSGPDM {
             get {
                 return this.ListedStockCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ListedStockCodeField, value) != true)) {
                     this.ListedStockCodeField = value;
-                    this.RaisePropertyChanged("ListedStockCode");
+                    this.RaisePropertyChanged("SSGPDM");
                 }
             }
         }
@@ -1038,191 +1038,191 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         /// Nullable short. Null means no value was sent, which is different from 0.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SSGS")]
-        public System.Nullable<short> ListedCompanyIndex {
+        public System.Nullable<short> SSGS {
             get {
                 return this.ListedCompanyIndexField;
             }
             set {
                 if ((this.ListedCompanyIndexField.Equals(value) != true)) {
                     this.ListedCompanyIndexField = value;
-                    this.RaisePropertyChanged("ListedCompanyIndex");
+                    this.RaisePropertyChanged("SSGS");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SSHY")]
-        public string Industry {
+        public string SSHY {
             get {
                 return this.IndustryField;
             }
             set {
                 if ((object.ReferenceEquals(this.IndustryField, value) != true)) {
                     this.IndustryField = value;
-                    this.RaisePropertyChanged("Industry");
+                    this.RaisePropertyChanged("SSHY");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SSJYS")]
-        public string StockExchange {
+        public string SSJYS {
             get {
                 return this.StockExchangeField;
             }
             set {
                 if ((object.ReferenceEquals(this.StockExchangeField, value) != true)) {
                     this.StockExchangeField = value;
-                    this.RaisePropertyChanged("StockExchange");
+                    this.RaisePropertyChanged("SSJYS");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SSYH")]
-        public string Bank {
+        public string SSYH {
             get {
                 return this.BankField;
             }
             set {
                 if ((object.ReferenceEquals(this.BankField, value) != true)) {
                     this.BankField = value;
-                    this.RaisePropertyChanged("Bank");
+                    this.RaisePropertyChanged("SSYH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SZMC")]
-        public string LocationName {
+        public string SZMC {
             get {
                 return this.LocationNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.LocationNameField, value) != true)) {
                     this.LocationNameField = value;
-                    this.RaisePropertyChanged("LocationName");
+                    this.RaisePropertyChanged("SZMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="TZZEBZ")]
-        public string InvestmentCapitalCurrency {
+        public string TZZEBZ {
             get {
                 return this.InvestmentCapitalCurrencyField;
             }
             set {
                 if ((object.ReferenceEquals(this.InvestmentCapitalCurrencyField, value) != true)) {
                     this.InvestmentCapitalCurrencyField = value;
-                    this.RaisePropertyChanged("InvestmentCapitalCurrency");
+                    this.RaisePropertyChanged("TZZEBZ");
                 }
             }
         }
         
         /// <summary>
-        /// This is stored separately from InvestmentCapitalCurrency. A change to one does not
+        /// This is stored separately from TZZEBZ. A change to one does not
         /// notify for the other.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="TZZEJE")]
-        public System.Nullable<double> InvestmentCapitalAmount {
+        public System.Nullable<double> TZZEJE {
             get {
                 return this.InvestmentCapitalAmountField;
             }
             set {
                 if ((this.InvestmentCapitalAmountField.Equals(value) != true)) {
                     this.InvestmentCapitalAmountField = value;
-                    this.RaisePropertyChanged("InvestmentCapitalAmount");
+                    this.RaisePropertyChanged("TZZEJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XH")]
-        public System.Nullable<short> SequenceNumber {
+        public System.Nullable<short> XH {
             get {
                 return this.SequenceNumberField;
             }
             set {
                 if ((this.SequenceNumberField.Equals(value) != true)) {
                     this.SequenceNumberField = value;
-                    this.RaisePropertyChanged("SequenceNumber");
+                    this.RaisePropertyChanged("XH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="YYFW")]
-        public string BusinessScope {
+        public string YYFW {
             get {
                 return this.BusinessScopeField;
             }
             set {
                 if ((object.ReferenceEquals(this.BusinessScopeField, value) != true)) {
                     this.BusinessScopeField = value;
-                    this.RaisePropertyChanged("BusinessScope");
+                    this.RaisePropertyChanged("YYFW");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCDZ")]
-        public string RegisteredAddress {
+        public string ZCDZ {
             get {
                 return this.RegisteredAddressField;
             }
             set {
                 if ((object.ReferenceEquals(this.RegisteredAddressField, value) != true)) {
                     this.RegisteredAddressField = value;
-                    this.RaisePropertyChanged("RegisteredAddress");
+                    this.RaisePropertyChanged("ZCDZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCDZGJDQ")]
-        public string RegisteredAddressCountry {
+        public string ZCDZGJDQ {
             get {
                 return this.RegisteredAddressCountryField;
             }
             set {
                 if ((object.ReferenceEquals(this.RegisteredAddressCountryField, value) != true)) {
                     this.RegisteredAddressCountryField = value;
-                    this.RaisePropertyChanged("RegisteredAddressCountry");
+                    this.RaisePropertyChanged("ZCDZGJDQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCZBBZ")]
-        public string RegisteredCapitalCurrency {
+        public string ZCZBBZ {
             get {
                 return this.RegisteredCapitalCurrencyField;
             }
             set {
                 if ((object.ReferenceEquals(this.RegisteredCapitalCurrencyField, value) != true)) {
                     this.RegisteredCapitalCurrencyField = value;
-                    this.RaisePropertyChanged("RegisteredCapitalCurrency");
+                    this.RaisePropertyChanged("ZCZBBZ");
                 }
             }
         }
         
         /// <summary>
-        /// This is stored separately from RegisteredCapitalCurrency. A change to one does not
+        /// This is stored separately from ZCZBBZ. A change to one does not
         /// notify for the other.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCZBJE")]
-        public System.Nullable<double> RegisteredCapitalAmount {
+        public System.Nullable<double> ZCZBJE {
             get {
                 return this.RegisteredCapitalAmountField;
             }
             set {
                 if ((this.RegisteredCapitalAmountField.Equals(value) != true)) {
                     this.RegisteredCapitalAmountField = value;
-                    this.RaisePropertyChanged("RegisteredCapitalAmount");
+                    this.RaisePropertyChanged("ZCZBJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNumber {
+        public string ZJ {
             get {
                 return this.CertificateNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
-                    this.RaisePropertyChanged("CertificateNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -85,7 +85,7 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
         private string IdentityNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ProjectCode
+        public string BBXMBM
         {
             get
             {
@@ -96,13 +96,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((object.ReferenceEquals(this.ProjectCodeField, value) != true))
                 {
                     this.ProjectCodeField = value;
-                    this.RaisePropertyChanged("ProjectCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ProjectName
+        public string BBXMMC
         {
             get
             {
@@ -113,13 +113,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((object.ReferenceEquals(this.ProjectNameField, value) != true))
                 {
                     this.ProjectNameField = value;
-                    this.RaisePropertyChanged("ProjectName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BX")]
-        public System.Nullable<short> InsuranceFlag
+        public System.Nullable<short> BX
         {
             get
             {
@@ -130,13 +130,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.InsuranceFlagField.Equals(value) != true))
                 {
                     this.InsuranceFlagField = value;
-                    this.RaisePropertyChanged("InsuranceFlag");
+                    this.RaisePropertyChanged("BX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Note
+        public string BZ
         {
             get
             {
@@ -147,13 +147,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((object.ReferenceEquals(this.NoteField, value) != true))
                 {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CG")]
-        public System.Nullable<short> Procurement
+        public System.Nullable<short> CG
         {
             get
             {
@@ -164,13 +164,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.ProcurementField.Equals(value) != true))
                 {
                     this.ProcurementField = value;
-                    this.RaisePropertyChanged("Procurement");
+                    this.RaisePropertyChanged("CG");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CYGFHQTQYSY")]
-        public System.Nullable<short> ForeignIncomeFlag
+        public System.Nullable<short> CYGFHQTQYSY
         {
             get
             {
@@ -181,13 +181,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.ForeignIncomeFlagField.Equals(value) != true))
                 {
                     this.ForeignIncomeFlagField = value;
-                    this.RaisePropertyChanged("ForeignIncomeFlag");
+                    this.RaisePropertyChanged("CYGFHQTQYSY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CYGLWXZC")]
-        public System.Nullable<short> IndustrialAssetFlag
+        public System.Nullable<short> CYGLWXZC
         {
             get
             {
@@ -198,13 +198,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.IndustrialAssetFlagField.Equals(value) != true))
                 {
                     this.IndustrialAssetFlagField = value;
-                    this.RaisePropertyChanged("IndustrialAssetFlag");
+                    this.RaisePropertyChanged("CYGLWXZC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string PositionCode
+        public string CZWDBH
         {
             get
             {
@@ -215,13 +215,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((object.ReferenceEquals(this.PositionCodeField, value) != true))
                 {
                     this.PositionCodeField = value;
-                    this.RaisePropertyChanged("PositionCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> PositionOrder
+        public System.Nullable<short> CZWDXH
         {
             get
             {
@@ -232,13 +232,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.PositionOrderField.Equals(value) != true))
                 {
                     this.PositionOrderField = value;
-                    this.RaisePropertyChanged("PositionOrder");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FYYQY")]
-        public System.Nullable<short> ExpenseEnterpriseFlag
+        public System.Nullable<short> FYYQY
         {
             get
             {
@@ -249,13 +249,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.ExpenseEnterpriseFlagField.Equals(value) != true))
                 {
                     this.ExpenseEnterpriseFlagField = value;
-                    this.RaisePropertyChanged("ExpenseEnterpriseFlag");
+                    this.RaisePropertyChanged("FYYQY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GJDQ")]
-        public string CountryRegion
+        public string GJDQ
         {
             get
             {
@@ -266,13 +266,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((object.ReferenceEquals(this.CountryRegionField, value) != true))
                 {
                     this.CountryRegionField = value;
-                    this.RaisePropertyChanged("CountryRegion");
+                    this.RaisePropertyChanged("GJDQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy
+        public string GXR
         {
             get
             {
@@ -283,13 +283,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true))
                 {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt
+        public System.Nullable<System.DateTime> GXSJ
         {
             get
             {
@@ -300,13 +300,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.UpdatedAtField.Equals(value) != true))
                 {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public System.Nullable<short> Subtotal
+        public System.Nullable<short> HC
         {
             get
             {
@@ -317,13 +317,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.SubtotalField.Equals(value) != true))
                 {
                     this.SubtotalField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JRFW")]
-        public System.Nullable<short> FinanceScope
+        public System.Nullable<short> JRFW
         {
             get
             {
@@ -334,13 +334,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.FinanceScopeField.Equals(value) != true))
                 {
                     this.FinanceScopeField = value;
-                    this.RaisePropertyChanged("FinanceScope");
+                    this.RaisePropertyChanged("JRFW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JTNBRZ")]
-        public System.Nullable<short> GroupInternalFlag
+        public System.Nullable<short> JTNBRZ
         {
             get
             {
@@ -351,13 +351,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.GroupInternalFlagField.Equals(value) != true))
                 {
                     this.GroupInternalFlagField = value;
-                    this.RaisePropertyChanged("GroupInternalFlag");
+                    this.RaisePropertyChanged("JTNBRZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LWFW")]
-        public System.Nullable<short> ServiceScope
+        public System.Nullable<short> LWFW
         {
             get
             {
@@ -368,13 +368,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.ServiceScopeField.Equals(value) != true))
                 {
                     this.ServiceScopeField = value;
-                    this.RaisePropertyChanged("ServiceScope");
+                    this.RaisePropertyChanged("LWFW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QT")]
-        public System.Nullable<short> Other
+        public System.Nullable<short> QT
         {
             get
             {
@@ -385,13 +385,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.OtherField.Equals(value) != true))
                 {
                     this.OtherField = value;
-                    this.RaisePropertyChanged("Other");
+                    this.RaisePropertyChanged("QT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SCZZ")]
-        public System.Nullable<short> ManufacturingFlag
+        public System.Nullable<short> SCZZ
         {
             get
             {
@@ -402,13 +402,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.ManufacturingFlagField.Equals(value) != true))
                 {
                     this.ManufacturingFlagField = value;
-                    this.RaisePropertyChanged("ManufacturingFlag");
+                    this.RaisePropertyChanged("SCZZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="STMC")]
-        public string ItemName
+        public string STMC
         {
             get
             {
@@ -419,13 +419,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true))
                 {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("STMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="STZCDZ")]
-        public string RegisteredAddress
+        public string STZCDZ
         {
             get
             {
@@ -436,13 +436,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((object.ReferenceEquals(this.RegisteredAddressField, value) != true))
                 {
                     this.RegisteredAddressField = value;
-                    this.RaisePropertyChanged("RegisteredAddress");
+                    this.RaisePropertyChanged("STZCDZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSSCYXFX")]
-        public System.Nullable<short> SalesMarketDirection
+        public System.Nullable<short> XSSCYXFX
         {
             get
             {
@@ -453,13 +453,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.SalesMarketDirectionField.Equals(value) != true))
                 {
                     this.SalesMarketDirectionField = value;
-                    this.RaisePropertyChanged("SalesMarketDirection");
+                    this.RaisePropertyChanged("XSSCYXFX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XZGLZFZC")]
-        public System.Nullable<short> AdministrativeExpense
+        public System.Nullable<short> XZGLZFZC
         {
             get
             {
@@ -470,13 +470,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.AdministrativeExpenseField.Equals(value) != true))
                 {
                     this.AdministrativeExpenseField = value;
-                    this.RaisePropertyChanged("AdministrativeExpense");
+                    this.RaisePropertyChanged("XZGLZFZC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YF")]
-        public System.Nullable<short> AdvancePayment
+        public System.Nullable<short> YF
         {
             get
             {
@@ -487,13 +487,13 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((this.AdvancePaymentField.Equals(value) != true))
                 {
                     this.AdvancePaymentField = value;
-                    this.RaisePropertyChanged("AdvancePayment");
+                    this.RaisePropertyChanged("YF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string IdentityNumber
+        public string ZJ
         {
             get
             {
@@ -504,7 +504,7 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 if ((object.ReferenceEquals(this.IdentityNumberField, value) != true))
                 {
                     this.IdentityNumberField = value;
-                    this.RaisePropertyChanged("IdentityNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

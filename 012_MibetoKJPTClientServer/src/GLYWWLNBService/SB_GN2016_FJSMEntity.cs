@@ -40,131 +40,131 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         private string IdentityNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ProjectCode {
+        public string BBXMBM {
             get {
                 return this.ProjectCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectCodeField, value) != true)) {
                     this.ProjectCodeField = value;
-                    this.RaisePropertyChanged("ProjectCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ProjectName {
+        public string BBXMMC {
             get {
                 return this.ProjectNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectNameField, value) != true)) {
                     this.ProjectNameField = value;
-                    this.RaisePropertyChanged("ProjectName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Note {
+        public string BZ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string PositionCode {
+        public string CZWDBH {
             get {
                 return this.PositionCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.PositionCodeField, value) != true)) {
                     this.PositionCodeField = value;
-                    this.RaisePropertyChanged("PositionCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> PositionOrder {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.PositionOrderField;
             }
             set {
                 if ((this.PositionOrderField.Equals(value) != true)) {
                     this.PositionOrderField = value;
-                    this.RaisePropertyChanged("PositionOrder");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FJSM")]
-        public string SupplementaryExplanation {
+        public string FJSM {
             get {
                 return this.SupplementaryExplanationField;
             }
             set {
                 if ((object.ReferenceEquals(this.SupplementaryExplanationField, value) != true)) {
                     this.SupplementaryExplanationField = value;
-                    this.RaisePropertyChanged("SupplementaryExplanation");
+                    this.RaisePropertyChanged("FJSM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="KGJTMC")]
-        public string ControllingGroupName {
+        public string KGJTMC {
             get {
                 return this.ControllingGroupNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ControllingGroupNameField, value) != true)) {
                     this.ControllingGroupNameField = value;
-                    this.RaisePropertyChanged("ControllingGroupName");
+                    this.RaisePropertyChanged("KGJTMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string IdentityNumber {
+        public string ZJ {
             get {
                 return this.IdentityNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.IdentityNumberField, value) != true)) {
                     this.IdentityNumberField = value;
-                    this.RaisePropertyChanged("IdentityNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

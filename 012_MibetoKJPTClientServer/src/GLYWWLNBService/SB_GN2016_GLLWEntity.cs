@@ -52,183 +52,183 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         private string IdentityNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ProjectCode {
+        public string BBXMBM {
             get {
                 return this.ProjectCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectCodeField, value) != true)) {
                     this.ProjectCodeField = value;
-                    this.RaisePropertyChanged("ProjectCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ProjectName {
+        public string BBXMMC {
             get {
                 return this.ProjectNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectNameField, value) != true)) {
                     this.ProjectNameField = value;
-                    this.RaisePropertyChanged("ProjectName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Note {
+        public string BZ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string PositionCode {
+        public string CZWDBH {
             get {
                 return this.PositionCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.PositionCodeField, value) != true)) {
                     this.PositionCodeField = value;
-                    this.RaisePropertyChanged("PositionCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> PositionOrder {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.PositionOrderField;
             }
             set {
                 if ((this.PositionOrderField.Equals(value) != true)) {
                     this.PositionOrderField = value;
-                    this.RaisePropertyChanged("PositionOrder");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GLFMC")]
-        public string RelatedPartyName {
+        public string GLFMC {
             get {
                 return this.RelatedPartyNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.RelatedPartyNameField, value) != true)) {
                     this.RelatedPartyNameField = value;
-                    this.RaisePropertyChanged("RelatedPartyName");
+                    this.RaisePropertyChanged("GLFMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GLJYLX")]
-        public string RelatedTransactionType {
+        public string GLJYLX {
             get {
                 return this.RelatedTransactionTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RelatedTransactionTypeField, value) != true)) {
                     this.RelatedTransactionTypeField = value;
-                    this.RaisePropertyChanged("RelatedTransactionType");
+                    this.RaisePropertyChanged("GLJYLX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GLJYNR")]
-        public string RelatedTransactionContent {
+        public string GLJYNR {
             get {
                 return this.RelatedTransactionContentField;
             }
             set {
                 if ((object.ReferenceEquals(this.RelatedTransactionContentField, value) != true)) {
                     this.RelatedTransactionContentField = value;
-                    this.RaisePropertyChanged("RelatedTransactionContent");
+                    this.RaisePropertyChanged("GLJYNR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public System.Nullable<short> Subtotal {
+        public System.Nullable<short> HC {
             get {
                 return this.SubtotalField;
             }
             set {
                 if ((this.SubtotalField.Equals(value) != true)) {
                     this.SubtotalField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JYBL")]
-        public System.Nullable<double> TransactionRatio {
+        public System.Nullable<double> JYBL {
             get {
                 return this.TransactionRatioField;
             }
             set {
                 if ((this.TransactionRatioField.Equals(value) != true)) {
                     this.TransactionRatioField = value;
-                    this.RaisePropertyChanged("TransactionRatio");
+                    this.RaisePropertyChanged("JYBL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JYJE")]
-        public System.Nullable<double> TransactionAmount {
+        public System.Nullable<double> JYJE {
             get {
                 return this.TransactionAmountField;
             }
             set {
                 if ((this.TransactionAmountField.Equals(value) != true)) {
                     this.TransactionAmountField = value;
-                    this.RaisePropertyChanged("TransactionAmount");
+                    this.RaisePropertyChanged("JYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string IdentityNumber {
+        public string ZJ {
             get {
                 return this.IdentityNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.IdentityNumberField, value) != true)) {
                     this.IdentityNumberField = value;
-                    this.RaisePropertyChanged("IdentityNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -79,261 +79,261 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         private string EnterpriseIdentityNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BCWZ_QYJSGXGL")]
-        public System.Nullable<int> EnterpriseRelationType {
+        public System.Nullable<int> BCWZ_QYJSGXGL {
             get {
                 return this.EnterpriseRelationTypeField;
             }
             set {
                 if ((this.EnterpriseRelationTypeField.Equals(value) != true)) {
                     this.EnterpriseRelationTypeField = value;
-                    this.RaisePropertyChanged("EnterpriseRelationType");
+                    this.RaisePropertyChanged("BCWZ_QYJSGXGL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CJR")]
-        public string CreatedBy {
+        public string CJR {
             get {
                 return this.CreatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.CreatedByField, value) != true)) {
                     this.CreatedByField = value;
-                    this.RaisePropertyChanged("CreatedBy");
+                    this.RaisePropertyChanged("CJR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CJRMC")]
-        public string CreatedByName {
+        public string CJRMC {
             get {
                 return this.CreatedByNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.CreatedByNameField, value) != true)) {
                     this.CreatedByNameField = value;
-                    this.RaisePropertyChanged("CreatedByName");
+                    this.RaisePropertyChanged("CJRMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CJSJ")]
-        public System.Nullable<System.DateTime> CreatedAt {
+        public System.Nullable<System.DateTime> CJSJ {
             get {
                 return this.CreatedAtField;
             }
             set {
                 if ((this.CreatedAtField.Equals(value) != true)) {
                     this.CreatedAtField = value;
-                    this.RaisePropertyChanged("CreatedAt");
+                    this.RaisePropertyChanged("CJSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DJ")]
-        public System.Nullable<short> Level {
+        public System.Nullable<short> DJ {
             get {
                 return this.LevelField;
             }
             set {
                 if ((this.LevelField.Equals(value) != true)) {
                     this.LevelField = value;
-                    this.RaisePropertyChanged("Level");
+                    this.RaisePropertyChanged("DJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FJDMC")]
-        public string ParentNodeName {
+        public string FJDMC {
             get {
                 return this.ParentNodeNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ParentNodeNameField, value) != true)) {
                     this.ParentNodeNameField = value;
-                    this.RaisePropertyChanged("ParentNodeName");
+                    this.RaisePropertyChanged("FJDMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_FJDZJ")]
-        public string ParentNodeIdentity {
+        public string F_FJDZJ {
             get {
                 return this.ParentNodeIdentityField;
             }
             set {
                 if ((object.ReferenceEquals(this.ParentNodeIdentityField, value) != true)) {
                     this.ParentNodeIdentityField = value;
-                    this.RaisePropertyChanged("ParentNodeIdentity");
+                    this.RaisePropertyChanged("F_FJDZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GGNBZ")]
-        public string PublicFlag {
+        public string GGNBZ {
             get {
                 return this.PublicFlagField;
             }
             set {
                 if ((object.ReferenceEquals(this.PublicFlagField, value) != true)) {
                     this.PublicFlagField = value;
-                    this.RaisePropertyChanged("PublicFlag");
+                    this.RaisePropertyChanged("GGNBZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GNBZ")]
-        public System.Nullable<short> FunctionFlag {
+        public System.Nullable<short> GNBZ {
             get {
                 return this.FunctionFlagField;
             }
             set {
                 if ((this.FunctionFlagField.Equals(value) != true)) {
                     this.FunctionFlagField = value;
-                    this.RaisePropertyChanged("FunctionFlag");
+                    this.RaisePropertyChanged("GNBZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXRMC")]
-        public string UpdatedByName {
+        public string GXRMC {
             get {
                 return this.UpdatedByNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByNameField, value) != true)) {
                     this.UpdatedByNameField = value;
-                    this.RaisePropertyChanged("UpdatedByName");
+                    this.RaisePropertyChanged("GXRMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JDLX")]
-        public string NodeType {
+        public string JDLX {
             get {
                 return this.NodeTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.NodeTypeField, value) != true)) {
                     this.NodeTypeField = value;
-                    this.RaisePropertyChanged("NodeType");
+                    this.RaisePropertyChanged("JDLX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JDMC")]
-        public string NodeName {
+        public string JDMC {
             get {
                 return this.NodeNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.NodeNameField, value) != true)) {
                     this.NodeNameField = value;
-                    this.RaisePropertyChanged("NodeName");
+                    this.RaisePropertyChanged("JDMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JDPX")]
-        public System.Nullable<short> NodeOrder {
+        public System.Nullable<short> JDPX {
             get {
                 return this.NodeOrderField;
             }
             set {
                 if ((this.NodeOrderField.Equals(value) != true)) {
                     this.NodeOrderField = value;
-                    this.RaisePropertyChanged("NodeOrder");
+                    this.RaisePropertyChanged("JDPX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JDSX")]
-        public string NodeSequence {
+        public string JDSX {
             get {
                 return this.NodeSequenceField;
             }
             set {
                 if ((object.ReferenceEquals(this.NodeSequenceField, value) != true)) {
                     this.NodeSequenceField = value;
-                    this.RaisePropertyChanged("NodeSequence");
+                    this.RaisePropertyChanged("JDSX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JJDLX")]
-        public string ParentNodeType {
+        public string JJDLX {
             get {
                 return this.ParentNodeTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ParentNodeTypeField, value) != true)) {
                     this.ParentNodeTypeField = value;
-                    this.RaisePropertyChanged("ParentNodeType");
+                    this.RaisePropertyChanged("JJDLX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MRGN")]
-        public System.Nullable<short> DefaultFlag {
+        public System.Nullable<short> MRGN {
             get {
                 return this.DefaultFlagField;
             }
             set {
                 if ((this.DefaultFlagField.Equals(value) != true)) {
                     this.DefaultFlagField = value;
-                    this.RaisePropertyChanged("DefaultFlag");
+                    this.RaisePropertyChanged("MRGN");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="QQYBZ")]
-        public string ExternalFlag {
+        public string QQYBZ {
             get {
                 return this.ExternalFlagField;
             }
             set {
                 if ((object.ReferenceEquals(this.ExternalFlagField, value) != true)) {
                     this.ExternalFlagField = value;
-                    this.RaisePropertyChanged("ExternalFlag");
+                    this.RaisePropertyChanged("QQYBZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYBZ")]
-        public System.Nullable<int> EnterpriseFlag {
+        public System.Nullable<int> QYBZ {
             get {
                 return this.EnterpriseFlagField;
             }
             set {
                 if ((this.EnterpriseFlagField.Equals(value) != true)) {
                     this.EnterpriseFlagField = value;
-                    this.RaisePropertyChanged("EnterpriseFlag");
+                    this.RaisePropertyChanged("QYBZ");
                 }
             }
         }
@@ -352,27 +352,27 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string IdentityNumber {
+        public string ZJ {
             get {
                 return this.IdentityNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.IdentityNumberField, value) != true)) {
                     this.IdentityNumberField = value;
-                    this.RaisePropertyChanged("IdentityNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ_QYXX")]
-        public string EnterpriseIdentityNumber {
+        public string ZJ_QYXX {
             get {
                 return this.EnterpriseIdentityNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnterpriseIdentityNumberField, value) != true)) {
                     this.EnterpriseIdentityNumberField = value;
-                    this.RaisePropertyChanged("EnterpriseIdentityNumber");
+                    this.RaisePropertyChanged("ZJ_QYXX");
                 }
             }
         }

@@ -7,7 +7,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_ZQL_XJLLBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class CashFlowReportEntity : Mibeto.KJPT.Client.Server.MibetoService.BaseEntity {
+    public class SB_JRQYCWBB_ZQL_XJLLBEntity : Mibeto.KJPT.Client.Server.MibetoService.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;

@@ -709,19 +709,19 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// empty writes an element with no items.
         /// </summary>
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ForeignEnterpriseReportItem1Entity[] listSB_JMQYCGWGQYXXBGB_MX1Field;
+        private SB_JMQYCGWGQYXXBGB_MX1Entity[] listSB_JMQYCGWGQYXXBGB_MX1Field;
         
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
-        private EnterpriseReportDetailTwoEntity[] listSB_JMQYCGWGQYXXBGB_MX2Field;
+        private SB_JMQYCGWGQYXXBGB_MX2Entity[] listSB_JMQYCGWGQYXXBGB_MX2Field;
         
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
-        private EnterpriseReportDetailThreeEntity[] listSB_JMQYCGWGQYXXBGB_MX3Field;
+        private SB_JMQYCGWGQYXXBGB_MX3Entity[] listSB_JMQYCGWGQYXXBGB_MX3Field;
         
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
-        private EnterpriseReportDetailFourEntity[] listSB_JMQYCGWGQYXXBGB_MX4Field;
+        private SB_JMQYCGWGQYXXBGB_MX4Entity[] listSB_JMQYCGWGQYXXBGB_MX4Field;
         
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
-        private EnterpriseReportSummaryEntity sb_jmqycgwgqyxxbgb_btEntityField;
+        private SB_JMQYCGWGQYXXBGB_BTEntity sb_jmqycgwgqyxxbgb_btEntityField;
         
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_SBJLBEntity sb_sbjlbEntityField;
@@ -735,7 +735,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// XML.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public ForeignEnterpriseReportItem1Entity[] listSB_JMQYCGWGQYXXBGB_MX1 {
+        public SB_JMQYCGWGQYXXBGB_MX1Entity[] listSB_JMQYCGWGQYXXBGB_MX1 {
             get {
                 return this.listSB_JMQYCGWGQYXXBGB_MX1Field;
             }
@@ -750,7 +750,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public EnterpriseReportDetailTwoEntity[] listSB_JMQYCGWGQYXXBGB_MX2 {
+        public SB_JMQYCGWGQYXXBGB_MX2Entity[] listSB_JMQYCGWGQYXXBGB_MX2 {
             get {
                 return this.listSB_JMQYCGWGQYXXBGB_MX2Field;
             }
@@ -763,7 +763,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public EnterpriseReportDetailThreeEntity[] listSB_JMQYCGWGQYXXBGB_MX3 {
+        public SB_JMQYCGWGQYXXBGB_MX3Entity[] listSB_JMQYCGWGQYXXBGB_MX3 {
             get {
                 return this.listSB_JMQYCGWGQYXXBGB_MX3Field;
             }
@@ -776,7 +776,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public EnterpriseReportDetailFourEntity[] listSB_JMQYCGWGQYXXBGB_MX4 {
+        public SB_JMQYCGWGQYXXBGB_MX4Entity[] listSB_JMQYCGWGQYXXBGB_MX4 {
             get {
                 return this.listSB_JMQYCGWGQYXXBGB_MX4Field;
             }
@@ -793,7 +793,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// only, not on this one.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public EnterpriseReportSummaryEntity sb_jmqycgwgqyxxbgb_btEntity {
+        public SB_JMQYCGWGQYXXBGB_BTEntity sb_jmqycgwgqyxxbgb_btEntity {
             get {
                 return this.sb_jmqycgwgqyxxbgb_btEntityField;
             }
@@ -833,7 +833,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     }
     
     /// <summary>
-    /// The C# name ForeignEnterpriseReportItem1Entity maps to the contract name
+    /// The C# name SB_JMQYCGWGQYXXBGB_MX1Entity maps to the contract name
     /// SB_JMQYCGWGQYXXBGB_MX1Entity. Keep the Name argument if the class is renamed, or the service
     /// will no longer recognise the items.
     /// </summary>
@@ -841,7 +841,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    public class ForeignEnterpriseReportItem1Entity : BaseEntity {
+    public class SB_JMQYCGWGQYXXBGB_MX1Entity : BaseEntity {
         
         /// <summary>
         /// CGBL is a nullable double, so a missing value reads as null rather than 0.

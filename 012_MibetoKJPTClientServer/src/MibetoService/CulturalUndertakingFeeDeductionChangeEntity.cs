@@ -8,7 +8,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    public class CulturalUndertakingFeeDeductionChangeEntity : Mibeto.KJPT.Client.Server.MibetoService.BaseEntity {
+    public class SB_WHSYJSF_WHSYJSFDKDJBGBEntity : Mibeto.KJPT.Client.Server.MibetoService.BaseEntity {
         
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -32,98 +32,98 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string NoteField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         /// <summary>
-        /// PriorCumulativeAmount and CurrentPeriodAmount are stored independently. Any total of the
+        /// BNLJ and BYQS are stored independently. Any total of the
         /// two is computed outside this record.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BNLJ")]
-        public System.Nullable<decimal> PriorCumulativeAmount {
+        public System.Nullable<decimal> BNLJ {
             get {
                 return this.PriorCumulativeAmountField;
             }
             set {
                 if ((this.PriorCumulativeAmountField.Equals(value) != true)) {
                     this.PriorCumulativeAmountField = value;
-                    this.RaisePropertyChanged("PriorCumulativeAmount");
+                    this.RaisePropertyChanged("BNLJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BYQS")]
-        public System.Nullable<decimal> CurrentPeriodAmount {
+        public System.Nullable<decimal> BYQS {
             get {
                 return this.CurrentPeriodAmountField;
             }
             set {
                 if ((this.CurrentPeriodAmountField.Equals(value) != true)) {
                     this.CurrentPeriodAmountField = value;
-                    this.RaisePropertyChanged("CurrentPeriodAmount");
+                    this.RaisePropertyChanged("BYQS");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string RowCode {
+        public string CZWDBH {
             get {
                 return this.RowCodeField;
             }
             set {
-                // Compared by reference: an equal but distinct string still raises RowCode
+                // Compared by reference: an equal but distinct string still raises CZWDBH
                 // changed.
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RowSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RowSequenceField;
             }
             set {
                 if ((this.RowSequenceField.Equals(value) != true)) {
                     this.RowSequenceField = value;
-                    this.RaisePropertyChanged("RowSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -6,16 +6,16 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     public class SaveCorporateIncomeTaxAReportEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ForeignEnterpriseReportItem1Entity[] ReductionDetail1ItemsField;
+        private SB_JMQYCGWGQYXXBGB_MX1Entity[] ReductionDetail1ItemsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private EnterpriseReportDetailTwoEntity[] ReductionDetail2ItemsField;
+        private SB_JMQYCGWGQYXXBGB_MX2Entity[] ReductionDetail2ItemsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private EnterpriseReportDetailThreeEntity[] ReductionDetail3ItemsField;
+        private SB_JMQYCGWGQYXXBGB_MX3Entity[] ReductionDetail3ItemsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private EnterpriseReportDetailFourEntity[] ReductionDetail4ItemsField;
+        private SB_JMQYCGWGQYXXBGB_MX4Entity[] ReductionDetail4ItemsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_QYSDS_FZJGSDSFPB_2014_01Entity[] BranchTaxSheet01ItemsField;
@@ -36,7 +36,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_QYSDS_YJD_A_2015_FB3Entity[] listSB_QYSDS_YJD_A_2015_FB3Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private EnterpriseReportSummaryEntity ReductionSupplementSheetField;
+        private SB_JMQYCGWGQYXXBGB_BTEntity ReductionSupplementSheetField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_QYSDS_YJD_A_2014_BTEntity sb_qysds_yjd_a_2014_btentityField;
@@ -48,79 +48,79 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_SBZBEntity sb_sbzbentityField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="listSB_JMQYCGWGQYXXBGB_MX1")]
-        public ForeignEnterpriseReportItem1Entity[] ReductionDetail1Items {
+        public SB_JMQYCGWGQYXXBGB_MX1Entity[] listSB_JMQYCGWGQYXXBGB_MX1 {
             get {
                 return this.ReductionDetail1ItemsField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReductionDetail1ItemsField, value) != true)) {
                     this.ReductionDetail1ItemsField = value;
-                    this.RaisePropertyChanged("ReductionDetail1Items");
+                    this.RaisePropertyChanged("listSB_JMQYCGWGQYXXBGB_MX1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="listSB_JMQYCGWGQYXXBGB_MX2")]
-        public EnterpriseReportDetailTwoEntity[] ReductionDetail2Items {
+        public SB_JMQYCGWGQYXXBGB_MX2Entity[] listSB_JMQYCGWGQYXXBGB_MX2 {
             get {
                 return this.ReductionDetail2ItemsField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReductionDetail2ItemsField, value) != true)) {
                     this.ReductionDetail2ItemsField = value;
-                    this.RaisePropertyChanged("ReductionDetail2Items");
+                    this.RaisePropertyChanged("listSB_JMQYCGWGQYXXBGB_MX2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="listSB_JMQYCGWGQYXXBGB_MX3")]
-        public EnterpriseReportDetailThreeEntity[] ReductionDetail3Items {
+        public SB_JMQYCGWGQYXXBGB_MX3Entity[] listSB_JMQYCGWGQYXXBGB_MX3 {
             get {
                 return this.ReductionDetail3ItemsField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReductionDetail3ItemsField, value) != true)) {
                     this.ReductionDetail3ItemsField = value;
-                    this.RaisePropertyChanged("ReductionDetail3Items");
+                    this.RaisePropertyChanged("listSB_JMQYCGWGQYXXBGB_MX3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="listSB_JMQYCGWGQYXXBGB_MX4")]
-        public EnterpriseReportDetailFourEntity[] ReductionDetail4Items {
+        public SB_JMQYCGWGQYXXBGB_MX4Entity[] listSB_JMQYCGWGQYXXBGB_MX4 {
             get {
                 return this.ReductionDetail4ItemsField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReductionDetail4ItemsField, value) != true)) {
                     this.ReductionDetail4ItemsField = value;
-                    this.RaisePropertyChanged("ReductionDetail4Items");
+                    this.RaisePropertyChanged("listSB_JMQYCGWGQYXXBGB_MX4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="listSB_QYSDS_FZJGSDSFPB_2014_01")]
-        public SB_QYSDS_FZJGSDSFPB_2014_01Entity[] BranchTaxSheet01Items {
+        public SB_QYSDS_FZJGSDSFPB_2014_01Entity[] listSB_QYSDS_FZJGSDSFPB_2014_01 {
             get {
                 return this.BranchTaxSheet01ItemsField;
             }
             set {
                 if ((object.ReferenceEquals(this.BranchTaxSheet01ItemsField, value) != true)) {
                     this.BranchTaxSheet01ItemsField = value;
-                    this.RaisePropertyChanged("BranchTaxSheet01Items");
+                    this.RaisePropertyChanged("listSB_QYSDS_FZJGSDSFPB_2014_01");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="listSB_QYSDS_FZJGSDSFPB_2014_02")]
-        public SB_QYSDS_FZJGSDSFPB_2014_02Entity[] BranchTaxSheet02Items {
+        public SB_QYSDS_FZJGSDSFPB_2014_02Entity[] listSB_QYSDS_FZJGSDSFPB_2014_02 {
             get {
                 return this.BranchTaxSheet02ItemsField;
             }
             set {
                 if ((object.ReferenceEquals(this.BranchTaxSheet02ItemsField, value) != true)) {
                     this.BranchTaxSheet02ItemsField = value;
-                    this.RaisePropertyChanged("BranchTaxSheet02Items");
+                    this.RaisePropertyChanged("listSB_QYSDS_FZJGSDSFPB_2014_02");
                 }
             }
         }
@@ -178,14 +178,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="sb_JMQYCGWGQYXXBGB_BTEntity")]
-        public EnterpriseReportSummaryEntity ReductionSupplementSheet {
+        public SB_JMQYCGWGQYXXBGB_BTEntity sb_JMQYCGWGQYXXBGB_BTEntity {
             get {
                 return this.ReductionSupplementSheetField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReductionSupplementSheetField, value) != true)) {
                     this.ReductionSupplementSheetField = value;
-                    this.RaisePropertyChanged("ReductionSupplementSheet");
+                    this.RaisePropertyChanged("sb_JMQYCGWGQYXXBGB_BTEntity");
                 }
             }
         }
@@ -204,14 +204,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="sb_sbjlb")]
-        public SB_SBJLBEntity DeclarationRecordSheet {
+        public SB_SBJLBEntity sb_sbjlb {
             get {
                 return this.DeclarationRecordSheetField;
             }
             set {
                 if ((object.ReferenceEquals(this.DeclarationRecordSheetField, value) != true)) {
                     this.DeclarationRecordSheetField = value;
-                    this.RaisePropertyChanged("DeclarationRecordSheet");
+                    this.RaisePropertyChanged("sb_sbjlb");
                 }
             }
         }
@@ -270,144 +270,144 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string HeadOfficeTaxIdField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ItemCode {
+        public string BBXMBM {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ItemName {
+        public string BBXMMC {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string CellCode {
+        public string CZWDBH {
             get {
                 return this.CellCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.CellCodeField, value) != true)) {
                     this.CellCodeField = value;
-                    this.RaisePropertyChanged("CellCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> CellIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CellIndexField;
             }
             set {
                 if ((this.CellIndexField.Equals(value) != true)) {
                     this.CellIndexField = value;
-                    this.RaisePropertyChanged("CellIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FZJGFTSDSE")]
-        public System.Nullable<decimal> BranchApportionedTax {
+        public System.Nullable<decimal> FZJGFTSDSE {
             get {
                 return this.BranchApportionedTaxField;
             }
             set {
                 if ((this.BranchApportionedTaxField.Equals(value) != true)) {
                     this.BranchApportionedTaxField = value;
-                    this.RaisePropertyChanged("BranchApportionedTax");
+                    this.RaisePropertyChanged("FZJGFTSDSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YNSDSE")]
-        public System.Nullable<decimal> PayableIncomeTax {
+        public System.Nullable<decimal> YNSDSE {
             get {
                 return this.PayableIncomeTaxField;
             }
             set {
                 if ((this.PayableIncomeTaxField.Equals(value) != true)) {
                     this.PayableIncomeTaxField = value;
-                    this.RaisePropertyChanged("PayableIncomeTax");
+                    this.RaisePropertyChanged("YNSDSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJGCZJZFPSDSE")]
-        public System.Nullable<decimal> HeadOfficeAllocatedTax {
+        public System.Nullable<decimal> ZJGCZJZFPSDSE {
             get {
                 return this.HeadOfficeAllocatedTaxField;
             }
             set {
                 if ((this.HeadOfficeAllocatedTaxField.Equals(value) != true)) {
                     this.HeadOfficeAllocatedTaxField = value;
-                    this.RaisePropertyChanged("HeadOfficeAllocatedTax");
+                    this.RaisePropertyChanged("ZJGCZJZFPSDSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJGFTSDSE")]
-        public System.Nullable<decimal> HeadOfficeApportionedTax {
+        public System.Nullable<decimal> ZJGFTSDSE {
             get {
                 return this.HeadOfficeApportionedTaxField;
             }
             set {
                 if ((this.HeadOfficeApportionedTaxField.Equals(value) != true)) {
                     this.HeadOfficeApportionedTaxField = value;
-                    this.RaisePropertyChanged("HeadOfficeApportionedTax");
+                    this.RaisePropertyChanged("ZJGFTSDSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJGMC")]
-        public string HeadOfficeName {
+        public string ZJGMC {
             get {
                 return this.HeadOfficeNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.HeadOfficeNameField, value) != true)) {
                     this.HeadOfficeNameField = value;
-                    this.RaisePropertyChanged("HeadOfficeName");
+                    this.RaisePropertyChanged("ZJGMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJGNSRSBH")]
-        public string HeadOfficeTaxId {
+        public string ZJGNSRSBH {
             get {
                 return this.HeadOfficeTaxIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.HeadOfficeTaxIdField, value) != true)) {
                     this.HeadOfficeTaxIdField = value;
-                    this.RaisePropertyChanged("HeadOfficeTaxId");
+                    this.RaisePropertyChanged("ZJGNSRSBH");
                 }
             }
         }
@@ -465,196 +465,196 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ItemCode {
+        public string BBXMBM {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ItemName {
+        public string BBXMMC {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string CellCode {
+        public string CZWDBH {
             get {
                 return this.CellCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.CellCodeField, value) != true)) {
                     this.CellCodeField = value;
-                    this.RaisePropertyChanged("CellCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> CellIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CellIndexField;
             }
             set {
                 if ((this.CellIndexField.Equals(value) != true)) {
                     this.CellIndexField = value;
-                    this.RaisePropertyChanged("CellIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FPBL")]
-        public System.Nullable<decimal> AllocationRatio {
+        public System.Nullable<decimal> FPBL {
             get {
                 return this.AllocationRatioField;
             }
             set {
                 if ((this.AllocationRatioField.Equals(value) != true)) {
                     this.AllocationRatioField = value;
-                    this.RaisePropertyChanged("AllocationRatio");
+                    this.RaisePropertyChanged("FPBL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FPSDSE")]
-        public System.Nullable<decimal> AllocatedIncomeTax {
+        public System.Nullable<decimal> FPSDSE {
             get {
                 return this.AllocatedIncomeTaxField;
             }
             set {
                 if ((this.AllocatedIncomeTaxField.Equals(value) != true)) {
                     this.AllocatedIncomeTaxField = value;
-                    this.RaisePropertyChanged("AllocatedIncomeTax");
+                    this.RaisePropertyChanged("FPSDSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FZJGMC")]
-        public string BranchName {
+        public string FZJGMC {
             get {
                 return this.BranchNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.BranchNameField, value) != true)) {
                     this.BranchNameField = value;
-                    this.RaisePropertyChanged("BranchName");
+                    this.RaisePropertyChanged("FZJGMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FZJGNSRSBH")]
-        public string BranchTaxId {
+        public string FZJGNSRSBH {
             get {
                 return this.BranchTaxIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.BranchTaxIdField, value) != true)) {
                     this.BranchTaxIdField = value;
-                    this.RaisePropertyChanged("BranchTaxId");
+                    this.RaisePropertyChanged("FZJGNSRSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SFXSDFJM")]
-        public string IsReductionEligible {
+        public string SFXSDFJM {
             get {
                 return this.IsReductionEligibleField;
             }
             set {
                 if ((object.ReferenceEquals(this.IsReductionEligibleField, value) != true)) {
                     this.IsReductionEligibleField = value;
-                    this.RaisePropertyChanged("IsReductionEligible");
+                    this.RaisePropertyChanged("SFXSDFJM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSDFJMFD")]
-        public System.Nullable<decimal> SmallProfitReductionRate {
+        public System.Nullable<decimal> XSDFJMFD {
             get {
                 return this.SmallProfitReductionRateField;
             }
             set {
                 if ((this.SmallProfitReductionRateField.Equals(value) != true)) {
                     this.SmallProfitReductionRateField = value;
-                    this.RaisePropertyChanged("SmallProfitReductionRate");
+                    this.RaisePropertyChanged("XSDFJMFD");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSDFJMJE")]
-        public System.Nullable<decimal> SmallProfitReductionAmount {
+        public System.Nullable<decimal> XSDFJMJE {
             get {
                 return this.SmallProfitReductionAmountField;
             }
             set {
                 if ((this.SmallProfitReductionAmountField.Equals(value) != true)) {
                     this.SmallProfitReductionAmountField = value;
-                    this.RaisePropertyChanged("SmallProfitReductionAmount");
+                    this.RaisePropertyChanged("XSDFJMJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YYSR")]
-        public System.Nullable<decimal> OperatingRevenue {
+        public System.Nullable<decimal> YYSR {
             get {
                 return this.OperatingRevenueField;
             }
             set {
                 if ((this.OperatingRevenueField.Equals(value) != true)) {
                     this.OperatingRevenueField = value;
-                    this.RaisePropertyChanged("OperatingRevenue");
+                    this.RaisePropertyChanged("YYSR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZCZE")]
-        public System.Nullable<decimal> TotalAssets {
+        public System.Nullable<decimal> ZCZE {
             get {
                 return this.TotalAssetsField;
             }
             set {
                 if ((this.TotalAssetsField.Equals(value) != true)) {
                     this.TotalAssetsField = value;
-                    this.RaisePropertyChanged("TotalAssets");
+                    this.RaisePropertyChanged("ZCZE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZGXQ")]
-        public System.Nullable<decimal> MaxLimit {
+        public System.Nullable<decimal> ZGXQ {
             get {
                 return this.MaxLimitField;
             }
             set {
                 if ((this.MaxLimitField.Equals(value) != true)) {
                     this.MaxLimitField = value;
-                    this.RaisePropertyChanged("MaxLimit");
+                    this.RaisePropertyChanged("ZGXQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -691,105 +691,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ItemCode {
+        public string BBXMBM {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC1")]
-        public string ItemNameFirst {
+        public string BBXMMC1 {
             get {
                 return this.ItemNameFirstField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameFirstField, value) != true)) {
                     this.ItemNameFirstField = value;
-                    this.RaisePropertyChanged("ItemNameFirst");
+                    this.RaisePropertyChanged("BBXMMC1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC2")]
-        public string ItemNameSecond {
+        public string BBXMMC2 {
             get {
                 return this.ItemNameSecondField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameSecondField, value) != true)) {
                     this.ItemNameSecondField = value;
-                    this.RaisePropertyChanged("ItemNameSecond");
+                    this.RaisePropertyChanged("BBXMMC2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQJE")]
-        public System.Nullable<decimal> CurrentPeriodAmount {
+        public System.Nullable<decimal> BQJE {
             get {
                 return this.CurrentPeriodAmountField;
             }
             set {
                 if ((this.CurrentPeriodAmountField.Equals(value) != true)) {
                     this.CurrentPeriodAmountField = value;
-                    this.RaisePropertyChanged("CurrentPeriodAmount");
+                    this.RaisePropertyChanged("BQJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string CellCode {
+        public string CZWDBH {
             get {
                 return this.CellCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.CellCodeField, value) != true)) {
                     this.CellCodeField = value;
-                    this.RaisePropertyChanged("CellCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> CellIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CellIndexField;
             }
             set {
                 if ((this.CellIndexField.Equals(value) != true)) {
                     this.CellIndexField = value;
-                    this.RaisePropertyChanged("CellIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LJJE")]
-        public System.Nullable<decimal> CumulativeAmount {
+        public System.Nullable<decimal> LJJE {
             get {
                 return this.CumulativeAmountField;
             }
             set {
                 if ((this.CumulativeAmountField.Equals(value) != true)) {
                     this.CumulativeAmountField = value;
-                    this.RaisePropertyChanged("CumulativeAmount");
+                    this.RaisePropertyChanged("LJJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -826,105 +826,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQJE")]
-        public System.Nullable<decimal> CurrentPeriodAmount {
+        public System.Nullable<decimal> BQJE {
             get {
                 return this.CurrentPeriodAmountField;
             }
             set {
                 if ((this.CurrentPeriodAmountField.Equals(value) != true)) {
                     this.CurrentPeriodAmountField = value;
-                    this.RaisePropertyChanged("CurrentPeriodAmount");
+                    this.RaisePropertyChanged("BQJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string CellCode {
+        public string CZWDBH {
             get {
                 return this.CellCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.CellCodeField, value) != true)) {
                     this.CellCodeField = value;
-                    this.RaisePropertyChanged("CellCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> CellIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CellIndexField;
             }
             set {
                 if ((this.CellIndexField.Equals(value) != true)) {
                     this.CellIndexField = value;
-                    this.RaisePropertyChanged("CellIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowLabel {
+        public string HC {
             get {
                 return this.RowLabelField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowLabelField, value) != true)) {
                     this.RowLabelField = value;
-                    this.RaisePropertyChanged("RowLabel");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JMXZDM")]
-        public string ReductionTypeCode {
+        public string JMXZDM {
             get {
                 return this.ReductionTypeCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReductionTypeCodeField, value) != true)) {
                     this.ReductionTypeCodeField = value;
-                    this.RaisePropertyChanged("ReductionTypeCode");
+                    this.RaisePropertyChanged("JMXZDM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LJJE")]
-        public System.Nullable<decimal> CumulativeAmount {
+        public System.Nullable<decimal> LJJE {
             get {
                 return this.CumulativeAmountField;
             }
             set {
                 if ((this.CumulativeAmountField.Equals(value) != true)) {
                     this.CumulativeAmountField = value;
-                    this.RaisePropertyChanged("CumulativeAmount");
+                    this.RaisePropertyChanged("LJJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ProjectName {
+        public string XM {
             get {
                 return this.ProjectNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectNameField, value) != true)) {
                     this.ProjectNameField = value;
-                    this.RaisePropertyChanged("ProjectName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

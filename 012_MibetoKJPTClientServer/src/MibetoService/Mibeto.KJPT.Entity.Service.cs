@@ -353,7 +353,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     public partial class SaveVATDeclareInAdvanceEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalField()]
-        private VatPayableEntity[] listSB_YBNSR_ZZSSBZZSYJSKBEntityField;
+        private SB_YBNSR_ZZSSBZZSYJSKBEntity[] listSB_YBNSR_ZZSSBZZSYJSKBEntityField;
         
         [System.Runtime.Serialization.OptionalField()]
         private SB_SBJLBEntity sb_sbjlbField;
@@ -365,7 +365,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_ZZSYJNSSBBBTEntity sb_zzsyjnssbbbtEntityField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VatPayableEntity[] listSB_YBNSR_ZZSSBZZSYJSKBEntity {
+        public SB_YBNSR_ZZSSBZZSYJSKBEntity[] listSB_YBNSR_ZZSSBZZSYJSKBEntity {
             get {
                 return this.listSB_YBNSR_ZZSSBZZSYJSKBEntityField;
             }

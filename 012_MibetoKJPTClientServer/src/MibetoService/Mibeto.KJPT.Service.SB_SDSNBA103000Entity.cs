@@ -39,131 +39,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string CategoryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OrgCode {
+        public string CZWDBH {
             get {
                 return this.OrgCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OrgCodeField, value) != true)) {
                     this.OrgCodeField = value;
-                    this.RaisePropertyChanged("OrgCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OrgSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OrgSeqField;
             }
             set {
                 if ((this.OrgSeqField.Equals(value) != true)) {
                     this.OrgSeqField = value;
-                    this.RaisePropertyChanged("OrgSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string Updater {
+        public string GXR {
             get {
                 return this.UpdaterField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdaterField, value) != true)) {
                     this.UpdaterField = value;
-                    this.RaisePropertyChanged("Updater");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdateTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdateTimeField;
             }
             set {
                 if ((this.UpdateTimeField.Equals(value) != true)) {
                     this.UpdateTimeField = value;
-                    this.RaisePropertyChanged("UpdateTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowNo {
+        public string HC {
             get {
                 return this.RowNoField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowNoField, value) != true)) {
                     this.RowNoField = value;
-                    this.RaisePropertyChanged("RowNo");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.AmountField;
             }
             set {
                 if ((this.AmountField.Equals(value) != true)) {
                     this.AmountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string Project {
+        public string XM {
             get {
                 return this.ProjectField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectField, value) != true)) {
                     this.ProjectField = value;
-                    this.RaisePropertyChanged("Project");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Category {
+        public string ZJ {
             get {
                 return this.CategoryField;
             }
             set {
                 if ((object.ReferenceEquals(this.CategoryField, value) != true)) {
                     this.CategoryField = value;
-                    this.RaisePropertyChanged("Category");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

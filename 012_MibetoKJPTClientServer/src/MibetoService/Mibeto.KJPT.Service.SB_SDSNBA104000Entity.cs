@@ -54,196 +54,196 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string CategoryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CWFY")]
-        public System.Nullable<decimal> FinancialExpense {
+        public System.Nullable<decimal> CWFY {
             get {
                 return this.FinancialExpenseField;
             }
             set {
                 if ((this.FinancialExpenseField.Equals(value) != true)) {
                     this.FinancialExpenseField = value;
-                    this.RaisePropertyChanged("FinancialExpense");
+                    this.RaisePropertyChanged("CWFY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CWFYJWZF")]
-        public System.Nullable<decimal> FinancialExpenseExcluded {
+        public System.Nullable<decimal> CWFYJWZF {
             get {
                 return this.FinancialExpenseExcludedField;
             }
             set {
                 if ((this.FinancialExpenseExcludedField.Equals(value) != true)) {
                     this.FinancialExpenseExcludedField = value;
-                    this.RaisePropertyChanged("FinancialExpenseExcluded");
+                    this.RaisePropertyChanged("CWFYJWZF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OrgCode {
+        public string CZWDBH {
             get {
                 return this.OrgCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OrgCodeField, value) != true)) {
                     this.OrgCodeField = value;
-                    this.RaisePropertyChanged("OrgCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OrgSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OrgSeqField;
             }
             set {
                 if ((this.OrgSeqField.Equals(value) != true)) {
                     this.OrgSeqField = value;
-                    this.RaisePropertyChanged("OrgSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GLFY")]
-        public System.Nullable<decimal> ManagementExpense {
+        public System.Nullable<decimal> GLFY {
             get {
                 return this.ManagementExpenseField;
             }
             set {
                 if ((this.ManagementExpenseField.Equals(value) != true)) {
                     this.ManagementExpenseField = value;
-                    this.RaisePropertyChanged("ManagementExpense");
+                    this.RaisePropertyChanged("GLFY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GLFYJWZF")]
-        public System.Nullable<decimal> ManagementExpenseExcluded {
+        public System.Nullable<decimal> GLFYJWZF {
             get {
                 return this.ManagementExpenseExcludedField;
             }
             set {
                 if ((this.ManagementExpenseExcludedField.Equals(value) != true)) {
                     this.ManagementExpenseExcludedField = value;
-                    this.RaisePropertyChanged("ManagementExpenseExcluded");
+                    this.RaisePropertyChanged("GLFYJWZF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string Updater {
+        public string GXR {
             get {
                 return this.UpdaterField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdaterField, value) != true)) {
                     this.UpdaterField = value;
-                    this.RaisePropertyChanged("Updater");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdateTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdateTimeField;
             }
             set {
                 if ((this.UpdateTimeField.Equals(value) != true)) {
                     this.UpdateTimeField = value;
-                    this.RaisePropertyChanged("UpdateTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowNo {
+        public string HC {
             get {
                 return this.RowNoField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowNoField, value) != true)) {
                     this.RowNoField = value;
-                    this.RaisePropertyChanged("RowNo");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string Project {
+        public string XM {
             get {
                 return this.ProjectField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectField, value) != true)) {
                     this.ProjectField = value;
-                    this.RaisePropertyChanged("Project");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSFY")]
-        public System.Nullable<decimal> SalesExpense {
+        public System.Nullable<decimal> XSFY {
             get {
                 return this.SalesExpenseField;
             }
             set {
                 if ((this.SalesExpenseField.Equals(value) != true)) {
                     this.SalesExpenseField = value;
-                    this.RaisePropertyChanged("SalesExpense");
+                    this.RaisePropertyChanged("XSFY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSFYJWZF")]
-        public System.Nullable<decimal> SalesExpenseExcluded {
+        public System.Nullable<decimal> XSFYJWZF {
             get {
                 return this.SalesExpenseExcludedField;
             }
             set {
                 if ((this.SalesExpenseExcludedField.Equals(value) != true)) {
                     this.SalesExpenseExcludedField = value;
-                    this.RaisePropertyChanged("SalesExpenseExcluded");
+                    this.RaisePropertyChanged("XSFYJWZF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Category {
+        public string ZJ {
             get {
                 return this.CategoryField;
             }
             set {
                 if ((object.ReferenceEquals(this.CategoryField, value) != true)) {
                     this.CategoryField = value;
-                    this.RaisePropertyChanged("Category");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

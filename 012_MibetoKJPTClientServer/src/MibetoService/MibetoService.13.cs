@@ -94,365 +94,365 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private System.Nullable<decimal> ZWXLTField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BPYH")]
-        public System.Nullable<decimal> BpyhAmount {
+        public System.Nullable<decimal> BPYH {
             get {
                 return this.BPYHField;
             }
             set {
                 if ((this.BPYHField.Equals(value) != true)) {
                     this.BPYHField = value;
-                    this.RaisePropertyChanged("BpyhAmount");
+                    this.RaisePropertyChanged("BPYH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CHFSYC")]
-        public string ChfsycNote {
+        public string CHFSYC {
             get {
                 return this.CHFSYCField;
             }
             set {
                 if ((object.ReferenceEquals(this.CHFSYCField, value) != true)) {
                     this.CHFSYCField = value;
-                    this.RaisePropertyChanged("ChfsycNote");
+                    this.RaisePropertyChanged("CHFSYC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CHFXQC")]
-        public string ChfxqcNote {
+        public string CHFXQC {
             get {
                 return this.CHFXQCField;
             }
             set {
                 if ((object.ReferenceEquals(this.CHFXQCField, value) != true)) {
                     this.CHFXQCField = value;
-                    this.RaisePropertyChanged("ChfxqcNote");
+                    this.RaisePropertyChanged("CHFXQC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CHFZQXSYKC")]
-        public string ChfzqxsykcNote {
+        public string CHFZQXSYKC {
             get {
                 return this.CHFZQXSYKCField;
             }
             set {
                 if ((object.ReferenceEquals(this.CHFZQXSYKCField, value) != true)) {
                     this.CHFZQXSYKCField = value;
-                    this.RaisePropertyChanged("ChfzqxsykcNote");
+                    this.RaisePropertyChanged("CHFZQXSYKC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string UnitCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("UnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> UnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("UnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GDHFHFP")]
-        public System.Nullable<decimal> GdhfhfpAmount {
+        public System.Nullable<decimal> GDHFHFP {
             get {
                 return this.GDHFHFPField;
             }
             set {
                 if ((this.GDHFHFPField.Equals(value) != true)) {
                     this.GDHFHFPField = value;
-                    this.RaisePropertyChanged("GdhfhfpAmount");
+                    this.RaisePropertyChanged("GDHFHFP");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GDSB")]
-        public System.Nullable<decimal> GdsbAmount {
+        public System.Nullable<decimal> GDSB {
             get {
                 return this.GDSBField;
             }
             set {
                 if ((this.GDSBField.Equals(value) != true)) {
                     this.GDSBField = value;
-                    this.RaisePropertyChanged("GdsbAmount");
+                    this.RaisePropertyChanged("GDSB");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GRFQJQJ")]
-        public System.Nullable<decimal> GrfqjqjAmount {
+        public System.Nullable<decimal> GRFQJQJ {
             get {
                 return this.GRFQJQJField;
             }
             set {
                 if ((this.GRFQJQJField.Equals(value) != true)) {
                     this.GRFQJQJField = value;
-                    this.RaisePropertyChanged("GrfqjqjAmount");
+                    this.RaisePropertyChanged("GRFQJQJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GZSS10")]
-        public System.Nullable<decimal> Gzss10Amount {
+        public System.Nullable<decimal> GZSS10 {
             get {
                 return this.GZSS10Field;
             }
             set {
                 if ((this.GZSS10Field.Equals(value) != true)) {
                     this.GZSS10Field = value;
-                    this.RaisePropertyChanged("Gzss10Amount");
+                    this.RaisePropertyChanged("GZSS10");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GZSS5")]
-        public System.Nullable<decimal> Gzss5Amount {
+        public System.Nullable<decimal> GZSS5 {
             get {
                 return this.GZSS5Field;
             }
             set {
                 if ((this.GZSS5Field.Equals(value) != true)) {
                     this.GZSS5Field = value;
-                    this.RaisePropertyChanged("Gzss5Amount");
+                    this.RaisePropertyChanged("GZSS5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HJ")]
-        public System.Nullable<decimal> TotalAmount {
+        public System.Nullable<decimal> HJ {
             get {
                 return this.HJField;
             }
             set {
                 if ((this.HJField.Equals(value) != true)) {
                     this.HJField = value;
-                    this.RaisePropertyChanged("TotalAmount");
+                    this.RaisePropertyChanged("HJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HZP")]
-        public System.Nullable<decimal> HzpAmount {
+        public System.Nullable<decimal> HZP {
             get {
                 return this.HZPField;
             }
             set {
                 if ((this.HZPField.Equals(value) != true)) {
                     this.HZPField = value;
-                    this.RaisePropertyChanged("HzpAmount");
+                    this.RaisePropertyChanged("HZP");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JYHBJSS")]
-        public System.Nullable<decimal> JyhbjssAmount {
+        public System.Nullable<decimal> JYHBJSS {
             get {
                 return this.JYHBJSSField;
             }
             set {
                 if ((this.JYHBJSSField.Equals(value) != true)) {
                     this.JYHBJSSField = value;
-                    this.RaisePropertyChanged("JyhbjssAmount");
+                    this.RaisePropertyChanged("JYHBJSS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JYSS")]
-        public System.Nullable<decimal> JyssAmount {
+        public System.Nullable<decimal> JYSS {
             get {
                 return this.JYSSField;
             }
             set {
                 if ((this.JYSSField.Equals(value) != true)) {
                     this.JYSSField = value;
-                    this.RaisePropertyChanged("JyssAmount");
+                    this.RaisePropertyChanged("JYSS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MTC250YS")]
-        public System.Nullable<decimal> Mtc250ysAmount {
+        public System.Nullable<decimal> MTC250YS {
             get {
                 return this.MTC250YSField;
             }
             set {
                 if ((this.MTC250YSField.Equals(value) != true)) {
                     this.MTC250YSField = value;
-                    this.RaisePropertyChanged("Mtc250ysAmount");
+                    this.RaisePropertyChanged("MTC250YS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MTC250YX")]
-        public System.Nullable<decimal> Mtc250yxAmount {
+        public System.Nullable<decimal> MTC250YX {
             get {
                 return this.MTC250YXField;
             }
             set {
                 if ((this.MTC250YXField.Equals(value) != true)) {
                     this.MTC250YXField = value;
-                    this.RaisePropertyChanged("Mtc250yxAmount");
+                    this.RaisePropertyChanged("MTC250YX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MZYCXKZ")]
-        public System.Nullable<decimal> MzycxkzAmount {
+        public System.Nullable<decimal> MZYCXKZ {
             get {
                 return this.MZYCXKZField;
             }
             set {
                 if ((this.MZYCXKZField.Equals(value) != true)) {
                     this.MZYCXKZField = value;
-                    this.RaisePropertyChanged("MzycxkzAmount");
+                    this.RaisePropertyChanged("MZYCXKZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NT")]
-        public System.Nullable<decimal> NetAmount {
+        public System.Nullable<decimal> NT {
             get {
                 return this.NTField;
             }
             set {
                 if ((this.NTField.Equals(value) != true)) {
                     this.NTField = value;
-                    this.RaisePropertyChanged("NetAmount");
+                    this.RaisePropertyChanged("NT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QCLT")]
-        public System.Nullable<decimal> QcltAmount {
+        public System.Nullable<decimal> QCLT {
             get {
                 return this.QCLTField;
             }
             set {
                 if ((this.QCLTField.Equals(value) != true)) {
                     this.QCLTField = value;
-                    this.RaisePropertyChanged("QcltAmount");
+                    this.RaisePropertyChanged("QCLT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SMDB")]
-        public System.Nullable<decimal> SmdbAmount {
+        public System.Nullable<decimal> SMDB {
             get {
                 return this.SMDBField;
             }
             set {
                 if ((this.SMDBField.Equals(value) != true)) {
                     this.SMDBField = value;
-                    this.RaisePropertyChanged("SmdbAmount");
+                    this.RaisePropertyChanged("SMDB");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XJT")]
-        public System.Nullable<decimal> XjtAmount {
+        public System.Nullable<decimal> XJT {
             get {
                 return this.XJTField;
             }
             set {
                 if ((this.XJTField.Equals(value) != true)) {
                     this.XJTField = value;
-                    this.RaisePropertyChanged("XjtAmount");
+                    this.RaisePropertyChanged("XJT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XQSSJZBYS")]
-        public System.Nullable<decimal> XqssjzbysAmount {
+        public System.Nullable<decimal> XQSSJZBYS {
             get {
                 return this.XQSSJZBYSField;
             }
             set {
                 if ((this.XQSSJZBYSField.Equals(value) != true)) {
                     this.XQSSJZBYSField = value;
-                    this.RaisePropertyChanged("XqssjzbysAmount");
+                    this.RaisePropertyChanged("XQSSJZBYS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YT")]
-        public System.Nullable<decimal> YtAmount {
+        public System.Nullable<decimal> YT {
             get {
                 return this.YTField;
             }
             set {
                 if ((this.YTField.Equals(value) != true)) {
                     this.YTField = value;
-                    this.RaisePropertyChanged("YtAmount");
+                    this.RaisePropertyChanged("YT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZWXLT")]
-        public System.Nullable<decimal> ZwxltAmount {
+        public System.Nullable<decimal> ZWXLT {
             get {
                 return this.ZWXLTField;
             }
             set {
                 if ((this.ZWXLTField.Equals(value) != true)) {
                     this.ZWXLTField = value;
-                    this.RaisePropertyChanged("ZwxltAmount");
+                    this.RaisePropertyChanged("ZWXLT");
                 }
             }
         }
@@ -495,105 +495,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BLSLS")]
-        public System.Nullable<decimal> BlslsQuantity {
+        public System.Nullable<decimal> BLSLS {
             get {
                 return this.BLSLSField;
             }
             set {
                 if ((this.BLSLSField.Equals(value) != true)) {
                     this.BLSLSField = value;
-                    this.RaisePropertyChanged("BlslsQuantity");
+                    this.RaisePropertyChanged("BLSLS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string UnitCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("UnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> UnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("UnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DZSL")]
-        public System.Nullable<decimal> DzslQuantity {
+        public System.Nullable<decimal> DZSL {
             get {
                 return this.DZSLField;
             }
             set {
                 if ((this.DZSLField.Equals(value) != true)) {
                     this.DZSLField = value;
-                    this.RaisePropertyChanged("DzslQuantity");
+                    this.RaisePropertyChanged("DZSL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSE")]
-        public System.Nullable<decimal> XseAmount {
+        public System.Nullable<decimal> XSE {
             get {
                 return this.XSEField;
             }
             set {
                 if ((this.XSEField.Equals(value) != true)) {
                     this.XSEField = value;
-                    this.RaisePropertyChanged("XseAmount");
+                    this.RaisePropertyChanged("XSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSSL")]
-        public System.Nullable<decimal> XsslQuantity {
+        public System.Nullable<decimal> XSSL {
             get {
                 return this.XSSLField;
             }
             set {
                 if ((this.XSSLField.Equals(value) != true)) {
                     this.XSSLField = value;
-                    this.RaisePropertyChanged("XsslQuantity");
+                    this.RaisePropertyChanged("XSSL");
                 }
             }
         }
@@ -612,14 +612,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -632,10 +632,10 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     public class SaveFixedAssetsEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private FixedAssetDepreciationEntity[] listSB_GDZCJSZJYJQKTJBField;
+        private SB_GDZCJSZJYJQKTJBEntity[] listSB_GDZCJSZJYJQKTJBField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private FixedAssetTaxBaseEntity sb_gdzcjszjyjqktjb_btField;
+        private SB_GDZCJSZJYJQKTJB_BTEntity sb_gdzcjszjyjqktjb_btField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_SBJLBEntity sb_sbjlbField;
@@ -644,53 +644,53 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_SBZBEntity sb_sbzbField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="listSB_GDZCJSZJYJQKTJB")]
-        public FixedAssetDepreciationEntity[] DepreciationDetails {
+        public SB_GDZCJSZJYJQKTJBEntity[] listSB_GDZCJSZJYJQKTJB {
             get {
                 return this.listSB_GDZCJSZJYJQKTJBField;
             }
             set {
                 if ((object.ReferenceEquals(this.listSB_GDZCJSZJYJQKTJBField, value) != true)) {
                     this.listSB_GDZCJSZJYJQKTJBField = value;
-                    this.RaisePropertyChanged("DepreciationDetails");
+                    this.RaisePropertyChanged("listSB_GDZCJSZJYJQKTJB");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="sb_gdzcjszjyjqktjb_bt")]
-        public FixedAssetTaxBaseEntity DepreciationSummary {
+        public SB_GDZCJSZJYJQKTJB_BTEntity sb_gdzcjszjyjqktjb_bt {
             get {
                 return this.sb_gdzcjszjyjqktjb_btField;
             }
             set {
                 if ((object.ReferenceEquals(this.sb_gdzcjszjyjqktjb_btField, value) != true)) {
                     this.sb_gdzcjszjyjqktjb_btField = value;
-                    this.RaisePropertyChanged("DepreciationSummary");
+                    this.RaisePropertyChanged("sb_gdzcjszjyjqktjb_bt");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="sb_sbjlb")]
-        public SB_SBJLBEntity EquipmentRecords {
+        public SB_SBJLBEntity sb_sbjlb {
             get {
                 return this.sb_sbjlbField;
             }
             set {
                 if ((object.ReferenceEquals(this.sb_sbjlbField, value) != true)) {
                     this.sb_sbjlbField = value;
-                    this.RaisePropertyChanged("EquipmentRecords");
+                    this.RaisePropertyChanged("sb_sbjlb");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="sb_sbzb")]
-        public SB_SBZBEntity EquipmentSummary {
+        public SB_SBZBEntity sb_sbzb {
             get {
                 return this.sb_sbzbField;
             }
             set {
                 if ((object.ReferenceEquals(this.sb_sbzbField, value) != true)) {
                     this.sb_sbzbField = value;
-                    this.RaisePropertyChanged("EquipmentSummary");
+                    this.RaisePropertyChanged("sb_sbzb");
                 }
             }
         }
@@ -700,7 +700,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_GDZCJSZJYJQKTJBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class FixedAssetDepreciationEntity : BaseEntity {
+    public class SB_GDZCJSZJYJQKTJBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;
@@ -751,209 +751,209 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string UnitCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("UnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> UnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("UnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FWJZW_BQZJ")]
-        public System.Nullable<decimal> BuildingCurrentProvision {
+        public System.Nullable<decimal> FWJZW_BQZJ {
             get {
                 return this.FWJZW_BQZJField;
             }
             set {
                 if ((this.FWJZW_BQZJField.Equals(value) != true)) {
                     this.FWJZW_BQZJField = value;
-                    this.RaisePropertyChanged("BuildingCurrentProvision");
+                    this.RaisePropertyChanged("FWJZW_BQZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FWJZW_LJZJ")]
-        public System.Nullable<decimal> BuildingAccumulatedProvision {
+        public System.Nullable<decimal> FWJZW_LJZJ {
             get {
                 return this.FWJZW_LJZJField;
             }
             set {
                 if ((this.FWJZW_LJZJField.Equals(value) != true)) {
                     this.FWJZW_LJZJField = value;
-                    this.RaisePropertyChanged("BuildingAccumulatedProvision");
+                    this.RaisePropertyChanged("FWJZW_LJZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FWJZW_YZ")]
-        public System.Nullable<decimal> BuildingNetValue {
+        public System.Nullable<decimal> FWJZW_YZ {
             get {
                 return this.FWJZW_YZField;
             }
             set {
                 if ((this.FWJZW_YZField.Equals(value) != true)) {
                     this.FWJZW_YZField = value;
-                    this.RaisePropertyChanged("BuildingNetValue");
+                    this.RaisePropertyChanged("FWJZW_YZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HJ_BQZJ_JSZJE")]
-        public System.Nullable<decimal> TotalCurrentProvisionCredit {
+        public System.Nullable<decimal> HJ_BQZJ_JSZJE {
             get {
                 return this.HJ_BQZJ_JSZJEField;
             }
             set {
                 if ((this.HJ_BQZJ_JSZJEField.Equals(value) != true)) {
                     this.HJ_BQZJ_JSZJEField = value;
-                    this.RaisePropertyChanged("TotalCurrentProvisionCredit");
+                    this.RaisePropertyChanged("HJ_BQZJ_JSZJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HJ_BQZJ_ZCZJE")]
-        public System.Nullable<decimal> TotalCurrentProvisionDebit {
+        public System.Nullable<decimal> HJ_BQZJ_ZCZJE {
             get {
                 return this.HJ_BQZJ_ZCZJEField;
             }
             set {
                 if ((this.HJ_BQZJ_ZCZJEField.Equals(value) != true)) {
                     this.HJ_BQZJ_ZCZJEField = value;
-                    this.RaisePropertyChanged("TotalCurrentProvisionDebit");
+                    this.RaisePropertyChanged("HJ_BQZJ_ZCZJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HJ_LJZJ_JSZJE")]
-        public System.Nullable<decimal> TotalAccumulatedCredit {
+        public System.Nullable<decimal> HJ_LJZJ_JSZJE {
             get {
                 return this.HJ_LJZJ_JSZJEField;
             }
             set {
                 if ((this.HJ_LJZJ_JSZJEField.Equals(value) != true)) {
                     this.HJ_LJZJ_JSZJEField = value;
-                    this.RaisePropertyChanged("TotalAccumulatedCredit");
+                    this.RaisePropertyChanged("HJ_LJZJ_JSZJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HJ_LJZJ_ZCZJE")]
-        public System.Nullable<decimal> TotalAccumulatedDebit {
+        public System.Nullable<decimal> HJ_LJZJ_ZCZJE {
             get {
                 return this.HJ_LJZJ_ZCZJEField;
             }
             set {
                 if ((this.HJ_LJZJ_ZCZJEField.Equals(value) != true)) {
                     this.HJ_LJZJ_ZCZJEField = value;
-                    this.RaisePropertyChanged("TotalAccumulatedDebit");
+                    this.RaisePropertyChanged("HJ_LJZJ_ZCZJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HJ_YZ")]
-        public System.Nullable<decimal> TotalNetValue {
+        public System.Nullable<decimal> HJ_YZ {
             get {
                 return this.HJ_YZField;
             }
             set {
                 if ((this.HJ_YZField.Equals(value) != true)) {
                     this.HJ_YZField = value;
-                    this.RaisePropertyChanged("TotalNetValue");
+                    this.RaisePropertyChanged("HJ_YZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JQSBHQTGDZC_BQZJ")]
-        public System.Nullable<decimal> EquipmentCurrentProvision {
+        public System.Nullable<decimal> JQSBHQTGDZC_BQZJ {
             get {
                 return this.JQSBHQTGDZC_BQZJField;
             }
             set {
                 if ((this.JQSBHQTGDZC_BQZJField.Equals(value) != true)) {
                     this.JQSBHQTGDZC_BQZJField = value;
-                    this.RaisePropertyChanged("EquipmentCurrentProvision");
+                    this.RaisePropertyChanged("JQSBHQTGDZC_BQZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JQSBHQTGDZC_LJZJ")]
-        public System.Nullable<decimal> EquipmentAccumulatedProvision {
+        public System.Nullable<decimal> JQSBHQTGDZC_LJZJ {
             get {
                 return this.JQSBHQTGDZC_LJZJField;
             }
             set {
                 if ((this.JQSBHQTGDZC_LJZJField.Equals(value) != true)) {
                     this.JQSBHQTGDZC_LJZJField = value;
-                    this.RaisePropertyChanged("EquipmentAccumulatedProvision");
+                    this.RaisePropertyChanged("JQSBHQTGDZC_LJZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JQSBHQTGDZC_YZ")]
-        public System.Nullable<decimal> EquipmentNetValue {
+        public System.Nullable<decimal> JQSBHQTGDZC_YZ {
             get {
                 return this.JQSBHQTGDZC_YZField;
             }
             set {
                 if ((this.JQSBHQTGDZC_YZField.Equals(value) != true)) {
                     this.JQSBHQTGDZC_YZField = value;
-                    this.RaisePropertyChanged("EquipmentNetValue");
+                    this.RaisePropertyChanged("JQSBHQTGDZC_YZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -34,27 +34,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string RecordKeyField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTLX")]
-        public string ItemType {
+        public string BTLX {
             get {
                 return this.ItemTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemTypeField, value) != true)) {
                     this.ItemTypeField = value;
-                    this.RaisePropertyChanged("ItemType");
+                    this.RaisePropertyChanged("BTLX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTNR")]
-        public string ItemTitle {
+        public string BTNR {
             get {
                 return this.ItemTitleField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemTitleField, value) != true)) {
                     this.ItemTitleField = value;
-                    this.RaisePropertyChanged("ItemTitle");
+                    this.RaisePropertyChanged("BTNR");
                 }
             }
         }
@@ -73,66 +73,66 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowColumn {
+        public string HC {
             get {
                 return this.RowColumnField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowColumnField, value) != true)) {
                     this.RowColumnField = value;
-                    this.RaisePropertyChanged("RowColumn");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="KJWZ")]
-        public string ControlPosition {
+        public string KJWZ {
             get {
                 return this.ControlPositionField;
             }
             set {
                 if ((object.ReferenceEquals(this.ControlPositionField, value) != true)) {
                     this.ControlPositionField = value;
-                    this.RaisePropertyChanged("ControlPosition");
+                    this.RaisePropertyChanged("KJWZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LH")]
-        public string LineNumber {
+        public string LH {
             get {
                 return this.LineNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.LineNumberField, value) != true)) {
                     this.LineNumberField = value;
-                    this.RaisePropertyChanged("LineNumber");
+                    this.RaisePropertyChanged("LH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYBZ")]
-        public string EnabledFlag {
+        public string QYBZ {
             get {
                 return this.EnabledFlagField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnabledFlagField, value) != true)) {
                     this.EnabledFlagField = value;
-                    this.RaisePropertyChanged("EnabledFlag");
+                    this.RaisePropertyChanged("QYBZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string RecordKey {
+        public string ZJ {
             get {
                 return this.RecordKeyField;
             }
             set {
                 if ((object.ReferenceEquals(this.RecordKeyField, value) != true)) {
                     this.RecordKeyField = value;
-                    this.RaisePropertyChanged("RecordKey");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -219,14 +219,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_BBMB_ZJ")]
-        public string TemplateKey {
+        public string F_BBMB_ZJ {
             get {
                 return this.TemplateKeyField;
             }
             set {
                 if ((object.ReferenceEquals(this.TemplateKeyField, value) != true)) {
                     this.TemplateKeyField = value;
-                    this.RaisePropertyChanged("TemplateKey");
+                    this.RaisePropertyChanged("F_BBMB_ZJ");
                 }
             }
         }
@@ -388,14 +388,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string RecordKey {
+        public string ZJ {
             get {
                 return this.RecordKeyField;
             }
             set {
                 if ((object.ReferenceEquals(this.RecordKeyField, value) != true)) {
                     this.RecordKeyField = value;
-                    this.RaisePropertyChanged("RecordKey");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -441,144 +441,144 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string RecordKeyField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBH")]
-        public string VersionNumber {
+        public string BBH {
             get {
                 return this.VersionNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.VersionNumberField, value) != true)) {
                     this.VersionNumberField = value;
-                    this.RaisePropertyChanged("VersionNumber");
+                    this.RaisePropertyChanged("BBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBMC")]
-        public string ReportName {
+        public string BBMC {
             get {
                 return this.ReportNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportNameField, value) != true)) {
                     this.ReportNameField = value;
-                    this.RaisePropertyChanged("ReportName");
+                    this.RaisePropertyChanged("BBMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionKey {
+        public string F_GNZJ {
             get {
                 return this.FunctionKeyField;
             }
             set {
                 if ((object.ReferenceEquals(this.FunctionKeyField, value) != true)) {
                     this.FunctionKeyField = value;
-                    this.RaisePropertyChanged("FunctionKey");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_MBZJ")]
-        public string TemplateKey {
+        public string F_MBZJ {
             get {
                 return this.TemplateKeyField;
             }
             set {
                 if ((object.ReferenceEquals(this.TemplateKeyField, value) != true)) {
                     this.TemplateKeyField = value;
-                    this.RaisePropertyChanged("TemplateKey");
+                    this.RaisePropertyChanged("F_MBZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GNMC")]
-        public string FunctionName {
+        public string GNMC {
             get {
                 return this.FunctionNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.FunctionNameField, value) != true)) {
                     this.FunctionNameField = value;
-                    this.RaisePropertyChanged("FunctionName");
+                    this.RaisePropertyChanged("GNMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string Updater {
+        public string GXR {
             get {
                 return this.UpdaterField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdaterField, value) != true)) {
                     this.UpdaterField = value;
-                    this.RaisePropertyChanged("Updater");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdateTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdateTimeField;
             }
             set {
                 if ((this.UpdateTimeField.Equals(value) != true)) {
                     this.UpdateTimeField = value;
-                    this.RaisePropertyChanged("UpdateTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MD5")]
-        public string Md5Hash {
+        public string MD5 {
             get {
                 return this.Md5HashField;
             }
             set {
                 if ((object.ReferenceEquals(this.Md5HashField, value) != true)) {
                     this.Md5HashField = value;
-                    this.RaisePropertyChanged("Md5Hash");
+                    this.RaisePropertyChanged("MD5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="PZZLDM")]
-        public string ConfigTypeCode {
+        public string PZZLDM {
             get {
                 return this.ConfigTypeCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ConfigTypeCodeField, value) != true)) {
                     this.ConfigTypeCodeField = value;
-                    this.RaisePropertyChanged("ConfigTypeCode");
+                    this.RaisePropertyChanged("PZZLDM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYBZ")]
-        public string EnabledFlag {
+        public string QYBZ {
             get {
                 return this.EnabledFlagField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnabledFlagField, value) != true)) {
                     this.EnabledFlagField = value;
-                    this.RaisePropertyChanged("EnabledFlag");
+                    this.RaisePropertyChanged("QYBZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string RecordKey {
+        public string ZJ {
             get {
                 return this.RecordKeyField;
             }
             set {
                 if ((object.ReferenceEquals(this.RecordKeyField, value) != true)) {
                     this.RecordKeyField = value;
-                    this.RaisePropertyChanged("RecordKey");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -757,27 +757,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="gnzj")]
-        public string FunctionKey {
+        public string gnzj {
             get {
                 return this.FunctionKeyField;
             }
             set {
                 if ((object.ReferenceEquals(this.FunctionKeyField, value) != true)) {
                     this.FunctionKeyField = value;
-                    this.RaisePropertyChanged("FunctionKey");
+                    this.RaisePropertyChanged("gnzj");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="gxsj")]
-        public System.Nullable<System.DateTime> UpdateTime {
+        public System.Nullable<System.DateTime> gxsj {
             get {
                 return this.UpdateTimeField;
             }
             set {
                 if ((this.UpdateTimeField.Equals(value) != true)) {
                     this.UpdateTimeField = value;
-                    this.RaisePropertyChanged("UpdateTime");
+                    this.RaisePropertyChanged("gxsj");
                 }
             }
         }
@@ -828,27 +828,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DLSJ")]
-        public System.Nullable<System.DateTime> LoginTime {
+        public System.Nullable<System.DateTime> DLSJ {
             get {
                 return this.LoginTimeField;
             }
             set {
                 if ((this.LoginTimeField.Equals(value) != true)) {
                     this.LoginTimeField = value;
-                    this.RaisePropertyChanged("LoginTime");
+                    this.RaisePropertyChanged("DLSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string RecordKey {
+        public string ZJ {
             get {
                 return this.RecordKeyField;
             }
             set {
                 if ((object.ReferenceEquals(this.RecordKeyField, value) != true)) {
                     this.RecordKeyField = value;
-                    this.RaisePropertyChanged("RecordKey");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

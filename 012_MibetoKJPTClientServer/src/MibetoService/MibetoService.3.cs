@@ -34,7 +34,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string ReportStatusField;
 
         [DataMember(Name = "CZWDBH")]
-        public string ItemCode
+        public string CZWDBH
         {
             get { return ItemCodeField; }
             set
@@ -42,13 +42,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(ItemCodeField, value))
                 {
                     ItemCodeField = value;
-                    RaisePropertyChanged("ItemCode");
+                    RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [DataMember(Name = "F_SQZB_ZJ")]
-        public string ApplicationCapitalAmount
+        public string F_SQZB_ZJ
         {
             get { return ApplicationCapitalAmountField; }
             set
@@ -56,13 +56,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(ApplicationCapitalAmountField, value))
                 {
                     ApplicationCapitalAmountField = value;
-                    RaisePropertyChanged("ApplicationCapitalAmount");
+                    RaisePropertyChanged("F_SQZB_ZJ");
                 }
             }
         }
 
         [DataMember(Name = "GXR")]
-        public string UpdatedBy
+        public string GXR
         {
             get { return UpdatedByField; }
             set
@@ -70,13 +70,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(UpdatedByField, value))
                 {
                     UpdatedByField = value;
-                    RaisePropertyChanged("UpdatedBy");
+                    RaisePropertyChanged("GXR");
                 }
             }
         }
 
         [DataMember(Name = "GXSJ")]
-        public DateTime? UpdatedTime
+        public DateTime? GXSJ
         {
             get { return UpdatedTimeField; }
             set
@@ -84,13 +84,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!UpdatedTimeField.Equals(value))
                 {
                     UpdatedTimeField = value;
-                    RaisePropertyChanged("UpdatedTime");
+                    RaisePropertyChanged("GXSJ");
                 }
             }
         }
 
         [DataMember(Name = "QYMC")]
-        public string CompanyName
+        public string QYMC
         {
             get { return CompanyNameField; }
             set
@@ -98,13 +98,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(CompanyNameField, value))
                 {
                     CompanyNameField = value;
-                    RaisePropertyChanged("CompanyName");
+                    RaisePropertyChanged("QYMC");
                 }
             }
         }
 
         [DataMember(Name = "QYSH")]
-        public string TaxNumber
+        public string QYSH
         {
             get { return TaxNumberField; }
             set
@@ -112,13 +112,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(TaxNumberField, value))
                 {
                     TaxNumberField = value;
-                    RaisePropertyChanged("TaxNumber");
+                    RaisePropertyChanged("QYSH");
                 }
             }
         }
 
         [DataMember(Name = "SSJSRQ")]
-        public DateTime? PeriodEndDate
+        public DateTime? SSJSRQ
         {
             get { return PeriodEndDateField; }
             set
@@ -126,13 +126,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!PeriodEndDateField.Equals(value))
                 {
                     PeriodEndDateField = value;
-                    RaisePropertyChanged("PeriodEndDate");
+                    RaisePropertyChanged("SSJSRQ");
                 }
             }
         }
 
         [DataMember(Name = "SSKSRQ")]
-        public DateTime? PeriodStartDate
+        public DateTime? SSKSRQ
         {
             get { return PeriodStartDateField; }
             set
@@ -140,13 +140,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!PeriodStartDateField.Equals(value))
                 {
                     PeriodStartDateField = value;
-                    RaisePropertyChanged("PeriodStartDate");
+                    RaisePropertyChanged("SSKSRQ");
                 }
             }
         }
 
         [DataMember(Name = "TBRQ")]
-        public DateTime? ReportDate
+        public DateTime? TBRQ
         {
             get { return ReportDateField; }
             set
@@ -154,13 +154,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!ReportDateField.Equals(value))
                 {
                     ReportDateField = value;
-                    RaisePropertyChanged("ReportDate");
+                    RaisePropertyChanged("TBRQ");
                 }
             }
         }
 
         [DataMember(Name = "TBZT")]
-        public string ReportStatus
+        public string TBZT
         {
             get { return ReportStatusField; }
             set
@@ -168,7 +168,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(ReportStatusField, value))
                 {
                     ReportStatusField = value;
-                    RaisePropertyChanged("ReportStatus");
+                    RaisePropertyChanged("TBZT");
                 }
             }
         }
@@ -216,7 +216,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string CategoryField;
 
         [DataMember(Name = "CZWDBH")]
-        public string ItemCode
+        public string CZWDBH
         {
             get { return ItemCodeField; }
             set
@@ -224,13 +224,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(ItemCodeField, value))
                 {
                     ItemCodeField = value;
-                    RaisePropertyChanged("ItemCode");
+                    RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [DataMember(Name = "CZWDXH")]
-        public short? RowNumber
+        public short? CZWDXH
         {
             get { return RowNumberField; }
             set
@@ -238,13 +238,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!RowNumberField.Equals(value))
                 {
                     RowNumberField = value;
-                    RaisePropertyChanged("RowNumber");
+                    RaisePropertyChanged("CZWDXH");
                 }
             }
         }
 
         [DataMember(Name = "F_GNZJ")]
-        public string FunctionCategory
+        public string F_GNZJ
         {
             get { return FunctionCategoryField; }
             set
@@ -252,13 +252,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(FunctionCategoryField, value))
                 {
                     FunctionCategoryField = value;
-                    RaisePropertyChanged("FunctionCategory");
+                    RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
 
         [DataMember(Name = "L1")]
-        public string Line1
+        public string L1
         {
             get { return Line1Field; }
             set
@@ -266,13 +266,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line1Field, value))
                 {
                     Line1Field = value;
-                    RaisePropertyChanged("Line1");
+                    RaisePropertyChanged("L1");
                 }
             }
         }
 
         [DataMember(Name = "L10")]
-        public string Line10
+        public string L10
         {
             get { return Line10Field; }
             set
@@ -280,13 +280,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line10Field, value))
                 {
                     Line10Field = value;
-                    RaisePropertyChanged("Line10");
+                    RaisePropertyChanged("L10");
                 }
             }
         }
 
         [DataMember(Name = "L2")]
-        public string Line2
+        public string L2
         {
             get { return Line2Field; }
             set
@@ -294,13 +294,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line2Field, value))
                 {
                     Line2Field = value;
-                    RaisePropertyChanged("Line2");
+                    RaisePropertyChanged("L2");
                 }
             }
         }
 
         [DataMember(Name = "L3")]
-        public string Line3
+        public string L3
         {
             get { return Line3Field; }
             set
@@ -308,13 +308,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line3Field, value))
                 {
                     Line3Field = value;
-                    RaisePropertyChanged("Line3");
+                    RaisePropertyChanged("L3");
                 }
             }
         }
 
         [DataMember(Name = "L4")]
-        public string Line4
+        public string L4
         {
             get { return Line4Field; }
             set
@@ -322,13 +322,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line4Field, value))
                 {
                     Line4Field = value;
-                    RaisePropertyChanged("Line4");
+                    RaisePropertyChanged("L4");
                 }
             }
         }
 
         [DataMember(Name = "L5")]
-        public string Line5
+        public string L5
         {
             get { return Line5Field; }
             set
@@ -336,13 +336,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line5Field, value))
                 {
                     Line5Field = value;
-                    RaisePropertyChanged("Line5");
+                    RaisePropertyChanged("L5");
                 }
             }
         }
 
         [DataMember(Name = "L6")]
-        public string Line6
+        public string L6
         {
             get { return Line6Field; }
             set
@@ -350,13 +350,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line6Field, value))
                 {
                     Line6Field = value;
-                    RaisePropertyChanged("Line6");
+                    RaisePropertyChanged("L6");
                 }
             }
         }
 
         [DataMember(Name = "L7")]
-        public string Line7
+        public string L7
         {
             get { return Line7Field; }
             set
@@ -364,13 +364,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line7Field, value))
                 {
                     Line7Field = value;
-                    RaisePropertyChanged("Line7");
+                    RaisePropertyChanged("L7");
                 }
             }
         }
 
         [DataMember(Name = "L8")]
-        public string Line8
+        public string L8
         {
             get { return Line8Field; }
             set
@@ -378,13 +378,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line8Field, value))
                 {
                     Line8Field = value;
-                    RaisePropertyChanged("Line8");
+                    RaisePropertyChanged("L8");
                 }
             }
         }
 
         [DataMember(Name = "L9")]
-        public string Line9
+        public string L9
         {
             get { return Line9Field; }
             set
@@ -392,13 +392,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line9Field, value))
                 {
                     Line9Field = value;
-                    RaisePropertyChanged("Line9");
+                    RaisePropertyChanged("L9");
                 }
             }
         }
 
         [DataMember(Name = "MBMC")]
-        public string TemplateName
+        public string MBMC
         {
             get { return TemplateNameField; }
             set
@@ -406,13 +406,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(TemplateNameField, value))
                 {
                     TemplateNameField = value;
-                    RaisePropertyChanged("TemplateName");
+                    RaisePropertyChanged("MBMC");
                 }
             }
         }
 
         [DataMember(Name = "ZJ")]
-        public string Category
+        public string ZJ
         {
             get { return CategoryField; }
             set
@@ -420,7 +420,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(CategoryField, value))
                 {
                     CategoryField = value;
-                    RaisePropertyChanged("Category");
+                    RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -470,7 +470,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string CategoryField;
 
         [DataMember(Name = "CZWDBH")]
-        public string ItemCode
+        public string CZWDBH
         {
             get { return ItemCodeField; }
             set
@@ -478,13 +478,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(ItemCodeField, value))
                 {
                     ItemCodeField = value;
-                    RaisePropertyChanged("ItemCode");
+                    RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [DataMember(Name = "CZWDXH")]
-        public short? RowNumber
+        public short? CZWDXH
         {
             get { return RowNumberField; }
             set
@@ -492,13 +492,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!RowNumberField.Equals(value))
                 {
                     RowNumberField = value;
-                    RaisePropertyChanged("RowNumber");
+                    RaisePropertyChanged("CZWDXH");
                 }
             }
         }
 
         [DataMember(Name = "F_GNZJ")]
-        public string FunctionCategory
+        public string F_GNZJ
         {
             get { return FunctionCategoryField; }
             set
@@ -506,13 +506,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(FunctionCategoryField, value))
                 {
                     FunctionCategoryField = value;
-                    RaisePropertyChanged("FunctionCategory");
+                    RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
 
         [DataMember(Name = "L1")]
-        public string Line1
+        public string L1
         {
             get { return Line1Field; }
             set
@@ -520,13 +520,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line1Field, value))
                 {
                     Line1Field = value;
-                    RaisePropertyChanged("Line1");
+                    RaisePropertyChanged("L1");
                 }
             }
         }
 
         [DataMember(Name = "L10")]
-        public string Line10
+        public string L10
         {
             get { return Line10Field; }
             set
@@ -534,13 +534,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line10Field, value))
                 {
                     Line10Field = value;
-                    RaisePropertyChanged("Line10");
+                    RaisePropertyChanged("L10");
                 }
             }
         }
 
         [DataMember(Name = "L11")]
-        public string Line11
+        public string L11
         {
             get { return Line11Field; }
             set
@@ -548,13 +548,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line11Field, value))
                 {
                     Line11Field = value;
-                    RaisePropertyChanged("Line11");
+                    RaisePropertyChanged("L11");
                 }
             }
         }
 
         [DataMember(Name = "L2")]
-        public string Line2
+        public string L2
         {
             get { return Line2Field; }
             set
@@ -562,13 +562,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line2Field, value))
                 {
                     Line2Field = value;
-                    RaisePropertyChanged("Line2");
+                    RaisePropertyChanged("L2");
                 }
             }
         }
 
         [DataMember(Name = "L3")]
-        public string Line3
+        public string L3
         {
             get { return Line3Field; }
             set
@@ -576,13 +576,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line3Field, value))
                 {
                     Line3Field = value;
-                    RaisePropertyChanged("Line3");
+                    RaisePropertyChanged("L3");
                 }
             }
         }
 
         [DataMember(Name = "L4")]
-        public string Line4
+        public string L4
         {
             get { return Line4Field; }
             set
@@ -590,13 +590,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line4Field, value))
                 {
                     Line4Field = value;
-                    RaisePropertyChanged("Line4");
+                    RaisePropertyChanged("L4");
                 }
             }
         }
 
         [DataMember(Name = "L5")]
-        public string Line5
+        public string L5
         {
             get { return Line5Field; }
             set
@@ -604,13 +604,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line5Field, value))
                 {
                     Line5Field = value;
-                    RaisePropertyChanged("Line5");
+                    RaisePropertyChanged("L5");
                 }
             }
         }
 
         [DataMember(Name = "L6")]
-        public string Line6
+        public string L6
         {
             get { return Line6Field; }
             set
@@ -618,13 +618,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line6Field, value))
                 {
                     Line6Field = value;
-                    RaisePropertyChanged("Line6");
+                    RaisePropertyChanged("L6");
                 }
             }
         }
 
         [DataMember(Name = "L7")]
-        public string Line7
+        public string L7
         {
             get { return Line7Field; }
             set
@@ -632,13 +632,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line7Field, value))
                 {
                     Line7Field = value;
-                    RaisePropertyChanged("Line7");
+                    RaisePropertyChanged("L7");
                 }
             }
         }
 
         [DataMember(Name = "L8")]
-        public string Line8
+        public string L8
         {
             get { return Line8Field; }
             set
@@ -646,13 +646,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line8Field, value))
                 {
                     Line8Field = value;
-                    RaisePropertyChanged("Line8");
+                    RaisePropertyChanged("L8");
                 }
             }
         }
 
         [DataMember(Name = "L9")]
-        public string Line9
+        public string L9
         {
             get { return Line9Field; }
             set
@@ -660,13 +660,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line9Field, value))
                 {
                     Line9Field = value;
-                    RaisePropertyChanged("Line9");
+                    RaisePropertyChanged("L9");
                 }
             }
         }
 
         [DataMember(Name = "MBMC")]
-        public string TemplateName
+        public string MBMC
         {
             get { return TemplateNameField; }
             set
@@ -674,13 +674,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(TemplateNameField, value))
                 {
                     TemplateNameField = value;
-                    RaisePropertyChanged("TemplateName");
+                    RaisePropertyChanged("MBMC");
                 }
             }
         }
 
         [DataMember(Name = "ZJ")]
-        public string Category
+        public string ZJ
         {
             get { return CategoryField; }
             set
@@ -688,7 +688,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(CategoryField, value))
                 {
                     CategoryField = value;
-                    RaisePropertyChanged("Category");
+                    RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -740,7 +740,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string CategoryField;
 
         [DataMember(Name = "CZWDBH")]
-        public string ItemCode
+        public string CZWDBH
         {
             get { return ItemCodeField; }
             set
@@ -748,13 +748,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(ItemCodeField, value))
                 {
                     ItemCodeField = value;
-                    RaisePropertyChanged("ItemCode");
+                    RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [DataMember(Name = "CZWDXH")]
-        public short? RowNumber
+        public short? CZWDXH
         {
             get { return RowNumberField; }
             set
@@ -762,13 +762,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!RowNumberField.Equals(value))
                 {
                     RowNumberField = value;
-                    RaisePropertyChanged("RowNumber");
+                    RaisePropertyChanged("CZWDXH");
                 }
             }
         }
 
         [DataMember(Name = "F_GNZJ")]
-        public string FunctionCategory
+        public string F_GNZJ
         {
             get { return FunctionCategoryField; }
             set
@@ -776,13 +776,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(FunctionCategoryField, value))
                 {
                     FunctionCategoryField = value;
-                    RaisePropertyChanged("FunctionCategory");
+                    RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
 
         [DataMember(Name = "L1")]
-        public string Line1
+        public string L1
         {
             get { return Line1Field; }
             set
@@ -790,13 +790,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line1Field, value))
                 {
                     Line1Field = value;
-                    RaisePropertyChanged("Line1");
+                    RaisePropertyChanged("L1");
                 }
             }
         }
 
         [DataMember(Name = "L10")]
-        public string Line10
+        public string L10
         {
             get { return Line10Field; }
             set
@@ -804,13 +804,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line10Field, value))
                 {
                     Line10Field = value;
-                    RaisePropertyChanged("Line10");
+                    RaisePropertyChanged("L10");
                 }
             }
         }
 
         [DataMember(Name = "L11")]
-        public string Line11
+        public string L11
         {
             get { return Line11Field; }
             set
@@ -818,13 +818,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line11Field, value))
                 {
                     Line11Field = value;
-                    RaisePropertyChanged("Line11");
+                    RaisePropertyChanged("L11");
                 }
             }
         }
 
         [DataMember(Name = "L12")]
-        public string Line12
+        public string L12
         {
             get { return Line12Field; }
             set
@@ -832,13 +832,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line12Field, value))
                 {
                     Line12Field = value;
-                    RaisePropertyChanged("Line12");
+                    RaisePropertyChanged("L12");
                 }
             }
         }
 
         [DataMember(Name = "L2")]
-        public string Line2
+        public string L2
         {
             get { return Line2Field; }
             set
@@ -846,13 +846,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line2Field, value))
                 {
                     Line2Field = value;
-                    RaisePropertyChanged("Line2");
+                    RaisePropertyChanged("L2");
                 }
             }
         }
 
         [DataMember(Name = "L3")]
-        public string Line3
+        public string L3
         {
             get { return Line3Field; }
             set
@@ -860,13 +860,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line3Field, value))
                 {
                     Line3Field = value;
-                    RaisePropertyChanged("Line3");
+                    RaisePropertyChanged("L3");
                 }
             }
         }
 
         [DataMember(Name = "L4")]
-        public string Line4
+        public string L4
         {
             get { return Line4Field; }
             set
@@ -874,13 +874,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line4Field, value))
                 {
                     Line4Field = value;
-                    RaisePropertyChanged("Line4");
+                    RaisePropertyChanged("L4");
                 }
             }
         }
 
         [DataMember(Name = "L5")]
-        public string Line5
+        public string L5
         {
             get { return Line5Field; }
             set
@@ -888,13 +888,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line5Field, value))
                 {
                     Line5Field = value;
-                    RaisePropertyChanged("Line5");
+                    RaisePropertyChanged("L5");
                 }
             }
         }
 
         [DataMember(Name = "L6")]
-        public string Line6
+        public string L6
         {
             get { return Line6Field; }
             set
@@ -902,13 +902,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line6Field, value))
                 {
                     Line6Field = value;
-                    RaisePropertyChanged("Line6");
+                    RaisePropertyChanged("L6");
                 }
             }
         }
 
         [DataMember(Name = "L7")]
-        public string Line7
+        public string L7
         {
             get { return Line7Field; }
             set
@@ -916,13 +916,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line7Field, value))
                 {
                     Line7Field = value;
-                    RaisePropertyChanged("Line7");
+                    RaisePropertyChanged("L7");
                 }
             }
         }
 
         [DataMember(Name = "L8")]
-        public string Line8
+        public string L8
         {
             get { return Line8Field; }
             set
@@ -930,13 +930,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line8Field, value))
                 {
                     Line8Field = value;
-                    RaisePropertyChanged("Line8");
+                    RaisePropertyChanged("L8");
                 }
             }
         }
 
         [DataMember(Name = "L9")]
-        public string Line9
+        public string L9
         {
             get { return Line9Field; }
             set
@@ -944,13 +944,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line9Field, value))
                 {
                     Line9Field = value;
-                    RaisePropertyChanged("Line9");
+                    RaisePropertyChanged("L9");
                 }
             }
         }
 
         [DataMember(Name = "MBMC")]
-        public string TemplateName
+        public string MBMC
         {
             get { return TemplateNameField; }
             set
@@ -958,13 +958,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(TemplateNameField, value))
                 {
                     TemplateNameField = value;
-                    RaisePropertyChanged("TemplateName");
+                    RaisePropertyChanged("MBMC");
                 }
             }
         }
 
         [DataMember(Name = "ZJ")]
-        public string Category
+        public string ZJ
         {
             get { return CategoryField; }
             set
@@ -972,7 +972,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(CategoryField, value))
                 {
                     CategoryField = value;
-                    RaisePropertyChanged("Category");
+                    RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -1026,7 +1026,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string CategoryField;
 
         [DataMember(Name = "CZWDBH")]
-        public string ItemCode
+        public string CZWDBH
         {
             get { return ItemCodeField; }
             set
@@ -1034,13 +1034,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(ItemCodeField, value))
                 {
                     ItemCodeField = value;
-                    RaisePropertyChanged("ItemCode");
+                    RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [DataMember(Name = "CZWDXH")]
-        public short? RowNumber
+        public short? CZWDXH
         {
             get { return RowNumberField; }
             set
@@ -1048,13 +1048,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!RowNumberField.Equals(value))
                 {
                     RowNumberField = value;
-                    RaisePropertyChanged("RowNumber");
+                    RaisePropertyChanged("CZWDXH");
                 }
             }
         }
 
         [DataMember(Name = "F_GNZJ")]
-        public string FunctionCategory
+        public string F_GNZJ
         {
             get { return FunctionCategoryField; }
             set
@@ -1062,13 +1062,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(FunctionCategoryField, value))
                 {
                     FunctionCategoryField = value;
-                    RaisePropertyChanged("FunctionCategory");
+                    RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
 
         [DataMember(Name = "L1")]
-        public string Line1
+        public string L1
         {
             get { return Line1Field; }
             set
@@ -1076,13 +1076,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line1Field, value))
                 {
                     Line1Field = value;
-                    RaisePropertyChanged("Line1");
+                    RaisePropertyChanged("L1");
                 }
             }
         }
 
         [DataMember(Name = "L10")]
-        public string Line10
+        public string L10
         {
             get { return Line10Field; }
             set
@@ -1090,13 +1090,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line10Field, value))
                 {
                     Line10Field = value;
-                    RaisePropertyChanged("Line10");
+                    RaisePropertyChanged("L10");
                 }
             }
         }
 
         [DataMember(Name = "L11")]
-        public string Line11
+        public string L11
         {
             get { return Line11Field; }
             set
@@ -1104,13 +1104,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line11Field, value))
                 {
                     Line11Field = value;
-                    RaisePropertyChanged("Line11");
+                    RaisePropertyChanged("L11");
                 }
             }
         }
 
         [DataMember(Name = "L12")]
-        public string Line12
+        public string L12
         {
             get { return Line12Field; }
             set
@@ -1118,13 +1118,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line12Field, value))
                 {
                     Line12Field = value;
-                    RaisePropertyChanged("Line12");
+                    RaisePropertyChanged("L12");
                 }
             }
         }
 
         [DataMember(Name = "L13")]
-        public string Line13
+        public string L13
         {
             get { return Line13Field; }
             set
@@ -1132,13 +1132,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line13Field, value))
                 {
                     Line13Field = value;
-                    RaisePropertyChanged("Line13");
+                    RaisePropertyChanged("L13");
                 }
             }
         }
 
         [DataMember(Name = "L2")]
-        public string Line2
+        public string L2
         {
             get { return Line2Field; }
             set
@@ -1146,13 +1146,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line2Field, value))
                 {
                     Line2Field = value;
-                    RaisePropertyChanged("Line2");
+                    RaisePropertyChanged("L2");
                 }
             }
         }
 
         [DataMember(Name = "L3")]
-        public string Line3
+        public string L3
         {
             get { return Line3Field; }
             set
@@ -1160,13 +1160,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line3Field, value))
                 {
                     Line3Field = value;
-                    RaisePropertyChanged("Line3");
+                    RaisePropertyChanged("L3");
                 }
             }
         }
 
         [DataMember(Name = "L4")]
-        public string Line4
+        public string L4
         {
             get { return Line4Field; }
             set
@@ -1174,13 +1174,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line4Field, value))
                 {
                     Line4Field = value;
-                    RaisePropertyChanged("Line4");
+                    RaisePropertyChanged("L4");
                 }
             }
         }
 
         [DataMember(Name = "L5")]
-        public string Line5
+        public string L5
         {
             get { return Line5Field; }
             set
@@ -1188,13 +1188,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line5Field, value))
                 {
                     Line5Field = value;
-                    RaisePropertyChanged("Line5");
+                    RaisePropertyChanged("L5");
                 }
             }
         }
 
         [DataMember(Name = "L6")]
-        public string Line6
+        public string L6
         {
             get { return Line6Field; }
             set
@@ -1202,13 +1202,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line6Field, value))
                 {
                     Line6Field = value;
-                    RaisePropertyChanged("Line6");
+                    RaisePropertyChanged("L6");
                 }
             }
         }
 
         [DataMember(Name = "L7")]
-        public string Line7
+        public string L7
         {
             get { return Line7Field; }
             set
@@ -1216,13 +1216,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line7Field, value))
                 {
                     Line7Field = value;
-                    RaisePropertyChanged("Line7");
+                    RaisePropertyChanged("L7");
                 }
             }
         }
 
         [DataMember(Name = "L8")]
-        public string Line8
+        public string L8
         {
             get { return Line8Field; }
             set
@@ -1230,13 +1230,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line8Field, value))
                 {
                     Line8Field = value;
-                    RaisePropertyChanged("Line8");
+                    RaisePropertyChanged("L8");
                 }
             }
         }
 
         [DataMember(Name = "L9")]
-        public string Line9
+        public string L9
         {
             get { return Line9Field; }
             set
@@ -1244,13 +1244,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(Line9Field, value))
                 {
                     Line9Field = value;
-                    RaisePropertyChanged("Line9");
+                    RaisePropertyChanged("L9");
                 }
             }
         }
 
         [DataMember(Name = "MBMC")]
-        public string TemplateName
+        public string MBMC
         {
             get { return TemplateNameField; }
             set
@@ -1258,13 +1258,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(TemplateNameField, value))
                 {
                     TemplateNameField = value;
-                    RaisePropertyChanged("TemplateName");
+                    RaisePropertyChanged("MBMC");
                 }
             }
         }
 
         [DataMember(Name = "ZJ")]
-        public string Category
+        public string ZJ
         {
             get { return CategoryField; }
             set
@@ -1272,7 +1272,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(CategoryField, value))
                 {
                     CategoryField = value;
-                    RaisePropertyChanged("Category");
+                    RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -49,183 +49,183 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string summaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string DocumentNo {
+        public string CZWDBH {
             get {
                 return this.documentNoField;
             }
             set {
                 if ((object.ReferenceEquals(this.documentNoField, value) != true)) {
                     this.documentNoField = value;
-                    this.RaisePropertyChanged("DocumentNo");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> DocumentSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.documentSeqField;
             }
             set {
                 if ((this.documentSeqField.Equals(value) != true)) {
                     this.documentSeqField = value;
-                    this.RaisePropertyChanged("DocumentSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionRemark {
+        public string F_GNZJ {
             get {
                 return this.functionRemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.functionRemarkField, value) != true)) {
                     this.functionRemarkField = value;
-                    this.RaisePropertyChanged("FunctionRemark");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string LineText1 {
+        public string L1 {
             get {
                 return this.lineText1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.lineText1Field, value) != true)) {
                     this.lineText1Field = value;
-                    this.RaisePropertyChanged("LineText1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string LineText2 {
+        public string L2 {
             get {
                 return this.lineText2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.lineText2Field, value) != true)) {
                     this.lineText2Field = value;
-                    this.RaisePropertyChanged("LineText2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string LineText3 {
+        public string L3 {
             get {
                 return this.lineText3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.lineText3Field, value) != true)) {
                     this.lineText3Field = value;
-                    this.RaisePropertyChanged("LineText3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string LineText4 {
+        public string L4 {
             get {
                 return this.lineText4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.lineText4Field, value) != true)) {
                     this.lineText4Field = value;
-                    this.RaisePropertyChanged("LineText4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string LineText5 {
+        public string L5 {
             get {
                 return this.lineText5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.lineText5Field, value) != true)) {
                     this.lineText5Field = value;
-                    this.RaisePropertyChanged("LineText5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string LineText6 {
+        public string L6 {
             get {
                 return this.lineText6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.lineText6Field, value) != true)) {
                     this.lineText6Field = value;
-                    this.RaisePropertyChanged("LineText6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string LineText7 {
+        public string L7 {
             get {
                 return this.lineText7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.lineText7Field, value) != true)) {
                     this.lineText7Field = value;
-                    this.RaisePropertyChanged("LineText7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string LineText8 {
+        public string L8 {
             get {
                 return this.lineText8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.lineText8Field, value) != true)) {
                     this.lineText8Field = value;
-                    this.RaisePropertyChanged("LineText8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public string LineText9 {
+        public string L9 {
             get {
                 return this.lineText9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.lineText9Field, value) != true)) {
                     this.lineText9Field = value;
-                    this.RaisePropertyChanged("LineText9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MBMC")]
-        public string TemplateName {
+        public string MBMC {
             get {
                 return this.templateNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.templateNameField, value) != true)) {
                     this.templateNameField = value;
-                    this.RaisePropertyChanged("TemplateName");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.summaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.summaryField, value) != true)) {
                     this.summaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -283,196 +283,196 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string summaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD1")]
-        public string SpareField1 {
+        public string BYZD1 {
             get {
                 return this.spareField1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField1Field, value) != true)) {
                     this.spareField1Field = value;
-                    this.RaisePropertyChanged("SpareField1");
+                    this.RaisePropertyChanged("BYZD1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD2")]
-        public string SpareField2 {
+        public string BYZD2 {
             get {
                 return this.spareField2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField2Field, value) != true)) {
                     this.spareField2Field = value;
-                    this.RaisePropertyChanged("SpareField2");
+                    this.RaisePropertyChanged("BYZD2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD3")]
-        public string SpareField3 {
+        public string BYZD3 {
             get {
                 return this.spareField3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField3Field, value) != true)) {
                     this.spareField3Field = value;
-                    this.RaisePropertyChanged("SpareField3");
+                    this.RaisePropertyChanged("BYZD3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD4")]
-        public string SpareField4 {
+        public string BYZD4 {
             get {
                 return this.spareField4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField4Field, value) != true)) {
                     this.spareField4Field = value;
-                    this.RaisePropertyChanged("SpareField4");
+                    this.RaisePropertyChanged("BYZD4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD5")]
-        public string SpareField5 {
+        public string BYZD5 {
             get {
                 return this.spareField5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField5Field, value) != true)) {
                     this.spareField5Field = value;
-                    this.RaisePropertyChanged("SpareField5");
+                    this.RaisePropertyChanged("BYZD5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string DocumentNo {
+        public string CZWDBH {
             get {
                 return this.documentNoField;
             }
             set {
                 if ((object.ReferenceEquals(this.documentNoField, value) != true)) {
                     this.documentNoField = value;
-                    this.RaisePropertyChanged("DocumentNo");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MD5")]
-        public string Md5Checksum {
+        public string MD5 {
             get {
                 return this.md5ChecksumField;
             }
             set {
                 if ((object.ReferenceEquals(this.md5ChecksumField, value) != true)) {
                     this.md5ChecksumField = value;
-                    this.RaisePropertyChanged("Md5Checksum");
+                    this.RaisePropertyChanged("MD5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="PZZLDM")]
-        public string VoucherTypeCode {
+        public string PZZLDM {
             get {
                 return this.voucherTypeCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.voucherTypeCodeField, value) != true)) {
                     this.voucherTypeCodeField = value;
-                    this.RaisePropertyChanged("VoucherTypeCode");
+                    this.RaisePropertyChanged("PZZLDM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYBZ")]
-        public System.Nullable<short> EnterpriseFlag {
+        public System.Nullable<short> QYBZ {
             get {
                 return this.enterpriseFlagField;
             }
             set {
                 if ((this.enterpriseFlagField.Equals(value) != true)) {
                     this.enterpriseFlagField = value;
-                    this.RaisePropertyChanged("EnterpriseFlag");
+                    this.RaisePropertyChanged("QYBZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYMC")]
-        public string EnterpriseName {
+        public string QYMC {
             get {
                 return this.enterpriseNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.enterpriseNameField, value) != true)) {
                     this.enterpriseNameField = value;
-                    this.RaisePropertyChanged("EnterpriseName");
+                    this.RaisePropertyChanged("QYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYSH")]
-        public string TaxpayerNo {
+        public string QYSH {
             get {
                 return this.taxpayerNoField;
             }
             set {
                 if ((object.ReferenceEquals(this.taxpayerNoField, value) != true)) {
                     this.taxpayerNoField = value;
-                    this.RaisePropertyChanged("TaxpayerNo");
+                    this.RaisePropertyChanged("QYSH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSQQ")]
-        public string PeriodStart {
+        public string SSQQ {
             get {
                 return this.periodStartField;
             }
             set {
                 if ((object.ReferenceEquals(this.periodStartField, value) != true)) {
                     this.periodStartField = value;
-                    this.RaisePropertyChanged("PeriodStart");
+                    this.RaisePropertyChanged("SSQQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSQZ")]
-        public string PeriodEnd {
+        public string SSQZ {
             get {
                 return this.periodEndField;
             }
             set {
                 if ((object.ReferenceEquals(this.periodEndField, value) != true)) {
                     this.periodEndField = value;
-                    this.RaisePropertyChanged("PeriodEnd");
+                    this.RaisePropertyChanged("SSQZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="WJLJ")]
-        public string FilePath {
+        public string WJLJ {
             get {
                 return this.filePathField;
             }
             set {
                 if ((object.ReferenceEquals(this.filePathField, value) != true)) {
                     this.filePathField = value;
-                    this.RaisePropertyChanged("FilePath");
+                    this.RaisePropertyChanged("WJLJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.summaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.summaryField, value) != true)) {
                     this.summaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -524,170 +524,170 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string summaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD1")]
-        public string SpareField1 {
+        public string BYZD1 {
             get {
                 return this.spareField1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField1Field, value) != true)) {
                     this.spareField1Field = value;
-                    this.RaisePropertyChanged("SpareField1");
+                    this.RaisePropertyChanged("BYZD1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD2")]
-        public string SpareField2 {
+        public string BYZD2 {
             get {
                 return this.spareField2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField2Field, value) != true)) {
                     this.spareField2Field = value;
-                    this.RaisePropertyChanged("SpareField2");
+                    this.RaisePropertyChanged("BYZD2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD3")]
-        public string SpareField3 {
+        public string BYZD3 {
             get {
                 return this.spareField3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField3Field, value) != true)) {
                     this.spareField3Field = value;
-                    this.RaisePropertyChanged("SpareField3");
+                    this.RaisePropertyChanged("BYZD3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD4")]
-        public string SpareField4 {
+        public string BYZD4 {
             get {
                 return this.spareField4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField4Field, value) != true)) {
                     this.spareField4Field = value;
-                    this.RaisePropertyChanged("SpareField4");
+                    this.RaisePropertyChanged("BYZD4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD5")]
-        public string SpareField5 {
+        public string BYZD5 {
             get {
                 return this.spareField5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField5Field, value) != true)) {
                     this.spareField5Field = value;
-                    this.RaisePropertyChanged("SpareField5");
+                    this.RaisePropertyChanged("BYZD5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CYWJLJ")]
-        public string SourceFilePath {
+        public string CYWJLJ {
             get {
                 return this.sourceFilePathField;
             }
             set {
                 if ((object.ReferenceEquals(this.sourceFilePathField, value) != true)) {
                     this.sourceFilePathField = value;
-                    this.RaisePropertyChanged("SourceFilePath");
+                    this.RaisePropertyChanged("CYWJLJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_SB_BBDR")]
-        public string ReportFilingRef {
+        public string F_SB_BBDR {
             get {
                 return this.reportFilingRefField;
             }
             set {
                 if ((object.ReferenceEquals(this.reportFilingRefField, value) != true)) {
                     this.reportFilingRefField = value;
-                    this.RaisePropertyChanged("ReportFilingRef");
+                    this.RaisePropertyChanged("F_SB_BBDR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYBZ")]
-        public System.Nullable<short> EnterpriseFlag {
+        public System.Nullable<short> QYBZ {
             get {
                 return this.enterpriseFlagField;
             }
             set {
                 if ((this.enterpriseFlagField.Equals(value) != true)) {
                     this.enterpriseFlagField = value;
-                    this.RaisePropertyChanged("EnterpriseFlag");
+                    this.RaisePropertyChanged("QYBZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYMC")]
-        public string EnterpriseName {
+        public string QYMC {
             get {
                 return this.enterpriseNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.enterpriseNameField, value) != true)) {
                     this.enterpriseNameField = value;
-                    this.RaisePropertyChanged("EnterpriseName");
+                    this.RaisePropertyChanged("QYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYSH")]
-        public string TaxpayerNo {
+        public string QYSH {
             get {
                 return this.taxpayerNoField;
             }
             set {
                 if ((object.ReferenceEquals(this.taxpayerNoField, value) != true)) {
                     this.taxpayerNoField = value;
-                    this.RaisePropertyChanged("TaxpayerNo");
+                    this.RaisePropertyChanged("QYSH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XXDM")]
-        public string InfoCode {
+        public string XXDM {
             get {
                 return this.infoCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.infoCodeField, value) != true)) {
                     this.infoCodeField = value;
-                    this.RaisePropertyChanged("InfoCode");
+                    this.RaisePropertyChanged("XXDM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XXNR")]
-        public string InfoContent {
+        public string XXNR {
             get {
                 return this.infoContentField;
             }
             set {
                 if ((object.ReferenceEquals(this.infoContentField, value) != true)) {
                     this.infoContentField = value;
-                    this.RaisePropertyChanged("InfoContent");
+                    this.RaisePropertyChanged("XXNR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.summaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.summaryField, value) != true)) {
                     this.summaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -772,313 +772,313 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string vatServiceNameField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD1")]
-        public string SpareField1 {
+        public string BYZD1 {
             get {
                 return this.spareField1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField1Field, value) != true)) {
                     this.spareField1Field = value;
-                    this.RaisePropertyChanged("SpareField1");
+                    this.RaisePropertyChanged("BYZD1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD10")]
-        public string SpareField10 {
+        public string BYZD10 {
             get {
                 return this.spareField10Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField10Field, value) != true)) {
                     this.spareField10Field = value;
-                    this.RaisePropertyChanged("SpareField10");
+                    this.RaisePropertyChanged("BYZD10");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD11")]
-        public string SpareField11 {
+        public string BYZD11 {
             get {
                 return this.spareField11Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField11Field, value) != true)) {
                     this.spareField11Field = value;
-                    this.RaisePropertyChanged("SpareField11");
+                    this.RaisePropertyChanged("BYZD11");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD2")]
-        public string SpareField2 {
+        public string BYZD2 {
             get {
                 return this.spareField2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField2Field, value) != true)) {
                     this.spareField2Field = value;
-                    this.RaisePropertyChanged("SpareField2");
+                    this.RaisePropertyChanged("BYZD2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD3")]
-        public string SpareField3 {
+        public string BYZD3 {
             get {
                 return this.spareField3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField3Field, value) != true)) {
                     this.spareField3Field = value;
-                    this.RaisePropertyChanged("SpareField3");
+                    this.RaisePropertyChanged("BYZD3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD4")]
-        public string SpareField4 {
+        public string BYZD4 {
             get {
                 return this.spareField4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField4Field, value) != true)) {
                     this.spareField4Field = value;
-                    this.RaisePropertyChanged("SpareField4");
+                    this.RaisePropertyChanged("BYZD4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD5")]
-        public string SpareField5 {
+        public string BYZD5 {
             get {
                 return this.spareField5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField5Field, value) != true)) {
                     this.spareField5Field = value;
-                    this.RaisePropertyChanged("SpareField5");
+                    this.RaisePropertyChanged("BYZD5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD6")]
-        public string SpareField6 {
+        public string BYZD6 {
             get {
                 return this.spareField6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField6Field, value) != true)) {
                     this.spareField6Field = value;
-                    this.RaisePropertyChanged("SpareField6");
+                    this.RaisePropertyChanged("BYZD6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD7")]
-        public string SpareField7 {
+        public string BYZD7 {
             get {
                 return this.spareField7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField7Field, value) != true)) {
                     this.spareField7Field = value;
-                    this.RaisePropertyChanged("SpareField7");
+                    this.RaisePropertyChanged("BYZD7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD8")]
-        public string SpareField8 {
+        public string BYZD8 {
             get {
                 return this.spareField8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField8Field, value) != true)) {
                     this.spareField8Field = value;
-                    this.RaisePropertyChanged("SpareField8");
+                    this.RaisePropertyChanged("BYZD8");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYZD9")]
-        public string SpareField9 {
+        public string BYZD9 {
             get {
                 return this.spareField9Field;
             }
             set {
                 if ((object.ReferenceEquals(this.spareField9Field, value) != true)) {
                     this.spareField9Field = value;
-                    this.RaisePropertyChanged("SpareField9");
+                    this.RaisePropertyChanged("BYZD9");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string DocumentNo {
+        public string CZWDBH {
             get {
                 return this.documentNoField;
             }
             set {
                 if ((object.ReferenceEquals(this.documentNoField, value) != true)) {
                     this.documentNoField = value;
-                    this.RaisePropertyChanged("DocumentNo");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> DocumentSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.documentSeqField;
             }
             set {
                 if ((this.documentSeqField.Equals(value) != true)) {
                     this.documentSeqField = value;
-                    this.RaisePropertyChanged("DocumentSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FPGJLB")]
-        public System.Nullable<short> InvoiceCategory {
+        public System.Nullable<short> FPGJLB {
             get {
                 return this.invoiceCategoryField;
             }
             set {
                 if ((this.invoiceCategoryField.Equals(value) != true)) {
                     this.invoiceCategoryField = value;
-                    this.RaisePropertyChanged("InvoiceCategory");
+                    this.RaisePropertyChanged("FPGJLB");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FPHM")]
-        public string InvoiceNumber {
+        public string FPHM {
             get {
                 return this.invoiceNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.invoiceNumberField, value) != true)) {
                     this.invoiceNumberField = value;
-                    this.RaisePropertyChanged("InvoiceNumber");
+                    this.RaisePropertyChanged("FPHM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FPLB")]
-        public string InvoiceType {
+        public string FPLB {
             get {
                 return this.invoiceTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.invoiceTypeField, value) != true)) {
                     this.invoiceTypeField = value;
-                    this.RaisePropertyChanged("InvoiceType");
+                    this.RaisePropertyChanged("FPLB");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GJMC")]
-        public string ItemName {
+        public string GJMC {
             get {
                 return this.itemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.itemNameField, value) != true)) {
                     this.itemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("GJMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.amountField;
             }
             set {
                 if ((this.amountField.Equals(value) != true)) {
                     this.amountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SE")]
-        public System.Nullable<decimal> TaxAmount {
+        public System.Nullable<decimal> SE {
             get {
                 return this.taxAmountField;
             }
             set {
                 if ((this.taxAmountField.Equals(value) != true)) {
                     this.taxAmountField = value;
-                    this.RaisePropertyChanged("TaxAmount");
+                    this.RaisePropertyChanged("SE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SFDK")]
-        public string IsDeductible {
+        public string SFDK {
             get {
                 return this.isDeductibleField;
             }
             set {
                 if ((object.ReferenceEquals(this.isDeductibleField, value) != true)) {
                     this.isDeductibleField = value;
-                    this.RaisePropertyChanged("IsDeductible");
+                    this.RaisePropertyChanged("SFDK");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SFJZJT")]
-        public string IsSpecialTax {
+        public string SFJZJT {
             get {
                 return this.isSpecialTaxField;
             }
             set {
                 if ((object.ReferenceEquals(this.isSpecialTaxField, value) != true)) {
                     this.isSpecialTaxField = value;
-                    this.RaisePropertyChanged("IsSpecialTax");
+                    this.RaisePropertyChanged("SFJZJT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SL")]
-        public string TaxRate {
+        public string SL {
             get {
                 return this.taxRateField;
             }
             set {
                 if ((object.ReferenceEquals(this.taxRateField, value) != true)) {
                     this.taxRateField = value;
-                    this.RaisePropertyChanged("TaxRate");
+                    this.RaisePropertyChanged("SL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.summaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.summaryField, value) != true)) {
                     this.summaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZZSYSLWFWMC")]
-        public string VatServiceName {
+        public string ZZSYSLWFWMC {
             get {
                 return this.vatServiceNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.vatServiceNameField, value) != true)) {
                     this.vatServiceNameField = value;
-                    this.RaisePropertyChanged("VatServiceName");
+                    this.RaisePropertyChanged("ZZSYSLWFWMC");
                 }
             }
         }

@@ -567,10 +567,10 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         /// <summary>
-        /// The method name follows the table, but the entity type is DeductibleInputTaxEntity.
+        /// The method name follows the table, but the entity type is SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity.
         /// Filter and result use that same type.
         /// </summary>
-        public DeductibleInputTaxEntity[] ScreenSB_YBNSR_ZZSSBBQDKJXSEJGMXB(UserManagementEntity userEntity, DeductibleInputTaxEntity entity)
+        public SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity[] ScreenSB_YBNSR_ZZSSBBQDKJXSEJGMXB(UserManagementEntity userEntity, SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity entity)
         {
             return base.Channel.ScreenSB_YBNSR_ZZSSBBQDKJXSEJGMXB(userEntity, entity);
         }
@@ -585,18 +585,18 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         /// <summary>
-        /// The filter and result type is CumulativeDeclarationEntity, not a type named after the
+        /// The filter and result type is SB_YBNSR_ZZSSBTLJSJJNSSBBEntity, not a type named after the
         /// table. Only a screen query is offered.
         /// </summary>
-        public CumulativeDeclarationEntity[] ScreenSB_YBNSR_ZZSSBTLJSJJNSSBB(UserManagementEntity userEntity, CumulativeDeclarationEntity entity)
+        public SB_YBNSR_ZZSSBTLJSJJNSSBBEntity[] ScreenSB_YBNSR_ZZSSBTLJSJJNSSBB(UserManagementEntity userEntity, SB_YBNSR_ZZSSBTLJSJJNSSBBEntity entity)
         {
             return base.Channel.ScreenSB_YBNSR_ZZSSBTLJSJJNSSBB(userEntity, entity);
         }
 
         /// <summary>
-        /// The filter and result type is VatPayableEntity. Only a screen query is offered.
+        /// The filter and result type is SB_YBNSR_ZZSSBZZSYJSKBEntity. Only a screen query is offered.
         /// </summary>
-        public VatPayableEntity[] ScreenSB_YBNSR_ZZSSBZZSYJSKB(UserManagementEntity userEntity, VatPayableEntity entity)
+        public SB_YBNSR_ZZSSBZZSYJSKBEntity[] ScreenSB_YBNSR_ZZSSBZZSYJSKB(UserManagementEntity userEntity, SB_YBNSR_ZZSSBZZSYJSKBEntity entity)
         {
             return base.Channel.ScreenSB_YBNSR_ZZSSBZZSYJSKB(userEntity, entity);
         }

@@ -2,11 +2,9 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     public partial class MibetoServiceClient : System.ServiceModel.ClientBase<Mibeto.KJPT.Client.Server.MibetoService.IMibetoService>, Mibeto.KJPT.Client.Server.MibetoService.IMibetoService {
                 
         /// <summary>
-        /// Forwards to the contract operation UpdateSB_SDSNBA_YFXMKJKCYJKFFYQKGJB. The public name
-        /// differs from the wire name, so a rename here must leave the channel call unchanged, or
-        /// the call no longer matches the service contract.
+        /// Forwards to the contract operation UpdateSB_SDSNBA_YFXMKJKCYJKFFYQKGJB.
         /// </summary>
-        public int UpdateDeclarationFormA(UserManagementEntity userEntity, DeclarationFormAEntity entity) {
+        public int UpdateSB_SDSNBA_YFXMKJKCYJKFFYQKGJB(UserManagementEntity userEntity, SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity entity) {
             return base.Channel.UpdateSB_SDSNBA_YFXMKJKCYJKFFYQKGJB(userEntity, entity);
         }
         
@@ -14,7 +12,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// Deletes one form A record by its GUID string. The int result is whatever the service
         /// returns and is passed through unchanged; this proxy does not interpret it.
         /// </summary>
-        public int DeleteDeclarationFormA(UserManagementEntity userEntity, string deleteGUID) {
+        public int DeleteSB_SDSNBA_YFXMKJKCYJKFFYQKGJB(UserManagementEntity userEntity, string deleteGUID) {
             return base.Channel.DeleteSB_SDSNBA_YFXMKJKCYJKFFYQKGJB(userEntity, deleteGUID);
         }
         
@@ -60,58 +58,55 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// operations. The two wire names differ only by the BT suffix, so keep each wrapper paired
         /// with its own channel call.
         /// </summary>
-        public DeclarationHeaderEntity QueryDeclarationFormBByGuid(UserManagementEntity userEntity, string queryGUID) {
+        public SB_SDSNBAHZNSYBAYHXXQDBTEntity QuerySB_SDSNBAHZNSYBAYHXXQDBTByGUID(UserManagementEntity userEntity, string queryGUID) {
             return base.Channel.QuerySB_SDSNBAHZNSYBAYHXXQDBTByGUID(userEntity, queryGUID);
         }
         
-        /// <summary>
-        /// The wire operation name ends in All, while the public name is the plural form name.
-        /// </summary>
-        public DeclarationHeaderEntity[] QueryDeclarationFormBs(UserManagementEntity userEntity) {
+        public SB_SDSNBAHZNSYBAYHXXQDBTEntity[] QuerySB_SDSNBAHZNSYBAYHXXQDBTAll(UserManagementEntity userEntity) {
             return base.Channel.QuerySB_SDSNBAHZNSYBAYHXXQDBTAll(userEntity);
         }
         
-        public DeclarationHeaderEntity[] ScreenDeclarationFormBs(UserManagementEntity userEntity, DeclarationHeaderEntity entity) {
+        public SB_SDSNBAHZNSYBAYHXXQDBTEntity[] ScreenSB_SDSNBAHZNSYBAYHXXQDBT(UserManagementEntity userEntity, SB_SDSNBAHZNSYBAYHXXQDBTEntity entity) {
             return base.Channel.ScreenSB_SDSNBAHZNSYBAYHXXQDBT(userEntity, entity);
         }
         
-        public int InsertDeclarationFormB(UserManagementEntity userEntity, DeclarationHeaderEntity entity) {
+        public int InsertSB_SDSNBAHZNSYBAYHXXQDBT(UserManagementEntity userEntity, SB_SDSNBAHZNSYBAYHXXQDBTEntity entity) {
             return base.Channel.InsertSB_SDSNBAHZNSYBAYHXXQDBT(userEntity, entity);
         }
         
-        public int UpdateDeclarationFormB(UserManagementEntity userEntity, DeclarationHeaderEntity entity) {
+        public int UpdateSB_SDSNBAHZNSYBAYHXXQDBT(UserManagementEntity userEntity, SB_SDSNBAHZNSYBAYHXXQDBTEntity entity) {
             return base.Channel.UpdateSB_SDSNBAHZNSYBAYHXXQDBT(userEntity, entity);
         }
         
-        public int DeleteDeclarationFormB(UserManagementEntity userEntity, string deleteGUID) {
+        public int DeleteSB_SDSNBAHZNSYBAYHXXQDBT(UserManagementEntity userEntity, string deleteGUID) {
             return base.Channel.DeleteSB_SDSNBAHZNSYBAYHXXQDBT(userEntity, deleteGUID);
         }
         
         /// <summary>
-        /// The result type is DeclarationListEntity, while form B uses DeclarationHeaderEntity.
+        /// The result type is SB_SDSNBAHZNSYBAYHXXQDEntity, while form B uses SB_SDSNBAHZNSYBAYHXXQDBTEntity.
         /// Swapping the two channel calls would change the types that are deserialized.
         /// </summary>
-        public DeclarationListEntity QueryDeclarationFormCByGuid(UserManagementEntity userEntity, string queryGUID) {
+        public SB_SDSNBAHZNSYBAYHXXQDEntity QuerySB_SDSNBAHZNSYBAYHXXQDByGUID(UserManagementEntity userEntity, string queryGUID) {
             return base.Channel.QuerySB_SDSNBAHZNSYBAYHXXQDByGUID(userEntity, queryGUID);
         }
         
-        public DeclarationListEntity[] QueryDeclarationFormCs(UserManagementEntity userEntity) {
+        public SB_SDSNBAHZNSYBAYHXXQDEntity[] QuerySB_SDSNBAHZNSYBAYHXXQDAll(UserManagementEntity userEntity) {
             return base.Channel.QuerySB_SDSNBAHZNSYBAYHXXQDAll(userEntity);
         }
         
-        public DeclarationListEntity[] ScreenDeclarationFormCs(UserManagementEntity userEntity, DeclarationListEntity entity) {
+        public SB_SDSNBAHZNSYBAYHXXQDEntity[] ScreenSB_SDSNBAHZNSYBAYHXXQD(UserManagementEntity userEntity, SB_SDSNBAHZNSYBAYHXXQDEntity entity) {
             return base.Channel.ScreenSB_SDSNBAHZNSYBAYHXXQD(userEntity, entity);
         }
         
-        public int InsertDeclarationFormC(UserManagementEntity userEntity, DeclarationListEntity entity) {
+        public int InsertSB_SDSNBAHZNSYBAYHXXQD(UserManagementEntity userEntity, SB_SDSNBAHZNSYBAYHXXQDEntity entity) {
             return base.Channel.InsertSB_SDSNBAHZNSYBAYHXXQD(userEntity, entity);
         }
         
-        public int UpdateDeclarationFormC(UserManagementEntity userEntity, DeclarationListEntity entity) {
+        public int UpdateSB_SDSNBAHZNSYBAYHXXQD(UserManagementEntity userEntity, SB_SDSNBAHZNSYBAYHXXQDEntity entity) {
             return base.Channel.UpdateSB_SDSNBAHZNSYBAYHXXQD(userEntity, entity);
         }
         
-        public int DeleteDeclarationFormC(UserManagementEntity userEntity, string deleteGUID) {
+        public int DeleteSB_SDSNBAHZNSYBAYHXXQD(UserManagementEntity userEntity, string deleteGUID) {
             return base.Channel.DeleteSB_SDSNBAHZNSYBAYHXXQD(userEntity, deleteGUID);
         }
         
@@ -292,7 +287,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// <summary>
         /// Public VAT names map to the SB_YBNSR_ZZSGJB operations. Keep that mapping when renaming.
         /// </summary>
-        public SB_YBNSR_ZZSGJBEntity[] ScreenVatTaxBasics(UserManagementEntity userEntity, SB_YBNSR_ZZSGJBEntity entity) {
+        public SB_YBNSR_ZZSGJBEntity[] ScreenSB_YBNSR_ZZSGJB(UserManagementEntity userEntity, SB_YBNSR_ZZSGJBEntity entity) {
             return base.Channel.ScreenSB_YBNSR_ZZSGJB(userEntity, entity);
         }
         
@@ -300,23 +295,23 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// Filters by an SB_SBJLBEntity and calls the QuerySB_YBNSR_ZZSGJBWhereSBJLB operation, so
         /// the argument type differs from the returned element type.
         /// </summary>
-        public SB_YBNSR_ZZSGJBEntity[] QueryVatTaxBasicsByDeclarationLog(UserManagementEntity userEntity, SB_SBJLBEntity entity) {
+        public SB_YBNSR_ZZSGJBEntity[] QuerySB_YBNSR_ZZSGJBWhereSBJLB(UserManagementEntity userEntity, SB_SBJLBEntity entity) {
             return base.Channel.QuerySB_YBNSR_ZZSGJBWhereSBJLB(userEntity, entity);
         }
         
-        public int InsertVatTaxBasic(UserManagementEntity userEntity, SB_YBNSR_ZZSGJBEntity entity) {
+        public int InsertSB_YBNSR_ZZSGJB(UserManagementEntity userEntity, SB_YBNSR_ZZSGJBEntity entity) {
             return base.Channel.InsertSB_YBNSR_ZZSGJB(userEntity, entity);
         }
         
         /// <summary>
         /// Sends the whole array in one request and returns the service's string result. It does
-        /// not loop over the entries or call InsertVatTaxBasic for each one.
+        /// not loop over the entries or call InsertSB_YBNSR_ZZSGJB for each one.
         /// </summary>
         public string InsertSB_YBNSR_ZZSGJBList(UserManagementEntity userEntity, SB_YBNSR_ZZSGJBEntity[] Listentity) {
             return base.Channel.InsertSB_YBNSR_ZZSGJBList(userEntity, Listentity);
         }
         
-        public int UpdateVatTaxBasic(UserManagementEntity userEntity, SB_YBNSR_ZZSGJBEntity entity) {
+        public int UpdateSB_YBNSR_ZZSGJB(UserManagementEntity userEntity, SB_YBNSR_ZZSGJBEntity entity) {
             return base.Channel.UpdateSB_YBNSR_ZZSGJB(userEntity, entity);
         }
         
@@ -328,7 +323,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// Deletes by the CZWDBH key through the ...ByCZWDBH operation, not by a single record
         /// GUID. One call can therefore affect every row that shares that key.
         /// </summary>
-        public int DeleteVatTaxBasicByOperationId(UserManagementEntity userEntity, string CZWDBH) {
+        public int DeleteSB_YBNSR_ZZSGJBByCZWDBH(UserManagementEntity userEntity, string CZWDBH) {
             return base.Channel.DeleteSB_YBNSR_ZZSGJBByCZWDBH(userEntity, CZWDBH);
         }
         

@@ -357,30 +357,30 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         /// <summary>
-        /// The YGZSFFXCSMXB operations exchange VatReturnDetailEntity, not a type named after the
+        /// The YGZSFFXCSMXB operations exchange SB_YBNSR_ZZS_YGZSFFXCSMXBEntity, not a type named after the
         /// table. Code that works on this schedule must use that type.
         /// </summary>
-        public Mibeto.KJPT.Client.Server.MibetoService.VatReturnDetailEntity QuerySB_YBNSR_ZZS_YGZSFFXCSMXBByGUID(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, string queryGUID) {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZS_YGZSFFXCSMXBEntity QuerySB_YBNSR_ZZS_YGZSFFXCSMXBByGUID(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, string queryGUID) {
             return base.Channel.QuerySB_YBNSR_ZZS_YGZSFFXCSMXBByGUID(userEntity, queryGUID);
         }
         
-        public Mibeto.KJPT.Client.Server.MibetoService.VatReturnDetailEntity[] QuerySB_YBNSR_ZZS_YGZSFFXCSMXBAll(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity) {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZS_YGZSFFXCSMXBEntity[] QuerySB_YBNSR_ZZS_YGZSFFXCSMXBAll(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity) {
             return base.Channel.QuerySB_YBNSR_ZZS_YGZSFFXCSMXBAll(userEntity);
         }
         
         /// <summary>
-        /// The VatReturnDetailEntity is sent as filter criteria. The service chooses which fields
+        /// The SB_YBNSR_ZZS_YGZSFFXCSMXBEntity is sent as filter criteria. The service chooses which fields
         /// it matches on.
         /// </summary>
-        public Mibeto.KJPT.Client.Server.MibetoService.VatReturnDetailEntity[] ScreenSB_YBNSR_ZZS_YGZSFFXCSMXB(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.VatReturnDetailEntity entity) {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZS_YGZSFFXCSMXBEntity[] ScreenSB_YBNSR_ZZS_YGZSFFXCSMXB(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZS_YGZSFFXCSMXBEntity entity) {
             return base.Channel.ScreenSB_YBNSR_ZZS_YGZSFFXCSMXB(userEntity, entity);
         }
         
-        public int InsertSB_YBNSR_ZZS_YGZSFFXCSMXB(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.VatReturnDetailEntity entity) {
+        public int InsertSB_YBNSR_ZZS_YGZSFFXCSMXB(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZS_YGZSFFXCSMXBEntity entity) {
             return base.Channel.InsertSB_YBNSR_ZZS_YGZSFFXCSMXB(userEntity, entity);
         }
         
-        public int UpdateSB_YBNSR_ZZS_YGZSFFXCSMXB(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.VatReturnDetailEntity entity) {
+        public int UpdateSB_YBNSR_ZZS_YGZSFFXCSMXB(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZS_YGZSFFXCSMXBEntity entity) {
             return base.Channel.UpdateSB_YBNSR_ZZS_YGZSFFXCSMXB(userEntity, entity);
         }
         

@@ -92,11 +92,9 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         /// <summary>
-        /// The client name differs from the contract name. This forwards to QuerySB_XXGLByXXBM, so
-        /// a search for the contract operation will not find this wrapper by name. Keep the mapping
-        /// if either side is renamed.
+        /// This forwards to QuerySB_XXGLByXXBM.
         /// </summary>
-        public SB_XXGLEntity QueryInformationRecordByCode(UserManagementEntity userEntity, string XXBM)
+        public SB_XXGLEntity QuerySB_XXGLByXXBM(UserManagementEntity userEntity, string XXBM)
         {
             return base.Channel.QuerySB_XXGLByXXBM(userEntity, XXBM);
         }
@@ -159,7 +157,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// QuerySB_SDSNBA_CZ_CLBGByCZWDBH. Whatever value the caller supplies goes to the server as
         /// that key. This returns an array, unlike the ByGUID query that follows.
         /// </summary>
-        public SB_SDSNBA_CZ_CLBGEntity[] QueryProcessingReportsByCode(UserManagementEntity userEntity, string queryGUID)
+        public SB_SDSNBA_CZ_CLBGEntity[] QuerySB_SDSNBA_CZ_CLBGByCZWDBH(UserManagementEntity userEntity, string queryGUID)
         {
             return base.Channel.QuerySB_SDSNBA_CZ_CLBGByCZWDBH(userEntity, queryGUID);
         }
@@ -221,15 +219,15 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// The client name is English but the call goes to QuerySB_SDSNBA_CZ_GQSG_GQSGByGUID.
         /// Callers elsewhere use this name, so renaming it here breaks them, not the contract.
         /// </summary>
-        public SB_SDSNBA_CZ_GQSG_GQSGEntity QueryEquityAcquisitionByGuid(UserManagementEntity userEntity, string queryGUID)
+        public SB_SDSNBA_CZ_GQSG_GQSGEntity QuerySB_SDSNBA_CZ_GQSG_GQSGByGUID(UserManagementEntity userEntity, string queryGUID)
         {
             return base.Channel.QuerySB_SDSNBA_CZ_GQSG_GQSGByGUID(userEntity, queryGUID);
         }
-        public SB_SDSNBA_CZ_GQSG_GQSGEntity[] QueryAllEquityAcquisitions(UserManagementEntity userEntity)
+        public SB_SDSNBA_CZ_GQSG_GQSGEntity[] QuerySB_SDSNBA_CZ_GQSG_GQSGAll(UserManagementEntity userEntity)
         {
             return base.Channel.QuerySB_SDSNBA_CZ_GQSG_GQSGAll(userEntity);
         }
-        public SB_SDSNBA_CZ_GQSG_GQSGEntity[] ScreenEquityAcquisitions(UserManagementEntity userEntity, SB_SDSNBA_CZ_GQSG_GQSGEntity entity)
+        public SB_SDSNBA_CZ_GQSG_GQSGEntity[] ScreenSB_SDSNBA_CZ_GQSG_GQSG(UserManagementEntity userEntity, SB_SDSNBA_CZ_GQSG_GQSGEntity entity)
         {
             return base.Channel.ScreenSB_SDSNBA_CZ_GQSG_GQSG(userEntity, entity);
         }
@@ -241,7 +239,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// This forwards to UpdateSB_SDSNBA_CZ_GQSG_GQSG. Insert and Delete for the same entity
         /// keep their contract names, so the group uses mixed naming.
         /// </summary>
-        public int UpdateEquityAcquisition(UserManagementEntity userEntity, SB_SDSNBA_CZ_GQSG_GQSGEntity entity)
+        public int UpdateSB_SDSNBA_CZ_GQSG_GQSG(UserManagementEntity userEntity, SB_SDSNBA_CZ_GQSG_GQSGEntity entity)
         {
             return base.Channel.UpdateSB_SDSNBA_CZ_GQSG_GQSG(userEntity, entity);
         }
@@ -253,7 +251,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// <summary>
         /// This forwards to QuerySB_SDSNBA_CZ_GQSG_GQZCByGUID under an English client name.
         /// </summary>
-        public SB_SDSNBA_CZ_GQSG_GQZCEntity QueryAssetAcquisitionByGuid(UserManagementEntity userEntity, string queryGUID)
+        public SB_SDSNBA_CZ_GQSG_GQZCEntity QuerySB_SDSNBA_CZ_GQSG_GQZCByGUID(UserManagementEntity userEntity, string queryGUID)
         {
             return base.Channel.QuerySB_SDSNBA_CZ_GQSG_GQZCByGUID(userEntity, queryGUID);
         }
@@ -273,7 +271,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// This forwards to UpdateSB_SDSNBA_CZ_GQSG_GQZC. The other members of this group keep the
         /// contract name.
         /// </summary>
-        public int UpdateAssetAcquisition(UserManagementEntity userEntity, SB_SDSNBA_CZ_GQSG_GQZCEntity entity)
+        public int UpdateSB_SDSNBA_CZ_GQSG_GQZC(UserManagementEntity userEntity, SB_SDSNBA_CZ_GQSG_GQZCEntity entity)
         {
             return base.Channel.UpdateSB_SDSNBA_CZ_GQSG_GQZC(userEntity, entity);
         }
@@ -285,7 +283,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// <summary>
         /// This forwards to QuerySB_SDSNBA_CZ_GQSG_XMMXByGUID under an English client name.
         /// </summary>
-        public SB_SDSNBA_CZ_GQSG_XMMXEntity QueryAcquisitionItemByGuid(UserManagementEntity userEntity, string queryGUID)
+        public SB_SDSNBA_CZ_GQSG_XMMXEntity QuerySB_SDSNBA_CZ_GQSG_XMMXByGUID(UserManagementEntity userEntity, string queryGUID)
         {
             return base.Channel.QuerySB_SDSNBA_CZ_GQSG_XMMXByGUID(userEntity, queryGUID);
         }
@@ -495,7 +493,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
             return base.Channel.DeleteResidentEnterpriseReport(userEntity, SBZBZJ);
         }
 
-        public EnterpriseReportSummaryEntity QueryForeignEnterpriseReportHeaderByApplicationGuid(UserManagementEntity userEntity, string queryGUID)
+        public SB_JMQYCGWGQYXXBGB_BTEntity QuerySB_JMQYCGWGQYXXBGB_BTBySQZBGuid(UserManagementEntity userEntity, string queryGUID)
         {
             // This goes to QuerySB_JMQYCGWGQYXXBGB_BTBySQZBGuid, not to the ByGUID operation used
             // by the next method. The two wrappers take the same parameter types. Swapping them
@@ -503,125 +501,118 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
             return base.Channel.QuerySB_JMQYCGWGQYXXBGB_BTBySQZBGuid(userEntity, queryGUID);
         }
         /// <summary>
-        /// This forwards to QuerySB_JMQYCGWGQYXXBGB_BTByGUID. The contract types are the
-        /// SB_JMQYCGWGQYXXBGB_BT operations, even though the client-facing name says
-        /// ForeignEnterpriseReportHeader.
+        /// This forwards to QuerySB_JMQYCGWGQYXXBGB_BTByGUID.
         /// </summary>
-        public EnterpriseReportSummaryEntity QueryForeignEnterpriseReportHeaderByGuid(UserManagementEntity userEntity, string queryGUID)
+        public SB_JMQYCGWGQYXXBGB_BTEntity QuerySB_JMQYCGWGQYXXBGB_BTByGUID(UserManagementEntity userEntity, string queryGUID)
         {
             return base.Channel.QuerySB_JMQYCGWGQYXXBGB_BTByGUID(userEntity, queryGUID);
         }
-        public EnterpriseReportSummaryEntity[] QueryAllForeignEnterpriseReportHeaders(UserManagementEntity userEntity)
+        public SB_JMQYCGWGQYXXBGB_BTEntity[] QuerySB_JMQYCGWGQYXXBGB_BTAll(UserManagementEntity userEntity)
         {
             return base.Channel.QuerySB_JMQYCGWGQYXXBGB_BTAll(userEntity);
         }
-        /// <summary>
-        /// Entity types here use the client-facing names. The contract operations are the
-        /// SB_JMQYCGWGQYXXBGB_* methods, so the names on the two sides differ throughout this
-        /// region.
-        /// </summary>
-        public EnterpriseReportSummaryEntity[] ScreenForeignEnterpriseReportHeaders(UserManagementEntity userEntity, EnterpriseReportSummaryEntity entity)
+        public SB_JMQYCGWGQYXXBGB_BTEntity[] ScreenSB_JMQYCGWGQYXXBGB_BT(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_BTEntity entity)
         {
             return base.Channel.ScreenSB_JMQYCGWGQYXXBGB_BT(userEntity, entity);
         }
-        public int InsertForeignEnterpriseReportHeader(UserManagementEntity userEntity, EnterpriseReportSummaryEntity entity)
+        public int InsertSB_JMQYCGWGQYXXBGB_BT(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_BTEntity entity)
         {
             return base.Channel.InsertSB_JMQYCGWGQYXXBGB_BT(userEntity, entity);
         }
-        public int UpdateForeignEnterpriseReportHeader(UserManagementEntity userEntity, EnterpriseReportSummaryEntity entity)
+        public int UpdateSB_JMQYCGWGQYXXBGB_BT(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_BTEntity entity)
         {
             return base.Channel.UpdateSB_JMQYCGWGQYXXBGB_BT(userEntity, entity);
         }
-        public int DeleteForeignEnterpriseReportHeader(UserManagementEntity userEntity, string deleteGUID)
+        public int DeleteSB_JMQYCGWGQYXXBGB_BT(UserManagementEntity userEntity, string deleteGUID)
         {
             return base.Channel.DeleteSB_JMQYCGWGQYXXBGB_BT(userEntity, deleteGUID);
         }
 
-        public ForeignEnterpriseReportItem1Entity QueryForeignEnterpriseReportItem1ByGuid(UserManagementEntity userEntity, string queryGUID)
+        public SB_JMQYCGWGQYXXBGB_MX1Entity QuerySB_JMQYCGWGQYXXBGB_MX1ByGUID(UserManagementEntity userEntity, string queryGUID)
         {
             return base.Channel.QuerySB_JMQYCGWGQYXXBGB_MX1ByGUID(userEntity, queryGUID);
         }
-        public ForeignEnterpriseReportItem1Entity[] QueryAllForeignEnterpriseReportItem1s(UserManagementEntity userEntity)
+        public SB_JMQYCGWGQYXXBGB_MX1Entity[] QuerySB_JMQYCGWGQYXXBGB_MX1All(UserManagementEntity userEntity)
         {
             return base.Channel.QuerySB_JMQYCGWGQYXXBGB_MX1All(userEntity);
         }
-        public ForeignEnterpriseReportItem1Entity[] ScreenForeignEnterpriseReportItem1s(UserManagementEntity userEntity, ForeignEnterpriseReportItem1Entity entity)
+        public SB_JMQYCGWGQYXXBGB_MX1Entity[] ScreenSB_JMQYCGWGQYXXBGB_MX1(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_MX1Entity entity)
         {
             return base.Channel.ScreenSB_JMQYCGWGQYXXBGB_MX1(userEntity, entity);
         }
-        public int InsertForeignEnterpriseReportItem1(UserManagementEntity userEntity, ForeignEnterpriseReportItem1Entity entity)
+        public int InsertSB_JMQYCGWGQYXXBGB_MX1(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_MX1Entity entity)
         {
             return base.Channel.InsertSB_JMQYCGWGQYXXBGB_MX1(userEntity, entity);
         }
-        public int UpdateForeignEnterpriseReportItem1(UserManagementEntity userEntity, ForeignEnterpriseReportItem1Entity entity)
+        public int UpdateSB_JMQYCGWGQYXXBGB_MX1(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_MX1Entity entity)
         {
             return base.Channel.UpdateSB_JMQYCGWGQYXXBGB_MX1(userEntity, entity);
         }
-        public int DeleteForeignEnterpriseReportItem1(UserManagementEntity userEntity, string deleteGUID)
+        public int DeleteSB_JMQYCGWGQYXXBGB_MX1(UserManagementEntity userEntity, string deleteGUID)
         {
             return base.Channel.DeleteSB_JMQYCGWGQYXXBGB_MX1(userEntity, deleteGUID);
         }
 
         /// <summary>
         /// Item2 through Item4 use the EnterpriseReportDetail*Entity types while Item1 uses
-        /// ForeignEnterpriseReportItem1Entity. Match each one to the right MX operation when
+        /// SB_JMQYCGWGQYXXBGB_MX1Entity. Match each one to the right MX operation when
         /// editing.
         /// </summary>
-        public EnterpriseReportDetailTwoEntity QueryForeignEnterpriseReportItem2ByGuid(UserManagementEntity userEntity, string queryGUID)
+        public SB_JMQYCGWGQYXXBGB_MX2Entity QuerySB_JMQYCGWGQYXXBGB_MX2ByGUID(UserManagementEntity userEntity, string queryGUID)
         {
             return base.Channel.QuerySB_JMQYCGWGQYXXBGB_MX2ByGUID(userEntity, queryGUID);
         }
-        public EnterpriseReportDetailTwoEntity[] QueryAllForeignEnterpriseReportItem2s(UserManagementEntity userEntity)
+        public SB_JMQYCGWGQYXXBGB_MX2Entity[] QuerySB_JMQYCGWGQYXXBGB_MX2All(UserManagementEntity userEntity)
         {
             return base.Channel.QuerySB_JMQYCGWGQYXXBGB_MX2All(userEntity);
         }
-        public EnterpriseReportDetailTwoEntity[] ScreenForeignEnterpriseReportItem2s(UserManagementEntity userEntity, EnterpriseReportDetailTwoEntity entity)
+        public SB_JMQYCGWGQYXXBGB_MX2Entity[] ScreenSB_JMQYCGWGQYXXBGB_MX2(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_MX2Entity entity)
         {
             return base.Channel.ScreenSB_JMQYCGWGQYXXBGB_MX2(userEntity, entity);
         }
-        public int InsertForeignEnterpriseReportItem2(UserManagementEntity userEntity, EnterpriseReportDetailTwoEntity entity)
+        public int InsertSB_JMQYCGWGQYXXBGB_MX2(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_MX2Entity entity)
         {
             return base.Channel.InsertSB_JMQYCGWGQYXXBGB_MX2(userEntity, entity);
         }
-        public int UpdateForeignEnterpriseReportItem2(UserManagementEntity userEntity, EnterpriseReportDetailTwoEntity entity)
+        public int UpdateSB_JMQYCGWGQYXXBGB_MX2(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_MX2Entity entity)
         {
             return base.Channel.UpdateSB_JMQYCGWGQYXXBGB_MX2(userEntity, entity);
         }
-        public int DeleteForeignEnterpriseReportItem2(UserManagementEntity userEntity, string deleteGUID)
+        public int DeleteSB_JMQYCGWGQYXXBGB_MX2(UserManagementEntity userEntity, string deleteGUID)
         {
             return base.Channel.DeleteSB_JMQYCGWGQYXXBGB_MX2(userEntity, deleteGUID);
         }
 
-        public EnterpriseReportDetailThreeEntity QueryForeignEnterpriseReportItem3ByGuid(UserManagementEntity userEntity, string queryGUID)
+        public SB_JMQYCGWGQYXXBGB_MX3Entity QuerySB_JMQYCGWGQYXXBGB_MX3ByGUID(UserManagementEntity userEntity, string queryGUID)
         {
             return base.Channel.QuerySB_JMQYCGWGQYXXBGB_MX3ByGUID(userEntity, queryGUID);
         }
-        public EnterpriseReportDetailThreeEntity[] QueryAllForeignEnterpriseReportItem3s(UserManagementEntity userEntity)
+        public SB_JMQYCGWGQYXXBGB_MX3Entity[] QuerySB_JMQYCGWGQYXXBGB_MX3All(UserManagementEntity userEntity)
         {
             return base.Channel.QuerySB_JMQYCGWGQYXXBGB_MX3All(userEntity);
         }
-        public EnterpriseReportDetailThreeEntity[] ScreenForeignEnterpriseReportItem3s(UserManagementEntity userEntity, EnterpriseReportDetailThreeEntity entity)
+        public SB_JMQYCGWGQYXXBGB_MX3Entity[] ScreenSB_JMQYCGWGQYXXBGB_MX3(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_MX3Entity entity)
         {
             return base.Channel.ScreenSB_JMQYCGWGQYXXBGB_MX3(userEntity, entity);
         }
-        public int InsertForeignEnterpriseReportItem3(UserManagementEntity userEntity, EnterpriseReportDetailThreeEntity entity)
+        public int InsertSB_JMQYCGWGQYXXBGB_MX3(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_MX3Entity entity)
         {
             return base.Channel.InsertSB_JMQYCGWGQYXXBGB_MX3(userEntity, entity);
         }
-        public int UpdateForeignEnterpriseReportItem3(UserManagementEntity userEntity, EnterpriseReportDetailThreeEntity entity)
+        public int UpdateSB_JMQYCGWGQYXXBGB_MX3(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_MX3Entity entity)
         {
             return base.Channel.UpdateSB_JMQYCGWGQYXXBGB_MX3(userEntity, entity);
         }
-        public int DeleteForeignEnterpriseReportItem3(UserManagementEntity userEntity, string deleteGUID)
+        public int DeleteSB_JMQYCGWGQYXXBGB_MX3(UserManagementEntity userEntity, string deleteGUID)
         {
             return base.Channel.DeleteSB_JMQYCGWGQYXXBGB_MX3(userEntity, deleteGUID);
         }
 
-        public EnterpriseReportDetailFourEntity QueryForeignEnterpriseReportItem4ByGuid(UserManagementEntity userEntity, string queryGUID)
+        public SB_JMQYCGWGQYXXBGB_MX4Entity QuerySB_JMQYCGWGQYXXBGB_MX4ByGUID(UserManagementEntity userEntity, string queryGUID)
         {
             return base.Channel.QuerySB_JMQYCGWGQYXXBGB_MX4ByGUID(userEntity, queryGUID);
         }
-        public EnterpriseReportDetailFourEntity[] QueryAllForeignEnterpriseReportItem4s(UserManagementEntity userEntity)
+        public SB_JMQYCGWGQYXXBGB_MX4Entity[] QuerySB_JMQYCGWGQYXXBGB_MX4All(UserManagementEntity userEntity)
         {
             return base.Channel.QuerySB_JMQYCGWGQYXXBGB_MX4All(userEntity);
         }
@@ -629,7 +620,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// Item4 exposes only query and screen operations here. Unlike items 1 to 3, it has no
         /// insert, update or delete wrappers.
         /// </summary>
-        public EnterpriseReportDetailFourEntity[] ScreenForeignEnterpriseReportItem4s(UserManagementEntity userEntity, EnterpriseReportDetailFourEntity entity)
+        public SB_JMQYCGWGQYXXBGB_MX4Entity[] ScreenSB_JMQYCGWGQYXXBGB_MX4(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_MX4Entity entity)
         {
             return base.Channel.ScreenSB_JMQYCGWGQYXXBGB_MX4(userEntity, entity);
         }

@@ -1,22 +1,17 @@
 namespace Mibeto.KJPT.Client.Server.MibetoService {
     public partial class MibetoServiceClient : System.ServiceModel.ClientBase<Mibeto.KJPT.Client.Server.MibetoService.IMibetoService>, Mibeto.KJPT.Client.Server.MibetoService.IMibetoService {
         
-        /// <summary>
-        /// The wrapper name differs from the contract operation it calls. Renaming the wrapper is
-        /// local, but the operation name on the channel must stay as the service contract declares
-        /// it.
-        /// </summary>
-        public int InsertExemptionDetail(UserManagementEntity userEntity, EnterpriseReportDetailFourEntity entity) {
+        public int InsertSB_JMQYCGWGQYXXBGB_MX4(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_MX4Entity entity) {
             // Each access to base.Channel goes through ClientBase, which opens the channel on
             // first use. Every call here is synchronous and blocks until the reply or a timeout.
             return base.Channel.InsertSB_JMQYCGWGQYXXBGB_MX4(userEntity, entity);
         }
         
-        public int UpdateExemptionDetail(UserManagementEntity userEntity, EnterpriseReportDetailFourEntity entity) {
+        public int UpdateSB_JMQYCGWGQYXXBGB_MX4(UserManagementEntity userEntity, SB_JMQYCGWGQYXXBGB_MX4Entity entity) {
             return base.Channel.UpdateSB_JMQYCGWGQYXXBGB_MX4(userEntity, entity);
         }
         
-        public int DeleteExemptionDetail(UserManagementEntity userEntity, string deleteGUID) {
+        public int DeleteSB_JMQYCGWGQYXXBGB_MX4(UserManagementEntity userEntity, string deleteGUID) {
             return base.Channel.DeleteSB_JMQYCGWGQYXXBGB_MX4(userEntity, deleteGUID);
         }
         
@@ -24,7 +19,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// Returns whatever the service sends for this key. Callers should be ready for a null
         /// result when no row matches.
         /// </summary>
-        public SB_SKWGQYXXBGB_BTEntity QueryVatHeaderByGuid(UserManagementEntity userEntity, string queryGUID) {
+        public SB_SKWGQYXXBGB_BTEntity QuerySB_SKWGQYXXBGB_BTByGUID(UserManagementEntity userEntity, string queryGUID) {
             return base.Channel.QuerySB_SKWGQYXXBGB_BTByGUID(userEntity, queryGUID);
         }
         
@@ -32,7 +27,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// The whole array comes back in one message. Large result sets are bounded by the
         /// binding's message size quota, and the call fails instead of truncating.
         /// </summary>
-        public SB_SKWGQYXXBGB_BTEntity[] QueryVatHeaderAll(UserManagementEntity userEntity) {
+        public SB_SKWGQYXXBGB_BTEntity[] QuerySB_SKWGQYXXBGB_BTAll(UserManagementEntity userEntity) {
             return base.Channel.QuerySB_SKWGQYXXBGB_BTAll(userEntity);
         }
         
@@ -40,19 +35,19 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// The entity is serialized and sent as the filter. Changes the service makes to it do not
         /// flow back into the caller's object.
         /// </summary>
-        public SB_SKWGQYXXBGB_BTEntity[] ScreenVatHeader(UserManagementEntity userEntity, SB_SKWGQYXXBGB_BTEntity entity) {
+        public SB_SKWGQYXXBGB_BTEntity[] ScreenSB_SKWGQYXXBGB_BT(UserManagementEntity userEntity, SB_SKWGQYXXBGB_BTEntity entity) {
             return base.Channel.ScreenSB_SKWGQYXXBGB_BT(userEntity, entity);
         }
         
-        public int InsertVatHeader(UserManagementEntity userEntity, SB_SKWGQYXXBGB_BTEntity entity) {
+        public int InsertSB_SKWGQYXXBGB_BT(UserManagementEntity userEntity, SB_SKWGQYXXBGB_BTEntity entity) {
             return base.Channel.InsertSB_SKWGQYXXBGB_BT(userEntity, entity);
         }
         
-        public int UpdateVatHeader(UserManagementEntity userEntity, SB_SKWGQYXXBGB_BTEntity entity) {
+        public int UpdateSB_SKWGQYXXBGB_BT(UserManagementEntity userEntity, SB_SKWGQYXXBGB_BTEntity entity) {
             return base.Channel.UpdateSB_SKWGQYXXBGB_BT(userEntity, entity);
         }
         
-        public int DeleteVatHeader(UserManagementEntity userEntity, string deleteGUID) {
+        public int DeleteSB_SKWGQYXXBGB_BT(UserManagementEntity userEntity, string deleteGUID) {
             return base.Channel.DeleteSB_SKWGQYXXBGB_BT(userEntity, deleteGUID);
         }
         
@@ -80,27 +75,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
             return base.Channel.DeleteSB_SKWGLRFP(userEntity, deleteGUID);
         }
         
-        public ShareholderHoldingInfo QueryDutyRecordByGuid(UserManagementEntity userEntity, string queryGUID) {
+        public SB_CYSKWGQYDZGJMGDCGXXEntity QuerySB_CYSKWGQYDZGJMGDCGXXByGUID(UserManagementEntity userEntity, string queryGUID) {
             return base.Channel.QuerySB_CYSKWGQYDZGJMGDCGXXByGUID(userEntity, queryGUID);
         }
         
-        public ShareholderHoldingInfo[] QueryDutyRecordAll(UserManagementEntity userEntity) {
+        public SB_CYSKWGQYDZGJMGDCGXXEntity[] QuerySB_CYSKWGQYDZGJMGDCGXXAll(UserManagementEntity userEntity) {
             return base.Channel.QuerySB_CYSKWGQYDZGJMGDCGXXAll(userEntity);
         }
         
-        public ShareholderHoldingInfo[] ScreenDutyRecord(UserManagementEntity userEntity, ShareholderHoldingInfo entity) {
+        public SB_CYSKWGQYDZGJMGDCGXXEntity[] ScreenSB_CYSKWGQYDZGJMGDCGXX(UserManagementEntity userEntity, SB_CYSKWGQYDZGJMGDCGXXEntity entity) {
             return base.Channel.ScreenSB_CYSKWGQYDZGJMGDCGXX(userEntity, entity);
         }
         
-        public int InsertDutyRecord(UserManagementEntity userEntity, ShareholderHoldingInfo entity) {
+        public int InsertSB_CYSKWGQYDZGJMGDCGXX(UserManagementEntity userEntity, SB_CYSKWGQYDZGJMGDCGXXEntity entity) {
             return base.Channel.InsertSB_CYSKWGQYDZGJMGDCGXX(userEntity, entity);
         }
         
-        public int UpdateDutyRecord(UserManagementEntity userEntity, ShareholderHoldingInfo entity) {
+        public int UpdateSB_CYSKWGQYDZGJMGDCGXX(UserManagementEntity userEntity, SB_CYSKWGQYDZGJMGDCGXXEntity entity) {
             return base.Channel.UpdateSB_CYSKWGQYDZGJMGDCGXX(userEntity, entity);
         }
         
-        public int DeleteDutyRecord(UserManagementEntity userEntity, string deleteGUID) {
+        public int DeleteSB_CYSKWGQYDZGJMGDCGXX(UserManagementEntity userEntity, string deleteGUID) {
             return base.Channel.DeleteSB_CYSKWGQYDZGJMGDCGXX(userEntity, deleteGUID);
         }
         
@@ -316,11 +311,11 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// orderCondition is forwarded as an int with no range check on the client side. Its
         /// accepted values are defined by the service.
         /// </summary>
-        public US_YHWTGLEntity[] ScreenUserQuestionWithLog(UserManagementEntity userEntity, US_YHWTGLEntity entity, int orderCondition) {
+        public US_YHWTGLEntity[] ScreenUS_YHWTGLandUS_YHWTJLJL(UserManagementEntity userEntity, US_YHWTGLEntity entity, int orderCondition) {
             return base.Channel.ScreenUS_YHWTGLandUS_YHWTJLJL(userEntity, entity, orderCondition);
         }
         
-        public int UpdateUserQuestionLog(UserManagementEntity userEntity, US_YHWTJLJLEntity entity) {
+        public int UpdateUS_YHWTJLJL(UserManagementEntity userEntity, US_YHWTJLJLEntity entity) {
             return base.Channel.UpdateUS_YHWTJLJL(userEntity, entity);
         }
         
@@ -340,7 +335,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
             return base.Channel.ScreenSB_QYSDSBLBT(userEntity, entity);
         }
         
-        public SB_QYSDSBLMXEntity QueryEnterpriseTaxItemByGuid(UserManagementEntity userEntity, string queryGUID) {
+        public SB_QYSDSBLMXEntity QuerySB_QYSDSBLMXByGUID(UserManagementEntity userEntity, string queryGUID) {
             return base.Channel.QuerySB_QYSDSBLMXByGUID(userEntity, queryGUID);
         }
         
@@ -356,11 +351,11 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
             return base.Channel.DeleteCorporateIncomeTaxBReport(userEntity, SBZBZJ);
         }
         
-        public SB_XFS_XQCZBEntity QueryLittleCarMainByGuid(UserManagementEntity userEntity, string queryGUID) {
+        public SB_XFS_XQCZBEntity QuerySB_XFS_XQCZBByGUID(UserManagementEntity userEntity, string queryGUID) {
             return base.Channel.QuerySB_XFS_XQCZBByGUID(userEntity, queryGUID);
         }
         
-        public SB_XFS_XQCZBEntity[] ScreenLittleCarMain(UserManagementEntity userEntity, SB_XFS_XQCZBEntity entity) {
+        public SB_XFS_XQCZBEntity[] ScreenSB_XFS_XQCZB(UserManagementEntity userEntity, SB_XFS_XQCZBEntity entity) {
             return base.Channel.ScreenSB_XFS_XQCZB(userEntity, entity);
         }
         
@@ -593,51 +588,51 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// If the channel faults on any call, ClientBase moves to the Faulted state. Later calls on
         /// this same instance then fail, so the client must be aborted and recreated.
         /// </summary>
-        public int UpdateVatBranchDetailA(UserManagementEntity userEntity, VatBranchDetailAEntity entity) {
+        public int UpdateSB_YBNSR_ZZSDXQYFZJG_MX1(UserManagementEntity userEntity, SB_YBNSR_ZZSDXQYFZJG_MX1Entity entity) {
             return base.Channel.UpdateSB_YBNSR_ZZSDXQYFZJG_MX1(userEntity, entity);
         }
         
-        public int DeleteVatBranchDetailA(UserManagementEntity userEntity, string deleteGUID) {
+        public int DeleteSB_YBNSR_ZZSDXQYFZJG_MX1(UserManagementEntity userEntity, string deleteGUID) {
             return base.Channel.DeleteSB_YBNSR_ZZSDXQYFZJG_MX1(userEntity, deleteGUID);
         }
         
-        public VatBranchDetailBEntity QueryVatBranchDetailBByGuid(UserManagementEntity userEntity, string queryGUID) {
+        public SB_YBNSR_ZZSDXQYFZJG_MX2Entity QuerySB_YBNSR_ZZSDXQYFZJG_MX2ByGUID(UserManagementEntity userEntity, string queryGUID) {
             return base.Channel.QuerySB_YBNSR_ZZSDXQYFZJG_MX2ByGUID(userEntity, queryGUID);
         }
         
-        public VatBranchDetailBEntity[] QueryVatBranchDetailBAll(UserManagementEntity userEntity) {
+        public SB_YBNSR_ZZSDXQYFZJG_MX2Entity[] QuerySB_YBNSR_ZZSDXQYFZJG_MX2All(UserManagementEntity userEntity) {
             return base.Channel.QuerySB_YBNSR_ZZSDXQYFZJG_MX2All(userEntity);
         }
         
-        public VatBranchDetailBEntity[] ScreenVatBranchDetailB(UserManagementEntity userEntity, VatBranchDetailBEntity entity) {
+        public SB_YBNSR_ZZSDXQYFZJG_MX2Entity[] ScreenSB_YBNSR_ZZSDXQYFZJG_MX2(UserManagementEntity userEntity, SB_YBNSR_ZZSDXQYFZJG_MX2Entity entity) {
             return base.Channel.ScreenSB_YBNSR_ZZSDXQYFZJG_MX2(userEntity, entity);
         }
         
-        public int InsertVatBranchDetailB(UserManagementEntity userEntity, VatBranchDetailBEntity entity) {
+        public int InsertSB_YBNSR_ZZSDXQYFZJG_MX2(UserManagementEntity userEntity, SB_YBNSR_ZZSDXQYFZJG_MX2Entity entity) {
             return base.Channel.InsertSB_YBNSR_ZZSDXQYFZJG_MX2(userEntity, entity);
         }
         
-        public int UpdateVatBranchDetailB(UserManagementEntity userEntity, VatBranchDetailBEntity entity) {
+        public int UpdateSB_YBNSR_ZZSDXQYFZJG_MX2(UserManagementEntity userEntity, SB_YBNSR_ZZSDXQYFZJG_MX2Entity entity) {
             return base.Channel.UpdateSB_YBNSR_ZZSDXQYFZJG_MX2(userEntity, entity);
         }
         
-        public int DeleteVatBranchDetailB(UserManagementEntity userEntity, string deleteGUID) {
+        public int DeleteSB_YBNSR_ZZSDXQYFZJG_MX2(UserManagementEntity userEntity, string deleteGUID) {
             return base.Channel.DeleteSB_YBNSR_ZZSDXQYFZJG_MX2(userEntity, deleteGUID);
         }
         
-        public VatCompanyBranchEntity QueryVatCompanyBranchByGuid(UserManagementEntity userEntity, string queryGUID) {
+        public SB_YBNSR_ZZSHZNSQY_FZJGXXEntity QuerySB_YBNSR_ZZSHZNSQY_FZJGXXByGUID(UserManagementEntity userEntity, string queryGUID) {
             return base.Channel.QuerySB_YBNSR_ZZSHZNSQY_FZJGXXByGUID(userEntity, queryGUID);
         }
         
-        public VatCompanyBranchEntity[] QueryVatCompanyBranchAll(UserManagementEntity userEntity) {
+        public SB_YBNSR_ZZSHZNSQY_FZJGXXEntity[] QuerySB_YBNSR_ZZSHZNSQY_FZJGXXAll(UserManagementEntity userEntity) {
             return base.Channel.QuerySB_YBNSR_ZZSHZNSQY_FZJGXXAll(userEntity);
         }
         
-        public VatCompanyBranchEntity[] ScreenVatCompanyBranch(UserManagementEntity userEntity, VatCompanyBranchEntity entity) {
+        public SB_YBNSR_ZZSHZNSQY_FZJGXXEntity[] ScreenSB_YBNSR_ZZSHZNSQY_FZJGXX(UserManagementEntity userEntity, SB_YBNSR_ZZSHZNSQY_FZJGXXEntity entity) {
             return base.Channel.ScreenSB_YBNSR_ZZSHZNSQY_FZJGXX(userEntity, entity);
         }
         
-        public int InsertVatCompanyBranch(UserManagementEntity userEntity, VatCompanyBranchEntity entity) {
+        public int InsertSB_YBNSR_ZZSHZNSQY_FZJGXX(UserManagementEntity userEntity, SB_YBNSR_ZZSHZNSQY_FZJGXXEntity entity) {
             return base.Channel.InsertSB_YBNSR_ZZSHZNSQY_FZJGXX(userEntity, entity);
         }
     }

@@ -6,7 +6,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// channel, so calls made on one instance from several threads all go through the same
         /// connection.
         /// </summary>
-        public int UpdateSB_YBNSR_ZZSHZNSQY_FZJGXX(UserManagementEntity userEntity, VatCompanyBranchEntity entity) {
+        public int UpdateSB_YBNSR_ZZSHZNSQY_FZJGXX(UserManagementEntity userEntity, SB_YBNSR_ZZSHZNSQY_FZJGXXEntity entity) {
             return base.Channel.UpdateSB_YBNSR_ZZSHZNSQY_FZJGXX(userEntity, entity);
         }
         
@@ -420,19 +420,19 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
             return base.Channel.DeleteSB_JRQYCWBB_CWBB2005_SYZQYB(userEntity, deleteGUID);
         }
         
-        public GeneralEnterpriseBalanceSheetEntity[] ScreenSB_JRQYCWBB_YBQY_ZCFZB(UserManagementEntity userEntity, GeneralEnterpriseBalanceSheetEntity entity) {
+        public SB_JRQYCWBB_YBQY_ZCFZBEntity[] ScreenSB_JRQYCWBB_YBQY_ZCFZB(UserManagementEntity userEntity, SB_JRQYCWBB_YBQY_ZCFZBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_YBQY_ZCFZB(userEntity, entity);
         }
         
-        public GeneralEnterpriseCashFlowEntity[] ScreenSB_JRQYCWBB_YBQY_XJLLB(UserManagementEntity userEntity, GeneralEnterpriseCashFlowEntity entity) {
+        public SB_JRQYCWBB_YBQY_XJLLBEntity[] ScreenSB_JRQYCWBB_YBQY_XJLLB(UserManagementEntity userEntity, SB_JRQYCWBB_YBQY_XJLLBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_YBQY_XJLLB(userEntity, entity);
         }
         
-        public GeneralEnterpriseEquityChangesEntity[] ScreenSB_JRQYCWBB_YBQY_SYZQYBDB(UserManagementEntity userEntity, GeneralEnterpriseEquityChangesEntity entity) {
+        public SB_JRQYCWBB_YBQY_SYZQYBDBEntity[] ScreenSB_JRQYCWBB_YBQY_SYZQYBDB(UserManagementEntity userEntity, SB_JRQYCWBB_YBQY_SYZQYBDBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_YBQY_SYZQYBDB(userEntity, entity);
         }
         
-        public GeneralEnterpriseIncomeStatementEntity[] ScreenSB_JRQYCWBB_YBQY_LRB(UserManagementEntity userEntity, GeneralEnterpriseIncomeStatementEntity entity) {
+        public SB_JRQYCWBB_YBQY_LRBEntity[] ScreenSB_JRQYCWBB_YBQY_LRB(UserManagementEntity userEntity, SB_JRQYCWBB_YBQY_LRBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_YBQY_LRB(userEntity, entity);
         }
         
@@ -464,11 +464,11 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
             return base.Channel.ScreenSB_JRQYCWBB_XQYFZ_CHPL(userEntity, entity);
         }
         
-        public SmallEnterpriseBalanceSheetEntity[] ScreenSB_JRQYCWBB_XQY_ZCFZB(UserManagementEntity userEntity, SmallEnterpriseBalanceSheetEntity entity) {
+        public SB_JRQYCWBB_XQY_ZCFZBEntity[] ScreenSB_JRQYCWBB_XQY_ZCFZB(UserManagementEntity userEntity, SB_JRQYCWBB_XQY_ZCFZBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_XQY_ZCFZB(userEntity, entity);
         }
         
-        public SmallEnterpriseCashFlowEntity[] ScreenSB_JRQYCWBB_XQY_XJLLB_YB(UserManagementEntity userEntity, SmallEnterpriseCashFlowEntity entity) {
+        public SB_JRQYCWBB_XQY_XJLLB_YBEntity[] ScreenSB_JRQYCWBB_XQY_XJLLB_YB(UserManagementEntity userEntity, SB_JRQYCWBB_XQY_XJLLB_YBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_XQY_XJLLB_YB(userEntity, entity);
         }
         
@@ -488,15 +488,15 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
             return base.Channel.QuerySB_JRQYCWBBBTByGUID(userEntity, queryGUID);
         }
         
-        public BalanceSheetReportEntity[] ScreenSB_JRQYCWBB_ZQL_ZCFZB(UserManagementEntity userEntity, BalanceSheetReportEntity entity) {
+        public SB_JRQYCWBB_ZQL_ZCFZBEntity[] ScreenSB_JRQYCWBB_ZQL_ZCFZB(UserManagementEntity userEntity, SB_JRQYCWBB_ZQL_ZCFZBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_ZQL_ZCFZB(userEntity, entity);
         }
         
-        public CashFlowReportEntity[] ScreenSB_JRQYCWBB_ZQL_XJLLB(UserManagementEntity userEntity, CashFlowReportEntity entity) {
+        public SB_JRQYCWBB_ZQL_XJLLBEntity[] ScreenSB_JRQYCWBB_ZQL_XJLLB(UserManagementEntity userEntity, SB_JRQYCWBB_ZQL_XJLLBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_ZQL_XJLLB(userEntity, entity);
         }
         
-        public EquityChangeReportEntity[] ScreenSB_JRQYCWBB_ZQL_SYZQYBDB(UserManagementEntity userEntity, EquityChangeReportEntity entity) {
+        public SB_JRQYCWBB_ZQL_SYZQYBDBEntity[] ScreenSB_JRQYCWBB_ZQL_SYZQYBDB(UserManagementEntity userEntity, SB_JRQYCWBB_ZQL_SYZQYBDBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_ZQL_SYZQYBDB(userEntity, entity);
         }
         
@@ -504,15 +504,15 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
             return base.Channel.ScreenSB_JRQYCWBB_ZQL_LRB(userEntity, entity);
         }
         
-        public BalanceSheetEntity[] ScreenSB_JRQYCWBB_YHL_ZCFZB(UserManagementEntity userEntity, BalanceSheetEntity entity) {
+        public SB_JRQYCWBB_YHL_ZCFZBEntity[] ScreenSB_JRQYCWBB_YHL_ZCFZB(UserManagementEntity userEntity, SB_JRQYCWBB_YHL_ZCFZBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_YHL_ZCFZB(userEntity, entity);
         }
         
-        public CashFlowStatementEntity[] ScreenSB_JRQYCWBB_YHL_XJLLB(UserManagementEntity userEntity, CashFlowStatementEntity entity) {
+        public SB_JRQYCWBB_YHL_XJLLBEntity[] ScreenSB_JRQYCWBB_YHL_XJLLB(UserManagementEntity userEntity, SB_JRQYCWBB_YHL_XJLLBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_YHL_XJLLB(userEntity, entity);
         }
         
-        public EquityChangeEntity[] ScreenSB_JRQYCWBB_YHL_SYZQYBDB(UserManagementEntity userEntity, EquityChangeEntity entity) {
+        public SB_JRQYCWBB_YHL_SYZQYBDBEntity[] ScreenSB_JRQYCWBB_YHL_SYZQYBDB(UserManagementEntity userEntity, SB_JRQYCWBB_YHL_SYZQYBDBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_YHL_SYZQYBDB(userEntity, entity);
         }
         

@@ -179,22 +179,22 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         /// <summary>
-        /// For VatBranchDetailAEntity the interface exposes query, search and insert only. This
+        /// For SB_YBNSR_ZZSDXQYFZJG_MX1Entity the interface exposes query, search and insert only. This
         /// client offers no update or delete for that type.
         /// </summary>
-        public Mibeto.KJPT.Client.Server.MibetoService.VatBranchDetailAEntity QuerySB_YBNSR_ZZSDXQYFZJG_MX1ByGUID(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, string queryGUID) {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZSDXQYFZJG_MX1Entity QuerySB_YBNSR_ZZSDXQYFZJG_MX1ByGUID(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, string queryGUID) {
             return base.Channel.QuerySB_YBNSR_ZZSDXQYFZJG_MX1ByGUID(userEntity, queryGUID);
         }
         
-        public Mibeto.KJPT.Client.Server.MibetoService.VatBranchDetailAEntity[] QuerySB_YBNSR_ZZSDXQYFZJG_MX1All(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity) {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZSDXQYFZJG_MX1Entity[] QuerySB_YBNSR_ZZSDXQYFZJG_MX1All(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity) {
             return base.Channel.QuerySB_YBNSR_ZZSDXQYFZJG_MX1All(userEntity);
         }
         
-        public Mibeto.KJPT.Client.Server.MibetoService.VatBranchDetailAEntity[] ScreenSB_YBNSR_ZZSDXQYFZJG_MX1(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.VatBranchDetailAEntity entity) {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZSDXQYFZJG_MX1Entity[] ScreenSB_YBNSR_ZZSDXQYFZJG_MX1(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZSDXQYFZJG_MX1Entity entity) {
             return base.Channel.ScreenSB_YBNSR_ZZSDXQYFZJG_MX1(userEntity, entity);
         }
         
-        public int InsertSB_YBNSR_ZZSDXQYFZJG_MX1(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.VatBranchDetailAEntity entity) {
+        public int InsertSB_YBNSR_ZZSDXQYFZJG_MX1(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZSDXQYFZJG_MX1Entity entity) {
             return base.Channel.InsertSB_YBNSR_ZZSDXQYFZJG_MX1(userEntity, entity);
         }
         
@@ -507,7 +507,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
             return base.Channel.ScreenSB_WHSYJSF_WHSYJSFSBB(userEntity, entity);
         }
         
-        public Mibeto.KJPT.Client.Server.MibetoService.CulturalUndertakingFeeDeductionChangeEntity[] ScreenSB_WHSYJSF_WHSYJSFDKDJBGB(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.CulturalUndertakingFeeDeductionChangeEntity entity) {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_WHSYJSF_WHSYJSFDKDJBGBEntity[] ScreenSB_WHSYJSF_WHSYJSFDKDJBGB(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.SB_WHSYJSF_WHSYJSFDKDJBGBEntity entity) {
             return base.Channel.ScreenSB_WHSYJSF_WHSYJSFDKDJBGB(userEntity, entity);
         }
         

@@ -533,19 +533,19 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
             return base.Channel.DeleteSB_SMALL_ZNSB(userEntity, deleteGUID);
         }
         
-        public Mibeto.KJPT.Client.Server.MibetoService.DeclarationFormAEntity QuerySB_SDSNBA_YFXMKJKCYJKFFYQKGJBByGUID(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, string queryGUID) {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity QuerySB_SDSNBA_YFXMKJKCYJKFFYQKGJBByGUID(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, string queryGUID) {
             return base.Channel.QuerySB_SDSNBA_YFXMKJKCYJKFFYQKGJBByGUID(userEntity, queryGUID);
         }
         
-        public Mibeto.KJPT.Client.Server.MibetoService.DeclarationFormAEntity[] QuerySB_SDSNBA_YFXMKJKCYJKFFYQKGJBAll(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity) {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity[] QuerySB_SDSNBA_YFXMKJKCYJKFFYQKGJBAll(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity) {
             return base.Channel.QuerySB_SDSNBA_YFXMKJKCYJKFFYQKGJBAll(userEntity);
         }
         
-        public Mibeto.KJPT.Client.Server.MibetoService.DeclarationFormAEntity[] ScreenSB_SDSNBA_YFXMKJKCYJKFFYQKGJB(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.DeclarationFormAEntity entity) {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity[] ScreenSB_SDSNBA_YFXMKJKCYJKFFYQKGJB(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity entity) {
             return base.Channel.ScreenSB_SDSNBA_YFXMKJKCYJKFFYQKGJB(userEntity, entity);
         }
         
-        public int InsertSB_SDSNBA_YFXMKJKCYJKFFYQKGJB(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.DeclarationFormAEntity entity) {
+        public int InsertSB_SDSNBA_YFXMKJKCYJKFFYQKGJB(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity entity) {
             return base.Channel.InsertSB_SDSNBA_YFXMKJKCYJKFFYQKGJB(userEntity, entity);
         }
     }

@@ -40,131 +40,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string IdentityNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BHBQYGDMC")]
-        public string MergedEnterpriseShareholderName {
+        public string BHBQYGDMC {
             get {
                 return this.MergedEnterpriseShareholderNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.MergedEnterpriseShareholderNameField, value) != true)) {
                     this.MergedEnterpriseShareholderNameField = value;
-                    this.RaisePropertyChanged("MergedEnterpriseShareholderName");
+                    this.RaisePropertyChanged("BHBQYGDMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BHBSWJG")]
-        public string MergedTaxOfficeCode {
+        public string BHBSWJG {
             get {
                 return this.MergedTaxOfficeCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.MergedTaxOfficeCodeField, value) != true)) {
                     this.MergedTaxOfficeCodeField = value;
-                    this.RaisePropertyChanged("MergedTaxOfficeCode");
+                    this.RaisePropertyChanged("BHBSWJG");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CGBL")]
-        public System.Nullable<double> ShareholdingRatio {
+        public System.Nullable<double> CGBL {
             get {
                 return this.ShareholdingRatioField;
             }
             set {
                 if ((this.ShareholdingRatioField.Equals(value) != true)) {
                     this.ShareholdingRatioField = value;
-                    this.RaisePropertyChanged("ShareholdingRatio");
+                    this.RaisePropertyChanged("CGBL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string RecordNumber {
+        public string CZWDBH {
             get {
                 return this.RecordNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RecordNumberField, value) != true)) {
                     this.RecordNumberField = value;
-                    this.RaisePropertyChanged("RecordNumber");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RecordSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RecordSequenceField;
             }
             set {
                 if ((this.RecordSequenceField.Equals(value) != true)) {
                     this.RecordSequenceField = value;
-                    this.RaisePropertyChanged("RecordSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_CLBG_ZJ")]
-        public string AttachmentIdentityNumber {
+        public string F_CLBG_ZJ {
             get {
                 return this.AttachmentIdentityNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.AttachmentIdentityNumberField, value) != true)) {
                     this.AttachmentIdentityNumberField = value;
-                    this.RaisePropertyChanged("AttachmentIdentityNumber");
+                    this.RaisePropertyChanged("F_CLBG_ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NSRSBH")]
-        public string TaxpayerIdentificationNumber {
+        public string NSRSBH {
             get {
                 return this.TaxpayerIdentificationNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxpayerIdentificationNumberField, value) != true)) {
                     this.TaxpayerIdentificationNumberField = value;
-                    this.RaisePropertyChanged("TaxpayerIdentificationNumber");
+                    this.RaisePropertyChanged("NSRSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string IdentityNumber {
+        public string ZJ {
             get {
                 return this.IdentityNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.IdentityNumberField, value) != true)) {
                     this.IdentityNumberField = value;
-                    this.RaisePropertyChanged("IdentityNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -204,118 +204,118 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string IdentityNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BHBNSRSBH")]
-        public string MergedTaxpayerIdentificationNumber {
+        public string BHBNSRSBH {
             get {
                 return this.MergedTaxpayerIdentificationNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.MergedTaxpayerIdentificationNumberField, value) != true)) {
                     this.MergedTaxpayerIdentificationNumberField = value;
-                    this.RaisePropertyChanged("MergedTaxpayerIdentificationNumber");
+                    this.RaisePropertyChanged("BHBNSRSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BHBQYMC")]
-        public string MergedEnterpriseName {
+        public string BHBQYMC {
             get {
                 return this.MergedEnterpriseNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.MergedEnterpriseNameField, value) != true)) {
                     this.MergedEnterpriseNameField = value;
-                    this.RaisePropertyChanged("MergedEnterpriseName");
+                    this.RaisePropertyChanged("BHBQYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BHBSWJG")]
-        public string MergedTaxOfficeCode {
+        public string BHBSWJG {
             get {
                 return this.MergedTaxOfficeCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.MergedTaxOfficeCodeField, value) != true)) {
                     this.MergedTaxOfficeCodeField = value;
-                    this.RaisePropertyChanged("MergedTaxOfficeCode");
+                    this.RaisePropertyChanged("BHBSWJG");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string RecordNumber {
+        public string CZWDBH {
             get {
                 return this.RecordNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RecordNumberField, value) != true)) {
                     this.RecordNumberField = value;
-                    this.RaisePropertyChanged("RecordNumber");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RecordSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RecordSequenceField;
             }
             set {
                 if ((this.RecordSequenceField.Equals(value) != true)) {
                     this.RecordSequenceField = value;
-                    this.RaisePropertyChanged("RecordSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_CLBG_ZJ")]
-        public string AttachmentIdentityNumber {
+        public string F_CLBG_ZJ {
             get {
                 return this.AttachmentIdentityNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.AttachmentIdentityNumberField, value) != true)) {
                     this.AttachmentIdentityNumberField = value;
-                    this.RaisePropertyChanged("AttachmentIdentityNumber");
+                    this.RaisePropertyChanged("F_CLBG_ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string IdentityNumber {
+        public string ZJ {
             get {
                 return this.IdentityNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.IdentityNumberField, value) != true)) {
                     this.IdentityNumberField = value;
-                    this.RaisePropertyChanged("IdentityNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -358,131 +358,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string IdentityNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string RecordNumber {
+        public string CZWDBH {
             get {
                 return this.RecordNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RecordNumberField, value) != true)) {
                     this.RecordNumberField = value;
-                    this.RaisePropertyChanged("RecordNumber");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RecordSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RecordSequenceField;
             }
             set {
                 if ((this.RecordSequenceField.Equals(value) != true)) {
                     this.RecordSequenceField = value;
-                    this.RaisePropertyChanged("RecordSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_CLBG_ZJ")]
-        public string AttachmentIdentityNumber {
+        public string F_CLBG_ZJ {
             get {
                 return this.AttachmentIdentityNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.AttachmentIdentityNumberField, value) != true)) {
                     this.AttachmentIdentityNumberField = value;
-                    this.RaisePropertyChanged("AttachmentIdentityNumber");
+                    this.RaisePropertyChanged("F_CLBG_ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GDMC")]
-        public string ShareholderName {
+        public string GDMC {
             get {
                 return this.ShareholderNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ShareholderNameField, value) != true)) {
                     this.ShareholderNameField = value;
-                    this.RaisePropertyChanged("ShareholderName");
+                    this.RaisePropertyChanged("GDMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GYJZ")]
-        public System.Nullable<double> OriginalNetValue {
+        public System.Nullable<double> GYJZ {
             get {
                 return this.OriginalNetValueField;
             }
             set {
                 if ((this.OriginalNetValueField.Equals(value) != true)) {
                     this.OriginalNetValueField = value;
-                    this.RaisePropertyChanged("OriginalNetValue");
+                    this.RaisePropertyChanged("GYJZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JSJC")]
-        public System.Nullable<double> TaxBasis {
+        public System.Nullable<double> JSJC {
             get {
                 return this.TaxBasisField;
             }
             set {
                 if ((this.TaxBasisField.Equals(value) != true)) {
                     this.TaxBasisField = value;
-                    this.RaisePropertyChanged("TaxBasis");
+                    this.RaisePropertyChanged("JSJC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XMMC")]
-        public string ProjectName {
+        public string XMMC {
             get {
                 return this.ProjectNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectNameField, value) != true)) {
                     this.ProjectNameField = value;
-                    this.RaisePropertyChanged("ProjectName");
+                    this.RaisePropertyChanged("XMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string IdentityNumber {
+        public string ZJ {
             get {
                 return this.IdentityNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.IdentityNumberField, value) != true)) {
                     this.IdentityNumberField = value;
-                    this.RaisePropertyChanged("IdentityNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -570,196 +570,196 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private System.Nullable<double> TotalOriginalValueField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BN")]
-        public System.Nullable<double> CurrentYearAmount {
+        public System.Nullable<double> BN {
             get {
                 return this.CurrentYearAmountField;
             }
             set {
                 if ((this.CurrentYearAmountField.Equals(value) != true)) {
                     this.CurrentYearAmountField = value;
-                    this.RaisePropertyChanged("CurrentYearAmount");
+                    this.RaisePropertyChanged("BN");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNSSJE")]
-        public System.Nullable<double> CurrentYearPaidAmount {
+        public System.Nullable<double> BNSSJE {
             get {
                 return this.CurrentYearPaidAmountField;
             }
             set {
                 if ((this.CurrentYearPaidAmountField.Equals(value) != true)) {
                     this.CurrentYearPaidAmountField = value;
-                    this.RaisePropertyChanged("CurrentYearPaidAmount");
+                    this.RaisePropertyChanged("BNSSJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNZZJE")]
-        public System.Nullable<double> CurrentYearTransferAmount {
+        public System.Nullable<double> BNZZJE {
             get {
                 return this.CurrentYearTransferAmountField;
             }
             set {
                 if ((this.CurrentYearTransferAmountField.Equals(value) != true)) {
                     this.CurrentYearTransferAmountField = value;
-                    this.RaisePropertyChanged("CurrentYearTransferAmount");
+                    this.RaisePropertyChanged("BNZZJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string RecordNumber {
+        public string CZWDBH {
             get {
                 return this.RecordNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RecordNumberField, value) != true)) {
                     this.RecordNumberField = value;
-                    this.RaisePropertyChanged("RecordNumber");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RecordSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RecordSequenceField;
             }
             set {
                 if ((this.RecordSequenceField.Equals(value) != true)) {
                     this.RecordSequenceField = value;
-                    this.RaisePropertyChanged("RecordSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DYQRSDSJE")]
-        public System.Nullable<double> DeferredRecognizedTaxableAmount {
+        public System.Nullable<double> DYQRSDSJE {
             get {
                 return this.DeferredRecognizedTaxableAmountField;
             }
             set {
                 if ((this.DeferredRecognizedTaxableAmountField.Equals(value) != true)) {
                     this.DeferredRecognizedTaxableAmountField = value;
-                    this.RaisePropertyChanged("DeferredRecognizedTaxableAmount");
+                    this.RaisePropertyChanged("DYQRSDSJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FHBXZCZRSD")]
-        public System.Nullable<double> NonMonetaryAssetTransferIncome {
+        public System.Nullable<double> FHBXZCZRSD {
             get {
                 return this.NonMonetaryAssetTransferIncomeField;
             }
             set {
                 if ((this.NonMonetaryAssetTransferIncomeField.Equals(value) != true)) {
                     this.NonMonetaryAssetTransferIncomeField = value;
-                    this.RaisePropertyChanged("NonMonetaryAssetTransferIncome");
+                    this.RaisePropertyChanged("FHBXZCZRSD");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FQJYQRSSSDE")]
-        public System.Nullable<double> InstallmentRecognizedIncome {
+        public System.Nullable<double> FQJYQRSSSDE {
             get {
                 return this.InstallmentRecognizedIncomeField;
             }
             set {
                 if ((this.InstallmentRecognizedIncomeField.Equals(value) != true)) {
                     this.InstallmentRecognizedIncomeField = value;
-                    this.RaisePropertyChanged("InstallmentRecognizedIncome");
+                    this.RaisePropertyChanged("FQJYQRSSSDE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FQQRSSSDNX")]
-        public System.Nullable<short> InstallmentRecognitionYear {
+        public System.Nullable<short> FQQRSSSDNX {
             get {
                 return this.InstallmentRecognitionYearField;
             }
             set {
                 if ((this.InstallmentRecognitionYearField.Equals(value) != true)) {
                     this.InstallmentRecognitionYearField = value;
-                    this.RaisePropertyChanged("InstallmentRecognitionYear");
+                    this.RaisePropertyChanged("FQQRSSSDNX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GYJZ")]
-        public System.Nullable<double> OriginalNetValue {
+        public System.Nullable<double> GYJZ {
             get {
                 return this.OriginalNetValueField;
             }
             set {
                 if ((this.OriginalNetValueField.Equals(value) != true)) {
                     this.OriginalNetValueField = value;
-                    this.RaisePropertyChanged("OriginalNetValue");
+                    this.RaisePropertyChanged("GYJZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string Remark {
+        public string HC {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JSJC")]
-        public System.Nullable<double> TaxBasis {
+        public System.Nullable<double> JSJC {
             get {
                 return this.TaxBasisField;
             }
             set {
                 if ((this.TaxBasisField.Equals(value) != true)) {
                     this.TaxBasisField = value;
-                    this.RaisePropertyChanged("TaxBasis");
+                    this.RaisePropertyChanged("JSJC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NSRSBH")]
-        public string TaxpayerIdentificationNumber {
+        public string NSRSBH {
             get {
                 return this.TaxpayerIdentificationNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxpayerIdentificationNumberField, value) != true)) {
                     this.TaxpayerIdentificationNumberField = value;
-                    this.RaisePropertyChanged("TaxpayerIdentificationNumber");
+                    this.RaisePropertyChanged("NSRSBH");
                 }
             }
         }
@@ -778,14 +778,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QSANND")]
-        public System.Nullable<double> AccrualStartYear {
+        public System.Nullable<double> QSANND {
             get {
                 return this.AccrualStartYearField;
             }
             set {
                 if ((this.AccrualStartYearField.Equals(value) != true)) {
                     this.AccrualStartYearField = value;
-                    this.RaisePropertyChanged("AccrualStartYear");
+                    this.RaisePropertyChanged("QSANND");
                 }
             }
         }
@@ -817,79 +817,79 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYMC")]
-        public string EnterpriseName {
+        public string QYMC {
             get {
                 return this.EnterpriseNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnterpriseNameField, value) != true)) {
                     this.EnterpriseNameField = value;
-                    this.RaisePropertyChanged("EnterpriseName");
+                    this.RaisePropertyChanged("QYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SFGLQY")]
-        public System.Nullable<short> IsRelatedEnterprise {
+        public System.Nullable<short> SFGLQY {
             get {
                 return this.IsRelatedEnterpriseField;
             }
             set {
                 if ((this.IsRelatedEnterpriseField.Equals(value) != true)) {
                     this.IsRelatedEnterpriseField = value;
-                    this.RaisePropertyChanged("IsRelatedEnterprise");
+                    this.RaisePropertyChanged("SFGLQY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZCZRSRSXND")]
-        public System.Nullable<short> AssetTransferYear {
+        public System.Nullable<short> ZCZRSRSXND {
             get {
                 return this.AssetTransferYearField;
             }
             set {
                 if ((this.AssetTransferYearField.Equals(value) != true)) {
                     this.AssetTransferYearField = value;
-                    this.RaisePropertyChanged("AssetTransferYear");
+                    this.RaisePropertyChanged("ZCZRSRSXND");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZGSWJG")]
-        public string TaxAuthorityCode {
+        public string ZGSWJG {
             get {
                 return this.TaxAuthorityCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxAuthorityCodeField, value) != true)) {
                     this.TaxAuthorityCodeField = value;
-                    this.RaisePropertyChanged("TaxAuthorityCode");
+                    this.RaisePropertyChanged("ZGSWJG");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string IdentityNumber {
+        public string ZJ {
             get {
                 return this.IdentityNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.IdentityNumberField, value) != true)) {
                     this.IdentityNumberField = value;
-                    this.RaisePropertyChanged("IdentityNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZMJZ")]
-        public System.Nullable<double> TotalOriginalValue {
+        public System.Nullable<double> ZMJZ {
             get {
                 return this.TotalOriginalValueField;
             }
             set {
                 if ((this.TotalOriginalValueField.Equals(value) != true)) {
                     this.TotalOriginalValueField = value;
-                    this.RaisePropertyChanged("TotalOriginalValue");
+                    this.RaisePropertyChanged("ZMJZ");
                 }
             }
         }

@@ -89,7 +89,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// the service, but changing Name breaks the contract.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CWFZR")]
-        public string ResponsiblePerson {
+        public string CWFZR {
             get {
                 return this.CWFZRField;
             }
@@ -101,52 +101,52 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                     this.CWFZRField = value;
                     // This string must match the property name exactly, or bound listeners miss
                     // the change. Renaming the property means editing this literal as well.
-                    this.RaisePropertyChanged("ResponsiblePerson");
+                    this.RaisePropertyChanged("CWFZR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CWFZR2")]
-        public string SecondResponsiblePerson {
+        public string CWFZR2 {
             get {
                 return this.CWFZR2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.CWFZR2Field, value) != true)) {
                     this.CWFZR2Field = value;
-                    this.RaisePropertyChanged("SecondResponsiblePerson");
+                    this.RaisePropertyChanged("CWFZR2");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZJYLX")]
-        public string TransactionType {
+        public string CZJYLX {
             get {
                 return this.CZJYLXField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZJYLXField, value) != true)) {
                     this.CZJYLXField = value;
-                    this.RaisePropertyChanged("TransactionType");
+                    this.RaisePropertyChanged("CZJYLX");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationUnitCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("OperationUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationUnitSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
@@ -155,65 +155,65 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 // is equal, so no event is raised. Going from null to 0 counts as a change.
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("OperationUnitSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="DSFLX")]
-        public string ThirdPartyType {
+        public string DSFLX {
             get {
                 return this.DSFLXField;
             }
             set {
                 if ((object.ReferenceEquals(this.DSFLXField, value) != true)) {
                     this.DSFLXField = value;
-                    this.RaisePropertyChanged("ThirdPartyType");
+                    this.RaisePropertyChanged("DSFLX");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="DWDZ")]
-        public string UnitAddress {
+        public string DWDZ {
             get {
                 return this.DWDZField;
             }
             set {
                 if ((object.ReferenceEquals(this.DWDZField, value) != true)) {
                     this.DWDZField = value;
-                    this.RaisePropertyChanged("UnitAddress");
+                    this.RaisePropertyChanged("DWDZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="DWDZ2")]
-        public string SecondUnitAddress {
+        public string DWDZ2 {
             get {
                 return this.DWDZ2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.DWDZ2Field, value) != true)) {
                     this.DWDZ2Field = value;
-                    this.RaisePropertyChanged("SecondUnitAddress");
+                    this.RaisePropertyChanged("DWDZ2");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.GXRField;
             }
             set {
                 if ((object.ReferenceEquals(this.GXRField, value) != true)) {
                     this.GXRField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.GXSJField;
             }
@@ -223,33 +223,33 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 // not stored and raises no notification.
                 if ((this.GXSJField.Equals(value) != true)) {
                     this.GXSJField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="KGQSSJ")]
-        public System.Nullable<System.DateTime> StartTime {
+        public System.Nullable<System.DateTime> KGQSSJ {
             get {
                 return this.KGQSSJField;
             }
             set {
                 if ((this.KGQSSJField.Equals(value) != true)) {
                     this.KGQSSJField = value;
-                    this.RaisePropertyChanged("StartTime");
+                    this.RaisePropertyChanged("KGQSSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="LXDH")]
-        public string ContactPhone {
+        public string LXDH {
             get {
                 return this.LXDHField;
             }
             set {
                 if ((object.ReferenceEquals(this.LXDHField, value) != true)) {
                     this.LXDHField = value;
-                    this.RaisePropertyChanged("ContactPhone");
+                    this.RaisePropertyChanged("LXDH");
                 }
             }
         }
@@ -259,131 +259,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// passes through unchanged.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="MGSLX")]
-        public System.Nullable<int> ItemCategory {
+        public System.Nullable<int> MGSLX {
             get {
                 return this.MGSLXField;
             }
             set {
                 if ((this.MGSLXField.Equals(value) != true)) {
                     this.MGSLXField = value;
-                    this.RaisePropertyChanged("ItemCategory");
+                    this.RaisePropertyChanged("MGSLX");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="NSRMC")]
-        public string TaxpayerName {
+        public string NSRMC {
             get {
                 return this.NSRMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.NSRMCField, value) != true)) {
                     this.NSRMCField = value;
-                    this.RaisePropertyChanged("TaxpayerName");
+                    this.RaisePropertyChanged("NSRMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="NSRSBH")]
-        public string TaxpayerIdNumber {
+        public string NSRSBH {
             get {
                 return this.NSRSBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.NSRSBHField, value) != true)) {
                     this.NSRSBHField = value;
-                    this.RaisePropertyChanged("TaxpayerIdNumber");
+                    this.RaisePropertyChanged("NSRSBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZGSWJG")]
-        public string TaxAuthority {
+        public string ZGSWJG {
             get {
                 return this.ZGSWJGField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZGSWJGField, value) != true)) {
                     this.ZGSWJGField = value;
-                    this.RaisePropertyChanged("TaxAuthority");
+                    this.RaisePropertyChanged("ZGSWJG");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZGSWJG2")]
-        public string SecondTaxAuthority {
+        public string ZGSWJG2 {
             get {
                 return this.ZGSWJG2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ZGSWJG2Field, value) != true)) {
                     this.ZGSWJG2Field = value;
-                    this.RaisePropertyChanged("SecondTaxAuthority");
+                    this.RaisePropertyChanged("ZGSWJG2");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZGSWJGBM")]
-        public string TaxAuthorityCode {
+        public string ZGSWJGBM {
             get {
                 return this.ZGSWJGBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZGSWJGBMField, value) != true)) {
                     this.ZGSWJGBMField = value;
-                    this.RaisePropertyChanged("TaxAuthorityCode");
+                    this.RaisePropertyChanged("ZGSWJGBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZGSWJGBM2")]
-        public string SecondTaxAuthorityCode {
+        public string ZGSWJGBM2 {
             get {
                 return this.ZGSWJGBM2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ZGSWJGBM2Field, value) != true)) {
                     this.ZGSWJGBM2Field = value;
-                    this.RaisePropertyChanged("SecondTaxAuthorityCode");
+                    this.RaisePropertyChanged("ZGSWJGBM2");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZGSWJGSLYJ")]
-        public string TaxAuthorityAcceptanceOpinion {
+        public string ZGSWJGSLYJ {
             get {
                 return this.ZGSWJGSLYJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZGSWJGSLYJField, value) != true)) {
                     this.ZGSWJGSLYJField = value;
-                    this.RaisePropertyChanged("TaxAuthorityAcceptanceOpinion");
+                    this.RaisePropertyChanged("ZGSWJGSLYJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZHWCR")]
-        public System.Nullable<System.DateTime> FinishDate {
+        public System.Nullable<System.DateTime> ZHWCR {
             get {
                 return this.ZHWCRField;
             }
             set {
                 if ((this.ZHWCRField.Equals(value) != true)) {
                     this.ZHWCRField = value;
-                    this.RaisePropertyChanged("FinishDate");
+                    this.RaisePropertyChanged("ZHWCR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remarks {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -434,72 +434,72 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationUnitCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("OperationUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationUnitSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("OperationUnitSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GDMC")]
-        public string ShareholderName {
+        public string GDMC {
             get {
                 return this.GDMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.GDMCField, value) != true)) {
                     this.GDMCField = value;
-                    this.RaisePropertyChanged("ShareholderName");
+                    this.RaisePropertyChanged("GDMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.GXRField;
             }
             set {
                 if ((object.ReferenceEquals(this.GXRField, value) != true)) {
                     this.GXRField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.GXSJField;
             }
             set {
                 if ((this.GXSJField.Equals(value) != true)) {
                     this.GXSJField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HCCGBL")]
-        public System.Nullable<double> FirstStageRatio {
+        public System.Nullable<double> HCCGBL {
             get {
                 return this.HCCGBLField;
             }
@@ -508,59 +508,59 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 // while 0.0 to -0.0 also compares equal and is skipped.
                 if ((this.HCCGBLField.Equals(value) != true)) {
                     this.HCCGBLField = value;
-                    this.RaisePropertyChanged("FirstStageRatio");
+                    this.RaisePropertyChanged("HCCGBL");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HCCGSJ")]
-        public string FirstStageDate {
+        public string HCCGSJ {
             get {
                 return this.HCCGSJField;
             }
             set {
                 if ((object.ReferenceEquals(this.HCCGSJField, value) != true)) {
                     this.HCCGSJField = value;
-                    this.RaisePropertyChanged("FirstStageDate");
+                    this.RaisePropertyChanged("HCCGSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HRCGBL")]
-        public System.Nullable<double> SecondStageRatio {
+        public System.Nullable<double> HRCGBL {
             get {
                 return this.HRCGBLField;
             }
             set {
                 if ((this.HRCGBLField.Equals(value) != true)) {
                     this.HRCGBLField = value;
-                    this.RaisePropertyChanged("SecondStageRatio");
+                    this.RaisePropertyChanged("HRCGBL");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HRCGSJ")]
-        public string SecondStageDate {
+        public string HRCGSJ {
             get {
                 return this.HRCGSJField;
             }
             set {
                 if ((object.ReferenceEquals(this.HRCGSJField, value) != true)) {
                     this.HRCGSJField = value;
-                    this.RaisePropertyChanged("SecondStageDate");
+                    this.RaisePropertyChanged("HRCGSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remarks {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -600,71 +600,70 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationUnitCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("OperationUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationUnitSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("OperationUnitSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         /// <summary>
-        /// The wire name GDMC here maps to AssetName, while the stake-change record maps the same
-        /// wire name to ShareholderName. The two members are matched by wire name, so they must not
-        /// be aligned by renaming the Name values.
+        /// The two members are matched by wire name, so they must not be aligned by renaming the
+        /// Name values.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GDMC")]
-        public string AssetName {
+        public string GDMC {
             get {
                 return this.GDMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.GDMCField, value) != true)) {
                     this.GDMCField = value;
-                    this.RaisePropertyChanged("AssetName");
+                    this.RaisePropertyChanged("GDMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.GXRField;
             }
             set {
                 if ((object.ReferenceEquals(this.GXRField, value) != true)) {
                     this.GXRField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.GXSJField;
             }
             set {
                 if ((this.GXSJField.Equals(value) != true)) {
                     this.GXSJField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
@@ -687,14 +686,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="KJKM")]
-        public string AccountingSubject {
+        public string KJKM {
             get {
                 return this.KJKMField;
             }
             set {
                 if ((object.ReferenceEquals(this.KJKMField, value) != true)) {
                     this.KJKMField = value;
-                    this.RaisePropertyChanged("AccountingSubject");
+                    this.RaisePropertyChanged("KJKM");
                 }
             }
         }
@@ -704,27 +703,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// rounds them.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCJSJC")]
-        public System.Nullable<double> TaxBaseAmount {
+        public System.Nullable<double> ZCJSJC {
             get {
                 return this.ZCJSJCField;
             }
             set {
                 if ((this.ZCJSJCField.Equals(value) != true)) {
                     this.ZCJSJCField = value;
-                    this.RaisePropertyChanged("TaxBaseAmount");
+                    this.RaisePropertyChanged("ZCJSJC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remarks {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -819,40 +818,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationUnitCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("OperationUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationUnitSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("OperationUnitSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="FGQZFE")]
-        public System.Nullable<double> NonEquityPaymentAmount {
+        public System.Nullable<double> FGQZFE {
             get {
                 return this.FGQZFEField;
             }
             set {
                 if ((this.FGQZFEField.Equals(value) != true)) {
                     this.FGQZFEField = value;
-                    this.RaisePropertyChanged("NonEquityPaymentAmount");
+                    this.RaisePropertyChanged("FGQZFE");
                 }
             }
         }
@@ -862,170 +861,170 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// stay exactly as the service declares it.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="F_CLBG_ZJ")]
-        public string ChangeRecordRemarks {
+        public string F_CLBG_ZJ {
             get {
                 return this.F_CLBG_ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.F_CLBG_ZJField, value) != true)) {
                     this.F_CLBG_ZJField = value;
-                    this.RaisePropertyChanged("ChangeRecordRemarks");
+                    this.RaisePropertyChanged("F_CLBG_ZJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GQZFE")]
-        public System.Nullable<double> EquityPaymentAmount {
+        public System.Nullable<double> GQZFE {
             get {
                 return this.GQZFEField;
             }
             set {
                 if ((this.GQZFEField.Equals(value) != true)) {
                     this.GQZFEField = value;
-                    this.RaisePropertyChanged("EquityPaymentAmount");
+                    this.RaisePropertyChanged("GQZFE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.GXRField;
             }
             set {
                 if ((object.ReferenceEquals(this.GXRField, value) != true)) {
                     this.GXRField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.GXSJField;
             }
             set {
                 if ((this.GXSJField.Equals(value) != true)) {
                     this.GXSJField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SBQYMC")]
-        public string ReportingEnterpriseName {
+        public string SBQYMC {
             get {
                 return this.SBQYMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.SBQYMCField, value) != true)) {
                     this.SBQYMCField = value;
-                    this.RaisePropertyChanged("ReportingEnterpriseName");
+                    this.RaisePropertyChanged("SBQYMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SFCZZCSG")]
-        public System.Nullable<short> IsAssetTransfer {
+        public System.Nullable<short> SFCZZCSG {
             get {
                 return this.SFCZZCSGField;
             }
             set {
                 if ((this.SFCZZCSGField.Equals(value) != true)) {
                     this.SFCZZCSGField = value;
-                    this.RaisePropertyChanged("IsAssetTransfer");
+                    this.RaisePropertyChanged("SFCZZCSG");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="YHSYNX")]
-        public System.Nullable<short> BenefitUsageYears {
+        public System.Nullable<short> YHSYNX {
             get {
                 return this.YHSYNXField;
             }
             set {
                 if ((this.YHSYNXField.Equals(value) != true)) {
                     this.YHSYNXField = value;
-                    this.RaisePropertyChanged("BenefitUsageYears");
+                    this.RaisePropertyChanged("YHSYNX");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="YHYZXNX")]
-        public System.Nullable<short> BenefitRemainingYears {
+        public System.Nullable<short> YHYZXNX {
             get {
                 return this.YHYZXNXField;
             }
             set {
                 if ((this.YHYZXNXField.Equals(value) != true)) {
                     this.YHYZXNXField = value;
-                    this.RaisePropertyChanged("BenefitRemainingYears");
+                    this.RaisePropertyChanged("YHYZXNX");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCSGZFZE")]
-        public System.Nullable<double> AssetTransferTotalAmount {
+        public System.Nullable<double> ZCSGZFZE {
             get {
                 return this.ZCSGZFZEField;
             }
             set {
                 if ((this.ZCSGZFZEField.Equals(value) != true)) {
                     this.ZCSGZFZEField = value;
-                    this.RaisePropertyChanged("AssetTransferTotalAmount");
+                    this.RaisePropertyChanged("ZCSGZFZE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCSRFMC")]
-        public string TransfereeName {
+        public string ZCSRFMC {
             get {
                 return this.ZCSRFMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZCSRFMCField, value) != true)) {
                     this.ZCSRFMCField = value;
-                    this.RaisePropertyChanged("TransfereeName");
+                    this.RaisePropertyChanged("ZCSRFMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCSRFSH")]
-        public string TransfereeTaxId {
+        public string ZCSRFSH {
             get {
                 return this.ZCSRFSHField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZCSRFSHField, value) != true)) {
                     this.ZCSRFSHField = value;
-                    this.RaisePropertyChanged("TransfereeTaxId");
+                    this.RaisePropertyChanged("ZCSRFSH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCSRFSWJG")]
-        public string TransfereeTaxAuthority {
+        public string ZCSRFSWJG {
             get {
                 return this.ZCSRFSWJGField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZCSRFSWJGField, value) != true)) {
                     this.ZCSRFSWJGField = value;
-                    this.RaisePropertyChanged("TransfereeTaxAuthority");
+                    this.RaisePropertyChanged("ZCSRFSWJG");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCZB")]
-        public System.Nullable<double> AssetCapital {
+        public System.Nullable<double> ZCZB {
             get {
                 return this.ZCZBField;
             }
             set {
                 if ((this.ZCZBField.Equals(value) != true)) {
                     this.ZCZBField = value;
-                    this.RaisePropertyChanged("AssetCapital");
+                    this.RaisePropertyChanged("ZCZB");
                 }
             }
         }
@@ -1035,40 +1034,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// computed here. Any gain has to be calculated by the caller from the two values.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCZRFGYJZ")]
-        public System.Nullable<double> TransferorFairValue {
+        public System.Nullable<double> ZCZRFGYJZ {
             get {
                 return this.ZCZRFGYJZField;
             }
             set {
                 if ((this.ZCZRFGYJZField.Equals(value) != true)) {
                     this.ZCZRFGYJZField = value;
-                    this.RaisePropertyChanged("TransferorFairValue");
+                    this.RaisePropertyChanged("ZCZRFGYJZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCZRFMC")]
-        public string TransferorName {
+        public string ZCZRFMC {
             get {
                 return this.ZCZRFMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZCZRFMCField, value) != true)) {
                     this.ZCZRFMCField = value;
-                    this.RaisePropertyChanged("TransferorName");
+                    this.RaisePropertyChanged("ZCZRFMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCZRFQBJZ")]
-        public System.Nullable<double> TransferorOriginalCost {
+        public System.Nullable<double> ZCZRFQBJZ {
             get {
                 return this.ZCZRFQBJZField;
             }
             set {
                 if ((this.ZCZRFQBJZField.Equals(value) != true)) {
                     this.ZCZRFQBJZField = value;
-                    this.RaisePropertyChanged("TransferorOriginalCost");
+                    this.RaisePropertyChanged("ZCZRFQBJZ");
                 }
             }
         }
@@ -1078,53 +1077,53 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// are never converted to a number.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCZRFSH")]
-        public string TransferorTaxId {
+        public string ZCZRFSH {
             get {
                 return this.ZCZRFSHField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZCZRFSHField, value) != true)) {
                     this.ZCZRFSHField = value;
-                    this.RaisePropertyChanged("TransferorTaxId");
+                    this.RaisePropertyChanged("ZCZRFSH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCZRFSWJG")]
-        public string TransferorTaxAuthority {
+        public string ZCZRFSWJG {
             get {
                 return this.ZCZRFSWJGField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZCZRFSWJGField, value) != true)) {
                     this.ZCZRFSWJGField = value;
-                    this.RaisePropertyChanged("TransferorTaxAuthority");
+                    this.RaisePropertyChanged("ZCZRFSWJG");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZFZB")]
-        public System.Nullable<double> LiabilityAmount {
+        public System.Nullable<double> ZFZB {
             get {
                 return this.ZFZBField;
             }
             set {
                 if ((this.ZFZBField.Equals(value) != true)) {
                     this.ZFZBField = value;
-                    this.RaisePropertyChanged("LiabilityAmount");
+                    this.RaisePropertyChanged("ZFZB");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remarks {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

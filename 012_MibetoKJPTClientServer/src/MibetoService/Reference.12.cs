@@ -33,118 +33,118 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string VoucherField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemNumber {
+        public string CZWDBH {
             get {
                 return this.ItemNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNumberField, value) != true)) {
                     this.ItemNumberField = value;
-                    this.RaisePropertyChanged("ItemNumber");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RowSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RowSequenceField;
             }
             set {
                 if ((this.RowSequenceField.Equals(value) != true)) {
                     this.RowSequenceField = value;
-                    this.RaisePropertyChanged("RowSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_CLBG_ZJ")]
-        public string ReportVoucher {
+        public string F_CLBG_ZJ {
             get {
                 return this.ReportVoucherField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportVoucherField, value) != true)) {
                     this.ReportVoucherField = value;
-                    this.RaisePropertyChanged("ReportVoucher");
+                    this.RaisePropertyChanged("F_CLBG_ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GYJZ")]
-        public System.Nullable<double> OriginalCost {
+        public System.Nullable<double> GYJZ {
             get {
                 return this.OriginalCostField;
             }
             set {
                 if ((this.OriginalCostField.Equals(value) != true)) {
                     this.OriginalCostField = value;
-                    this.RaisePropertyChanged("OriginalCost");
+                    this.RaisePropertyChanged("GYJZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JSJZ")]
-        public System.Nullable<double> TaxBasis {
+        public System.Nullable<double> JSJZ {
             get {
                 return this.TaxBasisField;
             }
             set {
                 if ((this.TaxBasisField.Equals(value) != true)) {
                     this.TaxBasisField = value;
-                    this.RaisePropertyChanged("TaxBasis");
+                    this.RaisePropertyChanged("JSJZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XMMC")]
-        public string ItemName {
+        public string XMMC {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Voucher {
+        public string ZJ {
             get {
                 return this.VoucherField;
             }
             set {
                 if ((object.ReferenceEquals(this.VoucherField, value) != true)) {
                     this.VoucherField = value;
-                    this.RaisePropertyChanged("Voucher");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -181,105 +181,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string VoucherField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BHSXSE")]
-        public System.Nullable<decimal> SalesExcludingTax {
+        public System.Nullable<decimal> BHSXSE {
             get {
                 return this.SalesExcludingTaxField;
             }
             set {
                 if ((this.SalesExcludingTaxField.Equals(value) != true)) {
                     this.SalesExcludingTaxField = value;
-                    this.RaisePropertyChanged("SalesExcludingTax");
+                    this.RaisePropertyChanged("BHSXSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQKCE")]
-        public System.Nullable<decimal> CurrentPeriodDeduction {
+        public System.Nullable<decimal> BQKCE {
             get {
                 return this.CurrentPeriodDeductionField;
             }
             set {
                 if ((this.CurrentPeriodDeductionField.Equals(value) != true)) {
                     this.CurrentPeriodDeductionField = value;
-                    this.RaisePropertyChanged("CurrentPeriodDeduction");
+                    this.RaisePropertyChanged("BQKCE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BY1")]
-        public string Remark1 {
+        public string BY1 {
             get {
                 return this.Remark1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.Remark1Field, value) != true)) {
                     this.Remark1Field = value;
-                    this.RaisePropertyChanged("Remark1");
+                    this.RaisePropertyChanged("BY1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemNumber {
+        public string CZWDBH {
             get {
                 return this.ItemNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNumberField, value) != true)) {
                     this.ItemNumberField = value;
-                    this.RaisePropertyChanged("ItemNumber");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RowSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RowSequenceField;
             }
             set {
                 if ((this.RowSequenceField.Equals(value) != true)) {
                     this.RowSequenceField = value;
-                    this.RaisePropertyChanged("RowSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HSXSE")]
-        public System.Nullable<decimal> SalesIncludingTax {
+        public System.Nullable<decimal> HSXSE {
             get {
                 return this.SalesIncludingTaxField;
             }
             set {
                 if ((this.SalesIncludingTaxField.Equals(value) != true)) {
                     this.SalesIncludingTaxField = value;
-                    this.RaisePropertyChanged("SalesIncludingTax");
+                    this.RaisePropertyChanged("HSXSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QBHSSR")]
-        public System.Nullable<decimal> TotalRevenueExcludingTax {
+        public System.Nullable<decimal> QBHSSR {
             get {
                 return this.TotalRevenueExcludingTaxField;
             }
             set {
                 if ((this.TotalRevenueExcludingTaxField.Equals(value) != true)) {
                     this.TotalRevenueExcludingTaxField = value;
-                    this.RaisePropertyChanged("TotalRevenueExcludingTax");
+                    this.RaisePropertyChanged("QBHSSR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Voucher {
+        public string ZJ {
             get {
                 return this.VoucherField;
             }
             set {
                 if ((object.ReferenceEquals(this.VoucherField, value) != true)) {
                     this.VoucherField = value;
-                    this.RaisePropertyChanged("Voucher");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -325,144 +325,144 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string VoucherField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNLJ_YSFW")]
-        public System.Nullable<decimal> CumulativeTaxableServices {
+        public System.Nullable<decimal> BNLJ_YSFW {
             get {
                 return this.CumulativeTaxableServicesField;
             }
             set {
                 if ((this.CumulativeTaxableServicesField.Equals(value) != true)) {
                     this.CumulativeTaxableServicesField = value;
-                    this.RaisePropertyChanged("CumulativeTaxableServices");
+                    this.RaisePropertyChanged("BNLJ_YSFW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNLJ_YSHWJLW")]
-        public System.Nullable<decimal> CumulativeTaxableGoodsAndLabor {
+        public System.Nullable<decimal> BNLJ_YSHWJLW {
             get {
                 return this.CumulativeTaxableGoodsAndLaborField;
             }
             set {
                 if ((this.CumulativeTaxableGoodsAndLaborField.Equals(value) != true)) {
                     this.CumulativeTaxableGoodsAndLaborField = value;
-                    this.RaisePropertyChanged("CumulativeTaxableGoodsAndLabor");
+                    this.RaisePropertyChanged("BNLJ_YSHWJLW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQS_YSFW")]
-        public System.Nullable<decimal> CurrentPeriodTaxableServices {
+        public System.Nullable<decimal> BQS_YSFW {
             get {
                 return this.CurrentPeriodTaxableServicesField;
             }
             set {
                 if ((this.CurrentPeriodTaxableServicesField.Equals(value) != true)) {
                     this.CurrentPeriodTaxableServicesField = value;
-                    this.RaisePropertyChanged("CurrentPeriodTaxableServices");
+                    this.RaisePropertyChanged("BQS_YSFW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQS_YSHWJLW")]
-        public System.Nullable<decimal> CurrentPeriodTaxableGoodsAndLabor {
+        public System.Nullable<decimal> BQS_YSHWJLW {
             get {
                 return this.CurrentPeriodTaxableGoodsAndLaborField;
             }
             set {
                 if ((this.CurrentPeriodTaxableGoodsAndLaborField.Equals(value) != true)) {
                     this.CurrentPeriodTaxableGoodsAndLaborField = value;
-                    this.RaisePropertyChanged("CurrentPeriodTaxableGoodsAndLabor");
+                    this.RaisePropertyChanged("BQS_YSHWJLW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BY")]
-        public string Remarks {
+        public string BY {
             get {
                 return this.RemarksField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarksField, value) != true)) {
                     this.RemarksField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("BY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemNumber {
+        public string CZWDBH {
             get {
                 return this.ItemNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNumberField, value) != true)) {
                     this.ItemNumberField = value;
-                    this.RaisePropertyChanged("ItemNumber");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RowSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RowSequenceField;
             }
             set {
                 if ((this.RowSequenceField.Equals(value) != true)) {
                     this.RowSequenceField = value;
-                    this.RaisePropertyChanged("RowSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LC")]
-        public string LineNumber {
+        public string LC {
             get {
                 return this.LineNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.LineNumberField, value) != true)) {
                     this.LineNumberField = value;
-                    this.RaisePropertyChanged("LineNumber");
+                    this.RaisePropertyChanged("LC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM1")]
-        public string ProjectName1 {
+        public string XM1 {
             get {
                 return this.ProjectName1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectName1Field, value) != true)) {
                     this.ProjectName1Field = value;
-                    this.RaisePropertyChanged("ProjectName1");
+                    this.RaisePropertyChanged("XM1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM2")]
-        public string ProjectName2 {
+        public string XM2 {
             get {
                 return this.ProjectName2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectName2Field, value) != true)) {
                     this.ProjectName2Field = value;
-                    this.RaisePropertyChanged("ProjectName2");
+                    this.RaisePropertyChanged("XM2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Voucher {
+        public string ZJ {
             get {
                 return this.VoucherField;
             }
             set {
                 if ((object.ReferenceEquals(this.VoucherField, value) != true)) {
                     this.VoucherField = value;
-                    this.RaisePropertyChanged("Voucher");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -511,157 +511,157 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string VoucherField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQFSE")]
-        public System.Nullable<decimal> CurrentPeriodAmount {
+        public System.Nullable<decimal> BQFSE {
             get {
                 return this.CurrentPeriodAmountField;
             }
             set {
                 if ((this.CurrentPeriodAmountField.Equals(value) != true)) {
                     this.CurrentPeriodAmountField = value;
-                    this.RaisePropertyChanged("CurrentPeriodAmount");
+                    this.RaisePropertyChanged("BQFSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQSJDJSE")]
-        public System.Nullable<decimal> CurrentPeriodActualDeductedTax {
+        public System.Nullable<decimal> BQSJDJSE {
             get {
                 return this.CurrentPeriodActualDeductedTaxField;
             }
             set {
                 if ((this.CurrentPeriodActualDeductedTaxField.Equals(value) != true)) {
                     this.CurrentPeriodActualDeductedTaxField = value;
-                    this.RaisePropertyChanged("CurrentPeriodActualDeductedTax");
+                    this.RaisePropertyChanged("BQSJDJSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQYDJSE")]
-        public System.Nullable<decimal> CurrentPeriodPayableDeductedTax {
+        public System.Nullable<decimal> BQYDJSE {
             get {
                 return this.CurrentPeriodPayableDeductedTaxField;
             }
             set {
                 if ((this.CurrentPeriodPayableDeductedTaxField.Equals(value) != true)) {
                     this.CurrentPeriodPayableDeductedTaxField = value;
-                    this.RaisePropertyChanged("CurrentPeriodPayableDeductedTax");
+                    this.RaisePropertyChanged("BQYDJSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BY")]
-        public string Remarks {
+        public string BY {
             get {
                 return this.RemarksField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarksField, value) != true)) {
                     this.RemarksField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("BY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemNumber {
+        public string CZWDBH {
             get {
                 return this.ItemNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNumberField, value) != true)) {
                     this.ItemNumberField = value;
-                    this.RaisePropertyChanged("ItemNumber");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RowSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RowSequenceField;
             }
             set {
                 if ((this.RowSequenceField.Equals(value) != true)) {
                     this.RowSequenceField = value;
-                    this.RaisePropertyChanged("RowSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JMXZDM")]
-        public string ExemptionTypeCode {
+        public string JMXZDM {
             get {
                 return this.ExemptionTypeCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ExemptionTypeCodeField, value) != true)) {
                     this.ExemptionTypeCodeField = value;
-                    this.RaisePropertyChanged("ExemptionTypeCode");
+                    this.RaisePropertyChanged("JMXZDM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JMXZMC")]
-        public string ExemptionTypeName {
+        public string JMXZMC {
             get {
                 return this.ExemptionTypeNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ExemptionTypeNameField, value) != true)) {
                     this.ExemptionTypeNameField = value;
-                    this.RaisePropertyChanged("ExemptionTypeName");
+                    this.RaisePropertyChanged("JMXZMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LC")]
-        public string LineNumber {
+        public string LC {
             get {
                 return this.LineNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.LineNumberField, value) != true)) {
                     this.LineNumberField = value;
-                    this.RaisePropertyChanged("LineNumber");
+                    this.RaisePropertyChanged("LC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QCYE")]
-        public System.Nullable<decimal> OpeningBalance {
+        public System.Nullable<decimal> QCYE {
             get {
                 return this.OpeningBalanceField;
             }
             set {
                 if ((this.OpeningBalanceField.Equals(value) != true)) {
                     this.OpeningBalanceField = value;
-                    this.RaisePropertyChanged("OpeningBalance");
+                    this.RaisePropertyChanged("QCYE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMYE")]
-        public System.Nullable<decimal> ClosingBalance {
+        public System.Nullable<decimal> QMYE {
             get {
                 return this.ClosingBalanceField;
             }
             set {
                 if ((this.ClosingBalanceField.Equals(value) != true)) {
                     this.ClosingBalanceField = value;
-                    this.RaisePropertyChanged("ClosingBalance");
+                    this.RaisePropertyChanged("QMYE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Voucher {
+        public string ZJ {
             get {
                 return this.VoucherField;
             }
             set {
                 if ((object.ReferenceEquals(this.VoucherField, value) != true)) {
                     this.VoucherField = value;
-                    this.RaisePropertyChanged("Voucher");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -710,157 +710,157 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string VoucherField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BY")]
-        public string Remarks {
+        public string BY {
             get {
                 return this.RemarksField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarksField, value) != true)) {
                     this.RemarksField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("BY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemNumber {
+        public string CZWDBH {
             get {
                 return this.ItemNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNumberField, value) != true)) {
                     this.ItemNumberField = value;
-                    this.RaisePropertyChanged("ItemNumber");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RowSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RowSequenceField;
             }
             set {
                 if ((this.RowSequenceField.Equals(value) != true)) {
                     this.RowSequenceField = value;
-                    this.RaisePropertyChanged("RowSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JMXZDM")]
-        public string ExemptionTypeCode {
+        public string JMXZDM {
             get {
                 return this.ExemptionTypeCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ExemptionTypeCodeField, value) != true)) {
                     this.ExemptionTypeCodeField = value;
-                    this.RaisePropertyChanged("ExemptionTypeCode");
+                    this.RaisePropertyChanged("JMXZDM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JMXZMC")]
-        public string ExemptionTypeName {
+        public string JMXZMC {
             get {
                 return this.ExemptionTypeNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ExemptionTypeNameField, value) != true)) {
                     this.ExemptionTypeNameField = value;
-                    this.RaisePropertyChanged("ExemptionTypeName");
+                    this.RaisePropertyChanged("JMXZMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="KCHMSXSE")]
-        public System.Nullable<decimal> TaxFreeSalesAfterDeduction {
+        public System.Nullable<decimal> KCHMSXSE {
             get {
                 return this.TaxFreeSalesAfterDeductionField;
             }
             set {
                 if ((this.TaxFreeSalesAfterDeductionField.Equals(value) != true)) {
                     this.TaxFreeSalesAfterDeductionField = value;
-                    this.RaisePropertyChanged("TaxFreeSalesAfterDeduction");
+                    this.RaisePropertyChanged("KCHMSXSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LC")]
-        public string LineNumber {
+        public string LC {
             get {
                 return this.LineNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.LineNumberField, value) != true)) {
                     this.LineNumberField = value;
-                    this.RaisePropertyChanged("LineNumber");
+                    this.RaisePropertyChanged("LC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MSE")]
-        public System.Nullable<decimal> TaxFreeAmount {
+        public System.Nullable<decimal> MSE {
             get {
                 return this.TaxFreeAmountField;
             }
             set {
                 if ((this.TaxFreeAmountField.Equals(value) != true)) {
                     this.TaxFreeAmountField = value;
-                    this.RaisePropertyChanged("TaxFreeAmount");
+                    this.RaisePropertyChanged("MSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MSXSEDYDJXSE")]
-        public System.Nullable<decimal> TaxFreeSalesAtLowerRate {
+        public System.Nullable<decimal> MSXSEDYDJXSE {
             get {
                 return this.TaxFreeSalesAtLowerRateField;
             }
             set {
                 if ((this.TaxFreeSalesAtLowerRateField.Equals(value) != true)) {
                     this.TaxFreeSalesAtLowerRateField = value;
-                    this.RaisePropertyChanged("TaxFreeSalesAtLowerRate");
+                    this.RaisePropertyChanged("MSXSEDYDJXSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MSXSEKCXMBQSJKCJE")]
-        public System.Nullable<decimal> TaxFreeSalesDeductionAmount {
+        public System.Nullable<decimal> MSXSEKCXMBQSJKCJE {
             get {
                 return this.TaxFreeSalesDeductionAmountField;
             }
             set {
                 if ((this.TaxFreeSalesDeductionAmountField.Equals(value) != true)) {
                     this.TaxFreeSalesDeductionAmountField = value;
-                    this.RaisePropertyChanged("TaxFreeSalesDeductionAmount");
+                    this.RaisePropertyChanged("MSXSEKCXMBQSJKCJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MZZZSXMXSE")]
-        public System.Nullable<decimal> VatExemptItemSales {
+        public System.Nullable<decimal> MZZZSXMXSE {
             get {
                 return this.VatExemptItemSalesField;
             }
             set {
                 if ((this.VatExemptItemSalesField.Equals(value) != true)) {
                     this.VatExemptItemSalesField = value;
-                    this.RaisePropertyChanged("VatExemptItemSales");
+                    this.RaisePropertyChanged("MZZZSXMXSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Voucher {
+        public string ZJ {
             get {
                 return this.VoucherField;
             }
             set {
                 if ((object.ReferenceEquals(this.VoucherField, value) != true)) {
                     this.VoucherField = value;
-                    this.RaisePropertyChanged("Voucher");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

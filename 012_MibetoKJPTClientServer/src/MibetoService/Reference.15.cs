@@ -7,7 +7,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JMQYCGWGQYXXBGB_MX2Entity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class EnterpriseReportDetailTwoEntity : BaseEntity {
+    public class SB_JMQYCGWGQYXXBGB_MX2Entity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string UnitCodeField;
@@ -46,157 +46,157 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string PositionField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string UnitCode {
+        public string CZWDBH {
             get {
                 return this.UnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.UnitCodeField, value) != true)) {
                     this.UnitCodeField = value;
-                    this.RaisePropertyChanged("UnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> UnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.UnitSequenceField;
             }
             set {
                 if ((this.UnitSequenceField.Equals(value) != true)) {
                     this.UnitSequenceField = value;
-                    this.RaisePropertyChanged("UnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RZRQ_Q")]
-        public System.Nullable<System.DateTime> PeriodStart {
+        public System.Nullable<System.DateTime> RZRQ_Q {
             get {
                 return this.PeriodStartField;
             }
             set {
                 if ((this.PeriodStartField.Equals(value) != true)) {
                     this.PeriodStartField = value;
-                    this.RaisePropertyChanged("PeriodStart");
+                    this.RaisePropertyChanged("RZRQ_Q");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RZRQ_Z")]
-        public System.Nullable<System.DateTime> PeriodEnd {
+        public System.Nullable<System.DateTime> RZRQ_Z {
             get {
                 return this.PeriodEndField;
             }
             set {
                 if ((this.PeriodEndField.Equals(value) != true)) {
                     this.PeriodEndField = value;
-                    this.RaisePropertyChanged("PeriodEnd");
+                    this.RaisePropertyChanged("RZRQ_Z");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SFSBH")]
-        public string ReportNumber {
+        public string SFSBH {
             get {
                 return this.ReportNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportNumberField, value) != true)) {
                     this.ReportNumberField = value;
-                    this.RaisePropertyChanged("ReportNumber");
+                    this.RaisePropertyChanged("SFSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZGJMGRXM")]
-        public string SupervisorName {
+        public string ZGJMGRXM {
             get {
                 return this.SupervisorNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.SupervisorNameField, value) != true)) {
                     this.SupervisorNameField = value;
-                    this.RaisePropertyChanged("SupervisorName");
+                    this.RaisePropertyChanged("ZGJMGRXM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZGJNCZD")]
-        public string SupervisorRemark {
+        public string ZGJNCZD {
             get {
                 return this.SupervisorRemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.SupervisorRemarkField, value) != true)) {
                     this.SupervisorRemarkField = value;
-                    this.RaisePropertyChanged("SupervisorRemark");
+                    this.RaisePropertyChanged("ZGJNCZD");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJZL")]
-        public string SummaryType {
+        public string ZJZL {
             get {
                 return this.SummaryTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryTypeField, value) != true)) {
                     this.SummaryTypeField = value;
-                    this.RaisePropertyChanged("SummaryType");
+                    this.RaisePropertyChanged("ZJZL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZW")]
-        public string Position {
+        public string ZW {
             get {
                 return this.PositionField;
             }
             set {
                 if ((object.ReferenceEquals(this.PositionField, value) != true)) {
                     this.PositionField = value;
-                    this.RaisePropertyChanged("Position");
+                    this.RaisePropertyChanged("ZW");
                 }
             }
         }
@@ -206,7 +206,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JMQYCGWGQYXXBGB_MX3Entity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class EnterpriseReportDetailThreeEntity : BaseEntity {
+    public class SB_JMQYCGWGQYXXBGB_MX3Entity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReceiptCategoryField;
@@ -239,131 +239,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BSGGFLX")]
-        public string ReceiptCategory {
+        public string BSGGFLX {
             get {
                 return this.ReceiptCategoryField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReceiptCategoryField, value) != true)) {
                     this.ReceiptCategoryField = value;
-                    this.RaisePropertyChanged("ReceiptCategory");
+                    this.RaisePropertyChanged("BSGGFLX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string UnitCode {
+        public string CZWDBH {
             get {
                 return this.UnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.UnitCodeField, value) != true)) {
                     this.UnitCodeField = value;
-                    this.RaisePropertyChanged("UnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> UnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.UnitSequenceField;
             }
             set {
                 if ((this.UnitSequenceField.Equals(value) != true)) {
                     this.UnitSequenceField = value;
-                    this.RaisePropertyChanged("UnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JYRQ")]
-        public System.Nullable<System.DateTime> TransactionDate {
+        public System.Nullable<System.DateTime> JYRQ {
             get {
                 return this.TransactionDateField;
             }
             set {
                 if ((this.TransactionDateField.Equals(value) != true)) {
                     this.TransactionDateField = value;
-                    this.RaisePropertyChanged("TransactionDate");
+                    this.RaisePropertyChanged("JYRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SGFS")]
-        public string ApplyMethod {
+        public string SGFS {
             get {
                 return this.ApplyMethodField;
             }
             set {
                 if ((object.ReferenceEquals(this.ApplyMethodField, value) != true)) {
                     this.ApplyMethodField = value;
-                    this.RaisePropertyChanged("ApplyMethod");
+                    this.RaisePropertyChanged("SGFS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SGHCGFE")]
-        public System.Nullable<float> ApplyBeforeAmount {
+        public System.Nullable<float> SGHCGFE {
             get {
                 return this.ApplyBeforeAmountField;
             }
             set {
                 if ((this.ApplyBeforeAmountField.Equals(value) != true)) {
                     this.ApplyBeforeAmountField = value;
-                    this.RaisePropertyChanged("ApplyBeforeAmount");
+                    this.RaisePropertyChanged("SGHCGFE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SGQCGFE")]
-        public System.Nullable<float> ApplyAfterAmount {
+        public System.Nullable<float> SGQCGFE {
             get {
                 return this.ApplyAfterAmountField;
             }
             set {
                 if ((this.ApplyAfterAmountField.Equals(value) != true)) {
                     this.ApplyAfterAmountField = value;
-                    this.RaisePropertyChanged("ApplyAfterAmount");
+                    this.RaisePropertyChanged("SGQCGFE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -373,7 +373,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JMQYCGWGQYXXBGB_MX4Entity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class EnterpriseReportDetailFourEntity : BaseEntity {
+    public class SB_JMQYCGWGQYXXBGB_MX4Entity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string SupplementCategoryField;
@@ -406,131 +406,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BCZGFLX")]
-        public string SupplementCategory {
+        public string BCZGFLX {
             get {
                 return this.SupplementCategoryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SupplementCategoryField, value) != true)) {
                     this.SupplementCategoryField = value;
-                    this.RaisePropertyChanged("SupplementCategory");
+                    this.RaisePropertyChanged("BCZGFLX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZFS")]
-        public string DisposalMethod {
+        public string CZFS {
             get {
                 return this.DisposalMethodField;
             }
             set {
                 if ((object.ReferenceEquals(this.DisposalMethodField, value) != true)) {
                     this.DisposalMethodField = value;
-                    this.RaisePropertyChanged("DisposalMethod");
+                    this.RaisePropertyChanged("CZFS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZHCGFE")]
-        public System.Nullable<float> DisposalBeforeAmount {
+        public System.Nullable<float> CZHCGFE {
             get {
                 return this.DisposalBeforeAmountField;
             }
             set {
                 if ((this.DisposalBeforeAmountField.Equals(value) != true)) {
                     this.DisposalBeforeAmountField = value;
-                    this.RaisePropertyChanged("DisposalBeforeAmount");
+                    this.RaisePropertyChanged("CZHCGFE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZQCGFE")]
-        public System.Nullable<float> DisposalAfterAmount {
+        public System.Nullable<float> CZQCGFE {
             get {
                 return this.DisposalAfterAmountField;
             }
             set {
                 if ((this.DisposalAfterAmountField.Equals(value) != true)) {
                     this.DisposalAfterAmountField = value;
-                    this.RaisePropertyChanged("DisposalAfterAmount");
+                    this.RaisePropertyChanged("CZQCGFE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZRQ")]
-        public System.Nullable<System.DateTime> DisposalDate {
+        public System.Nullable<System.DateTime> CZRQ {
             get {
                 return this.DisposalDateField;
             }
             set {
                 if ((this.DisposalDateField.Equals(value) != true)) {
                     this.DisposalDateField = value;
-                    this.RaisePropertyChanged("DisposalDate");
+                    this.RaisePropertyChanged("CZRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string UnitCode {
+        public string CZWDBH {
             get {
                 return this.UnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.UnitCodeField, value) != true)) {
                     this.UnitCodeField = value;
-                    this.RaisePropertyChanged("UnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> UnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.UnitSequenceField;
             }
             set {
                 if ((this.UnitSequenceField.Equals(value) != true)) {
                     this.UnitSequenceField = value;
-                    this.RaisePropertyChanged("UnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -540,7 +540,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JMQYCGWGQYXXBGB_BTEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class EnterpriseReportSummaryEntity : BaseEntity {
+    public class SB_JMQYCGWGQYXXBGB_BTEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<double> ChangeRatioField;
@@ -588,196 +588,196 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string MainBusinessTypeField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BGRCGBL")]
-        public System.Nullable<double> ChangeRatio {
+        public System.Nullable<double> BGRCGBL {
             get {
                 return this.ChangeRatioField;
             }
             set {
                 if ((this.ChangeRatioField.Equals(value) != true)) {
                     this.ChangeRatioField = value;
-                    this.RaisePropertyChanged("ChangeRatio");
+                    this.RaisePropertyChanged("BGRCGBL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CLD")]
-        public string Region {
+        public string CLD {
             get {
                 return this.RegionField;
             }
             set {
                 if ((object.ReferenceEquals(this.RegionField, value) != true)) {
                     this.RegionField = value;
-                    this.RaisePropertyChanged("Region");
+                    this.RaisePropertyChanged("CLD");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CLD_WW")]
-        public string RegionAlternate {
+        public string CLD_WW {
             get {
                 return this.RegionAlternateField;
             }
             set {
                 if ((object.ReferenceEquals(this.RegionAlternateField, value) != true)) {
                     this.RegionAlternateField = value;
-                    this.RaisePropertyChanged("RegionAlternate");
+                    this.RaisePropertyChanged("CLD_WW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string UnitCode {
+        public string CZWDBH {
             get {
                 return this.UnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.UnitCodeField, value) != true)) {
                     this.UnitCodeField = value;
-                    this.RaisePropertyChanged("UnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_SQZB_ZJ")]
-        public string ApplicationSummary {
+        public string F_SQZB_ZJ {
             get {
                 return this.ApplicationSummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.ApplicationSummaryField, value) != true)) {
                     this.ApplicationSummaryField = value;
-                    this.RaisePropertyChanged("ApplicationSummary");
+                    this.RaisePropertyChanged("F_SQZB_ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NSRSBH")]
-        public string TaxpayerNumber {
+        public string NSRSBH {
             get {
                 return this.TaxpayerNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxpayerNumberField, value) != true)) {
                     this.TaxpayerNumberField = value;
-                    this.RaisePropertyChanged("TaxpayerNumber");
+                    this.RaisePropertyChanged("NSRSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYMC")]
-        public string EnterpriseName {
+        public string QYMC {
             get {
                 return this.EnterpriseNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnterpriseNameField, value) != true)) {
                     this.EnterpriseNameField = value;
-                    this.RaisePropertyChanged("EnterpriseName");
+                    this.RaisePropertyChanged("QYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SZGNSRSBH")]
-        public string ParentTaxpayerNumber {
+        public string SZGNSRSBH {
             get {
                 return this.ParentTaxpayerNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.ParentTaxpayerNumberField, value) != true)) {
                     this.ParentTaxpayerNumberField = value;
-                    this.RaisePropertyChanged("ParentTaxpayerNumber");
+                    this.RaisePropertyChanged("SZGNSRSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TBZT")]
-        public string FilingStatus {
+        public string TBZT {
             get {
                 return this.FilingStatusField;
             }
             set {
                 if ((object.ReferenceEquals(this.FilingStatusField, value) != true)) {
                     this.FilingStatusField = value;
-                    this.RaisePropertyChanged("FilingStatus");
+                    this.RaisePropertyChanged("TBZT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="WGQYMC")]
-        public string ForeignEnterpriseName {
+        public string WGQYMC {
             get {
                 return this.ForeignEnterpriseNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignEnterpriseNameField, value) != true)) {
                     this.ForeignEnterpriseNameField = value;
-                    this.RaisePropertyChanged("ForeignEnterpriseName");
+                    this.RaisePropertyChanged("WGQYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="WGQYMC_WW")]
-        public string ForeignEnterpriseAltName {
+        public string WGQYMC_WW {
             get {
                 return this.ForeignEnterpriseAltNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignEnterpriseAltNameField, value) != true)) {
                     this.ForeignEnterpriseAltNameField = value;
-                    this.RaisePropertyChanged("ForeignEnterpriseAltName");
+                    this.RaisePropertyChanged("WGQYMC_WW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZYYWLX")]
-        public string MainBusinessType {
+        public string ZYYWLX {
             get {
                 return this.MainBusinessTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.MainBusinessTypeField, value) != true)) {
                     this.MainBusinessTypeField = value;
-                    this.RaisePropertyChanged("MainBusinessType");
+                    this.RaisePropertyChanged("ZYYWLX");
                 }
             }
         }

@@ -82,326 +82,326 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string IdentityDocumentNumberField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="BGRNSRSBH")]
-        public string ReporterTaxNumber {
+        public string BGRNSRSBH {
             get {
                 return this.ReporterTaxNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReporterTaxNumberField, value) != true)) {
                     this.ReporterTaxNumberField = value;
-                    this.RaisePropertyChanged("ReporterTaxNumber");
+                    this.RaisePropertyChanged("BGRNSRSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BGRQYMC")]
-        public string ReporterCompanyName {
+        public string BGRQYMC {
             get {
                 return this.ReporterCompanyNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReporterCompanyNameField, value) != true)) {
                     this.ReporterCompanyNameField = value;
-                    this.RaisePropertyChanged("ReporterCompanyName");
+                    this.RaisePropertyChanged("BGRQYMC");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remarks {
+        public string BZ {
             get {
                 return this.RemarksField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarksField, value) != true)) {
                     this.RemarksField = value;
-                    this.RaisePropertyChanged("Remarks");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string RowCode {
+        public string CZWDBH {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RowSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RowSequenceField;
             }
             set {
                 if ((this.RowSequenceField.Equals(value) != true)) {
                     this.RowSequenceField = value;
-                    this.RaisePropertyChanged("RowSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_SQZB_ZJ")]
-        public string ShareholdingDocument {
+        public string F_SQZB_ZJ {
             get {
                 return this.ShareholdingDocumentField;
             }
             set {
                 if ((object.ReferenceEquals(this.ShareholdingDocumentField, value) != true)) {
                     this.ShareholdingDocumentField = value;
-                    this.RaisePropertyChanged("ShareholdingDocument");
+                    this.RaisePropertyChanged("F_SQZB_ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LWQKFDSGJ")]
-        public string RelatedDealingsNonShareholder {
+        public string LWQKFDSGJ {
             get {
                 return this.RelatedDealingsNonShareholderField;
             }
             set {
                 if ((object.ReferenceEquals(this.RelatedDealingsNonShareholderField, value) != true)) {
                     this.RelatedDealingsNonShareholderField = value;
-                    this.RaisePropertyChanged("RelatedDealingsNonShareholder");
+                    this.RaisePropertyChanged("LWQKFDSGJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LWQKNDLRSFBGY")]
-        public string RelatedDealingsAnnualFlag {
+        public string LWQKNDLRSFBGY {
             get {
                 return this.RelatedDealingsAnnualFlagField;
             }
             set {
                 if ((object.ReferenceEquals(this.RelatedDealingsAnnualFlagField, value) != true)) {
                     this.RelatedDealingsAnnualFlagField = value;
-                    this.RaisePropertyChanged("RelatedDealingsAnnualFlag");
+                    this.RaisePropertyChanged("LWQKNDLRSFBGY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LWQKSJSF")]
-        public string RelatedDealingsTransactionType {
+        public string LWQKSJSF {
             get {
                 return this.RelatedDealingsTransactionTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RelatedDealingsTransactionTypeField, value) != true)) {
                     this.RelatedDealingsTransactionTypeField = value;
-                    this.RaisePropertyChanged("RelatedDealingsTransactionType");
+                    this.RaisePropertyChanged("LWQKSJSF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LWSKWGQYHDSD")]
-        public string ForeignEnterpriseActivityLocation {
+        public string LWSKWGQYHDSD {
             get {
                 return this.ForeignEnterpriseActivityLocationField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignEnterpriseActivityLocationField, value) != true)) {
                     this.ForeignEnterpriseActivityLocationField = value;
-                    this.RaisePropertyChanged("ForeignEnterpriseActivityLocation");
+                    this.RaisePropertyChanged("LWSKWGQYHDSD");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SKRCLSJ")]
-        public System.Nullable<System.DateTime> ProcessedAt {
+        public System.Nullable<System.DateTime> SKRCLSJ {
             get {
                 return this.ProcessedAtField;
             }
             set {
                 if ((this.ProcessedAtField.Equals(value) != true)) {
                     this.ProcessedAtField = value;
-                    this.RaisePropertyChanged("ProcessedAt");
+                    this.RaisePropertyChanged("SKRCLSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SKRFDDBR")]
-        public string PayeeLegalRepresentative {
+        public string SKRFDDBR {
             get {
                 return this.PayeeLegalRepresentativeField;
             }
             set {
                 if ((object.ReferenceEquals(this.PayeeLegalRepresentativeField, value) != true)) {
                     this.PayeeLegalRepresentativeField = value;
-                    this.RaisePropertyChanged("PayeeLegalRepresentative");
+                    this.RaisePropertyChanged("SKRFDDBR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SKRJZBWHB")]
-        public string PayeeResidencyStatus {
+        public string SKRJZBWHB {
             get {
                 return this.PayeeResidencyStatusField;
             }
             set {
                 if ((object.ReferenceEquals(this.PayeeResidencyStatusField, value) != true)) {
                     this.PayeeResidencyStatusField = value;
-                    this.RaisePropertyChanged("PayeeResidencyStatus");
+                    this.RaisePropertyChanged("SKRJZBWHB");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SKRNSNDQ")]
-        public string PayeeTaxYearStart {
+        public string SKRNSNDQ {
             get {
                 return this.PayeeTaxYearStartField;
             }
             set {
                 if ((object.ReferenceEquals(this.PayeeTaxYearStartField, value) != true)) {
                     this.PayeeTaxYearStartField = value;
-                    this.RaisePropertyChanged("PayeeTaxYearStart");
+                    this.RaisePropertyChanged("SKRNSNDQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SKRNSNDZ")]
-        public string PayeeTaxYearEnd {
+        public string SKRNSNDZ {
             get {
                 return this.PayeeTaxYearEndField;
             }
             set {
                 if ((object.ReferenceEquals(this.PayeeTaxYearEndField, value) != true)) {
                     this.PayeeTaxYearEndField = value;
-                    this.RaisePropertyChanged("PayeeTaxYearEnd");
+                    this.RaisePropertyChanged("SKRNSNDZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SKRNSRSBH")]
-        public string PayeeTaxNumber {
+        public string SKRNSRSBH {
             get {
                 return this.PayeeTaxNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.PayeeTaxNumberField, value) != true)) {
                     this.PayeeTaxNumberField = value;
-                    this.RaisePropertyChanged("PayeeTaxNumber");
+                    this.RaisePropertyChanged("SKRNSRSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SKRQYMC")]
-        public string PayeeCompanyName {
+        public string SKRQYMC {
             get {
                 return this.PayeeCompanyNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.PayeeCompanyNameField, value) != true)) {
                     this.PayeeCompanyNameField = value;
-                    this.RaisePropertyChanged("PayeeCompanyName");
+                    this.RaisePropertyChanged("SKRQYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SKRZCDZ")]
-        public string PayeeRegisteredAddress {
+        public string SKRZCDZ {
             get {
                 return this.PayeeRegisteredAddressField;
             }
             set {
                 if ((object.ReferenceEquals(this.PayeeRegisteredAddressField, value) != true)) {
                     this.PayeeRegisteredAddressField = value;
-                    this.RaisePropertyChanged("PayeeRegisteredAddress");
+                    this.RaisePropertyChanged("SKRZCDZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SKRZHRMBHLXY")]
-        public System.Nullable<double> PayeeIncomeInCny {
+        public System.Nullable<double> SKRZHRMBHLXY {
             get {
                 return this.PayeeIncomeInCnyField;
             }
             set {
                 if ((this.PayeeIncomeInCnyField.Equals(value) != true)) {
                     this.PayeeIncomeInCnyField = value;
-                    this.RaisePropertyChanged("PayeeIncomeInCny");
+                    this.RaisePropertyChanged("SKRZHRMBHLXY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SKRZYYWFW")]
-        public string PayeeBusinessScope {
+        public string SKRZYYWFW {
             get {
                 return this.PayeeBusinessScopeField;
             }
             set {
                 if ((object.ReferenceEquals(this.PayeeBusinessScopeField, value) != true)) {
                     this.PayeeBusinessScopeField = value;
-                    this.RaisePropertyChanged("PayeeBusinessScope");
+                    this.RaisePropertyChanged("SKRZYYWFW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SKWGQYGCTJ")]
-        public string ForeignEnterpriseCondition {
+        public string SKWGQYGCTJ {
             get {
                 return this.ForeignEnterpriseConditionField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignEnterpriseConditionField, value) != true)) {
                     this.ForeignEnterpriseConditionField = value;
-                    this.RaisePropertyChanged("ForeignEnterpriseCondition");
+                    this.RaisePropertyChanged("SKWGQYGCTJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TBZT")]
-        public string ReportStatus {
+        public string TBZT {
             get {
                 return this.ReportStatusField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportStatusField, value) != true)) {
                     this.ReportStatusField = value;
-                    this.RaisePropertyChanged("ReportStatus");
+                    this.RaisePropertyChanged("TBZT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string IdentityDocumentNumber {
+        public string ZJ {
             get {
                 return this.IdentityDocumentNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.IdentityDocumentNumberField, value) != true)) {
                     this.IdentityDocumentNumberField = value;
-                    this.RaisePropertyChanged("IdentityDocumentNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -441,118 +441,118 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string IdentityDocumentNumberField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string RowCode {
+        public string CZWDBH {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RowSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RowSequenceField;
             }
             set {
                 if ((this.RowSequenceField.Equals(value) != true)) {
                     this.RowSequenceField = value;
-                    this.RaisePropertyChanged("RowSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="WB1")]
-        public string ProfitAmountOne {
+        public string WB1 {
             get {
                 return this.ProfitAmountOneField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProfitAmountOneField, value) != true)) {
                     this.ProfitAmountOneField = value;
-                    this.RaisePropertyChanged("ProfitAmountOne");
+                    this.RaisePropertyChanged("WB1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="WB2")]
-        public string ProfitAmountTwo {
+        public string WB2 {
             get {
                 return this.ProfitAmountTwoField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProfitAmountTwoField, value) != true)) {
                     this.ProfitAmountTwoField = value;
-                    this.RaisePropertyChanged("ProfitAmountTwo");
+                    this.RaisePropertyChanged("WB2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="WZ1")]
-        public string ProfitRatioOne {
+        public string WZ1 {
             get {
                 return this.ProfitRatioOneField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProfitRatioOneField, value) != true)) {
                     this.ProfitRatioOneField = value;
-                    this.RaisePropertyChanged("ProfitRatioOne");
+                    this.RaisePropertyChanged("WZ1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="WZ2")]
-        public string ProfitRatioTwo {
+        public string WZ2 {
             get {
                 return this.ProfitRatioTwoField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProfitRatioTwoField, value) != true)) {
                     this.ProfitRatioTwoField = value;
-                    this.RaisePropertyChanged("ProfitRatioTwo");
+                    this.RaisePropertyChanged("WZ2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string IdentityDocumentNumber {
+        public string ZJ {
             get {
                 return this.IdentityDocumentNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.IdentityDocumentNumberField, value) != true)) {
                     this.IdentityDocumentNumberField = value;
-                    this.RaisePropertyChanged("IdentityDocumentNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -562,7 +562,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_CYSKWGQYDZGJMGDCGXXEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class ShareholderHoldingInfo : BaseEntity {
+    public class SB_CYSKWGQYDZGJMGDCGXXEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<double> ShareholdingRatioField;
@@ -613,209 +613,209 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private System.Nullable<System.DateTime> TotalStartTimeField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CGBL")]
-        public System.Nullable<double> ShareholdingRatio {
+        public System.Nullable<double> CGBL {
             get {
                 return this.ShareholdingRatioField;
             }
             set {
                 if ((this.ShareholdingRatioField.Equals(value) != true)) {
                     this.ShareholdingRatioField = value;
-                    this.RaisePropertyChanged("ShareholdingRatio");
+                    this.RaisePropertyChanged("CGBL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CGSL")]
-        public System.Nullable<double> ShareholdingAmount {
+        public System.Nullable<double> CGSL {
             get {
                 return this.ShareholdingAmountField;
             }
             set {
                 if ((this.ShareholdingAmountField.Equals(value) != true)) {
                     this.ShareholdingAmountField = value;
-                    this.RaisePropertyChanged("ShareholdingAmount");
+                    this.RaisePropertyChanged("CGSL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string RowCode {
+        public string CZWDBH {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RowSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RowSequenceField;
             }
             set {
                 if ((this.RowSequenceField.Equals(value) != true)) {
                     this.RowSequenceField = value;
-                    this.RaisePropertyChanged("RowSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GDMC")]
-        public string ShareholderName {
+        public string GDMC {
             get {
                 return this.ShareholderNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ShareholderNameField, value) != true)) {
                     this.ShareholderNameField = value;
-                    this.RaisePropertyChanged("ShareholderName");
+                    this.RaisePropertyChanged("GDMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JJCGBL")]
-        public System.Nullable<double> CalculatedShareRatio {
+        public System.Nullable<double> JJCGBL {
             get {
                 return this.CalculatedShareRatioField;
             }
             set {
                 if ((this.CalculatedShareRatioField.Equals(value) != true)) {
                     this.CalculatedShareRatioField = value;
-                    this.RaisePropertyChanged("CalculatedShareRatio");
+                    this.RaisePropertyChanged("JJCGBL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JJCGSL")]
-        public System.Nullable<double> CalculatedShareAmount {
+        public System.Nullable<double> JJCGSL {
             get {
                 return this.CalculatedShareAmountField;
             }
             set {
                 if ((this.CalculatedShareAmountField.Equals(value) != true)) {
                     this.CalculatedShareAmountField = value;
-                    this.RaisePropertyChanged("CalculatedShareAmount");
+                    this.RaisePropertyChanged("JJCGSL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JJJSSJ")]
-        public System.Nullable<System.DateTime> CalculatedEndTime {
+        public System.Nullable<System.DateTime> JJJSSJ {
             get {
                 return this.CalculatedEndTimeField;
             }
             set {
                 if ((this.CalculatedEndTimeField.Equals(value) != true)) {
                     this.CalculatedEndTimeField = value;
-                    this.RaisePropertyChanged("CalculatedEndTime");
+                    this.RaisePropertyChanged("JJJSSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JJKSSJ")]
-        public System.Nullable<System.DateTime> CalculatedStartTime {
+        public System.Nullable<System.DateTime> JJKSSJ {
             get {
                 return this.CalculatedStartTimeField;
             }
             set {
                 if ((this.CalculatedStartTimeField.Equals(value) != true)) {
                     this.CalculatedStartTimeField = value;
-                    this.RaisePropertyChanged("CalculatedStartTime");
+                    this.RaisePropertyChanged("JJKSSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string IdentityDocumentNumber {
+        public string ZJ {
             get {
                 return this.IdentityDocumentNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.IdentityDocumentNumberField, value) != true)) {
                     this.IdentityDocumentNumberField = value;
-                    this.RaisePropertyChanged("IdentityDocumentNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJCGBL")]
-        public System.Nullable<double> TotalShareRatio {
+        public System.Nullable<double> ZJCGBL {
             get {
                 return this.TotalShareRatioField;
             }
             set {
                 if ((this.TotalShareRatioField.Equals(value) != true)) {
                     this.TotalShareRatioField = value;
-                    this.RaisePropertyChanged("TotalShareRatio");
+                    this.RaisePropertyChanged("ZJCGBL");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJCGSL")]
-        public System.Nullable<double> TotalShareAmount {
+        public System.Nullable<double> ZJCGSL {
             get {
                 return this.TotalShareAmountField;
             }
             set {
                 if ((this.TotalShareAmountField.Equals(value) != true)) {
                     this.TotalShareAmountField = value;
-                    this.RaisePropertyChanged("TotalShareAmount");
+                    this.RaisePropertyChanged("ZJCGSL");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJJSSJ")]
-        public System.Nullable<System.DateTime> TotalEndTime {
+        public System.Nullable<System.DateTime> ZJJSSJ {
             get {
                 return this.TotalEndTimeField;
             }
             set {
                 if ((this.TotalEndTimeField.Equals(value) != true)) {
                     this.TotalEndTimeField = value;
-                    this.RaisePropertyChanged("TotalEndTime");
+                    this.RaisePropertyChanged("ZJJSSJ");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJKSSJ")]
-        public System.Nullable<System.DateTime> TotalStartTime {
+        public System.Nullable<System.DateTime> ZJKSSJ {
             get {
                 return this.TotalStartTimeField;
             }
             set {
                 if ((this.TotalStartTimeField.Equals(value) != true)) {
                     this.TotalStartTimeField = value;
-                    this.RaisePropertyChanged("TotalStartTime");
+                    this.RaisePropertyChanged("ZJKSSJ");
                 }
             }
         }
@@ -828,7 +828,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     public class SaveTheSKWGQYtAXReportEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ShareholderHoldingInfo[] ShareholderHoldingEntriesField;
+        private SB_CYSKWGQYDZGJMGDCGXXEntity[] ShareholderHoldingEntriesField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_SKWGLRFPEntity[] listSB_SKWGLRFPField;
@@ -843,14 +843,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_SKWGQYXXBGB_BTEntity sb_skwgqyxxbgb_btEntityField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="listSB_CYSKWGQYDZGJMGDCGXX")]
-        public ShareholderHoldingInfo[] ShareholderHoldingEntries {
+        public SB_CYSKWGQYDZGJMGDCGXXEntity[] listSB_CYSKWGQYDZGJMGDCGXX {
             get {
                 return this.ShareholderHoldingEntriesField;
             }
             set {
                 if ((object.ReferenceEquals(this.ShareholderHoldingEntriesField, value) != true)) {
                     this.ShareholderHoldingEntriesField = value;
-                    this.RaisePropertyChanged("ShareholderHoldingEntries");
+                    this.RaisePropertyChanged("listSB_CYSKWGQYDZGJMGDCGXX");
                 }
             }
         }

@@ -36,66 +36,66 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BLSLS")]
-        public System.Nullable<decimal> TaxableSalesQuantity {
+        public System.Nullable<decimal> BLSLS {
             get {
                 return this.BLSLSField;
             }
             set {
                 if ((this.BLSLSField.Equals(value) != true)) {
                     this.BLSLSField = value;
-                    this.RaisePropertyChanged("TaxableSalesQuantity");
+                    this.RaisePropertyChanged("BLSLS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string TaxUnitCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("TaxUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> TaxUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("TaxUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -114,27 +114,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSE")]
-        public System.Nullable<decimal> SalesAmount {
+        public System.Nullable<decimal> XSE {
             get {
                 return this.XSEField;
             }
             set {
                 if ((this.XSEField.Equals(value) != true)) {
                     this.XSEField = value;
-                    this.RaisePropertyChanged("SalesAmount");
+                    this.RaisePropertyChanged("XSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSSL")]
-        public System.Nullable<decimal> SalesQuantity {
+        public System.Nullable<decimal> XSSL {
             get {
                 return this.XSSLField;
             }
             set {
                 if ((this.XSSLField.Equals(value) != true)) {
                     this.XSSLField = value;
-                    this.RaisePropertyChanged("SalesQuantity");
+                    this.RaisePropertyChanged("XSSL");
                 }
             }
         }
@@ -153,14 +153,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Subtotal {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -191,79 +191,79 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string TaxUnitCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("TaxUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> TaxUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("TaxUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.JEField;
             }
             set {
                 if ((this.JEField.Equals(value) != true)) {
                     this.JEField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Subtotal {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -309,144 +309,144 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC1")]
-        public string SecondaryReportItemName {
+        public string BBXMMC1 {
             get {
                 return this.BBXMMC1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMC1Field, value) != true)) {
                     this.BBXMMC1Field = value;
-                    this.RaisePropertyChanged("SecondaryReportItemName");
+                    this.RaisePropertyChanged("BBXMMC1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string TaxUnitCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("TaxUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> TaxUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("TaxUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HJ")]
-        public System.Nullable<decimal> TotalAmount {
+        public System.Nullable<decimal> HJ {
             get {
                 return this.HJField;
             }
             set {
                 if ((this.HJField.Equals(value) != true)) {
                     this.HJField = value;
-                    this.RaisePropertyChanged("TotalAmount");
+                    this.RaisePropertyChanged("HJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JY_36")]
-        public System.Nullable<decimal> TaxReduction36 {
+        public System.Nullable<decimal> JY_36 {
             get {
                 return this.JY_36Field;
             }
             set {
                 if ((this.JY_36Field.Equals(value) != true)) {
                     this.JY_36Field = value;
-                    this.RaisePropertyChanged("TaxReduction36");
+                    this.RaisePropertyChanged("JY_36");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JY_56")]
-        public System.Nullable<decimal> TaxReduction56 {
+        public System.Nullable<decimal> JY_56 {
             get {
                 return this.JY_56Field;
             }
             set {
                 if ((this.JY_56Field.Equals(value) != true)) {
                     this.JY_56Field = value;
-                    this.RaisePropertyChanged("TaxReduction56");
+                    this.RaisePropertyChanged("JY_56");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XJS")]
-        public System.Nullable<decimal> SubAmount {
+        public System.Nullable<decimal> XJS {
             get {
                 return this.XJSField;
             }
             set {
                 if ((this.XJSField.Equals(value) != true)) {
                     this.XJSField = value;
-                    this.RaisePropertyChanged("SubAmount");
+                    this.RaisePropertyChanged("XJS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YS")]
-        public System.Nullable<decimal> TaxableAmount {
+        public System.Nullable<decimal> YS {
             get {
                 return this.YSField;
             }
             set {
                 if ((this.YSField.Equals(value) != true)) {
                     this.YSField = value;
-                    this.RaisePropertyChanged("TaxableAmount");
+                    this.RaisePropertyChanged("YS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Subtotal {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -498,170 +498,170 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC1")]
-        public string SecondaryReportItemName {
+        public string BBXMMC1 {
             get {
                 return this.BBXMMC1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMC1Field, value) != true)) {
                     this.BBXMMC1Field = value;
-                    this.RaisePropertyChanged("SecondaryReportItemName");
+                    this.RaisePropertyChanged("BBXMMC1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remark {
+        public string BZ {
             get {
                 return this.BZField;
             }
             set {
                 if ((object.ReferenceEquals(this.BZField, value) != true)) {
                     this.BZField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CL")]
-        public System.Nullable<decimal> Quantity {
+        public System.Nullable<decimal> CL {
             get {
                 return this.CLField;
             }
             set {
                 if ((this.CLField.Equals(value) != true)) {
                     this.CLField = value;
-                    this.RaisePropertyChanged("Quantity");
+                    this.RaisePropertyChanged("CL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string TaxUnitCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("TaxUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> TaxUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("TaxUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TBJG")]
-        public System.Nullable<decimal> ReferencePrice {
+        public System.Nullable<decimal> TBJG {
             get {
                 return this.TBJGField;
             }
             set {
                 if ((this.TBJGField.Equals(value) != true)) {
                     this.TBJGField = value;
-                    this.RaisePropertyChanged("ReferencePrice");
+                    this.RaisePropertyChanged("TBJG");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XFSJSJG")]
-        public System.Nullable<decimal> ConsumptionTaxPrice {
+        public System.Nullable<decimal> XFSJSJG {
             get {
                 return this.XFSJSJGField;
             }
             set {
                 if ((this.XFSJSJGField.Equals(value) != true)) {
                     this.XFSJSJGField = value;
-                    this.RaisePropertyChanged("ConsumptionTaxPrice");
+                    this.RaisePropertyChanged("XFSJSJG");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XL")]
-        public System.Nullable<decimal> Volume {
+        public System.Nullable<decimal> XL {
             get {
                 return this.XLField;
             }
             set {
                 if ((this.XLField.Equals(value) != true)) {
                     this.XLField = value;
-                    this.RaisePropertyChanged("Volume");
+                    this.RaisePropertyChanged("XL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSE")]
-        public System.Nullable<decimal> SalesAmount {
+        public System.Nullable<decimal> XSE {
             get {
                 return this.XSEField;
             }
             set {
                 if ((this.XSEField.Equals(value) != true)) {
                     this.XSEField = value;
-                    this.RaisePropertyChanged("SalesAmount");
+                    this.RaisePropertyChanged("XSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSJG")]
-        public System.Nullable<decimal> SalesPrice {
+        public System.Nullable<decimal> XSJG {
             get {
                 return this.XSJGField;
             }
             set {
                 if ((this.XSJGField.Equals(value) != true)) {
                     this.XSJGField = value;
-                    this.RaisePropertyChanged("SalesPrice");
+                    this.RaisePropertyChanged("XSJG");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Subtotal {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -763,14 +763,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="sb_sbjlb")]
-        public Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity DeclarationRecord {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity sb_sbjlb {
             get {
                 return this.sb_sbjlbField;
             }
             set {
                 if ((object.ReferenceEquals(this.sb_sbjlbField, value) != true)) {
                     this.sb_sbjlbField = value;
-                    this.RaisePropertyChanged("DeclarationRecord");
+                    this.RaisePropertyChanged("sb_sbjlb");
                 }
             }
         }
@@ -854,196 +854,196 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJ_CSGLField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CJR")]
-        public string Creator {
+        public string CJR {
             get {
                 return this.CJRField;
             }
             set {
                 if ((object.ReferenceEquals(this.CJRField, value) != true)) {
                     this.CJRField = value;
-                    this.RaisePropertyChanged("Creator");
+                    this.RaisePropertyChanged("CJR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CJRMC")]
-        public string CreatorName {
+        public string CJRMC {
             get {
                 return this.CJRMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.CJRMCField, value) != true)) {
                     this.CJRMCField = value;
-                    this.RaisePropertyChanged("CreatorName");
+                    this.RaisePropertyChanged("CJRMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CJSJ")]
-        public System.DateTime CreatedTime {
+        public System.DateTime CJSJ {
             get {
                 return this.CJSJField;
             }
             set {
                 if ((this.CJSJField.Equals(value) != true)) {
                     this.CJSJField = value;
-                    this.RaisePropertyChanged("CreatedTime");
+                    this.RaisePropertyChanged("CJSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CSZJMC")]
-        public string InitialValueName {
+        public string CSZJMC {
             get {
                 return this.CSZJMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.CSZJMCField, value) != true)) {
                     this.CSZJMCField = value;
-                    this.RaisePropertyChanged("InitialValueName");
+                    this.RaisePropertyChanged("CSZJMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string Updater {
+        public string GXR {
             get {
                 return this.GXRField;
             }
             set {
                 if ((object.ReferenceEquals(this.GXRField, value) != true)) {
                     this.GXRField = value;
-                    this.RaisePropertyChanged("Updater");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXRMC")]
-        public string UpdaterName {
+        public string GXRMC {
             get {
                 return this.GXRMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.GXRMCField, value) != true)) {
                     this.GXRMCField = value;
-                    this.RaisePropertyChanged("UpdaterName");
+                    this.RaisePropertyChanged("GXRMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.DateTime UpdatedTime {
+        public System.DateTime GXSJ {
             get {
                 return this.GXSJField;
             }
             set {
                 if ((this.GXSJField.Equals(value) != true)) {
                     this.GXSJField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JSLX")]
-        public string CalculationType {
+        public string JSLX {
             get {
                 return this.JSLXField;
             }
             set {
                 if ((object.ReferenceEquals(this.JSLXField, value) != true)) {
                     this.JSLXField = value;
-                    this.RaisePropertyChanged("CalculationType");
+                    this.RaisePropertyChanged("JSLX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JSMC")]
-        public string CalculationName {
+        public string JSMC {
             get {
                 return this.JSMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.JSMCField, value) != true)) {
                     this.JSMCField = value;
-                    this.RaisePropertyChanged("CalculationName");
+                    this.RaisePropertyChanged("JSMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JSMS")]
-        public string CalculationDescription {
+        public string JSMS {
             get {
                 return this.JSMSField;
             }
             set {
                 if ((object.ReferenceEquals(this.JSMSField, value) != true)) {
                     this.JSMSField = value;
-                    this.RaisePropertyChanged("CalculationDescription");
+                    this.RaisePropertyChanged("JSMS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JXLX")]
-        public System.Nullable<short> InputType {
+        public System.Nullable<short> JXLX {
             get {
                 return this.JXLXField;
             }
             set {
                 if ((this.JXLXField.Equals(value) != true)) {
                     this.JXLXField = value;
-                    this.RaisePropertyChanged("InputType");
+                    this.RaisePropertyChanged("JXLX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYBZ")]
-        public System.Nullable<short> EnabledFlag {
+        public System.Nullable<short> QYBZ {
             get {
                 return this.QYBZField;
             }
             set {
                 if ((this.QYBZField.Equals(value) != true)) {
                     this.QYBZField = value;
-                    this.RaisePropertyChanged("EnabledFlag");
+                    this.RaisePropertyChanged("QYBZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYBZZ")]
-        public string EnabledStatus {
+        public string QYBZZ {
             get {
                 return this.QYBZZField;
             }
             set {
                 if ((object.ReferenceEquals(this.QYBZZField, value) != true)) {
                     this.QYBZZField = value;
-                    this.RaisePropertyChanged("EnabledStatus");
+                    this.RaisePropertyChanged("QYBZZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Subtotal {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ_CSGL")]
-        public string ParameterSubtotal {
+        public string ZJ_CSGL {
             get {
                 return this.ZJ_CSGLField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJ_CSGLField, value) != true)) {
                     this.ZJ_CSGLField = value;
-                    this.RaisePropertyChanged("ParameterSubtotal");
+                    this.RaisePropertyChanged("ZJ_CSGL");
                 }
             }
         }
@@ -1068,53 +1068,53 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_GNGL_ZJ")]
-        public string FunctionManagementCode {
+        public string F_GNGL_ZJ {
             get {
                 return this.F_GNGL_ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.F_GNGL_ZJField, value) != true)) {
                     this.F_GNGL_ZJField = value;
-                    this.RaisePropertyChanged("FunctionManagementCode");
+                    this.RaisePropertyChanged("F_GNGL_ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_JSGL_ZJ")]
-        public string CalculationManagementCode {
+        public string F_JSGL_ZJ {
             get {
                 return this.F_JSGL_ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.F_JSGL_ZJField, value) != true)) {
                     this.F_JSGL_ZJField = value;
-                    this.RaisePropertyChanged("CalculationManagementCode");
+                    this.RaisePropertyChanged("F_JSGL_ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MRGN")]
-        public System.Nullable<short> DefaultFlag {
+        public System.Nullable<short> MRGN {
             get {
                 return this.MRGNField;
             }
             set {
                 if ((this.MRGNField.Equals(value) != true)) {
                     this.MRGNField = value;
-                    this.RaisePropertyChanged("DefaultFlag");
+                    this.RaisePropertyChanged("MRGN");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Code {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Code");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -6,7 +6,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_SDSNBAHZNSYBAYHXXQDBTEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class DeclarationHeaderEntity : BaseEntity {
+    public class SB_SDSNBAHZNSYBAYHXXQDBTEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;
@@ -269,7 +269,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_SDSNBAHZNSYBAYHXXQDEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class DeclarationListEntity : BaseEntity {
+    public class SB_SDSNBAHZNSYBAYHXXQDEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;

@@ -97,14 +97,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 报表项目编码
         /// </summary>
         [DataMember(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
@@ -113,14 +113,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 报表项目名称
         /// </summary>
         [DataMember(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
@@ -129,14 +129,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 操作点编号
         /// </summary>
         [DataMember(Name="CZWDBH")]
-        public string OperatorOutletCode {
+        public string CZWDBH {
             get {
                 return this.OperatorOutletCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatorOutletCodeField, value) != true)) {
                     this.OperatorOutletCodeField = value;
-                    this.RaisePropertyChanged("OperatorOutletCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
@@ -145,14 +145,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 操作点序号
         /// </summary>
         [DataMember(Name="CZWDXH")]
-        public System.Nullable<short> OperatorOutletSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatorOutletSeqField;
             }
             set {
                 if ((this.OperatorOutletSeqField.Equals(value) != true)) {
                     this.OperatorOutletSeqField = value;
-                    this.RaisePropertyChanged("OperatorOutletSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -161,14 +161,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 股东名称
         /// </summary>
         [DataMember(Name="GDMC")]
-        public string ShareholderName {
+        public string GDMC {
             get {
                 return this.ShareholderNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ShareholderNameField, value) != true)) {
                     this.ShareholderNameField = value;
-                    this.RaisePropertyChanged("ShareholderName");
+                    this.RaisePropertyChanged("GDMC");
                 }
             }
         }
@@ -177,14 +177,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 国籍
         /// </summary>
         [DataMember(Name="GJ")]
-        public string Nationality {
+        public string GJ {
             get {
                 return this.NationalityField;
             }
             set {
                 if ((object.ReferenceEquals(this.NationalityField, value) != true)) {
                     this.NationalityField = value;
-                    this.RaisePropertyChanged("Nationality");
+                    this.RaisePropertyChanged("GJ");
                 }
             }
         }
@@ -193,14 +193,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 更新人
         /// </summary>
         [DataMember(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
@@ -209,14 +209,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 更新时间
         /// </summary>
         [DataMember(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
@@ -225,14 +225,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 经济性质
         /// </summary>
         [DataMember(Name="JJXZ")]
-        public string EconomicNature {
+        public string JJXZ {
             get {
                 return this.EconomicNatureField;
             }
             set {
                 if ((object.ReferenceEquals(this.EconomicNatureField, value) != true)) {
                     this.EconomicNatureField = value;
-                    this.RaisePropertyChanged("EconomicNature");
+                    this.RaisePropertyChanged("JJXZ");
                 }
             }
         }
@@ -241,14 +241,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 申报类型
         /// </summary>
         [DataMember(Name="SBLX")]
-        public System.Nullable<short> DeclarationType {
+        public System.Nullable<short> SBLX {
             get {
                 return this.DeclarationTypeField;
             }
             set {
                 if ((this.DeclarationTypeField.Equals(value) != true)) {
                     this.DeclarationTypeField = value;
-                    this.RaisePropertyChanged("DeclarationType");
+                    this.RaisePropertyChanged("SBLX");
                 }
             }
         }
@@ -257,14 +257,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 投资比例
         /// </summary>
         [DataMember(Name="TZBL")]
-        public string InvestmentRatio {
+        public string TZBL {
             get {
                 return this.InvestmentRatioField;
             }
             set {
                 if ((object.ReferenceEquals(this.InvestmentRatioField, value) != true)) {
                     this.InvestmentRatioField = value;
-                    this.RaisePropertyChanged("InvestmentRatio");
+                    this.RaisePropertyChanged("TZBL");
                 }
             }
         }
@@ -273,14 +273,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 证件
         /// </summary>
         [DataMember(Name="ZJ")]
-        public string CertificateType {
+        public string ZJ {
             get {
                 return this.CertificateTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateTypeField, value) != true)) {
                     this.CertificateTypeField = value;
-                    this.RaisePropertyChanged("CertificateType");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -289,14 +289,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 证件号码
         /// </summary>
         [DataMember(Name="ZJHM")]
-        public string CertificateNumber {
+        public string ZJHM {
             get {
                 return this.CertificateNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
-                    this.RaisePropertyChanged("CertificateNumber");
+                    this.RaisePropertyChanged("ZJHM");
                 }
             }
         }
@@ -305,14 +305,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 证件种类
         /// </summary>
         [DataMember(Name="ZJZL")]
-        public string CertificateKind {
+        public string ZJZL {
             get {
                 return this.CertificateKindField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateKindField, value) != true)) {
                     this.CertificateKindField = value;
-                    this.RaisePropertyChanged("CertificateKind");
+                    this.RaisePropertyChanged("ZJZL");
                 }
             }
         }
@@ -414,14 +414,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 报表项目编码
         /// </summary>
         [DataMember(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
@@ -430,14 +430,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 报表项目名称
         /// </summary>
         [DataMember(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
@@ -446,14 +446,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 被投资企业名称
         /// </summary>
         [DataMember(Name="BTZZMC")]
-        public string InvestedEnterpriseName {
+        public string BTZZMC {
             get {
                 return this.InvestedEnterpriseNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.InvestedEnterpriseNameField, value) != true)) {
                     this.InvestedEnterpriseNameField = value;
-                    this.RaisePropertyChanged("InvestedEnterpriseName");
+                    this.RaisePropertyChanged("BTZZMC");
                 }
             }
         }
@@ -462,14 +462,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 操作点编号
         /// </summary>
         [DataMember(Name="CZWDBH")]
-        public string OperatorOutletCode {
+        public string CZWDBH {
             get {
                 return this.OperatorOutletCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatorOutletCodeField, value) != true)) {
                     this.OperatorOutletCodeField = value;
-                    this.RaisePropertyChanged("OperatorOutletCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
@@ -478,14 +478,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 操作点序号
         /// </summary>
         [DataMember(Name="CZWDXH")]
-        public System.Nullable<short> OperatorOutletSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatorOutletSeqField;
             }
             set {
                 if ((this.OperatorOutletSeqField.Equals(value) != true)) {
                     this.OperatorOutletSeqField = value;
-                    this.RaisePropertyChanged("OperatorOutletSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -494,14 +494,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 更新人
         /// </summary>
         [DataMember(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
@@ -510,14 +510,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 更新时间
         /// </summary>
         [DataMember(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
@@ -526,14 +526,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 经济性质
         /// </summary>
         [DataMember(Name="JJXZ")]
-        public string EconomicNature {
+        public string JJXZ {
             get {
                 return this.EconomicNatureField;
             }
             set {
                 if ((object.ReferenceEquals(this.EconomicNatureField, value) != true)) {
                     this.EconomicNatureField = value;
-                    this.RaisePropertyChanged("EconomicNature");
+                    this.RaisePropertyChanged("JJXZ");
                 }
             }
         }
@@ -542,14 +542,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 纳税人识别号
         /// </summary>
         [DataMember(Name="NSRSBH")]
-        public string TaxpayerId {
+        public string NSRSBH {
             get {
                 return this.TaxpayerIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxpayerIdField, value) != true)) {
                     this.TaxpayerIdField = value;
-                    this.RaisePropertyChanged("TaxpayerId");
+                    this.RaisePropertyChanged("NSRSBH");
                 }
             }
         }
@@ -558,14 +558,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 申报类型
         /// </summary>
         [DataMember(Name="SBLX")]
-        public System.Nullable<short> DeclarationType {
+        public System.Nullable<short> SBLX {
             get {
                 return this.DeclarationTypeField;
             }
             set {
                 if ((this.DeclarationTypeField.Equals(value) != true)) {
                     this.DeclarationTypeField = value;
-                    this.RaisePropertyChanged("DeclarationType");
+                    this.RaisePropertyChanged("SBLX");
                 }
             }
         }
@@ -574,14 +574,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 投资比例
         /// </summary>
         [DataMember(Name="TZBL")]
-        public string InvestmentRatio {
+        public string TZBL {
             get {
                 return this.InvestmentRatioField;
             }
             set {
                 if ((object.ReferenceEquals(this.InvestmentRatioField, value) != true)) {
                     this.InvestmentRatioField = value;
-                    this.RaisePropertyChanged("InvestmentRatio");
+                    this.RaisePropertyChanged("TZBL");
                 }
             }
         }
@@ -590,14 +590,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 投资金额
         /// </summary>
         [DataMember(Name="TZJE")]
-        public string InvestmentAmount {
+        public string TZJE {
             get {
                 return this.InvestmentAmountField;
             }
             set {
                 if ((object.ReferenceEquals(this.InvestmentAmountField, value) != true)) {
                     this.InvestmentAmountField = value;
-                    this.RaisePropertyChanged("InvestmentAmount");
+                    this.RaisePropertyChanged("TZJE");
                 }
             }
         }
@@ -606,14 +606,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 注册地址
         /// </summary>
         [DataMember(Name="ZCDZ")]
-        public string RegisteredAddress {
+        public string ZCDZ {
             get {
                 return this.RegisteredAddressField;
             }
             set {
                 if ((object.ReferenceEquals(this.RegisteredAddressField, value) != true)) {
                     this.RegisteredAddressField = value;
-                    this.RaisePropertyChanged("RegisteredAddress");
+                    this.RaisePropertyChanged("ZCDZ");
                 }
             }
         }
@@ -622,14 +622,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 证件
         /// </summary>
         [DataMember(Name="ZJ")]
-        public string CertificateType {
+        public string ZJ {
             get {
                 return this.CertificateTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateTypeField, value) != true)) {
                     this.CertificateTypeField = value;
-                    this.RaisePropertyChanged("CertificateType");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -713,14 +713,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 报表项目编码
         /// </summary>
         [DataMember(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
@@ -729,14 +729,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 报表项目名称
         /// </summary>
         [DataMember(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
@@ -745,14 +745,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 操作点编号
         /// </summary>
         [DataMember(Name="CZWDBH")]
-        public string OperatorOutletCode {
+        public string CZWDBH {
             get {
                 return this.OperatorOutletCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatorOutletCodeField, value) != true)) {
                     this.OperatorOutletCodeField = value;
-                    this.RaisePropertyChanged("OperatorOutletCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
@@ -761,14 +761,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 操作点序号
         /// </summary>
         [DataMember(Name="CZWDXH")]
-        public System.Nullable<short> OperatorOutletSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatorOutletSeqField;
             }
             set {
                 if ((this.OperatorOutletSeqField.Equals(value) != true)) {
                     this.OperatorOutletSeqField = value;
-                    this.RaisePropertyChanged("OperatorOutletSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -777,14 +777,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 更新人
         /// </summary>
         [DataMember(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
@@ -793,14 +793,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 更新时间
         /// </summary>
         [DataMember(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
@@ -809,14 +809,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 行次
         /// </summary>
         [DataMember(Name="HC")]
-        public string LineNumber {
+        public string HC {
             get {
                 return this.LineNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.LineNumberField, value) != true)) {
                     this.LineNumberField = value;
-                    this.RaisePropertyChanged("LineNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
@@ -825,14 +825,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 金额
         /// </summary>
         [DataMember(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.AmountField;
             }
             set {
                 if ((this.AmountField.Equals(value) != true)) {
                     this.AmountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
@@ -841,14 +841,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 类别
         /// </summary>
         [DataMember(Name="LB")]
-        public string Category {
+        public string LB {
             get {
                 return this.CategoryField;
             }
             set {
                 if ((object.ReferenceEquals(this.CategoryField, value) != true)) {
                     this.CategoryField = value;
-                    this.RaisePropertyChanged("Category");
+                    this.RaisePropertyChanged("LB");
                 }
             }
         }
@@ -857,14 +857,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 项目
         /// </summary>
         [DataMember(Name="XM")]
-        public string ProjectName {
+        public string XM {
             get {
                 return this.ProjectNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectNameField, value) != true)) {
                     this.ProjectNameField = value;
-                    this.RaisePropertyChanged("ProjectName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
@@ -873,14 +873,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 证件
         /// </summary>
         [DataMember(Name="ZJ")]
-        public string CertificateType {
+        public string ZJ {
             get {
                 return this.CertificateTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateTypeField, value) != true)) {
                     this.CertificateTypeField = value;
-                    this.RaisePropertyChanged("CertificateType");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -958,14 +958,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 报表项目编码
         /// </summary>
         [DataMember(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
@@ -974,14 +974,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 报表项目名称
         /// </summary>
         [DataMember(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
@@ -990,14 +990,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 操作点编号
         /// </summary>
         [DataMember(Name="CZWDBH")]
-        public string OperatorOutletCode {
+        public string CZWDBH {
             get {
                 return this.OperatorOutletCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatorOutletCodeField, value) != true)) {
                     this.OperatorOutletCodeField = value;
-                    this.RaisePropertyChanged("OperatorOutletCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
@@ -1006,14 +1006,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 操作点序号
         /// </summary>
         [DataMember(Name="CZWDXH")]
-        public System.Nullable<short> OperatorOutletSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatorOutletSeqField;
             }
             set {
                 if ((this.OperatorOutletSeqField.Equals(value) != true)) {
                     this.OperatorOutletSeqField = value;
-                    this.RaisePropertyChanged("OperatorOutletSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -1022,14 +1022,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 更新人
         /// </summary>
         [DataMember(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
@@ -1038,14 +1038,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 更新时间
         /// </summary>
         [DataMember(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
@@ -1054,14 +1054,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 行次
         /// </summary>
         [DataMember(Name="HC")]
-        public string LineNumber {
+        public string HC {
             get {
                 return this.LineNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.LineNumberField, value) != true)) {
                     this.LineNumberField = value;
-                    this.RaisePropertyChanged("LineNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
@@ -1070,14 +1070,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 金额
         /// </summary>
         [DataMember(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.AmountField;
             }
             set {
                 if ((this.AmountField.Equals(value) != true)) {
                     this.AmountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
@@ -1086,14 +1086,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 项目
         /// </summary>
         [DataMember(Name="XM")]
-        public string ProjectName {
+        public string XM {
             get {
                 return this.ProjectNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectNameField, value) != true)) {
                     this.ProjectNameField = value;
-                    this.RaisePropertyChanged("ProjectName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
@@ -1102,14 +1102,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 证件
         /// </summary>
         [DataMember(Name="ZJ")]
-        public string CertificateType {
+        public string ZJ {
             get {
                 return this.CertificateTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateTypeField, value) != true)) {
                     this.CertificateTypeField = value;
-                    this.RaisePropertyChanged("CertificateType");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -1187,14 +1187,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 报表项目编码
         /// </summary>
         [DataMember(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
@@ -1203,14 +1203,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 报表项目名称
         /// </summary>
         [DataMember(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
@@ -1219,14 +1219,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 操作点编号
         /// </summary>
         [DataMember(Name="CZWDBH")]
-        public string OperatorOutletCode {
+        public string CZWDBH {
             get {
                 return this.OperatorOutletCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatorOutletCodeField, value) != true)) {
                     this.OperatorOutletCodeField = value;
-                    this.RaisePropertyChanged("OperatorOutletCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
@@ -1235,14 +1235,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 操作点序号
         /// </summary>
         [DataMember(Name="CZWDXH")]
-        public System.Nullable<short> OperatorOutletSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatorOutletSeqField;
             }
             set {
                 if ((this.OperatorOutletSeqField.Equals(value) != true)) {
                     this.OperatorOutletSeqField = value;
-                    this.RaisePropertyChanged("OperatorOutletSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -1251,14 +1251,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 更新人
         /// </summary>
         [DataMember(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
@@ -1267,14 +1267,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 更新时间
         /// </summary>
         [DataMember(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
@@ -1283,14 +1283,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 行次
         /// </summary>
         [DataMember(Name="HC")]
-        public string LineNumber {
+        public string HC {
             get {
                 return this.LineNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.LineNumberField, value) != true)) {
                     this.LineNumberField = value;
-                    this.RaisePropertyChanged("LineNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
@@ -1299,14 +1299,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 金额
         /// </summary>
         [DataMember(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.AmountField;
             }
             set {
                 if ((this.AmountField.Equals(value) != true)) {
                     this.AmountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
@@ -1315,14 +1315,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 项目
         /// </summary>
         [DataMember(Name="XM")]
-        public string ProjectName {
+        public string XM {
             get {
                 return this.ProjectNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectNameField, value) != true)) {
                     this.ProjectNameField = value;
-                    this.RaisePropertyChanged("ProjectName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
@@ -1331,14 +1331,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 证件
         /// </summary>
         [DataMember(Name="ZJ")]
-        public string CertificateType {
+        public string ZJ {
             get {
                 return this.CertificateTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateTypeField, value) != true)) {
                     this.CertificateTypeField = value;
-                    this.RaisePropertyChanged("CertificateType");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -1416,14 +1416,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 报表项目编码
         /// </summary>
         [DataMember(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
@@ -1432,14 +1432,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 报表项目名称
         /// </summary>
         [DataMember(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
@@ -1448,14 +1448,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 操作点编号
         /// </summary>
         [DataMember(Name="CZWDBH")]
-        public string OperatorOutletCode {
+        public string CZWDBH {
             get {
                 return this.OperatorOutletCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatorOutletCodeField, value) != true)) {
                     this.OperatorOutletCodeField = value;
-                    this.RaisePropertyChanged("OperatorOutletCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
@@ -1464,14 +1464,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 操作点序号
         /// </summary>
         [DataMember(Name="CZWDXH")]
-        public System.Nullable<short> OperatorOutletSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatorOutletSeqField;
             }
             set {
                 if ((this.OperatorOutletSeqField.Equals(value) != true)) {
                     this.OperatorOutletSeqField = value;
-                    this.RaisePropertyChanged("OperatorOutletSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -1480,14 +1480,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 更新人
         /// </summary>
         [DataMember(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
@@ -1496,14 +1496,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 更新时间
         /// </summary>
         [DataMember(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
@@ -1512,14 +1512,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 行次
         /// </summary>
         [DataMember(Name="HC")]
-        public string LineNumber {
+        public string HC {
             get {
                 return this.LineNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.LineNumberField, value) != true)) {
                     this.LineNumberField = value;
-                    this.RaisePropertyChanged("LineNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
@@ -1528,14 +1528,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 金额
         /// </summary>
         [DataMember(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.AmountField;
             }
             set {
                 if ((this.AmountField.Equals(value) != true)) {
                     this.AmountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
@@ -1544,14 +1544,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 项目
         /// </summary>
         [DataMember(Name="XM")]
-        public string ProjectName {
+        public string XM {
             get {
                 return this.ProjectNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectNameField, value) != true)) {
                     this.ProjectNameField = value;
-                    this.RaisePropertyChanged("ProjectName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
@@ -1560,14 +1560,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 证件
         /// </summary>
         [DataMember(Name="ZJ")]
-        public string CertificateType {
+        public string ZJ {
             get {
                 return this.CertificateTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateTypeField, value) != true)) {
                     this.CertificateTypeField = value;
-                    this.RaisePropertyChanged("CertificateType");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -51,105 +51,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private System.Nullable<decimal> ZZJEField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperatingUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperatingUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatingUnitCodeField, value) != true)) {
                     this.OperatingUnitCodeField = value;
-                    this.RaisePropertyChanged("OperatingUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperatingUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatingUnitSequenceField;
             }
             set {
                 if ((this.OperatingUnitSequenceField.Equals(value) != true)) {
                     this.OperatingUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperatingUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowNumber {
+        public string HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowNumberField, value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LJJZYHNDKCE")]
-        public System.Nullable<decimal> CumulativeExcessDeduction {
+        public System.Nullable<decimal> LJJZYHNDKCE {
             get {
                 return this.CumulativeExcessDeductionField;
             }
             set {
                 if ((this.CumulativeExcessDeductionField.Equals(value) != true)) {
                     this.CumulativeExcessDeductionField = value;
-                    this.RaisePropertyChanged("CumulativeExcessDeduction");
+                    this.RaisePropertyChanged("LJJZYHNDKCE");
                 }
             }
         }
@@ -168,14 +168,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSGDKCL")]
-        public System.Nullable<decimal> DeductibleBalance {
+        public System.Nullable<decimal> SSGDKCL {
             get {
                 return this.DeductibleBalanceField;
             }
             set {
                 if ((this.DeductibleBalanceField.Equals(value) != true)) {
                     this.DeductibleBalanceField = value;
-                    this.RaisePropertyChanged("DeductibleBalance");
+                    this.RaisePropertyChanged("SSGDKCL");
                 }
             }
         }
@@ -194,40 +194,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YQNDLJJZKCE")]
-        public System.Nullable<decimal> PriorCumulativeExcessDeduction {
+        public System.Nullable<decimal> YQNDLJJZKCE {
             get {
                 return this.PriorCumulativeExcessDeductionField;
             }
             set {
                 if ((this.PriorCumulativeExcessDeductionField.Equals(value) != true)) {
                     this.PriorCumulativeExcessDeductionField = value;
-                    this.RaisePropertyChanged("PriorCumulativeExcessDeduction");
+                    this.RaisePropertyChanged("YQNDLJJZKCE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Category {
+        public string ZJ {
             get {
                 return this.CategoryField;
             }
             set {
                 if ((object.ReferenceEquals(this.CategoryField, value) != true)) {
                     this.CategoryField = value;
-                    this.RaisePropertyChanged("Category");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -283,131 +283,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string CategoryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperatingUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperatingUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatingUnitCodeField, value) != true)) {
                     this.OperatingUnitCodeField = value;
-                    this.RaisePropertyChanged("OperatingUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperatingUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatingUnitSequenceField;
             }
             set {
                 if ((this.OperatingUnitSequenceField.Equals(value) != true)) {
                     this.OperatingUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperatingUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowNumber {
+        public string HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowNumberField, value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.AmountField;
             }
             set {
                 if ((this.AmountField.Equals(value) != true)) {
                     this.AmountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Category {
+        public string ZJ {
             get {
                 return this.CategoryField;
             }
             set {
                 if ((object.ReferenceEquals(this.CategoryField, value) != true)) {
                     this.CategoryField = value;
-                    this.RaisePropertyChanged("Category");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -468,157 +468,157 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string CategoryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperatingUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperatingUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatingUnitCodeField, value) != true)) {
                     this.OperatingUnitCodeField = value;
-                    this.RaisePropertyChanged("OperatingUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperatingUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatingUnitSequenceField;
             }
             set {
                 if ((this.OperatingUnitSequenceField.Equals(value) != true)) {
                     this.OperatingUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperatingUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FGYXJZZZJE")]
-        public System.Nullable<decimal> NonCoreTotalAmount {
+        public System.Nullable<decimal> FGYXJZZZJE {
             get {
                 return this.NonCoreTotalAmountField;
             }
             set {
                 if ((this.NonCoreTotalAmountField.Equals(value) != true)) {
                     this.NonCoreTotalAmountField = value;
-                    this.RaisePropertyChanged("NonCoreTotalAmount");
+                    this.RaisePropertyChanged("FGYXJZZZJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GYXJZASSGDJSDKCXE")]
-        public System.Nullable<decimal> CoreDeductionExcess {
+        public System.Nullable<decimal> GYXJZASSGDJSDKCXE {
             get {
                 return this.CoreDeductionExcessField;
             }
             set {
                 if ((this.CoreDeductionExcessField.Equals(value) != true)) {
                     this.CoreDeductionExcessField = value;
-                    this.RaisePropertyChanged("CoreDeductionExcess");
+                    this.RaisePropertyChanged("GYXJZASSGDJSDKCXE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GYXJZNSTZJE")]
-        public System.Nullable<decimal> CoreTaxAdjustmentAmount {
+        public System.Nullable<decimal> GYXJZNSTZJE {
             get {
                 return this.CoreTaxAdjustmentAmountField;
             }
             set {
                 if ((this.CoreTaxAdjustmentAmountField.Equals(value) != true)) {
                     this.CoreTaxAdjustmentAmountField = value;
-                    this.RaisePropertyChanged("CoreTaxAdjustmentAmount");
+                    this.RaisePropertyChanged("GYXJZNSTZJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GYXJZSSJE")]
-        public System.Nullable<decimal> CoreDeclaredAmount {
+        public System.Nullable<decimal> GYXJZSSJE {
             get {
                 return this.CoreDeclaredAmountField;
             }
             set {
                 if ((this.CoreDeclaredAmountField.Equals(value) != true)) {
                     this.CoreDeclaredAmountField = value;
-                    this.RaisePropertyChanged("CoreDeclaredAmount");
+                    this.RaisePropertyChanged("GYXJZSSJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GYXJZZZJE")]
-        public System.Nullable<decimal> CoreTotalAmount {
+        public System.Nullable<decimal> GYXJZZZJE {
             get {
                 return this.CoreTotalAmountField;
             }
             set {
                 if ((this.CoreTotalAmountField.Equals(value) != true)) {
                     this.CoreTotalAmountField = value;
-                    this.RaisePropertyChanged("CoreTotalAmount");
+                    this.RaisePropertyChanged("GYXJZZZJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowNumber {
+        public string HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowNumberField, value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
@@ -637,40 +637,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SZDWMC")]
-        public string UnitName {
+        public string SZDWMC {
             get {
                 return this.UnitNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.UnitNameField, value) != true)) {
                     this.UnitNameField = value;
-                    this.RaisePropertyChanged("UnitName");
+                    this.RaisePropertyChanged("SZDWMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Category {
+        public string ZJ {
             get {
                 return this.CategoryField;
             }
             set {
                 if ((object.ReferenceEquals(this.CategoryField, value) != true)) {
                     this.CategoryField = value;
-                    this.RaisePropertyChanged("Category");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -731,157 +731,157 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string CategoryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperatingUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperatingUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatingUnitCodeField, value) != true)) {
                     this.OperatingUnitCodeField = value;
-                    this.RaisePropertyChanged("OperatingUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperatingUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatingUnitSequenceField;
             }
             set {
                 if ((this.OperatingUnitSequenceField.Equals(value) != true)) {
                     this.OperatingUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperatingUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FGYXJZZZJE")]
-        public System.Nullable<decimal> NonCoreTotalAmount {
+        public System.Nullable<decimal> FGYXJZZZJE {
             get {
                 return this.NonCoreTotalAmountField;
             }
             set {
                 if ((this.NonCoreTotalAmountField.Equals(value) != true)) {
                     this.NonCoreTotalAmountField = value;
-                    this.RaisePropertyChanged("NonCoreTotalAmount");
+                    this.RaisePropertyChanged("FGYXJZZZJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GYXJZASSGDJSDKCXE")]
-        public System.Nullable<decimal> CoreDeductionExcess {
+        public System.Nullable<decimal> GYXJZASSGDJSDKCXE {
             get {
                 return this.CoreDeductionExcessField;
             }
             set {
                 if ((this.CoreDeductionExcessField.Equals(value) != true)) {
                     this.CoreDeductionExcessField = value;
-                    this.RaisePropertyChanged("CoreDeductionExcess");
+                    this.RaisePropertyChanged("GYXJZASSGDJSDKCXE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GYXJZNSTZJE")]
-        public System.Nullable<decimal> CoreTaxAdjustmentAmount {
+        public System.Nullable<decimal> GYXJZNSTZJE {
             get {
                 return this.CoreTaxAdjustmentAmountField;
             }
             set {
                 if ((this.CoreTaxAdjustmentAmountField.Equals(value) != true)) {
                     this.CoreTaxAdjustmentAmountField = value;
-                    this.RaisePropertyChanged("CoreTaxAdjustmentAmount");
+                    this.RaisePropertyChanged("GYXJZNSTZJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GYXJZSSJE")]
-        public System.Nullable<decimal> CoreDeclaredAmount {
+        public System.Nullable<decimal> GYXJZSSJE {
             get {
                 return this.CoreDeclaredAmountField;
             }
             set {
                 if ((this.CoreDeclaredAmountField.Equals(value) != true)) {
                     this.CoreDeclaredAmountField = value;
-                    this.RaisePropertyChanged("CoreDeclaredAmount");
+                    this.RaisePropertyChanged("GYXJZSSJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GYXJZZZJE")]
-        public System.Nullable<decimal> CoreTotalAmount {
+        public System.Nullable<decimal> GYXJZZZJE {
             get {
                 return this.CoreTotalAmountField;
             }
             set {
                 if ((this.CoreTotalAmountField.Equals(value) != true)) {
                     this.CoreTotalAmountField = value;
-                    this.RaisePropertyChanged("CoreTotalAmount");
+                    this.RaisePropertyChanged("GYXJZZZJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowNumber {
+        public string HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowNumberField, value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
@@ -900,40 +900,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SZDWMC")]
-        public string UnitName {
+        public string SZDWMC {
             get {
                 return this.UnitNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.UnitNameField, value) != true)) {
                     this.UnitNameField = value;
-                    this.RaisePropertyChanged("UnitName");
+                    this.RaisePropertyChanged("SZDWMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Category {
+        public string ZJ {
             get {
                 return this.CategoryField;
             }
             set {
                 if ((object.ReferenceEquals(this.CategoryField, value) != true)) {
                     this.CategoryField = value;
-                    this.RaisePropertyChanged("Category");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -63,248 +63,248 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string RecordRemarkField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ItemCode {
+        public string BBXMBM {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ItemName {
+        public string BBXMMC {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationCode {
+        public string CZWDBH {
             get {
                 return this.OperationCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationCodeField, value) != true)) {
                     this.OperationCodeField = value;
-                    this.RaisePropertyChanged("OperationCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSeqField;
             }
             set {
                 if ((this.OperationSeqField.Equals(value) != true)) {
                     this.OperationSeqField = value;
-                    this.RaisePropertyChanged("OperationSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="FGTJDZGLYZYSCCPQDDSRZE")]
-        public System.Nullable<decimal> NonCommodityAmount {
+        public System.Nullable<decimal> FGTJDZGLYZYSCCPQDDSRZE {
             get {
                 return this.NonCommodityAmountField;
             }
             set {
                 if ((this.NonCommodityAmountField.Equals(value) != true)) {
                     this.NonCommodityAmountField = value;
-                    this.RaisePropertyChanged("NonCommodityAmount");
+                    this.RaisePropertyChanged("FGTJDZGLYZYSCCPQDDSRZE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string Note {
+        public string HC {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SCDCPMC")]
-        public string ProductName {
+        public string SCDCPMC {
             get {
                 return this.ProductNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProductNameField, value) != true)) {
                     this.ProductNameField = value;
-                    this.RaisePropertyChanged("ProductName");
+                    this.RaisePropertyChanged("SCDCPMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SYZYZGLYQYSDSYHMLLB")]
-        public string ReturnCategory {
+        public string SYZYZGLYQYSDSYHMLLB {
             get {
                 return this.ReturnCategoryField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReturnCategoryField, value) != true)) {
                     this.ReturnCategoryField = value;
-                    this.RaisePropertyChanged("ReturnCategory");
+                    this.RaisePropertyChanged("SYZYZGLYQYSDSYHMLLB");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string Title {
+        public string XM {
             get {
                 return this.TitleField;
             }
             set {
                 if ((object.ReferenceEquals(this.TitleField, value) != true)) {
                     this.TitleField = value;
-                    this.RaisePropertyChanged("Title");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZGLYDZY")]
-        public string ManagerNo {
+        public string ZGLYDZY {
             get {
                 return this.ManagerNoField;
             }
             set {
                 if ((object.ReferenceEquals(this.ManagerNoField, value) != true)) {
                     this.ManagerNoField = value;
-                    this.RaisePropertyChanged("ManagerNo");
+                    this.RaisePropertyChanged("ZGLYDZY");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZGLYDZYZSCCPCLDBL")]
-        public System.Nullable<decimal> ManagerProcurementAmount {
+        public System.Nullable<decimal> ZGLYDZYZSCCPCLDBL {
             get {
                 return this.ManagerProcurementAmountField;
             }
             set {
                 if ((this.ManagerProcurementAmountField.Equals(value) != true)) {
                     this.ManagerProcurementAmountField = value;
-                    this.RaisePropertyChanged("ManagerProcurementAmount");
+                    this.RaisePropertyChanged("ZGLYDZYZSCCPCLDBL");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZGLYZYJJSR")]
-        public System.Nullable<decimal> ManagerIncome {
+        public System.Nullable<decimal> ZGLYZYJJSR {
             get {
                 return this.ManagerIncomeField;
             }
             set {
                 if ((this.ManagerIncomeField.Equals(value) != true)) {
                     this.ManagerIncomeField = value;
-                    this.RaisePropertyChanged("ManagerIncome");
+                    this.RaisePropertyChanged("ZGLYZYJJSR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Subtotal {
+        public string ZJ {
             get {
                 return this.SubtotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.SubtotalField, value) != true)) {
                     this.SubtotalField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZYZGLYQYSDSYHMLGDDBZ")]
-        public string LedgerFlag {
+        public string ZYZGLYQYSDSYHMLGDDBZ {
             get {
                 return this.LedgerFlagField;
             }
             set {
                 if ((object.ReferenceEquals(this.LedgerFlagField, value) != true)) {
                     this.LedgerFlagField = value;
-                    this.RaisePropertyChanged("LedgerFlag");
+                    this.RaisePropertyChanged("ZYZGLYQYSDSYHMLGDDBZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZYZGLYRDZSBH")]
-        public string RecordNo {
+        public string ZYZGLYRDZSBH {
             get {
                 return this.RecordNoField;
             }
             set {
                 if ((object.ReferenceEquals(this.RecordNoField, value) != true)) {
                     this.RecordNoField = value;
-                    this.RaisePropertyChanged("RecordNo");
+                    this.RaisePropertyChanged("ZYZGLYRDZSBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZYZGLYRDZSQDSJ")]
-        public System.Nullable<System.DateTime> RecordStartTime {
+        public System.Nullable<System.DateTime> ZYZGLYRDZSQDSJ {
             get {
                 return this.RecordStartTimeField;
             }
             set {
                 if ((this.RecordStartTimeField.Equals(value) != true)) {
                     this.RecordStartTimeField = value;
-                    this.RaisePropertyChanged("RecordStartTime");
+                    this.RaisePropertyChanged("ZYZGLYRDZSQDSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZYZGLYRDZSYXJ")]
-        public string RecordRemark {
+        public string ZYZGLYRDZSYXJ {
             get {
                 return this.RecordRemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RecordRemarkField, value) != true)) {
                     this.RecordRemarkField = value;
-                    this.RaisePropertyChanged("RecordRemark");
+                    this.RaisePropertyChanged("ZYZGLYRDZSYXJ");
                 }
             }
         }
@@ -347,131 +347,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SubtotalField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ItemCode {
+        public string BBXMBM {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ItemName {
+        public string BBXMMC {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationCode {
+        public string CZWDBH {
             get {
                 return this.OperationCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationCodeField, value) != true)) {
                     this.OperationCodeField = value;
-                    this.RaisePropertyChanged("OperationCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSeqField;
             }
             set {
                 if ((this.OperationSeqField.Equals(value) != true)) {
                     this.OperationSeqField = value;
-                    this.RaisePropertyChanged("OperationSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string Note {
+        public string HC {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.AmountField;
             }
             set {
                 if ((this.AmountField.Equals(value) != true)) {
                     this.AmountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string Title {
+        public string XM {
             get {
                 return this.TitleField;
             }
             set {
                 if ((object.ReferenceEquals(this.TitleField, value) != true)) {
                     this.TitleField = value;
-                    this.RaisePropertyChanged("Title");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Subtotal {
+        public string ZJ {
             get {
                 return this.SubtotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.SubtotalField, value) != true)) {
                     this.SubtotalField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -568,365 +568,365 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private System.Nullable<decimal> OtherIncomeFeeField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ItemCode {
+        public string BBXMBM {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ItemName {
+        public string BBXMMC {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BNXCMXZCDJE")]
-        public System.Nullable<decimal> CurrentYearAssetUnitAmount {
+        public System.Nullable<decimal> BNXCMXZCDJE {
             get {
                 return this.CurrentYearAssetUnitAmountField;
             }
             set {
                 if ((this.CurrentYearAssetUnitAmountField.Equals(value) != true)) {
                     this.CurrentYearAssetUnitAmountField = value;
-                    this.RaisePropertyChanged("CurrentYearAssetUnitAmount");
+                    this.RaisePropertyChanged("BNXCMXZCDJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BNXCMXZCJJTXE")]
-        public System.Nullable<decimal> CurrentYearAssetDepreciation {
+        public System.Nullable<decimal> BNXCMXZCJJTXE {
             get {
                 return this.CurrentYearAssetDepreciationField;
             }
             set {
                 if ((this.CurrentYearAssetDepreciationField.Equals(value) != true)) {
                     this.CurrentYearAssetDepreciationField = value;
-                    this.RaisePropertyChanged("CurrentYearAssetDepreciation");
+                    this.RaisePropertyChanged("BNXCMXZCJJTXE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BNYFFYJJKCEGJ")]
-        public System.Nullable<decimal> CurrentYearPrepaidEstimate {
+        public System.Nullable<decimal> BNYFFYJJKCEGJ {
             get {
                 return this.CurrentYearPrepaidEstimateField;
             }
             set {
                 if ((this.CurrentYearPrepaidEstimateField.Equals(value) != true)) {
                     this.CurrentYearPrepaidEstimateField = value;
-                    this.RaisePropertyChanged("CurrentYearPrepaidEstimate");
+                    this.RaisePropertyChanged("BNYFFYJJKCEGJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationCode {
+        public string CZWDBH {
             get {
                 return this.OperationCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationCodeField, value) != true)) {
                     this.OperationCodeField = value;
-                    this.RaisePropertyChanged("OperationCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSeqField;
             }
             set {
                 if ((this.OperationSeqField.Equals(value) != true)) {
                     this.OperationSeqField = value;
-                    this.RaisePropertyChanged("OperationSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string Note {
+        public string HC {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JRBNSYDJE")]
-        public System.Nullable<decimal> IncludedYearUnitAmount {
+        public System.Nullable<decimal> JRBNSYDJE {
             get {
                 return this.IncludedYearUnitAmountField;
             }
             set {
                 if ((this.IncludedYearUnitAmountField.Equals(value) != true)) {
                     this.IncludedYearUnitAmountField = value;
-                    this.RaisePropertyChanged("IncludedYearUnitAmount");
+                    this.RaisePropertyChanged("JRBNSYDJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JRBNYFFYJJKCE")]
-        public System.Nullable<decimal> IncludedYearPrepaidAmount {
+        public System.Nullable<decimal> JRBNYFFYJJKCE {
             get {
                 return this.IncludedYearPrepaidAmountField;
             }
             set {
                 if ((this.IncludedYearPrepaidAmountField.Equals(value) != true)) {
                     this.IncludedYearPrepaidAmountField = value;
-                    this.RaisePropertyChanged("IncludedYearPrepaidAmount");
+                    this.RaisePropertyChanged("JRBNYFFYJJKCE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="KJJKCDYFFYGJ")]
-        public System.Nullable<decimal> AccountedFeeEstimate {
+        public System.Nullable<decimal> KJJKCDYFFYGJ {
             get {
                 return this.AccountedFeeEstimateField;
             }
             set {
                 if ((this.AccountedFeeEstimateField.Equals(value) != true)) {
                     this.AccountedFeeEstimateField = value;
-                    this.RaisePropertyChanged("AccountedFeeEstimate");
+                    this.RaisePropertyChanged("KJJKCDYFFYGJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="KTKFJSDXCSYFXYYZDLCSYF")]
-        public System.Nullable<decimal> OpenDevelopmentCost {
+        public System.Nullable<decimal> KTKFJSDXCSYFXYYZDLCSYF {
             get {
                 return this.OpenDevelopmentCostField;
             }
             set {
                 if ((this.OpenDevelopmentCostField.Equals(value) != true)) {
                     this.OpenDevelopmentCostField = value;
-                    this.RaisePropertyChanged("OpenDevelopmentCost");
+                    this.RaisePropertyChanged("KTKFJSDXCSYFXYYZDLCSYF");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="MXZCBNJJTXE")]
-        public System.Nullable<decimal> AssetDepreciationYear {
+        public System.Nullable<decimal> MXZCBNJJTXE {
             get {
                 return this.AssetDepreciationYearField;
             }
             set {
                 if ((this.AssetDepreciationYearField.Equals(value) != true)) {
                     this.AssetDepreciationYearField = value;
-                    this.RaisePropertyChanged("AssetDepreciationYear");
+                    this.RaisePropertyChanged("MXZCBNJJTXE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="NDYFFYGJ")]
-        public System.Nullable<decimal> YearFeeEstimate {
+        public System.Nullable<decimal> NDYFFYGJ {
             get {
                 return this.YearFeeEstimateField;
             }
             set {
                 if ((this.YearFeeEstimateField.Equals(value) != true)) {
                     this.YearFeeEstimateField = value;
-                    this.RaisePropertyChanged("YearFeeEstimate");
+                    this.RaisePropertyChanged("NDYFFYGJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SJZDZLHFYFY")]
-        public System.Nullable<decimal> SalaryDistributionFee {
+        public System.Nullable<decimal> SJZDZLHFYFY {
             get {
                 return this.SalaryDistributionFeeField;
             }
             set {
                 if ((this.SalaryDistributionFeeField.Equals(value) != true)) {
                     this.SalaryDistributionFeeField = value;
-                    this.RaisePropertyChanged("SalaryDistributionFee");
+                    this.RaisePropertyChanged("SJZDZLHFYFY");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string Title {
+        public string XM {
             get {
                 return this.TitleField;
             }
             set {
                 if ((object.ReferenceEquals(this.TitleField, value) != true)) {
                     this.TitleField = value;
-                    this.RaisePropertyChanged("Title");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="YFCGLZPSYSJDFY")]
-        public System.Nullable<decimal> ProcurementReviewFee {
+        public System.Nullable<decimal> YFCGLZPSYSJDFY {
             get {
                 return this.ProcurementReviewFeeField;
             }
             set {
                 if ((this.ProcurementReviewFeeField.Equals(value) != true)) {
                     this.ProcurementReviewFeeField = value;
-                    this.RaisePropertyChanged("ProcurementReviewFee");
+                    this.RaisePropertyChanged("YFCGLZPSYSJDFY");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="YFHDZJXHDCLRLHDLFY")]
-        public System.Nullable<decimal> ReceiptFee {
+        public System.Nullable<decimal> YFHDZJXHDCLRLHDLFY {
             get {
                 return this.ReceiptFeeField;
             }
             set {
                 if ((this.ReceiptFeeField.Equals(value) != true)) {
                     this.ReceiptFeeField = value;
-                    this.RaisePropertyChanged("ReceiptFee");
+                    this.RaisePropertyChanged("YFHDZJXHDCLRLHDLFY");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="YFXM")]
-        public string FeeItemName {
+        public string YFXM {
             get {
                 return this.FeeItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.FeeItemNameField, value) != true)) {
                     this.FeeItemNameField = value;
-                    this.RaisePropertyChanged("FeeItemName");
+                    this.RaisePropertyChanged("YFXM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="YQNDXCMXZCBNJJTXE")]
-        public System.Nullable<decimal> PriorYearAssetDepreciation {
+        public System.Nullable<decimal> YQNDXCMXZCBNJJTXE {
             get {
                 return this.PriorYearAssetDepreciationField;
             }
             set {
                 if ((this.PriorYearAssetDepreciationField.Equals(value) != true)) {
                     this.PriorYearAssetDepreciationField = value;
-                    this.RaisePropertyChanged("PriorYearAssetDepreciation");
+                    this.RaisePropertyChanged("YQNDXCMXZCBNJJTXE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Subtotal {
+        public string ZJ {
             get {
                 return this.SubtotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.SubtotalField, value) != true)) {
                     this.SubtotalField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJCSYFHDDBQYZZRYFY")]
-        public System.Nullable<decimal> ProjectEarlyFee {
+        public System.Nullable<decimal> ZJCSYFHDDBQYZZRYFY {
             get {
                 return this.ProjectEarlyFeeField;
             }
             set {
                 if ((this.ProjectEarlyFeeField.Equals(value) != true)) {
                     this.ProjectEarlyFeeField = value;
-                    this.RaisePropertyChanged("ProjectEarlyFee");
+                    this.RaisePropertyChanged("ZJCSYFHDDBQYZZRYFY");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJSYHCPSZDYGFYYPYJJYBCSSDGZF")]
-        public System.Nullable<decimal> ApprovedFundingFee {
+        public System.Nullable<decimal> ZJSYHCPSZDYGFYYPYJJYBCSSDGZF {
             get {
                 return this.ApprovedFundingFeeField;
             }
             set {
                 if ((this.ApprovedFundingFeeField.Equals(value) != true)) {
                     this.ApprovedFundingFeeField = value;
-                    this.RaisePropertyChanged("ApprovedFundingFee");
+                    this.RaisePropertyChanged("ZJSYHCPSZDYGFYYPYJJYBCSSDGZF");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZMYYYFHDDYGMXZCTXF")]
-        public System.Nullable<decimal> TotalAssetCarryoverFee {
+        public System.Nullable<decimal> ZMYYYFHDDYGMXZCTXF {
             get {
                 return this.TotalAssetCarryoverFeeField;
             }
             set {
                 if ((this.TotalAssetCarryoverFeeField.Equals(value) != true)) {
                     this.TotalAssetCarryoverFeeField = value;
-                    this.RaisePropertyChanged("TotalAssetCarryoverFee");
+                    this.RaisePropertyChanged("ZMYYYFHDDYGMXZCTXF");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZMYYYFHDDYGSJFZLFYHWHF")]
-        public System.Nullable<decimal> TotalDataShareFee {
+        public System.Nullable<decimal> ZMYYYFHDDYGSJFZLFYHWHF {
             get {
                 return this.TotalDataShareFeeField;
             }
             set {
                 if ((this.TotalDataShareFeeField.Equals(value) != true)) {
                     this.TotalDataShareFeeField = value;
-                    this.RaisePropertyChanged("TotalDataShareFee");
+                    this.RaisePropertyChanged("ZMYYYFHDDYGSJFZLFYHWHF");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZWBZSSRCLDCZXZJYYYFDBF")]
-        public System.Nullable<decimal> OtherIncomeFee {
+        public System.Nullable<decimal> ZWBZSSRCLDCZXZJYYYFDBF {
             get {
                 return this.OtherIncomeFeeField;
             }
             set {
                 if ((this.OtherIncomeFeeField.Equals(value) != true)) {
                     this.OtherIncomeFeeField = value;
-                    this.RaisePropertyChanged("OtherIncomeFee");
+                    this.RaisePropertyChanged("ZWBZSSRCLDCZXZJYYYFDBF");
                 }
             }
         }

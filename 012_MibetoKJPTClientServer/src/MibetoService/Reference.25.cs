@@ -54,105 +54,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSeqField;
             }
             set {
                 if ((this.OperationSiteSeqField.Equals(value) != true)) {
                     this.OperationSiteSeqField = value;
-                    this.RaisePropertyChanged("OperationSiteSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowNumber {
+        public string HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowNumberField, value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JMSDS")]
-        public System.Nullable<decimal> ReductionTaxAmount {
+        public System.Nullable<decimal> JMSDS {
             get {
                 return this.ReductionTaxAmountField;
             }
             set {
                 if ((this.ReductionTaxAmountField.Equals(value) != true)) {
                     this.ReductionTaxAmountField = value;
-                    this.RaisePropertyChanged("ReductionTaxAmount");
+                    this.RaisePropertyChanged("JMSDS");
                 }
             }
         }
@@ -171,92 +171,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XGSF")]
-        public System.Nullable<decimal> RelatedFeeAmount {
+        public System.Nullable<decimal> XGSF {
             get {
                 return this.RelatedFeeAmountField;
             }
             set {
                 if ((this.RelatedFeeAmountField.Equals(value) != true)) {
                     this.RelatedFeeAmountField = value;
-                    this.RaisePropertyChanged("RelatedFeeAmount");
+                    this.RaisePropertyChanged("XGSF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XMCB")]
-        public System.Nullable<decimal> ItemCost {
+        public System.Nullable<decimal> XMCB {
             get {
                 return this.ItemCostField;
             }
             set {
                 if ((this.ItemCostField.Equals(value) != true)) {
                     this.ItemCostField = value;
-                    this.RaisePropertyChanged("ItemCost");
+                    this.RaisePropertyChanged("XMCB");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XMSDS")]
-        public System.Nullable<decimal> ItemIncomeTax {
+        public System.Nullable<decimal> XMSDS {
             get {
                 return this.ItemIncomeTaxField;
             }
             set {
                 if ((this.ItemIncomeTaxField.Equals(value) != true)) {
                     this.ItemIncomeTaxField = value;
-                    this.RaisePropertyChanged("ItemIncomeTax");
+                    this.RaisePropertyChanged("XMSDS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XMSR")]
-        public System.Nullable<decimal> ItemIncome {
+        public System.Nullable<decimal> XMSR {
             get {
                 return this.ItemIncomeField;
             }
             set {
                 if ((this.ItemIncomeField.Equals(value) != true)) {
                     this.ItemIncomeField = value;
-                    this.RaisePropertyChanged("ItemIncome");
+                    this.RaisePropertyChanged("XMSR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YFTQJFY")]
-        public System.Nullable<decimal> PrepaidExpenseAmount {
+        public System.Nullable<decimal> YFTQJFY {
             get {
                 return this.PrepaidExpenseAmountField;
             }
             set {
                 if ((this.PrepaidExpenseAmountField.Equals(value) != true)) {
                     this.PrepaidExpenseAmountField = value;
-                    this.RaisePropertyChanged("PrepaidExpenseAmount");
+                    this.RaisePropertyChanged("YFTQJFY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -299,131 +299,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSeqField;
             }
             set {
                 if ((this.OperationSiteSeqField.Equals(value) != true)) {
                     this.OperationSiteSeqField = value;
-                    this.RaisePropertyChanged("OperationSiteSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowNumber {
+        public string HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowNumberField, value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JE")]
-        public string Amount {
+        public string JE {
             get {
                 return this.AmountField;
             }
             set {
                 if ((object.ReferenceEquals(this.AmountField, value) != true)) {
                     this.AmountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -466,131 +466,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSeqField;
             }
             set {
                 if ((this.OperationSiteSeqField.Equals(value) != true)) {
                     this.OperationSiteSeqField = value;
-                    this.RaisePropertyChanged("OperationSiteSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowNumber {
+        public string HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowNumberField, value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.AmountField;
             }
             set {
                 if ((this.AmountField.Equals(value) != true)) {
                     this.AmountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -648,196 +648,196 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CPFWSYGGCDZCDGXJSLYGDDFW")]
-        public string ProductServiceUsageBasis {
+        public string CPFWSYGGCDZCDGXJSLYGDDFW {
             get {
                 return this.ProductServiceUsageBasisField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProductServiceUsageBasisField, value) != true)) {
                     this.ProductServiceUsageBasisField = value;
-                    this.RaisePropertyChanged("ProductServiceUsageBasis");
+                    this.RaisePropertyChanged("CPFWSYGGCDZCDGXJSLYGDDFW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSeqField;
             }
             set {
                 if ((this.OperationSiteSeqField.Equals(value) != true)) {
                     this.OperationSiteSeqField = value;
-                    this.RaisePropertyChanged("OperationSiteSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXJSQYZSBH")]
-        public string HighTechCertificateNo {
+        public string GXJSQYZSBH {
             get {
                 return this.HighTechCertificateNoField;
             }
             set {
                 if ((object.ReferenceEquals(this.HighTechCertificateNoField, value) != true)) {
                     this.HighTechCertificateNoField = value;
-                    this.RaisePropertyChanged("HighTechCertificateNo");
+                    this.RaisePropertyChanged("GXJSQYZSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXJSQYZSQDSJ")]
-        public System.Nullable<System.DateTime> HighTechCertificateDate {
+        public System.Nullable<System.DateTime> GXJSQYZSQDSJ {
             get {
                 return this.HighTechCertificateDateField;
             }
             set {
                 if ((this.HighTechCertificateDateField.Equals(value) != true)) {
                     this.HighTechCertificateDateField = value;
-                    this.RaisePropertyChanged("HighTechCertificateDate");
+                    this.RaisePropertyChanged("GXJSQYZSQDSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowNumber {
+        public string HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowNumberField, value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SFFSCDAQZLSG")]
-        public System.Nullable<short> ProductionSafetyFlag {
+        public System.Nullable<short> SFFSCDAQZLSG {
             get {
                 return this.ProductionSafetyFlagField;
             }
             set {
                 if ((this.ProductionSafetyFlagField.Equals(value) != true)) {
                     this.ProductionSafetyFlagField = value;
-                    this.RaisePropertyChanged("ProductionSafetyFlag");
+                    this.RaisePropertyChanged("SFFSCDAQZLSG");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SFFSTPSXW")]
-        public System.Nullable<short> AfterSalesProvidedFlag {
+        public System.Nullable<short> SFFSTPSXW {
             get {
                 return this.AfterSalesProvidedFlagField;
             }
             set {
                 if ((this.AfterSalesProvidedFlagField.Equals(value) != true)) {
                     this.AfterSalesProvidedFlagField = value;
-                    this.RaisePropertyChanged("AfterSalesProvidedFlag");
+                    this.RaisePropertyChanged("SFFSTPSXW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SFYHJDWFWGHWSDYGBMCFD")]
-        public System.Nullable<short> ForeignServiceExemptionFlag {
+        public System.Nullable<short> SFYHJDWFWGHWSDYGBMCFD {
             get {
                 return this.ForeignServiceExemptionFlagField;
             }
             set {
                 if ((this.ForeignServiceExemptionFlagField.Equals(value) != true)) {
                     this.ForeignServiceExemptionFlagField = value;
-                    this.RaisePropertyChanged("ForeignServiceExemptionFlag");
+                    this.RaisePropertyChanged("SFYHJDWFWGHWSDYGBMCFD");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -883,144 +883,144 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSeqField;
             }
             set {
                 if ((this.OperationSiteSeqField.Equals(value) != true)) {
                     this.OperationSiteSeqField = value;
-                    this.RaisePropertyChanged("OperationSiteSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowNumber {
+        public string HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowNumberField, value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NR")]
-        public System.Nullable<decimal> Content {
+        public System.Nullable<decimal> NR {
             get {
                 return this.ContentField;
             }
             set {
                 if ((this.ContentField.Equals(value) != true)) {
                     this.ContentField = value;
-                    this.RaisePropertyChanged("Content");
+                    this.RaisePropertyChanged("NR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZB")]
-        public string Indicator {
+        public string ZB {
             get {
                 return this.IndicatorField;
             }
             set {
                 if ((object.ReferenceEquals(this.IndicatorField, value) != true)) {
                     this.IndicatorField = value;
-                    this.RaisePropertyChanged("Indicator");
+                    this.RaisePropertyChanged("ZB");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

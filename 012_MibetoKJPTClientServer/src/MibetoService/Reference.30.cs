@@ -48,170 +48,170 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string CertificateNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remark {
+        public string BZ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperatingUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperatingUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatingUnitCodeField, value) != true)) {
                     this.OperatingUnitCodeField = value;
-                    this.RaisePropertyChanged("OperatingUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperatingUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatingUnitSequenceField;
             }
             set {
                 if ((this.OperatingUnitSequenceField.Equals(value) != true)) {
                     this.OperatingUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperatingUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DJFF")]
-        public System.Nullable<short> Grade {
+        public System.Nullable<short> DJFF {
             get {
                 return this.GradeField;
             }
             set {
                 if ((this.GradeField.Equals(value) != true)) {
                     this.GradeField = value;
-                    this.RaisePropertyChanged("Grade");
+                    this.RaisePropertyChanged("DJFF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FJWGLFFMC")]
-        public string SubsidiaryMethodName {
+        public string FJWGLFFMC {
             get {
                 return this.SubsidiaryMethodNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.SubsidiaryMethodNameField, value) != true)) {
                     this.SubsidiaryMethodNameField = value;
-                    this.RaisePropertyChanged("SubsidiaryMethodName");
+                    this.RaisePropertyChanged("FJWGLFFMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GJDQ")]
-        public string CountryRegion {
+        public string GJDQ {
             get {
                 return this.CountryRegionField;
             }
             set {
                 if ((object.ReferenceEquals(this.CountryRegionField, value) != true)) {
                     this.CountryRegionField = value;
-                    this.RaisePropertyChanged("CountryRegion");
+                    this.RaisePropertyChanged("GJDQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowCode {
+        public string HC {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JYJE")]
-        public System.Nullable<decimal> OperatingAmount {
+        public System.Nullable<decimal> JYJE {
             get {
                 return this.OperatingAmountField;
             }
             set {
                 if ((this.OperatingAmountField.Equals(value) != true)) {
                     this.OperatingAmountField = value;
-                    this.RaisePropertyChanged("OperatingAmount");
+                    this.RaisePropertyChanged("JYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNumber {
+        public string ZJ {
             get {
                 return this.CertificateNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
-                    this.RaisePropertyChanged("CertificateNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -266,170 +266,170 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string CertificateNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remark {
+        public string BZ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperatingUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperatingUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatingUnitCodeField, value) != true)) {
                     this.OperatingUnitCodeField = value;
-                    this.RaisePropertyChanged("OperatingUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperatingUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatingUnitSequenceField;
             }
             set {
                 if ((this.OperatingUnitSequenceField.Equals(value) != true)) {
                     this.OperatingUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperatingUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DJFF")]
-        public System.Nullable<short> Grade {
+        public System.Nullable<short> DJFF {
             get {
                 return this.GradeField;
             }
             set {
                 if ((this.GradeField.Equals(value) != true)) {
                     this.GradeField = value;
-                    this.RaisePropertyChanged("Grade");
+                    this.RaisePropertyChanged("DJFF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GJDQ")]
-        public string CountryRegion {
+        public string GJDQ {
             get {
                 return this.CountryRegionField;
             }
             set {
                 if ((object.ReferenceEquals(this.CountryRegionField, value) != true)) {
                     this.CountryRegionField = value;
-                    this.RaisePropertyChanged("CountryRegion");
+                    this.RaisePropertyChanged("GJDQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowCode {
+        public string HC {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JWGLFFMC")]
-        public string ManagementMethodName {
+        public string JWGLFFMC {
             get {
                 return this.ManagementMethodNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ManagementMethodNameField, value) != true)) {
                     this.ManagementMethodNameField = value;
-                    this.RaisePropertyChanged("ManagementMethodName");
+                    this.RaisePropertyChanged("JWGLFFMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JYJE")]
-        public System.Nullable<decimal> OperatingAmount {
+        public System.Nullable<decimal> JYJE {
             get {
                 return this.OperatingAmountField;
             }
             set {
                 if ((this.OperatingAmountField.Equals(value) != true)) {
                     this.OperatingAmountField = value;
-                    this.RaisePropertyChanged("OperatingAmount");
+                    this.RaisePropertyChanged("JYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNumber {
+        public string ZJ {
             get {
                 return this.CertificateNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
-                    this.RaisePropertyChanged("CertificateNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -484,170 +484,170 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string CertificateNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remark {
+        public string BZ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperatingUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperatingUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatingUnitCodeField, value) != true)) {
                     this.OperatingUnitCodeField = value;
-                    this.RaisePropertyChanged("OperatingUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperatingUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatingUnitSequenceField;
             }
             set {
                 if ((this.OperatingUnitSequenceField.Equals(value) != true)) {
                     this.OperatingUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperatingUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DJFF")]
-        public System.Nullable<short> Grade {
+        public System.Nullable<short> DJFF {
             get {
                 return this.GradeField;
             }
             set {
                 if ((this.GradeField.Equals(value) != true)) {
                     this.GradeField = value;
-                    this.RaisePropertyChanged("Grade");
+                    this.RaisePropertyChanged("DJFF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FJWGLFFMC")]
-        public string SubsidiaryMethodName {
+        public string FJWGLFFMC {
             get {
                 return this.SubsidiaryMethodNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.SubsidiaryMethodNameField, value) != true)) {
                     this.SubsidiaryMethodNameField = value;
-                    this.RaisePropertyChanged("SubsidiaryMethodName");
+                    this.RaisePropertyChanged("FJWGLFFMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GJDQ")]
-        public string CountryRegion {
+        public string GJDQ {
             get {
                 return this.CountryRegionField;
             }
             set {
                 if ((object.ReferenceEquals(this.CountryRegionField, value) != true)) {
                     this.CountryRegionField = value;
-                    this.RaisePropertyChanged("CountryRegion");
+                    this.RaisePropertyChanged("GJDQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowCode {
+        public string HC {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JYJE")]
-        public System.Nullable<decimal> OperatingAmount {
+        public System.Nullable<decimal> JYJE {
             get {
                 return this.OperatingAmountField;
             }
             set {
                 if ((this.OperatingAmountField.Equals(value) != true)) {
                     this.OperatingAmountField = value;
-                    this.RaisePropertyChanged("OperatingAmount");
+                    this.RaisePropertyChanged("JYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNumber {
+        public string ZJ {
             get {
                 return this.CertificateNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
-                    this.RaisePropertyChanged("CertificateNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -711,209 +711,209 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string CertificateNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperatingUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperatingUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatingUnitCodeField, value) != true)) {
                     this.OperatingUnitCodeField = value;
-                    this.RaisePropertyChanged("OperatingUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperatingUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatingUnitSequenceField;
             }
             set {
                 if ((this.OperatingUnitSequenceField.Equals(value) != true)) {
                     this.OperatingUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperatingUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowCode {
+        public string HC {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JE1")]
-        public System.Nullable<decimal> Amount1 {
+        public System.Nullable<decimal> JE1 {
             get {
                 return this.Amount1Field;
             }
             set {
                 if ((this.Amount1Field.Equals(value) != true)) {
                     this.Amount1Field = value;
-                    this.RaisePropertyChanged("Amount1");
+                    this.RaisePropertyChanged("JE1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JE2")]
-        public System.Nullable<decimal> Amount2 {
+        public System.Nullable<decimal> JE2 {
             get {
                 return this.Amount2Field;
             }
             set {
                 if ((this.Amount2Field.Equals(value) != true)) {
                     this.Amount2Field = value;
-                    this.RaisePropertyChanged("Amount2");
+                    this.RaisePropertyChanged("JE2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XMMC1")]
-        public string ItemName1 {
+        public string XMMC1 {
             get {
                 return this.ItemName1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemName1Field, value) != true)) {
                     this.ItemName1Field = value;
-                    this.RaisePropertyChanged("ItemName1");
+                    this.RaisePropertyChanged("XMMC1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XMMC2")]
-        public string ItemName2 {
+        public string XMMC2 {
             get {
                 return this.ItemName2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemName2Field, value) != true)) {
                     this.ItemName2Field = value;
-                    this.RaisePropertyChanged("ItemName2");
+                    this.RaisePropertyChanged("XMMC2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XMMC3")]
-        public string ItemName3 {
+        public string XMMC3 {
             get {
                 return this.ItemName3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemName3Field, value) != true)) {
                     this.ItemName3Field = value;
-                    this.RaisePropertyChanged("ItemName3");
+                    this.RaisePropertyChanged("XMMC3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XMMC4")]
-        public string ItemName4 {
+        public string XMMC4 {
             get {
                 return this.ItemName4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemName4Field, value) != true)) {
                     this.ItemName4Field = value;
-                    this.RaisePropertyChanged("ItemName4");
+                    this.RaisePropertyChanged("XMMC4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XMMC5")]
-        public string ItemName5 {
+        public string XMMC5 {
             get {
                 return this.ItemName5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemName5Field, value) != true)) {
                     this.ItemName5Field = value;
-                    this.RaisePropertyChanged("ItemName5");
+                    this.RaisePropertyChanged("XMMC5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XMMC6")]
-        public string ItemName6 {
+        public string XMMC6 {
             get {
                 return this.ItemName6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemName6Field, value) != true)) {
                     this.ItemName6Field = value;
-                    this.RaisePropertyChanged("ItemName6");
+                    this.RaisePropertyChanged("XMMC6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNumber {
+        public string ZJ {
             get {
                 return this.CertificateNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
-                    this.RaisePropertyChanged("CertificateNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -968,170 +968,170 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string CertificateNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remark {
+        public string BZ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperatingUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperatingUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperatingUnitCodeField, value) != true)) {
                     this.OperatingUnitCodeField = value;
-                    this.RaisePropertyChanged("OperatingUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperatingUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperatingUnitSequenceField;
             }
             set {
                 if ((this.OperatingUnitSequenceField.Equals(value) != true)) {
                     this.OperatingUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperatingUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DJFF")]
-        public System.Nullable<short> Grade {
+        public System.Nullable<short> DJFF {
             get {
                 return this.GradeField;
             }
             set {
                 if ((this.GradeField.Equals(value) != true)) {
                     this.GradeField = value;
-                    this.RaisePropertyChanged("Grade");
+                    this.RaisePropertyChanged("DJFF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GJDQ")]
-        public string CountryRegion {
+        public string GJDQ {
             get {
                 return this.CountryRegionField;
             }
             set {
                 if ((object.ReferenceEquals(this.CountryRegionField, value) != true)) {
                     this.CountryRegionField = value;
-                    this.RaisePropertyChanged("CountryRegion");
+                    this.RaisePropertyChanged("GJDQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowCode {
+        public string HC {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JWGLFFMC")]
-        public string ManagementMethodName {
+        public string JWGLFFMC {
             get {
                 return this.ManagementMethodNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ManagementMethodNameField, value) != true)) {
                     this.ManagementMethodNameField = value;
-                    this.RaisePropertyChanged("ManagementMethodName");
+                    this.RaisePropertyChanged("JWGLFFMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JYJE")]
-        public System.Nullable<decimal> OperatingAmount {
+        public System.Nullable<decimal> JYJE {
             get {
                 return this.OperatingAmountField;
             }
             set {
                 if ((this.OperatingAmountField.Equals(value) != true)) {
                     this.OperatingAmountField = value;
-                    this.RaisePropertyChanged("OperatingAmount");
+                    this.RaisePropertyChanged("JYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNumber {
+        public string ZJ {
             get {
                 return this.CertificateNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
-                    this.RaisePropertyChanged("CertificateNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

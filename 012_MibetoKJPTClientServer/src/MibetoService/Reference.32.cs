@@ -63,248 +63,248 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC1")]
-        public string ReportItemAltName {
+        public string BBXMMC1 {
             get {
                 return this.ReportItemAltNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemAltNameField, value) != true)) {
                     this.ReportItemAltNameField = value;
-                    this.RaisePropertyChanged("ReportItemAltName");
+                    this.RaisePropertyChanged("BBXMMC1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CRJNFGLJYJE")]
-        public System.Nullable<decimal> CreditAnnualFirmAmount {
+        public System.Nullable<decimal> CRJNFGLJYJE {
             get {
                 return this.CreditAnnualFirmAmountField;
             }
             set {
                 if ((this.CreditAnnualFirmAmountField.Equals(value) != true)) {
                     this.CreditAnnualFirmAmountField = value;
-                    this.RaisePropertyChanged("CreditAnnualFirmAmount");
+                    this.RaisePropertyChanged("CRJNFGLJYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CRJNGLJYJE")]
-        public System.Nullable<decimal> CreditAnnualAmount {
+        public System.Nullable<decimal> CRJNGLJYJE {
             get {
                 return this.CreditAnnualAmountField;
             }
             set {
                 if ((this.CreditAnnualAmountField.Equals(value) != true)) {
                     this.CreditAnnualAmountField = value;
-                    this.RaisePropertyChanged("CreditAnnualAmount");
+                    this.RaisePropertyChanged("CRJNGLJYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CRJWFGLJYJE")]
-        public System.Nullable<decimal> CreditForeignFirmAmount {
+        public System.Nullable<decimal> CRJWFGLJYJE {
             get {
                 return this.CreditForeignFirmAmountField;
             }
             set {
                 if ((this.CreditForeignFirmAmountField.Equals(value) != true)) {
                     this.CreditForeignFirmAmountField = value;
-                    this.RaisePropertyChanged("CreditForeignFirmAmount");
+                    this.RaisePropertyChanged("CRJWFGLJYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CRJWGLJYJE")]
-        public System.Nullable<decimal> CreditForeignAmount {
+        public System.Nullable<decimal> CRJWGLJYJE {
             get {
                 return this.CreditForeignAmountField;
             }
             set {
                 if ((this.CreditForeignAmountField.Equals(value) != true)) {
                     this.CreditForeignAmountField = value;
-                    this.RaisePropertyChanged("CreditForeignAmount");
+                    this.RaisePropertyChanged("CRJWGLJYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CRZJYJE")]
-        public System.Nullable<decimal> CreditCapitalAmount {
+        public System.Nullable<decimal> CRZJYJE {
             get {
                 return this.CreditCapitalAmountField;
             }
             set {
                 if ((this.CreditCapitalAmountField.Equals(value) != true)) {
                     this.CreditCapitalAmountField = value;
-                    this.RaisePropertyChanged("CreditCapitalAmount");
+                    this.RaisePropertyChanged("CRZJYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string PositionCode {
+        public string CZWDBH {
             get {
                 return this.PositionCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.PositionCodeField, value) != true)) {
                     this.PositionCodeField = value;
-                    this.RaisePropertyChanged("PositionCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> PositionIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.PositionIndexField;
             }
             set {
                 if ((this.PositionIndexField.Equals(value) != true)) {
                     this.PositionIndexField = value;
-                    this.RaisePropertyChanged("PositionIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string BatchNo {
+        public string HC {
             get {
                 return this.BatchNoField;
             }
             set {
                 if ((object.ReferenceEquals(this.BatchNoField, value) != true)) {
                     this.BatchNoField = value;
-                    this.RaisePropertyChanged("BatchNo");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SRJNFGLJYJE")]
-        public System.Nullable<decimal> DebitAnnualFirmAmount {
+        public System.Nullable<decimal> SRJNFGLJYJE {
             get {
                 return this.DebitAnnualFirmAmountField;
             }
             set {
                 if ((this.DebitAnnualFirmAmountField.Equals(value) != true)) {
                     this.DebitAnnualFirmAmountField = value;
-                    this.RaisePropertyChanged("DebitAnnualFirmAmount");
+                    this.RaisePropertyChanged("SRJNFGLJYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SRJNGLJYJE")]
-        public System.Nullable<decimal> DebitAnnualAmount {
+        public System.Nullable<decimal> SRJNGLJYJE {
             get {
                 return this.DebitAnnualAmountField;
             }
             set {
                 if ((this.DebitAnnualAmountField.Equals(value) != true)) {
                     this.DebitAnnualAmountField = value;
-                    this.RaisePropertyChanged("DebitAnnualAmount");
+                    this.RaisePropertyChanged("SRJNGLJYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SRJWFGLJYJE")]
-        public System.Nullable<decimal> DebitForeignFirmAmount {
+        public System.Nullable<decimal> SRJWFGLJYJE {
             get {
                 return this.DebitForeignFirmAmountField;
             }
             set {
                 if ((this.DebitForeignFirmAmountField.Equals(value) != true)) {
                     this.DebitForeignFirmAmountField = value;
-                    this.RaisePropertyChanged("DebitForeignFirmAmount");
+                    this.RaisePropertyChanged("SRJWFGLJYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SRJWGLJYJE")]
-        public System.Nullable<decimal> DebitForeignAmount {
+        public System.Nullable<decimal> SRJWGLJYJE {
             get {
                 return this.DebitForeignAmountField;
             }
             set {
                 if ((this.DebitForeignAmountField.Equals(value) != true)) {
                     this.DebitForeignAmountField = value;
-                    this.RaisePropertyChanged("DebitForeignAmount");
+                    this.RaisePropertyChanged("SRJWGLJYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SRZJYJE")]
-        public System.Nullable<decimal> DebitCapitalAmount {
+        public System.Nullable<decimal> SRZJYJE {
             get {
                 return this.DebitCapitalAmountField;
             }
             set {
                 if ((this.DebitCapitalAmountField.Equals(value) != true)) {
                     this.DebitCapitalAmountField = value;
-                    this.RaisePropertyChanged("DebitCapitalAmount");
+                    this.RaisePropertyChanged("SRZJYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -341,105 +341,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string PositionCode {
+        public string CZWDBH {
             get {
                 return this.PositionCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.PositionCodeField, value) != true)) {
                     this.PositionCodeField = value;
-                    this.RaisePropertyChanged("PositionCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> PositionIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.PositionIndexField;
             }
             set {
                 if ((this.PositionIndexField.Equals(value) != true)) {
                     this.PositionIndexField = value;
-                    this.RaisePropertyChanged("PositionIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYXTZDBL")]
-        public System.Nullable<decimal> EnterpriseLimitRatio {
+        public System.Nullable<decimal> QYXTZDBL {
             get {
                 return this.EnterpriseLimitRatioField;
             }
             set {
                 if ((this.EnterpriseLimitRatioField.Equals(value) != true)) {
                     this.EnterpriseLimitRatioField = value;
-                    this.RaisePropertyChanged("EnterpriseLimitRatio");
+                    this.RaisePropertyChanged("QYXTZDBL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -518,287 +518,287 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Note {
+        public string BZ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string PositionCode {
+        public string CZWDBH {
             get {
                 return this.PositionCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.PositionCodeField, value) != true)) {
                     this.PositionCodeField = value;
-                    this.RaisePropertyChanged("PositionCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> PositionIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.PositionIndexField;
             }
             set {
                 if ((this.PositionIndexField.Equals(value) != true)) {
                     this.PositionIndexField = value;
-                    this.RaisePropertyChanged("PositionIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DBF")]
-        public System.Nullable<decimal> BalanceAmount {
+        public System.Nullable<decimal> DBF {
             get {
                 return this.BalanceAmountField;
             }
             set {
                 if ((this.BalanceAmountField.Equals(value) != true)) {
                     this.BalanceAmountField = value;
-                    this.RaisePropertyChanged("BalanceAmount");
+                    this.RaisePropertyChanged("DBF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DBFL")]
-        public System.Nullable<decimal> BalanceRate {
+        public System.Nullable<decimal> DBFL {
             get {
                 return this.BalanceRateField;
             }
             set {
                 if ((this.BalanceRateField.Equals(value) != true)) {
                     this.BalanceRateField = value;
-                    this.RaisePropertyChanged("BalanceRate");
+                    this.RaisePropertyChanged("DBFL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DBFMC")]
-        public string BalanceName {
+        public string DBFMC {
             get {
                 return this.BalanceNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.BalanceNameField, value) != true)) {
                     this.BalanceNameField = value;
-                    this.RaisePropertyChanged("BalanceName");
+                    this.RaisePropertyChanged("DBFMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DQRZ")]
-        public string AccountingPeriod {
+        public string DQRZ {
             get {
                 return this.AccountingPeriodField;
             }
             set {
                 if ((object.ReferenceEquals(this.AccountingPeriodField, value) != true)) {
                     this.AccountingPeriodField = value;
-                    this.RaisePropertyChanged("AccountingPeriod");
+                    this.RaisePropertyChanged("DQRZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GJDQ")]
-        public string CountryRegion {
+        public string GJDQ {
             get {
                 return this.CountryRegionField;
             }
             set {
                 if ((object.ReferenceEquals(this.CountryRegionField, value) != true)) {
                     this.CountryRegionField = value;
-                    this.RaisePropertyChanged("CountryRegion");
+                    this.RaisePropertyChanged("GJDQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string BatchNo {
+        public string HC {
             get {
                 return this.BatchNoField;
             }
             set {
                 if ((object.ReferenceEquals(this.BatchNoField, value) != true)) {
                     this.BatchNoField = value;
-                    this.RaisePropertyChanged("BatchNo");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JWGLFMC")]
-        public string OverseasManagementName {
+        public string JWGLFMC {
             get {
                 return this.OverseasManagementNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.OverseasManagementNameField, value) != true)) {
                     this.OverseasManagementNameField = value;
-                    this.RaisePropertyChanged("OverseasManagementName");
+                    this.RaisePropertyChanged("JWGLFMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LL")]
-        public System.Nullable<decimal> InterestRate {
+        public System.Nullable<decimal> LL {
             get {
                 return this.InterestRateField;
             }
             set {
                 if ((this.InterestRateField.Equals(value) != true)) {
                     this.InterestRateField = value;
-                    this.RaisePropertyChanged("InterestRate");
+                    this.RaisePropertyChanged("LL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RCJE")]
-        public System.Nullable<decimal> InflowAmount {
+        public System.Nullable<decimal> RCJE {
             get {
                 return this.InflowAmountField;
             }
             set {
                 if ((this.InflowAmountField.Equals(value) != true)) {
                     this.InflowAmountField = value;
-                    this.RaisePropertyChanged("InflowAmount");
+                    this.RaisePropertyChanged("RCJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RRJE")]
-        public System.Nullable<decimal> BorrowedAmount {
+        public System.Nullable<decimal> RRJE {
             get {
                 return this.BorrowedAmountField;
             }
             set {
                 if ((this.BorrowedAmountField.Equals(value) != true)) {
                     this.BorrowedAmountField = value;
-                    this.RaisePropertyChanged("BorrowedAmount");
+                    this.RaisePropertyChanged("RRJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RZQZSJ_Q")]
-        public System.Nullable<System.DateTime> FinancingStartDate {
+        public System.Nullable<System.DateTime> RZQZSJ_Q {
             get {
                 return this.FinancingStartDateField;
             }
             set {
                 if ((this.FinancingStartDateField.Equals(value) != true)) {
                     this.FinancingStartDateField = value;
-                    this.RaisePropertyChanged("FinancingStartDate");
+                    this.RaisePropertyChanged("RZQZSJ_Q");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RZQZSJ_Z")]
-        public System.Nullable<System.DateTime> FinancingEndDate {
+        public System.Nullable<System.DateTime> RZQZSJ_Z {
             get {
                 return this.FinancingEndDateField;
             }
             set {
                 if ((this.FinancingEndDateField.Equals(value) != true)) {
                     this.FinancingEndDateField = value;
-                    this.RaisePropertyChanged("FinancingEndDate");
+                    this.RaisePropertyChanged("RZQZSJ_Z");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YJLXSR")]
-        public System.Nullable<decimal> AccruedInterestIncome {
+        public System.Nullable<decimal> YJLXSR {
             get {
                 return this.AccruedInterestIncomeField;
             }
             set {
                 if ((this.AccruedInterestIncomeField.Equals(value) != true)) {
                     this.AccruedInterestIncomeField = value;
-                    this.RaisePropertyChanged("AccruedInterestIncome");
+                    this.RaisePropertyChanged("YJLXSR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YJLXZC")]
-        public System.Nullable<decimal> AccruedInterestExpense {
+        public System.Nullable<decimal> YJLXZC {
             get {
                 return this.AccruedInterestExpenseField;
             }
             set {
                 if ((this.AccruedInterestExpenseField.Equals(value) != true)) {
                     this.AccruedInterestExpenseField = value;
-                    this.RaisePropertyChanged("AccruedInterestExpense");
+                    this.RaisePropertyChanged("YJLXZC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -877,287 +877,287 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string SummaryField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Note {
+        public string BZ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string PositionCode {
+        public string CZWDBH {
             get {
                 return this.PositionCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.PositionCodeField, value) != true)) {
                     this.PositionCodeField = value;
-                    this.RaisePropertyChanged("PositionCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> PositionIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.PositionIndexField;
             }
             set {
                 if ((this.PositionIndexField.Equals(value) != true)) {
                     this.PositionIndexField = value;
-                    this.RaisePropertyChanged("PositionIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DBF")]
-        public System.Nullable<decimal> BalanceAmount {
+        public System.Nullable<decimal> DBF {
             get {
                 return this.BalanceAmountField;
             }
             set {
                 if ((this.BalanceAmountField.Equals(value) != true)) {
                     this.BalanceAmountField = value;
-                    this.RaisePropertyChanged("BalanceAmount");
+                    this.RaisePropertyChanged("DBF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DBFL")]
-        public System.Nullable<decimal> BalanceRate {
+        public System.Nullable<decimal> DBFL {
             get {
                 return this.BalanceRateField;
             }
             set {
                 if ((this.BalanceRateField.Equals(value) != true)) {
                     this.BalanceRateField = value;
-                    this.RaisePropertyChanged("BalanceRate");
+                    this.RaisePropertyChanged("DBFL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DBFMC")]
-        public string BalanceName {
+        public string DBFMC {
             get {
                 return this.BalanceNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.BalanceNameField, value) != true)) {
                     this.BalanceNameField = value;
-                    this.RaisePropertyChanged("BalanceName");
+                    this.RaisePropertyChanged("DBFMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DQRZ")]
-        public string AccountingPeriod {
+        public string DQRZ {
             get {
                 return this.AccountingPeriodField;
             }
             set {
                 if ((object.ReferenceEquals(this.AccountingPeriodField, value) != true)) {
                     this.AccountingPeriodField = value;
-                    this.RaisePropertyChanged("AccountingPeriod");
+                    this.RaisePropertyChanged("DQRZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GJDQ")]
-        public string CountryRegion {
+        public string GJDQ {
             get {
                 return this.CountryRegionField;
             }
             set {
                 if ((object.ReferenceEquals(this.CountryRegionField, value) != true)) {
                     this.CountryRegionField = value;
-                    this.RaisePropertyChanged("CountryRegion");
+                    this.RaisePropertyChanged("GJDQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string BatchNo {
+        public string HC {
             get {
                 return this.BatchNoField;
             }
             set {
                 if ((object.ReferenceEquals(this.BatchNoField, value) != true)) {
                     this.BatchNoField = value;
-                    this.RaisePropertyChanged("BatchNo");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JWGLFMC")]
-        public string OverseasManagementName {
+        public string JWGLFMC {
             get {
                 return this.OverseasManagementNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.OverseasManagementNameField, value) != true)) {
                     this.OverseasManagementNameField = value;
-                    this.RaisePropertyChanged("OverseasManagementName");
+                    this.RaisePropertyChanged("JWGLFMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LL")]
-        public System.Nullable<decimal> InterestRate {
+        public System.Nullable<decimal> LL {
             get {
                 return this.InterestRateField;
             }
             set {
                 if ((this.InterestRateField.Equals(value) != true)) {
                     this.InterestRateField = value;
-                    this.RaisePropertyChanged("InterestRate");
+                    this.RaisePropertyChanged("LL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RCJE")]
-        public System.Nullable<decimal> InflowAmount {
+        public System.Nullable<decimal> RCJE {
             get {
                 return this.InflowAmountField;
             }
             set {
                 if ((this.InflowAmountField.Equals(value) != true)) {
                     this.InflowAmountField = value;
-                    this.RaisePropertyChanged("InflowAmount");
+                    this.RaisePropertyChanged("RCJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RRJE")]
-        public System.Nullable<decimal> BorrowedAmount {
+        public System.Nullable<decimal> RRJE {
             get {
                 return this.BorrowedAmountField;
             }
             set {
                 if ((this.BorrowedAmountField.Equals(value) != true)) {
                     this.BorrowedAmountField = value;
-                    this.RaisePropertyChanged("BorrowedAmount");
+                    this.RaisePropertyChanged("RRJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RZQZSJ_Q")]
-        public System.Nullable<System.DateTime> FinancingStartDate {
+        public System.Nullable<System.DateTime> RZQZSJ_Q {
             get {
                 return this.FinancingStartDateField;
             }
             set {
                 if ((this.FinancingStartDateField.Equals(value) != true)) {
                     this.FinancingStartDateField = value;
-                    this.RaisePropertyChanged("FinancingStartDate");
+                    this.RaisePropertyChanged("RZQZSJ_Q");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RZQZSJ_Z")]
-        public System.Nullable<System.DateTime> FinancingEndDate {
+        public System.Nullable<System.DateTime> RZQZSJ_Z {
             get {
                 return this.FinancingEndDateField;
             }
             set {
                 if ((this.FinancingEndDateField.Equals(value) != true)) {
                     this.FinancingEndDateField = value;
-                    this.RaisePropertyChanged("FinancingEndDate");
+                    this.RaisePropertyChanged("RZQZSJ_Z");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YJLXSR")]
-        public System.Nullable<decimal> AccruedInterestIncome {
+        public System.Nullable<decimal> YJLXSR {
             get {
                 return this.AccruedInterestIncomeField;
             }
             set {
                 if ((this.AccruedInterestIncomeField.Equals(value) != true)) {
                     this.AccruedInterestIncomeField = value;
-                    this.RaisePropertyChanged("AccruedInterestIncome");
+                    this.RaisePropertyChanged("YJLXSR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YJLXZC")]
-        public System.Nullable<decimal> AccruedInterestExpense {
+        public System.Nullable<decimal> YJLXZC {
             get {
                 return this.AccruedInterestExpenseField;
             }
             set {
                 if ((this.AccruedInterestExpenseField.Equals(value) != true)) {
                     this.AccruedInterestExpenseField = value;
-                    this.RaisePropertyChanged("AccruedInterestExpense");
+                    this.RaisePropertyChanged("YJLXZC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Summary {
+        public string ZJ {
             get {
                 return this.SummaryField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryField, value) != true)) {
                     this.SummaryField = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -58,209 +58,209 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string RemarkField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSeqField;
             }
             set {
                 if ((this.OperationSiteSeqField.Equals(value) != true)) {
                     this.OperationSiteSeqField = value;
-                    this.RaisePropertyChanged("OperationSiteSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GWGFQZSJ_Q")]
-        public System.Nullable<System.DateTime> ShareholdingStartTime {
+        public System.Nullable<System.DateTime> GWGFQZSJ_Q {
             get {
                 return this.ShareholdingStartTimeField;
             }
             set {
                 if ((this.ShareholdingStartTimeField.Equals(value) != true)) {
                     this.ShareholdingStartTimeField = value;
-                    this.RaisePropertyChanged("ShareholdingStartTime");
+                    this.RaisePropertyChanged("GWGFQZSJ_Q");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GWGFQZSJ_Z")]
-        public System.Nullable<System.DateTime> ShareholdingEndTime {
+        public System.Nullable<System.DateTime> GWGFQZSJ_Z {
             get {
                 return this.ShareholdingEndTimeField;
             }
             set {
                 if ((this.ShareholdingEndTimeField.Equals(value) != true)) {
                     this.ShareholdingEndTimeField = value;
-                    this.RaisePropertyChanged("ShareholdingEndTime");
+                    this.RaisePropertyChanged("GWGFQZSJ_Z");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GWGFZL")]
-        public System.Nullable<long> ShareholdingType {
+        public System.Nullable<long> GWGFZL {
             get {
                 return this.ShareholdingTypeField;
             }
             set {
                 if ((this.ShareholdingTypeField.Equals(value) != true)) {
                     this.ShareholdingTypeField = value;
-                    this.RaisePropertyChanged("ShareholdingType");
+                    this.RaisePropertyChanged("GWGFZL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowCode {
+        public string HC {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYCGSL")]
-        public System.Nullable<long> EnterpriseHoldingQuantity {
+        public System.Nullable<long> QYCGSL {
             get {
                 return this.EnterpriseHoldingQuantityField;
             }
             set {
                 if ((this.EnterpriseHoldingQuantityField.Equals(value) != true)) {
                     this.EnterpriseHoldingQuantityField = value;
-                    this.RaisePropertyChanged("EnterpriseHoldingQuantity");
+                    this.RaisePropertyChanged("QYCGSL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYGFBL")]
-        public System.Nullable<decimal> EnterpriseHoldingRatio {
+        public System.Nullable<decimal> QYGFBL {
             get {
                 return this.EnterpriseHoldingRatioField;
             }
             set {
                 if ((this.EnterpriseHoldingRatioField.Equals(value) != true)) {
                     this.EnterpriseHoldingRatioField = value;
-                    this.RaisePropertyChanged("EnterpriseHoldingRatio");
+                    this.RaisePropertyChanged("QYGFBL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYGFQZSJ_Q")]
-        public System.Nullable<System.DateTime> EnterpriseHoldingStartTime {
+        public System.Nullable<System.DateTime> QYGFQZSJ_Q {
             get {
                 return this.EnterpriseHoldingStartTimeField;
             }
             set {
                 if ((this.EnterpriseHoldingStartTimeField.Equals(value) != true)) {
                     this.EnterpriseHoldingStartTimeField = value;
-                    this.RaisePropertyChanged("EnterpriseHoldingStartTime");
+                    this.RaisePropertyChanged("QYGFQZSJ_Q");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYGFQZSJ_Z")]
-        public System.Nullable<System.DateTime> EnterpriseHoldingEndTime {
+        public System.Nullable<System.DateTime> QYGFQZSJ_Z {
             get {
                 return this.EnterpriseHoldingEndTimeField;
             }
             set {
                 if ((this.EnterpriseHoldingEndTimeField.Equals(value) != true)) {
                     this.EnterpriseHoldingEndTimeField = value;
-                    this.RaisePropertyChanged("EnterpriseHoldingEndTime");
+                    this.RaisePropertyChanged("QYGFQZSJ_Z");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYGFZL")]
-        public string EnterpriseHoldingType {
+        public string QYGFZL {
             get {
                 return this.EnterpriseHoldingTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnterpriseHoldingTypeField, value) != true)) {
                     this.EnterpriseHoldingTypeField = value;
-                    this.RaisePropertyChanged("EnterpriseHoldingType");
+                    this.RaisePropertyChanged("QYGFZL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -312,105 +312,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string RemarkField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTZQYFDSDSL")]
-        public System.Nullable<decimal> TaxableIncomeAdjustment {
+        public System.Nullable<decimal> BTZQYFDSDSL {
             get {
                 return this.TaxableIncomeAdjustmentField;
             }
             set {
                 if ((this.TaxableIncomeAdjustmentField.Equals(value) != true)) {
                     this.TaxableIncomeAdjustmentField = value;
-                    this.RaisePropertyChanged("TaxableIncomeAdjustment");
+                    this.RaisePropertyChanged("BTZQYFDSDSL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSeqField;
             }
             set {
                 if ((this.OperationSiteSeqField.Equals(value) != true)) {
                     this.OperationSiteSeqField = value;
-                    this.RaisePropertyChanged("OperationSiteSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowCode {
+        public string HC {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
@@ -429,27 +429,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SJJNSDS")]
-        public System.Nullable<decimal> ActualPaidIncomeTax {
+        public System.Nullable<decimal> SJJNSDS {
             get {
                 return this.ActualPaidIncomeTaxField;
             }
             set {
                 if ((this.ActualPaidIncomeTaxField.Equals(value) != true)) {
                     this.ActualPaidIncomeTaxField = value;
-                    this.RaisePropertyChanged("ActualPaidIncomeTax");
+                    this.RaisePropertyChanged("SJJNSDS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SJSFBL")]
-        public System.Nullable<decimal> ActualTaxRate {
+        public System.Nullable<decimal> SJSFBL {
             get {
                 return this.ActualTaxRateField;
             }
             set {
                 if ((this.ActualTaxRateField.Equals(value) != true)) {
                     this.ActualTaxRateField = value;
-                    this.RaisePropertyChanged("ActualTaxRate");
+                    this.RaisePropertyChanged("SJSFBL");
                 }
             }
         }
@@ -468,14 +468,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -533,196 +533,196 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private System.Nullable<decimal> BondHoldingRatioField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CGZL")]
-        public string PurchaseType {
+        public string CGZL {
             get {
                 return this.PurchaseTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.PurchaseTypeField, value) != true)) {
                     this.PurchaseTypeField = value;
-                    this.RaisePropertyChanged("PurchaseType");
+                    this.RaisePropertyChanged("CGZL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSeqField;
             }
             set {
                 if ((this.OperationSiteSeqField.Equals(value) != true)) {
                     this.OperationSiteSeqField = value;
-                    this.RaisePropertyChanged("OperationSiteSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GDMC")]
-        public string ShareholderName {
+        public string GDMC {
             get {
                 return this.ShareholderNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ShareholderNameField, value) != true)) {
                     this.ShareholderNameField = value;
-                    this.RaisePropertyChanged("ShareholderName");
+                    this.RaisePropertyChanged("GDMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GJDQ")]
-        public string CountryRegion {
+        public string GJDQ {
             get {
                 return this.CountryRegionField;
             }
             set {
                 if ((object.ReferenceEquals(this.CountryRegionField, value) != true)) {
                     this.CountryRegionField = value;
-                    this.RaisePropertyChanged("CountryRegion");
+                    this.RaisePropertyChanged("GJDQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowCode {
+        public string HC {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NSRSBH")]
-        public string TaxpayerId {
+        public string NSRSBH {
             get {
                 return this.TaxpayerIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxpayerIdField, value) != true)) {
                     this.TaxpayerIdField = value;
-                    this.RaisePropertyChanged("TaxpayerId");
+                    this.RaisePropertyChanged("NSRSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QZSJ_Q")]
-        public System.Nullable<System.DateTime> PeriodStartTime {
+        public System.Nullable<System.DateTime> QZSJ_Q {
             get {
                 return this.PeriodStartTimeField;
             }
             set {
                 if ((this.PeriodStartTimeField.Equals(value) != true)) {
                     this.PeriodStartTimeField = value;
-                    this.RaisePropertyChanged("PeriodStartTime");
+                    this.RaisePropertyChanged("QZSJ_Q");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QZSJ_Z")]
-        public System.Nullable<System.DateTime> PeriodEndTime {
+        public System.Nullable<System.DateTime> QZSJ_Z {
             get {
                 return this.PeriodEndTimeField;
             }
             set {
                 if ((this.PeriodEndTimeField.Equals(value) != true)) {
                     this.PeriodEndTimeField = value;
-                    this.RaisePropertyChanged("PeriodEndTime");
+                    this.RaisePropertyChanged("QZSJ_Z");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZQBGFBL")]
-        public System.Nullable<decimal> BondHoldingRatio {
+        public System.Nullable<decimal> ZQBGFBL {
             get {
                 return this.BondHoldingRatioField;
             }
             set {
                 if ((this.BondHoldingRatioField.Equals(value) != true)) {
                     this.BondHoldingRatioField = value;
-                    this.RaisePropertyChanged("BondHoldingRatio");
+                    this.RaisePropertyChanged("ZQBGFBL");
                 }
             }
         }
@@ -771,157 +771,157 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string RemarkField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSeqField;
             }
             set {
                 if ((this.OperationSiteSeqField.Equals(value) != true)) {
                     this.OperationSiteSeqField = value;
-                    this.RaisePropertyChanged("OperationSiteSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowCode {
+        public string HC {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JE_1")]
-        public System.Nullable<decimal> AmountOne {
+        public System.Nullable<decimal> JE_1 {
             get {
                 return this.AmountOneField;
             }
             set {
                 if ((this.AmountOneField.Equals(value) != true)) {
                     this.AmountOneField = value;
-                    this.RaisePropertyChanged("AmountOne");
+                    this.RaisePropertyChanged("JE_1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JE_2")]
-        public System.Nullable<decimal> AmountTwo {
+        public System.Nullable<decimal> JE_2 {
             get {
                 return this.AmountTwoField;
             }
             set {
                 if ((this.AmountTwoField.Equals(value) != true)) {
                     this.AmountTwoField = value;
-                    this.RaisePropertyChanged("AmountTwo");
+                    this.RaisePropertyChanged("JE_2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM_1")]
-        public string ItemNameOne {
+        public string XM_1 {
             get {
                 return this.ItemNameOneField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameOneField, value) != true)) {
                     this.ItemNameOneField = value;
-                    this.RaisePropertyChanged("ItemNameOne");
+                    this.RaisePropertyChanged("XM_1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM_2")]
-        public string ItemNameTwo {
+        public string XM_2 {
             get {
                 return this.ItemNameTwoField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameTwoField, value) != true)) {
                     this.ItemNameTwoField = value;
-                    this.RaisePropertyChanged("ItemNameTwo");
+                    this.RaisePropertyChanged("XM_2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -967,144 +967,144 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string RemarkField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BL")]
-        public System.Nullable<decimal> Ratio {
+        public System.Nullable<decimal> BL {
             get {
                 return this.RatioField;
             }
             set {
                 if ((this.RatioField.Equals(value) != true)) {
                     this.RatioField = value;
-                    this.RaisePropertyChanged("Ratio");
+                    this.RaisePropertyChanged("BL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNDSJFPGXE")]
-        public System.Nullable<decimal> CurrentYearActualDistributionAmount {
+        public System.Nullable<decimal> BNDSJFPGXE {
             get {
                 return this.CurrentYearActualDistributionAmountField;
             }
             set {
                 if ((this.CurrentYearActualDistributionAmountField.Equals(value) != true)) {
                     this.CurrentYearActualDistributionAmountField = value;
-                    this.RaisePropertyChanged("CurrentYearActualDistributionAmount");
+                    this.RaisePropertyChanged("BNDSJFPGXE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNDYFPGXE")]
-        public System.Nullable<decimal> CurrentYearPayableDistributionAmount {
+        public System.Nullable<decimal> BNDYFPGXE {
             get {
                 return this.CurrentYearPayableDistributionAmountField;
             }
             set {
                 if ((this.CurrentYearPayableDistributionAmountField.Equals(value) != true)) {
                     this.CurrentYearPayableDistributionAmountField = value;
-                    this.RaisePropertyChanged("CurrentYearPayableDistributionAmount");
+                    this.RaisePropertyChanged("BNDYFPGXE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationSiteCode {
+        public string CZWDBH {
             get {
                 return this.OperationSiteCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationSiteCodeField, value) != true)) {
                     this.OperationSiteCodeField = value;
-                    this.RaisePropertyChanged("OperationSiteCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationSiteSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationSiteSeqField;
             }
             set {
                 if ((this.OperationSiteSeqField.Equals(value) != true)) {
                     this.OperationSiteSeqField = value;
-                    this.RaisePropertyChanged("OperationSiteSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowCode {
+        public string HC {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

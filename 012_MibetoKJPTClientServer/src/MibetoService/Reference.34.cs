@@ -45,170 +45,170 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BNDXJWZFKXJE")]
-        public System.Nullable<decimal> CurrentYearAmount {
+        public System.Nullable<decimal> BNDXJWZFKXJE {
             get {
                 return this.BNDXJWZFKXJEField;
             }
             set {
                 if ((this.BNDXJWZFKXJEField.Equals(value) != true)) {
                     this.BNDXJWZFKXJEField = value;
-                    this.RaisePropertyChanged("CurrentYearAmount");
+                    this.RaisePropertyChanged("BNDXJWZFKXJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperatorCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("OperatorCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperatorSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("OperatorSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.GXRField;
             }
             set {
                 if ((object.ReferenceEquals(this.GXRField, value) != true)) {
                     this.GXRField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.GXSJField;
             }
             set {
                 if ((this.GXSJField.Equals(value) != true)) {
                     this.GXSJField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowLabel {
+        public string HC {
             get {
                 return this.HCField;
             }
             set {
                 if ((object.ReferenceEquals(this.HCField, value) != true)) {
                     this.HCField = value;
-                    this.RaisePropertyChanged("RowLabel");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SFXSSSXDYH")]
-        public System.Nullable<short> DisplayOrder {
+        public System.Nullable<short> SFXSSSXDYH {
             get {
                 return this.SFXSSSXDYHField;
             }
             set {
                 if ((this.SFXSSSXDYHField.Equals(value) != true)) {
                     this.SFXSSSXDYHField = value;
-                    this.RaisePropertyChanged("DisplayOrder");
+                    this.RaisePropertyChanged("SFXSSSXDYH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XJWGLQYZFKXJE")]
-        public System.Nullable<decimal> OverseasWithholdingAmount {
+        public System.Nullable<decimal> XJWGLQYZFKXJE {
             get {
                 return this.XJWGLQYZFKXJEField;
             }
             set {
                 if ((this.XJWGLQYZFKXJEField.Equals(value) != true)) {
                     this.XJWGLQYZFKXJEField = value;
-                    this.RaisePropertyChanged("OverseasWithholdingAmount");
+                    this.RaisePropertyChanged("XJWGLQYZFKXJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ProjectName {
+        public string XM {
             get {
                 return this.XMField;
             }
             set {
                 if ((object.ReferenceEquals(this.XMField, value) != true)) {
                     this.XMField = value;
-                    this.RaisePropertyChanged("ProjectName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="YKJQYSDSJE")]
-        public System.Nullable<decimal> AdjustedTaxableAmount {
+        public System.Nullable<decimal> YKJQYSDSJE {
             get {
                 return this.YKJQYSDSJEField;
             }
             set {
                 if ((this.YKJQYSDSJEField.Equals(value) != true)) {
                     this.YKJQYSDSJEField = value;
-                    this.RaisePropertyChanged("AdjustedTaxableAmount");
+                    this.RaisePropertyChanged("YKJQYSDSJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNo {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("CertificateNo");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -260,170 +260,170 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BNDXJWZFKXJE")]
-        public System.Nullable<decimal> CurrentYearAmount {
+        public System.Nullable<decimal> BNDXJWZFKXJE {
             get {
                 return this.BNDXJWZFKXJEField;
             }
             set {
                 if ((this.BNDXJWZFKXJEField.Equals(value) != true)) {
                     this.BNDXJWZFKXJEField = value;
-                    this.RaisePropertyChanged("CurrentYearAmount");
+                    this.RaisePropertyChanged("BNDXJWZFKXJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperatorCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("OperatorCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperatorSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("OperatorSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.GXRField;
             }
             set {
                 if ((object.ReferenceEquals(this.GXRField, value) != true)) {
                     this.GXRField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.GXSJField;
             }
             set {
                 if ((this.GXSJField.Equals(value) != true)) {
                     this.GXSJField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowLabel {
+        public string HC {
             get {
                 return this.HCField;
             }
             set {
                 if ((object.ReferenceEquals(this.HCField, value) != true)) {
                     this.HCField = value;
-                    this.RaisePropertyChanged("RowLabel");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SFXSSSXDYH")]
-        public System.Nullable<short> DisplayOrder {
+        public System.Nullable<short> SFXSSSXDYH {
             get {
                 return this.SFXSSSXDYHField;
             }
             set {
                 if ((this.SFXSSSXDYHField.Equals(value) != true)) {
                     this.SFXSSSXDYHField = value;
-                    this.RaisePropertyChanged("DisplayOrder");
+                    this.RaisePropertyChanged("SFXSSSXDYH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XJWGLQYZFKXJE")]
-        public System.Nullable<decimal> OverseasWithholdingAmount {
+        public System.Nullable<decimal> XJWGLQYZFKXJE {
             get {
                 return this.XJWGLQYZFKXJEField;
             }
             set {
                 if ((this.XJWGLQYZFKXJEField.Equals(value) != true)) {
                     this.XJWGLQYZFKXJEField = value;
-                    this.RaisePropertyChanged("OverseasWithholdingAmount");
+                    this.RaisePropertyChanged("XJWGLQYZFKXJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ProjectName {
+        public string XM {
             get {
                 return this.XMField;
             }
             set {
                 if ((object.ReferenceEquals(this.XMField, value) != true)) {
                     this.XMField = value;
-                    this.RaisePropertyChanged("ProjectName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="YKJQYSDSJE")]
-        public System.Nullable<decimal> AdjustedTaxableAmount {
+        public System.Nullable<decimal> YKJQYSDSJE {
             get {
                 return this.YKJQYSDSJEField;
             }
             set {
                 if ((this.YKJQYSDSJEField.Equals(value) != true)) {
                     this.YKJQYSDSJEField = value;
-                    this.RaisePropertyChanged("AdjustedTaxableAmount");
+                    this.RaisePropertyChanged("YKJQYSDSJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNo {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("CertificateNo");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -475,170 +475,170 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BNDXJWZFKXJE")]
-        public System.Nullable<decimal> CurrentYearAmount {
+        public System.Nullable<decimal> BNDXJWZFKXJE {
             get {
                 return this.BNDXJWZFKXJEField;
             }
             set {
                 if ((this.BNDXJWZFKXJEField.Equals(value) != true)) {
                     this.BNDXJWZFKXJEField = value;
-                    this.RaisePropertyChanged("CurrentYearAmount");
+                    this.RaisePropertyChanged("BNDXJWZFKXJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperatorCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("OperatorCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperatorSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("OperatorSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.GXRField;
             }
             set {
                 if ((object.ReferenceEquals(this.GXRField, value) != true)) {
                     this.GXRField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.GXSJField;
             }
             set {
                 if ((this.GXSJField.Equals(value) != true)) {
                     this.GXSJField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowLabel {
+        public string HC {
             get {
                 return this.HCField;
             }
             set {
                 if ((object.ReferenceEquals(this.HCField, value) != true)) {
                     this.HCField = value;
-                    this.RaisePropertyChanged("RowLabel");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SFXSSSXDYH")]
-        public System.Nullable<short> DisplayOrder {
+        public System.Nullable<short> SFXSSSXDYH {
             get {
                 return this.SFXSSSXDYHField;
             }
             set {
                 if ((this.SFXSSSXDYHField.Equals(value) != true)) {
                     this.SFXSSSXDYHField = value;
-                    this.RaisePropertyChanged("DisplayOrder");
+                    this.RaisePropertyChanged("SFXSSSXDYH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XJWGLQYZFKXJE")]
-        public System.Nullable<decimal> OverseasWithholdingAmount {
+        public System.Nullable<decimal> XJWGLQYZFKXJE {
             get {
                 return this.XJWGLQYZFKXJEField;
             }
             set {
                 if ((this.XJWGLQYZFKXJEField.Equals(value) != true)) {
                     this.XJWGLQYZFKXJEField = value;
-                    this.RaisePropertyChanged("OverseasWithholdingAmount");
+                    this.RaisePropertyChanged("XJWGLQYZFKXJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ProjectName {
+        public string XM {
             get {
                 return this.XMField;
             }
             set {
                 if ((object.ReferenceEquals(this.XMField, value) != true)) {
                     this.XMField = value;
-                    this.RaisePropertyChanged("ProjectName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="YKJQYSDSJE")]
-        public System.Nullable<decimal> AdjustedTaxableAmount {
+        public System.Nullable<decimal> YKJQYSDSJE {
             get {
                 return this.YKJQYSDSJEField;
             }
             set {
                 if ((this.YKJQYSDSJEField.Equals(value) != true)) {
                     this.YKJQYSDSJEField = value;
-                    this.RaisePropertyChanged("AdjustedTaxableAmount");
+                    this.RaisePropertyChanged("YKJQYSDSJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNo {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("CertificateNo");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -705,235 +705,235 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBTBRQ")]
-        public System.Nullable<System.DateTime> ReportDate {
+        public System.Nullable<System.DateTime> BBTBRQ {
             get {
                 return this.BBTBRQField;
             }
             set {
                 if ((this.BBTBRQField.Equals(value) != true)) {
                     this.BBTBRQField = value;
-                    this.RaisePropertyChanged("ReportDate");
+                    this.RaisePropertyChanged("BBTBRQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZDWTZQK")]
-        public System.Nullable<short> UnitInvestmentStatus {
+        public System.Nullable<short> CZDWTZQK {
             get {
                 return this.CZDWTZQKField;
             }
             set {
                 if ((this.CZDWTZQKField.Equals(value) != true)) {
                     this.CZDWTZQKField = value;
-                    this.RaisePropertyChanged("UnitInvestmentStatus");
+                    this.RaisePropertyChanged("CZDWTZQK");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZDWZFKXQK")]
-        public System.Nullable<short> UnitPaymentStatus {
+        public System.Nullable<short> CZDWZFKXQK {
             get {
                 return this.CZDWZFKXQKField;
             }
             set {
                 if ((this.CZDWZFKXQKField.Equals(value) != true)) {
                     this.CZDWZFKXQKField = value;
-                    this.RaisePropertyChanged("UnitPaymentStatus");
+                    this.RaisePropertyChanged("CZDWZFKXQK");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZGLGXHGLJY")]
-        public System.Nullable<short> RelationshipStatus {
+        public System.Nullable<short> CZGLGXHGLJY {
             get {
                 return this.CZGLGXHGLJYField;
             }
             set {
                 if ((this.CZGLGXHGLJYField.Equals(value) != true)) {
                     this.CZGLGXHGLJYField = value;
-                    this.RaisePropertyChanged("RelationshipStatus");
+                    this.RaisePropertyChanged("CZGLGXHGLJY");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperatorCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("OperatorCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="FDDBR")]
-        public string LegalRepresentative {
+        public string FDDBR {
             get {
                 return this.FDDBRField;
             }
             set {
                 if ((object.ReferenceEquals(this.FDDBRField, value) != true)) {
                     this.FDDBRField = value;
-                    this.RaisePropertyChanged("LegalRepresentative");
+                    this.RaisePropertyChanged("FDDBR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="F_SQZB_ZJ")]
-        public string ApplicationCertificate {
+        public string F_SQZB_ZJ {
             get {
                 return this.F_SQZB_ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.F_SQZB_ZJField, value) != true)) {
                     this.F_SQZB_ZJField = value;
-                    this.RaisePropertyChanged("ApplicationCertificate");
+                    this.RaisePropertyChanged("F_SQZB_ZJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.GXRField;
             }
             set {
                 if ((object.ReferenceEquals(this.GXRField, value) != true)) {
                     this.GXRField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.GXSJField;
             }
             set {
                 if ((this.GXSJField.Equals(value) != true)) {
                     this.GXSJField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="LXDH")]
-        public string ContactPhone {
+        public string LXDH {
             get {
                 return this.LXDHField;
             }
             set {
                 if ((object.ReferenceEquals(this.LXDHField, value) != true)) {
                     this.LXDHField = value;
-                    this.RaisePropertyChanged("ContactPhone");
+                    this.RaisePropertyChanged("LXDH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="QYSBBH")]
-        public string EnterpriseDeclarationNo {
+        public string QYSBBH {
             get {
                 return this.QYSBBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.QYSBBHField, value) != true)) {
                     this.QYSBBHField = value;
-                    this.RaisePropertyChanged("EnterpriseDeclarationNo");
+                    this.RaisePropertyChanged("QYSBBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="QYSBMC")]
-        public string EnterpriseDeclarationName {
+        public string QYSBMC {
             get {
                 return this.QYSBMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.QYSBMCField, value) != true)) {
                     this.QYSBMCField = value;
-                    this.RaisePropertyChanged("EnterpriseDeclarationName");
+                    this.RaisePropertyChanged("QYSBMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SKQSRQ")]
-        public System.Nullable<System.DateTime> TaxPeriodStart {
+        public System.Nullable<System.DateTime> SKQSRQ {
             get {
                 return this.SKQSRQField;
             }
             set {
                 if ((this.SKQSRQField.Equals(value) != true)) {
                     this.SKQSRQField = value;
-                    this.RaisePropertyChanged("TaxPeriodStart");
+                    this.RaisePropertyChanged("SKQSRQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SKSSSQ")]
-        public string TaxPeriod {
+        public string SKSSSQ {
             get {
                 return this.SKSSSQField;
             }
             set {
                 if ((object.ReferenceEquals(this.SKSSSQField, value) != true)) {
                     this.SKSSSQField = value;
-                    this.RaisePropertyChanged("TaxPeriod");
+                    this.RaisePropertyChanged("SKSSSQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SKZZRQ")]
-        public System.Nullable<System.DateTime> TaxPeriodEnd {
+        public System.Nullable<System.DateTime> SKZZRQ {
             get {
                 return this.SKZZRQField;
             }
             set {
                 if ((this.SKZZRQField.Equals(value) != true)) {
                     this.SKZZRQField = value;
-                    this.RaisePropertyChanged("TaxPeriodEnd");
+                    this.RaisePropertyChanged("SKZZRQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SSND")]
-        public string FiscalYear {
+        public string SSND {
             get {
                 return this.SSNDField;
             }
             set {
                 if ((object.ReferenceEquals(this.SSNDField, value) != true)) {
                     this.SSNDField = value;
-                    this.RaisePropertyChanged("FiscalYear");
+                    this.RaisePropertyChanged("SSND");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="TBZT")]
-        public string FilingStatus {
+        public string TBZT {
             get {
                 return this.TBZTField;
             }
             set {
                 if ((object.ReferenceEquals(this.TBZTField, value) != true)) {
                     this.TBZTField = value;
-                    this.RaisePropertyChanged("FilingStatus");
+                    this.RaisePropertyChanged("TBZT");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNo {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("CertificateNo");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -964,40 +964,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private Mibeto.KJPT.Client.Server.MibetoService.SB_SBZBEntity sb_sbzbEntityField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="listSB_QYSDSNB_FZJG_2014_01")]
-        public Mibeto.KJPT.Client.Server.MibetoService.SB_QYSDSNB_FZJG_2014_01Entity[] BranchIncomeTaxForm01Items {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_QYSDSNB_FZJG_2014_01Entity[] listSB_QYSDSNB_FZJG_2014_01 {
             get {
                 return this.listSB_QYSDSNB_FZJG_2014_01Field;
             }
             set {
                 if ((object.ReferenceEquals(this.listSB_QYSDSNB_FZJG_2014_01Field, value) != true)) {
                     this.listSB_QYSDSNB_FZJG_2014_01Field = value;
-                    this.RaisePropertyChanged("BranchIncomeTaxForm01Items");
+                    this.RaisePropertyChanged("listSB_QYSDSNB_FZJG_2014_01");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="listSB_QYSDSNB_FZJG_2014_02")]
-        public Mibeto.KJPT.Client.Server.MibetoService.SB_QYSDSNB_FZJG_2014_02Entity[] BranchIncomeTaxForm02Items {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_QYSDSNB_FZJG_2014_02Entity[] listSB_QYSDSNB_FZJG_2014_02 {
             get {
                 return this.listSB_QYSDSNB_FZJG_2014_02Field;
             }
             set {
                 if ((object.ReferenceEquals(this.listSB_QYSDSNB_FZJG_2014_02Field, value) != true)) {
                     this.listSB_QYSDSNB_FZJG_2014_02Field = value;
-                    this.RaisePropertyChanged("BranchIncomeTaxForm02Items");
+                    this.RaisePropertyChanged("listSB_QYSDSNB_FZJG_2014_02");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="listSB_QYSDSNB_FZJG_2014_ZB")]
-        public Mibeto.KJPT.Client.Server.MibetoService.SB_QYSDSNB_FZJG_2014_ZBEntity[] BranchIncomeTaxIndicatorItems {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_QYSDSNB_FZJG_2014_ZBEntity[] listSB_QYSDSNB_FZJG_2014_ZB {
             get {
                 return this.listSB_QYSDSNB_FZJG_2014_ZBField;
             }
             set {
                 if ((object.ReferenceEquals(this.listSB_QYSDSNB_FZJG_2014_ZBField, value) != true)) {
                     this.listSB_QYSDSNB_FZJG_2014_ZBField = value;
-                    this.RaisePropertyChanged("BranchIncomeTaxIndicatorItems");
+                    this.RaisePropertyChanged("listSB_QYSDSNB_FZJG_2014_ZB");
                 }
             }
         }

@@ -174,7 +174,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_YBNSR_ZZSDXQYFZJG_MX1Entity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class VatBranchDetailAEntity : BaseEntity {
+    public class SB_YBNSR_ZZSDXQYFZJG_MX1Entity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BZField;
@@ -373,7 +373,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_YBNSR_ZZSDXQYFZJG_MX2Entity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class VatBranchDetailBEntity : BaseEntity {
+    public class SB_YBNSR_ZZSDXQYFZJG_MX2Entity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BZField;
@@ -540,7 +540,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_YBNSR_ZZSHZNSQY_FZJGXXEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class VatCompanyBranchEntity : BaseEntity {
+    public class SB_YBNSR_ZZSHZNSQY_FZJGXXEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string CZWDBHField;

@@ -26,92 +26,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string TotalField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQJE")]
-        public System.Nullable<decimal> CurrentPeriodAmount {
+        public System.Nullable<decimal> BQJE {
             get {
                 return this.CurrentPeriodAmountField;
             }
             set {
                 if ((this.CurrentPeriodAmountField.Equals(value) != true)) {
                     this.CurrentPeriodAmountField = value;
-                    this.RaisePropertyChanged("CurrentPeriodAmount");
+                    this.RaisePropertyChanged("BQJE");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemCode {
+        public string CZWDBH {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ItemSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ItemSequenceField;
             }
             set {
                 if ((this.ItemSequenceField.Equals(value) != true)) {
                     this.ItemSequenceField = value;
-                    this.RaisePropertyChanged("ItemSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowNumber {
+        public string HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowNumberField, value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="SQJE")]
-        public System.Nullable<decimal> PriorPeriodAmount {
+        public System.Nullable<decimal> SQJE {
             get {
                 return this.PriorPeriodAmountField;
             }
             set {
                 if ((this.PriorPeriodAmountField.Equals(value) != true)) {
                     this.PriorPeriodAmountField = value;
-                    this.RaisePropertyChanged("PriorPeriodAmount");
+                    this.RaisePropertyChanged("SQJE");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -156,66 +156,66 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string TotalField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemCode {
+        public string CZWDBH {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ItemSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ItemSequenceField;
             }
             set {
                 if ((this.ItemSequenceField.Equals(value) != true)) {
                     this.ItemSequenceField = value;
-                    this.RaisePropertyChanged("ItemSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="FZHSYZQY")]
-        public string LiabilitiesAndEquity {
+        public string FZHSYZQY {
             get {
                 return this.LiabilitiesAndEquityField;
             }
             set {
                 if ((object.ReferenceEquals(this.LiabilitiesAndEquityField, value) != true)) {
                     this.LiabilitiesAndEquityField = value;
-                    this.RaisePropertyChanged("LiabilitiesAndEquity");
+                    this.RaisePropertyChanged("FZHSYZQY");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string RowNumber {
+        public string HC {
             get {
                 return this.RowNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowNumberField, value) != true)) {
                     this.RowNumberField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC1")]
-        public string SecondaryRowNumber {
+        public string HC1 {
             get {
                 return this.SecondaryRowNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.SecondaryRowNumberField, value) != true)) {
                     this.SecondaryRowNumberField = value;
-                    this.RaisePropertyChanged("SecondaryRowNumber");
+                    this.RaisePropertyChanged("HC1");
                 }
             }
         }
@@ -247,53 +247,53 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMYE1")]
-        public System.Nullable<decimal> ClosingBalance1 {
+        public System.Nullable<decimal> QMYE1 {
             get {
                 return this.ClosingBalance1Field;
             }
             set {
                 if ((this.ClosingBalance1Field.Equals(value) != true)) {
                     this.ClosingBalance1Field = value;
-                    this.RaisePropertyChanged("ClosingBalance1");
+                    this.RaisePropertyChanged("QMYE1");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMYE2")]
-        public System.Nullable<decimal> ClosingBalance2 {
+        public System.Nullable<decimal> QMYE2 {
             get {
                 return this.ClosingBalance2Field;
             }
             set {
                 if ((this.ClosingBalance2Field.Equals(value) != true)) {
                     this.ClosingBalance2Field = value;
-                    this.RaisePropertyChanged("ClosingBalance2");
+                    this.RaisePropertyChanged("QMYE2");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZC")]
-        public string AssetCategory {
+        public string ZC {
             get {
                 return this.AssetCategoryField;
             }
             set {
                 if ((object.ReferenceEquals(this.AssetCategoryField, value) != true)) {
                     this.AssetCategoryField = value;
-                    this.RaisePropertyChanged("AssetCategory");
+                    this.RaisePropertyChanged("ZC");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -308,13 +308,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_JRQYCWBBBTEntity SB_JRQYCWBBBTEntityField;
 
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private FiscalSubsidyIncomeExpenseEntity[] FiscalSubsidyItemsField;
+        private SB_JRQYCWBB_CZBZSRZCBEntity[] FiscalSubsidyItemsField;
 
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private IncomeExpenditureEntity[] IncomeExpenditureItemsField;
+        private SB_JRQYCWBB_SRZCEntity[] IncomeExpenditureItemsField;
 
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private FinancialEnterpriseBalanceSheetEntity[] BalanceSheetItemsField;
+        private SB_JRQYCWBB_ZCFZBEntity[] BalanceSheetItemsField;
 
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_SBJLBEntity DeclarationRecordField;
@@ -333,53 +333,53 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="listSB_JRQYCWBB_CZBZSRZCB")]
-        public FiscalSubsidyIncomeExpenseEntity[] FiscalSubsidyItems {
+        public SB_JRQYCWBB_CZBZSRZCBEntity[] listSB_JRQYCWBB_CZBZSRZCB {
             get {
                 return this.FiscalSubsidyItemsField;
             }
             set {
                 if ((object.ReferenceEquals(this.FiscalSubsidyItemsField, value) != true)) {
                     this.FiscalSubsidyItemsField = value;
-                    this.RaisePropertyChanged("FiscalSubsidyItems");
+                    this.RaisePropertyChanged("listSB_JRQYCWBB_CZBZSRZCB");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="listSB_JRQYCWBB_SRZC")]
-        public IncomeExpenditureEntity[] IncomeExpenditureItems {
+        public SB_JRQYCWBB_SRZCEntity[] listSB_JRQYCWBB_SRZC {
             get {
                 return this.IncomeExpenditureItemsField;
             }
             set {
                 if ((object.ReferenceEquals(this.IncomeExpenditureItemsField, value) != true)) {
                     this.IncomeExpenditureItemsField = value;
-                    this.RaisePropertyChanged("IncomeExpenditureItems");
+                    this.RaisePropertyChanged("listSB_JRQYCWBB_SRZC");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="listSB_JRQYCWBB_ZCFZB")]
-        public FinancialEnterpriseBalanceSheetEntity[] BalanceSheetItems {
+        public SB_JRQYCWBB_ZCFZBEntity[] listSB_JRQYCWBB_ZCFZB {
             get {
                 return this.BalanceSheetItemsField;
             }
             set {
                 if ((object.ReferenceEquals(this.BalanceSheetItemsField, value) != true)) {
                     this.BalanceSheetItemsField = value;
-                    this.RaisePropertyChanged("BalanceSheetItems");
+                    this.RaisePropertyChanged("listSB_JRQYCWBB_ZCFZB");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="sb_sbjlb")]
-        public SB_SBJLBEntity DeclarationRecord {
+        public SB_SBJLBEntity sb_sbjlb {
             get {
                 return this.DeclarationRecordField;
             }
             set {
                 if ((object.ReferenceEquals(this.DeclarationRecordField, value) != true)) {
                     this.DeclarationRecordField = value;
-                    this.RaisePropertyChanged("DeclarationRecord");
+                    this.RaisePropertyChanged("sb_sbjlb");
                 }
             }
         }
@@ -421,131 +421,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ReportStatusField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemCode {
+        public string CZWDBH {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_SQZB_ZJ")]
-        public string ApplicationTotal {
+        public string F_SQZB_ZJ {
             get {
                 return this.ApplicationTotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.ApplicationTotalField, value) != true)) {
                     this.ApplicationTotalField = value;
-                    this.RaisePropertyChanged("ApplicationTotal");
+                    this.RaisePropertyChanged("F_SQZB_ZJ");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYMC")]
-        public string EnterpriseName {
+        public string QYMC {
             get {
                 return this.EnterpriseNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnterpriseNameField, value) != true)) {
                     this.EnterpriseNameField = value;
-                    this.RaisePropertyChanged("EnterpriseName");
+                    this.RaisePropertyChanged("QYMC");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYSH")]
-        public string EnterpriseReviewer {
+        public string QYSH {
             get {
                 return this.EnterpriseReviewerField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnterpriseReviewerField, value) != true)) {
                     this.EnterpriseReviewerField = value;
-                    this.RaisePropertyChanged("EnterpriseReviewer");
+                    this.RaisePropertyChanged("QYSH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSJSRQ")]
-        public System.Nullable<System.DateTime> PeriodEndDate {
+        public System.Nullable<System.DateTime> SSJSRQ {
             get {
                 return this.PeriodEndDateField;
             }
             set {
                 if ((this.PeriodEndDateField.Equals(value) != true)) {
                     this.PeriodEndDateField = value;
-                    this.RaisePropertyChanged("PeriodEndDate");
+                    this.RaisePropertyChanged("SSJSRQ");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSKSRQ")]
-        public System.Nullable<System.DateTime> PeriodStartDate {
+        public System.Nullable<System.DateTime> SSKSRQ {
             get {
                 return this.PeriodStartDateField;
             }
             set {
                 if ((this.PeriodStartDateField.Equals(value) != true)) {
                     this.PeriodStartDateField = value;
-                    this.RaisePropertyChanged("PeriodStartDate");
+                    this.RaisePropertyChanged("SSKSRQ");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="TBRQ")]
-        public System.Nullable<System.DateTime> ReportDate {
+        public System.Nullable<System.DateTime> TBRQ {
             get {
                 return this.ReportDateField;
             }
             set {
                 if ((this.ReportDateField.Equals(value) != true)) {
                     this.ReportDateField = value;
-                    this.RaisePropertyChanged("ReportDate");
+                    this.RaisePropertyChanged("TBRQ");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="TBZT")]
-        public string ReportStatus {
+        public string TBZT {
             get {
                 return this.ReportStatusField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportStatusField, value) != true)) {
                     this.ReportStatusField = value;
-                    this.RaisePropertyChanged("ReportStatus");
+                    this.RaisePropertyChanged("TBZT");
                 }
             }
         }
@@ -555,7 +555,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.SerializableAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_CZBZSRZCBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class FiscalSubsidyIncomeExpenseEntity : BaseEntity {
+    public class SB_JRQYCWBB_CZBZSRZCBEntity : BaseEntity {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<decimal> CurrentYearAmountField;
 
@@ -575,79 +575,79 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string TotalField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNS")]
-        public System.Nullable<decimal> CurrentYearAmount {
+        public System.Nullable<decimal> BNS {
             get {
                 return this.CurrentYearAmountField;
             }
             set {
                 if ((this.CurrentYearAmountField.Equals(value) != true)) {
                     this.CurrentYearAmountField = value;
-                    this.RaisePropertyChanged("CurrentYearAmount");
+                    this.RaisePropertyChanged("BNS");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemCode {
+        public string CZWDBH {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ItemSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ItemSequenceField;
             }
             set {
                 if ((this.ItemSequenceField.Equals(value) != true)) {
                     this.ItemSequenceField = value;
-                    this.RaisePropertyChanged("ItemSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="SNS")]
-        public System.Nullable<decimal> PriorYearAmount {
+        public System.Nullable<decimal> SNS {
             get {
                 return this.PriorYearAmountField;
             }
             set {
                 if ((this.PriorYearAmountField.Equals(value) != true)) {
                     this.PriorYearAmountField = value;
-                    this.RaisePropertyChanged("PriorYearAmount");
+                    this.RaisePropertyChanged("SNS");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM1")]
-        public string ItemName {
+        public string XM1 {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM1");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -657,7 +657,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.SerializableAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_SRZCEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class IncomeExpenditureEntity : BaseEntity {
+    public class SB_JRQYCWBB_SRZCEntity : BaseEntity {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<decimal> CurrentYearAmountField;
 
@@ -677,79 +677,79 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string TotalField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNS")]
-        public System.Nullable<decimal> CurrentYearAmount {
+        public System.Nullable<decimal> BNS {
             get {
                 return this.CurrentYearAmountField;
             }
             set {
                 if ((this.CurrentYearAmountField.Equals(value) != true)) {
                     this.CurrentYearAmountField = value;
-                    this.RaisePropertyChanged("CurrentYearAmount");
+                    this.RaisePropertyChanged("BNS");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemCode {
+        public string CZWDBH {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ItemSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ItemSequenceField;
             }
             set {
                 if ((this.ItemSequenceField.Equals(value) != true)) {
                     this.ItemSequenceField = value;
-                    this.RaisePropertyChanged("ItemSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="SNS")]
-        public System.Nullable<decimal> PriorYearAmount {
+        public System.Nullable<decimal> SNS {
             get {
                 return this.PriorYearAmountField;
             }
             set {
                 if ((this.PriorYearAmountField.Equals(value) != true)) {
                     this.PriorYearAmountField = value;
-                    this.RaisePropertyChanged("PriorYearAmount");
+                    this.RaisePropertyChanged("SNS");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM1")]
-        public string ItemName {
+        public string XM1 {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM1");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -759,7 +759,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.SerializableAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_ZCFZBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class FinancialEnterpriseBalanceSheetEntity : BaseEntity {
+    public class SB_JRQYCWBB_ZCFZBEntity : BaseEntity {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ItemCodeField;
 
@@ -788,27 +788,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string TotalField;
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ItemCode {
+        public string CZWDBH {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ItemSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ItemSequenceField;
             }
             set {
                 if ((this.ItemSequenceField.Equals(value) != true)) {
                     this.ItemSequenceField = value;
-                    this.RaisePropertyChanged("ItemSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -840,66 +840,66 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMYE1")]
-        public System.Nullable<decimal> ClosingBalance1 {
+        public System.Nullable<decimal> QMYE1 {
             get {
                 return this.ClosingBalance1Field;
             }
             set {
                 if ((this.ClosingBalance1Field.Equals(value) != true)) {
                     this.ClosingBalance1Field = value;
-                    this.RaisePropertyChanged("ClosingBalance1");
+                    this.RaisePropertyChanged("QMYE1");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMYE2")]
-        public System.Nullable<decimal> ClosingBalance2 {
+        public System.Nullable<decimal> QMYE2 {
             get {
                 return this.ClosingBalance2Field;
             }
             set {
                 if ((this.ClosingBalance2Field.Equals(value) != true)) {
                     this.ClosingBalance2Field = value;
-                    this.RaisePropertyChanged("ClosingBalance2");
+                    this.RaisePropertyChanged("QMYE2");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM1")]
-        public string ItemNameLevel1 {
+        public string XM1 {
             get {
                 return this.ItemNameLevel1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameLevel1Field, value) != true)) {
                     this.ItemNameLevel1Field = value;
-                    this.RaisePropertyChanged("ItemNameLevel1");
+                    this.RaisePropertyChanged("XM1");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="XM2")]
-        public string ItemNameLevel2 {
+        public string XM2 {
             get {
                 return this.ItemNameLevel2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameLevel2Field, value) != true)) {
                     this.ItemNameLevel2Field = value;
-                    this.RaisePropertyChanged("ItemNameLevel2");
+                    this.RaisePropertyChanged("XM2");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -41,131 +41,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string MemoField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQFSE")]
-        public System.Nullable<decimal> CurrentPeriodAmount {
+        public System.Nullable<decimal> BQFSE {
             get {
                 return this.CurrentPeriodAmountField;
             }
             set {
                 if ((this.CurrentPeriodAmountField.Equals(value) != true)) {
                     this.CurrentPeriodAmountField = value;
-                    this.RaisePropertyChanged("CurrentPeriodAmount");
+                    this.RaisePropertyChanged("BQFSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQSJDJSE")]
-        public System.Nullable<decimal> CurrentPeriodActualDeduction {
+        public System.Nullable<decimal> BQSJDJSE {
             get {
                 return this.CurrentPeriodActualDeductionField;
             }
             set {
                 if ((this.CurrentPeriodActualDeductionField.Equals(value) != true)) {
                     this.CurrentPeriodActualDeductionField = value;
-                    this.RaisePropertyChanged("CurrentPeriodActualDeduction");
+                    this.RaisePropertyChanged("BQSJDJSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQYDJSE")]
-        public System.Nullable<decimal> CurrentPeriodDeductibleAmount {
+        public System.Nullable<decimal> BQYDJSE {
             get {
                 return this.CurrentPeriodDeductibleAmountField;
             }
             set {
                 if ((this.CurrentPeriodDeductibleAmountField.Equals(value) != true)) {
                     this.CurrentPeriodDeductibleAmountField = value;
-                    this.RaisePropertyChanged("CurrentPeriodDeductibleAmount");
+                    this.RaisePropertyChanged("BQYDJSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnSequenceField;
             }
             set {
                 if ((this.ColumnSequenceField.Equals(value) != true)) {
                     this.ColumnSequenceField = value;
-                    this.RaisePropertyChanged("ColumnSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QCYE")]
-        public System.Nullable<decimal> OpeningBalance {
+        public System.Nullable<decimal> QCYE {
             get {
                 return this.OpeningBalanceField;
             }
             set {
                 if ((this.OpeningBalanceField.Equals(value) != true)) {
                     this.OpeningBalanceField = value;
-                    this.RaisePropertyChanged("OpeningBalance");
+                    this.RaisePropertyChanged("QCYE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMYE")]
-        public System.Nullable<decimal> ClosingBalance {
+        public System.Nullable<decimal> QMYE {
             get {
                 return this.ClosingBalanceField;
             }
             set {
                 if ((this.ClosingBalanceField.Equals(value) != true)) {
                     this.ClosingBalanceField = value;
-                    this.RaisePropertyChanged("ClosingBalance");
+                    this.RaisePropertyChanged("QMYE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Memo {
+        public string ZJ {
             get {
                 return this.MemoField;
             }
             set {
                 if ((object.ReferenceEquals(this.MemoField, value) != true)) {
                     this.MemoField = value;
-                    this.RaisePropertyChanged("Memo");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -199,92 +199,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string MemoField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnSequenceField;
             }
             set {
                 if ((this.ColumnSequenceField.Equals(value) != true)) {
                     this.ColumnSequenceField = value;
-                    this.RaisePropertyChanged("ColumnSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GDZCSE")]
-        public System.Nullable<decimal> FixedAssetAmount {
+        public System.Nullable<decimal> GDZCSE {
             get {
                 return this.FixedAssetAmountField;
             }
             set {
                 if ((this.FixedAssetAmountField.Equals(value) != true)) {
                     this.FixedAssetAmountField = value;
-                    this.RaisePropertyChanged("FixedAssetAmount");
+                    this.RaisePropertyChanged("GDZCSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GDZCSELJ")]
-        public System.Nullable<decimal> FixedAssetCumulativeAmount {
+        public System.Nullable<decimal> GDZCSELJ {
             get {
                 return this.FixedAssetCumulativeAmountField;
             }
             set {
                 if ((this.FixedAssetCumulativeAmountField.Equals(value) != true)) {
                     this.FixedAssetCumulativeAmountField = value;
-                    this.RaisePropertyChanged("FixedAssetCumulativeAmount");
+                    this.RaisePropertyChanged("GDZCSELJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Memo {
+        public string ZJ {
             get {
                 return this.MemoField;
             }
             set {
                 if ((object.ReferenceEquals(this.MemoField, value) != true)) {
                     this.MemoField = value;
-                    this.RaisePropertyChanged("Memo");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -324,118 +324,118 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string MemoField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYJZJT")]
-        public System.Nullable<decimal> CurrentMonthTaxCredit {
+        public System.Nullable<decimal> BYJZJT {
             get {
                 return this.CurrentMonthTaxCreditField;
             }
             set {
                 if ((this.CurrentMonthTaxCreditField.Equals(value) != true)) {
                     this.CurrentMonthTaxCreditField = value;
-                    this.RaisePropertyChanged("CurrentMonthTaxCredit");
+                    this.RaisePropertyChanged("BYJZJT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYYBHW")]
-        public System.Nullable<decimal> CurrentMonthGeneralGoods {
+        public System.Nullable<decimal> BYYBHW {
             get {
                 return this.CurrentMonthGeneralGoodsField;
             }
             set {
                 if ((this.CurrentMonthGeneralGoodsField.Equals(value) != true)) {
                     this.CurrentMonthGeneralGoodsField = value;
-                    this.RaisePropertyChanged("CurrentMonthGeneralGoods");
+                    this.RaisePropertyChanged("BYYBHW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnSequenceField;
             }
             set {
                 if ((this.ColumnSequenceField.Equals(value) != true)) {
                     this.ColumnSequenceField = value;
-                    this.RaisePropertyChanged("ColumnSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LJJZJT")]
-        public System.Nullable<decimal> CumulativeTaxCredit {
+        public System.Nullable<decimal> LJJZJT {
             get {
                 return this.CumulativeTaxCreditField;
             }
             set {
                 if ((this.CumulativeTaxCreditField.Equals(value) != true)) {
                     this.CumulativeTaxCreditField = value;
-                    this.RaisePropertyChanged("CumulativeTaxCredit");
+                    this.RaisePropertyChanged("LJJZJT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LJYBHW")]
-        public System.Nullable<decimal> CumulativeGeneralGoods {
+        public System.Nullable<decimal> LJYBHW {
             get {
                 return this.CumulativeGeneralGoodsField;
             }
             set {
                 if ((this.CumulativeGeneralGoodsField.Equals(value) != true)) {
                     this.CumulativeGeneralGoodsField = value;
-                    this.RaisePropertyChanged("CumulativeGeneralGoods");
+                    this.RaisePropertyChanged("LJYBHW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Memo {
+        public string ZJ {
             get {
                 return this.MemoField;
             }
             set {
                 if ((object.ReferenceEquals(this.MemoField, value) != true)) {
                     this.MemoField = value;
-                    this.RaisePropertyChanged("Memo");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -484,157 +484,157 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string MemoField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnSequenceField;
             }
             set {
                 if ((this.ColumnSequenceField.Equals(value) != true)) {
                     this.ColumnSequenceField = value;
-                    this.RaisePropertyChanged("ColumnSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DJPZLB")]
-        public string VoucherType {
+        public string DJPZLB {
             get {
                 return this.VoucherTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.VoucherTypeField, value) != true)) {
                     this.VoucherTypeField = value;
-                    this.RaisePropertyChanged("VoucherType");
+                    this.RaisePropertyChanged("DJPZLB");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FPDM")]
-        public string InvoiceCode {
+        public string FPDM {
             get {
                 return this.InvoiceCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.InvoiceCodeField, value) != true)) {
                     this.InvoiceCodeField = value;
-                    this.RaisePropertyChanged("InvoiceCode");
+                    this.RaisePropertyChanged("FPDM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FPHM")]
-        public string InvoiceNumber {
+        public string FPHM {
             get {
                 return this.InvoiceNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.InvoiceNumberField, value) != true)) {
                     this.InvoiceNumberField = value;
-                    this.RaisePropertyChanged("InvoiceNumber");
+                    this.RaisePropertyChanged("FPHM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ISRZ")]
-        public string CertificationFlag {
+        public string ISRZ {
             get {
                 return this.CertificationFlagField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificationFlagField, value) != true)) {
                     this.CertificationFlagField = value;
-                    this.RaisePropertyChanged("CertificationFlag");
+                    this.RaisePropertyChanged("ISRZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JSHJJE")]
-        public System.Nullable<decimal> TotalAmount {
+        public System.Nullable<decimal> JSHJJE {
             get {
                 return this.TotalAmountField;
             }
             set {
                 if ((this.TotalAmountField.Equals(value) != true)) {
                     this.TotalAmountField = value;
-                    this.RaisePropertyChanged("TotalAmount");
+                    this.RaisePropertyChanged("JSHJJE");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="RQ")]
-        public System.Nullable<System.DateTime> Date {
+        public System.Nullable<System.DateTime> RQ {
             get {
                 return this.DateField;
             }
             set {
                 if ((this.DateField.Equals(value) != true)) {
                     this.DateField = value;
-                    this.RaisePropertyChanged("Date");
+                    this.RaisePropertyChanged("RQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XMNR")]
-        public string ItemContent {
+        public string XMNR {
             get {
                 return this.ItemContentField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemContentField, value) != true)) {
                     this.ItemContentField = value;
-                    this.RaisePropertyChanged("ItemContent");
+                    this.RaisePropertyChanged("XMNR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Memo {
+        public string ZJ {
             get {
                 return this.MemoField;
             }
             set {
                 if ((object.ReferenceEquals(this.MemoField, value) != true)) {
                     this.MemoField = value;
-                    this.RaisePropertyChanged("Memo");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -677,131 +677,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string MemoField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQSBDJSE")]
-        public System.Nullable<decimal> CurrentPeriodDeclaredAmount {
+        public System.Nullable<decimal> BQSBDJSE {
             get {
                 return this.CurrentPeriodDeclaredAmountField;
             }
             set {
                 if ((this.CurrentPeriodDeclaredAmountField.Equals(value) != true)) {
                     this.CurrentPeriodDeclaredAmountField = value;
-                    this.RaisePropertyChanged("CurrentPeriodDeclaredAmount");
+                    this.RaisePropertyChanged("BQSBDJSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQWDJSE")]
-        public System.Nullable<decimal> CurrentPeriodUndeclaredAmount {
+        public System.Nullable<decimal> BQWDJSE {
             get {
                 return this.CurrentPeriodUndeclaredAmountField;
             }
             set {
                 if ((this.CurrentPeriodUndeclaredAmountField.Equals(value) != true)) {
                     this.CurrentPeriodUndeclaredAmountField = value;
-                    this.RaisePropertyChanged("CurrentPeriodUndeclaredAmount");
+                    this.RaisePropertyChanged("BQWDJSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQYDJSE")]
-        public System.Nullable<decimal> CurrentPeriodDeductibleAmount {
+        public System.Nullable<decimal> BQYDJSE {
             get {
                 return this.CurrentPeriodDeductibleAmountField;
             }
             set {
                 if ((this.CurrentPeriodDeductibleAmountField.Equals(value) != true)) {
                     this.CurrentPeriodDeductibleAmountField = value;
-                    this.RaisePropertyChanged("CurrentPeriodDeductibleAmount");
+                    this.RaisePropertyChanged("BQYDJSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnSequenceField;
             }
             set {
                 if ((this.ColumnSequenceField.Equals(value) != true)) {
                     this.ColumnSequenceField = value;
-                    this.RaisePropertyChanged("ColumnSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SQWDJSE")]
-        public System.Nullable<decimal> PriorPeriodUndeclaredAmount {
+        public System.Nullable<decimal> SQWDJSE {
             get {
                 return this.PriorPeriodUndeclaredAmountField;
             }
             set {
                 if ((this.PriorPeriodUndeclaredAmountField.Equals(value) != true)) {
                     this.PriorPeriodUndeclaredAmountField = value;
-                    this.RaisePropertyChanged("PriorPeriodUndeclaredAmount");
+                    this.RaisePropertyChanged("SQWDJSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XJ")]
-        public System.Nullable<decimal> Subtotal {
+        public System.Nullable<decimal> XJ {
             get {
                 return this.SubtotalField;
             }
             set {
                 if ((this.SubtotalField.Equals(value) != true)) {
                     this.SubtotalField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("XJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Memo {
+        public string ZJ {
             get {
                 return this.MemoField;
             }
             set {
                 if ((object.ReferenceEquals(this.MemoField, value) != true)) {
                     this.MemoField = value;
-                    this.RaisePropertyChanged("Memo");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -871,92 +871,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string MemoField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnSequenceField;
             }
             set {
                 if ((this.ColumnSequenceField.Equals(value) != true)) {
                     this.ColumnSequenceField = value;
-                    this.RaisePropertyChanged("ColumnSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DFSBBH")]
-        public string CounterpartyCode {
+        public string DFSBBH {
             get {
                 return this.CounterpartyCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.CounterpartyCodeField, value) != true)) {
                     this.CounterpartyCodeField = value;
-                    this.RaisePropertyChanged("CounterpartyCode");
+                    this.RaisePropertyChanged("DFSBBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DFSBMC")]
-        public string CounterpartyName {
+        public string DFSBMC {
             get {
                 return this.CounterpartyNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.CounterpartyNameField, value) != true)) {
                     this.CounterpartyNameField = value;
-                    this.RaisePropertyChanged("CounterpartyName");
+                    this.RaisePropertyChanged("DFSBMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DKJE")]
-        public System.Nullable<decimal> DeductionAmount {
+        public System.Nullable<decimal> DKJE {
             get {
                 return this.DeductionAmountField;
             }
             set {
                 if ((this.DeductionAmountField.Equals(value) != true)) {
                     this.DeductionAmountField = value;
-                    this.RaisePropertyChanged("DeductionAmount");
+                    this.RaisePropertyChanged("DKJE");
                 }
             }
         }
@@ -975,144 +975,144 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FPFS")]
-        public System.Nullable<decimal> InvoiceCount {
+        public System.Nullable<decimal> FPFS {
             get {
                 return this.InvoiceCountField;
             }
             set {
                 if ((this.InvoiceCountField.Equals(value) != true)) {
                     this.InvoiceCountField = value;
-                    this.RaisePropertyChanged("InvoiceCount");
+                    this.RaisePropertyChanged("FPFS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FPKPRQ")]
-        public System.Nullable<System.DateTime> InvoiceDate {
+        public System.Nullable<System.DateTime> FPKPRQ {
             get {
                 return this.InvoiceDateField;
             }
             set {
                 if ((this.InvoiceDateField.Equals(value) != true)) {
                     this.InvoiceDateField = value;
-                    this.RaisePropertyChanged("InvoiceDate");
+                    this.RaisePropertyChanged("FPKPRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GDZCBJ")]
-        public string FixedAssetFlag {
+        public string GDZCBJ {
             get {
                 return this.FixedAssetFlagField;
             }
             set {
                 if ((object.ReferenceEquals(this.FixedAssetFlagField, value) != true)) {
                     this.FixedAssetFlagField = value;
-                    this.RaisePropertyChanged("FixedAssetFlag");
+                    this.RaisePropertyChanged("GDZCBJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JZJTBJ")]
-        public string TaxCreditFlag {
+        public string JZJTBJ {
             get {
                 return this.TaxCreditFlagField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxCreditFlagField, value) != true)) {
                     this.TaxCreditFlagField = value;
-                    this.RaisePropertyChanged("TaxCreditFlag");
+                    this.RaisePropertyChanged("JZJTBJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SWJGBM")]
-        public string TaxAuthorityCode {
+        public string SWJGBM {
             get {
                 return this.TaxAuthorityCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxAuthorityCodeField, value) != true)) {
                     this.TaxAuthorityCodeField = value;
-                    this.RaisePropertyChanged("TaxAuthorityCode");
+                    this.RaisePropertyChanged("SWJGBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SWJGMC")]
-        public string TaxAuthorityName {
+        public string SWJGMC {
             get {
                 return this.TaxAuthorityNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxAuthorityNameField, value) != true)) {
                     this.TaxAuthorityNameField = value;
-                    this.RaisePropertyChanged("TaxAuthorityName");
+                    this.RaisePropertyChanged("SWJGMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YFJE")]
-        public System.Nullable<decimal> PrepaidAmount {
+        public System.Nullable<decimal> YFJE {
             get {
                 return this.PrepaidAmountField;
             }
             set {
                 if ((this.PrepaidAmountField.Equals(value) != true)) {
                     this.PrepaidAmountField = value;
-                    this.RaisePropertyChanged("PrepaidAmount");
+                    this.RaisePropertyChanged("YFJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YSFPDM")]
-        public string OriginalInvoiceCode {
+        public string YSFPDM {
             get {
                 return this.OriginalInvoiceCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OriginalInvoiceCodeField, value) != true)) {
                     this.OriginalInvoiceCodeField = value;
-                    this.RaisePropertyChanged("OriginalInvoiceCode");
+                    this.RaisePropertyChanged("YSFPDM");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="YSFPHM")]
-        public string OriginalInvoiceNumber {
+        public string YSFPHM {
             get {
                 return this.OriginalInvoiceNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.OriginalInvoiceNumberField, value) != true)) {
                     this.OriginalInvoiceNumberField = value;
-                    this.RaisePropertyChanged("OriginalInvoiceNumber");
+                    this.RaisePropertyChanged("YSFPHM");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="YSFPZL")]
-        public string OriginalInvoiceType {
+        public string YSFPZL {
             get {
                 return this.OriginalInvoiceTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OriginalInvoiceTypeField, value) != true)) {
                     this.OriginalInvoiceTypeField = value;
-                    this.RaisePropertyChanged("OriginalInvoiceType");
+                    this.RaisePropertyChanged("YSFPZL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Memo {
+        public string ZJ {
             get {
                 return this.MemoField;
             }
             set {
                 if ((object.ReferenceEquals(this.MemoField, value) != true)) {
                     this.MemoField = value;
-                    this.RaisePropertyChanged("Memo");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -7,7 +7,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_XQYFZ_DQTZDPLEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class PeriodEndValueReportEntity : BaseEntity {
+    public class SB_JRQYCWBB_XQYFZ_DQTZDPLEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -34,105 +34,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NotesField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnNumberField;
             }
             set {
                 if ((this.ColumnNumberField.Equals(value) != true)) {
                     this.ColumnNumberField = value;
-                    this.RaisePropertyChanged("ColumnNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMSJ")]
-        public System.Nullable<decimal> PeriodEndAmount {
+        public System.Nullable<decimal> QMSJ {
             get {
                 return this.PeriodEndAmountField;
             }
             set {
                 if ((this.PeriodEndAmountField.Equals(value) != true)) {
                     this.PeriodEndAmountField = value;
-                    this.RaisePropertyChanged("PeriodEndAmount");
+                    this.RaisePropertyChanged("QMSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMZMYE")]
-        public System.Nullable<decimal> PeriodEndBalance {
+        public System.Nullable<decimal> QMZMYE {
             get {
                 return this.PeriodEndBalanceField;
             }
             set {
                 if ((this.PeriodEndBalanceField.Equals(value) != true)) {
                     this.PeriodEndBalanceField = value;
-                    this.RaisePropertyChanged("PeriodEndBalance");
+                    this.RaisePropertyChanged("QMZMYE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMZMYEYQMSJDCE")]
-        public System.Nullable<decimal> PeriodEndBalanceVariance {
+        public System.Nullable<decimal> QMZMYEYQMSJDCE {
             get {
                 return this.PeriodEndBalanceVarianceField;
             }
             set {
                 if ((this.PeriodEndBalanceVarianceField.Equals(value) != true)) {
                     this.PeriodEndBalanceVarianceField = value;
-                    this.RaisePropertyChanged("PeriodEndBalanceVariance");
+                    this.RaisePropertyChanged("QMZMYEYQMSJDCE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Notes {
+        public string ZJ {
             get {
                 return this.NotesField;
             }
             set {
                 if ((object.ReferenceEquals(this.NotesField, value) != true)) {
                     this.NotesField = value;
-                    this.RaisePropertyChanged("Notes");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -142,7 +142,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_XQYFZ_GDZCPLEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class FixedAssetReportEntity : BaseEntity {
+    public class SB_JRQYCWBB_XQYFZ_GDZCPLEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -169,105 +169,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NotesField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnNumberField;
             }
             set {
                 if ((this.ColumnNumberField.Equals(value) != true)) {
                     this.ColumnNumberField = value;
-                    this.RaisePropertyChanged("ColumnNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LJZJ")]
-        public System.Nullable<decimal> AccumulatedDepreciation {
+        public System.Nullable<decimal> LJZJ {
             get {
                 return this.AccumulatedDepreciationField;
             }
             set {
                 if ((this.AccumulatedDepreciationField.Equals(value) != true)) {
                     this.AccumulatedDepreciationField = value;
-                    this.RaisePropertyChanged("AccumulatedDepreciation");
+                    this.RaisePropertyChanged("LJZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMZMJZ")]
-        public System.Nullable<decimal> PeriodEndNetValue {
+        public System.Nullable<decimal> QMZMJZ {
             get {
                 return this.PeriodEndNetValueField;
             }
             set {
                 if ((this.PeriodEndNetValueField.Equals(value) != true)) {
                     this.PeriodEndNetValueField = value;
-                    this.RaisePropertyChanged("PeriodEndNetValue");
+                    this.RaisePropertyChanged("QMZMJZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YJ")]
-        public System.Nullable<decimal> Provision {
+        public System.Nullable<decimal> YJ {
             get {
                 return this.ProvisionField;
             }
             set {
                 if ((this.ProvisionField.Equals(value) != true)) {
                     this.ProvisionField = value;
-                    this.RaisePropertyChanged("Provision");
+                    this.RaisePropertyChanged("YJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Notes {
+        public string ZJ {
             get {
                 return this.NotesField;
             }
             set {
                 if ((object.ReferenceEquals(this.NotesField, value) != true)) {
                     this.NotesField = value;
-                    this.RaisePropertyChanged("Notes");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -277,7 +277,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_XQYFZ_LRFPBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class ProfitAppropriationEntity : BaseEntity {
+    public class SB_JRQYCWBB_XQYFZ_LRFPBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -301,92 +301,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NotesField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNJE")]
-        public System.Nullable<decimal> CurrentYearAmount {
+        public System.Nullable<decimal> BNJE {
             get {
                 return this.CurrentYearAmountField;
             }
             set {
                 if ((this.CurrentYearAmountField.Equals(value) != true)) {
                     this.CurrentYearAmountField = value;
-                    this.RaisePropertyChanged("CurrentYearAmount");
+                    this.RaisePropertyChanged("BNJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnNumberField;
             }
             set {
                 if ((this.ColumnNumberField.Equals(value) != true)) {
                     this.ColumnNumberField = value;
-                    this.RaisePropertyChanged("ColumnNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SNJE")]
-        public System.Nullable<decimal> PreviousYearAmount {
+        public System.Nullable<decimal> SNJE {
             get {
                 return this.PreviousYearAmountField;
             }
             set {
                 if ((this.PreviousYearAmountField.Equals(value) != true)) {
                     this.PreviousYearAmountField = value;
-                    this.RaisePropertyChanged("PreviousYearAmount");
+                    this.RaisePropertyChanged("SNJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Notes {
+        public string ZJ {
             get {
                 return this.NotesField;
             }
             set {
                 if ((object.ReferenceEquals(this.NotesField, value) != true)) {
                     this.NotesField = value;
-                    this.RaisePropertyChanged("Notes");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -396,7 +396,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_XQYFZ_YFZGXCMXBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class PayableDetailEntity : BaseEntity {
+    public class SB_JRQYCWBB_XQYFZ_YFZGXCMXBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -420,92 +420,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NotesField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnNumberField;
             }
             set {
                 if ((this.ColumnNumberField.Equals(value) != true)) {
                     this.ColumnNumberField = value;
-                    this.RaisePropertyChanged("ColumnNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NCZMYE")]
-        public System.Nullable<decimal> OpeningBalance {
+        public System.Nullable<decimal> NCZMYE {
             get {
                 return this.OpeningBalanceField;
             }
             set {
                 if ((this.OpeningBalanceField.Equals(value) != true)) {
                     this.OpeningBalanceField = value;
-                    this.RaisePropertyChanged("OpeningBalance");
+                    this.RaisePropertyChanged("NCZMYE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMZMYE")]
-        public System.Nullable<decimal> PeriodEndBalance {
+        public System.Nullable<decimal> QMZMYE {
             get {
                 return this.PeriodEndBalanceField;
             }
             set {
                 if ((this.PeriodEndBalanceField.Equals(value) != true)) {
                     this.PeriodEndBalanceField = value;
-                    this.RaisePropertyChanged("PeriodEndBalance");
+                    this.RaisePropertyChanged("QMZMYE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Notes {
+        public string ZJ {
             get {
                 return this.NotesField;
             }
             set {
                 if ((object.ReferenceEquals(this.NotesField, value) != true)) {
                     this.NotesField = value;
-                    this.RaisePropertyChanged("Notes");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -515,7 +515,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_XQYFZ_YJSFMXBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class TaxPayableDetailEntity : BaseEntity {
+    public class SB_JRQYCWBB_XQYFZ_YJSFMXBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -539,92 +539,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NotesField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnNumberField;
             }
             set {
                 if ((this.ColumnNumberField.Equals(value) != true)) {
                     this.ColumnNumberField = value;
-                    this.RaisePropertyChanged("ColumnNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QCZMYE")]
-        public System.Nullable<decimal> OpeningBalance {
+        public System.Nullable<decimal> QCZMYE {
             get {
                 return this.OpeningBalanceField;
             }
             set {
                 if ((this.OpeningBalanceField.Equals(value) != true)) {
                     this.OpeningBalanceField = value;
-                    this.RaisePropertyChanged("OpeningBalance");
+                    this.RaisePropertyChanged("QCZMYE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMZMYE")]
-        public System.Nullable<decimal> PeriodEndBalance {
+        public System.Nullable<decimal> QMZMYE {
             get {
                 return this.PeriodEndBalanceField;
             }
             set {
                 if ((this.PeriodEndBalanceField.Equals(value) != true)) {
                     this.PeriodEndBalanceField = value;
-                    this.RaisePropertyChanged("PeriodEndBalance");
+                    this.RaisePropertyChanged("QMZMYE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Notes {
+        public string ZJ {
             get {
                 return this.NotesField;
             }
             set {
                 if ((object.ReferenceEquals(this.NotesField, value) != true)) {
                     this.NotesField = value;
-                    this.RaisePropertyChanged("Notes");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -634,7 +634,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_XQYFZ_YSZKAZLJGPLEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class ReceivableProvisionEntity : BaseEntity {
+    public class SB_JRQYCWBB_XQYFZ_YSZKAZLJGPLEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -658,92 +658,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NotesField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnNumberField;
             }
             set {
                 if ((this.ColumnNumberField.Equals(value) != true)) {
                     this.ColumnNumberField = value;
-                    this.RaisePropertyChanged("ColumnNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NCZMYE")]
-        public System.Nullable<decimal> OpeningBalance {
+        public System.Nullable<decimal> NCZMYE {
             get {
                 return this.OpeningBalanceField;
             }
             set {
                 if ((this.OpeningBalanceField.Equals(value) != true)) {
                     this.OpeningBalanceField = value;
-                    this.RaisePropertyChanged("OpeningBalance");
+                    this.RaisePropertyChanged("NCZMYE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMZMYE")]
-        public System.Nullable<decimal> PeriodEndBalance {
+        public System.Nullable<decimal> QMZMYE {
             get {
                 return this.PeriodEndBalanceField;
             }
             set {
                 if ((this.PeriodEndBalanceField.Equals(value) != true)) {
                     this.PeriodEndBalanceField = value;
-                    this.RaisePropertyChanged("PeriodEndBalance");
+                    this.RaisePropertyChanged("QMZMYE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Notes {
+        public string ZJ {
             get {
                 return this.NotesField;
             }
             set {
                 if ((object.ReferenceEquals(this.NotesField, value) != true)) {
                     this.NotesField = value;
-                    this.RaisePropertyChanged("Notes");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -753,7 +753,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_XQY_LRB_NBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class IncomeStatementInternalEntity : BaseEntity {
+    public class SB_JRQYCWBB_XQY_LRB_NBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -777,92 +777,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NotesField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNLJJE")]
-        public System.Nullable<decimal> CurrentYearCumulativeAmount {
+        public System.Nullable<decimal> BNLJJE {
             get {
                 return this.CurrentYearCumulativeAmountField;
             }
             set {
                 if ((this.CurrentYearCumulativeAmountField.Equals(value) != true)) {
                     this.CurrentYearCumulativeAmountField = value;
-                    this.RaisePropertyChanged("CurrentYearCumulativeAmount");
+                    this.RaisePropertyChanged("BNLJJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYJE")]
-        public System.Nullable<decimal> CurrentMonthAmount {
+        public System.Nullable<decimal> BYJE {
             get {
                 return this.CurrentMonthAmountField;
             }
             set {
                 if ((this.CurrentMonthAmountField.Equals(value) != true)) {
                     this.CurrentMonthAmountField = value;
-                    this.RaisePropertyChanged("CurrentMonthAmount");
+                    this.RaisePropertyChanged("BYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnNumberField;
             }
             set {
                 if ((this.ColumnNumberField.Equals(value) != true)) {
                     this.ColumnNumberField = value;
-                    this.RaisePropertyChanged("ColumnNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Notes {
+        public string ZJ {
             get {
                 return this.NotesField;
             }
             set {
                 if ((object.ReferenceEquals(this.NotesField, value) != true)) {
                     this.NotesField = value;
-                    this.RaisePropertyChanged("Notes");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -872,7 +872,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_XQY_LRB_YBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class IncomeStatementExternalEntity : BaseEntity {
+    public class SB_JRQYCWBB_XQY_LRB_YBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -896,92 +896,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NotesField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNLJJE")]
-        public System.Nullable<decimal> CurrentYearCumulativeAmount {
+        public System.Nullable<decimal> BNLJJE {
             get {
                 return this.CurrentYearCumulativeAmountField;
             }
             set {
                 if ((this.CurrentYearCumulativeAmountField.Equals(value) != true)) {
                     this.CurrentYearCumulativeAmountField = value;
-                    this.RaisePropertyChanged("CurrentYearCumulativeAmount");
+                    this.RaisePropertyChanged("BNLJJE");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYJE")]
-        public System.Nullable<decimal> CurrentMonthAmount {
+        public System.Nullable<decimal> BYJE {
             get {
                 return this.CurrentMonthAmountField;
             }
             set {
                 if ((this.CurrentMonthAmountField.Equals(value) != true)) {
                     this.CurrentMonthAmountField = value;
-                    this.RaisePropertyChanged("CurrentMonthAmount");
+                    this.RaisePropertyChanged("BYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnNumberField;
             }
             set {
                 if ((this.ColumnNumberField.Equals(value) != true)) {
                     this.ColumnNumberField = value;
-                    this.RaisePropertyChanged("ColumnNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Notes {
+        public string ZJ {
             get {
                 return this.NotesField;
             }
             set {
                 if ((object.ReferenceEquals(this.NotesField, value) != true)) {
                     this.NotesField = value;
-                    this.RaisePropertyChanged("Notes");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -991,7 +991,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_XQY_XJLLB_NBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class CashFlowStatementInternalEntity : BaseEntity {
+    public class SB_JRQYCWBB_XQY_XJLLB_NBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -1015,92 +1015,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NotesField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNLJJE")]
-        public System.Nullable<decimal> CurrentYearCumulativeAmount {
+        public System.Nullable<decimal> BNLJJE {
             get {
                 return this.CurrentYearCumulativeAmountField;
             }
             set {
                 if ((this.CurrentYearCumulativeAmountField.Equals(value) != true)) {
                     this.CurrentYearCumulativeAmountField = value;
-                    this.RaisePropertyChanged("CurrentYearCumulativeAmount");
+                    this.RaisePropertyChanged("BNLJJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYJE")]
-        public System.Nullable<decimal> CurrentMonthAmount {
+        public System.Nullable<decimal> BYJE {
             get {
                 return this.CurrentMonthAmountField;
             }
             set {
                 if ((this.CurrentMonthAmountField.Equals(value) != true)) {
                     this.CurrentMonthAmountField = value;
-                    this.RaisePropertyChanged("CurrentMonthAmount");
+                    this.RaisePropertyChanged("BYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnNumber {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnNumberField;
             }
             set {
                 if ((this.ColumnNumberField.Equals(value) != true)) {
                     this.ColumnNumberField = value;
-                    this.RaisePropertyChanged("ColumnNumber");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Notes {
+        public string ZJ {
             get {
                 return this.NotesField;
             }
             set {
                 if ((object.ReferenceEquals(this.NotesField, value) != true)) {
                     this.NotesField = value;
-                    this.RaisePropertyChanged("Notes");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -7,7 +7,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_XQY_XJLLB_YBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class SmallEnterpriseCashFlowEntity : BaseEntity {
+    public class SB_JRQYCWBB_XQY_XJLLB_YBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -31,92 +31,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNLJJE")]
-        public System.Nullable<decimal> YearToDateAmount {
+        public System.Nullable<decimal> BNLJJE {
             get {
                 return this.YearToDateAmountField;
             }
             set {
                 if ((this.YearToDateAmountField.Equals(value) != true)) {
                     this.YearToDateAmountField = value;
-                    this.RaisePropertyChanged("YearToDateAmount");
+                    this.RaisePropertyChanged("BNLJJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BYJE")]
-        public System.Nullable<decimal> MonthAmount {
+        public System.Nullable<decimal> BYJE {
             get {
                 return this.MonthAmountField;
             }
             set {
                 if ((this.MonthAmountField.Equals(value) != true)) {
                     this.MonthAmountField = value;
-                    this.RaisePropertyChanged("MonthAmount");
+                    this.RaisePropertyChanged("BYJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string StatementCode {
+        public string CZWDBH {
             get {
                 return this.StatementCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.StatementCodeField, value) != true)) {
                     this.StatementCodeField = value;
-                    this.RaisePropertyChanged("StatementCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> StatementSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.StatementSequenceField;
             }
             set {
                 if ((this.StatementSequenceField.Equals(value) != true)) {
                     this.StatementSequenceField = value;
-                    this.RaisePropertyChanged("StatementSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -127,7 +127,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_XQY_ZCFZBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class SmallEnterpriseBalanceSheetEntity : BaseEntity {
+    public class SB_JRQYCWBB_XQY_ZCFZBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCode1Field;
@@ -163,79 +163,79 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM1")]
-        public string ReportItemCode1 {
+        public string BBXMBM1 {
             get {
                 return this.ReportItemCode1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCode1Field, value) != true)) {
                     this.ReportItemCode1Field = value;
-                    this.RaisePropertyChanged("ReportItemCode1");
+                    this.RaisePropertyChanged("BBXMBM1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM2")]
-        public string ReportItemCode2 {
+        public string BBXMBM2 {
             get {
                 return this.ReportItemCode2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCode2Field, value) != true)) {
                     this.ReportItemCode2Field = value;
-                    this.RaisePropertyChanged("ReportItemCode2");
+                    this.RaisePropertyChanged("BBXMBM2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC1")]
-        public string ReportItemName1 {
+        public string BBXMMC1 {
             get {
                 return this.ReportItemName1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemName1Field, value) != true)) {
                     this.ReportItemName1Field = value;
-                    this.RaisePropertyChanged("ReportItemName1");
+                    this.RaisePropertyChanged("BBXMMC1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC2")]
-        public string ReportItemName2 {
+        public string BBXMMC2 {
             get {
                 return this.ReportItemName2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemName2Field, value) != true)) {
                     this.ReportItemName2Field = value;
-                    this.RaisePropertyChanged("ReportItemName2");
+                    this.RaisePropertyChanged("BBXMMC2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string StatementCode {
+        public string CZWDBH {
             get {
                 return this.StatementCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.StatementCodeField, value) != true)) {
                     this.StatementCodeField = value;
-                    this.RaisePropertyChanged("StatementCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> StatementSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.StatementSequenceField;
             }
             set {
                 if ((this.StatementSequenceField.Equals(value) != true)) {
                     this.StatementSequenceField = value;
-                    this.RaisePropertyChanged("StatementSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -267,40 +267,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMYE1")]
-        public System.Nullable<decimal> ClosingBalance1 {
+        public System.Nullable<decimal> QMYE1 {
             get {
                 return this.ClosingBalance1Field;
             }
             set {
                 if ((this.ClosingBalance1Field.Equals(value) != true)) {
                     this.ClosingBalance1Field = value;
-                    this.RaisePropertyChanged("ClosingBalance1");
+                    this.RaisePropertyChanged("QMYE1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMYE2")]
-        public System.Nullable<decimal> ClosingBalance2 {
+        public System.Nullable<decimal> QMYE2 {
             get {
                 return this.ClosingBalance2Field;
             }
             set {
                 if ((this.ClosingBalance2Field.Equals(value) != true)) {
                     this.ClosingBalance2Field = value;
-                    this.RaisePropertyChanged("ClosingBalance2");
+                    this.RaisePropertyChanged("QMYE2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -311,7 +311,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_YBQY_LRBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class GeneralEnterpriseIncomeStatementEntity : BaseEntity {
+    public class SB_JRQYCWBB_YBQY_LRBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -335,92 +335,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQJE")]
-        public System.Nullable<decimal> CurrentPeriodAmount {
+        public System.Nullable<decimal> BQJE {
             get {
                 return this.CurrentPeriodAmountField;
             }
             set {
                 if ((this.CurrentPeriodAmountField.Equals(value) != true)) {
                     this.CurrentPeriodAmountField = value;
-                    this.RaisePropertyChanged("CurrentPeriodAmount");
+                    this.RaisePropertyChanged("BQJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string StatementCode {
+        public string CZWDBH {
             get {
                 return this.StatementCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.StatementCodeField, value) != true)) {
                     this.StatementCodeField = value;
-                    this.RaisePropertyChanged("StatementCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> StatementSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.StatementSequenceField;
             }
             set {
                 if ((this.StatementSequenceField.Equals(value) != true)) {
                     this.StatementSequenceField = value;
-                    this.RaisePropertyChanged("StatementSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SQJE")]
-        public System.Nullable<decimal> PriorPeriodAmount {
+        public System.Nullable<decimal> SQJE {
             get {
                 return this.PriorPeriodAmountField;
             }
             set {
                 if ((this.PriorPeriodAmountField.Equals(value) != true)) {
                     this.PriorPeriodAmountField = value;
-                    this.RaisePropertyChanged("PriorPeriodAmount");
+                    this.RaisePropertyChanged("SQJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -431,7 +431,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_YBQY_SYZQYBDBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class GeneralEnterpriseEquityChangesEntity : BaseEntity {
+    public class SB_JRQYCWBB_YBQY_SYZQYBDBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -491,144 +491,144 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNJE_JKCG")]
-        public System.Nullable<decimal> CurrentYearTreasuryStock {
+        public System.Nullable<decimal> BNJE_JKCG {
             get {
                 return this.CurrentYearTreasuryStockField;
             }
             set {
                 if ((this.CurrentYearTreasuryStockField.Equals(value) != true)) {
                     this.CurrentYearTreasuryStockField = value;
-                    this.RaisePropertyChanged("CurrentYearTreasuryStock");
+                    this.RaisePropertyChanged("BNJE_JKCG");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNJE_QTZHSY")]
-        public System.Nullable<decimal> CurrentYearOtherComprehensiveIncome {
+        public System.Nullable<decimal> BNJE_QTZHSY {
             get {
                 return this.CurrentYearOtherComprehensiveIncomeField;
             }
             set {
                 if ((this.CurrentYearOtherComprehensiveIncomeField.Equals(value) != true)) {
                     this.CurrentYearOtherComprehensiveIncomeField = value;
-                    this.RaisePropertyChanged("CurrentYearOtherComprehensiveIncome");
+                    this.RaisePropertyChanged("BNJE_QTZHSY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNJE_SSZB")]
-        public System.Nullable<decimal> CurrentYearPaidInCapital {
+        public System.Nullable<decimal> BNJE_SSZB {
             get {
                 return this.CurrentYearPaidInCapitalField;
             }
             set {
                 if ((this.CurrentYearPaidInCapitalField.Equals(value) != true)) {
                     this.CurrentYearPaidInCapitalField = value;
-                    this.RaisePropertyChanged("CurrentYearPaidInCapital");
+                    this.RaisePropertyChanged("BNJE_SSZB");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNJE_SYZQYHJ")]
-        public System.Nullable<decimal> CurrentYearTotalEquity {
+        public System.Nullable<decimal> BNJE_SYZQYHJ {
             get {
                 return this.CurrentYearTotalEquityField;
             }
             set {
                 if ((this.CurrentYearTotalEquityField.Equals(value) != true)) {
                     this.CurrentYearTotalEquityField = value;
-                    this.RaisePropertyChanged("CurrentYearTotalEquity");
+                    this.RaisePropertyChanged("BNJE_SYZQYHJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNJE_WFPLR")]
-        public System.Nullable<decimal> CurrentYearUndistributedProfit {
+        public System.Nullable<decimal> BNJE_WFPLR {
             get {
                 return this.CurrentYearUndistributedProfitField;
             }
             set {
                 if ((this.CurrentYearUndistributedProfitField.Equals(value) != true)) {
                     this.CurrentYearUndistributedProfitField = value;
-                    this.RaisePropertyChanged("CurrentYearUndistributedProfit");
+                    this.RaisePropertyChanged("BNJE_WFPLR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNJE_YYGJ")]
-        public System.Nullable<decimal> CurrentYearSurplusReserve {
+        public System.Nullable<decimal> BNJE_YYGJ {
             get {
                 return this.CurrentYearSurplusReserveField;
             }
             set {
                 if ((this.CurrentYearSurplusReserveField.Equals(value) != true)) {
                     this.CurrentYearSurplusReserveField = value;
-                    this.RaisePropertyChanged("CurrentYearSurplusReserve");
+                    this.RaisePropertyChanged("BNJE_YYGJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNJE_ZBGJ")]
-        public System.Nullable<decimal> CurrentYearCapitalReserve {
+        public System.Nullable<decimal> BNJE_ZBGJ {
             get {
                 return this.CurrentYearCapitalReserveField;
             }
             set {
                 if ((this.CurrentYearCapitalReserveField.Equals(value) != true)) {
                     this.CurrentYearCapitalReserveField = value;
-                    this.RaisePropertyChanged("CurrentYearCapitalReserve");
+                    this.RaisePropertyChanged("BNJE_ZBGJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string StatementCode {
+        public string CZWDBH {
             get {
                 return this.StatementCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.StatementCodeField, value) != true)) {
                     this.StatementCodeField = value;
-                    this.RaisePropertyChanged("StatementCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> StatementSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.StatementSequenceField;
             }
             set {
                 if ((this.StatementSequenceField.Equals(value) != true)) {
                     this.StatementSequenceField = value;
-                    this.RaisePropertyChanged("StatementSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -647,14 +647,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SNJE_QTZHSY")]
-        public System.Nullable<decimal> PriorYearOtherComprehensiveIncome {
+        public System.Nullable<decimal> SNJE_QTZHSY {
             get {
                 return this.PriorYearOtherComprehensiveIncomeField;
             }
             set {
                 if ((this.PriorYearOtherComprehensiveIncomeField.Equals(value) != true)) {
                     this.PriorYearOtherComprehensiveIncomeField = value;
-                    this.RaisePropertyChanged("PriorYearOtherComprehensiveIncome");
+                    this.RaisePropertyChanged("SNJE_QTZHSY");
                 }
             }
         }
@@ -673,14 +673,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SNJE_SYZQYHJ")]
-        public System.Nullable<decimal> PriorYearTotalEquity {
+        public System.Nullable<decimal> SNJE_SYZQYHJ {
             get {
                 return this.PriorYearTotalEquityField;
             }
             set {
                 if ((this.PriorYearTotalEquityField.Equals(value) != true)) {
                     this.PriorYearTotalEquityField = value;
-                    this.RaisePropertyChanged("PriorYearTotalEquity");
+                    this.RaisePropertyChanged("SNJE_SYZQYHJ");
                 }
             }
         }
@@ -699,40 +699,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SNJE_YYGJ")]
-        public System.Nullable<decimal> PriorYearSurplusReserve {
+        public System.Nullable<decimal> SNJE_YYGJ {
             get {
                 return this.PriorYearSurplusReserveField;
             }
             set {
                 if ((this.PriorYearSurplusReserveField.Equals(value) != true)) {
                     this.PriorYearSurplusReserveField = value;
-                    this.RaisePropertyChanged("PriorYearSurplusReserve");
+                    this.RaisePropertyChanged("SNJE_YYGJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SNJE_ZBGJ")]
-        public System.Nullable<decimal> PriorYearCapitalReserve {
+        public System.Nullable<decimal> SNJE_ZBGJ {
             get {
                 return this.PriorYearCapitalReserveField;
             }
             set {
                 if ((this.PriorYearCapitalReserveField.Equals(value) != true)) {
                     this.PriorYearCapitalReserveField = value;
-                    this.RaisePropertyChanged("PriorYearCapitalReserve");
+                    this.RaisePropertyChanged("SNJE_ZBGJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -743,7 +743,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_YBQY_XJLLBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class GeneralEnterpriseCashFlowEntity : BaseEntity {
+    public class SB_JRQYCWBB_YBQY_XJLLBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -767,66 +767,66 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQJE")]
-        public string CurrentPeriodAmount {
+        public string BQJE {
             get {
                 return this.CurrentPeriodAmountField;
             }
             set {
                 if ((object.ReferenceEquals(this.CurrentPeriodAmountField, value) != true)) {
                     this.CurrentPeriodAmountField = value;
-                    this.RaisePropertyChanged("CurrentPeriodAmount");
+                    this.RaisePropertyChanged("BQJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string StatementCode {
+        public string CZWDBH {
             get {
                 return this.StatementCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.StatementCodeField, value) != true)) {
                     this.StatementCodeField = value;
-                    this.RaisePropertyChanged("StatementCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> StatementSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.StatementSequenceField;
             }
             set {
                 if ((this.StatementSequenceField.Equals(value) != true)) {
                     this.StatementSequenceField = value;
-                    this.RaisePropertyChanged("StatementSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -845,14 +845,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -863,7 +863,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_JRQYCWBB_YBQY_ZCFZBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class GeneralEnterpriseBalanceSheetEntity : BaseEntity {
+    public class SB_JRQYCWBB_YBQY_ZCFZBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCode1Field;
@@ -899,79 +899,79 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM1")]
-        public string ReportItemCode1 {
+        public string BBXMBM1 {
             get {
                 return this.ReportItemCode1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCode1Field, value) != true)) {
                     this.ReportItemCode1Field = value;
-                    this.RaisePropertyChanged("ReportItemCode1");
+                    this.RaisePropertyChanged("BBXMBM1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM2")]
-        public string ReportItemCode2 {
+        public string BBXMBM2 {
             get {
                 return this.ReportItemCode2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCode2Field, value) != true)) {
                     this.ReportItemCode2Field = value;
-                    this.RaisePropertyChanged("ReportItemCode2");
+                    this.RaisePropertyChanged("BBXMBM2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC1")]
-        public string ReportItemName1 {
+        public string BBXMMC1 {
             get {
                 return this.ReportItemName1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemName1Field, value) != true)) {
                     this.ReportItemName1Field = value;
-                    this.RaisePropertyChanged("ReportItemName1");
+                    this.RaisePropertyChanged("BBXMMC1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC2")]
-        public string ReportItemName2 {
+        public string BBXMMC2 {
             get {
                 return this.ReportItemName2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemName2Field, value) != true)) {
                     this.ReportItemName2Field = value;
-                    this.RaisePropertyChanged("ReportItemName2");
+                    this.RaisePropertyChanged("BBXMMC2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string StatementCode {
+        public string CZWDBH {
             get {
                 return this.StatementCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.StatementCodeField, value) != true)) {
                     this.StatementCodeField = value;
-                    this.RaisePropertyChanged("StatementCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> StatementSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.StatementSequenceField;
             }
             set {
                 if ((this.StatementSequenceField.Equals(value) != true)) {
                     this.StatementSequenceField = value;
-                    this.RaisePropertyChanged("StatementSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -1003,40 +1003,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMYE1")]
-        public System.Nullable<decimal> ClosingBalance1 {
+        public System.Nullable<decimal> QMYE1 {
             get {
                 return this.ClosingBalance1Field;
             }
             set {
                 if ((this.ClosingBalance1Field.Equals(value) != true)) {
                     this.ClosingBalance1Field = value;
-                    this.RaisePropertyChanged("ClosingBalance1");
+                    this.RaisePropertyChanged("QMYE1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QMYE2")]
-        public System.Nullable<decimal> ClosingBalance2 {
+        public System.Nullable<decimal> QMYE2 {
             get {
                 return this.ClosingBalance2Field;
             }
             set {
                 if ((this.ClosingBalance2Field.Equals(value) != true)) {
                     this.ClosingBalance2Field = value;
-                    this.RaisePropertyChanged("ClosingBalance2");
+                    this.RaisePropertyChanged("QMYE2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

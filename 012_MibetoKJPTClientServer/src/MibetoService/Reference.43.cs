@@ -38,105 +38,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMBM")]
-        public string ItemCode {
+        public string BBXMBM {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMBM1")]
-        public string ItemCodeAlt {
+        public string BBXMBM1 {
             get {
                 return this.ItemCodeAltField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeAltField, value) != true)) {
                     this.ItemCodeAltField = value;
-                    this.RaisePropertyChanged("ItemCodeAlt");
+                    this.RaisePropertyChanged("BBXMBM1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMMC")]
-        public string ItemName {
+        public string BBXMMC {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMMC1")]
-        public string ItemNameAlt {
+        public string BBXMMC1 {
             get {
                 return this.ItemNameAltField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameAltField, value) != true)) {
                     this.ItemNameAltField = value;
-                    this.RaisePropertyChanged("ItemNameAlt");
+                    this.RaisePropertyChanged("BBXMMC1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BQJE")]
-        public System.Nullable<decimal> CurrentAmount {
+        public System.Nullable<decimal> BQJE {
             get {
                 return this.CurrentAmountField;
             }
             set {
                 if ((this.CurrentAmountField.Equals(value) != true)) {
                     this.CurrentAmountField = value;
-                    this.RaisePropertyChanged("CurrentAmount");
+                    this.RaisePropertyChanged("BQJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BQJE1")]
-        public System.Nullable<decimal> CurrentAmountAlt {
+        public System.Nullable<decimal> BQJE1 {
             get {
                 return this.CurrentAmountAltField;
             }
             set {
                 if ((this.CurrentAmountAltField.Equals(value) != true)) {
                     this.CurrentAmountAltField = value;
-                    this.RaisePropertyChanged("CurrentAmountAlt");
+                    this.RaisePropertyChanged("BQJE1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "CZWDXH")]
-        public System.Nullable<short> ColumnIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnIndexField;
             }
             set {
                 if ((this.ColumnIndexField.Equals(value) != true)) {
                     this.ColumnIndexField = value;
-                    this.RaisePropertyChanged("ColumnIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -168,14 +168,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -184,7 +184,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.Runtime.Serialization.DataContractAttribute(Name = "SB_JRQYCWBB_YHL_SYZQYBDBEntity", Namespace = "http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.CodeDom.Compiler.GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThrough]
-    public class EquityChangeEntity : BaseEntity {
+    public class SB_JRQYCWBB_YHL_SYZQYBDBEntity : BaseEntity {
         [System.Runtime.Serialization.OptionalField]
         private string ItemCodeField;
         
@@ -255,66 +255,66 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMBM")]
-        public string ItemCode {
+        public string BBXMBM {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMMC")]
-        public string ItemName {
+        public string BBXMMC {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "CZWDXH")]
-        public System.Nullable<short> ColumnIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnIndexField;
             }
             set {
                 if ((this.ColumnIndexField.Equals(value) != true)) {
                     this.ColumnIndexField = value;
-                    this.RaisePropertyChanged("ColumnIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "JKCG_BNJE")]
-        public System.Nullable<decimal> GrantedCapitalCurrent {
+        public System.Nullable<decimal> JKCG_BNJE {
             get {
                 return this.GrantedCapitalCurrentField;
             }
             set {
                 if ((this.GrantedCapitalCurrentField.Equals(value) != true)) {
                     this.GrantedCapitalCurrentField = value;
-                    this.RaisePropertyChanged("GrantedCapitalCurrent");
+                    this.RaisePropertyChanged("JKCG_BNJE");
                 }
             }
         }
@@ -333,14 +333,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "QT_BNJE")]
-        public System.Nullable<decimal> OtherEquityCurrent {
+        public System.Nullable<decimal> QT_BNJE {
             get {
                 return this.OtherEquityCurrentField;
             }
             set {
                 if ((this.OtherEquityCurrentField.Equals(value) != true)) {
                     this.OtherEquityCurrentField = value;
-                    this.RaisePropertyChanged("OtherEquityCurrent");
+                    this.RaisePropertyChanged("QT_BNJE");
                 }
             }
         }
@@ -359,40 +359,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "SSGDQY_BNJE")]
-        public System.Nullable<decimal> ShareholderEquityCurrent {
+        public System.Nullable<decimal> SSGDQY_BNJE {
             get {
                 return this.ShareholderEquityCurrentField;
             }
             set {
                 if ((this.ShareholderEquityCurrentField.Equals(value) != true)) {
                     this.ShareholderEquityCurrentField = value;
-                    this.RaisePropertyChanged("ShareholderEquityCurrent");
+                    this.RaisePropertyChanged("SSGDQY_BNJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "SSGDQY_SNJE")]
-        public System.Nullable<decimal> ShareholderEquityPrior {
+        public System.Nullable<decimal> SSGDQY_SNJE {
             get {
                 return this.ShareholderEquityPriorField;
             }
             set {
                 if ((this.ShareholderEquityPriorField.Equals(value) != true)) {
                     this.ShareholderEquityPriorField = value;
-                    this.RaisePropertyChanged("ShareholderEquityPrior");
+                    this.RaisePropertyChanged("SSGDQY_SNJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "SSZB_BNJE")]
-        public System.Nullable<decimal> PaidInCapitalCurrent {
+        public System.Nullable<decimal> SSZB_BNJE {
             get {
                 return this.PaidInCapitalCurrentField;
             }
             set {
                 if ((this.PaidInCapitalCurrentField.Equals(value) != true)) {
                     this.PaidInCapitalCurrentField = value;
-                    this.RaisePropertyChanged("PaidInCapitalCurrent");
+                    this.RaisePropertyChanged("SSZB_BNJE");
                 }
             }
         }
@@ -411,40 +411,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "SSZQYHJ_BNJE")]
-        public System.Nullable<decimal> TotalEquityCurrent {
+        public System.Nullable<decimal> SSZQYHJ_BNJE {
             get {
                 return this.TotalEquityCurrentField;
             }
             set {
                 if ((this.TotalEquityCurrentField.Equals(value) != true)) {
                     this.TotalEquityCurrentField = value;
-                    this.RaisePropertyChanged("TotalEquityCurrent");
+                    this.RaisePropertyChanged("SSZQYHJ_BNJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "SSZQYHJ_SNJE")]
-        public System.Nullable<decimal> TotalEquityPrior {
+        public System.Nullable<decimal> SSZQYHJ_SNJE {
             get {
                 return this.TotalEquityPriorField;
             }
             set {
                 if ((this.TotalEquityPriorField.Equals(value) != true)) {
                     this.TotalEquityPriorField = value;
-                    this.RaisePropertyChanged("TotalEquityPrior");
+                    this.RaisePropertyChanged("SSZQYHJ_SNJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "WFPLR_BNJE")]
-        public System.Nullable<decimal> UndistributedProfitCurrent {
+        public System.Nullable<decimal> WFPLR_BNJE {
             get {
                 return this.UndistributedProfitCurrentField;
             }
             set {
                 if ((this.UndistributedProfitCurrentField.Equals(value) != true)) {
                     this.UndistributedProfitCurrentField = value;
-                    this.RaisePropertyChanged("UndistributedProfitCurrent");
+                    this.RaisePropertyChanged("WFPLR_BNJE");
                 }
             }
         }
@@ -463,92 +463,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "YBFXZB_BNJE")]
-        public System.Nullable<decimal> GeneralRiskReserveCurrent {
+        public System.Nullable<decimal> YBFXZB_BNJE {
             get {
                 return this.GeneralRiskReserveCurrentField;
             }
             set {
                 if ((this.GeneralRiskReserveCurrentField.Equals(value) != true)) {
                     this.GeneralRiskReserveCurrentField = value;
-                    this.RaisePropertyChanged("GeneralRiskReserveCurrent");
+                    this.RaisePropertyChanged("YBFXZB_BNJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "YBFXZB_SNJE")]
-        public System.Nullable<decimal> GeneralRiskReservePrior {
+        public System.Nullable<decimal> YBFXZB_SNJE {
             get {
                 return this.GeneralRiskReservePriorField;
             }
             set {
                 if ((this.GeneralRiskReservePriorField.Equals(value) != true)) {
                     this.GeneralRiskReservePriorField = value;
-                    this.RaisePropertyChanged("GeneralRiskReservePrior");
+                    this.RaisePropertyChanged("YBFXZB_SNJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "YYGJ_BNJE")]
-        public System.Nullable<decimal> OperatingReserveCurrent {
+        public System.Nullable<decimal> YYGJ_BNJE {
             get {
                 return this.OperatingReserveCurrentField;
             }
             set {
                 if ((this.OperatingReserveCurrentField.Equals(value) != true)) {
                     this.OperatingReserveCurrentField = value;
-                    this.RaisePropertyChanged("OperatingReserveCurrent");
+                    this.RaisePropertyChanged("YYGJ_BNJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "YYGJ_SNJE")]
-        public System.Nullable<decimal> OperatingReservePrior {
+        public System.Nullable<decimal> YYGJ_SNJE {
             get {
                 return this.OperatingReservePriorField;
             }
             set {
                 if ((this.OperatingReservePriorField.Equals(value) != true)) {
                     this.OperatingReservePriorField = value;
-                    this.RaisePropertyChanged("OperatingReservePrior");
+                    this.RaisePropertyChanged("YYGJ_SNJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "ZBGJ_BNJE")]
-        public System.Nullable<decimal> CapitalReserveCurrent {
+        public System.Nullable<decimal> ZBGJ_BNJE {
             get {
                 return this.CapitalReserveCurrentField;
             }
             set {
                 if ((this.CapitalReserveCurrentField.Equals(value) != true)) {
                     this.CapitalReserveCurrentField = value;
-                    this.RaisePropertyChanged("CapitalReserveCurrent");
+                    this.RaisePropertyChanged("ZBGJ_BNJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "ZBGJ_SNJE")]
-        public System.Nullable<decimal> CapitalReservePrior {
+        public System.Nullable<decimal> ZBGJ_SNJE {
             get {
                 return this.CapitalReservePriorField;
             }
             set {
                 if ((this.CapitalReservePriorField.Equals(value) != true)) {
                     this.CapitalReservePriorField = value;
-                    this.RaisePropertyChanged("CapitalReservePrior");
+                    this.RaisePropertyChanged("ZBGJ_SNJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -557,7 +557,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.Runtime.Serialization.DataContractAttribute(Name = "SB_JRQYCWBB_YHL_XJLLBEntity", Namespace = "http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.CodeDom.Compiler.GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThrough]
-    public class CashFlowStatementEntity : BaseEntity {
+    public class SB_JRQYCWBB_YHL_XJLLBEntity : BaseEntity {
         [System.Runtime.Serialization.OptionalField]
         private string ItemCodeField;
         
@@ -592,105 +592,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMBM")]
-        public string ItemCode {
+        public string BBXMBM {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMBM1")]
-        public string ItemCodeAlt {
+        public string BBXMBM1 {
             get {
                 return this.ItemCodeAltField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeAltField, value) != true)) {
                     this.ItemCodeAltField = value;
-                    this.RaisePropertyChanged("ItemCodeAlt");
+                    this.RaisePropertyChanged("BBXMBM1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMMC")]
-        public string ItemName {
+        public string BBXMMC {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMMC1")]
-        public string ItemNameAlt {
+        public string BBXMMC1 {
             get {
                 return this.ItemNameAltField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameAltField, value) != true)) {
                     this.ItemNameAltField = value;
-                    this.RaisePropertyChanged("ItemNameAlt");
+                    this.RaisePropertyChanged("BBXMMC1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BQJE")]
-        public System.Nullable<decimal> CurrentAmount {
+        public System.Nullable<decimal> BQJE {
             get {
                 return this.CurrentAmountField;
             }
             set {
                 if ((this.CurrentAmountField.Equals(value) != true)) {
                     this.CurrentAmountField = value;
-                    this.RaisePropertyChanged("CurrentAmount");
+                    this.RaisePropertyChanged("BQJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BQJE1")]
-        public System.Nullable<decimal> CurrentAmountAlt {
+        public System.Nullable<decimal> BQJE1 {
             get {
                 return this.CurrentAmountAltField;
             }
             set {
                 if ((this.CurrentAmountAltField.Equals(value) != true)) {
                     this.CurrentAmountAltField = value;
-                    this.RaisePropertyChanged("CurrentAmountAlt");
+                    this.RaisePropertyChanged("BQJE1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "CZWDXH")]
-        public System.Nullable<short> ColumnIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnIndexField;
             }
             set {
                 if ((this.ColumnIndexField.Equals(value) != true)) {
                     this.ColumnIndexField = value;
-                    this.RaisePropertyChanged("ColumnIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -722,14 +722,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -738,7 +738,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.Runtime.Serialization.DataContractAttribute(Name = "SB_JRQYCWBB_YHL_ZCFZBEntity", Namespace = "http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.Diagnostics.DebuggerStepThrough]
     [System.CodeDom.Compiler.GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
-    public class BalanceSheetEntity : BaseEntity {
+    public class SB_JRQYCWBB_YHL_ZCFZBEntity : BaseEntity {
         [System.Runtime.Serialization.OptionalField]
         private string ItemCodeAltField;
         
@@ -773,79 +773,79 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMBM1")]
-        public string ItemCodeAlt {
+        public string BBXMBM1 {
             get {
                 return this.ItemCodeAltField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeAltField, value) != true)) {
                     this.ItemCodeAltField = value;
-                    this.RaisePropertyChanged("ItemCodeAlt");
+                    this.RaisePropertyChanged("BBXMBM1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMBM2")]
-        public string ItemCodeSecond {
+        public string BBXMBM2 {
             get {
                 return this.ItemCodeSecondField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeSecondField, value) != true)) {
                     this.ItemCodeSecondField = value;
-                    this.RaisePropertyChanged("ItemCodeSecond");
+                    this.RaisePropertyChanged("BBXMBM2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMMC1")]
-        public string ItemNameAlt {
+        public string BBXMMC1 {
             get {
                 return this.ItemNameAltField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameAltField, value) != true)) {
                     this.ItemNameAltField = value;
-                    this.RaisePropertyChanged("ItemNameAlt");
+                    this.RaisePropertyChanged("BBXMMC1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMMC2")]
-        public string ItemNameSecond {
+        public string BBXMMC2 {
             get {
                 return this.ItemNameSecondField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameSecondField, value) != true)) {
                     this.ItemNameSecondField = value;
-                    this.RaisePropertyChanged("ItemNameSecond");
+                    this.RaisePropertyChanged("BBXMMC2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "CZWDXH")]
-        public System.Nullable<short> ColumnIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnIndexField;
             }
             set {
                 if ((this.ColumnIndexField.Equals(value) != true)) {
                     this.ColumnIndexField = value;
-                    this.RaisePropertyChanged("ColumnIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -877,40 +877,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "QMYE1")]
-        public System.Nullable<decimal> ClosingBalance {
+        public System.Nullable<decimal> QMYE1 {
             get {
                 return this.ClosingBalanceField;
             }
             set {
                 if ((this.ClosingBalanceField.Equals(value) != true)) {
                     this.ClosingBalanceField = value;
-                    this.RaisePropertyChanged("ClosingBalance");
+                    this.RaisePropertyChanged("QMYE1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "QMYE2")]
-        public System.Nullable<decimal> ClosingBalanceAlt {
+        public System.Nullable<decimal> QMYE2 {
             get {
                 return this.ClosingBalanceAltField;
             }
             set {
                 if ((this.ClosingBalanceAltField.Equals(value) != true)) {
                     this.ClosingBalanceAltField = value;
-                    this.RaisePropertyChanged("ClosingBalanceAlt");
+                    this.RaisePropertyChanged("QMYE2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -954,105 +954,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMBM")]
-        public string ItemCode {
+        public string BBXMBM {
             get {
                 return this.ItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeField, value) != true)) {
                     this.ItemCodeField = value;
-                    this.RaisePropertyChanged("ItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMBM1")]
-        public string ItemCodeAlt {
+        public string BBXMBM1 {
             get {
                 return this.ItemCodeAltField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemCodeAltField, value) != true)) {
                     this.ItemCodeAltField = value;
-                    this.RaisePropertyChanged("ItemCodeAlt");
+                    this.RaisePropertyChanged("BBXMBM1");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMMC")]
-        public string ItemName {
+        public string BBXMMC {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BBXMMC1")]
-        public string ItemNameAlt {
+        public string BBXMMC1 {
             get {
                 return this.ItemNameAltField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameAltField, value) != true)) {
                     this.ItemNameAltField = value;
-                    this.RaisePropertyChanged("ItemNameAlt");
+                    this.RaisePropertyChanged("BBXMMC1");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BQJE")]
-        public System.Nullable<decimal> CurrentAmount {
+        public System.Nullable<decimal> BQJE {
             get {
                 return this.CurrentAmountField;
             }
             set {
                 if ((this.CurrentAmountField.Equals(value) != true)) {
                     this.CurrentAmountField = value;
-                    this.RaisePropertyChanged("CurrentAmount");
+                    this.RaisePropertyChanged("BQJE");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "BQJE1")]
-        public System.Nullable<decimal> CurrentAmountAlt {
+        public System.Nullable<decimal> BQJE1 {
             get {
                 return this.CurrentAmountAltField;
             }
             set {
                 if ((this.CurrentAmountAltField.Equals(value) != true)) {
                     this.CurrentAmountAltField = value;
-                    this.RaisePropertyChanged("CurrentAmountAlt");
+                    this.RaisePropertyChanged("BQJE1");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "CZWDXH")]
-        public System.Nullable<short> ColumnIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnIndexField;
             }
             set {
                 if ((this.ColumnIndexField.Equals(value) != true)) {
                     this.ColumnIndexField = value;
-                    this.RaisePropertyChanged("ColumnIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -1084,14 +1084,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute(Name = "ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

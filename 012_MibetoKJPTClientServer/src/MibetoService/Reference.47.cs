@@ -19,30 +19,30 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_SBZBEntity sb_sbzbEntityField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VatGeneralTaxpayerDeductionEntity DeductionBaseField;
+        private SB_YBNSR_ZZSHGWSPZDKQD_BTEntity DeductionBaseField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="listSB_YBNSR_ZZSHGWSPZDKQD")]
-        public SB_YBNSR_ZZSHGWSPZDKQDEntity[] DeductionDetails {
+        public SB_YBNSR_ZZSHGWSPZDKQDEntity[] listSB_YBNSR_ZZSHGWSPZDKQD {
             get {
                 return this.DeductionDetailsField;
             }
             set {
                 if ((object.ReferenceEquals(this.DeductionDetailsField, value) != true)) {
                     this.DeductionDetailsField = value;
-                    this.RaisePropertyChanged("DeductionDetails");
+                    this.RaisePropertyChanged("listSB_YBNSR_ZZSHGWSPZDKQD");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="sb_sbjlb")]
-        public SB_SBJLBEntity FilingRecord {
+        public SB_SBJLBEntity sb_sbjlb {
             get {
                 return this.FilingRecordField;
             }
             set {
                 if ((object.ReferenceEquals(this.FilingRecordField, value) != true)) {
                     this.FilingRecordField = value;
-                    this.RaisePropertyChanged("FilingRecord");
+                    this.RaisePropertyChanged("sb_sbjlb");
                 }
             }
         }
@@ -61,14 +61,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="sb_ybnsr_zzshgwspzdkqd_bt")]
-        public VatGeneralTaxpayerDeductionEntity DeductionBase {
+        public SB_YBNSR_ZZSHGWSPZDKQD_BTEntity sb_ybnsr_zzshgwspzdkqd_bt {
             get {
                 return this.DeductionBaseField;
             }
             set {
                 if ((object.ReferenceEquals(this.DeductionBaseField, value) != true)) {
                     this.DeductionBaseField = value;
-                    this.RaisePropertyChanged("DeductionBase");
+                    this.RaisePropertyChanged("sb_ybnsr_zzshgwspzdkqd_bt");
                 }
             }
         }
@@ -78,7 +78,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_YBNSR_ZZSHGWSPZDKQD_BTEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class VatGeneralTaxpayerDeductionEntity : BaseEntity {
+    public class SB_YBNSR_ZZSHGWSPZDKQD_BTEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string OperationNumberField;
@@ -111,131 +111,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string RemarkField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationNumber {
+        public string CZWDBH {
             get {
                 return this.OperationNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationNumberField, value) != true)) {
                     this.OperationNumberField = value;
-                    this.RaisePropertyChanged("OperationNumber");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYMC")]
-        public string CompanyName {
+        public string QYMC {
             get {
                 return this.CompanyNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.CompanyNameField, value) != true)) {
                     this.CompanyNameField = value;
-                    this.RaisePropertyChanged("CompanyName");
+                    this.RaisePropertyChanged("QYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYSH")]
-        public string CompanyTaxId {
+        public string QYSH {
             get {
                 return this.CompanyTaxIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.CompanyTaxIdField, value) != true)) {
                     this.CompanyTaxIdField = value;
-                    this.RaisePropertyChanged("CompanyTaxId");
+                    this.RaisePropertyChanged("QYSH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSJSRQ")]
-        public System.Nullable<System.DateTime> PeriodEndDate {
+        public System.Nullable<System.DateTime> SSJSRQ {
             get {
                 return this.PeriodEndDateField;
             }
             set {
                 if ((this.PeriodEndDateField.Equals(value) != true)) {
                     this.PeriodEndDateField = value;
-                    this.RaisePropertyChanged("PeriodEndDate");
+                    this.RaisePropertyChanged("SSJSRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSKSRQ")]
-        public System.Nullable<System.DateTime> PeriodStartDate {
+        public System.Nullable<System.DateTime> SSKSRQ {
             get {
                 return this.PeriodStartDateField;
             }
             set {
                 if ((this.PeriodStartDateField.Equals(value) != true)) {
                     this.PeriodStartDateField = value;
-                    this.RaisePropertyChanged("PeriodStartDate");
+                    this.RaisePropertyChanged("SSKSRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TBRQ")]
-        public System.Nullable<System.DateTime> ReportDate {
+        public System.Nullable<System.DateTime> TBRQ {
             get {
                 return this.ReportDateField;
             }
             set {
                 if ((this.ReportDateField.Equals(value) != true)) {
                     this.ReportDateField = value;
-                    this.RaisePropertyChanged("ReportDate");
+                    this.RaisePropertyChanged("TBRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TBZT")]
-        public string ReportStatus {
+        public string TBZT {
             get {
                 return this.ReportStatusField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportStatusField, value) != true)) {
                     this.ReportStatusField = value;
-                    this.RaisePropertyChanged("ReportStatus");
+                    this.RaisePropertyChanged("TBZT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -284,157 +284,157 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CLSJ")]
-        public System.Nullable<System.DateTime> ProcessedTime {
+        public System.Nullable<System.DateTime> CLSJ {
             get {
                 return this.ProcessedTimeField;
             }
             set {
                 if ((this.ProcessedTimeField.Equals(value) != true)) {
                     this.ProcessedTimeField = value;
-                    this.RaisePropertyChanged("ProcessedTime");
+                    this.RaisePropertyChanged("CLSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HZBH")]
-        public string SummaryNumber {
+        public string HZBH {
             get {
                 return this.SummaryNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryNumberField, value) != true)) {
                     this.SummaryNumberField = value;
-                    this.RaisePropertyChanged("SummaryNumber");
+                    this.RaisePropertyChanged("HZBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HZSCRQ")]
-        public System.Nullable<System.DateTime> SummaryCreatedDate {
+        public System.Nullable<System.DateTime> HZSCRQ {
             get {
                 return this.SummaryCreatedDateField;
             }
             set {
                 if ((this.SummaryCreatedDateField.Equals(value) != true)) {
                     this.SummaryCreatedDateField = value;
-                    this.RaisePropertyChanged("SummaryCreatedDate");
+                    this.RaisePropertyChanged("HZSCRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JMM")]
-        public string ReductionCode {
+        public string JMM {
             get {
                 return this.ReductionCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReductionCodeField, value) != true)) {
                     this.ReductionCodeField = value;
-                    this.RaisePropertyChanged("ReductionCode");
+                    this.RaisePropertyChanged("JMM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NSRMC")]
-        public string TaxpayerName {
+        public string NSRMC {
             get {
                 return this.TaxpayerNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxpayerNameField, value) != true)) {
                     this.TaxpayerNameField = value;
-                    this.RaisePropertyChanged("TaxpayerName");
+                    this.RaisePropertyChanged("NSRMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NSRSBH")]
-        public string TaxpayerId {
+        public string NSRSBH {
             get {
                 return this.TaxpayerIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxpayerIdField, value) != true)) {
                     this.TaxpayerIdField = value;
-                    this.RaisePropertyChanged("TaxpayerId");
+                    this.RaisePropertyChanged("NSRSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYSBBH")]
-        public string FilingNumber {
+        public string QYSBBH {
             get {
                 return this.FilingNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.FilingNumberField, value) != true)) {
                     this.FilingNumberField = value;
-                    this.RaisePropertyChanged("FilingNumber");
+                    this.RaisePropertyChanged("QYSBBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SFZ")]
-        public string IdCardNumber {
+        public string SFZ {
             get {
                 return this.IdCardNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.IdCardNumberField, value) != true)) {
                     this.IdCardNumberField = value;
-                    this.RaisePropertyChanged("IdCardNumber");
+                    this.RaisePropertyChanged("SFZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSQ")]
-        public string TaxPeriod {
+        public string SSQ {
             get {
                 return this.TaxPeriodField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxPeriodField, value) != true)) {
                     this.TaxPeriodField = value;
-                    this.RaisePropertyChanged("TaxPeriod");
+                    this.RaisePropertyChanged("SSQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SWJMC")]
-        public string TaxOfficeName {
+        public string SWJMC {
             get {
                 return this.TaxOfficeNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxOfficeNameField, value) != true)) {
                     this.TaxOfficeNameField = value;
-                    this.RaisePropertyChanged("TaxOfficeName");
+                    this.RaisePropertyChanged("SWJMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TJSJ")]
-        public System.Nullable<System.DateTime> SubmitTime {
+        public System.Nullable<System.DateTime> TJSJ {
             get {
                 return this.SubmitTimeField;
             }
             set {
                 if ((this.SubmitTimeField.Equals(value) != true)) {
                     this.SubmitTimeField = value;
-                    this.RaisePropertyChanged("SubmitTime");
+                    this.RaisePropertyChanged("TJSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ_SLCGHZ")]
-        public string Note {
+        public string ZJ_SLCGHZ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ_SLCGHZ");
                 }
             }
         }
@@ -483,157 +483,157 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CLSJ")]
-        public System.Nullable<System.DateTime> ProcessedTime {
+        public System.Nullable<System.DateTime> CLSJ {
             get {
                 return this.ProcessedTimeField;
             }
             set {
                 if ((this.ProcessedTimeField.Equals(value) != true)) {
                     this.ProcessedTimeField = value;
-                    this.RaisePropertyChanged("ProcessedTime");
+                    this.RaisePropertyChanged("CLSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HZBH")]
-        public string SummaryNumber {
+        public string HZBH {
             get {
                 return this.SummaryNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryNumberField, value) != true)) {
                     this.SummaryNumberField = value;
-                    this.RaisePropertyChanged("SummaryNumber");
+                    this.RaisePropertyChanged("HZBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HZSCRQ")]
-        public System.Nullable<System.DateTime> SummaryCreatedDate {
+        public System.Nullable<System.DateTime> HZSCRQ {
             get {
                 return this.SummaryCreatedDateField;
             }
             set {
                 if ((this.SummaryCreatedDateField.Equals(value) != true)) {
                     this.SummaryCreatedDateField = value;
-                    this.RaisePropertyChanged("SummaryCreatedDate");
+                    this.RaisePropertyChanged("HZSCRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JMM")]
-        public string ReductionCode {
+        public string JMM {
             get {
                 return this.ReductionCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReductionCodeField, value) != true)) {
                     this.ReductionCodeField = value;
-                    this.RaisePropertyChanged("ReductionCode");
+                    this.RaisePropertyChanged("JMM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NSRMC")]
-        public string TaxpayerName {
+        public string NSRMC {
             get {
                 return this.TaxpayerNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxpayerNameField, value) != true)) {
                     this.TaxpayerNameField = value;
-                    this.RaisePropertyChanged("TaxpayerName");
+                    this.RaisePropertyChanged("NSRMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NSRSBH")]
-        public string TaxpayerId {
+        public string NSRSBH {
             get {
                 return this.TaxpayerIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxpayerIdField, value) != true)) {
                     this.TaxpayerIdField = value;
-                    this.RaisePropertyChanged("TaxpayerId");
+                    this.RaisePropertyChanged("NSRSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYSBBH")]
-        public string FilingNumber {
+        public string QYSBBH {
             get {
                 return this.FilingNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.FilingNumberField, value) != true)) {
                     this.FilingNumberField = value;
-                    this.RaisePropertyChanged("FilingNumber");
+                    this.RaisePropertyChanged("QYSBBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SFZ")]
-        public string IdCardNumber {
+        public string SFZ {
             get {
                 return this.IdCardNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.IdCardNumberField, value) != true)) {
                     this.IdCardNumberField = value;
-                    this.RaisePropertyChanged("IdCardNumber");
+                    this.RaisePropertyChanged("SFZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSQ")]
-        public string TaxPeriod {
+        public string SSQ {
             get {
                 return this.TaxPeriodField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxPeriodField, value) != true)) {
                     this.TaxPeriodField = value;
-                    this.RaisePropertyChanged("TaxPeriod");
+                    this.RaisePropertyChanged("SSQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SWJMC")]
-        public string TaxOfficeName {
+        public string SWJMC {
             get {
                 return this.TaxOfficeNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxOfficeNameField, value) != true)) {
                     this.TaxOfficeNameField = value;
-                    this.RaisePropertyChanged("TaxOfficeName");
+                    this.RaisePropertyChanged("SWJMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TJSJ")]
-        public System.Nullable<System.DateTime> SubmitTime {
+        public System.Nullable<System.DateTime> TJSJ {
             get {
                 return this.SubmitTimeField;
             }
             set {
                 if ((this.SubmitTimeField.Equals(value) != true)) {
                     this.SubmitTimeField = value;
-                    this.RaisePropertyChanged("SubmitTime");
+                    this.RaisePropertyChanged("TJSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ_SLCGHZ")]
-        public string Note {
+        public string ZJ_SLCGHZ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ_SLCGHZ");
                 }
             }
         }
@@ -679,144 +679,144 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string NoteField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HZBH")]
-        public string SummaryNumber {
+        public string HZBH {
             get {
                 return this.SummaryNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.SummaryNumberField, value) != true)) {
                     this.SummaryNumberField = value;
-                    this.RaisePropertyChanged("SummaryNumber");
+                    this.RaisePropertyChanged("HZBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HZSCRQ")]
-        public System.Nullable<System.DateTime> SummaryCreatedDate {
+        public System.Nullable<System.DateTime> HZSCRQ {
             get {
                 return this.SummaryCreatedDateField;
             }
             set {
                 if ((this.SummaryCreatedDateField.Equals(value) != true)) {
                     this.SummaryCreatedDateField = value;
-                    this.RaisePropertyChanged("SummaryCreatedDate");
+                    this.RaisePropertyChanged("HZSCRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JMM")]
-        public string ReductionCode {
+        public string JMM {
             get {
                 return this.ReductionCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReductionCodeField, value) != true)) {
                     this.ReductionCodeField = value;
-                    this.RaisePropertyChanged("ReductionCode");
+                    this.RaisePropertyChanged("JMM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NSRMC")]
-        public string TaxpayerName {
+        public string NSRMC {
             get {
                 return this.TaxpayerNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxpayerNameField, value) != true)) {
                     this.TaxpayerNameField = value;
-                    this.RaisePropertyChanged("TaxpayerName");
+                    this.RaisePropertyChanged("NSRMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NSRSBH")]
-        public string TaxpayerId {
+        public string NSRSBH {
             get {
                 return this.TaxpayerIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxpayerIdField, value) != true)) {
                     this.TaxpayerIdField = value;
-                    this.RaisePropertyChanged("TaxpayerId");
+                    this.RaisePropertyChanged("NSRSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYSBBH")]
-        public string FilingNumber {
+        public string QYSBBH {
             get {
                 return this.FilingNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.FilingNumberField, value) != true)) {
                     this.FilingNumberField = value;
-                    this.RaisePropertyChanged("FilingNumber");
+                    this.RaisePropertyChanged("QYSBBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SLSJ")]
-        public System.Nullable<System.DateTime> AcceptedTime {
+        public System.Nullable<System.DateTime> SLSJ {
             get {
                 return this.AcceptedTimeField;
             }
             set {
                 if ((this.AcceptedTimeField.Equals(value) != true)) {
                     this.AcceptedTimeField = value;
-                    this.RaisePropertyChanged("AcceptedTime");
+                    this.RaisePropertyChanged("SLSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SWJMC")]
-        public string TaxOfficeName {
+        public string SWJMC {
             get {
                 return this.TaxOfficeNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxOfficeNameField, value) != true)) {
                     this.TaxOfficeNameField = value;
-                    this.RaisePropertyChanged("TaxOfficeName");
+                    this.RaisePropertyChanged("SWJMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TJLB")]
-        public string SubmitType {
+        public string TJLB {
             get {
                 return this.SubmitTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.SubmitTypeField, value) != true)) {
                     this.SubmitTypeField = value;
-                    this.RaisePropertyChanged("SubmitType");
+                    this.RaisePropertyChanged("TJLB");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TJSJ")]
-        public System.Nullable<System.DateTime> SubmitTime {
+        public System.Nullable<System.DateTime> TJSJ {
             get {
                 return this.SubmitTimeField;
             }
             set {
                 if ((this.SubmitTimeField.Equals(value) != true)) {
                     this.SubmitTimeField = value;
-                    this.RaisePropertyChanged("SubmitTime");
+                    this.RaisePropertyChanged("TJSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ_SLCGHZ")]
-        public string Note {
+        public string ZJ_SLCGHZ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ_SLCGHZ");
                 }
             }
         }
@@ -826,7 +826,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_GDZCJSZJYJQKTJB_BTEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
-    public class FixedAssetTaxBaseEntity : BaseEntity {
+    public class SB_GDZCJSZJYJQKTJB_BTEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string OperationNumberField;
@@ -859,131 +859,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string RemarkField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationNumber {
+        public string CZWDBH {
             get {
                 return this.OperationNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationNumberField, value) != true)) {
                     this.OperationNumberField = value;
-                    this.RaisePropertyChanged("OperationNumber");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYMC")]
-        public string CompanyName {
+        public string QYMC {
             get {
                 return this.CompanyNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.CompanyNameField, value) != true)) {
                     this.CompanyNameField = value;
-                    this.RaisePropertyChanged("CompanyName");
+                    this.RaisePropertyChanged("QYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYSH")]
-        public string CompanyTaxId {
+        public string QYSH {
             get {
                 return this.CompanyTaxIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.CompanyTaxIdField, value) != true)) {
                     this.CompanyTaxIdField = value;
-                    this.RaisePropertyChanged("CompanyTaxId");
+                    this.RaisePropertyChanged("QYSH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSJSRQ")]
-        public System.Nullable<System.DateTime> PeriodEndDate {
+        public System.Nullable<System.DateTime> SSJSRQ {
             get {
                 return this.PeriodEndDateField;
             }
             set {
                 if ((this.PeriodEndDateField.Equals(value) != true)) {
                     this.PeriodEndDateField = value;
-                    this.RaisePropertyChanged("PeriodEndDate");
+                    this.RaisePropertyChanged("SSJSRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSKSRQ")]
-        public System.Nullable<System.DateTime> PeriodStartDate {
+        public System.Nullable<System.DateTime> SSKSRQ {
             get {
                 return this.PeriodStartDateField;
             }
             set {
                 if ((this.PeriodStartDateField.Equals(value) != true)) {
                     this.PeriodStartDateField = value;
-                    this.RaisePropertyChanged("PeriodStartDate");
+                    this.RaisePropertyChanged("SSKSRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TBRQ")]
-        public System.Nullable<System.DateTime> ReportDate {
+        public System.Nullable<System.DateTime> TBRQ {
             get {
                 return this.ReportDateField;
             }
             set {
                 if ((this.ReportDateField.Equals(value) != true)) {
                     this.ReportDateField = value;
-                    this.RaisePropertyChanged("ReportDate");
+                    this.RaisePropertyChanged("TBRQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TBZT")]
-        public string ReportStatus {
+        public string TBZT {
             get {
                 return this.ReportStatusField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportStatusField, value) != true)) {
                     this.ReportStatusField = value;
-                    this.RaisePropertyChanged("ReportStatus");
+                    this.RaisePropertyChanged("TBZT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -52,183 +52,183 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string LineCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("LineCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> LineSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("LineSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DHHM")]
-        public string PhoneNumber {
+        public string DHHM {
             get {
                 return this.DHHMField;
             }
             set {
                 if ((object.ReferenceEquals(this.DHHMField, value) != true)) {
                     this.DHHMField = value;
-                    this.RaisePropertyChanged("PhoneNumber");
+                    this.RaisePropertyChanged("DHHM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FDDBR")]
-        public string LegalRepresentative {
+        public string FDDBR {
             get {
                 return this.FDDBRField;
             }
             set {
                 if ((object.ReferenceEquals(this.FDDBRField, value) != true)) {
                     this.FDDBRField = value;
-                    this.RaisePropertyChanged("LegalRepresentative");
+                    this.RaisePropertyChanged("FDDBR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="KFYH")]
-        public string BankName {
+        public string KFYH {
             get {
                 return this.KFYHField;
             }
             set {
                 if ((object.ReferenceEquals(this.KFYHField, value) != true)) {
                     this.KFYHField = value;
-                    this.RaisePropertyChanged("BankName");
+                    this.RaisePropertyChanged("KFYH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NSRDJH")]
-        public string TaxpayerRegistrationNumber {
+        public string NSRDJH {
             get {
                 return this.NSRDJHField;
             }
             set {
                 if ((object.ReferenceEquals(this.NSRDJHField, value) != true)) {
                     this.NSRDJHField = value;
-                    this.RaisePropertyChanged("TaxpayerRegistrationNumber");
+                    this.RaisePropertyChanged("NSRDJH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="NSTMC")]
-        public string TaxpayerName {
+        public string NSTMC {
             get {
                 return this.NSTMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.NSTMCField, value) != true)) {
                     this.NSTMCField = value;
-                    this.RaisePropertyChanged("TaxpayerName");
+                    this.RaisePropertyChanged("NSTMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYLX")]
-        public string EnterpriseType {
+        public string QYLX {
             get {
                 return this.QYLXField;
             }
             set {
                 if ((object.ReferenceEquals(this.QYLXField, value) != true)) {
                     this.QYLXField = value;
-                    this.RaisePropertyChanged("EnterpriseType");
+                    this.RaisePropertyChanged("QYLX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SSDLJT")]
-        public string AffiliatedRegion {
+        public string SSDLJT {
             get {
                 return this.SSDLJTField;
             }
             set {
                 if ((object.ReferenceEquals(this.SSDLJTField, value) != true)) {
                     this.SSDLJTField = value;
-                    this.RaisePropertyChanged("AffiliatedRegion");
+                    this.RaisePropertyChanged("SSDLJT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YHZH")]
-        public string BankAccount {
+        public string YHZH {
             get {
                 return this.YHZHField;
             }
             set {
                 if ((object.ReferenceEquals(this.YHZHField, value) != true)) {
                     this.YHZHField = value;
-                    this.RaisePropertyChanged("BankAccount");
+                    this.RaisePropertyChanged("YHZH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YYDZ")]
-        public string BusinessAddress {
+        public string YYDZ {
             get {
                 return this.YYDZField;
             }
             set {
                 if ((object.ReferenceEquals(this.YYDZField, value) != true)) {
                     this.YYDZField = value;
-                    this.RaisePropertyChanged("BusinessAddress");
+                    this.RaisePropertyChanged("YYDZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -274,144 +274,144 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZSDJWFY")]
-        public System.Nullable<decimal> ForeignTaxDeductible {
+        public System.Nullable<decimal> BZSDJWFY {
             get {
                 return this.BZSDJWFYField;
             }
             set {
                 if ((this.BZSDJWFYField.Equals(value) != true)) {
                     this.BZSDJWFYField = value;
-                    this.RaisePropertyChanged("ForeignTaxDeductible");
+                    this.RaisePropertyChanged("BZSDJWFY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string LineCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("LineCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> LineSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("LineSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DESLFYZL")]
-        public System.Nullable<decimal> FeeCategoryTotal {
+        public System.Nullable<decimal> DESLFYZL {
             get {
                 return this.DESLFYZLField;
             }
             set {
                 if ((this.DESLFYZLField.Equals(value) != true)) {
                     this.DESLFYZLField = value;
-                    this.RaisePropertyChanged("FeeCategoryTotal");
+                    this.RaisePropertyChanged("DESLFYZL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DJ")]
-        public System.Nullable<decimal> UnitPrice {
+        public System.Nullable<decimal> DJ {
             get {
                 return this.DJField;
             }
             set {
                 if ((this.DJField.Equals(value) != true)) {
                     this.DJField = value;
-                    this.RaisePropertyChanged("UnitPrice");
+                    this.RaisePropertyChanged("DJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SDSR")]
-        public System.Nullable<decimal> TaxableIncome {
+        public System.Nullable<decimal> SDSR {
             get {
                 return this.SDSRField;
             }
             set {
                 if ((this.SDSRField.Equals(value) != true)) {
                     this.SDSRField = value;
-                    this.RaisePropertyChanged("TaxableIncome");
+                    this.RaisePropertyChanged("SDSR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSDL")]
-        public System.Nullable<decimal> SalesQuantity {
+        public System.Nullable<decimal> XSDL {
             get {
                 return this.XSDLField;
             }
             set {
                 if ((this.XSDLField.Equals(value) != true)) {
                     this.XSDLField = value;
-                    this.RaisePropertyChanged("SalesQuantity");
+                    this.RaisePropertyChanged("XSDL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YSJWFY")]
-        public System.Nullable<decimal> TaxableOverseasFee {
+        public System.Nullable<decimal> YSJWFY {
             get {
                 return this.YSJWFYField;
             }
             set {
                 if ((this.YSJWFYField.Equals(value) != true)) {
                     this.YSJWFYField = value;
-                    this.RaisePropertyChanged("TaxableOverseasFee");
+                    this.RaisePropertyChanged("YSJWFY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -454,131 +454,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private System.Nullable<decimal> ZRField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQFSJX")]
-        public System.Nullable<decimal> CurrentPeriodInputTax {
+        public System.Nullable<decimal> BQFSJX {
             get {
                 return this.BQFSJXField;
             }
             set {
                 if ((this.BQFSJXField.Equals(value) != true)) {
                     this.BQFSJXField = value;
-                    this.RaisePropertyChanged("CurrentPeriodInputTax");
+                    this.RaisePropertyChanged("BQFSJX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQSJDKJX")]
-        public System.Nullable<decimal> CurrentPeriodActualDeductibleInput {
+        public System.Nullable<decimal> BQSJDKJX {
             get {
                 return this.BQSJDKJXField;
             }
             set {
                 if ((this.BQSJDKJXField.Equals(value) != true)) {
                     this.BQSJDKJXField = value;
-                    this.RaisePropertyChanged("CurrentPeriodActualDeductibleInput");
+                    this.RaisePropertyChanged("BQSJDKJX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string LineCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("LineCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> LineSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("LineSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FZCSS")]
-        public System.Nullable<decimal> CitySurcharge {
+        public System.Nullable<decimal> FZCSS {
             get {
                 return this.FZCSSField;
             }
             set {
                 if ((this.FZCSSField.Equals(value) != true)) {
                     this.FZCSSField = value;
-                    this.RaisePropertyChanged("CitySurcharge");
+                    this.RaisePropertyChanged("FZCSS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MSHWY")]
-        public System.Nullable<decimal> ExemptGoods {
+        public System.Nullable<decimal> MSHWY {
             get {
                 return this.MSHWYField;
             }
             set {
                 if ((this.MSHWYField.Equals(value) != true)) {
                     this.MSHWYField = value;
-                    this.RaisePropertyChanged("ExemptGoods");
+                    this.RaisePropertyChanged("MSHWY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZR")]
-        public System.Nullable<decimal> TransferredIn {
+        public System.Nullable<decimal> ZR {
             get {
                 return this.ZRField;
             }
             set {
                 if ((this.ZRField.Equals(value) != true)) {
                     this.ZRField = value;
-                    this.RaisePropertyChanged("TransferredIn");
+                    this.RaisePropertyChanged("ZR");
                 }
             }
         }
@@ -618,118 +618,118 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BNLJJNZZS")]
-        public System.Nullable<decimal> YearToDateVatPaid {
+        public System.Nullable<decimal> BNLJJNZZS {
             get {
                 return this.BNLJJNZZSField;
             }
             set {
                 if ((this.BNLJJNZZSField.Equals(value) != true)) {
                     this.BNLJJNZZSField = value;
-                    this.RaisePropertyChanged("YearToDateVatPaid");
+                    this.RaisePropertyChanged("BNLJJNZZS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQQJZZS")]
-        public System.Nullable<decimal> PeriodOpeningVat {
+        public System.Nullable<decimal> BQQJZZS {
             get {
                 return this.BQQJZZSField;
             }
             set {
                 if ((this.BQQJZZSField.Equals(value) != true)) {
                     this.BQQJZZSField = value;
-                    this.RaisePropertyChanged("PeriodOpeningVat");
+                    this.RaisePropertyChanged("BQQJZZS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQYJZZS")]
-        public System.Nullable<decimal> CurrentPeriodPayableVat {
+        public System.Nullable<decimal> BQYJZZS {
             get {
                 return this.BQYJZZSField;
             }
             set {
                 if ((this.BQYJZZSField.Equals(value) != true)) {
                     this.BQYJZZSField = value;
-                    this.RaisePropertyChanged("CurrentPeriodPayableVat");
+                    this.RaisePropertyChanged("BQYJZZS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQYJZZSHBCSK")]
-        public System.Nullable<decimal> CurrentPeriodVatRemitted {
+        public System.Nullable<decimal> BQYJZZSHBCSK {
             get {
                 return this.BQYJZZSHBCSKField;
             }
             set {
                 if ((this.BQYJZZSHBCSKField.Equals(value) != true)) {
                     this.BQYJZZSHBCSKField = value;
-                    this.RaisePropertyChanged("CurrentPeriodVatRemitted");
+                    this.RaisePropertyChanged("BQYJZZSHBCSK");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string LineCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("LineCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> LineSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("LineSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -781,27 +781,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZSXMField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
@@ -820,131 +820,131 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CBXSE")]
-        public System.Nullable<decimal> CarriedSalesAmount {
+        public System.Nullable<decimal> CBXSE {
             get {
                 return this.CBXSEField;
             }
             set {
                 if ((this.CBXSEField.Equals(value) != true)) {
                     this.CBXSEField = value;
-                    this.RaisePropertyChanged("CarriedSalesAmount");
+                    this.RaisePropertyChanged("CBXSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string LineCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("LineCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> LineSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("LineSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SL")]
-        public System.Nullable<decimal> TaxRate {
+        public System.Nullable<decimal> SL {
             get {
                 return this.SLField;
             }
             set {
                 if ((this.SLField.Equals(value) != true)) {
                     this.SLField = value;
-                    this.RaisePropertyChanged("TaxRate");
+                    this.RaisePropertyChanged("SL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="TLJSJJ")]
-        public System.Nullable<decimal> AdditionalDeductionAmount {
+        public System.Nullable<decimal> TLJSJJ {
             get {
                 return this.TLJSJJField;
             }
             set {
                 if ((this.TLJSJJField.Equals(value) != true)) {
                     this.TLJSJJField = value;
-                    this.RaisePropertyChanged("AdditionalDeductionAmount");
+                    this.RaisePropertyChanged("TLJSJJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSE")]
-        public System.Nullable<decimal> SalesAmount {
+        public System.Nullable<decimal> XSE {
             get {
                 return this.XSEField;
             }
             set {
                 if ((this.XSEField.Equals(value) != true)) {
                     this.XSEField = value;
-                    this.RaisePropertyChanged("SalesAmount");
+                    this.RaisePropertyChanged("XSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YJSE")]
-        public System.Nullable<decimal> TaxPayable {
+        public System.Nullable<decimal> YJSE {
             get {
                 return this.YJSEField;
             }
             set {
                 if ((this.YJSEField.Equals(value) != true)) {
                     this.YJSEField = value;
-                    this.RaisePropertyChanged("TaxPayable");
+                    this.RaisePropertyChanged("YJSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YZL")]
-        public System.Nullable<decimal> TaxableVolume {
+        public System.Nullable<decimal> YZL {
             get {
                 return this.YZLField;
             }
             set {
                 if ((this.YZLField.Equals(value) != true)) {
                     this.YZLField = value;
-                    this.RaisePropertyChanged("TaxableVolume");
+                    this.RaisePropertyChanged("YZL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZSXM")]
-        public string TaxItem {
+        public string ZSXM {
             get {
                 return this.ZSXMField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZSXMField, value) != true)) {
                     this.ZSXMField = value;
-                    this.RaisePropertyChanged("TaxItem");
+                    this.RaisePropertyChanged("ZSXM");
                 }
             }
         }
@@ -987,92 +987,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remark {
+        public string BZ {
             get {
                 return this.BZField;
             }
             set {
                 if ((object.ReferenceEquals(this.BZField, value) != true)) {
                     this.BZField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string LineCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("LineCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> LineSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("LineSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FPDM")]
-        public string InvoiceCode {
+        public string FPDM {
             get {
                 return this.FPDMField;
             }
             set {
                 if ((object.ReferenceEquals(this.FPDMField, value) != true)) {
                     this.FPDMField = value;
-                    this.RaisePropertyChanged("InvoiceCode");
+                    this.RaisePropertyChanged("FPDM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.JEField;
             }
             set {
                 if ((this.JEField.Equals(value) != true)) {
                     this.JEField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
@@ -1091,27 +1091,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RZJHYF")]
-        public string CertificationMonth {
+        public string RZJHYF {
             get {
                 return this.RZJHYFField;
             }
             set {
                 if ((object.ReferenceEquals(this.RZJHYFField, value) != true)) {
                     this.RZJHYFField = value;
-                    this.RaisePropertyChanged("CertificationMonth");
+                    this.RaisePropertyChanged("RZJHYF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

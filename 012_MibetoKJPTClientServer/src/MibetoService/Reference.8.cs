@@ -40,79 +40,79 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string TotalField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remark {
+        public string BZ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperationUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationUnitCodeField, value) != true)) {
                     this.OperationUnitCodeField = value;
-                    this.RaisePropertyChanged("OperationUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationUnitSequenceField;
             }
             set {
                 if ((this.OperationUnitSequenceField.Equals(value) != true)) {
                     this.OperationUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperationUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.AmountField;
             }
             set {
                 if ((this.AmountField.Equals(value) != true)) {
                     this.AmountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
@@ -131,40 +131,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="PZZL")]
-        public string VoucherType {
+        public string PZZL {
             get {
                 return this.VoucherTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.VoucherTypeField, value) != true)) {
                     this.VoucherTypeField = value;
-                    this.RaisePropertyChanged("VoucherType");
+                    this.RaisePropertyChanged("PZZL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RZYF")]
-        public string CertificationMonth {
+        public string RZYF {
             get {
                 return this.CertificationMonthField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificationMonthField, value) != true)) {
                     this.CertificationMonthField = value;
-                    this.RaisePropertyChanged("CertificationMonth");
+                    this.RaisePropertyChanged("RZYF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -210,79 +210,79 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string TotalField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperationUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationUnitCodeField, value) != true)) {
                     this.OperationUnitCodeField = value;
-                    this.RaisePropertyChanged("OperationUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationUnitSequenceField;
             }
             set {
                 if ((this.OperationUnitSequenceField.Equals(value) != true)) {
                     this.OperationUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperationUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FPSK")]
-        public System.Nullable<decimal> InvoicePaymentAmount {
+        public System.Nullable<decimal> FPSK {
             get {
                 return this.InvoicePaymentAmountField;
             }
             set {
                 if ((this.InvoicePaymentAmountField.Equals(value) != true)) {
                     this.InvoicePaymentAmountField = value;
-                    this.RaisePropertyChanged("InvoicePaymentAmount");
+                    this.RaisePropertyChanged("FPSK");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YJSK")]
-        public System.Nullable<decimal> AccruedReceipts {
+        public System.Nullable<decimal> YJSK {
             get {
                 return this.AccruedReceiptsField;
             }
             set {
                 if ((this.AccruedReceiptsField.Equals(value) != true)) {
                     this.AccruedReceiptsField = value;
-                    this.RaisePropertyChanged("AccruedReceipts");
+                    this.RaisePropertyChanged("YJSK");
                 }
             }
         }
@@ -301,53 +301,53 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YSXM")]
-        public string TaxableItem {
+        public string YSXM {
             get {
                 return this.TaxableItemField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxableItemField, value) != true)) {
                     this.TaxableItemField = value;
-                    this.RaisePropertyChanged("TaxableItem");
+                    this.RaisePropertyChanged("YSXM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YSXSSR")]
-        public System.Nullable<decimal> TaxableSalesIncome {
+        public System.Nullable<decimal> YSXSSR {
             get {
                 return this.TaxableSalesIncomeField;
             }
             set {
                 if ((this.TaxableSalesIncomeField.Equals(value) != true)) {
                     this.TaxableSalesIncomeField = value;
-                    this.RaisePropertyChanged("TaxableSalesIncome");
+                    this.RaisePropertyChanged("YSXSSR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YZL")]
-        public System.Nullable<decimal> LevyRate {
+        public System.Nullable<decimal> YZL {
             get {
                 return this.LevyRateField;
             }
             set {
                 if ((this.LevyRateField.Equals(value) != true)) {
                     this.LevyRateField = value;
-                    this.RaisePropertyChanged("LevyRate");
+                    this.RaisePropertyChanged("YZL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -393,144 +393,144 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string TotalField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQFSJX")]
-        public System.Nullable<decimal> CurrentPeriodInputTax {
+        public System.Nullable<decimal> BQFSJX {
             get {
                 return this.CurrentPeriodInputTaxField;
             }
             set {
                 if ((this.CurrentPeriodInputTaxField.Equals(value) != true)) {
                     this.CurrentPeriodInputTaxField = value;
-                    this.RaisePropertyChanged("CurrentPeriodInputTax");
+                    this.RaisePropertyChanged("BQFSJX");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BQSJDKE")]
-        public System.Nullable<decimal> CurrentPeriodDeductibleAmount {
+        public System.Nullable<decimal> BQSJDKE {
             get {
                 return this.CurrentPeriodDeductibleAmountField;
             }
             set {
                 if ((this.CurrentPeriodDeductibleAmountField.Equals(value) != true)) {
                     this.CurrentPeriodDeductibleAmountField = value;
-                    this.RaisePropertyChanged("CurrentPeriodDeductibleAmount");
+                    this.RaisePropertyChanged("BQSJDKE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperationUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationUnitCodeField, value) != true)) {
                     this.OperationUnitCodeField = value;
-                    this.RaisePropertyChanged("OperationUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationUnitSequenceField;
             }
             set {
                 if ((this.OperationUnitSequenceField.Equals(value) != true)) {
                     this.OperationUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperationUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FZCSS")]
-        public System.Nullable<decimal> LocalSurchargeBase {
+        public System.Nullable<decimal> FZCSS {
             get {
                 return this.LocalSurchargeBaseField;
             }
             set {
                 if ((this.LocalSurchargeBaseField.Equals(value) != true)) {
                     this.LocalSurchargeBaseField = value;
-                    this.RaisePropertyChanged("LocalSurchargeBase");
+                    this.RaisePropertyChanged("FZCSS");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="MSHWY")]
-        public System.Nullable<decimal> ExemptSalesAmount {
+        public System.Nullable<decimal> MSHWY {
             get {
                 return this.ExemptSalesAmountField;
             }
             set {
                 if ((this.ExemptSalesAmountField.Equals(value) != true)) {
                     this.ExemptSalesAmountField = value;
-                    this.RaisePropertyChanged("ExemptSalesAmount");
+                    this.RaisePropertyChanged("MSHWY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QT")]
-        public System.Nullable<decimal> OtherAmount {
+        public System.Nullable<decimal> QT {
             get {
                 return this.OtherAmountField;
             }
             set {
                 if ((this.OtherAmountField.Equals(value) != true)) {
                     this.OtherAmountField = value;
-                    this.RaisePropertyChanged("OtherAmount");
+                    this.RaisePropertyChanged("QT");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XJ")]
-        public System.Nullable<decimal> Subtotal {
+        public System.Nullable<decimal> XJ {
             get {
                 return this.SubtotalField;
             }
             set {
                 if ((this.SubtotalField.Equals(value) != true)) {
                     this.SubtotalField = value;
-                    this.RaisePropertyChanged("Subtotal");
+                    this.RaisePropertyChanged("XJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -576,27 +576,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string TaxItemField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
@@ -615,105 +615,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remark {
+        public string BZ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperationUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationUnitCodeField, value) != true)) {
                     this.OperationUnitCodeField = value;
-                    this.RaisePropertyChanged("OperationUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationUnitSequenceField;
             }
             set {
                 if ((this.OperationUnitSequenceField.Equals(value) != true)) {
                     this.OperationUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperationUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="XSE")]
-        public System.Nullable<decimal> SalesAmount {
+        public System.Nullable<decimal> XSE {
             get {
                 return this.SalesAmountField;
             }
             set {
                 if ((this.SalesAmountField.Equals(value) != true)) {
                     this.SalesAmountField = value;
-                    this.RaisePropertyChanged("SalesAmount");
+                    this.RaisePropertyChanged("XSE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YJSK")]
-        public System.Nullable<decimal> AccruedReceipts {
+        public System.Nullable<decimal> YJSK {
             get {
                 return this.AccruedReceiptsField;
             }
             set {
                 if ((this.AccruedReceiptsField.Equals(value) != true)) {
                     this.AccruedReceiptsField = value;
-                    this.RaisePropertyChanged("AccruedReceipts");
+                    this.RaisePropertyChanged("YJSK");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YZL")]
-        public System.Nullable<decimal> LevyRate {
+        public System.Nullable<decimal> YZL {
             get {
                 return this.LevyRateField;
             }
             set {
                 if ((this.LevyRateField.Equals(value) != true)) {
                     this.LevyRateField = value;
-                    this.RaisePropertyChanged("LevyRate");
+                    this.RaisePropertyChanged("YZL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZSXM")]
-        public string TaxItem {
+        public string ZSXM {
             get {
                 return this.TaxItemField;
             }
             set {
                 if ((object.ReferenceEquals(this.TaxItemField, value) != true)) {
                     this.TaxItemField = value;
-                    this.RaisePropertyChanged("TaxItem");
+                    this.RaisePropertyChanged("ZSXM");
                 }
             }
         }
@@ -756,92 +756,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string TotalField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remark {
+        public string BZ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperationUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationUnitCodeField, value) != true)) {
                     this.OperationUnitCodeField = value;
-                    this.RaisePropertyChanged("OperationUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationUnitSequenceField;
             }
             set {
                 if ((this.OperationUnitSequenceField.Equals(value) != true)) {
                     this.OperationUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperationUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FPDM")]
-        public string InvoiceCode {
+        public string FPDM {
             get {
                 return this.InvoiceCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.InvoiceCodeField, value) != true)) {
                     this.InvoiceCodeField = value;
-                    this.RaisePropertyChanged("InvoiceCode");
+                    this.RaisePropertyChanged("FPDM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.AmountField;
             }
             set {
                 if ((this.AmountField.Equals(value) != true)) {
                     this.AmountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
@@ -860,27 +860,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RZJHYF")]
-        public string InvoiceCertificationMonth {
+        public string RZJHYF {
             get {
                 return this.InvoiceCertificationMonthField;
             }
             set {
                 if ((object.ReferenceEquals(this.InvoiceCertificationMonthField, value) != true)) {
                     this.InvoiceCertificationMonthField = value;
-                    this.RaisePropertyChanged("InvoiceCertificationMonth");
+                    this.RaisePropertyChanged("RZJHYF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -941,209 +941,209 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string TotalField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationUnitCode {
+        public string CZWDBH {
             get {
                 return this.OperationUnitCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationUnitCodeField, value) != true)) {
                     this.OperationUnitCodeField = value;
-                    this.RaisePropertyChanged("OperationUnitCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationUnitSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationUnitSequenceField;
             }
             set {
                 if ((this.OperationUnitSequenceField.Equals(value) != true)) {
                     this.OperationUnitSequenceField = value;
-                    this.RaisePropertyChanged("OperationUnitSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="F_CLBG_ZJ")]
-        public string ChangeRecordTotal {
+        public string F_CLBG_ZJ {
             get {
                 return this.ChangeRecordTotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.ChangeRecordTotalField, value) != true)) {
                     this.ChangeRecordTotalField = value;
-                    this.RaisePropertyChanged("ChangeRecordTotal");
+                    this.RaisePropertyChanged("F_CLBG_ZJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GQZFE_GY")]
-        public System.Nullable<double> EquityTransferAmount {
+        public System.Nullable<double> GQZFE_GY {
             get {
                 return this.EquityTransferAmountField;
             }
             set {
                 if ((this.EquityTransferAmountField.Equals(value) != true)) {
                     this.EquityTransferAmountField = value;
-                    this.RaisePropertyChanged("EquityTransferAmount");
+                    this.RaisePropertyChanged("GQZFE_GY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GQZFE_GY2")]
-        public System.Nullable<double> EquityTransferAmountSecondary {
+        public System.Nullable<double> GQZFE_GY2 {
             get {
                 return this.EquityTransferAmountSecondaryField;
             }
             set {
                 if ((this.EquityTransferAmountSecondaryField.Equals(value) != true)) {
                     this.EquityTransferAmountSecondaryField = value;
-                    this.RaisePropertyChanged("EquityTransferAmountSecondary");
+                    this.RaisePropertyChanged("GQZFE_GY2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdaterName {
+        public string GXR {
             get {
                 return this.UpdaterNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdaterNameField, value) != true)) {
                     this.UpdaterNameField = value;
-                    this.RaisePropertyChanged("UpdaterName");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdateTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdateTimeField;
             }
             set {
                 if ((this.UpdateTimeField.Equals(value) != true)) {
                     this.UpdateTimeField = value;
-                    this.RaisePropertyChanged("UpdateTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HBJYZFZE")]
-        public System.Nullable<double> PaidTotalAmount {
+        public System.Nullable<double> HBJYZFZE {
             get {
                 return this.PaidTotalAmountField;
             }
             set {
                 if ((this.PaidTotalAmountField.Equals(value) != true)) {
                     this.PaidTotalAmountField = value;
-                    this.RaisePropertyChanged("PaidTotalAmount");
+                    this.RaisePropertyChanged("HBJYZFZE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HBJYZFZE2")]
-        public System.Nullable<double> PaidTotalAmountSecondary {
+        public System.Nullable<double> HBJYZFZE2 {
             get {
                 return this.PaidTotalAmountSecondaryField;
             }
             set {
                 if ((this.PaidTotalAmountSecondaryField.Equals(value) != true)) {
                     this.PaidTotalAmountSecondaryField = value;
-                    this.RaisePropertyChanged("PaidTotalAmountSecondary");
+                    this.RaisePropertyChanged("HBJYZFZE2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HBQYMC")]
-        public string MergedEnterpriseName {
+        public string HBQYMC {
             get {
                 return this.MergedEnterpriseNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.MergedEnterpriseNameField, value) != true)) {
                     this.MergedEnterpriseNameField = value;
-                    this.RaisePropertyChanged("MergedEnterpriseName");
+                    this.RaisePropertyChanged("HBQYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HBQYSH")]
-        public string MergedTaxpayerId {
+        public string HBQYSH {
             get {
                 return this.MergedTaxpayerIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.MergedTaxpayerIdField, value) != true)) {
                     this.MergedTaxpayerIdField = value;
-                    this.RaisePropertyChanged("MergedTaxpayerId");
+                    this.RaisePropertyChanged("HBQYSH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HBQYSWJG")]
-        public string MergedTaxAuthority {
+        public string HBQYSWJG {
             get {
                 return this.MergedTaxAuthorityField;
             }
             set {
                 if ((object.ReferenceEquals(this.MergedTaxAuthorityField, value) != true)) {
                     this.MergedTaxAuthorityField = value;
-                    this.RaisePropertyChanged("MergedTaxAuthority");
+                    this.RaisePropertyChanged("HBQYSWJG");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SBQYMC")]
-        public string ReportingEnterpriseName {
+        public string SBQYMC {
             get {
                 return this.ReportingEnterpriseNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportingEnterpriseNameField, value) != true)) {
                     this.ReportingEnterpriseNameField = value;
-                    this.RaisePropertyChanged("ReportingEnterpriseName");
+                    this.RaisePropertyChanged("SBQYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZFZEBL")]
-        public System.Nullable<double> ShareRatio {
+        public System.Nullable<double> ZFZEBL {
             get {
                 return this.ShareRatioField;
             }
             set {
                 if ((this.ShareRatioField.Equals(value) != true)) {
                     this.ShareRatioField = value;
-                    this.RaisePropertyChanged("ShareRatio");
+                    this.RaisePropertyChanged("ZFZEBL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZFZEBL2")]
-        public System.Nullable<double> ShareRatioSecondary {
+        public System.Nullable<double> ZFZEBL2 {
             get {
                 return this.ShareRatioSecondaryField;
             }
             set {
                 if ((this.ShareRatioSecondaryField.Equals(value) != true)) {
                     this.ShareRatioSecondaryField = value;
-                    this.RaisePropertyChanged("ShareRatioSecondary");
+                    this.RaisePropertyChanged("ZFZEBL2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Total {
+        public string ZJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((object.ReferenceEquals(this.TotalField, value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -73,40 +73,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Line1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Line2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Line2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Line3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Line3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
@@ -211,53 +211,53 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Line1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Line2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Line2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Line3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Line3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Line4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("Line4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
@@ -365,66 +365,66 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Line1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Line2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Line2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Line3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Line3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Line4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("Line4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Line5 {
+        public string L5 {
             get {
                 return this.L5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L5Field, value) != true)) {
                     this.L5Field = value;
-                    this.RaisePropertyChanged("Line5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
@@ -535,79 +535,79 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Line1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Line2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Line2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Line3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Line3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Line4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("Line4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Line5 {
+        public string L5 {
             get {
                 return this.L5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L5Field, value) != true)) {
                     this.L5Field = value;
-                    this.RaisePropertyChanged("Line5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Line6 {
+        public string L6 {
             get {
                 return this.L6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L6Field, value) != true)) {
                     this.L6Field = value;
-                    this.RaisePropertyChanged("Line6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
@@ -721,92 +721,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Line1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Line2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Line2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Line3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Line3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Line4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("Line4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Line5 {
+        public string L5 {
             get {
                 return this.L5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L5Field, value) != true)) {
                     this.L5Field = value;
-                    this.RaisePropertyChanged("Line5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Line6 {
+        public string L6 {
             get {
                 return this.L6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L6Field, value) != true)) {
                     this.L6Field = value;
-                    this.RaisePropertyChanged("Line6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string Line7 {
+        public string L7 {
             get {
                 return this.L7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L7Field, value) != true)) {
                     this.L7Field = value;
-                    this.RaisePropertyChanged("Line7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
@@ -923,105 +923,105 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public string Line1 {
+        public string L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L1Field, value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public string Line2 {
+        public string L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L2Field, value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Line2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public string Line3 {
+        public string L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L3Field, value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Line3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public string Line4 {
+        public string L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L4Field, value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("Line4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public string Line5 {
+        public string L5 {
             get {
                 return this.L5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L5Field, value) != true)) {
                     this.L5Field = value;
-                    this.RaisePropertyChanged("Line5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public string Line6 {
+        public string L6 {
             get {
                 return this.L6Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L6Field, value) != true)) {
                     this.L6Field = value;
-                    this.RaisePropertyChanged("Line6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public string Line7 {
+        public string L7 {
             get {
                 return this.L7Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L7Field, value) != true)) {
                     this.L7Field = value;
-                    this.RaisePropertyChanged("Line7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public string Line8 {
+        public string L8 {
             get {
                 return this.L8Field;
             }
             set {
                 if ((object.ReferenceEquals(this.L8Field, value) != true)) {
                     this.L8Field = value;
-                    this.RaisePropertyChanged("Line8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }

@@ -2,13 +2,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     
     
     /// <summary>
-    /// Represents the Entity for &lt;see cref="DeductibleInputTaxEntity"/&gt;
+    /// Represents the Entity for &lt;see cref="SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity"/&gt;
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(Name="SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    public class DeductibleInputTaxEntity : BaseEntity {
+    public class SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity : BaseEntity {
         
         /// <summary>
         /// Marked optional so a payload without this element still deserializes under the binary
@@ -58,7 +58,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// property is harmless, but changing this name breaks the exchange with the service.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
@@ -68,39 +68,39 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 // the same instance or null over null raises nothing.
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnIndexField;
             }
@@ -110,7 +110,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 // not.
                 if ((this.ColumnIndexField.Equals(value) != true)) {
                     this.ColumnIndexField = value;
-                    this.RaisePropertyChanged("ColumnIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -119,7 +119,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// Gets or sets the '金额' value.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JE")]
-        public System.Nullable<decimal> Amount {
+        public System.Nullable<decimal> JE {
             get {
                 return this.AmountField;
             }
@@ -128,7 +128,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 // value and raises no notice; the scale the caller passed is then lost.
                 if ((this.AmountField.Equals(value) != true)) {
                     this.AmountField = value;
-                    this.RaisePropertyChanged("Amount");
+                    this.RaisePropertyChanged("JE");
                 }
             }
         }
@@ -137,14 +137,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// Gets or sets the '栏次' value.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="LC")]
-        public string LineNumber {
+        public string LC {
             get {
                 return this.LineNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.LineNumberField, value) != true)) {
                     this.LineNumberField = value;
-                    this.RaisePropertyChanged("LineNumber");
+                    this.RaisePropertyChanged("LC");
                 }
             }
         }
@@ -153,14 +153,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// Gets or sets the '税额' value.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SE")]
-        public System.Nullable<decimal> TaxAmount {
+        public System.Nullable<decimal> SE {
             get {
                 return this.TaxAmountField;
             }
             set {
                 if ((this.TaxAmountField.Equals(value) != true)) {
                     this.TaxAmountField = value;
-                    this.RaisePropertyChanged("TaxAmount");
+                    this.RaisePropertyChanged("SE");
                 }
             }
         }
@@ -169,31 +169,31 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// Gets or sets the '项目' value.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         /// <summary>
-        /// Every entity here maps Remark to the same wire name, so shared handling code may rely on
+        /// Every entity here maps ZJ to the same wire name, so shared handling code may rely on
         /// it matching across all of them.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -246,27 +246,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string RemarkField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
@@ -276,7 +276,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// update; keep it in step with any rename.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BQBDCJXSEZJE")]
-        public System.Nullable<decimal> CurrentRealEstateInputTaxAdded {
+        public System.Nullable<decimal> BQBDCJXSEZJE {
             get {
                 return this.CurrentRealEstateInputTaxAddedField;
             }
@@ -285,72 +285,72 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 // reading the property sees the new value.
                 if ((this.CurrentRealEstateInputTaxAddedField.Equals(value) != true)) {
                     this.CurrentRealEstateInputTaxAddedField = value;
-                    this.RaisePropertyChanged("CurrentRealEstateInputTaxAdded");
+                    this.RaisePropertyChanged("BQBDCJXSEZJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BQKDKBDCJXSE")]
-        public System.Nullable<decimal> CurrentDeductibleInputTax {
+        public System.Nullable<decimal> BQKDKBDCJXSE {
             get {
                 return this.CurrentDeductibleInputTaxField;
             }
             set {
                 if ((this.CurrentDeductibleInputTaxField.Equals(value) != true)) {
                     this.CurrentDeductibleInputTaxField = value;
-                    this.RaisePropertyChanged("CurrentDeductibleInputTax");
+                    this.RaisePropertyChanged("BQKDKBDCJXSE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BQYYBDDKJXSE")]
-        public System.Nullable<decimal> CurrentNonDeductibleInputTax {
+        public System.Nullable<decimal> BQYYBDDKJXSE {
             get {
                 return this.CurrentNonDeductibleInputTaxField;
             }
             set {
                 if ((this.CurrentNonDeductibleInputTaxField.Equals(value) != true)) {
                     this.CurrentNonDeductibleInputTaxField = value;
-                    this.RaisePropertyChanged("CurrentNonDeductibleInputTax");
+                    this.RaisePropertyChanged("BQYYBDDKJXSE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BQZCDDDKBDCJXSE")]
-        public System.Nullable<decimal> CurrentTransferredOutInputTax {
+        public System.Nullable<decimal> BQZCDDDKBDCJXSE {
             get {
                 return this.CurrentTransferredOutInputTaxField;
             }
             set {
                 if ((this.CurrentTransferredOutInputTaxField.Equals(value) != true)) {
                     this.CurrentTransferredOutInputTaxField = value;
-                    this.RaisePropertyChanged("CurrentTransferredOutInputTax");
+                    this.RaisePropertyChanged("BQZCDDDKBDCJXSE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnIndexField;
             }
             set {
                 if ((this.ColumnIndexField.Equals(value) != true)) {
                     this.ColumnIndexField = value;
-                    this.RaisePropertyChanged("ColumnIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -361,14 +361,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// consistent.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="QCDDKBDCJXSE")]
-        public System.Nullable<decimal> OpeningDeductibleInputTax {
+        public System.Nullable<decimal> QCDDKBDCJXSE {
             get {
                 return this.OpeningDeductibleInputTaxField;
             }
             set {
                 if ((this.OpeningDeductibleInputTaxField.Equals(value) != true)) {
                     this.OpeningDeductibleInputTaxField = value;
-                    this.RaisePropertyChanged("OpeningDeductibleInputTax");
+                    this.RaisePropertyChanged("QCDDKBDCJXSE");
                 }
             }
         }
@@ -378,40 +378,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// 130.00 only if the caller sets it; these setters leave it unchanged.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="QMDDKBDCJXSE")]
-        public System.Nullable<decimal> ClosingDeductibleInputTax {
+        public System.Nullable<decimal> QMDDKBDCJXSE {
             get {
                 return this.ClosingDeductibleInputTaxField;
             }
             set {
                 if ((this.ClosingDeductibleInputTaxField.Equals(value) != true)) {
                     this.ClosingDeductibleInputTaxField = value;
-                    this.RaisePropertyChanged("ClosingDeductibleInputTax");
+                    this.RaisePropertyChanged("QMDDKBDCJXSE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
     }
     
     /// <summary>
-    /// Represents the Entity for &lt;see cref="CumulativeDeclarationEntity"/&gt;
+    /// Represents the Entity for &lt;see cref="SB_YBNSR_ZZSSBTLJSJJNSSBBEntity"/&gt;
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(Name="SB_YBNSR_ZZSSBTLJSJJNSSBBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    public class CumulativeDeclarationEntity : BaseEntity {
+    public class SB_YBNSR_ZZSSBTLJSJJNSSBBEntity : BaseEntity {
         
         [global::System.Runtime.Serialization.OptionalField(VersionAdded=1)]
         private string ReportItemCodeField;
@@ -442,27 +442,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string RemarkField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
@@ -471,92 +471,92 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// A nullable decimal; null here is distinct from zero for the cumulative total.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BNSBLJ")]
-        public System.Nullable<decimal> CumulativeDeclaredAmount {
+        public System.Nullable<decimal> BNSBLJ {
             get {
                 return this.CumulativeDeclaredAmountField;
             }
             set {
                 if ((this.CumulativeDeclaredAmountField.Equals(value) != true)) {
                     this.CumulativeDeclaredAmountField = value;
-                    this.RaisePropertyChanged("CumulativeDeclaredAmount");
+                    this.RaisePropertyChanged("BNSBLJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnIndexField;
             }
             set {
                 if ((this.ColumnIndexField.Equals(value) != true)) {
                     this.ColumnIndexField = value;
-                    this.RaisePropertyChanged("ColumnIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="DQSBS")]
-        public System.Nullable<decimal> CurrentDeclaredCount {
+        public System.Nullable<decimal> DQSBS {
             get {
                 return this.CurrentDeclaredCountField;
             }
             set {
                 if ((this.CurrentDeclaredCountField.Equals(value) != true)) {
                     this.CurrentDeclaredCountField = value;
-                    this.RaisePropertyChanged("CurrentDeclaredCount");
+                    this.RaisePropertyChanged("DQSBS");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
     }
     
     /// <summary>
-    /// Represents the Entity for &lt;see cref="VatPayableEntity"/&gt;
+    /// Represents the Entity for &lt;see cref="SB_YBNSR_ZZSSBZZSYJSKBEntity"/&gt;
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(Name="SB_YBNSR_ZZSSBZZSYJSKBEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    public class VatPayableEntity : BaseEntity {
+    public class SB_YBNSR_ZZSSBZZSYJSKBEntity : BaseEntity {
         
         [global::System.Runtime.Serialization.OptionalField(VersionAdded=1)]
         private string ReportItemCodeField;
@@ -600,53 +600,53 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string RemarkField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnIndexField;
             }
             set {
                 if ((this.ColumnIndexField.Equals(value) != true)) {
                     this.ColumnIndexField = value;
-                    this.RaisePropertyChanged("ColumnIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -656,14 +656,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// because null and zero compare unequal.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="KCJE")]
-        public System.Nullable<decimal> DeductibleAmount {
+        public System.Nullable<decimal> KCJE {
             get {
                 return this.DeductibleAmountField;
             }
             set {
                 if ((this.DeductibleAmountField.Equals(value) != true)) {
                     this.DeductibleAmountField = value;
-                    this.RaisePropertyChanged("DeductibleAmount");
+                    this.RaisePropertyChanged("KCJE");
                 }
             }
         }
@@ -672,79 +672,79 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// Same textual ordering caveat as the other line number strings.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="LC")]
-        public string LineNumber {
+        public string LC {
             get {
                 return this.LineNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.LineNumberField, value) != true)) {
                     this.LineNumberField = value;
-                    this.RaisePropertyChanged("LineNumber");
+                    this.RaisePropertyChanged("LC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XSE")]
-        public System.Nullable<decimal> SalesAmount {
+        public System.Nullable<decimal> XSE {
             get {
                 return this.SalesAmountField;
             }
             set {
                 if ((this.SalesAmountField.Equals(value) != true)) {
                     this.SalesAmountField = value;
-                    this.RaisePropertyChanged("SalesAmount");
+                    this.RaisePropertyChanged("XSE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="YZL")]
-        public System.Nullable<decimal> PayableRate {
+        public System.Nullable<decimal> YZL {
             get {
                 return this.PayableRateField;
             }
             set {
                 if ((this.PayableRateField.Equals(value) != true)) {
                     this.PayableRateField = value;
-                    this.RaisePropertyChanged("PayableRate");
+                    this.RaisePropertyChanged("YZL");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="YZSE")]
-        public string PayableTaxAmount {
+        public string YZSE {
             get {
                 return this.PayableTaxAmountField;
             }
             set {
                 if ((object.ReferenceEquals(this.PayableTaxAmountField, value) != true)) {
                     this.PayableTaxAmountField = value;
-                    this.RaisePropertyChanged("PayableTaxAmount");
+                    this.RaisePropertyChanged("YZSE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -789,53 +789,53 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string RemarkField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.ColumnCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnCodeField, value) != true)) {
                     this.ColumnCodeField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnIndex {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.ColumnIndexField;
             }
             set {
                 if ((this.ColumnIndexField.Equals(value) != true)) {
                     this.ColumnIndexField = value;
-                    this.RaisePropertyChanged("ColumnIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -845,40 +845,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// told apart only by their data contract names.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XSE")]
-        public System.Nullable<decimal> SalesAmount {
+        public System.Nullable<decimal> XSE {
             get {
                 return this.SalesAmountField;
             }
             set {
                 if ((this.SalesAmountField.Equals(value) != true)) {
                     this.SalesAmountField = value;
-                    this.RaisePropertyChanged("SalesAmount");
+                    this.RaisePropertyChanged("XSE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XSSL")]
-        public System.Nullable<decimal> SalesQuantity {
+        public System.Nullable<decimal> XSSL {
             get {
                 return this.SalesQuantityField;
             }
             set {
                 if ((this.SalesQuantityField.Equals(value) != true)) {
                     this.SalesQuantityField = value;
-                    this.RaisePropertyChanged("SalesQuantity");
+                    this.RaisePropertyChanged("XSSL");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Remark {
+        public string ZJ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

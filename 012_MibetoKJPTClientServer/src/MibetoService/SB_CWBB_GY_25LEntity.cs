@@ -16,7 +16,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _TargetName;
 
         [DataMember(Name = "MBMC")]
-        public string TargetName
+        public string MBMC
         {
             get { return _TargetName; }
             set
@@ -24,7 +24,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._TargetName, value))
                 {
                     this._TargetName = value;
-                    this.RaisePropertyChanged("TargetName");
+                    this.RaisePropertyChanged("MBMC");
                 }
             }
         }
@@ -36,7 +36,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// 操作网点编号
         /// </summary>
         [DataMember(Name = "CZWDBH")]
-        public string RecordCode
+        public string CZWDBH
         {
             get { return _RecordCode; }
             set
@@ -44,7 +44,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._RecordCode, value))
                 {
                     this._RecordCode = value;
-                    this.RaisePropertyChanged("RecordCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
@@ -56,7 +56,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// 操作网点序号
         /// </summary>
         [DataMember(Name = "CZWDXH")]
-        public short? RecordIndex
+        public short? CZWDXH
         {
             get { return _RecordIndex; }
             set
@@ -64,7 +64,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (this._RecordIndex != value)
                 {
                     this._RecordIndex = value;
-                    this.RaisePropertyChanged("RecordIndex");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -73,7 +73,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Summary;
 
         [DataMember(Name = "ZJ")]
-        public string Summary
+        public string ZJ
         {
             get { return _Summary; }
             set
@@ -81,7 +81,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Summary, value))
                 {
                     this._Summary = value;
-                    this.RaisePropertyChanged("Summary");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }
@@ -90,7 +90,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _GroupSummary;
 
         [DataMember(Name = "F_GNZJ")]
-        public string GroupSummary
+        public string F_GNZJ
         {
             get { return _GroupSummary; }
             set
@@ -98,7 +98,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._GroupSummary, value))
                 {
                     this._GroupSummary = value;
-                    this.RaisePropertyChanged("GroupSummary");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
@@ -107,7 +107,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item1;
 
         [DataMember(Name = "L1")]
-        public string Item1
+        public string L1
         {
             get { return _Item1; }
             set
@@ -115,7 +115,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item1, value))
                 {
                     this._Item1 = value;
-                    this.RaisePropertyChanged("Item1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
@@ -124,7 +124,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item2;
 
         [DataMember(Name = "L2")]
-        public string Item2
+        public string L2
         {
             get { return _Item2; }
             set
@@ -132,7 +132,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item2, value))
                 {
                     this._Item2 = value;
-                    this.RaisePropertyChanged("Item2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
@@ -141,7 +141,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item3;
 
         [DataMember(Name = "L3")]
-        public string Item3
+        public string L3
         {
             get { return _Item3; }
             set
@@ -149,7 +149,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item3, value))
                 {
                     this._Item3 = value;
-                    this.RaisePropertyChanged("Item3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
@@ -158,7 +158,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item4;
 
         [DataMember(Name = "L4")]
-        public string Item4
+        public string L4
         {
             get { return _Item4; }
             set
@@ -166,7 +166,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item4, value))
                 {
                     this._Item4 = value;
-                    this.RaisePropertyChanged("Item4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
@@ -175,7 +175,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item5;
 
         [DataMember(Name = "L5")]
-        public string Item5
+        public string L5
         {
             get { return _Item5; }
             set
@@ -183,7 +183,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item5, value))
                 {
                     this._Item5 = value;
-                    this.RaisePropertyChanged("Item5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
@@ -192,7 +192,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item6;
 
         [DataMember(Name = "L6")]
-        public string Item6
+        public string L6
         {
             get { return _Item6; }
             set
@@ -200,7 +200,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item6, value))
                 {
                     this._Item6 = value;
-                    this.RaisePropertyChanged("Item6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
@@ -209,7 +209,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item7;
 
         [DataMember(Name = "L7")]
-        public string Item7
+        public string L7
         {
             get { return _Item7; }
             set
@@ -217,7 +217,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item7, value))
                 {
                     this._Item7 = value;
-                    this.RaisePropertyChanged("Item7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
@@ -226,7 +226,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item8;
 
         [DataMember(Name = "L8")]
-        public string Item8
+        public string L8
         {
             get { return _Item8; }
             set
@@ -234,7 +234,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item8, value))
                 {
                     this._Item8 = value;
-                    this.RaisePropertyChanged("Item8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
@@ -243,7 +243,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item9;
 
         [DataMember(Name = "L9")]
-        public string Item9
+        public string L9
         {
             get { return _Item9; }
             set
@@ -251,7 +251,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item9, value))
                 {
                     this._Item9 = value;
-                    this.RaisePropertyChanged("Item9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
@@ -260,7 +260,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item10;
 
         [DataMember(Name = "L10")]
-        public string Item10
+        public string L10
         {
             get { return _Item10; }
             set
@@ -268,7 +268,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item10, value))
                 {
                     this._Item10 = value;
-                    this.RaisePropertyChanged("Item10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
@@ -277,7 +277,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item11;
 
         [DataMember(Name = "L11")]
-        public string Item11
+        public string L11
         {
             get { return _Item11; }
             set
@@ -285,7 +285,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item11, value))
                 {
                     this._Item11 = value;
-                    this.RaisePropertyChanged("Item11");
+                    this.RaisePropertyChanged("L11");
                 }
             }
         }
@@ -294,7 +294,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item12;
 
         [DataMember(Name = "L12")]
-        public string Item12
+        public string L12
         {
             get { return _Item12; }
             set
@@ -302,7 +302,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item12, value))
                 {
                     this._Item12 = value;
-                    this.RaisePropertyChanged("Item12");
+                    this.RaisePropertyChanged("L12");
                 }
             }
         }
@@ -311,7 +311,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item13;
 
         [DataMember(Name = "L13")]
-        public string Item13
+        public string L13
         {
             get { return _Item13; }
             set
@@ -319,7 +319,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item13, value))
                 {
                     this._Item13 = value;
-                    this.RaisePropertyChanged("Item13");
+                    this.RaisePropertyChanged("L13");
                 }
             }
         }
@@ -328,7 +328,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item14;
 
         [DataMember(Name = "L14")]
-        public string Item14
+        public string L14
         {
             get { return _Item14; }
             set
@@ -336,7 +336,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item14, value))
                 {
                     this._Item14 = value;
-                    this.RaisePropertyChanged("Item14");
+                    this.RaisePropertyChanged("L14");
                 }
             }
         }
@@ -345,7 +345,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item15;
 
         [DataMember(Name = "L15")]
-        public string Item15
+        public string L15
         {
             get { return _Item15; }
             set
@@ -353,7 +353,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item15, value))
                 {
                     this._Item15 = value;
-                    this.RaisePropertyChanged("Item15");
+                    this.RaisePropertyChanged("L15");
                 }
             }
         }
@@ -362,7 +362,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item16;
 
         [DataMember(Name = "L16")]
-        public string Item16
+        public string L16
         {
             get { return _Item16; }
             set
@@ -370,7 +370,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item16, value))
                 {
                     this._Item16 = value;
-                    this.RaisePropertyChanged("Item16");
+                    this.RaisePropertyChanged("L16");
                 }
             }
         }
@@ -379,7 +379,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item17;
 
         [DataMember(Name = "L17")]
-        public string Item17
+        public string L17
         {
             get { return _Item17; }
             set
@@ -387,7 +387,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item17, value))
                 {
                     this._Item17 = value;
-                    this.RaisePropertyChanged("Item17");
+                    this.RaisePropertyChanged("L17");
                 }
             }
         }
@@ -396,7 +396,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item18;
 
         [DataMember(Name = "L18")]
-        public string Item18
+        public string L18
         {
             get { return _Item18; }
             set
@@ -404,7 +404,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item18, value))
                 {
                     this._Item18 = value;
-                    this.RaisePropertyChanged("Item18");
+                    this.RaisePropertyChanged("L18");
                 }
             }
         }
@@ -413,7 +413,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item19;
 
         [DataMember(Name = "L19")]
-        public string Item19
+        public string L19
         {
             get { return _Item19; }
             set
@@ -421,7 +421,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item19, value))
                 {
                     this._Item19 = value;
-                    this.RaisePropertyChanged("Item19");
+                    this.RaisePropertyChanged("L19");
                 }
             }
         }
@@ -430,7 +430,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item20;
 
         [DataMember(Name = "L20")]
-        public string Item20
+        public string L20
         {
             get { return _Item20; }
             set
@@ -438,7 +438,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item20, value))
                 {
                     this._Item20 = value;
-                    this.RaisePropertyChanged("Item20");
+                    this.RaisePropertyChanged("L20");
                 }
             }
         }
@@ -447,7 +447,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item21;
 
         [DataMember(Name = "L21")]
-        public string Item21
+        public string L21
         {
             get { return _Item21; }
             set
@@ -455,7 +455,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item21, value))
                 {
                     this._Item21 = value;
-                    this.RaisePropertyChanged("Item21");
+                    this.RaisePropertyChanged("L21");
                 }
             }
         }
@@ -464,7 +464,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item22;
 
         [DataMember(Name = "L22")]
-        public string Item22
+        public string L22
         {
             get { return _Item22; }
             set
@@ -472,7 +472,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item22, value))
                 {
                     this._Item22 = value;
-                    this.RaisePropertyChanged("Item22");
+                    this.RaisePropertyChanged("L22");
                 }
             }
         }
@@ -481,7 +481,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item23;
 
         [DataMember(Name = "L23")]
-        public string Item23
+        public string L23
         {
             get { return _Item23; }
             set
@@ -489,7 +489,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item23, value))
                 {
                     this._Item23 = value;
-                    this.RaisePropertyChanged("Item23");
+                    this.RaisePropertyChanged("L23");
                 }
             }
         }
@@ -498,7 +498,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item24;
 
         [DataMember(Name = "L24")]
-        public string Item24
+        public string L24
         {
             get { return _Item24; }
             set
@@ -506,7 +506,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item24, value))
                 {
                     this._Item24 = value;
-                    this.RaisePropertyChanged("Item24");
+                    this.RaisePropertyChanged("L24");
                 }
             }
         }
@@ -515,7 +515,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string _Item25;
 
         [DataMember(Name = "L25")]
-        public string Item25
+        public string L25
         {
             get { return _Item25; }
             set
@@ -523,7 +523,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this._Item25, value))
                 {
                     this._Item25 = value;
-                    this.RaisePropertyChanged("Item25");
+                    this.RaisePropertyChanged("L25");
                 }
             }
         }

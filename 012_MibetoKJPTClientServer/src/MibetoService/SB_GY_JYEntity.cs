@@ -73,46 +73,46 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// property names.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBSX")]
-        public string VersionSequence {
+        public string BBSX {
             get {
                 return this.BBSXField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBSXField, value) != true)) {
                     this.BBSXField = value;
-                    this.RaisePropertyChanged("VersionSequence");
+                    this.RaisePropertyChanged("BBSX");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="F_GNZJ")]
-        public string FunctionCode {
+        public string F_GNZJ {
             get {
                 return this.F_GNZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.F_GNZJField, value) != true)) {
                     this.F_GNZJField = value;
-                    this.RaisePropertyChanged("FunctionCode");
+                    this.RaisePropertyChanged("F_GNZJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.GXRField;
             }
             set {
                 if ((object.ReferenceEquals(this.GXRField, value) != true)) {
                     this.GXRField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.DateTime UpdatedAt {
+        public System.DateTime GXSJ {
             get {
                 return this.GXSJField;
             }
@@ -121,33 +121,33 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 // notification, and setting MinValue over MinValue raises none.
                 if ((this.GXSJField.Equals(value) != true)) {
                     this.GXSJField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GZ")]
-        public string WorkItem {
+        public string GZ {
             get {
                 return this.GZField;
             }
             set {
                 if ((object.ReferenceEquals(this.GZField, value) != true)) {
                     this.GZField = value;
-                    this.RaisePropertyChanged("WorkItem");
+                    this.RaisePropertyChanged("GZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JDSZ")]
-        public string ProgressSettings {
+        public string JDSZ {
             get {
                 return this.JDSZField;
             }
             set {
                 if ((object.ReferenceEquals(this.JDSZField, value) != true)) {
                     this.JDSZField = value;
-                    this.RaisePropertyChanged("ProgressSettings");
+                    this.RaisePropertyChanged("JDSZ");
                 }
             }
         }
@@ -157,66 +157,66 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// parsing of them here.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JSGZ")]
-        public string CalculationRule {
+        public string JSGZ {
             get {
                 return this.JSGZField;
             }
             set {
                 if ((object.ReferenceEquals(this.JSGZField, value) != true)) {
                     this.JSGZField = value;
-                    this.RaisePropertyChanged("CalculationRule");
+                    this.RaisePropertyChanged("JSGZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JSGZL")]
-        public string CalculationRuleLevel {
+        public string JSGZL {
             get {
                 return this.JSGZLField;
             }
             set {
                 if ((object.ReferenceEquals(this.JSGZLField, value) != true)) {
                     this.JSGZLField = value;
-                    this.RaisePropertyChanged("CalculationRuleLevel");
+                    this.RaisePropertyChanged("JSGZL");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JSGZR")]
-        public string CalculationRuleRight {
+        public string JSGZR {
             get {
                 return this.JSGZRField;
             }
             set {
                 if ((object.ReferenceEquals(this.JSGZRField, value) != true)) {
                     this.JSGZRField = value;
-                    this.RaisePropertyChanged("CalculationRuleRight");
+                    this.RaisePropertyChanged("JSGZR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JYSX")]
-        public string TransactionItem {
+        public string JYSX {
             get {
                 return this.JYSXField;
             }
             set {
                 if ((object.ReferenceEquals(this.JYSXField, value) != true)) {
                     this.JYSXField = value;
-                    this.RaisePropertyChanged("TransactionItem");
+                    this.RaisePropertyChanged("JYSX");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="QYBZ")]
-        public string EnterpriseFlag {
+        public string QYBZ {
             get {
                 return this.QYBZField;
             }
             set {
                 if ((object.ReferenceEquals(this.QYBZField, value) != true)) {
                     this.QYBZField = value;
-                    this.RaisePropertyChanged("EnterpriseFlag");
+                    this.RaisePropertyChanged("QYBZ");
                 }
             }
         }
@@ -226,79 +226,79 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// text that does not parse.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="QZ")]
-        public string Weight {
+        public string QZ {
             get {
                 return this.QZField;
             }
             set {
                 if ((object.ReferenceEquals(this.QZField, value) != true)) {
                     this.QZField = value;
-                    this.RaisePropertyChanged("Weight");
+                    this.RaisePropertyChanged("QZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="QZJY")]
-        public string WeightAdvice {
+        public string QZJY {
             get {
                 return this.QZJYField;
             }
             set {
                 if ((object.ReferenceEquals(this.QZJYField, value) != true)) {
                     this.QZJYField = value;
-                    this.RaisePropertyChanged("WeightAdvice");
+                    this.RaisePropertyChanged("QZJY");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XXBM")]
-        public string InfoCode {
+        public string XXBM {
             get {
                 return this.XXBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.XXBMField, value) != true)) {
                     this.XXBMField = value;
-                    this.RaisePropertyChanged("InfoCode");
+                    this.RaisePropertyChanged("XXBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XXNR")]
-        public string InfoContent {
+        public string XXNR {
             get {
                 return this.XXNRField;
             }
             set {
                 if ((object.ReferenceEquals(this.XXNRField, value) != true)) {
                     this.XXNRField = value;
-                    this.RaisePropertyChanged("InfoContent");
+                    this.RaisePropertyChanged("XXNR");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XXNRY")]
-        public string InfoContentNote {
+        public string XXNRY {
             get {
                 return this.XXNRYField;
             }
             set {
                 if ((object.ReferenceEquals(this.XXNRYField, value) != true)) {
                     this.XXNRYField = value;
-                    this.RaisePropertyChanged("InfoContentNote");
+                    this.RaisePropertyChanged("XXNRY");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Certificate {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Certificate");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -321,7 +321,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string CodeField;
 
         [DataMember(Name = "F_BBMB_ZJ")]
-        public string BbmbCode
+        public string F_BBMB_ZJ
         {
             get { return this.BbmbCodeField; }
             set
@@ -329,7 +329,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.BbmbCodeField, value))
                 {
                     this.BbmbCodeField = value;
-                    this.RaisePropertyChanged("BbmbCode");
+                    this.RaisePropertyChanged("F_BBMB_ZJ");
                 }
             }
         }
@@ -349,7 +349,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L1")]
-        public string Line1
+        public string L1
         {
             get { return this.Line1Field; }
             set
@@ -357,13 +357,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line1Field, value))
                 {
                     this.Line1Field = value;
-                    this.RaisePropertyChanged("Line1");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
 
         [DataMember(Name = "L10")]
-        public string Line10
+        public string L10
         {
             get { return this.Line10Field; }
             set
@@ -371,7 +371,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line10Field, value))
                 {
                     this.Line10Field = value;
-                    this.RaisePropertyChanged("Line10");
+                    this.RaisePropertyChanged("L10");
                 }
             }
         }
@@ -419,7 +419,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L11")]
-        public string Line11
+        public string L11
         {
             get { return this.Line11Field; }
             set
@@ -427,7 +427,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line11Field, value))
                 {
                     this.Line11Field = value;
-                    this.RaisePropertyChanged("Line11");
+                    this.RaisePropertyChanged("L11");
                 }
             }
         }
@@ -475,7 +475,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L12")]
-        public string Line12
+        public string L12
         {
             get { return this.Line12Field; }
             set
@@ -483,7 +483,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line12Field, value))
                 {
                     this.Line12Field = value;
-                    this.RaisePropertyChanged("Line12");
+                    this.RaisePropertyChanged("L12");
                 }
             }
         }
@@ -531,7 +531,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L13")]
-        public string Line13
+        public string L13
         {
             get { return this.Line13Field; }
             set
@@ -539,7 +539,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line13Field, value))
                 {
                     this.Line13Field = value;
-                    this.RaisePropertyChanged("Line13");
+                    this.RaisePropertyChanged("L13");
                 }
             }
         }
@@ -587,7 +587,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L14")]
-        public string Line14
+        public string L14
         {
             get { return this.Line14Field; }
             set
@@ -595,7 +595,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line14Field, value))
                 {
                     this.Line14Field = value;
-                    this.RaisePropertyChanged("Line14");
+                    this.RaisePropertyChanged("L14");
                 }
             }
         }
@@ -643,7 +643,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L15")]
-        public string Line15
+        public string L15
         {
             get { return this.Line15Field; }
             set
@@ -651,7 +651,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line15Field, value))
                 {
                     this.Line15Field = value;
-                    this.RaisePropertyChanged("Line15");
+                    this.RaisePropertyChanged("L15");
                 }
             }
         }
@@ -699,7 +699,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L16")]
-        public string Line16
+        public string L16
         {
             get { return this.Line16Field; }
             set
@@ -707,7 +707,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line16Field, value))
                 {
                     this.Line16Field = value;
-                    this.RaisePropertyChanged("Line16");
+                    this.RaisePropertyChanged("L16");
                 }
             }
         }
@@ -755,7 +755,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L17")]
-        public string Line17
+        public string L17
         {
             get { return this.Line17Field; }
             set
@@ -763,7 +763,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line17Field, value))
                 {
                     this.Line17Field = value;
-                    this.RaisePropertyChanged("Line17");
+                    this.RaisePropertyChanged("L17");
                 }
             }
         }
@@ -811,7 +811,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L18")]
-        public string Line18
+        public string L18
         {
             get { return this.Line18Field; }
             set
@@ -819,7 +819,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line18Field, value))
                 {
                     this.Line18Field = value;
-                    this.RaisePropertyChanged("Line18");
+                    this.RaisePropertyChanged("L18");
                 }
             }
         }
@@ -867,7 +867,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L19")]
-        public string Line19
+        public string L19
         {
             get { return this.Line19Field; }
             set
@@ -875,7 +875,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line19Field, value))
                 {
                     this.Line19Field = value;
-                    this.RaisePropertyChanged("Line19");
+                    this.RaisePropertyChanged("L19");
                 }
             }
         }
@@ -965,7 +965,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L2")]
-        public string Line2
+        public string L2
         {
             get { return this.Line2Field; }
             set
@@ -973,13 +973,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line2Field, value))
                 {
                     this.Line2Field = value;
-                    this.RaisePropertyChanged("Line2");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
 
         [DataMember(Name = "L20")]
-        public string Line20
+        public string L20
         {
             get { return this.Line20Field; }
             set
@@ -987,7 +987,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line20Field, value))
                 {
                     this.Line20Field = value;
-                    this.RaisePropertyChanged("Line20");
+                    this.RaisePropertyChanged("L20");
                 }
             }
         }
@@ -1035,7 +1035,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L21")]
-        public string Line21
+        public string L21
         {
             get { return this.Line21Field; }
             set
@@ -1043,7 +1043,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line21Field, value))
                 {
                     this.Line21Field = value;
-                    this.RaisePropertyChanged("Line21");
+                    this.RaisePropertyChanged("L21");
                 }
             }
         }
@@ -1091,7 +1091,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L22")]
-        public string Line22
+        public string L22
         {
             get { return this.Line22Field; }
             set
@@ -1099,7 +1099,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line22Field, value))
                 {
                     this.Line22Field = value;
-                    this.RaisePropertyChanged("Line22");
+                    this.RaisePropertyChanged("L22");
                 }
             }
         }
@@ -1147,7 +1147,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L23")]
-        public string Line23
+        public string L23
         {
             get { return this.Line23Field; }
             set
@@ -1155,7 +1155,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line23Field, value))
                 {
                     this.Line23Field = value;
-                    this.RaisePropertyChanged("Line23");
+                    this.RaisePropertyChanged("L23");
                 }
             }
         }
@@ -1203,7 +1203,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L24")]
-        public string Line24
+        public string L24
         {
             get { return this.Line24Field; }
             set
@@ -1211,7 +1211,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line24Field, value))
                 {
                     this.Line24Field = value;
-                    this.RaisePropertyChanged("Line24");
+                    this.RaisePropertyChanged("L24");
                 }
             }
         }
@@ -1259,7 +1259,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L25")]
-        public string Line25
+        public string L25
         {
             get { return this.Line25Field; }
             set
@@ -1267,7 +1267,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line25Field, value))
                 {
                     this.Line25Field = value;
-                    this.RaisePropertyChanged("Line25");
+                    this.RaisePropertyChanged("L25");
                 }
             }
         }
@@ -1315,7 +1315,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L26")]
-        public string Line26
+        public string L26
         {
             get { return this.Line26Field; }
             set
@@ -1323,7 +1323,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line26Field, value))
                 {
                     this.Line26Field = value;
-                    this.RaisePropertyChanged("Line26");
+                    this.RaisePropertyChanged("L26");
                 }
             }
         }
@@ -1371,7 +1371,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L27")]
-        public string Line27
+        public string L27
         {
             get { return this.Line27Field; }
             set
@@ -1379,7 +1379,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line27Field, value))
                 {
                     this.Line27Field = value;
-                    this.RaisePropertyChanged("Line27");
+                    this.RaisePropertyChanged("L27");
                 }
             }
         }
@@ -1427,7 +1427,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L28")]
-        public string Line28
+        public string L28
         {
             get { return this.Line28Field; }
             set
@@ -1435,7 +1435,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line28Field, value))
                 {
                     this.Line28Field = value;
-                    this.RaisePropertyChanged("Line28");
+                    this.RaisePropertyChanged("L28");
                 }
             }
         }
@@ -1483,7 +1483,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L29")]
-        public string Line29
+        public string L29
         {
             get { return this.Line29Field; }
             set
@@ -1491,7 +1491,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line29Field, value))
                 {
                     this.Line29Field = value;
-                    this.RaisePropertyChanged("Line29");
+                    this.RaisePropertyChanged("L29");
                 }
             }
         }
@@ -1581,7 +1581,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L3")]
-        public string Line3
+        public string L3
         {
             get { return this.Line3Field; }
             set
@@ -1589,13 +1589,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line3Field, value))
                 {
                     this.Line3Field = value;
-                    this.RaisePropertyChanged("Line3");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
 
         [DataMember(Name = "L30")]
-        public string Line30
+        public string L30
         {
             get { return this.Line30Field; }
             set
@@ -1603,7 +1603,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line30Field, value))
                 {
                     this.Line30Field = value;
-                    this.RaisePropertyChanged("Line30");
+                    this.RaisePropertyChanged("L30");
                 }
             }
         }
@@ -1651,7 +1651,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L31")]
-        public string Line31
+        public string L31
         {
             get { return this.Line31Field; }
             set
@@ -1659,7 +1659,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line31Field, value))
                 {
                     this.Line31Field = value;
-                    this.RaisePropertyChanged("Line31");
+                    this.RaisePropertyChanged("L31");
                 }
             }
         }
@@ -1707,7 +1707,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L32")]
-        public string Line32
+        public string L32
         {
             get { return this.Line32Field; }
             set
@@ -1715,7 +1715,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line32Field, value))
                 {
                     this.Line32Field = value;
-                    this.RaisePropertyChanged("Line32");
+                    this.RaisePropertyChanged("L32");
                 }
             }
         }
@@ -1763,7 +1763,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L33")]
-        public string Line33
+        public string L33
         {
             get { return this.Line33Field; }
             set
@@ -1771,7 +1771,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line33Field, value))
                 {
                     this.Line33Field = value;
-                    this.RaisePropertyChanged("Line33");
+                    this.RaisePropertyChanged("L33");
                 }
             }
         }
@@ -1819,7 +1819,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L34")]
-        public string Line34
+        public string L34
         {
             get { return this.Line34Field; }
             set
@@ -1827,7 +1827,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line34Field, value))
                 {
                     this.Line34Field = value;
-                    this.RaisePropertyChanged("Line34");
+                    this.RaisePropertyChanged("L34");
                 }
             }
         }
@@ -1875,7 +1875,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L35")]
-        public string Line35
+        public string L35
         {
             get { return this.Line35Field; }
             set
@@ -1883,7 +1883,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line35Field, value))
                 {
                     this.Line35Field = value;
-                    this.RaisePropertyChanged("Line35");
+                    this.RaisePropertyChanged("L35");
                 }
             }
         }
@@ -1931,7 +1931,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L36")]
-        public string Line36
+        public string L36
         {
             get { return this.Line36Field; }
             set
@@ -1939,7 +1939,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line36Field, value))
                 {
                     this.Line36Field = value;
-                    this.RaisePropertyChanged("Line36");
+                    this.RaisePropertyChanged("L36");
                 }
             }
         }
@@ -1987,7 +1987,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L37")]
-        public string Line37
+        public string L37
         {
             get { return this.Line37Field; }
             set
@@ -1995,7 +1995,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line37Field, value))
                 {
                     this.Line37Field = value;
-                    this.RaisePropertyChanged("Line37");
+                    this.RaisePropertyChanged("L37");
                 }
             }
         }
@@ -2043,7 +2043,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L38")]
-        public string Line38
+        public string L38
         {
             get { return this.Line38Field; }
             set
@@ -2051,7 +2051,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line38Field, value))
                 {
                     this.Line38Field = value;
-                    this.RaisePropertyChanged("Line38");
+                    this.RaisePropertyChanged("L38");
                 }
             }
         }
@@ -2141,7 +2141,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L4")]
-        public string Line4
+        public string L4
         {
             get { return this.Line4Field; }
             set
@@ -2149,7 +2149,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line4Field, value))
                 {
                     this.Line4Field = value;
-                    this.RaisePropertyChanged("Line4");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
@@ -2197,7 +2197,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L5")]
-        public string Line5
+        public string L5
         {
             get { return this.Line5Field; }
             set
@@ -2205,7 +2205,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line5Field, value))
                 {
                     this.Line5Field = value;
-                    this.RaisePropertyChanged("Line5");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
@@ -2253,7 +2253,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L6")]
-        public string Line6
+        public string L6
         {
             get { return this.Line6Field; }
             set
@@ -2261,7 +2261,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line6Field, value))
                 {
                     this.Line6Field = value;
-                    this.RaisePropertyChanged("Line6");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
@@ -2309,7 +2309,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L7")]
-        public string Line7
+        public string L7
         {
             get { return this.Line7Field; }
             set
@@ -2317,7 +2317,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line7Field, value))
                 {
                     this.Line7Field = value;
-                    this.RaisePropertyChanged("Line7");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
@@ -2365,7 +2365,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L8")]
-        public string Line8
+        public string L8
         {
             get { return this.Line8Field; }
             set
@@ -2373,7 +2373,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line8Field, value))
                 {
                     this.Line8Field = value;
-                    this.RaisePropertyChanged("Line8");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
@@ -2421,7 +2421,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "L9")]
-        public string Line9
+        public string L9
         {
             get { return this.Line9Field; }
             set
@@ -2429,7 +2429,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.Line9Field, value))
                 {
                     this.Line9Field = value;
-                    this.RaisePropertyChanged("Line9");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
@@ -2477,7 +2477,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
 
         [DataMember(Name = "ZJ")]
-        public string Code
+        public string ZJ
         {
             get { return this.CodeField; }
             set
@@ -2485,7 +2485,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 if (!object.ReferenceEquals(this.CodeField, value))
                 {
                     this.CodeField = value;
-                    this.RaisePropertyChanged("Code");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

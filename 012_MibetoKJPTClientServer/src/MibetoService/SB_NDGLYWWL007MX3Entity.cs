@@ -76,287 +76,287 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string CertificateNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Remark {
+        public string BZ {
             get {
                 return this.RemarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.RemarkField, value) != true)) {
                     this.RemarkField = value;
-                    this.RaisePropertyChanged("Remark");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationNodeCode {
+        public string CZWDBH {
             get {
                 return this.OperationNodeCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationNodeCodeField, value) != true)) {
                     this.OperationNodeCodeField = value;
-                    this.RaisePropertyChanged("OperationNodeCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationNodeSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationNodeSeqField;
             }
             set {
                 if ((this.OperationNodeSeqField.Equals(value) != true)) {
                     this.OperationNodeSeqField = value;
-                    this.RaisePropertyChanged("OperationNodeSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DBF")]
-        public System.Nullable<decimal> DeductedAmount {
+        public System.Nullable<decimal> DBF {
             get {
                 return this.DeductedAmountField;
             }
             set {
                 if ((this.DeductedAmountField.Equals(value) != true)) {
                     this.DeductedAmountField = value;
-                    this.RaisePropertyChanged("DeductedAmount");
+                    this.RaisePropertyChanged("DBF");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DBFL")]
-        public System.Nullable<decimal> DeductedAmountLimit {
+        public System.Nullable<decimal> DBFL {
             get {
                 return this.DeductedAmountLimitField;
             }
             set {
                 if ((this.DeductedAmountLimitField.Equals(value) != true)) {
                     this.DeductedAmountLimitField = value;
-                    this.RaisePropertyChanged("DeductedAmountLimit");
+                    this.RaisePropertyChanged("DBFL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DBFMC")]
-        public string DeductedItemName {
+        public string DBFMC {
             get {
                 return this.DeductedItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.DeductedItemNameField, value) != true)) {
                     this.DeductedItemNameField = value;
-                    this.RaisePropertyChanged("DeductedItemName");
+                    this.RaisePropertyChanged("DBFMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="DQRZ")]
-        public string CurrentPeriodCertification {
+        public string DQRZ {
             get {
                 return this.CurrentPeriodCertificationField;
             }
             set {
                 if ((object.ReferenceEquals(this.CurrentPeriodCertificationField, value) != true)) {
                     this.CurrentPeriodCertificationField = value;
-                    this.RaisePropertyChanged("CurrentPeriodCertification");
+                    this.RaisePropertyChanged("DQRZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GJDQ")]
-        public string CountryRegionCode {
+        public string GJDQ {
             get {
                 return this.CountryRegionCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.CountryRegionCodeField, value) != true)) {
                     this.CountryRegionCodeField = value;
-                    this.RaisePropertyChanged("CountryRegionCode");
+                    this.RaisePropertyChanged("GJDQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string ReversalMark {
+        public string HC {
             get {
                 return this.ReversalMarkField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReversalMarkField, value) != true)) {
                     this.ReversalMarkField = value;
-                    this.RaisePropertyChanged("ReversalMark");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="JWGLFMC")]
-        public string OverseasManagementName {
+        public string JWGLFMC {
             get {
                 return this.OverseasManagementNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.OverseasManagementNameField, value) != true)) {
                     this.OverseasManagementNameField = value;
-                    this.RaisePropertyChanged("OverseasManagementName");
+                    this.RaisePropertyChanged("JWGLFMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LL")]
-        public System.Nullable<decimal> Rate {
+        public System.Nullable<decimal> LL {
             get {
                 return this.RateField;
             }
             set {
                 if ((this.RateField.Equals(value) != true)) {
                     this.RateField = value;
-                    this.RaisePropertyChanged("Rate");
+                    this.RaisePropertyChanged("LL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RCJE")]
-        public System.Nullable<decimal> ReceivableAmount {
+        public System.Nullable<decimal> RCJE {
             get {
                 return this.ReceivableAmountField;
             }
             set {
                 if ((this.ReceivableAmountField.Equals(value) != true)) {
                     this.ReceivableAmountField = value;
-                    this.RaisePropertyChanged("ReceivableAmount");
+                    this.RaisePropertyChanged("RCJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RRJE")]
-        public System.Nullable<decimal> PayableAmount {
+        public System.Nullable<decimal> RRJE {
             get {
                 return this.PayableAmountField;
             }
             set {
                 if ((this.PayableAmountField.Equals(value) != true)) {
                     this.PayableAmountField = value;
-                    this.RaisePropertyChanged("PayableAmount");
+                    this.RaisePropertyChanged("RRJE");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RZQZSJ_Q")]
-        public System.Nullable<System.DateTime> CertificationStartTime {
+        public System.Nullable<System.DateTime> RZQZSJ_Q {
             get {
                 return this.CertificationStartTimeField;
             }
             set {
                 if ((this.CertificationStartTimeField.Equals(value) != true)) {
                     this.CertificationStartTimeField = value;
-                    this.RaisePropertyChanged("CertificationStartTime");
+                    this.RaisePropertyChanged("RZQZSJ_Q");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RZQZSJ_Z")]
-        public System.Nullable<System.DateTime> CertificationEndTime {
+        public System.Nullable<System.DateTime> RZQZSJ_Z {
             get {
                 return this.CertificationEndTimeField;
             }
             set {
                 if ((this.CertificationEndTimeField.Equals(value) != true)) {
                     this.CertificationEndTimeField = value;
-                    this.RaisePropertyChanged("CertificationEndTime");
+                    this.RaisePropertyChanged("RZQZSJ_Z");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YJLXSR")]
-        public System.Nullable<decimal> AccruedInterestIncome {
+        public System.Nullable<decimal> YJLXSR {
             get {
                 return this.AccruedInterestIncomeField;
             }
             set {
                 if ((this.AccruedInterestIncomeField.Equals(value) != true)) {
                     this.AccruedInterestIncomeField = value;
-                    this.RaisePropertyChanged("AccruedInterestIncome");
+                    this.RaisePropertyChanged("YJLXSR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="YJLXZC")]
-        public System.Nullable<decimal> AccruedInterestExpense {
+        public System.Nullable<decimal> YJLXZC {
             get {
                 return this.AccruedInterestExpenseField;
             }
             set {
                 if ((this.AccruedInterestExpenseField.Equals(value) != true)) {
                     this.AccruedInterestExpenseField = value;
-                    this.RaisePropertyChanged("AccruedInterestExpense");
+                    this.RaisePropertyChanged("YJLXZC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNumber {
+        public string ZJ {
             get {
                 return this.CertificateNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
-                    this.RaisePropertyChanged("CertificateNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -85,326 +85,326 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string CertificateNumberField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTZWGQYCLSJ")]
-        public System.Nullable<System.DateTime> ForeignInvesteeEstablishedTime {
+        public System.Nullable<System.DateTime> BTZWGQYCLSJ {
             get {
                 return this.ForeignInvesteeEstablishedTimeField;
             }
             set {
                 if ((this.ForeignInvesteeEstablishedTimeField.Equals(value) != true)) {
                     this.ForeignInvesteeEstablishedTimeField = value;
-                    this.RaisePropertyChanged("ForeignInvesteeEstablishedTime");
+                    this.RaisePropertyChanged("BTZWGQYCLSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTZWGQYFDDBR")]
-        public string ForeignInvesteeLegalRepresentative {
+        public string BTZWGQYFDDBR {
             get {
                 return this.ForeignInvesteeLegalRepresentativeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignInvesteeLegalRepresentativeField, value) != true)) {
                     this.ForeignInvesteeLegalRepresentativeField = value;
-                    this.RaisePropertyChanged("ForeignInvesteeLegalRepresentative");
+                    this.RaisePropertyChanged("BTZWGQYFDDBR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTZWGQYFDDBRJZDZ")]
-        public string ForeignInvesteeLegalRepAddress {
+        public string BTZWGQYFDDBRJZDZ {
             get {
                 return this.ForeignInvesteeLegalRepAddressField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignInvesteeLegalRepAddressField, value) != true)) {
                     this.ForeignInvesteeLegalRepAddressField = value;
-                    this.RaisePropertyChanged("ForeignInvesteeLegalRepAddress");
+                    this.RaisePropertyChanged("BTZWGQYFDDBRJZDZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTZWGQYJZBWHB")]
-        public string ForeignInvesteeResidenceCurrency {
+        public string BTZWGQYJZBWHB {
             get {
                 return this.ForeignInvesteeResidenceCurrencyField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignInvesteeResidenceCurrencyField, value) != true)) {
                     this.ForeignInvesteeResidenceCurrencyField = value;
-                    this.RaisePropertyChanged("ForeignInvesteeResidenceCurrency");
+                    this.RaisePropertyChanged("BTZWGQYJZBWHB");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTZWGQYNSNDQ")]
-        public string ForeignInvesteeTaxYearStart {
+        public string BTZWGQYNSNDQ {
             get {
                 return this.ForeignInvesteeTaxYearStartField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignInvesteeTaxYearStartField, value) != true)) {
                     this.ForeignInvesteeTaxYearStartField = value;
-                    this.RaisePropertyChanged("ForeignInvesteeTaxYearStart");
+                    this.RaisePropertyChanged("BTZWGQYNSNDQ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTZWGQYNSNDZ")]
-        public string ForeignInvesteeTaxYearEnd {
+        public string BTZWGQYNSNDZ {
             get {
                 return this.ForeignInvesteeTaxYearEndField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignInvesteeTaxYearEndField, value) != true)) {
                     this.ForeignInvesteeTaxYearEndField = value;
-                    this.RaisePropertyChanged("ForeignInvesteeTaxYearEnd");
+                    this.RaisePropertyChanged("BTZWGQYNSNDZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTZWGQYNSRSBH")]
-        public string ForeignInvesteeTaxpayerId {
+        public string BTZWGQYNSRSBH {
             get {
                 return this.ForeignInvesteeTaxpayerIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignInvesteeTaxpayerIdField, value) != true)) {
                     this.ForeignInvesteeTaxpayerIdField = value;
-                    this.RaisePropertyChanged("ForeignInvesteeTaxpayerId");
+                    this.RaisePropertyChanged("BTZWGQYNSRSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTZWGQYQYMC")]
-        public string ForeignInvesteeName {
+        public string BTZWGQYQYMC {
             get {
                 return this.ForeignInvesteeNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignInvesteeNameField, value) != true)) {
                     this.ForeignInvesteeNameField = value;
-                    this.RaisePropertyChanged("ForeignInvesteeName");
+                    this.RaisePropertyChanged("BTZWGQYQYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTZWGQYRMBHL")]
-        public System.Nullable<float> ForeignInvesteeRmbExchangeRate {
+        public System.Nullable<float> BTZWGQYRMBHL {
             get {
                 return this.ForeignInvesteeRmbExchangeRateField;
             }
             set {
                 if ((this.ForeignInvesteeRmbExchangeRateField.Equals(value) != true)) {
                     this.ForeignInvesteeRmbExchangeRateField = value;
-                    this.RaisePropertyChanged("ForeignInvesteeRmbExchangeRate");
+                    this.RaisePropertyChanged("BTZWGQYRMBHL");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTZWGQYZCDZ")]
-        public string ForeignInvesteeRegisteredAddress {
+        public string BTZWGQYZCDZ {
             get {
                 return this.ForeignInvesteeRegisteredAddressField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignInvesteeRegisteredAddressField, value) != true)) {
                     this.ForeignInvesteeRegisteredAddressField = value;
-                    this.RaisePropertyChanged("ForeignInvesteeRegisteredAddress");
+                    this.RaisePropertyChanged("BTZWGQYZCDZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTZWGQYZYJYDZ")]
-        public string ForeignInvesteeBusinessAddress {
+        public string BTZWGQYZYJYDZ {
             get {
                 return this.ForeignInvesteeBusinessAddressField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignInvesteeBusinessAddressField, value) != true)) {
                     this.ForeignInvesteeBusinessAddressField = value;
-                    this.RaisePropertyChanged("ForeignInvesteeBusinessAddress");
+                    this.RaisePropertyChanged("BTZWGQYZYJYDZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BTZWGQYZYYWFW")]
-        public string ForeignInvesteeBusinessScope {
+        public string BTZWGQYZYYWFW {
             get {
                 return this.ForeignInvesteeBusinessScopeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ForeignInvesteeBusinessScopeField, value) != true)) {
                     this.ForeignInvesteeBusinessScopeField = value;
-                    this.RaisePropertyChanged("ForeignInvesteeBusinessScope");
+                    this.RaisePropertyChanged("BTZWGQYZYYWFW");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string OperationNodeCode {
+        public string CZWDBH {
             get {
                 return this.OperationNodeCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.OperationNodeCodeField, value) != true)) {
                     this.OperationNodeCodeField = value;
-                    this.RaisePropertyChanged("OperationNodeCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> OperationNodeSeq {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.OperationNodeSeqField;
             }
             set {
                 if ((this.OperationNodeSeqField.Equals(value) != true)) {
                     this.OperationNodeSeqField = value;
-                    this.RaisePropertyChanged("OperationNodeSeq");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="FDSLGJ")]
-        public System.Nullable<short> ShareholderCount {
+        public System.Nullable<short> FDSLGJ {
             get {
                 return this.ShareholderCountField;
             }
             set {
                 if ((this.ShareholderCountField.Equals(value) != true)) {
                     this.ShareholderCountField = value;
-                    this.RaisePropertyChanged("ShareholderCount");
+                    this.RaisePropertyChanged("FDSLGJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedTime {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedTimeField;
             }
             set {
                 if ((this.UpdatedTimeField.Equals(value) != true)) {
                     this.UpdatedTimeField = value;
-                    this.RaisePropertyChanged("UpdatedTime");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="LRSFBG")]
-        public System.Nullable<short> ProfitReportedFlag {
+        public System.Nullable<short> LRSFBG {
             get {
                 return this.ProfitReportedFlagField;
             }
             set {
                 if ((this.ProfitReportedFlagField.Equals(value) != true)) {
                     this.ProfitReportedFlagField = value;
-                    this.RaisePropertyChanged("ProfitReportedFlag");
+                    this.RaisePropertyChanged("LRSFBG");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYJBXXFDDBR")]
-        public string EnterpriseLegalRepresentative {
+        public string QYJBXXFDDBR {
             get {
                 return this.EnterpriseLegalRepresentativeField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnterpriseLegalRepresentativeField, value) != true)) {
                     this.EnterpriseLegalRepresentativeField = value;
-                    this.RaisePropertyChanged("EnterpriseLegalRepresentative");
+                    this.RaisePropertyChanged("QYJBXXFDDBR");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYJBXXNSRSBH")]
-        public string EnterpriseTaxpayerId {
+        public string QYJBXXNSRSBH {
             get {
                 return this.EnterpriseTaxpayerIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnterpriseTaxpayerIdField, value) != true)) {
                     this.EnterpriseTaxpayerIdField = value;
-                    this.RaisePropertyChanged("EnterpriseTaxpayerId");
+                    this.RaisePropertyChanged("QYJBXXNSRSBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYJBXXQYMC")]
-        public string EnterpriseName {
+        public string QYJBXXQYMC {
             get {
                 return this.EnterpriseNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnterpriseNameField, value) != true)) {
                     this.EnterpriseNameField = value;
-                    this.RaisePropertyChanged("EnterpriseName");
+                    this.RaisePropertyChanged("QYJBXXQYMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QYJBXXZCDZ")]
-        public string EnterpriseRegisteredAddress {
+        public string QYJBXXZCDZ {
             get {
                 return this.EnterpriseRegisteredAddressField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnterpriseRegisteredAddressField, value) != true)) {
                     this.EnterpriseRegisteredAddressField = value;
-                    this.RaisePropertyChanged("EnterpriseRegisteredAddress");
+                    this.RaisePropertyChanged("QYJBXXZCDZ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string CertificateNumber {
+        public string ZJ {
             get {
                 return this.CertificateNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
-                    this.RaisePropertyChanged("CertificateNumber");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -2,7 +2,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
 {
     /// <summary>
     /// Data contract for the prepayment form header. Unlike most fields in these records, CYRS and
-    /// TotalAssets are non-nullable decimals.
+    /// ZCZE are non-nullable decimals.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(Name="SB_QYSDS_YJD_A_2014_BTEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [global::System.SerializableAttribute()]
@@ -80,40 +80,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string RowCode {
+        public string CZWDBH {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="F_SQZB_ZJ")]
-        public string ApplicationMainNote {
+        public string F_SQZB_ZJ {
             get {
                 return this.ApplicationMainNoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.ApplicationMainNoteField, value) != true)) {
                     this.ApplicationMainNoteField = value;
-                    this.RaisePropertyChanged("ApplicationMainNote");
+                    this.RaisePropertyChanged("F_SQZB_ZJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.UpdatedByField;
             }
             set {
                 if ((object.ReferenceEquals(this.UpdatedByField, value) != true)) {
                     this.UpdatedByField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
@@ -123,40 +123,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// Kind raises no notification.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.UpdatedAtField;
             }
             set {
                 if ((this.UpdatedAtField.Equals(value) != true)) {
                     this.UpdatedAtField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HYLX")]
-        public string IndustryType {
+        public string HYLX {
             get {
                 return this.IndustryTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.IndustryTypeField, value) != true)) {
                     this.IndustryTypeField = value;
-                    this.RaisePropertyChanged("IndustryType");
+                    this.RaisePropertyChanged("HYLX");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ISXX")]
-        public string InfoFlag {
+        public string ISXX {
             get {
                 return this.InfoFlagField;
             }
             set {
                 if ((object.ReferenceEquals(this.InfoFlagField, value) != true)) {
                     this.InfoFlagField = value;
-                    this.RaisePropertyChanged("InfoFlag");
+                    this.RaisePropertyChanged("ISXX");
                 }
             }
         }
@@ -166,40 +166,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// from 0.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ISXXWLQY")]
-        public System.Nullable<int> InfoNetworkEnterpriseType {
+        public System.Nullable<int> ISXXWLQY {
             get {
                 return this.InfoNetworkEnterpriseTypeField;
             }
             set {
                 if ((this.InfoNetworkEnterpriseTypeField.Equals(value) != true)) {
                     this.InfoNetworkEnterpriseTypeField = value;
-                    this.RaisePropertyChanged("InfoNetworkEnterpriseType");
+                    this.RaisePropertyChanged("ISXXWLQY");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="QYMC")]
-        public string EnterpriseName {
+        public string QYMC {
             get {
                 return this.EnterpriseNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnterpriseNameField, value) != true)) {
                     this.EnterpriseNameField = value;
-                    this.RaisePropertyChanged("EnterpriseName");
+                    this.RaisePropertyChanged("QYMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="QYSH")]
-        public string EnterpriseTaxId {
+        public string QYSH {
             get {
                 return this.EnterpriseTaxIdField;
             }
             set {
                 if ((object.ReferenceEquals(this.EnterpriseTaxIdField, value) != true)) {
                     this.EnterpriseTaxIdField = value;
-                    this.RaisePropertyChanged("EnterpriseTaxId");
+                    this.RaisePropertyChanged("QYSH");
                 }
             }
         }
@@ -209,53 +209,53 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// before the end.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SSJSRQ")]
-        public System.Nullable<System.DateTime> PeriodEndDate {
+        public System.Nullable<System.DateTime> SSJSRQ {
             get {
                 return this.PeriodEndDateField;
             }
             set {
                 if ((this.PeriodEndDateField.Equals(value) != true)) {
                     this.PeriodEndDateField = value;
-                    this.RaisePropertyChanged("PeriodEndDate");
+                    this.RaisePropertyChanged("SSJSRQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SSKSRQ")]
-        public System.Nullable<System.DateTime> PeriodStartDate {
+        public System.Nullable<System.DateTime> SSKSRQ {
             get {
                 return this.PeriodStartDateField;
             }
             set {
                 if ((this.PeriodStartDateField.Equals(value) != true)) {
                     this.PeriodStartDateField = value;
-                    this.RaisePropertyChanged("PeriodStartDate");
+                    this.RaisePropertyChanged("SSKSRQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="TBRQ")]
-        public System.Nullable<System.DateTime> ReportDate {
+        public System.Nullable<System.DateTime> TBRQ {
             get {
                 return this.ReportDateField;
             }
             set {
                 if ((this.ReportDateField.Equals(value) != true)) {
                     this.ReportDateField = value;
-                    this.RaisePropertyChanged("ReportDate");
+                    this.RaisePropertyChanged("TBRQ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="TBZT")]
-        public string ReportStatus {
+        public string TBZT {
             get {
                 return this.ReportStatusField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportStatusField, value) != true)) {
                     this.ReportStatusField = value;
-                    this.RaisePropertyChanged("ReportStatus");
+                    this.RaisePropertyChanged("TBZT");
                 }
             }
         }
@@ -264,27 +264,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// Non-nullable like CYRS, so it defaults to 0 when the payload omits it.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZCZE")]
-        public decimal TotalAssets {
+        public decimal ZCZE {
             get {
                 return this.TotalAssetsField;
             }
             set {
                 if ((this.TotalAssetsField.Equals(value) != true)) {
                     this.TotalAssetsField = value;
-                    this.RaisePropertyChanged("TotalAssets");
+                    this.RaisePropertyChanged("ZCZE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJGMC")]
-        public string RegulatorName {
+        public string ZJGMC {
             get {
                 return this.RegulatorNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.RegulatorNameField, value) != true)) {
                     this.RegulatorNameField = value;
-                    this.RaisePropertyChanged("RegulatorName");
+                    this.RaisePropertyChanged("ZJGMC");
                 }
             }
         }

@@ -92,7 +92,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// is safe but changing Name breaks the exchange with the service.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string RowCode {
+        public string CZWDBH {
             get {
                 return this.RowCodeField;
             }
@@ -102,7 +102,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 // instance, or null over null, is skipped.
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
@@ -112,7 +112,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// valid value and compares equal only to another null.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RowSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RowSequenceField;
             }
@@ -121,13 +121,13 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 // no notification.
                 if ((this.RowSequenceField.Equals(value) != true)) {
                     this.RowSequenceField = value;
-                    this.RaisePropertyChanged("RowSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="FWJZWBQZJE")]
-        public System.Nullable<decimal> BuildingCurrentDepreciationAmount {
+        public System.Nullable<decimal> FWJZWBQZJE {
             get {
                 return this.BuildingCurrentDepreciationAmountField;
             }
@@ -136,33 +136,33 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 // with the other keeps the old scale and raises no notification.
                 if ((this.BuildingCurrentDepreciationAmountField.Equals(value) != true)) {
                     this.BuildingCurrentDepreciationAmountField = value;
-                    this.RaisePropertyChanged("BuildingCurrentDepreciationAmount");
+                    this.RaisePropertyChanged("FWJZWBQZJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="FWJZWLJZJE")]
-        public System.Nullable<decimal> BuildingCumulativeDepreciationAmount {
+        public System.Nullable<decimal> FWJZWLJZJE {
             get {
                 return this.BuildingCumulativeDepreciationAmountField;
             }
             set {
                 if ((this.BuildingCumulativeDepreciationAmountField.Equals(value) != true)) {
                     this.BuildingCumulativeDepreciationAmountField = value;
-                    this.RaisePropertyChanged("BuildingCumulativeDepreciationAmount");
+                    this.RaisePropertyChanged("FWJZWLJZJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="FWJZWYZ")]
-        public System.Nullable<decimal> BuildingResidualValue {
+        public System.Nullable<decimal> FWJZWYZ {
             get {
                 return this.BuildingResidualValueField;
             }
             set {
                 if ((this.BuildingResidualValueField.Equals(value) != true)) {
                     this.BuildingResidualValueField = value;
-                    this.RaisePropertyChanged("BuildingResidualValue");
+                    this.RaisePropertyChanged("FWJZWYZ");
                 }
             }
         }
@@ -172,14 +172,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// their exact text.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string LineNumber {
+        public string HC {
             get {
                 return this.LineNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.LineNumberField, value) != true)) {
                     this.LineNumberField = value;
-                    this.RaisePropertyChanged("LineNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
@@ -189,183 +189,183 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// them from the building and equipment columns, so the caller must keep them consistent.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HJBQZJEJSZJYHTJE")]
-        public System.Nullable<decimal> CurrentTotalTaxAdjustedDepreciation {
+        public System.Nullable<decimal> HJBQZJEJSZJYHTJE {
             get {
                 return this.CurrentTotalTaxAdjustedDepreciationField;
             }
             set {
                 if ((this.CurrentTotalTaxAdjustedDepreciationField.Equals(value) != true)) {
                     this.CurrentTotalTaxAdjustedDepreciationField = value;
-                    this.RaisePropertyChanged("CurrentTotalTaxAdjustedDepreciation");
+                    this.RaisePropertyChanged("HJBQZJEJSZJYHTJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HJBQZJEKJZJE")]
-        public System.Nullable<decimal> CurrentTotalDeductibleDepreciation {
+        public System.Nullable<decimal> HJBQZJEKJZJE {
             get {
                 return this.CurrentTotalDeductibleDepreciationField;
             }
             set {
                 if ((this.CurrentTotalDeductibleDepreciationField.Equals(value) != true)) {
                     this.CurrentTotalDeductibleDepreciationField = value;
-                    this.RaisePropertyChanged("CurrentTotalDeductibleDepreciation");
+                    this.RaisePropertyChanged("HJBQZJEKJZJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HJBQZJENSTZE")]
-        public System.Nullable<decimal> CurrentTotalNonTaxDepreciation {
+        public System.Nullable<decimal> HJBQZJENSTZE {
             get {
                 return this.CurrentTotalNonTaxDepreciationField;
             }
             set {
                 if ((this.CurrentTotalNonTaxDepreciationField.Equals(value) != true)) {
                     this.CurrentTotalNonTaxDepreciationField = value;
-                    this.RaisePropertyChanged("CurrentTotalNonTaxDepreciation");
+                    this.RaisePropertyChanged("HJBQZJENSTZE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HJBQZJESSJSZJE")]
-        public System.Nullable<decimal> CurrentTotalPreTaxDepreciation {
+        public System.Nullable<decimal> HJBQZJESSJSZJE {
             get {
                 return this.CurrentTotalPreTaxDepreciationField;
             }
             set {
                 if ((this.CurrentTotalPreTaxDepreciationField.Equals(value) != true)) {
                     this.CurrentTotalPreTaxDepreciationField = value;
-                    this.RaisePropertyChanged("CurrentTotalPreTaxDepreciation");
+                    this.RaisePropertyChanged("HJBQZJESSJSZJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HJBQZJEZCZJE")]
-        public System.Nullable<decimal> CurrentTotalAssetDepreciation {
+        public System.Nullable<decimal> HJBQZJEZCZJE {
             get {
                 return this.CurrentTotalAssetDepreciationField;
             }
             set {
                 if ((this.CurrentTotalAssetDepreciationField.Equals(value) != true)) {
                     this.CurrentTotalAssetDepreciationField = value;
-                    this.RaisePropertyChanged("CurrentTotalAssetDepreciation");
+                    this.RaisePropertyChanged("HJBQZJEZCZJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HJLJZJEJSZJTJE")]
-        public System.Nullable<decimal> CumulativeTotalTaxAdjustedDepreciation {
+        public System.Nullable<decimal> HJLJZJEJSZJTJE {
             get {
                 return this.CumulativeTotalTaxAdjustedDepreciationField;
             }
             set {
                 if ((this.CumulativeTotalTaxAdjustedDepreciationField.Equals(value) != true)) {
                     this.CumulativeTotalTaxAdjustedDepreciationField = value;
-                    this.RaisePropertyChanged("CumulativeTotalTaxAdjustedDepreciation");
+                    this.RaisePropertyChanged("HJLJZJEJSZJTJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HJLJZJEKJZJE")]
-        public System.Nullable<decimal> CumulativeTotalDeductibleDepreciation {
+        public System.Nullable<decimal> HJLJZJEKJZJE {
             get {
                 return this.CumulativeTotalDeductibleDepreciationField;
             }
             set {
                 if ((this.CumulativeTotalDeductibleDepreciationField.Equals(value) != true)) {
                     this.CumulativeTotalDeductibleDepreciationField = value;
-                    this.RaisePropertyChanged("CumulativeTotalDeductibleDepreciation");
+                    this.RaisePropertyChanged("HJLJZJEKJZJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HJLJZJENSTZE")]
-        public System.Nullable<decimal> CumulativeTotalNonTaxDepreciation {
+        public System.Nullable<decimal> HJLJZJENSTZE {
             get {
                 return this.CumulativeTotalNonTaxDepreciationField;
             }
             set {
                 if ((this.CumulativeTotalNonTaxDepreciationField.Equals(value) != true)) {
                     this.CumulativeTotalNonTaxDepreciationField = value;
-                    this.RaisePropertyChanged("CumulativeTotalNonTaxDepreciation");
+                    this.RaisePropertyChanged("HJLJZJENSTZE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HJLJZJESSJSZJE")]
-        public System.Nullable<decimal> CumulativeTotalPreTaxDepreciation {
+        public System.Nullable<decimal> HJLJZJESSJSZJE {
             get {
                 return this.CumulativeTotalPreTaxDepreciationField;
             }
             set {
                 if ((this.CumulativeTotalPreTaxDepreciationField.Equals(value) != true)) {
                     this.CumulativeTotalPreTaxDepreciationField = value;
-                    this.RaisePropertyChanged("CumulativeTotalPreTaxDepreciation");
+                    this.RaisePropertyChanged("HJLJZJESSJSZJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HJLJZJEZCZJE")]
-        public System.Nullable<decimal> CumulativeTotalAssetDepreciation {
+        public System.Nullable<decimal> HJLJZJEZCZJE {
             get {
                 return this.CumulativeTotalAssetDepreciationField;
             }
             set {
                 if ((this.CumulativeTotalAssetDepreciationField.Equals(value) != true)) {
                     this.CumulativeTotalAssetDepreciationField = value;
-                    this.RaisePropertyChanged("CumulativeTotalAssetDepreciation");
+                    this.RaisePropertyChanged("HJLJZJEZCZJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HJYZ")]
-        public System.Nullable<decimal> TotalResidualValue {
+        public System.Nullable<decimal> HJYZ {
             get {
                 return this.TotalResidualValueField;
             }
             set {
                 if ((this.TotalResidualValueField.Equals(value) != true)) {
                     this.TotalResidualValueField = value;
-                    this.RaisePropertyChanged("TotalResidualValue");
+                    this.RaisePropertyChanged("HJYZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JQSBHQTGDZCBQZJE")]
-        public System.Nullable<decimal> EquipmentCurrentDepreciation {
+        public System.Nullable<decimal> JQSBHQTGDZCBQZJE {
             get {
                 return this.EquipmentCurrentDepreciationField;
             }
             set {
                 if ((this.EquipmentCurrentDepreciationField.Equals(value) != true)) {
                     this.EquipmentCurrentDepreciationField = value;
-                    this.RaisePropertyChanged("EquipmentCurrentDepreciation");
+                    this.RaisePropertyChanged("JQSBHQTGDZCBQZJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JQSBHQTGDZCLJZJE")]
-        public System.Nullable<decimal> EquipmentCumulativeDepreciation {
+        public System.Nullable<decimal> JQSBHQTGDZCLJZJE {
             get {
                 return this.EquipmentCumulativeDepreciationField;
             }
             set {
                 if ((this.EquipmentCumulativeDepreciationField.Equals(value) != true)) {
                     this.EquipmentCumulativeDepreciationField = value;
-                    this.RaisePropertyChanged("EquipmentCumulativeDepreciation");
+                    this.RaisePropertyChanged("JQSBHQTGDZCLJZJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JQSBHQTGDZCYZ")]
-        public System.Nullable<decimal> EquipmentResidualValue {
+        public System.Nullable<decimal> JQSBHQTGDZCYZ {
             get {
                 return this.EquipmentResidualValueField;
             }
             set {
                 if ((this.EquipmentResidualValueField.Equals(value) != true)) {
                     this.EquipmentResidualValueField = value;
-                    this.RaisePropertyChanged("EquipmentResidualValue");
+                    this.RaisePropertyChanged("JQSBHQTGDZCYZ");
                 }
             }
         }
@@ -374,57 +374,57 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// The column number is a string wire field, LC, just as the line number is.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="LC")]
-        public string ColumnNumber {
+        public string LC {
             get {
                 return this.ColumnNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.ColumnNumberField, value) != true)) {
                     this.ColumnNumberField = value;
-                    this.RaisePropertyChanged("ColumnNumber");
+                    this.RaisePropertyChanged("LC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         /// <summary>
-        /// A second item-name column with its own wire name, XM1. It is separate from ItemName (XM)
+        /// A second item-name column with its own wire name, XM1. It is separate from XM (XM)
         /// and is not derived from it.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM1")]
-        public string ItemName2 {
+        public string XM1 {
             get {
                 return this.ItemName2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemName2Field, value) != true)) {
                     this.ItemName2Field = value;
-                    this.RaisePropertyChanged("ItemName2");
+                    this.RaisePropertyChanged("XM1");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -35,31 +35,31 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         private string NoteField;
         
         /// <summary>
-        /// Amount for the current period. It is stored independently of CumulativeAmount, and no
+        /// Amount for the current period. It is stored independently of LJJE, and no
         /// code here checks that the cumulative figure covers it.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BQJE")]
-        public System.Nullable<decimal> CurrentAmount {
+        public System.Nullable<decimal> BQJE {
             get {
                 return this.CurrentAmountField;
             }
             set {
                 if ((this.CurrentAmountField.Equals(value) != true)) {
                     this.CurrentAmountField = value;
-                    this.RaisePropertyChanged("CurrentAmount");
+                    this.RaisePropertyChanged("BQJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string RowCode {
+        public string CZWDBH {
             get {
                 return this.RowCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RowCodeField, value) != true)) {
                     this.RowCodeField = value;
-                    this.RaisePropertyChanged("RowCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
@@ -68,27 +68,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// Null means no sequence was supplied. Assigning null again raises no notification.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> RowSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.RowSequenceField;
             }
             set {
                 if ((this.RowSequenceField.Equals(value) != true)) {
                     this.RowSequenceField = value;
-                    this.RaisePropertyChanged("RowSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HC")]
-        public string LineNumber {
+        public string HC {
             get {
                 return this.LineNumberField;
             }
             set {
                 if ((object.ReferenceEquals(this.LineNumberField, value) != true)) {
                     this.LineNumberField = value;
-                    this.RaisePropertyChanged("LineNumber");
+                    this.RaisePropertyChanged("HC");
                 }
             }
         }
@@ -98,14 +98,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// and are not checked here.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="JMXZDM")]
-        public string ReliefTypeCode {
+        public string JMXZDM {
             get {
                 return this.ReliefTypeCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReliefTypeCodeField, value) != true)) {
                     this.ReliefTypeCodeField = value;
-                    this.RaisePropertyChanged("ReliefTypeCode");
+                    this.RaisePropertyChanged("JMXZDM");
                 }
             }
         }
@@ -115,40 +115,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// the old scale.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="LJJE")]
-        public System.Nullable<decimal> CumulativeAmount {
+        public System.Nullable<decimal> LJJE {
             get {
                 return this.CumulativeAmountField;
             }
             set {
                 if ((this.CumulativeAmountField.Equals(value) != true)) {
                     this.CumulativeAmountField = value;
-                    this.RaisePropertyChanged("CumulativeAmount");
+                    this.RaisePropertyChanged("LJJE");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM")]
-        public string ItemName {
+        public string XM {
             get {
                 return this.ItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ItemNameField, value) != true)) {
                     this.ItemNameField = value;
-                    this.RaisePropertyChanged("ItemName");
+                    this.RaisePropertyChanged("XM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Note {
+        public string ZJ {
             get {
                 return this.NoteField;
             }
             set {
                 if ((object.ReferenceEquals(this.NoteField, value) != true)) {
                     this.NoteField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -43,144 +43,144 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string DepositField;
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.ReportItemCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemCodeField, value) != true)) {
                     this.ReportItemCodeField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.ReportItemNameField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportItemNameField, value) != true)) {
                     this.ReportItemNameField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CY")]
-        public System.Nullable<decimal> Balance {
+        public System.Nullable<decimal> CY {
             get {
                 return this.BalanceField;
             }
             set {
                 if ((this.BalanceField.Equals(value) != true)) {
                     this.BalanceField = value;
-                    this.RaisePropertyChanged("Balance");
+                    this.RaisePropertyChanged("CY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string WarehouseCode {
+        public string CZWDBH {
             get {
                 return this.WarehouseCodeField;
             }
             set {
                 if ((object.ReferenceEquals(this.WarehouseCodeField, value) != true)) {
                     this.WarehouseCodeField = value;
-                    this.RaisePropertyChanged("WarehouseCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> WarehouseSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.WarehouseSequenceField;
             }
             set {
                 if ((this.WarehouseSequenceField.Equals(value) != true)) {
                     this.WarehouseSequenceField = value;
-                    this.RaisePropertyChanged("WarehouseSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HJ")]
-        public System.Nullable<decimal> Total {
+        public System.Nullable<decimal> HJ {
             get {
                 return this.TotalField;
             }
             set {
                 if ((this.TotalField.Equals(value) != true)) {
                     this.TotalField = value;
-                    this.RaisePropertyChanged("Total");
+                    this.RaisePropertyChanged("HJ");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="QY")]
-        public System.Nullable<decimal> Quota {
+        public System.Nullable<decimal> QY {
             get {
                 return this.QuotaField;
             }
             set {
                 if ((this.QuotaField.Equals(value) != true)) {
                     this.QuotaField = value;
-                    this.RaisePropertyChanged("Quota");
+                    this.RaisePropertyChanged("QY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RHY")]
-        public System.Nullable<decimal> Income {
+        public System.Nullable<decimal> RHY {
             get {
                 return this.IncomeField;
             }
             set {
                 if ((this.IncomeField.Equals(value) != true)) {
                     this.IncomeField = value;
-                    this.RaisePropertyChanged("Income");
+                    this.RaisePropertyChanged("RHY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="RLY")]
-        public System.Nullable<decimal> Expense {
+        public System.Nullable<decimal> RLY {
             get {
                 return this.ExpenseField;
             }
             set {
                 if ((this.ExpenseField.Equals(value) != true)) {
                     this.ExpenseField = value;
-                    this.RaisePropertyChanged("Expense");
+                    this.RaisePropertyChanged("RLY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="SNY")]
-        public System.Nullable<decimal> PriorYearAmount {
+        public System.Nullable<decimal> SNY {
             get {
                 return this.PriorYearAmountField;
             }
             set {
                 if ((this.PriorYearAmountField.Equals(value) != true)) {
                     this.PriorYearAmountField = value;
-                    this.RaisePropertyChanged("PriorYearAmount");
+                    this.RaisePropertyChanged("SNY");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Deposit {
+        public string ZJ {
             get {
                 return this.DepositField;
             }
             set {
                 if ((object.ReferenceEquals(this.DepositField, value) != true)) {
                     this.DepositField = value;
-                    this.RaisePropertyChanged("Deposit");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -48,59 +48,59 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BZ")]
-        public string Note {
+        public string BZ {
             get {
                 return this.BZField;
             }
             set {
                 if ((object.ReferenceEquals(this.BZField, value) != true)) {
                     this.BZField = value;
-                    this.RaisePropertyChanged("Note");
+                    this.RaisePropertyChanged("BZ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
@@ -109,7 +109,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 // notification.
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("ColumnSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
@@ -134,53 +134,53 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XH")]
-        public System.Nullable<short> RowNumber {
+        public System.Nullable<short> XH {
             get {
                 return this.XHField;
             }
             set {
                 if ((this.XHField.Equals(value) != true)) {
                     this.XHField = value;
-                    this.RaisePropertyChanged("RowNumber");
+                    this.RaisePropertyChanged("XH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM1")]
-        public string ItemName1 {
+        public string XM1 {
             get {
                 return this.XM1Field;
             }
             set {
                 if ((object.ReferenceEquals(this.XM1Field, value) != true)) {
                     this.XM1Field = value;
-                    this.RaisePropertyChanged("ItemName1");
+                    this.RaisePropertyChanged("XM1");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="XM2")]
-        public string ItemName2 {
+        public string XM2 {
             get {
                 return this.XM2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.XM2Field, value) != true)) {
                     this.XM2Field = value;
-                    this.RaisePropertyChanged("ItemName2");
+                    this.RaisePropertyChanged("XM2");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Certificate {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Certificate");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

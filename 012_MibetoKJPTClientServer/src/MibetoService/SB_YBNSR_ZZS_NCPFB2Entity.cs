@@ -65,89 +65,89 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CPMC")]
-        public string ProductName {
+        public string CPMC {
             get {
                 return this.CPMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.CPMCField, value) != true)) {
                     this.CPMCField = value;
-                    this.RaisePropertyChanged("ProductName");
+                    this.RaisePropertyChanged("CPMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDXH")]
-        public System.Nullable<short> ColumnSequence {
+        public System.Nullable<short> CZWDXH {
             get {
                 return this.CZWDXHField;
             }
             set {
                 if ((this.CZWDXHField.Equals(value) != true)) {
                     this.CZWDXHField = value;
-                    this.RaisePropertyChanged("ColumnSequence");
+                    this.RaisePropertyChanged("CZWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="HYNCPMC")]
-        public string IndustryProductName {
+        public string HYNCPMC {
             get {
                 return this.HYNCPMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.HYNCPMCField, value) != true)) {
                     this.HYNCPMCField = value;
-                    this.RaisePropertyChanged("IndustryProductName");
+                    this.RaisePropertyChanged("HYNCPMC");
                 }
             }
         }
         
         /// <summary>
-        /// L1 to L9 map to Line1Amount to Line9Amount in order; the wire names must stay in this
+        /// L1 to L9 map to L1 to L9 in order; the wire names must stay in this
         /// order, since moving a Name would swap amounts between columns.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public System.Nullable<decimal> Line1Amount {
+        public System.Nullable<decimal> L1 {
             get {
                 return this.L1Field;
             }
@@ -156,111 +156,111 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 // value and zero are treated as different.
                 if ((this.L1Field.Equals(value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Line1Amount");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public System.Nullable<decimal> Line2Amount {
+        public System.Nullable<decimal> L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((this.L2Field.Equals(value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Line2Amount");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public System.Nullable<decimal> Line3Amount {
+        public System.Nullable<decimal> L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((this.L3Field.Equals(value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Line3Amount");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public System.Nullable<decimal> Line4Amount {
+        public System.Nullable<decimal> L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((this.L4Field.Equals(value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("Line4Amount");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L5")]
-        public System.Nullable<decimal> Line5Amount {
+        public System.Nullable<decimal> L5 {
             get {
                 return this.L5Field;
             }
             set {
                 if ((this.L5Field.Equals(value) != true)) {
                     this.L5Field = value;
-                    this.RaisePropertyChanged("Line5Amount");
+                    this.RaisePropertyChanged("L5");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L6")]
-        public System.Nullable<decimal> Line6Amount {
+        public System.Nullable<decimal> L6 {
             get {
                 return this.L6Field;
             }
             set {
                 if ((this.L6Field.Equals(value) != true)) {
                     this.L6Field = value;
-                    this.RaisePropertyChanged("Line6Amount");
+                    this.RaisePropertyChanged("L6");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L7")]
-        public System.Nullable<decimal> Line7Amount {
+        public System.Nullable<decimal> L7 {
             get {
                 return this.L7Field;
             }
             set {
                 if ((this.L7Field.Equals(value) != true)) {
                     this.L7Field = value;
-                    this.RaisePropertyChanged("Line7Amount");
+                    this.RaisePropertyChanged("L7");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L8")]
-        public System.Nullable<decimal> Line8Amount {
+        public System.Nullable<decimal> L8 {
             get {
                 return this.L8Field;
             }
             set {
                 if ((this.L8Field.Equals(value) != true)) {
                     this.L8Field = value;
-                    this.RaisePropertyChanged("Line8Amount");
+                    this.RaisePropertyChanged("L8");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L9")]
-        public System.Nullable<decimal> Line9Amount {
+        public System.Nullable<decimal> L9 {
             get {
                 return this.L9Field;
             }
             set {
                 if ((this.L9Field.Equals(value) != true)) {
                     this.L9Field = value;
-                    this.RaisePropertyChanged("Line9Amount");
+                    this.RaisePropertyChanged("L9");
                 }
             }
         }
@@ -269,27 +269,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// LC is a nullable short line number and is separate from the amount columns.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="LC")]
-        public System.Nullable<short> LineCode {
+        public System.Nullable<short> LC {
             get {
                 return this.LCField;
             }
             set {
                 if ((this.LCField.Equals(value) != true)) {
                     this.LCField = value;
-                    this.RaisePropertyChanged("LineCode");
+                    this.RaisePropertyChanged("LC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Certificate {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Certificate");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

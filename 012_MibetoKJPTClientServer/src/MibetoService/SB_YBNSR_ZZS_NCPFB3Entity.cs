@@ -51,148 +51,148 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMBM")]
-        public string ReportItemCode {
+        public string BBXMBM {
             get {
                 return this.BBXMBMField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMBMField, value) != true)) {
                     this.BBXMBMField = value;
-                    this.RaisePropertyChanged("ReportItemCode");
+                    this.RaisePropertyChanged("BBXMBM");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BBXMMC")]
-        public string ReportItemName {
+        public string BBXMMC {
             get {
                 return this.BBXMMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.BBXMMCField, value) != true)) {
                     this.BBXMMCField = value;
-                    this.RaisePropertyChanged("ReportItemName");
+                    this.RaisePropertyChanged("BBXMMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CAWDXH")]
-        public System.Nullable<short> ItemSequence {
+        public System.Nullable<short> CAWDXH {
             get {
                 return this.CAWDXHField;
             }
             set {
                 if ((this.CAWDXHField.Equals(value) != true)) {
                     this.CAWDXHField = value;
-                    this.RaisePropertyChanged("ItemSequence");
+                    this.RaisePropertyChanged("CAWDXH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CPMC")]
-        public string ProductName {
+        public string CPMC {
             get {
                 return this.CPMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.CPMCField, value) != true)) {
                     this.CPMCField = value;
-                    this.RaisePropertyChanged("ProductName");
+                    this.RaisePropertyChanged("CPMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZWDBH")]
-        public string ColumnCode {
+        public string CZWDBH {
             get {
                 return this.CZWDBHField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
                     this.CZWDBHField = value;
-                    this.RaisePropertyChanged("ColumnCode");
+                    this.RaisePropertyChanged("CZWDBH");
                 }
             }
         }
         
         /// <summary>
-        /// L1 to L4 map to Line1Amount to Line4Amount; amounts keep exact decimal values, and null
+        /// L1 to L4 map to L1 to L4; amounts keep exact decimal values, and null
         /// means the column was not sent.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L1")]
-        public System.Nullable<decimal> Line1Amount {
+        public System.Nullable<decimal> L1 {
             get {
                 return this.L1Field;
             }
             set {
                 if ((this.L1Field.Equals(value) != true)) {
                     this.L1Field = value;
-                    this.RaisePropertyChanged("Line1Amount");
+                    this.RaisePropertyChanged("L1");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L2")]
-        public System.Nullable<decimal> Line2Amount {
+        public System.Nullable<decimal> L2 {
             get {
                 return this.L2Field;
             }
             set {
                 if ((this.L2Field.Equals(value) != true)) {
                     this.L2Field = value;
-                    this.RaisePropertyChanged("Line2Amount");
+                    this.RaisePropertyChanged("L2");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L3")]
-        public System.Nullable<decimal> Line3Amount {
+        public System.Nullable<decimal> L3 {
             get {
                 return this.L3Field;
             }
             set {
                 if ((this.L3Field.Equals(value) != true)) {
                     this.L3Field = value;
-                    this.RaisePropertyChanged("Line3Amount");
+                    this.RaisePropertyChanged("L3");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="L4")]
-        public System.Nullable<decimal> Line4Amount {
+        public System.Nullable<decimal> L4 {
             get {
                 return this.L4Field;
             }
             set {
                 if ((this.L4Field.Equals(value) != true)) {
                     this.L4Field = value;
-                    this.RaisePropertyChanged("Line4Amount");
+                    this.RaisePropertyChanged("L4");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="LC")]
-        public System.Nullable<short> LineCode {
+        public System.Nullable<short> LC {
             get {
                 return this.LCField;
             }
             set {
                 if ((this.LCField.Equals(value) != true)) {
                     this.LCField = value;
-                    this.RaisePropertyChanged("LineCode");
+                    this.RaisePropertyChanged("LC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Certificate {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Certificate");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

@@ -67,11 +67,11 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         /// <summary>
-        /// The wire name stays BY1 while the property is called Reserved1; renaming the property is
+        /// The wire name stays BY1 while the property is called BY1; renaming the property is
         /// safe, but changing Name would break the exchange with the service.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BY1")]
-        public string Reserved1 {
+        public string BY1 {
             get {
                 return this.BY1Field;
             }
@@ -83,20 +83,20 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                     this.BY1Field = value;
                     // The event carries the property name, not the wire name, because bindings on
                     // screens refer to the property.
-                    this.RaisePropertyChanged("Reserved1");
+                    this.RaisePropertyChanged("BY1");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="BY2")]
-        public string Reserved2 {
+        public string BY2 {
             get {
                 return this.BY2Field;
             }
             set {
                 if ((object.ReferenceEquals(this.BY2Field, value) != true)) {
                     this.BY2Field = value;
-                    this.RaisePropertyChanged("Reserved2");
+                    this.RaisePropertyChanged("BY2");
                 }
             }
         }
@@ -115,14 +115,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="CZXT")]
-        public string OperatingSystem {
+        public string CZXT {
             get {
                 return this.CZXTField;
             }
             set {
                 if ((object.ReferenceEquals(this.CZXTField, value) != true)) {
                     this.CZXTField = value;
-                    this.RaisePropertyChanged("OperatingSystem");
+                    this.RaisePropertyChanged("CZXT");
                 }
             }
         }
@@ -141,40 +141,40 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="DYJG")]
-        public string PrintOrganization {
+        public string DYJG {
             get {
                 return this.DYJGField;
             }
             set {
                 if ((object.ReferenceEquals(this.DYJGField, value) != true)) {
                     this.DYJGField = value;
-                    this.RaisePropertyChanged("PrintOrganization");
+                    this.RaisePropertyChanged("DYJG");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="DYXT")]
-        public string PrintSystem {
+        public string DYXT {
             get {
                 return this.DYXTField;
             }
             set {
                 if ((object.ReferenceEquals(this.DYXTField, value) != true)) {
                     this.DYXTField = value;
-                    this.RaisePropertyChanged("PrintSystem");
+                    this.RaisePropertyChanged("DYXT");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXR")]
-        public string UpdatedBy {
+        public string GXR {
             get {
                 return this.GXRField;
             }
             set {
                 if ((object.ReferenceEquals(this.GXRField, value) != true)) {
                     this.GXRField = value;
-                    this.RaisePropertyChanged("UpdatedBy");
+                    this.RaisePropertyChanged("GXR");
                 }
             }
         }
@@ -184,7 +184,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// DateTime.MinValue.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="GXSJ")]
-        public System.Nullable<System.DateTime> UpdatedAt {
+        public System.Nullable<System.DateTime> GXSJ {
             get {
                 return this.GXSJField;
             }
@@ -193,20 +193,20 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 // nothing, and null over null raises nothing.
                 if ((this.GXSJField.Equals(value) != true)) {
                     this.GXSJField = value;
-                    this.RaisePropertyChanged("UpdatedAt");
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="LSH")]
-        public string SerialNumber {
+        public string LSH {
             get {
                 return this.LSHField;
             }
             set {
                 if ((object.ReferenceEquals(this.LSHField, value) != true)) {
                     this.LSHField = value;
-                    this.RaisePropertyChanged("SerialNumber");
+                    this.RaisePropertyChanged("LSH");
                 }
             }
         }
@@ -225,70 +225,70 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="MD5")]
-        public string Md5 {
+        public string MD5 {
             get {
                 return this.MD5Field;
             }
             set {
                 if ((object.ReferenceEquals(this.MD5Field, value) != true)) {
                     this.MD5Field = value;
-                    this.RaisePropertyChanged("Md5");
+                    this.RaisePropertyChanged("MD5");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="QYMC")]
-        public string EnterpriseName {
+        public string QYMC {
             get {
                 return this.QYMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.QYMCField, value) != true)) {
                     this.QYMCField = value;
-                    this.RaisePropertyChanged("EnterpriseName");
+                    this.RaisePropertyChanged("QYMC");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="QYSH")]
-        public string EnterpriseTaxNumber {
+        public string QYSH {
             get {
                 return this.QYSHField;
             }
             set {
                 if ((object.ReferenceEquals(this.QYSHField, value) != true)) {
                     this.QYSHField = value;
-                    this.RaisePropertyChanged("EnterpriseTaxNumber");
+                    this.RaisePropertyChanged("QYSH");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="SYGN")]
-        public string UsedFunction {
+        public string SYGN {
             get {
                 return this.SYGNField;
             }
             set {
                 if ((object.ReferenceEquals(this.SYGNField, value) != true)) {
                     this.SYGNField = value;
-                    this.RaisePropertyChanged("UsedFunction");
+                    this.RaisePropertyChanged("SYGN");
                 }
             }
         }
         
         /// <summary>
-        /// The wire name ZJ recurs across these contracts and maps to a property named Certificate
+        /// The wire name ZJ recurs across these contracts and maps to a property named ZJ
         /// in each.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZJ")]
-        public string Certificate {
+        public string ZJ {
             get {
                 return this.ZJField;
             }
             set {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
-                    this.RaisePropertyChanged("Certificate");
+                    this.RaisePropertyChanged("ZJ");
                 }
             }
         }

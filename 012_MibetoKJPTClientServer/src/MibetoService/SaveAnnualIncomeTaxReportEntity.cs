@@ -165,10 +165,10 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_SDSNBA109010MXEntity[] listSB_SDSNBA109010MXField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private DeclarationListEntity[] listSB_SDSNBAHZNSYBAYHXXQDField;
+        private SB_SDSNBAHZNSYBAYHXXQDEntity[] listSB_SDSNBAHZNSYBAYHXXQDField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private DeclarationHeaderEntity[] listSB_SDSNBAHZNSYBAYHXXQDBTField;
+        private SB_SDSNBAHZNSYBAYHXXQDBTEntity[] listSB_SDSNBAHZNSYBAYHXXQDBTField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_SDSNBA_CZ_CLBGEntity[] listSB_SDSNBA_CZ_CLBGField;
@@ -255,10 +255,10 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_SDSNBA_CZ_ZWCZ_WQEntity[] listSB_SDSNBA_CZ_ZWCZ_WQField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private DeclarationFormAEntity[] listSB_SDSNBA_YFXMKJKCYJKFFYQKGJBField;
+        private SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity[] listSB_SDSNBA_YFXMKJKCYJKFFYQKGJBField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private DeclarationFormAEntity[] listSB_SDSNBA_YFXMKJKCYJKFFYQKGJB2Field;
+        private SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity[] listSB_SDSNBA_YFXMKJKCYJKFFYQKGJB2Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_SDSNBA_CZ_GQSG_ZREntity[] listSSB_SDSNBA_CZ_GQSG_ZRField;
@@ -949,7 +949,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public DeclarationListEntity[] listSB_SDSNBAHZNSYBAYHXXQD {
+        public SB_SDSNBAHZNSYBAYHXXQDEntity[] listSB_SDSNBAHZNSYBAYHXXQD {
             get {
                 return this.listSB_SDSNBAHZNSYBAYHXXQDField;
             }
@@ -962,7 +962,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public DeclarationHeaderEntity[] listSB_SDSNBAHZNSYBAYHXXQDBT {
+        public SB_SDSNBAHZNSYBAYHXXQDBTEntity[] listSB_SDSNBAHZNSYBAYHXXQDBT {
             get {
                 return this.listSB_SDSNBAHZNSYBAYHXXQDBTField;
             }
@@ -1339,7 +1339,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public DeclarationFormAEntity[] listSB_SDSNBA_YFXMKJKCYJKFFYQKGJB {
+        public SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity[] listSB_SDSNBA_YFXMKJKCYJKFFYQKGJB {
             get {
                 return this.listSB_SDSNBA_YFXMKJKCYJKFFYQKGJBField;
             }
@@ -1352,7 +1352,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public DeclarationFormAEntity[] listSB_SDSNBA_YFXMKJKCYJKFFYQKGJB2 {
+        public SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity[] listSB_SDSNBA_YFXMKJKCYJKFFYQKGJB2 {
             get {
                 return this.listSB_SDSNBA_YFXMKJKCYJKFFYQKGJB2Field;
             }

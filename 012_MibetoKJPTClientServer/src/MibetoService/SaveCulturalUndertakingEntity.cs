@@ -15,7 +15,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// an empty array, so readers must check for null.
         /// </summary>
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Mibeto.KJPT.Client.Server.MibetoService.CulturalUndertakingFeeDeductionChangeEntity[] DeductionChangeRecordsField;
+        private Mibeto.KJPT.Client.Server.MibetoService.SB_WHSYJSF_WHSYJSFDKDJBGBEntity[] DeductionChangeRecordsField;
         
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
         private Mibeto.KJPT.Client.Server.MibetoService.SB_WHSYJSF_WHSYJSFSBBEntity[] FeeDeclarationRecordsField;
@@ -37,7 +37,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
         /// to the client-side class name.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="listSB_WHSYJSF_WHSYJSFDKDJBGB")]
-        public Mibeto.KJPT.Client.Server.MibetoService.CulturalUndertakingFeeDeductionChangeEntity[] DeductionChangeRecords {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_WHSYJSF_WHSYJSFDKDJBGBEntity[] listSB_WHSYJSF_WHSYJSFDKDJBGB {
             get {
                 return this.DeductionChangeRecordsField;
             }
@@ -47,46 +47,46 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
                 // raises nothing and the second always raises.
                 if ((object.ReferenceEquals(this.DeductionChangeRecordsField, value) != true)) {
                     this.DeductionChangeRecordsField = value;
-                    this.RaisePropertyChanged("DeductionChangeRecords");
+                    this.RaisePropertyChanged("listSB_WHSYJSF_WHSYJSFDKDJBGB");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="listSB_WHSYJSF_WHSYJSFSBB")]
-        public Mibeto.KJPT.Client.Server.MibetoService.SB_WHSYJSF_WHSYJSFSBBEntity[] FeeDeclarationRecords {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_WHSYJSF_WHSYJSFSBBEntity[] listSB_WHSYJSF_WHSYJSFSBB {
             get {
                 return this.FeeDeclarationRecordsField;
             }
             set {
                 if ((object.ReferenceEquals(this.FeeDeclarationRecordsField, value) != true)) {
                     this.FeeDeclarationRecordsField = value;
-                    this.RaisePropertyChanged("FeeDeclarationRecords");
+                    this.RaisePropertyChanged("listSB_WHSYJSF_WHSYJSFSBB");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="listSB_WHSYJSF_YSFWJCXMQD")]
-        public Mibeto.KJPT.Client.Server.MibetoService.CulturalUndertakingFeeItemListEntity[] FeeItemRecords {
+        public Mibeto.KJPT.Client.Server.MibetoService.CulturalUndertakingFeeItemListEntity[] listSB_WHSYJSF_YSFWJCXMQD {
             get {
                 return this.FeeItemRecordsField;
             }
             set {
                 if ((object.ReferenceEquals(this.FeeItemRecordsField, value) != true)) {
                     this.FeeItemRecordsField = value;
-                    this.RaisePropertyChanged("FeeItemRecords");
+                    this.RaisePropertyChanged("listSB_WHSYJSF_YSFWJCXMQD");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="sb_sbjlb")]
-        public Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity DeclarationRecord {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity sb_sbjlb {
             get {
                 return this.DeclarationRecordField;
             }
             set {
                 if ((object.ReferenceEquals(this.DeclarationRecordField, value) != true)) {
                     this.DeclarationRecordField = value;
-                    this.RaisePropertyChanged("DeclarationRecord");
+                    this.RaisePropertyChanged("sb_sbjlb");
                 }
             }
         }

@@ -87,46 +87,46 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_JRQYCWBB_XQY_XJLLB_NBEntity[] listSB_JRQYCWBB_XQY_XJLLB_NBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private SmallEnterpriseCashFlowEntity[] listSB_JRQYCWBB_XQY_XJLLB_YBField;
+        private SB_JRQYCWBB_XQY_XJLLB_YBEntity[] listSB_JRQYCWBB_XQY_XJLLB_YBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private SmallEnterpriseBalanceSheetEntity[] listSB_JRQYCWBB_XQY_ZCFZBField;
+        private SB_JRQYCWBB_XQY_ZCFZBEntity[] listSB_JRQYCWBB_XQY_ZCFZBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private GeneralEnterpriseIncomeStatementEntity[] listSB_JRQYCWBB_YBQY_LRBField;
+        private SB_JRQYCWBB_YBQY_LRBEntity[] listSB_JRQYCWBB_YBQY_LRBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private GeneralEnterpriseEquityChangesEntity[] listSB_JRQYCWBB_YBQY_SYZQYBDBField;
+        private SB_JRQYCWBB_YBQY_SYZQYBDBEntity[] listSB_JRQYCWBB_YBQY_SYZQYBDBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private GeneralEnterpriseCashFlowEntity[] listSB_JRQYCWBB_YBQY_XJLLBField;
+        private SB_JRQYCWBB_YBQY_XJLLBEntity[] listSB_JRQYCWBB_YBQY_XJLLBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private GeneralEnterpriseBalanceSheetEntity[] listSB_JRQYCWBB_YBQY_ZCFZBField;
+        private SB_JRQYCWBB_YBQY_ZCFZBEntity[] listSB_JRQYCWBB_YBQY_ZCFZBField;
         
         [System.Runtime.Serialization.OptionalField()]
         private IncomeStatementEntity[] listSB_JRQYCWBB_YHL_LRBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private EquityChangeEntity[] listSB_JRQYCWBB_YHL_SYZQYBDBField;
+        private SB_JRQYCWBB_YHL_SYZQYBDBEntity[] listSB_JRQYCWBB_YHL_SYZQYBDBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private CashFlowStatementEntity[] listSB_JRQYCWBB_YHL_XJLLBField;
+        private SB_JRQYCWBB_YHL_XJLLBEntity[] listSB_JRQYCWBB_YHL_XJLLBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private BalanceSheetEntity[] listSB_JRQYCWBB_YHL_ZCFZBField;
+        private SB_JRQYCWBB_YHL_ZCFZBEntity[] listSB_JRQYCWBB_YHL_ZCFZBField;
         
         [System.Runtime.Serialization.OptionalField()]
         private SecuritiesIncomeStatementEntity[] listSB_JRQYCWBB_ZQL_LRBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private EquityChangeReportEntity[] listSB_JRQYCWBB_ZQL_SYZQYBDBField;
+        private SB_JRQYCWBB_ZQL_SYZQYBDBEntity[] listSB_JRQYCWBB_ZQL_SYZQYBDBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private CashFlowReportEntity[] listSB_JRQYCWBB_ZQL_XJLLBField;
+        private SB_JRQYCWBB_ZQL_XJLLBEntity[] listSB_JRQYCWBB_ZQL_XJLLBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private BalanceSheetReportEntity[] listSB_JRQYCWBB_ZQL_ZCFZBField;
+        private SB_JRQYCWBB_ZQL_ZCFZBEntity[] listSB_JRQYCWBB_ZQL_ZCFZBField;
         
         [System.Runtime.Serialization.OptionalField()]
         private SB_SBJLBEntity sb_sbjlbField;
@@ -431,7 +431,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public SmallEnterpriseCashFlowEntity[] listSB_JRQYCWBB_XQY_XJLLB_YB {
+        public SB_JRQYCWBB_XQY_XJLLB_YBEntity[] listSB_JRQYCWBB_XQY_XJLLB_YB {
             get {
                 return this.listSB_JRQYCWBB_XQY_XJLLB_YBField;
             }
@@ -444,7 +444,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public SmallEnterpriseBalanceSheetEntity[] listSB_JRQYCWBB_XQY_ZCFZB {
+        public SB_JRQYCWBB_XQY_ZCFZBEntity[] listSB_JRQYCWBB_XQY_ZCFZB {
             get {
                 return this.listSB_JRQYCWBB_XQY_ZCFZBField;
             }
@@ -457,7 +457,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public GeneralEnterpriseIncomeStatementEntity[] listSB_JRQYCWBB_YBQY_LRB {
+        public SB_JRQYCWBB_YBQY_LRBEntity[] listSB_JRQYCWBB_YBQY_LRB {
             get {
                 return this.listSB_JRQYCWBB_YBQY_LRBField;
             }
@@ -470,7 +470,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public GeneralEnterpriseEquityChangesEntity[] listSB_JRQYCWBB_YBQY_SYZQYBDB {
+        public SB_JRQYCWBB_YBQY_SYZQYBDBEntity[] listSB_JRQYCWBB_YBQY_SYZQYBDB {
             get {
                 return this.listSB_JRQYCWBB_YBQY_SYZQYBDBField;
             }
@@ -483,7 +483,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public GeneralEnterpriseCashFlowEntity[] listSB_JRQYCWBB_YBQY_XJLLB {
+        public SB_JRQYCWBB_YBQY_XJLLBEntity[] listSB_JRQYCWBB_YBQY_XJLLB {
             get {
                 return this.listSB_JRQYCWBB_YBQY_XJLLBField;
             }
@@ -496,7 +496,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public GeneralEnterpriseBalanceSheetEntity[] listSB_JRQYCWBB_YBQY_ZCFZB {
+        public SB_JRQYCWBB_YBQY_ZCFZBEntity[] listSB_JRQYCWBB_YBQY_ZCFZB {
             get {
                 return this.listSB_JRQYCWBB_YBQY_ZCFZBField;
             }
@@ -522,7 +522,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public EquityChangeEntity[] listSB_JRQYCWBB_YHL_SYZQYBDB {
+        public SB_JRQYCWBB_YHL_SYZQYBDBEntity[] listSB_JRQYCWBB_YHL_SYZQYBDB {
             get {
                 return this.listSB_JRQYCWBB_YHL_SYZQYBDBField;
             }
@@ -535,7 +535,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public CashFlowStatementEntity[] listSB_JRQYCWBB_YHL_XJLLB {
+        public SB_JRQYCWBB_YHL_XJLLBEntity[] listSB_JRQYCWBB_YHL_XJLLB {
             get {
                 return this.listSB_JRQYCWBB_YHL_XJLLBField;
             }
@@ -548,7 +548,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public BalanceSheetEntity[] listSB_JRQYCWBB_YHL_ZCFZB {
+        public SB_JRQYCWBB_YHL_ZCFZBEntity[] listSB_JRQYCWBB_YHL_ZCFZB {
             get {
                 return this.listSB_JRQYCWBB_YHL_ZCFZBField;
             }
@@ -574,7 +574,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public EquityChangeReportEntity[] listSB_JRQYCWBB_ZQL_SYZQYBDB {
+        public SB_JRQYCWBB_ZQL_SYZQYBDBEntity[] listSB_JRQYCWBB_ZQL_SYZQYBDB {
             get {
                 return this.listSB_JRQYCWBB_ZQL_SYZQYBDBField;
             }
@@ -587,7 +587,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public CashFlowReportEntity[] listSB_JRQYCWBB_ZQL_XJLLB {
+        public SB_JRQYCWBB_ZQL_XJLLBEntity[] listSB_JRQYCWBB_ZQL_XJLLB {
             get {
                 return this.listSB_JRQYCWBB_ZQL_XJLLBField;
             }
@@ -600,7 +600,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public BalanceSheetReportEntity[] listSB_JRQYCWBB_ZQL_ZCFZB {
+        public SB_JRQYCWBB_ZQL_ZCFZBEntity[] listSB_JRQYCWBB_ZQL_ZCFZB {
             get {
                 return this.listSB_JRQYCWBB_ZQL_ZCFZBField;
             }

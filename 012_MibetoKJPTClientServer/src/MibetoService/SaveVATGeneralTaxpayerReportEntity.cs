@@ -10,16 +10,16 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     public class SaveVATGeneralTaxpayerReportEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private DeductibleInputTaxEntity[] ListSB_YBNSR_ZZSSBBQDKJXSEJGMXBEntityField;
+        private SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity[] ListSB_YBNSR_ZZSSBBQDKJXSEJGMXBEntityField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_YBNSR_ZZSSBFB5Entity[] ListSB_YBNSR_ZZSSBFB5EntityField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private CumulativeDeclarationEntity[] ListSB_YBNSR_ZZSSBTLJSJJNSSBBEntityField;
+        private SB_YBNSR_ZZSSBTLJSJJNSSBBEntity[] ListSB_YBNSR_ZZSSBTLJSJJNSSBBEntityField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VatPayableEntity[] ListSB_YBNSR_ZZSSBZZSYJSKBEntityField;
+        private SB_YBNSR_ZZSSBZZSYJSKBEntity[] ListSB_YBNSR_ZZSSBZZSYJSKBEntityField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_YBNSR_ZZSGJBEntity[] ListSB_YBNSR_ZZS_FPGJField;
@@ -28,7 +28,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_YBNSR_ZZS_HZNS_ZJGXXEntity[] ListSB_YBNSR_ZZS_HZNS_ZJGXXField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VatReturnDetailEntity[] ListSB_YBNSR_ZZS_YGZSFFXCSMXBEntityField;
+        private SB_YBNSR_ZZS_YGZSFFXCSMXBEntity[] ListSB_YBNSR_ZZS_YGZSFFXCSMXBEntityField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_YBNSR_ZZS_DLQY_CDD_BTEntity SB_YBNSR_ZZS_DLQY_CDD_BTField;
@@ -40,16 +40,16 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_YBNSR_ZZSCPYGXCQKMXBEntity[] listSB_YBNSR_ZZSCPYGXCQKMXBField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VatBranchDetailAEntity[] listSB_YBNSR_ZZSDXQYFZJG_MX1Field;
+        private SB_YBNSR_ZZSDXQYFZJG_MX1Entity[] listSB_YBNSR_ZZSDXQYFZJG_MX1Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VatBranchDetailBEntity[] listSB_YBNSR_ZZSDXQYFZJG_MX2Field;
+        private SB_YBNSR_ZZSDXQYFZJG_MX2Entity[] listSB_YBNSR_ZZSDXQYFZJG_MX2Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_YBNSR_ZZSHGWSPZDKQDEntity[] listSB_YBNSR_ZZSHGWSPZDKQDField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VatCompanyBranchEntity[] listSB_YBNSR_ZZSHZNSQY_FZJGXXField;
+        private SB_YBNSR_ZZSHZNSQY_FZJGXXEntity[] listSB_YBNSR_ZZSHZNSQY_FZJGXXField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_YBNSR_ZZSJMSSBMXB_MX1Entity[] listSB_YBNSR_ZZSJMSSBMXB_MX1Field;
@@ -157,7 +157,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_YBNSR_ZZSSBBTEntity sb_ybnsr_zzssbbtEntityField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public DeductibleInputTaxEntity[] ListSB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity {
+        public SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity[] ListSB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity {
             get {
                 return this.ListSB_YBNSR_ZZSSBBQDKJXSEJGMXBEntityField;
             }
@@ -183,7 +183,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public CumulativeDeclarationEntity[] ListSB_YBNSR_ZZSSBTLJSJJNSSBBEntity {
+        public SB_YBNSR_ZZSSBTLJSJJNSSBBEntity[] ListSB_YBNSR_ZZSSBTLJSJJNSSBBEntity {
             get {
                 return this.ListSB_YBNSR_ZZSSBTLJSJJNSSBBEntityField;
             }
@@ -196,7 +196,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VatPayableEntity[] ListSB_YBNSR_ZZSSBZZSYJSKBEntity {
+        public SB_YBNSR_ZZSSBZZSYJSKBEntity[] ListSB_YBNSR_ZZSSBZZSYJSKBEntity {
             get {
                 return this.ListSB_YBNSR_ZZSSBZZSYJSKBEntityField;
             }
@@ -235,7 +235,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VatReturnDetailEntity[] ListSB_YBNSR_ZZS_YGZSFFXCSMXBEntity {
+        public SB_YBNSR_ZZS_YGZSFFXCSMXBEntity[] ListSB_YBNSR_ZZS_YGZSFFXCSMXBEntity {
             get {
                 return this.ListSB_YBNSR_ZZS_YGZSFFXCSMXBEntityField;
             }
@@ -287,7 +287,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VatBranchDetailAEntity[] listSB_YBNSR_ZZSDXQYFZJG_MX1 {
+        public SB_YBNSR_ZZSDXQYFZJG_MX1Entity[] listSB_YBNSR_ZZSDXQYFZJG_MX1 {
             get {
                 return this.listSB_YBNSR_ZZSDXQYFZJG_MX1Field;
             }
@@ -300,7 +300,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VatBranchDetailBEntity[] listSB_YBNSR_ZZSDXQYFZJG_MX2 {
+        public SB_YBNSR_ZZSDXQYFZJG_MX2Entity[] listSB_YBNSR_ZZSDXQYFZJG_MX2 {
             get {
                 return this.listSB_YBNSR_ZZSDXQYFZJG_MX2Field;
             }
@@ -326,7 +326,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VatCompanyBranchEntity[] listSB_YBNSR_ZZSHZNSQY_FZJGXX {
+        public SB_YBNSR_ZZSHZNSQY_FZJGXXEntity[] listSB_YBNSR_ZZSHZNSQY_FZJGXX {
             get {
                 return this.listSB_YBNSR_ZZSHZNSQY_FZJGXXField;
             }

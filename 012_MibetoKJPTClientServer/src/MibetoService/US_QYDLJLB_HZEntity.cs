@@ -36,14 +36,14 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// Wire name DLMC, while DLID keeps its wire name as the property name.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute(Name="DLMC")]
-        public string LoginName {
+        public string DLMC {
             get {
                 return this.DLMCField;
             }
             set {
                 if ((object.ReferenceEquals(this.DLMCField, value) != true)) {
                     this.DLMCField = value;
-                    this.RaisePropertyChanged("LoginName");
+                    this.RaisePropertyChanged("DLMC");
                 }
             }
         }

@@ -1,0 +1,134 @@
+namespace Mibeto.KJPT.Client.Server.CWBBService {
+    
+    
+    /// <summary>
+    /// Base of every data contract of this proxy. BES carries the row state that the service reads to decide
+    /// whether to insert, update or delete a row; its members are those of the service's BaseEntityState.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="BaseEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
+    [System.SerializableAttribute()]
+    public class BaseEntity : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private BaseEntityState BESField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public BaseEntityState BES {
+            get {
+                return this.BESField;
+            }
+            set {
+                if ((this.BESField.Equals(value) != true)) {
+                    this.BESField = value;
+                    this.RaisePropertyChanged("BES");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+        
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+        [System.Runtime.Serialization.DataContractAttribute(Name="BaseEntity.BaseEntityState", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
+        public enum BaseEntityState : int {            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Unchanged = 0,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            UnChanged = 1,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Add = 2,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Added = 3,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Adding = 4,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Insert = 5,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            New = 6,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            NEW = 7,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            CreateState = 8,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Update = 9,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            UpdateState = 10,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Modify = 11,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Modified = 12,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            MODIFIED = 13,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            UpdateFromDataBase = 14,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Delete = 15,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Deleted = 16,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            DELETE = 17,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            DELETED = 18,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Remove = 19,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            P_Delete = 20,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            None = 21,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Original = 22,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            BES_Add = 23,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Ignore = 24,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Updated = 25,
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace Mibeto.KJPT.Client.Server.MibetoServerImpIService {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="uploadResponse", WrapperNamespace="http://ws.api.mibeto.example/", IsWrapped=true)]
+    public partial class uploadResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        public string @return;
+        
+        public uploadResponse() {
+        }
+        
+        public uploadResponse(string @return) {
+            this.@return = @return;
+        }
+    }
+}

@@ -1,0 +1,218 @@
+namespace Mibeto.KJPT.Client.Server.MibetoService {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SB_YBNSR_ZZS_NCPFB5Entity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
+    [System.SerializableAttribute()]
+    public class SB_YBNSR_ZZS_NCPFB5Entity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CPMCField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CZWDBHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<short> CZWDXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string HYNCPMCField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L1Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L2Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L3Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L4Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L5Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L6Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L7Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string L8Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ZJField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CPMC {
+            get {
+                return this.CPMCField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CPMCField, value) != true)) {
+                    this.CPMCField = value;
+                    this.RaisePropertyChanged("CPMC");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CZWDBH {
+            get {
+                return this.CZWDBHField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CZWDBHField, value) != true)) {
+                    this.CZWDBHField = value;
+                    this.RaisePropertyChanged("CZWDBH");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<short> CZWDXH {
+            get {
+                return this.CZWDXHField;
+            }
+            set {
+                if ((this.CZWDXHField.Equals(value) != true)) {
+                    this.CZWDXHField = value;
+                    this.RaisePropertyChanged("CZWDXH");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string HYNCPMC {
+            get {
+                return this.HYNCPMCField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.HYNCPMCField, value) != true)) {
+                    this.HYNCPMCField = value;
+                    this.RaisePropertyChanged("HYNCPMC");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string L1 {
+            get {
+                return this.L1Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L1Field, value) != true)) {
+                    this.L1Field = value;
+                    this.RaisePropertyChanged("L1");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string L2 {
+            get {
+                return this.L2Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L2Field, value) != true)) {
+                    this.L2Field = value;
+                    this.RaisePropertyChanged("L2");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string L3 {
+            get {
+                return this.L3Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L3Field, value) != true)) {
+                    this.L3Field = value;
+                    this.RaisePropertyChanged("L3");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string L4 {
+            get {
+                return this.L4Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L4Field, value) != true)) {
+                    this.L4Field = value;
+                    this.RaisePropertyChanged("L4");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string L5 {
+            get {
+                return this.L5Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L5Field, value) != true)) {
+                    this.L5Field = value;
+                    this.RaisePropertyChanged("L5");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string L6 {
+            get {
+                return this.L6Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L6Field, value) != true)) {
+                    this.L6Field = value;
+                    this.RaisePropertyChanged("L6");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string L7 {
+            get {
+                return this.L7Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L7Field, value) != true)) {
+                    this.L7Field = value;
+                    this.RaisePropertyChanged("L7");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string L8 {
+            get {
+                return this.L8Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.L8Field, value) != true)) {
+                    this.L8Field = value;
+                    this.RaisePropertyChanged("L8");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ZJ {
+            get {
+                return this.ZJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ZJField, value) != true)) {
+                    this.ZJField = value;
+                    this.RaisePropertyChanged("ZJ");
+                }
+            }
+        }
+    }
+}

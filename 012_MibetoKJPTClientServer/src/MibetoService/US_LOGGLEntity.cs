@@ -1,0 +1,234 @@
+namespace Mibeto.KJPT.Client.Server.MibetoService {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="US_LOGGLEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
+    [System.SerializableAttribute()]
+    public class US_LOGGLEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<System.DateTime> BZ1Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string BZ2Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CONTENTField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FILEPATHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<System.DateTime> GXSJField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string LOGNAMEField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string LOGTYPEField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string NSRSBHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string PZZLField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<short> QYBZField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string RESULTSField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string SSJSSJField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string SSKSSJField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ZJField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> BZ1 {
+            get {
+                return this.BZ1Field;
+            }
+            set {
+                if ((this.BZ1Field.Equals(value) != true)) {
+                    this.BZ1Field = value;
+                    this.RaisePropertyChanged("BZ1");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BZ2 {
+            get {
+                return this.BZ2Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.BZ2Field, value) != true)) {
+                    this.BZ2Field = value;
+                    this.RaisePropertyChanged("BZ2");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CONTENT {
+            get {
+                return this.CONTENTField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CONTENTField, value) != true)) {
+                    this.CONTENTField = value;
+                    this.RaisePropertyChanged("CONTENT");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string FILEPATH {
+            get {
+                return this.FILEPATHField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FILEPATHField, value) != true)) {
+                    this.FILEPATHField = value;
+                    this.RaisePropertyChanged("FILEPATH");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> GXSJ {
+            get {
+                return this.GXSJField;
+            }
+            set {
+                if ((this.GXSJField.Equals(value) != true)) {
+                    this.GXSJField = value;
+                    this.RaisePropertyChanged("GXSJ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LOGNAME {
+            get {
+                return this.LOGNAMEField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.LOGNAMEField, value) != true)) {
+                    this.LOGNAMEField = value;
+                    this.RaisePropertyChanged("LOGNAME");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LOGTYPE {
+            get {
+                return this.LOGTYPEField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.LOGTYPEField, value) != true)) {
+                    this.LOGTYPEField = value;
+                    this.RaisePropertyChanged("LOGTYPE");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string NSRSBH {
+            get {
+                return this.NSRSBHField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.NSRSBHField, value) != true)) {
+                    this.NSRSBHField = value;
+                    this.RaisePropertyChanged("NSRSBH");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PZZL {
+            get {
+                return this.PZZLField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.PZZLField, value) != true)) {
+                    this.PZZLField = value;
+                    this.RaisePropertyChanged("PZZL");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<short> QYBZ {
+            get {
+                return this.QYBZField;
+            }
+            set {
+                if ((this.QYBZField.Equals(value) != true)) {
+                    this.QYBZField = value;
+                    this.RaisePropertyChanged("QYBZ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string RESULTS {
+            get {
+                return this.RESULTSField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.RESULTSField, value) != true)) {
+                    this.RESULTSField = value;
+                    this.RaisePropertyChanged("RESULTS");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string SSJSSJ {
+            get {
+                return this.SSJSSJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.SSJSSJField, value) != true)) {
+                    this.SSJSSJField = value;
+                    this.RaisePropertyChanged("SSJSSJ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string SSKSSJ {
+            get {
+                return this.SSKSSJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.SSKSSJField, value) != true)) {
+                    this.SSKSSJField = value;
+                    this.RaisePropertyChanged("SSKSSJ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ZJ {
+            get {
+                return this.ZJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ZJField, value) != true)) {
+                    this.ZJField = value;
+                    this.RaisePropertyChanged("ZJ");
+                }
+            }
+        }
+    }
+}

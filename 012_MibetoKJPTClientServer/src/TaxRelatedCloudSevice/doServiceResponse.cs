@@ -1,0 +1,20 @@
+namespace Mibeto.KJPT.Client.Server.TaxRelatedCloudSevice {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="doServiceResponse", WrapperNamespace="http://ws.api.vendor.example/", IsWrapped=true)]
+    public partial class doServiceResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        public string @return;
+        
+        public doServiceResponse() {
+        }
+        
+        public doServiceResponse(string @return) {
+            this.@return = @return;
+        }
+    }
+}
