@@ -8,12 +8,6 @@ namespace Mibeto.KJPT.BLL
 {
     public partial class SaveReportBLL : BaseBusiness
     {
-        /// <summary>
-        /// The connection and transaction are held in fields and set afresh at the start of each
-        /// save method.
-        /// </summary>
-        private OleDbConnection conn;
-        private OleDbTransaction tansaction;
 
         /// <summary>
         /// Saves a small-scale VAT return: the header, the filing record and seven detail lists,

@@ -10,14 +10,8 @@ namespace Mibeto.KJPT.BLL
     /// Business object that writes every part of one filing through a single shared connection and
     /// transaction, so the whole filing is saved or none of it is.
     /// </summary>
-    public class SaveReportBLL:BaseBusiness
+    public partial class SaveReportBLL:BaseBusiness
     {
-        /// <summary>
-        /// The connection and transaction are instance fields so every section below can reach
-        /// them. A single instance is therefore meant for one save at a time.
-        /// </summary>
-        OleDbConnection conn;
-        OleDbTransaction tansaction;
 
         /// <summary>
         /// 批量保存工业网络联接报告数据新

@@ -9,17 +9,6 @@ namespace Mibeto.KJPT.BLL
 {
     public partial class SaveReportBLL : BaseBusiness
     {
-        /// <summary>
-        /// The connection and transaction are kept in fields so that each save method can open them
-        /// and then hand them to every table BLL it creates. Each public save method assigns them
-        /// afresh at its start.
-        /// </summary>
-        OleDbConnection conn;
-        /// <summary>
-        /// This is the transaction that the Commit or Rollback at the end of each save method
-        /// applies to.
-        /// </summary>
-        OleDbTransaction tansaction;
 
         /// <summary>
         /// 保存合并报表---合并财务报表类

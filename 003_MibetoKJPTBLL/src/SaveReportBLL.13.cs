@@ -51,7 +51,7 @@ namespace Mibeto.KJPT.BLL
                         SB_SDSNBA_CZ_GQSG_GQSGBLL SB_SDSNBA_CZ_GQSG_GQSGbll = new SB_SDSNBA_CZ_GQSG_GQSGBLL(baseDALEntity);
 
                         //股权受让表1
-                        List<SB_SDSNBA_CZ_GQSG_GQSGEntity> SB_SDSNBA_CZ_GQSG_GQSGEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_GQSG_GQSG.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_GQSG_GQSGEntity> SB_SDSNBA_CZ_GQSG_GQSGEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_GQSG_GQSG.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         // ToList never returns null, so this block is always entered. When no row
                         // carries this ZWCZZJ the list is empty and the loop inserts nothing.
                         if (SB_SDSNBA_CZ_GQSG_GQSGEntityLIST != null)
@@ -64,7 +64,7 @@ namespace Mibeto.KJPT.BLL
                             }
                         }
                         //股权受让表2
-                        List<SB_SDSNBA_CZ_GQSG_GQZCEntity> SB_SDSNBA_CZ_GQSG_GQZCEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_GQSG_GQZC.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_GQSG_GQZCEntity> SB_SDSNBA_CZ_GQSG_GQZCEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_GQSG_GQZC.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_GQSG_GQZCEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_gqsg_gqzcEntity in SB_SDSNBA_CZ_GQSG_GQZCEntityLIST)
@@ -74,7 +74,7 @@ namespace Mibeto.KJPT.BLL
                         }
 
                         //股权受让表3
-                        List<SB_SDSNBA_CZ_GQSG_XMMXEntity> SB_SDSNBA_CZ_GQSG_XMMXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_GQSG_XMMX.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_GQSG_XMMXEntity> SB_SDSNBA_CZ_GQSG_XMMXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_GQSG_XMMX.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_GQSG_XMMXEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_gqsg_xmmxEntity in SB_SDSNBA_CZ_GQSG_XMMXEntityLIST)
@@ -83,7 +83,7 @@ namespace Mibeto.KJPT.BLL
                             }
                         }
                         //股权受让表4
-                        List<SB_SDSNBA_CZ_GQSG_ZREntity> SB_SDSNBA_CZ_GQSG_ZREntityLIST = SaveAITReport.listSSB_SDSNBA_CZ_GQSG_ZR.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_GQSG_ZREntity> SB_SDSNBA_CZ_GQSG_ZREntityLIST = SaveAITReport.listSSB_SDSNBA_CZ_GQSG_ZR.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         // The source list for table 4 is read from listSSB_SDSNBA_CZ_GQSG_ZR, a
                         // name spelled differently from the other lists.
                         if (SB_SDSNBA_CZ_GQSG_ZREntityLIST != null)
@@ -95,7 +95,7 @@ namespace Mibeto.KJPT.BLL
                         }
 
                         //股权受让表5
-                        List<SB_SDSNBA_CZ_GQSG_BTEntity> SB_SDSNBA_CZ_GQSG_BTEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_GQSG_BT.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_GQSG_BTEntity> SB_SDSNBA_CZ_GQSG_BTEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_GQSG_BT.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_GQSG_BTEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_gqsg_btEntity in SB_SDSNBA_CZ_GQSG_BTEntityLIST)
@@ -103,7 +103,7 @@ namespace Mibeto.KJPT.BLL
                                 SB_SDSNBA_CZ_GQSG_BTbll.InsertSB_SDSNBA_CZ_GQSG_BT(sb_sdsnba_cz_gqsg_btEntity);
                             }
                         }
-                        SB_SDSNBA_CZ_GQSG_BTEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_GQSG_BT.Where(t => t.ZWCZZJ == "").ToList();
+                        SB_SDSNBA_CZ_GQSG_BTEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_GQSG_BT.Where(t => t.F_CLBG_ZJ == "").ToList();
                         break;
                     // Merger: shareholder information, equity assets and enterprise information
                     // are written first, and the main table last.
@@ -115,7 +115,7 @@ namespace Mibeto.KJPT.BLL
                         SB_SDSNBA_CZ_QYHB_BTBLL SB_SDSNBA_CZ_QYHB_BTbll = new SB_SDSNBA_CZ_QYHB_BTBLL(baseDALEntity);
 
                         //股东信息
-                        List<SB_SDSNBA_CZ_QYHB_GDXXEntity> SB_SDSNBA_CZ_QYHB_GDXXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYHB_GDXX.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_QYHB_GDXXEntity> SB_SDSNBA_CZ_QYHB_GDXXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYHB_GDXX.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         // The same rule as the other lists applies: an empty filtered list means
                         // no inserts for this table, not an error.
                         if (SB_SDSNBA_CZ_QYHB_GDXXEntityLIST != null)
@@ -126,7 +126,7 @@ namespace Mibeto.KJPT.BLL
                             }
                         }
                         //股权资产
-                        List<SB_SDSNBA_CZ_QYHB_GQZCEntity> SB_SDSNBA_CZ_QYHB_GQZCEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYHB_GQZC.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_QYHB_GQZCEntity> SB_SDSNBA_CZ_QYHB_GQZCEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYHB_GQZC.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_QYHB_GQZCEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_qyhb_gqzcEntity in SB_SDSNBA_CZ_QYHB_GQZCEntityLIST)
@@ -135,7 +135,7 @@ namespace Mibeto.KJPT.BLL
                             }
                         }
                         //企业信息
-                        List<SB_SDSNBA_CZ_QYHB_QYXXEntity> SB_SDSNBA_CZ_QYHB_QYXXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYHB_QYXX.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_QYHB_QYXXEntity> SB_SDSNBA_CZ_QYHB_QYXXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYHB_QYXX.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_QYHB_QYXXEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_qyhb_qyxxEntity in SB_SDSNBA_CZ_QYHB_QYXXEntityLIST)
@@ -144,7 +144,7 @@ namespace Mibeto.KJPT.BLL
                             }
                         }
                         //主表
-                        List<SB_SDSNBA_CZ_QYHB_BTEntity> SB_SDSNBA_CZ_QYHB_BTEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYHB_BT.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_QYHB_BTEntity> SB_SDSNBA_CZ_QYHB_BTEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYHB_BT.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_QYHB_BTEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_qyhb_btEntity in SB_SDSNBA_CZ_QYHB_BTEntityLIST)
@@ -165,7 +165,7 @@ namespace Mibeto.KJPT.BLL
                         SB_SDSNBA_CZ_ZCSG_ZRBLL SB_SDSNBA_CZ_ZCSG_ZRbll = new SB_SDSNBA_CZ_ZCSG_ZRBLL(baseDALEntity);
 
                         //资产转让表5
-                        List<SB_SDSNBA_CZ_ZCSG_BTEntity> SB_SDSNBA_CZ_ZCSG_BTEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZCSG_BT.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_ZCSG_BTEntity> SB_SDSNBA_CZ_ZCSG_BTEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZCSG_BT.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         // A record with no matching main-table row still goes on to insert any
                         // matching detail rows below, because each table is filtered and written
                         // on its own.
@@ -177,7 +177,7 @@ namespace Mibeto.KJPT.BLL
                             }
                         }
                         //资产转让表3
-                        List<SB_SDSNBA_CZ_ZCSG_MXEntity> SB_SDSNBA_CZ_ZCSG_MXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZCSG_MX.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_ZCSG_MXEntity> SB_SDSNBA_CZ_ZCSG_MXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZCSG_MX.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_ZCSG_MXEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_zcsg_mxEntity in SB_SDSNBA_CZ_ZCSG_MXEntityLIST)
@@ -186,7 +186,7 @@ namespace Mibeto.KJPT.BLL
                             }
                         }
                         //资产转让表2
-                        List<SB_SDSNBA_CZ_ZCSG_SREntity> SB_SDSNBA_CZ_ZCSG_SREntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZCSG_SR.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_ZCSG_SREntity> SB_SDSNBA_CZ_ZCSG_SREntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZCSG_SR.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_ZCSG_SREntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_zcsg_srEntity in SB_SDSNBA_CZ_ZCSG_SREntityLIST)
@@ -195,7 +195,7 @@ namespace Mibeto.KJPT.BLL
                             }
                         }
                         //资产转让表1
-                        List<SB_SDSNBA_CZ_ZCSG_XMEntity> SB_SDSNBA_CZ_ZCSG_XMEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZCSG_XM.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_ZCSG_XMEntity> SB_SDSNBA_CZ_ZCSG_XMEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZCSG_XM.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_ZCSG_XMEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_zcsg_xmEntity in SB_SDSNBA_CZ_ZCSG_XMEntityLIST)
@@ -204,7 +204,7 @@ namespace Mibeto.KJPT.BLL
                             }
                         }
                         //资产转让表4
-                        List<SB_SDSNBA_CZ_ZCSG_ZREntity> SB_SDSNBA_CZ_ZCSG_ZREntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZCSG_ZR.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_ZCSG_ZREntity> SB_SDSNBA_CZ_ZCSG_ZREntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZCSG_ZR.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_ZCSG_ZREntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_zcsg_zrEntity in SB_SDSNBA_CZ_ZCSG_ZREntityLIST)
@@ -226,7 +226,7 @@ namespace Mibeto.KJPT.BLL
                         // Every table of this case is filtered on the same ZWCZZJ, so only rows of
                         // the chosen record are stored, even when the report holds several
                         // divisions.
-                        List<SB_SDSNBA_CZ_QYFL_BFLEntity> SB_SDSNBA_CZ_QYFL_BFLEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYFL_BFL.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_QYFL_BFLEntity> SB_SDSNBA_CZ_QYFL_BFLEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYFL_BFL.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_QYFL_BFLEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_qyfl_bflEntity in SB_SDSNBA_CZ_QYFL_BFLEntityLIST)
@@ -234,7 +234,7 @@ namespace Mibeto.KJPT.BLL
                                 SB_SDSNBA_CZ_QYFL_BFLbll.InsertSB_SDSNBA_CZ_QYFL_BFL(sb_sdsnba_cz_qyfl_bflEntity);
                             }
                         }
-                        List<SB_SDSNBA_CZ_QYFL_BTEntity> SB_SDSNBA_CZ_QYFL_BTEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYFL_BT.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_QYFL_BTEntity> SB_SDSNBA_CZ_QYFL_BTEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYFL_BT.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_QYFL_BTEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_qyfl_btEntity in SB_SDSNBA_CZ_QYFL_BTEntityLIST)
@@ -242,7 +242,7 @@ namespace Mibeto.KJPT.BLL
                                 SB_SDSNBA_CZ_QYFL_BTbll.InsertSB_SDSNBA_CZ_QYFL_BT(sb_sdsnba_cz_qyfl_btEntity);
                             }
                         }
-                        List<SB_SDSNBA_CZ_QYFL_FLXXEntity> SB_SDSNBA_CZ_QYFL_FLXXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYFL_FLXX.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_QYFL_FLXXEntity> SB_SDSNBA_CZ_QYFL_FLXXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYFL_FLXX.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_QYFL_FLXXEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_qyfl_flxxEntity in SB_SDSNBA_CZ_QYFL_FLXXEntityLIST)
@@ -250,7 +250,7 @@ namespace Mibeto.KJPT.BLL
                                 SB_SDSNBA_CZ_QYFL_FLXXbll.InsertSB_SDSNBA_CZ_QYFL_FLXX(sb_sdsnba_cz_qyfl_flxxEntity);
                             }
                         }
-                        List<SB_SDSNBA_CZ_QYFL_GDXXEntity> SB_SDSNBA_CZ_QYFL_GDXXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYFL_GDXX.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_QYFL_GDXXEntity> SB_SDSNBA_CZ_QYFL_GDXXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_QYFL_GDXX.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_QYFL_GDXXEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_qyfl_gdxxEntity in SB_SDSNBA_CZ_QYFL_GDXXEntityLIST)
@@ -270,7 +270,7 @@ namespace Mibeto.KJPT.BLL
                         // The main-table rows of this case may be empty while detail rows exist.
                         // Each table is handled on its own and nothing here checks that the tables
                         // agree with each other.
-                        List<SB_SDSNBA_CZ_ZWCZ_BTEntity> SB_SDSNBA_CZ_ZWCZ_BTEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZWCZ_BT.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_ZWCZ_BTEntity> SB_SDSNBA_CZ_ZWCZ_BTEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZWCZ_BT.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_ZWCZ_BTEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_zwcz_btEntity in SB_SDSNBA_CZ_ZWCZ_BTEntityLIST)
@@ -278,7 +278,7 @@ namespace Mibeto.KJPT.BLL
                                 SB_SDSNBA_CZ_ZWCZ_BTbll.InsertSB_SDSNBA_CZ_ZWCZ_BT(sb_sdsnba_cz_zwcz_btEntity);
                             }
                         }
-                        List<SB_SDSNBA_CZ_ZWCZ_MXEntity> SB_SDSNBA_CZ_ZWCZ_MXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZWCZ_MX.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_ZWCZ_MXEntity> SB_SDSNBA_CZ_ZWCZ_MXEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZWCZ_MX.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_ZWCZ_MXEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_zwcz_mxEntity in SB_SDSNBA_CZ_ZWCZ_MXEntityLIST)
@@ -286,7 +286,7 @@ namespace Mibeto.KJPT.BLL
                                 SB_SDSNBA_CZ_ZWCZ_MXbll.InsertSB_SDSNBA_CZ_ZWCZ_MX(sb_sdsnba_cz_zwcz_mxEntity);
                             }
                         }
-                        List<SB_SDSNBA_CZ_ZWCZ_WQEntity> SB_SDSNBA_CZ_ZWCZ_WQEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZWCZ_WQ.Where(t => t.ZWCZZJ == ZWCZZJ).ToList();
+                        List<SB_SDSNBA_CZ_ZWCZ_WQEntity> SB_SDSNBA_CZ_ZWCZ_WQEntityLIST = SaveAITReport.listSB_SDSNBA_CZ_ZWCZ_WQ.Where(t => t.F_CLBG_ZJ == ZWCZZJ).ToList();
                         if (SB_SDSNBA_CZ_ZWCZ_WQEntityLIST != null)
                         {
                             foreach (var sb_sdsnba_cz_zwcz_wqEntity in SB_SDSNBA_CZ_ZWCZ_WQEntityLIST)

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using Mibeto.KJPT.DAL;
 using Mibeto.KJPT.Entity;
-using Mibeto.KJPT.BLL.Common;
-using Mibeto.KJPT.Entity.Sys;
 using System.Data.OleDb;
-using Mibeto.KJPT.DAL.Common;
 
 namespace Mibeto.KJPT.BLL
 {
@@ -14,8 +11,6 @@ namespace Mibeto.KJPT.BLL
     /// </summary>
     public partial class SaveReportBLL : BaseBusiness
     {
-        private OleDbConnection conn;
-        private OleDbTransaction tansaction;
 
 
 

@@ -7,15 +7,8 @@ namespace Mibeto.KJPT.BLL
     /// <summary>
     ///保存报表BLL
     /// </summary>
-    public class SaveReportBLL : BaseBusiness
+    public partial class SaveReportBLL : BaseBusiness
     {
-        #region 全局变量
-
-        //连接
-        private OleDbConnection conn;
-        //事务
-        private OleDbTransaction tansaction;
-        #endregion
 
         #region 转制企业、改制为企业：跨年度分支机构盈亏合并纳税在所得税年度申报表
         /// <summary>

@@ -10,15 +10,8 @@ namespace Mibeto.KJPT.BLL
     /// <summary>
     /// 保存申报表
     /// </summary>
-    public class SaveReportBLL : BaseBusiness
+    public partial class SaveReportBLL : BaseBusiness
     {
-        /// <summary>
-        /// The connection and transaction live in fields and are replaced on every call, so one
-        /// instance must run only one save at a time; a second concurrent call would overwrite the
-        /// first call's connection and transaction.
-        /// </summary>
-        System.Data.OleDb.OleDbConnection conn;
-        System.Data.OleDb.OleDbTransaction tansaction;
 
         /// <summary>
         /// 保存消费税申报表

@@ -9,8 +9,6 @@ namespace Mibeto.KJPT.BLL
     public partial class SaveReportBLL:BaseBusiness
     {
 
-        private OleDbConnection conn;
-        private OleDbTransaction tansaction;
 
         /// <summary>
         /// Saves every table of one annual report through a single connection and transaction. When

@@ -11,13 +11,6 @@ namespace Mibeto.KJPT.BLL
     /// </summary>
     public partial class SaveReportBLL : BaseBusiness
     {
-        /// <summary>
-        /// The connection and transaction are kept in fields so that the save methods can share
-        /// them with OpenConnection, BeginTransaction and CloseConnection. This also makes one
-        /// instance unfit for concurrent saves.
-        /// </summary>
-        OleDbConnection conn;
-        OleDbTransaction tansaction;
 
         /// <summary>
         /// Saves the SB_QYSDSNB_FZJG_2014 form in one transaction: the summary record, header and

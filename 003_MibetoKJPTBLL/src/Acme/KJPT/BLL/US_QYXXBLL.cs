@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Acme.KJPT.BLL
+namespace Mibeto.KJPT.BLL
 {
     /// <summary>
     /// Business access for company records. Each call either uses the shared dal (configured from
@@ -14,19 +14,19 @@ namespace Acme.KJPT.BLL
         /// Stays null when built with the parameterless constructor. In that case the shared dal
         /// keeps whatever configuration it already has.
         /// </summary>
-        Acme.KJPT.Entity.BaseDalEntity baseDALEntity = null;
+        Mibeto.KJPT.Entity.BaseDalEntity baseDALEntity = null;
 
         /// <summary>
         /// One dal serves every call on this instance. A configuration set on it by one call
         /// carries over to later calls that do not set their own.
         /// </summary>
-        Acme.KJPT.DAL.US_QYXXDAL dal = new Acme.KJPT.DAL.US_QYXXDAL();
+        Mibeto.KJPT.DAL.US_QYXXDAL dal = new Mibeto.KJPT.DAL.US_QYXXDAL();
 
         public US_QYXXBLL() 
         {
         }
 
-        public US_QYXXBLL(Acme.KJPT.Entity.BaseDalEntity baseDALEntity)
+        public US_QYXXBLL(Mibeto.KJPT.Entity.BaseDalEntity baseDALEntity)
         {
             try{
                 this.baseDALEntity = baseDALEntity;
@@ -40,7 +40,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="queryGUID">号</param>
         /// <returns></returns>
-        public Acme.KJPT.Entity.US_QYXXEntity QueryUS_QYXXByGUID(string queryGUID)
+        public Mibeto.KJPT.Entity.US_QYXXEntity QueryUS_QYXXByGUID(string queryGUID)
         {
             try
             {
@@ -59,7 +59,7 @@ namespace Acme.KJPT.BLL
             }
         }
 
-        public List<Acme.KJPT.Entity.US_QYXXEntity> QueryUS_QYXXByDLID(string DLID)
+        public List<Mibeto.KJPT.Entity.US_QYXXEntity> QueryUS_QYXXByDLID(string DLID)
         {
             try
             {
@@ -80,7 +80,7 @@ namespace Acme.KJPT.BLL
         /// 查询所有企业信息表
         /// </summary>
         /// <returns></returns>
-        public List<Acme.KJPT.Entity.US_QYXXEntity> QueryUS_QYXXAll()
+        public List<Mibeto.KJPT.Entity.US_QYXXEntity> QueryUS_QYXXAll()
         {
             try
             {
@@ -101,13 +101,13 @@ namespace Acme.KJPT.BLL
         /// 筛选企业信息表
         /// </summary>
         /// <returns></returns>
-        public List<Acme.KJPT.Entity.US_QYXXEntity> ScreenUS_QYXX_S(Acme.KJPT.Entity.US_QYXXEntity entity, Acme.KJPT.Entity.BaseDalEntity Entity)
+        public List<Mibeto.KJPT.Entity.US_QYXXEntity> ScreenUS_QYXX_S(Mibeto.KJPT.Entity.US_QYXXEntity entity, Mibeto.KJPT.Entity.BaseDalEntity Entity)
         {
             try
             {
                 // A local dal keeps the Entity configuration for this call only, so the shared
                 // dal's configuration is not changed.
-                Acme.KJPT.DAL.US_QYXXDAL dal = new Acme.KJPT.DAL.US_QYXXDAL();
+                Mibeto.KJPT.DAL.US_QYXXDAL dal = new Mibeto.KJPT.DAL.US_QYXXDAL();
                 dal.SetDALConfig(Entity);
                 if (Entity != null)
                 {
@@ -126,7 +126,7 @@ namespace Acme.KJPT.BLL
         /// 筛选企业信息表
         /// </summary>
         /// <returns></returns>
-        public List<Acme.KJPT.Entity.US_QYXXEntity> ScreenUS_QYXX(Acme.KJPT.Entity.US_QYXXEntity entity)
+        public List<Mibeto.KJPT.Entity.US_QYXXEntity> ScreenUS_QYXX(Mibeto.KJPT.Entity.US_QYXXEntity entity)
         {
             try
             {
@@ -143,7 +143,7 @@ namespace Acme.KJPT.BLL
             }
         }
 
-        public List<Acme.KJPT.Entity.US_QYXXEntity> ScreenUS_QYXXYHGL(Acme.KJPT.Entity.US_QYXXEntity entity)
+        public List<Mibeto.KJPT.Entity.US_QYXXEntity> ScreenUS_QYXXYHGL(Mibeto.KJPT.Entity.US_QYXXEntity entity)
         {
             try
             {
@@ -164,7 +164,7 @@ namespace Acme.KJPT.BLL
         /// No configuration is applied here. The query runs against whatever configuration the
         /// shared dal last received.
         /// </summary>
-        public List<Acme.KJPT.Entity.US_QYXXEntity> QueryUS_QYXX(Acme.KJPT.Entity.US_QYXXEntity entity)
+        public List<Mibeto.KJPT.Entity.US_QYXXEntity> QueryUS_QYXX(Mibeto.KJPT.Entity.US_QYXXEntity entity)
         {
             try
             {
@@ -181,11 +181,11 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="listZJ"></param>
         /// <returns></returns>
-        public List<Acme.KJPT.Entity.US_QYXXEntity> ScreenUS_QYXXByZJ(List<string> listZJ)
+        public List<Mibeto.KJPT.Entity.US_QYXXEntity> ScreenUS_QYXXByZJ(List<string> listZJ)
         {
             try
             {
-                List<Acme.KJPT.Entity.US_QYXXEntity> list = new List<Acme.KJPT.Entity.US_QYXXEntity>();
+                List<Mibeto.KJPT.Entity.US_QYXXEntity> list = new List<Mibeto.KJPT.Entity.US_QYXXEntity>();
                 // A null listZJ throws. The result has one entry per key, in the same order,
                 // holding whatever the dal returns for that key.
                 foreach (string zj in listZJ)
@@ -206,7 +206,7 @@ namespace Acme.KJPT.BLL
         /// 筛选企业信息表
         /// </summary>
         /// <returns></returns>
-        public List<Acme.KJPT.Entity.US_QYXXEntity> ScreenUS_QYXXWithUser(Acme.KJPT.Entity.US_QYXXEntity entity)
+        public List<Mibeto.KJPT.Entity.US_QYXXEntity> ScreenUS_QYXXWithUser(Mibeto.KJPT.Entity.US_QYXXEntity entity)
         {
             try
             {
@@ -225,13 +225,13 @@ namespace Acme.KJPT.BLL
         /// 筛选企业信息表
         /// </summary>
         /// <returns></returns>
-        public List<Acme.KJPT.Entity.US_QYXXEntity> ScreenUS_QYXXWithUser(Acme.KJPT.Entity.US_QYXXEntity entity, Acme.KJPT.Entity.BaseDalEntity entityBaseDal)
+        public List<Mibeto.KJPT.Entity.US_QYXXEntity> ScreenUS_QYXXWithUser(Mibeto.KJPT.Entity.US_QYXXEntity entity, Mibeto.KJPT.Entity.BaseDalEntity entityBaseDal)
         {
             try
             {
                 // A fresh dal per call, so entityBaseDal affects only this query and not the
                 // shared dal.
-                Acme.KJPT.DAL.US_QYXXDAL dal = new Acme.KJPT.DAL.US_QYXXDAL();
+                Mibeto.KJPT.DAL.US_QYXXDAL dal = new Mibeto.KJPT.DAL.US_QYXXDAL();
                 dal.SetDALConfig(entityBaseDal);
                 return dal.ScreenUS_QYXXWithUser(entity);
             }
@@ -247,7 +247,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="entity">号</param>
         /// <returns></returns>
-        public int InsertUS_QYXX(Acme.KJPT.Entity.US_QYXXEntity entity)
+        public int InsertUS_QYXX(Mibeto.KJPT.Entity.US_QYXXEntity entity)
         {
             try
             {
@@ -268,13 +268,13 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="Entity">号</param>
         /// <returns></returns>
-        public int InsertUS_QYXX_S(Acme.KJPT.Entity.US_QYXXEntity entity, Acme.KJPT.Entity.BaseDalEntity Entity)
+        public int InsertUS_QYXX_S(Mibeto.KJPT.Entity.US_QYXXEntity entity, Mibeto.KJPT.Entity.BaseDalEntity Entity)
         {
             try
             {
                 // A local dal, so the Entity configuration does not carry over to the shared
                 // field.
-                Acme.KJPT.DAL.US_QYXXDAL dal = new Acme.KJPT.DAL.US_QYXXDAL();
+                Mibeto.KJPT.DAL.US_QYXXDAL dal = new Mibeto.KJPT.DAL.US_QYXXDAL();
                 dal.SetDALConfig(Entity);
                 if (Entity != null)
                 {
@@ -293,7 +293,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="entity">号</param>
         /// <returns></returns>
-        public int UpdateUS_QYXX(Acme.KJPT.Entity.US_QYXXEntity entity)
+        public int UpdateUS_QYXX(Mibeto.KJPT.Entity.US_QYXXEntity entity)
         {
             try
             {
@@ -314,12 +314,12 @@ namespace Acme.KJPT.BLL
         /// All updates run inside one transaction from BaseBusiness. If any update throws, every
         /// earlier update in the batch is rolled back and the exception is rethrown.
         /// </summary>
-        public int UpdateUS_QYXXDL(List<Acme.KJPT.Entity.US_QYXXEntity> listentity)
+        public int UpdateUS_QYXXDL(List<Mibeto.KJPT.Entity.US_QYXXEntity> listentity)
         {
             try
             {
                 BeginTransaction();
-                foreach(Acme.KJPT.Entity.US_QYXXEntity entity in listentity){
+                foreach(Mibeto.KJPT.Entity.US_QYXXEntity entity in listentity){
                     UpdateUS_QYXX(entity);
                 }
                 Commit();
@@ -339,11 +339,11 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="Entity">号</param>
         /// <returns></returns>
-        public int UpdateUS_QYXX_S(Acme.KJPT.Entity.US_QYXXEntity entity, Acme.KJPT.Entity.BaseDalEntity Entity)
+        public int UpdateUS_QYXX_S(Mibeto.KJPT.Entity.US_QYXXEntity entity, Mibeto.KJPT.Entity.BaseDalEntity Entity)
         {
             try
             {
-                Acme.KJPT.DAL.US_QYXXDAL dal = new Acme.KJPT.DAL.US_QYXXDAL();
+                Mibeto.KJPT.DAL.US_QYXXDAL dal = new Mibeto.KJPT.DAL.US_QYXXDAL();
                 dal.SetDALConfig(Entity);
                 if (Entity != null)
                 {
@@ -386,12 +386,12 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="Entity">号</param>
         /// <returns></returns>
-        public int DeleteUS_QYXX_S(string deleteGUID, Acme.KJPT.Entity.BaseDalEntity Entity)
+        public int DeleteUS_QYXX_S(string deleteGUID, Mibeto.KJPT.Entity.BaseDalEntity Entity)
         {
             try
             {
                 // Configures the local dal with Entity as given, without a null check.
-                Acme.KJPT.DAL.US_QYXXDAL dal = new Acme.KJPT.DAL.US_QYXXDAL();
+                Mibeto.KJPT.DAL.US_QYXXDAL dal = new Mibeto.KJPT.DAL.US_QYXXDAL();
                 dal.SetDALConfig(Entity);
                 return dal.DeleteUS_QYXX(deleteGUID);
             }
@@ -429,11 +429,11 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="deleteGUID"></param>
         /// <returns></returns>
-        public int DeleteUS_QYXXbyZJ_S(string deleteGUID, Acme.KJPT.Entity.BaseDalEntity Entity)
+        public int DeleteUS_QYXXbyZJ_S(string deleteGUID, Mibeto.KJPT.Entity.BaseDalEntity Entity)
         {
             try
             {
-                Acme.KJPT.DAL.US_QYXXDAL dal = new Acme.KJPT.DAL.US_QYXXDAL();
+                Mibeto.KJPT.DAL.US_QYXXDAL dal = new Mibeto.KJPT.DAL.US_QYXXDAL();
                 dal.SetDALConfig(Entity);
                 if (Entity != null)
                 {
@@ -453,13 +453,13 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="entity"></param>
         /// <returns></returns>
-        public int InsertOrUpdateUS_QYXXByQYSH(Acme.KJPT.Entity.US_QYXXEntity entity)
+        public int InsertOrUpdateUS_QYXXByQYSH(Mibeto.KJPT.Entity.US_QYXXEntity entity)
         {
             try
             {
                 // Looks up existing rows by QYSH only, so QYSH decides whether this is an insert
                 // or an update.
-                List<Acme.KJPT.Entity.US_QYXXEntity> list = this.QueryUS_QYXX(new Acme.KJPT.Entity.US_QYXXEntity() { QYSH = entity.QYSH});
+                List<Mibeto.KJPT.Entity.US_QYXXEntity> list = this.QueryUS_QYXX(new Mibeto.KJPT.Entity.US_QYXXEntity() { QYSH = entity.QYSH});
                 if (list.Count == 0 || list == null)
                 {
                     // A new 32-hex-digit key with no hyphens, from the "N" format, is generated

@@ -1,23 +1,23 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Acme.KJPT.DAL;
-using Acme.KJPT.Entity;
+using Mibeto.KJPT.DAL;
+using Mibeto.KJPT.Entity;
 
-namespace Acme.KJPT.BLL
+namespace Mibeto.KJPT.BLL
 {
     /// <summary>
     /// 软件版本管理业务
     /// </summary>
     public class US_RJBBGLBLL : BaseBusiness
     {
-        private Acme.KJPT.DAL.US_RJBBGLDAL dal = new Acme.KJPT.DAL.US_RJBBGLDAL();
+        private Mibeto.KJPT.DAL.US_RJBBGLDAL dal = new Mibeto.KJPT.DAL.US_RJBBGLDAL();
         /// <summary>
         /// 根据GUID传入
         /// </summary>
         /// <param name="QueryGUID">GUID</param>
         /// <returns></returns>
-        public Acme.KJPT.Entity.US_RJBBGLEntity QueryByGUID(string QueryGUID)
+        public Mibeto.KJPT.Entity.US_RJBBGLEntity QueryByGUID(string QueryGUID)
         {
             try
             {
@@ -33,7 +33,7 @@ namespace Acme.KJPT.BLL
         /// 查询所有的软件版本信息列表
         /// </summary>
         /// <returns></returns>
-        public List<Acme.KJPT.Entity.US_RJBBGLEntity> QueryAll()
+        public List<Mibeto.KJPT.Entity.US_RJBBGLEntity> QueryAll()
         {
             try
             {
@@ -50,7 +50,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="Entity">要插入的记录</param>
         /// <returns></returns>
-        public int InsertUS_RJBBGL(Acme.KJPT.Entity.US_RJBBGLEntity Entity)
+        public int InsertUS_RJBBGL(Mibeto.KJPT.Entity.US_RJBBGLEntity Entity)
         {
             try
             {
@@ -69,7 +69,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="Entity">软件版本信息实体类</param>
         /// <returns>是否更新成功，成功为正数，失败为负数</returns>
-        public int UpdateUS_RJBBGL(Acme.KJPT.Entity.US_RJBBGLEntity Entity)
+        public int UpdateUS_RJBBGL(Mibeto.KJPT.Entity.US_RJBBGLEntity Entity)
         {
             try
             {

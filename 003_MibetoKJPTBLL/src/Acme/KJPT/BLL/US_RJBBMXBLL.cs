@@ -1,22 +1,22 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Acme.KJPT.Entity;
-using Acme.KJPT.Entity.ServiceEntity;
+using Mibeto.KJPT.Entity;
+using Mibeto.KJPT.Entity.ServiceEntity;
 using System.IO;
 
-namespace Acme.KJPT.BLL
+namespace Mibeto.KJPT.BLL
 {
     public class US_RJBBMXBLL : BaseBusiness
     {
-        private Acme.KJPT.DAL.US_RJBBMXDAL dal = new Acme.KJPT.DAL.US_RJBBMXDAL();
+        private Mibeto.KJPT.DAL.US_RJBBMXDAL dal = new Mibeto.KJPT.DAL.US_RJBBMXDAL();
 
         /// <summary>
         /// 根据GUID查询软件版本明细表表
         /// </summary>
         /// <param name="queryGUID">GUID值</param>
         /// <returns></returns>
-        public Acme.KJPT.Entity.US_RJBBMXEntity QueryUS_RJBBMXByGUID(string queryGUID)
+        public Mibeto.KJPT.Entity.US_RJBBMXEntity QueryUS_RJBBMXByGUID(string queryGUID)
         {
             try
             {
@@ -33,7 +33,7 @@ namespace Acme.KJPT.BLL
         /// 查询所有软件版本明细表的信息
         /// </summary>
         /// <returns></returns>
-        public List<Acme.KJPT.Entity.US_RJBBMXEntity> QueryUS_RJBBMXAll()
+        public List<Mibeto.KJPT.Entity.US_RJBBMXEntity> QueryUS_RJBBMXAll()
         {
             try
             {
@@ -50,7 +50,7 @@ namespace Acme.KJPT.BLL
         /// 根据传入的实体类查询所有的软件版本明细表的信息
         /// </summary>
         /// <returns></returns>
-        public List<Acme.KJPT.Entity.US_RJBBMXEntity> ScreenUS_RJBBMX(Acme.KJPT.Entity.US_RJBBMXEntity entity)
+        public List<Mibeto.KJPT.Entity.US_RJBBMXEntity> ScreenUS_RJBBMX(Mibeto.KJPT.Entity.US_RJBBMXEntity entity)
         {
             try
             {
@@ -68,7 +68,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="entity">软件版本明细实体类</param>
         /// <returns></returns>
-        public int InsertUS_RJBBMX(Acme.KJPT.Entity.US_RJBBMXEntity entity)
+        public int InsertUS_RJBBMX(Mibeto.KJPT.Entity.US_RJBBMXEntity entity)
         {
             try
             {
@@ -85,7 +85,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="entity">软件版本实体类</param>
         /// <returns>是否更新成功，成功为正数，失败为负数</returns>
-        public int UpdateUS_RJBBMX(Acme.KJPT.Entity.US_RJBBMXEntity entity)
+        public int UpdateUS_RJBBMX(Mibeto.KJPT.Entity.US_RJBBMXEntity entity)
         {
             try
             {
@@ -124,13 +124,13 @@ namespace Acme.KJPT.BLL
         {
             try
             {
-                List<Acme.KJPT.Entity.US_RJBBMXEntity> listFiles = QueryUS_RJBBMXAll();
+                List<Mibeto.KJPT.Entity.US_RJBBMXEntity> listFiles = QueryUS_RJBBMXAll();
                 if (listFiles == null)
                 {
                     return new List<UpdateFile>();
                 }
                 List<UpdateFile> list = new List<UpdateFile>();
-                foreach (Acme.KJPT.Entity.US_RJBBMXEntity p in listFiles)
+                foreach (Mibeto.KJPT.Entity.US_RJBBMXEntity p in listFiles)
                 {
                     // This is a culture-aware string comparison, not a numeric one. "1.10" counts
                     // as lower than "1.9". A null localAppVersion sorts below every version, so

@@ -1,22 +1,22 @@
 using System;
 using System.Collections.Generic;
-using Acme.KJPT.DAL;
-using Acme.KJPT.Entity;
+using Mibeto.KJPT.DAL;
+using Mibeto.KJPT.Entity;
 
-namespace Acme.KJPT.BLL
+namespace Mibeto.KJPT.BLL
 {
     /// <summary>
     /// 数据库版本管理业务
     /// </summary>
     public class US_SJKBBGLBLL : BaseBusiness
     {
-        private Acme.KJPT.DAL.US_SJKBBGLDAL dal = new Acme.KJPT.DAL.US_SJKBBGLDAL();
+        private Mibeto.KJPT.DAL.US_SJKBBGLDAL dal = new Mibeto.KJPT.DAL.US_SJKBBGLDAL();
         /// <summary>
         /// 根据GUID传入
         /// </summary>
         /// <param name="QueryGUID">GUID</param>
         /// <returns></returns>
-        public Acme.KJPT.Entity.US_SJKBBGLEntity QueryByGUID(string QueryGUID)
+        public Mibeto.KJPT.Entity.US_SJKBBGLEntity QueryByGUID(string QueryGUID)
         {
             try
             {
@@ -32,7 +32,7 @@ namespace Acme.KJPT.BLL
         /// 查询所有的数据库版本信息列表
         /// </summary>
         /// <returns></returns>
-        public List<Acme.KJPT.Entity.US_SJKBBGLEntity> QueryAll()
+        public List<Mibeto.KJPT.Entity.US_SJKBBGLEntity> QueryAll()
         {
             try
             {
@@ -49,7 +49,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="Entity">要插入的记录</param>
         /// <returns></returns>
-        public int InsertUS_SJKBBGL(Acme.KJPT.Entity.US_SJKBBGLEntity Entity)
+        public int InsertUS_SJKBBGL(Mibeto.KJPT.Entity.US_SJKBBGLEntity Entity)
         {
             try
             {
@@ -68,7 +68,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="Entity">数据库版本信息实体类</param>
         /// <returns>是否更新成功，成功为正数，失败为负数</returns>
-        public int UpdateUS_SJKBBGL(Acme.KJPT.Entity.US_SJKBBGLEntity Entity)
+        public int UpdateUS_SJKBBGL(Mibeto.KJPT.Entity.US_SJKBBGLEntity Entity)
         {
             try
             {
@@ -107,7 +107,7 @@ namespace Acme.KJPT.BLL
         {
             try
             {
-                Acme.KJPT.Entity.US_SJKBBGLEntity entity = dal.GetLastestDatabaseVersion();
+                Mibeto.KJPT.Entity.US_SJKBBGLEntity entity = dal.GetLastestDatabaseVersion();
                 if (entity != null)
                 {
                     return entity.BBH;

@@ -1,24 +1,24 @@
 using System;
 using System.Collections.Generic;
-using Acme.KJPT.DAL;
-using Acme.KJPT.Entity;
-using Acme.KJPT.Entity.ServiceEntity;
+using Mibeto.KJPT.DAL;
+using Mibeto.KJPT.Entity;
+using Mibeto.KJPT.Entity.ServiceEntity;
 using System.IO;
 
-namespace Acme.KJPT.BLL
+namespace Mibeto.KJPT.BLL
 {
     /// <summary>
     /// 数据库版本明细管理业务
     /// </summary>
     public class US_SKJBBMXBLL : BaseBusiness
     {
-        private Acme.KJPT.DAL.US_SKJBBMXDAL dal = new Acme.KJPT.DAL.US_SKJBBMXDAL();
+        private Mibeto.KJPT.DAL.US_SKJBBMXDAL dal = new Mibeto.KJPT.DAL.US_SKJBBMXDAL();
         /// <summary>
         /// 根据GUID传入
         /// </summary>
         /// <param name="QueryGUID">GUID</param>
         /// <returns></returns>
-        public Acme.KJPT.Entity.US_SKJBBMXEntity QueryByGUID(string QueryGUID)
+        public Mibeto.KJPT.Entity.US_SKJBBMXEntity QueryByGUID(string QueryGUID)
         {
             try
             {
@@ -34,7 +34,7 @@ namespace Acme.KJPT.BLL
         /// 查询所有的数据库版本明细信息列表
         /// </summary>
         /// <returns></returns>
-        public List<Acme.KJPT.Entity.US_SKJBBMXEntity> QueryAll()
+        public List<Mibeto.KJPT.Entity.US_SKJBBMXEntity> QueryAll()
         {
             try
             {
@@ -46,7 +46,7 @@ namespace Acme.KJPT.BLL
             }
         }
 
-        public List<Acme.KJPT.Entity.US_SKJBBMXEntity> QueryExceedLocalVersion(string localDatabaseVersion)
+        public List<Mibeto.KJPT.Entity.US_SKJBBMXEntity> QueryExceedLocalVersion(string localDatabaseVersion)
         {
             try
             {
@@ -64,7 +64,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="Entity">要插入的记录</param>
         /// <returns></returns>
-        public int InsertUS_SKJBBMX(Acme.KJPT.Entity.US_SKJBBMXEntity Entity)
+        public int InsertUS_SKJBBMX(Mibeto.KJPT.Entity.US_SKJBBMXEntity Entity)
         {
             try
             {
@@ -83,7 +83,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="Entity">数据库版本明细信息实体类</param>
         /// <returns>是否更新成功，成功为正数，失败为负数</returns>
-        public int UpdateUS_SKJBBMX(Acme.KJPT.Entity.US_SKJBBMXEntity Entity)
+        public int UpdateUS_SKJBBMX(Mibeto.KJPT.Entity.US_SKJBBMXEntity Entity)
         {
             try
             {
@@ -122,11 +122,11 @@ namespace Acme.KJPT.BLL
         {
             try
             {
-                List<Acme.KJPT.Entity.US_SKJBBMXEntity> list = this.QueryExceedLocalVersion(localDatabaseVersion);
+                List<Mibeto.KJPT.Entity.US_SKJBBMXEntity> list = this.QueryExceedLocalVersion(localDatabaseVersion);
                 if (list != null)
                 {
                     List<UpdateCommand> returnList = new List<UpdateCommand>();
-                    foreach (Acme.KJPT.Entity.US_SKJBBMXEntity item in list)
+                    foreach (Mibeto.KJPT.Entity.US_SKJBBMXEntity item in list)
                     {
                         UpdateCommand command = new UpdateCommand();
                         command.CommandID = item.ZJ_SJKBBMX;

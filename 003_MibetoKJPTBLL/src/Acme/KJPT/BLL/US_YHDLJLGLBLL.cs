@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Acme.KJPT.DAL;
-using Acme.KJPT.Entity;
+using Mibeto.KJPT.DAL;
+using Mibeto.KJPT.Entity;
 
-namespace Acme.KJPT.BLL
+namespace Mibeto.KJPT.BLL
 {
     /// <summary>
     /// 用户登录记录管理业务
@@ -21,7 +21,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="queryGUID">GUID值</param>
         /// <returns></returns>
-        public Acme.KJPT.Entity.US_YHDLJLGLEntity QueryUS_YHDLJLGLByGUID(string queryGUID)
+        public Mibeto.KJPT.Entity.US_YHDLJLGLEntity QueryUS_YHDLJLGLByGUID(string queryGUID)
         {
             try
             {
@@ -38,7 +38,7 @@ namespace Acme.KJPT.BLL
         /// 查询所有用户登录记录表的信息
         /// </summary>
         /// <returns></returns>
-        public List<Acme.KJPT.Entity.US_YHDLJLGLEntity> QueryUS_YHDLJLGLAll()
+        public List<Mibeto.KJPT.Entity.US_YHDLJLGLEntity> QueryUS_YHDLJLGLAll()
         {
             try
             {
@@ -56,7 +56,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="Entity">用户登录记录实体类</param>
         /// <returns></returns>
-        public int InsertUS_YHDLJLGL(Acme.KJPT.Entity.US_YHDLJLGLEntity Entity)
+        public int InsertUS_YHDLJLGL(Mibeto.KJPT.Entity.US_YHDLJLGLEntity Entity)
         {
             try
             {
@@ -100,7 +100,7 @@ namespace Acme.KJPT.BLL
         ///<param name="Ip">登录ip</param>
         ///<param name="entityBaseDal">entityBaseDal</param>
         /// </summary>
-        public int InsertUS_YHDLJLGL(string F_YHGL_ZJ, string Ip, Acme.KJPT.Entity.BaseDalEntity entityBaseDal)
+        public int InsertUS_YHDLJLGL(string F_YHGL_ZJ, string Ip, Mibeto.KJPT.Entity.BaseDalEntity entityBaseDal)
         {
             try
             {
@@ -130,7 +130,7 @@ namespace Acme.KJPT.BLL
         /// <param name="entityBaseDal">数据库信息</param>
         /// <param name="DNXTBB">电脑版本号</param>
         /// <returns></returns>
-        public int InsertUS_YHDLJLGL_2017(string F_YHGL_ZJ, string Ip, Acme.KJPT.Entity.BaseDalEntity entityBaseDal,string DNXTBB)
+        public int InsertUS_YHDLJLGL_2017(string F_YHGL_ZJ, string Ip, Mibeto.KJPT.Entity.BaseDalEntity entityBaseDal,string DNXTBB)
         {
             try
             {
@@ -157,7 +157,7 @@ namespace Acme.KJPT.BLL
         /// </summary>
         /// <param name="entity">用户登录记录实体类</param>
         /// <returns>是否更新成功，成功为正数，失败为负数</returns>
-        public int UpdateUS_YHDLJLGL(Acme.KJPT.Entity.US_YHDLJLGLEntity entity)
+        public int UpdateUS_YHDLJLGL(Mibeto.KJPT.Entity.US_YHDLJLGLEntity entity)
         {
             try
             {
@@ -192,7 +192,7 @@ namespace Acme.KJPT.BLL
         /// 查询用户最大的登录时间
         /// </summary>
         /// <returns></returns>
-        public Acme.KJPT.Entity.US_YHDLJLGLEntity ScreenMaxLoginTimeForUser(Acme.KJPT.Entity.US_YHDLJLGLEntity entity)
+        public Mibeto.KJPT.Entity.US_YHDLJLGLEntity ScreenMaxLoginTimeForUser(Mibeto.KJPT.Entity.US_YHDLJLGLEntity entity)
         {
             try
             {
@@ -209,7 +209,7 @@ namespace Acme.KJPT.BLL
         /// 筛选用户登录记录表的信息
         /// </summary>
         /// <returns></returns>
-        public List<Acme.KJPT.Entity.US_YHDLJLGLEntity> ScreenUS_YHDLJLGL(Acme.KJPT.Entity.US_YHDLJLGLEntity entity)
+        public List<Mibeto.KJPT.Entity.US_YHDLJLGLEntity> ScreenUS_YHDLJLGL(Mibeto.KJPT.Entity.US_YHDLJLGLEntity entity)
         {
             try
             {
@@ -225,7 +225,7 @@ namespace Acme.KJPT.BLL
         /// <summary>
         /// Btime and Etime are passed to the dal as strings without parsing or checking here.
         /// </summary>
-        public List<Acme.KJPT.Entity.US_YHDLJLGLEntity> GetYhdljlglListByTime(string Btime, string Etime)
+        public List<Mibeto.KJPT.Entity.US_YHDLJLGLEntity> GetYhdljlglListByTime(string Btime, string Etime)
         {
             try
             {
