@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using Mibeto.KJPT.ClientDAL;
+using Mibeto.KJPT.Client.Server.MibetoUpdateService;
 
 
 namespace Mibeto.KJPT.ClientBLL

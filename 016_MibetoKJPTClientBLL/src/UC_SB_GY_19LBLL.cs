@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data.SQLite;
 using System.Runtime.Serialization.Json;
 
-using Mibeto.KJPT.Common;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientDAL;
 using Mibeto.KJPT.Update.Client.Entity;

@@ -6,7 +6,6 @@ using System.Data.SQLite;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Json;
 
-using Mibeto.KJPT.Common;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientDAL;
 using Mibeto.KJPT.Update.Client.Entity;

@@ -4,6 +4,7 @@ using System.Linq;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using Mibeto.KJPT.ClientDAL;
+using Mibeto.KJPT.Client.Server.MibetoUpdateService;
 
 
 namespace Mibeto.KJPT.ClientBLL

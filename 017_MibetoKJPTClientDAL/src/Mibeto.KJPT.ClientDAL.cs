@@ -15,12 +15,12 @@ namespace Mibeto.KJPT.ClientDAL
         /// Stays null until OpenConnection runs; the Execute methods read _conn.State first, so
         /// calling one before OpenConnection throws a NullReferenceException.
         /// </summary>
-        private static OleDbConnection _conn;
+        protected static OleDbConnection _conn;
         /// <summary>
         /// Non-null only between BeginTransaction and Commit or Rollback; the Execute methods
         /// enlist in it whenever it is set.
         /// </summary>
-        private static OleDbTransaction _tansaction;
+        protected static OleDbTransaction _tansaction;
 
         private static string AccessConnString
         {

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Data.OleDb;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.CimpDAL;
-using Mibeto.KJPT.Ctrl.Helper;
 
 
 namespace Mibeto.KJPT.ClientDAL

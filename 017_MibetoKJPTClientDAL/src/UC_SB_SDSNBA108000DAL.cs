@@ -27,7 +27,7 @@ namespace Mibeto.KJPT.ClientDAL
             // read.
             entityMap.Add("A12D5JSDDME", "A12D5JSDDME");
             entityMap.Add("A25JSDDME", "A25JSDDME");
-            entityMap.Add("ADO54S8BCMSQYPTCDQ", "ADO54S8BCMSQYPTCDQ");
+            entityMap.Add("ADY12D5DSJSLJSDDME", "ADO54S8BCMSQYPTCDQ");
             entityMap.Add("BBXMBM", "BBXMBM");
             entityMap.Add("BBXMMC", "BBXMMC");
             entityMap.Add("BNKDMQWSDSE", "BNKDMQWSDSE");

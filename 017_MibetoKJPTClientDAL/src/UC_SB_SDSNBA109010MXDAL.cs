@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Data.OleDb;
-using Mibeto.KJPT.CommonData;
 using Mibeto.KJPT.ClientEntity;
 
 namespace Mibeto.KJPT.ClientDAL

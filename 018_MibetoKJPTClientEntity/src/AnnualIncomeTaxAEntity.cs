@@ -554,7 +554,7 @@ namespace Mibeto.KJPT.ClientEntity
             ListA000000MX3 = new List<ReportRow>();
             // The list form of the 2014 base info is created here. The dictionary
             // sbbQysds2014NdAJcxx is not, and it stays null until assigned.
-            ListsbbQysds2014NdAJcxx = new List<CorporateTaxAnnualBaseInfo2014>();
+            ListsbbQysds2014NdAJcxx = new List<CorporateIncomeTaxAnnualBaseInfo2014>();
             FHB = new List<DeferredTaxAdjustmentDetail>();
             ListMBKSTZ = new List<MBKSTZXXEntity>();
             ListJWMBKSTZ = new List<JWMBKSTZXXEntity>();
@@ -682,7 +682,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         public EnterpriseBasicInfoForm2018 qyjcxxb2018FormS { get; set; }
 
-        public Dictionary<string, CorporateTaxAnnualBaseInfo2014> sbbQysds2014NdAJcxx { get; set; }
+        public Dictionary<string, CorporateIncomeTaxAnnualBaseInfo2014> sbbQysds2014NdAJcxx { get; set; }
 
         public string A108020jwsdsdmfs { get; set; }
         public string zfjglb { get; set; }
@@ -704,7 +704,7 @@ namespace Mibeto.KJPT.ClientEntity
 
         public List<AnnualTaxAdjustmentBaseData> ListA107050JCSJ { get; set; }
 
-        public List<CorporateTaxAnnualBaseInfo2014> ListsbbQysds2014NdAJcxx { get; set; }
+        public List<CorporateIncomeTaxAnnualBaseInfo2014> ListsbbQysds2014NdAJcxx { get; set; }
 
         public List<TaxExemptionItem> ListssjmMx { get; set; }
 

@@ -7,109 +7,109 @@ namespace Mibeto.KJPT.ClientEntity
     /// ending in 2 the second, each with NCYE and an ending balance. Branch code, serial and
     /// summary cover the whole row. All amounts are strings stored without parsing.
     /// </summary>
-    public class BalanceSheetDetailEntity:BaseEntity
+    public class UC_SB_JRQYCWBB_XQY_ZCFZBEntity:BaseEntity
     {
 
-        private string _ReportItemCode1;
+        private string _BBXMBM1;
 
-        private string _ReportItemCode2;
+        private string _BBXMBM2;
 
-        private string _ReportItemName1;
+        private string _BBXMMC1;
 
-        private string _ReportItemName2;
+        private string _BBXMMC2;
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
         /// <summary>
         /// Null stands for an unset serial.
         /// </summary>
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
         private string _NCYE1;
 
         private string _NCYE2;
 
-        private string _EndingBalance1;
+        private string _QMYE1;
 
-        private string _EndingBalance2;
+        private string _QMYE2;
 
-        private string _Summary;
+        private string _ZJ;
 
-        public string ReportItemCode1
+        public string BBXMBM1
         {
             get
             {
-                return this._ReportItemCode1;
+                return this._BBXMBM1;
             }
             set
             {
-                this._ReportItemCode1 = value;
-                this.RaisePropertyChanged("ReportItemCode1");
+                this._BBXMBM1 = value;
+                this.RaisePropertyChanged("BBXMBM1");
             }
         }
 
-        public string ReportItemCode2
+        public string BBXMBM2
         {
             get
             {
-                return this._ReportItemCode2;
+                return this._BBXMBM2;
             }
             set
             {
-                this._ReportItemCode2 = value;
-                this.RaisePropertyChanged("ReportItemCode2");
+                this._BBXMBM2 = value;
+                this.RaisePropertyChanged("BBXMBM2");
             }
         }
 
-        public string ReportItemName1
+        public string BBXMMC1
         {
             get
             {
-                return this._ReportItemName1;
+                return this._BBXMMC1;
             }
             set
             {
-                this._ReportItemName1 = value;
-                this.RaisePropertyChanged("ReportItemName1");
+                this._BBXMMC1 = value;
+                this.RaisePropertyChanged("BBXMMC1");
             }
         }
 
-        public string ReportItemName2
+        public string BBXMMC2
         {
             get
             {
-                return this._ReportItemName2;
+                return this._BBXMMC2;
             }
             set
             {
-                this._ReportItemName2 = value;
-                this.RaisePropertyChanged("ReportItemName2");
+                this._BBXMMC2 = value;
+                this.RaisePropertyChanged("BBXMMC2");
             }
         }
 
-        public string BranchCode
+        public string CZWDBH
         {
             get
             {
-                return this._BranchCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._BranchCode = value;
-                this.RaisePropertyChanged("BranchCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
             get
             {
-                return this._BranchSerial;
+                return this._CZWDXH;
             }
             set
             {
-                this._BranchSerial = value;
-                this.RaisePropertyChanged("BranchSerial");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -141,44 +141,44 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string EndingBalance1
+        public string QMYE1
         {
             get
             {
-                return this._EndingBalance1;
+                return this._QMYE1;
             }
             set
             {
-                this._EndingBalance1 = value;
+                this._QMYE1 = value;
                 // The field is set first, then the event, so listeners see the stored value. The
-                // literal must match EndingBalance1 exactly.
-                this.RaisePropertyChanged("EndingBalance1");
+                // literal must match QMYE1 exactly.
+                this.RaisePropertyChanged("QMYE1");
             }
         }
 
-        public string EndingBalance2
+        public string QMYE2
         {
             get
             {
-                return this._EndingBalance2;
+                return this._QMYE2;
             }
             set
             {
-                this._EndingBalance2 = value;
-                this.RaisePropertyChanged("EndingBalance2");
+                this._QMYE2 = value;
+                this.RaisePropertyChanged("QMYE2");
             }
         }
 
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return this._Summary;
+                return this._ZJ;
             }
             set
             {
-                this._Summary = value;
-                this.RaisePropertyChanged("Summary");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

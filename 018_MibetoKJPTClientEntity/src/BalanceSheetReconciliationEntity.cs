@@ -8,177 +8,177 @@ namespace Mibeto.KJPT.ClientEntity
     /// shared. Nothing here computes or checks a relationship between opening and closing figures;
     /// they are independent strings.
     /// </summary>
-    public class BalanceSheetReconciliationEntity:BaseEntity
+    public class UC_SB_JRQYCWBB_DBL_ZCFZBEntity:BaseEntity
     {
 
-        private string _ReportItemCode1;
+        private string _BBXMBM1;
 
-        private string _ReportItemCode2;
+        private string _BBXMBM2;
 
-        private string _ReportItemName1;
+        private string _BBXMMC1;
 
-        private string _ReportItemName2;
+        private string _BBXMMC2;
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
         /// <summary>
         /// Null stands for an unset serial. No range is checked.
         /// </summary>
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
-        private string _OpeningFigure1;
+        private string _NCS1;
 
-        private string _OpeningFigure2;
+        private string _NCS2;
 
-        private string _ClosingFigure1;
+        private string _NMS1;
 
-        private string _ClosingFigure2;
+        private string _NMS2;
 
-        private string _Summary;
+        private string _ZJ;
 
-        public string ReportItemCode1
+        public string BBXMBM1
         {
             get
             {
-                return this._ReportItemCode1;
+                return this._BBXMBM1;
             }
             set
             {
-                this._ReportItemCode1 = value;
-                this.RaisePropertyChanged("ReportItemCode1");
+                this._BBXMBM1 = value;
+                this.RaisePropertyChanged("BBXMBM1");
             }
         }
 
-        public string ReportItemCode2
+        public string BBXMBM2
         {
             get
             {
-                return this._ReportItemCode2;
+                return this._BBXMBM2;
             }
             set
             {
-                this._ReportItemCode2 = value;
-                this.RaisePropertyChanged("ReportItemCode2");
+                this._BBXMBM2 = value;
+                this.RaisePropertyChanged("BBXMBM2");
             }
         }
 
-        public string ReportItemName1
+        public string BBXMMC1
         {
             get
             {
-                return this._ReportItemName1;
+                return this._BBXMMC1;
             }
             set
             {
-                this._ReportItemName1 = value;
-                this.RaisePropertyChanged("ReportItemName1");
+                this._BBXMMC1 = value;
+                this.RaisePropertyChanged("BBXMMC1");
             }
         }
 
-        public string ReportItemName2
+        public string BBXMMC2
         {
             get
             {
-                return this._ReportItemName2;
+                return this._BBXMMC2;
             }
             set
             {
-                this._ReportItemName2 = value;
-                this.RaisePropertyChanged("ReportItemName2");
+                this._BBXMMC2 = value;
+                this.RaisePropertyChanged("BBXMMC2");
             }
         }
 
-        public string BranchCode
+        public string CZWDBH
         {
             get
             {
-                return this._BranchCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._BranchCode = value;
-                this.RaisePropertyChanged("BranchCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
             get
             {
-                return this._BranchSerial;
+                return this._CZWDXH;
             }
             set
             {
-                this._BranchSerial = value;
-                this.RaisePropertyChanged("BranchSerial");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string OpeningFigure1
+        public string NCS1
         {
             get
             {
-                return this._OpeningFigure1;
+                return this._NCS1;
             }
             set
             {
-                this._OpeningFigure1 = value;
+                this._NCS1 = value;
                 // Each setter notifies unconditionally, with no comparison to the old value.
-                this.RaisePropertyChanged("OpeningFigure1");
+                this.RaisePropertyChanged("NCS1");
             }
         }
 
-        public string OpeningFigure2
+        public string NCS2
         {
             get
             {
-                return this._OpeningFigure2;
+                return this._NCS2;
             }
             set
             {
-                this._OpeningFigure2 = value;
-                this.RaisePropertyChanged("OpeningFigure2");
+                this._NCS2 = value;
+                this.RaisePropertyChanged("NCS2");
             }
         }
 
-        public string ClosingFigure1
+        public string NMS1
         {
             get
             {
-                return this._ClosingFigure1;
+                return this._NMS1;
             }
             set
             {
-                this._ClosingFigure1 = value;
+                this._NMS1 = value;
                 // The literal must equal the property name. WPF binds by that name, so a typo
                 // leaves the closing figure unrefreshed on screen.
-                this.RaisePropertyChanged("ClosingFigure1");
+                this.RaisePropertyChanged("NMS1");
             }
         }
 
-        public string ClosingFigure2
+        public string NMS2
         {
             get
             {
-                return this._ClosingFigure2;
+                return this._NMS2;
             }
             set
             {
-                this._ClosingFigure2 = value;
-                this.RaisePropertyChanged("ClosingFigure2");
+                this._NMS2 = value;
+                this.RaisePropertyChanged("NMS2");
             }
         }
 
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return this._Summary;
+                return this._ZJ;
             }
             set
             {
-                this._Summary = value;
-                this.RaisePropertyChanged("Summary");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

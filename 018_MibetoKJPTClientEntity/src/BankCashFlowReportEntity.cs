@@ -1,11 +1,10 @@
 using System.ComponentModel.DataAnnotations;
-using Mibeto.KJPT.FormularEngine;
 using Mibeto.KJPT.ClientEntity;
 namespace Mibeto.KJPT.ClientEntity
 {    /// <summary>
     /// 进入现金流量表(银行)实体
     /// </summary>
-    public class BankCashFlowReportEntity : BaseEntity
+    public class UC_SB_JRQYCWBB_YHL_XJLLBEntity : BaseEntity
     {
         #region Model
         /// <summary>
@@ -27,69 +26,69 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 报表项目编码
         /// </summary>
-        public string ReportItemCode
+        public string BBXMBM
         {
             // The string passed to RaisePropertyChanged must match the property name exactly, or
             // bound views keep stale values.
-            set { _BBXMBM = value; this.RaisePropertyChanged("ReportItemCode"); }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
             get { return _BBXMBM; }
         }
         /// <summary>
         /// 报表项目编码1
         /// </summary>
-        public string ReportItemCode1
+        public string BBXMBM1
         {
-            set { _BBXMBM1 = value; this.RaisePropertyChanged("ReportItemCode1"); }
+            set { _BBXMBM1 = value; this.RaisePropertyChanged("BBXMBM1"); }
             get { return _BBXMBM1; }
         }
         /// <summary>
         /// 报表项目名称
         /// </summary>
-        public string ReportItemName
+        public string BBXMMC
         {
-            set { _BBXMMC = value; this.RaisePropertyChanged("ReportItemName"); }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
             get { return _BBXMMC; }
         }
         /// <summary>
         /// 报表项目名称1
         /// </summary>
-        public string ReportItemName1
+        public string BBXMMC1
         {
-            set { _BBXMMC1 = value; this.RaisePropertyChanged("ReportItemName1"); }
+            set { _BBXMMC1 = value; this.RaisePropertyChanged("BBXMMC1"); }
             get { return _BBXMMC1; }
         }
         /// <summary>
         /// 本期金额
         /// </summary>
-        public string CurrentPeriodAmount
+        public string BQJE
         {
-            set { _BQJE = value; this.RaisePropertyChanged("CurrentPeriodAmount"); }
+            set { _BQJE = value; this.RaisePropertyChanged("BQJE"); }
             get { return _BQJE; }
         }
         /// <summary>
         /// 本期金额1
         /// </summary>
-        public string CurrentPeriodAmount1
+        public string BQJE1
         {
-            set { _BQJE1 = value; this.RaisePropertyChanged("CurrentPeriodAmount1"); }
+            set { _BQJE1 = value; this.RaisePropertyChanged("BQJE1"); }
             get { return _BQJE1; }
         }
         /// <summary>
         /// 操作位点编号
         /// </summary>
-        public string ColumnDimensionCode
+        public string CZWDBH
         {
-            set { _CZWDBH = value; this.RaisePropertyChanged("ColumnDimensionCode"); }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
             get { return _CZWDBH; }
         }
         /// <summary>
         /// 操作位点序号
         /// </summary>
-        public int? ColumnDimensionSequence
+        public int? CZWDXH
         {
             // Null means no sequence has been assigned, and any ordering logic must handle that
             // case.
-            set { _CZWDXH = value; this.RaisePropertyChanged("ColumnDimensionSequence"); }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
             get { return _CZWDXH; }
         }
         /// <summary>
@@ -97,8 +96,8 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         public string SNJE
         {
-            // The prior-year amount is stored independently of CurrentPeriodAmount. The same holds
-            // for SNJE1 and CurrentPeriodAmount1.
+            // The prior-year amount is stored independently of BQJE. The same holds
+            // for SNJE1 and BQJE1.
             set { _SNJE = value; this.RaisePropertyChanged("SNJE"); }
             get { return _SNJE; }
         }
@@ -113,10 +112,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 原币总计
         /// </summary>
-        public string TotalAmount
+        public string ZJ
         {
-            // TotalAmount is stored as assigned and is not recalculated.
-            set { _ZJ = value; this.RaisePropertyChanged("TotalAmount"); }
+            // ZJ is stored as assigned and is not recalculated.
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
             get { return _ZJ; }
         }
         #endregion Model

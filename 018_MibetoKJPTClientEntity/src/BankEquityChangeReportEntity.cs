@@ -1,11 +1,10 @@
 using System.ComponentModel.DataAnnotations;
-using Mibeto.KJPT.FormularEngine;
 using Mibeto.KJPT.ClientEntity;
 namespace Mibeto.KJPT.ClientEntity
 {    /// <summary>
     /// 进入权益变动表(银行)实体
     /// </summary>
-    public class BankEquityChangeReportEntity : BaseEntity
+    public class UC_SB_JRQYCWBB_YHL_SYZQYBDBEntity : BaseEntity
     {
         #region Model
         /// <summary>
@@ -39,47 +38,47 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 报表项目编码
         /// </summary>
-        public string ReportItemCode
+        public string BBXMBM
         {
             // The notified name must equal the property name exactly. Otherwise WPF bindings on
             // this property never refresh.
-            set { _BBXMBM = value; this.RaisePropertyChanged("ReportItemCode"); }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
             get { return _BBXMBM; }
         }
         /// <summary>
         /// 报表项目名称
         /// </summary>
-        public string ReportItemName
+        public string BBXMMC
         {
-            set { _BBXMMC = value; this.RaisePropertyChanged("ReportItemName"); }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
             get { return _BBXMMC; }
         }
         /// <summary>
         /// 操作位点编号
         /// </summary>
-        public string ColumnDimensionCode
+        public string CZWDBH
         {
-            set { _CZWDBH = value; this.RaisePropertyChanged("ColumnDimensionCode"); }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
             get { return _CZWDBH; }
         }
         /// <summary>
         /// 操作位点序号
         /// </summary>
-        public int? ColumnDimensionSequence
+        public int? CZWDXH
         {
             // Null is a permitted value and means no sequence has been set.
-            set { _CZWDXH = value; this.RaisePropertyChanged("ColumnDimensionSequence"); }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
             get { return _CZWDXH; }
         }
         /// <summary>
         /// 吸收投资资本金额(本年)
         /// </summary>
-        public string FundingCurrentYearAmount
+        public string JKCG_BNJE
         {
             // The current-year field is exposed under a descriptive name. The prior-year
             // counterpart keeps the abbreviated name JKCG_SNJE, and bindings must use each name as
             // it stands.
-            set { _JKCG_BNJE = value; this.RaisePropertyChanged("FundingCurrentYearAmount"); }
+            set { _JKCG_BNJE = value; this.RaisePropertyChanged("JKCG_BNJE"); }
             get { return _JKCG_BNJE; }
         }
         /// <summary>
@@ -95,9 +94,9 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 其他-金额(本年)
         /// </summary>
-        public string OtherCurrentYearAmount
+        public string QT_BNJE
         {
-            set { _QT_BNJE = value; this.RaisePropertyChanged("OtherCurrentYearAmount"); }
+            set { _QT_BNJE = value; this.RaisePropertyChanged("QT_BNJE"); }
             get { return _QT_BNJE; }
         }
         /// <summary>
@@ -111,27 +110,27 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 少数股东权益金额(本年)
         /// </summary>
-        public string MinorityInterestCurrentYearAmount
+        public string SSGDQY_BNJE
         {
             // Minority interest has both a current-year and a prior-year property under
             // descriptive names, unlike some other components in this class.
-            set { _SSGDQY_BNJE = value; this.RaisePropertyChanged("MinorityInterestCurrentYearAmount"); }
+            set { _SSGDQY_BNJE = value; this.RaisePropertyChanged("SSGDQY_BNJE"); }
             get { return _SSGDQY_BNJE; }
         }
         /// <summary>
         /// 少数股东权益金额(上年)
         /// </summary>
-        public string MinorityInterestPriorYearAmount
+        public string SSGDQY_SNJE
         {
-            set { _SSGDQY_SNJE = value; this.RaisePropertyChanged("MinorityInterestPriorYearAmount"); }
+            set { _SSGDQY_SNJE = value; this.RaisePropertyChanged("SSGDQY_SNJE"); }
             get { return _SSGDQY_SNJE; }
         }
         /// <summary>
         /// 实收资本金额(本年)
         /// </summary>
-        public string PaidInCapitalCurrentYearAmount
+        public string SSZB_BNJE
         {
-            set { _SSZB_BNJE = value; this.RaisePropertyChanged("PaidInCapitalCurrentYearAmount"); }
+            set { _SSZB_BNJE = value; this.RaisePropertyChanged("SSZB_BNJE"); }
             get { return _SSZB_BNJE; }
         }
         /// <summary>
@@ -145,27 +144,27 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 所有者权益合计金额(本年)
         /// </summary>
-        public string OwnersEquityTotalCurrentYearAmount
+        public string SSZQYHJ_BNJE
         {
             // The owners' equity total is stored as given. It is never summed from the component
             // amounts, so keeping it consistent is the caller's job.
-            set { _SSZQYHJ_BNJE = value; this.RaisePropertyChanged("OwnersEquityTotalCurrentYearAmount"); }
+            set { _SSZQYHJ_BNJE = value; this.RaisePropertyChanged("SSZQYHJ_BNJE"); }
             get { return _SSZQYHJ_BNJE; }
         }
         /// <summary>
         /// 所有者权益合计金额(上年)
         /// </summary>
-        public string OwnersEquityTotalPriorYearAmount
+        public string SSZQYHJ_SNJE
         {
-            set { _SSZQYHJ_SNJE = value; this.RaisePropertyChanged("OwnersEquityTotalPriorYearAmount"); }
+            set { _SSZQYHJ_SNJE = value; this.RaisePropertyChanged("SSZQYHJ_SNJE"); }
             get { return _SSZQYHJ_SNJE; }
         }
         /// <summary>
         /// 未分配利润-金额(本年)
         /// </summary>
-        public string UndistributedProfitCurrentYearAmount
+        public string WFPLR_BNJE
         {
-            set { _WFPLR_BNJE = value; this.RaisePropertyChanged("UndistributedProfitCurrentYearAmount"); }
+            set { _WFPLR_BNJE = value; this.RaisePropertyChanged("WFPLR_BNJE"); }
             get { return _WFPLR_BNJE; }
         }
         /// <summary>
@@ -179,60 +178,60 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 一般风险准备-金额(本年)
         /// </summary>
-        public string GeneralRiskReserveCurrentYearAmount
+        public string YBFXZB_BNJE
         {
             // The general risk reserve exists in this class but not in the general-company equity
             // entity, so the two classes cannot be bound to the same view columns interchangeably.
-            set { _YBFXZB_BNJE = value; this.RaisePropertyChanged("GeneralRiskReserveCurrentYearAmount"); }
+            set { _YBFXZB_BNJE = value; this.RaisePropertyChanged("YBFXZB_BNJE"); }
             get { return _YBFXZB_BNJE; }
         }
         /// <summary>
         /// 一般风险准备-金额(上年)
         /// </summary>
-        public string GeneralRiskReservePriorYearAmount
+        public string YBFXZB_SNJE
         {
-            set { _YBFXZB_SNJE = value; this.RaisePropertyChanged("GeneralRiskReservePriorYearAmount"); }
+            set { _YBFXZB_SNJE = value; this.RaisePropertyChanged("YBFXZB_SNJE"); }
             get { return _YBFXZB_SNJE; }
         }
         /// <summary>
         /// 盈余公积-金额(本年)
         /// </summary>
-        public string SurplusReserveCurrentYearAmount
+        public string YYGJ_BNJE
         {
-            set { _YYGJ_BNJE = value; this.RaisePropertyChanged("SurplusReserveCurrentYearAmount"); }
+            set { _YYGJ_BNJE = value; this.RaisePropertyChanged("YYGJ_BNJE"); }
             get { return _YYGJ_BNJE; }
         }
         /// <summary>
         /// 盈余公积-金额(上年)
         /// </summary>
-        public string SurplusReservePriorYearAmount
+        public string YYGJ_SNJE
         {
-            set { _YYGJ_SNJE = value; this.RaisePropertyChanged("SurplusReservePriorYearAmount"); }
+            set { _YYGJ_SNJE = value; this.RaisePropertyChanged("YYGJ_SNJE"); }
             get { return _YYGJ_SNJE; }
         }
         /// <summary>
         /// 资本公积-金额(本年)
         /// </summary>
-        public string CapitalReserveCurrentYearAmount
+        public string ZBGJ_BNJE
         {
-            set { _ZBGJ_BNJE = value; this.RaisePropertyChanged("CapitalReserveCurrentYearAmount"); }
+            set { _ZBGJ_BNJE = value; this.RaisePropertyChanged("ZBGJ_BNJE"); }
             get { return _ZBGJ_BNJE; }
         }
         /// <summary>
         /// 资本公积-金额(上年)
         /// </summary>
-        public string CapitalReservePriorYearAmount
+        public string ZBGJ_SNJE
         {
-            set { _ZBGJ_SNJE = value; this.RaisePropertyChanged("CapitalReservePriorYearAmount"); }
+            set { _ZBGJ_SNJE = value; this.RaisePropertyChanged("ZBGJ_SNJE"); }
             get { return _ZBGJ_SNJE; }
         }
         /// <summary>
         /// 原币总计
         /// </summary>
-        public string TotalAmount
+        public string ZJ
         {
             // The total is assigned directly and is not derived from the component fields.
-            set { _ZJ = value; this.RaisePropertyChanged("TotalAmount"); }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
             get { return _ZJ; }
         }
         #endregion Model

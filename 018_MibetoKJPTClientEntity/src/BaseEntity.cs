@@ -8,19 +8,19 @@ namespace Mibeto.KJPT.ClientEntity
     public class BaseEntity : NotificationObject
     {
         /// <summary>
-        /// Backing field for State. Its default is the first enum member, Unchang, so a new entity
-        /// counts as untracked until a caller sets State.
+        /// Backing field for BES. Its default is the first enum member, Unchang, so a new entity
+        /// counts as untracked until a caller sets BES.
         /// </summary>
         BaseEntityState bes;
-        public BaseEntityState State
+        public BaseEntityState BES
         {
             get { return bes; }
             // Raises change notification on every assignment, even when the value is the same, so
-            // bound views refresh each time State is set.
+            // bound views refresh each time BES is set.
             set
             {
                 bes = value;
-                RaisePropertyChanged("State");
+                RaisePropertyChanged("BES");
             }
         }
 
@@ -49,7 +49,25 @@ namespace Mibeto.KJPT.ClientEntity
             /// <summary>
             /// 已查询实体
             /// </summary>
-            Show
+            Show,
+            /// <summary>
+            /// The names below are those the client layers name; each one is a value of its own.
+            /// </summary>
+            UnChange,
+            Add,
+            ADD,
+            New,
+            Edit,
+            EDIT,
+            Modify,
+            Modified,
+            DELETE,
+            Deleted,
+            None,
+            Comment,
+            N,
+            M,
+            D
         }
         #endregion
     }

@@ -12,10 +12,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// only the day matters.
         /// </summary>
         private DateTime reportDate = DateTime.Now;
-        public DateTime ReportDate
+        public DateTime BBRQ
         {
             get { return reportDate; }
-            set { reportDate = value; RaisePropertyChanged("ReportDate"); }
+            set { reportDate = value; RaisePropertyChanged("BBRQ"); }
         }
 
     }

@@ -4,68 +4,68 @@ namespace Mibeto.KJPT.ClientEntity
     /// Row of a cash-flow statement. Every value, amounts included, is held as text, so any
     /// arithmetic has to parse it first and decide what to do with empty or non-numeric input.
     /// </summary>
-    public class CashFlowStatementEntity : BaseEntity
+    public class UC_SB_JRQYCWBB_ZQL_XJLLBEntity : BaseEntity
     {
-        private string _ItemCode;
-        public string ItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return this._ItemCode; }
+            get { return this._BBXMBM; }
             // Each setter raises the change notice on every assignment, even when the value is
             // unchanged. The string passed must match the property name exactly, or bound views
             // will not refresh.
-            set { this._ItemCode = value; RaisePropertyChanged("ItemCode"); }
+            set { this._BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ItemCodeAlt;
-        public string ItemCodeAlt
+        private string _BBXMBM1;
+        public string BBXMBM1
         {
-            get { return this._ItemCodeAlt; }
-            set { this._ItemCodeAlt = value; RaisePropertyChanged("ItemCodeAlt"); }
+            get { return this._BBXMBM1; }
+            set { this._BBXMBM1 = value; RaisePropertyChanged("BBXMBM1"); }
         }
 
-        private string _ItemName;
-        public string ItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return this._ItemName; }
-            set { this._ItemName = value; RaisePropertyChanged("ItemName"); }
+            get { return this._BBXMMC; }
+            set { this._BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
 
-        private string _ItemNameAlt;
-        public string ItemNameAlt
+        private string _BBXMMC1;
+        public string BBXMMC1
         {
-            get { return this._ItemNameAlt; }
-            set { this._ItemNameAlt = value; RaisePropertyChanged("ItemNameAlt"); }
+            get { return this._BBXMMC1; }
+            set { this._BBXMMC1 = value; RaisePropertyChanged("BBXMMC1"); }
         }
 
-        private string _CurrentAmount;
-        public string CurrentAmount
+        private string _BQJE;
+        public string BQJE
         {
-            get { return this._CurrentAmount; }
-            set { this._CurrentAmount = value; RaisePropertyChanged("CurrentAmount"); }
+            get { return this._BQJE; }
+            set { this._BQJE = value; RaisePropertyChanged("BQJE"); }
         }
 
-        private string _CurrentAmountAlt;
-        public string CurrentAmountAlt
+        private string _BQJE1;
+        public string BQJE1
         {
-            get { return this._CurrentAmountAlt; }
-            set { this._CurrentAmountAlt = value; RaisePropertyChanged("CurrentAmountAlt"); }
+            get { return this._BQJE1; }
+            set { this._BQJE1 = value; RaisePropertyChanged("BQJE1"); }
         }
 
-        private string _ColumnCode;
-        public string ColumnCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return this._ColumnCode; }
-            set { this._ColumnCode = value; RaisePropertyChanged("ColumnCode"); }
+            get { return this._CZWDBH; }
+            set { this._CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
         /// <summary>
         /// Nullable, so a row with no column number stays null rather than reading as 0.
         /// </summary>
-        private int? _ColumnNo;
-        public int? ColumnNo
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get { return this._ColumnNo; }
-            set { this._ColumnNo = value; RaisePropertyChanged("ColumnNo"); }
+            get { return this._CZWDXH; }
+            set { this._CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
         private string _SNJE;
@@ -82,11 +82,11 @@ namespace Mibeto.KJPT.ClientEntity
             set { this._SNJE1 = value; RaisePropertyChanged("SNJE1"); }
         }
 
-        private string _Remark;
-        public string Remark
+        private string _ZJ;
+        public string ZJ
         {
-            get { return this._Remark; }
-            set { this._Remark = value; RaisePropertyChanged("Remark"); }
+            get { return this._ZJ; }
+            set { this._ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
     }

@@ -723,7 +723,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 海关完税凭证抵扣清单
         /// </summary>
-        public List<ForeignGoodsDeductionEntity> listUC_SB_YBNSR_ZZSHGWSPZDKQD { get; set; }
+        public List<UC_SB_YBNSR_ZZSHGWSPZDKQDEntity> listUC_SB_YBNSR_ZZSHGWSPZDKQD { get; set; }
         /// <summary>
         /// 申报主表
         /// </summary>
@@ -1058,31 +1058,31 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 保险类利润表
         /// </summary>
-        public List<InsuranceIncomeStatementEntity> listUC_SB_JRQYCWBB_BXL_LRB { get; set; }
+        public List<UC_SB_JRQYCWBB_BXL_LRBEntity> listUC_SB_JRQYCWBB_BXL_LRB { get; set; }
         /// <summary>
         /// 保险类所有者权益变动表
         /// </summary>
-        public List<InsuranceOwnersEquityChangeEntity> listUC_SB_JRQYCWBB_BXL_SYZQYBDB { get; set; }
+        public List<UC_SB_JRQYCWBB_BXL_SYZQYBDBEntity> listUC_SB_JRQYCWBB_BXL_SYZQYBDB { get; set; }
         /// <summary>
         /// 保险类现金流量表
         /// </summary>
-        public List<InsuranceCashFlowStatementEntity> listUC_SB_JRQYCWBB_BXL_XJLLB { get; set; }
+        public List<UC_SB_JRQYCWBB_BXL_XJLLBEntity> listUC_SB_JRQYCWBB_BXL_XJLLB { get; set; }
         /// <summary>
         /// 保险类资产负债表
         /// </summary>
-        public List<InsuranceBalanceSheetEntity> listUC_SB_JRQYCWBB_BXL_ZCFZB { get; set; }
+        public List<UC_SB_JRQYCWBB_BXL_ZCFZBEntity> listUC_SB_JRQYCWBB_BXL_ZCFZB { get; set; }
         /// <summary>
         /// 担保类利润及利润分配表
         /// </summary>
-        public List<ProfitAllocationReportEntity> listUC_SB_JRQYCWBB_DBL_LRJLRFPB { get; set; }
+        public List<UC_SB_JRQYCWBB_DBL_LRJLRFPBEntity> listUC_SB_JRQYCWBB_DBL_LRJLRFPB { get; set; }
         /// <summary>
         /// 担保类所有者权益增减变动表
         /// </summary>
-        public List<OwnersEquityReconciliationEntity> listUC_SB_JRQYCWBB_DBL_SYZQYZJBDB { get; set; }
+        public List<UC_SB_JRQYCWBB_DBL_SYZQYZJBDBEntity> listUC_SB_JRQYCWBB_DBL_SYZQYZJBDB { get; set; }
         /// <summary>
         /// 担保类资产负债表
         /// </summary>
-        public List<BalanceSheetReconciliationEntity> listUC_SB_JRQYCWBB_DBL_ZCFZB { get; set; }
+        public List<UC_SB_JRQYCWBB_DBL_ZCFZBEntity> listUC_SB_JRQYCWBB_DBL_ZCFZB { get; set; }
         /// <summary>
         /// 银行类利润表
         /// </summary>
@@ -1090,55 +1090,55 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 银行类所有者权益变动表
         /// </summary>
-        public List<BankEquityChangeReportEntity> listUC_SB_JRQYCWBB_YHL_SYZQYBDB { get; set; }
+        public List<UC_SB_JRQYCWBB_YHL_SYZQYBDBEntity> listUC_SB_JRQYCWBB_YHL_SYZQYBDB { get; set; }
         /// <summary>
         /// 银行类现金流量表
         /// </summary>
-        public List<BankCashFlowReportEntity> listUC_SB_JRQYCWBB_YHL_XJLLB { get; set; }
+        public List<UC_SB_JRQYCWBB_YHL_XJLLBEntity> listUC_SB_JRQYCWBB_YHL_XJLLB { get; set; }
         /// <summary>
         /// 银行类资产负债表
         /// </summary>
-        public List<BankBalanceSheetEntity> listUC_SB_JRQYCWBB_YHL_ZCFZB { get; set; }
+        public List<UC_SB_JRQYCWBB_YHL_ZCFZBEntity> listUC_SB_JRQYCWBB_YHL_ZCFZB { get; set; }
         /// <summary>
         /// 证券类利润表
         /// </summary>
-        public List<SecuritiesIncomeStatementEntity> listUC_SB_JRQYCWBB_ZQL_LRB { get; set; }
+        public List<UC_SB_JRQYCWBB_ZQL_LRBEntity> listUC_SB_JRQYCWBB_ZQL_LRB { get; set; }
         /// <summary>
         /// 证券类所有者权益变动表
         /// </summary>
-        public List<SecuritiesEquityChangeReportEntity> listUC_SB_JRQYCWBB_ZQL_SYZQYBDB { get; set; }
+        public List<UC_SB_JRQYCWBB_ZQL_SYZQYBDBEntity> listUC_SB_JRQYCWBB_ZQL_SYZQYBDB { get; set; }
         /// <summary>
         /// 证券类现金流量表
         /// </summary>
-        public List<CashFlowStatementEntity> listUC_SB_JRQYCWBB_ZQL_XJLLB { get; set; }
+        public List<UC_SB_JRQYCWBB_ZQL_XJLLBEntity> listUC_SB_JRQYCWBB_ZQL_XJLLB { get; set; }
         /// <summary>
         /// 证券类资产负债表
         /// </summary>
-        public List<BalanceSheetEntity> listUC_SB_JRQYCWBB_ZQL_ZCFZB { get; set; }
+        public List<UC_SB_JRQYCWBB_ZQL_ZCFZBEntity> listUC_SB_JRQYCWBB_ZQL_ZCFZB { get; set; }
         /// <summary>
         /// 一般企业资产负债表
         /// </summary>
-        public List<GeneralBalanceSheetEntity> listUC_SB_JRQYCWBB_YBQY_ZCFZB { get; set; }
+        public List<UC_SB_JRQYCWBB_YBQY_ZCFZBEntity> listUC_SB_JRQYCWBB_YBQY_ZCFZB { get; set; }
         /// <summary>
         /// 一般企业利润表
         /// </summary>
-        public List<NonProfitIncomeStatementEntity> listUC_SB_JRQYCWBB_YBQY_LRB { get; set; }
+        public List<UC_SB_JRQYCWBB_YBQY_LRBEntity> listUC_SB_JRQYCWBB_YBQY_LRB { get; set; }
         /// <summary>
         /// 一般企业现金流量表
         /// </summary>
-        public List<GeneralCashFlowReportEntity> listUC_SB_JRQYCWBB_YBQY_XJLLB { get; set; }
+        public List<UC_SB_JRQYCWBB_YBQY_XJLLBEntity> listUC_SB_JRQYCWBB_YBQY_XJLLB { get; set; }
         /// <summary>
         /// 一般企业所有者权益变动表
         /// </summary>
-        public List<GeneralEquityChangeReportEntity> listUC_SB_JRQYCWBB_YBQY_SYZQYBDB { get; set; }
+        public List<UC_SB_JRQYCWBB_YBQY_SYZQYBDBEntity> listUC_SB_JRQYCWBB_YBQY_SYZQYBDB { get; set; }
         /// <summary>
         /// 小企业资产负债表
         /// </summary>
-        public List<BalanceSheetDetailEntity> listUC_SB_JRQYCWBB_XQY_ZCFZB { get; set; }
+        public List<UC_SB_JRQYCWBB_XQY_ZCFZBEntity> listUC_SB_JRQYCWBB_XQY_ZCFZB { get; set; }
         /// <summary>
         /// 小企业利润表（月报）
         /// </summary>
-        public List<IncomeStatementExternalEntity> listUC_SB_JRQYCWBB_XQY_LRB_YB { get; set; }
+        public List<UC_SB_JRQYCWBB_XQY_LRB_YBEntity> listUC_SB_JRQYCWBB_XQY_LRB_YB { get; set; }
         /// <summary>
         /// 小企业利润表（年报）
         /// </summary>
@@ -1146,19 +1146,19 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 小企业现金流量表（月报）
         /// </summary>
-        public List<CashFlowStatementExternalEntity> listUC_SB_JRQYCWBB_XQY_XJLLB_YB { get; set; }
+        public List<UC_SB_JRQYCWBB_XQY_XJLLB_YBEntity> listUC_SB_JRQYCWBB_XQY_XJLLB_YB { get; set; }
         /// <summary>
         /// 小企业现金流量表（年报）
         /// </summary>
-        public List<CashFlowStatementInternalEntity> listUC_SB_JRQYCWBB_XQY_XJLLB_NB { get; set; }
+        public List<UC_SB_JRQYCWBB_XQY_XJLLB_NBEntity> listUC_SB_JRQYCWBB_XQY_XJLLB_NB { get; set; }
         /// <summary>
         /// 小企业附注：投资披露
         /// </summary>
-        public List<OtherInvestmentScheduleEntity> listUC_SB_JRQYCWBB_XQYFZ_DQTZDPL { get; set; }
+        public List<UC_SB_JRQYCWBB_XQYFZ_DQTZDPLEntity> listUC_SB_JRQYCWBB_XQYFZ_DQTZDPL { get; set; }
         /// <summary>
         /// 小企业附注：应收账款按账龄结构披露
         /// </summary>
-        public List<ReceivableProvisionScheduleEntity> listUC_SB_JRQYCWBB_XQYFZ_YSZKAZLJGPL { get; set; }
+        public List<UC_SB_JRQYCWBB_XQYFZ_YSZKAZLJGPLEntity> listUC_SB_JRQYCWBB_XQYFZ_YSZKAZLJGPL { get; set; }
         /// <summary>
         /// 小企业附注：存货披露
         /// </summary>
@@ -1166,23 +1166,23 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 小企业附注：固定资产披露
         /// </summary>
-        public List<FixedAssetScheduleEntity> listUC_SB_JRQYCWBB_XQYFZ_GDZCPL { get; set; }
+        public List<UC_SB_JRQYCWBB_XQYFZ_GDZCPLEntity> listUC_SB_JRQYCWBB_XQYFZ_GDZCPL { get; set; }
         /// <summary>
         /// 小企业附注：应付职工薪酬明细表
         /// </summary>
-        public List<PayableEmployeeBenefitDetailEntity> listUC_SB_JRQYCWBB_XQYFZ_YFZGXCMXB { get; set; }
+        public List<UC_SB_JRQYCWBB_XQYFZ_YFZGXCMXBEntity> listUC_SB_JRQYCWBB_XQYFZ_YFZGXCMXB { get; set; }
         /// <summary>
         /// 小企业附注：应交税费明细表
         /// </summary>
-        public List<TaxPayableDetailEntity> listUC_SB_JRQYCWBB_XQYFZ_YJSFMXB { get; set; }
+        public List<UC_SB_JRQYCWBB_XQYFZ_YJSFMXBEntity> listUC_SB_JRQYCWBB_XQYFZ_YJSFMXB { get; set; }
         /// <summary>
         /// 小企业附注：利润分配表
         /// </summary>
-        public List<ProfitDistributionEntity> listUC_SB_JRQYCWBB_XQYFZ_LRFPB { get; set; }
+        public List<UC_SB_JRQYCWBB_XQYFZ_LRFPBEntity> listUC_SB_JRQYCWBB_XQYFZ_LRFPB { get; set; }
         /// <summary>
         /// 2005版财务报表资产负债表
         /// </summary>
-        public List<FinancialReport2005BalanceSheetEntity> listUC_SB_JRQYCWBB_CWBB2005_ZCFZB { get; set; }
+        public List<UC_SB_JRQYCWBB_CWBB2005_ZCFZBEntity> listUC_SB_JRQYCWBB_CWBB2005_ZCFZB { get; set; }
         /// <summary>
         /// 2005版财务报表损益表
         /// </summary>
@@ -1190,11 +1190,11 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 2005版财务报表现金流量表
         /// </summary>
-        public List<FinancialReport2005CashFlowEntity> listUC_SB_JRQYCWBB_CWBB2005_XJLLB { get; set; }
+        public List<UC_SB_JRQYCWBB_CWBB2005_XJLLBEntity> listUC_SB_JRQYCWBB_CWBB2005_XJLLB { get; set; }
         /// <summary>
         /// 2005版财务报表所有者权益表
         /// </summary>
-        public List<FinancialReport2005OwnersEquityEntity> listUC_SB_JRQYCWBB_CWBB2005_SYZQYB { get; set; }
+        public List<UC_SB_JRQYCWBB_CWBB2005_SYZQYBEntity> listUC_SB_JRQYCWBB_CWBB2005_SYZQYB { get; set; }
     }
 
     /// <summary>
@@ -1236,15 +1236,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 财政补助收入支出表
         /// </summary>
-        public List<SubsidyIncomeReportEntity> listUC_SB_JRQYCWBB_CZBZSRZCB { get; set; }
+        public List<UC_SB_JRQYCWBB_CZBZSRZCBEntity> listUC_SB_JRQYCWBB_CZBZSRZCB { get; set; }
         /// <summary>
         /// 收入支出表
         /// </summary>
-        public List<IncomeExpenditureReportEntity> listUC_SB_JRQYCWBB_SRZC { get; set; }
+        public List<UC_SB_JRQYCWBB_SRZCEntity> listUC_SB_JRQYCWBB_SRZC { get; set; }
         /// <summary>
         /// 资产负债表
         /// </summary>
-        public List<FinancialEnterpriseBalanceSheetEntity> listUC_SB_JRQYCWBB_ZCFZB { get; set; }
+        public List<UC_SB_JRQYCWBB_ZCFZBEntity> listUC_SB_JRQYCWBB_ZCFZB { get; set; }
     }
 
     /// <summary>

@@ -21,7 +21,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 日期框
         /// </summary>
-        DatePicker = 3,
+        DataPicker = 3,
         /// <summary>
         /// 下拉框
         /// </summary>

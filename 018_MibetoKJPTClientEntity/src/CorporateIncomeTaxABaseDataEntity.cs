@@ -28,22 +28,22 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 主表及附表一附表数据
         /// </summary>
-        public List<QYSDS_A_YJD_JCSJEntity> PrepaymentDataList { get; set; }
+        public List<QYSDS_A_YJD_JCSJEntity> listQYSDS_A_YJD_JCSJ { get; set; }
 
         /// <summary>
         /// 总机构附表FB1附表数据
         /// </summary>
-        public List<QYSDS_A_FB1_YJD_JCSJEntity> PrepaymentSheet1DataList { get; set; }
+        public List<QYSDS_A_FB1_YJD_JCSJEntity> listQYSDS_A_fb1_YJD_JCSJ { get; set; }
 
         /// <summary>
         /// 总机构附表FB2附表数据
         /// </summary>
-        public List<QYSDS_A_FB2_YJD_JCSJEntity> PrepaymentSheet2DataList { get; set; }
+        public List<QYSDS_A_FB2_YJD_JCSJEntity> listQYSDS_A_fb2_YJD_JCSJ { get; set; }
 
         /// <summary>
         /// 总机构附表FB3附表数据
         /// </summary>
-        public List<QYSDS_A_FB3_YJD_JCSJEntity> PrepaymentSheet3DataList { get; set; }
+        public List<QYSDS_A_FB3_YJD_JCSJEntity> listQYSDS_A_fb3_YJD_JCSJ { get; set; }
 
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 分支机构信息
         /// </summary>
-        public List<CorporateTaxBranchInfoEntity> BranchInfoList;
+        public List<CorporateTaxBranchInfoEntity> listFZJGXX;
 
     }
     #endregion
@@ -68,55 +68,55 @@ namespace Mibeto.KJPT.ClientEntity
     public class QYSDS_A_YJD_JCSJEntity
     {
         //季度数
-        public String RowNumber;
+        public String HC;
 
-        public String CurrentPeriodAmount;                 //当期金额
+        public String BQJE;                 //当期金额
 
-        public String CumulativeAmount;                 //累计金额
+        public String LJJE;                 //累计金额
 
-        public String TargetYearDeduction;                 //目标年度亏损
+        public String MBNDKS;                 //目标年度亏损
 
-        public String PriorYearCalculatedTax;              //以前年度待减税额
+        public String YQNDDJSE;              //以前年度待减税额
 
-        public String PayableIncome;                  //享受优惠前应纳税额
+        public String YJS;                  //享受优惠前应纳税额
 
-        public String PaymentMethodCode;              //预缴方式代码
+        public String YJFSDM;              //预缴方式代码
 
         public String SNYNSSDE;           //上年应纳税所得额
 
-        public String TaxAuthorityPayableAmount;         //税务机关确定的预缴税额
+        public String SWJGQDYJSE;         //税务机关确定的预缴税额
 
-        public String MergedTaxpayerType;
+        public String HZNSQYLB;
 
-        public String ExemptFromCalculationEnterprise;
+        public String KDQSSZYQY;
 
-        public String BranchApportionmentMethod;           //分支机构就地分摊
+        public String FZJGJXFP;           //分支机构就地分摊
 
-        public String TotalEnterpriseType;
+        public String HJQYLX;
 
-        public String TotalRatio;
+        public String HJBL;
 
-        public String BranchAllocatedTaxAmount;        //分支机构就地分摊所得税
+        public String FZJGFTSDSE;        //分支机构就地分摊所得税
 
-        public String ApportionmentRatio;               //分摊比
+        public String FPBL;               //分摊比
 
-        public String ProjectReserve;                    //本月(季)申报表用
+        public String XMBYJ;                    //本月(季)申报表用
 
-        public String ForeignContractFlag;
+        public String CSGJXZHJZHYBZ;
 
-        public String IsBranch;                     //企业是否为附属机构
+        public String IsFZJG;                     //企业是否为附属机构
 
-        public String IsNonResidentEnterprise;
+        public String IsXWQY;
 
-        public String IndustryCode;                        //企业行业代码
+        public String HYDM;                        //企业行业代码
 
         /// <summary>
         /// These two flags exist only on the main-sheet row and are absent from the FB1 and FB2
         /// rows, so shared mapping code must not expect them there.
         /// </summary>
-        public String IsPriorPeriodFinancialFlag;             //预申报上期财务报表是否存在标志
+        public String isysbsqcwbbbz;             //预申报上期财务报表是否存在标志
 
-        public String IsCurrentPeriodFinancialFlag;             //预申报本期财务报表是否存在标志
+        public String isysbbqcwbbbz;             //预申报本期财务报表是否存在标志
     }
 
     /// <summary>
@@ -125,49 +125,49 @@ namespace Mibeto.KJPT.ClientEntity
     public class QYSDS_A_FB1_YJD_JCSJEntity
     {
         //季度数
-        public String RowNumber;
+        public String HC;
 
-        public String ReductionNatureCode;             //减免类型
+        public String JMXZDM;             //减免类型
 
-        public String CurrentPeriodAmount;                 //当期金额
+        public String BQJE;                 //当期金额
 
-        public String CumulativeAmount;                 //累计金额
+        public String LJJE;                 //累计金额
 
-        public String TargetYearDeduction;                 //目标年度亏损
+        public String MBNDKS;                 //目标年度亏损
 
-        public String PriorYearCalculatedTax;              //以前年度待减税额
+        public String YQNDDJSE;              //以前年度待减税额
 
-        public String PayableIncome;                  //享受优惠前应纳税额
+        public String YJS;                  //享受优惠前应纳税额
 
-        public String PaymentMethodCode;              //预缴方式代码
+        public String YJFSDM;              //预缴方式代码
 
         public String SNYNSSDE;           //上年应纳税所得额
 
-        public String TaxAuthorityPayableAmount;         //税务机关确定的预缴税额
+        public String SWJGQDYJSE;         //税务机关确定的预缴税额
 
-        public String MergedTaxpayerType;
+        public String HZNSQYLB;
 
-        public String ExemptFromCalculationEnterprise;
+        public String KDQSSZYQY;
 
-        public String BranchApportionmentMethod;           //分支机构就地分摊
+        public String FZJGJXFP;           //分支机构就地分摊
 
-        public String TotalEnterpriseType;
+        public String HJQYLX;
 
-        public String TotalRatio;
+        public String HJBL;
 
-        public String BranchAllocatedTaxAmount;        //分支机构就地分摊所得税
+        public String FZJGFTSDSE;        //分支机构就地分摊所得税
 
-        public String ApportionmentRatio;               //分摊比
+        public String FPBL;               //分摊比
 
-        public String ProjectReserve;                    //本月(季)申报表用
+        public String XMBYJ;                    //本月(季)申报表用
 
-        public String ForeignContractFlag;
+        public String CSGJXZHJZHYBZ;
 
-        public String IsBranch;                     //企业是否为附属机构
+        public String IsFZJG;                     //企业是否为附属机构
 
-        public String IsNonResidentEnterprise;
+        public String IsXWQY;
 
-        public String IndustryCode;                        //企业行业代码
+        public String HYDM;                        //企业行业代码
 
     }
 
@@ -179,23 +179,23 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class QYSDS_A_ZJGQYXX_JCSJEntity
     {
-        public String HeadOfficeRegistrationNumber { get; set; }
+        public String ZJG_DJXH { get; set; }
 
-        public String HeadOfficeEnterpriseId { get; set; }
+        public String ZJG_QYSH { get; set; }
 
-        public String HeadOfficeEnterpriseName { get; set; }
+        public String ZJG_QYMC { get; set; }
 
-        public String HeadOfficePayableIncomeTax { get; set; }
+        public String ZJG_YNSDSE { get; set; }
 
         public String ZJG_FTSDSE { get; set; }
 
-        public String HeadOfficeDirectTaxAllocation { get; set; }
+        public String ZJG_CZJZFPSDSE { get; set; }
 
         public String FZJG_FTSDSE { get; set; }
 
-        public String IsPreferentialReduction { get; set; }
+        public String SFXSDFJM { get; set; }
 
-        public String PreferentialReductionBasis { get; set; }
+        public String XSDFJMFD { get; set; }
 
     }
 
@@ -242,58 +242,58 @@ namespace Mibeto.KJPT.ClientEntity
     public class QYSDS_A_FB2_YJD_JCSJEntity
     {
         //季度数
-        public String RowNumber;
+        public String HC;
 
         //减免项目信息
-        public String Sheet2Column3;
+        public String FB2_3L;
 
-        public String Sheet2Column6;
+        public String FB2_6L;
 
-        public String Sheet2Column13;
+        public String FB2_13L;
 
-        public String Sheet2Column14;
+        public String FB2_14L;
         //共通数据
-        public String ReductionNatureCode;             //减免类型
+        public String JMXZDM;             //减免类型
 
-        public String CurrentPeriodAmount;                 //当期金额
+        public String BQJE;                 //当期金额
 
-        public String CumulativeAmount;                 //累计金额
+        public String LJJE;                 //累计金额
 
-        public String TargetYearDeduction;                 //目标年度亏损
+        public String MBNDKS;                 //目标年度亏损
 
-        public String PriorYearCalculatedTax;              //以前年度待减税额
+        public String YQNDDJSE;              //以前年度待减税额
 
-        public String PayableIncome;                  //享受优惠前应纳税额
+        public String YJS;                  //享受优惠前应纳税额
 
-        public String PaymentMethodCode;              //预缴方式代码
+        public String YJFSDM;              //预缴方式代码
 
         public String SNYNSSDE;           //上年应纳税所得额
 
-        public String TaxAuthorityPayableAmount;         //税务机关确定的预缴税额
+        public String SWJGQDYJSE;         //税务机关确定的预缴税额
 
-        public String MergedTaxpayerType;
+        public String HZNSQYLB;
 
-        public String ExemptFromCalculationEnterprise;
+        public String KDQSSZYQY;
 
-        public String BranchApportionmentMethod;           //分支机构就地分摊
+        public String FZJGJXFP;           //分支机构就地分摊
 
-        public String TotalEnterpriseType;
+        public String HJQYLX;
 
-        public String TotalRatio;
+        public String HJBL;
 
-        public String BranchAllocatedTaxAmount;        //分支机构就地分摊所得税
+        public String FZJGFTSDSE;        //分支机构就地分摊所得税
 
-        public String ApportionmentRatio;               //分摊比
+        public String FPBL;               //分摊比
 
-        public String ProjectReserve;                    //本月(季)申报表用
+        public String XMBYJ;                    //本月(季)申报表用
 
-        public String ForeignContractFlag;
+        public String CSGJXZHJZHYBZ;
 
-        public String IsBranch;                     //企业是否为附属机构
+        public String IsFZJG;                     //企业是否为附属机构
 
-        public String IsNonResidentEnterprise;
+        public String IsXWQY;
 
-        public String IndustryCode;                        //企业行业代码
+        public String HYDM;                        //企业行业代码
     }
     #endregion
 }

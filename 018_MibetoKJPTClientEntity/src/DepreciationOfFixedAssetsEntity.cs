@@ -14,28 +14,28 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private String _FWJZW_BQZJ;
 
-        public String BuildingCurrentTotal
+        public String FWJZW_BQZJ
         {
             get { return this._FWJZW_BQZJ; }
-            set { this._FWJZW_BQZJ = value;this.RaisePropertyChanged("BuildingCurrentTotal"); }
+            set { this._FWJZW_BQZJ = value;this.RaisePropertyChanged("FWJZW_BQZJ"); }
         }
 
 
         private String _FWJZW_LJZJ;
 
-        public String BuildingCumulativeTotal
+        public String FWJZW_LJZJ
         {
             get { return this._FWJZW_LJZJ; }
-            set { this._FWJZW_LJZJ = value;this.RaisePropertyChanged("BuildingCumulativeTotal"); }
+            set { this._FWJZW_LJZJ = value;this.RaisePropertyChanged("FWJZW_LJZJ"); }
         }
 
 
         private String _FWJZW_YZ;
 
-        public String BuildingOriginalValue
+        public String FWJZW_YZ
         {
             get { return this._FWJZW_YZ; }
-            set { this._FWJZW_YZ = value;this.RaisePropertyChanged("BuildingOriginalValue"); }
+            set { this._FWJZW_YZ = value;this.RaisePropertyChanged("FWJZW_YZ"); }
         }
 
 
@@ -57,46 +57,46 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private String _HJ_BQZJ_JSZJE;
 
-        public String SubtotalCurrentAccrual
+        public String HJ_BQZJ_JSZJE
         {
             get { return this._HJ_BQZJ_JSZJE; }
-            set { this._HJ_BQZJ_JSZJE = value; this.RaisePropertyChanged("SubtotalCurrentAccrual"); }
+            set { this._HJ_BQZJ_JSZJE = value; this.RaisePropertyChanged("HJ_BQZJ_JSZJE"); }
         }
 
 
         private String _HJ_BQZJ_ZCZJE;
 
-        public String SubtotalCurrentDisposal
+        public String HJ_BQZJ_ZCZJE
         {
             get { return this._HJ_BQZJ_ZCZJE; }
-            set { this._HJ_BQZJ_ZCZJE = value;this.RaisePropertyChanged("SubtotalCurrentDisposal"); }
+            set { this._HJ_BQZJ_ZCZJE = value;this.RaisePropertyChanged("HJ_BQZJ_ZCZJE"); }
         }
 
 
         private String _HJ_LJZJ_JSZJE;
 
-        public String SubtotalCumulativeAccrual
+        public String HJ_LJZJ_JSZJE
         {
             get { return this._HJ_LJZJ_JSZJE; }
-            set { this._HJ_LJZJ_JSZJE = value; this.RaisePropertyChanged("SubtotalCumulativeAccrual"); }
+            set { this._HJ_LJZJ_JSZJE = value; this.RaisePropertyChanged("HJ_LJZJ_JSZJE"); }
         }
 
 
         private String _HJ_LJZJ_ZCZJE;
 
-        public String SubtotalCumulativeDisposal
+        public String HJ_LJZJ_ZCZJE
         {
             get { return this._HJ_LJZJ_ZCZJE; }
-            set { this._HJ_LJZJ_ZCZJE = value; this.RaisePropertyChanged("SubtotalCumulativeDisposal"); }
+            set { this._HJ_LJZJ_ZCZJE = value; this.RaisePropertyChanged("HJ_LJZJ_ZCZJE"); }
         }
 
 
         private String _HJ_YZ;
 
-        public String SubtotalOriginalValue
+        public String HJ_YZ
         {
             get { return this._HJ_YZ; }
-            set { this._HJ_YZ = value; this.RaisePropertyChanged("SubtotalOriginalValue"); }
+            set { this._HJ_YZ = value; this.RaisePropertyChanged("HJ_YZ"); }
         }
 
 
@@ -115,28 +115,28 @@ namespace Mibeto.KJPT.ClientEntity
 
         private String _JQSBHQTGDZC_BQZJ;
 
-        public String OtherAssetsCurrentTotal
+        public String JQSBHQTGDZC_BQZJ
         {
             get { return this._JQSBHQTGDZC_BQZJ; }
-            set { this._JQSBHQTGDZC_BQZJ = value;this.RaisePropertyChanged("OtherAssetsCurrentTotal"); }
+            set { this._JQSBHQTGDZC_BQZJ = value;this.RaisePropertyChanged("JQSBHQTGDZC_BQZJ"); }
         }
 
 
         private String _JQSBHQTGDZC_LJZJ;
 
-        public String OtherAssetsCumulativeTotal
+        public String JQSBHQTGDZC_LJZJ
         {
             get { return this._JQSBHQTGDZC_LJZJ; }
-            set { this._JQSBHQTGDZC_LJZJ = value;this.RaisePropertyChanged("OtherAssetsCumulativeTotal"); }
+            set { this._JQSBHQTGDZC_LJZJ = value;this.RaisePropertyChanged("JQSBHQTGDZC_LJZJ"); }
         }
 
 
         private String _JQSBHQTGDZC_YZ;
 
-        public String OtherAssetsOriginalValue
+        public String JQSBHQTGDZC_YZ
         {
             get { return this._JQSBHQTGDZC_YZ; }
-            set { this._JQSBHQTGDZC_YZ = value;this.RaisePropertyChanged("OtherAssetsOriginalValue"); }
+            set { this._JQSBHQTGDZC_YZ = value;this.RaisePropertyChanged("JQSBHQTGDZC_YZ"); }
         }
 
 

@@ -34,12 +34,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string _L1;
 
-        public string Line1
+        public string L1
         {
             get { return _L1; }
             // Each Line property's notice name must match its own property name. Copying a block
             // and leaving the old string would refresh the wrong column.
-            set { _L1 = value; RaisePropertyChanged("Line1"); }
+            set { _L1 = value; RaisePropertyChanged("L1"); }
         }
         private string _L10;
 
@@ -50,52 +50,52 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _L11;
 
-        public string Line11
+        public string L11
         {
             get { return _L11; }
-            set { _L11 = value; RaisePropertyChanged("Line11"); }
+            set { _L11 = value; RaisePropertyChanged("L11"); }
         }
         private string _L12;
 
-        public string Line12
+        public string L12
         {
             get { return _L12; }
-            set { _L12 = value; RaisePropertyChanged("Line12"); }
+            set { _L12 = value; RaisePropertyChanged("L12"); }
         }
         private string _L13;
 
-        public string Line13
+        public string L13
         {
             get { return _L13; }
-            set { _L13 = value; RaisePropertyChanged("Line13"); }
+            set { _L13 = value; RaisePropertyChanged("L13"); }
         }
         private string _L14;
 
-        public string Line14
+        public string L14
         {
             get { return _L14; }
-            set { _L14 = value; RaisePropertyChanged("Line14"); }
+            set { _L14 = value; RaisePropertyChanged("L14"); }
         }
         private string _L15;
 
-        public string Line15
+        public string L15
         {
             get { return _L15; }
-            set { _L15 = value; RaisePropertyChanged("Line15"); }
+            set { _L15 = value; RaisePropertyChanged("L15"); }
         }
         private string _L16;
 
-        public string Line16
+        public string L16
         {
             get { return _L16; }
-            set { _L16 = value; RaisePropertyChanged("Line16"); }
+            set { _L16 = value; RaisePropertyChanged("L16"); }
         }
         private string _L17;
 
-        public string Line17
+        public string L17
         {
             get { return _L17; }
-            set { _L17 = value; RaisePropertyChanged("Line17"); }
+            set { _L17 = value; RaisePropertyChanged("L17"); }
         }
         private string _L2;
 
@@ -106,52 +106,52 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _L3;
 
-        public string Line3
+        public string L3
         {
             get { return _L3; }
-            set { _L3 = value; RaisePropertyChanged("Line3"); }
+            set { _L3 = value; RaisePropertyChanged("L3"); }
         }
         private string _L4;
 
-        public string Line4
+        public string L4
         {
             get { return _L4; }
-            set { _L4 = value; RaisePropertyChanged("Line4"); }
+            set { _L4 = value; RaisePropertyChanged("L4"); }
         }
         private string _L5;
 
-        public string Line5
+        public string L5
         {
             get { return _L5; }
-            set { _L5 = value; RaisePropertyChanged("Line5"); }
+            set { _L5 = value; RaisePropertyChanged("L5"); }
         }
         private string _L6;
 
-        public string Line6
+        public string L6
         {
             get { return _L6; }
-            set { _L6 = value; RaisePropertyChanged("Line6"); }
+            set { _L6 = value; RaisePropertyChanged("L6"); }
         }
         private string _L7;
 
-        public string Line7
+        public string L7
         {
             get { return _L7; }
-            set { _L7 = value; RaisePropertyChanged("Line7"); }
+            set { _L7 = value; RaisePropertyChanged("L7"); }
         }
         private string _L8;
 
-        public string Line8
+        public string L8
         {
             get { return _L8; }
-            set { _L8 = value; RaisePropertyChanged("Line8"); }
+            set { _L8 = value; RaisePropertyChanged("L8"); }
         }
         private string _L9;
 
-        public string Line9
+        public string L9
         {
             get { return _L9; }
-            set { _L9 = value; RaisePropertyChanged("Line9"); }
+            set { _L9 = value; RaisePropertyChanged("L9"); }
         }
     }
 

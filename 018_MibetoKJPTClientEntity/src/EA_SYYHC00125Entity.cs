@@ -41,17 +41,17 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _L3;
 
-        public string Line3
+        public string L3
         {
             get { return _L3; }
-            set { _L3 = value; RaisePropertyChanged("Line3"); }
+            set { _L3 = value; RaisePropertyChanged("L3"); }
         }
         private string _L4;
 
-        public string Line4
+        public string L4
         {
             get { return _L4; }
-            set { _L4 = value; RaisePropertyChanged("Line4"); }
+            set { _L4 = value; RaisePropertyChanged("L4"); }
         }
         private string _L5;
 
@@ -62,17 +62,17 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _L6;
 
-        public string Line6
+        public string L6
         {
             get { return _L6; }
-            set { _L6 = value; RaisePropertyChanged("Line6"); }
+            set { _L6 = value; RaisePropertyChanged("L6"); }
         }
         private string _L7;
 
-        public string Line7
+        public string L7
         {
             get { return _L7; }
-            set { _L7 = value; RaisePropertyChanged("Line7"); }
+            set { _L7 = value; RaisePropertyChanged("L7"); }
         }
     }
 }

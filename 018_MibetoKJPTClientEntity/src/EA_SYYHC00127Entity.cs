@@ -33,24 +33,24 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _L2;
 
-        public string Line2
+        public string L2
         {
             get { return _L2; }
-            set { _L2 = value; RaisePropertyChanged("Line2"); }
+            set { _L2 = value; RaisePropertyChanged("L2"); }
         }
         private string _L3;
 
-        public string Line3
+        public string L3
         {
             get { return _L3; }
-            set { _L3 = value; RaisePropertyChanged("Line3"); }
+            set { _L3 = value; RaisePropertyChanged("L3"); }
         }
         private string _L4;
 
-        public string Line4
+        public string L4
         {
             get { return _L4; }
-            set { _L4 = value; RaisePropertyChanged("Line4"); }
+            set { _L4 = value; RaisePropertyChanged("L4"); }
         }
     }
 }

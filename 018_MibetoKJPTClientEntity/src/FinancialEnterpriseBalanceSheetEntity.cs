@@ -1,16 +1,15 @@
 using System.ComponentModel.DataAnnotations;
-using Mibeto.KJPT.FormularEngine;
 using Mibeto.KJPT.ClientEntity;
 namespace Mibeto.KJPT.ClientEntity
 {	/// <summary>
 	/// 进入资产负债表实体
 	/// </summary>
-	public class FinancialEnterpriseBalanceSheetEntity:BaseEntity
+	public class UC_SB_JRQYCWBB_ZCFZBEntity:BaseEntity
 	{
 		#region Model
 		/// <summary>
-		/// Items on this sheet are identified only by the free-text labels ItemLabel1 and
-		/// ItemLabel2. This class has no item codes.
+		/// Items on this sheet are identified only by the free-text labels XM1 and
+		/// XM2. This class has no item codes.
 		/// </summary>
 		private string _CZWDBH;
 		private int? _CZWDXH;
@@ -24,19 +23,19 @@ namespace Mibeto.KJPT.ClientEntity
 		/// <summary>
 		/// 操作位点编号
 		/// </summary>
-		public string ColumnDimensionCode
+		public string CZWDBH
 		{
 			// The notified name must match the property name exactly, or bindings miss the change.
-			set{ _CZWDBH=value;this.RaisePropertyChanged( "ColumnDimensionCode" );}
+			set{ _CZWDBH=value;this.RaisePropertyChanged( "CZWDBH" );}
 			get{return _CZWDBH;}
 		}
 		/// <summary>
 		/// 操作位点序号
 		/// </summary>
-		public int? ColumnDimensionSequence
+		public int? CZWDXH
 		{
 			// Null means no sequence has been set.
-			set{ _CZWDXH=value;this.RaisePropertyChanged( "ColumnDimensionSequence" );}
+			set{ _CZWDXH=value;this.RaisePropertyChanged( "CZWDXH" );}
 			get{return _CZWDXH;}
 		}
 		/// <summary>
@@ -58,44 +57,44 @@ namespace Mibeto.KJPT.ClientEntity
 		/// <summary>
 		/// 期末余额1
 		/// </summary>
-		public string ClosingBalance1
+		public string QMYE1
 		{
-			set{ _QMYE1=value;this.RaisePropertyChanged( "ClosingBalance1" );}
+			set{ _QMYE1=value;this.RaisePropertyChanged( "QMYE1" );}
 			get{return _QMYE1;}
 		}
 		/// <summary>
 		/// 期末余额2
 		/// </summary>
-		public string ClosingBalance2
+		public string QMYE2
 		{
-			set{ _QMYE2=value;this.RaisePropertyChanged( "ClosingBalance2" );}
+			set{ _QMYE2=value;this.RaisePropertyChanged( "QMYE2" );}
 			get{return _QMYE2;}
 		}
 		/// <summary>
 		/// 项目1
 		/// </summary>
-		public string ItemLabel1
+		public string XM1
 		{
-			// Label 1 goes with NCYE1 and ClosingBalance1, and label 2 with the balances suffixed
+			// Label 1 goes with NCYE1 and QMYE1, and label 2 with the balances suffixed
 			// 2. The class itself does not enforce this pairing.
-			set{ _XM1=value;this.RaisePropertyChanged( "ItemLabel1" );}
+			set{ _XM1=value;this.RaisePropertyChanged( "XM1" );}
 			get{return _XM1;}
 		}
 		/// <summary>
 		/// 项目2
 		/// </summary>
-		public string ItemLabel2
+		public string XM2
 		{
-			set{ _XM2=value;this.RaisePropertyChanged( "ItemLabel2" );}
+			set{ _XM2=value;this.RaisePropertyChanged( "XM2" );}
 			get{return _XM2;}
 		}
 		/// <summary>
 		/// 原币总计
 		/// </summary>
-		public string TotalAmount
+		public string ZJ
 		{
-			// TotalAmount is stored as assigned and is not derived from the balances.
-			set{ _ZJ=value;this.RaisePropertyChanged( "TotalAmount" );}
+			// ZJ is stored as assigned and is not derived from the balances.
+			set{ _ZJ=value;this.RaisePropertyChanged( "ZJ" );}
 			get{return _ZJ;}
 		}
 		#endregion Model

@@ -4,164 +4,164 @@ namespace Mibeto.KJPT.ClientEntity
 	/// One row of a 2005-standard balance sheet, with Secondary and Tertiary item columns and
 	/// opening and closing figures for each.
 	/// </summary>
-	public class FinancialReport2005BalanceSheetEntity : BaseEntity
+	public class UC_SB_JRQYCWBB_CWBB2005_ZCFZBEntity : BaseEntity
 	{
-		public string ItemCodeSecondary
+		public string BBXMBM1
 		{
 			get
 			{
-				return this._ItemCodeSecondary;
+				return this._BBXMBM1;
 			}
 			set
 			{
-				this._ItemCodeSecondary = value;
-				this.RaisePropertyChanged("ItemCodeSecondary");
+				this._BBXMBM1 = value;
+				this.RaisePropertyChanged("BBXMBM1");
 			}
 		}
 		/// <summary>
 		/// Tertiary properties describe a third item on the same row. They are set independently.
 		/// </summary>
-		public string ItemCodeTertiary
+		public string BBXMBM2
 		{
 			get
 			{
-				return this._ItemCodeTertiary;
+				return this._BBXMBM2;
 			}
 			set
 			{
-				this._ItemCodeTertiary = value;
-				this.RaisePropertyChanged("ItemCodeTertiary");
+				this._BBXMBM2 = value;
+				this.RaisePropertyChanged("BBXMBM2");
 			}
 		}
-		public string ItemNameSecondary
+		public string BBXMMC1
 		{
 			get
 			{
-				return this._ItemNameSecondary;
+				return this._BBXMMC1;
 			}
 			set
 			{
-				this._ItemNameSecondary = value;
-				this.RaisePropertyChanged("ItemNameSecondary");
+				this._BBXMMC1 = value;
+				this.RaisePropertyChanged("BBXMMC1");
 			}
 		}
-		public string ItemNameTertiary
+		public string BBXMMC2
 		{
 			get
 			{
-				return this._ItemNameTertiary;
+				return this._BBXMMC2;
 			}
 			set
 			{
-				this._ItemNameTertiary = value;
-				this.RaisePropertyChanged("ItemNameTertiary");
+				this._BBXMMC2 = value;
+				this.RaisePropertyChanged("BBXMMC2");
 			}
 		}
-		public string DocumentCode
+		public string CZWDBH
 		{
 			get
 			{
-				return this._DocumentCode;
+				return this._CZWDBH;
 			}
 			set
 			{
-				this._DocumentCode = value;
-				this.RaisePropertyChanged("DocumentCode");
+				this._CZWDBH = value;
+				this.RaisePropertyChanged("CZWDBH");
 			}
 		}
-		public int? DocumentSequence
+		public int? CZWDXH
 		{
 			get
 			{
-				return this._DocumentSequence;
+				return this._CZWDXH;
 			}
 			set
 			{
-				this._DocumentSequence = value;
-				this.RaisePropertyChanged("DocumentSequence");
+				this._CZWDXH = value;
+				this.RaisePropertyChanged("CZWDXH");
 			}
 		}
 		/// <summary>
 		/// Opening and closing figures are separate text fields. Nothing here rolls one forward
 		/// into the other or checks that they balance.
 		/// </summary>
-		public string OpeningFigure
+		public string NCS1
 		{
 			get
 			{
-				return this._OpeningFigure;
+				return this._NCS1;
 			}
 			set
 			{
-				this._OpeningFigure = value;
-				this.RaisePropertyChanged("OpeningFigure");
+				this._NCS1 = value;
+				this.RaisePropertyChanged("NCS1");
 			}
 		}
 		/// <summary>
 		/// The Secondary figure belongs to the second item column on the row. It is unaffected by
-		/// OpeningFigure.
+		/// NCS1.
 		/// </summary>
-		public string OpeningFigureSecondary
+		public string NCS2
 		{
 			get
 			{
-				return this._OpeningFigureSecondary;
+				return this._NCS2;
 			}
 			set
 			{
-				this._OpeningFigureSecondary = value;
-				this.RaisePropertyChanged("OpeningFigureSecondary");
+				this._NCS2 = value;
+				this.RaisePropertyChanged("NCS2");
 			}
 		}
-		public string ClosingFigure
+		public string NMS1
 		{
 			get
 			{
-				return this._ClosingFigure;
+				return this._NMS1;
 			}
 			set
 			{
-				this._ClosingFigure = value;
-				this.RaisePropertyChanged("ClosingFigure");
+				this._NMS1 = value;
+				this.RaisePropertyChanged("NMS1");
 			}
 		}
-		public string ClosingFigureSecondary
+		public string NMS2
 		{
 			get
 			{
-				return this._ClosingFigureSecondary;
+				return this._NMS2;
 			}
 			set
 			{
-				this._ClosingFigureSecondary = value;
-				this.RaisePropertyChanged("ClosingFigureSecondary");
+				this._NMS2 = value;
+				this.RaisePropertyChanged("NMS2");
 			}
 		}
-		public string Note
+		public string ZJ
 		{
 			get
 			{
-				return this._Note;
+				return this._ZJ;
 			}
 			set
 			{
-				this._Note = value;
-				this.RaisePropertyChanged("Note");
+				this._ZJ = value;
+				this.RaisePropertyChanged("ZJ");
 			}
 		}
 		/// <summary>
 		/// All fields start null. Only the setters raise change notification.
 		/// </summary>
-		private string _ItemCodeSecondary;
-		private string _ItemCodeTertiary;
-		private string _ItemNameSecondary;
-		private string _ItemNameTertiary;
-		private string _DocumentCode;
-		private int? _DocumentSequence;
-		private string _OpeningFigure;
-		private string _OpeningFigureSecondary;
-		private string _ClosingFigure;
-		private string _ClosingFigureSecondary;
-		private string _Note;
+		private string _BBXMBM1;
+		private string _BBXMBM2;
+		private string _BBXMMC1;
+		private string _BBXMMC2;
+		private string _CZWDBH;
+		private int? _CZWDXH;
+		private string _NCS1;
+		private string _NCS2;
+		private string _NMS1;
+		private string _NMS2;
+		private string _ZJ;
 	}
 }

@@ -3,92 +3,92 @@ namespace Mibeto.KJPT.ClientEntity
 	/// <summary>
 	/// One row of a 2005-standard cash-flow statement, holding a single amount per item.
 	/// </summary>
-	public class FinancialReport2005CashFlowEntity : BaseEntity
+	public class UC_SB_JRQYCWBB_CWBB2005_XJLLBEntity : BaseEntity
 	{
-		public string ItemCode
+		public string BBXMBM
 		{
 			get
 			{
-				return this._ItemCode;
+				return this._BBXMBM;
 			}
 			set
 			{
-				this._ItemCode = value;
-				this.RaisePropertyChanged("ItemCode");
+				this._BBXMBM = value;
+				this.RaisePropertyChanged("BBXMBM");
 			}
 		}
-		public string ItemName
+		public string BBXMMC
 		{
 			get
 			{
-				return this._ItemName;
+				return this._BBXMMC;
 			}
 			set
 			{
-				this._ItemName = value;
-				this.RaisePropertyChanged("ItemName");
+				this._BBXMMC = value;
+				this.RaisePropertyChanged("BBXMMC");
 			}
 		}
-		public string DocumentCode
+		public string CZWDBH
 		{
 			get
 			{
-				return this._DocumentCode;
+				return this._CZWDBH;
 			}
 			set
 			{
-				this._DocumentCode = value;
-				this.RaisePropertyChanged("DocumentCode");
+				this._CZWDBH = value;
+				this.RaisePropertyChanged("CZWDBH");
 			}
 		}
-		public int? DocumentSequence
+		public int? CZWDXH
 		{
 			get
 			{
-				return this._DocumentSequence;
+				return this._CZWDXH;
 			}
 			set
 			{
-				this._DocumentSequence = value;
-				this.RaisePropertyChanged("DocumentSequence");
+				this._CZWDXH = value;
+				this.RaisePropertyChanged("CZWDXH");
 			}
 		}
 		/// <summary>
 		/// Kept as text with no validation. Any summing must parse it and decide how to treat null
 		/// or empty values.
 		/// </summary>
-		public string Amount
+		public string JE
 		{
 			get
 			{
-				return this._Amount;
+				return this._JE;
 			}
 			set
 			{
-				this._Amount = value;
-				this.RaisePropertyChanged("Amount");
+				this._JE = value;
+				this.RaisePropertyChanged("JE");
 			}
 		}
-		public string Note
+		public string ZJ
 		{
 			get
 			{
-				return this._Note;
+				return this._ZJ;
 			}
 			set
 			{
-				this._Note = value;
-				this.RaisePropertyChanged("Note");
+				this._ZJ = value;
+				this.RaisePropertyChanged("ZJ");
 			}
 		}
 		/// <summary>
 		/// Direct field writes bypass change notification.
 		/// </summary>
-		private string _ItemCode;
-		private string _ItemName;
-		private string _DocumentCode;
-		private int? _DocumentSequence;
-		private string _Amount;
-		private string _Note;
+		private string _BBXMBM;
+		private string _BBXMMC;
+		private string _CZWDBH;
+		private int? _CZWDXH;
+		private string _JE;
+		private string _ZJ;
 	}
 }

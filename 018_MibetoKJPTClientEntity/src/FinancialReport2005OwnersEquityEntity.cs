@@ -4,107 +4,107 @@ namespace Mibeto.KJPT.ClientEntity
 	/// One row of a 2005-standard owners'-equity statement, holding current and prior year figures
 	/// as text.
 	/// </summary>
-	public class FinancialReport2005OwnersEquityEntity : BaseEntity
+	public class UC_SB_JRQYCWBB_CWBB2005_SYZQYBEntity : BaseEntity
 	{
 		/// <summary>
 		/// No parsing happens on assignment. Callers must handle null, empty and malformed values.
 		/// </summary>
-		public string CurrentYearFigure
+		public string BNS
 		{
 			get
 			{
-				return this._CurrentYearFigure;
+				return this._BNS;
 			}
 			set
 			{
-				this._CurrentYearFigure = value;
-				this.RaisePropertyChanged("CurrentYearFigure");
+				this._BNS = value;
+				this.RaisePropertyChanged("BNS");
 			}
 		}
-		public string DocumentCode
+		public string CZWDBH
 		{
 			get
 			{
-				return this._DocumentCode;
+				return this._CZWDBH;
 			}
 			set
 			{
-				this._DocumentCode = value;
-				this.RaisePropertyChanged("DocumentCode");
+				this._CZWDBH = value;
+				this.RaisePropertyChanged("CZWDBH");
 			}
 		}
-		public int? DocumentSequence
+		public int? CZWDXH
 		{
 			get
 			{
-				return this._DocumentSequence;
+				return this._CZWDXH;
 			}
 			set
 			{
-				this._DocumentSequence = value;
-				this.RaisePropertyChanged("DocumentSequence");
+				this._CZWDXH = value;
+				this.RaisePropertyChanged("CZWDXH");
 			}
 		}
 		/// <summary>
 		/// Text, so it compares lexically rather than numerically.
 		/// </summary>
-		public string RowNumber
+		public string HC
 		{
 			get
 			{
-				return this._RowNumber;
+				return this._HC;
 			}
 			set
 			{
-				this._RowNumber = value;
-				this.RaisePropertyChanged("RowNumber");
+				this._HC = value;
+				this.RaisePropertyChanged("HC");
 			}
 		}
-		public string PriorYearFigure
+		public string SNS
 		{
 			get
 			{
-				return this._PriorYearFigure;
+				return this._SNS;
 			}
 			set
 			{
-				this._PriorYearFigure = value;
-				this.RaisePropertyChanged("PriorYearFigure");
+				this._SNS = value;
+				this.RaisePropertyChanged("SNS");
 			}
 		}
-		public string ItemName
+		public string XMMC
 		{
 			get
 			{
-				return this._ItemName;
+				return this._XMMC;
 			}
 			set
 			{
-				this._ItemName = value;
-				this.RaisePropertyChanged("ItemName");
+				this._XMMC = value;
+				this.RaisePropertyChanged("XMMC");
 			}
 		}
-		public string Note
+		public string ZJ
 		{
 			get
 			{
-				return this._Note;
+				return this._ZJ;
 			}
 			set
 			{
-				this._Note = value;
-				this.RaisePropertyChanged("Note");
+				this._ZJ = value;
+				this.RaisePropertyChanged("ZJ");
 			}
 		}
 		/// <summary>
 		/// Fields start null. Only the setters notify bound views.
 		/// </summary>
-		private string _CurrentYearFigure;
-		private string _DocumentCode;
-		private int? _DocumentSequence;
-		private string _RowNumber;
-		private string _PriorYearFigure;
-		private string _ItemName;
-		private string _Note;
+		private string _BNS;
+		private string _CZWDBH;
+		private int? _CZWDXH;
+		private string _HC;
+		private string _SNS;
+		private string _XMMC;
+		private string _ZJ;
 	}
 }

@@ -14,17 +14,17 @@ namespace Mibeto.KJPT.ClientEntity
         /// The property name differs from its backing field's name. Data code that maps columns by
         /// field name rather than property name must use the field names.
         /// </summary>
-        public string CurrentYearCumulative
+        public string BNLJS
         {
             get { return _BNLJS; }
-            set { _BNLJS = value; RaisePropertyChanged("CurrentYearCumulative"); }
+            set { _BNLJS = value; RaisePropertyChanged("BNLJS"); }
         }
         private string _BYS;
 
-        public string CurrentMonth
+        public string BYS
         {
             get { return _BYS; }
-            set { _BYS = value; RaisePropertyChanged("CurrentMonth"); }
+            set { _BYS = value; RaisePropertyChanged("BYS"); }
         }
         private string _Field;
 

@@ -8,10 +8,10 @@ namespace Mibeto.KJPT.ClientEntity
     {
         private string _BNS;
 
-        public string CurrentYear
+        public string BNS
         {
             get { return _BNS; }
-            set { _BNS = value; RaisePropertyChanged("CurrentYear"); }
+            set { _BNS = value; RaisePropertyChanged("BNS"); }
         }
         private int _ID;
 
@@ -39,10 +39,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _SNS;
 
-        public string PriorYear
+        public string SNS
         {
             get { return _SNS; }
-            set { _SNS = value; RaisePropertyChanged("PriorYear"); }
+            set { _SNS = value; RaisePropertyChanged("SNS"); }
         }
         /// <summary>
         /// The backing field here is _ZJ, not zj as in sibling types. Code that reaches fields by

@@ -31,10 +31,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string _JE;
 
-        public string Amount
+        public string JE
         {
             get { return _JE; }
-            set { _JE = value; RaisePropertyChanged("Amount"); }
+            set { _JE = value; RaisePropertyChanged("JE"); }
         }
 
         private string _Project;

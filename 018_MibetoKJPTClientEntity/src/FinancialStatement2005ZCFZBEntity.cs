@@ -17,7 +17,7 @@ namespace Mibeto.KJPT.ClientEntity
             set { _Asset = value; RaisePropertyChanged("Asset"); }
         }
         /// <summary>
-        /// Field1 goes with OpeningBalance1 and ClosingBalance1, and Field2 with the "2" columns.
+        /// Field1 goes with NCS1 and NMS1, and Field2 with the "2" columns.
         /// Mixing suffixes when copying values shifts data into the other half.
         /// </summary>
         private string _Field1;
@@ -36,10 +36,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _GDQY;
 
-        public string OwnersEquity
+        public string GDQY
         {
             get { return _GDQY; }
-            set { _GDQY = value; RaisePropertyChanged("OwnersEquity"); }
+            set { _GDQY = value; RaisePropertyChanged("GDQY"); }
         }
         /// <summary>
         /// ID is nullable, so rows may exist without one.
@@ -53,31 +53,31 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _NCS1;
 
-        public string OpeningBalance1
+        public string NCS1
         {
             get { return _NCS1; }
-            set { _NCS1 = value; RaisePropertyChanged("OpeningBalance1"); }
+            set { _NCS1 = value; RaisePropertyChanged("NCS1"); }
         }
         private string _NCS2;
 
-        public string OpeningBalance2
+        public string NCS2
         {
             get { return _NCS2; }
-            set { _NCS2 = value; RaisePropertyChanged("OpeningBalance2"); }
+            set { _NCS2 = value; RaisePropertyChanged("NCS2"); }
         }
         private string _NMS1;
 
-        public string ClosingBalance1
+        public string NMS1
         {
             get { return _NMS1; }
-            set { _NMS1 = value; RaisePropertyChanged("ClosingBalance1"); }
+            set { _NMS1 = value; RaisePropertyChanged("NMS1"); }
         }
         private string _NMS2;
 
-        public string ClosingBalance2
+        public string NMS2
         {
             get { return _NMS2; }
-            set { _NMS2 = value; RaisePropertyChanged("ClosingBalance2"); }
+            set { _NMS2 = value; RaisePropertyChanged("NMS2"); }
         }
         /// <summary>
         /// RecordKey is declared last but binds by name, so its position does not matter for

@@ -28,26 +28,26 @@ namespace Mibeto.KJPT.ClientEntity
 
         private string _L1;
 
-        public string Line1
+        public string L1
         {
             get { return _L1; }
-            set { _L1 = value; RaisePropertyChanged("Line1"); }
+            set { _L1 = value; RaisePropertyChanged("L1"); }
         }
 
         private string _L2;
 
-        public string Line2
+        public string L2
         {
             get { return _L2; }
-            set { _L2 = value; RaisePropertyChanged("Line2"); }
+            set { _L2 = value; RaisePropertyChanged("L2"); }
         }
 
         private string _L3;
 
-        public string Line3
+        public string L3
         {
             get { return _L3; }
-            set { _L3 = value; RaisePropertyChanged("Line3"); }
+            set { _L3 = value; RaisePropertyChanged("L3"); }
         }
     }
 }

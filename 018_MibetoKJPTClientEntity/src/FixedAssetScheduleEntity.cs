@@ -7,131 +7,131 @@ namespace Mibeto.KJPT.ClientEntity
     /// are independent strings. No net value is computed from the others here, so setting one never
     /// changes another.
     /// </summary>
-    public class FixedAssetScheduleEntity:BaseEntity
+    public class UC_SB_JRQYCWBB_XQYFZ_GDZCPLEntity:BaseEntity
     {
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
         /// <summary>
         /// Null means the serial is not set.
         /// </summary>
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
-        private string _AccumulatedDepreciation;
+        private string _LJZJ;
 
-        private string _EndingNetValue;
+        private string _QMZMJZ;
 
-        private string _ProvisionAmount;
+        private string _YJ;
 
-        private string _Summary;
+        private string _ZJ;
 
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ReportItemCode;
+                return this._BBXMBM;
             }
             set
             {
-                this._ReportItemCode = value;
-                this.RaisePropertyChanged("ReportItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ReportItemName;
+                return this._BBXMMC;
             }
             set
             {
-                this._ReportItemName = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string BranchCode
+        public string CZWDBH
         {
             get
             {
-                return this._BranchCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._BranchCode = value;
-                this.RaisePropertyChanged("BranchCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
             get
             {
-                return this._BranchSerial;
+                return this._CZWDXH;
             }
             set
             {
-                this._BranchSerial = value;
-                this.RaisePropertyChanged("BranchSerial");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string AccumulatedDepreciation
+        public string LJZJ
         {
             get
             {
-                return this._AccumulatedDepreciation;
+                return this._LJZJ;
             }
             set
             {
-                this._AccumulatedDepreciation = value;
-                this.RaisePropertyChanged("AccumulatedDepreciation");
+                this._LJZJ = value;
+                this.RaisePropertyChanged("LJZJ");
             }
         }
 
-        public string EndingNetValue
+        public string QMZMJZ
         {
             get
             {
-                return this._EndingNetValue;
+                return this._QMZMJZ;
             }
             set
             {
-                this._EndingNetValue = value;
+                this._QMZMJZ = value;
                 // The notification names only this property. No other column is re-announced when
                 // it changes.
-                this.RaisePropertyChanged("EndingNetValue");
+                this.RaisePropertyChanged("QMZMJZ");
             }
         }
 
-        public string ProvisionAmount
+        public string YJ
         {
             get
             {
-                return this._ProvisionAmount;
+                return this._YJ;
             }
             set
             {
-                this._ProvisionAmount = value;
-                this.RaisePropertyChanged("ProvisionAmount");
+                this._YJ = value;
+                this.RaisePropertyChanged("YJ");
             }
         }
 
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return this._Summary;
+                return this._ZJ;
             }
             set
             {
-                this._Summary = value;
-                this.RaisePropertyChanged("Summary");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -5,113 +5,113 @@ namespace Mibeto.KJPT.ClientEntity
 	/// <summary>
 	/// Customs payment deduction row. Text fields are nullable, but ReturnDate is a value type.
 	/// </summary>
-	public class ForeignGoodsDeductionEntity : BaseEntity
+	public class UC_SB_YBNSR_ZZSHGWSPZDKQDEntity : BaseEntity
 	{
-		private string _Note;
-		public string Note
+		private string _ZJ;
+		public string ZJ
 		{
-			get {return _Note;}
+			get {return _ZJ;}
 			set
 			{
-				_Note = value;
-              RaisePropertyChanged("Note");
+				_ZJ = value;
+              RaisePropertyChanged("ZJ");
 			}
 		}
-		private string _ReportItemCode;
-		public string ReportItemCode
+		private string _BBXMBM;
+		public string BBXMBM
 		{
-			get {return _ReportItemCode;}
+			get {return _BBXMBM;}
 			set
 			{
-				_ReportItemCode = value;
-              RaisePropertyChanged("ReportItemCode");
+				_BBXMBM = value;
+              RaisePropertyChanged("BBXMBM");
 			}
 		}
-		private string _ReportItemName;
-		public string ReportItemName
+		private string _BBXMMC;
+		public string BBXMMC
 		{
-			get {return _ReportItemName;}
+			get {return _BBXMMC;}
 			set
 			{
-				_ReportItemName = value;
-              RaisePropertyChanged("ReportItemName");
+				_BBXMMC = value;
+              RaisePropertyChanged("BBXMMC");
 			}
 		}
-		private string _Remark;
-		public string Remark
+		private string _BZ;
+		public string BZ
 		{
-			get {return _Remark;}
+			get {return _BZ;}
 			set
 			{
-				_Remark = value;
-              RaisePropertyChanged("Remark");
+				_BZ = value;
+              RaisePropertyChanged("BZ");
 			}
 		}
-		private string _ColumnCode;
-		public string ColumnCode
+		private string _CZWDBH;
+		public string CZWDBH
 		{
-			get {return _ColumnCode;}
+			get {return _CZWDBH;}
 			set
 			{
-				_ColumnCode = value;
-              RaisePropertyChanged("ColumnCode");
+				_CZWDBH = value;
+              RaisePropertyChanged("CZWDBH");
 			}
 		}
 		/// <summary>
 		/// A nullable column order, where null means unplaced, so sorting code must handle it.
 		/// </summary>
-		private int? _ColumnSeq;
-		public int? ColumnSeq
+		private int? _CZWDXH;
+		public int? CZWDXH
 		{
-			get {return _ColumnSeq;}
+			get {return _CZWDXH;}
 			set
 			{
-				_ColumnSeq = value;
-              RaisePropertyChanged("ColumnSeq");
+				_CZWDXH = value;
+              RaisePropertyChanged("CZWDXH");
 			}
 		}
 		/// <summary>
-		/// FixedAssetFlag and JointFlag are strings, not booleans, and nothing in this class
+		/// GDZCBJ and JZJTBJ are strings, not booleans, and nothing in this class
 		/// restricts which values they may hold.
 		/// </summary>
-		private string _FixedAssetFlag;
-		public string FixedAssetFlag
+		private string _GDZCBJ;
+		public string GDZCBJ
 		{
-			get {return _FixedAssetFlag;}
+			get {return _GDZCBJ;}
 			set
 			{
-				_FixedAssetFlag = value;
-              RaisePropertyChanged("FixedAssetFlag");
+				_GDZCBJ = value;
+              RaisePropertyChanged("GDZCBJ");
 			}
 		}
-		private string _BankCode;
-		public string BankCode
+		private string _JKKADM;
+		public string JKKADM
 		{
-			get {return _BankCode;}
+			get {return _JKKADM;}
 			set
 			{
-				_BankCode = value;
-              RaisePropertyChanged("BankCode");
+				_JKKADM = value;
+              RaisePropertyChanged("JKKADM");
 			}
 		}
-		private string _BankName;
-		public string BankName
+		private string _JKKAMC;
+		public string JKKAMC
 		{
-			get {return _BankName;}
+			get {return _JKKAMC;}
 			set
 			{
-				_BankName = value;
-              RaisePropertyChanged("BankName");
+				_JKKAMC = value;
+              RaisePropertyChanged("JKKAMC");
 			}
 		}
-		private string _JointFlag;
-		public string JointFlag
+		private string _JZJTBJ;
+		public string JZJTBJ
 		{
-			get {return _JointFlag;}
+			get {return _JZJTBJ;}
 			set
 			{
-				_JointFlag = value;
-              RaisePropertyChanged("JointFlag");
+				_JZJTBJ = value;
+              RaisePropertyChanged("JZJTBJ");
 			}
 		}
 		/// <summary>
@@ -133,24 +133,24 @@ namespace Mibeto.KJPT.ClientEntity
         /// DateTime.MinValue, and code that checks whether a date was entered must test for that
         /// value.
         /// </summary>
-        private DateTime _ReturnDate;
-		public DateTime ReturnDate
+        private DateTime _TFRQ;
+		public DateTime TFRQ
 		{
-			get {return _ReturnDate;}
+			get {return _TFRQ;}
 			set
 			{
-				_ReturnDate = value;
-              RaisePropertyChanged("ReturnDate");
+				_TFRQ = value;
+              RaisePropertyChanged("TFRQ");
 			}
 		}
-		private string _PrimaryTaxpayerName;
-		public string PrimaryTaxpayerName
+		private string _ZYSKSHM;
+		public string ZYSKSHM
 		{
-			get {return _PrimaryTaxpayerName;}
+			get {return _ZYSKSHM;}
 			set
 			{
-				_PrimaryTaxpayerName = value;
-              RaisePropertyChanged("PrimaryTaxpayerName");
+				_ZYSKSHM = value;
+              RaisePropertyChanged("ZYSKSHM");
 			}
 		}
 	}

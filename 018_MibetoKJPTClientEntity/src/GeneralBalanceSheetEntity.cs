@@ -1,11 +1,10 @@
 using System.ComponentModel.DataAnnotations;
-using Mibeto.KJPT.FormularEngine;
 using Mibeto.KJPT.ClientEntity;
 namespace Mibeto.KJPT.ClientEntity
 {    /// <summary>
     /// 进入资产负债表(一般企业)实体
     /// </summary>
-    public class GeneralBalanceSheetEntity : BaseEntity
+    public class UC_SB_JRQYCWBB_YBQY_ZCFZBEntity : BaseEntity
     {
         #region Model
         /// <summary>
@@ -28,52 +27,52 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 报表项目编码1
         /// </summary>
-        public string ReportItemCode1
+        public string BBXMBM1
         {
             // The notified name must match the property name exactly, or a bound cell keeps its
             // old value.
-            set { _BBXMBM1 = value; this.RaisePropertyChanged("ReportItemCode1"); }
+            set { _BBXMBM1 = value; this.RaisePropertyChanged("BBXMBM1"); }
             get { return _BBXMBM1; }
         }
         /// <summary>
         /// 报表项目编码2
         /// </summary>
-        public string ReportItemCode2
+        public string BBXMBM2
         {
-            set { _BBXMBM2 = value; this.RaisePropertyChanged("ReportItemCode2"); }
+            set { _BBXMBM2 = value; this.RaisePropertyChanged("BBXMBM2"); }
             get { return _BBXMBM2; }
         }
         /// <summary>
         /// 报表项目名称1
         /// </summary>
-        public string ReportItemName1
+        public string BBXMMC1
         {
-            set { _BBXMMC1 = value; this.RaisePropertyChanged("ReportItemName1"); }
+            set { _BBXMMC1 = value; this.RaisePropertyChanged("BBXMMC1"); }
             get { return _BBXMMC1; }
         }
         /// <summary>
         /// 报表项目名称2
         /// </summary>
-        public string ReportItemName2
+        public string BBXMMC2
         {
-            set { _BBXMMC2 = value; this.RaisePropertyChanged("ReportItemName2"); }
+            set { _BBXMMC2 = value; this.RaisePropertyChanged("BBXMMC2"); }
             get { return _BBXMMC2; }
         }
         /// <summary>
         /// 操作位点编号
         /// </summary>
-        public string ColumnDimensionCode
+        public string CZWDBH
         {
-            set { _CZWDBH = value; this.RaisePropertyChanged("ColumnDimensionCode"); }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
             get { return _CZWDBH; }
         }
         /// <summary>
         /// 操作位点序号
         /// </summary>
-        public int? ColumnDimensionSequence
+        public int? CZWDXH
         {
             // Null is allowed and means the row has no sequence yet.
-            set { _CZWDXH = value; this.RaisePropertyChanged("ColumnDimensionSequence"); }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
             get { return _CZWDXH; }
         }
         /// <summary>
@@ -97,28 +96,28 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 期末余额1
         /// </summary>
-        public string ClosingBalance1
+        public string QMYE1
         {
             // The closing balance is independent of NCYE1. Nothing here checks or derives one from
             // the other.
-            set { _QMYE1 = value; this.RaisePropertyChanged("ClosingBalance1"); }
+            set { _QMYE1 = value; this.RaisePropertyChanged("QMYE1"); }
             get { return _QMYE1; }
         }
         /// <summary>
         /// 期末余额2
         /// </summary>
-        public string ClosingBalance2
+        public string QMYE2
         {
-            set { _QMYE2 = value; this.RaisePropertyChanged("ClosingBalance2"); }
+            set { _QMYE2 = value; this.RaisePropertyChanged("QMYE2"); }
             get { return _QMYE2; }
         }
         /// <summary>
         /// 原币总计
         /// </summary>
-        public string TotalAmount
+        public string ZJ
         {
             // This is a stored value. It is not the sum of the balance fields on this row.
-            set { _ZJ = value; this.RaisePropertyChanged("TotalAmount"); }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
             get { return _ZJ; }
         }
         #endregion Model

@@ -9,10 +9,10 @@ namespace Mibeto.KJPT.ClientEntity
     {
         private string _BQJE;
 
-        public string CurrentPeriodAmount
+        public string BQJE
         {
             get { return _BQJE; }
-            set { _BQJE = value; RaisePropertyChanged("CurrentPeriodAmount"); }
+            set { _BQJE = value; RaisePropertyChanged("BQJE"); }
         }
         private string _Field;
 
@@ -40,10 +40,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _SQJE;
 
-        public string PriorPeriodAmount
+        public string SQJE
         {
             get { return _SQJE; }
-            set { _SQJE = value; RaisePropertyChanged("PriorPeriodAmount"); }
+            set { _SQJE = value; RaisePropertyChanged("SQJE"); }
         }
         /// <summary>
         /// A change notice fires on every set, including when the value is unchanged.

@@ -11,49 +11,49 @@ namespace Mibeto.KJPT.ClientEntity
     {
         private string _BNJE_JKCG;
 
-        public string CurrentYearTreasuryStock
+        public string BNJE_JKCG
         {
             get { return _BNJE_JKCG; }
-            set { _BNJE_JKCG = value; RaisePropertyChanged("CurrentYearTreasuryStock"); }
+            set { _BNJE_JKCG = value; RaisePropertyChanged("BNJE_JKCG"); }
         }
         private string _BNJE_SSZB;
 
-        public string CurrentYearPaidInCapital
+        public string BNJE_SSZB
         {
             get { return _BNJE_SSZB; }
-            set { _BNJE_SSZB = value; RaisePropertyChanged("CurrentYearPaidInCapital"); }
+            set { _BNJE_SSZB = value; RaisePropertyChanged("BNJE_SSZB"); }
         }
         /// <summary>
         /// Nothing here recomputes the total from the components. Setting a component leaves
-        /// CurrentYearTotalEquity unchanged until it is set separately.
+        /// BNJE_SYZQYHJ unchanged until it is set separately.
         /// </summary>
         private string _BNJE_SYZQYHJ;
 
-        public string CurrentYearTotalEquity
+        public string BNJE_SYZQYHJ
         {
             get { return _BNJE_SYZQYHJ; }
-            set { _BNJE_SYZQYHJ = value; RaisePropertyChanged("CurrentYearTotalEquity"); }
+            set { _BNJE_SYZQYHJ = value; RaisePropertyChanged("BNJE_SYZQYHJ"); }
         }
         private string _BNJE_WFPLR;
 
-        public string CurrentYearUndistributedProfit
+        public string BNJE_WFPLR
         {
             get { return _BNJE_WFPLR; }
-            set { _BNJE_WFPLR = value; RaisePropertyChanged("CurrentYearUndistributedProfit"); }
+            set { _BNJE_WFPLR = value; RaisePropertyChanged("BNJE_WFPLR"); }
         }
         private string _BNJE_YYGJ;
 
-        public string CurrentYearSurplusReserve
+        public string BNJE_YYGJ
         {
             get { return _BNJE_YYGJ; }
-            set { _BNJE_YYGJ = value; RaisePropertyChanged("CurrentYearSurplusReserve"); }
+            set { _BNJE_YYGJ = value; RaisePropertyChanged("BNJE_YYGJ"); }
         }
         private string _BNJE_ZBGJ;
 
-        public string CurrentYearCapitalReserve
+        public string BNJE_ZBGJ
         {
             get { return _BNJE_ZBGJ; }
-            set { _BNJE_ZBGJ = value; RaisePropertyChanged("CurrentYearCapitalReserve"); }
+            set { _BNJE_ZBGJ = value; RaisePropertyChanged("BNJE_ZBGJ"); }
         }
         private string _Field;
 
@@ -104,10 +104,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string _SNJE_SYZQYHJ;
 
-        public string PriorYearTotalEquity
+        public string SNJE_SYZQYHJ
         {
             get { return _SNJE_SYZQYHJ; }
-            set { _SNJE_SYZQYHJ = value; RaisePropertyChanged("PriorYearTotalEquity"); }
+            set { _SNJE_SYZQYHJ = value; RaisePropertyChanged("SNJE_SYZQYHJ"); }
         }
         private string _SNJE_WFPLR;
 
@@ -118,17 +118,17 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _SNJE_YYGJ;
 
-        public string PriorYearSurplusReserve
+        public string SNJE_YYGJ
         {
             get { return _SNJE_YYGJ; }
-            set { _SNJE_YYGJ = value; RaisePropertyChanged("PriorYearSurplusReserve"); }
+            set { _SNJE_YYGJ = value; RaisePropertyChanged("SNJE_YYGJ"); }
         }
         private string _SNJE_ZBGJ;
 
-        public string PriorYearCapitalReserve
+        public string SNJE_ZBGJ
         {
             get { return _SNJE_ZBGJ; }
-            set { _SNJE_ZBGJ = value; RaisePropertyChanged("PriorYearCapitalReserve"); }
+            set { _SNJE_ZBGJ = value; RaisePropertyChanged("SNJE_ZBGJ"); }
         }
         private string zj;
 

@@ -17,10 +17,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _BNJE_JKCG;
 
-        public string CurrentYearTreasuryStock
+        public string BNJE_JKCG
         {
             get { return _BNJE_JKCG; }
-            set { _BNJE_JKCG = value; RaisePropertyChanged("CurrentYearTreasuryStock"); }
+            set { _BNJE_JKCG = value; RaisePropertyChanged("BNJE_JKCG"); }
         }
         /// <summary>
         /// The added current-year column. It is not part of any computed total, because no total is
@@ -28,48 +28,48 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string _BNJE_QTZHSY;
 
-        public string CurrentYearOtherComprehensiveIncome
+        public string BNJE_QTZHSY
         {
             get { return _BNJE_QTZHSY; }
-            set { _BNJE_QTZHSY = value; RaisePropertyChanged("CurrentYearOtherComprehensiveIncome"); }
+            set { _BNJE_QTZHSY = value; RaisePropertyChanged("BNJE_QTZHSY"); }
         }
         private string _BNJE_SSZB;
 
-        public string CurrentYearPaidInCapital
+        public string BNJE_SSZB
         {
             get { return _BNJE_SSZB; }
-            set { _BNJE_SSZB = value; RaisePropertyChanged("CurrentYearPaidInCapital"); }
+            set { _BNJE_SSZB = value; RaisePropertyChanged("BNJE_SSZB"); }
         }
         /// <summary>
         /// The total is stored as given and never derived from the component columns.
         /// </summary>
         private string _BNJE_SYZQYHJ;
 
-        public string CurrentYearTotalEquity
+        public string BNJE_SYZQYHJ
         {
             get { return _BNJE_SYZQYHJ; }
-            set { _BNJE_SYZQYHJ = value; RaisePropertyChanged("CurrentYearTotalEquity"); }
+            set { _BNJE_SYZQYHJ = value; RaisePropertyChanged("BNJE_SYZQYHJ"); }
         }
         private string _BNJE_WFPLR;
 
-        public string CurrentYearUndistributedProfit
+        public string BNJE_WFPLR
         {
             get { return _BNJE_WFPLR; }
-            set { _BNJE_WFPLR = value; RaisePropertyChanged("CurrentYearUndistributedProfit"); }
+            set { _BNJE_WFPLR = value; RaisePropertyChanged("BNJE_WFPLR"); }
         }
         private string _BNJE_YYGJ;
 
-        public string CurrentYearSurplusReserve
+        public string BNJE_YYGJ
         {
             get { return _BNJE_YYGJ; }
-            set { _BNJE_YYGJ = value; RaisePropertyChanged("CurrentYearSurplusReserve"); }
+            set { _BNJE_YYGJ = value; RaisePropertyChanged("BNJE_YYGJ"); }
         }
         private string _BNJE_ZBGJ;
 
-        public string CurrentYearCapitalReserve
+        public string BNJE_ZBGJ
         {
             get { return _BNJE_ZBGJ; }
-            set { _BNJE_ZBGJ = value; RaisePropertyChanged("CurrentYearCapitalReserve"); }
+            set { _BNJE_ZBGJ = value; RaisePropertyChanged("BNJE_ZBGJ"); }
         }
         private string _Field;
 
@@ -108,14 +108,14 @@ namespace Mibeto.KJPT.ClientEntity
         }
         /// <summary>
         /// The prior-year other-comprehensive-income column pairs with
-        /// CurrentYearOtherComprehensiveIncome.
+        /// BNJE_QTZHSY.
         /// </summary>
         private string _SNJE_QTZHSY;
 
-        public string PriorYearOtherComprehensiveIncome
+        public string SNJE_QTZHSY
         {
             get { return _SNJE_QTZHSY; }
-            set { _SNJE_QTZHSY = value; RaisePropertyChanged("PriorYearOtherComprehensiveIncome"); }
+            set { _SNJE_QTZHSY = value; RaisePropertyChanged("SNJE_QTZHSY"); }
         }
         private string _SNJE_SSZB;
 
@@ -126,10 +126,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _SNJE_SYZQYHJ;
 
-        public string PriorYearTotalEquity
+        public string SNJE_SYZQYHJ
         {
             get { return _SNJE_SYZQYHJ; }
-            set { _SNJE_SYZQYHJ = value; RaisePropertyChanged("PriorYearTotalEquity"); }
+            set { _SNJE_SYZQYHJ = value; RaisePropertyChanged("SNJE_SYZQYHJ"); }
         }
         private string _SNJE_WFPLR;
 
@@ -140,17 +140,17 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _SNJE_YYGJ;
 
-        public string PriorYearSurplusReserve
+        public string SNJE_YYGJ
         {
             get { return _SNJE_YYGJ; }
-            set { _SNJE_YYGJ = value; RaisePropertyChanged("PriorYearSurplusReserve"); }
+            set { _SNJE_YYGJ = value; RaisePropertyChanged("SNJE_YYGJ"); }
         }
         private string _SNJE_ZBGJ;
 
-        public string PriorYearCapitalReserve
+        public string SNJE_ZBGJ
         {
             get { return _SNJE_ZBGJ; }
-            set { _SNJE_ZBGJ = value; RaisePropertyChanged("PriorYearCapitalReserve"); }
+            set { _SNJE_ZBGJ = value; RaisePropertyChanged("SNJE_ZBGJ"); }
         }
     }
 }

@@ -10,10 +10,10 @@ namespace Mibeto.KJPT.ClientEntity
     {
         private string _BQJE;
 
-        public string CurrentPeriodAmount
+        public string BQJE
         {
             get { return _BQJE; }
-            set { _BQJE = value; RaisePropertyChanged("CurrentPeriodAmount"); }
+            set { _BQJE = value; RaisePropertyChanged("BQJE"); }
         }
         private string _Field;
 

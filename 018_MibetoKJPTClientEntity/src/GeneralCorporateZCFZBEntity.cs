@@ -31,10 +31,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _GDQY;
 
-        public string OwnersEquity
+        public string GDQY
         {
             get { return _GDQY; }
-            set { _GDQY = value; RaisePropertyChanged("OwnersEquity"); }
+            set { _GDQY = value; RaisePropertyChanged("GDQY"); }
         }
         /// <summary>
         /// ID is nullable, so a row may lack an ID.
@@ -47,8 +47,8 @@ namespace Mibeto.KJPT.ClientEntity
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
         /// <summary>
-        /// Bindings must use "NCYE1" and "NCYE2" exactly. They pair with Field1/ClosingBalance1 and
-        /// Field2/ClosingBalance2 respectively.
+        /// Bindings must use "NCYE1" and "NCYE2" exactly. They pair with Field1/QMYE1 and
+        /// Field2/QMYE2 respectively.
         /// </summary>
         private string _NCYE1;
 
@@ -66,17 +66,17 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _QMYE1;
 
-        public string ClosingBalance1
+        public string QMYE1
         {
             get { return _QMYE1; }
-            set { _QMYE1 = value; RaisePropertyChanged("ClosingBalance1"); }
+            set { _QMYE1 = value; RaisePropertyChanged("QMYE1"); }
         }
         private string _QMYE2;
 
-        public string ClosingBalance2
+        public string QMYE2
         {
             get { return _QMYE2; }
-            set { _QMYE2 = value; RaisePropertyChanged("ClosingBalance2"); }
+            set { _QMYE2 = value; RaisePropertyChanged("QMYE2"); }
         }
         /// <summary>
         /// Each setter notifies unconditionally, and the name strings must track the property

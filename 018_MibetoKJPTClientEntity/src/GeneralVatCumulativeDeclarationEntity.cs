@@ -5,65 +5,65 @@ namespace Mibeto.KJPT.ClientEntity
     /// <summary>
     /// Bindable row for cumulative declaration figures; each setter raises a change notification.
     /// </summary>
-    public class GeneralVatCumulativeDeclarationEntity:BaseEntity
+    public class UC_SB_YBNSR_ZZSSBTLJSJJNSSBBEntity:BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get{return _ReportItemCode;}
-            set{_ReportItemCode=value;RaisePropertyChanged("ReportItemCode");}
+            get{return _BBXMBM;}
+            set{_BBXMBM=value;RaisePropertyChanged("BBXMBM");}
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get{return _ReportItemName;}
-            set{_ReportItemName=value;RaisePropertyChanged("ReportItemName");}
+            get{return _BBXMMC;}
+            set{_BBXMMC=value;RaisePropertyChanged("BBXMMC");}
         }
         /// <summary>
         /// Kept as text, so a year total must be parsed before any arithmetic on it.
         /// </summary>
-        private string _CurrentYearDeclaredTotal;
-        public string CurrentYearDeclaredTotal
+        private string _BNSBLJ;
+        public string BNSBLJ
         {
-            get{return _CurrentYearDeclaredTotal;}
-            set{_CurrentYearDeclaredTotal=value;RaisePropertyChanged("CurrentYearDeclaredTotal");}
+            get{return _BNSBLJ;}
+            set{_BNSBLJ=value;RaisePropertyChanged("BNSBLJ");}
         }
-        private string _OperationSiteCode;
-        public string OperationSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get{return _OperationSiteCode;}
-            set{_OperationSiteCode=value;RaisePropertyChanged("OperationSiteCode");}
+            get{return _CZWDBH;}
+            set{_CZWDBH=value;RaisePropertyChanged("CZWDBH");}
         }
         /// <summary>
         /// Nullable, so an unset position is distinct from index zero.
         /// </summary>
-        private int? _OperationSiteIndex;
-        public int? OperationSiteIndex
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get{return _OperationSiteIndex;}
-            set{_OperationSiteIndex=value;RaisePropertyChanged("OperationSiteIndex");}
+            get{return _CZWDXH;}
+            set{_CZWDXH=value;RaisePropertyChanged("CZWDXH");}
         }
         /// <summary>
         /// The count is a string, not a number: "" and null are both accepted and must be handled
         /// by readers.
         /// </summary>
-        private string _CurrentDeclarationCount;
-        public string CurrentDeclarationCount
+        private string _DQSBS;
+        public string DQSBS
         {
-            get{return _CurrentDeclarationCount;}
-            set{_CurrentDeclarationCount=value;RaisePropertyChanged("CurrentDeclarationCount");}
+            get{return _DQSBS;}
+            set{_DQSBS=value;RaisePropertyChanged("DQSBS");}
         }
-        private string _ProjectName;
-        public string ProjectName
+        private string _XM;
+        public string XM
         {
-            get{return _ProjectName;}
-            set{_ProjectName=value;RaisePropertyChanged("ProjectName");}
+            get{return _XM;}
+            set{_XM=value;RaisePropertyChanged("XM");}
         }
-        private string _Summary;
-        public string Summary
+        private string _ZJ;
+        public string ZJ
         {
-            get{return _Summary;}
-            set{_Summary=value;RaisePropertyChanged("Summary");}
+            get{return _ZJ;}
+            set{_ZJ=value;RaisePropertyChanged("ZJ");}
         }
     }
 }

@@ -7,62 +7,62 @@ namespace Mibeto.KJPT.ClientEntity
     /// Bindable row of the invoice deduction list; each setter stores the value and then notifies
     /// the view.
     /// </summary>
-    public class GeneralVatInvoiceDeductionEntity:BaseEntity
+    public class UC_SB_YBNSR_ZZSYSFPDKQDEntity:BaseEntity
     {
-        private string _Summary;
-        public string Summary
+        private string _ZJ;
+        public string ZJ
         {
-            get{return _Summary;}
-            set{_Summary=value;RaisePropertyChanged("Summary");}
+            get{return _ZJ;}
+            set{_ZJ=value;RaisePropertyChanged("ZJ");}
         }
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get{return _ReportItemCode;}
-            set{_ReportItemCode=value;RaisePropertyChanged("ReportItemCode");}
+            get{return _BBXMBM;}
+            set{_BBXMBM=value;RaisePropertyChanged("BBXMBM");}
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get{return _ReportItemName;}
-            set{_ReportItemName=value;RaisePropertyChanged("ReportItemName");}
+            get{return _BBXMMC;}
+            set{_BBXMMC=value;RaisePropertyChanged("BBXMMC");}
         }
-        private string _OperationSiteCode;
-        public string OperationSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get{return _OperationSiteCode;}
-            set{_OperationSiteCode=value;RaisePropertyChanged("OperationSiteCode");}
+            get{return _CZWDBH;}
+            set{_CZWDBH=value;RaisePropertyChanged("CZWDBH");}
         }
         /// <summary>
         /// Nullable so that a missing position is not read as zero.
         /// </summary>
-        private int? _OperationSiteIndex;
-        public int? OperationSiteIndex
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get{return _OperationSiteIndex;}
-            set{_OperationSiteIndex=value;RaisePropertyChanged("OperationSiteIndex");}
+            get{return _CZWDXH;}
+            set{_CZWDXH=value;RaisePropertyChanged("CZWDXH");}
         }
-        private string _CounterpartyCode;
-        public string CounterpartyCode
+        private string _DFSBBH;
+        public string DFSBBH
         {
-            get{return _CounterpartyCode;}
-            set{_CounterpartyCode=value;RaisePropertyChanged("CounterpartyCode");}
+            get{return _DFSBBH;}
+            set{_DFSBBH=value;RaisePropertyChanged("DFSBBH");}
         }
-        private string _CounterpartyName;
-        public string CounterpartyName
+        private string _DFSBMC;
+        public string DFSBMC
         {
-            get{return _CounterpartyName;}
-            set{_CounterpartyName=value;RaisePropertyChanged("CounterpartyName");}
+            get{return _DFSBMC;}
+            set{_DFSBMC=value;RaisePropertyChanged("DFSBMC");}
         }
         /// <summary>
         /// Amounts are strings, so empty or non-numeric text is accepted and must be handled by
         /// whoever parses them.
         /// </summary>
-        private string _DeductionAmount;
-        public string DeductionAmount
+        private string _DKJE;
+        public string DKJE
         {
-            get{return _DeductionAmount;}
-            set{_DeductionAmount=value;RaisePropertyChanged("DeductionAmount");}
+            get{return _DKJE;}
+            set{_DKJE=value;RaisePropertyChanged("DKJE");}
         }
         /// <summary>
         /// Stored and bound under this exact name; renaming it breaks any binding or column mapping
@@ -74,80 +74,80 @@ namespace Mibeto.KJPT.ClientEntity
             get{return _DKSE;}
             set{_DKSE=value;RaisePropertyChanged("DKSE");}
         }
-        private string _InvoiceMethod;
-        public string InvoiceMethod
+        private string _FPFS;
+        public string FPFS
         {
-            get{return _InvoiceMethod;}
-            set{_InvoiceMethod=value;RaisePropertyChanged("InvoiceMethod");}
+            get{return _FPFS;}
+            set{_FPFS=value;RaisePropertyChanged("FPFS");}
         }
         /// <summary>
         /// Non-nullable: an unassigned issue date reads as DateTime.MinValue, so "no date" must be
         /// tested against that value, not null.
         /// </summary>
-        private DateTime _InvoiceIssueDate;
-        public DateTime InvoiceIssueDate
+        private DateTime _FPKPRQ;
+        public DateTime FPKPRQ
         {
-            get{return _InvoiceIssueDate;}
-            set{_InvoiceIssueDate=value;RaisePropertyChanged("InvoiceIssueDate");}
+            get{return _FPKPRQ;}
+            set{_FPKPRQ=value;RaisePropertyChanged("FPKPRQ");}
         }
         /// <summary>
         /// Flags are text, not bools, so the accepted values are fixed only by the code that reads
         /// them.
         /// </summary>
-        private string _FixedAssetFlag;
-        public string FixedAssetFlag
+        private string _GDZCBJ;
+        public string GDZCBJ
         {
-            get{return _FixedAssetFlag;}
-            set{_FixedAssetFlag=value;RaisePropertyChanged("FixedAssetFlag");}
+            get{return _GDZCBJ;}
+            set{_GDZCBJ=value;RaisePropertyChanged("GDZCBJ");}
         }
-        private string _CarriedOverFlag;
-        public string CarriedOverFlag
+        private string _JZJTBJ;
+        public string JZJTBJ
         {
-            get{return _CarriedOverFlag;}
-            set{_CarriedOverFlag=value;RaisePropertyChanged("CarriedOverFlag");}
+            get{return _JZJTBJ;}
+            set{_JZJTBJ=value;RaisePropertyChanged("JZJTBJ");}
         }
-        private string _TaxAuthorityCode;
-        public string TaxAuthorityCode
+        private string _SWJGBM;
+        public string SWJGBM
         {
-            get{return _TaxAuthorityCode;}
-            set{_TaxAuthorityCode=value;RaisePropertyChanged("TaxAuthorityCode");}
+            get{return _SWJGBM;}
+            set{_SWJGBM=value;RaisePropertyChanged("SWJGBM");}
         }
-        private string _TaxAuthorityName;
-        public string TaxAuthorityName
+        private string _SWJGMC;
+        public string SWJGMC
         {
-            get{return _TaxAuthorityName;}
-            set{_TaxAuthorityName=value;RaisePropertyChanged("TaxAuthorityName");}
+            get{return _SWJGMC;}
+            set{_SWJGMC=value;RaisePropertyChanged("SWJGMC");}
         }
         /// <summary>
-        /// Stored independently of DeductionAmount; no relation between them is enforced here.
+        /// Stored independently of DKJE; no relation between them is enforced here.
         /// </summary>
-        private string _PaidAmount;
-        public string PaidAmount
+        private string _YFJE;
+        public string YFJE
         {
-            get{return _PaidAmount;}
-            set{_PaidAmount=value;RaisePropertyChanged("PaidAmount");}
+            get{return _YFJE;}
+            set{_YFJE=value;RaisePropertyChanged("YFJE");}
         }
         /// <summary>
         /// Code, number and type are separate strings; matching an invoice requires comparing all
         /// the needed fields.
         /// </summary>
-        private string _InputInvoiceCode;
-        public string InputInvoiceCode
+        private string _YSFPDM;
+        public string YSFPDM
         {
-            get{return _InputInvoiceCode;}
-            set{_InputInvoiceCode=value;RaisePropertyChanged("InputInvoiceCode");}
+            get{return _YSFPDM;}
+            set{_YSFPDM=value;RaisePropertyChanged("YSFPDM");}
         }
-        private string _InputInvoiceNumber;
-        public string InputInvoiceNumber
+        private string _YSFPHM;
+        public string YSFPHM
         {
-            get{return _InputInvoiceNumber;}
-            set{_InputInvoiceNumber=value;RaisePropertyChanged("InputInvoiceNumber");}
+            get{return _YSFPHM;}
+            set{_YSFPHM=value;RaisePropertyChanged("YSFPHM");}
         }
-        private string _InputInvoiceType;
-        public string InputInvoiceType
+        private string _YSFPZL;
+        public string YSFPZL
         {
-            get{return _InputInvoiceType;}
-            set{_InputInvoiceType=value;RaisePropertyChanged("InputInvoiceType");}
+            get{return _YSFPZL;}
+            set{_YSFPZL=value;RaisePropertyChanged("YSFPZL");}
         }
     }
 }

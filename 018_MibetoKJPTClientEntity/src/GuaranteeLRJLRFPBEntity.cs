@@ -11,40 +11,40 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string rowLabel;
 
-        public string RowLabel
+        public string ZJ
         {
             get { return rowLabel; }
             // The literal name must equal the property name, or WPF bindings on this column will
             // not refresh.
-            set { rowLabel = value; RaisePropertyChanged("RowLabel"); }
+            set { rowLabel = value; RaisePropertyChanged("ZJ"); }
         }
-        private string _CurrentYearFigure;
+        private string _BNS1;
         /// <summary>
         /// Current and prior year figures are stored as text; totals or comparisons need parsing
         /// elsewhere, and null and empty are not the same.
         /// </summary>
-        public string CurrentYearFigure
+        public string BNS1
         {
-            get { return _CurrentYearFigure; }
-            set { _CurrentYearFigure = value; RaisePropertyChanged("CurrentYearFigure"); }
+            get { return _BNS1; }
+            set { _BNS1 = value; RaisePropertyChanged("BNS1"); }
         }
-        private string _CurrentYearFigure2;
-        public string CurrentYearFigure2
+        private string _BNS2;
+        public string BNS2
         {
-            get { return _CurrentYearFigure2; }
-            set { _CurrentYearFigure2 = value; RaisePropertyChanged("CurrentYearFigure2"); }
+            get { return _BNS2; }
+            set { _BNS2 = value; RaisePropertyChanged("BNS2"); }
         }
-        private string _RowNumber2;
-        public string RowNumber2
+        private string _Field1;
+        public string Field1
         {
-            get { return _RowNumber2; }
-            set { _RowNumber2 = value; RaisePropertyChanged("RowNumber2"); }
+            get { return _Field1; }
+            set { _Field1 = value; RaisePropertyChanged("Field1"); }
         }
-        private string _RowNumber3;
-        public string RowNumber3
+        private string _Field2;
+        public string Field2
         {
-            get { return _RowNumber3; }
-            set { _RowNumber3 = value; RaisePropertyChanged("RowNumber3"); }
+            get { return _Field2; }
+            set { _Field2 = value; RaisePropertyChanged("Field2"); }
         }
         private int? _ID;
         /// <summary>
@@ -67,17 +67,17 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _Project2; }
             set { _Project2 = value; RaisePropertyChanged("Project2"); }
         }
-        private string _PriorYearFigure;
-        public string PriorYearFigure
+        private string _SNS1;
+        public string SNS1
         {
-            get { return _PriorYearFigure; }
-            set { _PriorYearFigure = value; RaisePropertyChanged("PriorYearFigure"); }
+            get { return _SNS1; }
+            set { _SNS1 = value; RaisePropertyChanged("SNS1"); }
         }
-        private string _PriorYearFigure2;
-        public string PriorYearFigure2
+        private string _SNS2;
+        public string SNS2
         {
-            get { return _PriorYearFigure2; }
-            set { _PriorYearFigure2 = value; RaisePropertyChanged("PriorYearFigure2"); }
+            get { return _SNS2; }
+            set { _SNS2 = value; RaisePropertyChanged("SNS2"); }
         }
     }
     #endregion

@@ -11,24 +11,24 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string rowLabel;
 
-        public string RowLabel
+        public string ZJ
         {
             get { return rowLabel; }
             // Notification names are literal strings; they must be changed together with the
             // property names.
-            set { rowLabel = value; RaisePropertyChanged("RowLabel"); }
+            set { rowLabel = value; RaisePropertyChanged("ZJ"); }
         }
-        private string _RowNumber2;
-        public string RowNumber2
+        private string _Field1;
+        public string Field1
         {
-            get { return _RowNumber2; }
-            set { _RowNumber2 = value; RaisePropertyChanged("RowNumber2"); }
+            get { return _Field1; }
+            set { _Field1 = value; RaisePropertyChanged("Field1"); }
         }
-        private string _RowNumber3;
-        public string RowNumber3
+        private string _Field2;
+        public string Field2
         {
-            get { return _RowNumber3; }
-            set { _RowNumber3 = value; RaisePropertyChanged("RowNumber3"); }
+            get { return _Field2; }
+            set { _Field2 = value; RaisePropertyChanged("Field2"); }
         }
         private int? _ID;
         /// <summary>
@@ -39,32 +39,32 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _ID; }
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
-        private string _OpeningFigure;
+        private string _NCS1;
         /// <summary>
         /// Figures are kept as text, with no parsing, range or format checks here.
         /// </summary>
-        public string OpeningFigure
+        public string NCS1
         {
-            get { return _OpeningFigure; }
-            set { _OpeningFigure = value; RaisePropertyChanged("OpeningFigure"); }
+            get { return _NCS1; }
+            set { _NCS1 = value; RaisePropertyChanged("NCS1"); }
         }
-        private string _OpeningFigure2;
-        public string OpeningFigure2
+        private string _NCS2;
+        public string NCS2
         {
-            get { return _OpeningFigure2; }
-            set { _OpeningFigure2 = value; RaisePropertyChanged("OpeningFigure2"); }
+            get { return _NCS2; }
+            set { _NCS2 = value; RaisePropertyChanged("NCS2"); }
         }
-        private string _ClosingFigure;
-        public string ClosingFigure
+        private string _NMS1;
+        public string NMS1
         {
-            get { return _ClosingFigure; }
-            set { _ClosingFigure = value; RaisePropertyChanged("ClosingFigure"); }
+            get { return _NMS1; }
+            set { _NMS1 = value; RaisePropertyChanged("NMS1"); }
         }
-        private string _ClosingFigure2;
-        public string ClosingFigure2
+        private string _NMS2;
+        public string NMS2
         {
-            get { return _ClosingFigure2; }
-            set { _ClosingFigure2 = value; RaisePropertyChanged("ClosingFigure2"); }
+            get { return _NMS2; }
+            set { _NMS2 = value; RaisePropertyChanged("NMS2"); }
         }
         private string _Project1;
         public string Project1

@@ -4,129 +4,129 @@ namespace Mibeto.KJPT.ClientEntity
 	/// Hybrid group row for one member taxpayer. Goods and service figures each come as separate
 	/// plain and joint variants.
 	/// </summary>
-	public class HybridBranchEntity : BaseEntity
+	public class UC_SB_YBNSR_ZZSHZNSQY_FZJGXXEntity : BaseEntity
 	{
 
-		private string _ColumnCode;
-		public string ColumnCode
+		private string _CZWDBH;
+		public string CZWDBH
 		{
-			get {return _ColumnCode;}
+			get {return _CZWDBH;}
 			set
 			{
-				_ColumnCode = value;
-              RaisePropertyChanged("ColumnCode");
+				_CZWDBH = value;
+              RaisePropertyChanged("CZWDBH");
 			}
 		}
-		private int? _ColumnSeq;
-		public int? ColumnSeq
+		private int? _CZWDXH;
+		public int? CZWDXH
 		{
-			get {return _ColumnSeq;}
+			get {return _CZWDXH;}
 			set
 			{
-				_ColumnSeq = value;
-              RaisePropertyChanged("ColumnSeq");
+				_CZWDXH = value;
+              RaisePropertyChanged("CZWDXH");
 			}
 		}
-		private string _TaxpayerName;
-		public string TaxpayerName
+		private string _NSRMC;
+		public string NSRMC
 		{
-			get {return _TaxpayerName;}
+			get {return _NSRMC;}
 			set
 			{
-				_TaxpayerName = value;
-              RaisePropertyChanged("TaxpayerName");
+				_NSRMC = value;
+              RaisePropertyChanged("NSRMC");
 			}
 		}
-		private string _TaxpayerId;
-		public string TaxpayerId
+		private string _NSRSBH;
+		public string NSRSBH
 		{
-			get {return _TaxpayerId;}
+			get {return _NSRSBH;}
 			set
 			{
-				_TaxpayerId = value;
-              RaisePropertyChanged("TaxpayerId");
+				_NSRSBH = value;
+              RaisePropertyChanged("NSRSBH");
 			}
 		}
 		/// <summary>
 		/// The rate, tax and income fields are separate strings, and tax is never computed from
 		/// rate times income, so editing the rate leaves the tax cell unchanged.
 		/// </summary>
-		private string _GeneralGoodsInvoiceRate;
-		public string GeneralGoodsInvoiceRate
+		private string _YBHWLW_FPBL;
+		public string YBHWLW_FPBL
 		{
-			get {return _GeneralGoodsInvoiceRate;}
+			get {return _YBHWLW_FPBL;}
 			set
 			{
-				_GeneralGoodsInvoiceRate = value;
-              RaisePropertyChanged("GeneralGoodsInvoiceRate");
+				_YBHWLW_FPBL = value;
+              RaisePropertyChanged("YBHWLW_FPBL");
 			}
 		}
-		private string _GeneralGoodsInvoiceTax;
-		public string GeneralGoodsInvoiceTax
+		private string _YBHWLW_FPSE;
+		public string YBHWLW_FPSE
 		{
-			get {return _GeneralGoodsInvoiceTax;}
+			get {return _YBHWLW_FPSE;}
 			set
 			{
-				_GeneralGoodsInvoiceTax = value;
-              RaisePropertyChanged("GeneralGoodsInvoiceTax");
+				_YBHWLW_FPSE = value;
+              RaisePropertyChanged("YBHWLW_FPSE");
 			}
 		}
 		/// <summary>
 		/// The joint invoice figures are kept apart from the plain goods invoice figures, and
 		/// neither set is summed into the other.
 		/// </summary>
-		private string _GeneralGoodsJointInvoiceRate;
-		public string GeneralGoodsJointInvoiceRate
+		private string _YBHWLW_JZJTFPBL;
+		public string YBHWLW_JZJTFPBL
 		{
-			get {return _GeneralGoodsJointInvoiceRate;}
+			get {return _YBHWLW_JZJTFPBL;}
 			set
 			{
-				_GeneralGoodsJointInvoiceRate = value;
-              RaisePropertyChanged("GeneralGoodsJointInvoiceRate");
+				_YBHWLW_JZJTFPBL = value;
+              RaisePropertyChanged("YBHWLW_JZJTFPBL");
 			}
 		}
-		private string _GeneralGoodsJointInvoiceTax;
-		public string GeneralGoodsJointInvoiceTax
+		private string _YBHWLW_JZJTFPSE;
+		public string YBHWLW_JZJTFPSE
 		{
-			get {return _GeneralGoodsJointInvoiceTax;}
+			get {return _YBHWLW_JZJTFPSE;}
 			set
 			{
-				_GeneralGoodsJointInvoiceTax = value;
-              RaisePropertyChanged("GeneralGoodsJointInvoiceTax");
+				_YBHWLW_JZJTFPSE = value;
+              RaisePropertyChanged("YBHWLW_JZJTFPSE");
 			}
 		}
-		private string _GeneralGoodsJointSalesIncome;
-		public string GeneralGoodsJointSalesIncome
+		private string _YBHWLW_JZJTXSSR;
+		public string YBHWLW_JZJTXSSR
 		{
-			get {return _GeneralGoodsJointSalesIncome;}
+			get {return _YBHWLW_JZJTXSSR;}
 			set
 			{
-				_GeneralGoodsJointSalesIncome = value;
-              RaisePropertyChanged("GeneralGoodsJointSalesIncome");
+				_YBHWLW_JZJTXSSR = value;
+              RaisePropertyChanged("YBHWLW_JZJTXSSR");
 			}
 		}
-		private string _GeneralGoodsSalesIncome;
-		public string GeneralGoodsSalesIncome
+		private string _YBHWLW_XSSR;
+		public string YBHWLW_XSSR
 		{
-			get {return _GeneralGoodsSalesIncome;}
+			get {return _YBHWLW_XSSR;}
 			set
 			{
-				_GeneralGoodsSalesIncome = value;
-              RaisePropertyChanged("GeneralGoodsSalesIncome");
+				_YBHWLW_XSSR = value;
+              RaisePropertyChanged("YBHWLW_XSSR");
 			}
 		}
 		/// <summary>
 		/// The service rate has a matching invoice tax field named YSFW_FPSE, not
 		/// ServiceInvoiceTax, so search by that name when pairing the two.
 		/// </summary>
-		private string _ServiceInvoiceRate;
-		public string ServiceInvoiceRate
+		private string _YSFW_FPBL;
+		public string YSFW_FPBL
 		{
-			get {return _ServiceInvoiceRate;}
+			get {return _YSFW_FPBL;}
 			set
 			{
-				_ServiceInvoiceRate = value;
-              RaisePropertyChanged("ServiceInvoiceRate");
+				_YSFW_FPBL = value;
+              RaisePropertyChanged("YSFW_FPBL");
 			}
 		}
 		private string _YSFW_FPSE;
@@ -139,58 +139,58 @@ namespace Mibeto.KJPT.ClientEntity
               RaisePropertyChanged("YSFW_FPSE");
 			}
 		}
-		private string _ServiceJointInvoiceRate;
-		public string ServiceJointInvoiceRate
+		private string _YSFW_JXJTFPBL;
+		public string YSFW_JXJTFPBL
 		{
-			get {return _ServiceJointInvoiceRate;}
+			get {return _YSFW_JXJTFPBL;}
 			set
 			{
-				_ServiceJointInvoiceRate = value;
-              RaisePropertyChanged("ServiceJointInvoiceRate");
+				_YSFW_JXJTFPBL = value;
+              RaisePropertyChanged("YSFW_JXJTFPBL");
 			}
 		}
-		private string _ServiceJointInvoiceTax;
-		public string ServiceJointInvoiceTax
+		private string _YSFW_JXJTFPSE;
+		public string YSFW_JXJTFPSE
 		{
-			get {return _ServiceJointInvoiceTax;}
+			get {return _YSFW_JXJTFPSE;}
 			set
 			{
-				_ServiceJointInvoiceTax = value;
-              RaisePropertyChanged("ServiceJointInvoiceTax");
+				_YSFW_JXJTFPSE = value;
+              RaisePropertyChanged("YSFW_JXJTFPSE");
 			}
 		}
 		/// <summary>
 		/// The joint and plain service income are stored separately, so any total across both must
 		/// be added up by the caller.
 		/// </summary>
-		private string _ServiceJointSalesIncome;
-		public string ServiceJointSalesIncome
+		private string _YSFW_JXJTXSSR;
+		public string YSFW_JXJTXSSR
 		{
-			get {return _ServiceJointSalesIncome;}
+			get {return _YSFW_JXJTXSSR;}
 			set
 			{
-				_ServiceJointSalesIncome = value;
-              RaisePropertyChanged("ServiceJointSalesIncome");
+				_YSFW_JXJTXSSR = value;
+              RaisePropertyChanged("YSFW_JXJTXSSR");
 			}
 		}
-		private string _ServiceSalesIncome;
-		public string ServiceSalesIncome
+		private string _YSFW_XSSR;
+		public string YSFW_XSSR
 		{
-			get {return _ServiceSalesIncome;}
+			get {return _YSFW_XSSR;}
 			set
 			{
-				_ServiceSalesIncome = value;
-              RaisePropertyChanged("ServiceSalesIncome");
+				_YSFW_XSSR = value;
+              RaisePropertyChanged("YSFW_XSSR");
 			}
 		}
-		private string _Note;
-		public string Note
+		private string _ZJ;
+		public string ZJ
 		{
-			get {return _Note;}
+			get {return _ZJ;}
 			set
 			{
-				_Note = value;
-              RaisePropertyChanged("Note");
+				_ZJ = value;
+              RaisePropertyChanged("ZJ");
 			}
 		}
 

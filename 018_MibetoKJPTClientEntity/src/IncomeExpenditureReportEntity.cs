@@ -7,97 +7,97 @@ namespace Mibeto.KJPT.ClientEntity
     /// is no item code field. Current-year and prior-year amounts are kept as strings with no
     /// parsing.
     /// </summary>
-    public class IncomeExpenditureReportEntity:BaseEntity
+    public class UC_SB_JRQYCWBB_SRZCEntity:BaseEntity
     {
 
-        private string _CurrentYearAmount;
+        private string _BNS;
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
-        private string _PriorYearAmount;
+        private string _SNS;
 
-        private string _ItemName;
+        private string _XM1;
 
-        private string _Summary;
+        private string _ZJ;
 
-        public string CurrentYearAmount
+        public string BNS
         {
             get
             {
-                return this._CurrentYearAmount;
+                return this._BNS;
             }
             set
             {
-                this._CurrentYearAmount = value;
+                this._BNS = value;
                 // The string must match the property name, or bound controls miss the change.
-                this.RaisePropertyChanged("CurrentYearAmount");
+                this.RaisePropertyChanged("BNS");
             }
         }
 
-        public string BranchCode
+        public string CZWDBH
         {
             get
             {
-                return this._BranchCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._BranchCode = value;
-                this.RaisePropertyChanged("BranchCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
             get
             {
-                return this._BranchSerial;
+                return this._CZWDXH;
             }
             set
             {
-                this._BranchSerial = value;
-                this.RaisePropertyChanged("BranchSerial");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string PriorYearAmount
+        public string SNS
         {
             get
             {
-                return this._PriorYearAmount;
+                return this._SNS;
             }
             set
             {
-                this._PriorYearAmount = value;
-                this.RaisePropertyChanged("PriorYearAmount");
+                this._SNS = value;
+                this.RaisePropertyChanged("SNS");
             }
         }
 
-        public string ItemName
+        public string XM1
         {
             get
             {
-                return this._ItemName;
+                return this._XM1;
             }
             set
             {
-                this._ItemName = value;
-                this.RaisePropertyChanged("ItemName");
+                this._XM1 = value;
+                this.RaisePropertyChanged("XM1");
             }
         }
 
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return this._Summary;
+                return this._ZJ;
             }
             set
             {
-                this._Summary = value;
-                this.RaisePropertyChanged("Summary");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

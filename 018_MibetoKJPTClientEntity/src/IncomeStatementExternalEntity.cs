@@ -6,116 +6,116 @@ namespace Mibeto.KJPT.ClientEntity
     /// Item code, name, current-month and year-to-date amounts per branch row. Both amounts are
     /// independent strings, and no arithmetic links them here.
     /// </summary>
-    public class IncomeStatementExternalEntity:BaseEntity
+    public class UC_SB_JRQYCWBB_XQY_LRB_YBEntity:BaseEntity
     {
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        private string _CurrentYearCumulativeAmount;
+        private string _BNLJJE;
 
-        private string _CurrentMonthAmount;
+        private string _BYJE;
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
         /// <summary>
         /// Nullable, so the value is null rather than zero when no serial is set.
         /// </summary>
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
-        private string _Summary;
+        private string _ZJ;
 
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ReportItemCode;
+                return this._BBXMBM;
             }
             set
             {
-                this._ReportItemCode = value;
-                this.RaisePropertyChanged("ReportItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ReportItemName;
+                return this._BBXMMC;
             }
             set
             {
-                this._ReportItemName = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string CurrentYearCumulativeAmount
+        public string BNLJJE
         {
             get
             {
-                return this._CurrentYearCumulativeAmount;
+                return this._BNLJJE;
             }
             set
             {
-                this._CurrentYearCumulativeAmount = value;
+                this._BNLJJE = value;
                 // Notifies on every set without comparing to the old value. The literal must match
                 // the property name for bindings to update.
-                this.RaisePropertyChanged("CurrentYearCumulativeAmount");
+                this.RaisePropertyChanged("BNLJJE");
             }
         }
 
-        public string CurrentMonthAmount
+        public string BYJE
         {
             get
             {
-                return this._CurrentMonthAmount;
+                return this._BYJE;
             }
             set
             {
-                this._CurrentMonthAmount = value;
-                this.RaisePropertyChanged("CurrentMonthAmount");
+                this._BYJE = value;
+                this.RaisePropertyChanged("BYJE");
             }
         }
 
-        public string BranchCode
+        public string CZWDBH
         {
             get
             {
-                return this._BranchCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._BranchCode = value;
-                this.RaisePropertyChanged("BranchCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
             get
             {
-                return this._BranchSerial;
+                return this._CZWDXH;
             }
             set
             {
-                this._BranchSerial = value;
-                this.RaisePropertyChanged("BranchSerial");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return this._Summary;
+                return this._ZJ;
             }
             set
             {
-                this._Summary = value;
-                this.RaisePropertyChanged("Summary");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -5,129 +5,129 @@ namespace Mibeto.KJPT.ClientEntity
     /// <summary>
     /// Input tax deduction row for one branch: item, amount and tax, all kept as text.
     /// </summary>
-    public class InputTaxDeductionDetailEntity : BaseEntity
+    public class UC_SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity : BaseEntity
     {
 
 
 
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
 
-        public string BranchCode
+        public string CZWDBH
         {
-            get { return _BranchCode; }
+            get { return _CZWDBH; }
             set
             {
-                _BranchCode = value;
-                RaisePropertyChanged("BranchCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
 
 
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
-            get { return _BranchSerial; }
+            get { return _CZWDXH; }
             set
             {
-                _BranchSerial = value;
-                RaisePropertyChanged("BranchSerial");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
 
 
-        private string _ItemName;
+        private string _XM;
 
 
         /// <summary>
         ///《金税盘采集数据》   《项目》
         /// </summary>
-        public string ItemName
+        public string XM
         {
-            get { return _ItemName; }
+            get { return _XM; }
             set
             {
-                _ItemName = value;
-                RaisePropertyChanged("ItemName");
+                _XM = value;
+                RaisePropertyChanged("XM");
             }
         }
 
 
 
         /// <summary>
-        /// Amount and tax amount are independent strings; tax is not derived from amount in this
+        /// JE and tax amount are independent strings; tax is not derived from amount in this
         /// record.
         /// </summary>
-        private string _Amount;
+        private string _JE;
 
 
         /// <summary>
         ///《金税盘采集数据》   《金额》
         /// </summary>
-        public string Amount
+        public string JE
         {
-            get { return _Amount; }
+            get { return _JE; }
             set
             {
-                _Amount = value;
-                RaisePropertyChanged("Amount");
+                _JE = value;
+                RaisePropertyChanged("JE");
             }
         }
 
 
 
-        private string _TaxAmount;
+        private string _SE;
 
 
         /// <summary>
         ///《金税盘采集数据》   《税额》
         /// </summary>
-        public string TaxAmount
+        public string SE
         {
-            get { return _TaxAmount; }
+            get { return _SE; }
             set
             {
-                _TaxAmount = value;
-                RaisePropertyChanged("TaxAmount");
+                _SE = value;
+                RaisePropertyChanged("SE");
             }
         }
-        private string _ReportItemName;
+        private string _BBXMMC;
         /// <summary>
         /// 报表项目名称
         /// </summary>				
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _ReportItemCode;
+        private string _BBXMBM;
         /// <summary>
         /// 报表项目-本体.报表项目编码
         /// </summary>				
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
         /// <summary>
         /// Lexical ordering applies if rows are sorted by this field.
         /// </summary>
-        private string _LineNumber;
-        public string LineNumber
+        private string _LC;
+        public string LC
         {
-            get { return _LineNumber; }
-            set { _LineNumber = value; this.RaisePropertyChanged("LineNumber"); }
+            get { return _LC; }
+            set { _LC = value; this.RaisePropertyChanged("LC"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
     }
 }

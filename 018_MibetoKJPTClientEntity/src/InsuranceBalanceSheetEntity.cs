@@ -4,82 +4,82 @@ namespace Mibeto.KJPT.ClientEntity
 	/// One row of an insurance balance sheet. It has only Secondary and Tertiary item columns and
 	/// no primary item code or name.
 	/// </summary>
-	public class InsuranceBalanceSheetEntity : BaseEntity
+	public class UC_SB_JRQYCWBB_BXL_ZCFZBEntity : BaseEntity
 	{
-		public string ItemCodeSecondary
+		public string BBXMBM1
 		{
 			get
 			{
-				return this._ItemCodeSecondary;
+				return this._BBXMBM1;
 			}
 			set
 			{
-				this._ItemCodeSecondary = value;
-				this.RaisePropertyChanged("ItemCodeSecondary");
+				this._BBXMBM1 = value;
+				this.RaisePropertyChanged("BBXMBM1");
 			}
 		}
 		/// <summary>
 		/// Tertiary values describe a third item on the same row and are independent of the
 		/// Secondary ones.
 		/// </summary>
-		public string ItemCodeTertiary
+		public string BBXMBM2
 		{
 			get
 			{
-				return this._ItemCodeTertiary;
+				return this._BBXMBM2;
 			}
 			set
 			{
-				this._ItemCodeTertiary = value;
-				this.RaisePropertyChanged("ItemCodeTertiary");
+				this._BBXMBM2 = value;
+				this.RaisePropertyChanged("BBXMBM2");
 			}
 		}
-		public string ItemNameSecondary
+		public string BBXMMC1
 		{
 			get
 			{
-				return this._ItemNameSecondary;
+				return this._BBXMMC1;
 			}
 			set
 			{
-				this._ItemNameSecondary = value;
-				this.RaisePropertyChanged("ItemNameSecondary");
+				this._BBXMMC1 = value;
+				this.RaisePropertyChanged("BBXMMC1");
 			}
 		}
-		public string ItemNameTertiary
+		public string BBXMMC2
 		{
 			get
 			{
-				return this._ItemNameTertiary;
+				return this._BBXMMC2;
 			}
 			set
 			{
-				this._ItemNameTertiary = value;
-				this.RaisePropertyChanged("ItemNameTertiary");
+				this._BBXMMC2 = value;
+				this.RaisePropertyChanged("BBXMMC2");
 			}
 		}
-		public string DocumentCode
+		public string CZWDBH
 		{
 			get
 			{
-				return this._DocumentCode;
+				return this._CZWDBH;
 			}
 			set
 			{
-				this._DocumentCode = value;
-				this.RaisePropertyChanged("DocumentCode");
+				this._CZWDBH = value;
+				this.RaisePropertyChanged("CZWDBH");
 			}
 		}
-		public int? DocumentSequence
+		public int? CZWDXH
 		{
 			get
 			{
-				return this._DocumentSequence;
+				return this._CZWDXH;
 			}
 			set
 			{
-				this._DocumentSequence = value;
-				this.RaisePropertyChanged("DocumentSequence");
+				this._CZWDXH = value;
+				this.RaisePropertyChanged("CZWDXH");
 			}
 		}
 		/// <summary>
@@ -112,55 +112,55 @@ namespace Mibeto.KJPT.ClientEntity
 		/// <summary>
 		/// Closing balances are held as text. The two columns never update each other.
 		/// </summary>
-		public string ClosingBalance
+		public string QMYE1
 		{
 			get
 			{
-				return this._ClosingBalance;
+				return this._QMYE1;
 			}
 			set
 			{
-				this._ClosingBalance = value;
-				this.RaisePropertyChanged("ClosingBalance");
+				this._QMYE1 = value;
+				this.RaisePropertyChanged("QMYE1");
 			}
 		}
-		public string ClosingBalanceSecondary
+		public string QMYE2
 		{
 			get
 			{
-				return this._ClosingBalanceSecondary;
+				return this._QMYE2;
 			}
 			set
 			{
-				this._ClosingBalanceSecondary = value;
-				this.RaisePropertyChanged("ClosingBalanceSecondary");
+				this._QMYE2 = value;
+				this.RaisePropertyChanged("QMYE2");
 			}
 		}
-		public string Note
+		public string ZJ
 		{
 			get
 			{
-				return this._Note;
+				return this._ZJ;
 			}
 			set
 			{
-				this._Note = value;
-				this.RaisePropertyChanged("Note");
+				this._ZJ = value;
+				this.RaisePropertyChanged("ZJ");
 			}
 		}
 		/// <summary>
 		/// All fields start null until their setter runs.
 		/// </summary>
-		private string _ItemCodeSecondary;
-		private string _ItemCodeTertiary;
-		private string _ItemNameSecondary;
-		private string _ItemNameTertiary;
-		private string _DocumentCode;
-		private int? _DocumentSequence;
+		private string _BBXMBM1;
+		private string _BBXMBM2;
+		private string _BBXMMC1;
+		private string _BBXMMC2;
+		private string _CZWDBH;
+		private int? _CZWDXH;
 		private string _NCYE1;
 		private string _NCYE2;
-		private string _ClosingBalance;
-		private string _ClosingBalanceSecondary;
-		private string _Note;
+		private string _QMYE1;
+		private string _QMYE2;
+		private string _ZJ;
 	}
 }

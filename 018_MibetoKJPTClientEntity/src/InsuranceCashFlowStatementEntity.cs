@@ -4,109 +4,109 @@ namespace Mibeto.KJPT.ClientEntity
 	/// One row of an insurance cash-flow statement, holding primary and secondary item columns as
 	/// text.
 	/// </summary>
-	public class InsuranceCashFlowStatementEntity : BaseEntity
+	public class UC_SB_JRQYCWBB_BXL_XJLLBEntity : BaseEntity
 	{
-		public string ItemCode
+		public string BBXMBM
 		{
 			get
 			{
-				return this._ItemCode;
+				return this._BBXMBM;
 			}
 			set
 			{
-				this._ItemCode = value;
-				this.RaisePropertyChanged("ItemCode");
+				this._BBXMBM = value;
+				this.RaisePropertyChanged("BBXMBM");
 			}
 		}
 		/// <summary>
 		/// Secondary values belong to a second item on the same row and are set independently of
 		/// the primary ones.
 		/// </summary>
-		public string ItemCodeSecondary
+		public string BBXMBM1
 		{
 			get
 			{
-				return this._ItemCodeSecondary;
+				return this._BBXMBM1;
 			}
 			set
 			{
-				this._ItemCodeSecondary = value;
-				this.RaisePropertyChanged("ItemCodeSecondary");
+				this._BBXMBM1 = value;
+				this.RaisePropertyChanged("BBXMBM1");
 			}
 		}
-		public string ItemName
+		public string BBXMMC
 		{
 			get
 			{
-				return this._ItemName;
+				return this._BBXMMC;
 			}
 			set
 			{
-				this._ItemName = value;
-				this.RaisePropertyChanged("ItemName");
+				this._BBXMMC = value;
+				this.RaisePropertyChanged("BBXMMC");
 			}
 		}
-		public string ItemNameSecondary
+		public string BBXMMC1
 		{
 			get
 			{
-				return this._ItemNameSecondary;
+				return this._BBXMMC1;
 			}
 			set
 			{
-				this._ItemNameSecondary = value;
-				this.RaisePropertyChanged("ItemNameSecondary");
+				this._BBXMMC1 = value;
+				this.RaisePropertyChanged("BBXMMC1");
 			}
 		}
 		/// <summary>
 		/// Stored unparsed. Null or non-numeric text is accepted as is.
 		/// </summary>
-		public string CurrentPeriodAmount
+		public string BQJE
 		{
 			get
 			{
-				return this._CurrentPeriodAmount;
+				return this._BQJE;
 			}
 			set
 			{
-				this._CurrentPeriodAmount = value;
-				this.RaisePropertyChanged("CurrentPeriodAmount");
+				this._BQJE = value;
+				this.RaisePropertyChanged("BQJE");
 			}
 		}
-		public string CurrentPeriodAmountSecondary
+		public string BQJE1
 		{
 			get
 			{
-				return this._CurrentPeriodAmountSecondary;
+				return this._BQJE1;
 			}
 			set
 			{
-				this._CurrentPeriodAmountSecondary = value;
-				this.RaisePropertyChanged("CurrentPeriodAmountSecondary");
+				this._BQJE1 = value;
+				this.RaisePropertyChanged("BQJE1");
 			}
 		}
-		public string DocumentCode
+		public string CZWDBH
 		{
 			get
 			{
-				return this._DocumentCode;
+				return this._CZWDBH;
 			}
 			set
 			{
-				this._DocumentCode = value;
-				this.RaisePropertyChanged("DocumentCode");
+				this._CZWDBH = value;
+				this.RaisePropertyChanged("CZWDBH");
 			}
 		}
-		public int? DocumentSequence
+		public int? CZWDXH
 		{
 			get
 			{
-				return this._DocumentSequence;
+				return this._CZWDXH;
 			}
 			set
 			{
-				this._DocumentSequence = value;
-				this.RaisePropertyChanged("DocumentSequence");
+				this._CZWDXH = value;
+				this.RaisePropertyChanged("CZWDXH");
 			}
 		}
 		/// <summary>
@@ -137,31 +137,31 @@ namespace Mibeto.KJPT.ClientEntity
 				this.RaisePropertyChanged("SNJE1");
 			}
 		}
-		public string Note
+		public string ZJ
 		{
 			get
 			{
-				return this._Note;
+				return this._ZJ;
 			}
 			set
 			{
-				this._Note = value;
-				this.RaisePropertyChanged("Note");
+				this._ZJ = value;
+				this.RaisePropertyChanged("ZJ");
 			}
 		}
 		/// <summary>
 		/// Writing these fields directly bypasses change notification.
 		/// </summary>
-		private string _ItemCode;
-		private string _ItemCodeSecondary;
-		private string _ItemName;
-		private string _ItemNameSecondary;
-		private string _CurrentPeriodAmount;
-		private string _CurrentPeriodAmountSecondary;
-		private string _DocumentCode;
-		private int? _DocumentSequence;
+		private string _BBXMBM;
+		private string _BBXMBM1;
+		private string _BBXMMC;
+		private string _BBXMMC1;
+		private string _BQJE;
+		private string _BQJE1;
+		private string _CZWDBH;
+		private int? _CZWDXH;
 		private string _SNJE;
 		private string _SNJE1;
-		private string _Note;
+		private string _ZJ;
 	}
 }

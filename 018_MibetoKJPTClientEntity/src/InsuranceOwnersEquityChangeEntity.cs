@@ -4,75 +4,75 @@ namespace Mibeto.KJPT.ClientEntity
 	/// One row of an insurance owners'-equity change statement, keyed by item code and name, with
 	/// current and prior year values per equity column.
 	/// </summary>
-	public class InsuranceOwnersEquityChangeEntity : BaseEntity
+	public class UC_SB_JRQYCWBB_BXL_SYZQYBDBEntity : BaseEntity
 	{
-		public string ItemCode
+		public string BBXMBM
 		{
 			get
 			{
-				return this._ItemCode;
+				return this._BBXMBM;
 			}
 			set
 			{
 				// The field is assigned before the notification so that handlers see the new
 				// value. Swapping the order would make them read the old one.
-				this._ItemCode = value;
-				this.RaisePropertyChanged("ItemCode");
+				this._BBXMBM = value;
+				this.RaisePropertyChanged("BBXMBM");
 			}
 		}
-		public string ItemName
+		public string BBXMMC
 		{
 			get
 			{
-				return this._ItemName;
+				return this._BBXMMC;
 			}
 			set
 			{
-				this._ItemName = value;
-				this.RaisePropertyChanged("ItemName");
+				this._BBXMMC = value;
+				this.RaisePropertyChanged("BBXMMC");
 			}
 		}
-		public string DocumentCode
+		public string CZWDBH
 		{
 			get
 			{
-				return this._DocumentCode;
+				return this._CZWDBH;
 			}
 			set
 			{
-				this._DocumentCode = value;
-				this.RaisePropertyChanged("DocumentCode");
+				this._CZWDBH = value;
+				this.RaisePropertyChanged("CZWDBH");
 			}
 		}
 		/// <summary>
 		/// Null means unsequenced. Ordering code must place null rows explicitly.
 		/// </summary>
-		public int? DocumentSequence
+		public int? CZWDXH
 		{
 			get
 			{
-				return this._DocumentSequence;
+				return this._CZWDXH;
 			}
 			set
 			{
-				this._DocumentSequence = value;
-				this.RaisePropertyChanged("DocumentSequence");
+				this._CZWDXH = value;
+				this.RaisePropertyChanged("CZWDXH");
 			}
 		}
 		/// <summary>
 		/// Every amount here is text. There is no numeric check, and changing one column never
 		/// recalculates another.
 		/// </summary>
-		public string BorrowingsCurrentYear
+		public string JKCG_BNJE
 		{
 			get
 			{
-				return this._BorrowingsCurrentYear;
+				return this._JKCG_BNJE;
 			}
 			set
 			{
-				this._BorrowingsCurrentYear = value;
-				this.RaisePropertyChanged("BorrowingsCurrentYear");
+				this._JKCG_BNJE = value;
+				this.RaisePropertyChanged("JKCG_BNJE");
 			}
 		}
 		/// <summary>
@@ -91,16 +91,16 @@ namespace Mibeto.KJPT.ClientEntity
 				this.RaisePropertyChanged("JKCG_SNJE");
 			}
 		}
-		public string OtherCurrentYear
+		public string QT_BNJE
 		{
 			get
 			{
-				return this._OtherCurrentYear;
+				return this._QT_BNJE;
 			}
 			set
 			{
-				this._OtherCurrentYear = value;
-				this.RaisePropertyChanged("OtherCurrentYear");
+				this._QT_BNJE = value;
+				this.RaisePropertyChanged("QT_BNJE");
 			}
 		}
 		public string QT_SNJE
@@ -115,40 +115,40 @@ namespace Mibeto.KJPT.ClientEntity
 				this.RaisePropertyChanged("QT_SNJE");
 			}
 		}
-		public string ShareholderCapitalCurrentYear
+		public string SSGDQY_BNJE
 		{
 			get
 			{
-				return this._ShareholderCapitalCurrentYear;
+				return this._SSGDQY_BNJE;
 			}
 			set
 			{
-				this._ShareholderCapitalCurrentYear = value;
-				this.RaisePropertyChanged("ShareholderCapitalCurrentYear");
+				this._SSGDQY_BNJE = value;
+				this.RaisePropertyChanged("SSGDQY_BNJE");
 			}
 		}
-		public string ShareholderCapitalPriorYear
+		public string SSGDQY_SNJE
 		{
 			get
 			{
-				return this._ShareholderCapitalPriorYear;
+				return this._SSGDQY_SNJE;
 			}
 			set
 			{
-				this._ShareholderCapitalPriorYear = value;
-				this.RaisePropertyChanged("ShareholderCapitalPriorYear");
+				this._SSGDQY_SNJE = value;
+				this.RaisePropertyChanged("SSGDQY_SNJE");
 			}
 		}
-		public string PaidInCapitalCurrentYear
+		public string SSZB_BNJE
 		{
 			get
 			{
-				return this._PaidInCapitalCurrentYear;
+				return this._SSZB_BNJE;
 			}
 			set
 			{
-				this._PaidInCapitalCurrentYear = value;
-				this.RaisePropertyChanged("PaidInCapitalCurrentYear");
+				this._SSZB_BNJE = value;
+				this.RaisePropertyChanged("SSZB_BNJE");
 			}
 		}
 		public string SSZB_SNJE
@@ -166,40 +166,40 @@ namespace Mibeto.KJPT.ClientEntity
 		/// <summary>
 		/// Holds an assigned value only. It is not kept equal to the sum of the component columns.
 		/// </summary>
-		public string TotalEquityCurrentYear
+		public string SSZQYHJ_BNJE
 		{
 			get
 			{
-				return this._TotalEquityCurrentYear;
+				return this._SSZQYHJ_BNJE;
 			}
 			set
 			{
-				this._TotalEquityCurrentYear = value;
-				this.RaisePropertyChanged("TotalEquityCurrentYear");
+				this._SSZQYHJ_BNJE = value;
+				this.RaisePropertyChanged("SSZQYHJ_BNJE");
 			}
 		}
-		public string TotalEquityPriorYear
+		public string SSZQYHJ_SNJE
 		{
 			get
 			{
-				return this._TotalEquityPriorYear;
+				return this._SSZQYHJ_SNJE;
 			}
 			set
 			{
-				this._TotalEquityPriorYear = value;
-				this.RaisePropertyChanged("TotalEquityPriorYear");
+				this._SSZQYHJ_SNJE = value;
+				this.RaisePropertyChanged("SSZQYHJ_SNJE");
 			}
 		}
-		public string UndistributedProfitCurrentYear
+		public string WFPLR_BNJE
 		{
 			get
 			{
-				return this._UndistributedProfitCurrentYear;
+				return this._WFPLR_BNJE;
 			}
 			set
 			{
-				this._UndistributedProfitCurrentYear = value;
-				this.RaisePropertyChanged("UndistributedProfitCurrentYear");
+				this._WFPLR_BNJE = value;
+				this.RaisePropertyChanged("WFPLR_BNJE");
 			}
 		}
 		public string WFPLR_SNJE
@@ -218,115 +218,115 @@ namespace Mibeto.KJPT.ClientEntity
 		/// Current and prior year values are separate fields. Neither is validated against the
 		/// other.
 		/// </summary>
-		public string GeneralRiskReserveCurrentYear
+		public string YBFXZB_BNJE
 		{
 			get
 			{
-				return this._GeneralRiskReserveCurrentYear;
+				return this._YBFXZB_BNJE;
 			}
 			set
 			{
-				this._GeneralRiskReserveCurrentYear = value;
-				this.RaisePropertyChanged("GeneralRiskReserveCurrentYear");
+				this._YBFXZB_BNJE = value;
+				this.RaisePropertyChanged("YBFXZB_BNJE");
 			}
 		}
-		public string GeneralRiskReservePriorYear
+		public string YBFXZB_SNJE
 		{
 			get
 			{
-				return this._GeneralRiskReservePriorYear;
+				return this._YBFXZB_SNJE;
 			}
 			set
 			{
-				this._GeneralRiskReservePriorYear = value;
-				this.RaisePropertyChanged("GeneralRiskReservePriorYear");
+				this._YBFXZB_SNJE = value;
+				this.RaisePropertyChanged("YBFXZB_SNJE");
 			}
 		}
-		public string SurplusReserveCurrentYear
+		public string YYGJ_BNJE
 		{
 			get
 			{
-				return this._SurplusReserveCurrentYear;
+				return this._YYGJ_BNJE;
 			}
 			set
 			{
-				this._SurplusReserveCurrentYear = value;
-				this.RaisePropertyChanged("SurplusReserveCurrentYear");
+				this._YYGJ_BNJE = value;
+				this.RaisePropertyChanged("YYGJ_BNJE");
 			}
 		}
-		public string SurplusReservePriorYear
+		public string YYGJ_SNJE
 		{
 			get
 			{
-				return this._SurplusReservePriorYear;
+				return this._YYGJ_SNJE;
 			}
 			set
 			{
-				this._SurplusReservePriorYear = value;
-				this.RaisePropertyChanged("SurplusReservePriorYear");
+				this._YYGJ_SNJE = value;
+				this.RaisePropertyChanged("YYGJ_SNJE");
 			}
 		}
-		public string CapitalReserveCurrentYear
+		public string ZBGJ_BNJE
 		{
 			get
 			{
-				return this._CapitalReserveCurrentYear;
+				return this._ZBGJ_BNJE;
 			}
 			set
 			{
-				this._CapitalReserveCurrentYear = value;
-				this.RaisePropertyChanged("CapitalReserveCurrentYear");
+				this._ZBGJ_BNJE = value;
+				this.RaisePropertyChanged("ZBGJ_BNJE");
 			}
 		}
-		public string CapitalReservePriorYear
+		public string ZBGJ_SNJE
 		{
 			get
 			{
-				return this._CapitalReservePriorYear;
+				return this._ZBGJ_SNJE;
 			}
 			set
 			{
-				this._CapitalReservePriorYear = value;
-				this.RaisePropertyChanged("CapitalReservePriorYear");
+				this._ZBGJ_SNJE = value;
+				this.RaisePropertyChanged("ZBGJ_SNJE");
 			}
 		}
-		public string Note
+		public string ZJ
 		{
 			get
 			{
-				return this._Note;
+				return this._ZJ;
 			}
 			set
 			{
-				this._Note = value;
-				this.RaisePropertyChanged("Note");
+				this._ZJ = value;
+				this.RaisePropertyChanged("ZJ");
 			}
 		}
 		/// <summary>
 		/// Fields start null. Only the setters raise notification.
 		/// </summary>
-		private string _ItemCode;
-		private string _ItemName;
-		private string _DocumentCode;
-		private int? _DocumentSequence;
-		private string _BorrowingsCurrentYear;
+		private string _BBXMBM;
+		private string _BBXMMC;
+		private string _CZWDBH;
+		private int? _CZWDXH;
+		private string _JKCG_BNJE;
 		private string _JKCG_SNJE;
-		private string _OtherCurrentYear;
+		private string _QT_BNJE;
 		private string _QT_SNJE;
-		private string _ShareholderCapitalCurrentYear;
-		private string _ShareholderCapitalPriorYear;
-		private string _PaidInCapitalCurrentYear;
+		private string _SSGDQY_BNJE;
+		private string _SSGDQY_SNJE;
+		private string _SSZB_BNJE;
 		private string _SSZB_SNJE;
-		private string _TotalEquityCurrentYear;
-		private string _TotalEquityPriorYear;
-		private string _UndistributedProfitCurrentYear;
+		private string _SSZQYHJ_BNJE;
+		private string _SSZQYHJ_SNJE;
+		private string _WFPLR_BNJE;
 		private string _WFPLR_SNJE;
-		private string _GeneralRiskReserveCurrentYear;
-		private string _GeneralRiskReservePriorYear;
-		private string _SurplusReserveCurrentYear;
-		private string _SurplusReservePriorYear;
-		private string _CapitalReserveCurrentYear;
-		private string _CapitalReservePriorYear;
-		private string _Note;
+		private string _YBFXZB_BNJE;
+		private string _YBFXZB_SNJE;
+		private string _YYGJ_BNJE;
+		private string _YYGJ_SNJE;
+		private string _ZBGJ_BNJE;
+		private string _ZBGJ_SNJE;
+		private string _ZJ;
 	}
 }

@@ -12,74 +12,74 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string rowLabel;
 
-        public string RowLabel
+        public string ZJ
         {
             get { return rowLabel; }
             // Each notification string must equal its property name; a mismatch breaks only that
             // column's refresh and gives no error.
-            set { rowLabel = value; RaisePropertyChanged("RowLabel"); }
+            set { rowLabel = value; RaisePropertyChanged("ZJ"); }
         }
-        private string _CurrentYearAmountMgsJkcg;
+        private string _BNJE_MGS_JKCG;
         /// <summary>
         /// Amount columns are plain strings with no numeric checks, so this class never reconciles
         /// a total column against the other columns.
         /// </summary>
-        public string CurrentYearAmountMgsJkcg
+        public string BNJE_MGS_JKCG
         {
-            get { return _CurrentYearAmountMgsJkcg; }
-            set { _CurrentYearAmountMgsJkcg = value; RaisePropertyChanged("CurrentYearAmountMgsJkcg"); }
+            get { return _BNJE_MGS_JKCG; }
+            set { _BNJE_MGS_JKCG = value; RaisePropertyChanged("BNJE_MGS_JKCG"); }
         }
-        private string _CurrentYearAmountMgsQt;
-        public string CurrentYearAmountMgsQt
+        private string _BNJE_MGS_QT;
+        public string BNJE_MGS_QT
         {
-            get { return _CurrentYearAmountMgsQt; }
-            set { _CurrentYearAmountMgsQt = value; RaisePropertyChanged("CurrentYearAmountMgsQt"); }
+            get { return _BNJE_MGS_QT; }
+            set { _BNJE_MGS_QT = value; RaisePropertyChanged("BNJE_MGS_QT"); }
         }
-        private string _CurrentYearAmountMgsSszb;
-        public string CurrentYearAmountMgsSszb
+        private string _BNJE_MGS_SSZB;
+        public string BNJE_MGS_SSZB
         {
-            get { return _CurrentYearAmountMgsSszb; }
-            set { _CurrentYearAmountMgsSszb = value; RaisePropertyChanged("CurrentYearAmountMgsSszb"); }
+            get { return _BNJE_MGS_SSZB; }
+            set { _BNJE_MGS_SSZB = value; RaisePropertyChanged("BNJE_MGS_SSZB"); }
         }
-        private string _CurrentYearAmountMgsWfplr;
-        public string CurrentYearAmountMgsWfplr
+        private string _BNJE_MGS_WFPLR;
+        public string BNJE_MGS_WFPLR
         {
-            get { return _CurrentYearAmountMgsWfplr; }
-            set { _CurrentYearAmountMgsWfplr = value; RaisePropertyChanged("CurrentYearAmountMgsWfplr"); }
+            get { return _BNJE_MGS_WFPLR; }
+            set { _BNJE_MGS_WFPLR = value; RaisePropertyChanged("BNJE_MGS_WFPLR"); }
         }
-        private string _CurrentYearAmountMgsYbfxzb;
-        public string CurrentYearAmountMgsYbfxzb
+        private string _BNJE_MGS_YBFXZB;
+        public string BNJE_MGS_YBFXZB
         {
-            get { return _CurrentYearAmountMgsYbfxzb; }
-            set { _CurrentYearAmountMgsYbfxzb = value; RaisePropertyChanged("CurrentYearAmountMgsYbfxzb"); }
+            get { return _BNJE_MGS_YBFXZB; }
+            set { _BNJE_MGS_YBFXZB = value; RaisePropertyChanged("BNJE_MGS_YBFXZB"); }
         }
-        private string _CurrentYearAmountMgsYygj;
-        public string CurrentYearAmountMgsYygj
+        private string _BNJE_MGS_YYGJ;
+        public string BNJE_MGS_YYGJ
         {
-            get { return _CurrentYearAmountMgsYygj; }
-            set { _CurrentYearAmountMgsYygj = value; RaisePropertyChanged("CurrentYearAmountMgsYygj"); }
+            get { return _BNJE_MGS_YYGJ; }
+            set { _BNJE_MGS_YYGJ = value; RaisePropertyChanged("BNJE_MGS_YYGJ"); }
         }
-        private string _CurrentYearAmountMgsZbgj;
-        public string CurrentYearAmountMgsZbgj
+        private string _BNJE_MGS_ZBGJ;
+        public string BNJE_MGS_ZBGJ
         {
-            get { return _CurrentYearAmountMgsZbgj; }
-            set { _CurrentYearAmountMgsZbgj = value; RaisePropertyChanged("CurrentYearAmountMgsZbgj"); }
+            get { return _BNJE_MGS_ZBGJ; }
+            set { _BNJE_MGS_ZBGJ = value; RaisePropertyChanged("BNJE_MGS_ZBGJ"); }
         }
-        private string _CurrentYearAmountSsgdqy;
-        public string CurrentYearAmountSsgdqy
+        private string _BNJE_SSGDQY;
+        public string BNJE_SSGDQY
         {
-            get { return _CurrentYearAmountSsgdqy; }
-            set { _CurrentYearAmountSsgdqy = value; RaisePropertyChanged("CurrentYearAmountSsgdqy"); }
+            get { return _BNJE_SSGDQY; }
+            set { _BNJE_SSGDQY = value; RaisePropertyChanged("BNJE_SSGDQY"); }
         }
-        private string _CurrentYearAmountSyzqyhj;
+        private string _BNJE_SYZQYHJ;
         /// <summary>
         /// Like the other amount columns, this is stored as given and is not computed from the
         /// other amounts.
         /// </summary>
-        public string CurrentYearAmountSyzqyhj
+        public string BNJE_SYZQYHJ
         {
-            get { return _CurrentYearAmountSyzqyhj; }
-            set { _CurrentYearAmountSyzqyhj = value; RaisePropertyChanged("CurrentYearAmountSyzqyhj"); }
+            get { return _BNJE_SYZQYHJ; }
+            set { _BNJE_SYZQYHJ = value; RaisePropertyChanged("BNJE_SYZQYHJ"); }
         }
         private string _Field;
         public string Field
@@ -130,39 +130,39 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _SNJE_MGS_WFPLR; }
             set { _SNJE_MGS_WFPLR = value; RaisePropertyChanged("SNJE_MGS_WFPLR"); }
         }
-        private string _PriorYearAmountMgsYbfxzb;
+        private string _SNJE_MGS_YBFXZB;
         /// <summary>
         /// The prior-year columns here follow the same pattern; each setter raises only its own
         /// name.
         /// </summary>
-        public string PriorYearAmountMgsYbfxzb
+        public string SNJE_MGS_YBFXZB
         {
-            get { return _PriorYearAmountMgsYbfxzb; }
-            set { _PriorYearAmountMgsYbfxzb = value; RaisePropertyChanged("PriorYearAmountMgsYbfxzb"); }
+            get { return _SNJE_MGS_YBFXZB; }
+            set { _SNJE_MGS_YBFXZB = value; RaisePropertyChanged("SNJE_MGS_YBFXZB"); }
         }
-        private string _PriorYearAmountMgsYygj;
-        public string PriorYearAmountMgsYygj
+        private string _SNJE_MGS_YYGJ;
+        public string SNJE_MGS_YYGJ
         {
-            get { return _PriorYearAmountMgsYygj; }
-            set { _PriorYearAmountMgsYygj = value; RaisePropertyChanged("PriorYearAmountMgsYygj"); }
+            get { return _SNJE_MGS_YYGJ; }
+            set { _SNJE_MGS_YYGJ = value; RaisePropertyChanged("SNJE_MGS_YYGJ"); }
         }
-        private string _PriorYearAmountMgsZbgj;
-        public string PriorYearAmountMgsZbgj
+        private string _SNJE_MGS_ZBGJ;
+        public string SNJE_MGS_ZBGJ
         {
-            get { return _PriorYearAmountMgsZbgj; }
-            set { _PriorYearAmountMgsZbgj = value; RaisePropertyChanged("PriorYearAmountMgsZbgj"); }
+            get { return _SNJE_MGS_ZBGJ; }
+            set { _SNJE_MGS_ZBGJ = value; RaisePropertyChanged("SNJE_MGS_ZBGJ"); }
         }
-        private string _PriorYearAmountSsgdqy;
-        public string PriorYearAmountSsgdqy
+        private string _SNJE_SSGDQY;
+        public string SNJE_SSGDQY
         {
-            get { return _PriorYearAmountSsgdqy; }
-            set { _PriorYearAmountSsgdqy = value; RaisePropertyChanged("PriorYearAmountSsgdqy"); }
+            get { return _SNJE_SSGDQY; }
+            set { _SNJE_SSGDQY = value; RaisePropertyChanged("SNJE_SSGDQY"); }
         }
-        private string _PriorYearAmountSyzqyhj;
-        public string PriorYearAmountSyzqyhj
+        private string _SNJE_SYZQYHJ;
+        public string SNJE_SYZQYHJ
         {
-            get { return _PriorYearAmountSyzqyhj; }
-            set { _PriorYearAmountSyzqyhj = value; RaisePropertyChanged("PriorYearAmountSyzqyhj"); }
+            get { return _SNJE_SYZQYHJ; }
+            set { _SNJE_SYZQYHJ = value; RaisePropertyChanged("SNJE_SYZQYHJ"); }
         }
     }
     #endregion

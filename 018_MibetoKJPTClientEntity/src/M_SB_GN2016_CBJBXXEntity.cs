@@ -20,14 +20,14 @@ namespace Mibeto.KJPT.ClientEntity
 
 
         /// <summary>
-        /// Identifier is nullable, so a row not yet saved can carry null.
+        /// ID is nullable, so a row not yet saved can carry null.
         /// </summary>
         private Nullable<Int32> _ID;
 
-        public Nullable<Int32> Identifier
+        public Nullable<Int32> ID
         {
             get { return this._ID; }
-            set { this._ID = value;this.RaisePropertyChanged("Identifier"); }
+            set { this._ID = value;this.RaisePropertyChanged("ID"); }
         }
 
 
@@ -60,10 +60,10 @@ namespace Mibeto.KJPT.ClientEntity
 
         private String _CBFTXY;
 
-        public String ContractAgreement
+        public String CBFTXY
         {
             get { return this._CBFTXY; }
-            set { this._CBFTXY = value; this.RaisePropertyChanged("ContractAgreement"); }
+            set { this._CBFTXY = value; this.RaisePropertyChanged("CBFTXY"); }
         }
 
 
@@ -111,23 +111,23 @@ namespace Mibeto.KJPT.ClientEntity
 
 
         /// <summary>
-        /// SigningDate is stored as text, so no parsing or range check happens on assignment.
+        /// QDRQ is stored as text, so no parsing or range check happens on assignment.
         /// </summary>
         private String _QDRQ;
 
-        public String SigningDate
+        public String QDRQ
         {
             get { return this._QDRQ; }
-            set { this._QDRQ = value; this.RaisePropertyChanged("SigningDate"); }
+            set { this._QDRQ = value; this.RaisePropertyChanged("QDRQ"); }
         }
 
 
         private String _SJFSCBZEBZ;
 
-        public String ActualSubsidyRemark
+        public String SJFSCBZEBZ
         {
             get { return this._SJFSCBZEBZ; }
-            set { this._SJFSCBZEBZ = value; this.RaisePropertyChanged("ActualSubsidyRemark"); }
+            set { this._SJFSCBZEBZ = value; this.RaisePropertyChanged("SJFSCBZEBZ"); }
         }
 
 
@@ -137,19 +137,19 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private String _SJFSCBZEJE;
 
-        public String ActualSubsidyAmount
+        public String SJFSCBZEJE
         {
             get { return this._SJFSCBZEJE; }
-            set { this._SJFSCBZEJE = value; this.RaisePropertyChanged("ActualSubsidyAmount"); }
+            set { this._SJFSCBZEJE = value; this.RaisePropertyChanged("SJFSCBZEJE"); }
         }
 
 
         private String _SJSYZEBZ;
 
-        public String ActualRemainingRemark
+        public String SJSYZEBZ
         {
             get { return this._SJSYZEBZ; }
-            set { this._SJSYZEBZ = value; this.RaisePropertyChanged("ActualRemainingRemark"); }
+            set { this._SJSYZEBZ = value; this.RaisePropertyChanged("SJSYZEBZ"); }
         }
 
 
@@ -159,10 +159,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private String _SJSYZEJE;
 
-        public String ActualRemainingAmount
+        public String SJSYZEJE
         {
             get { return this._SJSYZEJE; }
-            set { this._SJSYZEJE = value; this.RaisePropertyChanged("ActualRemainingAmount"); }
+            set { this._SJSYZEJE = value; this.RaisePropertyChanged("SJSYZEJE"); }
         }
 
 
@@ -183,28 +183,28 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private String _XYQSRQ;
 
-        public String AgreementStartDate
+        public String XYQSRQ
         {
             get { return this._XYQSRQ; }
-            set { this._XYQSRQ = value; this.RaisePropertyChanged("AgreementStartDate"); }
+            set { this._XYQSRQ = value; this.RaisePropertyChanged("XYQSRQ"); }
         }
 
 
         private String _XYZZRQ;
 
-        public String AgreementEndDate
+        public String XYZZRQ
         {
             get { return this._XYZZRQ; }
-            set { this._XYZZRQ = value; this.RaisePropertyChanged("AgreementEndDate"); }
+            set { this._XYZZRQ = value; this.RaisePropertyChanged("XYZZRQ"); }
         }
 
 
         private String _YQSYZEBZ;
 
-        public String PlannedRemainingRemark
+        public String YQSYZEBZ
         {
             get { return this._YQSYZEBZ; }
-            set { this._YQSYZEBZ = value; this.RaisePropertyChanged("PlannedRemainingRemark"); }
+            set { this._YQSYZEBZ = value; this.RaisePropertyChanged("YQSYZEBZ"); }
         }
 
 
@@ -214,31 +214,31 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private String _YQSYZEJE;
 
-        public String PlannedRemainingAmount
+        public String YQSYZEJE
         {
             get { return this._YQSYZEJE; }
-            set { this._YQSYZEJE = value; this.RaisePropertyChanged("PlannedRemainingAmount"); }
+            set { this._YQSYZEJE = value; this.RaisePropertyChanged("YQSYZEJE"); }
         }
 
 
         private String _YXSJNR;
 
-        public String EffectiveContent
+        public String YXSJNR
         {
             get { return this._YXSJNR; }
-            set { this._YXSJNR = value; this.RaisePropertyChanged("EffectiveContent"); }
+            set { this._YXSJNR = value; this.RaisePropertyChanged("YXSJNR"); }
         }
 
 
         private String _ZJ;
 
         /// <summary>
-        /// Total is stored, not computed from the amount fields.
+        /// ZJ is stored, not computed from the amount fields.
         /// </summary>
-        public String Total
+        public String ZJ
         {
             get { return this._ZJ; }
-            set { this._ZJ = value; this.RaisePropertyChanged("Total"); }
+            set { this._ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
 
     }

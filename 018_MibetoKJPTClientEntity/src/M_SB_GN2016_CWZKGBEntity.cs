@@ -8,14 +8,14 @@ namespace Mibeto.KJPT.ClientEntity
     public class M_SB_GN2016_CWZKGBEntity : BaseEntity
     {
         /// <summary>
-        /// Identifier is nullable, so a new row may read null until assigned.
+        /// ID is nullable, so a new row may read null until assigned.
         /// </summary>
         private Nullable<Int32> _ID;
 
-        public Nullable<Int32> Identifier
+        public Nullable<Int32> ID
         {
             get { return this._ID; }
-            set { this._ID = value; this.RaisePropertyChanged("Identifier"); }
+            set { this._ID = value; this.RaisePropertyChanged("ID"); }
         }
 
 
@@ -93,22 +93,22 @@ namespace Mibeto.KJPT.ClientEntity
 
         private String _HC;
 
-        public String Balance
+        public String HC
         {
             get { return this._HC; }
-            set { this._HC = value; this.RaisePropertyChanged("Balance"); }
+            set { this._HC = value; this.RaisePropertyChanged("HC"); }
         }
 
 
         /// <summary>
-        /// Subtotal is not computed from the four transaction columns.
+        /// HJ is not computed from the four transaction columns.
         /// </summary>
         private String _HJ;
 
-        public String Subtotal
+        public String HJ
         {
             get { return this._HJ; }
-            set { this._HJ = value; this.RaisePropertyChanged("Subtotal"); }
+            set { this._HJ = value; this.RaisePropertyChanged("HJ"); }
         }
 
 
@@ -118,58 +118,58 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private String _JNFGLJY;
 
-        public String DomesticNonRelatedTransactions
+        public String JNFGLJY
         {
             get { return this._JNFGLJY; }
-            set { this._JNFGLJY = value; this.RaisePropertyChanged("DomesticNonRelatedTransactions"); }
+            set { this._JNFGLJY = value; this.RaisePropertyChanged("JNFGLJY"); }
         }
 
 
         private String _JNGLJY;
 
-        public String DomesticRelatedTransactions
+        public String JNGLJY
         {
             get { return this._JNGLJY; }
-            set { this._JNGLJY = value; this.RaisePropertyChanged("DomesticRelatedTransactions"); }
+            set { this._JNGLJY = value; this.RaisePropertyChanged("JNGLJY"); }
         }
 
 
         private String _JWFGLJY;
 
-        public String OverseasNonRelatedTransactions
+        public String JWFGLJY
         {
             get { return this._JWFGLJY; }
-            set { this._JWFGLJY = value; this.RaisePropertyChanged("OverseasNonRelatedTransactions"); }
+            set { this._JWFGLJY = value; this.RaisePropertyChanged("JWFGLJY"); }
         }
 
 
         private String _JWGLJY;
 
-        public String OverseasRelatedTransactions
+        public String JWGLJY
         {
             get { return this._JWGLJY; }
-            set { this._JWGLJY = value; this.RaisePropertyChanged("OverseasRelatedTransactions"); }
+            set { this._JWGLJY = value; this.RaisePropertyChanged("JWGLJY"); }
         }
 
 
         private String _XM;
 
-        public String ItemName
+        public String XM
         {
             get { return this._XM; }
-            set { this._XM = value; this.RaisePropertyChanged("ItemName"); }
+            set { this._XM = value; this.RaisePropertyChanged("XM"); }
         }
 
 
         private String _ZJ;
 
         /// <summary>
-        /// Total is stored independently of Subtotal and the transaction columns.
+        /// ZJ is stored independently of HJ and the transaction columns.
         /// </summary>
-        public String Total
+        public String ZJ
         {
             get { return this._ZJ; }
-            set { this._ZJ = value; this.RaisePropertyChanged("Total"); }
+            set { this._ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
 
     }

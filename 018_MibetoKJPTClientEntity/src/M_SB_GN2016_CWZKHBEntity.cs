@@ -14,12 +14,12 @@ namespace Mibeto.KJPT.ClientEntity
         private Nullable<Int32> _ID;
 
         /// <summary>
-        /// Identifier is nullable, so an unsaved row can read null.
+        /// ID is nullable, so an unsaved row can read null.
         /// </summary>
-        public Nullable<Int32> Identifier
+        public Nullable<Int32> ID
         {
             get { return this._ID; }
-            set { this._ID = value; this.RaisePropertyChanged("Identifier"); }
+            set { this._ID = value; this.RaisePropertyChanged("ID"); }
         }
 
 
@@ -94,22 +94,22 @@ namespace Mibeto.KJPT.ClientEntity
 
         private String _HC;
 
-        public String Balance
+        public String HC
         {
             get { return this._HC; }
-            set { this._HC = value;this.RaisePropertyChanged("Balance"); }
+            set { this._HC = value;this.RaisePropertyChanged("HC"); }
         }
 
 
         /// <summary>
-        /// Subtotal is stored, not derived from the transaction columns.
+        /// HJ is stored, not derived from the transaction columns.
         /// </summary>
         private String _HJ;
 
-        public String Subtotal
+        public String HJ
         {
             get { return this._HJ; }
-            set { this._HJ = value;this.RaisePropertyChanged("Subtotal"); }
+            set { this._HJ = value;this.RaisePropertyChanged("HJ"); }
         }
 
 
@@ -118,58 +118,58 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private String _JNFGLJY;
 
-        public String DomesticNonRelatedTransactions
+        public String JNFGLJY
         {
             get { return this._JNFGLJY; }
-            set { this._JNFGLJY = value;this.RaisePropertyChanged("DomesticNonRelatedTransactions"); }
+            set { this._JNFGLJY = value;this.RaisePropertyChanged("JNFGLJY"); }
         }
 
 
         private String _JNGLJY;
 
-        public String DomesticRelatedTransactions
+        public String JNGLJY
         {
             get { return this._JNGLJY; }
-            set { this._JNGLJY = value; this.RaisePropertyChanged("DomesticRelatedTransactions"); }
+            set { this._JNGLJY = value; this.RaisePropertyChanged("JNGLJY"); }
         }
 
 
         private String _JWFGLJY;
 
-        public String OverseasNonRelatedTransactions
+        public String JWFGLJY
         {
             get { return this._JWFGLJY; }
-            set { this._JWFGLJY = value; this.RaisePropertyChanged("OverseasNonRelatedTransactions"); }
+            set { this._JWFGLJY = value; this.RaisePropertyChanged("JWFGLJY"); }
         }
 
 
         private String _JWGLJY;
 
-        public String OverseasRelatedTransactions
+        public String JWGLJY
         {
             get { return this._JWGLJY; }
-            set { this._JWGLJY = value;this.RaisePropertyChanged("OverseasRelatedTransactions"); }
+            set { this._JWGLJY = value;this.RaisePropertyChanged("JWGLJY"); }
         }
 
 
         private String _XM;
 
-        public String ItemName
+        public String XM
         {
             get { return this._XM; }
-            set { this._XM = value; this.RaisePropertyChanged("ItemName"); }
+            set { this._XM = value; this.RaisePropertyChanged("XM"); }
         }
 
 
         private String _ZJ;
 
         /// <summary>
-        /// Total is not recomputed when Subtotal or any transaction column changes.
+        /// ZJ is not recomputed when HJ or any transaction column changes.
         /// </summary>
-        public String Total
+        public String ZJ
         {
             get { return this._ZJ; }
-            set { this._ZJ = value; this.RaisePropertyChanged("Total"); }
+            set { this._ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
     }
 }

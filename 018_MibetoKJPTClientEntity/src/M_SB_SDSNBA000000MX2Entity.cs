@@ -8,29 +8,29 @@ namespace Mibeto.KJPT.ClientEntity
 	/// </summary>
 	public class M_SB_SDSNBA000000MX2Entity : BaseEntity
 	{
-		private string _InvesteeName;
+		private string _BTZZMC;
 		private Nullable<Int32> _ID;
-		private string _EconomicNature;
-		private string _EconomicNatureCode;
-		private string _TaxpayerNumber;
+		private string _JJXZ;
+		private string _JJXZDM;
+		private string _NSRSBH;
 		/// <summary>
 		/// Held as a string, so a ratio such as a percentage is not checked or normalised when it
 		/// is set.
 		/// </summary>
-		private string _AdjustmentRatio;
-		private string _AdjustmentAmount;
-		private string _RegisteredAddress;
-		private string _Total;
+		private string _TZBL;
+		private string _TZJE;
+		private string _ZCDZ;
+		private string _ZJ;
 
-		public string InvesteeName
+		public string BTZZMC
 		{
-			get { return _InvesteeName; }
+			get { return _BTZZMC; }
 			set
 			{
-				_InvesteeName = value;
+				_BTZZMC = value;
 				// The event name must match the property name exactly, or bound screen fields stop
 				// refreshing.
-				RaisePropertyChanged("InvesteeName");
+				RaisePropertyChanged("BTZZMC");
 			}
 		}
 		/// <summary>
@@ -45,67 +45,67 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("ID");
 			}
 		}
-		public string EconomicNature
+		public string JJXZ
 		{
-			get { return _EconomicNature; }
+			get { return _JJXZ; }
 			set
 			{
-				_EconomicNature = value;
-				RaisePropertyChanged("EconomicNature");
+				_JJXZ = value;
+				RaisePropertyChanged("JJXZ");
 			}
 		}
-		public string EconomicNatureCode
+		public string JJXZDM
 		{
-			get { return _EconomicNatureCode; }
+			get { return _JJXZDM; }
 			set
 			{
-				_EconomicNatureCode = value;
-				RaisePropertyChanged("EconomicNatureCode");
+				_JJXZDM = value;
+				RaisePropertyChanged("JJXZDM");
 			}
 		}
-		public string TaxpayerNumber
+		public string NSRSBH
 		{
-			get { return _TaxpayerNumber; }
+			get { return _NSRSBH; }
 			set
 			{
-				_TaxpayerNumber = value;
-				RaisePropertyChanged("TaxpayerNumber");
+				_NSRSBH = value;
+				RaisePropertyChanged("NSRSBH");
 			}
 		}
-		public string AdjustmentRatio
+		public string TZBL
 		{
-			get { return _AdjustmentRatio; }
+			get { return _TZBL; }
 			set
 			{
-				_AdjustmentRatio = value;
-				RaisePropertyChanged("AdjustmentRatio");
+				_TZBL = value;
+				RaisePropertyChanged("TZBL");
 			}
 		}
-		public string AdjustmentAmount
+		public string TZJE
 		{
-			get { return _AdjustmentAmount; }
+			get { return _TZJE; }
 			set
 			{
-				_AdjustmentAmount = value;
-				RaisePropertyChanged("AdjustmentAmount");
+				_TZJE = value;
+				RaisePropertyChanged("TZJE");
 			}
 		}
-		public string RegisteredAddress
+		public string ZCDZ
 		{
-			get { return _RegisteredAddress; }
+			get { return _ZCDZ; }
 			set
 			{
-				_RegisteredAddress = value;
-				RaisePropertyChanged("RegisteredAddress");
+				_ZCDZ = value;
+				RaisePropertyChanged("ZCDZ");
 			}
 		}
-		public string Total
+		public string ZJ
 		{
-			get { return _Total; }
+			get { return _ZJ; }
 			set
 			{
-				_Total = value;
-				RaisePropertyChanged("Total");
+				_ZJ = value;
+				RaisePropertyChanged("ZJ");
 			}
 		}
 	}

@@ -9,42 +9,42 @@ namespace Mibeto.KJPT.ClientEntity
 	/// </summary>
 	public class M_SB_SDSNBA104000Entity : BaseEntity
 	{
-		private string _FinanceExpense;
-		private string _ManagementExpense;
-		private string _LineNumber;
+		private string _CWFY;
+		private string _GLFY;
+		private string _HC;
 		private Nullable<Int32> _ID;
-		private string _OverseasFinanceExpense;
-		private string _OverseasManagementExpense;
-		private string _OverseasSalesExpense;
-		private string _ItemName;
-		private string _SalesExpense;
-		private string _Total;
+		private string _JWZFCWFY;
+		private string _JWZFGLFY;
+		private string _JWZFXSFY;
+		private string _XM;
+		private string _XSFY;
+		private string _ZJ;
 
-		public string FinanceExpense
+		public string CWFY
 		{
-			get { return _FinanceExpense; }
+			get { return _CWFY; }
 			set
 			{
-				_FinanceExpense = value;
-				RaisePropertyChanged("FinanceExpense");
+				_CWFY = value;
+				RaisePropertyChanged("CWFY");
 			}
 		}
-		public string ManagementExpense
+		public string GLFY
 		{
-			get { return _ManagementExpense; }
+			get { return _GLFY; }
 			set
 			{
-				_ManagementExpense = value;
-				RaisePropertyChanged("ManagementExpense");
+				_GLFY = value;
+				RaisePropertyChanged("GLFY");
 			}
 		}
-		public string LineNumber
+		public string HC
 		{
-			get { return _LineNumber; }
+			get { return _HC; }
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged("LineNumber");
+				_HC = value;
+				RaisePropertyChanged("HC");
 			}
 		}
 		public Nullable<Int32> ID
@@ -60,58 +60,58 @@ namespace Mibeto.KJPT.ClientEntity
 		/// The overseas columns are separate values. Nothing here limits them to their domestic
 		/// column.
 		/// </summary>
-		public string OverseasFinanceExpense
+		public string JWZFCWFY
 		{
-			get { return _OverseasFinanceExpense; }
+			get { return _JWZFCWFY; }
 			set
 			{
-				_OverseasFinanceExpense = value;
-				RaisePropertyChanged("OverseasFinanceExpense");
+				_JWZFCWFY = value;
+				RaisePropertyChanged("JWZFCWFY");
 			}
 		}
-		public string OverseasManagementExpense
+		public string JWZFGLFY
 		{
-			get { return _OverseasManagementExpense; }
+			get { return _JWZFGLFY; }
 			set
 			{
-				_OverseasManagementExpense = value;
-				RaisePropertyChanged("OverseasManagementExpense");
+				_JWZFGLFY = value;
+				RaisePropertyChanged("JWZFGLFY");
 			}
 		}
-		public string OverseasSalesExpense
+		public string JWZFXSFY
 		{
-			get { return _OverseasSalesExpense; }
+			get { return _JWZFXSFY; }
 			set
 			{
-				_OverseasSalesExpense = value;
-				RaisePropertyChanged("OverseasSalesExpense");
+				_JWZFXSFY = value;
+				RaisePropertyChanged("JWZFXSFY");
 			}
 		}
-		public string ItemName
+		public string XM
 		{
-			get { return _ItemName; }
+			get { return _XM; }
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged("ItemName");
+				_XM = value;
+				RaisePropertyChanged("XM");
 			}
 		}
-		public string SalesExpense
+		public string XSFY
 		{
-			get { return _SalesExpense; }
+			get { return _XSFY; }
 			set
 			{
-				_SalesExpense = value;
-				RaisePropertyChanged("SalesExpense");
+				_XSFY = value;
+				RaisePropertyChanged("XSFY");
 			}
 		}
-		public string Total
+		public string ZJ
 		{
-			get { return _Total; }
+			get { return _ZJ; }
 			set
 			{
-				_Total = value;
-				RaisePropertyChanged("Total");
+				_ZJ = value;
+				RaisePropertyChanged("ZJ");
 			}
 		}
 	}

@@ -8,25 +8,25 @@ namespace Mibeto.KJPT.ClientEntity
 	/// </summary>
 	public class M_SB_SDSNBA105000Entity : BaseEntity
 	{
-		private string _LineNumber;
+		private string _HC;
 		private Nullable<Int32> _ID;
 		private string _SSJE;
-		private string _SubmittedAmount;
+		private string _TJJE;
 		/// <summary>
 		/// Not derived from the other columns. Whoever sets the row must supply it.
 		/// </summary>
-		private string _AdjustmentAmount;
-		private string _ItemName;
+		private string _TZJE;
+		private string _XM;
 		private string _ZZJE;
-		private string _Total;
+		private string _ZJ;
 
-		public string LineNumber
+		public string HC
 		{
-			get { return _LineNumber; }
+			get { return _HC; }
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged("LineNumber");
+				_HC = value;
+				RaisePropertyChanged("HC");
 			}
 		}
 		public Nullable<Int32> ID
@@ -47,31 +47,31 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("SSJE");
 			}
 		}
-		public string SubmittedAmount
+		public string TJJE
 		{
-			get { return _SubmittedAmount; }
+			get { return _TJJE; }
 			set
 			{
-				_SubmittedAmount = value;
-				RaisePropertyChanged("SubmittedAmount");
+				_TJJE = value;
+				RaisePropertyChanged("TJJE");
 			}
 		}
-		public string AdjustmentAmount
+		public string TZJE
 		{
-			get { return _AdjustmentAmount; }
+			get { return _TZJE; }
 			set
 			{
-				_AdjustmentAmount = value;
-				RaisePropertyChanged("AdjustmentAmount");
+				_TZJE = value;
+				RaisePropertyChanged("TZJE");
 			}
 		}
-		public string ItemName
+		public string XM
 		{
-			get { return _ItemName; }
+			get { return _XM; }
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged("ItemName");
+				_XM = value;
+				RaisePropertyChanged("XM");
 			}
 		}
 		public string ZZJE
@@ -83,13 +83,13 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("ZZJE");
 			}
 		}
-		public string Total
+		public string ZJ
 		{
-			get { return _Total; }
+			get { return _ZJ; }
 			set
 			{
-				_Total = value;
-				RaisePropertyChanged("Total");
+				_ZJ = value;
+				RaisePropertyChanged("ZJ");
 			}
 		}
 	}

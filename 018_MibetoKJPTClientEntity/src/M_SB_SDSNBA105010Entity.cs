@@ -7,20 +7,20 @@ namespace Mibeto.KJPT.ClientEntity
 	/// </summary>
 	public class M_SB_SDSNBA105010Entity : BaseEntity
 	{
-		private string _LineNumber;
+		private string _HC;
 		private Nullable<Int32> _ID;
 		private string _NSTZJE;
 		private string _SSJE;
-		private string _ItemName;
-		private string _Total;
+		private string _XM;
+		private string _ZJ;
 
-		public string LineNumber
+		public string HC
 		{
-			get { return _LineNumber; }
+			get { return _HC; }
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged("LineNumber");
+				_HC = value;
+				RaisePropertyChanged("HC");
 			}
 		}
 		public Nullable<Int32> ID
@@ -50,22 +50,22 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("SSJE");
 			}
 		}
-		public string ItemName
+		public string XM
 		{
-			get { return _ItemName; }
+			get { return _XM; }
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged("ItemName");
+				_XM = value;
+				RaisePropertyChanged("XM");
 			}
 		}
-		public string Total
+		public string ZJ
 		{
-			get { return _Total; }
+			get { return _ZJ; }
 			set
 			{
-				_Total = value;
-				RaisePropertyChanged("Total");
+				_ZJ = value;
+				RaisePropertyChanged("ZJ");
 			}
 		}
 	}

@@ -9,27 +9,27 @@ namespace Mibeto.KJPT.ClientEntity
 	/// </summary>
 	public class M_SB_SDSNBA105020Entity : BaseEntity
 	{
-		private string _LineNumber;
+		private string _HC;
 		private string _HTJE;
 		private Nullable<Int32> _ID;
 		private string _NSTZJE;
-		private string _TaxableAmountCurrentYear;
+		private string _SSJEBN;
 		/// <summary>
-		/// Set independently of TaxableAmountCurrentYear, so the two can disagree.
+		/// Set independently of SSJEBN, so the two can disagree.
 		/// </summary>
-		private string _TaxableAmountCumulative;
-		private string _ItemName;
-		private string _ReliefAmountCurrentYear;
-		private string _ReliefAmountCumulative;
-		private string _Total;
+		private string _SSJELJ;
+		private string _XM;
+		private string _ZJ;
+		private string _ZZJEBN;
+		private string _ZZJELJ;
 
-		public string LineNumber
+		public string HC
 		{
-			get { return _LineNumber; }
+			get { return _HC; }
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged("LineNumber");
+				_HC = value;
+				RaisePropertyChanged("HC");
 			}
 		}
 		public string HTJE
@@ -59,61 +59,61 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("NSTZJE");
 			}
 		}
-		public string TaxableAmountCurrentYear
+		public string SSJEBN
 		{
-			get { return _TaxableAmountCurrentYear; }
+			get { return _SSJEBN; }
 			set
 			{
-				_TaxableAmountCurrentYear = value;
-				RaisePropertyChanged("TaxableAmountCurrentYear");
+				_SSJEBN = value;
+				RaisePropertyChanged("SSJEBN");
 			}
 		}
-		public string TaxableAmountCumulative
+		public string SSJELJ
 		{
-			get { return _TaxableAmountCumulative; }
+			get { return _SSJELJ; }
 			set
 			{
-				_TaxableAmountCumulative = value;
-				RaisePropertyChanged("TaxableAmountCumulative");
+				_SSJELJ = value;
+				RaisePropertyChanged("SSJELJ");
 			}
 		}
-		public string ItemName
+		public string XM
 		{
-			get { return _ItemName; }
+			get { return _XM; }
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged("ItemName");
+				_XM = value;
+				RaisePropertyChanged("XM");
 			}
 		}
-		public string ReliefAmountCurrentYear
+		public string ZJ
 		{
-			get { return _ReliefAmountCurrentYear; }
+			get { return _ZJ; }
 			set
 			{
-				_ReliefAmountCurrentYear = value;
-				RaisePropertyChanged("ReliefAmountCurrentYear");
+				_ZJ = value;
+				RaisePropertyChanged("ZJ");
 			}
 		}
 		/// <summary>
-		/// Set independently of ReliefAmountCurrentYear, so the two can disagree.
+		/// Set independently of ZJ, so the two can disagree.
 		/// </summary>
-		public string ReliefAmountCumulative
+		public string ZZJEBN
 		{
-			get { return _ReliefAmountCumulative; }
+			get { return _ZZJEBN; }
 			set
 			{
-				_ReliefAmountCumulative = value;
-				RaisePropertyChanged("ReliefAmountCumulative");
+				_ZZJEBN = value;
+				RaisePropertyChanged("ZZJEBN");
 			}
 		}
-		public string Total
+		public string ZZJELJ
 		{
-			get { return _Total; }
+			get { return _ZZJELJ; }
 			set
 			{
-				_Total = value;
-				RaisePropertyChanged("Total");
+				_ZZJELJ = value;
+				RaisePropertyChanged("ZZJELJ");
 			}
 		}
 	}

@@ -11,50 +11,50 @@ namespace Mibeto.KJPT.ClientEntity
 	/// </summary>
 	public class M_SB_SDSNBA105030Entity : BaseEntity
 	{
-		private string _PropertyAdjustmentBaseValue;
-		private string _PropertyAdjustmentNetValue;
-		private string _LineNumber;
+		private string _CZTZDJSJC;
+		private string _CZTZDZMJZ;
+		private string _HC;
 		private Nullable<Int32> _ID;
-		private string _AccountingImpairmentLoss;
-		private string _AccountingDisposalIncome;
+		private string _KJQRDCZSDFSS;
+		private string _KJQRDCZSR;
 		private string _NSTZJE;
 		/// <summary>
 		/// Used and remaining are stored separately. Changing one does not update the other.
 		/// </summary>
-		private string _AdjustmentAmountUsed;
-		private string _AdjustmentAmountRemaining;
+		private string _NSTZJECYSY;
+		private string _NSTZJECZSY;
 		private string _SSJE;
-		private string _TaxDisposalExpense;
-		private string _TaxDisposalIncome;
-		private string _ItemName;
+		private string _SSJSDCZSD;
+		private string _SSJSDCZSR;
+		private string _XM;
 		private string _ZZJE;
-		private string _Total;
+		private string _ZJ;
 
-		public string PropertyAdjustmentBaseValue
+		public string CZTZDJSJC
 		{
-			get { return _PropertyAdjustmentBaseValue; }
+			get { return _CZTZDJSJC; }
 			set
 			{
-				_PropertyAdjustmentBaseValue = value;
-				RaisePropertyChanged("PropertyAdjustmentBaseValue");
+				_CZTZDJSJC = value;
+				RaisePropertyChanged("CZTZDJSJC");
 			}
 		}
-		public string PropertyAdjustmentNetValue
+		public string CZTZDZMJZ
 		{
-			get { return _PropertyAdjustmentNetValue; }
+			get { return _CZTZDZMJZ; }
 			set
 			{
-				_PropertyAdjustmentNetValue = value;
-				RaisePropertyChanged("PropertyAdjustmentNetValue");
+				_CZTZDZMJZ = value;
+				RaisePropertyChanged("CZTZDZMJZ");
 			}
 		}
-		public string LineNumber
+		public string HC
 		{
-			get { return _LineNumber; }
+			get { return _HC; }
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged("LineNumber");
+				_HC = value;
+				RaisePropertyChanged("HC");
 			}
 		}
 		public Nullable<Int32> ID
@@ -66,22 +66,22 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("ID");
 			}
 		}
-		public string AccountingImpairmentLoss
+		public string KJQRDCZSDFSS
 		{
-			get { return _AccountingImpairmentLoss; }
+			get { return _KJQRDCZSDFSS; }
 			set
 			{
-				_AccountingImpairmentLoss = value;
-				RaisePropertyChanged("AccountingImpairmentLoss");
+				_KJQRDCZSDFSS = value;
+				RaisePropertyChanged("KJQRDCZSDFSS");
 			}
 		}
-		public string AccountingDisposalIncome
+		public string KJQRDCZSR
 		{
-			get { return _AccountingDisposalIncome; }
+			get { return _KJQRDCZSR; }
 			set
 			{
-				_AccountingDisposalIncome = value;
-				RaisePropertyChanged("AccountingDisposalIncome");
+				_KJQRDCZSR = value;
+				RaisePropertyChanged("KJQRDCZSR");
 			}
 		}
 		public string NSTZJE
@@ -93,22 +93,22 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("NSTZJE");
 			}
 		}
-		public string AdjustmentAmountUsed
+		public string NSTZJECYSY
 		{
-			get { return _AdjustmentAmountUsed; }
+			get { return _NSTZJECYSY; }
 			set
 			{
-				_AdjustmentAmountUsed = value;
-				RaisePropertyChanged("AdjustmentAmountUsed");
+				_NSTZJECYSY = value;
+				RaisePropertyChanged("NSTZJECYSY");
 			}
 		}
-		public string AdjustmentAmountRemaining
+		public string NSTZJECZSY
 		{
-			get { return _AdjustmentAmountRemaining; }
+			get { return _NSTZJECZSY; }
 			set
 			{
-				_AdjustmentAmountRemaining = value;
-				RaisePropertyChanged("AdjustmentAmountRemaining");
+				_NSTZJECZSY = value;
+				RaisePropertyChanged("NSTZJECZSY");
 			}
 		}
 		public string SSJE
@@ -120,31 +120,31 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("SSJE");
 			}
 		}
-		public string TaxDisposalExpense
+		public string SSJSDCZSD
 		{
-			get { return _TaxDisposalExpense; }
+			get { return _SSJSDCZSD; }
 			set
 			{
-				_TaxDisposalExpense = value;
-				RaisePropertyChanged("TaxDisposalExpense");
+				_SSJSDCZSD = value;
+				RaisePropertyChanged("SSJSDCZSD");
 			}
 		}
-		public string TaxDisposalIncome
+		public string SSJSDCZSR
 		{
-			get { return _TaxDisposalIncome; }
+			get { return _SSJSDCZSR; }
 			set
 			{
-				_TaxDisposalIncome = value;
-				RaisePropertyChanged("TaxDisposalIncome");
+				_SSJSDCZSR = value;
+				RaisePropertyChanged("SSJSDCZSR");
 			}
 		}
-		public string ItemName
+		public string XM
 		{
-			get { return _ItemName; }
+			get { return _XM; }
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged("ItemName");
+				_XM = value;
+				RaisePropertyChanged("XM");
 			}
 		}
 		public string ZZJE
@@ -156,13 +156,13 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("ZZJE");
 			}
 		}
-		public string Total
+		public string ZJ
 		{
-			get { return _Total; }
+			get { return _ZJ; }
 			set
 			{
-				_Total = value;
-				RaisePropertyChanged("Total");
+				_ZJ = value;
+				RaisePropertyChanged("ZJ");
 			}
 		}
 	}

@@ -10,53 +10,53 @@ namespace Mibeto.KJPT.ClientEntity
 	/// </summary>
 	public class M_SB_SDSNBA105040Entity : BaseEntity
 	{
-		private string _FixedAssetAdjustment;
-		private string _ExpenseSummaryAmount;
-		private string _LineNumber;
+		private string _CZXZJ;
+		private string _FYHZCJE;
+		private string _HC;
 		private Nullable<Int32> _ID;
-		private string _Amount;
-		private string _IncludedCurrentYearAmount;
-		private string _ReinvestmentAmount;
+		private string _JE;
+		private string _JRBNSYDJE;
+		private string _JYJE;
 		/// <summary>
 		/// Text, so any string, including one that is not a year, is accepted.
 		/// </summary>
-		private string _StartYear;
+		private string _QDND;
 		private string _QERND;
-		private string _PriorYear3;
+		private string _QSANND;
 		private string _QSIND;
 		private string _QWUND;
 		private string _QYIND;
-		private string _ActualDisposalAmount;
-		private string _ItemName;
-		private string _PriorYearTaxableAmount;
-		private string _AssetAmount;
-		private string _Total;
+		private string _SJCZJE;
+		private string _XM;
+		private string _YJRBNYNSJE;
+		private string _ZCJE;
+		private string _ZJ;
 
-		public string FixedAssetAdjustment
+		public string CZXZJ
 		{
-			get { return _FixedAssetAdjustment; }
+			get { return _CZXZJ; }
 			set
 			{
-				_FixedAssetAdjustment = value;
-				RaisePropertyChanged("FixedAssetAdjustment");
+				_CZXZJ = value;
+				RaisePropertyChanged("CZXZJ");
 			}
 		}
-		public string ExpenseSummaryAmount
+		public string FYHZCJE
 		{
-			get { return _ExpenseSummaryAmount; }
+			get { return _FYHZCJE; }
 			set
 			{
-				_ExpenseSummaryAmount = value;
-				RaisePropertyChanged("ExpenseSummaryAmount");
+				_FYHZCJE = value;
+				RaisePropertyChanged("FYHZCJE");
 			}
 		}
-		public string LineNumber
+		public string HC
 		{
-			get { return _LineNumber; }
+			get { return _HC; }
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged("LineNumber");
+				_HC = value;
+				RaisePropertyChanged("HC");
 			}
 		}
 		public Nullable<Int32> ID
@@ -68,40 +68,40 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("ID");
 			}
 		}
-		public string Amount
+		public string JE
 		{
-			get { return _Amount; }
+			get { return _JE; }
 			set
 			{
-				_Amount = value;
-				RaisePropertyChanged("Amount");
+				_JE = value;
+				RaisePropertyChanged("JE");
 			}
 		}
-		public string IncludedCurrentYearAmount
+		public string JRBNSYDJE
 		{
-			get { return _IncludedCurrentYearAmount; }
+			get { return _JRBNSYDJE; }
 			set
 			{
-				_IncludedCurrentYearAmount = value;
-				RaisePropertyChanged("IncludedCurrentYearAmount");
+				_JRBNSYDJE = value;
+				RaisePropertyChanged("JRBNSYDJE");
 			}
 		}
-		public string ReinvestmentAmount
+		public string JYJE
 		{
-			get { return _ReinvestmentAmount; }
+			get { return _JYJE; }
 			set
 			{
-				_ReinvestmentAmount = value;
-				RaisePropertyChanged("ReinvestmentAmount");
+				_JYJE = value;
+				RaisePropertyChanged("JYJE");
 			}
 		}
-		public string StartYear
+		public string QDND
 		{
-			get { return _StartYear; }
+			get { return _QDND; }
 			set
 			{
-				_StartYear = value;
-				RaisePropertyChanged("StartYear");
+				_QDND = value;
+				RaisePropertyChanged("QDND");
 			}
 		}
 		public string QERND
@@ -113,13 +113,13 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("QERND");
 			}
 		}
-		public string PriorYear3
+		public string QSANND
 		{
-			get { return _PriorYear3; }
+			get { return _QSANND; }
 			set
 			{
-				_PriorYear3 = value;
-				RaisePropertyChanged("PriorYear3");
+				_QSANND = value;
+				RaisePropertyChanged("QSANND");
 			}
 		}
 		public string QSIND
@@ -149,49 +149,49 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("QYIND");
 			}
 		}
-		public string ActualDisposalAmount
+		public string SJCZJE
 		{
-			get { return _ActualDisposalAmount; }
+			get { return _SJCZJE; }
 			set
 			{
-				_ActualDisposalAmount = value;
-				RaisePropertyChanged("ActualDisposalAmount");
+				_SJCZJE = value;
+				RaisePropertyChanged("SJCZJE");
 			}
 		}
-		public string ItemName
+		public string XM
 		{
-			get { return _ItemName; }
+			get { return _XM; }
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged("ItemName");
+				_XM = value;
+				RaisePropertyChanged("XM");
 			}
 		}
-		public string PriorYearTaxableAmount
+		public string YJRBNYNSJE
 		{
-			get { return _PriorYearTaxableAmount; }
+			get { return _YJRBNYNSJE; }
 			set
 			{
-				_PriorYearTaxableAmount = value;
-				RaisePropertyChanged("PriorYearTaxableAmount");
+				_YJRBNYNSJE = value;
+				RaisePropertyChanged("YJRBNYNSJE");
 			}
 		}
-		public string AssetAmount
+		public string ZCJE
 		{
-			get { return _AssetAmount; }
+			get { return _ZCJE; }
 			set
 			{
-				_AssetAmount = value;
-				RaisePropertyChanged("AssetAmount");
+				_ZCJE = value;
+				RaisePropertyChanged("ZCJE");
 			}
 		}
-		public string Total
+		public string ZJ
 		{
-			get { return _Total; }
+			get { return _ZJ; }
 			set
 			{
-				_Total = value;
-				RaisePropertyChanged("Total");
+				_ZJ = value;
+				RaisePropertyChanged("ZJ");
 			}
 		}
 	}

@@ -9,27 +9,27 @@ namespace Mibeto.KJPT.ClientEntity
 	/// </summary>
 	public class M_SB_SDSNBA105050Entity : BaseEntity
 	{
-		private string _LineNumber;
+		private string _HC;
 		private Nullable<Int32> _ID;
-		private string _CumulativeCarryForwardLimit;
+		private string _LJJZYHNDKCE;
 		private string _NSTZJE;
 		/// <summary>
 		/// A stored string. Nothing converts it or limits its range.
 		/// </summary>
-		private string _DeductionRate;
+		private string _SSGDKCL;
 		private string _SSJE;
-		private string _ItemName;
-		private string _PriorYearCarryoverLimit;
+		private string _XM;
+		private string _YQNDZKCE;
 		private string _ZZJE;
-		private string _Total;
+		private string _ZJ;
 
-		public string LineNumber
+		public string HC
 		{
-			get { return _LineNumber; }
+			get { return _HC; }
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged("LineNumber");
+				_HC = value;
+				RaisePropertyChanged("HC");
 			}
 		}
 		public Nullable<Int32> ID
@@ -41,13 +41,13 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("ID");
 			}
 		}
-		public string CumulativeCarryForwardLimit
+		public string LJJZYHNDKCE
 		{
-			get { return _CumulativeCarryForwardLimit; }
+			get { return _LJJZYHNDKCE; }
 			set
 			{
-				_CumulativeCarryForwardLimit = value;
-				RaisePropertyChanged("CumulativeCarryForwardLimit");
+				_LJJZYHNDKCE = value;
+				RaisePropertyChanged("LJJZYHNDKCE");
 			}
 		}
 		public string NSTZJE
@@ -59,13 +59,13 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("NSTZJE");
 			}
 		}
-		public string DeductionRate
+		public string SSGDKCL
 		{
-			get { return _DeductionRate; }
+			get { return _SSGDKCL; }
 			set
 			{
-				_DeductionRate = value;
-				RaisePropertyChanged("DeductionRate");
+				_SSGDKCL = value;
+				RaisePropertyChanged("SSGDKCL");
 			}
 		}
 		public string SSJE
@@ -77,22 +77,22 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("SSJE");
 			}
 		}
-		public string ItemName
+		public string XM
 		{
-			get { return _ItemName; }
+			get { return _XM; }
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged("ItemName");
+				_XM = value;
+				RaisePropertyChanged("XM");
 			}
 		}
-		public string PriorYearCarryoverLimit
+		public string YQNDZKCE
 		{
-			get { return _PriorYearCarryoverLimit; }
+			get { return _YQNDZKCE; }
 			set
 			{
-				_PriorYearCarryoverLimit = value;
-				RaisePropertyChanged("PriorYearCarryoverLimit");
+				_YQNDZKCE = value;
+				RaisePropertyChanged("YQNDZKCE");
 			}
 		}
 		public string ZZJE
@@ -104,13 +104,13 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("ZZJE");
 			}
 		}
-		public string Total
+		public string ZJ
 		{
-			get { return _Total; }
+			get { return _ZJ; }
 			set
 			{
-				_Total = value;
-				RaisePropertyChanged("Total");
+				_ZJ = value;
+				RaisePropertyChanged("ZJ");
 			}
 		}
 	}

@@ -14,41 +14,41 @@ namespace Mibeto.KJPT.ClientEntity
 		/// default.
 		/// </summary>
 		public M_SB_SDSNBA105070Entity(){
-			ProvisionalDeductionLimit = "*";
+			ASSGDDKCXE = "*";
 			SSJE = "*";
-			AdjustmentAmountAboveLimit = "*";
+			NSTZJEGYXJZ = "*";
 			NSTZJE = "*";
 		}
-		private string _ProvisionalDeductionLimit;
-		private string _LineNumber;
+		private string _ASSGDDKCXE;
+		private string _HC;
 		private Nullable<Int32> _ID;
 		private string _NSTZJE;
-		private string _AdjustmentAmountAboveLimit;
+		private string _NSTZJEGYXJZ;
 		private string _SSJE;
 		/// <summary>
 		/// The name of the unit the line concerns. It stays null until set.
 		/// </summary>
-		private string _UnitName;
-		private string _ReliefAmountAboveLimit;
-		private string _ReliefAmountWithinLimit;
-		private string _Total;
+		private string _SZDWMC;
+		private string _ZJ;
+		private string _ZZJEFGYXJZ;
+		private string _ZZJEGYXJZ;
 
-		public string ProvisionalDeductionLimit
+		public string ASSGDDKCXE
 		{
-			get { return _ProvisionalDeductionLimit; }
+			get { return _ASSGDDKCXE; }
 			set
 			{
-				_ProvisionalDeductionLimit = value;
-				RaisePropertyChanged("ProvisionalDeductionLimit");
+				_ASSGDDKCXE = value;
+				RaisePropertyChanged("ASSGDDKCXE");
 			}
 		}
-		public string LineNumber
+		public string HC
 		{
-			get { return _LineNumber; }
+			get { return _HC; }
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged("LineNumber");
+				_HC = value;
+				RaisePropertyChanged("HC");
 			}
 		}
 		public Nullable<Int32> ID
@@ -69,13 +69,13 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("NSTZJE");
 			}
 		}
-		public string AdjustmentAmountAboveLimit
+		public string NSTZJEGYXJZ
 		{
-			get { return _AdjustmentAmountAboveLimit; }
+			get { return _NSTZJEGYXJZ; }
 			set
 			{
-				_AdjustmentAmountAboveLimit = value;
-				RaisePropertyChanged("AdjustmentAmountAboveLimit");
+				_NSTZJEGYXJZ = value;
+				RaisePropertyChanged("NSTZJEGYXJZ");
 			}
 		}
 		public string SSJE
@@ -87,40 +87,40 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("SSJE");
 			}
 		}
-		public string UnitName
+		public string SZDWMC
 		{
-			get { return _UnitName; }
+			get { return _SZDWMC; }
 			set
 			{
-				_UnitName = value;
-				RaisePropertyChanged("UnitName");
+				_SZDWMC = value;
+				RaisePropertyChanged("SZDWMC");
 			}
 		}
-		public string ReliefAmountAboveLimit
+		public string ZJ
 		{
-			get { return _ReliefAmountAboveLimit; }
+			get { return _ZJ; }
 			set
 			{
-				_ReliefAmountAboveLimit = value;
-				RaisePropertyChanged("ReliefAmountAboveLimit");
+				_ZJ = value;
+				RaisePropertyChanged("ZJ");
 			}
 		}
-		public string ReliefAmountWithinLimit
+		public string ZZJEFGYXJZ
 		{
-			get { return _ReliefAmountWithinLimit; }
+			get { return _ZZJEFGYXJZ; }
 			set
 			{
-				_ReliefAmountWithinLimit = value;
-				RaisePropertyChanged("ReliefAmountWithinLimit");
+				_ZZJEFGYXJZ = value;
+				RaisePropertyChanged("ZZJEFGYXJZ");
 			}
 		}
-		public string Total
+		public string ZZJEGYXJZ
 		{
-			get { return _Total; }
+			get { return _ZZJEGYXJZ; }
 			set
 			{
-				_Total = value;
-				RaisePropertyChanged("Total");
+				_ZZJEGYXJZ = value;
+				RaisePropertyChanged("ZZJEGYXJZ");
 			}
 		}
 	}

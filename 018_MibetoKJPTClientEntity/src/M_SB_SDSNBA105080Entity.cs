@@ -16,24 +16,24 @@ namespace Mibeto.KJPT.ClientEntity
 		/// checks them, so an empty or non-numeric value is stored as is, and any arithmetic must
 		/// handle it.
 		/// </summary>
-		private string _CurrentYearTaxableAmount;
-		private string _CurrentYearAdjustmentAmount;
-		private string _FixedAssetTaxableAmount;
-		private string _LineNumber;
+		private string _BNJSZJE;
+		private string _BNZJTXE;
+		private string _GDZCJSZJE;
+		private string _HC;
 		/// <summary>
-		/// Id is nullable, so a record can exist and be serialized without one. Code that reads Id
+		/// ID is nullable, so a record can exist and be serialized without one. Code that reads ID
 		/// must handle null.
 		/// </summary>
-		private Nullable<Int32> _Id;
-		private string _Amount;
-		private string _CumulativeDeclaredAdjustment;
-		private string _CumulativeAdditionalAdjustment;
-		private string _AdjustmentReason;
-		private string _ItemName;
-		private string _AssetDepreciationDeduction;
-		private string _AssetReversalAmount;
-		private string _AdjustmentBalance;
-		private string _Remark;
+		private Nullable<Int32> _ID;
+		private string _JE;
+		private string _LJZJTXESSJE;
+		private string _LJZJTXEZZJE;
+		private string _TZYY;
+		private string _XM;
+		private string _ZCJSJC;
+		private string _ZCZZJE;
+		private string _ZJ;
+		private string _ZJTXE;
         #endregion
         #region 构造函数
         /// <summary>
@@ -48,233 +48,233 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 本年计税金额
 		/// </summary>
 		[DataMember]
-		public string CurrentYearTaxableAmount
+		public string BNJSZJE
 		{
 			get
 			{
-				return _CurrentYearTaxableAmount;
+				return _BNJSZJE;
 			}
 			// The setter never compares the new value with the old one. Assigning the same value
 			// still raises a change notification.
 			set
 			{
-				_CurrentYearTaxableAmount = value;
+				_BNJSZJE = value;
 				// The lambda form lets the compiler check the property name. A renamed property
 				// keeps notifying bound screens under its new name.
-				RaisePropertyChanged(()=>CurrentYearTaxableAmount);
+				RaisePropertyChanged(()=>BNJSZJE);
 			}
 		}
 				/// <summary>
 		/// 本年调整金额
 		/// </summary>
 		[DataMember]
-		public string CurrentYearAdjustmentAmount
+		public string BNZJTXE
 		{
 			get
 			{
-				return _CurrentYearAdjustmentAmount;
+				return _BNZJTXE;
 			}
 			set
 			{
-				_CurrentYearAdjustmentAmount = value;
-				RaisePropertyChanged(()=>CurrentYearAdjustmentAmount);
+				_BNZJTXE = value;
+				RaisePropertyChanged(()=>BNZJTXE);
 			}
 		}
 				/// <summary>
 		/// 固定资产计税金额
 		/// </summary>
 		[DataMember]
-		public string FixedAssetTaxableAmount
+		public string GDZCJSZJE
 		{
 			get
 			{
-				return _FixedAssetTaxableAmount;
+				return _GDZCJSZJE;
 			}
 			set
 			{
-				_FixedAssetTaxableAmount = value;
-				RaisePropertyChanged(()=>FixedAssetTaxableAmount);
+				_GDZCJSZJE = value;
+				RaisePropertyChanged(()=>GDZCJSZJE);
 			}
 		}
 				/// <summary>
 		/// 行次
 		/// </summary>
 		[DataMember]
-		public string LineNumber
+		public string HC
 		{
 			get
 			{
-				return _LineNumber;
+				return _HC;
 			}
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged(()=>LineNumber);
+				_HC = value;
+				RaisePropertyChanged(()=>HC);
 			}
 		}
 				/// <summary>
 		/// ID
 		/// </summary>
 		[DataMember]
-		public Nullable<Int32> Id
+		public Nullable<Int32> ID
 		{
 			get
 			{
-				return _Id;
+				return _ID;
 			}
 			set
 			{
-				_Id = value;
-				RaisePropertyChanged(()=>Id);
+				_ID = value;
+				RaisePropertyChanged(()=>ID);
 			}
 		}
 				/// <summary>
 		/// 金额
 		/// </summary>
 		[DataMember]
-		public string Amount
+		public string JE
 		{
 			get
 			{
-				return _Amount;
+				return _JE;
 			}
 			set
 			{
-				// Amount has no link to the other amount fields. Nothing keeps it in step with
+				// JE has no link to the other amount fields. Nothing keeps it in step with
 				// them when they change.
-				_Amount = value;
-				RaisePropertyChanged(()=>Amount);
+				_JE = value;
+				RaisePropertyChanged(()=>JE);
 			}
 		}
 				/// <summary>
 		/// 累计调整金额（申报）
 		/// </summary>
 		[DataMember]
-		public string CumulativeDeclaredAdjustment
+		public string LJZJTXESSJE
 		{
 			get
 			{
-				return _CumulativeDeclaredAdjustment;
+				return _LJZJTXESSJE;
 			}
 			set
 			{
-				_CumulativeDeclaredAdjustment = value;
-				RaisePropertyChanged(()=>CumulativeDeclaredAdjustment);
+				_LJZJTXESSJE = value;
+				RaisePropertyChanged(()=>LJZJTXESSJE);
 			}
 		}
 				/// <summary>
 		/// 累计调整金额（增加）
 		/// </summary>
 		[DataMember]
-		public string CumulativeAdditionalAdjustment
+		public string LJZJTXEZZJE
 		{
 			get
 			{
-				return _CumulativeAdditionalAdjustment;
+				return _LJZJTXEZZJE;
 			}
 			set
 			{
-				_CumulativeAdditionalAdjustment = value;
-				RaisePropertyChanged(()=>CumulativeAdditionalAdjustment);
+				_LJZJTXEZZJE = value;
+				RaisePropertyChanged(()=>LJZJTXEZZJE);
 			}
 		}
 				/// <summary>
 		/// 调整原因
 		/// </summary>
 		[DataMember]
-		public string AdjustmentReason
+		public string TZYY
 		{
 			get
 			{
-				return _AdjustmentReason;
+				return _TZYY;
 			}
 			set
 			{
-				_AdjustmentReason = value;
-				RaisePropertyChanged(()=>AdjustmentReason);
+				_TZYY = value;
+				RaisePropertyChanged(()=>TZYY);
 			}
 		}
 				/// <summary>
 		/// 项目
 		/// </summary>
 		[DataMember]
-		public string ItemName
+		public string XM
 		{
 			get
 			{
-				return _ItemName;
+				return _XM;
 			}
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged(()=>ItemName);
+				_XM = value;
+				RaisePropertyChanged(()=>XM);
 			}
 		}
 				/// <summary>
 		/// 资产折旧扣除
 		/// </summary>
 		[DataMember]
-		public string AssetDepreciationDeduction
+		public string ZCJSJC
 		{
 			get
 			{
-				return _AssetDepreciationDeduction;
+				return _ZCJSJC;
 			}
 			set
 			{
-				_AssetDepreciationDeduction = value;
-				RaisePropertyChanged(()=>AssetDepreciationDeduction);
+				_ZCJSJC = value;
+				RaisePropertyChanged(()=>ZCJSJC);
 			}
 		}
 				/// <summary>
 		/// 资产转回金额
 		/// </summary>
 		[DataMember]
-		public string AssetReversalAmount
+		public string ZCZZJE
 		{
 			get
 			{
-				return _AssetReversalAmount;
+				return _ZCZZJE;
 			}
 			set
 			{
-				_AssetReversalAmount = value;
-				RaisePropertyChanged(()=>AssetReversalAmount);
+				_ZCZZJE = value;
+				RaisePropertyChanged(()=>ZCZZJE);
 			}
 		}
 				/// <summary>
 		/// 调整余额
 		/// </summary>
 		[DataMember]
-		public string AdjustmentBalance
+		public string ZJ
 		{
 			get
 			{
-				return _AdjustmentBalance;
+				return _ZJ;
 			}
 			set
 			{
-				// AdjustmentBalance is stored, not derived. It is not recalculated from the
+				// ZJ is stored, not derived. It is not recalculated from the
 				// taxable, adjustment, deduction or reversal values, so whoever sets those must
 				// set this too.
-				_AdjustmentBalance = value;
-				RaisePropertyChanged(()=>AdjustmentBalance);
+				_ZJ = value;
+				RaisePropertyChanged(()=>ZJ);
 			}
 		}
 				/// <summary>
 		/// 备注
 		/// </summary>
 		[DataMember]
-		public string Remark
+		public string ZJTXE
 		{
 			get
 			{
-				return _Remark;
+				return _ZJTXE;
 			}
 			set
 			{
-				_Remark = value;
-				RaisePropertyChanged(()=>Remark);
+				_ZJTXE = value;
+				RaisePropertyChanged(()=>ZJTXE);
 			}
 		}
         	}

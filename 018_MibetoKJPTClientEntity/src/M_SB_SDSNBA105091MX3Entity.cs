@@ -12,26 +12,26 @@ namespace Mibeto.KJPT.ClientEntity
 
         #region 类本身的字段
 		/// <summary>
-		/// DisposalIncome, AllocatedIncome and ReductionDeduction are stored as text. None is
+		/// CZSR, PCSR and JSJC are stored as text. None is
 		/// parsed, and no figure is derived from another.
 		/// </summary>
-		private string _DisposalIncome;
-		private string _LineNumber;
+		private string _CZSR;
+		private string _HC;
 		/// <summary>
-		/// Id is nullable, and a record without one is still valid to serialize.
+		/// ID is nullable, and a record without one is still valid to serialize.
 		/// </summary>
-		private Nullable<Int32> _Id;
-		private string _ReductionDeduction;
+		private Nullable<Int32> _ID;
+		private string _JSJC;
 		/// <summary>
 		/// NSTZJE is not computed from the income or deduction fields. Changing those leaves it as
 		/// it was.
 		/// </summary>
 		private string _NSTZJE;
-		private string _AllocatedIncome;
+		private string _PCSR;
 		private string _SSJE;
-		private string _ItemName;
+		private string _XM;
 		private string _ZZJE;
-		private string _Remark;
+		private string _ZJ;
         #endregion
         #region 构造函数
         /// <summary>
@@ -46,66 +46,66 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 处置收入
 		/// </summary>
 		[DataMember]
-		public string DisposalIncome
+		public string CZSR
 		{
 			get
 			{
-				return _DisposalIncome;
+				return _CZSR;
 			}
 			// The setter notifies on every assignment without checking equality. Repeated
 			// identical writes still refresh bindings.
 			set
 			{
-				_DisposalIncome = value;
-				RaisePropertyChanged(()=>DisposalIncome);
+				_CZSR = value;
+				RaisePropertyChanged(()=>CZSR);
 			}
 		}
 				/// <summary>
 		/// 行次
 		/// </summary>
 		[DataMember]
-		public string LineNumber
+		public string HC
 		{
 			get
 			{
-				return _LineNumber;
+				return _HC;
 			}
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged(()=>LineNumber);
+				_HC = value;
+				RaisePropertyChanged(()=>HC);
 			}
 		}
 				/// <summary>
 		/// ID
 		/// </summary>
 		[DataMember]
-		public Nullable<Int32> Id
+		public Nullable<Int32> ID
 		{
 			get
 			{
-				return _Id;
+				return _ID;
 			}
 			set
 			{
-				_Id = value;
-				RaisePropertyChanged(()=>Id);
+				_ID = value;
+				RaisePropertyChanged(()=>ID);
 			}
 		}
 				/// <summary>
 		/// 减少扣除额
 		/// </summary>
 		[DataMember]
-		public string ReductionDeduction
+		public string JSJC
 		{
 			get
 			{
-				return _ReductionDeduction;
+				return _JSJC;
 			}
 			set
 			{
-				_ReductionDeduction = value;
-				RaisePropertyChanged(()=>ReductionDeduction);
+				_JSJC = value;
+				RaisePropertyChanged(()=>JSJC);
 			}
 		}
 				/// <summary>
@@ -128,16 +128,16 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 分配收入
 		/// </summary>
 		[DataMember]
-		public string AllocatedIncome
+		public string PCSR
 		{
 			get
 			{
-				return _AllocatedIncome;
+				return _PCSR;
 			}
 			set
 			{
-				_AllocatedIncome = value;
-				RaisePropertyChanged(()=>AllocatedIncome);
+				_PCSR = value;
+				RaisePropertyChanged(()=>PCSR);
 			}
 		}
 				/// <summary>
@@ -160,16 +160,16 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 项目
 		/// </summary>
 		[DataMember]
-		public string ItemName
+		public string XM
 		{
 			get
 			{
-				return _ItemName;
+				return _XM;
 			}
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged(()=>ItemName);
+				_XM = value;
+				RaisePropertyChanged(()=>XM);
 			}
 		}
 				/// <summary>
@@ -192,16 +192,16 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 备注
 		/// </summary>
 		[DataMember]
-		public string Remark
+		public string ZJ
 		{
 			get
 			{
-				return _Remark;
+				return _ZJ;
 			}
 			set
 			{
-				_Remark = value;
-				RaisePropertyChanged(()=>Remark);
+				_ZJ = value;
+				RaisePropertyChanged(()=>ZJ);
 			}
 		}
         	}

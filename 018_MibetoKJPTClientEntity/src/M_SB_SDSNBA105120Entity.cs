@@ -11,20 +11,20 @@ namespace Mibeto.KJPT.ClientEntity
         {
 
         #region 类本身的字段
-		private string _LineNumber;
+		private string _HC;
 		/// <summary>
-		/// Id may be null. Nothing in this type assigns it.
+		/// ID may be null. Nothing in this type assigns it.
 		/// </summary>
-		private Nullable<Int32> _Id;
+		private Nullable<Int32> _ID;
 		/// <summary>
 		/// NSTZJE, SSJE and ZZJE are separate strings. No relationship between them is enforced
 		/// here.
 		/// </summary>
 		private string _NSTZJE;
 		private string _SSJE;
-		private string _ItemName;
+		private string _XM;
 		private string _ZZJE;
-		private string _Remark;
+		private string _ZJ;
         #endregion
         #region 构造函数
         /// <summary>
@@ -39,32 +39,32 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 行次
 		/// </summary>
 		[DataMember]
-		public string LineNumber
+		public string HC
 		{
 			get
 			{
-				return _LineNumber;
+				return _HC;
 			}
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged(()=>LineNumber);
+				_HC = value;
+				RaisePropertyChanged(()=>HC);
 			}
 		}
 				/// <summary>
 		/// ID
 		/// </summary>
 		[DataMember]
-		public Nullable<Int32> Id
+		public Nullable<Int32> ID
 		{
 			get
 			{
-				return _Id;
+				return _ID;
 			}
 			set
 			{
-				_Id = value;
-				RaisePropertyChanged(()=>Id);
+				_ID = value;
+				RaisePropertyChanged(()=>ID);
 			}
 		}
 				/// <summary>
@@ -104,16 +104,16 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 项目
 		/// </summary>
 		[DataMember]
-		public string ItemName
+		public string XM
 		{
 			get
 			{
-				return _ItemName;
+				return _XM;
 			}
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged(()=>ItemName);
+				_XM = value;
+				RaisePropertyChanged(()=>XM);
 			}
 		}
 				/// <summary>
@@ -136,16 +136,16 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 备注
 		/// </summary>
 		[DataMember]
-		public string Remark
+		public string ZJ
 		{
 			get
 			{
-				return _Remark;
+				return _ZJ;
 			}
 			set
 			{
-				_Remark = value;
-				RaisePropertyChanged(()=>Remark);
+				_ZJ = value;
+				RaisePropertyChanged(()=>ZJ);
 			}
 		}
         	}

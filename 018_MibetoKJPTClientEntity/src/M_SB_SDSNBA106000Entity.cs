@@ -11,39 +11,39 @@ namespace Mibeto.KJPT.ClientEntity
         {
 
         #region 类本身的字段
-		private string _CurrentYearPriorLossDeductible;
-		private string _CurrentPeriodDeductibleAmount;
-		private string _TransferredDeductibleAmount;
-		private string _LineNumber;
+		private string _BNSJMBDYQNDKSE;
+		private string _DNKMBDKSE;
+		private string _HBFLZRKMBDKSE;
+		private string _HC;
 		/// <summary>
-		/// Total is stored, not summed. It does not follow changes to the year columns or the
+		/// HJ is stored, not summed. It does not follow changes to the year columns or the
 		/// deductible amounts.
 		/// </summary>
-		private string _Total;
+		private string _HJ;
 		/// <summary>
-		/// Id is nullable, and a record without one still serializes.
+		/// ID is nullable, and a record without one still serializes.
 		/// </summary>
-		private Nullable<Int32> _Id;
+		private Nullable<Int32> _ID;
 		/// <summary>
-		/// CarryForwardDeductibleAmount is not derived from the income, loss or deduction fields.
+		/// KJZYHNDMBDKSE is not derived from the income, loss or deduction fields.
 		/// It must be set together with them.
 		/// </summary>
-		private string _CarryForwardDeductibleAmount;
+		private string _KJZYHNDMBDKSE;
 		/// <summary>
-		/// Year is held as a string, so no date or range validation happens here.
+		/// ND is held as a string, so no date or range validation happens here.
 		/// </summary>
-		private string _Year;
-		private string _AdjustedTaxableIncome;
+		private string _ND;
+		private string _NSTZHSD;
 		/// <summary>
 		/// The prior-year columns mix abbreviated names (QYIND, QERND, QSIND) with one spelled out
-		/// (ThirdPriorYearAmount). Each is matched by its own name in serialization and bindings.
+		/// (QSANND). Each is matched by its own name in serialization and bindings.
 		/// </summary>
 		private string _QERND;
-		private string _ThirdPriorYearAmount;
+		private string _QSANND;
 		private string _QSIND;
 		private string _QYIND;
-		private string _ItemName;
-		private string _Remark;
+		private string _XM;
+		private string _ZJ;
         #endregion
         #region 构造函数
         /// <summary>
@@ -58,146 +58,146 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 本年实际弥补的以前年度亏损额
 		/// </summary>
 		[DataMember]
-		public string CurrentYearPriorLossDeductible
+		public string BNSJMBDYQNDKSE
 		{
 			get
 			{
-				return _CurrentYearPriorLossDeductible;
+				return _BNSJMBDYQNDKSE;
 			}
 			set
 			{
-				_CurrentYearPriorLossDeductible = value;
-				RaisePropertyChanged(()=>CurrentYearPriorLossDeductible);
+				_BNSJMBDYQNDKSE = value;
+				RaisePropertyChanged(()=>BNSJMBDYQNDKSE);
 			}
 		}
 				/// <summary>
 		/// 当年可弥补的亏损额
 		/// </summary>
 		[DataMember]
-		public string CurrentPeriodDeductibleAmount
+		public string DNKMBDKSE
 		{
 			get
 			{
-				return _CurrentPeriodDeductibleAmount;
+				return _DNKMBDKSE;
 			}
 			set
 			{
-				_CurrentPeriodDeductibleAmount = value;
-				RaisePropertyChanged(()=>CurrentPeriodDeductibleAmount);
+				_DNKMBDKSE = value;
+				RaisePropertyChanged(()=>DNKMBDKSE);
 			}
 		}
 				/// <summary>
 		/// 合并分立转入可弥补的亏损额
 		/// </summary>
 		[DataMember]
-		public string TransferredDeductibleAmount
+		public string HBFLZRKMBDKSE
 		{
 			get
 			{
-				return _TransferredDeductibleAmount;
+				return _HBFLZRKMBDKSE;
 			}
 			set
 			{
-				_TransferredDeductibleAmount = value;
-				RaisePropertyChanged(()=>TransferredDeductibleAmount);
+				_HBFLZRKMBDKSE = value;
+				RaisePropertyChanged(()=>HBFLZRKMBDKSE);
 			}
 		}
 				/// <summary>
 		/// 行次
 		/// </summary>
 		[DataMember]
-		public string LineNumber
+		public string HC
 		{
 			get
 			{
-				return _LineNumber;
+				return _HC;
 			}
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged(()=>LineNumber);
+				_HC = value;
+				RaisePropertyChanged(()=>HC);
 			}
 		}
 				/// <summary>
 		/// 合计
 		/// </summary>
 		[DataMember]
-		public string Total
+		public string HJ
 		{
 			get
 			{
-				return _Total;
+				return _HJ;
 			}
-			// Setting Total raises a notification but triggers no recalculation elsewhere in this
+			// Setting HJ raises a notification but triggers no recalculation elsewhere in this
 			// type.
 			set
 			{
-				_Total = value;
-				RaisePropertyChanged(()=>Total);
+				_HJ = value;
+				RaisePropertyChanged(()=>HJ);
 			}
 		}
 				/// <summary>
 		/// ID
 		/// </summary>
 		[DataMember]
-		public Nullable<Int32> Id
+		public Nullable<Int32> ID
 		{
 			get
 			{
-				return _Id;
+				return _ID;
 			}
 			set
 			{
-				_Id = value;
-				RaisePropertyChanged(()=>Id);
+				_ID = value;
+				RaisePropertyChanged(()=>ID);
 			}
 		}
 				/// <summary>
 		/// 可结转以后年度弥补的亏损额
 		/// </summary>
 		[DataMember]
-		public string CarryForwardDeductibleAmount
+		public string KJZYHNDMBDKSE
 		{
 			get
 			{
-				return _CarryForwardDeductibleAmount;
+				return _KJZYHNDMBDKSE;
 			}
 			set
 			{
-				_CarryForwardDeductibleAmount = value;
-				RaisePropertyChanged(()=>CarryForwardDeductibleAmount);
+				_KJZYHNDMBDKSE = value;
+				RaisePropertyChanged(()=>KJZYHNDMBDKSE);
 			}
 		}
 				/// <summary>
 		/// 年度
 		/// </summary>
 		[DataMember]
-		public string Year
+		public string ND
 		{
 			get
 			{
-				return _Year;
+				return _ND;
 			}
 			set
 			{
-				_Year = value;
-				RaisePropertyChanged(()=>Year);
+				_ND = value;
+				RaisePropertyChanged(()=>ND);
 			}
 		}
 				/// <summary>
 		/// 纳税调整后所得
 		/// </summary>
 		[DataMember]
-		public string AdjustedTaxableIncome
+		public string NSTZHSD
 		{
 			get
 			{
-				return _AdjustedTaxableIncome;
+				return _NSTZHSD;
 			}
 			set
 			{
-				_AdjustedTaxableIncome = value;
-				RaisePropertyChanged(()=>AdjustedTaxableIncome);
+				_NSTZHSD = value;
+				RaisePropertyChanged(()=>NSTZHSD);
 			}
 		}
 				/// <summary>
@@ -220,16 +220,16 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 前三年度
 		/// </summary>
 		[DataMember]
-		public string ThirdPriorYearAmount
+		public string QSANND
 		{
 			get
 			{
-				return _ThirdPriorYearAmount;
+				return _QSANND;
 			}
 			set
 			{
-				_ThirdPriorYearAmount = value;
-				RaisePropertyChanged(()=>ThirdPriorYearAmount);
+				_QSANND = value;
+				RaisePropertyChanged(()=>QSANND);
 			}
 		}
 				/// <summary>
@@ -268,32 +268,32 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 项目
 		/// </summary>
 		[DataMember]
-		public string ItemName
+		public string XM
 		{
 			get
 			{
-				return _ItemName;
+				return _XM;
 			}
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged(()=>ItemName);
+				_XM = value;
+				RaisePropertyChanged(()=>XM);
 			}
 		}
 				/// <summary>
 		/// 备注
 		/// </summary>
 		[DataMember]
-		public string Remark
+		public string ZJ
 		{
 			get
 			{
-				return _Remark;
+				return _ZJ;
 			}
 			set
 			{
-				_Remark = value;
-				RaisePropertyChanged(()=>Remark);
+				_ZJ = value;
+				RaisePropertyChanged(()=>ZJ);
 			}
 		}
         	}

@@ -8,86 +8,86 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA107013Entity : BaseEntity
     {
-        private string _RowNumber;
+        private string _HC;
 
-        public string RowNumber
+        public string HC
         {
             get
             {
-                return _RowNumber;
+                return _HC;
             }
 
             set
             {
-                _RowNumber = value;
-                this.RaisePropertyChanged("RowNumber");
+                _HC = value;
+                this.RaisePropertyChanged("HC");
             }
         }
 
-        private int? _RecordId;
+        private int? _ID;
 
-        public int? RecordId
+        public int? ID
         {
             get
             {
-                return _RecordId;
+                return _ID;
             }
 
             set
             {
-                _RecordId = value;
-                this.RaisePropertyChanged("RecordId");
+                _ID = value;
+                this.RaisePropertyChanged("ID");
             }
         }
 
         /// <summary>
         /// Text, not a number, so a blank or malformed amount is kept as given.
         /// </summary>
-        private string _Amount;
+        private string _JE;
 
-        public string Amount
+        public string JE
         {
             get
             {
-                return _Amount;
+                return _JE;
             }
 
             set
             {
-                _Amount = value;
-                this.RaisePropertyChanged("Amount");
+                _JE = value;
+                this.RaisePropertyChanged("JE");
             }
         }
 
-        private string _ItemName;
+        private string _XM;
 
-        public string ItemName
+        public string XM
         {
             get
             {
-                return _ItemName;
+                return _XM;
             }
 
             set
             {
-                _ItemName = value;
-                this.RaisePropertyChanged("ItemName");
+                _XM = value;
+                this.RaisePropertyChanged("XM");
             }
         }
 
-        private string _Remarks;
+        private string _ZJ;
 
-        public string Remarks
+        public string ZJ
         {
             get
             {
-                return _Remarks;
+                return _ZJ;
             }
 
             set
             {
-                _Remarks = value;
-                this.RaisePropertyChanged("Remarks");
+                _ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

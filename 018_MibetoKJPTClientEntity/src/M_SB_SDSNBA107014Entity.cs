@@ -8,369 +8,369 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA107014Entity : BaseEntity
     {
-        private string _CurrentYearDeductibleAmount;
+        private string _BNXCWXZCDJE;
 
-        public string CurrentYearDeductibleAmount
+        public string BNXCWXZCDJE
         {
             get
             {
-                return _CurrentYearDeductibleAmount;
+                return _BNXCWXZCDJE;
             }
 
             set
             {
-                _CurrentYearDeductibleAmount = value;
-                this.RaisePropertyChanged("CurrentYearDeductibleAmount");
+                _BNXCWXZCDJE = value;
+                this.RaisePropertyChanged("BNXCWXZCDJE");
             }
         }
 
-        private string _CurrentYearDepreciationAmount;
+        private string _BNXCWXZCDJJTXE;
 
-        public string CurrentYearDepreciationAmount
+        public string BNXCWXZCDJJTXE
         {
             get
             {
-                return _CurrentYearDepreciationAmount;
+                return _BNXCWXZCDJJTXE;
             }
 
             set
             {
-                _CurrentYearDepreciationAmount = value;
-                this.RaisePropertyChanged("CurrentYearDepreciationAmount");
+                _BNXCWXZCDJJTXE = value;
+                this.RaisePropertyChanged("BNXCWXZCDJJTXE");
             }
         }
 
-        private string _CurrentYearDevelopmentDeductionSubtotal;
+        private string _BNYFFYJJKCSEHJ;
 
         /// <summary>
         /// Plain stored text. The class never adds up the deduction columns to produce it.
         /// </summary>
-        public string CurrentYearDevelopmentDeductionSubtotal
+        public string BNYFFYJJKCSEHJ
         {
             get
             {
-                return _CurrentYearDevelopmentDeductionSubtotal;
+                return _BNYFFYJJKCSEHJ;
             }
 
             set
             {
-                _CurrentYearDevelopmentDeductionSubtotal = value;
-                this.RaisePropertyChanged("CurrentYearDevelopmentDeductionSubtotal");
+                _BNYFFYJJKCSEHJ = value;
+                this.RaisePropertyChanged("BNYFFYJJKCSEHJ");
             }
         }
 
-        private string _RowNumber;
+        private string _HC;
 
-        public string RowNumber
+        public string HC
         {
             get
             {
-                return _RowNumber;
+                return _HC;
             }
 
             set
             {
-                _RowNumber = value;
-                this.RaisePropertyChanged("RowNumber");
+                _HC = value;
+                this.RaisePropertyChanged("HC");
             }
         }
 
         /// <summary>
         /// Nullable, so a row not yet given an id is told apart from an id of zero.
         /// </summary>
-        private int? _RecordId;
+        private int? _ID;
 
-        public int? RecordId
+        public int? ID
         {
             get
             {
-                return _RecordId;
+                return _ID;
             }
 
             set
             {
-                _RecordId = value;
-                this.RaisePropertyChanged("RecordId");
+                _ID = value;
+                this.RaisePropertyChanged("ID");
             }
         }
 
-        private string _CurrentYearUsedAmount;
+        private string _JRBNSYDJE;
 
-        public string CurrentYearUsedAmount
+        public string JRBNSYDJE
         {
             get
             {
-                return _CurrentYearUsedAmount;
+                return _JRBNSYDJE;
             }
 
             set
             {
-                _CurrentYearUsedAmount = value;
-                this.RaisePropertyChanged("CurrentYearUsedAmount");
+                _JRBNSYDJE = value;
+                this.RaisePropertyChanged("JRBNSYDJE");
             }
         }
 
-        private string _CurrentYearAmortizedDeduction;
+        private string _JRBNYFYJJKCE;
 
-        public string CurrentYearAmortizedDeduction
+        public string JRBNYFYJJKCE
         {
             get
             {
-                return _CurrentYearAmortizedDeduction;
+                return _JRBNYFYJJKCE;
             }
 
             set
             {
-                _CurrentYearAmortizedDeduction = value;
-                this.RaisePropertyChanged("CurrentYearAmortizedDeduction");
+                _JRBNYFYJJKCE = value;
+                this.RaisePropertyChanged("JRBNYFYJJKCE");
             }
         }
 
-        private string _DeductibleDevelopmentExpenseTotal;
+        private string _KJJKCDYFFYHJ;
 
         /// <summary>
         /// Set from outside like the other totals. Changing a component field does not update it or
         /// raise its notification.
         /// </summary>
-        public string DeductibleDevelopmentExpenseTotal
+        public string KJJKCDYFFYHJ
         {
             get
             {
-                return _DeductibleDevelopmentExpenseTotal;
+                return _KJJKCDYFFYHJ;
             }
 
             set
             {
-                _DeductibleDevelopmentExpenseTotal = value;
-                this.RaisePropertyChanged("DeductibleDevelopmentExpenseTotal");
+                _KJJKCDYFFYHJ = value;
+                this.RaisePropertyChanged("KJJKCDYFFYHJ");
             }
         }
 
-        private string _UnqualifiedDevelopmentCost;
+        private string _KTKFJSDXCSYFXYYZDLCSYF;
 
-        public string UnqualifiedDevelopmentCost
+        public string KTKFJSDXCSYFXYYZDLCSYF
         {
             get
             {
-                return _UnqualifiedDevelopmentCost;
+                return _KTKFJSDXCSYFXYYZDLCSYF;
             }
 
             set
             {
-                _UnqualifiedDevelopmentCost = value;
-                this.RaisePropertyChanged("UnqualifiedDevelopmentCost");
+                _KTKFJSDXCSYFXYYZDLCSYF = value;
+                this.RaisePropertyChanged("KTKFJSDXCSYFXYYZDLCSYF");
             }
         }
 
-        private string _AnnualDevelopmentExpenseTotal;
+        private string _NDYFFYHJ;
 
         /// <summary>
         /// No notification is raised for this total when any expense line changes. Only its own
         /// setter notifies.
         /// </summary>
-        public string AnnualDevelopmentExpenseTotal
+        public string NDYFFYHJ
         {
             get
             {
-                return _AnnualDevelopmentExpenseTotal;
+                return _NDYFFYHJ;
             }
 
             set
             {
-                _AnnualDevelopmentExpenseTotal = value;
-                this.RaisePropertyChanged("AnnualDevelopmentExpenseTotal");
+                _NDYFFYHJ = value;
+                this.RaisePropertyChanged("NDYFFYHJ");
             }
         }
 
-        private string _ActualDevelopmentExpense;
+        private string _SJDZHFYFY;
 
-        public string ActualDevelopmentExpense
+        public string SJDZHFYFY
         {
             get
             {
-                return _ActualDevelopmentExpense;
+                return _SJDZHFYFY;
             }
 
             set
             {
-                _ActualDevelopmentExpense = value;
-                this.RaisePropertyChanged("ActualDevelopmentExpense");
+                _SJDZHFYFY = value;
+                this.RaisePropertyChanged("SJDZHFYFY");
             }
         }
 
-        private string _IntangibleAssetAmortization;
+        private string _WXZCJJTXE;
 
-        public string IntangibleAssetAmortization
+        public string WXZCJJTXE
         {
             get
             {
-                return _IntangibleAssetAmortization;
+                return _WXZCJJTXE;
             }
 
             set
             {
-                _IntangibleAssetAmortization = value;
-                this.RaisePropertyChanged("IntangibleAssetAmortization");
+                _WXZCJJTXE = value;
+                this.RaisePropertyChanged("WXZCJJTXE");
             }
         }
 
-        private string _ResearchAchievementExpense;
+        private string _YFCGLZPSYSJDFY;
 
-        public string ResearchAchievementExpense
+        public string YFCGLZPSYSJDFY
         {
             get
             {
-                return _ResearchAchievementExpense;
+                return _YFCGLZPSYSJDFY;
             }
 
             set
             {
-                _ResearchAchievementExpense = value;
-                this.RaisePropertyChanged("ResearchAchievementExpense");
+                _YFCGLZPSYSJDFY = value;
+                this.RaisePropertyChanged("YFCGLZPSYSJDFY");
             }
         }
 
-        private string _ResearchReturnedCapitalExpense;
+        private string _YFHDZJXHDCLRLHDLFY;
 
-        public string ResearchReturnedCapitalExpense
+        public string YFHDZJXHDCLRLHDLFY
         {
             get
             {
-                return _ResearchReturnedCapitalExpense;
+                return _YFHDZJXHDCLRLHDLFY;
             }
 
             set
             {
-                _ResearchReturnedCapitalExpense = value;
-                this.RaisePropertyChanged("ResearchReturnedCapitalExpense");
+                _YFHDZJXHDCLRLHDLFY = value;
+                this.RaisePropertyChanged("YFHDZJXHDCLRLHDLFY");
             }
         }
 
-        private string _ResearchProjectName;
+        private string _YFXM;
 
-        public string ResearchProjectName
+        public string YFXM
         {
             get
             {
-                return _ResearchProjectName;
+                return _YFXM;
             }
 
             set
             {
-                _ResearchProjectName = value;
-                this.RaisePropertyChanged("ResearchProjectName");
+                _YFXM = value;
+                this.RaisePropertyChanged("YFXM");
             }
         }
 
-        private string _ExpectedNextYearAmortization;
+        private string _YQNDXCWXZCDJJTXE;
 
-        public string ExpectedNextYearAmortization
+        public string YQNDXCWXZCDJJTXE
         {
             get
             {
-                return _ExpectedNextYearAmortization;
+                return _YQNDXCWXZCDJJTXE;
             }
 
             set
             {
-                _ExpectedNextYearAmortization = value;
-                this.RaisePropertyChanged("ExpectedNextYearAmortization");
+                _YQNDXCWXZCDJJTXE = value;
+                this.RaisePropertyChanged("YQNDXCWXZCDJJTXE");
             }
         }
 
-        private string _ProductionExpenseAccrual;
+        private string _ZJ;
 
-        public string ProductionExpenseAccrual
+        public string ZJ
         {
             get
             {
-                return _ProductionExpenseAccrual;
+                return _ZJ;
             }
 
             set
             {
-                _ProductionExpenseAccrual = value;
-                this.RaisePropertyChanged("ProductionExpenseAccrual");
+                _ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 
-        private string _SubsidiaryTransferExpense;
+        private string _ZJCPDYGFYYPYJJYBCSGZF;
 
-        public string SubsidiaryTransferExpense
+        public string ZJCPDYGFYYPYJJYBCSGZF
         {
             get
             {
-                return _SubsidiaryTransferExpense;
+                return _ZJCPDYGFYYPYJJYBCSGZF;
             }
 
             set
             {
-                _SubsidiaryTransferExpense = value;
-                this.RaisePropertyChanged("SubsidiaryTransferExpense");
+                _ZJCPDYGFYYPYJJYBCSGZF = value;
+                this.RaisePropertyChanged("ZJCPDYGFYYPYJJYBCSGZF");
             }
         }
 
-        private string _GeneralAssetDepreciationExpense;
+        private string _ZJCSDBQYZZRYFY;
 
-        public string GeneralAssetDepreciationExpense
+        public string ZJCSDBQYZZRYFY
         {
             get
             {
-                return _GeneralAssetDepreciationExpense;
+                return _ZJCSDBQYZZRYFY;
             }
 
             set
             {
-                _GeneralAssetDepreciationExpense = value;
-                this.RaisePropertyChanged("GeneralAssetDepreciationExpense");
+                _ZJCSDBQYZZRYFY = value;
+                this.RaisePropertyChanged("ZJCSDBQYZZRYFY");
             }
         }
 
-        private string _GeneralAssetAllocationFee;
+        private string _ZMYYYFHDDYGWXZCTXF;
 
-        public string GeneralAssetAllocationFee
+        public string ZMYYYFHDDYGWXZCTXF
         {
             get
             {
-                return _GeneralAssetAllocationFee;
+                return _ZMYYYFHDDYGWXZCTXF;
             }
 
             set
             {
-                _GeneralAssetAllocationFee = value;
-                this.RaisePropertyChanged("GeneralAssetAllocationFee");
+                _ZMYYYFHDDYGWXZCTXF = value;
+                this.RaisePropertyChanged("ZMYYYFHDDYGWXZCTXF");
             }
         }
 
-        private string _OutsourcedResearchCostBase;
+        private string _ZMYYYFHDDZJFZLFYXWFF;
 
-        public string OutsourcedResearchCostBase
+        public string ZMYYYFHDDZJFZLFYXWFF
         {
             get
             {
-                return _OutsourcedResearchCostBase;
+                return _ZMYYYFHDDZJFZLFYXWFF;
             }
 
             set
             {
-                _OutsourcedResearchCostBase = value;
-                this.RaisePropertyChanged("OutsourcedResearchCostBase");
+                _ZMYYYFHDDZJFZLFYXWFF = value;
+                this.RaisePropertyChanged("ZMYYYFHDDZJFZLFYXWFF");
             }
         }
 
-        private string _Remarks;
+        private string _ZWBZSSRCLDCZXZJYYYFDBF;
 
-        public string Remarks
+        public string ZWBZSSRCLDCZXZJYYYFDBF
         {
             get
             {
-                return _Remarks;
+                return _ZWBZSSRCLDCZXZJYYYFDBF;
             }
 
             set
             {
-                _Remarks = value;
-                this.RaisePropertyChanged("Remarks");
+                _ZWBZSSRCLDCZXZJYYYFDBF = value;
+                this.RaisePropertyChanged("ZWBZSSRCLDCZXZJYYYFDBF");
             }
         }
     }

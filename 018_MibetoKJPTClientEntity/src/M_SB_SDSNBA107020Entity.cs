@@ -8,35 +8,35 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA107020Entity : BaseEntity
     {
-        private string _RowNumber;
+        private string _HC;
 
-        public string RowNumber
+        public string HC
         {
             get
             {
-                return _RowNumber;
+                return _HC;
             }
 
             set
             {
-                _RowNumber = value;
-                this.RaisePropertyChanged("RowNumber");
+                _HC = value;
+                this.RaisePropertyChanged("HC");
             }
         }
 
-        private int? _RecordId;
+        private int? _ID;
 
-        public int? RecordId
+        public int? ID
         {
             get
             {
-                return _RecordId;
+                return _ID;
             }
 
             set
             {
-                _RecordId = value;
-                this.RaisePropertyChanged("RecordId");
+                _ID = value;
+                this.RaisePropertyChanged("ID");
             }
         }
 
@@ -60,71 +60,71 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        private string _RelatedTaxFee;
+        private string _XGSF;
 
-        public string RelatedTaxFee
+        public string XGSF
         {
             get
             {
-                return _RelatedTaxFee;
+                return _XGSF;
             }
 
             set
             {
-                _RelatedTaxFee = value;
-                this.RaisePropertyChanged("RelatedTaxFee");
+                _XGSF = value;
+                this.RaisePropertyChanged("XGSF");
             }
         }
 
-        private string _ProjectName;
+        private string _XM;
 
-        public string ProjectName
+        public string XM
         {
             get
             {
-                return _ProjectName;
+                return _XM;
             }
 
             set
             {
-                _ProjectName = value;
-                this.RaisePropertyChanged("ProjectName");
+                _XM = value;
+                this.RaisePropertyChanged("XM");
             }
         }
 
-        private string _ProjectCost;
+        private string _XMCB;
 
-        public string ProjectCost
+        public string XMCB
         {
             get
             {
-                return _ProjectCost;
+                return _XMCB;
             }
 
             set
             {
-                _ProjectCost = value;
-                this.RaisePropertyChanged("ProjectCost");
+                _XMCB = value;
+                this.RaisePropertyChanged("XMCB");
             }
         }
 
         /// <summary>
-        /// Stored as given. This class does not work it out from ProjectIncome, ProjectCost or
-        /// RelatedTaxFee.
+        /// Stored as given. This class does not work it out from XMSR, XMCB or
+        /// XGSF.
         /// </summary>
-        private string _ProjectReductionAmount;
+        private string _XMJME;
 
-        public string ProjectReductionAmount
+        public string XMJME
         {
             get
             {
-                return _ProjectReductionAmount;
+                return _XMJME;
             }
 
             set
             {
-                _ProjectReductionAmount = value;
-                this.RaisePropertyChanged("ProjectReductionAmount");
+                _XMJME = value;
+                this.RaisePropertyChanged("XMJME");
             }
         }
 
@@ -144,51 +144,51 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        private string _ProjectIncome;
+        private string _XMSR;
 
-        public string ProjectIncome
+        public string XMSR
         {
             get
             {
-                return _ProjectIncome;
+                return _XMSR;
             }
 
             set
             {
-                _ProjectIncome = value;
-                this.RaisePropertyChanged("ProjectIncome");
+                _XMSR = value;
+                this.RaisePropertyChanged("XMSR");
             }
         }
 
-        private string _PrepaidExtractionFee;
+        private string _YFTQJFY;
 
-        public string PrepaidExtractionFee
+        public string YFTQJFY
         {
             get
             {
-                return _PrepaidExtractionFee;
+                return _YFTQJFY;
             }
 
             set
             {
-                _PrepaidExtractionFee = value;
-                this.RaisePropertyChanged("PrepaidExtractionFee");
+                _YFTQJFY = value;
+                this.RaisePropertyChanged("YFTQJFY");
             }
         }
 
-        private string _Remarks;
+        private string _ZJ;
 
-        public string Remarks
+        public string ZJ
         {
             get
             {
-                return _Remarks;
+                return _ZJ;
             }
 
             set
             {
-                _Remarks = value;
-                this.RaisePropertyChanged("Remarks");
+                _ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 

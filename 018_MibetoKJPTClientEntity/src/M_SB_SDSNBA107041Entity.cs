@@ -5,105 +5,105 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA107041Entity : BaseEntity
     {
-        private string _RowNumber;
+        private string _HC;
 
-        public string RowNumber
+        public string HC
         {
             get
             {
-                return _RowNumber;
+                return _HC;
             }
 
             set
             {
-                _RowNumber = value;
-                this.RaisePropertyChanged("RowNumber");
+                _HC = value;
+                this.RaisePropertyChanged("HC");
             }
         }
 
-        private int? _RecordId;
+        private int? _ID;
 
-        public int? RecordId
+        public int? ID
         {
             get
             {
-                return _RecordId;
+                return _ID;
             }
 
             set
             {
-                _RecordId = value;
-                this.RaisePropertyChanged("RecordId");
+                _ID = value;
+                this.RaisePropertyChanged("ID");
             }
         }
 
         /// <summary>
         /// Free text. A null or empty value is stored as given.
         /// </summary>
-        private string _ContentText;
+        private string _NR;
 
-        public string ContentText
+        public string NR
         {
             get
             {
-                return _ContentText;
+                return _NR;
             }
 
             set
             {
-                _ContentText = value;
-                this.RaisePropertyChanged("ContentText");
+                _NR = value;
+                this.RaisePropertyChanged("NR");
             }
         }
 
-        private string _ItemName;
+        private string _XM;
 
-        public string ItemName
+        public string XM
         {
             get
             {
-                return _ItemName;
+                return _XM;
             }
 
             set
             {
-                _ItemName = value;
-                this.RaisePropertyChanged("ItemName");
+                _XM = value;
+                this.RaisePropertyChanged("XM");
             }
         }
 
         /// <summary>
         /// Any string is accepted. The class limits it to no set of values.
         /// </summary>
-        private string _Indicator;
+        private string _ZB;
 
-        public string Indicator
+        public string ZB
         {
             get
             {
-                return _Indicator;
+                return _ZB;
             }
 
             set
             {
-                _Indicator = value;
-                this.RaisePropertyChanged("Indicator");
+                _ZB = value;
+                this.RaisePropertyChanged("ZB");
             }
         }
 
-        private string _Remarks;
+        private string _ZJ;
 
-        public string Remarks
+        public string ZJ
         {
             get
             {
-                return _Remarks;
+                return _ZJ;
             }
 
             set
             {
-                _Remarks = value;
-                this.RaisePropertyChanged("Remarks");
+                _ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 

@@ -8,138 +8,138 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA107050Entity : BaseEntity
     {
-        private string _CurrentYearTaxExemptAmount;
+        private string _BNDMQYNSE;
 
-        public string CurrentYearTaxExemptAmount
+        public string BNDMQYNSE
         {
             get
             {
-                return _CurrentYearTaxExemptAmount;
+                return _BNDMQYNSE;
             }
 
             set
             {
-                _CurrentYearTaxExemptAmount = value;
-                this.RaisePropertyChanged("CurrentYearTaxExemptAmount");
+                _BNDMQYNSE = value;
+                this.RaisePropertyChanged("BNDMQYNSE");
             }
         }
 
-        private string _CurrentYearDeductibleTax;
+        private string _BNKDMSE;
 
-        public string CurrentYearDeductibleTax
+        public string BNKDMSE
         {
             get
             {
-                return _CurrentYearDeductibleTax;
+                return _BNKDMSE;
             }
 
             set
             {
-                _CurrentYearDeductibleTax = value;
-                this.RaisePropertyChanged("CurrentYearDeductibleTax");
+                _BNKDMSE = value;
+                this.RaisePropertyChanged("BNKDMSE");
             }
         }
 
         /// <summary>
-        /// Stored independently. This class does not cap it at CurrentYearTaxExemptAmount or
-        /// CurrentYearDeductibleTax.
+        /// Stored independently. This class does not cap it at BNDMQYNSE or
+        /// BNKDMSE.
         /// </summary>
-        private string _CurrentYearActualExemptAmount;
+        private string _BNSJDMDGNDSE;
 
-        public string CurrentYearActualExemptAmount
+        public string BNSJDMDGNDSE
         {
             get
             {
-                return _CurrentYearActualExemptAmount;
+                return _BNSJDMDGNDSE;
             }
 
             set
             {
-                _CurrentYearActualExemptAmount = value;
-                this.RaisePropertyChanged("CurrentYearActualExemptAmount");
+                _BNSJDMDGNDSE = value;
+                this.RaisePropertyChanged("BNSJDMDGNDSE");
             }
         }
 
-        private string _CurrentYearAppliedInvestmentAmount;
+        private string _BNYYDMDZYSBTZE;
 
-        public string CurrentYearAppliedInvestmentAmount
+        public string BNYYDMDZYSBTZE
         {
             get
             {
-                return _CurrentYearAppliedInvestmentAmount;
+                return _BNYYDMDZYSBTZE;
             }
 
             set
             {
-                _CurrentYearAppliedInvestmentAmount = value;
-                this.RaisePropertyChanged("CurrentYearAppliedInvestmentAmount");
+                _BNYYDMDZYSBTZE = value;
+                this.RaisePropertyChanged("BNYYDMDZYSBTZE");
             }
         }
 
-        private string _RowNumber;
+        private string _HC;
 
-        public string RowNumber
+        public string HC
         {
             get
             {
-                return _RowNumber;
+                return _HC;
             }
 
             set
             {
-                _RowNumber = value;
-                this.RaisePropertyChanged("RowNumber");
+                _HC = value;
+                this.RaisePropertyChanged("HC");
             }
         }
 
-        private int? _RecordId;
+        private int? _ID;
 
-        public int? RecordId
+        public int? ID
         {
             get
             {
-                return _RecordId;
+                return _ID;
             }
 
             set
             {
-                _RecordId = value;
-                this.RaisePropertyChanged("RecordId");
+                _ID = value;
+                this.RaisePropertyChanged("ID");
             }
         }
 
-        private string _AccountedYearDeductibleAmount;
+        private string _KJZYHNDDMDSE;
 
-        public string AccountedYearDeductibleAmount
+        public string KJZYHNDDMDSE
         {
             get
             {
-                return _AccountedYearDeductibleAmount;
+                return _KJZYHNDDMDSE;
             }
 
             set
             {
-                _AccountedYearDeductibleAmount = value;
-                this.RaisePropertyChanged("AccountedYearDeductibleAmount");
+                _KJZYHNDDMDSE = value;
+                this.RaisePropertyChanged("KJZYHNDDMDSE");
             }
         }
 
         /// <summary>
         /// The year is kept as text, so no numeric range or format is enforced.
         /// </summary>
-        private string _Year;
+        private string _ND;
 
-        public string Year
+        public string ND
         {
             get
             {
-                return _Year;
+                return _ND;
             }
 
             set
             {
-                _Year = value;
-                this.RaisePropertyChanged("Year");
+                _ND = value;
+                this.RaisePropertyChanged("ND");
             }
         }
 
@@ -163,19 +163,19 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        private string _ThirdYearAmount;
+        private string _QSANND;
 
-        public string ThirdYearAmount
+        public string QSANND
         {
             get
             {
-                return _ThirdYearAmount;
+                return _QSANND;
             }
 
             set
             {
-                _ThirdYearAmount = value;
-                this.RaisePropertyChanged("ThirdYearAmount");
+                _QSANND = value;
+                this.RaisePropertyChanged("QSANND");
             }
         }
 
@@ -231,51 +231,51 @@ namespace Mibeto.KJPT.ClientEntity
         /// Set from outside. It is not the sum of the year columns, and it does not change when
         /// they do.
         /// </summary>
-        private string _SubtotalAmount;
+        private string _XJ;
 
-        public string SubtotalAmount
+        public string XJ
         {
             get
             {
-                return _SubtotalAmount;
+                return _XJ;
             }
 
             set
             {
-                _SubtotalAmount = value;
-                this.RaisePropertyChanged("SubtotalAmount");
+                _XJ = value;
+                this.RaisePropertyChanged("XJ");
             }
         }
 
-        private string _ItemName;
+        private string _XM;
 
-        public string ItemName
+        public string XM
         {
             get
             {
-                return _ItemName;
+                return _XM;
             }
 
             set
             {
-                _ItemName = value;
-                this.RaisePropertyChanged("ItemName");
+                _XM = value;
+                this.RaisePropertyChanged("XM");
             }
         }
 
-        private string _Remarks;
+        private string _ZJ;
 
-        public string Remarks
+        public string ZJ
         {
             get
             {
-                return _Remarks;
+                return _ZJ;
             }
 
             set
             {
-                _Remarks = value;
-                this.RaisePropertyChanged("Remarks");
+                _ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 

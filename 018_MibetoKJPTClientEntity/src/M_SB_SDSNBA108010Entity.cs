@@ -12,27 +12,27 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 持股日之前的所得 
         /// </summary>
-        private string _TransferTax;
+        private string _CCZRSD;
         /// <summary>
         /// 房产股权投资收益 
         /// </summary>
-        private string _BranchTaxPayable;
+        private string _FZJGYNSD;
         /// <summary>
         /// 国家/地区
         /// </summary>
-        private string _CountryRegion;
+        private string _GJDQ;
         /// <summary>
         /// 国家/地区代码
         /// </summary>
-        private string _CountryRegionCode;
+        private string _GJDQDM;
         /// <summary>
         /// 高新科技地区应享受的所得
         /// </summary>
-        private string _ReinvestmentTaxAdjustment;
+        private string _GXHLDQYXTZSD;
         /// <summary>
         /// 行次
         /// </summary>
-        private string _LineNumber;
+        private string _HC;
         /// <summary>
         /// ID
         /// </summary>
@@ -40,138 +40,138 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 已计算的抵免所得(居间、法定授权) 
         /// </summary>
-        private string _ProfitDistributionTax;
+        private string _JJFDDSDSE;
         /// <summary>
         /// 减去属于被转让境外企业股权项目分摊的合理成本和费用后的余额
         /// </summary>
-        private string _ForeignBranchInvestmentCost;
+        private string _JWFZJGTZFTKCDYGCBFY;
         /// <summary>
         /// 境外非支持性抵免所得
         /// </summary>
-        private string _ForeignBranchAssetTax;
+        private string _JWFZJGYZCNSTZE;
         /// <summary>
         /// 境外所得抵免所得额
         /// </summary>
-        private string _ForeignDeductionSubtotal;
+        private string _JWSDKDMDSDSEXJ;
         /// <summary>
         /// 境外所得通过同一持股链条多层投资继续在境外层面间接缴纳的企业所得税
         /// </summary>
-        private string _ForeignInvestmentDeduction;
+        private string _JWSDTZDXGCPFYZC;
         /// <summary>
         /// 境外所得 
         /// </summary>
-        private string _ForeignSocialTaxSubtotal;
+        private string _JWSHSDXJ;
         /// <summary>
         /// 减免税所得额 
         /// </summary>
-        private string _ForeignTaxRefund;
+        private string _JWSQSD;
         /// <summary>
         /// 境外已缴纳的所得税额
         /// </summary>
-        private string _ForeignInvestmentIncomeTax;
+        private string _JWTZNSSD;
         /// <summary>
         /// 利息所得 
         /// </summary>
-        private string _InterestTax;
+        private string _LXSD;
         /// <summary>
         /// 其他所得
         /// </summary>
-        private string _OtherTax;
+        private string _QTSD;
         /// <summary>
         /// 其他税收优惠所得
         /// </summary>
-        private string _PreferentialTax;
+        private string _TXQSYHSD;
         /// <summary>
         /// 投资转让所得（收入-计税基础-相关税费）
         /// </summary>
-        private string _SalesIncomeDeduction;
+        private string _XSSSRRDMSE;
         /// <summary>
         /// 直接缴纳的所得税额
         /// </summary>
-        private string _AnnualDepositTax;
+        private string _ZJ;
         /// <summary>
         /// 租金所得 
         /// </summary>
-        private string _DepositTax;
+        private string _ZJJNDSDSE;
         /// <summary>
         /// 汇总
         /// </summary>
-        private string _Total;
+        private string _ZJSD;
 
         /// <summary>
         /// 持股日之前的所得 
         /// </summary>
-        public string TransferTax
+        public string CCZRSD
         {
             // The value is stored before the notice is raised, so a listener reading the property
             // inside its handler already sees the new value.
-            get { return _TransferTax; }
+            get { return _CCZRSD; }
             set
             {
-                _TransferTax = value;
+                _CCZRSD = value;
                 // The string passed here must stay the same as the property name, or bindings on
-                // TransferTax will stop refreshing.
-                RaisePropertyChanged("TransferTax");
+                // CCZRSD will stop refreshing.
+                RaisePropertyChanged("CCZRSD");
             }
         }
         /// <summary>
         /// 房产股权投资收益 
         /// </summary>
-        public string BranchTaxPayable
+        public string FZJGYNSD
         {
-            get { return _BranchTaxPayable; }
+            get { return _FZJGYNSD; }
             set
             {
-                _BranchTaxPayable = value;
-                RaisePropertyChanged("BranchTaxPayable");
+                _FZJGYNSD = value;
+                RaisePropertyChanged("FZJGYNSD");
             }
         }
         /// <summary>
         /// 国家/地区
         /// </summary>
-        public string CountryRegion
+        public string GJDQ
         {
-            get { return _CountryRegion; }
+            get { return _GJDQ; }
             set
             {
-                _CountryRegion = value;
-                RaisePropertyChanged("CountryRegion");
+                _GJDQ = value;
+                RaisePropertyChanged("GJDQ");
             }
         }
         /// <summary>
         /// 国家/地区代码
         /// </summary>
-        public string CountryRegionCode
+        public string GJDQDM
         {
-            get { return _CountryRegionCode; }
+            get { return _GJDQDM; }
             set
             {
-                _CountryRegionCode = value;
-                RaisePropertyChanged("CountryRegionCode");
+                _GJDQDM = value;
+                RaisePropertyChanged("GJDQDM");
             }
         }
         /// <summary>
         /// 高新科技地区应享受的所得
         /// </summary>
-        public string ReinvestmentTaxAdjustment
+        public string GXHLDQYXTZSD
         {
-            get { return _ReinvestmentTaxAdjustment; }
+            get { return _GXHLDQYXTZSD; }
             set
             {
-                _ReinvestmentTaxAdjustment = value;
-                RaisePropertyChanged("ReinvestmentTaxAdjustment");
+                _GXHLDQYXTZSD = value;
+                RaisePropertyChanged("GXHLDQYXTZSD");
             }
         }
         /// <summary>
         /// 行次
         /// </summary>
-        public string LineNumber
+        public string HC
         {
-            get { return _LineNumber; }
+            get { return _HC; }
             set
             {
-                _LineNumber = value;
-                RaisePropertyChanged("LineNumber");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
         /// <summary>
@@ -191,185 +191,185 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 已计算的抵免所得(居间、法定授权) 
         /// </summary>
-        public string ProfitDistributionTax
+        public string JJFDDSDSE
         {
-            get { return _ProfitDistributionTax; }
+            get { return _JJFDDSDSE; }
             set
             {
-                _ProfitDistributionTax = value;
-                RaisePropertyChanged("ProfitDistributionTax");
+                _JJFDDSDSE = value;
+                RaisePropertyChanged("JJFDDSDSE");
             }
         }
         /// <summary>
         /// 减去属于被转让境外企业股权项目分摊的合理成本和费用后的余额
         /// </summary>
-        public string ForeignBranchInvestmentCost
+        public string JWFZJGTZFTKCDYGCBFY
         {
-            get { return _ForeignBranchInvestmentCost; }
+            get { return _JWFZJGTZFTKCDYGCBFY; }
             set
             {
-                _ForeignBranchInvestmentCost = value;
-                RaisePropertyChanged("ForeignBranchInvestmentCost");
+                _JWFZJGTZFTKCDYGCBFY = value;
+                RaisePropertyChanged("JWFZJGTZFTKCDYGCBFY");
             }
         }
         /// <summary>
         /// 境外非支持性抵免所得
         /// </summary>
-        public string ForeignBranchAssetTax
+        public string JWFZJGYZCNSTZE
         {
-            get { return _ForeignBranchAssetTax; }
+            get { return _JWFZJGYZCNSTZE; }
             set
             {
-                _ForeignBranchAssetTax = value;
-                RaisePropertyChanged("ForeignBranchAssetTax");
+                _JWFZJGYZCNSTZE = value;
+                RaisePropertyChanged("JWFZJGYZCNSTZE");
             }
         }
         /// <summary>
         /// 境外所得抵免所得额
         /// </summary>
-        public string ForeignDeductionSubtotal
+        public string JWSDKDMDSDSEXJ
         {
             // Storing a part does not update this subtotal. Whoever changes a part also sets the
             // subtotal.
-            get { return _ForeignDeductionSubtotal; }
+            get { return _JWSDKDMDSDSEXJ; }
             set
             {
-                _ForeignDeductionSubtotal = value;
-                RaisePropertyChanged("ForeignDeductionSubtotal");
+                _JWSDKDMDSDSEXJ = value;
+                RaisePropertyChanged("JWSDKDMDSDSEXJ");
             }
         }
         /// <summary>
         /// 境外所得通过同一持股链条多层投资继续在境外层面间接缴纳的企业所得税
         /// </summary>
-        public string ForeignInvestmentDeduction
+        public string JWSDTZDXGCPFYZC
         {
-            get { return _ForeignInvestmentDeduction; }
+            get { return _JWSDTZDXGCPFYZC; }
             set
             {
-                _ForeignInvestmentDeduction = value;
-                RaisePropertyChanged("ForeignInvestmentDeduction");
+                _JWSDTZDXGCPFYZC = value;
+                RaisePropertyChanged("JWSDTZDXGCPFYZC");
             }
         }
         /// <summary>
         /// 境外所得 
         /// </summary>
-        public string ForeignSocialTaxSubtotal
+        public string JWSHSDXJ
         {
-            get { return _ForeignSocialTaxSubtotal; }
+            get { return _JWSHSDXJ; }
             set
             {
-                _ForeignSocialTaxSubtotal = value;
-                RaisePropertyChanged("ForeignSocialTaxSubtotal");
+                _JWSHSDXJ = value;
+                RaisePropertyChanged("JWSHSDXJ");
             }
         }
         /// <summary>
         /// 减免税所得额 
         /// </summary>
-        public string ForeignTaxRefund
+        public string JWSQSD
         {
-            get { return _ForeignTaxRefund; }
+            get { return _JWSQSD; }
             set
             {
-                _ForeignTaxRefund = value;
-                RaisePropertyChanged("ForeignTaxRefund");
+                _JWSQSD = value;
+                RaisePropertyChanged("JWSQSD");
             }
         }
         /// <summary>
         /// 境外已缴纳的所得税额
         /// </summary>
-        public string ForeignInvestmentIncomeTax
+        public string JWTZNSSD
         {
-            get { return _ForeignInvestmentIncomeTax; }
+            get { return _JWTZNSSD; }
             set
             {
-                _ForeignInvestmentIncomeTax = value;
-                RaisePropertyChanged("ForeignInvestmentIncomeTax");
+                _JWTZNSSD = value;
+                RaisePropertyChanged("JWTZNSSD");
             }
         }
         /// <summary>
         /// 利息所得 
         /// </summary>
-        public string InterestTax
+        public string LXSD
         {
-            get { return _InterestTax; }
+            get { return _LXSD; }
             set
             {
-                _InterestTax = value;
-                RaisePropertyChanged("InterestTax");
+                _LXSD = value;
+                RaisePropertyChanged("LXSD");
             }
         }
         /// <summary>
         /// 其他所得
         /// </summary>
-        public string OtherTax
+        public string QTSD
         {
-            get { return _OtherTax; }
+            get { return _QTSD; }
             set
             {
-                _OtherTax = value;
-                RaisePropertyChanged("OtherTax");
+                _QTSD = value;
+                RaisePropertyChanged("QTSD");
             }
         }
         /// <summary>
         /// 其他税收优惠所得
         /// </summary>
-        public string PreferentialTax
+        public string TXQSYHSD
         {
-            get { return _PreferentialTax; }
+            get { return _TXQSYHSD; }
             set
             {
-                _PreferentialTax = value;
-                RaisePropertyChanged("PreferentialTax");
+                _TXQSYHSD = value;
+                RaisePropertyChanged("TXQSYHSD");
             }
         }
         /// <summary>
         /// 投资转让所得（收入-计税基础-相关税费）
         /// </summary>
-        public string SalesIncomeDeduction
+        public string XSSSRRDMSE
         {
-            get { return _SalesIncomeDeduction; }
+            get { return _XSSSRRDMSE; }
             set
             {
-                _SalesIncomeDeduction = value;
-                RaisePropertyChanged("SalesIncomeDeduction");
+                _XSSSRRDMSE = value;
+                RaisePropertyChanged("XSSSRRDMSE");
             }
         }
         /// <summary>
         /// 直接缴纳的所得税额
         /// </summary>
-        public string AnnualDepositTax
+        public string ZJ
         {
-            get { return _AnnualDepositTax; }
+            get { return _ZJ; }
             set
             {
-                _AnnualDepositTax = value;
-                RaisePropertyChanged("AnnualDepositTax");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
         /// <summary>
         /// 租金所得 
         /// </summary>
-        public string DepositTax
+        public string ZJJNDSDSE
         {
-            get { return _DepositTax; }
+            get { return _ZJJNDSDSE; }
             set
             {
-                _DepositTax = value;
-                RaisePropertyChanged("DepositTax");
+                _ZJJNDSDSE = value;
+                RaisePropertyChanged("ZJJNDSDSE");
             }
         }
         /// <summary>
         /// 汇总
         /// </summary>
-        public string Total
+        public string ZJSD
         {
-            // Total is only a stored value. The class never adds any fields up, so an empty or
+            // ZJSD is only a stored value. The class never adds any fields up, so an empty or
             // non-numeric string is kept as it is.
-            get { return _Total; }
+            get { return _ZJSD; }
             set
             {
-                _Total = value;
-                RaisePropertyChanged("Total");
+                _ZJSD = value;
+                RaisePropertyChanged("ZJSD");
             }
         }
         /// <summary>

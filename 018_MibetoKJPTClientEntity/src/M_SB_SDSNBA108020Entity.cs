@@ -12,31 +12,31 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本年分生的境外所得实缴税额
         /// </summary>
-        private string _CurrentYearNonTaxIncome;
+        private string _BNFSDFSJKSE;
         /// <summary>
         /// 本年发生的股息红利权益性投资所得
         /// </summary>
-        private string _CurrentYearTaxIncome;
+        private string _BNFSDSJKSE;
         /// <summary>
         /// 本年发生的股息红利权益性投资所得
         /// </summary>
-        private string _CurrentYearTargetNonTax;
+        private string _BNMBDYQNDFSJKSE;
         /// <summary>
         /// 本年度所得
         /// </summary>
-        private string _CurrentYearTargetTax;
+        private string _BNMBDYQNDSJKSE;
         /// <summary>
         /// 国家/地区
         /// </summary>
-        private string _CountryRegion;
+        private string _GJDQ;
         /// <summary>
         /// 国家/地区代码
         /// </summary>
-        private string _CountryRegionCode;
+        private string _GJDQDM;
         /// <summary>
         /// 行次
         /// </summary>
-        private string _LineNumber;
+        private string _HC;
         /// <summary>
         /// ID
         /// </summary>
@@ -44,148 +44,148 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额（本年）
         /// </summary>
-        private string _PriorYearBalance;
+        private string _JZYHNDBN;
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额（2年以上）
         /// </summary>
-        private string _PriorYearTargetNonTax;
+        private string _JZYHNDMBDFSJKSE;
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额（2年）
         /// </summary>
-        private string _PriorYearSecondQuarter;
+        private string _JZYHNDQERN;
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额（5年以上）
         /// </summary>
-        private string _PriorYearThirdQuarter;
+        private string _JZYHNDQSANN;
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额（4年）
         /// </summary>
-        private string _PriorYearFourthQuarter;
+        private string _JZYHNDQSIN;
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额（1年）
         /// </summary>
-        private string _PriorYearFirstQuarter;
+        private string _JZYHNDQYIN;
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额
         /// </summary>
-        private string _PriorYearSubtotal;
+        private string _JZYHNDXJ;
         /// <summary>
         /// 以前年度最低税负结转可抵免所得额
         /// </summary>
-        private string _CurrentYearDeductionTarget;
+        private string _YQNDJZSWMBDFSJKSE;
         /// <summary>
         /// 前年（前2年）
         /// </summary>
-        private string _CurrentYearSecondQuarter;
+        private string _YQNDQERN;
         /// <summary>
         /// 前5年以上
         /// </summary>
-        private string _CurrentYearThirdQuarter;
+        private string _YQNDQSANN;
         /// <summary>
         /// 前3年
         /// </summary>
-        private string _CurrentYearFourthQuarter;
+        private string _YQNDQSIN;
         /// <summary>
         /// 前4年
         /// </summary>
-        private string _CurrentYearFifthQuarter;
+        private string _YQNDQWUN;
         /// <summary>
         /// 前1年
         /// </summary>
-        private string _CurrentYearFirstQuarter;
+        private string _YQNDQYIN;
         /// <summary>
         /// 以前年度最低税负结转可抵免所得额
         /// </summary>
-        private string _CurrentYearSubtotal;
+        private string _YQNDXJ;
         /// <summary>
         /// 汇总
         /// </summary>
-        private string _Total;
+        private string _ZJ;
 
         /// <summary>
         /// 本年分生的境外所得实缴税额
         /// </summary>
-        public string CurrentYearNonTaxIncome
+        public string BNFSDFSJKSE
         {
-            get { return _CurrentYearNonTaxIncome; }
+            get { return _BNFSDFSJKSE; }
             set
             {
-                _CurrentYearNonTaxIncome = value;
-                RaisePropertyChanged("CurrentYearNonTaxIncome");
+                _BNFSDFSJKSE = value;
+                RaisePropertyChanged("BNFSDFSJKSE");
             }
         }
         /// <summary>
         /// 本年发生的股息红利权益性投资所得
         /// </summary>
-        public string CurrentYearTaxIncome
+        public string BNFSDSJKSE
         {
             // These two fields carry the same summary text, but they are distinct properties bound
             // separately.
-            get { return _CurrentYearTaxIncome; }
+            get { return _BNFSDSJKSE; }
             set
             {
-                _CurrentYearTaxIncome = value;
-                RaisePropertyChanged("CurrentYearTaxIncome");
+                _BNFSDSJKSE = value;
+                RaisePropertyChanged("BNFSDSJKSE");
             }
         }
         /// <summary>
         /// 本年发生的股息红利权益性投资所得
         /// </summary>
-        public string CurrentYearTargetNonTax
+        public string BNMBDYQNDFSJKSE
         {
-            get { return _CurrentYearTargetNonTax; }
+            get { return _BNMBDYQNDFSJKSE; }
             set
             {
-                _CurrentYearTargetNonTax = value;
-                RaisePropertyChanged("CurrentYearTargetNonTax");
+                _BNMBDYQNDFSJKSE = value;
+                RaisePropertyChanged("BNMBDYQNDFSJKSE");
             }
         }
         /// <summary>
         /// 本年度所得
         /// </summary>
-        public string CurrentYearTargetTax
+        public string BNMBDYQNDSJKSE
         {
-            get { return _CurrentYearTargetTax; }
+            get { return _BNMBDYQNDSJKSE; }
             set
             {
-                _CurrentYearTargetTax = value;
-                RaisePropertyChanged("CurrentYearTargetTax");
+                _BNMBDYQNDSJKSE = value;
+                RaisePropertyChanged("BNMBDYQNDSJKSE");
             }
         }
         /// <summary>
         /// 国家/地区
         /// </summary>
-        public string CountryRegion
+        public string GJDQ
         {
-            get { return _CountryRegion; }
+            get { return _GJDQ; }
             set
             {
-                _CountryRegion = value;
-                RaisePropertyChanged("CountryRegion");
+                _GJDQ = value;
+                RaisePropertyChanged("GJDQ");
             }
         }
         /// <summary>
         /// 国家/地区代码
         /// </summary>
-        public string CountryRegionCode
+        public string GJDQDM
         {
-            get { return _CountryRegionCode; }
+            get { return _GJDQDM; }
             set
             {
-                _CountryRegionCode = value;
-                RaisePropertyChanged("CountryRegionCode");
+                _GJDQDM = value;
+                RaisePropertyChanged("GJDQDM");
             }
         }
         /// <summary>
         /// 行次
         /// </summary>
-        public string LineNumber
+        public string HC
         {
-            get { return _LineNumber; }
+            get { return _HC; }
             set
             {
-                _LineNumber = value;
-                RaisePropertyChanged("LineNumber");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
         /// <summary>
@@ -204,188 +204,188 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额（本年）
         /// </summary>
-        public string PriorYearBalance
+        public string JZYHNDBN
         {
-            get { return _PriorYearBalance; }
+            get { return _JZYHNDBN; }
             set
             {
-                _PriorYearBalance = value;
-                RaisePropertyChanged("PriorYearBalance");
+                _JZYHNDBN = value;
+                RaisePropertyChanged("JZYHNDBN");
             }
         }
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额（2年以上）
         /// </summary>
-        public string PriorYearTargetNonTax
+        public string JZYHNDMBDFSJKSE
         {
-            get { return _PriorYearTargetNonTax; }
+            get { return _JZYHNDMBDFSJKSE; }
             set
             {
-                _PriorYearTargetNonTax = value;
-                RaisePropertyChanged("PriorYearTargetNonTax");
+                _JZYHNDMBDFSJKSE = value;
+                RaisePropertyChanged("JZYHNDMBDFSJKSE");
             }
         }
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额（2年）
         /// </summary>
-        public string PriorYearSecondQuarter
+        public string JZYHNDQERN
         {
-            get { return _PriorYearSecondQuarter; }
+            get { return _JZYHNDQERN; }
             set
             {
-                _PriorYearSecondQuarter = value;
-                RaisePropertyChanged("PriorYearSecondQuarter");
+                _JZYHNDQERN = value;
+                RaisePropertyChanged("JZYHNDQERN");
             }
         }
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额（5年以上）
         /// </summary>
-        public string PriorYearThirdQuarter
+        public string JZYHNDQSANN
         {
             // The summary puts this field at five years or more, not three, even though its name
             // says ThirdQuarter.
-            get { return _PriorYearThirdQuarter; }
+            get { return _JZYHNDQSANN; }
             set
             {
-                _PriorYearThirdQuarter = value;
-                RaisePropertyChanged("PriorYearThirdQuarter");
+                _JZYHNDQSANN = value;
+                RaisePropertyChanged("JZYHNDQSANN");
             }
         }
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额（4年）
         /// </summary>
-        public string PriorYearFourthQuarter
+        public string JZYHNDQSIN
         {
-            get { return _PriorYearFourthQuarter; }
+            get { return _JZYHNDQSIN; }
             set
             {
-                _PriorYearFourthQuarter = value;
-                RaisePropertyChanged("PriorYearFourthQuarter");
+                _JZYHNDQSIN = value;
+                RaisePropertyChanged("JZYHNDQSIN");
             }
         }
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额（1年）
         /// </summary>
-        public string PriorYearFirstQuarter
+        public string JZYHNDQYIN
         {
-            get { return _PriorYearFirstQuarter; }
+            get { return _JZYHNDQYIN; }
             set
             {
-                _PriorYearFirstQuarter = value;
-                RaisePropertyChanged("PriorYearFirstQuarter");
+                _JZYHNDQYIN = value;
+                RaisePropertyChanged("JZYHNDQYIN");
             }
         }
         /// <summary>
         /// 尚未转入可抵免年度的其他境外投资所得税额
         /// </summary>
-        public string PriorYearSubtotal
+        public string JZYHNDXJ
         {
             // The subtotal is never derived from the yearly fields. For example, yearly parts of
             // 10, 20 and 30 need 60 written here by the caller.
-            get { return _PriorYearSubtotal; }
+            get { return _JZYHNDXJ; }
             set
             {
-                _PriorYearSubtotal = value;
-                RaisePropertyChanged("PriorYearSubtotal");
+                _JZYHNDXJ = value;
+                RaisePropertyChanged("JZYHNDXJ");
             }
         }
         /// <summary>
         /// 以前年度最低税负结转可抵免所得额
         /// </summary>
-        public string CurrentYearDeductionTarget
+        public string YQNDJZSWMBDFSJKSE
         {
-            get { return _CurrentYearDeductionTarget; }
+            get { return _YQNDJZSWMBDFSJKSE; }
             set
             {
-                _CurrentYearDeductionTarget = value;
-                RaisePropertyChanged("CurrentYearDeductionTarget");
+                _YQNDJZSWMBDFSJKSE = value;
+                RaisePropertyChanged("YQNDJZSWMBDFSJKSE");
             }
         }
         /// <summary>
         /// 前年（前2年）
         /// </summary>
-        public string CurrentYearSecondQuarter
+        public string YQNDQERN
         {
-            get { return _CurrentYearSecondQuarter; }
+            get { return _YQNDQERN; }
             set
             {
-                _CurrentYearSecondQuarter = value;
-                RaisePropertyChanged("CurrentYearSecondQuarter");
+                _YQNDQERN = value;
+                RaisePropertyChanged("YQNDQERN");
             }
         }
         /// <summary>
         /// 前5年以上
         /// </summary>
-        public string CurrentYearThirdQuarter
+        public string YQNDQSANN
         {
             // This one also covers five years or more, despite the name ThirdQuarter; the fourth
             // name holds the third year and the fifth name holds the fourth.
-            get { return _CurrentYearThirdQuarter; }
+            get { return _YQNDQSANN; }
             set
             {
-                _CurrentYearThirdQuarter = value;
-                RaisePropertyChanged("CurrentYearThirdQuarter");
+                _YQNDQSANN = value;
+                RaisePropertyChanged("YQNDQSANN");
             }
         }
         /// <summary>
         /// 前3年
         /// </summary>
-        public string CurrentYearFourthQuarter
+        public string YQNDQSIN
         {
-            get { return _CurrentYearFourthQuarter; }
+            get { return _YQNDQSIN; }
             set
             {
-                _CurrentYearFourthQuarter = value;
-                RaisePropertyChanged("CurrentYearFourthQuarter");
+                _YQNDQSIN = value;
+                RaisePropertyChanged("YQNDQSIN");
             }
         }
         /// <summary>
         /// 前4年
         /// </summary>
-        public string CurrentYearFifthQuarter
+        public string YQNDQWUN
         {
-            get { return _CurrentYearFifthQuarter; }
+            get { return _YQNDQWUN; }
             set
             {
-                _CurrentYearFifthQuarter = value;
-                RaisePropertyChanged("CurrentYearFifthQuarter");
+                _YQNDQWUN = value;
+                RaisePropertyChanged("YQNDQWUN");
             }
         }
         /// <summary>
         /// 前1年
         /// </summary>
-        public string CurrentYearFirstQuarter
+        public string YQNDQYIN
         {
-            get { return _CurrentYearFirstQuarter; }
+            get { return _YQNDQYIN; }
             set
             {
-                _CurrentYearFirstQuarter = value;
-                RaisePropertyChanged("CurrentYearFirstQuarter");
+                _YQNDQYIN = value;
+                RaisePropertyChanged("YQNDQYIN");
             }
         }
         /// <summary>
         /// 以前年度最低税负结转可抵免所得额
         /// </summary>
-        public string CurrentYearSubtotal
+        public string YQNDXJ
         {
             // Like the prior-year subtotal, it is only stored; this class does no summing.
-            get { return _CurrentYearSubtotal; }
+            get { return _YQNDXJ; }
             set
             {
-                _CurrentYearSubtotal = value;
-                RaisePropertyChanged("CurrentYearSubtotal");
+                _YQNDXJ = value;
+                RaisePropertyChanged("YQNDXJ");
             }
         }
         /// <summary>
         /// 汇总
         /// </summary>
-        public string Total
+        public string ZJ
         {
-            get { return _Total; }
+            get { return _ZJ; }
             set
             {
-                _Total = value;
-                RaisePropertyChanged("Total");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -11,35 +11,35 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本年实际抵免境外应纳税所得额的抵免限额
         /// </summary>
-        private string _CurrentYearForeignTaxQ2;
+        private string _BNSJDMYQNDWDMDYQJWYJSDSEQERN;
         /// <summary>
         /// 本年实际抵免境外应纳税所得额的抵免限额
         /// </summary>
-        private string _CurrentYearForeignTaxQ3;
+        private string _BNSJDMYQNDWDMDYQJWYJSDSEQSANN;
         /// <summary>
         /// 本年实际抵免境外应纳税所得额的抵免限额
         /// </summary>
-        private string _CurrentYearForeignTaxQ4;
+        private string _BNSJDMYQNDWDMDYQJWYJSDSEQSIN;
         /// <summary>
         /// 本年实际抵免境外应纳税所得额的抵免限额
         /// </summary>
-        private string _CurrentYearForeignTaxQ5;
+        private string _BNSJDMYQNDWDMDYQJWYJSDSEQWUN;
         /// <summary>
         /// 本年实际抵免境外应纳税所得额的抵免限额
         /// </summary>
-        private string _CurrentYearForeignTaxQ1;
+        private string _BNSJDMYQNDWDMDYQJWYJSDSEQYIN;
         /// <summary>
         /// 本年实际抵免境外应纳税所得额的抵免限额
         /// </summary>
-        private string _CurrentYearForeignTaxSubtotal;
+        private string _BNSJDMYQNDWDMDYQJWYJSDSEXJ;
         /// <summary>
         /// 国家/地区
         /// </summary>
-        private string _CountryRegion;
+        private string _GJDQ;
         /// <summary>
         /// 国家/地区代码
         /// </summary>
-        private string _CountryRegionCode;
+        private string _GJDQDM;
         /// <summary>
         /// ID
         /// </summary>
@@ -47,154 +47,154 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 境外所得可抵免所得税额和抵免限额中的孰小值的税款
         /// </summary>
-        private string _PriorYearForeignTaxBalance;
+        private string _JZYHNDDMDJWSDYJSDSEBN;
         /// <summary>
         /// 境外所得可抵免所得税额和抵免限额中的孰小值的税款
         /// </summary>
-        private string _PriorYearForeignTaxQ2;
+        private string _JZYHNDDMDJWSDYJSDSEQERN;
         /// <summary>
         /// 境外所得可抵免所得税额和抵免限额中的孰小值的税款
         /// </summary>
-        private string _PriorYearForeignTaxQ3;
+        private string _JZYHNDDMDJWSDYJSDSEQSANN;
         /// <summary>
         /// 境外所得可抵免所得税额和抵免限额中的孰小值的税款
         /// </summary>
-        private string _PriorYearForeignTaxQ4;
+        private string _JZYHNDDMDJWSDYJSDSEQSIN;
         /// <summary>
         /// 境外所得可抵免所得税额和抵免限额中的孰小值的税款
         /// </summary>
-        private string _PriorYearForeignTaxQ1;
+        private string _JZYHNDDMDJWSDYJSDSEQYIN;
         /// <summary>
         /// 境外所得可抵免所得税额和抵免限额中的孰小值的税款
         /// </summary>
-        private string _PriorYearForeignTaxSubtotal;
+        private string _JZYHNDDMDJWSDYJSDSEXJ;
         /// <summary>
         /// 前五年5年以上的可抵免境外应纳税额的抵免限额
         /// </summary>
-        private string _TotalForeignTaxQ2;
+        private string _QWNJWSDYJSDSWDMSEQERN;
         /// <summary>
         /// 前五年5年以上的可抵免境外应纳税额的抵免限额
         /// </summary>
-        private string _TotalForeignTaxQ3;
+        private string _QWNJWSDYJSDSWDMSEQSANN;
         /// <summary>
         /// 前五年5年以上的可抵免境外应纳税额的抵免限额
         /// </summary>
-        private string _TotalForeignTaxQ4;
+        private string _QWNJWSDYJSDSWDMSEQSIN;
         /// <summary>
         /// 前五年5年以上的可抵免境外应纳税额的抵免限额
         /// </summary>
-        private string _TotalForeignTaxQ5;
+        private string _QWNJWSDYJSDSWDMSEQWUN;
         /// <summary>
         /// 前五年5年以上的可抵免境外应纳税额的抵免限额
         /// </summary>
-        private string _TotalForeignTaxQ1;
+        private string _QWNJWSDYJSDSWDMSEQYIN;
         /// <summary>
         /// 前五年5年以上的可抵免境外应纳税额的抵免限额
         /// </summary>
-        private string _TotalForeignTaxSubtotal;
+        private string _QWNJWSDYJSDSWDMSEXJ;
         /// <summary>
         /// 汇总
         /// </summary>
-        private string _Total;
+        private string _ZJ;
 
         /// <summary>
         /// 本年实际抵免境外应纳税所得额的抵免限额
         /// </summary>
-        public string CurrentYearForeignTaxQ2
+        public string BNSJDMYQNDWDMDYQJWYJSDSEQERN
         {
             // Q1 to Q5 are year slots and not quarters of the year; the summaries describe
             // carry-over limits per year.
-            get { return _CurrentYearForeignTaxQ2; }
+            get { return _BNSJDMYQNDWDMDYQJWYJSDSEQERN; }
             set
             {
-                _CurrentYearForeignTaxQ2 = value;
-                RaisePropertyChanged("CurrentYearForeignTaxQ2");
+                _BNSJDMYQNDWDMDYQJWYJSDSEQERN = value;
+                RaisePropertyChanged("BNSJDMYQNDWDMDYQJWYJSDSEQERN");
             }
         }
         /// <summary>
         /// 本年实际抵免境外应纳税所得额的抵免限额
         /// </summary>
-        public string CurrentYearForeignTaxQ3
+        public string BNSJDMYQNDWDMDYQJWYJSDSEQSANN
         {
-            get { return _CurrentYearForeignTaxQ3; }
+            get { return _BNSJDMYQNDWDMDYQJWYJSDSEQSANN; }
             set
             {
-                _CurrentYearForeignTaxQ3 = value;
-                RaisePropertyChanged("CurrentYearForeignTaxQ3");
+                _BNSJDMYQNDWDMDYQJWYJSDSEQSANN = value;
+                RaisePropertyChanged("BNSJDMYQNDWDMDYQJWYJSDSEQSANN");
             }
         }
         /// <summary>
         /// 本年实际抵免境外应纳税所得额的抵免限额
         /// </summary>
-        public string CurrentYearForeignTaxQ4
+        public string BNSJDMYQNDWDMDYQJWYJSDSEQSIN
         {
-            get { return _CurrentYearForeignTaxQ4; }
+            get { return _BNSJDMYQNDWDMDYQJWYJSDSEQSIN; }
             set
             {
-                _CurrentYearForeignTaxQ4 = value;
-                RaisePropertyChanged("CurrentYearForeignTaxQ4");
+                _BNSJDMYQNDWDMDYQJWYJSDSEQSIN = value;
+                RaisePropertyChanged("BNSJDMYQNDWDMDYQJWYJSDSEQSIN");
             }
         }
         /// <summary>
         /// 本年实际抵免境外应纳税所得额的抵免限额
         /// </summary>
-        public string CurrentYearForeignTaxQ5
+        public string BNSJDMYQNDWDMDYQJWYJSDSEQWUN
         {
-            get { return _CurrentYearForeignTaxQ5; }
+            get { return _BNSJDMYQNDWDMDYQJWYJSDSEQWUN; }
             set
             {
-                _CurrentYearForeignTaxQ5 = value;
-                RaisePropertyChanged("CurrentYearForeignTaxQ5");
+                _BNSJDMYQNDWDMDYQJWYJSDSEQWUN = value;
+                RaisePropertyChanged("BNSJDMYQNDWDMDYQJWYJSDSEQWUN");
             }
         }
         /// <summary>
         /// 本年实际抵免境外应纳税所得额的抵免限额
         /// </summary>
-        public string CurrentYearForeignTaxQ1
+        public string BNSJDMYQNDWDMDYQJWYJSDSEQYIN
         {
-            get { return _CurrentYearForeignTaxQ1; }
+            get { return _BNSJDMYQNDWDMDYQJWYJSDSEQYIN; }
             set
             {
-                _CurrentYearForeignTaxQ1 = value;
-                RaisePropertyChanged("CurrentYearForeignTaxQ1");
+                _BNSJDMYQNDWDMDYQJWYJSDSEQYIN = value;
+                RaisePropertyChanged("BNSJDMYQNDWDMDYQJWYJSDSEQYIN");
             }
         }
         /// <summary>
         /// 本年实际抵免境外应纳税所得额的抵免限额
         /// </summary>
-        public string CurrentYearForeignTaxSubtotal
+        public string BNSJDMYQNDWDMDYQJWYJSDSEXJ
         {
             // A stored subtotal only. Q1 to Q5 are never added here, so setting a slot leaves it
             // stale until it is set again.
-            get { return _CurrentYearForeignTaxSubtotal; }
+            get { return _BNSJDMYQNDWDMDYQJWYJSDSEXJ; }
             set
             {
-                _CurrentYearForeignTaxSubtotal = value;
-                RaisePropertyChanged("CurrentYearForeignTaxSubtotal");
+                _BNSJDMYQNDWDMDYQJWYJSDSEXJ = value;
+                RaisePropertyChanged("BNSJDMYQNDWDMDYQJWYJSDSEXJ");
             }
         }
         /// <summary>
         /// 国家/地区
         /// </summary>
-        public string CountryRegion
+        public string GJDQ
         {
-            get { return _CountryRegion; }
+            get { return _GJDQ; }
             set
             {
-                _CountryRegion = value;
-                RaisePropertyChanged("CountryRegion");
+                _GJDQ = value;
+                RaisePropertyChanged("GJDQ");
             }
         }
         /// <summary>
         /// 国家/地区代码
         /// </summary>
-        public string CountryRegionCode
+        public string GJDQDM
         {
-            get { return _CountryRegionCode; }
+            get { return _GJDQDM; }
             set
             {
-                _CountryRegionCode = value;
-                RaisePropertyChanged("CountryRegionCode");
+                _GJDQDM = value;
+                RaisePropertyChanged("GJDQDM");
             }
         }
         /// <summary>
@@ -213,161 +213,161 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 境外所得可抵免所得税额和抵免限额中的孰小值的税款
         /// </summary>
-        public string PriorYearForeignTaxBalance
+        public string JZYHNDDMDJWSDYJSDSEBN
         {
             // This field stands in the slot that Q5 fills in the other two groups, so code that
             // walks the groups by name has to handle it separately.
-            get { return _PriorYearForeignTaxBalance; }
+            get { return _JZYHNDDMDJWSDYJSDSEBN; }
             set
             {
-                _PriorYearForeignTaxBalance = value;
-                RaisePropertyChanged("PriorYearForeignTaxBalance");
+                _JZYHNDDMDJWSDYJSDSEBN = value;
+                RaisePropertyChanged("JZYHNDDMDJWSDYJSDSEBN");
             }
         }
         /// <summary>
         /// 境外所得可抵免所得税额和抵免限额中的孰小值的税款
         /// </summary>
-        public string PriorYearForeignTaxQ2
+        public string JZYHNDDMDJWSDYJSDSEQERN
         {
-            get { return _PriorYearForeignTaxQ2; }
+            get { return _JZYHNDDMDJWSDYJSDSEQERN; }
             set
             {
-                _PriorYearForeignTaxQ2 = value;
-                RaisePropertyChanged("PriorYearForeignTaxQ2");
+                _JZYHNDDMDJWSDYJSDSEQERN = value;
+                RaisePropertyChanged("JZYHNDDMDJWSDYJSDSEQERN");
             }
         }
         /// <summary>
         /// 境外所得可抵免所得税额和抵免限额中的孰小值的税款
         /// </summary>
-        public string PriorYearForeignTaxQ3
+        public string JZYHNDDMDJWSDYJSDSEQSANN
         {
-            get { return _PriorYearForeignTaxQ3; }
+            get { return _JZYHNDDMDJWSDYJSDSEQSANN; }
             set
             {
-                _PriorYearForeignTaxQ3 = value;
-                RaisePropertyChanged("PriorYearForeignTaxQ3");
+                _JZYHNDDMDJWSDYJSDSEQSANN = value;
+                RaisePropertyChanged("JZYHNDDMDJWSDYJSDSEQSANN");
             }
         }
         /// <summary>
         /// 境外所得可抵免所得税额和抵免限额中的孰小值的税款
         /// </summary>
-        public string PriorYearForeignTaxQ4
+        public string JZYHNDDMDJWSDYJSDSEQSIN
         {
-            get { return _PriorYearForeignTaxQ4; }
+            get { return _JZYHNDDMDJWSDYJSDSEQSIN; }
             set
             {
-                _PriorYearForeignTaxQ4 = value;
-                RaisePropertyChanged("PriorYearForeignTaxQ4");
+                _JZYHNDDMDJWSDYJSDSEQSIN = value;
+                RaisePropertyChanged("JZYHNDDMDJWSDYJSDSEQSIN");
             }
         }
         /// <summary>
         /// 境外所得可抵免所得税额和抵免限额中的孰小值的税款
         /// </summary>
-        public string PriorYearForeignTaxQ1
+        public string JZYHNDDMDJWSDYJSDSEQYIN
         {
-            get { return _PriorYearForeignTaxQ1; }
+            get { return _JZYHNDDMDJWSDYJSDSEQYIN; }
             set
             {
-                _PriorYearForeignTaxQ1 = value;
-                RaisePropertyChanged("PriorYearForeignTaxQ1");
+                _JZYHNDDMDJWSDYJSDSEQYIN = value;
+                RaisePropertyChanged("JZYHNDDMDJWSDYJSDSEQYIN");
             }
         }
         /// <summary>
         /// 境外所得可抵免所得税额和抵免限额中的孰小值的税款
         /// </summary>
-        public string PriorYearForeignTaxSubtotal
+        public string JZYHNDDMDJWSDYJSDSEXJ
         {
-            get { return _PriorYearForeignTaxSubtotal; }
+            get { return _JZYHNDDMDJWSDYJSDSEXJ; }
             set
             {
-                _PriorYearForeignTaxSubtotal = value;
-                RaisePropertyChanged("PriorYearForeignTaxSubtotal");
+                _JZYHNDDMDJWSDYJSDSEXJ = value;
+                RaisePropertyChanged("JZYHNDDMDJWSDYJSDSEXJ");
             }
         }
         /// <summary>
         /// 前五年5年以上的可抵免境外应纳税额的抵免限额
         /// </summary>
-        public string TotalForeignTaxQ2
+        public string QWNJWSDYJSDSWDMSEQERN
         {
-            get { return _TotalForeignTaxQ2; }
+            get { return _QWNJWSDYJSDSWDMSEQERN; }
             set
             {
-                _TotalForeignTaxQ2 = value;
-                RaisePropertyChanged("TotalForeignTaxQ2");
+                _QWNJWSDYJSDSWDMSEQERN = value;
+                RaisePropertyChanged("QWNJWSDYJSDSWDMSEQERN");
             }
         }
         /// <summary>
         /// 前五年5年以上的可抵免境外应纳税额的抵免限额
         /// </summary>
-        public string TotalForeignTaxQ3
+        public string QWNJWSDYJSDSWDMSEQSANN
         {
-            get { return _TotalForeignTaxQ3; }
+            get { return _QWNJWSDYJSDSWDMSEQSANN; }
             set
             {
-                _TotalForeignTaxQ3 = value;
-                RaisePropertyChanged("TotalForeignTaxQ3");
+                _QWNJWSDYJSDSWDMSEQSANN = value;
+                RaisePropertyChanged("QWNJWSDYJSDSWDMSEQSANN");
             }
         }
         /// <summary>
         /// 前五年5年以上的可抵免境外应纳税额的抵免限额
         /// </summary>
-        public string TotalForeignTaxQ4
+        public string QWNJWSDYJSDSWDMSEQSIN
         {
-            get { return _TotalForeignTaxQ4; }
+            get { return _QWNJWSDYJSDSWDMSEQSIN; }
             set
             {
-                _TotalForeignTaxQ4 = value;
-                RaisePropertyChanged("TotalForeignTaxQ4");
+                _QWNJWSDYJSDSWDMSEQSIN = value;
+                RaisePropertyChanged("QWNJWSDYJSDSWDMSEQSIN");
             }
         }
         /// <summary>
         /// 前五年5年以上的可抵免境外应纳税额的抵免限额
         /// </summary>
-        public string TotalForeignTaxQ5
+        public string QWNJWSDYJSDSWDMSEQWUN
         {
-            get { return _TotalForeignTaxQ5; }
+            get { return _QWNJWSDYJSDSWDMSEQWUN; }
             set
             {
-                _TotalForeignTaxQ5 = value;
-                RaisePropertyChanged("TotalForeignTaxQ5");
+                _QWNJWSDYJSDSWDMSEQWUN = value;
+                RaisePropertyChanged("QWNJWSDYJSDSWDMSEQWUN");
             }
         }
         /// <summary>
         /// 前五年5年以上的可抵免境外应纳税额的抵免限额
         /// </summary>
-        public string TotalForeignTaxQ1
+        public string QWNJWSDYJSDSWDMSEQYIN
         {
-            get { return _TotalForeignTaxQ1; }
+            get { return _QWNJWSDYJSDSWDMSEQYIN; }
             set
             {
-                _TotalForeignTaxQ1 = value;
-                RaisePropertyChanged("TotalForeignTaxQ1");
+                _QWNJWSDYJSDSWDMSEQYIN = value;
+                RaisePropertyChanged("QWNJWSDYJSDSWDMSEQYIN");
             }
         }
         /// <summary>
         /// 前五年5年以上的可抵免境外应纳税额的抵免限额
         /// </summary>
-        public string TotalForeignTaxSubtotal
+        public string QWNJWSDYJSDSWDMSEXJ
         {
-            // Not computed from TotalForeignTaxQ1 to Q5. The caller writes it.
-            get { return _TotalForeignTaxSubtotal; }
+            // Not computed from QWNJWSDYJSDSWDMSEQYIN to Q5. The caller writes it.
+            get { return _QWNJWSDYJSDSWDMSEXJ; }
             set
             {
-                _TotalForeignTaxSubtotal = value;
-                RaisePropertyChanged("TotalForeignTaxSubtotal");
+                _QWNJWSDYJSDSWDMSEXJ = value;
+                RaisePropertyChanged("QWNJWSDYJSDSWDMSEXJ");
             }
         }
         /// <summary>
         /// 汇总
         /// </summary>
-        public string Total
+        public string ZJ
         {
             // The overall total is a separate stored string, with no link to the three subtotals.
-            get { return _Total; }
+            get { return _ZJ; }
             set
             {
-                _Total = value;
-                RaisePropertyChanged("Total");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -11,7 +11,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 行次
         /// </summary>
-        private string _LineNumber;
+        private string _HC;
         /// <summary>
         /// ID
         /// </summary>
@@ -19,26 +19,26 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 金额
         /// </summary>
-        private string _Amount;
+        private string _JE;
         /// <summary>
         /// 项目
         /// </summary>
-        private string _ItemName;
+        private string _XM;
         /// <summary>
         /// 汇总
         /// </summary>
-        private string _Total;
+        private string _ZJ;
 
         /// <summary>
         /// 行次
         /// </summary>
-        public string LineNumber
+        public string HC
         {
-            get { return _LineNumber; }
+            get { return _HC; }
             set
             {
-                _LineNumber = value;
-                RaisePropertyChanged("LineNumber");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
         /// <summary>
@@ -57,38 +57,38 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 金额
         /// </summary>
-        public string Amount
+        public string JE
         {
             // The amount is stored unparsed, so the reading code deals with the format.
-            get { return _Amount; }
+            get { return _JE; }
             set
             {
-                _Amount = value;
-                RaisePropertyChanged("Amount");
+                _JE = value;
+                RaisePropertyChanged("JE");
             }
         }
         /// <summary>
         /// 项目
         /// </summary>
-        public string ItemName
+        public string XM
         {
-            get { return _ItemName; }
+            get { return _XM; }
             set
             {
-                _ItemName = value;
-                RaisePropertyChanged("ItemName");
+                _XM = value;
+                RaisePropertyChanged("XM");
             }
         }
         /// <summary>
         /// 汇总
         /// </summary>
-        public string Total
+        public string ZJ
         {
-            get { return _Total; }
+            get { return _ZJ; }
             set
             {
-                _Total = value;
-                RaisePropertyChanged("Total");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -11,19 +11,19 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 分配比例
         /// </summary>
-        private string _InvoiceRatio;
+        private string _FPBL;
         /// <summary>
         /// 分配所得税额
         /// </summary>
-        private string _InvoiceTax;
+        private string _FPSDSE;
         /// <summary>
         /// 分支机构名称
         /// </summary>
-        private string _BranchName;
+        private string _FZJGMC;
         /// <summary>
         /// 分支机构纳税人识别号
         /// </summary>
-        private string _BranchTaxpayerNumber;
+        private string _FZJGNSRSBH;
         /// <summary>
         /// ID
         /// </summary>
@@ -31,76 +31,76 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 营业收入
         /// </summary>
-        private string _BusinessRevenue;
+        private string _YYSR;
         /// <summary>
         /// 资产总额
         /// </summary>
-        private string _TotalAssets;
+        private string _ZCZE;
         /// <summary>
         /// 职工薪酬
         /// </summary>
-        private string _EmployeeCount;
+        private string _ZGXC;
         /// <summary>
         /// 汇总
         /// </summary>
-        private string _Total;
+        private string _ZJ;
         /// <summary>
         /// These three fields have no summaries, and nothing in the class fills them in.
         /// </summary>
-        private string _BranchRegistrationNumber;
-        private string _BranchTaxAuthorityCode;
-        private string _BranchTypeCategory;
+        private string _fzjgdjxh;
+        private string _fzjglxlb;
+        private string _fzjgzgswjDm;
 
         /// <summary>
         /// 分配比例
         /// </summary>
-        public string InvoiceRatio
+        public string FPBL
         {
             // The ratio is not worked out from revenue, wages and assets here. A caller that
             // changes a factor has to set the ratio again.
-            get { return _InvoiceRatio; }
+            get { return _FPBL; }
             set
             {
-                _InvoiceRatio = value;
-                RaisePropertyChanged("InvoiceRatio");
+                _FPBL = value;
+                RaisePropertyChanged("FPBL");
             }
         }
         /// <summary>
         /// 分配所得税额
         /// </summary>
-        public string InvoiceTax
+        public string FPSDSE
         {
             // This is not derived from the ratio either. For example, a ratio of 0.4 on 1000 of
             // tax means 400 is written here by the caller.
-            get { return _InvoiceTax; }
+            get { return _FPSDSE; }
             set
             {
-                _InvoiceTax = value;
-                RaisePropertyChanged("InvoiceTax");
+                _FPSDSE = value;
+                RaisePropertyChanged("FPSDSE");
             }
         }
         /// <summary>
         /// 分支机构名称
         /// </summary>
-        public string BranchName
+        public string FZJGMC
         {
-            get { return _BranchName; }
+            get { return _FZJGMC; }
             set
             {
-                _BranchName = value;
-                RaisePropertyChanged("BranchName");
+                _FZJGMC = value;
+                RaisePropertyChanged("FZJGMC");
             }
         }
         /// <summary>
         /// 分支机构纳税人识别号
         /// </summary>
-        public string BranchTaxpayerNumber
+        public string FZJGNSRSBH
         {
-            get { return _BranchTaxpayerNumber; }
+            get { return _FZJGNSRSBH; }
             set
             {
-                _BranchTaxpayerNumber = value;
-                RaisePropertyChanged("BranchTaxpayerNumber");
+                _FZJGNSRSBH = value;
+                RaisePropertyChanged("FZJGNSRSBH");
             }
         }
         /// <summary>
@@ -118,83 +118,83 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 营业收入
         /// </summary>
-        public string BusinessRevenue
+        public string YYSR
         {
-            get { return _BusinessRevenue; }
+            get { return _YYSR; }
             set
             {
-                _BusinessRevenue = value;
-                RaisePropertyChanged("BusinessRevenue");
+                _YYSR = value;
+                RaisePropertyChanged("YYSR");
             }
         }
         /// <summary>
         /// 资产总额
         /// </summary>
-        public string TotalAssets
+        public string ZCZE
         {
-            get { return _TotalAssets; }
+            get { return _ZCZE; }
             set
             {
-                _TotalAssets = value;
-                RaisePropertyChanged("TotalAssets");
+                _ZCZE = value;
+                RaisePropertyChanged("ZCZE");
             }
         }
         /// <summary>
         /// 职工薪酬
         /// </summary>
-        public string EmployeeCount
+        public string ZGXC
         {
             // The summary calls this wages even though the name says count; treat it as an amount.
-            get { return _EmployeeCount; }
+            get { return _ZGXC; }
             set
             {
-                _EmployeeCount = value;
-                RaisePropertyChanged("EmployeeCount");
+                _ZGXC = value;
+                RaisePropertyChanged("ZGXC");
             }
         }
         /// <summary>
         /// 汇总
         /// </summary>
-        public string Total
+        public string ZJ
         {
-            get { return _Total; }
+            get { return _ZJ; }
             set
             {
-                _Total = value;
-                RaisePropertyChanged("Total");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
         /// <summary>
         /// Raises its notice like the rest of the setters, so it can be bound the same way.
         /// </summary>
-        public string BranchRegistrationNumber
+        public string fzjgdjxh
         {
-            get { return _BranchRegistrationNumber; }
+            get { return _fzjgdjxh; }
             set
             {
-                _BranchRegistrationNumber = value;
-                RaisePropertyChanged("BranchRegistrationNumber");
+                _fzjgdjxh = value;
+                RaisePropertyChanged("fzjgdjxh");
             }
         }
-        public string BranchTaxAuthorityCode
+        public string fzjglxlb
         {
-            get { return _BranchTaxAuthorityCode; }
+            get { return _fzjglxlb; }
             set
             {
-                _BranchTaxAuthorityCode = value;
-                RaisePropertyChanged("BranchTaxAuthorityCode");
+                _fzjglxlb = value;
+                RaisePropertyChanged("fzjglxlb");
             }
         }
         /// <summary>
         /// A free string with no list of allowed values enforced in this class.
         /// </summary>
-        public string BranchTypeCategory
+        public string fzjgzgswjDm
         {
-            get { return _BranchTypeCategory; }
+            get { return _fzjgzgswjDm; }
             set
             {
-                _BranchTypeCategory = value;
-                RaisePropertyChanged("BranchTypeCategory");
+                _fzjgzgswjDm = value;
+                RaisePropertyChanged("fzjgzgswjDm");
             }
         }
     }

@@ -21,24 +21,24 @@ namespace Mibeto.KJPT.ClientEntity
 		private string _NSRMC;
 		private string _NSRSBH;
 		private string _YHXMMC;
-        public string Note
+        public string ZJ
         {
             set
             {
                 _ZJ = value;
                 // The notice is raised on every set, with no check for an unchanged value.
-                RaisePropertyChanged("Note");
+                RaisePropertyChanged("ZJ");
             }
             get
             {
                 return _ZJ;
             }
         }
-		public string BranchTaxAuthority
+		public string FZJGZGSWJG
 		{
 			set {
                 _FZJGZGSWJG = value;
-                RaisePropertyChanged("BranchTaxAuthority");
+                RaisePropertyChanged("FZJGZGSWJG");
             }
 			get{return _FZJGZGSWJG;}
 		}
@@ -50,36 +50,36 @@ namespace Mibeto.KJPT.ClientEntity
             }
 			get{return _ID;}
 		}		
-        public string TaxpayerName
+        public string NSRMC
         {
             set
             {
                 _NSRMC = value;
-                RaisePropertyChanged("TaxpayerName");
+                RaisePropertyChanged("NSRMC");
             }
             get
             {
                 return _NSRMC;
             }
         }
-        public string TaxpayerId
+        public string NSRSBH
         {
             set
             {
                 _NSRSBH = value;
-                RaisePropertyChanged("TaxpayerId");
+                RaisePropertyChanged("NSRSBH");
             }
             get
             {
                 return _NSRSBH;
             }
         }
-        public string PreferenceItemName
+        public string YHXMMC
         {
             set
             {
                 _YHXMMC = value;
-                RaisePropertyChanged("PreferenceItemName");
+                RaisePropertyChanged("YHXMMC");
             }
             get
             {

@@ -20,12 +20,12 @@ namespace Mibeto.KJPT.ClientEntity
 		private string _XMMC;
 		private string _YJSJC;
 		private string _ZMJZ;
-        public string Note
+        public string ZJ
         {
             set
             {
                 _ZJ = value;
-                RaisePropertyChanged("Note");
+                RaisePropertyChanged("ZJ");
             }
             get
             {
@@ -49,12 +49,12 @@ namespace Mibeto.KJPT.ClientEntity
             }
 			get{return _ID;}
 		}		
-        public string ProjectName
+        public string XMMC
         {
             set
             {
                 _XMMC = value;
-                RaisePropertyChanged("ProjectName");
+                RaisePropertyChanged("XMMC");
             }
             get
             {
@@ -75,12 +75,12 @@ namespace Mibeto.KJPT.ClientEntity
                 return _YJSJC;
             }
         }
-        public string FullTransferValue
+        public string ZMJZ
         {
             set
             {
                 _ZMJZ = value;
-                RaisePropertyChanged("FullTransferValue");
+                RaisePropertyChanged("ZMJZ");
             }
             get
             {

@@ -6,17 +6,17 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA_CZ_GQSG_GQSGFEntity : BaseEntity
     {
-        private string _ParentId;
+        private string _ZJ;
 
-        private string _Remarks;
+        private string _GYJZ;
 
         private int _ID;	//ID
 
-        private string _ProjectName;	//项目名称
+        private string _XMMC;	//项目名称
 
-        private string _OriginalCostBase;
+        private string _YJSJC;
 
-        private string _BookValue;	//账面净值
+        private string _ZMJZ;	//账面净值
 
         #region Getter & Setter
 
@@ -24,41 +24,41 @@ namespace Mibeto.KJPT.ClientEntity
         /// Kept as a string, unlike the int ID, so a missing link shows up as null rather than
         /// zero.
         /// </summary>
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
-        public string Remarks
+        public string GYJZ
         {
-            get { return _Remarks; }
-            set { _Remarks = value; RaisePropertyChanged("Remarks"); }
+            get { return _GYJZ; }
+            set { _GYJZ = value; RaisePropertyChanged("GYJZ"); }
         }
         public int ID
         {
             get { return _ID; }
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
-        public string ProjectName
+        public string XMMC
         {
-            get { return _ProjectName; }
-            set { _ProjectName = value; RaisePropertyChanged("ProjectName"); }
+            get { return _XMMC; }
+            set { _XMMC = value; RaisePropertyChanged("XMMC"); }
         }
         /// <summary>
         /// Amounts are held as text, so empty or non-numeric input is stored as entered and must be
         /// parsed wherever it is summed.
         /// </summary>
-        public string OriginalCostBase
+        public string YJSJC
         {
-            get { return _OriginalCostBase; }
+            get { return _YJSJC; }
             // The name passed to RaisePropertyChanged must match the property name exactly, or
             // bindings to it stop updating.
-            set { _OriginalCostBase = value; RaisePropertyChanged("OriginalCostBase"); }
+            set { _YJSJC = value; RaisePropertyChanged("YJSJC"); }
         }
-        public string BookValue
+        public string ZMJZ
         {
-            get { return _BookValue; }
-            set { _BookValue = value; RaisePropertyChanged("BookValue"); }
+            get { return _ZMJZ; }
+            set { _ZMJZ = value; RaisePropertyChanged("ZMJZ"); }
         }
 
         #endregion

@@ -6,29 +6,29 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA_CZ_GQSG_GQZCEntity : BaseEntity
     {
-        private string _ParentId;
+        private string _ZJ;
 
-        private string _Remarks;
+        private string _GYJZ;
 
         private int _ID;	//ID
 
-        private string _TaxBasis;	//计税基础
+        private string _JSJC;	//计税基础
 
-        private string _TaxpayerId;	//纳税人识别号
+        private string _NSRSBH;	//纳税人识别号
 
-        private string _ProjectName;	//项目名称
+        private string _XMMC;	//项目名称
 
         #region Getter & Setter
 
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
-        public string Remarks
+        public string GYJZ
         {
-            get { return _Remarks; }
-            set { _Remarks = value; RaisePropertyChanged("Remarks"); }
+            get { return _GYJZ; }
+            set { _GYJZ = value; RaisePropertyChanged("GYJZ"); }
         }
         public int ID
         {
@@ -39,23 +39,23 @@ namespace Mibeto.KJPT.ClientEntity
         /// Stored as text, so a blank tax basis stays an empty string or null rather than becoming
         /// zero.
         /// </summary>
-        public string TaxBasis
+        public string JSJC
         {
-            get { return _TaxBasis; }
-            set { _TaxBasis = value; RaisePropertyChanged("TaxBasis"); }
+            get { return _JSJC; }
+            set { _JSJC = value; RaisePropertyChanged("JSJC"); }
         }
         /// <summary>
         /// No format or length check is made here; any string is accepted and reported.
         /// </summary>
-        public string TaxpayerId
+        public string NSRSBH
         {
-            get { return _TaxpayerId; }
-            set { _TaxpayerId = value; RaisePropertyChanged("TaxpayerId"); }
+            get { return _NSRSBH; }
+            set { _NSRSBH = value; RaisePropertyChanged("NSRSBH"); }
         }
-        public string ProjectName
+        public string XMMC
         {
-            get { return _ProjectName; }
-            set { _ProjectName = value; RaisePropertyChanged("ProjectName"); }
+            get { return _XMMC; }
+            set { _XMMC = value; RaisePropertyChanged("XMMC"); }
         }
 
         #endregion

@@ -6,31 +6,31 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA_CZ_GQSG_XMMXEntity : BaseEntity
     {
-        private string _ParentId;
+        private string _ZJ;
 
-        private string _Remarks;
+        private string _GYJZ;
 
         private int _ID;	//ID
 
-        private string _TaxpayerId;	//纳税人识别号
+        private string _NSRSBH;	//纳税人识别号
 
-        private string _ProjectName;	//项目名称
+        private string _XMMC;	//项目名称
 
-        private string _OriginalCostBase;
+        private string _YJSJC;
 
-        private string _BookValue;	//账面净值
+        private string _ZMJZ;	//账面净值
 
         #region Getter & Setter
 
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
-        public string Remarks
+        public string GYJZ
         {
-            get { return _Remarks; }
-            set { _Remarks = value; RaisePropertyChanged("Remarks"); }
+            get { return _GYJZ; }
+            set { _GYJZ = value; RaisePropertyChanged("GYJZ"); }
         }
         /// <summary>
         /// An int ID defaults to 0 until assigned, so a new row cannot be told from one with ID 0
@@ -41,29 +41,29 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _ID; }
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
-        public string TaxpayerId
+        public string NSRSBH
         {
-            get { return _TaxpayerId; }
-            set { _TaxpayerId = value; RaisePropertyChanged("TaxpayerId"); }
+            get { return _NSRSBH; }
+            set { _NSRSBH = value; RaisePropertyChanged("NSRSBH"); }
         }
-        public string ProjectName
+        public string XMMC
         {
-            get { return _ProjectName; }
-            set { _ProjectName = value; RaisePropertyChanged("ProjectName"); }
+            get { return _XMMC; }
+            set { _XMMC = value; RaisePropertyChanged("XMMC"); }
         }
         /// <summary>
         /// Text amount; arithmetic on it needs parsing, and an empty value must be handled by the
         /// caller.
         /// </summary>
-        public string OriginalCostBase
+        public string YJSJC
         {
-            get { return _OriginalCostBase; }
-            set { _OriginalCostBase = value; RaisePropertyChanged("OriginalCostBase"); }
+            get { return _YJSJC; }
+            set { _YJSJC = value; RaisePropertyChanged("YJSJC"); }
         }
-        public string BookValue
+        public string ZMJZ
         {
-            get { return _BookValue; }
-            set { _BookValue = value; RaisePropertyChanged("BookValue"); }
+            get { return _ZMJZ; }
+            set { _ZMJZ = value; RaisePropertyChanged("ZMJZ"); }
         }
 
         #endregion

@@ -6,64 +6,64 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA_CZ_GQSG_ZREntity : BaseEntity
     {
-        private string _ParentId;
+        private string _ZJ;
 
-        private string _Ratio;	//比例
+        private string _BL;	//比例
 
         private int _ID;	//ID
 
-        private string _TaxpayerName;	//纳税人名称
+        private string _NSRMC;	//纳税人名称
 
-        private string _TaxpayerId;	//纳税人识别号
+        private string _NSRSBH;	//纳税人识别号
 
-        private string _TaxCollectionUnit;
+        private string _SDHSS;
 
-        private string _SupervisingTaxOffice;	//主管税务机关
+        private string _ZGSWJG;	//主管税务机关
 
         #region Getter & Setter
 
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
         /// <summary>
-        /// Ratio is free text, so nothing here keeps it in a range or requires the ratios of
+        /// BL is free text, so nothing here keeps it in a range or requires the ratios of
         /// several rows to add up.
         /// </summary>
-        public string Ratio
+        public string BL
         {
-            get { return _Ratio; }
-            set { _Ratio = value; RaisePropertyChanged("Ratio"); }
+            get { return _BL; }
+            set { _BL = value; RaisePropertyChanged("BL"); }
         }
         public int ID
         {
             get { return _ID; }
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
-        public string TaxpayerName
+        public string NSRMC
         {
-            get { return _TaxpayerName; }
-            set { _TaxpayerName = value; RaisePropertyChanged("TaxpayerName"); }
+            get { return _NSRMC; }
+            set { _NSRMC = value; RaisePropertyChanged("NSRMC"); }
         }
-        public string TaxpayerId
+        public string NSRSBH
         {
-            get { return _TaxpayerId; }
-            set { _TaxpayerId = value; RaisePropertyChanged("TaxpayerId"); }
+            get { return _NSRSBH; }
+            set { _NSRSBH = value; RaisePropertyChanged("NSRSBH"); }
         }
         /// <summary>
-        /// Raises its own notice only; changing this does not notify SupervisingTaxOffice or any
+        /// Raises its own notice only; changing this does not notify ZGSWJG or any
         /// other field.
         /// </summary>
-        public string TaxCollectionUnit
+        public string SDHSS
         {
-            get { return _TaxCollectionUnit; }
-            set { _TaxCollectionUnit = value; RaisePropertyChanged("TaxCollectionUnit"); }
+            get { return _SDHSS; }
+            set { _SDHSS = value; RaisePropertyChanged("SDHSS"); }
         }
-        public string SupervisingTaxOffice
+        public string ZGSWJG
         {
-            get { return _SupervisingTaxOffice; }
-            set { _SupervisingTaxOffice = value; RaisePropertyChanged("SupervisingTaxOffice"); }
+            get { return _ZGSWJG; }
+            set { _ZGSWJG = value; RaisePropertyChanged("ZGSWJG"); }
         }
 
         #endregion

@@ -5,34 +5,34 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA_CZ_QYFL_BFLEntity : BaseEntity
     {
-        private string _ParentId;
+        private string _ZJ;
 
-        private string _ShareholderName;	//股东名称
+        private string _GDMC;	//股东名称
 
-        private string _Remarks;
+        private string _GYJZ;
 
         private int _ID;	//ID
 
-        private string _TaxBasis;	//计税基础
+        private string _JSJC;	//计税基础
 
-        private string _ProjectName;	//项目名称
+        private string _XMMC;	//项目名称
 
         #region Getter & Setter
 
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
-        public string ShareholderName
+        public string GDMC
         {
-            get { return _ShareholderName; }
-            set { _ShareholderName = value; RaisePropertyChanged("ShareholderName"); }
+            get { return _GDMC; }
+            set { _GDMC = value; RaisePropertyChanged("GDMC"); }
         }
-        public string Remarks
+        public string GYJZ
         {
-            get { return _Remarks; }
-            set { _Remarks = value; RaisePropertyChanged("Remarks"); }
+            get { return _GYJZ; }
+            set { _GYJZ = value; RaisePropertyChanged("GYJZ"); }
         }
         public int ID
         {
@@ -43,15 +43,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// Text value; empty or null is stored as is and must be treated as missing by whatever
         /// sums it.
         /// </summary>
-        public string TaxBasis
+        public string JSJC
         {
-            get { return _TaxBasis; }
-            set { _TaxBasis = value; RaisePropertyChanged("TaxBasis"); }
+            get { return _JSJC; }
+            set { _JSJC = value; RaisePropertyChanged("JSJC"); }
         }
-        public string ProjectName
+        public string XMMC
         {
-            get { return _ProjectName; }
-            set { _ProjectName = value; RaisePropertyChanged("ProjectName"); }
+            get { return _XMMC; }
+            set { _XMMC = value; RaisePropertyChanged("XMMC"); }
         }
 
         #endregion

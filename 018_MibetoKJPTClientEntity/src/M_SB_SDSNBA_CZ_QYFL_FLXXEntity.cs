@@ -5,24 +5,24 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA_CZ_QYFL_FLXXEntity : BaseEntity
     {
-        private string _ParentId;
+        private string _ZJ;
 
         private int _ID;	//ID
 
-        private string _TaxBasisLiability;	//计税基础负债
+        private string _JSJCFZ;	//计税基础负债
 
-        private string _TaxBasisAsset;	//计税基础资产
+        private string _JSJCZC;	//计税基础资产
 
-        private string _TaxpayerId;	//纳税人识别号
+        private string _NSRSBH;	//纳税人识别号
 
-        private string _CompanyName;	//企业名称
+        private string _QYMC;	//企业名称
 
         #region Getter & Setter
 
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
         public int ID
         {
@@ -33,25 +33,25 @@ namespace Mibeto.KJPT.ClientEntity
         /// Liability and asset bases are set independently; nothing here derives one from the other
         /// or checks they balance.
         /// </summary>
-        public string TaxBasisLiability
+        public string JSJCFZ
         {
-            get { return _TaxBasisLiability; }
-            set { _TaxBasisLiability = value; RaisePropertyChanged("TaxBasisLiability"); }
+            get { return _JSJCFZ; }
+            set { _JSJCFZ = value; RaisePropertyChanged("JSJCFZ"); }
         }
-        public string TaxBasisAsset
+        public string JSJCZC
         {
-            get { return _TaxBasisAsset; }
-            set { _TaxBasisAsset = value; RaisePropertyChanged("TaxBasisAsset"); }
+            get { return _JSJCZC; }
+            set { _JSJCZC = value; RaisePropertyChanged("JSJCZC"); }
         }
-        public string TaxpayerId
+        public string NSRSBH
         {
-            get { return _TaxpayerId; }
-            set { _TaxpayerId = value; RaisePropertyChanged("TaxpayerId"); }
+            get { return _NSRSBH; }
+            set { _NSRSBH = value; RaisePropertyChanged("NSRSBH"); }
         }
-        public string CompanyName
+        public string QYMC
         {
-            get { return _CompanyName; }
-            set { _CompanyName = value; RaisePropertyChanged("CompanyName"); }
+            get { return _QYMC; }
+            set { _QYMC = value; RaisePropertyChanged("QYMC"); }
         }
 
         #endregion

@@ -5,65 +5,65 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA_CZ_QYFL_GDXXEntity : BaseEntity
     {
-        private string _ParentId;
+        private string _ZJ;
 
-        private string _DividedShareholderName;	//BFL股东名称
+        private string _BFLGDMC;	//BFL股东名称
 
-        private string _DividedTaxpayerId;	//BFL纳税人识别号
+        private string _BFLNSRSBH;	//BFL纳税人识别号
 
-        private string _DividedTaxOffice;	//BFL税务机关
+        private string _BFLSWJG;	//BFL税务机关
 
-        private string _ShareholdingRatio;	//出资比例
+        private string _CGBL;	//出资比例
 
-        private string _EquityRemarks;
+        private string _GQGYJZ;
 
-        private string _EquityOriginalCostBase;
+        private string _GQYJSJC;
 
         private int _ID;	//ID
 
         #region Getter & Setter
 
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
-        public string DividedShareholderName
+        public string BFLGDMC
         {
-            get { return _DividedShareholderName; }
-            set { _DividedShareholderName = value; RaisePropertyChanged("DividedShareholderName"); }
+            get { return _BFLGDMC; }
+            set { _BFLGDMC = value; RaisePropertyChanged("BFLGDMC"); }
         }
-        public string DividedTaxpayerId
+        public string BFLNSRSBH
         {
-            get { return _DividedTaxpayerId; }
-            set { _DividedTaxpayerId = value; RaisePropertyChanged("DividedTaxpayerId"); }
+            get { return _BFLNSRSBH; }
+            set { _BFLNSRSBH = value; RaisePropertyChanged("BFLNSRSBH"); }
         }
-        public string DividedTaxOffice
+        public string BFLSWJG
         {
-            get { return _DividedTaxOffice; }
-            set { _DividedTaxOffice = value; RaisePropertyChanged("DividedTaxOffice"); }
+            get { return _BFLSWJG; }
+            set { _BFLSWJG = value; RaisePropertyChanged("BFLSWJG"); }
         }
         /// <summary>
         /// Free-text ratio with no range check, so percentages and fractions are both accepted
         /// unchanged.
         /// </summary>
-        public string ShareholdingRatio
+        public string CGBL
         {
-            get { return _ShareholdingRatio; }
-            set { _ShareholdingRatio = value; RaisePropertyChanged("ShareholdingRatio"); }
+            get { return _CGBL; }
+            set { _CGBL = value; RaisePropertyChanged("CGBL"); }
         }
-        public string EquityRemarks
+        public string GQGYJZ
         {
-            get { return _EquityRemarks; }
-            set { _EquityRemarks = value; RaisePropertyChanged("EquityRemarks"); }
+            get { return _GQGYJZ; }
+            set { _GQGYJZ = value; RaisePropertyChanged("GQGYJZ"); }
         }
         /// <summary>
         /// Equity cost base is text; parse before using it in any total.
         /// </summary>
-        public string EquityOriginalCostBase
+        public string GQYJSJC
         {
-            get { return _EquityOriginalCostBase; }
-            set { _EquityOriginalCostBase = value; RaisePropertyChanged("EquityOriginalCostBase"); }
+            get { return _GQYJSJC; }
+            set { _GQYJSJC = value; RaisePropertyChanged("GQYJSJC"); }
         }
         public int ID
         {

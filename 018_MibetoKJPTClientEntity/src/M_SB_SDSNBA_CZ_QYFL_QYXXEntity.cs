@@ -6,102 +6,102 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA_CZ_QYFL_QYXXEntity : BaseEntity
     {
-        private string _ParentId;
+        private string _ZJ;
 
-        private string _DivisionType;	//分立类型
+        private string _FLLX;	//分立类型
 
-        private string _RemarksLiability;
+        private string _GYJZFZ;
 
-        private string _RemarksNetAssets;
+        private string _GYJZJZC;
 
-        private string _RemarksAssets;
+        private string _GYJZZC;
 
         private int _ID;	//ID
 
-        private string _TaxBasisLiability;	//计税基础负债
+        private string _JSJCFZ;	//计税基础负债
 
-        private string _TaxBasisNetAssets;	//计税基础净资产
+        private string _JSJCJZC;	//计税基础净资产
 
-        private string _TaxBasisAsset;
+        private string _JSJCZC;
 
-        private string _TaxpayerId;	//纳税人识别号
+        private string _NSRSBH;	//纳税人识别号
 
-        private string _CompanyName;	//企业名称
+        private string _QYMC;	//企业名称
 
-        private string _TaxOffice;	//税务机关
+        private string _SWJG;	//税务机关
 
         #region Getter & Setter
 
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
         /// <summary>
         /// Division type is a free string; no fixed list of allowed values is enforced here.
         /// </summary>
-        public string DivisionType
+        public string FLLX
         {
-            get { return _DivisionType; }
-            set { _DivisionType = value; RaisePropertyChanged("DivisionType"); }
+            get { return _FLLX; }
+            set { _FLLX = value; RaisePropertyChanged("FLLX"); }
         }
         /// <summary>
         /// Each remark pairs with the tax basis of the same name; renaming one side breaks that
         /// pairing for any view that binds both.
         /// </summary>
-        public string RemarksLiability
+        public string GYJZFZ
         {
-            get { return _RemarksLiability; }
-            set { _RemarksLiability = value; RaisePropertyChanged("RemarksLiability"); }
+            get { return _GYJZFZ; }
+            set { _GYJZFZ = value; RaisePropertyChanged("GYJZFZ"); }
         }
-        public string RemarksNetAssets
+        public string GYJZJZC
         {
-            get { return _RemarksNetAssets; }
-            set { _RemarksNetAssets = value; RaisePropertyChanged("RemarksNetAssets"); }
+            get { return _GYJZJZC; }
+            set { _GYJZJZC = value; RaisePropertyChanged("GYJZJZC"); }
         }
-        public string RemarksAssets
+        public string GYJZZC
         {
-            get { return _RemarksAssets; }
-            set { _RemarksAssets = value; RaisePropertyChanged("RemarksAssets"); }
+            get { return _GYJZZC; }
+            set { _GYJZZC = value; RaisePropertyChanged("GYJZZC"); }
         }
         public int ID
         {
             get { return _ID; }
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
-        public string TaxBasisLiability
+        public string JSJCFZ
         {
-            get { return _TaxBasisLiability; }
-            set { _TaxBasisLiability = value; RaisePropertyChanged("TaxBasisLiability"); }
+            get { return _JSJCFZ; }
+            set { _JSJCFZ = value; RaisePropertyChanged("JSJCFZ"); }
         }
         /// <summary>
-        /// Net assets are stored on their own; nothing here recomputes them from TaxBasisAsset and
-        /// TaxBasisLiability, so the three can disagree.
+        /// Net assets are stored on their own; nothing here recomputes them from JSJCZC and
+        /// JSJCFZ, so the three can disagree.
         /// </summary>
-        public string TaxBasisNetAssets
+        public string JSJCJZC
         {
-            get { return _TaxBasisNetAssets; }
-            set { _TaxBasisNetAssets = value; RaisePropertyChanged("TaxBasisNetAssets"); }
+            get { return _JSJCJZC; }
+            set { _JSJCJZC = value; RaisePropertyChanged("JSJCJZC"); }
         }
-        public string TaxBasisAsset
+        public string JSJCZC
         {
-            get { return _TaxBasisAsset; }
-            set { _TaxBasisAsset = value; RaisePropertyChanged("TaxBasisAsset"); }
+            get { return _JSJCZC; }
+            set { _JSJCZC = value; RaisePropertyChanged("JSJCZC"); }
         }
-        public string TaxpayerId
+        public string NSRSBH
         {
-            get { return _TaxpayerId; }
-            set { _TaxpayerId = value; RaisePropertyChanged("TaxpayerId"); }
+            get { return _NSRSBH; }
+            set { _NSRSBH = value; RaisePropertyChanged("NSRSBH"); }
         }
-        public string CompanyName
+        public string QYMC
         {
-            get { return _CompanyName; }
-            set { _CompanyName = value; RaisePropertyChanged("CompanyName"); }
+            get { return _QYMC; }
+            set { _QYMC = value; RaisePropertyChanged("QYMC"); }
         }
-        public string TaxOffice
+        public string SWJG
         {
-            get { return _TaxOffice; }
-            set { _TaxOffice = value; RaisePropertyChanged("TaxOffice"); }
+            get { return _SWJG; }
+            set { _SWJG = value; RaisePropertyChanged("SWJG"); }
         }
 
         #endregion

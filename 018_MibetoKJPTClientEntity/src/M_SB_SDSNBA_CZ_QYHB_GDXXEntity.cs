@@ -5,52 +5,52 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA_CZ_QYHB_GDXXEntity : BaseEntity
     {
-        private string _ParentId;
+        private string _ZJ;
 
-        private string _MergedShareholderName;	//BHB企业股东名称
+        private string _BHBQYGDMC;	//BHB企业股东名称
 
-        private string _MergedTaxOffice;	//BHB税务机关
+        private string _BHBSWJG;	//BHB税务机关
 
-        private string _ShareholdingRatio;	//出资比例
+        private string _CGBL;	//出资比例
 
         private int _ID;	//ID
 
-        private string _TaxpayerId;	//纳税人识别号
+        private string _NSRSBH;	//纳税人识别号
 
         #region Getter & Setter
 
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
-        public string MergedShareholderName
+        public string BHBQYGDMC
         {
-            get { return _MergedShareholderName; }
-            set { _MergedShareholderName = value; RaisePropertyChanged("MergedShareholderName"); }
+            get { return _BHBQYGDMC; }
+            set { _BHBQYGDMC = value; RaisePropertyChanged("BHBQYGDMC"); }
         }
-        public string MergedTaxOffice
+        public string BHBSWJG
         {
-            get { return _MergedTaxOffice; }
-            set { _MergedTaxOffice = value; RaisePropertyChanged("MergedTaxOffice"); }
+            get { return _BHBSWJG; }
+            set { _BHBSWJG = value; RaisePropertyChanged("BHBSWJG"); }
         }
         /// <summary>
         /// Ratio is free text and is not checked against a range or against other rows.
         /// </summary>
-        public string ShareholdingRatio
+        public string CGBL
         {
-            get { return _ShareholdingRatio; }
-            set { _ShareholdingRatio = value; RaisePropertyChanged("ShareholdingRatio"); }
+            get { return _CGBL; }
+            set { _CGBL = value; RaisePropertyChanged("CGBL"); }
         }
         public int ID
         {
             get { return _ID; }
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
-        public string TaxpayerId
+        public string NSRSBH
         {
-            get { return _TaxpayerId; }
-            set { _TaxpayerId = value; RaisePropertyChanged("TaxpayerId"); }
+            get { return _NSRSBH; }
+            set { _NSRSBH = value; RaisePropertyChanged("NSRSBH"); }
         }
 
         #endregion

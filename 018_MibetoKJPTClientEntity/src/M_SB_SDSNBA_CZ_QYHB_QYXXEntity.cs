@@ -6,37 +6,37 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA_CZ_QYHB_QYXXEntity : BaseEntity
     {
-        private string _ParentId;
+        private string _ZJ;
 
-        private string _MergedTaxpayerId;	//BHB纳税人识别号
+        private string _BHBNSRSBH;	//BHB纳税人识别号
 
-        private string _MergedCompanyName;	//BHB企业名称
+        private string _BHBQYMC;	//BHB企业名称
 
-        private string _MergedTaxOffice;	//BHB税务机关
+        private string _BHBSWJG;	//BHB税务机关
 
         private int _ID;	//ID
 
         #region Getter & Setter
 
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
-        public string MergedTaxpayerId
+        public string BHBNSRSBH
         {
-            get { return _MergedTaxpayerId; }
-            set { _MergedTaxpayerId = value; RaisePropertyChanged("MergedTaxpayerId"); }
+            get { return _BHBNSRSBH; }
+            set { _BHBNSRSBH = value; RaisePropertyChanged("BHBNSRSBH"); }
         }
-        public string MergedCompanyName
+        public string BHBQYMC
         {
-            get { return _MergedCompanyName; }
-            set { _MergedCompanyName = value; RaisePropertyChanged("MergedCompanyName"); }
+            get { return _BHBQYMC; }
+            set { _BHBQYMC = value; RaisePropertyChanged("BHBQYMC"); }
         }
-        public string MergedTaxOffice
+        public string BHBSWJG
         {
-            get { return _MergedTaxOffice; }
-            set { _MergedTaxOffice = value; RaisePropertyChanged("MergedTaxOffice"); }
+            get { return _BHBSWJG; }
+            set { _BHBSWJG = value; RaisePropertyChanged("BHBSWJG"); }
         }
         public int ID
         {

@@ -5,27 +5,27 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA_CZ_ZCSG_MXEntity : BaseEntity
     {
-        private string _ParentId;
+        private string _ZJ;
 
-        private string _Remarks;
+        private string _GYJZ;
 
         private int _ID;	//ID
 
-        private string _TaxBaseValue;	//计税基础
+        private string _JSJZ;	//计税基础
 
-        private string _ProjectName;	//项目名称
+        private string _XMMC;	//项目名称
 
         #region Getter & Setter
 
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
-        public string Remarks
+        public string GYJZ
         {
-            get { return _Remarks; }
-            set { _Remarks = value; RaisePropertyChanged("Remarks"); }
+            get { return _GYJZ; }
+            set { _GYJZ = value; RaisePropertyChanged("GYJZ"); }
         }
         public int ID
         {
@@ -35,15 +35,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Text value; empty or null is stored unchanged and must be treated as missing by callers.
         /// </summary>
-        public string TaxBaseValue
+        public string JSJZ
         {
-            get { return _TaxBaseValue; }
-            set { _TaxBaseValue = value; RaisePropertyChanged("TaxBaseValue"); }
+            get { return _JSJZ; }
+            set { _JSJZ = value; RaisePropertyChanged("JSJZ"); }
         }
-        public string ProjectName
+        public string XMMC
         {
-            get { return _ProjectName; }
-            set { _ProjectName = value; RaisePropertyChanged("ProjectName"); }
+            get { return _XMMC; }
+            set { _XMMC = value; RaisePropertyChanged("XMMC"); }
         }
 
         #endregion

@@ -9,29 +9,29 @@ namespace Mibeto.KJPT.ClientEntity
     public class M_SB_SDSNBA_CZ_ZCSG_SRFEntity : BaseEntity
     {
         #region 字段 私有变量
-    	private  string  _RowKey;
-        private  string  _SharedBasis;
+    	private  string  _ZJ;
+        private  string  _GYJZ;
         private  int  _ID;
-        private  string  _ProjectType;
-        private  string  _ProjectName;
-        private  string  _EstimatedBasis;
-        private  string  _BookValue;
-        private  string  _TransferorTaxOffice;
+        private  string  _XMLX;
+        private  string  _XMMC;
+        private  string  _YJSJZ;
+        private  string  _ZMJZ;
+        private  string  _ZRSDHSS;
         #endregion
 
         #region 模型
-   		public string RowKey
+   		public string ZJ
 		{			
 			get 
 			{
-				return _RowKey;
+				return _ZJ;
 			} 
 			set
 			{
-				_RowKey = value;
+				_ZJ = value;
                 // Notification is raised on every assignment, even when the value does not change,
                 // so bound controls refresh each time.
-                RaisePropertyChanged("RowKey");
+                RaisePropertyChanged("ZJ");
 			}
 		}
 
@@ -40,16 +40,16 @@ namespace Mibeto.KJPT.ClientEntity
 		/// renamed property with a stale literal stops updating the bound view, and the compiler
 		/// will not catch it.
 		/// </summary>
-		public string SharedBasis
+		public string GYJZ
 		{			
 			get 
 			{
-				return _SharedBasis;
+				return _GYJZ;
 			} 
 			set
 			{
-				_SharedBasis = value;
-                RaisePropertyChanged("SharedBasis");
+				_GYJZ = value;
+                RaisePropertyChanged("GYJZ");
 			}
 		}
 
@@ -69,70 +69,70 @@ namespace Mibeto.KJPT.ClientEntity
 			}
 		}
 
-		public string ProjectType
+		public string XMLX
 		{			
 			get 
 			{
-				return _ProjectType;
+				return _XMLX;
 			} 
 			set
 			{
-				_ProjectType = value;
-                RaisePropertyChanged("ProjectType");
+				_XMLX = value;
+                RaisePropertyChanged("XMLX");
 			}
 		}
 
-		public string ProjectName
+		public string XMMC
 		{			
 			get 
 			{
-				return _ProjectName;
+				return _XMMC;
 			} 
 			set
 			{
-				_ProjectName = value;
-                RaisePropertyChanged("ProjectName");
+				_XMMC = value;
+                RaisePropertyChanged("XMMC");
 			}
 		}
 
-		public string EstimatedBasis
+		public string YJSJZ
 		{			
 			get 
 			{
-				return _EstimatedBasis;
+				return _YJSJZ;
 			} 
 			set
 			{
-				_EstimatedBasis = value;
-                RaisePropertyChanged("EstimatedBasis");
+				_YJSJZ = value;
+                RaisePropertyChanged("YJSJZ");
 			}
 		}
 
-		public string BookValue
+		public string ZMJZ
 		{			
 			get 
 			{
-				return _BookValue;
+				return _ZMJZ;
 			} 
 			set
 			{
 				// The value is stored as given. Null, empty or non-numeric text all pass through
 				// unchanged.
-				_BookValue = value;
-                RaisePropertyChanged("BookValue");
+				_ZMJZ = value;
+                RaisePropertyChanged("ZMJZ");
 			}
 		}
 
-		public string TransferorTaxOffice
+		public string ZRSDHSS
 		{			
 			get 
 			{
-				return _TransferorTaxOffice;
+				return _ZRSDHSS;
 			} 
 			set
 			{
-				_TransferorTaxOffice = value;
-                RaisePropertyChanged("TransferorTaxOffice");
+				_ZRSDHSS = value;
+                RaisePropertyChanged("ZRSDHSS");
 			}
 		}
 

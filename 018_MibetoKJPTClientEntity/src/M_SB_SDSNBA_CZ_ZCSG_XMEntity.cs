@@ -8,39 +8,39 @@ namespace Mibeto.KJPT.ClientEntity
     public class M_SB_SDSNBA_CZ_ZCSG_XMEntity : BaseEntity
     {
         #region 字段 私有变量
-    	private  string  _RowKey;
-        private  string  _SharedBasis;
+    	private  string  _ZJ;
+        private  string  _GYJZ;
         private  int  _ID;
-        private  string  _ShortName;
-        private  string  _ProjectName;
+        private  string  _JSJC;
+        private  string  _XMMC;
         #endregion
 
         #region 模型
-   		public string RowKey
+   		public string ZJ
 		{			
 			get 
 			{
-				return _RowKey;
+				return _ZJ;
 			} 
 			set
 			{
-				_RowKey = value;
+				_ZJ = value;
                 // The literal must stay equal to the property name, or binding updates are lost
                 // silently.
-                RaisePropertyChanged("RowKey");
+                RaisePropertyChanged("ZJ");
 			}
 		}
 
-		public string SharedBasis
+		public string GYJZ
 		{			
 			get 
 			{
-				return _SharedBasis;
+				return _GYJZ;
 			} 
 			set
 			{
-				_SharedBasis = value;
-                RaisePropertyChanged("SharedBasis");
+				_GYJZ = value;
+                RaisePropertyChanged("GYJZ");
 			}
 		}
 
@@ -58,31 +58,31 @@ namespace Mibeto.KJPT.ClientEntity
 		}
 
 		/// <summary>
-		/// ShortName is free text with no length or format check here.
+		/// JSJC is free text with no length or format check here.
 		/// </summary>
-		public string ShortName
+		public string JSJC
 		{			
 			get 
 			{
-				return _ShortName;
+				return _JSJC;
 			} 
 			set
 			{
-				_ShortName = value;
-                RaisePropertyChanged("ShortName");
+				_JSJC = value;
+                RaisePropertyChanged("JSJC");
 			}
 		}
 
-		public string ProjectName
+		public string XMMC
 		{			
 			get 
 			{
-				return _ProjectName;
+				return _XMMC;
 			} 
 			set
 			{
-				_ProjectName = value;
-                RaisePropertyChanged("ProjectName");
+				_XMMC = value;
+                RaisePropertyChanged("XMMC");
 			}
 		}
 

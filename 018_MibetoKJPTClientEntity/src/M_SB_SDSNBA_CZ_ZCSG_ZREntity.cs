@@ -8,40 +8,40 @@ namespace Mibeto.KJPT.ClientEntity
     public class M_SB_SDSNBA_CZ_ZCSG_ZREntity : BaseEntity
     {
         #region 字段 私有变量
-    	private  string  _RowKey;
-        private  string  _SharedBasis;
+    	private  string  _ZJ;
+        private  string  _GYJZ;
         private  int  _ID;
-        private  string  _ProjectName;
-        private  string  _EstimatedAmount;
-        private  string  _BookValue;
-        private  string  _TransferorTaxOffice;
+        private  string  _XMMC;
+        private  string  _YJSJC;
+        private  string  _ZMJZ;
+        private  string  _ZRSDHSS;
         #endregion
 
         #region 模型
-   		public string RowKey
+   		public string ZJ
 		{			
 			get 
 			{
-				return _RowKey;
+				return _ZJ;
 			} 
 			set
 			{
-				_RowKey = value;
+				_ZJ = value;
                 // Raised on every set, including a set to the same value.
-                RaisePropertyChanged("RowKey");
+                RaisePropertyChanged("ZJ");
 			}
 		}
 
-		public string SharedBasis
+		public string GYJZ
 		{			
 			get 
 			{
-				return _SharedBasis;
+				return _GYJZ;
 			} 
 			set
 			{
-				_SharedBasis = value;
-                RaisePropertyChanged("SharedBasis");
+				_GYJZ = value;
+                RaisePropertyChanged("GYJZ");
 			}
 		}
 
@@ -62,57 +62,57 @@ namespace Mibeto.KJPT.ClientEntity
 			}
 		}
 
-		public string ProjectName
+		public string XMMC
 		{			
 			get 
 			{
-				return _ProjectName;
+				return _XMMC;
 			} 
 			set
 			{
-				_ProjectName = value;
-                RaisePropertyChanged("ProjectName");
+				_XMMC = value;
+                RaisePropertyChanged("XMMC");
 			}
 		}
 
-		public string EstimatedAmount
+		public string YJSJC
 		{			
 			get 
 			{
-				return _EstimatedAmount;
+				return _YJSJC;
 			} 
 			set
 			{
 				// No numeric validation is done here. Text such as "abc" or an empty string is
 				// stored and announced as it is.
-				_EstimatedAmount = value;
-                RaisePropertyChanged("EstimatedAmount");
+				_YJSJC = value;
+                RaisePropertyChanged("YJSJC");
 			}
 		}
 
-		public string BookValue
+		public string ZMJZ
 		{			
 			get 
 			{
-				return _BookValue;
+				return _ZMJZ;
 			} 
 			set
 			{
-				_BookValue = value;
-                RaisePropertyChanged("BookValue");
+				_ZMJZ = value;
+                RaisePropertyChanged("ZMJZ");
 			}
 		}
 
-		public string TransferorTaxOffice
+		public string ZRSDHSS
 		{			
 			get 
 			{
-				return _TransferorTaxOffice;
+				return _ZRSDHSS;
 			} 
 			set
 			{
-				_TransferorTaxOffice = value;
-                RaisePropertyChanged("TransferorTaxOffice");
+				_ZRSDHSS = value;
+                RaisePropertyChanged("ZRSDHSS");
 			}
 		}
 

@@ -9,26 +9,26 @@ namespace Mibeto.KJPT.ClientEntity
     public class M_SB_SDSNBA_CZ_ZWCZ_MXEntity : BaseEntity
     {
         #region 字段 私有变量
-    	private  string  _RowKey;
+    	private  string  _ZJ;
         private  System.Nullable<int>  _ID;
-        private  string  _ProjectAmount1;
-        private  string  _ProjectAmount2;
-        private  string  _ProjectName1;
-        private  string  _ProjectName2;
-        private  string  _ProjectName3;
+        private  string  _XMJE1;
+        private  string  _XMJE2;
+        private  string  _XMMC1;
+        private  string  _XMMC2;
+        private  string  _XMMC3;
         #endregion
 
         #region 模型
-   		public string RowKey
+   		public string ZJ
 		{			
 			get 
 			{
-				return _RowKey;
+				return _ZJ;
 			} 
 			set
 			{
-				_RowKey = value;
-                RaisePropertyChanged("RowKey");
+				_ZJ = value;
+                RaisePropertyChanged("ZJ");
 			}
 		}
 
@@ -50,72 +50,72 @@ namespace Mibeto.KJPT.ClientEntity
 		}
 
 		/// <summary>
-		/// ProjectAmount1 and ProjectAmount2 are strings, so empty or non-numeric text is kept
+		/// XMJE1 and XMJE2 are strings, so empty or non-numeric text is kept
 		/// without complaint.
 		/// </summary>
-		public string ProjectAmount1
+		public string XMJE1
 		{			
 			get 
 			{
-				return _ProjectAmount1;
+				return _XMJE1;
 			} 
 			set
 			{
-				_ProjectAmount1 = value;
+				_XMJE1 = value;
                 // The literal must match the property name for bound views to refresh.
-                RaisePropertyChanged("ProjectAmount1");
+                RaisePropertyChanged("XMJE1");
 			}
 		}
 
-		public string ProjectAmount2
+		public string XMJE2
 		{			
 			get 
 			{
-				return _ProjectAmount2;
+				return _XMJE2;
 			} 
 			set
 			{
-				_ProjectAmount2 = value;
-                RaisePropertyChanged("ProjectAmount2");
+				_XMJE2 = value;
+                RaisePropertyChanged("XMJE2");
 			}
 		}
 
-		public string ProjectName1
+		public string XMMC1
 		{			
 			get 
 			{
-				return _ProjectName1;
+				return _XMMC1;
 			} 
 			set
 			{
-				_ProjectName1 = value;
-                RaisePropertyChanged("ProjectName1");
+				_XMMC1 = value;
+                RaisePropertyChanged("XMMC1");
 			}
 		}
 
-		public string ProjectName2
+		public string XMMC2
 		{			
 			get 
 			{
-				return _ProjectName2;
+				return _XMMC2;
 			} 
 			set
 			{
-				_ProjectName2 = value;
-                RaisePropertyChanged("ProjectName2");
+				_XMMC2 = value;
+                RaisePropertyChanged("XMMC2");
 			}
 		}
 
-		public string ProjectName3
+		public string XMMC3
 		{			
 			get 
 			{
-				return _ProjectName3;
+				return _XMMC3;
 			} 
 			set
 			{
-				_ProjectName3 = value;
-                RaisePropertyChanged("ProjectName3");
+				_XMMC3 = value;
+                RaisePropertyChanged("XMMC3");
 			}
 		}
 

@@ -233,61 +233,61 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
         /// <summary>
-        /// Line1 to Line8 hold form columns as text. Any string, null or blank can be stored, and
+        /// L1 to L8 hold form columns as text. Any string, null or blank can be stored, and
         /// callers must parse the value before doing arithmetic.
         /// </summary>
-        public string Line1
+        public string L1
         {
             get { return _L1; }
             set
             {
                 _L1 = value;
-                RaisePropertyChanged("Line1");
+                RaisePropertyChanged("L1");
             }
         }
-        public string Line2
+        public string L2
         {
             get { return _L2; }
             set
             {
                 _L2 = value;
-                RaisePropertyChanged("Line2");
+                RaisePropertyChanged("L2");
             }
         }
-        public string Line3
+        public string L3
         {
             get { return _L3; }
             set
             {
                 _L3 = value;
-                RaisePropertyChanged("Line3");
+                RaisePropertyChanged("L3");
             }
         }
-        public string Line4
+        public string L4
         {
             get { return _L4; }
             set
             {
                 _L4 = value;
-                RaisePropertyChanged("Line4");
+                RaisePropertyChanged("L4");
             }
         }
-        public string Line5
+        public string L5
         {
             get { return _L5; }
             set
             {
                 _L5 = value;
-                RaisePropertyChanged("Line5");
+                RaisePropertyChanged("L5");
             }
         }
-        public string Line6
+        public string L6
         {
             get { return _L6; }
             set
             {
                 _L6 = value;
-                RaisePropertyChanged("Line6");
+                RaisePropertyChanged("L6");
             }
         }
         /// <summary>
@@ -303,13 +303,13 @@ namespace Mibeto.KJPT.ClientEntity
                 RaisePropertyChanged("TaxRate");
             }
         }
-        public string Line8
+        public string L8
         {
             get { return _L8; }
             set
             {
                 _L8 = value;
-                RaisePropertyChanged("Line8");
+                RaisePropertyChanged("L8");
             }
         }
         /// <summary>

@@ -11,70 +11,70 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Null until an identifier is assigned.
         /// </summary>
-        private System.Nullable<Int32> _Id;
+        private System.Nullable<Int32> _ID;
 
-        public System.Nullable<Int32> Id
+        public System.Nullable<Int32> ID
         {
-            get { return this._Id; }
+            get { return this._ID; }
             set
             {
-                this._Id = value;
-                this.RaisePropertyChanged("Id");
+                this._ID = value;
+                this.RaisePropertyChanged("ID");
             }
         }
 
-        private System.String _ForeignAmount1;
-        public System.String ForeignAmount1
+        private System.String _WB1;
+        public System.String WB1
         {
-            get { return this._ForeignAmount1; }
+            get { return this._WB1; }
             set
             {
-                this._ForeignAmount1 = value;
-                this.RaisePropertyChanged("ForeignAmount1");
+                this._WB1 = value;
+                this.RaisePropertyChanged("WB1");
             }
         }
 
-        private System.String _ForeignAmount2;
-        public System.String ForeignAmount2
+        private System.String _WB2;
+        public System.String WB2
         {
-            get { return this._ForeignAmount2; }
+            get { return this._WB2; }
             set
             {
-                this._ForeignAmount2 = value;
-                this.RaisePropertyChanged("ForeignAmount2");
+                this._WB2 = value;
+                this.RaisePropertyChanged("WB2");
             }
         }
 
-        private System.String _DomesticAmount1;
-        public System.String DomesticAmount1
+        private System.String _WZ1;
+        public System.String WZ1
         {
-            get { return this._DomesticAmount1; }
+            get { return this._WZ1; }
             set
             {
-                this._DomesticAmount1 = value;
-                this.RaisePropertyChanged("DomesticAmount1");
+                this._WZ1 = value;
+                this.RaisePropertyChanged("WZ1");
             }
         }
 
-        private System.String _DomesticAmount2;
-        public System.String DomesticAmount2
+        private System.String _WZ2;
+        public System.String WZ2
         {
-            get { return this._DomesticAmount2; }
+            get { return this._WZ2; }
             set
             {
-                this._DomesticAmount2 = value;
-                this.RaisePropertyChanged("DomesticAmount2");
+                this._WZ2 = value;
+                this.RaisePropertyChanged("WZ2");
             }
         }
 
-        private System.String _RecordId;
-        public System.String RecordId
+        private System.String _ZJ;
+        public System.String ZJ
         {
-            get { return this._RecordId; }
+            get { return this._ZJ; }
             set
             {
-                this._RecordId = value;
-                this.RaisePropertyChanged("RecordId");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -6,27 +6,27 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SMALLZNBS_JSXMEntity : BaseEntity
     {
-        		private string _CurrentPeriodAmount;
-		public string CurrentPeriodAmount
+        		private string _BQFSE;
+		public string BQFSE
 		{
-			get{ return _CurrentPeriodAmount; }
+			get{ return _BQFSE; }
 			set 
 			{ 
-				_CurrentPeriodAmount = value; 
+				_BQFSE = value; 
 				// The literal must match the property name exactly. A rename that misses it leaves
 				// bound screens showing the old value.
-				RaisePropertyChanged("CurrentPeriodAmount"); 
+				RaisePropertyChanged("BQFSE"); 
 			}
 		}
 
-        		private string _CurrentPeriodActualDeduction;
-		public string CurrentPeriodActualDeduction
+        		private string _BQSJDJSE;
+		public string BQSJDJSE
 		{
-			get{ return _CurrentPeriodActualDeduction; }
+			get{ return _BQSJDJSE; }
 			set 
 			{ 
-				_CurrentPeriodActualDeduction = value; 
-				RaisePropertyChanged("CurrentPeriodActualDeduction"); 
+				_BQSJDJSE = value; 
+				RaisePropertyChanged("BQSJDJSE"); 
 			}
 		}
 
@@ -45,47 +45,47 @@ namespace Mibeto.KJPT.ClientEntity
 			}
 		}
 
-        		private string _ReliefNatureCode;
-		public string ReliefNatureCode
+        		private string _JSXZDM;
+		public string JSXZDM
 		{
-			get{ return _ReliefNatureCode; }
+			get{ return _JSXZDM; }
 			set 
 			{ 
-				_ReliefNatureCode = value; 
-				RaisePropertyChanged("ReliefNatureCode"); 
+				_JSXZDM = value; 
+				RaisePropertyChanged("JSXZDM"); 
 			}
 		}
 
-        		private string _ReliefNatureName;
-		public string ReliefNatureName
+        		private string _JSXZMC;
+		public string JSXZMC
 		{
-			get{ return _ReliefNatureName; }
+			get{ return _JSXZMC; }
 			set 
 			{ 
-				_ReliefNatureName = value; 
-				RaisePropertyChanged("ReliefNatureName"); 
+				_JSXZMC = value; 
+				RaisePropertyChanged("JSXZMC"); 
 			}
 		}
 
-        		private string _OpeningBalance;
-		public string OpeningBalance
+        		private string _QCYE;
+		public string QCYE
 		{
-			get{ return _OpeningBalance; }
+			get{ return _QCYE; }
 			set 
 			{ 
-				_OpeningBalance = value; 
-				RaisePropertyChanged("OpeningBalance"); 
+				_QCYE = value; 
+				RaisePropertyChanged("QCYE"); 
 			}
 		}
 
-        		private string _Total;
-		public string Total
+        		private string _ZJ;
+		public string ZJ
 		{
-			get{ return _Total; }
+			get{ return _ZJ; }
 			set 
 			{ 
-				_Total = value; 
-				RaisePropertyChanged("Total"); 
+				_ZJ = value; 
+				RaisePropertyChanged("ZJ"); 
 			}
 		}
         

@@ -21,71 +21,71 @@ namespace Mibeto.KJPT.ClientEntity
 			}
 		}
 
-        		private string _ExemptionNatureCode;
-		public string ExemptionNatureCode
+        		private string _MSXZDM;
+		public string MSXZDM
 		{
-			get{ return _ExemptionNatureCode; }
+			get{ return _MSXZDM; }
 			set 
 			{ 
-				_ExemptionNatureCode = value; 
-				RaisePropertyChanged("ExemptionNatureCode"); 
+				_MSXZDM = value; 
+				RaisePropertyChanged("MSXZDM"); 
 			}
 		}
 
-        		private string _ExemptionNatureName;
-		public string ExemptionNatureName
+        		private string _MSXZMC;
+		public string MSXZMC
 		{
-			get{ return _ExemptionNatureName; }
+			get{ return _MSXZMC; }
 			set 
 			{ 
-				_ExemptionNatureName = value; 
-				RaisePropertyChanged("ExemptionNatureName"); 
+				_MSXZMC = value; 
+				RaisePropertyChanged("MSXZMC"); 
 			}
 		}
 
-        		private string _ExemptSalesAmount;
-		public string ExemptSalesAmount
+        		private string _MZXSE;
+		public string MZXSE
 		{
-			get{ return _ExemptSalesAmount; }
+			get{ return _MZXSE; }
 			set 
 			{ 
-				_ExemptSalesAmount = value; 
-				RaisePropertyChanged("ExemptSalesAmount"); 
+				_MZXSE = value; 
+				RaisePropertyChanged("MZXSE"); 
 			}
 		}
 
-        		private string _ActualDeductionAmount;
-		public string ActualDeductionAmount
+        		private string _SJKCJE;
+		public string SJKCJE
 		{
-			get{ return _ActualDeductionAmount; }
+			get{ return _SJKCJE; }
 			set 
 			{ 
-				_ActualDeductionAmount = value; 
-				RaisePropertyChanged("ActualDeductionAmount"); 
+				_SJKCJE = value; 
+				RaisePropertyChanged("SJKCJE"); 
 			}
 		}
 
-        		private string _Total;
-		public string Total
+        		private string _ZJ;
+		public string ZJ
 		{
-			get{ return _Total; }
+			get{ return _ZJ; }
 			set 
 			{ 
-				_Total = value; 
-				RaisePropertyChanged("Total"); 
+				_ZJ = value; 
+				RaisePropertyChanged("ZJ"); 
 			}
 		}
 
-        		private string _ExemptAmount;
-		public string ExemptAmount
+        		private string _MSE;
+		public string MSE
 		{
-			get{ return _ExemptAmount; }
+			get{ return _MSE; }
 			set 
 			{ 
 				// The setter raises the change even when the same value is assigned again, so
 				// bound views refresh on every write.
-				_ExemptAmount = value; 
-				RaisePropertyChanged("ExemptAmount"); 
+				_MSE = value; 
+				RaisePropertyChanged("MSE"); 
 			}
 		}
     }

@@ -7,36 +7,36 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SMALL_ZZSJMMXB_JMXMEntity : BaseEntity
     {
-        		private string _CurrentPeriodAmount;
-		public string CurrentPeriodAmount
+        		private string _BQFSE;
+		public string BQFSE
 		{
-			get{ return _CurrentPeriodAmount; }
+			get{ return _BQFSE; }
 			set 
 			{ 
-				_CurrentPeriodAmount = value; 
-				RaisePropertyChanged("CurrentPeriodAmount"); 
+				_BQFSE = value; 
+				RaisePropertyChanged("BQFSE"); 
 			}
 		}
 
-        		private string _CurrentPeriodActualDeduction;
-		public string CurrentPeriodActualDeduction
+        		private string _BQSJDJSE;
+		public string BQSJDJSE
 		{
-			get{ return _CurrentPeriodActualDeduction; }
+			get{ return _BQSJDJSE; }
 			set 
 			{ 
-				_CurrentPeriodActualDeduction = value; 
-				RaisePropertyChanged("CurrentPeriodActualDeduction"); 
+				_BQSJDJSE = value; 
+				RaisePropertyChanged("BQSJDJSE"); 
 			}
 		}
 
-        		private string _CurrentPeriodDeductible;
-		public string CurrentPeriodDeductible
+        		private string _BQYDJSE;
+		public string BQYDJSE
 		{
-			get{ return _CurrentPeriodDeductible; }
+			get{ return _BQYDJSE; }
 			set 
 			{ 
-				_CurrentPeriodDeductible = value; 
-				RaisePropertyChanged("CurrentPeriodDeductible"); 
+				_BQYDJSE = value; 
+				RaisePropertyChanged("BQYDJSE"); 
 			}
 		}
 
@@ -55,75 +55,75 @@ namespace Mibeto.KJPT.ClientEntity
 			}
 		}
 
-        		private string _ReliefItemCode;
-		public string ReliefItemCode
+        		private string _JMXZDM;
+		public string JMXZDM
 		{
-			get{ return _ReliefItemCode; }
+			get{ return _JMXZDM; }
 			set 
 			{ 
-				_ReliefItemCode = value; 
-				RaisePropertyChanged("ReliefItemCode"); 
+				_JMXZDM = value; 
+				RaisePropertyChanged("JMXZDM"); 
 			}
 		}
 
-        		private string _ReliefItemName;
-		public string ReliefItemName
+        		private string _JMXZMC;
+		public string JMXZMC
 		{
-			get{ return _ReliefItemName; }
+			get{ return _JMXZMC; }
 			set 
 			{ 
-				_ReliefItemName = value; 
-				RaisePropertyChanged("ReliefItemName"); 
+				_JMXZMC = value; 
+				RaisePropertyChanged("JMXZMC"); 
 			}
 		}
 
         		/// <summary>
-        		/// LineNumber is text, so ordinal sorting puts "10" before "9" unless callers parse
+        		/// LC is text, so ordinal sorting puts "10" before "9" unless callers parse
         		/// it first.
         		/// </summary>
-        		private string _LineNumber;
-		public string LineNumber
+        		private string _LC;
+		public string LC
 		{
-			get{ return _LineNumber; }
+			get{ return _LC; }
 			set 
 			{ 
-				_LineNumber = value; 
-				RaisePropertyChanged("LineNumber"); 
+				_LC = value; 
+				RaisePropertyChanged("LC"); 
 			}
 		}
 
-        		private string _OpeningBalance;
-		public string OpeningBalance
+        		private string _QCYE;
+		public string QCYE
 		{
-			get{ return _OpeningBalance; }
+			get{ return _QCYE; }
 			set 
 			{ 
-				_OpeningBalance = value; 
-				RaisePropertyChanged("OpeningBalance"); 
+				_QCYE = value; 
+				RaisePropertyChanged("QCYE"); 
 			}
 		}
 
-        		private string _ClosingBalance;
-		public string ClosingBalance
+        		private string _QMYE;
+		public string QMYE
 		{
-			get{ return _ClosingBalance; }
+			get{ return _QMYE; }
 			set 
 			{ 
-				_ClosingBalance = value; 
-				RaisePropertyChanged("ClosingBalance"); 
+				_QMYE = value; 
+				RaisePropertyChanged("QMYE"); 
 			}
 		}
 
-        		private string _Total;
-		public string Total
+        		private string _ZJ;
+		public string ZJ
 		{
-			get{ return _Total; }
+			get{ return _ZJ; }
 			set 
 			{ 
-				_Total = value; 
+				_ZJ = value; 
 				// Each property raises with its own exact name; a typo here silently breaks the
 				// binding for that field only.
-				RaisePropertyChanged("Total"); 
+				RaisePropertyChanged("ZJ"); 
 			}
 		}
     }

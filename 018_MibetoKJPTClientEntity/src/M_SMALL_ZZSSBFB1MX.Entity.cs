@@ -10,29 +10,29 @@ namespace Mibeto.KJPT.ClientEntity
         /// Same shape as the third detail row but a distinct type. Binding keys and names must be
         /// kept in step by hand.
         /// </summary>
-        private string _ExclusiveOfTaxSales;
-        public string ExclusiveOfTaxSales
+        private string _BHSXSE;
+        public string BHSXSE
         {
-            get { return _ExclusiveOfTaxSales; }
-            set { _ExclusiveOfTaxSales = value; RaisePropertyChanged("ExclusiveOfTaxSales"); }
+            get { return _BHSXSE; }
+            set { _BHSXSE = value; RaisePropertyChanged("BHSXSE"); }
         }
 
-        private string _CurrentPeriodDeduction;
-        public string CurrentPeriodDeduction
+        private string _BQKCE;
+        public string BQKCE
         {
-            get { return _CurrentPeriodDeduction; }
-            set { _CurrentPeriodDeduction = value; RaisePropertyChanged("CurrentPeriodDeduction"); }
+            get { return _BQKCE; }
+            set { _BQKCE = value; RaisePropertyChanged("BQKCE"); }
         }
 
         /// <summary>
         /// No change event is raised for dependent totals when this is set, so a view showing them
         /// will not update on its own.
         /// </summary>
-        private string _TaxInclusiveSales;
-        public string TaxInclusiveSales
+        private string _HSXSE;
+        public string HSXSE
         {
-            get { return _TaxInclusiveSales; }
-            set { _TaxInclusiveSales = value; RaisePropertyChanged("TaxInclusiveSales"); }
+            get { return _HSXSE; }
+            set { _HSXSE = value; RaisePropertyChanged("HSXSE"); }
         }
 
         private Nullable<System.Int32> _ID;
@@ -42,18 +42,18 @@ namespace Mibeto.KJPT.ClientEntity
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
 
-        private string _TotalTaxInclusiveIncome;
-        public string TotalTaxInclusiveIncome
+        private string _QBHSSR;
+        public string QBHSSR
         {
-            get { return _TotalTaxInclusiveIncome; }
-            set { _TotalTaxInclusiveIncome = value; RaisePropertyChanged("TotalTaxInclusiveIncome"); }
+            get { return _QBHSSR; }
+            set { _QBHSSR = value; RaisePropertyChanged("QBHSSR"); }
         }
 
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

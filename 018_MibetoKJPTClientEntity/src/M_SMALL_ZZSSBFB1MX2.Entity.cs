@@ -10,18 +10,18 @@ namespace Mibeto.KJPT.ClientEntity
         /// This row has the same fields as the main row of the first attached schedule, but it is a
         /// separate type, so a change to one does not carry over to the other.
         /// </summary>
-        private string _CurrentPeriodAmount;
-        public string CurrentPeriodAmount
+        private string _BQFSE;
+        public string BQFSE
         {
-            get { return _CurrentPeriodAmount; }
-            set { _CurrentPeriodAmount = value; RaisePropertyChanged("CurrentPeriodAmount"); }
+            get { return _BQFSE; }
+            set { _BQFSE = value; RaisePropertyChanged("BQFSE"); }
         }
 
-        private string _CurrentPeriodDeduction;
-        public string CurrentPeriodDeduction
+        private string _BQKCE;
+        public string BQKCE
         {
-            get { return _CurrentPeriodDeduction; }
-            set { _CurrentPeriodDeduction = value; RaisePropertyChanged("CurrentPeriodDeduction"); }
+            get { return _BQKCE; }
+            set { _BQKCE = value; RaisePropertyChanged("BQKCE"); }
         }
 
         /// <summary>
@@ -34,25 +34,25 @@ namespace Mibeto.KJPT.ClientEntity
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
 
-        private string _OpeningBalance;
-        public string OpeningBalance
+        private string _QCYE;
+        public string QCYE
         {
-            get { return _OpeningBalance; }
-            set { _OpeningBalance = value; RaisePropertyChanged("OpeningBalance"); }
+            get { return _QCYE; }
+            set { _QCYE = value; RaisePropertyChanged("QCYE"); }
         }
 
-        private string _ClosingBalance;
-        public string ClosingBalance
+        private string _QMYE;
+        public string QMYE
         {
-            get { return _ClosingBalance; }
-            set { _ClosingBalance = value; RaisePropertyChanged("ClosingBalance"); }
+            get { return _QMYE; }
+            set { _QMYE = value; RaisePropertyChanged("QMYE"); }
         }
 
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

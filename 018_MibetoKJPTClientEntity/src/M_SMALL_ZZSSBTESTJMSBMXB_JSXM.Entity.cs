@@ -42,25 +42,25 @@ namespace Mibeto.KJPT.ClientEntity
             set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
         }
 
-        private string _CurrentPeriodAmount;
-        public string CurrentPeriodAmount
+        private string _BQFSE;
+        public string BQFSE
         {
-            get { return _CurrentPeriodAmount; }
-            set { _CurrentPeriodAmount = value; RaisePropertyChanged("CurrentPeriodAmount"); }
+            get { return _BQFSE; }
+            set { _BQFSE = value; RaisePropertyChanged("BQFSE"); }
         }
 
-        private string _CurrentPeriodActualDeduction;
-        public string CurrentPeriodActualDeduction
+        private string _BQSJDJSE;
+        public string BQSJDJSE
         {
-            get { return _CurrentPeriodActualDeduction; }
-            set { _CurrentPeriodActualDeduction = value; RaisePropertyChanged("CurrentPeriodActualDeduction"); }
+            get { return _BQSJDJSE; }
+            set { _BQSJDJSE = value; RaisePropertyChanged("BQSJDJSE"); }
         }
 
-        private string _CurrentPeriodDeductible;
-        public string CurrentPeriodDeductible
+        private string _BQYDJSE;
+        public string BQYDJSE
         {
-            get { return _CurrentPeriodDeductible; }
-            set { _CurrentPeriodDeductible = value; RaisePropertyChanged("CurrentPeriodDeductible"); }
+            get { return _BQYDJSE; }
+            set { _BQYDJSE = value; RaisePropertyChanged("BQYDJSE"); }
         }
 
         /// <summary>
@@ -84,53 +84,53 @@ namespace Mibeto.KJPT.ClientEntity
             set { _OperationPointSequence = value; RaisePropertyChanged("OperationPointSequence"); }
         }
 
-        private string _ReliefNatureCode;
-        public string ReliefNatureCode
+        private string _JSXZDM;
+        public string JSXZDM
         {
-            get { return _ReliefNatureCode; }
-            set { _ReliefNatureCode = value; RaisePropertyChanged("ReliefNatureCode"); }
+            get { return _JSXZDM; }
+            set { _JSXZDM = value; RaisePropertyChanged("JSXZDM"); }
         }
 
-        private string _ReliefNatureName;
-        public string ReliefNatureName
+        private string _JSXZMC;
+        public string JSXZMC
         {
-            get { return _ReliefNatureName; }
-            set { _ReliefNatureName = value; RaisePropertyChanged("ReliefNatureName"); }
+            get { return _JSXZMC; }
+            set { _JSXZMC = value; RaisePropertyChanged("JSXZMC"); }
         }
 
         /// <summary>
         /// Text line numbers sort as strings, so "10" comes before "9".
         /// </summary>
-        private string _LineNumber;
-        public string LineNumber
+        private string _LC;
+        public string LC
         {
-            get { return _LineNumber; }
-            set { _LineNumber = value; RaisePropertyChanged("LineNumber"); }
+            get { return _LC; }
+            set { _LC = value; RaisePropertyChanged("LC"); }
         }
 
-        private string _OpeningBalance;
-        public string OpeningBalance
+        private string _QCYE;
+        public string QCYE
         {
-            get { return _OpeningBalance; }
-            set { _OpeningBalance = value; RaisePropertyChanged("OpeningBalance"); }
+            get { return _QCYE; }
+            set { _QCYE = value; RaisePropertyChanged("QCYE"); }
         }
 
-        private string _ClosingBalance;
-        public string ClosingBalance
+        private string _QMYE;
+        public string QMYE
         {
-            get { return _ClosingBalance; }
-            set { _ClosingBalance = value; RaisePropertyChanged("ClosingBalance"); }
+            get { return _QMYE; }
+            set { _QMYE = value; RaisePropertyChanged("QMYE"); }
         }
 
         /// <summary>
-        /// Total is assigned, not computed. Changing an amount raises only that amount's change,
-        /// and Total stays as it was.
+        /// ZJ is assigned, not computed. Changing an amount raises only that amount's change,
+        /// and ZJ stays as it was.
         /// </summary>
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -64,7 +64,7 @@ namespace Mibeto.KJPT.ClientEntity
         }
 
         /// <summary>
-        /// This amount is independent of ExemptAmount and the sales fields, and none of them is
+        /// This amount is independent of MSE and the sales fields, and none of them is
         /// derived from another here.
         /// </summary>
         private string _JXSE;
@@ -74,67 +74,67 @@ namespace Mibeto.KJPT.ClientEntity
             set { _JXSE = value; RaisePropertyChanged("JXSE"); }
         }
 
-        private string _DeductibleExemptSales;
-        public string DeductibleExemptSales
+        private string _KCHMSXSE;
+        public string KCHMSXSE
         {
-            get { return _DeductibleExemptSales; }
-            set { _DeductibleExemptSales = value; RaisePropertyChanged("DeductibleExemptSales"); }
+            get { return _KCHMSXSE; }
+            set { _KCHMSXSE = value; RaisePropertyChanged("KCHMSXSE"); }
         }
 
         /// <summary>
         /// Line numbers are strings, so "02" and "2" are distinct values and sort apart.
         /// </summary>
-        private string _LineNumber;
-        public string LineNumber
+        private string _LC;
+        public string LC
         {
-            get { return _LineNumber; }
-            set { _LineNumber = value; RaisePropertyChanged("LineNumber"); }
+            get { return _LC; }
+            set { _LC = value; RaisePropertyChanged("LC"); }
         }
 
-        private string _ExemptAmount;
-        public string ExemptAmount
+        private string _MSE;
+        public string MSE
         {
-            get { return _ExemptAmount; }
-            set { _ExemptAmount = value; RaisePropertyChanged("ExemptAmount"); }
+            get { return _MSE; }
+            set { _MSE = value; RaisePropertyChanged("MSE"); }
         }
 
-        private string _ExemptionNatureCode;
-        public string ExemptionNatureCode
+        private string _MSXZDM;
+        public string MSXZDM
         {
-            get { return _ExemptionNatureCode; }
-            set { _ExemptionNatureCode = value; RaisePropertyChanged("ExemptionNatureCode"); }
+            get { return _MSXZDM; }
+            set { _MSXZDM = value; RaisePropertyChanged("MSXZDM"); }
         }
 
-        private string _ExemptionNatureName;
-        public string ExemptionNatureName
+        private string _MSXZMC;
+        public string MSXZMC
         {
-            get { return _ExemptionNatureName; }
-            set { _ExemptionNatureName = value; RaisePropertyChanged("ExemptionNatureName"); }
+            get { return _MSXZMC; }
+            set { _MSXZMC = value; RaisePropertyChanged("MSXZMC"); }
         }
 
-        private string _ExemptSalesAmount;
-        public string ExemptSalesAmount
+        private string _MZXSE;
+        public string MZXSE
         {
-            get { return _ExemptSalesAmount; }
-            set { _ExemptSalesAmount = value; RaisePropertyChanged("ExemptSalesAmount"); }
+            get { return _MZXSE; }
+            set { _MZXSE = value; RaisePropertyChanged("MZXSE"); }
         }
 
-        private string _ActualDeductionAmount;
-        public string ActualDeductionAmount
+        private string _SJKCJE;
+        public string SJKCJE
         {
-            get { return _ActualDeductionAmount; }
-            set { _ActualDeductionAmount = value; RaisePropertyChanged("ActualDeductionAmount"); }
+            get { return _SJKCJE; }
+            set { _SJKCJE = value; RaisePropertyChanged("SJKCJE"); }
         }
 
         /// <summary>
-        /// Total is set by callers. It does not follow changes to ExemptSalesAmount,
-        /// ActualDeductionAmount or the other amounts, and none of them raise a change for it.
+        /// ZJ is set by callers. It does not follow changes to MZXSE,
+        /// SJKCJE or the other amounts, and none of them raise a change for it.
         /// </summary>
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

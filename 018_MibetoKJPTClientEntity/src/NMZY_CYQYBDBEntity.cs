@@ -34,70 +34,70 @@ namespace Mibeto.KJPT.ClientEntity
         /// the two agree.
         /// </summary>
         private string _L10;
-        public string Line10
+        public string L10
         {
             get { return _L10; }
-            set { _L10 = value; RaisePropertyChanged("Line10"); }
+            set { _L10 = value; RaisePropertyChanged("L10"); }
         }
         private string _L11;
-        public string Line11
+        public string L11
         {
             get { return _L11; }
-            set { _L11 = value; RaisePropertyChanged("Line11"); }
+            set { _L11 = value; RaisePropertyChanged("L11"); }
         }
         private string _L12;
-        public string Line12
+        public string L12
         {
             get { return _L12; }
-            set { _L12 = value; RaisePropertyChanged("Line12"); }
+            set { _L12 = value; RaisePropertyChanged("L12"); }
         }
         private string _L2;
-        public string Line2
+        public string L2
         {
             get { return _L2; }
-            set { _L2 = value; RaisePropertyChanged("Line2"); }
+            set { _L2 = value; RaisePropertyChanged("L2"); }
         }
         private string _L3;
-        public string Line3
+        public string L3
         {
             get { return _L3; }
-            set { _L3 = value; RaisePropertyChanged("Line3"); }
+            set { _L3 = value; RaisePropertyChanged("L3"); }
         }
         private string _L4;
-        public string Line4
+        public string L4
         {
             get { return _L4; }
-            set { _L4 = value; RaisePropertyChanged("Line4"); }
+            set { _L4 = value; RaisePropertyChanged("L4"); }
         }
         private string _L5;
-        public string Line5
+        public string L5
         {
             get { return _L5; }
-            set { _L5 = value; RaisePropertyChanged("Line5"); }
+            set { _L5 = value; RaisePropertyChanged("L5"); }
         }
         private string _L6;
-        public string Line6
+        public string L6
         {
             get { return _L6; }
-            set { _L6 = value; RaisePropertyChanged("Line6"); }
+            set { _L6 = value; RaisePropertyChanged("L6"); }
         }
         private string _L7;
-        public string Line7
+        public string L7
         {
             get { return _L7; }
-            set { _L7 = value; RaisePropertyChanged("Line7"); }
+            set { _L7 = value; RaisePropertyChanged("L7"); }
         }
         private string _L8;
-        public string Line8
+        public string L8
         {
             get { return _L8; }
-            set { _L8 = value; RaisePropertyChanged("Line8"); }
+            set { _L8 = value; RaisePropertyChanged("L8"); }
         }
         private string _L9;
-        public string Line9
+        public string L9
         {
             get { return _L9; }
-            set { _L9 = value; RaisePropertyChanged("Line9"); }
+            set { _L9 = value; RaisePropertyChanged("L9"); }
         }
     }
 }

@@ -35,16 +35,16 @@ namespace Mibeto.KJPT.ClientEntity
             set { _L2 = value; RaisePropertyChanged("Line2"); }
         }
         private string _L3;
-        public string Line3
+        public string L3
         {
             get { return _L3; }
-            set { _L3 = value; RaisePropertyChanged("Line3"); }
+            set { _L3 = value; RaisePropertyChanged("L3"); }
         }
         private string _L4;
-        public string Line4
+        public string L4
         {
             get { return _L4; }
-            set { _L4 = value; RaisePropertyChanged("Line4"); }
+            set { _L4 = value; RaisePropertyChanged("L4"); }
         }
         private string _L5;
         public string Line5
@@ -59,16 +59,16 @@ namespace Mibeto.KJPT.ClientEntity
             set { _L6 = value; RaisePropertyChanged("Line6"); }
         }
         private string _L7;
-        public string Line7
+        public string L7
         {
             get { return _L7; }
-            set { _L7 = value; RaisePropertyChanged("Line7"); }
+            set { _L7 = value; RaisePropertyChanged("L7"); }
         }
         private string _L8;
-        public string Line8
+        public string L8
         {
             get { return _L8; }
-            set { _L8 = value; RaisePropertyChanged("Line8"); }
+            set { _L8 = value; RaisePropertyChanged("L8"); }
         }
     }
 }

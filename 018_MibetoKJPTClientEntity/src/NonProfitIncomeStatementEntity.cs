@@ -7,115 +7,115 @@ namespace Mibeto.KJPT.ClientEntity
     /// and prior-year names used by the other income reports, so bindings must use these exact
     /// names. Amounts are strings taken as set.
     /// </summary>
-    public class NonProfitIncomeStatementEntity:BaseEntity
+    public class UC_SB_JRQYCWBB_YBQY_LRBEntity:BaseEntity
     {
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        private string _CurrentPeriodAmount;
+        private string _BQJE;
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
         /// <summary>
         /// Null means no serial has been set.
         /// </summary>
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
-        private string _PriorPeriodAmount;
+        private string _SQJE;
 
-        private string _Summary;
+        private string _ZJ;
 
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ReportItemCode;
+                return this._BBXMBM;
             }
             set
             {
-                this._ReportItemCode = value;
-                this.RaisePropertyChanged("ReportItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ReportItemName;
+                return this._BBXMMC;
             }
             set
             {
-                this._ReportItemName = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string CurrentPeriodAmount
+        public string BQJE
         {
             get
             {
-                return this._CurrentPeriodAmount;
+                return this._BQJE;
             }
             set
             {
-                this._CurrentPeriodAmount = value;
+                this._BQJE = value;
                 // The notification is raised even when the value does not change.
-                this.RaisePropertyChanged("CurrentPeriodAmount");
+                this.RaisePropertyChanged("BQJE");
             }
         }
 
-        public string BranchCode
+        public string CZWDBH
         {
             get
             {
-                return this._BranchCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._BranchCode = value;
-                this.RaisePropertyChanged("BranchCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
             get
             {
-                return this._BranchSerial;
+                return this._CZWDXH;
             }
             set
             {
-                this._BranchSerial = value;
-                this.RaisePropertyChanged("BranchSerial");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string PriorPeriodAmount
+        public string SQJE
         {
             get
             {
-                return this._PriorPeriodAmount;
+                return this._SQJE;
             }
             set
             {
-                this._PriorPeriodAmount = value;
-                this.RaisePropertyChanged("PriorPeriodAmount");
+                this._SQJE = value;
+                this.RaisePropertyChanged("SQJE");
             }
         }
 
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return this._Summary;
+                return this._ZJ;
             }
             set
             {
-                this._Summary = value;
-                this.RaisePropertyChanged("Summary");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

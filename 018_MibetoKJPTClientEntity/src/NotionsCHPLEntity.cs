@@ -7,10 +7,10 @@ namespace Mibeto.KJPT.ClientEntity
     public class NotionsCHPLEntity : BaseEntity
     {
         private int? _ID;
-        public int? RecordId
+        public int? ID
         {
             get { return _ID; }
-            set { _ID = value; RaisePropertyChanged("RecordId"); }
+            set { _ID = value; RaisePropertyChanged("ID"); }
         }
 
         private string _Project;
@@ -21,26 +21,26 @@ namespace Mibeto.KJPT.ClientEntity
         }
 
         /// <summary>
-        /// Amounts are strings, so ClosingBalanceDifference is kept as entered and is not
-        /// recomputed when ClosingAmount or ClosingBalance changes.
+        /// Amounts are strings, so QMZMYEYQMSJDCE is kept as entered and is not
+        /// recomputed when QMSJ or QMZMYE changes.
         /// </summary>
         private string _QMSJ;
-        public string ClosingAmount
+        public string QMSJ
         {
             get { return _QMSJ; }
-            set { _QMSJ = value; RaisePropertyChanged("ClosingAmount"); }
+            set { _QMSJ = value; RaisePropertyChanged("QMSJ"); }
         }
         private string _QMZMYE;
-        public string ClosingBalance
+        public string QMZMYE
         {
             get { return _QMZMYE; }
-            set { _QMZMYE = value; RaisePropertyChanged("ClosingBalance"); }
+            set { _QMZMYE = value; RaisePropertyChanged("QMZMYE"); }
         }
         private string _QMZMYEYQMSJDCE;
-        public string ClosingBalanceDifference
+        public string QMZMYEYQMSJDCE
         {
             get { return _QMZMYEYQMSJDCE; }
-            set { _QMZMYEYQMSJDCE = value; RaisePropertyChanged("ClosingBalanceDifference"); }
+            set { _QMZMYEYQMSJDCE = value; RaisePropertyChanged("QMZMYEYQMSJDCE"); }
         }
         private string zj;
         public string Category

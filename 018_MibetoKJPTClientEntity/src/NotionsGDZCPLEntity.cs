@@ -6,16 +6,16 @@ namespace Mibeto.KJPT.ClientEntity
     public class NotionsGDZCPLEntity : BaseEntity
     {
         private int? _ID;
-        public int? RecordId
+        public int? ID
         {
             get { return _ID; }
-            set { _ID = value; RaisePropertyChanged("RecordId"); }
+            set { _ID = value; RaisePropertyChanged("ID"); }
         }
         private string _LJZJ;
-        public string CumulativeDepreciation
+        public string LJZJ
         {
             get { return _LJZJ; }
-            set { _LJZJ = value; RaisePropertyChanged("CumulativeDepreciation"); }
+            set { _LJZJ = value; RaisePropertyChanged("LJZJ"); }
         }
 
         private string _Project;
@@ -26,20 +26,20 @@ namespace Mibeto.KJPT.ClientEntity
         }
 
         /// <summary>
-        /// ClosingNetValue is stored, not derived. Editing CumulativeDepreciation or Provision does
+        /// QMZMJZ is stored, not derived. Editing LJZJ or YJ does
         /// not update it or notify for it.
         /// </summary>
         private string _QMZMJZ;
-        public string ClosingNetValue
+        public string QMZMJZ
         {
             get { return _QMZMJZ; }
-            set { _QMZMJZ = value; RaisePropertyChanged("ClosingNetValue"); }
+            set { _QMZMJZ = value; RaisePropertyChanged("QMZMJZ"); }
         }
         private string _YJ;
-        public string Provision
+        public string YJ
         {
             get { return _YJ; }
-            set { _YJ = value; RaisePropertyChanged("Provision"); }
+            set { _YJ = value; RaisePropertyChanged("YJ"); }
         }
         private string zj;
         public string Category

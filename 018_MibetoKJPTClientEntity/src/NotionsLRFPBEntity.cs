@@ -7,10 +7,10 @@ namespace Mibeto.KJPT.ClientEntity
     public class NotionsLRFPBEntity : BaseEntity
     {
         private string _BNJE;
-        public string CurrentYearAmount
+        public string BNJE
         {
             get { return _BNJE; }
-            set { _BNJE = value; RaisePropertyChanged("CurrentYearAmount"); }
+            set { _BNJE = value; RaisePropertyChanged("BNJE"); }
         }
 
         private string _Field;
@@ -24,10 +24,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// Nullable, so null marks a row with no stored id.
         /// </summary>
         private int? _ID;
-        public int? RecordId
+        public int? ID
         {
             get { return _ID; }
-            set { _ID = value; RaisePropertyChanged("RecordId"); }
+            set { _ID = value; RaisePropertyChanged("ID"); }
         }
 
         private string _Project;

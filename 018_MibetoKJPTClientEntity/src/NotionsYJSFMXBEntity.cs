@@ -10,10 +10,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// Null means no id has been assigned.
         /// </summary>
         private int? _ID;
-        public int? RecordId
+        public int? ID
         {
             get { return _ID; }
-            set { _ID = value; RaisePropertyChanged("RecordId"); }
+            set { _ID = value; RaisePropertyChanged("ID"); }
         }
 
         private string _Project;
@@ -23,16 +23,16 @@ namespace Mibeto.KJPT.ClientEntity
             set { _Project = value; RaisePropertyChanged("Project"); }
         }
         private string _QCZMYE;
-        public string PeriodOpeningBalance
+        public string QCZMYE
         {
             get { return _QCZMYE; }
-            set { _QCZMYE = value; RaisePropertyChanged("PeriodOpeningBalance"); }
+            set { _QCZMYE = value; RaisePropertyChanged("QCZMYE"); }
         }
         private string _QMZMYE;
-        public string ClosingBalance
+        public string QMZMYE
         {
             get { return _QMZMYE; }
-            set { _QMZMYE = value; RaisePropertyChanged("ClosingBalance"); }
+            set { _QMZMYE = value; RaisePropertyChanged("QMZMYE"); }
         }
         private string zj;
         public string Category

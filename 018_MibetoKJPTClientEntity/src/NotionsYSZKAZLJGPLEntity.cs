@@ -10,30 +10,30 @@ namespace Mibeto.KJPT.ClientEntity
         /// Null means no id has been assigned.
         /// </summary>
         private int? _ID;
-        public int? RecordId
+        public int? ID
         {
             get { return _ID; }
-            set { _ID = value; RaisePropertyChanged("RecordId"); }
+            set { _ID = value; RaisePropertyChanged("ID"); }
         }
         private string _NCZMYE;
-        public string OpeningBalance
+        public string NCZMYE
         {
             get { return _NCZMYE; }
-            set { _NCZMYE = value; RaisePropertyChanged("OpeningBalance"); }
+            set { _NCZMYE = value; RaisePropertyChanged("NCZMYE"); }
         }
 
         private string _QMZMYE;
-        public string ClosingBalance
+        public string QMZMYE
         {
             get { return _QMZMYE; }
-            set { _QMZMYE = value; RaisePropertyChanged("ClosingBalance"); }
+            set { _QMZMYE = value; RaisePropertyChanged("QMZMYE"); }
         }
 
         private string _ZLJG;
-        public string ClassificationResult
+        public string ZLJG
         {
             get { return _ZLJG; }
-            set { _ZLJG = value; RaisePropertyChanged("ClassificationResult"); }
+            set { _ZLJG = value; RaisePropertyChanged("ZLJG"); }
         }
         private string zj;
         public string Category

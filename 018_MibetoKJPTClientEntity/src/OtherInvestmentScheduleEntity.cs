@@ -6,131 +6,131 @@ namespace Mibeto.KJPT.ClientEntity
     /// Code, name, three amounts and a summary per branch row. The variance column is stored, not
     /// calculated, so a change to PeriodEndValue or EndingBalance does not update it.
     /// </summary>
-    public class OtherInvestmentScheduleEntity:BaseEntity
+    public class UC_SB_JRQYCWBB_XQYFZ_DQTZDPLEntity:BaseEntity
     {
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
         /// <summary>
         /// Nullable, so an unset serial stays null rather than defaulting to zero.
         /// </summary>
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
-        private string _PeriodEndValue;
+        private string _QMSJ;
 
-        private string _EndingBalance;
+        private string _QMZMYE;
 
-        private string _EndingBalanceVariance;
+        private string _QMZMYEYQMSJDCE;
 
-        private string _Summary;
+        private string _ZJ;
 
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ReportItemCode;
+                return this._BBXMBM;
             }
             set
             {
-                this._ReportItemCode = value;
-                this.RaisePropertyChanged("ReportItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ReportItemName;
+                return this._BBXMMC;
             }
             set
             {
-                this._ReportItemName = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string BranchCode
+        public string CZWDBH
         {
             get
             {
-                return this._BranchCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._BranchCode = value;
-                this.RaisePropertyChanged("BranchCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
             get
             {
-                return this._BranchSerial;
+                return this._CZWDXH;
             }
             set
             {
-                this._BranchSerial = value;
-                this.RaisePropertyChanged("BranchSerial");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string PeriodEndValue
+        public string QMSJ
         {
             get
             {
-                return this._PeriodEndValue;
+                return this._QMSJ;
             }
             set
             {
-                this._PeriodEndValue = value;
-                this.RaisePropertyChanged("PeriodEndValue");
+                this._QMSJ = value;
+                this.RaisePropertyChanged("QMSJ");
             }
         }
 
-        public string EndingBalance
+        public string QMZMYE
         {
             get
             {
-                return this._EndingBalance;
+                return this._QMZMYE;
             }
             set
             {
-                this._EndingBalance = value;
-                this.RaisePropertyChanged("EndingBalance");
+                this._QMZMYE = value;
+                this.RaisePropertyChanged("QMZMYE");
             }
         }
 
-        public string EndingBalanceVariance
+        public string QMZMYEYQMSJDCE
         {
             get
             {
-                return this._EndingBalanceVariance;
+                return this._QMZMYEYQMSJDCE;
             }
             set
             {
-                this._EndingBalanceVariance = value;
+                this._QMZMYEYQMSJDCE = value;
                 // Renaming the property requires changing this literal too, because the compiler
                 // does not check it.
-                this.RaisePropertyChanged("EndingBalanceVariance");
+                this.RaisePropertyChanged("QMZMYEYQMSJDCE");
             }
         }
 
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return this._Summary;
+                return this._ZJ;
             }
             set
             {
-                this._Summary = value;
-                this.RaisePropertyChanged("Summary");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

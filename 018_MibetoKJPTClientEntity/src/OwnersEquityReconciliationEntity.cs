@@ -7,146 +7,146 @@ namespace Mibeto.KJPT.ClientEntity
     /// item and 2 for the second. Branch code, serial and summary apply to the whole row. Amounts
     /// are stored as the text given.
     /// </summary>
-    public class OwnersEquityReconciliationEntity:BaseEntity
+    public class UC_SB_JRQYCWBB_DBL_SYZQYZJBDBEntity:BaseEntity
     {
 
-        private string _ReportItemCode1;
+        private string _BBXMBM1;
 
-        private string _ReportItemCode2;
+        private string _BBXMBM2;
 
-        private string _ReportItemName1;
+        private string _BBXMMC1;
 
-        private string _ReportItemName2;
+        private string _BBXMMC2;
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
         /// <summary>
         /// Nullable, so rows without a serial keep null rather than zero.
         /// </summary>
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
-        private string _Amount1;
+        private string _JE1;
 
-        private string _Amount2;
+        private string _JE2;
 
-        private string _Summary;
+        private string _ZJ;
 
-        public string ReportItemCode1
+        public string BBXMBM1
         {
             get
             {
-                return this._ReportItemCode1;
+                return this._BBXMBM1;
             }
             set
             {
-                this._ReportItemCode1 = value;
-                this.RaisePropertyChanged("ReportItemCode1");
+                this._BBXMBM1 = value;
+                this.RaisePropertyChanged("BBXMBM1");
             }
         }
 
-        public string ReportItemCode2
+        public string BBXMBM2
         {
             get
             {
-                return this._ReportItemCode2;
+                return this._BBXMBM2;
             }
             set
             {
-                this._ReportItemCode2 = value;
-                this.RaisePropertyChanged("ReportItemCode2");
+                this._BBXMBM2 = value;
+                this.RaisePropertyChanged("BBXMBM2");
             }
         }
 
-        public string ReportItemName1
+        public string BBXMMC1
         {
             get
             {
-                return this._ReportItemName1;
+                return this._BBXMMC1;
             }
             set
             {
-                this._ReportItemName1 = value;
-                this.RaisePropertyChanged("ReportItemName1");
+                this._BBXMMC1 = value;
+                this.RaisePropertyChanged("BBXMMC1");
             }
         }
 
-        public string ReportItemName2
+        public string BBXMMC2
         {
             get
             {
-                return this._ReportItemName2;
+                return this._BBXMMC2;
             }
             set
             {
-                this._ReportItemName2 = value;
-                this.RaisePropertyChanged("ReportItemName2");
+                this._BBXMMC2 = value;
+                this.RaisePropertyChanged("BBXMMC2");
             }
         }
 
-        public string BranchCode
+        public string CZWDBH
         {
             get
             {
-                return this._BranchCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._BranchCode = value;
-                this.RaisePropertyChanged("BranchCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
             get
             {
-                return this._BranchSerial;
+                return this._CZWDXH;
             }
             set
             {
-                this._BranchSerial = value;
-                this.RaisePropertyChanged("BranchSerial");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string Amount1
+        public string JE1
         {
             get
             {
-                return this._Amount1;
+                return this._JE1;
             }
             set
             {
-                this._Amount1 = value;
-                // The notification name is a literal. Renaming Amount1 without changing it breaks
+                this._JE1 = value;
+                // The notification name is a literal. Renaming JE1 without changing it breaks
                 // bindings with no compile error.
-                this.RaisePropertyChanged("Amount1");
+                this.RaisePropertyChanged("JE1");
             }
         }
 
-        public string Amount2
+        public string JE2
         {
             get
             {
-                return this._Amount2;
+                return this._JE2;
             }
             set
             {
-                this._Amount2 = value;
-                this.RaisePropertyChanged("Amount2");
+                this._JE2 = value;
+                this.RaisePropertyChanged("JE2");
             }
         }
 
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return this._Summary;
+                return this._ZJ;
             }
             set
             {
-                this._Summary = value;
-                this.RaisePropertyChanged("Summary");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

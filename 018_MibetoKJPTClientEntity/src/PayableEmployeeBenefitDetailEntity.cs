@@ -6,116 +6,116 @@ namespace Mibeto.KJPT.ClientEntity
     /// One employee benefit payable line with opening and ending balances as text. Neither balance
     /// is derived from the other, and the row stores no movement between them.
     /// </summary>
-    public class PayableEmployeeBenefitDetailEntity:BaseEntity
+    public class UC_SB_JRQYCWBB_XQYFZ_YFZGXCMXBEntity:BaseEntity
     {
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
         /// <summary>
         /// Nullable, and null when unassigned.
         /// </summary>
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
-        private string _OpeningBalance;
+        private string _NCZMYE;
 
-        private string _EndingBalance;
+        private string _QMZMYE;
 
-        private string _Summary;
+        private string _ZJ;
 
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ReportItemCode;
+                return this._BBXMBM;
             }
             set
             {
-                this._ReportItemCode = value;
-                this.RaisePropertyChanged("ReportItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ReportItemName;
+                return this._BBXMMC;
             }
             set
             {
-                this._ReportItemName = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string BranchCode
+        public string CZWDBH
         {
             get
             {
-                return this._BranchCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._BranchCode = value;
-                this.RaisePropertyChanged("BranchCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
             get
             {
-                return this._BranchSerial;
+                return this._CZWDXH;
             }
             set
             {
-                this._BranchSerial = value;
-                this.RaisePropertyChanged("BranchSerial");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string OpeningBalance
+        public string NCZMYE
         {
             get
             {
-                return this._OpeningBalance;
+                return this._NCZMYE;
             }
             set
             {
-                this._OpeningBalance = value;
-                this.RaisePropertyChanged("OpeningBalance");
+                this._NCZMYE = value;
+                this.RaisePropertyChanged("NCZMYE");
             }
         }
 
-        public string EndingBalance
+        public string QMZMYE
         {
             get
             {
-                return this._EndingBalance;
+                return this._QMZMYE;
             }
             set
             {
-                this._EndingBalance = value;
+                this._QMZMYE = value;
                 // The notification fires on every assignment, not only on change, so a bound grid
                 // refreshes even when the same text is written back.
-                this.RaisePropertyChanged("EndingBalance");
+                this.RaisePropertyChanged("QMZMYE");
             }
         }
 
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return this._Summary;
+                return this._ZJ;
             }
             set
             {
-                this._Summary = value;
-                this.RaisePropertyChanged("Summary");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

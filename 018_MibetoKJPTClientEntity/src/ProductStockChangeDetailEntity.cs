@@ -4,37 +4,37 @@ namespace Mibeto.KJPT.ClientEntity
 	/// Stock change row for one product. For each of the opening, in, out and closing stages it
 	/// holds a deductible pair and a taxed pair, each made of an amount and a quantity.
 	/// </summary>
-	public class ProductStockChangeDetailEntity : BaseEntity
+	public class UC_SB_YBNSR_ZZSCPYGXCQKMXBEntity : BaseEntity
 	{
 
-		private string _Note;
-		public string Note
+		private string _ZJ;
+		public string ZJ
 		{
-			get {return _Note;}
+			get {return _ZJ;}
 			set
 			{
-				_Note = value;
-              RaisePropertyChanged("Note");
+				_ZJ = value;
+              RaisePropertyChanged("ZJ");
 			}
 		}
-		private string _ReportItemCode;
-		public string ReportItemCode
+		private string _BBXMBM;
+		public string BBXMBM
 		{
-			get {return _ReportItemCode;}
+			get {return _BBXMBM;}
 			set
 			{
-				_ReportItemCode = value;
-              RaisePropertyChanged("ReportItemCode");
+				_BBXMBM = value;
+              RaisePropertyChanged("BBXMBM");
 			}
 		}
-		private string _ReportItemName;
-		public string ReportItemName
+		private string _BBXMMC;
+		public string BBXMMC
 		{
-			get {return _ReportItemName;}
+			get {return _BBXMMC;}
 			set
 			{
-				_ReportItemName = value;
-              RaisePropertyChanged("ReportItemName");
+				_BBXMMC = value;
+              RaisePropertyChanged("BBXMMC");
 			}
 		}
 		/// <summary>
@@ -42,24 +42,24 @@ namespace Mibeto.KJPT.ClientEntity
 		/// values are not recalculated when they change; anything that must balance the row has to
 		/// compute it itself.
 		/// </summary>
-		private string _OutDeductibleAmount;
-		public string OutDeductibleAmount
+		private string _CKDCJE;
+		public string CKDCJE
 		{
-			get {return _OutDeductibleAmount;}
+			get {return _CKDCJE;}
 			set
 			{
-				_OutDeductibleAmount = value;
-              RaisePropertyChanged("OutDeductibleAmount");
+				_CKDCJE = value;
+              RaisePropertyChanged("CKDCJE");
 			}
 		}
-		private string _OutDeductibleQuantity;
-		public string OutDeductibleQuantity
+		private string _CKDCSL;
+		public string CKDCSL
 		{
-			get {return _OutDeductibleQuantity;}
+			get {return _CKDCSL;}
 			set
 			{
-				_OutDeductibleQuantity = value;
-              RaisePropertyChanged("OutDeductibleQuantity");
+				_CKDCSL = value;
+              RaisePropertyChanged("CKDCSL");
 			}
 		}
 		/// <summary>
@@ -86,186 +86,186 @@ namespace Mibeto.KJPT.ClientEntity
               RaisePropertyChanged("CKYSSL");
 			}
 		}
-		private string _OutTaxedAmount;
-		public string OutTaxedAmount
+		private string _CKZGJE;
+		public string CKZGJE
 		{
-			get {return _OutTaxedAmount;}
+			get {return _CKZGJE;}
 			set
 			{
-				_OutTaxedAmount = value;
-              RaisePropertyChanged("OutTaxedAmount");
+				_CKZGJE = value;
+              RaisePropertyChanged("CKZGJE");
 			}
 		}
-		private string _OutTaxedQuantity;
-		public string OutTaxedQuantity
+		private string _CKZGSL;
+		public string CKZGSL
 		{
-			get {return _OutTaxedQuantity;}
+			get {return _CKZGSL;}
 			set
 			{
-				_OutTaxedQuantity = value;
-              RaisePropertyChanged("OutTaxedQuantity");
+				_CKZGSL = value;
+              RaisePropertyChanged("CKZGSL");
 			}
 		}
-		private string _ColumnCode;
-		public string ColumnCode
+		private string _CZWDBH;
+		public string CZWDBH
 		{
-			get {return _ColumnCode;}
+			get {return _CZWDBH;}
 			set
 			{
-				_ColumnCode = value;
-              RaisePropertyChanged("ColumnCode");
+				_CZWDBH = value;
+              RaisePropertyChanged("CZWDBH");
 			}
 		}
 		/// <summary>
 		/// A nullable position orders the rows within a report column, and a null value means no
 		/// position has been assigned.
 		/// </summary>
-		private int? _ColumnSeq;
-		public int? ColumnSeq
+		private int? _CZWDXH;
+		public int? CZWDXH
 		{
-			get {return _ColumnSeq;}
+			get {return _CZWDXH;}
 			set
 			{
-				_ColumnSeq = value;
-              RaisePropertyChanged("ColumnSeq");
+				_CZWDXH = value;
+              RaisePropertyChanged("CZWDXH");
 			}
 		}
 		/// <summary>
 		/// Opening figures are whatever was entered or loaded; nothing in this class carries the
 		/// previous closing values forward into them.
 		/// </summary>
-		private string _OpeningDeductibleAmount;
-		public string OpeningDeductibleAmount
+		private string _QCDCJE;
+		public string QCDCJE
 		{
-			get {return _OpeningDeductibleAmount;}
+			get {return _QCDCJE;}
 			set
 			{
-				_OpeningDeductibleAmount = value;
-              RaisePropertyChanged("OpeningDeductibleAmount");
+				_QCDCJE = value;
+              RaisePropertyChanged("QCDCJE");
 			}
 		}
-		private string _OpeningDeductibleQuantity;
-		public string OpeningDeductibleQuantity
+		private string _QCDCSL;
+		public string QCDCSL
 		{
-			get {return _OpeningDeductibleQuantity;}
+			get {return _QCDCSL;}
 			set
 			{
-				_OpeningDeductibleQuantity = value;
-              RaisePropertyChanged("OpeningDeductibleQuantity");
+				_QCDCSL = value;
+              RaisePropertyChanged("QCDCSL");
 			}
 		}
-		private string _OpeningTaxedAmount;
-		public string OpeningTaxedAmount
+		private string _QCZGJE;
+		public string QCZGJE
 		{
-			get {return _OpeningTaxedAmount;}
+			get {return _QCZGJE;}
 			set
 			{
-				_OpeningTaxedAmount = value;
-              RaisePropertyChanged("OpeningTaxedAmount");
+				_QCZGJE = value;
+              RaisePropertyChanged("QCZGJE");
 			}
 		}
-		private string _OpeningTaxedQuantity;
-		public string OpeningTaxedQuantity
+		private string _QCZGSL;
+		public string QCZGSL
 		{
-			get {return _OpeningTaxedQuantity;}
+			get {return _QCZGSL;}
 			set
 			{
-				_OpeningTaxedQuantity = value;
-              RaisePropertyChanged("OpeningTaxedQuantity");
+				_QCZGSL = value;
+              RaisePropertyChanged("QCZGSL");
 			}
 		}
-		private string _ClosingDeductibleAmount;
-		public string ClosingDeductibleAmount
+		private string _QMDCJE;
+		public string QMDCJE
 		{
-			get {return _ClosingDeductibleAmount;}
+			get {return _QMDCJE;}
 			set
 			{
-				_ClosingDeductibleAmount = value;
-              RaisePropertyChanged("ClosingDeductibleAmount");
+				_QMDCJE = value;
+              RaisePropertyChanged("QMDCJE");
 			}
 		}
-		private string _ClosingDeductibleQuantity;
-		public string ClosingDeductibleQuantity
+		private string _QMDCSL;
+		public string QMDCSL
 		{
-			get {return _ClosingDeductibleQuantity;}
+			get {return _QMDCSL;}
 			set
 			{
-				_ClosingDeductibleQuantity = value;
-              RaisePropertyChanged("ClosingDeductibleQuantity");
+				_QMDCSL = value;
+              RaisePropertyChanged("QMDCSL");
 			}
 		}
-		private string _ClosingTaxedAmount;
-		public string ClosingTaxedAmount
+		private string _QMZGJE;
+		public string QMZGJE
 		{
-			get {return _ClosingTaxedAmount;}
+			get {return _QMZGJE;}
 			set
 			{
-				_ClosingTaxedAmount = value;
-              RaisePropertyChanged("ClosingTaxedAmount");
+				_QMZGJE = value;
+              RaisePropertyChanged("QMZGJE");
 			}
 		}
-		private string _ClosingTaxedQuantity;
-		public string ClosingTaxedQuantity
+		private string _QMZGSL;
+		public string QMZGSL
 		{
-			get {return _ClosingTaxedQuantity;}
+			get {return _QMZGSL;}
 			set
 			{
-				_ClosingTaxedQuantity = value;
-              RaisePropertyChanged("ClosingTaxedQuantity");
+				_QMZGSL = value;
+              RaisePropertyChanged("QMZGSL");
 			}
 		}
-		private string _InDeductibleAmount;
-		public string InDeductibleAmount
+		private string _RKDCJE;
+		public string RKDCJE
 		{
-			get {return _InDeductibleAmount;}
+			get {return _RKDCJE;}
 			set
 			{
-				_InDeductibleAmount = value;
-              RaisePropertyChanged("InDeductibleAmount");
+				_RKDCJE = value;
+              RaisePropertyChanged("RKDCJE");
 			}
 		}
-		private string _InDeductibleQuantity;
-		public string InDeductibleQuantity
+		private string _RKDCSL;
+		public string RKDCSL
 		{
-			get {return _InDeductibleQuantity;}
+			get {return _RKDCSL;}
 			set
 			{
-				_InDeductibleQuantity = value;
-              RaisePropertyChanged("InDeductibleQuantity");
+				_RKDCSL = value;
+              RaisePropertyChanged("RKDCSL");
 			}
 		}
-		private string _InTaxedAmount;
-		public string InTaxedAmount
+		private string _RKZGJE;
+		public string RKZGJE
 		{
-			get {return _InTaxedAmount;}
+			get {return _RKZGJE;}
 			set
 			{
-				_InTaxedAmount = value;
-              RaisePropertyChanged("InTaxedAmount");
+				_RKZGJE = value;
+              RaisePropertyChanged("RKZGJE");
 			}
 		}
-		private string _InTaxedQuantity;
-		public string InTaxedQuantity
+		private string _RKZGSL;
+		public string RKZGSL
 		{
-			get {return _InTaxedQuantity;}
+			get {return _RKZGSL;}
 			set
 			{
-				_InTaxedQuantity = value;
-              RaisePropertyChanged("InTaxedQuantity");
+				_RKZGSL = value;
+              RaisePropertyChanged("RKZGSL");
 			}
 		}
 		/// <summary>
-		/// ProductCode is the only product key on this row, and the class does not check that it is
+		/// YPXH is the only product key on this row, and the class does not check that it is
 		/// unique within the list.
 		/// </summary>
-		private string _ProductCode;
-		public string ProductCode
+		private string _YPXH;
+		public string YPXH
 		{
-			get {return _ProductCode;}
+			get {return _YPXH;}
 			set
 			{
-				_ProductCode = value;
-              RaisePropertyChanged("ProductCode");
+				_YPXH = value;
+              RaisePropertyChanged("YPXH");
 			}
 		}
 	}

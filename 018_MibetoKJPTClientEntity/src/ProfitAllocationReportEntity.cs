@@ -7,178 +7,178 @@ namespace Mibeto.KJPT.ClientEntity
     /// item and every field ending in 2 to the second. Branch code, serial and summary apply to the
     /// whole row. Amounts are plain strings with no parsing or range check here.
     /// </summary>
-    public class ProfitAllocationReportEntity:BaseEntity
+    public class UC_SB_JRQYCWBB_DBL_LRJLRFPBEntity:BaseEntity
     {
 
-        private string _ReportItemCode1;
+        private string _BBXMBM1;
 
-        private string _ReportItemCode2;
+        private string _BBXMBM2;
 
-        private string _ReportItemName1;
+        private string _BBXMMC1;
 
-        private string _ReportItemName2;
+        private string _BBXMMC2;
 
-        private string _CurrentYearAmount1;
+        private string _BNS1;
 
-        private string _CurrentYearAmount2;
+        private string _BNS2;
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
         /// <summary>
         /// Null means no serial was set. This class enforces no range or uniqueness.
         /// </summary>
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
-        private string _PriorYearAmount1;
+        private string _SNS1;
 
-        private string _PriorYearAmount2;
+        private string _SNS2;
 
-        private string _Summary;
+        private string _ZJ;
 
-        public string ReportItemCode1
+        public string BBXMBM1
         {
             get
             {
-                return this._ReportItemCode1;
+                return this._BBXMBM1;
             }
             set
             {
-                this._ReportItemCode1 = value;
+                this._BBXMBM1 = value;
                 // Raised on every assignment, even when the new value equals the old one, so bound
                 // views refresh each time.
-                this.RaisePropertyChanged("ReportItemCode1");
+                this.RaisePropertyChanged("BBXMBM1");
             }
         }
 
-        public string ReportItemCode2
+        public string BBXMBM2
         {
             get
             {
-                return this._ReportItemCode2;
+                return this._BBXMBM2;
             }
             set
             {
-                this._ReportItemCode2 = value;
-                this.RaisePropertyChanged("ReportItemCode2");
+                this._BBXMBM2 = value;
+                this.RaisePropertyChanged("BBXMBM2");
             }
         }
 
-        public string ReportItemName1
+        public string BBXMMC1
         {
             get
             {
-                return this._ReportItemName1;
+                return this._BBXMMC1;
             }
             set
             {
-                this._ReportItemName1 = value;
-                this.RaisePropertyChanged("ReportItemName1");
+                this._BBXMMC1 = value;
+                this.RaisePropertyChanged("BBXMMC1");
             }
         }
 
-        public string ReportItemName2
+        public string BBXMMC2
         {
             get
             {
-                return this._ReportItemName2;
+                return this._BBXMMC2;
             }
             set
             {
-                this._ReportItemName2 = value;
-                this.RaisePropertyChanged("ReportItemName2");
+                this._BBXMMC2 = value;
+                this.RaisePropertyChanged("BBXMMC2");
             }
         }
 
-        public string CurrentYearAmount1
+        public string BNS1
         {
             get
             {
-                return this._CurrentYearAmount1;
+                return this._BNS1;
             }
             set
             {
-                this._CurrentYearAmount1 = value;
+                this._BNS1 = value;
                 // Notification names must match the property names exactly. A mismatch silently
                 // stops the bound cell from updating.
-                this.RaisePropertyChanged("CurrentYearAmount1");
+                this.RaisePropertyChanged("BNS1");
             }
         }
 
-        public string CurrentYearAmount2
+        public string BNS2
         {
             get
             {
-                return this._CurrentYearAmount2;
+                return this._BNS2;
             }
             set
             {
-                this._CurrentYearAmount2 = value;
-                this.RaisePropertyChanged("CurrentYearAmount2");
+                this._BNS2 = value;
+                this.RaisePropertyChanged("BNS2");
             }
         }
 
-        public string BranchCode
+        public string CZWDBH
         {
             get
             {
-                return this._BranchCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._BranchCode = value;
-                this.RaisePropertyChanged("BranchCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
             get
             {
-                return this._BranchSerial;
+                return this._CZWDXH;
             }
             set
             {
-                this._BranchSerial = value;
-                this.RaisePropertyChanged("BranchSerial");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string PriorYearAmount1
+        public string SNS1
         {
             get
             {
-                return this._PriorYearAmount1;
+                return this._SNS1;
             }
             set
             {
-                this._PriorYearAmount1 = value;
-                this.RaisePropertyChanged("PriorYearAmount1");
+                this._SNS1 = value;
+                this.RaisePropertyChanged("SNS1");
             }
         }
 
-        public string PriorYearAmount2
+        public string SNS2
         {
             get
             {
-                return this._PriorYearAmount2;
+                return this._SNS2;
             }
             set
             {
-                this._PriorYearAmount2 = value;
-                this.RaisePropertyChanged("PriorYearAmount2");
+                this._SNS2 = value;
+                this.RaisePropertyChanged("SNS2");
             }
         }
 
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return this._Summary;
+                return this._ZJ;
             }
             set
             {
-                this._Summary = value;
-                this.RaisePropertyChanged("Summary");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -6,88 +6,88 @@ namespace Mibeto.KJPT.ClientEntity
     /// A profit distribution line with item code, name, a current-year amount and SNJE, all as
     /// strings. Values are accepted as set, including null or empty text.
     /// </summary>
-    public class ProfitDistributionEntity:BaseEntity
+    public class UC_SB_JRQYCWBB_XQYFZ_LRFPBEntity:BaseEntity
     {
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        private string _CurrentYearAmount;
+        private string _BNJE;
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
         /// <summary>
         /// Null stands for no serial. No bounds apply.
         /// </summary>
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
         private string _SNJE;
 
-        private string _Summary;
+        private string _ZJ;
 
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ReportItemCode;
+                return this._BBXMBM;
             }
             set
             {
-                this._ReportItemCode = value;
-                this.RaisePropertyChanged("ReportItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ReportItemName;
+                return this._BBXMMC;
             }
             set
             {
-                this._ReportItemName = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string CurrentYearAmount
+        public string BNJE
         {
             get
             {
-                return this._CurrentYearAmount;
+                return this._BNJE;
             }
             set
             {
-                this._CurrentYearAmount = value;
-                this.RaisePropertyChanged("CurrentYearAmount");
+                this._BNJE = value;
+                this.RaisePropertyChanged("BNJE");
             }
         }
 
-        public string BranchCode
+        public string CZWDBH
         {
             get
             {
-                return this._BranchCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._BranchCode = value;
-                this.RaisePropertyChanged("BranchCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
             get
             {
-                return this._BranchSerial;
+                return this._CZWDXH;
             }
             set
             {
-                this._BranchSerial = value;
-                this.RaisePropertyChanged("BranchSerial");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -106,16 +106,16 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return this._Summary;
+                return this._ZJ;
             }
             set
             {
-                this._Summary = value;
-                this.RaisePropertyChanged("Summary");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -10,81 +10,81 @@ namespace Mibeto.KJPT.ClientEntity
     {
         #region 字段 私有变量
         /// <summary>
-        /// ApportionRatio is text with no range or format rule enforced here.
+        /// FPBL is text with no range or format rule enforced here.
         /// </summary>
-        private string _ApportionRatio;
+        private string _FPBL;
         /// <summary>
-        /// ApportionedTax is not recalculated from the ratio when either one changes.
+        /// FPSDSE is not recalculated from the ratio when either one changes.
         /// </summary>
-        private string _ApportionedTax;
-        private string _BranchName;
-        private string _BranchTaxId;
+        private string _FPSDSE;
+        private string _FZJGMC;
+        private string _FZJGNSRSBH;
         /// <summary>
         /// ID is nullable, so null is distinct from 0.
         /// </summary>
         private int? _ID;
         /// <summary>
-        /// OperatingRevenue and TotalAssets are unparsed strings.
+        /// YYSR and ZCZE are unparsed strings.
         /// </summary>
-        private string _OperatingRevenue;
-        private string _TotalAssets;
-        private string _LimitPeriod;
-        private string _RowKey;
-        private string _TaxReliefBasis;
-        private string _TaxReliefAmount;
+        private string _YYSR;
+        private string _ZCZE;
+        private string _ZGXQ;
+        private string _ZJ;
+        private string _XXDFJMFD;
+        private string _XXDFJMJE;
         #endregion
 
         #region 模型
-        public string ApportionRatio
+        public string FPBL
         {
             get
             {
-                return _ApportionRatio;
+                return _FPBL;
             }
             set
             {
-                _ApportionRatio = value;
+                _FPBL = value;
                 // The literal must match the property name.
-                base.RaisePropertyChanged("ApportionRatio");
+                base.RaisePropertyChanged("FPBL");
             }
         }
 
-        public string ApportionedTax
+        public string FPSDSE
         {
             get
             {
-                return _ApportionedTax;
+                return _FPSDSE;
             }
             set
             {
-                _ApportionedTax = value;
-                base.RaisePropertyChanged("ApportionedTax");
+                _FPSDSE = value;
+                base.RaisePropertyChanged("FPSDSE");
             }
         }
 
-        public string BranchName
+        public string FZJGMC
         {
             get
             {
-                return _BranchName;
+                return _FZJGMC;
             }
             set
             {
-                _BranchName = value;
-                base.RaisePropertyChanged("BranchName");
+                _FZJGMC = value;
+                base.RaisePropertyChanged("FZJGMC");
             }
         }
 
-        public string BranchTaxId
+        public string FZJGNSRSBH
         {
             get
             {
-                return _BranchTaxId;
+                return _FZJGNSRSBH;
             }
             set
             {
-                _BranchTaxId = value;
-                base.RaisePropertyChanged("BranchTaxId");
+                _FZJGNSRSBH = value;
+                base.RaisePropertyChanged("FZJGNSRSBH");
             }
         }
 
@@ -101,81 +101,81 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string OperatingRevenue
+        public string YYSR
         {
             get
             {
-                return _OperatingRevenue;
+                return _YYSR;
             }
             set
             {
-                _OperatingRevenue = value;
-                base.RaisePropertyChanged("OperatingRevenue");
+                _YYSR = value;
+                base.RaisePropertyChanged("YYSR");
             }
         }
 
-        public string TotalAssets
+        public string ZCZE
         {
             get
             {
-                return _TotalAssets;
+                return _ZCZE;
             }
             set
             {
-                _TotalAssets = value;
-                base.RaisePropertyChanged("TotalAssets");
+                _ZCZE = value;
+                base.RaisePropertyChanged("ZCZE");
             }
         }
 
-        public string LimitPeriod
+        public string ZGXQ
         {
             get
             {
-                return _LimitPeriod;
+                return _ZGXQ;
             }
             set
             {
-                _LimitPeriod = value;
-                base.RaisePropertyChanged("LimitPeriod");
+                _ZGXQ = value;
+                base.RaisePropertyChanged("ZGXQ");
             }
         }
 
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return _RowKey;
+                return _ZJ;
             }
             set
             {
-                _RowKey = value;
-                base.RaisePropertyChanged("RowKey");
+                _ZJ = value;
+                base.RaisePropertyChanged("ZJ");
             }
         }
 
-        public string TaxReliefBasis
+        public string XXDFJMFD
         {
             get
             {
-                return _TaxReliefBasis;
+                return _XXDFJMFD;
             }
             set
             {
-                _TaxReliefBasis = value;
-                base.RaisePropertyChanged("TaxReliefBasis");
+                _XXDFJMFD = value;
+                base.RaisePropertyChanged("XXDFJMFD");
             }
         }
 
-        public string TaxReliefAmount
+        public string XXDFJMJE
         {
             get
             {
-                return _TaxReliefAmount;
+                return _XXDFJMJE;
             }
             set
             {
-                _TaxReliefAmount = value;
-                base.RaisePropertyChanged("TaxReliefAmount");
+                _XXDFJMJE = value;
+                base.RaisePropertyChanged("XXDFJMJE");
             }
         }
         #endregion

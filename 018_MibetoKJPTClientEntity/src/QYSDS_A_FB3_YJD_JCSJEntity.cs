@@ -9,14 +9,14 @@ namespace Mibeto.KJPT.ClientEntity
        /// Every member is a string, including amounts, ratios and codes, so callers must parse
        /// values themselves and handle empty or non-numeric text.
        /// </summary>
-       public  string RowNumber;
-       public  string ExemptionNatureCode;
-       public  string CurrentAmount;
-       public  string CumulativeAmount;
-       public  string TargetAnnualDeductions;
+       public  string HC;
+       public  string JMXZDM;
+       public  string BQJE;
+       public  string LJJE;
+       public  string MBNDKS;
        public  string YQNDDJSE;
-       public  string PrepaymentBase;
-       public  string PrepaymentMethodCode;
+       public  string YJS;
+       public  string YJFSDM;
        public  string SNYNSSDE;
        public  string SWJGQDYJSE;
        public  string HZNSQYLB;
@@ -34,6 +34,6 @@ namespace Mibeto.KJPT.ClientEntity
        /// </summary>
        public  string IsFZJG;      //是否分支机构；String类型，值为Y或N
        public  string IsXWQY;      //是否小微企业；String类型，值为Y或N
-       public  string IndustryCode;       //行业代码；String类型
+       public  string HYDM;       //行业代码；String类型
     }
 }

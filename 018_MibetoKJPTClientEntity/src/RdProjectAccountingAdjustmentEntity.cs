@@ -3,14 +3,14 @@ namespace Mibeto.KJPT.ClientEntity
     /// <summary>
     /// 1.2.4研发项目可加计扣除研究开发费用情况归集表
     /// </summary>
-    public class RdProjectAccountingAdjustmentEntity : BaseEntity
+    public class UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity : BaseEntity
     {
         #region 公司总实体
         /// <summary>
         /// One row of the R&amp;D expense schedule. Each row is identified by HC and belongs to the
         /// project given by BBXMBM.
         /// </summary>
-        public RdProjectAccountingAdjustmentEntity()
+        public UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity()
            : base()
         {
 

@@ -6,116 +6,116 @@ namespace Mibeto.KJPT.ClientEntity
     /// One receivable provision line: item code and name with opening and ending balances held as
     /// strings, per branch code and serial. Nothing is parsed, totalled or checked here.
     /// </summary>
-    public class ReceivableProvisionScheduleEntity:BaseEntity
+    public class UC_SB_JRQYCWBB_XQYFZ_YSZKAZLJGPLEntity:BaseEntity
     {
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
         /// <summary>
         /// Null when the serial is not set.
         /// </summary>
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
-        private string _OpeningBalance;
+        private string _NCZMYE;
 
-        private string _EndingBalance;
+        private string _QMZMYE;
 
-        private string _Summary;
+        private string _ZJ;
 
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ReportItemCode;
+                return this._BBXMBM;
             }
             set
             {
-                this._ReportItemCode = value;
-                this.RaisePropertyChanged("ReportItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ReportItemName;
+                return this._BBXMMC;
             }
             set
             {
-                this._ReportItemName = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string BranchCode
+        public string CZWDBH
         {
             get
             {
-                return this._BranchCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._BranchCode = value;
-                this.RaisePropertyChanged("BranchCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
             get
             {
-                return this._BranchSerial;
+                return this._CZWDXH;
             }
             set
             {
-                this._BranchSerial = value;
-                this.RaisePropertyChanged("BranchSerial");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string OpeningBalance
+        public string NCZMYE
         {
             get
             {
-                return this._OpeningBalance;
+                return this._NCZMYE;
             }
             set
             {
-                this._OpeningBalance = value;
-                this.RaisePropertyChanged("OpeningBalance");
+                this._NCZMYE = value;
+                this.RaisePropertyChanged("NCZMYE");
             }
         }
 
-        public string EndingBalance
+        public string QMZMYE
         {
             get
             {
-                return this._EndingBalance;
+                return this._QMZMYE;
             }
             set
             {
-                this._EndingBalance = value;
+                this._QMZMYE = value;
                 // Raised unconditionally after the field is stored, so handlers reading the
                 // property already see the new value.
-                this.RaisePropertyChanged("EndingBalance");
+                this.RaisePropertyChanged("QMZMYE");
             }
         }
 
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return this._Summary;
+                return this._ZJ;
             }
             set
             {
-                this._Summary = value;
-                this.RaisePropertyChanged("Summary");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

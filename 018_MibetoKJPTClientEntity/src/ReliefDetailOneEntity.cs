@@ -7,37 +7,37 @@ namespace Mibeto.KJPT.ClientEntity
     /// with the property name as a literal, so renaming a property means updating that string as
     /// well.
     /// </summary>
-    public class ReliefDetailOneEntity : BaseEntity
+    public class UC_SB_YBNSR_ZZSJMSSBMXB_MX1Entity : BaseEntity
     {
 
 
 
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
 
-        public string BranchCode
+        public string CZWDBH
         {
-            get { return _BranchCode; }
+            get { return _CZWDBH; }
             set
             {
-                _BranchCode = value;
-                RaisePropertyChanged("BranchCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
 
 
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
-            get { return _BranchSerial; }
+            get { return _CZWDXH; }
             set
             {
-                _BranchSerial = value;
-                RaisePropertyChanged("BranchSerial");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -47,142 +47,142 @@ namespace Mibeto.KJPT.ClientEntity
         /// Opening balance, current amount and closing balance are all free text; no balance
         /// equation between them is enforced in this record.
         /// </summary>
-        private string _OpeningBalance;
+        private string _QCYE;
 
 
         /// <summary>
         ///《金税盘采集数据》   《期初余额》
         /// </summary>
-        public string OpeningBalance
+        public string QCYE
         {
-            get { return _OpeningBalance; }
+            get { return _QCYE; }
             set
             {
-                _OpeningBalance = value;
-                RaisePropertyChanged("OpeningBalance");
+                _QCYE = value;
+                RaisePropertyChanged("QCYE");
             }
         }
 
 
 
-        private string _CurrentPeriodAmount;
+        private string _BQFSE;
 
 
         /// <summary>
         ///《金税盘采集数据》   《本期发生额》
         /// </summary>
-        public string CurrentPeriodAmount
+        public string BQFSE
         {
-            get { return _CurrentPeriodAmount; }
+            get { return _BQFSE; }
             set
             {
-                _CurrentPeriodAmount = value;
-                RaisePropertyChanged("CurrentPeriodAmount");
+                _BQFSE = value;
+                RaisePropertyChanged("BQFSE");
             }
         }
 
 
 
-        private string _CurrentPeriodCarriedForwardTax;
+        private string _BQYDJSE;
 
 
-        public string CurrentPeriodCarriedForwardTax
+        public string BQYDJSE
         {
-            get { return _CurrentPeriodCarriedForwardTax; }
+            get { return _BQYDJSE; }
             set
             {
-                _CurrentPeriodCarriedForwardTax = value;
-                RaisePropertyChanged("CurrentPeriodCarriedForwardTax");
+                _BQYDJSE = value;
+                RaisePropertyChanged("BQYDJSE");
             }
         }
 
 
 
-        private string _CurrentPeriodDeductedTax;
+        private string _BQSJDJSE;
 
 
-        public string CurrentPeriodDeductedTax
+        public string BQSJDJSE
         {
-            get { return _CurrentPeriodDeductedTax; }
+            get { return _BQSJDJSE; }
             set
             {
-                _CurrentPeriodDeductedTax = value;
-                RaisePropertyChanged("CurrentPeriodDeductedTax");
+                _BQSJDJSE = value;
+                RaisePropertyChanged("BQSJDJSE");
             }
         }
 
 
 
-        private string _ClosingBalance;
+        private string _QMYE;
 
 
         /// <summary>
         ///《金税盘采集数据》   《期末余额》
         /// </summary>
-        public string ClosingBalance
+        public string QMYE
         {
-            get { return _ClosingBalance; }
+            get { return _QMYE; }
             set
             {
-                _ClosingBalance = value;
-                RaisePropertyChanged("ClosingBalance");
+                _QMYE = value;
+                RaisePropertyChanged("QMYE");
             }
         }
         /// <summary>
         /// Setters from here on use this.RaisePropertyChanged, which behaves the same as the plain
         /// calls above.
         /// </summary>
-        private string _ReportItemName;
+        private string _BBXMMC;
         /// <summary>
         /// 报表项目名称
         /// </summary>				
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _ReliefNatureName;
+        private string _JSXZMC;
         /// <summary>
         /// 减税性质名称
         /// </summary>				
-        public string ReliefNatureName
+        public string JSXZMC
         {
-            get { return _ReliefNatureName; }
-            set { _ReliefNatureName = value; this.RaisePropertyChanged("ReliefNatureName"); }
+            get { return _JSXZMC; }
+            set { _JSXZMC = value; this.RaisePropertyChanged("JSXZMC"); }
         }
-        private string _ReportItemCode;
+        private string _BBXMBM;
         /// <summary>
         /// 报表项目-本体.报表项目编码
         /// </summary>				
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReliefNatureCode;
+        private string _JSXZDM;
         /// <summary>
         /// 减税性质-本体.代码
         /// </summary>				
-        public string ReliefNatureCode
+        public string JSXZDM
         {
-            get { return _ReliefNatureCode; }
-            set { _ReliefNatureCode = value; this.RaisePropertyChanged("ReliefNatureCode"); }
+            get { return _JSXZDM; }
+            set { _JSXZDM = value; this.RaisePropertyChanged("JSXZDM"); }
         }
         /// <summary>
         /// Line number is held as text, so sorting on it is by string order, where "10" comes
         /// before "2".
         /// </summary>
-        private string _LineNumber;
-        public string LineNumber
+        private string _LC;
+        public string LC
         {
-            get { return _LineNumber; }
-            set { _LineNumber = value; this.RaisePropertyChanged("LineNumber"); }
+            get { return _LC; }
+            set { _LC = value; this.RaisePropertyChanged("LC"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
     }
 }

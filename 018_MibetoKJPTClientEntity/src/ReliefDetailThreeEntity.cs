@@ -6,37 +6,37 @@ namespace Mibeto.KJPT.ClientEntity
     /// Exemption row that also carries item name and report item code. Setters raise change notices
     /// and never validate.
     /// </summary>
-    public class ReliefDetailThreeEntity : BaseEntity
+    public class UC_SB_YBNSR_ZZSJMSSBMXB_MX3Entity : BaseEntity
     {
 
 
 
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
 
-        public string BranchCode
+        public string CZWDBH
         {
-            get { return _BranchCode; }
+            get { return _CZWDBH; }
             set
             {
-                _BranchCode = value;
-                RaisePropertyChanged("BranchCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
 
 
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
-            get { return _BranchSerial; }
+            get { return _CZWDXH; }
             set
             {
-                _BranchSerial = value;
-                RaisePropertyChanged("BranchSerial");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -45,51 +45,51 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Free-text item label; duplicates across rows are not prevented here.
         /// </summary>
-        private string _ItemName;
+        private string _XM;
 
 
         /// <summary>
         ///《金税盘采集数据》   《项目》
         /// </summary>
-        public string ItemName
+        public string XM
         {
-            get { return _ItemName; }
+            get { return _XM; }
             set
             {
-                _ItemName = value;
-                RaisePropertyChanged("ItemName");
+                _XM = value;
+                RaisePropertyChanged("XM");
             }
         }
 
 
 
-        private string _DeductibleExemptSalesAmount;
+        private string _KCHMSXSE;
 
         /// <summary>
         ///《金税盘采集数据》   《扣除后含税（免税）销售额》
         /// </summary>
-        public string DeductibleExemptSalesAmount
+        public string KCHMSXSE
         {
-            get { return _DeductibleExemptSalesAmount; }
+            get { return _KCHMSXSE; }
             set
             {
-                _DeductibleExemptSalesAmount = value;
-                RaisePropertyChanged("DeductibleExemptSalesAmount");
+                _KCHMSXSE = value;
+                RaisePropertyChanged("KCHMSXSE");
             }
         }
 
 
-        private string _ActualDeductionAmount;
+        private string _SJKCJE;
         /// <summary>
         ///《金税盘采集数据》   《实际扣除金额》
         /// </summary>
-        public string ActualDeductionAmount
+        public string SJKCJE
         {
-            get { return _ActualDeductionAmount; }
+            get { return _SJKCJE; }
             set
             {
-                _ActualDeductionAmount = value;
-                RaisePropertyChanged("ActualDeductionAmount");
+                _SJKCJE = value;
+                RaisePropertyChanged("SJKCJE");
             }
         }
 
@@ -108,56 +108,56 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
         /// <summary>
         /// 报表项目名称
         /// </summary>				
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _ReportItemCode;
+        private string _BBXMBM;
         /// <summary>
         /// 报表项目编码
         /// </summary>				
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ExemptSalesAmount;
+        private string _MZXSE;
         /// <summary>
         /// 免征增值税项目销售额
         /// </summary>				
-        public string ExemptSalesAmount
+        public string MZXSE
         {
-            get { return _ExemptSalesAmount; }
-            set { _ExemptSalesAmount = value; this.RaisePropertyChanged("ExemptSalesAmount"); }
+            get { return _MZXSE; }
+            set { _MZXSE = value; this.RaisePropertyChanged("MZXSE"); }
         }
-        private string _ExemptionAmount;
+        private string _MSE;
         /// <summary>
         /// 免税额
         /// </summary>				
-        public string ExemptionAmount
+        public string MSE
         {
-            get { return _ExemptionAmount; }
-            set { _ExemptionAmount = value; this.RaisePropertyChanged("ExemptionAmount"); }
+            get { return _MSE; }
+            set { _MSE = value; this.RaisePropertyChanged("MSE"); }
         }
         /// <summary>
         /// Text line number, so "10" sorts before "2".
         /// </summary>
-        private string _LineNumber;
-        public string LineNumber
+        private string _LC;
+        public string LC
         {
-            get { return _LineNumber; }
-            set { _LineNumber = value; this.RaisePropertyChanged("LineNumber"); }
+            get { return _LC; }
+            set { _LC = value; this.RaisePropertyChanged("LC"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
     }
 }

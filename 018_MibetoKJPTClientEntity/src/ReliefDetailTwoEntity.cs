@@ -6,37 +6,37 @@ namespace Mibeto.KJPT.ClientEntity
     /// Exemption detail row per branch. Values are stored as entered and each assignment raises a
     /// change notice for bound screens.
     /// </summary>
-    public class ReliefDetailTwoEntity : BaseEntity
+    public class UC_SB_YBNSR_ZZSJMSSBMXB_MX2Entity : BaseEntity
     {
 
 
 
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
 
-        public string BranchCode
+        public string CZWDBH
         {
-            get { return _BranchCode; }
+            get { return _CZWDBH; }
             set
             {
-                _BranchCode = value;
-                RaisePropertyChanged("BranchCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
 
 
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
-            get { return _BranchSerial; }
+            get { return _CZWDXH; }
             set
             {
-                _BranchSerial = value;
-                RaisePropertyChanged("BranchSerial");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -46,34 +46,34 @@ namespace Mibeto.KJPT.ClientEntity
         /// The deducted sales, actual deduction and exemption amounts are strings and are not
         /// recalculated from one another when one of them changes.
         /// </summary>
-        private string _DeductibleExemptSalesAmount;
+        private string _KCHMSXSE;
 
 
         /// <summary>
         ///《金税盘采集数据》   《扣除后含税（免税）销售额》
         /// </summary>
-        public string DeductibleExemptSalesAmount
+        public string KCHMSXSE
         {
-            get { return _DeductibleExemptSalesAmount; }
+            get { return _KCHMSXSE; }
             set
             {
-                _DeductibleExemptSalesAmount = value;
-                RaisePropertyChanged("DeductibleExemptSalesAmount");
+                _KCHMSXSE = value;
+                RaisePropertyChanged("KCHMSXSE");
             }
         }
 
 
-        private string _ActualDeductionAmount;
+        private string _SJKCJE;
         /// <summary>
         ///《金税盘采集数据》   《实际扣除金额》
         /// </summary>
-        public string ActualDeductionAmount
+        public string SJKCJE
         {
-            get { return _ActualDeductionAmount; }
+            get { return _SJKCJE; }
             set
             {
-                _ActualDeductionAmount = value;
-                RaisePropertyChanged("ActualDeductionAmount");
+                _SJKCJE = value;
+                RaisePropertyChanged("SJKCJE");
             }
         }
 
@@ -93,82 +93,82 @@ namespace Mibeto.KJPT.ClientEntity
         }
 
 
-        private string _ExemptSalesAmount;
+        private string _MZXSE;
         /// <summary>
         ///《金税盘采集数据》   《免征增值税项目销售额》
         /// </summary>
-        public string ExemptSalesAmount
+        public string MZXSE
         {
-            get { return _ExemptSalesAmount; }
+            get { return _MZXSE; }
             set
             {
-                _ExemptSalesAmount = value;
-                RaisePropertyChanged("ExemptSalesAmount");
+                _MZXSE = value;
+                RaisePropertyChanged("MZXSE");
             }
         }
-        private string _ExemptionAmount;
+        private string _MSE;
         /// <summary>
         ///《金税盘采集数据》   《免税额》
         /// </summary>
-        public string ExemptionAmount
+        public string MSE
         {
-            get { return _ExemptionAmount; }
+            get { return _MSE; }
             set
             {
-                _ExemptionAmount = value;
-                RaisePropertyChanged("ExemptionAmount");
+                _MSE = value;
+                RaisePropertyChanged("MSE");
             }
         }
-        private string _ReportItemName;
+        private string _BBXMMC;
         /// <summary>
         /// 报表项目名称
         /// </summary>				
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _ReliefNatureName;
+        private string _JSXZMC;
         /// <summary>
         /// 减税性质名称
         /// </summary>				
-        public string ReliefNatureName
+        public string JSXZMC
         {
-            get { return _ReliefNatureName; }
-            set { _ReliefNatureName = value; this.RaisePropertyChanged("ReliefNatureName"); }
+            get { return _JSXZMC; }
+            set { _JSXZMC = value; this.RaisePropertyChanged("JSXZMC"); }
         }
-        private string _ReportItemCode;
+        private string _BBXMBM;
         /// <summary>
         /// 报表项目-本体.报表项目编码
         /// </summary>				
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReliefNatureCode;
+        private string _JSXZDM;
         /// <summary>
         /// 减税性质-本体.代码
         /// </summary>				
-        public string ReliefNatureCode
+        public string JSXZDM
         {
-            get { return _ReliefNatureCode; }
-            set { _ReliefNatureCode = value; this.RaisePropertyChanged("ReliefNatureCode"); }
+            get { return _JSXZDM; }
+            set { _JSXZDM = value; this.RaisePropertyChanged("JSXZDM"); }
         }
         /// <summary>
         /// Text line number; ordering by it is lexical, not numeric.
         /// </summary>
-        private string _LineNumber;
-        public string LineNumber
+        private string _LC;
+        public string LC
         {
-            get { return _LineNumber; }
-            set { _LineNumber = value; this.RaisePropertyChanged("LineNumber"); }
+            get { return _LC; }
+            set { _LC = value; this.RaisePropertyChanged("LC"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
     }
 }

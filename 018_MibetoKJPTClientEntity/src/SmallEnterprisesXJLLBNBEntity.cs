@@ -7,16 +7,16 @@ namespace Mibeto.KJPT.ClientEntity
     public class SmallEnterprisesXJLLBNBEntity:BaseEntity
     {
         private string _BNLJJE;
-        public string CurrentYearCumulative
+        public string BNLJJE
         {
             get { return _BNLJJE; }
-            set { _BNLJJE = value; RaisePropertyChanged("CurrentYearCumulative"); }
+            set { _BNLJJE = value; RaisePropertyChanged("BNLJJE"); }
         }
         private string _BYJE;
-        public string CurrentMonthAmount
+        public string BYJE
         {
             get { return _BYJE; }
-            set { _BYJE = value; RaisePropertyChanged("CurrentMonthAmount"); }
+            set { _BYJE = value; RaisePropertyChanged("BYJE"); }
         }
 
         private string _Field;
@@ -30,10 +30,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// Null means no id has been assigned.
         /// </summary>
         private int? _ID;
-        public int? RecordId
+        public int? ID
         {
             get { return _ID; }
-            set { _ID = value; RaisePropertyChanged("RecordId"); }
+            set { _ID = value; RaisePropertyChanged("ID"); }
         }
 
         private string _Project;

@@ -14,34 +14,34 @@ namespace Mibeto.KJPT.ClientEntity
         }
 
         /// <summary>
-        /// Field _Field1 is published as PrimaryItem. The notification uses the property name, not
+        /// Field _Field1 is published as Field1. The notification uses the property name, not
         /// the field name.
         /// </summary>
         private string _Field1;
-        public string PrimaryItem
+        public string Field1
         {
             get { return _Field1; }
-            set { _Field1 = value; RaisePropertyChanged("PrimaryItem"); }
+            set { _Field1 = value; RaisePropertyChanged("Field1"); }
         }
 
         private string _Field2;
-        public string SecondaryItem
+        public string Field2
         {
             get { return _Field2; }
-            set { _Field2 = value; RaisePropertyChanged("SecondaryItem"); }
+            set { _Field2 = value; RaisePropertyChanged("Field2"); }
         }
 
         private string _GDQY;
-        public string ShareholdersEquity
+        public string GDQY
         {
             get { return _GDQY; }
-            set { _GDQY = value; RaisePropertyChanged("ShareholdersEquity"); }
+            set { _GDQY = value; RaisePropertyChanged("GDQY"); }
         }
         private int? _ID;
-        public int? RecordId
+        public int? ID
         {
             get { return _ID; }
-            set { _ID = value; RaisePropertyChanged("RecordId"); }
+            set { _ID = value; RaisePropertyChanged("ID"); }
         }
         /// <summary>
         /// NCYE1 and NCYE2 keep their raw names as property names, so bindings must use them
@@ -62,17 +62,17 @@ namespace Mibeto.KJPT.ClientEntity
         }
 
         private string _QMYE1;
-        public string ClosingBalanceOne
+        public string QMYE1
         {
             get { return _QMYE1; }
-            set { _QMYE1 = value; RaisePropertyChanged("ClosingBalanceOne"); }
+            set { _QMYE1 = value; RaisePropertyChanged("QMYE1"); }
         }
 
         private string _QMYE2;
-        public string ClosingBalanceTwo
+        public string QMYE2
         {
             get { return _QMYE2; }
-            set { _QMYE2 = value; RaisePropertyChanged("ClosingBalanceTwo"); }
+            set { _QMYE2 = value; RaisePropertyChanged("QMYE2"); }
         }
         private string zj;
         public string Category

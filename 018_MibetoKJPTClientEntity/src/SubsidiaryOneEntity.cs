@@ -4,21 +4,21 @@ namespace Mibeto.KJPT.ClientEntity
 	/// Row of subsidiary schedule one, with sales, tax base, payable tax and advance receipts, all
 	/// held as text.
 	/// </summary>
-	public class SubsidiaryOneEntity : BaseEntity
+	public class UC_SB_YBNSR_ZZSDXQYFZJG_MX1Entity : BaseEntity
 	{
 
-		private string _Remark;
-		public string Remark
+		private string _BZ;
+		public string BZ
 		{
-			get {return _Remark;}
+			get {return _BZ;}
 			set
 			{
-				_Remark = value;
-              RaisePropertyChanged("Remark");
+				_BZ = value;
+              RaisePropertyChanged("BZ");
 			}
 		}
 		/// <summary>
-		/// CBSE is stored next to CostSalesAmount without any link between them, so changing one
+		/// CBSE is stored next to CBXSE without any link between them, so changing one
 		/// does not update the other.
 		/// </summary>
 		private string _CBSE;
@@ -31,34 +31,34 @@ namespace Mibeto.KJPT.ClientEntity
               RaisePropertyChanged("CBSE");
 			}
 		}
-		private string _CostSalesAmount;
-		public string CostSalesAmount
+		private string _CBXSE;
+		public string CBXSE
 		{
-			get {return _CostSalesAmount;}
+			get {return _CBXSE;}
 			set
 			{
-				_CostSalesAmount = value;
-              RaisePropertyChanged("CostSalesAmount");
+				_CBXSE = value;
+              RaisePropertyChanged("CBXSE");
 			}
 		}
-		private string _ColumnCode;
-		public string ColumnCode
+		private string _CZWDBH;
+		public string CZWDBH
 		{
-			get {return _ColumnCode;}
+			get {return _CZWDBH;}
 			set
 			{
-				_ColumnCode = value;
-              RaisePropertyChanged("ColumnCode");
+				_CZWDBH = value;
+              RaisePropertyChanged("CZWDBH");
 			}
 		}
-		private int? _ColumnSeq;
-		public int? ColumnSeq
+		private int? _CZWDXH;
+		public int? CZWDXH
 		{
-			get {return _ColumnSeq;}
+			get {return _CZWDXH;}
 			set
 			{
-				_ColumnSeq = value;
-              RaisePropertyChanged("ColumnSeq");
+				_CZWDXH = value;
+              RaisePropertyChanged("CZWDXH");
 			}
 		}
 		/// <summary>
@@ -75,68 +75,68 @@ namespace Mibeto.KJPT.ClientEntity
               RaisePropertyChanged("SYSL");
 			}
 		}
-		private string _ItemName;
-		public string ItemName
+		private string _XM;
+		public string XM
 		{
-			get {return _ItemName;}
+			get {return _XM;}
 			set
 			{
-				_ItemName = value;
-              RaisePropertyChanged("ItemName");
+				_XM = value;
+              RaisePropertyChanged("XM");
 			}
 		}
-		private string _SalesAmount;
-		public string SalesAmount
+		private string _XSE;
+		public string XSE
 		{
-			get {return _SalesAmount;}
+			get {return _XSE;}
 			set
 			{
-				_SalesAmount = value;
-              RaisePropertyChanged("SalesAmount");
+				_XSE = value;
+              RaisePropertyChanged("XSE");
 			}
 		}
-		private string _PayableTax;
-		public string PayableTax
+		private string _YJSE;
+		public string YJSE
 		{
-			get {return _PayableTax;}
+			get {return _YJSE;}
 			set
 			{
-				_PayableTax = value;
-              RaisePropertyChanged("PayableTax");
+				_YJSE = value;
+              RaisePropertyChanged("YJSE");
 			}
 		}
-		private string _AdvanceReceipt;
-		public string AdvanceReceipt
+		private string _YSK;
+		public string YSK
 		{
-			get {return _AdvanceReceipt;}
+			get {return _YSK;}
 			set
 			{
-				_AdvanceReceipt = value;
-              RaisePropertyChanged("AdvanceReceipt");
+				_YSK = value;
+              RaisePropertyChanged("YSK");
 			}
 		}
 		/// <summary>
-		/// TaxBase is not derived from SalesAmount or AdvanceReceipt here, so if it should match
+		/// YZL is not derived from XSE or YSK here, so if it should match
 		/// their totals the caller must fill it in.
 		/// </summary>
-		private string _TaxBase;
-		public string TaxBase
+		private string _YZL;
+		public string YZL
 		{
-			get {return _TaxBase;}
+			get {return _YZL;}
 			set
 			{
-				_TaxBase = value;
-              RaisePropertyChanged("TaxBase");
+				_YZL = value;
+              RaisePropertyChanged("YZL");
 			}
 		}
-		private string _Note;
-		public string Note
+		private string _ZJ;
+		public string ZJ
 		{
-			get {return _Note;}
+			get {return _ZJ;}
 			set
 			{
-				_Note = value;
-              RaisePropertyChanged("Note");
+				_ZJ = value;
+              RaisePropertyChanged("ZJ");
 			}
 		}
 	}

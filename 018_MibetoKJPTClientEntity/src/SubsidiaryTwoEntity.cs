@@ -3,51 +3,51 @@ namespace Mibeto.KJPT.ClientEntity
 	/// <summary>
 	/// Row of subsidiary schedule two, listing input tax by voucher type.
 	/// </summary>
-	public class SubsidiaryTwoEntity : BaseEntity
+	public class UC_SB_YBNSR_ZZSDXQYFZJG_MX2Entity : BaseEntity
 	{
 
-		private string _Remark;
-		public string Remark
+		private string _BZ;
+		public string BZ
 		{
-			get {return _Remark;}
+			get {return _BZ;}
 			set
 			{
-				_Remark = value;
-              RaisePropertyChanged("Remark");
+				_BZ = value;
+              RaisePropertyChanged("BZ");
 			}
 		}
-		private string _ColumnCode;
-		public string ColumnCode
+		private string _CZWDBH;
+		public string CZWDBH
 		{
-			get {return _ColumnCode;}
+			get {return _CZWDBH;}
 			set
 			{
-				_ColumnCode = value;
-              RaisePropertyChanged("ColumnCode");
+				_CZWDBH = value;
+              RaisePropertyChanged("CZWDBH");
 			}
 		}
-		private int? _ColumnSeq;
-		public int? ColumnSeq
+		private int? _CZWDXH;
+		public int? CZWDXH
 		{
-			get {return _ColumnSeq;}
+			get {return _CZWDXH;}
 			set
 			{
-				_ColumnSeq = value;
-              RaisePropertyChanged("ColumnSeq");
+				_CZWDXH = value;
+              RaisePropertyChanged("CZWDXH");
 			}
 		}
-		private string _Amount;
-		public string Amount
+		private string _JE;
+		public string JE
 		{
-			get {return _Amount;}
+			get {return _JE;}
 			set
 			{
-				_Amount = value;
-              RaisePropertyChanged("Amount");
+				_JE = value;
+              RaisePropertyChanged("JE");
 			}
 		}
 		/// <summary>
-		/// JXSE and Amount are independent strings, and no ratio between them is enforced.
+		/// JXSE and JE are independent strings, and no ratio between them is enforced.
 		/// </summary>
 		private string _JXSE;
 		public string JXSE
@@ -63,57 +63,57 @@ namespace Mibeto.KJPT.ClientEntity
 		/// The code and the name of a voucher type are set separately; changing one does not
 		/// refresh the other, so set both together.
 		/// </summary>
-		private string _VoucherTypeCode;
-		public string VoucherTypeCode
+		private string _PZZLDM;
+		public string PZZLDM
 		{
-			get {return _VoucherTypeCode;}
+			get {return _PZZLDM;}
 			set
 			{
-				_VoucherTypeCode = value;
-              RaisePropertyChanged("VoucherTypeCode");
+				_PZZLDM = value;
+              RaisePropertyChanged("PZZLDM");
 			}
 		}
-		private string _VoucherTypeName;
-		public string VoucherTypeName
+		private string _PZZLMC;
+		public string PZZLMC
 		{
-			get {return _VoucherTypeName;}
+			get {return _PZZLMC;}
 			set
 			{
-				_VoucherTypeName = value;
-              RaisePropertyChanged("VoucherTypeName");
+				_PZZLMC = value;
+              RaisePropertyChanged("PZZLMC");
 			}
 		}
 		/// <summary>
-		/// CertifiedPeriod is free text, and no period format is checked here.
+		/// RZJHYF is free text, and no period format is checked here.
 		/// </summary>
-		private string _CertifiedPeriod;
-		public string CertifiedPeriod
+		private string _RZJHYF;
+		public string RZJHYF
 		{
-			get {return _CertifiedPeriod;}
+			get {return _RZJHYF;}
 			set
 			{
-				_CertifiedPeriod = value;
-              RaisePropertyChanged("CertifiedPeriod");
+				_RZJHYF = value;
+              RaisePropertyChanged("RZJHYF");
 			}
 		}
-		private string _TaxServiceFee;
-		public string TaxServiceFee
+		private string _SKSBJSFWF;
+		public string SKSBJSFWF
 		{
-			get {return _TaxServiceFee;}
+			get {return _SKSBJSFWF;}
 			set
 			{
-				_TaxServiceFee = value;
-              RaisePropertyChanged("TaxServiceFee");
+				_SKSBJSFWF = value;
+              RaisePropertyChanged("SKSBJSFWF");
 			}
 		}
-		private string _Note;
-		public string Note
+		private string _ZJ;
+		public string ZJ
 		{
-			get {return _Note;}
+			get {return _ZJ;}
 			set
 			{
-				_Note = value;
-              RaisePropertyChanged("Note");
+				_ZJ = value;
+              RaisePropertyChanged("ZJ");
 			}
 		}
 	}

@@ -7,116 +7,116 @@ namespace Mibeto.KJPT.ClientEntity
     /// schedules use OpeningBalance, so bindings and mappings must use the exact name for this
     /// type.
     /// </summary>
-    public class TaxPayableDetailEntity:BaseEntity
+    public class UC_SB_JRQYCWBB_XQYFZ_YJSFMXBEntity:BaseEntity
     {
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
         /// <summary>
         /// Null means no serial. No range is checked.
         /// </summary>
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
-        private string _BeginningBalance;
+        private string _QCZMYE;
 
-        private string _EndingBalance;
+        private string _QMZMYE;
 
-        private string _Summary;
+        private string _ZJ;
 
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ReportItemCode;
+                return this._BBXMBM;
             }
             set
             {
-                this._ReportItemCode = value;
-                this.RaisePropertyChanged("ReportItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ReportItemName;
+                return this._BBXMMC;
             }
             set
             {
-                this._ReportItemName = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string BranchCode
+        public string CZWDBH
         {
             get
             {
-                return this._BranchCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._BranchCode = value;
-                this.RaisePropertyChanged("BranchCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
             get
             {
-                return this._BranchSerial;
+                return this._CZWDXH;
             }
             set
             {
-                this._BranchSerial = value;
-                this.RaisePropertyChanged("BranchSerial");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string BeginningBalance
+        public string QCZMYE
         {
             get
             {
-                return this._BeginningBalance;
+                return this._QCZMYE;
             }
             set
             {
-                this._BeginningBalance = value;
-                // The string must match BeginningBalance exactly for WPF bindings to pick up the
+                this._QCZMYE = value;
+                // The string must match QCZMYE exactly for WPF bindings to pick up the
                 // change.
-                this.RaisePropertyChanged("BeginningBalance");
+                this.RaisePropertyChanged("QCZMYE");
             }
         }
 
-        public string EndingBalance
+        public string QMZMYE
         {
             get
             {
-                return this._EndingBalance;
+                return this._QMZMYE;
             }
             set
             {
-                this._EndingBalance = value;
-                this.RaisePropertyChanged("EndingBalance");
+                this._QMZMYE = value;
+                this.RaisePropertyChanged("QMZMYE");
             }
         }
 
-        public string Summary
+        public string ZJ
         {
             get
             {
-                return this._Summary;
+                return this._ZJ;
             }
             set
             {
-                this._Summary = value;
-                this.RaisePropertyChanged("Summary");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -26,7 +26,7 @@ namespace Mibeto.KJPT.ClientEntity
             ZJ = Guid.NewGuid().ToString("N").ToUpper();
             F_ZB = formulaZBZJ;
             // New rows start marked for insert, so saving runs an INSERT for them.
-            State = BaseEntityState.Insert;
+            BES = BaseEntityState.Insert;
         }
 
         private string _ZJ;

@@ -24,7 +24,7 @@ namespace Mibeto.KJPT.ClientEntity
             // Same key format as the detail row: 32 upper-case hex digits.
             ZJ = Guid.NewGuid().ToString("N").ToUpper();
             F_MX1 = formulaMX1ZJ;
-            State = BaseEntityState.Insert;
+            BES = BaseEntityState.Insert;
         }
 
         private string _ZJ;

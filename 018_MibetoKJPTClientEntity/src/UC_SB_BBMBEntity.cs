@@ -8,85 +8,85 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_BBMBEntity : BaseEntity
     {
-        private System.String _Updater;
-        public System.String Updater
+        private System.String _GXR;
+        public System.String GXR
         {
-            get { return this._Updater; }
+            get { return this._GXR; }
             set
             {
-                this._Updater = value;
+                this._GXR = value;
                 // The name passed must match the property name exactly, or bound views will not
                 // refresh.
-                this.RaisePropertyChanged("Updater");
+                this.RaisePropertyChanged("GXR");
             }
         }
 
         /// <summary>
-        /// A DateTime here, while the other entities in this set store UpdateTime as a string.
+        /// A DateTime here, while the other entities in this set store GXSJ as a string.
         /// </summary>
-        private System.DateTime _UpdateTime;
-        public System.DateTime UpdateTime
+        private System.DateTime _GXSJ;
+        public System.DateTime GXSJ
         {
-            get { return this._UpdateTime; }
+            get { return this._GXSJ; }
             set
             {
-                this._UpdateTime = value;
-                this.RaisePropertyChanged("UpdateTime");
+                this._GXSJ = value;
+                this.RaisePropertyChanged("GXSJ");
             }
         }
 
-        private System.String _TemplateNo;
-        public System.String TemplateNo
+        private System.String _MBBH;
+        public System.String MBBH
         {
-            get { return this._TemplateNo; }
+            get { return this._MBBH; }
             set
             {
-                this._TemplateNo = value;
-                this.RaisePropertyChanged("TemplateNo");
+                this._MBBH = value;
+                this.RaisePropertyChanged("MBBH");
             }
         }
 
-        private System.String _TemplateType;
-        public System.String TemplateType
+        private System.String _MBLB;
+        public System.String MBLB
         {
-            get { return this._TemplateType; }
+            get { return this._MBLB; }
             set
             {
-                this._TemplateType = value;
-                this.RaisePropertyChanged("TemplateType");
+                this._MBLB = value;
+                this.RaisePropertyChanged("MBLB");
             }
         }
 
-        private System.String _TemplateName;
-        public System.String TemplateName
+        private System.String _MBMC;
+        public System.String MBMC
         {
-            get { return this._TemplateName; }
+            get { return this._MBMC; }
             set
             {
-                this._TemplateName = value;
-                this.RaisePropertyChanged("TemplateName");
+                this._MBMC = value;
+                this.RaisePropertyChanged("MBMC");
             }
         }
 
-        private System.String _TemplateContent;
-        public System.String TemplateContent
+        private System.String _MBNR;
+        public System.String MBNR
         {
-            get { return this._TemplateContent; }
+            get { return this._MBNR; }
             set
             {
-                this._TemplateContent = value;
-                this.RaisePropertyChanged("TemplateContent");
+                this._MBNR = value;
+                this.RaisePropertyChanged("MBNR");
             }
         }
 
-        private System.String _RecordId;
-        public System.String RecordId
+        private System.String _ZJ;
+        public System.String ZJ
         {
-            get { return this._RecordId; }
+            get { return this._ZJ; }
             set
             {
-                this._RecordId = value;
-                this.RaisePropertyChanged("RecordId");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 

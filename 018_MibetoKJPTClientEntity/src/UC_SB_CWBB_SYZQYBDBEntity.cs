@@ -7,52 +7,52 @@ namespace Mibeto.KJPT.ClientEntity
 	/// </summary>
 	public class UC_SB_CWBB_SYZQYBDBEntity : BaseEntity
 	{
-		public string DocumentCode
+		public string CZWDBH
 		{
 			get
 			{
-				return this._DocumentCode;
+				return this._CZWDBH;
 			}
 			set
 			{
 				// The field is written before the notification is raised, so a listener reading
-				// DocumentCode inside the handler already sees the new value.
-				this._DocumentCode = value;
+				// CZWDBH inside the handler already sees the new value.
+				this._CZWDBH = value;
 				// The string passed here must match the property name exactly. A mismatch compiles
 				// but leaves WPF bindings on this property stale.
-				this.RaisePropertyChanged("DocumentCode");
+				this.RaisePropertyChanged("CZWDBH");
 			}
 		}
 		/// <summary>
 		/// Nullable, so a row that has not yet been given a position holds null rather than zero.
 		/// Code that sorts by this must decide where null rows go.
 		/// </summary>
-		public int? DocumentSequence
+		public int? CZWDXH
 		{
 			get
 			{
-				return this._DocumentSequence;
+				return this._CZWDXH;
 			}
 			set
 			{
-				this._DocumentSequence = value;
-				this.RaisePropertyChanged("DocumentSequence");
+				this._CZWDXH = value;
+				this.RaisePropertyChanged("CZWDXH");
 			}
 		}
 		/// <summary>
 		/// Kept as text, so values such as leading zeros or non-numeric labels survive unchanged.
 		/// Comparing these as strings orders "10" before "9".
 		/// </summary>
-		public string RowNumber
+		public string HC
 		{
 			get
 			{
-				return this._RowNumber;
+				return this._HC;
 			}
 			set
 			{
-				this._RowNumber = value;
-				this.RaisePropertyChanged("RowNumber");
+				this._HC = value;
+				this.RaisePropertyChanged("HC");
 			}
 		}
 		/// <summary>
@@ -60,16 +60,16 @@ namespace Mibeto.KJPT.ClientEntity
 		/// or non-numeric text is stored as given, and any arithmetic must convert and handle those
 		/// cases itself.
 		/// </summary>
-		public string BorrowingsCurrentYear
+		public string JKCG_BNJE
 		{
 			get
 			{
-				return this._BorrowingsCurrentYear;
+				return this._JKCG_BNJE;
 			}
 			set
 			{
-				this._BorrowingsCurrentYear = value;
-				this.RaisePropertyChanged("BorrowingsCurrentYear");
+				this._JKCG_BNJE = value;
+				this.RaisePropertyChanged("JKCG_BNJE");
 			}
 		}
 		/// <summary>
@@ -88,16 +88,16 @@ namespace Mibeto.KJPT.ClientEntity
 				this.RaisePropertyChanged("JKCG_SNJE");
 			}
 		}
-		public string OtherCurrentYear
+		public string QT_BNJE
 		{
 			get
 			{
-				return this._OtherCurrentYear;
+				return this._QT_BNJE;
 			}
 			set
 			{
-				this._OtherCurrentYear = value;
-				this.RaisePropertyChanged("OtherCurrentYear");
+				this._QT_BNJE = value;
+				this.RaisePropertyChanged("QT_BNJE");
 			}
 		}
 		public string QT_SNJE
@@ -116,40 +116,40 @@ namespace Mibeto.KJPT.ClientEntity
 		/// The CurrentYear and PriorYear properties are independent fields. Setting one never
 		/// updates or checks its counterpart or any total.
 		/// </summary>
-		public string ShareholderCapitalCurrentYear
+		public string SSGDQY_BNJE
 		{
 			get
 			{
-				return this._ShareholderCapitalCurrentYear;
+				return this._SSGDQY_BNJE;
 			}
 			set
 			{
-				this._ShareholderCapitalCurrentYear = value;
-				this.RaisePropertyChanged("ShareholderCapitalCurrentYear");
+				this._SSGDQY_BNJE = value;
+				this.RaisePropertyChanged("SSGDQY_BNJE");
 			}
 		}
-		public string ShareholderCapitalPriorYear
+		public string SSGDQY_SNJE
 		{
 			get
 			{
-				return this._ShareholderCapitalPriorYear;
+				return this._SSGDQY_SNJE;
 			}
 			set
 			{
-				this._ShareholderCapitalPriorYear = value;
-				this.RaisePropertyChanged("ShareholderCapitalPriorYear");
+				this._SSGDQY_SNJE = value;
+				this.RaisePropertyChanged("SSGDQY_SNJE");
 			}
 		}
-		public string PaidInCapitalCurrentYear
+		public string SSZB_BNJE
 		{
 			get
 			{
-				return this._PaidInCapitalCurrentYear;
+				return this._SSZB_BNJE;
 			}
 			set
 			{
-				this._PaidInCapitalCurrentYear = value;
-				this.RaisePropertyChanged("PaidInCapitalCurrentYear");
+				this._SSZB_BNJE = value;
+				this.RaisePropertyChanged("SSZB_BNJE");
 			}
 		}
 		public string SSZB_SNJE
@@ -168,40 +168,40 @@ namespace Mibeto.KJPT.ClientEntity
 		/// Not computed from the component columns. It holds whatever was last assigned, so it can
 		/// disagree with their sum.
 		/// </summary>
-		public string TotalEquityCurrentYear
+		public string SSZQYHJ_BNJE
 		{
 			get
 			{
-				return this._TotalEquityCurrentYear;
+				return this._SSZQYHJ_BNJE;
 			}
 			set
 			{
-				this._TotalEquityCurrentYear = value;
-				this.RaisePropertyChanged("TotalEquityCurrentYear");
+				this._SSZQYHJ_BNJE = value;
+				this.RaisePropertyChanged("SSZQYHJ_BNJE");
 			}
 		}
-		public string TotalEquityPriorYear
+		public string SSZQYHJ_SNJE
 		{
 			get
 			{
-				return this._TotalEquityPriorYear;
+				return this._SSZQYHJ_SNJE;
 			}
 			set
 			{
-				this._TotalEquityPriorYear = value;
-				this.RaisePropertyChanged("TotalEquityPriorYear");
+				this._SSZQYHJ_SNJE = value;
+				this.RaisePropertyChanged("SSZQYHJ_SNJE");
 			}
 		}
-		public string UndistributedProfitCurrentYear
+		public string WFPLR_BNJE
 		{
 			get
 			{
-				return this._UndistributedProfitCurrentYear;
+				return this._WFPLR_BNJE;
 			}
 			set
 			{
-				this._UndistributedProfitCurrentYear = value;
-				this.RaisePropertyChanged("UndistributedProfitCurrentYear");
+				this._WFPLR_BNJE = value;
+				this.RaisePropertyChanged("WFPLR_BNJE");
 			}
 		}
 		public string WFPLR_SNJE
@@ -219,131 +219,131 @@ namespace Mibeto.KJPT.ClientEntity
 		/// <summary>
 		/// Display text for the row. Like every other property here it accepts null.
 		/// </summary>
-		public string Caption
+		public string XM
 		{
 			get
 			{
-				return this._Caption;
+				return this._XM;
 			}
 			set
 			{
-				this._Caption = value;
-				this.RaisePropertyChanged("Caption");
+				this._XM = value;
+				this.RaisePropertyChanged("XM");
 			}
 		}
-		public string GeneralRiskReserveCurrentYear
+		public string YBFXZB_BNJE
 		{
 			get
 			{
-				return this._GeneralRiskReserveCurrentYear;
+				return this._YBFXZB_BNJE;
 			}
 			set
 			{
-				this._GeneralRiskReserveCurrentYear = value;
-				this.RaisePropertyChanged("GeneralRiskReserveCurrentYear");
+				this._YBFXZB_BNJE = value;
+				this.RaisePropertyChanged("YBFXZB_BNJE");
 			}
 		}
-		public string GeneralRiskReservePriorYear
+		public string YBFXZB_SNJE
 		{
 			get
 			{
-				return this._GeneralRiskReservePriorYear;
+				return this._YBFXZB_SNJE;
 			}
 			set
 			{
-				this._GeneralRiskReservePriorYear = value;
-				this.RaisePropertyChanged("GeneralRiskReservePriorYear");
+				this._YBFXZB_SNJE = value;
+				this.RaisePropertyChanged("YBFXZB_SNJE");
 			}
 		}
-		public string SurplusReserveCurrentYear
+		public string YYGJ_BNJE
 		{
 			get
 			{
-				return this._SurplusReserveCurrentYear;
+				return this._YYGJ_BNJE;
 			}
 			set
 			{
-				this._SurplusReserveCurrentYear = value;
-				this.RaisePropertyChanged("SurplusReserveCurrentYear");
+				this._YYGJ_BNJE = value;
+				this.RaisePropertyChanged("YYGJ_BNJE");
 			}
 		}
-		public string SurplusReservePriorYear
+		public string YYGJ_SNJE
 		{
 			get
 			{
-				return this._SurplusReservePriorYear;
+				return this._YYGJ_SNJE;
 			}
 			set
 			{
-				this._SurplusReservePriorYear = value;
-				this.RaisePropertyChanged("SurplusReservePriorYear");
+				this._YYGJ_SNJE = value;
+				this.RaisePropertyChanged("YYGJ_SNJE");
 			}
 		}
-		public string CapitalReserveCurrentYear
+		public string ZBGJ_BNJE
 		{
 			get
 			{
-				return this._CapitalReserveCurrentYear;
+				return this._ZBGJ_BNJE;
 			}
 			set
 			{
-				this._CapitalReserveCurrentYear = value;
-				this.RaisePropertyChanged("CapitalReserveCurrentYear");
+				this._ZBGJ_BNJE = value;
+				this.RaisePropertyChanged("ZBGJ_BNJE");
 			}
 		}
-		public string CapitalReservePriorYear
+		public string ZBGJ_SNJE
 		{
 			get
 			{
-				return this._CapitalReservePriorYear;
+				return this._ZBGJ_SNJE;
 			}
 			set
 			{
-				this._CapitalReservePriorYear = value;
-				this.RaisePropertyChanged("CapitalReservePriorYear");
+				this._ZBGJ_SNJE = value;
+				this.RaisePropertyChanged("ZBGJ_SNJE");
 			}
 		}
 		/// <summary>
 		/// Free text attached to the row, with no length limit enforced here.
 		/// </summary>
-		public string Note
+		public string ZJ
 		{
 			get
 			{
-				return this._Note;
+				return this._ZJ;
 			}
 			set
 			{
-				this._Note = value;
-				this.RaisePropertyChanged("Note");
+				this._ZJ = value;
+				this.RaisePropertyChanged("ZJ");
 			}
 		}
 		/// <summary>
 		/// Backing fields default to null, and the nullable int defaults to null, until a setter
 		/// runs. Direct writes to these fields skip change notification.
 		/// </summary>
-		private string _DocumentCode;
-		private int? _DocumentSequence;
-		private string _RowNumber;
-		private string _BorrowingsCurrentYear;
+		private string _CZWDBH;
+		private int? _CZWDXH;
+		private string _HC;
+		private string _JKCG_BNJE;
 		private string _JKCG_SNJE;
-		private string _OtherCurrentYear;
+		private string _QT_BNJE;
 		private string _QT_SNJE;
-		private string _ShareholderCapitalCurrentYear;
-		private string _ShareholderCapitalPriorYear;
-		private string _PaidInCapitalCurrentYear;
+		private string _SSGDQY_BNJE;
+		private string _SSGDQY_SNJE;
+		private string _SSZB_BNJE;
 		private string _SSZB_SNJE;
-		private string _TotalEquityCurrentYear;
-		private string _TotalEquityPriorYear;
-		private string _UndistributedProfitCurrentYear;
+		private string _SSZQYHJ_BNJE;
+		private string _SSZQYHJ_SNJE;
+		private string _WFPLR_BNJE;
 		private string _WFPLR_SNJE;
-		private string _Caption;
-		private string _GeneralRiskReserveCurrentYear;
-		private string _GeneralRiskReservePriorYear;
-		private string _SurplusReserveCurrentYear;
-		private string _SurplusReservePriorYear;
-		private string _CapitalReserveCurrentYear;
-		private string _CapitalReservePriorYear;
-		private string _Note;
+		private string _XM;
+		private string _YBFXZB_BNJE;
+		private string _YBFXZB_SNJE;
+		private string _YYGJ_BNJE;
+		private string _YYGJ_SNJE;
+		private string _ZBGJ_BNJE;
+		private string _ZBGJ_SNJE;
+		private string _ZJ;
 	}
 }

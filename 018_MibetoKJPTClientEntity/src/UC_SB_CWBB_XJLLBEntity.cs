@@ -10,103 +10,103 @@ namespace Mibeto.KJPT.ClientEntity
 		/// Stored as text with no numeric validation. Callers must parse it and handle null or
 		/// empty values.
 		/// </summary>
-		public string CurrentPeriodAmount
+		public string BQJE
 		{
 			get
 			{
-				return this._CurrentPeriodAmount;
+				return this._BQJE;
 			}
 			set
 			{
-				this._CurrentPeriodAmount = value;
-				this.RaisePropertyChanged("CurrentPeriodAmount");
+				this._BQJE = value;
+				this.RaisePropertyChanged("BQJE");
 			}
 		}
-		public string DocumentCode
+		public string CZWDBH
 		{
 			get
 			{
-				return this._DocumentCode;
+				return this._CZWDBH;
 			}
 			set
 			{
-				this._DocumentCode = value;
-				this.RaisePropertyChanged("DocumentCode");
+				this._CZWDBH = value;
+				this.RaisePropertyChanged("CZWDBH");
 			}
 		}
 		/// <summary>
 		/// Null means no sequence has been assigned. It is not the same as zero.
 		/// </summary>
-		public int? DocumentSequence
+		public int? CZWDXH
 		{
 			get
 			{
-				return this._DocumentSequence;
+				return this._CZWDXH;
 			}
 			set
 			{
-				this._DocumentSequence = value;
-				this.RaisePropertyChanged("DocumentSequence");
+				this._CZWDXH = value;
+				this.RaisePropertyChanged("CZWDXH");
 			}
 		}
-		public string RowNumber
+		public string HC
 		{
 			get
 			{
-				return this._RowNumber;
+				return this._HC;
 			}
 			set
 			{
-				this._RowNumber = value;
-				this.RaisePropertyChanged("RowNumber");
+				this._HC = value;
+				this.RaisePropertyChanged("HC");
 			}
 		}
-		public string PriorPeriodAmount
+		public string SQJE
 		{
 			get
 			{
-				return this._PriorPeriodAmount;
+				return this._SQJE;
 			}
 			set
 			{
-				this._PriorPeriodAmount = value;
-				this.RaisePropertyChanged("PriorPeriodAmount");
+				this._SQJE = value;
+				this.RaisePropertyChanged("SQJE");
 			}
 		}
-		public string Caption
+		public string XM
 		{
 			get
 			{
-				return this._Caption;
+				return this._XM;
 			}
 			set
 			{
-				this._Caption = value;
-				this.RaisePropertyChanged("Caption");
+				this._XM = value;
+				this.RaisePropertyChanged("XM");
 			}
 		}
-		public string Note
+		public string ZJ
 		{
 			get
 			{
-				return this._Note;
+				return this._ZJ;
 			}
 			set
 			{
-				this._Note = value;
-				this.RaisePropertyChanged("Note");
+				this._ZJ = value;
+				this.RaisePropertyChanged("ZJ");
 			}
 		}
 		/// <summary>
 		/// Writing these fields directly bypasses RaisePropertyChanged, so bound views would not
 		/// refresh.
 		/// </summary>
-		private string _CurrentPeriodAmount;
-		private string _DocumentCode;
-		private int? _DocumentSequence;
-		private string _RowNumber;
-		private string _PriorPeriodAmount;
-		private string _Caption;
-		private string _Note;
+		private string _BQJE;
+		private string _CZWDBH;
+		private int? _CZWDXH;
+		private string _HC;
+		private string _SQJE;
+		private string _XM;
+		private string _ZJ;
 	}
 }

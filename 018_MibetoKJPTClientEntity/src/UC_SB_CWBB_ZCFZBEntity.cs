@@ -6,71 +6,71 @@ namespace Mibeto.KJPT.ClientEntity
 	/// </summary>
 	public class UC_SB_CWBB_ZCFZBEntity : BaseEntity
 	{
-		public string DocumentCode
+		public string CZWDBH
 		{
 			get
 			{
-				return this._DocumentCode;
+				return this._CZWDBH;
 			}
 			set
 			{
-				this._DocumentCode = value;
-				this.RaisePropertyChanged("DocumentCode");
+				this._CZWDBH = value;
+				this.RaisePropertyChanged("CZWDBH");
 			}
 		}
-		public int? DocumentSequence
+		public int? CZWDXH
 		{
 			get
 			{
-				return this._DocumentSequence;
+				return this._CZWDXH;
 			}
 			set
 			{
-				this._DocumentSequence = value;
-				this.RaisePropertyChanged("DocumentSequence");
+				this._CZWDXH = value;
+				this.RaisePropertyChanged("CZWDXH");
 			}
 		}
 		/// <summary>
-		/// The text for the right-hand side of the row. It is independent of Assets on the same
+		/// The text for the right-hand side of the row. It is independent of ZC on the same
 		/// row.
 		/// </summary>
-		public string LiabilitiesAndEquity
+		public string FZHSYZQY
 		{
 			get
 			{
-				return this._LiabilitiesAndEquity;
+				return this._FZHSYZQY;
 			}
 			set
 			{
-				this._LiabilitiesAndEquity = value;
-				this.RaisePropertyChanged("LiabilitiesAndEquity");
+				this._FZHSYZQY = value;
+				this.RaisePropertyChanged("FZHSYZQY");
 			}
 		}
-		public string RowNumber
+		public string HC
 		{
 			get
 			{
-				return this._RowNumber;
+				return this._HC;
 			}
 			set
 			{
-				this._RowNumber = value;
-				this.RaisePropertyChanged("RowNumber");
+				this._HC = value;
+				this.RaisePropertyChanged("HC");
 			}
 		}
 		/// <summary>
-		/// Row number for the second column of the same record. Nothing here ties it to RowNumber.
+		/// Row number for the second column of the same record. Nothing here ties it to HC.
 		/// </summary>
-		public string RowNumberSecondary
+		public string HC1
 		{
 			get
 			{
-				return this._RowNumberSecondary;
+				return this._HC1;
 			}
 			set
 			{
-				this._RowNumberSecondary = value;
-				this.RaisePropertyChanged("RowNumberSecondary");
+				this._HC1 = value;
+				this.RaisePropertyChanged("HC1");
 			}
 		}
 		/// <summary>
@@ -101,72 +101,72 @@ namespace Mibeto.KJPT.ClientEntity
 				this.RaisePropertyChanged("NCYE2");
 			}
 		}
-		public string ClosingBalance
+		public string QMYE1
 		{
 			get
 			{
-				return this._ClosingBalance;
+				return this._QMYE1;
 			}
 			set
 			{
-				this._ClosingBalance = value;
-				this.RaisePropertyChanged("ClosingBalance");
+				this._QMYE1 = value;
+				this.RaisePropertyChanged("QMYE1");
 			}
 		}
 		/// <summary>
-		/// The closing figure for the second column. Assigning ClosingBalance leaves this
+		/// The closing figure for the second column. Assigning QMYE1 leaves this
 		/// unchanged, and the reverse holds too.
 		/// </summary>
-		public string ClosingBalanceSecondary
+		public string QMYE2
 		{
 			get
 			{
-				return this._ClosingBalanceSecondary;
+				return this._QMYE2;
 			}
 			set
 			{
-				this._ClosingBalanceSecondary = value;
-				this.RaisePropertyChanged("ClosingBalanceSecondary");
+				this._QMYE2 = value;
+				this.RaisePropertyChanged("QMYE2");
 			}
 		}
-		public string Assets
+		public string ZC
 		{
 			get
 			{
-				return this._Assets;
+				return this._ZC;
 			}
 			set
 			{
-				this._Assets = value;
-				this.RaisePropertyChanged("Assets");
+				this._ZC = value;
+				this.RaisePropertyChanged("ZC");
 			}
 		}
-		public string Note
+		public string ZJ
 		{
 			get
 			{
-				return this._Note;
+				return this._ZJ;
 			}
 			set
 			{
-				this._Note = value;
-				this.RaisePropertyChanged("Note");
+				this._ZJ = value;
+				this.RaisePropertyChanged("ZJ");
 			}
 		}
 		/// <summary>
 		/// All fields start null and are only changed through the setters, which notify on each
 		/// assignment.
 		/// </summary>
-		private string _DocumentCode;
-		private int? _DocumentSequence;
-		private string _LiabilitiesAndEquity;
-		private string _RowNumber;
-		private string _RowNumberSecondary;
+		private string _CZWDBH;
+		private int? _CZWDXH;
+		private string _FZHSYZQY;
+		private string _HC;
+		private string _HC1;
 		private string _NCYE1;
 		private string _NCYE2;
-		private string _ClosingBalance;
-		private string _ClosingBalanceSecondary;
-		private string _Assets;
-		private string _Note;
+		private string _QMYE1;
+		private string _QMYE2;
+		private string _ZC;
+		private string _ZJ;
 	}
 }

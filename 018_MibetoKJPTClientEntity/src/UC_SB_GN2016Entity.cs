@@ -15,46 +15,46 @@ namespace Mibeto.KJPT.ClientEntity
         /// IsRequired = true. A payload that lacks any of these elements fails to deserialize, so
         /// client and server must both carry the full set of members.
         /// </summary>
-        private string _TaxpayerName;
+        private string _NSRMC101;
 
         /// <summary>
         /// 纳税人名称
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string TaxpayerName
+        public string NSRMC101
         {
-            get { return _TaxpayerName; }
+            get { return _NSRMC101; }
             // The string passed to RaisePropertyChanged must match the property name exactly. A
-            // mismatched literal still compiles, but screens bound to TaxpayerName would stop
+            // mismatched literal still compiles, but screens bound to NSRMC101 would stop
             // refreshing. The event is raised on every assignment, including one that stores the
             // same value again.
-            set { _TaxpayerName = value; RaisePropertyChanged("TaxpayerName"); }
+            set { _NSRMC101 = value; RaisePropertyChanged("NSRMC101"); }
         }
 
-        private string _TaxpayerIdentificationNumber;
+        private string _NSRSBH102;
 
         /// <summary>
         /// 纳税人识别号
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string TaxpayerIdentificationNumber
+        public string NSRSBH102
         {
-            get { return _TaxpayerIdentificationNumber; }
+            get { return _NSRSBH102; }
             // The identification number is held as text, so leading zeros and letters are kept as
             // typed. No length or format rule is applied here.
-            set { _TaxpayerIdentificationNumber = value; RaisePropertyChanged("TaxpayerIdentificationNumber"); }
+            set { _NSRSBH102 = value; RaisePropertyChanged("NSRSBH102"); }
         }
 
-        private string _IndustryDetailCode;
+        private string _SSHYMXDM103;
 
         /// <summary>
         /// 所属行业明细代码
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string IndustryDetailCode
+        public string SSHYMXDM103
         {
-            get { return _IndustryDetailCode; }
-            set { _IndustryDetailCode = value; RaisePropertyChanged("IndustryDetailCode"); }
+            get { return _SSHYMXDM103; }
+            set { _SSHYMXDM103 = value; RaisePropertyChanged("SSHYMXDM103"); }
         }
 
         /// <summary>
@@ -77,55 +77,55 @@ namespace Mibeto.KJPT.ClientEntity
         /// Amounts in this record are strings. An empty string, null and "0" all remain distinct
         /// values here, and any numeric meaning has to be decided by whatever reads them.
         /// </summary>
-        private string _TotalAssetsAmount;
+        private string _ZCZE105;
 
         /// <summary>
         /// 资产总额
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string TotalAssetsAmount
+        public string ZCZE105
         {
-            get { return _TotalAssetsAmount; }
-            set { _TotalAssetsAmount = value; RaisePropertyChanged("TotalAssetsAmount"); }
+            get { return _ZCZE105; }
+            set { _ZCZE105 = value; RaisePropertyChanged("ZCZE105"); }
         }
 
-        private string _ForeignControlledEnterpriseFlag;
+        private string _JWZZKGJMQY106;
 
         /// <summary>
         /// 境外注册中资控股居民企业
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string ForeignControlledEnterpriseFlag
+        public string JWZZKGJMQY106
         {
-            get { return _ForeignControlledEnterpriseFlag; }
-            set { _ForeignControlledEnterpriseFlag = value; RaisePropertyChanged("ForeignControlledEnterpriseFlag"); }
+            get { return _JWZZKGJMQY106; }
+            set { _JWZZKGJMQY106 = value; RaisePropertyChanged("JWZZKGJMQY106"); }
         }
 
-        private string _ForeignControlledBalance;
+        private string _CSGJFXZHJZHY107;
 
         /// <summary>
         /// 从事国家非限制和禁止行业
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string ForeignControlledBalance
+        public string CSGJFXZHJZHY107
         {
-            get { return _ForeignControlledBalance; }
-            set { _ForeignControlledBalance = value; RaisePropertyChanged("ForeignControlledBalance"); }
+            get { return _CSGJFXZHJZHY107; }
+            set { _CSGJFXZHJZHY107 = value; RaisePropertyChanged("CSGJFXZHJZHY107"); }
         }
 
-        private string _OverseasRelatedTransactionsCode;
+        private string _JWGLJY108;
 
         /// <summary>
         /// 境外关联交易
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string OverseasRelatedTransactionsCode
+        public string JWGLJY108
         {
-            get { return _OverseasRelatedTransactionsCode; }
-            set { _OverseasRelatedTransactionsCode = value; RaisePropertyChanged("OverseasRelatedTransactionsCode"); }
+            get { return _JWGLJY108; }
+            set { _JWGLJY108 = value; RaisePropertyChanged("JWGLJY108"); }
         }
 
-        private string _AffiliatedCompanyCount;
+        private string _SSGS109;
 
         /// <summary>
         /// This member has no summary, but IsRequired still applies. Serialized data must contain
@@ -133,10 +133,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// omitted.
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string AffiliatedCompanyCount
+        public string SSGS109
         {
-            get { return _AffiliatedCompanyCount; }
-            set { _AffiliatedCompanyCount = value; RaisePropertyChanged("AffiliatedCompanyCount"); }
+            get { return _SSGS109; }
+            set { _SSGS109 = value; RaisePropertyChanged("SSGS109"); }
         }
                  
         #endregion
@@ -145,281 +145,281 @@ namespace Mibeto.KJPT.ClientEntity
         /// Renaming a DataMember property changes its element name on the wire. Both ends must be
         /// changed together or deserialization fails on the now-missing required element.
         /// </summary>
-        private string _EnterpriseSocialCode;
+        private string _QYSH;
 
         [DataMember(IsRequired = true)]
-        public string EnterpriseSocialCode
+        public string QYSH
         {
-            get { return _EnterpriseSocialCode; }
-            set { _EnterpriseSocialCode = value; RaisePropertyChanged("EnterpriseSocialCode"); }
+            get { return _QYSH; }
+            set { _QYSH = value; RaisePropertyChanged("QYSH"); }
         }
 
         //企业名称
-        private string _EnterpriseName;
+        private string _QYMC;
 
         [DataMember(IsRequired = true)]
-        public string EnterpriseName
+        public string QYMC
         {
-            get { return _EnterpriseName; }
-            set { _EnterpriseName = value; RaisePropertyChanged("EnterpriseName"); }
+            get { return _QYMC; }
+            set { _QYMC = value; RaisePropertyChanged("QYMC"); }
         }
 
         //企业成立日期
-        private string _EnterpriseEstablishmentDate;
+        private string _QYCLRQ;
 
         /// <summary>
         /// Dates in this record are plain strings. Nothing here parses them or checks that the
         /// reporting start date falls before the end date.
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string EnterpriseEstablishmentDate
+        public string QYCLRQ
         {
-            get { return _EnterpriseEstablishmentDate; }
-            set { _EnterpriseEstablishmentDate = value; RaisePropertyChanged("EnterpriseEstablishmentDate"); }
+            get { return _QYCLRQ; }
+            set { _QYCLRQ = value; RaisePropertyChanged("QYCLRQ"); }
         }
 
         //所属年度开始时间
-        private string _ReportingPeriodStartDate;
+        private string _SSKSSJ;
 
         /// <summary>
-        /// ReportingPeriodStartDate and ReportingPeriodEndDate are separate members with no link
+        /// SSKSSJ and SSJZRQ are separate members with no link
         /// between them. Setting one never raises a change for the other.
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string ReportingPeriodStartDate
+        public string SSKSSJ
         {
-            get { return _ReportingPeriodStartDate; }
-            set { _ReportingPeriodStartDate = value; RaisePropertyChanged("ReportingPeriodStartDate"); }
+            get { return _SSKSSJ; }
+            set { _SSKSSJ = value; RaisePropertyChanged("SSKSSJ"); }
         }
 
         //所属年度结束时间
-        private string _ReportingPeriodEndDate;
+        private string _SSJZRQ;
 
         [DataMember(IsRequired = true)]
-        public string ReportingPeriodEndDate
+        public string SSJZRQ
         {
-            get { return _ReportingPeriodEndDate; }
-            set { _ReportingPeriodEndDate = value; RaisePropertyChanged("ReportingPeriodEndDate"); }
+            get { return _SSJZRQ; }
+            set { _SSJZRQ = value; RaisePropertyChanged("SSJZRQ"); }
         }
 
-        private string _ProfitLossAccountingBasis;
+        private string _SYDKJZZHKJZD201;
 
         /// <summary>
         /// 适用的会计准则或会计制度
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string ProfitLossAccountingBasis
+        public string SYDKJZZHKJZD201
         {
-            get { return _ProfitLossAccountingBasis; }
-            set { _ProfitLossAccountingBasis = value; RaisePropertyChanged("ProfitLossAccountingBasis"); }
+            get { return _SYDKJZZHKJZD201; }
+            set { _SYDKJZZHKJZD201 = value; RaisePropertyChanged("SYDKJZZHKJZD201"); }
         }
 
-        private string _AccountingRecordMethod;
+        private string _KJDACFD202;
 
         /// <summary>
         /// 会计档案存放地
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string AccountingRecordMethod
+        public string KJDACFD202
         {
-            get { return _AccountingRecordMethod; }
-            set { _AccountingRecordMethod = value; RaisePropertyChanged("AccountingRecordMethod"); }
+            get { return _KJDACFD202; }
+            set { _KJDACFD202 = value; RaisePropertyChanged("KJDACFD202"); }
         }
 
-        private string _AccountingSoftware;
+        private string _KJHSRJ203;
 
         /// <summary>
         /// 会计核算软件
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string AccountingSoftware
+        public string KJHSRJ203
         {
-            get { return _AccountingSoftware; }
-            set { _AccountingSoftware = value; RaisePropertyChanged("AccountingSoftware"); }
+            get { return _KJHSRJ203; }
+            set { _KJHSRJ203 = value; RaisePropertyChanged("KJHSRJ203"); }
         }
 
-        private string _NetAssetBalance;
+        private string _JZBWB204;
 
         /// <summary>
         /// 记账本位币
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string NetAssetBalance
+        public string JZBWB204
         {
-            get { return _NetAssetBalance; }
-            set { _NetAssetBalance = value; RaisePropertyChanged("NetAssetBalance"); }
+            get { return _JZBWB204; }
+            set { _JZBWB204 = value; RaisePropertyChanged("JZBWB204"); }
         }
 
-        private string _AccountingCostMethodCode;
+        private string _KJZCHGJSFSSBH205;
 
         /// <summary>
         /// 会计政策和估计是否发生变化
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string AccountingCostMethodCode
+        public string KJZCHGJSFSSBH205
         {
-            get { return _AccountingCostMethodCode; }
-            set { _AccountingCostMethodCode = value; RaisePropertyChanged("AccountingCostMethodCode"); }
+            get { return _KJZCHGJSFSSBH205; }
+            set { _KJZCHGJSFSSBH205 = value; RaisePropertyChanged("KJZCHGJSFSSBH205"); }
         }
 
-        private string _FixedAssetDepreciationMethod;
+        private string _GDZCZJFF206;
 
         /// <summary>
         /// 固定资产折旧方法
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string FixedAssetDepreciationMethod
+        public string GDZCZJFF206
         {
-            get { return _FixedAssetDepreciationMethod; }
-            set { _FixedAssetDepreciationMethod = value; RaisePropertyChanged("FixedAssetDepreciationMethod"); }
+            get { return _GDZCZJFF206; }
+            set { _GDZCZJFF206 = value; RaisePropertyChanged("GDZCZJFF206"); }
         }
 
-        private string _CostSharingMethod;
+        private string _CHCBJSFF207;
 
         /// <summary>
         /// 存货成本计算方法
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string CostSharingMethod
+        public string CHCBJSFF207
         {
-            get { return _CostSharingMethod; }
-            set { _CostSharingMethod = value; RaisePropertyChanged("CostSharingMethod"); }
+            get { return _CHCBJSFF207; }
+            set { _CHCBJSFF207 = value; RaisePropertyChanged("CHCBJSFF207"); }
         }
 
-        private string _CooperativeTaxMethod;
+        private string _HZSSHSFF208;
 
         /// <summary>
         /// 坏账损失核算方法
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string CooperativeTaxMethod
+        public string HZSSHSFF208
         {
-            get { return _CooperativeTaxMethod; }
-            set { _CooperativeTaxMethod = value; RaisePropertyChanged("CooperativeTaxMethod"); }
+            get { return _HZSSHSFF208; }
+            set { _HZSSHSFF208 = value; RaisePropertyChanged("HZSSHSFF208"); }
         }
 
-        private string _IncomeTaxPaymentMethod;
+        private string _SDSKJHSFF209;
 
         /// <summary>
         /// 所得税会计核算方法
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string IncomeTaxPaymentMethod
+        public string SDSKJHSFF209
         {
-            get { return _IncomeTaxPaymentMethod; }
-            set { _IncomeTaxPaymentMethod = value; RaisePropertyChanged("IncomeTaxPaymentMethod"); }
+            get { return _SDSKJHSFF209; }
+            set { _SDSKJHSFF209 = value; RaisePropertyChanged("SDSKJHSFF209"); }
         }
 
          /// <summary>
          /// The indentation differs from the lines around it, but this is an ordinary field and has
          /// no effect on the contract.
          /// </summary>
-         private string _HighTechCertificateNumber;
+         private string _GXJSQYZSBH;
 
         /// <summary>
         /// 高新技术企业证书编号
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string HighTechCertificateNumber
+        public string GXJSQYZSBH
         {
-            get { return _HighTechCertificateNumber; }
-            set { _HighTechCertificateNumber = value; RaisePropertyChanged("HighTechCertificateNumber"); }
+            get { return _GXJSQYZSBH; }
+            set { _GXJSQYZSBH = value; RaisePropertyChanged("GXJSQYZSBH"); }
         }
        
 
-        private string _HighTechCertificateIssueDate;
+        private string _GXJSQYZSQDSJ;
 
         /// <summary>
         /// 高新技术企业证书取得时间
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string HighTechCertificateIssueDate
+        public string GXJSQYZSQDSJ
         {
-            get { return _HighTechCertificateIssueDate; }
-            set { _HighTechCertificateIssueDate = value; RaisePropertyChanged("HighTechCertificateIssueDate"); }
+            get { return _GXJSQYZSQDSJ; }
+            set { _GXJSQYZSQDSJ = value; RaisePropertyChanged("GXJSQYZSQDSJ"); }
         }
 
-        private string _SoftwareProductRegistrationNumber;
+        private string _RJCPDJZSBH;
 
         /// <summary>
         /// 软件产品登记证书编号
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string SoftwareProductRegistrationNumber
+        public string RJCPDJZSBH
         {
-            get { return _SoftwareProductRegistrationNumber; }
-            set { _SoftwareProductRegistrationNumber = value; RaisePropertyChanged("SoftwareProductRegistrationNumber"); }
+            get { return _RJCPDJZSBH; }
+            set { _RJCPDJZSBH = value; RaisePropertyChanged("RJCPDJZSBH"); }
         }
 
 
-        private string _SoftwareEnterpriseCertificateNumber;
+        private string _RJQYRDZSBH;
 
         /// <summary>
         /// 软件企业认定证书编号
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string SoftwareEnterpriseCertificateNumber
+        public string RJQYRDZSBH
         {
-            get { return _SoftwareEnterpriseCertificateNumber; }
-            set { _SoftwareEnterpriseCertificateNumber = value; RaisePropertyChanged("SoftwareEnterpriseCertificateNumber"); }
+            get { return _RJQYRDZSBH; }
+            set { _RJQYRDZSBH = value; RaisePropertyChanged("RJQYRDZSBH"); }
         }
 
-        private string _SoftwareEnterpriseCertificateStartDate;
+        private string _RJQYZSQDRQ;
 
         /// <summary>
         /// 软件企业证书取得日期
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string SoftwareEnterpriseCertificateStartDate
+        public string RJQYZSQDRQ
         {
-            get { return _SoftwareEnterpriseCertificateStartDate; }
-            set { _SoftwareEnterpriseCertificateStartDate = value; RaisePropertyChanged("SoftwareEnterpriseCertificateStartDate"); }
+            get { return _RJQYZSQDRQ; }
+            set { _RJQYZSQDRQ = value; RaisePropertyChanged("RJQYZSQDRQ"); }
         }
 
-        private string _ProductServiceScope;
+        private string _CPFWSYGDDFW;
 
         /// <summary>
         /// 产品（服务）属于《国家重点支持的高新技术领域》规定的范围
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string ProductServiceScope
+        public string CPFWSYGDDFW
         {
-            get { return _ProductServiceScope; }
-            set { _ProductServiceScope = value; RaisePropertyChanged("ProductServiceScope"); }
+            get { return _CPFWSYGDDFW; }
+            set { _CPFWSYGDDFW = value; RaisePropertyChanged("CPFWSYGDDFW"); }
         }
 
-        private string _TaxIncentiveBehavior;
+        private string _SDYHJDWFWGXW;
 
         [DataMember(IsRequired = true)]
-        public string TaxIncentiveBehavior
+        public string SDYHJDWFWGXW
         {
-            get { return _TaxIncentiveBehavior; }
-            set { _TaxIncentiveBehavior = value; RaisePropertyChanged("TaxIncentiveBehavior"); }
+            get { return _SDYHJDWFWGXW; }
+            set { _SDYHJDWFWGXW = value; RaisePropertyChanged("SDYHJDWFWGXW"); }
         }
 
-        private string _ShareTransferFlag;
+        private string _SFFSTPSXW;
 
         [DataMember(IsRequired = true)]
-        public string ShareTransferFlag
+        public string SFFSTPSXW
         {
-            get { return _ShareTransferFlag; }
-            set { _ShareTransferFlag = value; RaisePropertyChanged("ShareTransferFlag"); }
+            get { return _SFFSTPSXW; }
+            set { _SFFSTPSXW = value; RaisePropertyChanged("SFFSTPSXW"); }
         }
 
-        private string _SafetyQualityAuditFlag;
+        private string _SFFSZDAQZLSG;
 
         /// <summary>
         /// 是否发生重大安全生产（质量）事故
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string SafetyQualityAuditFlag
+        public string SFFSZDAQZLSG
         {
-            get { return _SafetyQualityAuditFlag; }
-            set { _SafetyQualityAuditFlag = value; RaisePropertyChanged("SafetyQualityAuditFlag"); }
+            get { return _SFFSZDAQZLSG; }
+            set { _SFFSZDAQZLSG = value; RaisePropertyChanged("SFFSZDAQZLSG"); }
         }
 
         //公共字段
-        private string _ReportStatus;
+        private string _TBZT;
 
         /// <summary>
         /// The fields from here down also appear, by the same names, in the other records in this
@@ -427,121 +427,121 @@ namespace Mibeto.KJPT.ClientEntity
         /// shared code handles them by name.
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string ReportStatus
+        public string TBZT
         {
-            get { return _ReportStatus; }
-            set { _ReportStatus = value; RaisePropertyChanged("ReportStatus"); }
+            get { return _TBZT; }
+            set { _TBZT = value; RaisePropertyChanged("TBZT"); }
         }
 
-        private string _Remarks;
+        private string _BZ;
 
         [DataMember(IsRequired = true)]
-        public string Remarks
+        public string BZ
         {
-            get { return _Remarks; }
-            set { _Remarks = value; RaisePropertyChanged("Remarks"); }
+            get { return _BZ; }
+            set { _BZ = value; RaisePropertyChanged("BZ"); }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
         [DataMember(IsRequired = true)]
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
         [DataMember(IsRequired = true)]
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
 
-        private string _Summary;
+        private string _ZJ;
         [DataMember(IsRequired = true)]
-        public string Summary
+        public string ZJ
         {
-            get { return _Summary; }
-            set { _Summary = value; RaisePropertyChanged("Summary"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
-        private string _UpdatedBy;
+        private string _GXR;
 
         [DataMember(IsRequired = true)]
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; RaisePropertyChanged("GXR"); }
         }
 
-        private string _UpdatedAt;
+        private string _GXSJ;
 
         [DataMember(IsRequired = true)]
-        public string UpdatedAt
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
         }
 
         /// <summary>
-        /// OperatorUnitSequence is an int? so that "not set" can be told apart from zero. Because
+        /// CZWDXH is an int? so that "not set" can be told apart from zero. Because
         /// it is required, a null value is still written out as a nil element.
         /// </summary>
-        private int? _OperatorUnitSequence;
+        private int? _CZWDXH;
 
         [DataMember(IsRequired = true)]
-        public int? OperatorUnitSequence
+        public int? CZWDXH
         {
-            get { return _OperatorUnitSequence; }
-            set { _OperatorUnitSequence = value; RaisePropertyChanged("OperatorUnitSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _OperatorUnitCode;
+        private string _CZWDBH;
 
         [DataMember(IsRequired = true)]
-        public string OperatorUnitCode
+        public string CZWDBH
         {
-            get { return _OperatorUnitCode; }
-            set { _OperatorUnitCode = value; RaisePropertyChanged("OperatorUnitCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
         /// <summary>
-        /// ReplyDescriptionA and ReplyDescriptionB are two independent text members. Neither setter
+        /// G113010_HFSM and G113020_HFSM are two independent text members. Neither setter
         /// touches the other.
         /// </summary>
-        private string _ReplyDescriptionA;
+        private string _G113010_HFSM;
 
         [DataMember(IsRequired = true)]
-        public string ReplyDescriptionA
+        public string G113010_HFSM
         {
-            get { return _ReplyDescriptionA; }
-            set { _ReplyDescriptionA = value; RaisePropertyChanged("ReplyDescriptionA"); }
+            get { return _G113010_HFSM; }
+            set { _G113010_HFSM = value; RaisePropertyChanged("G113010_HFSM"); }
         }
 
-        private string _ReplyDescriptionB;
+        private string _G113020_HFSM;
 
         [DataMember(IsRequired = true)]
-        public string ReplyDescriptionB
+        public string G113020_HFSM
         {
-            get { return _ReplyDescriptionB; }
-            set { _ReplyDescriptionB = value; RaisePropertyChanged("ReplyDescriptionB"); }
+            get { return _G113020_HFSM; }
+            set { _G113020_HFSM = value; RaisePropertyChanged("G113020_HFSM"); }
         }
         /// <summary>
-        /// DeclarationType is the last member declared, but without an explicit Order the
+        /// SBLX is the last member declared, but without an explicit Order the
         /// DataContractSerializer writes members alphabetically, with base class members first.
         /// Declaration order therefore does not set wire order, and reordering the source is
         /// harmless.
         /// </summary>
-        private string _DeclarationType;
+        private string _SBLX;
 
         [DataMember(IsRequired = true)]
-        public string DeclarationType
+        public string SBLX
         {
-            get { return _DeclarationType; }
-            set { _DeclarationType = value; RaisePropertyChanged("DeclarationType"); }
+            get { return _SBLX; }
+            set { _SBLX = value; RaisePropertyChanged("SBLX"); }
         }
     }
 
@@ -554,279 +554,279 @@ namespace Mibeto.KJPT.ClientEntity
         /// suffix is part of both the property name and the wire name, so it must not be altered on
         /// only one side.
         /// </summary>
-        private string _ReportLine100000;
+        private string _G100000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine100000
+        public string G100000
         {
-            get { return _ReportLine100000; }
-            set { _ReportLine100000 = value; RaisePropertyChanged("ReportLine100000"); }
+            get { return _G100000; }
+            set { _G100000 = value; RaisePropertyChanged("G100000"); }
         }
 
         /// <summary>
-        /// ReportLine000000 is declared after ReportLine100000, but the alphabetical wire ordering
+        /// G000000 is declared after G100000, but the alphabetical wire ordering
         /// places it first when serialized.
         /// </summary>
-        private string _ReportLine000000;
+        private string _G000000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine000000
+        public string G000000
         {
-            get { return _ReportLine000000; }
-            set { _ReportLine000000 = value; RaisePropertyChanged("ReportLine000000"); }
+            get { return _G000000; }
+            set { _G000000 = value; RaisePropertyChanged("G000000"); }
         }
 
-        private string _ReportLine101000;
+        private string _G101000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine101000
+        public string G101000
         {
-            get { return _ReportLine101000; }
-            set { _ReportLine101000 = value; RaisePropertyChanged("ReportLine101000"); }
+            get { return _G101000; }
+            set { _G101000 = value; RaisePropertyChanged("G101000"); }
         }
 
-        private string _ReportLine102000;
+        private string _G102000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine102000
+        public string G102000
         {
-            get { return _ReportLine102000; }
-            set { _ReportLine102000 = value; RaisePropertyChanged("ReportLine102000"); }
+            get { return _G102000; }
+            set { _G102000 = value; RaisePropertyChanged("G102000"); }
         }
 
-        private string _ReportLine103000;
+        private string _G103000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine103000
+        public string G103000
         {
-            get { return _ReportLine103000; }
-            set { _ReportLine103000 = value; RaisePropertyChanged("ReportLine103000"); }
+            get { return _G103000; }
+            set { _G103000 = value; RaisePropertyChanged("G103000"); }
         }
 
-        private string _ReportLine104000;
+        private string _G104000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine104000
+        public string G104000
         {
-            get { return _ReportLine104000; }
-            set { _ReportLine104000 = value; RaisePropertyChanged("ReportLine104000"); }
+            get { return _G104000; }
+            set { _G104000 = value; RaisePropertyChanged("G104000"); }
         }
 
-        private string _ReportLine105000;
+        private string _G105000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine105000
+        public string G105000
         {
-            get { return _ReportLine105000; }
-            set { _ReportLine105000 = value; RaisePropertyChanged("ReportLine105000"); }
+            get { return _G105000; }
+            set { _G105000 = value; RaisePropertyChanged("G105000"); }
         }
 
-        private string _ReportLine106000;
+        private string _G106000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine106000
+        public string G106000
         {
-            get { return _ReportLine106000; }
-            set { _ReportLine106000 = value; RaisePropertyChanged("ReportLine106000"); }
+            get { return _G106000; }
+            set { _G106000 = value; RaisePropertyChanged("G106000"); }
         }
 
-        private string _ReportLine107000;
+        private string _G107000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine107000
+        public string G107000
         {
-            get { return _ReportLine107000; }
-            set { _ReportLine107000 = value; RaisePropertyChanged("ReportLine107000"); }
+            get { return _G107000; }
+            set { _G107000 = value; RaisePropertyChanged("G107000"); }
         }
 
-        private string _ReportLine108000;
+        private string _G108000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine108000
+        public string G108000
         {
-            get { return _ReportLine108000; }
-            set { _ReportLine108000 = value; RaisePropertyChanged("ReportLine108000"); }
+            get { return _G108000; }
+            set { _G108000 = value; RaisePropertyChanged("G108000"); }
         }
 
-        private string _ReportLine109000;
+        private string _G109000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine109000
+        public string G109000
         {
-            get { return _ReportLine109000; }
-            set { _ReportLine109000 = value; RaisePropertyChanged("ReportLine109000"); }
+            get { return _G109000; }
+            set { _G109000 = value; RaisePropertyChanged("G109000"); }
         }
 
-        private string _ReportLine110000;
+        private string _G110000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine110000
+        public string G110000
         {
-            get { return _ReportLine110000; }
-            set { _ReportLine110000 = value; RaisePropertyChanged("ReportLine110000"); }
+            get { return _G110000; }
+            set { _G110000 = value; RaisePropertyChanged("G110000"); }
         }
 
-        private string _ReportLine111000;
+        private string _G111000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine111000
+        public string G111000
         {
-            get { return _ReportLine111000; }
-            set { _ReportLine111000 = value; RaisePropertyChanged("ReportLine111000"); }
+            get { return _G111000; }
+            set { _G111000 = value; RaisePropertyChanged("G111000"); }
         }
 
-        private string _ReportLine112000;
+        private string _G112000;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine112000
+        public string G112000
         {
-            get { return _ReportLine112000; }
-            set { _ReportLine112000 = value; RaisePropertyChanged("ReportLine112000"); }
+            get { return _G112000; }
+            set { _G112000 = value; RaisePropertyChanged("G112000"); }
         }
 
-        private string _ReportLine113010;
+        private string _G113010;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine113010
+        public string G113010
         {
-            get { return _ReportLine113010; }
-            set { _ReportLine113010 = value; RaisePropertyChanged("ReportLine113010"); }
+            get { return _G113010; }
+            set { _G113010 = value; RaisePropertyChanged("G113010"); }
         }
 
-        private string _ReportLine113020;
+        private string _G113020;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine113020
+        public string G113020
         {
-            get { return _ReportLine113020; }
-            set { _ReportLine113020 = value; RaisePropertyChanged("ReportLine113020"); }
+            get { return _G113020; }
+            set { _G113020 = value; RaisePropertyChanged("G113020"); }
         }
 
-        private string _ReportLine114010;
+        private string _G114010;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine114010
+        public string G114010
         {
-            get { return _ReportLine114010; }
-            set { _ReportLine114010 = value; RaisePropertyChanged("ReportLine114010"); }
+            get { return _G114010; }
+            set { _G114010 = value; RaisePropertyChanged("G114010"); }
         }
 
         /// <summary>
         /// Codes ending in 1 sit beside their 0 counterparts (114010 and 114011) as separate
         /// members. Each one raises its own change notice only.
         /// </summary>
-        private string _ReportLine114011;
+        private string _G114011;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine114011
+        public string G114011
         {
-            get { return _ReportLine114011; }
-            set { _ReportLine114011 = value; RaisePropertyChanged("ReportLine114011"); }
+            get { return _G114011; }
+            set { _G114011 = value; RaisePropertyChanged("G114011"); }
         }
 
-        private string _ReportLine114020;
+        private string _G114020;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine114020
+        public string G114020
         {
-            get { return _ReportLine114020; }
-            set { _ReportLine114020 = value; RaisePropertyChanged("ReportLine114020"); }
+            get { return _G114020; }
+            set { _G114020 = value; RaisePropertyChanged("G114020"); }
         }
 
-        private string _ReportLine114021;
+        private string _G114021;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine114021
+        public string G114021
         {
-            get { return _ReportLine114021; }
-            set { _ReportLine114021 = value; RaisePropertyChanged("ReportLine114021"); }
+            get { return _G114021; }
+            set { _G114021 = value; RaisePropertyChanged("G114021"); }
         }
 
-        private string _ReportLine114030;
+        private string _G114030;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine114030
+        public string G114030
         {
-            get { return _ReportLine114030; }
-            set { _ReportLine114030 = value; RaisePropertyChanged("ReportLine114030"); }
+            get { return _G114030; }
+            set { _G114030 = value; RaisePropertyChanged("G114030"); }
         }
 
-        private string _ReportLine114031;
+        private string _G114031;
 
         [DataMember(IsRequired = true)]
-        public string ReportLine114031
+        public string G114031
         {
-            get { return _ReportLine114031; }
+            get { return _G114031; }
             // The extra spaces before RaisePropertyChanged have no effect. The setter still stores
             // the value first and then notifies, in that order, so a handler reading
-            // ReportLine114031 sees the new value.
-            set { _ReportLine114031 = value;     RaisePropertyChanged("ReportLine114031"); }
+            // G114031 sees the new value.
+            set { _G114031 = value;     RaisePropertyChanged("G114031"); }
         }
 
         /// <summary>
         /// From here the usual shared members follow: summary, updater, update time and operator
         /// unit. They carry the same names and rules as in the main record.
         /// </summary>
-        private string _Summary;
+        private string _ZJ;
         [DataMember(IsRequired = true)]
-        public string Summary
+        public string ZJ
         {
-            get { return _Summary; }
-            set { _Summary = value; RaisePropertyChanged("Summary"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
-        private string _UpdatedBy;
+        private string _GXR;
 
         [DataMember(IsRequired = true)]
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; RaisePropertyChanged("GXR"); }
         }
 
-        private string _UpdatedAt;
+        private string _GXSJ;
 
         [DataMember(IsRequired = true)]
-        public string UpdatedAt
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
         }
 
-        private int? _OperatorUnitSequence;
+        private int? _CZWDXH;
 
         [DataMember(IsRequired = true)]
-        public int? OperatorUnitSequence
+        public int? CZWDXH
         {
-            get { return _OperatorUnitSequence; }
-            set { _OperatorUnitSequence = value; RaisePropertyChanged("OperatorUnitSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _OperatorUnitCode;
+        private string _CZWDBH;
 
         [DataMember(IsRequired = true)]
-        public string OperatorUnitCode
+        public string CZWDBH
         {
-            get { return _OperatorUnitCode; }
-            set { _OperatorUnitCode = value; RaisePropertyChanged("OperatorUnitCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
         [DataMember(IsRequired = true)]
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
         [DataMember(IsRequired = true)]
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
     }
 
@@ -837,115 +837,115 @@ namespace Mibeto.KJPT.ClientEntity
     [DataContract(IsReference = true)]
     public class UC_SB_GN2016_CBBTEntity : BaseEntity
     {
-        private string _ContractChangeSummary;
+        private string _XYBGHZZQK;
 
         [DataMember(IsRequired = true)]
-        public string ContractChangeSummary
+        public string XYBGHZZQK
         {
-            get { return _ContractChangeSummary; }
-            set { _ContractChangeSummary = value; RaisePropertyChanged("ContractChangeSummary"); }
+            get { return _XYBGHZZQK; }
+            set { _XYBGHZZQK = value; RaisePropertyChanged("XYBGHZZQK"); }
         }
 
-        private string _ContractPerformanceStatus;
+        private string _XYCGQK;
 
         [DataMember(IsRequired = true)]
-        public string ContractPerformanceStatus
+        public string XYCGQK
         {
-            get { return _ContractPerformanceStatus; }
-            set { _ContractPerformanceStatus = value; RaisePropertyChanged("ContractPerformanceStatus"); }
+            get { return _XYCGQK; }
+            set { _XYCGQK = value; RaisePropertyChanged("XYCGQK"); }
         }
 
-        private string _Remarks;
+        private string _BZ;
 
         [DataMember(IsRequired = true)]
-        public string Remarks
+        public string BZ
         {
-            get { return _Remarks; }
-            set { _Remarks = value; RaisePropertyChanged("Remarks"); }
+            get { return _BZ; }
+            set { _BZ = value; RaisePropertyChanged("BZ"); }
         }
 
-        private string _Summary;
+        private string _ZJ;
         [DataMember(IsRequired = true)]
-        public string Summary
+        public string ZJ
         {
-            get { return _Summary; }
-            set { _Summary = value; RaisePropertyChanged("Summary"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
-        private string _UpdatedBy;
+        private string _GXR;
 
         [DataMember(IsRequired = true)]
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; RaisePropertyChanged("GXR"); }
         }
 
-        private string _UpdatedAt;
+        private string _GXSJ;
 
         [DataMember(IsRequired = true)]
-        public string UpdatedAt
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
         }
 
-        private int? _OperatorUnitSequence;
+        private int? _CZWDXH;
 
         [DataMember(IsRequired = true)]
-        public int? OperatorUnitSequence
+        public int? CZWDXH
         {
-            get { return _OperatorUnitSequence; }
-            set { _OperatorUnitSequence = value; RaisePropertyChanged("OperatorUnitSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _OperatorUnitCode;
+        private string _CZWDBH;
 
         [DataMember(IsRequired = true)]
-        public string OperatorUnitCode
+        public string CZWDBH
         {
-            get { return _OperatorUnitCode; }
-            set { _OperatorUnitCode = value; RaisePropertyChanged("OperatorUnitCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
         [DataMember(IsRequired = true)]
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
         [DataMember(IsRequired = true)]
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
 
         /// <summary>
-        /// ChangeReasonDescription and NonContractExpenseDescription are free text. No length limit
+        /// BGZZSM and FXYCYFSM are free text. No length limit
         /// is applied in this record.
         /// </summary>
-        private string _ChangeReasonDescription;
+        private string _BGZZSM;
 
         [DataMember(IsRequired = true)]
-        public string ChangeReasonDescription
+        public string BGZZSM
         {
-            get { return _ChangeReasonDescription; }
-            set { _ChangeReasonDescription = value; RaisePropertyChanged("ChangeReasonDescription"); }
+            get { return _BGZZSM; }
+            set { _BGZZSM = value; RaisePropertyChanged("BGZZSM"); }
         }
 
-        private string _NonContractExpenseDescription;
+        private string _FXYCYFSM;
 
         [DataMember(IsRequired = true)]
-        public string NonContractExpenseDescription
+        public string FXYCYFSM
         {
-            get { return _NonContractExpenseDescription; }
-            set { _NonContractExpenseDescription = value; RaisePropertyChanged("NonContractExpenseDescription"); }
+            get { return _FXYCYFSM; }
+            set { _FXYCYFSM = value; RaisePropertyChanged("FXYCYFSM"); }
         }
     }
 
@@ -956,196 +956,196 @@ namespace Mibeto.KJPT.ClientEntity
     [DataContract(IsReference = true)]
     public class UC_SB_GN2016_CBJBXXEntity : BaseEntity
     {
-        private string _SigningDate;
+        private string _QDRQ;
         /// <summary>
         /// 签订日期
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string SigningDate
+        public string QDRQ
         {
-            get { return _SigningDate; }
-            set { _SigningDate = value; RaisePropertyChanged("SigningDate"); }
+            get { return _QDRQ; }
+            set { _QDRQ = value; RaisePropertyChanged("QDRQ"); }
         }
         /// <summary>
-        /// ContractStartDate and ContractEndDate are unparsed strings, and no ordering between them
+        /// XYQSRQ and XYZZRQ are unparsed strings, and no ordering between them
         /// is enforced here.
         /// </summary>
-        private string _ContractStartDate;
+        private string _XYQSRQ;
         /// <summary>
         ///合同或协议履行的起始时间
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string ContractStartDate
+        public string XYQSRQ
         {
-            get { return _ContractStartDate; }
-            set { _ContractStartDate = value; RaisePropertyChanged("ContractStartDate"); }
+            get { return _XYQSRQ; }
+            set { _XYQSRQ = value; RaisePropertyChanged("XYQSRQ"); }
         }
-        private string _ContractEndDate;
+        private string _XYZZRQ;
         /// <summary>
         /// 合同或协议履行的终止时间
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string ContractEndDate
+        public string XYZZRQ
         {
-            get { return _ContractEndDate; }
-            set { _ContractEndDate = value; RaisePropertyChanged("ContractEndDate"); }
+            get { return _XYZZRQ; }
+            set { _XYZZRQ = value; RaisePropertyChanged("XYZZRQ"); }
         }
-        private string _EffectiveContent;
+        private string _YXSJNR;
         [DataMember(IsRequired = true)]
-        public string EffectiveContent
+        public string YXSJNR
         {
-            get { return _EffectiveContent; }
-            set { _EffectiveContent = value; RaisePropertyChanged("EffectiveContent"); }
+            get { return _YXSJNR; }
+            set { _YXSJNR = value; RaisePropertyChanged("YXSJNR"); }
         }
-        private string _ActualContractPaymentNote;
+        private string _SJFSCBZEBZ;
         [DataMember(IsRequired = true)]
-        public string ActualContractPaymentNote
+        public string SJFSCBZEBZ
         {
-            get { return _ActualContractPaymentNote; }
-            set { _ActualContractPaymentNote = value; RaisePropertyChanged("ActualContractPaymentNote"); }
+            get { return _SJFSCBZEBZ; }
+            set { _SJFSCBZEBZ = value; RaisePropertyChanged("SJFSCBZEBZ"); }
         }
 
         /// <summary>
         /// Each amount is paired with a separate note member. Setting the amount never changes or
         /// notifies the note, and the note never changes or notifies the amount.
         /// </summary>
-        private string _ActualContractPaymentAmount;
+        private string _SJFSCBZEJE;
         [DataMember(IsRequired = true)]
-        public string ActualContractPaymentAmount
+        public string SJFSCBZEJE
         {
-            get { return _ActualContractPaymentAmount; }
-            set { _ActualContractPaymentAmount = value; RaisePropertyChanged("ActualContractPaymentAmount"); }
+            get { return _SJFSCBZEJE; }
+            set { _SJFSCBZEJE = value; RaisePropertyChanged("SJFSCBZEJE"); }
         }
 
-        private string _ActualUsedBalanceNote;
+        private string _SJSYZEBZ;
         [DataMember(IsRequired = true)]
-        public string ActualUsedBalanceNote
+        public string SJSYZEBZ
         {
-            get { return _ActualUsedBalanceNote; }
-            set { _ActualUsedBalanceNote = value; RaisePropertyChanged("ActualUsedBalanceNote"); }
+            get { return _SJSYZEBZ; }
+            set { _SJSYZEBZ = value; RaisePropertyChanged("SJSYZEBZ"); }
         }
 
-        private string _ActualUsedBalanceAmount;
+        private string _SJSYZEJE;
         [DataMember(IsRequired = true)]
-        public string ActualUsedBalanceAmount
+        public string SJSYZEJE
         {
-            get { return _ActualUsedBalanceAmount; }
-            set { _ActualUsedBalanceAmount = value; RaisePropertyChanged("ActualUsedBalanceAmount"); }
+            get { return _SJSYZEJE; }
+            set { _SJSYZEJE = value; RaisePropertyChanged("SJSYZEJE"); }
         }
 
-        private string _ExpectedUsedBalanceNote;
+        private string _YQSYZEBZ;
         [DataMember(IsRequired = true)]
-        public string ExpectedUsedBalanceNote
+        public string YQSYZEBZ
         {
-            get { return _ExpectedUsedBalanceNote; }
-            set { _ExpectedUsedBalanceNote = value; RaisePropertyChanged("ExpectedUsedBalanceNote"); }
+            get { return _YQSYZEBZ; }
+            set { _YQSYZEBZ = value; RaisePropertyChanged("YQSYZEBZ"); }
         }
 
         /// <summary>
-        /// ExpectedUsedBalanceAmount is stored as text. An empty value is kept as empty and is not
+        /// YQSYZEJE is stored as text. An empty value is kept as empty and is not
         /// turned into zero by this record.
         /// </summary>
-        private string _ExpectedUsedBalanceAmount;
+        private string _YQSYZEJE;
         [DataMember(IsRequired = true)]
-        public string ExpectedUsedBalanceAmount
+        public string YQSYZEJE
         {
-            get { return _ExpectedUsedBalanceAmount; }
-            set { _ExpectedUsedBalanceAmount = value; RaisePropertyChanged("ExpectedUsedBalanceAmount"); }
+            get { return _YQSYZEJE; }
+            set { _YQSYZEJE = value; RaisePropertyChanged("YQSYZEJE"); }
         }
 
-        private string _ContractSharingAgreement;
+        private string _CBFTXY;
 
         [DataMember(IsRequired = true)]
-        public string ContractSharingAgreement
+        public string CBFTXY
         {
-            get { return _ContractSharingAgreement; }
-            set { _ContractSharingAgreement = value; RaisePropertyChanged("ContractSharingAgreement"); }
+            get { return _CBFTXY; }
+            set { _CBFTXY = value; RaisePropertyChanged("CBFTXY"); }
         }
 
         /// <summary>
         /// The sequence number is required on the wire like every other member. A null value is
         /// still written out, as a nil element.
         /// </summary>
-        private string _SequenceNumber;
+        private string _XH;
         /// <summary>
         /// 序号
         /// </summary>
         [DataMember(IsRequired = true)]
-        public string SequenceNumber
+        public string XH
         {
-            get { return _SequenceNumber; }
-            set { _SequenceNumber = value; RaisePropertyChanged("SequenceNumber"); }
+            get { return _XH; }
+            set { _XH = value; RaisePropertyChanged("XH"); }
         }
         
-        private string _Remarks;
+        private string _BZ;
 
         [DataMember(IsRequired = true)]
-        public string Remarks
+        public string BZ
         {
-            get { return _Remarks; }
-            set { _Remarks = value; RaisePropertyChanged("Remarks"); }
+            get { return _BZ; }
+            set { _BZ = value; RaisePropertyChanged("BZ"); }
         }
 
-        private string _Summary;
+        private string _ZJ;
         [DataMember(IsRequired = true)]
-        public string Summary
+        public string ZJ
         {
-            get { return _Summary; }
-            set { _Summary = value; RaisePropertyChanged("Summary"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
-        private string _UpdatedBy;
+        private string _GXR;
 
         [DataMember(IsRequired = true)]
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; RaisePropertyChanged("GXR"); }
         }
 
-        private string _UpdatedAt;
+        private string _GXSJ;
 
         [DataMember(IsRequired = true)]
-        public string UpdatedAt
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
         }
 
-        private int? _OperatorUnitSequence;
+        private int? _CZWDXH;
 
         [DataMember(IsRequired = true)]
-        public int? OperatorUnitSequence
+        public int? CZWDXH
         {
-            get { return _OperatorUnitSequence; }
-            set { _OperatorUnitSequence = value; RaisePropertyChanged("OperatorUnitSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _OperatorUnitCode;
+        private string _CZWDBH;
 
         [DataMember(IsRequired = true)]
-        public string OperatorUnitCode
+        public string CZWDBH
         {
-            get { return _OperatorUnitCode; }
-            set { _OperatorUnitCode = value; RaisePropertyChanged("OperatorUnitCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
         [DataMember(IsRequired = true)]
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
         [DataMember(IsRequired = true)]
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
     }
    
@@ -1156,94 +1156,94 @@ namespace Mibeto.KJPT.ClientEntity
     [DataContract(IsReference = true)]   
     public class UC_SB_GN2016_CWZKGBBTEntity : BaseEntity
     {
-        private string _PeriodStartDate;
+        private string _KSRQ;
 
         [DataMember(IsRequired = true)]
-        public string PeriodStartDate
+        public string KSRQ
         {
-            get { return _PeriodStartDate; }
-            set { _PeriodStartDate = value; RaisePropertyChanged("PeriodStartDate"); }
+            get { return _KSRQ; }
+            set { _KSRQ = value; RaisePropertyChanged("KSRQ"); }
         }
 
-        private string _PeriodEndDate;
+        private string _JSRQ;
 
         [DataMember(IsRequired = true)]
-        public string PeriodEndDate
+        public string JSRQ
         {
-            get { return _PeriodEndDate; }
-            set { _PeriodEndDate = value; RaisePropertyChanged("PeriodEndDate"); }
+            get { return _JSRQ; }
+            set { _JSRQ = value; RaisePropertyChanged("JSRQ"); }
         }
 
-        private string _Remarks;
+        private string _BZ;
 
         [DataMember(IsRequired = true)]
-        public string Remarks
+        public string BZ
         {
-            get { return _Remarks; }
-            set { _Remarks = value; RaisePropertyChanged("Remarks"); }
+            get { return _BZ; }
+            set { _BZ = value; RaisePropertyChanged("BZ"); }
         }
-         private string _Summary;
+         private string _ZJ;
         [DataMember(IsRequired = true)]
-        public string Summary
+        public string ZJ
         {
-            get { return _Summary; }
-            set { _Summary = value; RaisePropertyChanged("Summary"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
          /// <summary>
          /// The deeper indentation from here to the end of the class has no effect on the contract.
          /// </summary>
-         private string _UpdatedBy;
+         private string _GXR;
 
          [DataMember(IsRequired = true)]
-         public string UpdatedBy
+         public string GXR
          {
-             get { return _UpdatedBy; }
-             set { _UpdatedBy = value; RaisePropertyChanged("UpdatedBy"); }
+             get { return _GXR; }
+             set { _GXR = value; RaisePropertyChanged("GXR"); }
          }
 
-         private string _UpdatedAt;
+         private string _GXSJ;
 
          [DataMember(IsRequired = true)]
-         public string UpdatedAt
+         public string GXSJ
          {
-             get { return _UpdatedAt; }
-             set { _UpdatedAt = value; RaisePropertyChanged("UpdatedAt"); }
+             get { return _GXSJ; }
+             set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
          }
 
-         private int? _OperatorUnitSequence;
+         private int? _CZWDXH;
 
          [DataMember(IsRequired = true)]
-         public int? OperatorUnitSequence
+         public int? CZWDXH
          {
-             get { return _OperatorUnitSequence; }
-             set { _OperatorUnitSequence = value; RaisePropertyChanged("OperatorUnitSequence"); }
+             get { return _CZWDXH; }
+             set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
          }
 
-         private string _OperatorUnitCode;
+         private string _CZWDBH;
 
          [DataMember(IsRequired = true)]
-         public string OperatorUnitCode
+         public string CZWDBH
          {
-             get { return _OperatorUnitCode; }
-             set { _OperatorUnitCode = value; RaisePropertyChanged("OperatorUnitCode"); }
+             get { return _CZWDBH; }
+             set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
          }
 
-         private string _ReportItemCode;
+         private string _BBXMBM;
 
          [DataMember(IsRequired = true)]
-         public string ReportItemCode
+         public string BBXMBM
          {
-             get { return _ReportItemCode; }
-             set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+             get { return _BBXMBM; }
+             set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
          }
 
-         private string _ReportItemName;
+         private string _BBXMMC;
 
          [DataMember(IsRequired = true)]
-         public string ReportItemName
+         public string BBXMMC
          {
-             get { return _ReportItemName; }
-             set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+             get { return _BBXMMC; }
+             set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
          }
     }
 
@@ -1255,159 +1255,159 @@ namespace Mibeto.KJPT.ClientEntity
     [DataContract(IsReference = true)]
     public class UC_SB_GN2016_CWZKGBEntity : BaseEntity
     {
-        private string _ReplyDescription;
+        private string _HFSM;
 
         [DataMember(IsRequired = true)]
-        public string ReplyDescription
+        public string HFSM
         {
-            get { return _ReplyDescription; }
-            set { _ReplyDescription = value; RaisePropertyChanged("ReplyDescription"); }
+            get { return _HFSM; }
+            set { _HFSM = value; RaisePropertyChanged("HFSM"); }
         }
 
         /// <summary>
-        /// Setting SubtotalAmount raises a change only for itself. A screen that shows a sum must
+        /// Setting HC raises a change only for itself. A screen that shows a sum must
         /// recompute it and assign it here.
         /// </summary>
-        private string _SubtotalAmount;
+        private string _HC;
 
         [DataMember(IsRequired = true)]
-        public string SubtotalAmount
+        public string HC
         {
-            get { return _SubtotalAmount; }
-            set { _SubtotalAmount = value; RaisePropertyChanged("SubtotalAmount"); }
+            get { return _HC; }
+            set { _HC = value; RaisePropertyChanged("HC"); }
         }
 
-        private string _TotalAmount;
+        private string _HJ;
 
         [DataMember(IsRequired = true)]
-        public string TotalAmount
+        public string HJ
         {
-            get { return _TotalAmount; }
-            set { _TotalAmount = value; RaisePropertyChanged("TotalAmount"); }
+            get { return _HJ; }
+            set { _HJ = value; RaisePropertyChanged("HJ"); }
         }
 
         /// <summary>
         /// All four transaction parts are strings. Any arithmetic across them has to parse each
         /// value first and decide how to treat empty or null parts.
         /// </summary>
-        private string _DomesticNonRelatedTransactions;
+        private string _JNFGLJY;
 
         [DataMember(IsRequired = true)]
-        public string DomesticNonRelatedTransactions
+        public string JNFGLJY
         {
-            get { return _DomesticNonRelatedTransactions; }
-            set { _DomesticNonRelatedTransactions = value; RaisePropertyChanged("DomesticNonRelatedTransactions"); }
+            get { return _JNFGLJY; }
+            set { _JNFGLJY = value; RaisePropertyChanged("JNFGLJY"); }
         }
 
-        private string _DomesticRelatedTransactions;
+        private string _JNGLJY;
 
         [DataMember(IsRequired = true)]
-        public string DomesticRelatedTransactions
+        public string JNGLJY
         {
-            get { return _DomesticRelatedTransactions; }
-            set { _DomesticRelatedTransactions = value; RaisePropertyChanged("DomesticRelatedTransactions"); }
+            get { return _JNGLJY; }
+            set { _JNGLJY = value; RaisePropertyChanged("JNGLJY"); }
         }
 
-        private string _OverseasNonRelatedTransactions;
+        private string _JWFGLJY;
 
         [DataMember(IsRequired = true)]
-        public string OverseasNonRelatedTransactions
+        public string JWFGLJY
         {
-            get { return _OverseasNonRelatedTransactions; }
-            set { _OverseasNonRelatedTransactions = value; RaisePropertyChanged("OverseasNonRelatedTransactions"); }
+            get { return _JWFGLJY; }
+            set { _JWFGLJY = value; RaisePropertyChanged("JWFGLJY"); }
         }
 
-        private string _OverseasRelatedTransactions;
+        private string _JWGLJY;
 
         [DataMember(IsRequired = true)]
-        public string OverseasRelatedTransactions
+        public string JWGLJY
         {
-            get { return _OverseasRelatedTransactions; }
-            set { _OverseasRelatedTransactions = value; RaisePropertyChanged("OverseasRelatedTransactions"); }
+            get { return _JWGLJY; }
+            set { _JWGLJY = value; RaisePropertyChanged("JWGLJY"); }
         }
 
         /// <summary>
-        /// ProjectName labels the row. It is not used as a key within this record, so duplicate
+        /// XM labels the row. It is not used as a key within this record, so duplicate
         /// names are not prevented here.
         /// </summary>
-        private string _ProjectName;
+        private string _XM;
 
         [DataMember(IsRequired = true)]
-        public string ProjectName
+        public string XM
         {
-            get { return _ProjectName; }
-            set { _ProjectName = value; RaisePropertyChanged("ProjectName"); }
+            get { return _XM; }
+            set { _XM = value; RaisePropertyChanged("XM"); }
         }
 
-        private string _Remarks;
+        private string _BZ;
 
         [DataMember(IsRequired = true)]
-        public string Remarks
+        public string BZ
         {
-            get { return _Remarks; }
-            set { _Remarks = value; RaisePropertyChanged("Remarks"); }
+            get { return _BZ; }
+            set { _BZ = value; RaisePropertyChanged("BZ"); }
         }
 
-        private string _Summary;
+        private string _ZJ;
         [DataMember(IsRequired = true)]
-        public string Summary
+        public string ZJ
         {
-            get { return _Summary; }
-            set { _Summary = value; RaisePropertyChanged("Summary"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
-        private string _UpdatedBy;
+        private string _GXR;
 
         [DataMember(IsRequired = true)]
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; RaisePropertyChanged("GXR"); }
         }
 
-        private string _UpdatedAt;
+        private string _GXSJ;
 
         [DataMember(IsRequired = true)]
-        public string UpdatedAt
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
         }
 
-        private int? _OperatorUnitSequence;
+        private int? _CZWDXH;
 
         [DataMember(IsRequired = true)]
-        public int? OperatorUnitSequence
+        public int? CZWDXH
         {
-            get { return _OperatorUnitSequence; }
-            set { _OperatorUnitSequence = value; RaisePropertyChanged("OperatorUnitSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _OperatorUnitCode;
+        private string _CZWDBH;
 
         [DataMember(IsRequired = true)]
-        public string OperatorUnitCode
+        public string CZWDBH
         {
-            get { return _OperatorUnitCode; }
-            set { _OperatorUnitCode = value; RaisePropertyChanged("OperatorUnitCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
         [DataMember(IsRequired = true)]
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
         [DataMember(IsRequired = true)]
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
     }
 
@@ -1418,88 +1418,88 @@ namespace Mibeto.KJPT.ClientEntity
     [DataContract(IsReference = true)]   
     public class UC_SB_GN2016_CWZKHBBTEntity : BaseEntity
     {
-        private string _PeriodStartDate;
+        private string _KSRQ;
         [DataMember(IsRequired = true)]
-        public string PeriodStartDate
+        public string KSRQ
         {
-            get { return _PeriodStartDate; }
-            set { _PeriodStartDate = value; RaisePropertyChanged("PeriodStartDate"); }
+            get { return _KSRQ; }
+            set { _KSRQ = value; RaisePropertyChanged("KSRQ"); }
         }
 
-        private string _PeriodEndDate;
+        private string _JSRQ;
         [DataMember(IsRequired = true)]
-        public string PeriodEndDate
+        public string JSRQ
         {
-            get { return _PeriodEndDate; }
-            set { _PeriodEndDate = value; RaisePropertyChanged("PeriodEndDate"); }
+            get { return _JSRQ; }
+            set { _JSRQ = value; RaisePropertyChanged("JSRQ"); }
         }
 
-        private string _Remarks;
+        private string _BZ;
         [DataMember(IsRequired = true)]
-        public string Remarks
+        public string BZ
         {
-            get { return _Remarks; }
-            set { _Remarks = value; RaisePropertyChanged("Remarks"); }
+            get { return _BZ; }
+            set { _BZ = value; RaisePropertyChanged("BZ"); }
         }
-        private string _Summary;
+        private string _ZJ;
         [DataMember(IsRequired = true)]
-        public string Summary
+        public string ZJ
         {
-            get { return _Summary; }
-            set { _Summary = value; RaisePropertyChanged("Summary"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
-        private string _UpdatedBy;
+        private string _GXR;
 
         [DataMember(IsRequired = true)]
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; RaisePropertyChanged("GXR"); }
         }
 
-        private string _UpdatedAt;
+        private string _GXSJ;
 
         [DataMember(IsRequired = true)]
-        public string UpdatedAt
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
         }
         /// <summary>
         /// As in the other records, the nullable sequence separates "unset" from zero.
         /// </summary>
-        private int? _OperatorUnitSequence;
+        private int? _CZWDXH;
 
         [DataMember(IsRequired = true)]
-        public int? OperatorUnitSequence
+        public int? CZWDXH
         {
-            get { return _OperatorUnitSequence; }
-            set { _OperatorUnitSequence = value; RaisePropertyChanged("OperatorUnitSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
-        private string _OperatorUnitCode;
+        private string _CZWDBH;
 
         [DataMember(IsRequired = true)]
-        public string OperatorUnitCode
+        public string CZWDBH
         {
-            get { return _OperatorUnitCode; }
-            set { _OperatorUnitCode = value; RaisePropertyChanged("OperatorUnitCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
         [DataMember(IsRequired = true)]
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
         [DataMember(IsRequired = true)]
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
     }
 

@@ -7,127 +7,127 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_GN2016_GLRYXXEntity : BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             // The notice is raised on every set, even when the new value equals the old one.
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _BZ;
+        public string BZ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _BZ; }
+            set { _BZ = value; this.RaisePropertyChanged("BZ"); }
         }
-        private string _OperatorSiteCode;
-        public string OperatorSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorSiteCode; }
-            set { _OperatorSiteCode = value; this.RaisePropertyChanged("OperatorSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
         }
         /// <summary>
         /// Only nullable number in the row; null means no site number was given, as distinct from
         /// zero.
         /// </summary>
-        private int? _OperatorSiteNo;
-        public int? OperatorSiteNo
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get { return _OperatorSiteNo; }
-            set { _OperatorSiteNo = value; this.RaisePropertyChanged("OperatorSiteNo"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
         }
-        private string _CountryRegion;
-        public string CountryRegion
+        private string _GJDQ;
+        public string GJDQ
         {
-            get { return _CountryRegion; }
-            set { _CountryRegion = value; this.RaisePropertyChanged("CountryRegion"); }
+            get { return _GJDQ; }
+            set { _GJDQ = value; this.RaisePropertyChanged("GJDQ"); }
         }
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; this.RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; this.RaisePropertyChanged("GXR"); }
         }
         /// <summary>
         /// Dates and times here are kept as text, so no format or order between them is checked by
         /// this class.
         /// </summary>
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; this.RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; this.RaisePropertyChanged("GXSJ"); }
         }
-        private string _RowNo;
-        public string RowNo
+        private string _HC;
+        public string HC
         {
-            get { return _RowNo; }
-            set { _RowNo = value; this.RaisePropertyChanged("RowNo"); }
+            get { return _HC; }
+            set { _HC = value; this.RaisePropertyChanged("HC"); }
         }
         /// <summary>
-        /// EndDate and StartDate are plain strings; nothing here enforces that the end falls after
+        /// JZRQ and QSRQ are plain strings; nothing here enforces that the end falls after
         /// the start.
         /// </summary>
-        private string _EndDate;
-        public string EndDate
+        private string _JZRQ;
+        public string JZRQ
         {
-            get { return _EndDate; }
-            set { _EndDate = value; this.RaisePropertyChanged("EndDate"); }
+            get { return _JZRQ; }
+            set { _JZRQ = value; this.RaisePropertyChanged("JZRQ"); }
         }
-        private string _StartDate;
-        public string StartDate
+        private string _QSRQ;
+        public string QSRQ
         {
-            get { return _StartDate; }
-            set { _StartDate = value; this.RaisePropertyChanged("StartDate"); }
+            get { return _QSRQ; }
+            set { _QSRQ = value; this.RaisePropertyChanged("QSRQ"); }
         }
-        private string _ForeignPartyName;
-        public string ForeignPartyName
+        private string _WRFMC;
+        public string WRFMC
         {
-            get { return _ForeignPartyName; }
-            set { _ForeignPartyName = value; this.RaisePropertyChanged("ForeignPartyName"); }
+            get { return _WRFMC; }
+            set { _WRFMC = value; this.RaisePropertyChanged("WRFMC"); }
         }
-        private string _ItemName;
-        public string ItemName
+        private string _XM;
+        public string XM
         {
-            get { return _ItemName; }
-            set { _ItemName = value; this.RaisePropertyChanged("ItemName"); }
+            get { return _XM; }
+            set { _XM = value; this.RaisePropertyChanged("XM"); }
         }
         /// <summary>
-        /// Total is stored text and not summed from other fields in this class; whoever fills the
+        /// ZJ is stored text and not summed from other fields in this class; whoever fills the
         /// row must keep it consistent.
         /// </summary>
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; this.RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
-        private string _IdNumber;
-        public string IdNumber
+        private string _ZJHM;
+        public string ZJHM
         {
-            get { return _IdNumber; }
-            set { _IdNumber = value; this.RaisePropertyChanged("IdNumber"); }
+            get { return _ZJHM; }
+            set { _ZJHM = value; this.RaisePropertyChanged("ZJHM"); }
         }
-        private string _IdName;
+        private string _ZJMC;
         /// <summary>
         ///证件名称
         /// </summary>
-        public string IdName
+        public string ZJMC
         {
-            get { return _IdName; }
-            set { _IdName = value; this.RaisePropertyChanged("IdName"); }
+            get { return _ZJMC; }
+            set { _ZJMC = value; this.RaisePropertyChanged("ZJMC"); }
         }
-        private string _PositionName;
-        public string PositionName
+        private string _ZWMC;
+        public string ZWMC
         {
-            get { return _PositionName; }
-            set { _PositionName = value; this.RaisePropertyChanged("PositionName"); }
+            get { return _ZWMC; }
+            set { _ZWMC = value; this.RaisePropertyChanged("ZWMC"); }
         }
     }
 }

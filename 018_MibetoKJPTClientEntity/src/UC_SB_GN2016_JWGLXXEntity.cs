@@ -5,144 +5,144 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_GN2016_JWGLXXEntity : BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _BZ;
+        public string BZ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _BZ; }
+            set { _BZ = value; this.RaisePropertyChanged("BZ"); }
         }
         /// <summary>
-        /// Currency fields are independent strings; the class does not tie ReportingCurrency,
-        /// InvestmentCurrency or CapitalCurrency to one another.
+        /// Currency fields are independent strings; the class does not tie BZGBCWBB,
+        /// TZZEBZ or ZCZBBZ to one another.
         /// </summary>
-        private string _ReportingCurrency;
-        public string ReportingCurrency
+        private string _BZGBCWBB;
+        public string BZGBCWBB
         {
-            get { return _ReportingCurrency; }
-            set { _ReportingCurrency = value; this.RaisePropertyChanged("ReportingCurrency"); }
+            get { return _BZGBCWBB; }
+            set { _BZGBCWBB = value; this.RaisePropertyChanged("BZGBCWBB"); }
         }
-        private string _OperatorSiteCode;
-        public string OperatorSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorSiteCode; }
-            set { _OperatorSiteCode = value; this.RaisePropertyChanged("OperatorSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
         }
         /// <summary>
         /// Nullable so a missing site number stays null rather than defaulting to zero.
         /// </summary>
-        private int? _OperatorSiteNo;
-        public int? OperatorSiteNo
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get { return _OperatorSiteNo; }
-            set { _OperatorSiteNo = value; this.RaisePropertyChanged("OperatorSiteNo"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
         }
-        private string _AgentName;
+        private string _DLFr;
         /// <summary>
         ///代理记账机构
         /// </summary>
-        public string AgentName
+        public string DLFr
         {
-            get { return _AgentName; }
-            set { _AgentName = value; this.RaisePropertyChanged("AgentName"); }
+            get { return _DLFr; }
+            set { _DLFr = value; this.RaisePropertyChanged("DLFr"); }
         }
-        private string _AgentAccounts;
-        public string AgentAccounts
+        private string _DLHS;
+        public string DLHS
         {
-            get { return _AgentAccounts; }
-            set { _AgentAccounts = value; this.RaisePropertyChanged("AgentAccounts"); }
+            get { return _DLHS; }
+            set { _DLHS = value; this.RaisePropertyChanged("DLHS"); }
         }
-        private string _LegalRepresentative;
-        public string LegalRepresentative
+        private string _FDDBR;
+        public string FDDBR
         {
-            get { return _LegalRepresentative; }
-            set { _LegalRepresentative = value; this.RaisePropertyChanged("LegalRepresentative"); }
+            get { return _FDDBR; }
+            set { _FDDBR = value; this.RaisePropertyChanged("FDDBR"); }
         }
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; this.RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; this.RaisePropertyChanged("GXR"); }
         }
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; this.RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; this.RaisePropertyChanged("GXSJ"); }
         }
-        private string _BusinessAddress;
-        public string BusinessAddress
+        private string _JYDZ;
+        public string JYDZ
         {
-            get { return _BusinessAddress; }
-            set { _BusinessAddress = value; this.RaisePropertyChanged("BusinessAddress"); }
+            get { return _JYDZ; }
+            set { _JYDZ = value; this.RaisePropertyChanged("JYDZ"); }
         }
-        private string _BusinessAddressCountry;
-        public string BusinessAddressCountry
+        private string _JYDZGJDQ;
+        public string JYDZGJDQ
         {
-            get { return _BusinessAddressCountry; }
-            set { _BusinessAddressCountry = value; this.RaisePropertyChanged("BusinessAddressCountry"); }
+            get { return _JYDZGJDQ; }
+            set { _JYDZGJDQ = value; this.RaisePropertyChanged("JYDZGJDQ"); }
         }
         /// <summary>
-        /// MeasurementUnit is only stored; amounts in this row are not scaled by it here.
+        /// JZBWB is only stored; amounts in this row are not scaled by it here.
         /// </summary>
-        private string _MeasurementUnit;
-        public string MeasurementUnit
+        private string _JZBWB;
+        public string JZBWB
         {
-            get { return _MeasurementUnit; }
-            set { _MeasurementUnit = value; this.RaisePropertyChanged("MeasurementUnit"); }
+            get { return _JZBWB; }
+            set { _JZBWB = value; this.RaisePropertyChanged("JZBWB"); }
         }
-        private string _EndDate;
-        public string EndDate
+        private string _JZRQ;
+        public string JZRQ
         {
-            get { return _EndDate; }
-            set { _EndDate = value; this.RaisePropertyChanged("EndDate"); }
+            get { return _JZRQ; }
+            set { _JZRQ = value; this.RaisePropertyChanged("JZRQ"); }
         }
-        private string _TaxpayerName;
-        public string TaxpayerName
+        private string _NSRMC;
+        public string NSRMC
         {
-            get { return _TaxpayerName; }
-            set { _TaxpayerName = value; this.RaisePropertyChanged("TaxpayerName"); }
+            get { return _NSRMC; }
+            set { _NSRMC = value; this.RaisePropertyChanged("NSRMC"); }
         }
-        private string _TaxpayerId;
-        public string TaxpayerId
+        private string _NSRSBH;
+        public string NSRSBH
         {
-            get { return _TaxpayerId; }
-            set { _TaxpayerId = value; this.RaisePropertyChanged("TaxpayerId"); }
+            get { return _NSRSBH; }
+            set { _NSRSBH = value; this.RaisePropertyChanged("NSRSBH"); }
         }
-        private string _StartDate;
-        public string StartDate
+        private string _QSRQ;
+        public string QSRQ
         {
-            get { return _StartDate; }
-            set { _StartDate = value; this.RaisePropertyChanged("StartDate"); }
+            get { return _QSRQ; }
+            set { _QSRQ = value; this.RaisePropertyChanged("QSRQ"); }
         }
-        private string _Province;
-        public string Province
+        private string _SJSF;
+        public string SJSF
         {
-            get { return _Province; }
-            set { _Province = value; this.RaisePropertyChanged("Province"); }
+            get { return _SJSF; }
+            set { _SJSF = value; this.RaisePropertyChanged("SJSF"); }
         }
-        private string _StockCode;
-        public string StockCode
+        private string _SSGPDM;
+        public string SSGPDM
         {
-            get { return _StockCode; }
-            set { _StockCode = value; this.RaisePropertyChanged("StockCode"); }
+            get { return _SSGPDM; }
+            set { _SSGPDM = value; this.RaisePropertyChanged("SSGPDM"); }
         }
-        private string _ParentCompany;
-        public string ParentCompany
+        private string _SSGS;
+        public string SSGS
         {
-            get { return _ParentCompany; }
-            set { _ParentCompany = value; this.RaisePropertyChanged("ParentCompany"); }
+            get { return _SSGS; }
+            set { _SSGS = value; this.RaisePropertyChanged("SSGS"); }
         }
         /// <summary>
         /// The property name is the abbreviation used by bindings; its notice string must stay
@@ -157,11 +157,11 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _SSHY; }
             set { _SSHY = value; this.RaisePropertyChanged("SSHY"); }
         }
-        private string _Exchange;
-        public string Exchange
+        private string _SSJYS;
+        public string SSJYS
         {
-            get { return _Exchange; }
-            set { _Exchange = value; this.RaisePropertyChanged("Exchange"); }
+            get { return _SSJYS; }
+            set { _SSJYS = value; this.RaisePropertyChanged("SSJYS"); }
         }
         /// <summary>
         /// Notice string must stay "SSYH" to match the property name, or bound controls will not
@@ -176,17 +176,17 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _SSYH; }
             set { _SSYH = value; this.RaisePropertyChanged("SSYH"); }
         }
-        private string _Location;
-        public string Location
+        private string _SZMC;
+        public string SZMC
         {
-            get { return _Location; }
-            set { _Location = value; this.RaisePropertyChanged("Location"); }
+            get { return _SZMC; }
+            set { _SZMC = value; this.RaisePropertyChanged("SZMC"); }
         }
-        private string _InvestmentCurrency;
-        public string InvestmentCurrency
+        private string _TZZEBZ;
+        public string TZZEBZ
         {
-            get { return _InvestmentCurrency; }
-            set { _InvestmentCurrency = value; this.RaisePropertyChanged("InvestmentCurrency"); }
+            get { return _TZZEBZ; }
+            set { _TZZEBZ = value; this.RaisePropertyChanged("TZZEBZ"); }
         }
         /// <summary>
         /// Kept as text like the other amounts; no numeric check is made on set.
@@ -197,50 +197,50 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _TZZEJE; }
             set { _TZZEJE = value; this.RaisePropertyChanged("TZZEJE"); }
         }
-        private string _SerialNo;
-        public string SerialNo
+        private string _XH;
+        public string XH
         {
-            get { return _SerialNo; }
-            set { _SerialNo = value; this.RaisePropertyChanged("SerialNo"); }
+            get { return _XH; }
+            set { _XH = value; this.RaisePropertyChanged("XH"); }
         }
-        private string _BusinessScope;
-        public string BusinessScope
+        private string _YYFW;
+        public string YYFW
         {
-            get { return _BusinessScope; }
-            set { _BusinessScope = value; this.RaisePropertyChanged("BusinessScope"); }
+            get { return _YYFW; }
+            set { _YYFW = value; this.RaisePropertyChanged("YYFW"); }
         }
-        private string _RegisteredAddress;
-        public string RegisteredAddress
+        private string _ZCDZ;
+        public string ZCDZ
         {
-            get { return _RegisteredAddress; }
-            set { _RegisteredAddress = value; this.RaisePropertyChanged("RegisteredAddress"); }
+            get { return _ZCDZ; }
+            set { _ZCDZ = value; this.RaisePropertyChanged("ZCDZ"); }
         }
-        private string _RegisteredAddressCountry;
-        public string RegisteredAddressCountry
+        private string _ZCDZGJDQ;
+        public string ZCDZGJDQ
         {
-            get { return _RegisteredAddressCountry; }
-            set { _RegisteredAddressCountry = value; this.RaisePropertyChanged("RegisteredAddressCountry"); }
+            get { return _ZCDZGJDQ; }
+            set { _ZCDZGJDQ = value; this.RaisePropertyChanged("ZCDZGJDQ"); }
         }
-        private string _CapitalCurrency;
-        public string CapitalCurrency
+        private string _ZCZBBZ;
+        public string ZCZBBZ
         {
-            get { return _CapitalCurrency; }
-            set { _CapitalCurrency = value; this.RaisePropertyChanged("CapitalCurrency"); }
+            get { return _ZCZBBZ; }
+            set { _ZCZBBZ = value; this.RaisePropertyChanged("ZCZBBZ"); }
         }
-        private string _CapitalAmount;
-        public string CapitalAmount
+        private string _ZCZBJE;
+        public string ZCZBJE
         {
-            get { return _CapitalAmount; }
-            set { _CapitalAmount = value; this.RaisePropertyChanged("CapitalAmount"); }
+            get { return _ZCZBJE; }
+            set { _ZCZBJE = value; this.RaisePropertyChanged("ZCZBJE"); }
         }
         /// <summary>
-        /// Total is stored, not derived from CapitalAmount or TZZEJE in this class.
+        /// ZJ is stored, not derived from ZCZBJE or TZZEJE in this class.
         /// </summary>
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; this.RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -5,108 +5,108 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_GN2016_JYZCJYEntity : BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _BZ;
+        public string BZ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _BZ; }
+            set { _BZ = value; this.RaisePropertyChanged("BZ"); }
         }
-        private string _OperatorSiteCode;
-        public string OperatorSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorSiteCode; }
-            set { _OperatorSiteCode = value; this.RaisePropertyChanged("OperatorSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
         }
-        private int? _OperatorSiteNo;
-        public int? OperatorSiteNo
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get { return _OperatorSiteNo; }
-            set { _OperatorSiteNo = value; this.RaisePropertyChanged("OperatorSiteNo"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
         }
-        private string _RelatedPartyName;
+        private string _GLFMC;
         /// <summary>
         ///关联方名称
         /// </summary>
-        public string RelatedPartyName
+        public string GLFMC
         {
-            get { return _RelatedPartyName; }
-            set { _RelatedPartyName = value; this.RaisePropertyChanged("RelatedPartyName"); }
+            get { return _GLFMC; }
+            set { _GLFMC = value; this.RaisePropertyChanged("GLFMC"); }
         }
-        private string _RelatedTradeType;
-        public string RelatedTradeType
+        private string _GLJYLX;
+        public string GLJYLX
         {
-            get { return _RelatedTradeType; }
-            set { _RelatedTradeType = value; this.RaisePropertyChanged("RelatedTradeType"); }
+            get { return _GLJYLX; }
+            set { _GLJYLX = value; this.RaisePropertyChanged("GLJYLX"); }
         }
-        private string _RelatedTradeContent;
-        public string RelatedTradeContent
+        private string _GLJYNR;
+        public string GLJYNR
         {
-            get { return _RelatedTradeContent; }
-            set { _RelatedTradeContent = value; this.RaisePropertyChanged("RelatedTradeContent"); }
+            get { return _GLJYNR; }
+            set { _GLJYNR = value; this.RaisePropertyChanged("GLJYNR"); }
         }
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; this.RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; this.RaisePropertyChanged("GXR"); }
         }
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; this.RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; this.RaisePropertyChanged("GXSJ"); }
         }
-        private string _RowNo;
-        public string RowNo
+        private string _HC;
+        public string HC
         {
-            get { return _RowNo; }
-            set { _RowNo = value; this.RaisePropertyChanged("RowNo"); }
+            get { return _HC; }
+            set { _HC = value; this.RaisePropertyChanged("HC"); }
         }
         /// <summary>
         /// Ratio is held as entered; no range such as zero to a hundred is enforced here.
         /// </summary>
-        private string _TradeRatio;
+        private string _JYBL;
         /// <summary>
         /// 交易比例
         /// </summary>
-        public string TradeRatio
+        public string JYBL
         {
-            get { return _TradeRatio; }
-            set { _TradeRatio = value; this.RaisePropertyChanged("TradeRatio"); }
+            get { return _JYBL; }
+            set { _JYBL = value; this.RaisePropertyChanged("JYBL"); }
         }
         /// <summary>
         /// Amount is text, so an empty or non-numeric value is accepted and must be handled by the
         /// caller.
         /// </summary>
-        private string _TradeAmount;
+        private string _JYJE;
         /// <summary>
         /// 交易金额
         /// </summary>
-        public string TradeAmount
+        public string JYJE
         {
-            get { return _TradeAmount; }
-            set { _TradeAmount = value; this.RaisePropertyChanged("TradeAmount"); }
+            get { return _JYJE; }
+            set { _JYJE = value; this.RaisePropertyChanged("JYJE"); }
         }
         /// <summary>
-        /// Total is not computed from TradeAmount here; it is set from outside.
+        /// ZJ is not computed from JYJE here; it is set from outside.
         /// </summary>
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; this.RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -5,71 +5,71 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_GN2016_QYFPQKEntity : BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _BZ;
+        public string BZ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _BZ; }
+            set { _BZ = value; this.RaisePropertyChanged("BZ"); }
         }
-        private string _OperatorSiteCode;
-        public string OperatorSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorSiteCode; }
-            set { _OperatorSiteCode = value; this.RaisePropertyChanged("OperatorSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
         }
-        private int? _OperatorSiteNo;
-        public int? OperatorSiteNo
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get { return _OperatorSiteNo; }
-            set { _OperatorSiteNo = value; this.RaisePropertyChanged("OperatorSiteNo"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
         }
-        private string _DividendAmount;
+        private string _GXHLJE;
         /// <summary>
         ///股息红利金额
         /// </summary>
-        public string DividendAmount
+        public string GXHLJE
         {
-            get { return _DividendAmount; }
-            set { _DividendAmount = value; this.RaisePropertyChanged("DividendAmount"); }
+            get { return _GXHLJE; }
+            set { _GXHLJE = value; this.RaisePropertyChanged("GXHLJE"); }
         }
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; this.RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; this.RaisePropertyChanged("GXR"); }
         }
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; this.RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; this.RaisePropertyChanged("GXSJ"); }
         }
-        private string _RowNo;
-        public string RowNo
+        private string _HC;
+        public string HC
         {
-            get { return _RowNo; }
-            set { _RowNo = value; this.RaisePropertyChanged("RowNo"); }
+            get { return _HC; }
+            set { _HC = value; this.RaisePropertyChanged("HC"); }
         }
-        private string _DomesticNonRelatedAmount;
+        private string _JNFGLJE;
         /// <summary>
         ///境内非关联方金额
         /// </summary>
-        public string DomesticNonRelatedAmount
+        public string JNFGLJE
         {
-            get { return _DomesticNonRelatedAmount; }
-            set { _DomesticNonRelatedAmount = value; this.RaisePropertyChanged("DomesticNonRelatedAmount"); }
+            get { return _JNFGLJE; }
+            set { _JNFGLJE = value; this.RaisePropertyChanged("JNFGLJE"); }
         }
         /// <summary>
         /// Abbreviated name kept as is; the notice string must match it exactly.
@@ -83,32 +83,32 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _JNGLJE; }
             set { _JNGLJE = value; this.RaisePropertyChanged("JNGLJE"); }
         }
-        private string _OverseasNonRelatedAmount;
+        private string _JWFGLJE;
         /// <summary>
         ///境外非关联方金额
         /// </summary>
-        public string OverseasNonRelatedAmount
+        public string JWFGLJE
         {
-            get { return _OverseasNonRelatedAmount; }
-            set { _OverseasNonRelatedAmount = value; this.RaisePropertyChanged("OverseasNonRelatedAmount"); }
+            get { return _JWFGLJE; }
+            set { _JWFGLJE = value; this.RaisePropertyChanged("JWFGLJE"); }
         }
-        private string _OverseasRelatedAmount;
+        private string _JWGLJE;
         /// <summary>
         ///境外关联方金额
         /// </summary>
-        public string OverseasRelatedAmount
+        public string JWGLJE
         {
-            get { return _OverseasRelatedAmount; }
-            set { _OverseasRelatedAmount = value; this.RaisePropertyChanged("OverseasRelatedAmount"); }
+            get { return _JWGLJE; }
+            set { _JWGLJE = value; this.RaisePropertyChanged("JWGLJE"); }
         }
         /// <summary>
         ///合计
         /// </summary>
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; this.RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
     }
 }

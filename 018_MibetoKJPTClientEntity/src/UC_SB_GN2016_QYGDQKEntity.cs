@@ -5,101 +5,101 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_GN2016_QYGDQKEntity : BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _BZ;
+        public string BZ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _BZ; }
+            set { _BZ = value; this.RaisePropertyChanged("BZ"); }
         }
-        private string _OperatorSiteCode;
-        public string OperatorSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorSiteCode; }
-            set { _OperatorSiteCode = value; this.RaisePropertyChanged("OperatorSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
         }
-        private int? _OperatorSiteNo;
-        public int? OperatorSiteNo
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get { return _OperatorSiteNo; }
-            set { _OperatorSiteNo = value; this.RaisePropertyChanged("OperatorSiteNo"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
         }
-        private string _ShareholderType;
+        private string _GDLX;
         /// <summary>
         ///股东类型
         /// </summary>
-        public string ShareholderType
+        public string GDLX
         {
-            get { return _ShareholderType; }
-            set { _ShareholderType = value; this.RaisePropertyChanged("ShareholderType"); }
+            get { return _GDLX; }
+            set { _GDLX = value; this.RaisePropertyChanged("GDLX"); }
         }
-        private string _ShareholderName;
+        private string _GDMC;
         /// <summary>
         ///股东名称
         /// </summary>
-        public string ShareholderName
+        public string GDMC
         {
-            get { return _ShareholderName; }
-            set { _ShareholderName = value; this.RaisePropertyChanged("ShareholderName"); }
+            get { return _GDMC; }
+            set { _GDMC = value; this.RaisePropertyChanged("GDMC"); }
         }
-        private string _CountryRegion;
+        private string _GJDQ;
         /// <summary>
         ///国家地区
         /// </summary>
-        public string CountryRegion
+        public string GJDQ
         {
-            get { return _CountryRegion; }
-            set { _CountryRegion = value; this.RaisePropertyChanged("CountryRegion"); }
+            get { return _GJDQ; }
+            set { _GJDQ = value; this.RaisePropertyChanged("GJDQ"); }
         }
         /// <summary>
         /// Stored as text; no numeric parsing or sign check is done on set.
         /// </summary>
-        private string _DividendAmount;
+        private string _GXHLJE;
         /// <summary>
         ///股息红利金额
         /// </summary>
-        public string DividendAmount
+        public string GXHLJE
         {
-            get { return _DividendAmount; }
-            set { _DividendAmount = value; this.RaisePropertyChanged("DividendAmount"); }
+            get { return _GXHLJE; }
+            set { _GXHLJE = value; this.RaisePropertyChanged("GXHLJE"); }
         }
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; this.RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; this.RaisePropertyChanged("GXR"); }
         }
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; this.RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; this.RaisePropertyChanged("GXSJ"); }
         }
-        private string _RowNo;
-        public string RowNo
+        private string _HC;
+        public string HC
         {
-            get { return _RowNo; }
-            set { _RowNo = value; this.RaisePropertyChanged("RowNo"); }
+            get { return _HC; }
+            set { _HC = value; this.RaisePropertyChanged("HC"); }
         }
         /// <summary>
-        /// Total is assigned from outside, not summed from the dividend amounts here.
+        /// ZJ is assigned from outside, not summed from the dividend amounts here.
         /// </summary>
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; this.RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -5,144 +5,144 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_GN2016_QYGDXXEntity : BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _BZ;
+        public string BZ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _BZ; }
+            set { _BZ = value; this.RaisePropertyChanged("BZ"); }
         }
         /// <summary>
         /// Ratio is stored as entered; nothing here keeps the ratios of all shareholders within a
         /// hundred.
         /// </summary>
-        private string _ShareRatio;
+        private string _CGBL;
         /// <summary>
         ///持股比例
         /// </summary>
-        public string ShareRatio
+        public string CGBL
         {
-            get { return _ShareRatio; }
-            set { _ShareRatio = value; this.RaisePropertyChanged("ShareRatio"); }
+            get { return _CGBL; }
+            set { _CGBL = value; this.RaisePropertyChanged("CGBL"); }
         }
         /// <summary>
         /// Start date is text and is not compared with any other date in this class.
         /// </summary>
-        private string _ShareStartDate;
+        private string _CGQSRQ;
         /// <summary>
         ///持股起始日期
         /// </summary>
-        public string ShareStartDate
+        public string CGQSRQ
         {
-            get { return _ShareStartDate; }
-            set { _ShareStartDate = value; this.RaisePropertyChanged("ShareStartDate"); }
+            get { return _CGQSRQ; }
+            set { _CGQSRQ = value; this.RaisePropertyChanged("CGQSRQ"); }
         }
-        private string _OperatorSiteCode;
-        public string OperatorSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorSiteCode; }
-            set { _OperatorSiteCode = value; this.RaisePropertyChanged("OperatorSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
         }
         /// <summary>
         /// Nullable so an unset site number stays null.
         /// </summary>
-        private int? _OperatorSiteNo;
-        public int? OperatorSiteNo
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get { return _OperatorSiteNo; }
-            set { _OperatorSiteNo = value; this.RaisePropertyChanged("OperatorSiteNo"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
         }
-        private string _ShareholderType;
+        private string _GDLX;
         /// <summary>
         ///股东类型
         /// </summary>
-        public string ShareholderType
+        public string GDLX
         {
-            get { return _ShareholderType; }
-            set { _ShareholderType = value; this.RaisePropertyChanged("ShareholderType"); }
+            get { return _GDLX; }
+            set { _GDLX = value; this.RaisePropertyChanged("GDLX"); }
         }
-        private string _ShareholderName;
+        private string _GDMC;
         /// <summary>
         ///股东名称
         /// </summary>
-        public string ShareholderName
+        public string GDMC
         {
-            get { return _ShareholderName; }
-            set { _ShareholderName = value; this.RaisePropertyChanged("ShareholderName"); }
+            get { return _GDMC; }
+            set { _GDMC = value; this.RaisePropertyChanged("GDMC"); }
         }
-        private string _CountryRegion;
+        private string _GJDQ;
         /// <summary>
         ///国家地区
         /// </summary>
-        public string CountryRegion
+        public string GJDQ
         {
-            get { return _CountryRegion; }
-            set { _CountryRegion = value; this.RaisePropertyChanged("CountryRegion"); }
+            get { return _GJDQ; }
+            set { _GJDQ = value; this.RaisePropertyChanged("GJDQ"); }
         }
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; this.RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; this.RaisePropertyChanged("GXR"); }
         }
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; this.RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; this.RaisePropertyChanged("GXSJ"); }
         }
-        private string _RowNo;
-        public string RowNo
+        private string _HC;
+        public string HC
         {
-            get { return _RowNo; }
-            set { _RowNo = value; this.RaisePropertyChanged("RowNo"); }
+            get { return _HC; }
+            set { _HC = value; this.RaisePropertyChanged("HC"); }
         }
-        private string _LicenseType;
+        private string _ZCLX;
         /// <summary>
         ///注册类型
         /// </summary>
-        public string LicenseType
+        public string ZCLX
         {
-            get { return _LicenseType; }
-            set { _LicenseType = value; this.RaisePropertyChanged("LicenseType"); }
+            get { return _ZCLX; }
+            set { _ZCLX = value; this.RaisePropertyChanged("ZCLX"); }
         }
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; this.RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
         /// <summary>
-        /// IdNumber is not checked against IdType in this class.
+        /// ZJHM is not checked against ZJZL in this class.
         /// </summary>
-        private string _IdNumber;
+        private string _ZJHM;
         /// <summary>
         ///证件号码
         /// </summary>
-        public string IdNumber
+        public string ZJHM
         {
-            get { return _IdNumber; }
-            set { _IdNumber = value; this.RaisePropertyChanged("IdNumber"); }
+            get { return _ZJHM; }
+            set { _ZJHM = value; this.RaisePropertyChanged("ZJHM"); }
         }
-        private string _IdType;
+        private string _ZJZL;
         /// <summary>
         ///证件种类
         /// </summary>
-        public string IdType
+        public string ZJZL
         {
-            get { return _IdType; }
-            set { _IdType = value; this.RaisePropertyChanged("IdType"); }
+            get { return _ZJZL; }
+            set { _ZJZL = value; this.RaisePropertyChanged("ZJZL"); }
         }
     }
 }

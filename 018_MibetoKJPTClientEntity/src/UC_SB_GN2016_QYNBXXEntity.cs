@@ -5,98 +5,98 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_GN2016_QYNBXXEntity : BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _DepartmentName;
+        private string _BMMC;
         /// <summary>
         ///部门名称
         /// </summary>
-        public string DepartmentName
+        public string BMMC
         {
-            get { return _DepartmentName; }
-            set { _DepartmentName = value; this.RaisePropertyChanged("DepartmentName"); }
+            get { return _BMMC; }
+            set { _BMMC = value; this.RaisePropertyChanged("BMMC"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _BZ;
+        public string BZ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _BZ; }
+            set { _BZ = value; this.RaisePropertyChanged("BZ"); }
         }
-        private string _OperatorSiteCode;
-        public string OperatorSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorSiteCode; }
-            set { _OperatorSiteCode = value; this.RaisePropertyChanged("OperatorSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
         }
-        private int? _OperatorSiteNo;
-        public int? OperatorSiteNo
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get { return _OperatorSiteNo; }
-            set { _OperatorSiteNo = value; this.RaisePropertyChanged("OperatorSiteNo"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
         }
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; this.RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; this.RaisePropertyChanged("GXR"); }
         }
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; this.RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; this.RaisePropertyChanged("GXSJ"); }
         }
-        private string _RowNo;
-        public string RowNo
+        private string _HC;
+        public string HC
         {
-            get { return _RowNo; }
-            set { _RowNo = value; this.RaisePropertyChanged("RowNo"); }
+            get { return _HC; }
+            set { _HC = value; this.RaisePropertyChanged("HC"); }
         }
-        private string _ParentDepartmentName;
+        private string _SJBMMC;
         /// <summary>
         ///上级部门
         /// </summary>
-        public string ParentDepartmentName
+        public string SJBMMC
         {
-            get { return _ParentDepartmentName; }
-            set { _ParentDepartmentName = value; this.RaisePropertyChanged("ParentDepartmentName"); }
+            get { return _SJBMMC; }
+            set { _SJBMMC = value; this.RaisePropertyChanged("SJBMMC"); }
         }
         /// <summary>
         /// Head count is text, so a non-whole or negative value is not rejected here.
         /// </summary>
-        private string _EmployeeCount;
-        public string EmployeeCount
+        private string _YGSL;
+        public string YGSL
         {
-            get { return _EmployeeCount; }
-            set { _EmployeeCount = value; this.RaisePropertyChanged("EmployeeCount"); }
+            get { return _YGSL; }
+            set { _YGSL = value; this.RaisePropertyChanged("YGSL"); }
         }
         /// <summary>
-        /// Total is set from outside, not counted from EmployeeCount.
+        /// ZJ is set from outside, not counted from YGSL.
         /// </summary>
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; this.RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
-        private string _FunctionScope;
+        private string _ZZFW;
         /// <summary>
         ///主要职责
         /// </summary>
-        public string FunctionScope
+        public string ZZFW
         {
-            get { return _FunctionScope; }
-            set { _FunctionScope = value; this.RaisePropertyChanged("FunctionScope"); }
+            get { return _ZZFW; }
+            set { _ZZFW = value; this.RaisePropertyChanged("ZZFW"); }
         }
     }
 }

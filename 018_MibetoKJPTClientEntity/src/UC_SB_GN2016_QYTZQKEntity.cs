@@ -5,114 +5,114 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_GN2016_QYTZQKEntity : BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _BZ;
+        public string BZ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _BZ; }
+            set { _BZ = value; this.RaisePropertyChanged("BZ"); }
         }
-        private string _OperatorSiteCode;
-        public string OperatorSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorSiteCode; }
-            set { _OperatorSiteCode = value; this.RaisePropertyChanged("OperatorSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
         }
-        private int? _OperatorSiteNo;
-        public int? OperatorSiteNo
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get { return _OperatorSiteNo; }
-            set { _OperatorSiteNo = value; this.RaisePropertyChanged("OperatorSiteNo"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
         }
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; this.RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; this.RaisePropertyChanged("GXR"); }
         }
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; this.RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; this.RaisePropertyChanged("GXSJ"); }
         }
-        private string _RowNo;
-        public string RowNo
+        private string _HC;
+        public string HC
         {
-            get { return _RowNo; }
-            set { _RowNo = value; this.RaisePropertyChanged("RowNo"); }
+            get { return _HC; }
+            set { _HC = value; this.RaisePropertyChanged("HC"); }
         }
         /// <summary>
-        /// Stored, not computed from EquityAmount across periods here. For example months of 100
+        /// Stored, not computed from SYZQYJE across periods here. For example months of 100
         /// and 200 would average to 150 if filled that way.
         /// </summary>
-        private string _AverageEquityInvestment;
+        private string _PJQYTZJE;
         /// <summary>
         ///平均权益投资金额
         /// </summary>
-        public string AverageEquityInvestment
+        public string PJQYTZJE
         {
-            get { return _AverageEquityInvestment; }
-            set { _AverageEquityInvestment = value; this.RaisePropertyChanged("AverageEquityInvestment"); }
+            get { return _PJQYTZJE; }
+            set { _PJQYTZJE = value; this.RaisePropertyChanged("PJQYTZJE"); }
         }
-        private string _PaidInCapital;
+        private string _SSZBJE;
         /// <summary>
         ///实收资本金额
         /// </summary>
-        public string PaidInCapital
+        public string SSZBJE
         {
-            get { return _PaidInCapital; }
-            set { _PaidInCapital = value; this.RaisePropertyChanged("PaidInCapital"); }
+            get { return _SSZBJE; }
+            set { _SSZBJE = value; this.RaisePropertyChanged("SSZBJE"); }
         }
-        private string _EquityAmount;
+        private string _SYZQYJE;
         /// <summary>
         ///所有者权益金额
         /// </summary>
-        public string EquityAmount
+        public string SYZQYJE
         {
-            get { return _EquityAmount; }
-            set { _EquityAmount = value; this.RaisePropertyChanged("EquityAmount"); }
+            get { return _SYZQYJE; }
+            set { _SYZQYJE = value; this.RaisePropertyChanged("SYZQYJE"); }
         }
         /// <summary>
-        /// Period is text; no month range of one to twelve is enforced.
+        /// YF is text; no month range of one to twelve is enforced.
         /// </summary>
-        private string _Period;
+        private string _YF;
         /// <summary>
         ///月份
         /// </summary>
-        public string Period
+        public string YF
         {
-            get { return _Period; }
-            set { _Period = value; this.RaisePropertyChanged("Period"); }
+            get { return _YF; }
+            set { _YF = value; this.RaisePropertyChanged("YF"); }
         }
-        private string _CapitalReserveAmount;
+        private string _ZBFJJE;
         /// <summary>
         ///资本公积金额
         /// </summary>
-        public string CapitalReserveAmount
+        public string ZBFJJE
         {
-            get { return _CapitalReserveAmount; }
-            set { _CapitalReserveAmount = value; this.RaisePropertyChanged("CapitalReserveAmount"); }
+            get { return _ZBFJJE; }
+            set { _ZBFJJE = value; this.RaisePropertyChanged("ZBFJJE"); }
         }
         /// <summary>
-        /// Total is assigned from outside the class.
+        /// ZJ is assigned from outside the class.
         /// </summary>
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; this.RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
     }
 }

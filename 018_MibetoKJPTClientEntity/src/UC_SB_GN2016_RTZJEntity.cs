@@ -5,74 +5,74 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_GN2016_RTZJEntity : BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _BZ;
+        public string BZ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _BZ; }
+            set { _BZ = value; this.RaisePropertyChanged("BZ"); }
         }
-        private string _OperatorSiteCode;
-        public string OperatorSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorSiteCode; }
-            set { _OperatorSiteCode = value; this.RaisePropertyChanged("OperatorSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
         }
-        private int? _OperatorSiteNo;
-        public int? OperatorSiteNo
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get { return _OperatorSiteNo; }
-            set { _OperatorSiteNo = value; this.RaisePropertyChanged("OperatorSiteNo"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
         }
-        private string _RelatedPartyName;
+        private string _GLFMC;
         /// <summary>
         ///关联方名称
         /// </summary>
-        public string RelatedPartyName
+        public string GLFMC
         {
-            get { return _RelatedPartyName; }
-            set { _RelatedPartyName = value; this.RaisePropertyChanged("RelatedPartyName"); }
+            get { return _GLFMC; }
+            set { _GLFMC = value; this.RaisePropertyChanged("GLFMC"); }
         }
-        private string _RelatedTradeType;
-        public string RelatedTradeType
+        private string _GLJYLX;
+        public string GLJYLX
         {
-            get { return _RelatedTradeType; }
-            set { _RelatedTradeType = value; this.RaisePropertyChanged("RelatedTradeType"); }
+            get { return _GLJYLX; }
+            set { _GLJYLX = value; this.RaisePropertyChanged("GLJYLX"); }
         }
-        private string _RelatedTradeContent;
-        public string RelatedTradeContent
+        private string _GLJYNR;
+        public string GLJYNR
         {
-            get { return _RelatedTradeContent; }
-            set { _RelatedTradeContent = value; this.RaisePropertyChanged("RelatedTradeContent"); }
+            get { return _GLJYNR; }
+            set { _GLJYNR = value; this.RaisePropertyChanged("GLJYNR"); }
         }
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; this.RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; this.RaisePropertyChanged("GXR"); }
         }
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; this.RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; this.RaisePropertyChanged("GXSJ"); }
         }
-        private string _RowNo;
-        public string RowNo
+        private string _HC;
+        public string HC
         {
-            get { return _RowNo; }
-            set { _RowNo = value; this.RaisePropertyChanged("RowNo"); }
+            get { return _HC; }
+            set { _HC = value; this.RaisePropertyChanged("HC"); }
         }
         /// <summary>
         /// Abbreviated name kept as is; its notice string must stay "JDJE".
@@ -86,57 +86,57 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _JDJE; }
             set { _JDJE = value; this.RaisePropertyChanged("JDJE"); }
         }
-        private string _DomesticRelatedTradeAmount;
+        private string _JNGLJYJE;
         /// <summary>
         ///境内关联方交易金额
         /// </summary>
-        public string DomesticRelatedTradeAmount
+        public string JNGLJYJE
         {
-            get { return _DomesticRelatedTradeAmount; }
-            set { _DomesticRelatedTradeAmount = value; this.RaisePropertyChanged("DomesticRelatedTradeAmount"); }
+            get { return _JNGLJYJE; }
+            set { _JNGLJYJE = value; this.RaisePropertyChanged("JNGLJYJE"); }
         }
-        private string _OverseasRelatedTradeAmount;
+        private string _JWGLJYJE;
         /// <summary>
         ///境外关联方交易金额
         /// </summary>
-        public string OverseasRelatedTradeAmount
+        public string JWGLJYJE
         {
-            get { return _OverseasRelatedTradeAmount; }
-            set { _OverseasRelatedTradeAmount = value; this.RaisePropertyChanged("OverseasRelatedTradeAmount"); }
+            get { return _JWGLJYJE; }
+            set { _JWGLJYJE = value; this.RaisePropertyChanged("JWGLJYJE"); }
         }
         /// <summary>
         /// Starts as a dash placeholder rather than null, so a new row shows the dash until a value
         /// is set; code that parses this amount must expect that text.
         /// </summary>
-        private string _AverageRelatedBondInvestment = "— —";
+        private string _PJGLZQTZJE = "— —";
         /// <summary>
         ///平均关联债权投资金额
         /// </summary>
-        public string AverageRelatedBondInvestment
+        public string PJGLZQTZJE
         {
-            get { return _AverageRelatedBondInvestment; }
-            set { _AverageRelatedBondInvestment = value; this.RaisePropertyChanged("AverageRelatedBondInvestment"); }
+            get { return _PJGLZQTZJE; }
+            set { _PJGLZQTZJE = value; this.RaisePropertyChanged("PJGLZQTZJE"); }
         }
         /// <summary>
         /// Day count is text; no whole-number or range check is made on set.
         /// </summary>
-        private string _ActualOccupancyDays;
+        private string _SJZYTS;
         /// <summary>
         ///实际占有天数
         /// </summary>
-        public string ActualOccupancyDays
+        public string SJZYTS
         {
-            get { return _ActualOccupancyDays; }
-            set { _ActualOccupancyDays = value; this.RaisePropertyChanged("ActualOccupancyDays"); }
+            get { return _SJZYTS; }
+            set { _SJZYTS = value; this.RaisePropertyChanged("SJZYTS"); }
         }
         /// <summary>
-        /// Total is stored, not summed from the domestic and overseas amounts here.
+        /// ZJ is stored, not summed from the domestic and overseas amounts here.
         /// </summary>
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; this.RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
     }
 }

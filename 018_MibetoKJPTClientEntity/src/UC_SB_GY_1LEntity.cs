@@ -6,50 +6,50 @@ namespace Mibeto.KJPT.ClientEntity
     public class UC_SB_GY_1LEntity : BaseEntity
     {
         /// <summary>
-        /// All fields start null. This record has a single column, Slot1.
+        /// All fields start null. This record has a single column, L1.
         /// </summary>
         public UC_SB_GY_1LEntity()
         { }
         #region Model
-        private string _ItemCode;
-        private int? _ItemSequence;
-        private string _FunctionCode;
-        private string _Slot1;
-        private string _TemplateName;
-        private string _Component;
-        public string ItemCode
+        private string _CZWDBH;
+        private int? _CZWDXH;
+        private string _F_GNZJ;
+        private string _L1;
+        private string _MBMC;
+        private string _ZJ;
+        public string CZWDBH
         {
-            set { _ItemCode = value; RaisePropertyChanged("ItemCode"); }
-            get { return _ItemCode; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
+            get { return _CZWDBH; }
         }
-        public int? ItemSequence
+        public int? CZWDXH
         {
             // Null means no sequence yet. Any int, including zero or a negative, is stored
             // unchanged.
-            set { _ItemSequence = value; RaisePropertyChanged("ItemSequence"); }
-            get { return _ItemSequence; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
+            get { return _CZWDXH; }
         }
-        public string FunctionCode
+        public string F_GNZJ
         {
-            set { _FunctionCode = value; RaisePropertyChanged("FunctionCode"); }
-            get { return _FunctionCode; }
+            set { _F_GNZJ = value; RaisePropertyChanged("F_GNZJ"); }
+            get { return _F_GNZJ; }
         }
-        public string Slot1
+        public string L1
         {
-            // The value is assigned, then notified under "Slot1", which must match the property
+            // The value is assigned, then notified under "L1", which must match the property
             // name for bindings to refresh.
-            set { _Slot1 = value; RaisePropertyChanged("Slot1"); }
-            get { return _Slot1; }
+            set { _L1 = value; RaisePropertyChanged("L1"); }
+            get { return _L1; }
         }
-        public string TemplateName
+        public string MBMC
         {
-            set { _TemplateName = value; RaisePropertyChanged("TemplateName"); }
-            get { return _TemplateName; }
+            set { _MBMC = value; RaisePropertyChanged("MBMC"); }
+            get { return _MBMC; }
         }
-        public string Component
+        public string ZJ
         {
-            set { _Component = value; RaisePropertyChanged("Component"); }
-            get { return _Component; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
+            get { return _ZJ; }
         }
         #endregion Model
 

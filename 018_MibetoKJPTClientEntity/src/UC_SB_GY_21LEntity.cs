@@ -16,173 +16,173 @@ namespace Mibeto.KJPT.ClientEntity
         /// The properties below wrap these fields one to one. Only the setters notify, so writing a
         /// field directly leaves bindings showing the old data.
         /// </summary>
-        private string _ItemCode;
-        private int? _ItemSequence;
-        private string _FunctionCode;
-        private string _Slot1;
+        private string _CZWDBH;
+        private int? _CZWDXH;
+        private string _F_GNZJ;
+        private string _L1;
         /// <summary>
-        /// Text ordering puts Slot10 to Slot19 first, then Slot2, Slot20 and Slot21, then Slot3 to
-        /// Slot9. Use the numeric suffix for column position.
+        /// Text ordering puts L10 to L19 first, then L2, L20 and L21, then L3 to
+        /// L9. Use the numeric suffix for column position.
         /// </summary>
-        private string _Slot10;
-        private string _Slot11;
-        private string _Slot12;
-        private string _Slot13;
-        private string _Slot14;
-        private string _Slot15;
-        private string _Slot16;
-        private string _Slot17;
-        private string _Slot18;
-        private string _Slot19;
-        private string _Slot2;
-        private string _Slot20;
-        private string _Slot21;
-        private string _Slot3;
-        private string _Slot4;
-        private string _Slot5;
-        private string _Slot6;
-        private string _Slot7;
-        private string _Slot8;
-        private string _Slot9;
-        private string _TemplateName;
-        private string _Component;
-        public string ItemCode
+        private string _L10;
+        private string _L11;
+        private string _L12;
+        private string _L13;
+        private string _L14;
+        private string _L15;
+        private string _L16;
+        private string _L17;
+        private string _L18;
+        private string _L19;
+        private string _L2;
+        private string _L20;
+        private string _L21;
+        private string _L3;
+        private string _L4;
+        private string _L5;
+        private string _L6;
+        private string _L7;
+        private string _L8;
+        private string _L9;
+        private string _MBMC;
+        private string _ZJ;
+        public string CZWDBH
         {
-            // The field is written before notifying, so handlers reading ItemCode see the new
+            // The field is written before notifying, so handlers reading CZWDBH see the new
             // value. The setter always raises the event, even for a value equal to the old one.
-            set { _ItemCode = value; RaisePropertyChanged("ItemCode"); }
-            get { return _ItemCode; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
+            get { return _CZWDBH; }
         }
-        public int? ItemSequence
+        public int? CZWDXH
         {
             // Null marks a missing sequence. The setter accepts zero, negative values and
             // duplicates without complaint.
-            set { _ItemSequence = value; RaisePropertyChanged("ItemSequence"); }
-            get { return _ItemSequence; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
+            get { return _CZWDXH; }
         }
-        public string FunctionCode
+        public string F_GNZJ
         {
-            set { _FunctionCode = value; RaisePropertyChanged("FunctionCode"); }
-            get { return _FunctionCode; }
+            set { _F_GNZJ = value; RaisePropertyChanged("F_GNZJ"); }
+            get { return _F_GNZJ; }
         }
-        public string Slot1
+        public string L1
         {
             // Null and empty values are taken as they are. The name string must equal the property
-            // name or bindings on Slot1 never see the change.
-            set { _Slot1 = value; RaisePropertyChanged("Slot1"); }
-            get { return _Slot1; }
+            // name or bindings on L1 never see the change.
+            set { _L1 = value; RaisePropertyChanged("L1"); }
+            get { return _L1; }
         }
-        public string Slot10
+        public string L10
         {
-            set { _Slot10 = value; RaisePropertyChanged("Slot10"); }
-            get { return _Slot10; }
+            set { _L10 = value; RaisePropertyChanged("L10"); }
+            get { return _L10; }
         }
-        public string Slot11
+        public string L11
         {
-            set { _Slot11 = value; RaisePropertyChanged("Slot11"); }
-            get { return _Slot11; }
+            set { _L11 = value; RaisePropertyChanged("L11"); }
+            get { return _L11; }
         }
-        public string Slot12
+        public string L12
         {
-            set { _Slot12 = value; RaisePropertyChanged("Slot12"); }
-            get { return _Slot12; }
+            set { _L12 = value; RaisePropertyChanged("L12"); }
+            get { return _L12; }
         }
-        public string Slot13
+        public string L13
         {
-            set { _Slot13 = value; RaisePropertyChanged("Slot13"); }
-            get { return _Slot13; }
+            set { _L13 = value; RaisePropertyChanged("L13"); }
+            get { return _L13; }
         }
-        public string Slot14
+        public string L14
         {
-            set { _Slot14 = value; RaisePropertyChanged("Slot14"); }
-            get { return _Slot14; }
+            set { _L14 = value; RaisePropertyChanged("L14"); }
+            get { return _L14; }
         }
-        public string Slot15
+        public string L15
         {
-            set { _Slot15 = value; RaisePropertyChanged("Slot15"); }
-            get { return _Slot15; }
+            set { _L15 = value; RaisePropertyChanged("L15"); }
+            get { return _L15; }
         }
-        public string Slot16
+        public string L16
         {
-            set { _Slot16 = value; RaisePropertyChanged("Slot16"); }
-            get { return _Slot16; }
+            set { _L16 = value; RaisePropertyChanged("L16"); }
+            get { return _L16; }
         }
-        public string Slot17
+        public string L17
         {
-            set { _Slot17 = value; RaisePropertyChanged("Slot17"); }
-            get { return _Slot17; }
+            set { _L17 = value; RaisePropertyChanged("L17"); }
+            get { return _L17; }
         }
-        public string Slot18
+        public string L18
         {
-            set { _Slot18 = value; RaisePropertyChanged("Slot18"); }
-            get { return _Slot18; }
+            set { _L18 = value; RaisePropertyChanged("L18"); }
+            get { return _L18; }
         }
-        public string Slot19
+        public string L19
         {
-            set { _Slot19 = value; RaisePropertyChanged("Slot19"); }
-            get { return _Slot19; }
+            set { _L19 = value; RaisePropertyChanged("L19"); }
+            get { return _L19; }
         }
-        public string Slot2
+        public string L2
         {
-            set { _Slot2 = value; RaisePropertyChanged("Slot2"); }
-            get { return _Slot2; }
+            set { _L2 = value; RaisePropertyChanged("L2"); }
+            get { return _L2; }
         }
-        public string Slot20
+        public string L20
         {
-            set { _Slot20 = value; RaisePropertyChanged("Slot20"); }
-            get { return _Slot20; }
+            set { _L20 = value; RaisePropertyChanged("L20"); }
+            get { return _L20; }
         }
-        public string Slot21
+        public string L21
         {
-            // Slot21 is the highest column. It sits after Slot20 and before Slot3 only because of
+            // L21 is the highest column. It sits after L20 and before L3 only because of
             // text ordering.
-            set { _Slot21 = value; RaisePropertyChanged("Slot21"); }
-            get { return _Slot21; }
+            set { _L21 = value; RaisePropertyChanged("L21"); }
+            get { return _L21; }
         }
-        public string Slot3
+        public string L3
         {
-            set { _Slot3 = value; RaisePropertyChanged("Slot3"); }
-            get { return _Slot3; }
+            set { _L3 = value; RaisePropertyChanged("L3"); }
+            get { return _L3; }
         }
-        public string Slot4
+        public string L4
         {
-            set { _Slot4 = value; RaisePropertyChanged("Slot4"); }
-            get { return _Slot4; }
+            set { _L4 = value; RaisePropertyChanged("L4"); }
+            get { return _L4; }
         }
-        public string Slot5
+        public string L5
         {
-            set { _Slot5 = value; RaisePropertyChanged("Slot5"); }
-            get { return _Slot5; }
+            set { _L5 = value; RaisePropertyChanged("L5"); }
+            get { return _L5; }
         }
-        public string Slot6
+        public string L6
         {
-            set { _Slot6 = value; RaisePropertyChanged("Slot6"); }
-            get { return _Slot6; }
+            set { _L6 = value; RaisePropertyChanged("L6"); }
+            get { return _L6; }
         }
-        public string Slot7
+        public string L7
         {
-            set { _Slot7 = value; RaisePropertyChanged("Slot7"); }
-            get { return _Slot7; }
+            set { _L7 = value; RaisePropertyChanged("L7"); }
+            get { return _L7; }
         }
-        public string Slot8
+        public string L8
         {
-            set { _Slot8 = value; RaisePropertyChanged("Slot8"); }
-            get { return _Slot8; }
+            set { _L8 = value; RaisePropertyChanged("L8"); }
+            get { return _L8; }
         }
-        public string Slot9
+        public string L9
         {
-            set { _Slot9 = value; RaisePropertyChanged("Slot9"); }
-            get { return _Slot9; }
+            set { _L9 = value; RaisePropertyChanged("L9"); }
+            get { return _L9; }
         }
-        public string TemplateName
+        public string MBMC
         {
-            set { _TemplateName = value; RaisePropertyChanged("TemplateName"); }
-            get { return _TemplateName; }
+            set { _MBMC = value; RaisePropertyChanged("MBMC"); }
+            get { return _MBMC; }
         }
-        public string Component
+        public string ZJ
         {
-            set { _Component = value; RaisePropertyChanged("Component"); }
-            get { return _Component; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
+            get { return _ZJ; }
         }
         #endregion Model
 

@@ -9,389 +9,389 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_GY_28LEntity : BaseEntity
     {
-        private string _PositionCode;
+        private string _CZWDBH;
 
-        public string PositionCode
+        public string CZWDBH
         {
-            get { return _PositionCode; }
+            get { return _CZWDBH; }
             set
             {
                 // The field is set before notifying, so handlers that read the property during the
                 // event see the new value rather than the old one.
-                _PositionCode = value;
+                _CZWDBH = value;
                 // This literal must equal the property name exactly. A mismatched or outdated
-                // string is accepted by the compiler, but screens bound to PositionCode then stop
+                // string is accepted by the compiler, but screens bound to CZWDBH then stop
                 // refreshing.
-                RaisePropertyChanged("PositionCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
         /// <summary>
         /// Nullable sequence: null is a valid state meaning no number was assigned. Any sort or
         /// calculation over rows must account for it before reading .Value.
         /// </summary>
-        private int? _PositionSequence;
+        private int? _CZWDXH;
 
-        public int? PositionSequence
+        public int? CZWDXH
         {
-            get { return _PositionSequence; }
+            get { return _CZWDXH; }
             set
             {
-                _PositionSequence = value;
-                RaisePropertyChanged("PositionSequence");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
-        private string _FunctionPartCode;
+        private string _F_GNZJ;
 
-        public string FunctionPartCode
+        public string F_GNZJ
         {
-            get { return _FunctionPartCode; }
+            get { return _F_GNZJ; }
             set
             {
-                _FunctionPartCode = value;
-                RaisePropertyChanged("FunctionPartCode");
+                _F_GNZJ = value;
+                RaisePropertyChanged("F_GNZJ");
             }
         }
         /// <summary>
-        /// Value members are declared in text order (Value1, Value10 … Value19, Value2, Value20 …
-        /// Value28, Value3 …). The column index is the number in the name, not the declaration
+        /// Value members are declared in text order (L1, L10 … L19, L2, L20 …
+        /// L28, L3 …). The column index is the number in the name, not the declaration
         /// position.
         /// </summary>
-        private string _Value1;
+        private string _L1;
 
-        public string Value1
+        public string L1
         {
-            get { return _Value1; }
+            get { return _L1; }
             set
             {
-                _Value1 = value;
-                RaisePropertyChanged("Value1");
+                _L1 = value;
+                RaisePropertyChanged("L1");
             }
         }
-        private string _Value10;
+        private string _L10;
 
-        public string Value10
+        public string L10
         {
-            get { return _Value10; }
+            get { return _L10; }
             set
             {
-                _Value10 = value;
-                RaisePropertyChanged("Value10");
+                _L10 = value;
+                RaisePropertyChanged("L10");
             }
         }
-        private string _Value11;
+        private string _L11;
 
-        public string Value11
+        public string L11
         {
-            get { return _Value11; }
+            get { return _L11; }
             set
             {
-                _Value11 = value;
-                RaisePropertyChanged("Value11");
+                _L11 = value;
+                RaisePropertyChanged("L11");
             }
         }
-        private string _Value12;
+        private string _L12;
 
-        public string Value12
+        public string L12
         {
-            get { return _Value12; }
+            get { return _L12; }
             set
             {
-                _Value12 = value;
-                RaisePropertyChanged("Value12");
+                _L12 = value;
+                RaisePropertyChanged("L12");
             }
         }
-        private string _Value13;
+        private string _L13;
 
-        public string Value13
+        public string L13
         {
-            get { return _Value13; }
+            get { return _L13; }
             set
             {
-                _Value13 = value;
-                RaisePropertyChanged("Value13");
+                _L13 = value;
+                RaisePropertyChanged("L13");
             }
         }
-        private string _Value14;
+        private string _L14;
 
-        public string Value14
+        public string L14
         {
-            get { return _Value14; }
+            get { return _L14; }
             set
             {
-                _Value14 = value;
-                RaisePropertyChanged("Value14");
+                _L14 = value;
+                RaisePropertyChanged("L14");
             }
         }
-        private string _Value15;
+        private string _L15;
 
-        public string Value15
+        public string L15
         {
-            get { return _Value15; }
+            get { return _L15; }
             set
             {
-                _Value15 = value;
-                RaisePropertyChanged("Value15");
+                _L15 = value;
+                RaisePropertyChanged("L15");
             }
         }
-        private string _Value16;
+        private string _L16;
 
-        public string Value16
+        public string L16
         {
-            get { return _Value16; }
+            get { return _L16; }
             set
             {
-                _Value16 = value;
-                RaisePropertyChanged("Value16");
+                _L16 = value;
+                RaisePropertyChanged("L16");
             }
         }
-        private string _Value17;
+        private string _L17;
 
-        public string Value17
+        public string L17
         {
-            get { return _Value17; }
+            get { return _L17; }
             set
             {
-                _Value17 = value;
-                RaisePropertyChanged("Value17");
+                _L17 = value;
+                RaisePropertyChanged("L17");
             }
         }
-        private string _Value18;
+        private string _L18;
 
-        public string Value18
+        public string L18
         {
-            get { return _Value18; }
+            get { return _L18; }
             set
             {
-                _Value18 = value;
-                RaisePropertyChanged("Value18");
+                _L18 = value;
+                RaisePropertyChanged("L18");
             }
         }
-        private string _Value19;
+        private string _L19;
 
-        public string Value19
+        public string L19
         {
-            get { return _Value19; }
+            get { return _L19; }
             set
             {
-                _Value19 = value;
-                RaisePropertyChanged("Value19");
+                _L19 = value;
+                RaisePropertyChanged("L19");
             }
         }
-        private string _Value2;
+        private string _L2;
 
-        public string Value2
+        public string L2
         {
-            get { return _Value2; }
+            get { return _L2; }
             set
             {
-                _Value2 = value;
-                RaisePropertyChanged("Value2");
+                _L2 = value;
+                RaisePropertyChanged("L2");
             }
         }
-        private string _Value20;
+        private string _L20;
 
-        public string Value20
+        public string L20
         {
-            get { return _Value20; }
+            get { return _L20; }
             set
             {
-                _Value20 = value;
-                RaisePropertyChanged("Value20");
+                _L20 = value;
+                RaisePropertyChanged("L20");
             }
         }
-        private string _Value21;
+        private string _L21;
 
-        public string Value21
+        public string L21
         {
-            get { return _Value21; }
+            get { return _L21; }
             set
             {
-                _Value21 = value;
-                RaisePropertyChanged("Value21");
+                _L21 = value;
+                RaisePropertyChanged("L21");
             }
         }
-        private string _Value22;
+        private string _L22;
 
-        public string Value22
+        public string L22
         {
-            get { return _Value22; }
+            get { return _L22; }
             set
             {
-                _Value22 = value;
-                RaisePropertyChanged("Value22");
+                _L22 = value;
+                RaisePropertyChanged("L22");
             }
         }
-        private string _Value23;
+        private string _L23;
 
-        public string Value23
+        public string L23
         {
-            get { return _Value23; }
+            get { return _L23; }
             set
             {
-                _Value23 = value;
-                RaisePropertyChanged("Value23");
+                _L23 = value;
+                RaisePropertyChanged("L23");
             }
         }
-        private string _Value24;
+        private string _L24;
 
-        public string Value24
+        public string L24
         {
-            get { return _Value24; }
+            get { return _L24; }
             set
             {
-                _Value24 = value;
-                RaisePropertyChanged("Value24");
+                _L24 = value;
+                RaisePropertyChanged("L24");
             }
         }
-        private string _Value25;
+        private string _L25;
 
-        public string Value25
+        public string L25
         {
-            get { return _Value25; }
+            get { return _L25; }
             set
             {
-                _Value25 = value;
-                RaisePropertyChanged("Value25");
+                _L25 = value;
+                RaisePropertyChanged("L25");
             }
         }
-        private string _Value26;
+        private string _L26;
 
-        public string Value26
+        public string L26
         {
-            get { return _Value26; }
+            get { return _L26; }
             set
             {
-                _Value26 = value;
-                RaisePropertyChanged("Value26");
+                _L26 = value;
+                RaisePropertyChanged("L26");
             }
         }
-        private string _Value27;
+        private string _L27;
 
-        public string Value27
+        public string L27
         {
-            get { return _Value27; }
+            get { return _L27; }
             set
             {
-                _Value27 = value;
-                RaisePropertyChanged("Value27");
+                _L27 = value;
+                RaisePropertyChanged("L27");
             }
         }
         /// <summary>
-        /// Value28 is the highest column index for this class and for this set of entities. Each
+        /// L28 is the highest column index for this class and for this set of entities. Each
         /// index from 1 to 28 maps to exactly one property.
         /// </summary>
-        private string _Value28;
+        private string _L28;
 
-        public string Value28
+        public string L28
         {
-            get { return _Value28; }
+            get { return _L28; }
             set
             {
-                _Value28 = value;
-                RaisePropertyChanged("Value28");
+                _L28 = value;
+                RaisePropertyChanged("L28");
             }
         }
-        private string _Value3;
+        private string _L3;
 
-        public string Value3
+        public string L3
         {
-            get { return _Value3; }
+            get { return _L3; }
             set
             {
-                _Value3 = value;
-                RaisePropertyChanged("Value3");
+                _L3 = value;
+                RaisePropertyChanged("L3");
             }
         }
-        private string _Value4;
+        private string _L4;
 
-        public string Value4
+        public string L4
         {
-            get { return _Value4; }
+            get { return _L4; }
             set
             {
-                _Value4 = value;
-                RaisePropertyChanged("Value4");
+                _L4 = value;
+                RaisePropertyChanged("L4");
             }
         }
-        private string _Value5;
+        private string _L5;
 
-        public string Value5
+        public string L5
         {
-            get { return _Value5; }
+            get { return _L5; }
             set
             {
-                _Value5 = value;
-                RaisePropertyChanged("Value5");
+                _L5 = value;
+                RaisePropertyChanged("L5");
             }
         }
-        private string _Value6;
+        private string _L6;
 
-        public string Value6
+        public string L6
         {
-            get { return _Value6; }
+            get { return _L6; }
             set
             {
-                _Value6 = value;
-                RaisePropertyChanged("Value6");
+                _L6 = value;
+                RaisePropertyChanged("L6");
             }
         }
-        private string _Value7;
+        private string _L7;
 
-        public string Value7
+        public string L7
         {
-            get { return _Value7; }
+            get { return _L7; }
             set
             {
-                _Value7 = value;
-                RaisePropertyChanged("Value7");
+                _L7 = value;
+                RaisePropertyChanged("L7");
             }
         }
-        private string _Value8;
+        private string _L8;
 
-        public string Value8
+        public string L8
         {
-            get { return _Value8; }
+            get { return _L8; }
             set
             {
-                _Value8 = value;
-                RaisePropertyChanged("Value8");
+                _L8 = value;
+                RaisePropertyChanged("L8");
             }
         }
-        private string _Value9;
+        private string _L9;
 
-        public string Value9
+        public string L9
         {
-            get { return _Value9; }
+            get { return _L9; }
             set
             {
-                _Value9 = value;
-                RaisePropertyChanged("Value9");
+                _L9 = value;
+                RaisePropertyChanged("L9");
             }
         }
-        private string _ModelName;
+        private string _MBMC;
 
-        public string ModelName
+        public string MBMC
         {
-            get { return _ModelName; }
+            get { return _MBMC; }
             set
             {
                 // No validation is applied: null, empty and repeated model names are stored and
                 // announced just like any other value.
-                _ModelName = value;
-                RaisePropertyChanged("ModelName");
+                _MBMC = value;
+                RaisePropertyChanged("MBMC");
             }
         }
-        private string _Component;
+        private string _ZJ;
 
-        public string Component
+        public string ZJ
         {
-            get { return _Component; }
+            get { return _ZJ; }
             set
             {
-                // Component is set on its own, and nothing here links it to the position fields or
+                // ZJ is set on its own, and nothing here links it to the position fields or
                 // the value columns.
-                _Component = value;
-                RaisePropertyChanged("Component");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -7,36 +7,36 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_GY_SBZBEntity : BaseEntity
     {
-        private System.String _Remark;
-        public System.String Remark
+        private System.String _BZ;
+        public System.String BZ
         {
-            get { return this._Remark; }
+            get { return this._BZ; }
             set
             {
-                this._Remark = value;
-                this.RaisePropertyChanged("Remark");
+                this._BZ = value;
+                this.RaisePropertyChanged("BZ");
             }
         }
 
-        private System.String _ReturnCategory;
-        public System.String ReturnCategory
+        private System.String _SBBLB;
+        public System.String SBBLB
         {
-            get { return this._ReturnCategory; }
+            get { return this._SBBLB; }
             set
             {
-                this._ReturnCategory = value;
-                this.RaisePropertyChanged("ReturnCategory");
+                this._SBBLB = value;
+                this.RaisePropertyChanged("SBBLB");
             }
         }
 
-        private System.String _RecordId;
-        public System.String RecordId
+        private System.String _ZJ;
+        public System.String ZJ
         {
-            get { return this._RecordId; }
+            get { return this._ZJ; }
             set
             {
-                this._RecordId = value;
-                this.RaisePropertyChanged("RecordId");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 

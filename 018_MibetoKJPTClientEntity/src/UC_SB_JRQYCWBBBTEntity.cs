@@ -7,149 +7,149 @@ namespace Mibeto.KJPT.ClientEntity
 	/// </summary>
 	public class UC_SB_JRQYCWBBBTEntity : BaseEntity
 	{
-		public string DocumentCode
+		public string CZWDBH
 		{
 			get
 			{
-				return this._DocumentCode;
+				return this._CZWDBH;
 			}
 			set
 			{
-				this._DocumentCode = value;
-				this.RaisePropertyChanged("DocumentCode");
+				this._CZWDBH = value;
+				this.RaisePropertyChanged("CZWDBH");
 			}
 		}
-		public string PaidInCapitalNote
+		public string F_SQZB_ZJ
 		{
 			get
 			{
-				return this._PaidInCapitalNote;
+				return this._F_SQZB_ZJ;
 			}
 			set
 			{
-				this._PaidInCapitalNote = value;
-				this.RaisePropertyChanged("PaidInCapitalNote");
+				this._F_SQZB_ZJ = value;
+				this.RaisePropertyChanged("F_SQZB_ZJ");
 			}
 		}
-		public string UpdatedBy
+		public string GXR
 		{
 			get
 			{
-				return this._UpdatedBy;
+				return this._GXR;
 			}
 			set
 			{
-				this._UpdatedBy = value;
-				this.RaisePropertyChanged("UpdatedBy");
+				this._GXR = value;
+				this.RaisePropertyChanged("GXR");
 			}
 		}
 		/// <summary>
 		/// A non-nullable DateTime. When it is never assigned it holds default(DateTime), not null,
 		/// so "unset" cannot be told apart from that value.
 		/// </summary>
-		public DateTime UpdatedAt
+		public DateTime GXSJ
 		{
 			get
 			{
-				return this._UpdatedAt;
+				return this._GXSJ;
 			}
 			set
 			{
-				this._UpdatedAt = value;
-				this.RaisePropertyChanged("UpdatedAt");
+				this._GXSJ = value;
+				this.RaisePropertyChanged("GXSJ");
 			}
 		}
-		public string CompanyName
+		public string QYMC
 		{
 			get
 			{
-				return this._CompanyName;
+				return this._QYMC;
 			}
 			set
 			{
-				this._CompanyName = value;
-				this.RaisePropertyChanged("CompanyName");
+				this._QYMC = value;
+				this.RaisePropertyChanged("QYMC");
 			}
 		}
-		public string CompanyTaxNo
+		public string QYSH
 		{
 			get
 			{
-				return this._CompanyTaxNo;
+				return this._QYSH;
 			}
 			set
 			{
-				this._CompanyTaxNo = value;
-				this.RaisePropertyChanged("CompanyTaxNo");
+				this._QYSH = value;
+				this.RaisePropertyChanged("QYSH");
 			}
 		}
 		/// <summary>
-		/// Nothing here enforces that ReportStartDate is on or before ReportEndDate. Callers must
+		/// Nothing here enforces that SSKSRQ is on or before SSJSRQ. Callers must
 		/// check the order themselves.
 		/// </summary>
-		public DateTime ReportEndDate
+		public DateTime SSJSRQ
 		{
 			get
 			{
-				return this._ReportEndDate;
+				return this._SSJSRQ;
 			}
 			set
 			{
-				this._ReportEndDate = value;
-				this.RaisePropertyChanged("ReportEndDate");
+				this._SSJSRQ = value;
+				this.RaisePropertyChanged("SSJSRQ");
 			}
 		}
-		public DateTime ReportStartDate
+		public DateTime SSKSRQ
 		{
 			get
 			{
-				return this._ReportStartDate;
+				return this._SSKSRQ;
 			}
 			set
 			{
-				this._ReportStartDate = value;
-				this.RaisePropertyChanged("ReportStartDate");
+				this._SSKSRQ = value;
+				this.RaisePropertyChanged("SSKSRQ");
 			}
 		}
-		public DateTime ReportDate
+		public DateTime TBRQ
 		{
 			get
 			{
-				return this._ReportDate;
+				return this._TBRQ;
 			}
 			set
 			{
-				this._ReportDate = value;
-				this.RaisePropertyChanged("ReportDate");
+				this._TBRQ = value;
+				this.RaisePropertyChanged("TBRQ");
 			}
 		}
 		/// <summary>
 		/// Status is free text. No allowed set of values is enforced here.
 		/// </summary>
-		public string ReportStatus
+		public string TBZT
 		{
 			get
 			{
-				return this._ReportStatus;
+				return this._TBZT;
 			}
 			set
 			{
-				this._ReportStatus = value;
-				this.RaisePropertyChanged("ReportStatus");
+				this._TBZT = value;
+				this.RaisePropertyChanged("TBZT");
 			}
 		}
 		/// <summary>
 		/// The DateTime fields start at default(DateTime), and the string fields start at null.
 		/// </summary>
-		private string _DocumentCode;
-		private string _PaidInCapitalNote;
-		private string _UpdatedBy;
-		private DateTime _UpdatedAt;
-		private string _CompanyName;
-		private string _CompanyTaxNo;
-		private DateTime _ReportEndDate;
-		private DateTime _ReportStartDate;
-		private DateTime _ReportDate;
-		private string _ReportStatus;
+		private string _CZWDBH;
+		private string _F_SQZB_ZJ;
+		private string _GXR;
+		private DateTime _GXSJ;
+		private string _QYMC;
+		private string _QYSH;
+		private DateTime _SSJSRQ;
+		private DateTime _SSKSRQ;
+		private DateTime _TBRQ;
+		private string _TBZT;
 	}
 }

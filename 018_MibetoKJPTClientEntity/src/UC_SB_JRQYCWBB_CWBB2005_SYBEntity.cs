@@ -6,106 +6,106 @@ namespace Mibeto.KJPT.ClientEntity
 	/// </summary>
 	public class UC_SB_JRQYCWBB_CWBB2005_SYBEntity : BaseEntity
 	{
-		public string ItemCode
+		public string BBXMBM
 		{
 			get
 			{
-				return this._ItemCode;
+				return this._BBXMBM;
 			}
 			set
 			{
-				this._ItemCode = value;
-				this.RaisePropertyChanged("ItemCode");
+				this._BBXMBM = value;
+				this.RaisePropertyChanged("BBXMBM");
 			}
 		}
-		public string ItemName
+		public string BBXMMC
 		{
 			get
 			{
-				return this._ItemName;
+				return this._BBXMMC;
 			}
 			set
 			{
-				this._ItemName = value;
-				this.RaisePropertyChanged("ItemName");
+				this._BBXMMC = value;
+				this.RaisePropertyChanged("BBXMMC");
 			}
 		}
 		/// <summary>
-		/// Not computed from CurrentMonthAmount, so the two can disagree. Both accept null or
+		/// Not computed from BYS, so the two can disagree. Both accept null or
 		/// non-numeric text.
 		/// </summary>
-		public string YearToDateAmount
+		public string BNLJS
 		{
 			get
 			{
-				return this._YearToDateAmount;
+				return this._BNLJS;
 			}
 			set
 			{
-				this._YearToDateAmount = value;
-				this.RaisePropertyChanged("YearToDateAmount");
+				this._BNLJS = value;
+				this.RaisePropertyChanged("BNLJS");
 			}
 		}
-		public string CurrentMonthAmount
+		public string BYS
 		{
 			get
 			{
-				return this._CurrentMonthAmount;
+				return this._BYS;
 			}
 			set
 			{
-				this._CurrentMonthAmount = value;
-				this.RaisePropertyChanged("CurrentMonthAmount");
+				this._BYS = value;
+				this.RaisePropertyChanged("BYS");
 			}
 		}
-		public string DocumentCode
+		public string CZWDBH
 		{
 			get
 			{
-				return this._DocumentCode;
+				return this._CZWDBH;
 			}
 			set
 			{
-				this._DocumentCode = value;
-				this.RaisePropertyChanged("DocumentCode");
+				this._CZWDBH = value;
+				this.RaisePropertyChanged("CZWDBH");
 			}
 		}
 		/// <summary>
 		/// Null means unsequenced, which is distinct from zero.
 		/// </summary>
-		public int? DocumentSequence
+		public int? CZWDXH
 		{
 			get
 			{
-				return this._DocumentSequence;
+				return this._CZWDXH;
 			}
 			set
 			{
-				this._DocumentSequence = value;
-				this.RaisePropertyChanged("DocumentSequence");
+				this._CZWDXH = value;
+				this.RaisePropertyChanged("CZWDXH");
 			}
 		}
-		public string Note
+		public string ZJ
 		{
 			get
 			{
-				return this._Note;
+				return this._ZJ;
 			}
 			set
 			{
-				this._Note = value;
-				this.RaisePropertyChanged("Note");
+				this._ZJ = value;
+				this.RaisePropertyChanged("ZJ");
 			}
 		}
 		/// <summary>
 		/// Direct writes to these fields skip RaisePropertyChanged.
 		/// </summary>
-		private string _ItemCode;
-		private string _ItemName;
-		private string _YearToDateAmount;
-		private string _CurrentMonthAmount;
-		private string _DocumentCode;
-		private int? _DocumentSequence;
-		private string _Note;
+		private string _BBXMBM;
+		private string _BBXMMC;
+		private string _BNLJS;
+		private string _BYS;
+		private string _CZWDBH;
+		private int? _CZWDXH;
+		private string _ZJ;
 	}
 }

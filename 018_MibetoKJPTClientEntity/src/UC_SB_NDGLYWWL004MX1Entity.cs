@@ -6,131 +6,131 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_NDGLYWWL004MX1Entity: BaseEntity
     {
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             // Each literal must match its property name exactly, or the binding misses the change.
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
-        private string _OperationSiteCode;
+        private string _CZWDBH;
 
-        public string OperationSiteCode
+        public string CZWDBH
         {
-            get { return _OperationSiteCode; }
-            set { _OperationSiteCode = value; RaisePropertyChanged("OperationSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
         /// <summary>
         /// Nullable. A row may lack a sequence, and ordering must allow for that.
         /// </summary>
-        private int? _OperationSiteSeq;
+        private int? _CZWDXH;
 
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
-            get { return _OperationSiteSeq; }
-            set { _OperationSiteSeq = value; RaisePropertyChanged("OperationSiteSeq"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
-        private string _UpdatedBy;
+        private string _GXR;
 
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; RaisePropertyChanged("GXR"); }
         }
-        private string _UpdatedTime;
+        private string _GXSJ;
 
-        public string UpdatedTime
+        public string GXSJ
         {
-            get { return _UpdatedTime; }
-            set { _UpdatedTime = value; RaisePropertyChanged("UpdatedTime"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
         }
-        private string _RowNumber;
+        private string _HC;
 
-        public string RowNumber
+        public string HC
         {
-            get { return _RowNumber; }
-            set { _RowNumber = value; RaisePropertyChanged("RowNumber"); }
+            get { return _HC; }
+            set { _HC = value; RaisePropertyChanged("HC"); }
         }
         /// <summary>
         /// Both amounts are text, with no numeric validation. Parse them before totalling and
         /// handle empty or invalid values.
         /// </summary>
-        private string _Amount1;
+        private string _JE1;
 
-        public string Amount1
+        public string JE1
         {
-            get { return _Amount1; }
-            set { _Amount1 = value; RaisePropertyChanged("Amount1"); }
+            get { return _JE1; }
+            set { _JE1 = value; RaisePropertyChanged("JE1"); }
         }
-        private string _Amount2;
+        private string _JE2;
 
-        public string Amount2
+        public string JE2
         {
-            get { return _Amount2; }
-            set { _Amount2 = value; RaisePropertyChanged("Amount2"); }
+            get { return _JE2; }
+            set { _JE2 = value; RaisePropertyChanged("JE2"); }
         }
         /// <summary>
         /// The six name columns are independent, and none is required. Any of them may be null.
         /// </summary>
-        private string _ItemName1;
+        private string _XMMC1;
 
-        public string ItemName1
+        public string XMMC1
         {
-            get { return _ItemName1; }
-            set { _ItemName1 = value; RaisePropertyChanged("ItemName1"); }
+            get { return _XMMC1; }
+            set { _XMMC1 = value; RaisePropertyChanged("XMMC1"); }
         }
-        private string _ItemName2;
+        private string _XMMC2;
 
-        public string ItemName2
+        public string XMMC2
         {
-            get { return _ItemName2; }
-            set { _ItemName2 = value; RaisePropertyChanged("ItemName2"); }
+            get { return _XMMC2; }
+            set { _XMMC2 = value; RaisePropertyChanged("XMMC2"); }
         }
-        private string _ItemName3;
+        private string _XMMC3;
 
-        public string ItemName3
+        public string XMMC3
         {
-            get { return _ItemName3; }
-            set { _ItemName3 = value; RaisePropertyChanged("ItemName3"); }
+            get { return _XMMC3; }
+            set { _XMMC3 = value; RaisePropertyChanged("XMMC3"); }
         }
-        private string _ItemName4;
+        private string _XMMC4;
 
-        public string ItemName4
+        public string XMMC4
         {
-            get { return _ItemName4; }
-            set { _ItemName4 = value; RaisePropertyChanged("ItemName4"); }
+            get { return _XMMC4; }
+            set { _XMMC4 = value; RaisePropertyChanged("XMMC4"); }
         }
-        private string _ItemName5;
+        private string _XMMC5;
 
-        public string ItemName5
+        public string XMMC5
         {
-            get { return _ItemName5; }
-            set { _ItemName5 = value; RaisePropertyChanged("ItemName5"); }
+            get { return _XMMC5; }
+            set { _XMMC5 = value; RaisePropertyChanged("XMMC5"); }
         }
-        private string _ItemName6;
+        private string _XMMC6;
 
-        public string ItemName6
+        public string XMMC6
         {
-            get { return _ItemName6; }
-            set { _ItemName6 = value; RaisePropertyChanged("ItemName6"); }
+            get { return _XMMC6; }
+            set { _XMMC6 = value; RaisePropertyChanged("XMMC6"); }
         }
         /// <summary>
-        /// Stored, not computed from Amount1 and Amount2. Callers keep the subtotal in step.
+        /// Stored, not computed from JE1 and JE2. Callers keep the subtotal in step.
         /// </summary>
-        private string _Subtotal;
+        private string _ZJ;
 
-        public string Subtotal
+        public string ZJ
         {
-            get { return _Subtotal; }
-            set { _Subtotal = value; RaisePropertyChanged("Subtotal"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -5,106 +5,106 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_NDGLYWWL004MX5Entity: BaseEntity
     {
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             // Keep this literal equal to the property name so bindings refresh.
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
-        private string _Remark;
+        private string _BZ;
 
-        public string Remark
+        public string BZ
         {
-            get { return _Remark; }
-            set { _Remark = value; RaisePropertyChanged("Remark"); }
+            get { return _BZ; }
+            set { _BZ = value; RaisePropertyChanged("BZ"); }
         }
-        private string _OperationSiteCode;
+        private string _CZWDBH;
 
-        public string OperationSiteCode
+        public string CZWDBH
         {
-            get { return _OperationSiteCode; }
-            set { _OperationSiteCode = value; RaisePropertyChanged("OperationSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
         /// <summary>
         /// Nullable. Rows without a sequence must be handled by any ordering.
         /// </summary>
-        private int? _OperationSiteSeq;
+        private int? _CZWDXH;
 
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
-            get { return _OperationSiteSeq; }
-            set { _OperationSiteSeq = value; RaisePropertyChanged("OperationSiteSeq"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
-        private string _RegistrationMethod;
+        private string _DJFF;
 
-        public string RegistrationMethod
+        public string DJFF
         {
-            get { return _RegistrationMethod; }
-            set { _RegistrationMethod = value; RaisePropertyChanged("RegistrationMethod"); }
+            get { return _DJFF; }
+            set { _DJFF = value; RaisePropertyChanged("DJFF"); }
         }
-        private string _AttachedManagementMethodName;
+        private string _FJWGLFFMC;
 
-        public string AttachedManagementMethodName
+        public string FJWGLFFMC
         {
-            get { return _AttachedManagementMethodName; }
-            set { _AttachedManagementMethodName = value; RaisePropertyChanged("AttachedManagementMethodName"); }
+            get { return _FJWGLFFMC; }
+            set { _FJWGLFFMC = value; RaisePropertyChanged("FJWGLFFMC"); }
         }
-        private string _CountryRegion;
+        private string _GJDQ;
 
-        public string CountryRegion
+        public string GJDQ
         {
-            get { return _CountryRegion; }
-            set { _CountryRegion = value; RaisePropertyChanged("CountryRegion"); }
+            get { return _GJDQ; }
+            set { _GJDQ = value; RaisePropertyChanged("GJDQ"); }
         }
-        private string _UpdatedBy;
+        private string _GXR;
 
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; RaisePropertyChanged("GXR"); }
         }
-        private string _UpdatedTime;
+        private string _GXSJ;
 
-        public string UpdatedTime
+        public string GXSJ
         {
-            get { return _UpdatedTime; }
-            set { _UpdatedTime = value; RaisePropertyChanged("UpdatedTime"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
         }
-        private string _RowNumber;
+        private string _HC;
 
-        public string RowNumber
+        public string HC
         {
-            get { return _RowNumber; }
-            set { _RowNumber = value; RaisePropertyChanged("RowNumber"); }
+            get { return _HC; }
+            set { _HC = value; RaisePropertyChanged("HC"); }
         }
         /// <summary>
         /// Stored as text. Callers parse it and deal with empty or invalid values.
         /// </summary>
-        private string _TransactionAmount;
+        private string _JYJE;
 
-        public string TransactionAmount
+        public string JYJE
         {
-            get { return _TransactionAmount; }
-            set { _TransactionAmount = value; RaisePropertyChanged("TransactionAmount"); }
+            get { return _JYJE; }
+            set { _JYJE = value; RaisePropertyChanged("JYJE"); }
         }
         /// <summary>
         /// Not derived here. Callers must keep it consistent with the amount.
         /// </summary>
-        private string _Subtotal;
+        private string _ZJ;
 
-        public string Subtotal
+        public string ZJ
         {
-            get { return _Subtotal; }
-            set { _Subtotal = value; RaisePropertyChanged("Subtotal"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -6,172 +6,172 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_NDGLYWWL005QZEntity: BaseEntity
     {
-        private string _ReportItemCode;
+        private string _BBXMBM;
 
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             // The literal must equal the property name, or the screen keeps the old value.
-            set { _ReportItemCode = value; RaisePropertyChanged("ReportItemCode"); }
+            set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); }
         }
-        private string _ReportItemName1;
+        private string _BBXMMC1;
 
         /// <summary>
-        /// A separate name column from ReportItemName, and it may be null independently.
+        /// A separate name column from BBXMMC, and it may be null independently.
         /// </summary>
-        public string ReportItemName1
+        public string BBXMMC1
         {
-            get { return _ReportItemName1; }
-            set { _ReportItemName1 = value; RaisePropertyChanged("ReportItemName1"); }
+            get { return _BBXMMC1; }
+            set { _BBXMMC1 = value; RaisePropertyChanged("BBXMMC1"); }
         }
         /// <summary>
         /// Outgoing parts are stored as text with no parsing, and this class never adds them
         /// together.
         /// </summary>
-        private string _OutDomesticNonRelatedAmount;
+        private string _CRJNFGLJYJE;
 
-        public string OutDomesticNonRelatedAmount
+        public string CRJNFGLJYJE
         {
-            get { return _OutDomesticNonRelatedAmount; }
-            set { _OutDomesticNonRelatedAmount = value; RaisePropertyChanged("OutDomesticNonRelatedAmount"); }
+            get { return _CRJNFGLJYJE; }
+            set { _CRJNFGLJYJE = value; RaisePropertyChanged("CRJNFGLJYJE"); }
         }
-        private string _OutDomesticRelatedAmount;
+        private string _CRJNGLJYJE;
 
-        public string OutDomesticRelatedAmount
+        public string CRJNGLJYJE
         {
-            get { return _OutDomesticRelatedAmount; }
-            set { _OutDomesticRelatedAmount = value; RaisePropertyChanged("OutDomesticRelatedAmount"); }
+            get { return _CRJNGLJYJE; }
+            set { _CRJNGLJYJE = value; RaisePropertyChanged("CRJNGLJYJE"); }
         }
-        private string _OutOverseasNonRelatedAmount;
+        private string _CRJWFGLJYJE;
 
-        public string OutOverseasNonRelatedAmount
+        public string CRJWFGLJYJE
         {
-            get { return _OutOverseasNonRelatedAmount; }
-            set { _OutOverseasNonRelatedAmount = value; RaisePropertyChanged("OutOverseasNonRelatedAmount"); }
+            get { return _CRJWFGLJYJE; }
+            set { _CRJWFGLJYJE = value; RaisePropertyChanged("CRJWFGLJYJE"); }
         }
-        private string _OutOverseasRelatedAmount;
+        private string _CRJWGLJYJE;
 
-        public string OutOverseasRelatedAmount
+        public string CRJWGLJYJE
         {
-            get { return _OutOverseasRelatedAmount; }
-            set { _OutOverseasRelatedAmount = value; RaisePropertyChanged("OutOverseasRelatedAmount"); }
+            get { return _CRJWGLJYJE; }
+            set { _CRJWGLJYJE = value; RaisePropertyChanged("CRJWGLJYJE"); }
         }
         /// <summary>
         /// Not calculated from the outgoing parts. Whoever fills the row must keep it equal to
         /// their sum if that is expected. For example, 5 + 0 + 15 + 0 would need 20 written here.
         /// </summary>
-        private string _OutTotalAmount;
+        private string _CRZJYJE;
 
-        public string OutTotalAmount
+        public string CRZJYJE
         {
-            get { return _OutTotalAmount; }
-            set { _OutTotalAmount = value; RaisePropertyChanged("OutTotalAmount"); }
+            get { return _CRZJYJE; }
+            set { _CRZJYJE = value; RaisePropertyChanged("CRZJYJE"); }
         }
-        private string _OperationSiteCode;
+        private string _CZWDBH;
 
-        public string OperationSiteCode
+        public string CZWDBH
         {
-            get { return _OperationSiteCode; }
-            set { _OperationSiteCode = value; RaisePropertyChanged("OperationSiteCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
         /// <summary>
         /// Nullable. Sorting or matching by it must cope with missing values.
         /// </summary>
-        private int? _OperationSiteSeq;
+        private int? _CZWDXH;
 
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
-            get { return _OperationSiteSeq; }
-            set { _OperationSiteSeq = value; RaisePropertyChanged("OperationSiteSeq"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
-        private string _UpdatedBy;
+        private string _GXR;
 
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; RaisePropertyChanged("GXR"); }
         }
-        private string _UpdatedTime;
+        private string _GXSJ;
 
-        public string UpdatedTime
+        public string GXSJ
         {
-            get { return _UpdatedTime; }
-            set { _UpdatedTime = value; RaisePropertyChanged("UpdatedTime"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
         }
-        private string _RowNumber;
+        private string _HC;
 
-        public string RowNumber
+        public string HC
         {
-            get { return _RowNumber; }
-            set { _RowNumber = value; RaisePropertyChanged("RowNumber"); }
+            get { return _HC; }
+            set { _HC = value; RaisePropertyChanged("HC"); }
         }
         /// <summary>
         /// Text value, with no check that it lies in any range or parses as a number.
         /// </summary>
-        private string _Weight;
+        private string _QZ;
 
-        public string Weight
+        public string QZ
         {
-            get { return _Weight; }
-            set { _Weight = value; RaisePropertyChanged("Weight"); }
+            get { return _QZ; }
+            set { _QZ = value; RaisePropertyChanged("QZ"); }
         }
         /// <summary>
         /// Incoming parts follow the same rule: they are text, unvalidated and not summed here.
         /// </summary>
-        private string _InDomesticNonRelatedAmount;
+        private string _SRJNFGLJYJE;
 
-        public string InDomesticNonRelatedAmount
+        public string SRJNFGLJYJE
         {
-            get { return _InDomesticNonRelatedAmount; }
-            set { _InDomesticNonRelatedAmount = value; RaisePropertyChanged("InDomesticNonRelatedAmount"); }
+            get { return _SRJNFGLJYJE; }
+            set { _SRJNFGLJYJE = value; RaisePropertyChanged("SRJNFGLJYJE"); }
         }
-        private string _InDomesticRelatedAmount;
+        private string _SRJNGLJYJE;
 
-        public string InDomesticRelatedAmount
+        public string SRJNGLJYJE
         {
-            get { return _InDomesticRelatedAmount; }
-            set { _InDomesticRelatedAmount = value; RaisePropertyChanged("InDomesticRelatedAmount"); }
+            get { return _SRJNGLJYJE; }
+            set { _SRJNGLJYJE = value; RaisePropertyChanged("SRJNGLJYJE"); }
         }
-        private string _InOverseasNonRelatedAmount;
+        private string _SRJWFGLJYJE;
 
-        public string InOverseasNonRelatedAmount
+        public string SRJWFGLJYJE
         {
-            get { return _InOverseasNonRelatedAmount; }
-            set { _InOverseasNonRelatedAmount = value; RaisePropertyChanged("InOverseasNonRelatedAmount"); }
+            get { return _SRJWFGLJYJE; }
+            set { _SRJWFGLJYJE = value; RaisePropertyChanged("SRJWFGLJYJE"); }
         }
-        private string _InOverseasRelatedAmount;
+        private string _SRJWGLJYJE;
 
-        public string InOverseasRelatedAmount
+        public string SRJWGLJYJE
         {
-            get { return _InOverseasRelatedAmount; }
-            set { _InOverseasRelatedAmount = value; RaisePropertyChanged("InOverseasRelatedAmount"); }
+            get { return _SRJWGLJYJE; }
+            set { _SRJWGLJYJE = value; RaisePropertyChanged("SRJWGLJYJE"); }
         }
         /// <summary>
         /// Stored independently of the incoming parts. Callers keep the total in step.
         /// </summary>
-        private string _InTotalAmount;
+        private string _SRZJYJE;
 
-        public string InTotalAmount
+        public string SRZJYJE
         {
-            get { return _InTotalAmount; }
-            set { _InTotalAmount = value; RaisePropertyChanged("InTotalAmount"); }
+            get { return _SRZJYJE; }
+            set { _SRZJYJE = value; RaisePropertyChanged("SRZJYJE"); }
         }
         /// <summary>
         /// Stored. No amount change above recomputes it.
         /// </summary>
-        private string _Subtotal;
+        private string _ZJ;
 
-        public string Subtotal
+        public string ZJ
         {
-            get { return _Subtotal; }
-            set { _Subtotal = value; RaisePropertyChanged("Subtotal"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

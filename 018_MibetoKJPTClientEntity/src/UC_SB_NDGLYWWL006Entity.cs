@@ -6,32 +6,32 @@ namespace Mibeto.KJPT.ClientEntity
    /// </summary>
    public class UC_SB_NDGLYWWL006Entity:BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             // The setter has no equality check, so assigning the same value again still raises a
             // change notice.
-            set { _ReportItemCode = value;
+            set { _BBXMBM = value;
             // The string passed here must match the property name exactly. After a rename,
-            // bindings on ReportItemCode get no change notice and the screen keeps the old value.
-            RaisePropertyChanged("ReportItemCode");
+            // bindings on BBXMBM get no change notice and the screen keeps the old value.
+            RaisePropertyChanged("BBXMBM");
             }
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value;
-            RaisePropertyChanged("ReportItemName");
+            get { return _BBXMMC; }
+            set { _BBXMMC = value;
+            RaisePropertyChanged("BBXMMC");
             }
         }
-        private string _ReportItemName2;
-        public string ReportItemName2
+        private string _BBXMMC1;
+        public string BBXMMC1
         {
-            get { return _ReportItemName2; }
-            set { _ReportItemName2 = value;
-            RaisePropertyChanged("ReportItemName2");
+            get { return _BBXMMC1; }
+            set { _BBXMMC1 = value;
+            RaisePropertyChanged("BBXMMC1");
             }
         }
         /// <summary>
@@ -39,180 +39,180 @@ namespace Mibeto.KJPT.ClientEntity
         /// empty or non-numeric input is stored unchanged, and any arithmetic must be done by the
         /// caller.
         /// </summary>
-        private string _OutDomesticNonRelatedAmount;
-        public string OutDomesticNonRelatedAmount
+        private string _CRJNFGLJYJE;
+        public string CRJNFGLJYJE
         {
-            get { return _OutDomesticNonRelatedAmount; }
-            set { _OutDomesticNonRelatedAmount = value;
-            RaisePropertyChanged("OutDomesticNonRelatedAmount");
+            get { return _CRJNFGLJYJE; }
+            set { _CRJNFGLJYJE = value;
+            RaisePropertyChanged("CRJNFGLJYJE");
             }
         }
-        private string _OutDomesticRelatedAmount;
-        public string OutDomesticRelatedAmount
+        private string _CRJNGLJYJE;
+        public string CRJNGLJYJE
         {
-            get { return _OutDomesticRelatedAmount; }
-            set { _OutDomesticRelatedAmount = value;
-            RaisePropertyChanged("OutDomesticRelatedAmount");
+            get { return _CRJNGLJYJE; }
+            set { _CRJNGLJYJE = value;
+            RaisePropertyChanged("CRJNGLJYJE");
             }
         }
-        private string _OutForeignNonRelatedAmount;
-        public string OutForeignNonRelatedAmount
+        private string _CRJWFGLJYJE;
+        public string CRJWFGLJYJE
         {
-            get { return _OutForeignNonRelatedAmount; }
-            set { _OutForeignNonRelatedAmount = value;
-            RaisePropertyChanged("OutForeignNonRelatedAmount");
+            get { return _CRJWFGLJYJE; }
+            set { _CRJWFGLJYJE = value;
+            RaisePropertyChanged("CRJWFGLJYJE");
             }
         }
-        private string _OutForeignRelatedAmount;
-        public string OutForeignRelatedAmount
+        private string _CRJWGLJYJE;
+        public string CRJWGLJYJE
         {
-            get { return _OutForeignRelatedAmount; }
-            set { _OutForeignRelatedAmount = value;
-            RaisePropertyChanged("OutForeignRelatedAmount");
+            get { return _CRJWGLJYJE; }
+            set { _CRJWGLJYJE = value;
+            RaisePropertyChanged("CRJWGLJYJE");
             }
         }
         /// <summary>
-        /// OutTotalAmount is a plain stored value. It is never computed from the four Out amounts
+        /// CRZJYJE is a plain stored value. It is never computed from the four Out amounts
         /// here, so it stays as assigned until set again.
         /// </summary>
-        private string _OutTotalAmount;
-        public string OutTotalAmount
+        private string _CRZJYJE;
+        public string CRZJYJE
         {
-            get { return _OutTotalAmount; }
-            set { _OutTotalAmount = value;
-            RaisePropertyChanged("OutTotalAmount");
+            get { return _CRZJYJE; }
+            set { _CRZJYJE = value;
+            RaisePropertyChanged("CRZJYJE");
             }
         }
-        private string _CellCode;
-        public string CellCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _CellCode; }
-            set { _CellCode = value;
-            RaisePropertyChanged("CellCode");
+            get { return _CZWDBH; }
+            set { _CZWDBH = value;
+            RaisePropertyChanged("CZWDBH");
             }
         }
         /// <summary>
-        /// CellIndex is nullable. Null means no index was assigned, which callers must tell apart
+        /// CZWDXH is nullable. Null means no index was assigned, which callers must tell apart
         /// from index 0.
         /// </summary>
-        private int? _CellIndex;
-        public int? CellIndex
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get { return _CellIndex; }
+            get { return _CZWDXH; }
             // Assigning null still raises a change notice, the same as any other value.
-            set { _CellIndex = value;
-            RaisePropertyChanged("CellIndex");
+            set { _CZWDXH = value;
+            RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
         /// 更新人
         /// </summary>
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value;
-            RaisePropertyChanged("UpdatedBy");
+            get { return _GXR; }
+            set { _GXR = value;
+            RaisePropertyChanged("GXR");
             }
         }
         /// <summary>
         /// 更新时间
         /// </summary>
-        private string _UpdatedTime;
+        private string _GXSJ;
         /// <summary>
         /// The update time is held as text, so its format is whatever the caller supplies and no
         /// date parsing happens here.
         /// </summary>
-        public string UpdatedTime
+        public string GXSJ
         {
-            get { return _UpdatedTime; }
-            set { _UpdatedTime = value;
-            RaisePropertyChanged("UpdatedTime");
+            get { return _GXSJ; }
+            set { _GXSJ = value;
+            RaisePropertyChanged("GXSJ");
             }
         }
         /// <summary>
         /// 行次
         /// </summary>
-        private string _RowNo;
+        private string _HC;
         /// <summary>
         /// The row number is text. Sorting on it is by characters, so "10" comes before "2".
         /// </summary>
-        public string RowNo
+        public string HC
         {
-            get { return _RowNo; }
-            set { _RowNo = value;
-            RaisePropertyChanged("RowNo");
+            get { return _HC; }
+            set { _HC = value;
+            RaisePropertyChanged("HC");
             }
         }
         /// <summary>
         /// 收入境内非关联交易金额
         /// </summary>
-        private string _InDomesticNonRelatedAmount;
-        public string InDomesticNonRelatedAmount
+        private string _SRJNFGLJYJE;
+        public string SRJNFGLJYJE
         {
-            get { return _InDomesticNonRelatedAmount; }
-            set { _InDomesticNonRelatedAmount = value;
-            RaisePropertyChanged("InDomesticNonRelatedAmount");
+            get { return _SRJNFGLJYJE; }
+            set { _SRJNFGLJYJE = value;
+            RaisePropertyChanged("SRJNFGLJYJE");
             }
         }
         /// <summary>
         /// 收入境内关联交易金额
         /// </summary>
-        private string _InDomesticRelatedAmount;
-        public string InDomesticRelatedAmount
+        private string _SRJNGLJYJE;
+        public string SRJNGLJYJE
         {
-            get { return _InDomesticRelatedAmount; }
-            set { _InDomesticRelatedAmount = value;
-            RaisePropertyChanged("InDomesticRelatedAmount");
+            get { return _SRJNGLJYJE; }
+            set { _SRJNGLJYJE = value;
+            RaisePropertyChanged("SRJNGLJYJE");
             }
         }
         /// <summary>
         /// 收入境外非关联交易金额
         /// </summary>
-        private string _InForeignNonRelatedAmount;
-        public string InForeignNonRelatedAmount
+        private string _SRJWFGLJYJE;
+        public string SRJWFGLJYJE
         {
-            get { return _InForeignNonRelatedAmount; }
-            set { _InForeignNonRelatedAmount = value;
-            RaisePropertyChanged("InForeignNonRelatedAmount");
+            get { return _SRJWFGLJYJE; }
+            set { _SRJWFGLJYJE = value;
+            RaisePropertyChanged("SRJWFGLJYJE");
             }
         }
         /// <summary>
         /// 收入境外关联交易金额
         /// </summary>
-        private string _InForeignRelatedAmount;
-        public string InForeignRelatedAmount
+        private string _SRJWGLJYJE;
+        public string SRJWGLJYJE
         {
-            get { return _InForeignRelatedAmount; }
-            set { _InForeignRelatedAmount = value;
-            RaisePropertyChanged("InForeignRelatedAmount");
+            get { return _SRJWGLJYJE; }
+            set { _SRJWGLJYJE = value;
+            RaisePropertyChanged("SRJWGLJYJE");
             }
         }
         /// <summary>
         /// 收入总计
         /// </summary>
-        private string _InTotalAmount;
+        private string _SRZJYJE;
         /// <summary>
-        /// InTotalAmount is not derived from the four In amounts. For example, setting them to 1,
+        /// SRZJYJE is not derived from the four In amounts. For example, setting them to 1,
         /// 2, 3 and 4 leaves it unchanged rather than 10.
         /// </summary>
-        public string InTotalAmount
+        public string SRZJYJE
         {
-            get { return _InTotalAmount; }
-            set { _InTotalAmount = value;
-            RaisePropertyChanged("InTotalAmount");
+            get { return _SRZJYJE; }
+            set { _SRZJYJE = value;
+            RaisePropertyChanged("SRZJYJE");
             }
         }
-        private string _Subtotal;
+        private string _ZJ;
         /// <summary>
-        /// Subtotal is stored text like the other amounts. Nothing here keeps it in step with the
+        /// ZJ is stored text like the other amounts. Nothing here keeps it in step with the
         /// row amounts.
         /// </summary>
-        public string Subtotal
+        public string ZJ
         {
-            get { return _Subtotal; }
-            set { _Subtotal = value;
-            RaisePropertyChanged("Subtotal");
+            get { return _ZJ; }
+            set { _ZJ = value;
+            RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -6,85 +6,85 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_NDGLYWWL007BTEntity:BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             // The notice name must equal the property name, or bound screens stop updating.
-            set { _ReportItemCode = value;
-            RaisePropertyChanged("ReportItemCode");
+            set { _BBXMBM = value;
+            RaisePropertyChanged("BBXMBM");
             }
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value;
-            RaisePropertyChanged("ReportItemName");
+            get { return _BBXMMC; }
+            set { _BBXMMC = value;
+            RaisePropertyChanged("BBXMMC");
             }
         }
-        private string _CellCode;
-        public string CellCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _CellCode; }
-            set { _CellCode = value;
-            RaisePropertyChanged("CellCode");
+            get { return _CZWDBH; }
+            set { _CZWDBH = value;
+            RaisePropertyChanged("CZWDBH");
             }
         }
-        private int? _CellIndex;
+        private int? _CZWDXH;
         /// <summary>
-        /// A null CellIndex means unset, which is not the same as 0.
+        /// A null CZWDXH means unset, which is not the same as 0.
         /// </summary>
-        public int? CellIndex
+        public int? CZWDXH
         {
-            get { return _CellIndex; }
-            set { _CellIndex = value;
-            RaisePropertyChanged("CellIndex");
+            get { return _CZWDXH; }
+            set { _CZWDXH = value;
+            RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
         /// 更新人
         /// </summary>
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value;
-            RaisePropertyChanged("UpdatedBy");
+            get { return _GXR; }
+            set { _GXR = value;
+            RaisePropertyChanged("GXR");
             }
         }
         /// <summary>
         /// 更新时间
         /// </summary>
-        private string _UpdatedTime;
-        public string UpdatedTime
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedTime; }
-            set { _UpdatedTime = value;
-            RaisePropertyChanged("UpdatedTime");
+            get { return _GXSJ; }
+            set { _GXSJ = value;
+            RaisePropertyChanged("GXSJ");
             }
         }
         /// <summary>
         /// The equity ratio is free text. Nothing checks its range or percent format, so "0.5" and
         /// "50" are both stored as given.
         /// </summary>
-        private string _EnterpriseEquityRatio;
-        public string EnterpriseEquityRatio
+        private string _QYXTZDBL;
+        public string QYXTZDBL
         {
-            get { return _EnterpriseEquityRatio; }
-            set { _EnterpriseEquityRatio = value;
-            RaisePropertyChanged("EnterpriseEquityRatio");
+            get { return _QYXTZDBL; }
+            set { _QYXTZDBL = value;
+            RaisePropertyChanged("QYXTZDBL");
             }
         }
-        private string _Subtotal;
+        private string _ZJ;
         /// <summary>
-        /// Subtotal is stored as assigned and is never summed here.
+        /// ZJ is stored as assigned and is never summed here.
         /// </summary>
-        public string Subtotal
+        public string ZJ
         {
-            get { return _Subtotal; }
-            set { _Subtotal = value;
-            RaisePropertyChanged("Subtotal");
+            get { return _ZJ; }
+            set { _ZJ = value;
+            RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -6,234 +6,234 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_NDGLYWWL007MX1Entity:BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             // There is no equality check, so assigning the same value still raises a change
             // notice.
-            set { _ReportItemCode = value;
+            set { _BBXMBM = value;
             // The notice name must equal the property name, or bound screens miss the change.
-            RaisePropertyChanged("ReportItemCode");
+            RaisePropertyChanged("BBXMBM");
             }
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value;
-            RaisePropertyChanged("ReportItemName");
+            get { return _BBXMMC; }
+            set { _BBXMMC = value;
+            RaisePropertyChanged("BBXMMC");
             }
         }
         /// <summary>
         /// 备注
         /// </summary>
-        private string _Remark;
-        public string Remark
+        private string _BZ;
+        public string BZ
         {
-            get { return _Remark; }
-            set { _Remark = value;
-            RaisePropertyChanged("Remark");
+            get { return _BZ; }
+            set { _BZ = value;
+            RaisePropertyChanged("BZ");
             }
         }
-        private string _CellCode;
-        public string CellCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _CellCode; }
-            set { _CellCode = value;
-            RaisePropertyChanged("CellCode");
+            get { return _CZWDBH; }
+            set { _CZWDBH = value;
+            RaisePropertyChanged("CZWDBH");
             }
         }
-        private int? _CellIndex;
+        private int? _CZWDXH;
         /// <summary>
-        /// A null CellIndex means unset, which is not the same as 0.
+        /// A null CZWDXH means unset, which is not the same as 0.
         /// </summary>
-        public int? CellIndex
+        public int? CZWDXH
         {
-            get { return _CellIndex; }
-            set { _CellIndex = value;
-            RaisePropertyChanged("CellIndex");
+            get { return _CZWDXH; }
+            set { _CZWDXH = value;
+            RaisePropertyChanged("CZWDXH");
             }
         }
-        private string _Amount;
+        private string _DBF;
         /// <summary>
-        /// Amount is free text. Nothing validates or parses it, and null or empty input is stored
+        /// DBF is free text. Nothing validates or parses it, and null or empty input is stored
         /// as given.
         /// </summary>
-        public string Amount
+        public string DBF
         {
-            get { return _Amount; }
-            set { _Amount = value;
-            RaisePropertyChanged("Amount");
+            get { return _DBF; }
+            set { _DBF = value;
+            RaisePropertyChanged("DBF");
             }
         }
-        private string _AmountRatio;
+        private string _DBFL;
         /// <summary>
-        /// AmountRatio is not computed from Amount. It keeps whatever value was last assigned.
+        /// DBFL is not computed from DBF. It keeps whatever value was last assigned.
         /// </summary>
-        public string AmountRatio
+        public string DBFL
         {
-            get { return _AmountRatio; }
-            set { _AmountRatio = value;
-            RaisePropertyChanged("AmountRatio");
+            get { return _DBFL; }
+            set { _DBFL = value;
+            RaisePropertyChanged("DBFL");
             }
         }
-        private string _CounterpartyName;
-        public string CounterpartyName
+        private string _DBFMC;
+        public string DBFMC
         {
-            get { return _CounterpartyName; }
-            set { _CounterpartyName = value;
-            RaisePropertyChanged("CounterpartyName");
+            get { return _DBFMC; }
+            set { _DBFMC = value;
+            RaisePropertyChanged("DBFMC");
             }
         }
-        private string _CurrentBalance;
-        public string CurrentBalance
+        private string _DQRZ;
+        public string DQRZ
         {
-            get { return _CurrentBalance; }
-            set { _CurrentBalance = value;
-            RaisePropertyChanged("CurrentBalance");
+            get { return _DQRZ; }
+            set { _DQRZ = value;
+            RaisePropertyChanged("DQRZ");
             }
         }
         /// <summary>
         /// 国家地区
         /// </summary>
-        private string _CountryRegion;
-        public string CountryRegion
+        private string _GJDQ;
+        public string GJDQ
         {
-            get { return _CountryRegion; }
-            set { _CountryRegion = value;
-            RaisePropertyChanged("CountryRegion");
+            get { return _GJDQ; }
+            set { _GJDQ = value;
+            RaisePropertyChanged("GJDQ");
             }
         }
         /// <summary>
         /// 更新人
         /// </summary>
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value;
-            RaisePropertyChanged("UpdatedBy");
+            get { return _GXR; }
+            set { _GXR = value;
+            RaisePropertyChanged("GXR");
             }
         }
         /// <summary>
         /// 更新时间
         /// </summary>
-        private string _UpdatedTime;
-        public string UpdatedTime
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedTime; }
-            set { _UpdatedTime = value;
-            RaisePropertyChanged("UpdatedTime");
+            get { return _GXSJ; }
+            set { _GXSJ = value;
+            RaisePropertyChanged("GXSJ");
             }
         }
         /// <summary>
         /// 行次
         /// </summary>
-        private string _RowNo;
-        public string RowNo
+        private string _HC;
+        public string HC
         {
-            get { return _RowNo; }
-            set { _RowNo = value;
-            RaisePropertyChanged("RowNo");
+            get { return _HC; }
+            set { _HC = value;
+            RaisePropertyChanged("HC");
             }
         }
         /// <summary>
         /// 境外关联方名称
         /// </summary>
-        private string _OverseasRelatedName;
-        public string OverseasRelatedName
+        private string _JWGLFMC;
+        public string JWGLFMC
         {
-            get { return _OverseasRelatedName; }
-            set { _OverseasRelatedName = value;
-            RaisePropertyChanged("OverseasRelatedName");
+            get { return _JWGLFMC; }
+            set { _JWGLFMC = value;
+            RaisePropertyChanged("JWGLFMC");
             }
         }
-        private string _InterestRate;
+        private string _LL;
         /// <summary>
         /// The rate is text with no fixed scale. Whether "5" or "0.05" is given is up to the
         /// caller.
         /// </summary>
-        public string InterestRate
+        public string LL
         {
-            get { return _InterestRate; }
-            set { _InterestRate = value;
-            RaisePropertyChanged("InterestRate");
+            get { return _LL; }
+            set { _LL = value;
+            RaisePropertyChanged("LL");
             }
         }
         /// <summary>
         /// 融出金额
         /// </summary>
-        private string _LendAmount;
-        public string LendAmount
+        private string _RCJE;
+        public string RCJE
         {
-            get { return _LendAmount; }
-            set { _LendAmount = value;
-            RaisePropertyChanged("LendAmount");
+            get { return _RCJE; }
+            set { _RCJE = value;
+            RaisePropertyChanged("RCJE");
             }
         }
         /// <summary>
         /// 融入金额
         /// </summary>
-        private string _BorrowAmount;
-        public string BorrowAmount
+        private string _RRJE;
+        public string RRJE
         {
-            get { return _BorrowAmount; }
-            set { _BorrowAmount = value;
-            RaisePropertyChanged("BorrowAmount");
+            get { return _RRJE; }
+            set { _RRJE = value;
+            RaisePropertyChanged("RRJE");
             }
         }
-        private string _FinancingStartDate;
+        private string _RZQZSJ_Q;
         /// <summary>
         /// Start and end dates are independent text values. Nothing checks that the start date
         /// comes before the end date.
         /// </summary>
-        public string FinancingStartDate
+        public string RZQZSJ_Q
         {
-            get { return _FinancingStartDate; }
-            set { _FinancingStartDate = value;
-            RaisePropertyChanged("FinancingStartDate");
+            get { return _RZQZSJ_Q; }
+            set { _RZQZSJ_Q = value;
+            RaisePropertyChanged("RZQZSJ_Q");
             }
         }
-        private string _FinancingEndDate;
-        public string FinancingEndDate
+        private string _RZQZSJ_Z;
+        public string RZQZSJ_Z
         {
-            get { return _FinancingEndDate; }
-            set { _FinancingEndDate = value;
-            RaisePropertyChanged("FinancingEndDate");
+            get { return _RZQZSJ_Z; }
+            set { _RZQZSJ_Z = value;
+            RaisePropertyChanged("RZQZSJ_Z");
             }
         }
         /// <summary>
         /// 计提利息收入
         /// </summary>
-        private string _AccruedInterestIncome;
-        public string AccruedInterestIncome
+        private string _YJLXSR;
+        public string YJLXSR
         {
-            get { return _AccruedInterestIncome; }
-            set { _AccruedInterestIncome = value;
-            RaisePropertyChanged("AccruedInterestIncome");
+            get { return _YJLXSR; }
+            set { _YJLXSR = value;
+            RaisePropertyChanged("YJLXSR");
             }
         }
         /// <summary>
         /// 计提利息支出
         /// </summary>
-        private string _AccruedInterestExpense;
-        public string AccruedInterestExpense
+        private string _YJLXZC;
+        public string YJLXZC
         {
-            get { return _AccruedInterestExpense; }
-            set { _AccruedInterestExpense = value;
-            RaisePropertyChanged("AccruedInterestExpense");
+            get { return _YJLXZC; }
+            set { _YJLXZC = value;
+            RaisePropertyChanged("YJLXZC");
             }
         }
-        private string _Subtotal;
+        private string _ZJ;
         /// <summary>
-        /// Subtotal is stored as assigned and does not sum the row amounts.
+        /// ZJ is stored as assigned and does not sum the row amounts.
         /// </summary>
-        public string Subtotal
+        public string ZJ
         {
-            get { return _Subtotal; }
-            set { _Subtotal = value;
-            RaisePropertyChanged("Subtotal");
+            get { return _ZJ; }
+            set { _ZJ = value;
+            RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -6,180 +6,180 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_NDGLYWWL008BTEntity:BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value;
+            get { return _BBXMBM; }
+            set { _BBXMBM = value;
             // The notice name must equal the property name, or bound screens miss the change.
-            RaisePropertyChanged("ReportItemCode");
+            RaisePropertyChanged("BBXMBM");
             }
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value;
-            RaisePropertyChanged("ReportItemName");
+            get { return _BBXMMC; }
+            set { _BBXMMC = value;
+            RaisePropertyChanged("BBXMMC");
             }
         }
-        private string _EstablishedDate;
+        private string _BTZWGQYCLSJ;
         /// <summary>
         /// The established date is text, and no format or range is enforced here.
         /// </summary>
-        public string EstablishedDate
+        public string BTZWGQYCLSJ
         {
-            get { return _EstablishedDate; }
-            set { _EstablishedDate = value;
-            RaisePropertyChanged("EstablishedDate");
+            get { return _BTZWGQYCLSJ; }
+            set { _BTZWGQYCLSJ = value;
+            RaisePropertyChanged("BTZWGQYCLSJ");
             }
         }
-        private string _LegalRepresentative;
-        public string LegalRepresentative
+        private string _BTZWGQYFDDBR;
+        public string BTZWGQYFDDBR
         {
-            get { return _LegalRepresentative; }
-            set { _LegalRepresentative = value;
-            RaisePropertyChanged("LegalRepresentative");
+            get { return _BTZWGQYFDDBR; }
+            set { _BTZWGQYFDDBR = value;
+            RaisePropertyChanged("BTZWGQYFDDBR");
             }
         }
-        private string _LegalRepAddress;
-        public string LegalRepAddress
+        private string _BTZWGQYFDDBRJZDZ;
+        public string BTZWGQYFDDBRJZDZ
         {
-            get { return _LegalRepAddress; }
-            set { _LegalRepAddress = value;
-            RaisePropertyChanged("LegalRepAddress");
+            get { return _BTZWGQYFDDBRJZDZ; }
+            set { _BTZWGQYFDDBRJZDZ = value;
+            RaisePropertyChanged("BTZWGQYFDDBRJZDZ");
             }
         }
-        private string _ResidentCurrency;
-        public string ResidentCurrency
+        private string _BTZWGQYJZBWHB;
+        public string BTZWGQYJZBWHB
         {
-            get { return _ResidentCurrency; }
-            set { _ResidentCurrency = value;
-            RaisePropertyChanged("ResidentCurrency");
+            get { return _BTZWGQYJZBWHB; }
+            set { _BTZWGQYJZBWHB = value;
+            RaisePropertyChanged("BTZWGQYJZBWHB");
             }
         }
-        private string _TaxYearStart;
+        private string _BTZWGQYNSNDQ;
         /// <summary>
         /// The tax year start and end are separate text values. Nothing checks their order, or that
         /// they span one year.
         /// </summary>
-        public string TaxYearStart
+        public string BTZWGQYNSNDQ
         {
-            get { return _TaxYearStart; }
-            set { _TaxYearStart = value;
-            RaisePropertyChanged("TaxYearStart");
+            get { return _BTZWGQYNSNDQ; }
+            set { _BTZWGQYNSNDQ = value;
+            RaisePropertyChanged("BTZWGQYNSNDQ");
             }
         }
-        private string _TaxYearEnd;
-        public string TaxYearEnd
+        private string _BTZWGQYNSNDZ;
+        public string BTZWGQYNSNDZ
         {
-            get { return _TaxYearEnd; }
-            set { _TaxYearEnd = value;
-            RaisePropertyChanged("TaxYearEnd");
+            get { return _BTZWGQYNSNDZ; }
+            set { _BTZWGQYNSNDZ = value;
+            RaisePropertyChanged("BTZWGQYNSNDZ");
             }
         }
-        private string _TaxpayerId;
+        private string _BTZWGQYNSRSBH;
         /// <summary>
         /// The taxpayer id is stored as given, with no length or character check.
         /// </summary>
-        public string TaxpayerId
+        public string BTZWGQYNSRSBH
         {
-            get { return _TaxpayerId; }
-            set { _TaxpayerId = value;
-            RaisePropertyChanged("TaxpayerId");
+            get { return _BTZWGQYNSRSBH; }
+            set { _BTZWGQYNSRSBH = value;
+            RaisePropertyChanged("BTZWGQYNSRSBH");
             }
         }
-        private string _CompanyName;
-        public string CompanyName
+        private string _BTZWGQYQYMC;
+        public string BTZWGQYQYMC
         {
-            get { return _CompanyName; }
-            set { _CompanyName = value;
-            RaisePropertyChanged("CompanyName");
+            get { return _BTZWGQYQYMC; }
+            set { _BTZWGQYQYMC = value;
+            RaisePropertyChanged("BTZWGQYQYMC");
             }
         }
-        private string _RmbExchangeRate;
+        private string _BTZWGQYRMBHL;
         /// <summary>
         /// The exchange rate is text and is never applied to any amount here. Converting amounts
         /// with it is left to the caller.
         /// </summary>
-        public string RmbExchangeRate
+        public string BTZWGQYRMBHL
         {
-            get { return _RmbExchangeRate; }
-            set { _RmbExchangeRate = value;
-            RaisePropertyChanged("RmbExchangeRate");
+            get { return _BTZWGQYRMBHL; }
+            set { _BTZWGQYRMBHL = value;
+            RaisePropertyChanged("BTZWGQYRMBHL");
             }
         }
-        private string _RegisteredAddress;
-        public string RegisteredAddress
+        private string _BTZWGQYZCDZ;
+        public string BTZWGQYZCDZ
         {
-            get { return _RegisteredAddress; }
-            set { _RegisteredAddress = value;
-            RaisePropertyChanged("RegisteredAddress");
+            get { return _BTZWGQYZCDZ; }
+            set { _BTZWGQYZCDZ = value;
+            RaisePropertyChanged("BTZWGQYZCDZ");
             }
         }
-        private string _MainBusinessAddress;
-        public string MainBusinessAddress
+        private string _BTZWGQYZYJYDZ;
+        public string BTZWGQYZYJYDZ
         {
-            get { return _MainBusinessAddress; }
-            set { _MainBusinessAddress = value;
-            RaisePropertyChanged("MainBusinessAddress");
+            get { return _BTZWGQYZYJYDZ; }
+            set { _BTZWGQYZYJYDZ = value;
+            RaisePropertyChanged("BTZWGQYZYJYDZ");
             }
         }
-        private string _MainBusinessScope;
-        public string MainBusinessScope
+        private string _BTZWGQYZYYWFW;
+        public string BTZWGQYZYYWFW
         {
-            get { return _MainBusinessScope; }
-            set { _MainBusinessScope = value;
-            RaisePropertyChanged("MainBusinessScope");
+            get { return _BTZWGQYZYYWFW; }
+            set { _BTZWGQYZYYWFW = value;
+            RaisePropertyChanged("BTZWGQYZYYWFW");
             }
         }
-        private string _CellCode;
-        public string CellCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _CellCode; }
-            set { _CellCode = value;
-            RaisePropertyChanged("CellCode");
+            get { return _CZWDBH; }
+            set { _CZWDBH = value;
+            RaisePropertyChanged("CZWDBH");
             }
         }
-        private int? _CellIndex;
+        private int? _CZWDXH;
         /// <summary>
-        /// A null CellIndex means unset, which is not the same as 0.
+        /// A null CZWDXH means unset, which is not the same as 0.
         /// </summary>
-        public int? CellIndex
+        public int? CZWDXH
         {
-            get { return _CellIndex; }
-            set { _CellIndex = value;
-            RaisePropertyChanged("CellIndex");
+            get { return _CZWDXH; }
+            set { _CZWDXH = value;
+            RaisePropertyChanged("CZWDXH");
             }
         }
-        private string _ShareholdingCountry;
-        public string ShareholdingCountry
+        private string _FDSLGJ;
+        public string FDSLGJ
         {
-            get { return _ShareholdingCountry; }
-            set { _ShareholdingCountry = value;
-            RaisePropertyChanged("ShareholdingCountry");
+            get { return _FDSLGJ; }
+            set { _FDSLGJ = value;
+            RaisePropertyChanged("FDSLGJ");
             }
         }
         /// <summary>
         /// 更新人
         /// </summary>
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value;
-            RaisePropertyChanged("UpdatedBy");
+            get { return _GXR; }
+            set { _GXR = value;
+            RaisePropertyChanged("GXR");
             }
         }
         /// <summary>
         /// 更新时间
         /// </summary>
-        private string _UpdatedTime;
-        public string UpdatedTime
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedTime; }
-            set { _UpdatedTime = value;
-            RaisePropertyChanged("UpdatedTime");
+            get { return _GXSJ; }
+            set { _GXSJ = value;
+            RaisePropertyChanged("GXSJ");
             }
         }
         private string _IsPrepared;
@@ -197,49 +197,49 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 企业基本信息法定代表人
         /// </summary>
-        private string _BasicInfoLegalRepresentative;
+        private string _QYJBXXFDDBR;
         /// <summary>
-        /// The BasicInfo fields are kept apart from LegalRepresentative, TaxpayerId, CompanyName
-        /// and RegisteredAddress. Setting one member of a pair never updates the other.
+        /// The BasicInfo fields are kept apart from BTZWGQYFDDBR, BTZWGQYNSRSBH, BTZWGQYQYMC
+        /// and BTZWGQYZCDZ. Setting one member of a pair never updates the other.
         /// </summary>
-        public string BasicInfoLegalRepresentative
+        public string QYJBXXFDDBR
         {
-            get { return _BasicInfoLegalRepresentative; }
-            set { _BasicInfoLegalRepresentative = value;
-            RaisePropertyChanged("BasicInfoLegalRepresentative");
+            get { return _QYJBXXFDDBR; }
+            set { _QYJBXXFDDBR = value;
+            RaisePropertyChanged("QYJBXXFDDBR");
             }
         }
         /// <summary>
         /// 企业基本信息纳税人识别号
         /// </summary>
-        private string _BasicInfoTaxpayerId;
-        public string BasicInfoTaxpayerId
+        private string _QYJBXXNSRSBH;
+        public string QYJBXXNSRSBH
         {
-            get { return _BasicInfoTaxpayerId; }
-            set { _BasicInfoTaxpayerId = value;
-            RaisePropertyChanged("BasicInfoTaxpayerId");
+            get { return _QYJBXXNSRSBH; }
+            set { _QYJBXXNSRSBH = value;
+            RaisePropertyChanged("QYJBXXNSRSBH");
             }
         }
         /// <summary>
         /// 企业基本信息企业名称
         /// </summary>
-        private string _BasicInfoCompanyName;
-        public string BasicInfoCompanyName
+        private string _QYJBXXQYMC;
+        public string QYJBXXQYMC
         {
-            get { return _BasicInfoCompanyName; }
-            set { _BasicInfoCompanyName = value;
-            RaisePropertyChanged("BasicInfoCompanyName");
+            get { return _QYJBXXQYMC; }
+            set { _QYJBXXQYMC = value;
+            RaisePropertyChanged("QYJBXXQYMC");
             }
         }
         /// <summary>
         /// 企业基本信息注册地址
         /// </summary>
-        private string _BasicInfoRegisteredAddress;
-        public string BasicInfoRegisteredAddress
+        private string _QYJBXXZCDZ;
+        public string QYJBXXZCDZ
         {
-            get { return _BasicInfoRegisteredAddress; }
-            set { _BasicInfoRegisteredAddress = value;
-            RaisePropertyChanged("BasicInfoRegisteredAddress");
+            get { return _QYJBXXZCDZ; }
+            set { _QYJBXXZCDZ = value;
+            RaisePropertyChanged("QYJBXXZCDZ");
             }
         }
         private string _IsResidentTaxCountryDeclared;
@@ -253,26 +253,26 @@ namespace Mibeto.KJPT.ClientEntity
             RaisePropertyChanged("IsResidentTaxCountryDeclared");
             }
         }
-        private string _AnnualProfitReportFlag;
+        private string _LRSFBG;
         /// <summary>
         /// This is a text flag with no fixed set of values enforced here.
         /// </summary>
-        public string AnnualProfitReportFlag
+        public string LRSFBG
         {
-            get { return _AnnualProfitReportFlag; }
-            set { _AnnualProfitReportFlag = value;
-            RaisePropertyChanged("AnnualProfitReportFlag");
+            get { return _LRSFBG; }
+            set { _LRSFBG = value;
+            RaisePropertyChanged("LRSFBG");
             }
         }
-        private string _Subtotal;
+        private string _ZJ;
         /// <summary>
-        /// Subtotal is stored as assigned, and nothing here computes it.
+        /// ZJ is stored as assigned, and nothing here computes it.
         /// </summary>
-        public string Subtotal
+        public string ZJ
         {
-            get { return _Subtotal; }
-            set { _Subtotal = value;
-            RaisePropertyChanged("Subtotal");
+            get { return _ZJ; }
+            set { _ZJ = value;
+            RaisePropertyChanged("ZJ");
             }
         }
     }

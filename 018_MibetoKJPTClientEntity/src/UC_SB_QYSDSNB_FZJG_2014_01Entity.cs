@@ -9,65 +9,65 @@ namespace Mibeto.KJPT.ClientEntity
     public class UC_SB_QYSDSNB_FZJG_2014_01Entity : BaseEntity
     {
         #region 字段 私有变量
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private string _CellCode;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private string _CZWDBH;
         /// <summary>
-        /// CellSerial is int?, so null means no serial and is distinct from 0. Ordering by it must
+        /// CZWDXH is int?, so null means no serial and is distinct from 0. Ordering by it must
         /// decide where nulls go.
         /// </summary>
-        private int? _CellSerial;
+        private int? _CZWDXH;
         /// <summary>
-        /// BranchApportionedTax, PayableIncomeTax, HeadOfficePaidTax and HeadOfficeApportionedTax
+        /// FZJGFTSDSE, YNSDSE, ZJGCZJZFPSDSE and ZJGFTSDSE
         /// are unparsed text. Totals across them must parse each one and handle empty input.
         /// </summary>
-        private string _BranchApportionedTax;
-        private string _PayableIncomeTax;
-        private string _RowKey;
-        private string _HeadOfficePaidTax;
-        private string _HeadOfficeApportionedTax;
-        private string _HeadOfficeName;
-        private string _HeadOfficeTaxId;
+        private string _FZJGFTSDSE;
+        private string _YNSDSE;
+        private string _ZJ;
+        private string _ZJGCZJZFPSDSE;
+        private string _ZJGFTSDSE;
+        private string _ZJGMC;
+        private string _ZJGNSRSBH;
         #endregion
 
         #region 模型
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return _ReportItemCode;
+                return _BBXMBM;
             }
             set
             {
-                _ReportItemCode = value;
+                _BBXMBM = value;
                 // Raised on every set, with a literal that must match the property name.
-                base.RaisePropertyChanged("ReportItemCode");
+                base.RaisePropertyChanged("BBXMBM");
             }
         }
 
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return _ReportItemName;
+                return _BBXMMC;
             }
             set
             {
-                _ReportItemName = value;
-                base.RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                base.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string CellCode
+        public string CZWDBH
         {
             get
             {
-                return _CellCode;
+                return _CZWDBH;
             }
             set
             {
-                _CellCode = value;
-                base.RaisePropertyChanged("CellCode");
+                _CZWDBH = value;
+                base.RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -75,111 +75,111 @@ namespace Mibeto.KJPT.ClientEntity
         /// Reading .Value while it is null throws InvalidOperationException. Use HasValue or
         /// GetValueOrDefault.
         /// </summary>
-        public int? CellSerial
+        public int? CZWDXH
         {
             get
             {
-                return _CellSerial;
+                return _CZWDXH;
             }
             set
             {
-                _CellSerial = value;
-                base.RaisePropertyChanged("CellSerial");
+                _CZWDXH = value;
+                base.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string BranchApportionedTax
+        public string FZJGFTSDSE
         {
             get
             {
-                return _BranchApportionedTax;
+                return _FZJGFTSDSE;
             }
             set
             {
-                _BranchApportionedTax = value;
+                _FZJGFTSDSE = value;
                 // Stored exactly as entered. Values such as "1,000" or "" are not normalised here.
-                base.RaisePropertyChanged("BranchApportionedTax");
+                base.RaisePropertyChanged("FZJGFTSDSE");
             }
         }
 
-        public string PayableIncomeTax
+        public string YNSDSE
         {
             get
             {
-                return _PayableIncomeTax;
+                return _YNSDSE;
             }
             set
             {
-                _PayableIncomeTax = value;
-                base.RaisePropertyChanged("PayableIncomeTax");
+                _YNSDSE = value;
+                base.RaisePropertyChanged("YNSDSE");
             }
         }
 
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return _RowKey;
+                return _ZJ;
             }
             set
             {
-                _RowKey = value;
-                base.RaisePropertyChanged("RowKey");
+                _ZJ = value;
+                base.RaisePropertyChanged("ZJ");
             }
         }
 
-        public string HeadOfficePaidTax
+        public string ZJGCZJZFPSDSE
         {
             get
             {
-                return _HeadOfficePaidTax;
+                return _ZJGCZJZFPSDSE;
             }
             set
             {
-                _HeadOfficePaidTax = value;
-                base.RaisePropertyChanged("HeadOfficePaidTax");
+                _ZJGCZJZFPSDSE = value;
+                base.RaisePropertyChanged("ZJGCZJZFPSDSE");
             }
         }
 
-        public string HeadOfficeApportionedTax
+        public string ZJGFTSDSE
         {
             get
             {
-                return _HeadOfficeApportionedTax;
+                return _ZJGFTSDSE;
             }
             set
             {
-                _HeadOfficeApportionedTax = value;
-                base.RaisePropertyChanged("HeadOfficeApportionedTax");
+                _ZJGFTSDSE = value;
+                base.RaisePropertyChanged("ZJGFTSDSE");
             }
         }
 
-        public string HeadOfficeName
+        public string ZJGMC
         {
             get
             {
-                return _HeadOfficeName;
+                return _ZJGMC;
             }
             set
             {
-                _HeadOfficeName = value;
-                base.RaisePropertyChanged("HeadOfficeName");
+                _ZJGMC = value;
+                base.RaisePropertyChanged("ZJGMC");
             }
         }
 
         /// <summary>
-        /// HeadOfficeTaxId is text with no format check, and leading zeros are kept.
+        /// ZJGNSRSBH is text with no format check, and leading zeros are kept.
         /// </summary>
-        public string HeadOfficeTaxId
+        public string ZJGNSRSBH
         {
             get
             {
-                return _HeadOfficeTaxId;
+                return _ZJGNSRSBH;
             }
             set
             {
-                _HeadOfficeTaxId = value;
-                base.RaisePropertyChanged("HeadOfficeTaxId");
+                _ZJGNSRSBH = value;
+                base.RaisePropertyChanged("ZJGNSRSBH");
             }
         }
         #endregion

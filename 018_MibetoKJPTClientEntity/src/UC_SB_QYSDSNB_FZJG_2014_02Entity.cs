@@ -9,90 +9,90 @@ namespace Mibeto.KJPT.ClientEntity
     public class UC_SB_QYSDSNB_FZJG_2014_02Entity : BaseEntity
     {
         #region 字段 私有变量
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private string _CellCode;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private string _CZWDBH;
         /// <summary>
-        /// CellSerial is nullable. Sorting or matching on it needs an explicit rule for null.
+        /// CZWDXH is nullable. Sorting or matching on it needs an explicit rule for null.
         /// </summary>
-        private int? _CellSerial;
+        private int? _CZWDXH;
         /// <summary>
-        /// ApportionRatio is a string, so nothing here enforces a 0 to 1 range or a percent format.
+        /// FPBL is a string, so nothing here enforces a 0 to 1 range or a percent format.
         /// Parse it before any arithmetic.
         /// </summary>
-        private string _ApportionRatio;
+        private string _FPBL;
         /// <summary>
-        /// ApportionedTax is not derived from ApportionRatio in this class. Setting one leaves the
+        /// FPSDSE is not derived from FPBL in this class. Setting one leaves the
         /// other unchanged and raises no notification for it.
         /// </summary>
-        private string _ApportionedTax;
-        private string _BranchName;
-        private string _BranchTaxId;
+        private string _FPSDSE;
+        private string _FZJGMC;
+        private string _FZJGNSRSBH;
         /// <summary>
-        /// OperatingRevenue and TotalAssets are unparsed text. Empty or non-numeric values are
+        /// YYSR and ZCZE are unparsed text. Empty or non-numeric values are
         /// accepted.
         /// </summary>
-        private string _OperatingRevenue;
-        private string _TotalAssets;
+        private string _YYSR;
+        private string _ZCZE;
         /// <summary>
-        /// LimitPeriod is free text, with no date or period parsing here.
+        /// ZGXQ is free text, with no date or period parsing here.
         /// </summary>
-        private string _LimitPeriod;
-        private string _RowKey;
-        private string _TaxReliefBasis;
-        private string _TaxReliefAmount;
+        private string _ZGXQ;
+        private string _ZJ;
+        private string _XXDFJMFD;
+        private string _XXDFJMJE;
         #endregion
 
         #region 模型
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return _ReportItemCode;
+                return _BBXMBM;
             }
             set
             {
-                _ReportItemCode = value;
-                base.RaisePropertyChanged("ReportItemCode");
+                _BBXMBM = value;
+                base.RaisePropertyChanged("BBXMBM");
             }
         }
 
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return _ReportItemName;
+                return _BBXMMC;
             }
             set
             {
-                _ReportItemName = value;
-                base.RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                base.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string CellCode
+        public string CZWDBH
         {
             get
             {
-                return _CellCode;
+                return _CZWDBH;
             }
             set
             {
-                _CellCode = value;
-                base.RaisePropertyChanged("CellCode");
+                _CZWDBH = value;
+                base.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public int? CellSerial
+        public int? CZWDXH
         {
             get
             {
-                return _CellSerial;
+                return _CZWDXH;
             }
             set
             {
-                _CellSerial = value;
-                base.RaisePropertyChanged("CellSerial");
+                _CZWDXH = value;
+                base.RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -100,138 +100,138 @@ namespace Mibeto.KJPT.ClientEntity
         /// The stored ratio may be written either as "0.25" or as "25". Consumers must agree on one
         /// form, because this class does not convert it.
         /// </summary>
-        public string ApportionRatio
+        public string FPBL
         {
             get
             {
-                return _ApportionRatio;
+                return _FPBL;
             }
             set
             {
-                _ApportionRatio = value;
+                _FPBL = value;
                 // The literal must equal the property name, or the bound cell stays stale.
-                base.RaisePropertyChanged("ApportionRatio");
+                base.RaisePropertyChanged("FPBL");
             }
         }
 
-        public string ApportionedTax
+        public string FPSDSE
         {
             get
             {
-                return _ApportionedTax;
+                return _FPSDSE;
             }
             set
             {
-                _ApportionedTax = value;
-                base.RaisePropertyChanged("ApportionedTax");
+                _FPSDSE = value;
+                base.RaisePropertyChanged("FPSDSE");
             }
         }
 
-        public string BranchName
+        public string FZJGMC
         {
             get
             {
-                return _BranchName;
+                return _FZJGMC;
             }
             set
             {
-                _BranchName = value;
-                base.RaisePropertyChanged("BranchName");
+                _FZJGMC = value;
+                base.RaisePropertyChanged("FZJGMC");
             }
         }
 
-        public string BranchTaxId
+        public string FZJGNSRSBH
         {
             get
             {
-                return _BranchTaxId;
+                return _FZJGNSRSBH;
             }
             set
             {
-                _BranchTaxId = value;
-                base.RaisePropertyChanged("BranchTaxId");
+                _FZJGNSRSBH = value;
+                base.RaisePropertyChanged("FZJGNSRSBH");
             }
         }
 
-        public string OperatingRevenue
+        public string YYSR
         {
             get
             {
-                return _OperatingRevenue;
+                return _YYSR;
             }
             set
             {
-                _OperatingRevenue = value;
-                base.RaisePropertyChanged("OperatingRevenue");
+                _YYSR = value;
+                base.RaisePropertyChanged("YYSR");
             }
         }
 
-        public string TotalAssets
+        public string ZCZE
         {
             get
             {
-                return _TotalAssets;
+                return _ZCZE;
             }
             set
             {
-                _TotalAssets = value;
-                base.RaisePropertyChanged("TotalAssets");
+                _ZCZE = value;
+                base.RaisePropertyChanged("ZCZE");
             }
         }
 
-        public string LimitPeriod
+        public string ZGXQ
         {
             get
             {
-                return _LimitPeriod;
+                return _ZGXQ;
             }
             set
             {
-                _LimitPeriod = value;
-                base.RaisePropertyChanged("LimitPeriod");
+                _ZGXQ = value;
+                base.RaisePropertyChanged("ZGXQ");
             }
         }
 
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return _RowKey;
+                return _ZJ;
             }
             set
             {
-                _RowKey = value;
-                base.RaisePropertyChanged("RowKey");
+                _ZJ = value;
+                base.RaisePropertyChanged("ZJ");
             }
         }
 
-        public string TaxReliefBasis
+        public string XXDFJMFD
         {
             get
             {
-                return _TaxReliefBasis;
+                return _XXDFJMFD;
             }
             set
             {
-                _TaxReliefBasis = value;
-                base.RaisePropertyChanged("TaxReliefBasis");
+                _XXDFJMFD = value;
+                base.RaisePropertyChanged("XXDFJMFD");
             }
         }
 
         /// <summary>
-        /// TaxReliefAmount is stored independently of TaxReliefBasis. Neither is checked against
+        /// XXDFJMJE is stored independently of XXDFJMFD. Neither is checked against
         /// the other.
         /// </summary>
-        public string TaxReliefAmount
+        public string XXDFJMJE
         {
             get
             {
-                return _TaxReliefAmount;
+                return _XXDFJMJE;
             }
             set
             {
-                _TaxReliefAmount = value;
-                base.RaisePropertyChanged("TaxReliefAmount");
+                _XXDFJMJE = value;
+                base.RaisePropertyChanged("XXDFJMJE");
             }
         }
         #endregion

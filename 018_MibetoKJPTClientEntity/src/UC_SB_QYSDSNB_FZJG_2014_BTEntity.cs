@@ -9,177 +9,177 @@ namespace Mibeto.KJPT.ClientEntity
     public class UC_SB_QYSDSNB_FZJG_2014_BTEntity : BaseEntity
     {
         #region 字段 私有变量
-        private string _CellCode;
-        private string _ApplicationIndicatorKey;
-        private string _Updater;
+        private string _CZWDBH;
+        private string _F_SQZB_ZJ;
+        private string _GXR;
         /// <summary>
-        /// UpdateTime is text, so comparing two values compares characters, not moments in time.
+        /// GXSJ is text, so comparing two values compares characters, not moments in time.
         /// </summary>
-        private string _UpdateTime;
-        private string _EnterpriseName;
-        private string _EnterpriseTaxId;
+        private string _GXSJ;
+        private string _QYMC;
+        private string _QYSH;
         /// <summary>
-        /// PeriodStartDate and PeriodEndDate are separate strings. Nothing here ensures that the
+        /// SSKSRQ and SSJSRQ are separate strings. Nothing here ensures that the
         /// start comes before the end.
         /// </summary>
-        private string _PeriodEndDate;
-        private string _PeriodStartDate;
-        private string _FilingDate;
+        private string _SSJSRQ;
+        private string _SSKSRQ;
+        private string _TBRQ;
         /// <summary>
-        /// FilingStatus is free text with no fixed set of allowed values enforced here.
+        /// TBZT is free text with no fixed set of allowed values enforced here.
         /// </summary>
-        private string _FilingStatus;
-        private string _HeadOfficeName;
+        private string _TBZT;
+        private string _ZJGMC;
         #endregion
 
         #region 模型
-        public string CellCode
+        public string CZWDBH
         {
             get
             {
-                return _CellCode;
+                return _CZWDBH;
             }
             set
             {
-                _CellCode = value;
+                _CZWDBH = value;
                 // Raised on every set. Each literal must match its property name.
-                base.RaisePropertyChanged("CellCode");
+                base.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public string ApplicationIndicatorKey
+        public string F_SQZB_ZJ
         {
             get
             {
-                return _ApplicationIndicatorKey;
+                return _F_SQZB_ZJ;
             }
             set
             {
-                _ApplicationIndicatorKey = value;
-                base.RaisePropertyChanged("ApplicationIndicatorKey");
+                _F_SQZB_ZJ = value;
+                base.RaisePropertyChanged("F_SQZB_ZJ");
             }
         }
 
-        public string Updater
+        public string GXR
         {
             get
             {
-                return _Updater;
+                return _GXR;
             }
             set
             {
-                _Updater = value;
-                base.RaisePropertyChanged("Updater");
+                _GXR = value;
+                base.RaisePropertyChanged("GXR");
             }
         }
 
-        public string UpdateTime
+        public string GXSJ
         {
             get
             {
-                return _UpdateTime;
+                return _GXSJ;
             }
             set
             {
-                _UpdateTime = value;
-                base.RaisePropertyChanged("UpdateTime");
+                _GXSJ = value;
+                base.RaisePropertyChanged("GXSJ");
             }
         }
 
-        public string EnterpriseName
+        public string QYMC
         {
             get
             {
-                return _EnterpriseName;
+                return _QYMC;
             }
             set
             {
-                _EnterpriseName = value;
-                base.RaisePropertyChanged("EnterpriseName");
+                _QYMC = value;
+                base.RaisePropertyChanged("QYMC");
             }
         }
 
-        public string EnterpriseTaxId
+        public string QYSH
         {
             get
             {
-                return _EnterpriseTaxId;
+                return _QYSH;
             }
             set
             {
-                _EnterpriseTaxId = value;
-                base.RaisePropertyChanged("EnterpriseTaxId");
+                _QYSH = value;
+                base.RaisePropertyChanged("QYSH");
             }
         }
 
         /// <summary>
         /// Empty or malformed date text is stored as given.
         /// </summary>
-        public string PeriodEndDate
+        public string SSJSRQ
         {
             get
             {
-                return _PeriodEndDate;
+                return _SSJSRQ;
             }
             set
             {
-                _PeriodEndDate = value;
-                base.RaisePropertyChanged("PeriodEndDate");
+                _SSJSRQ = value;
+                base.RaisePropertyChanged("SSJSRQ");
             }
         }
 
-        public string PeriodStartDate
+        public string SSKSRQ
         {
             get
             {
-                return _PeriodStartDate;
+                return _SSKSRQ;
             }
             set
             {
-                _PeriodStartDate = value;
-                base.RaisePropertyChanged("PeriodStartDate");
+                _SSKSRQ = value;
+                base.RaisePropertyChanged("SSKSRQ");
             }
         }
 
         /// <summary>
-        /// FilingDate is not checked against the period dates.
+        /// TBRQ is not checked against the period dates.
         /// </summary>
-        public string FilingDate
+        public string TBRQ
         {
             get
             {
-                return _FilingDate;
+                return _TBRQ;
             }
             set
             {
-                _FilingDate = value;
-                base.RaisePropertyChanged("FilingDate");
+                _TBRQ = value;
+                base.RaisePropertyChanged("TBRQ");
             }
         }
 
-        public string FilingStatus
+        public string TBZT
         {
             get
             {
-                return _FilingStatus;
+                return _TBZT;
             }
             set
             {
-                _FilingStatus = value;
-                base.RaisePropertyChanged("FilingStatus");
+                _TBZT = value;
+                base.RaisePropertyChanged("TBZT");
             }
         }
 
-        public string HeadOfficeName
+        public string ZJGMC
         {
             get
             {
-                return _HeadOfficeName;
+                return _ZJGMC;
             }
             set
             {
-                _HeadOfficeName = value;
-                base.RaisePropertyChanged("HeadOfficeName");
+                _ZJGMC = value;
+                base.RaisePropertyChanged("ZJGMC");
             }
         }
         #endregion

@@ -9,128 +9,128 @@ namespace Mibeto.KJPT.ClientEntity
     public class UC_SB_QYSDSNB_FZJG_2014_ZBEntity : BaseEntity
     {
         #region 字段 私有变量
-        private string _ReportItemCode;
-        private string _ReportItemName1;
-        private string _ReportItemName2;
-        private string _CurrentAmount;
-        private string _CellCode;
+        private string _BBXMBM;
+        private string _BBXMMC1;
+        private string _BBXMMC2;
+        private string _BQJE;
+        private string _CZWDBH;
         /// <summary>
-        /// CellSerial is int?, and null stays distinct from 0.
+        /// CZWDXH is int?, and null stays distinct from 0.
         /// </summary>
-        private int? _CellSerial;
+        private int? _CZWDXH;
         /// <summary>
-        /// CumulativeAmount is not recomputed when CurrentAmount changes. Callers must update it
+        /// LJJE is not recomputed when BQJE changes. Callers must update it
         /// themselves.
         /// </summary>
-        private string _CumulativeAmount;
-        private string _RowKey;
+        private string _LJJE;
+        private string _ZJ;
         #endregion
 
         #region 模型
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return _ReportItemCode;
+                return _BBXMBM;
             }
             set
             {
-                _ReportItemCode = value;
+                _BBXMBM = value;
                 // The literal must match the property name.
-                base.RaisePropertyChanged("ReportItemCode");
+                base.RaisePropertyChanged("BBXMBM");
             }
         }
 
-        public string ReportItemName1
+        public string BBXMMC1
         {
             get
             {
-                return _ReportItemName1;
+                return _BBXMMC1;
             }
             set
             {
-                _ReportItemName1 = value;
-                base.RaisePropertyChanged("ReportItemName1");
+                _BBXMMC1 = value;
+                base.RaisePropertyChanged("BBXMMC1");
             }
         }
 
-        public string ReportItemName2
+        public string BBXMMC2
         {
             get
             {
-                return _ReportItemName2;
+                return _BBXMMC2;
             }
             set
             {
-                _ReportItemName2 = value;
-                base.RaisePropertyChanged("ReportItemName2");
+                _BBXMMC2 = value;
+                base.RaisePropertyChanged("BBXMMC2");
             }
         }
 
-        public string CurrentAmount
+        public string BQJE
         {
             get
             {
-                return _CurrentAmount;
+                return _BQJE;
             }
             set
             {
-                // Setting this leaves CumulativeAmount untouched and raises no notification for
+                // Setting this leaves LJJE untouched and raises no notification for
                 // it.
-                _CurrentAmount = value;
-                base.RaisePropertyChanged("CurrentAmount");
+                _BQJE = value;
+                base.RaisePropertyChanged("BQJE");
             }
         }
 
-        public string CellCode
+        public string CZWDBH
         {
             get
             {
-                return _CellCode;
+                return _CZWDBH;
             }
             set
             {
-                _CellCode = value;
-                base.RaisePropertyChanged("CellCode");
+                _CZWDBH = value;
+                base.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public int? CellSerial
+        public int? CZWDXH
         {
             get
             {
-                return _CellSerial;
+                return _CZWDXH;
             }
             set
             {
-                _CellSerial = value;
-                base.RaisePropertyChanged("CellSerial");
+                _CZWDXH = value;
+                base.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string CumulativeAmount
+        public string LJJE
         {
             get
             {
-                return _CumulativeAmount;
+                return _LJJE;
             }
             set
             {
-                _CumulativeAmount = value;
-                base.RaisePropertyChanged("CumulativeAmount");
+                _LJJE = value;
+                base.RaisePropertyChanged("LJJE");
             }
         }
 
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return _RowKey;
+                return _ZJ;
             }
             set
             {
-                _RowKey = value;
-                base.RaisePropertyChanged("RowKey");
+                _ZJ = value;
+                base.RaisePropertyChanged("ZJ");
             }
         }
         #endregion

@@ -15,7 +15,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 报表项目编码
         /// </summary>
-        public String ReportItemCode
+        public String BBXMBM
         {
             // This row type serves the first part of the branch allocation table. The save entity
             // carries these rows in BranchAllocation2014Part1Items.
@@ -23,7 +23,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
 
@@ -35,13 +35,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 报表项目名称
         /// </summary>
-        public String ReportItemName
+        public String BBXMMC
         {
             get { return _BBXMMC; }
             set
             {
                 _BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
@@ -53,15 +53,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        public String OperationSiteCode
+        public String CZWDBH
         {
             get { return _CZWDBH; }
             set
             {
                 // The notification is raised after the assignment. A listener that reads
-                // OperationSiteCode therefore always gets the value just written.
+                // CZWDBH therefore always gets the value just written.
                 _CZWDBH = value;
-                RaisePropertyChanged("OperationSiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -73,16 +73,16 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点序号
         /// </summary>
-        public Nullable<int> OperationSiteSerial
+        public Nullable<int> CZWDXH
         {
             get { return _CZWDXH; }
             set
             {
-                // OperationSiteSerial is a nullable int here, while the part 2 row type stores its
+                // CZWDXH is a nullable int here, while the part 2 row type stores its
                 // serial as a string. Code that copies serials between the two must convert
                 // between the types.
                 _CZWDXH = value;
-                RaisePropertyChanged("OperationSiteSerial");
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -94,16 +94,16 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 分支机构分摊所得税额
         /// </summary>
-        public String BranchApportionedTax
+        public String FZJGFTSDSE
         {
             get { return _FZJGFTSDSE; }
             set
             {
                 // The apportioned amounts are strings. Nothing here checks that the branch, head
-                // office and central shares add up to PayableIncomeTax, so any such rule lives
+                // office and central shares add up to YNSDSE, so any such rule lives
                 // with the callers.
                 _FZJGFTSDSE = value;
-                RaisePropertyChanged("BranchApportionedTax");
+                RaisePropertyChanged("FZJGFTSDSE");
             }
         }
 
@@ -115,13 +115,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 应纳所得税额
         /// </summary>
-        public String PayableIncomeTax
+        public String YNSDSE
         {
             get { return _YNSDSE; }
             set
             {
                 _YNSDSE = value;
-                RaisePropertyChanged("PayableIncomeTax");
+                RaisePropertyChanged("YNSDSE");
             }
         }
 
@@ -133,15 +133,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 总计
         /// </summary>
-        public String Total
+        public String ZJ
         {
             get { return _ZJ; }
             set
             {
-                // Total is set independently of the tax columns in this row and is never derived
+                // ZJ is set independently of the tax columns in this row and is never derived
                 // from them here.
                 _ZJ = value;
-                RaisePropertyChanged("Total");
+                RaisePropertyChanged("ZJ");
             }
         }
 
@@ -153,13 +153,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 总机构财政集中分配所得税额
         /// </summary>
-        public String HeadOfficeCentralAllocatedTax
+        public String ZJGCZJZFPSDSE
         {
             get { return _ZJGCZJZFPSDSE; }
             set
             {
                 _ZJGCZJZFPSDSE = value;
-                RaisePropertyChanged("HeadOfficeCentralAllocatedTax");
+                RaisePropertyChanged("ZJGCZJZFPSDSE");
             }
         }
 
@@ -171,13 +171,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 总机构分摊所得税额
         /// </summary>
-        public String HeadOfficeApportionedTax
+        public String ZJGFTSDSE
         {
             get { return _ZJGFTSDSE; }
             set
             {
                 _ZJGFTSDSE = value;
-                RaisePropertyChanged("HeadOfficeApportionedTax");
+                RaisePropertyChanged("ZJGFTSDSE");
             }
         }
 
@@ -189,7 +189,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 总机构纳税人识别号
         /// </summary>
-        public String HeadOfficeTaxpayerId
+        public String ZJGNSRSBH
         {
             get { return _ZJGNSRSBH; }
             set
@@ -197,7 +197,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // The taxpayer id is kept as text with no length or format check when it is
                 // assigned.
                 _ZJGNSRSBH = value;
-                RaisePropertyChanged("HeadOfficeTaxpayerId");
+                RaisePropertyChanged("ZJGNSRSBH");
             }
         }
 
@@ -209,13 +209,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 总机构名称
         /// </summary>
-        public String HeadOfficeName
+        public String ZJGMC
         {
             get { return _ZJGMC; }
             set
             {
                 _ZJGMC = value;
-                RaisePropertyChanged("HeadOfficeName");
+                RaisePropertyChanged("ZJGMC");
             }
         }
     }

@@ -15,7 +15,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 报表项目编码
         /// </summary>
-        public String ReportItemCode
+        public String BBXMBM
         {
             // This row type serves the second part of the branch allocation table. The save entity
             // carries these rows in BranchAllocation2014Part2Items.
@@ -23,7 +23,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
 
@@ -35,13 +35,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 报表项目名称
         /// </summary>
-        public String ReportItemName
+        public String BBXMMC
         {
             get { return _BBXMMC; }
             set
             {
                 _BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
@@ -53,13 +53,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        public String OperationSiteCode
+        public String CZWDBH
         {
             get { return _CZWDBH; }
             set
             {
                 _CZWDBH = value;
-                RaisePropertyChanged("OperationSiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -71,7 +71,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点序号
         /// </summary>
-        public String OperationSiteSerial
+        public String CZWDXH
         {
             get { return _CZWDXH; }
             set
@@ -79,7 +79,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // Unlike the other row types, the serial here is a string. An empty string and
                 // null are both possible and are stored as given.
                 _CZWDXH = value;
-                RaisePropertyChanged("OperationSiteSerial");
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -91,7 +91,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 分配比例(%)
         /// </summary>
-        public String ApportionmentRatio
+        public String FPBL
         {
             get { return _FPBL; }
             set
@@ -100,7 +100,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // would mean a quarter only if callers treat it as percent; no scaling happens
                 // here.
                 _FPBL = value;
-                RaisePropertyChanged("ApportionmentRatio");
+                RaisePropertyChanged("FPBL");
             }
         }
 
@@ -112,15 +112,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 分配所得税额
         /// </summary>
-        public String ApportionedTax
+        public String FPSDSE
         {
             get { return _FPSDSE; }
             set
             {
-                // ApportionedTax is not computed from ApportionmentRatio when either one is set.
+                // FPSDSE is not computed from FPBL when either one is set.
                 // The two stay consistent only if callers update both.
                 _FPSDSE = value;
-                RaisePropertyChanged("ApportionedTax");
+                RaisePropertyChanged("FPSDSE");
             }
         }
 
@@ -136,15 +136,15 @@ namespace Mibeto.KJPT.ClientEntity
         ///自治地方所得税<br/>
         ///优惠政策条款名称
         /// </summary>
-        public String SmallProfitReductionQuota
+        public String XSDFJMFD
         {
             get { return _XSDFJMFD; }
             set
             {
-                // This property stores _XSDFJMFD and raises "SmallProfitReductionQuota". Bindings
+                // This property stores _XSDFJMFD and raises "XSDFJMFD". Bindings
                 // must use the property name, not the field's meaning, for the screen to refresh.
                 _XSDFJMFD = value;
-                RaisePropertyChanged("SmallProfitReductionQuota");
+                RaisePropertyChanged("XSDFJMFD");
             }
         }
 
@@ -156,15 +156,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 享受的民族自治地方所得税地方分享部分减免金额
         /// </summary>
-        public String SmallProfitReductionAmount
+        public String XSDFJMJE
         {
             get { return _XSDFJMJE; }
             set
             {
-                // This property stores _XSDFJMJE and raises "SmallProfitReductionAmount". Changing
-                // it does not notify IsSmallProfitReduction.
+                // This property stores _XSDFJMJE and raises "XSDFJMJE". Changing
+                // it does not notify SFXSDFJM.
                 _XSDFJMJE = value;
-                RaisePropertyChanged("SmallProfitReductionAmount");
+                RaisePropertyChanged("XSDFJMJE");
             }
         }
 
@@ -176,7 +176,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 是否享受的民族自治地方所得税地方分享部分减免
         /// </summary>
-        public String IsSmallProfitReduction
+        public String SFXSDFJM
         {
             get { return _SFXSDFJM; }
             set
@@ -184,7 +184,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // The flag is a string, not a bool, so any text is accepted. Code that tests it
                 // must compare against the exact values its callers use.
                 _SFXSDFJM = value;
-                RaisePropertyChanged("IsSmallProfitReduction");
+                RaisePropertyChanged("SFXSDFJM");
             }
         }
 
@@ -196,13 +196,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 分支机构名称
         /// </summary>
-        public String BranchName
+        public String FZJGMC
         {
             get { return _FZJGMC; }
             set
             {
                 _FZJGMC = value;
-                RaisePropertyChanged("BranchName");
+                RaisePropertyChanged("FZJGMC");
             }
         }
 
@@ -214,7 +214,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 分支机构纳税人识别号
         /// </summary>
-        public String BranchTaxpayerId
+        public String FZJGNSRSBH
         {
             get { return _FZJGNSRSBH; }
             set
@@ -222,7 +222,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // The branch taxpayer id is stored unvalidated. Duplicate ids across rows are not
                 // detected here.
                 _FZJGNSRSBH = value;
-                RaisePropertyChanged("BranchTaxpayerId");
+                RaisePropertyChanged("FZJGNSRSBH");
             }
         }
 
@@ -234,13 +234,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 营业收入
         /// </summary>
-        public String OperatingRevenue
+        public String YYSR
         {
             get { return _YYSR; }
             set
             {
                 _YYSR = value;
-                RaisePropertyChanged("OperatingRevenue");
+                RaisePropertyChanged("YYSR");
             }
         }
 
@@ -252,7 +252,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 资产总额
         /// </summary>
-        public String TotalAssets
+        public String ZCZE
         {
             get { return _ZCZE; }
             set
@@ -261,7 +261,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // them must parse them and deal with null, empty or zero totals outside this
                 // class.
                 _ZCZE = value;
-                RaisePropertyChanged("TotalAssets");
+                RaisePropertyChanged("ZCZE");
             }
         }
 
@@ -273,15 +273,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 职工薪酬
         /// </summary>
-        public String StaffSize
+        public String ZGXQ
         {
             get { return _ZGXQ; }
             set
             {
-                // The field is _ZGXQ, described as staff pay, and the property is StaffSize. Both
-                // names are kept as they stand, and the notification uses "StaffSize".
+                // The field is _ZGXQ, described as staff pay, and the property is ZGXQ. Both
+                // names are kept as they stand, and the notification uses "ZGXQ".
                 _ZGXQ = value;
-                RaisePropertyChanged("StaffSize");
+                RaisePropertyChanged("ZGXQ");
             }
         }
 
@@ -293,13 +293,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 总计
         /// </summary>
-        public String Total
+        public String ZJ
         {
             get { return _ZJ; }
             set
             {
                 _ZJ = value;
-                RaisePropertyChanged("Total");
+                RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -15,7 +15,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 报表项目编码
         /// </summary>
-        public String ReportItemCode
+        public String BBXMBM
         {
             // This row type holds main-table lines of the A-class prepayment return. The save
             // entity carries these rows in listUC_SB_QYSDS_YJD_A_2014.
@@ -23,7 +23,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BBXMBM = value;
-                RaisePropertyChanged("ReportItemCode");
+                RaisePropertyChanged("BBXMBM");
             }
         }
 
@@ -35,13 +35,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 报表项目名称1
         /// </summary>
-        public String ReportItemName1
+        public String BBXMMC1
         {
             get { return _BBXMMC1; }
             set
             {
                 _BBXMMC1 = value;
-                RaisePropertyChanged("ReportItemName1");
+                RaisePropertyChanged("BBXMMC1");
             }
         }
 
@@ -53,15 +53,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 报表项目名称2
         /// </summary>
-        public String ReportItemName2
+        public String BBXMMC2
         {
             get { return _BBXMMC2; }
             set
             {
-                // ReportItemName1 and ReportItemName2 are independent. Setting one raises only its
+                // BBXMMC1 and BBXMMC2 are independent. Setting one raises only its
                 // own name.
                 _BBXMMC2 = value;
-                RaisePropertyChanged("ReportItemName2");
+                RaisePropertyChanged("BBXMMC2");
             }
         }
 
@@ -73,15 +73,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本期金额
         /// </summary>
-        public String CurrentPeriodAmount
+        public String BQJE
         {
             get { return _BQJE; }
             set
             {
                 // The current-period and cumulative amounts are separate strings. Nothing here
-                // makes CumulativeAmount follow a change to CurrentPeriodAmount.
+                // makes LJJE follow a change to BQJE.
                 _BQJE = value;
-                RaisePropertyChanged("CurrentPeriodAmount");
+                RaisePropertyChanged("BQJE");
             }
         }
 
@@ -93,13 +93,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        public String OperationSiteCode
+        public String CZWDBH
         {
             get { return _CZWDBH; }
             set
             {
                 _CZWDBH = value;
-                RaisePropertyChanged("OperationSiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -111,14 +111,14 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点序号
         /// </summary>
-        public Nullable<int> OperationSiteSerial
+        public Nullable<int> CZWDXH
         {
             get { return _CZWDXH; }
             set
             {
                 // A null serial is accepted and announced like any other value.
                 _CZWDXH = value;
-                RaisePropertyChanged("OperationSiteSerial");
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -130,13 +130,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 累计金额
         /// </summary>
-        public String CumulativeAmount
+        public String LJJE
         {
             get { return _LJJE; }
             set
             {
                 _LJJE = value;
-                RaisePropertyChanged("CumulativeAmount");
+                RaisePropertyChanged("LJJE");
             }
         }
 
@@ -148,14 +148,14 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 总计
         /// </summary>
-        public String Total
+        public String ZJ
         {
             get { return _ZJ; }
             set
             {
-                // Total is stored as set and is not derived from the amounts in this row.
+                // ZJ is stored as set and is not derived from the amounts in this row.
                 _ZJ = value;
-                RaisePropertyChanged("Total");
+                RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -14,7 +14,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 重点行业类型
         /// </summary>
-        public string IndustryType
+        public string HYLX
         {
             // This is the header for the return: one instance per save, held in
             // uc_sb_qysds_yjd_a_2014_btentity. Each setter assigns and then raises its own
@@ -23,7 +23,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _HYLX = value;
-                RaisePropertyChanged("IndustryType");
+                RaisePropertyChanged("HYLX");
             }
         }
 
@@ -55,13 +55,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 资产总额
         /// </summary>
-        public String TotalAssets
+        public String ZCZE
         {
             get { return _ZCZE; }
             set
             {
                 _ZCZE = value;
-                RaisePropertyChanged("TotalAssets");
+                RaisePropertyChanged("ZCZE");
             }
         }
 
@@ -73,13 +73,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        public String OperationSiteCode
+        public String CZWDBH
         {
             get { return _CZWDBH; }
             set
             {
                 _CZWDBH = value;
-                RaisePropertyChanged("OperationSiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -91,15 +91,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// F_SQZB_ZJ
         /// </summary>
-        public String EquityStructureTotal
+        public String F_SQZB_ZJ
         {
             get { return _F_SQZB_ZJ; }
             set
             {
-                // This property stores _F_SQZB_ZJ and raises "EquityStructureTotal". Bindings must
+                // This property stores _F_SQZB_ZJ and raises "F_SQZB_ZJ". Bindings must
                 // use the property name.
                 _F_SQZB_ZJ = value;
-                RaisePropertyChanged("EquityStructureTotal");
+                RaisePropertyChanged("F_SQZB_ZJ");
             }
         }
 
@@ -111,13 +111,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 更新人
         /// </summary>
-        public String Updater
+        public String GXR
         {
             get { return _GXR; }
             set
             {
                 _GXR = value;
-                RaisePropertyChanged("Updater");
+                RaisePropertyChanged("GXR");
             }
         }
 
@@ -129,7 +129,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 更新时间
         /// </summary>
-        public DateTime UpdateTime
+        public DateTime GXSJ
         {
             get { return _GXSJ; }
             set
@@ -138,7 +138,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // DateTime.MinValue rather than null, so callers must treat that value as "not
                 // filled".
                 _GXSJ = value;
-                RaisePropertyChanged("UpdateTime");
+                RaisePropertyChanged("GXSJ");
             }
         }
 
@@ -150,13 +150,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 企业名称
         /// </summary>
-        public String CompanyName
+        public String QYMC
         {
             get { return _QYMC; }
             set
             {
                 _QYMC = value;
-                RaisePropertyChanged("CompanyName");
+                RaisePropertyChanged("QYMC");
             }
         }
 
@@ -168,13 +168,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 企业税号
         /// </summary>
-        public String TaxId
+        public String QYSH
         {
             get { return _QYSH; }
             set
             {
                 _QYSH = value;
-                RaisePropertyChanged("TaxId");
+                RaisePropertyChanged("QYSH");
             }
         }
 
@@ -186,15 +186,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 税款所属期止
         /// </summary>
-        public DateTime TaxPeriodEnd
+        public DateTime SSJSRQ
         {
             get { return _SSJSRQ; }
             set
             {
-                // TaxPeriodEnd and TaxPeriodStart are set separately. Nothing here checks that the
+                // SSJSRQ and SSKSRQ are set separately. Nothing here checks that the
                 // start falls on or before the end.
                 _SSJSRQ = value;
-                RaisePropertyChanged("TaxPeriodEnd");
+                RaisePropertyChanged("SSJSRQ");
             }
         }
 
@@ -206,13 +206,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 税款所属期起
         /// </summary>
-        public DateTime TaxPeriodStart
+        public DateTime SSKSRQ
         {
             get { return _SSKSRQ; }
             set
             {
                 _SSKSRQ = value;
-                RaisePropertyChanged("TaxPeriodStart");
+                RaisePropertyChanged("SSKSRQ");
             }
         }
 
@@ -224,13 +224,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 填报日期
         /// </summary>
-        public DateTime ReportDate
+        public DateTime TBRQ
         {
             get { return _TBRQ; }
             set
             {
                 _TBRQ = value;
-                RaisePropertyChanged("ReportDate");
+                RaisePropertyChanged("TBRQ");
             }
         }
 
@@ -242,14 +242,14 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 填报状态
         /// </summary>
-        public String ReportStatus
+        public String TBZT
         {
             get { return _TBZT; }
             set
             {
                 // The report status is free text with no fixed set of values enforced here.
                 _TBZT = value;
-                RaisePropertyChanged("ReportStatus");
+                RaisePropertyChanged("TBZT");
             }
         }
 
@@ -261,13 +261,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 总机构名称
         /// </summary>
-        public String HeadOfficeName
+        public String ZJGMC
         {
             get { return _ZJGMC; }
             set
             {
                 _ZJGMC = value;
-                RaisePropertyChanged("HeadOfficeName");
+                RaisePropertyChanged("ZJGMC");
             }
         }
 
@@ -277,7 +277,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string _ISXXWLQY;
 
-        public string IsNetworkEnterprise
+        public string ISXXWLQY
         {
             get { return _ISXXWLQY; }
             set
@@ -285,21 +285,21 @@ namespace Mibeto.KJPT.ClientEntity
                 // Any string is accepted for the flag, including null. The notification is raised
                 // whether or not the value changed.
                 _ISXXWLQY = value;
-                RaisePropertyChanged("IsNetworkEnterprise");
+                RaisePropertyChanged("ISXXWLQY");
             }
         }
 
         private string _ISXX;
 
-        public string IsSpecialInfo
+        public string ISXX
         {
             get { return _ISXX; }
             set
             {
-                // The notification names IsSpecialInfo. A binding on IsNetworkEnterprise is not
+                // The notification names ISXX. A binding on ISXXWLQY is not
                 // refreshed by this setter.
                 _ISXX = value;
-                RaisePropertyChanged("IsSpecialInfo");
+                RaisePropertyChanged("ISXX");
             }
         }
     }

@@ -15,7 +15,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本期金额
         /// </summary>
-        public String CurrentPeriodAmount
+        public String BQJE
         {
             // This row type holds lines of schedule 1. The save entity carries these rows in
             // listUC_SB_QYSDS_YJD_A_2015_FB1.
@@ -23,7 +23,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQJE = value;
-                RaisePropertyChanged("CurrentPeriodAmount");
+                RaisePropertyChanged("BQJE");
             }
         }
 
@@ -35,13 +35,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        public String OperationSiteCode
+        public String CZWDBH
         {
             get { return _CZWDBH; }
             set
             {
                 _CZWDBH = value;
-                RaisePropertyChanged("OperationSiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -53,13 +53,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点序号
         /// </summary>
-        public Nullable<int> OperationSiteSerial
+        public Nullable<int> CZWDXH
         {
             get { return _CZWDXH; }
             set
             {
                 _CZWDXH = value;
-                RaisePropertyChanged("OperationSiteSerial");
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -71,7 +71,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 行次
         /// </summary>
-        public String RowNumber
+        public String HC
         {
             get { return _HC; }
             set
@@ -79,7 +79,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // The row number is text, so sorting rows by it is textual unless callers parse
                 // it. For example, "10" sorts before "2".
                 _HC = value;
-                RaisePropertyChanged("RowNumber");
+                RaisePropertyChanged("HC");
             }
         }
 
@@ -91,15 +91,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 累计金额
         /// </summary>
-        public String CumulativeAmount
+        public String LJJE
         {
             get { return _LJJE; }
             set
             {
-                // The cumulative amount is set independently of CurrentPeriodAmount. No running
+                // The cumulative amount is set independently of BQJE. No running
                 // sum is kept here.
                 _LJJE = value;
-                RaisePropertyChanged("CumulativeAmount");
+                RaisePropertyChanged("LJJE");
             }
         }
 
@@ -111,13 +111,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 项目
         /// </summary>
-        public String ItemName
+        public String XM
         {
             get { return _XM; }
             set
             {
                 _XM = value;
-                RaisePropertyChanged("ItemName");
+                RaisePropertyChanged("XM");
             }
         }
 
@@ -129,13 +129,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 总计
         /// </summary>
-        public String Total
+        public String ZJ
         {
             get { return _ZJ; }
             set
             {
                 _ZJ = value;
-                RaisePropertyChanged("Total");
+                RaisePropertyChanged("ZJ");
             }
         }
 
@@ -147,14 +147,14 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 减免性质代码
         /// </summary>
-        public String ReductionNatureCode
+        public String JMXZDM
         {
             get { return _JMXZDM; }
             set
             {
                 // The reduction nature code is stored unvalidated. Rows without one keep null.
                 _JMXZDM = value;
-                RaisePropertyChanged("ReductionNatureCode");
+                RaisePropertyChanged("JMXZDM");
             }
         }
     }

@@ -17,16 +17,16 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        public String OperationSiteCode
+        public String CZWDBH
         {
             // This row type holds lines of schedule 2. The save entity carries these rows in
-            // listUC_SB_QYSDS_YJD_A_2015_FB2, and each row is addressed by RowNumber and
-            // ColumnNumber.
+            // listUC_SB_QYSDS_YJD_A_2015_FB2, and each row is addressed by HC and
+            // LC.
             get { return _CZWDBH; }
             set
             {
                 _CZWDBH = value;
-                RaisePropertyChanged("OperationSiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -38,13 +38,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点序号
         /// </summary>
-        public Nullable<int> OperationSiteSerial
+        public Nullable<int> CZWDXH
         {
             get { return _CZWDXH; }
             set
             {
                 _CZWDXH = value;
-                RaisePropertyChanged("OperationSiteSerial");
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -56,7 +56,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 房屋建筑物本期折旧金额
         /// </summary>
-        public String BuildingCurrentPeriodProvision
+        public String FWJZWBQZJE
         {
             get { return _FWJZWBQZJE; }
             set
@@ -64,7 +64,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // The building, machinery and total columns are separate strings. None is
                 // recomputed when another changes.
                 _FWJZWBQZJE = value;
-                RaisePropertyChanged("BuildingCurrentPeriodProvision");
+                RaisePropertyChanged("FWJZWBQZJE");
             }
         }
 
@@ -76,13 +76,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 房屋建筑物累计折旧金额
         /// </summary>
-        public String BuildingCumulativeProvision
+        public String FWJZWLJZJE
         {
             get { return _FWJZWLJZJE; }
             set
             {
                 _FWJZWLJZJE = value;
-                RaisePropertyChanged("BuildingCumulativeProvision");
+                RaisePropertyChanged("FWJZWLJZJE");
             }
         }
 
@@ -94,15 +94,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 房屋建筑物原值
         /// </summary>
-        public String BuildingBalance
+        public String FWJZWYZ
         {
             get { return _FWJZWYZ; }
             set
             {
-                // The original value is stored in a property named BuildingBalance and raised
+                // The original value is stored in a property named FWJZWYZ and raised
                 // under that name.
                 _FWJZWYZ = value;
-                RaisePropertyChanged("BuildingBalance");
+                RaisePropertyChanged("FWJZWYZ");
             }
         }
 
@@ -114,13 +114,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 行次
         /// </summary>
-        public String RowNumber
+        public String HC
         {
             get { return _HC; }
             set
             {
                 _HC = value;
-                RaisePropertyChanged("RowNumber");
+                RaisePropertyChanged("HC");
             }
         }
 
@@ -132,16 +132,16 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本期折旧金额
         /// </summary>
-        public String TotalCurrentPeriodTechFundContract
+        public String HJBQZJEJSZJYHTJE
         {
             get { return _HJBQZJEJSZJYHTJE; }
             set
             {
-                // The five "Total current period" fields all carry the same description. What
+                // The five "ZJ current period" fields all carry the same description. What
                 // tells them apart is only the property name each one raises, so bindings must use
                 // those exact names.
                 _HJBQZJEJSZJYHTJE = value;
-                RaisePropertyChanged("TotalCurrentPeriodTechFundContract");
+                RaisePropertyChanged("HJBQZJEJSZJYHTJE");
             }
         }
 
@@ -153,14 +153,14 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本期折旧金额
         /// </summary>
-        public String TotalCurrentPeriodDeductibleAmount
+        public String HJBQZJEKJZJE
         {
             get { return _HJBQZJEKJZJE; }
             set
             {
                 // Setting one current-period total does not notify or update the other four.
                 _HJBQZJEKJZJE = value;
-                RaisePropertyChanged("TotalCurrentPeriodDeductibleAmount");
+                RaisePropertyChanged("HJBQZJEKJZJE");
             }
         }
 
@@ -172,13 +172,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本期折旧金额
         /// </summary>
-        public String TotalCurrentPeriodTaxAdjustment
+        public String HJBQZJENSTZE
         {
             get { return _HJBQZJENSTZE; }
             set
             {
                 _HJBQZJENSTZE = value;
-                RaisePropertyChanged("TotalCurrentPeriodTaxAdjustment");
+                RaisePropertyChanged("HJBQZJENSTZE");
             }
         }
 
@@ -190,13 +190,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本期折旧金额
         /// </summary>
-        public String TotalCurrentPeriodActualAmount
+        public String HJBQZJESSJSZJE
         {
             get { return _HJBQZJESSJSZJE; }
             set
             {
                 _HJBQZJESSJSZJE = value;
-                RaisePropertyChanged("TotalCurrentPeriodActualAmount");
+                RaisePropertyChanged("HJBQZJESSJSZJE");
             }
         }
 
@@ -208,15 +208,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本期折旧金额
         /// </summary>
-        public String TotalCurrentPeriodBookAmount
+        public String HJBQZJEZCZJE
         {
             get { return _HJBQZJEZCZJE; }
             set
             {
-                // TotalCurrentPeriodBookAmount is one of five separate totals. Any check that they
+                // HJBQZJEZCZJE is one of five separate totals. Any check that they
                 // agree with the building and machinery columns must happen outside this class.
                 _HJBQZJEZCZJE = value;
-                RaisePropertyChanged("TotalCurrentPeriodBookAmount");
+                RaisePropertyChanged("HJBQZJEZCZJE");
             }
         }
 
@@ -228,15 +228,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 累计折旧金额
         /// </summary>
-        public String TotalCumulativeTechFundContract
+        public String HJLJZJEJSZJTJE
         {
             get { return _HJLJZJEJSZJTJE; }
             set
             {
-                // The five "Total cumulative" fields mirror the current-period ones. Each holds
+                // The five "ZJ cumulative" fields mirror the current-period ones. Each holds
                 // its own text, with no link to its current-period counterpart.
                 _HJLJZJEJSZJTJE = value;
-                RaisePropertyChanged("TotalCumulativeTechFundContract");
+                RaisePropertyChanged("HJLJZJEJSZJTJE");
             }
         }
 
@@ -248,13 +248,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 累计折旧金额
         /// </summary>
-        public String TotalCumulativeDeductibleAmount
+        public String HJLJZJEKJZJE
         {
             get { return _HJLJZJEKJZJE; }
             set
             {
                 _HJLJZJEKJZJE = value;
-                RaisePropertyChanged("TotalCumulativeDeductibleAmount");
+                RaisePropertyChanged("HJLJZJEKJZJE");
             }
         }
 
@@ -266,13 +266,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 累计折旧金额
         /// </summary>
-        public String TotalCumulativeTaxAdjustment
+        public String HJLJZJENSTZE
         {
             get { return _HJLJZJENSTZE; }
             set
             {
                 _HJLJZJENSTZE = value;
-                RaisePropertyChanged("TotalCumulativeTaxAdjustment");
+                RaisePropertyChanged("HJLJZJENSTZE");
             }
         }
 
@@ -284,13 +284,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 累计折旧金额
         /// </summary>
-        public String TotalCumulativeActualAmount
+        public String HJLJZJESSJSZJE
         {
             get { return _HJLJZJESSJSZJE; }
             set
             {
                 _HJLJZJESSJSZJE = value;
-                RaisePropertyChanged("TotalCumulativeActualAmount");
+                RaisePropertyChanged("HJLJZJESSJSZJE");
             }
         }
 
@@ -302,7 +302,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 累计折旧金额
         /// </summary>
-        public String TotalCumulativeBookAmount
+        public String HJLJZJEZCZJE
         {
             get { return _HJLJZJEZCZJE; }
             set
@@ -310,7 +310,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // The cumulative and current-period book amounts are not compared here. A
                 // cumulative value lower than the current one is stored as given.
                 _HJLJZJEZCZJE = value;
-                RaisePropertyChanged("TotalCumulativeBookAmount");
+                RaisePropertyChanged("HJLJZJEZCZJE");
             }
         }
 
@@ -322,15 +322,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 合计原值
         /// </summary>
-        public String TotalBalance
+        public String HJYZ
         {
             get { return _HJYZ; }
             set
             {
-                // TotalBalance is not summed from BuildingBalance and MachineryBalance. It changes
+                // HJYZ is not summed from FWJZWYZ and JQSBHQTGDZCYZ. It changes
                 // only when set.
                 _HJYZ = value;
-                RaisePropertyChanged("TotalBalance");
+                RaisePropertyChanged("HJYZ");
             }
         }
 
@@ -342,13 +342,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 机器设备和其他固定资产本期折旧金额
         /// </summary>
-        public String MachineryCurrentPeriodProvision
+        public String JQSBHQTGDZCBQZJE
         {
             get { return _JQSBHQTGDZCBQZJE; }
             set
             {
                 _JQSBHQTGDZCBQZJE = value;
-                RaisePropertyChanged("MachineryCurrentPeriodProvision");
+                RaisePropertyChanged("JQSBHQTGDZCBQZJE");
             }
         }
 
@@ -360,15 +360,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 机器设备和其他固定资产累计折旧金额
         /// </summary>
-        public String MachineryCumulativeProvision
+        public String JQSBHQTGDZCLJZJE
         {
             get { return _JQSBHQTGDZCLJZJE; }
             set
             {
                 // The machinery cumulative value is set independently of
-                // MachineryCurrentPeriodProvision.
+                // JQSBHQTGDZCBQZJE.
                 _JQSBHQTGDZCLJZJE = value;
-                RaisePropertyChanged("MachineryCumulativeProvision");
+                RaisePropertyChanged("JQSBHQTGDZCLJZJE");
             }
         }
 
@@ -380,13 +380,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 机器设备和其他固定资产原值
         /// </summary>
-        public String MachineryBalance
+        public String JQSBHQTGDZCYZ
         {
             get { return _JQSBHQTGDZCYZ; }
             set
             {
                 _JQSBHQTGDZCYZ = value;
-                RaisePropertyChanged("MachineryBalance");
+                RaisePropertyChanged("JQSBHQTGDZCYZ");
             }
         }
 
@@ -398,7 +398,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 列次
         /// </summary>
-        public String ColumnNumber
+        public String LC
         {
             get { return _LC; }
             set
@@ -406,7 +406,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // Column and row numbers are strings. A cell is identified only by the pair of
                 // values callers assign, and duplicates are not prevented.
                 _LC = value;
-                RaisePropertyChanged("ColumnNumber");
+                RaisePropertyChanged("LC");
             }
         }
 
@@ -418,15 +418,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 项目2
         /// </summary>
-        public String ItemName2
+        public String XM1
         {
             get { return _XM1; }
             set
             {
-                // The field _XM1 is exposed as ItemName2 and raised under that name. Both it and
-                // ItemName are kept separately.
+                // The field _XM1 is exposed as XM1 and raised under that name. Both it and
+                // XM are kept separately.
                 _XM1 = value;
-                RaisePropertyChanged("ItemName2");
+                RaisePropertyChanged("XM1");
             }
         }
 
@@ -438,13 +438,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 项目
         /// </summary>
-        public String ItemName
+        public String XM
         {
             get { return _XM; }
             set
             {
                 _XM = value;
-                RaisePropertyChanged("ItemName");
+                RaisePropertyChanged("XM");
             }
         }
 
@@ -456,14 +456,14 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 总计
         /// </summary>
-        public String Total
+        public String ZJ
         {
             get { return _ZJ; }
             set
             {
-                // Total is stored as set and is not derived from any column in this row.
+                // ZJ is stored as set and is not derived from any column in this row.
                 _ZJ = value;
-                RaisePropertyChanged("Total");
+                RaisePropertyChanged("ZJ");
             }
         }
     }

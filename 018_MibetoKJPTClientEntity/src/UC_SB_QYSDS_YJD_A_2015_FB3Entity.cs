@@ -16,7 +16,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本期金额
         /// </summary>
-        public String CurrentPeriodAmount
+        public String BQJE
         {
             // This row type holds lines of schedule 3. The save entity carries these rows in
             // listUC_SB_QYSDS_YJD_A_2015_FB3.
@@ -24,7 +24,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQJE = value;
-                RaisePropertyChanged("CurrentPeriodAmount");
+                RaisePropertyChanged("BQJE");
             }
         }
 
@@ -36,13 +36,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        public String OperationSiteCode
+        public String CZWDBH
         {
             get { return _CZWDBH; }
             set
             {
                 _CZWDBH = value;
-                RaisePropertyChanged("OperationSiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -54,13 +54,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点序号
         /// </summary>
-        public Nullable<int> OperationSiteSerial
+        public Nullable<int> CZWDXH
         {
             get { return _CZWDXH; }
             set
             {
                 _CZWDXH = value;
-                RaisePropertyChanged("OperationSiteSerial");
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -72,14 +72,14 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 行次
         /// </summary>
-        public String RowNumber
+        public String HC
         {
             get { return _HC; }
             set
             {
                 // The row number is text. Ordering by it is textual unless callers parse it.
                 _HC = value;
-                RaisePropertyChanged("RowNumber");
+                RaisePropertyChanged("HC");
             }
         }
 
@@ -91,15 +91,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 累计金额
         /// </summary>
-        public String CumulativeAmount
+        public String LJJE
         {
             get { return _LJJE; }
             set
             {
-                // The cumulative amount is stored apart from CurrentPeriodAmount, with no running
+                // The cumulative amount is stored apart from BQJE, with no running
                 // sum kept.
                 _LJJE = value;
-                RaisePropertyChanged("CumulativeAmount");
+                RaisePropertyChanged("LJJE");
             }
         }
 
@@ -111,13 +111,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 项目
         /// </summary>
-        public String ItemName
+        public String XM
         {
             get { return _XM; }
             set
             {
                 _XM = value;
-                RaisePropertyChanged("ItemName");
+                RaisePropertyChanged("XM");
             }
         }
 
@@ -135,31 +135,31 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 减免性质代码
         /// </summary>
-        public String ReductionNatureCode
+        public String JMXZDM
         {
             get { return _JMXZDM; }
             set
             {
                 // The reduction nature code is stored as given. Null means no code was assigned.
                 _JMXZDM = value;
-                RaisePropertyChanged("ReductionNatureCode");
+                RaisePropertyChanged("JMXZDM");
             }
         }
 
         /// <summary>
         /// 总计
         /// </summary>
-        public String Total
+        public String ZJ
         {
-            // The backing field _ZJ is declared further up the class, before _JMXZDM. Total reads
-            // and writes that field and raises "Total".
+            // The backing field _ZJ is declared further up the class, before _JMXZDM. ZJ reads
+            // and writes that field and raises "ZJ".
             get { return _ZJ; }
             set
             {
                 // As elsewhere, the value is assigned before the notification so listeners read
                 // the new total.
                 _ZJ = value;
-                RaisePropertyChanged("Total");
+                RaisePropertyChanged("ZJ");
             }
         }
     }

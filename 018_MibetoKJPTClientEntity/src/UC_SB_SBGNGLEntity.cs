@@ -29,43 +29,43 @@ namespace Mibeto.KJPT.ClientEntity
         /// Each setter raises PropertyChanged with the property's public name, not the backing
         /// field's. A rename must update both the name and the string, or bindings stop refreshing.
         /// </summary>
-        public string VersionNumber
+        public string BBH
         {
             get { return _BBH; }
             set
             {
                 _BBH = value;
-                RaisePropertyChanged("VersionNumber");
+                RaisePropertyChanged("BBH");
             }
         }
 
-        public string VersionName
+        public string BBMC
         {
             get { return _BBMC; }
             set
             {
                 _BBMC = value;
-                RaisePropertyChanged("VersionName");
+                RaisePropertyChanged("BBMC");
             }
         }
 
-        public string FunctionParentId
+        public string F_GNZJ
         {
             get { return _F_GNZJ; }
             set
             {
                 _F_GNZJ = value;
-                RaisePropertyChanged("FunctionParentId");
+                RaisePropertyChanged("F_GNZJ");
             }
         }
 
-        public string TemplateParentId
+        public string F_MBZJ
         {
             get { return _F_MBZJ; }
             set
             {
                 _F_MBZJ = value;
-                RaisePropertyChanged("TemplateParentId");
+                RaisePropertyChanged("F_MBZJ");
             }
         }
 
@@ -79,23 +79,23 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string FunctionName
+        public string GNMC
         {
             get { return _GNMC; }
             set
             {
                 _GNMC = value;
-                RaisePropertyChanged("FunctionName");
+                RaisePropertyChanged("GNMC");
             }
         }
 
-        public string Updater
+        public string GXR
         {
             get { return _GXR; }
             set
             {
                 _GXR = value;
-                RaisePropertyChanged("Updater");
+                RaisePropertyChanged("GXR");
             }
         }
 
@@ -103,13 +103,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// Stored as text, so ordering or comparing times depends on the string format the source
         /// writes.
         /// </summary>
-        public string UpdateTime
+        public string GXSJ
         {
             get { return _GXSJ; }
             set
             {
                 _GXSJ = value;
-                RaisePropertyChanged("UpdateTime");
+                RaisePropertyChanged("GXSJ");
             }
         }
 
@@ -123,13 +123,13 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string ConfigTypeCode
+        public string PZZLDM
         {
             get { return _PZZLDM; }
             set
             {
                 _PZZLDM = value;
-                RaisePropertyChanged("ConfigTypeCode");
+                RaisePropertyChanged("PZZLDM");
             }
         }
 
@@ -137,27 +137,27 @@ namespace Mibeto.KJPT.ClientEntity
         /// Kept as a string rather than bool, so whatever flag values the data uses pass through
         /// unchecked.
         /// </summary>
-        public string EnabledFlag
+        public string QYBZ
         {
             get { return _QYBZ; }
             set
             {
                 _QYBZ = value;
-                RaisePropertyChanged("EnabledFlag");
+                RaisePropertyChanged("QYBZ");
             }
         }
 
         /// <summary>
-        /// Setting Id also raises a change notification, so reassigning it on a bound row updates
+        /// Setting ZJ also raises a change notification, so reassigning it on a bound row updates
         /// the UI.
         /// </summary>
-        public string Id
+        public string ZJ
         {
             get { return _ZJ; }
             set
             {
                 _ZJ = value;
-                RaisePropertyChanged("Id");
+                RaisePropertyChanged("ZJ");
             }
         }
         #endregion

@@ -10,380 +10,380 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本表项目编码
         /// </summary>
-        private string _ReportItemCode;
+        private string _BBXMBM;
         /// <summary>
         /// Each setter stores the value and then raises a change notice under the property's own
         /// name, passed as a string literal. If a property is renamed, its literal must be renamed
         /// with it, or bound screens stop refreshing without any error.
         /// </summary>
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             set
             {
                 // The notice is raised even when the new value equals the old one, so assigning
                 // the same value still makes bound screens refresh.
-                _ReportItemCode = value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM = value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
 
         /// <summary>
         /// 本表项目名称
         /// </summary>
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {
-                _ReportItemName = value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
-        private string _CurrentYearPrepaidAmount;
+        private string _BNXCMXZCDJE;
         /// <summary>
         /// Amounts in this record are held as text and are never parsed or checked here. Null,
         /// empty or non-numeric input is stored as given, so any arithmetic on these fields must
         /// handle text that does not parse.
         /// </summary>
-        public string CurrentYearPrepaidAmount
+        public string BNXCMXZCDJE
         {
-            get { return _CurrentYearPrepaidAmount; }
+            get { return _BNXCMXZCDJE; }
             set
             {
-                _CurrentYearPrepaidAmount = value;
-                RaisePropertyChanged("CurrentYearPrepaidAmount");
+                _BNXCMXZCDJE = value;
+                RaisePropertyChanged("BNXCMXZCDJE");
             }
         }
 
-        private string _CurrentYearPrepaidReliefAmount;
+        private string _BNXCMXZCJJTXE;
         /// <summary>
         /// Like the other amounts, this one is never summed or compared with its neighbours inside
         /// the record. Any totals across these fields must be kept by the code that fills them.
         /// </summary>
-        public string CurrentYearPrepaidReliefAmount
+        public string BNXCMXZCJJTXE
         {
-            get { return _CurrentYearPrepaidReliefAmount; }
+            get { return _BNXCMXZCJJTXE; }
             set
             {
-                _CurrentYearPrepaidReliefAmount = value;
-                RaisePropertyChanged("CurrentYearPrepaidReliefAmount");
+                _BNXCMXZCJJTXE = value;
+                RaisePropertyChanged("BNXCMXZCJJTXE");
             }
         }
 
         /// <summary>
         /// 本年研发费用加计扣除额归集
         /// </summary>
-        private string _CurrentYearPrepaidDeductionEstimate;
-        public string CurrentYearPrepaidDeductionEstimate
+        private string _BNYFFYJJKCEGJ;
+        public string BNYFFYJJKCEGJ
         {
-            get { return _CurrentYearPrepaidDeductionEstimate; }
+            get { return _BNYFFYJJKCEGJ; }
             set
             {
-                _CurrentYearPrepaidDeductionEstimate = value;
-                RaisePropertyChanged("CurrentYearPrepaidDeductionEstimate");
+                _BNYFFYJJKCEGJ = value;
+                RaisePropertyChanged("BNYFFYJJKCEGJ");
             }
         }
 
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        private string _OperatorOrgCode;
-        public string OperatorOrgCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorOrgCode; }
+            get { return _CZWDBH; }
             set
             {
-                _OperatorOrgCode = value;
-                RaisePropertyChanged("OperatorOrgCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
         /// <summary>
         /// 网点序号
         /// </summary>
-        private Nullable<int> _OperatorOrgSeq;
+        private Nullable<int> _CZWDXH;
         /// <summary>
         /// This is the only nullable number in the record. Null is a separate state from zero, and
         /// both raise the same change notice.
         /// </summary>
-        public Nullable<int> OperatorOrgSeq
+        public Nullable<int> CZWDXH
         {
-            get { return _OperatorOrgSeq; }
+            get { return _CZWDXH; }
             set
             {
-                _OperatorOrgSeq = value;
-                RaisePropertyChanged("OperatorOrgSeq");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
         /// <summary>
         /// 更新人
         /// </summary>
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
+            get { return _GXR; }
             set
             {
-                _UpdatedBy = value;
-                RaisePropertyChanged("UpdatedBy");
+                _GXR = value;
+                RaisePropertyChanged("GXR");
             }
         }
 
         /// <summary>
         /// 更新时间
         /// </summary>
-        private string _UpdatedAt;
+        private string _GXSJ;
         /// <summary>
         /// The update time is kept as text in whatever format the caller supplies. Ordering records
         /// by this field compares strings, not times.
         /// </summary>
-        public string UpdatedAt
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
+            get { return _GXSJ; }
             set
             {
-                _UpdatedAt = value;
-                RaisePropertyChanged("UpdatedAt");
+                _GXSJ = value;
+                RaisePropertyChanged("GXSJ");
             }
         }
 
         /// <summary>
         /// 行次
         /// </summary>
-        private string _RowNo;
+        private string _HC;
         /// <summary>
         /// The row number is text, so sorting on it is by characters. For example, "10" sorts
         /// before "9" unless the values are padded.
         /// </summary>
-        public string RowNo
+        public string HC
         {
-            get { return _RowNo; }
+            get { return _HC; }
             set
             {
-                _RowNo = value;
-                RaisePropertyChanged("RowNo");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
 
-        private string _ThisYearRemainingAmount;
-        public string ThisYearRemainingAmount
+        private string _JRBNSYDJE;
+        public string JRBNSYDJE
         {
-            get { return _ThisYearRemainingAmount; }
+            get { return _JRBNSYDJE; }
             set
             {
-                _ThisYearRemainingAmount = value;
-                RaisePropertyChanged("ThisYearRemainingAmount");
+                _JRBNSYDJE = value;
+                RaisePropertyChanged("JRBNSYDJE");
             }
         }
 
-        private string _ThisYearPrepaidDeductionAmount;
-        public string ThisYearPrepaidDeductionAmount
+        private string _JRBNYFFYJJKCE;
+        public string JRBNYFFYJJKCE
         {
-            get { return _ThisYearPrepaidDeductionAmount; }
+            get { return _JRBNYFFYJJKCE; }
             set
             {
-                _ThisYearPrepaidDeductionAmount = value;
-                RaisePropertyChanged("ThisYearPrepaidDeductionAmount");
+                _JRBNYFFYJJKCE = value;
+                RaisePropertyChanged("JRBNYFFYJJKCE");
             }
         }
 
-        private string _AccruedDeductionEstimate;
-        public string AccruedDeductionEstimate
+        private string _KJJKCDYFFYGJ;
+        public string KJJKCDYFFYGJ
         {
-            get { return _AccruedDeductionEstimate; }
+            get { return _KJJKCDYFFYGJ; }
             set
             {
-                _AccruedDeductionEstimate = value;
-                RaisePropertyChanged("AccruedDeductionEstimate");
+                _KJJKCDYFFYGJ = value;
+                RaisePropertyChanged("KJJKCDYFFYGJ");
             }
         }
 
-        private string _UndeductibleDevelopmentCostAmount;
-        public string UndeductibleDevelopmentCostAmount
+        private string _KTKFJSDXCSYFXYYZDLCSYF;
+        public string KTKFJSDXCSYFXYYZDLCSYF
         {
-            get { return _UndeductibleDevelopmentCostAmount; }
+            get { return _KTKFJSDXCSYFXYYZDLCSYF; }
             set
             {
-                _UndeductibleDevelopmentCostAmount = value;
-                RaisePropertyChanged("UndeductibleDevelopmentCostAmount");
+                _KTKFJSDXCSYFXYYZDLCSYF = value;
+                RaisePropertyChanged("KTKFJSDXCSYFXYYZDLCSYF");
             }
         }
 
-        private string _CurrentYearReliefDetailAmount;
-        public string CurrentYearReliefDetailAmount
+        private string _MXZCBNJJTXE;
+        public string MXZCBNJJTXE
         {
-            get { return _CurrentYearReliefDetailAmount; }
+            get { return _MXZCBNJJTXE; }
             set
             {
-                _CurrentYearReliefDetailAmount = value;
-                RaisePropertyChanged("CurrentYearReliefDetailAmount");
+                _MXZCBNJJTXE = value;
+                RaisePropertyChanged("MXZCBNJJTXE");
             }
         }
 
         /// <summary>
         /// 年度研发费用归集
         /// </summary>
-        private string _AnnualPrepaidEstimate;
+        private string _NDYFFYGJ;
         /// <summary>
         /// The setter writes only this field. No derived field in the record is recomputed when it
         /// changes.
         /// </summary>
-        public string AnnualPrepaidEstimate
+        public string NDYFFYGJ
         {
-            get { return _AnnualPrepaidEstimate; }
+            get { return _NDYFFYGJ; }
             set
             {
-                _AnnualPrepaidEstimate = value;
-                RaisePropertyChanged("AnnualPrepaidEstimate");
+                _NDYFFYGJ = value;
+                RaisePropertyChanged("NDYFFYGJ");
             }
         }
 
-        private string _TaxableAdjustmentExpense;
-        public string TaxableAdjustmentExpense
+        private string _SJZDZLHFYFY;
+        public string SJZDZLHFYFY
         {
-            get { return _TaxableAdjustmentExpense; }
+            get { return _SJZDZLHFYFY; }
             set
             {
-                _TaxableAdjustmentExpense = value;
-                RaisePropertyChanged("TaxableAdjustmentExpense");
+                _SJZDZLHFYFY = value;
+                RaisePropertyChanged("SJZDZLHFYFY");
             }
         }
 
         /// <summary>
         /// 项目
         /// </summary>
-        private string _ItemName;
-        public string ItemName
+        private string _XM;
+        public string XM
         {
-            get { return _ItemName; }
+            get { return _XM; }
             set
             {
-                _ItemName = value;
-                RaisePropertyChanged("ItemName");
+                _XM = value;
+                RaisePropertyChanged("XM");
             }
         }
 
-        private string _PrepaidRecognitionPeriodExpense;
-        public string PrepaidRecognitionPeriodExpense
+        private string _YFCGLZPSYSJDFY;
+        public string YFCGLZPSYSJDFY
         {
-            get { return _PrepaidRecognitionPeriodExpense; }
+            get { return _YFCGLZPSYSJDFY; }
             set
             {
-                _PrepaidRecognitionPeriodExpense = value;
-                RaisePropertyChanged("PrepaidRecognitionPeriodExpense");
+                _YFCGLZPSYSJDFY = value;
+                RaisePropertyChanged("YFCGLZPSYSJDFY");
             }
         }
 
-        private string _PrepaidRecoveryExpense;
-        public string PrepaidRecoveryExpense
+        private string _YFHDZJXHDCLRLHDLFY;
+        public string YFHDZJXHDCLRLHDLFY
         {
-            get { return _PrepaidRecoveryExpense; }
+            get { return _YFHDZJXHDCLRLHDLFY; }
             set
             {
-                _PrepaidRecoveryExpense = value;
-                RaisePropertyChanged("PrepaidRecoveryExpense");
+                _YFHDZJXHDCLRLHDLFY = value;
+                RaisePropertyChanged("YFHDZJXHDCLRLHDLFY");
             }
         }
 
         /// <summary>
         /// 研发项目
         /// </summary>
-        private string _PrepaidItemName;
-        public string PrepaidItemName
+        private string _YFXM;
+        public string YFXM
         {
-            get { return _PrepaidItemName; }
+            get { return _YFXM; }
             set
             {
-                _PrepaidItemName = value;
-                RaisePropertyChanged("PrepaidItemName");
+                _YFXM = value;
+                RaisePropertyChanged("YFXM");
             }
         }
 
-        private string _PriorYearReliefAmount;
-        public string PriorYearReliefAmount
+        private string _YQNDXCMXZCBNJJTXE;
+        public string YQNDXCMXZCBNJJTXE
         {
-            get { return _PriorYearReliefAmount; }
+            get { return _YQNDXCMXZCBNJJTXE; }
             set
             {
-                _PriorYearReliefAmount = value;
-                RaisePropertyChanged("PriorYearReliefAmount");
+                _YQNDXCMXZCBNJJTXE = value;
+                RaisePropertyChanged("YQNDXCMXZCBNJJTXE");
             }
         }
 
         /// <summary>
         /// 备注
         /// </summary>
-        private string _Remark;
+        private string _ZJ;
         /// <summary>
         /// The remark accepts any text, including null. It is stored without trimming or a length
         /// check.
         /// </summary>
-        public string Remark
+        public string ZJ
         {
-            get { return _Remark; }
+            get { return _ZJ; }
             set
             {
-                _Remark = value;
-                RaisePropertyChanged("Remark");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
 
-        private string _PreviousOutlayRecoveryExpense;
-        public string PreviousOutlayRecoveryExpense
+        private string _ZJCSYFHDDBQYZZRYFY;
+        public string ZJCSYFHDDBQYZZRYFY
         {
-            get { return _PreviousOutlayRecoveryExpense; }
+            get { return _ZJCSYFHDDBQYZZRYFY; }
             set
             {
-                _PreviousOutlayRecoveryExpense = value;
-                RaisePropertyChanged("PreviousOutlayRecoveryExpense");
+                _ZJCSYFHDDBQYZZRYFY = value;
+                RaisePropertyChanged("ZJCSYFHDDBQYZZRYFY");
             }
         }
 
-        private string _OtherReserveAdjustmentExpense;
-        public string OtherReserveAdjustmentExpense
+        private string _ZJSYHCPSZDYGFYYPYJJYBCSSDGZF;
+        public string ZJSYHCPSZDYGFYYPYJJYBCSSDGZF
         {
-            get { return _OtherReserveAdjustmentExpense; }
+            get { return _ZJSYHCPSZDYGFYYPYJJYBCSSDGZF; }
             set
             {
-                _OtherReserveAdjustmentExpense = value;
-                RaisePropertyChanged("OtherReserveAdjustmentExpense");
+                _ZJSYHCPSZDYGFYYPYJJYBCSSDGZF = value;
+                RaisePropertyChanged("ZJSYHCPSZDYGFYYPYJJYBCSSDGZF");
             }
         }
 
-        private string _AdvancePaymentReliefDetail;
-        public string AdvancePaymentReliefDetail
+        private string _ZMYYYFHDDYGMXZCTXF;
+        public string ZMYYYFHDDYGMXZCTXF
         {
-            get { return _AdvancePaymentReliefDetail; }
+            get { return _ZMYYYFHDDYGMXZCTXF; }
             set
             {
-                _AdvancePaymentReliefDetail = value;
-                RaisePropertyChanged("AdvancePaymentReliefDetail");
+                _ZMYYYFHDDYGMXZCTXF = value;
+                RaisePropertyChanged("ZMYYYFHDDYGMXZCTXF");
             }
         }
 
-        private string _AdvancePaymentDeductionOutlay;
-        public string AdvancePaymentDeductionOutlay
+        private string _ZMYYYFHDDYGSJFZLFYHWHF;
+        public string ZMYYYFHDDYGSJFZLFYHWHF
         {
-            get { return _AdvancePaymentDeductionOutlay; }
+            get { return _ZMYYYFHDDYGSJFZLFYHWHF; }
             set
             {
-                _AdvancePaymentDeductionOutlay = value;
-                RaisePropertyChanged("AdvancePaymentDeductionOutlay");
+                _ZMYYYFHDDYGSJFZLFYHWHF = value;
+                RaisePropertyChanged("ZMYYYFHDDYGSJFZLFYHWHF");
             }
         }
 
-        private string _OtherIncomeRecognitionExpense;
-        public string OtherIncomeRecognitionExpense
+        private string _ZWBZSSRCLDCZXZJYYYFDBF;
+        public string ZWBZSSRCLDCZXZJYYYFDBF
         {
-            get { return _OtherIncomeRecognitionExpense; }
+            get { return _ZWBZSSRCLDCZXZJYYYFDBF; }
             set
             {
-                _OtherIncomeRecognitionExpense = value;
-                RaisePropertyChanged("OtherIncomeRecognitionExpense");
+                _ZWBZSSRCLDCZXZJYYYFDBF = value;
+                RaisePropertyChanged("ZWBZSSRCLDCZXZJYYYFDBF");
             }
         }
     }

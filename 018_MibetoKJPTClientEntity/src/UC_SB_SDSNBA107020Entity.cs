@@ -10,241 +10,241 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本表项目编码
         /// </summary>
-        private string _ReportItemCode;
+        private string _BBXMBM;
         /// <summary>
         /// Every setter in this record raises its notice after the field is written, so a listener
         /// that reads the property sees the new value.
         /// </summary>
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             set
             {
-                _ReportItemCode = value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM = value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
 
         /// <summary>
         /// 本表项目名称
         /// </summary>
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {
-                _ReportItemName = value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        private string _OperatorOrgCode;
-        public string OperatorOrgCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorOrgCode; }
+            get { return _CZWDBH; }
             set
             {
-                _OperatorOrgCode = value;
-                RaisePropertyChanged("OperatorOrgCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
         /// <summary>
         /// 网点序号
         /// </summary>
-        private Nullable<int> _OperatorOrgSeq;
-        public Nullable<int> OperatorOrgSeq
+        private Nullable<int> _CZWDXH;
+        public Nullable<int> CZWDXH
         {
-            get { return _OperatorOrgSeq; }
+            get { return _CZWDXH; }
             set
             {
-                _OperatorOrgSeq = value;
-                RaisePropertyChanged("OperatorOrgSeq");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
         /// <summary>
         /// 更新人
         /// </summary>
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
+            get { return _GXR; }
             set
             {
-                _UpdatedBy = value;
-                RaisePropertyChanged("UpdatedBy");
+                _GXR = value;
+                RaisePropertyChanged("GXR");
             }
         }
 
         /// <summary>
         /// 更新时间
         /// </summary>
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
+            get { return _GXSJ; }
             set
             {
-                _UpdatedAt = value;
-                RaisePropertyChanged("UpdatedAt");
+                _GXSJ = value;
+                RaisePropertyChanged("GXSJ");
             }
         }
 
         /// <summary>
         /// 行次
         /// </summary>
-        private string _RowNo;
-        public string RowNo
+        private string _HC;
+        public string HC
         {
-            get { return _RowNo; }
+            get { return _HC; }
             set
             {
-                _RowNo = value;
-                RaisePropertyChanged("RowNo");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
 
-        private string _ExemptIncomeTax;
+        private string _JMSDS;
         /// <summary>
         /// The exempt income is stored apart from project income, cost and tax. It is not derived
         /// from them here.
         /// </summary>
-        public string ExemptIncomeTax
+        public string JMSDS
         {
-            get { return _ExemptIncomeTax; }
+            get { return _JMSDS; }
             set
             {
-                _ExemptIncomeTax = value;
-                RaisePropertyChanged("ExemptIncomeTax");
+                _JMSDS = value;
+                RaisePropertyChanged("JMSDS");
             }
         }
 
         /// <summary>
         /// 纳税调整额
         /// </summary>
-        private string _TaxAdjustmentAmount;
-        public string TaxAdjustmentAmount
+        private string _NSTZE;
+        public string NSTZE
         {
-            get { return _TaxAdjustmentAmount; }
+            get { return _NSTZE; }
             set
             {
-                _TaxAdjustmentAmount = value;
-                RaisePropertyChanged("TaxAdjustmentAmount");
+                _NSTZE = value;
+                RaisePropertyChanged("NSTZE");
             }
         }
 
         /// <summary>
         /// 相关税费
         /// </summary>
-        private string _RelatedFee;
+        private string _XGSF;
         /// <summary>
         /// The related fee is one of several amount fields set independently. Editing one never
         /// updates the others.
         /// </summary>
-        public string RelatedFee
+        public string XGSF
         {
-            get { return _RelatedFee; }
+            get { return _XGSF; }
             set
             {
-                _RelatedFee = value;
-                RaisePropertyChanged("RelatedFee");
+                _XGSF = value;
+                RaisePropertyChanged("XGSF");
             }
         }
 
         /// <summary>
         /// 项目
         /// </summary>
-        private string _ItemName;
-        public string ItemName
+        private string _XM;
+        public string XM
         {
-            get { return _ItemName; }
+            get { return _XM; }
             set
             {
-                _ItemName = value;
-                RaisePropertyChanged("ItemName");
+                _XM = value;
+                RaisePropertyChanged("XM");
             }
         }
 
         /// <summary>
         /// 项目成本
         /// </summary>
-        private string _ProjectCost;
+        private string _XMCB;
         /// <summary>
         /// The project cost is text with no numeric check, the same as the other amounts in this
         /// record.
         /// </summary>
-        public string ProjectCost
+        public string XMCB
         {
-            get { return _ProjectCost; }
+            get { return _XMCB; }
             set
             {
-                _ProjectCost = value;
-                RaisePropertyChanged("ProjectCost");
+                _XMCB = value;
+                RaisePropertyChanged("XMCB");
             }
         }
 
         /// <summary>
         /// 项目所得税额
         /// </summary>
-        private string _ProjectIncomeTax;
-        public string ProjectIncomeTax
+        private string _XMSDS;
+        public string XMSDS
         {
-            get { return _ProjectIncomeTax; }
+            get { return _XMSDS; }
             set
             {
-                _ProjectIncomeTax = value;
-                RaisePropertyChanged("ProjectIncomeTax");
+                _XMSDS = value;
+                RaisePropertyChanged("XMSDS");
             }
         }
 
         /// <summary>
         /// 项目收入
         /// </summary>
-        private string _ProjectIncome;
-        public string ProjectIncome
+        private string _XMSR;
+        public string XMSR
         {
-            get { return _ProjectIncome; }
+            get { return _XMSR; }
             set
             {
-                _ProjectIncome = value;
-                RaisePropertyChanged("ProjectIncome");
+                _XMSR = value;
+                RaisePropertyChanged("XMSR");
             }
         }
 
         /// <summary>
         /// 应分摊期间费用
         /// </summary>
-        private string _PrepaidWithdrawalExpense;
+        private string _YFTQJFY;
         /// <summary>
         /// The notice name must stay identical to the property name, because bindings find the
         /// property by this string.
         /// </summary>
-        public string PrepaidWithdrawalExpense
+        public string YFTQJFY
         {
-            get { return _PrepaidWithdrawalExpense; }
+            get { return _YFTQJFY; }
             set
             {
-                _PrepaidWithdrawalExpense = value;
-                RaisePropertyChanged("PrepaidWithdrawalExpense");
+                _YFTQJFY = value;
+                RaisePropertyChanged("YFTQJFY");
             }
         }
 
         /// <summary>
         /// 备注
         /// </summary>
-        private string _Remark;
-        public string Remark
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Remark; }
+            get { return _ZJ; }
             set
             {
-                _Remark = value;
-                RaisePropertyChanged("Remark");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
     }

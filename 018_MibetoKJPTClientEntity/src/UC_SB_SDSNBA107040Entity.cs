@@ -10,151 +10,151 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本表项目编码
         /// </summary>
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             set
             {
-                _ReportItemCode = value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM = value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
 
         /// <summary>
         /// 本表项目名称
         /// </summary>
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {
-                _ReportItemName = value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        private string _OperatorOrgCode;
-        public string OperatorOrgCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorOrgCode; }
+            get { return _CZWDBH; }
             set
             {
-                _OperatorOrgCode = value;
-                RaisePropertyChanged("OperatorOrgCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
         /// <summary>
         /// 网点序号
         /// </summary>
-        private Nullable<int> _OperatorOrgSeq;
-        public Nullable<int> OperatorOrgSeq
+        private Nullable<int> _CZWDXH;
+        public Nullable<int> CZWDXH
         {
-            get { return _OperatorOrgSeq; }
+            get { return _CZWDXH; }
             set
             {
-                _OperatorOrgSeq = value;
-                RaisePropertyChanged("OperatorOrgSeq");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
         /// <summary>
         /// 更新人
         /// </summary>
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
+            get { return _GXR; }
             set
             {
-                _UpdatedBy = value;
-                RaisePropertyChanged("UpdatedBy");
+                _GXR = value;
+                RaisePropertyChanged("GXR");
             }
         }
 
         /// <summary>
         /// 更新时间
         /// </summary>
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
+            get { return _GXSJ; }
             set
             {
-                _UpdatedAt = value;
-                RaisePropertyChanged("UpdatedAt");
+                _GXSJ = value;
+                RaisePropertyChanged("GXSJ");
             }
         }
 
         /// <summary>
         /// 行次
         /// </summary>
-        private string _RowNo;
-        public string RowNo
+        private string _HC;
+        public string HC
         {
-            get { return _RowNo; }
+            get { return _HC; }
             set
             {
-                _RowNo = value;
-                RaisePropertyChanged("RowNo");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
 
         /// <summary>
         /// 金额
         /// </summary>
-        private string _Amount;
+        private string _JE;
         /// <summary>
         /// This record holds a single amount column. It is text and is stored unvalidated,
         /// including null or empty values.
         /// </summary>
-        public string Amount
+        public string JE
         {
-            get { return _Amount; }
+            get { return _JE; }
             set
             {
-                _Amount = value;
-                RaisePropertyChanged("Amount");
+                _JE = value;
+                RaisePropertyChanged("JE");
             }
         }
 
         /// <summary>
         /// 项目
         /// </summary>
-        private string _ItemName;
+        private string _XM;
         /// <summary>
         /// The item name is free text. Nothing here ties it to the row number or the item code.
         /// </summary>
-        public string ItemName
+        public string XM
         {
-            get { return _ItemName; }
+            get { return _XM; }
             set
             {
-                _ItemName = value;
-                RaisePropertyChanged("ItemName");
+                _XM = value;
+                RaisePropertyChanged("XM");
             }
         }
 
         /// <summary>
         /// 备注
         /// </summary>
-        private string _Remark;
+        private string _ZJ;
         /// <summary>
         /// Each setter raises its notice unconditionally, including when the same value is assigned
         /// again.
         /// </summary>
-        public string Remark
+        public string ZJ
         {
-            get { return _Remark; }
+            get { return _ZJ; }
             set
             {
-                _Remark = value;
-                RaisePropertyChanged("Remark");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -10,217 +10,217 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本表项目编码
         /// </summary>
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             set
             {
-                _ReportItemCode = value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM = value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
 
         /// <summary>
         /// 本表项目名称
         /// </summary>
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {
-                _ReportItemName = value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
-        private string _ProductServiceUsePublicFacilityFlag;
+        private string _CPFWSYGGCDZCDGXJSLYGDDFW;
         /// <summary>
         /// The flag fields are text, and no set of allowed values is enforced. Any string, or null,
         /// is accepted and raises the notice.
         /// </summary>
-        public string ProductServiceUsePublicFacilityFlag
+        public string CPFWSYGGCDZCDGXJSLYGDDFW
         {
-            get { return _ProductServiceUsePublicFacilityFlag; }
+            get { return _CPFWSYGGCDZCDGXJSLYGDDFW; }
             set
             {
-                _ProductServiceUsePublicFacilityFlag = value;
-                RaisePropertyChanged("ProductServiceUsePublicFacilityFlag");
+                _CPFWSYGGCDZCDGXJSLYGDDFW = value;
+                RaisePropertyChanged("CPFWSYGGCDZCDGXJSLYGDDFW");
             }
         }
 
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        private string _OperatorOrgCode;
-        public string OperatorOrgCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorOrgCode; }
+            get { return _CZWDBH; }
             set
             {
-                _OperatorOrgCode = value;
-                RaisePropertyChanged("OperatorOrgCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
         /// <summary>
         /// 网点序号
         /// </summary>
-        private Nullable<int> _OperatorOrgSeq;
-        public Nullable<int> OperatorOrgSeq
+        private Nullable<int> _CZWDXH;
+        public Nullable<int> CZWDXH
         {
-            get { return _OperatorOrgSeq; }
+            get { return _CZWDXH; }
             set
             {
-                _OperatorOrgSeq = value;
-                RaisePropertyChanged("OperatorOrgSeq");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
         /// <summary>
         /// 高新技术企业证书编号
         /// </summary>
-        private string _HighTechCertificateNo;
-        public string HighTechCertificateNo
+        private string _GXJSQYZSBH;
+        public string GXJSQYZSBH
         {
-            get { return _HighTechCertificateNo; }
+            get { return _GXJSQYZSBH; }
             set
             {
-                _HighTechCertificateNo = value;
-                RaisePropertyChanged("HighTechCertificateNo");
+                _GXJSQYZSBH = value;
+                RaisePropertyChanged("GXJSQYZSBH");
             }
         }
 
         /// <summary>
         /// 高新技术企业证书取得时间
         /// </summary>
-        private string _HighTechCertificateIssueDate;
+        private string _GXJSQYZSQDSJ;
         /// <summary>
         /// The issue date is text in the caller's format and is not parsed. Comparing dates needs
         /// parsing elsewhere.
         /// </summary>
-        public string HighTechCertificateIssueDate
+        public string GXJSQYZSQDSJ
         {
-            get { return _HighTechCertificateIssueDate; }
+            get { return _GXJSQYZSQDSJ; }
             set
             {
-                _HighTechCertificateIssueDate = value;
-                RaisePropertyChanged("HighTechCertificateIssueDate");
+                _GXJSQYZSQDSJ = value;
+                RaisePropertyChanged("GXJSQYZSQDSJ");
             }
         }
 
         /// <summary>
         /// 更新人
         /// </summary>
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
+            get { return _GXR; }
             set
             {
-                _UpdatedBy = value;
-                RaisePropertyChanged("UpdatedBy");
+                _GXR = value;
+                RaisePropertyChanged("GXR");
             }
         }
 
         /// <summary>
         /// 更新时间
         /// </summary>
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
+            get { return _GXSJ; }
             set
             {
-                _UpdatedAt = value;
-                RaisePropertyChanged("UpdatedAt");
+                _GXSJ = value;
+                RaisePropertyChanged("GXSJ");
             }
         }
 
         /// <summary>
         /// 行次
         /// </summary>
-        private string _RowNo;
-        public string RowNo
+        private string _HC;
+        public string HC
         {
-            get { return _RowNo; }
+            get { return _HC; }
             set
             {
-                _RowNo = value;
-                RaisePropertyChanged("RowNo");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
 
-        private string _SafetyQualityEngineeringFlag;
+        private string _SFFSCDAQZLSG;
         /// <summary>
         /// This flag is independent of the other flags. Setting one never clears or changes
         /// another.
         /// </summary>
-        public string SafetyQualityEngineeringFlag
+        public string SFFSCDAQZLSG
         {
-            get { return _SafetyQualityEngineeringFlag; }
+            get { return _SFFSCDAQZLSG; }
             set
             {
-                _SafetyQualityEngineeringFlag = value;
-                RaisePropertyChanged("SafetyQualityEngineeringFlag");
+                _SFFSCDAQZLSG = value;
+                RaisePropertyChanged("SFFSCDAQZLSG");
             }
         }
 
-        private string _ExclusiveBenefitFlag;
-        public string ExclusiveBenefitFlag
+        private string _SFFSTPSXW;
+        public string SFFSTPSXW
         {
-            get { return _ExclusiveBenefitFlag; }
+            get { return _SFFSTPSXW; }
             set
             {
-                _ExclusiveBenefitFlag = value;
-                RaisePropertyChanged("ExclusiveBenefitFlag");
+                _SFFSTPSXW = value;
+                RaisePropertyChanged("SFFSTPSXW");
             }
         }
 
-        private string _EnvironmentalProtectionFlag;
-        public string EnvironmentalProtectionFlag
+        private string _SFYHJDWFWGHWSDYGBMCFD;
+        public string SFYHJDWFWGHWSDYGBMCFD
         {
-            get { return _EnvironmentalProtectionFlag; }
+            get { return _SFYHJDWFWGHWSDYGBMCFD; }
             set
             {
-                _EnvironmentalProtectionFlag = value;
-                RaisePropertyChanged("EnvironmentalProtectionFlag");
+                _SFYHJDWFWGHWSDYGBMCFD = value;
+                RaisePropertyChanged("SFYHJDWFWGHWSDYGBMCFD");
             }
         }
 
         /// <summary>
         /// 项目
         /// </summary>
-        private string _ItemName;
+        private string _XM;
         /// <summary>
         /// The header record also carries item and row fields, each of which raises its own notice.
         /// </summary>
-        public string ItemName
+        public string XM
         {
-            get { return _ItemName; }
+            get { return _XM; }
             set
             {
-                _ItemName = value;
-                RaisePropertyChanged("ItemName");
+                _XM = value;
+                RaisePropertyChanged("XM");
             }
         }
 
         /// <summary>
         /// 备注
         /// </summary>
-        private string _Remark;
+        private string _ZJ;
         /// <summary>
         /// The notice string must match the property name exactly, or bound screens miss the
         /// change.
         /// </summary>
-        public string Remark
+        public string ZJ
         {
-            get { return _Remark; }
+            get { return _ZJ; }
             set
             {
-                _Remark = value;
-                RaisePropertyChanged("Remark");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
     }

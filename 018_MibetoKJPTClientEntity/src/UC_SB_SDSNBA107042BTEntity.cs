@@ -10,191 +10,191 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本表项目编码
         /// </summary>
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             set
             {
-                _ReportItemCode = value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM = value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
 
         /// <summary>
         /// 本表项目名称
         /// </summary>
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {
-                _ReportItemName = value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        private string _OperatorOrgCode;
-        public string OperatorOrgCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorOrgCode; }
+            get { return _CZWDBH; }
             set
             {
-                _OperatorOrgCode = value;
-                RaisePropertyChanged("OperatorOrgCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
         /// <summary>
         /// 网点序号
         /// </summary>
-        private Nullable<int> _OperatorOrgSeq;
-        public Nullable<int> OperatorOrgSeq
+        private Nullable<int> _CZWDXH;
+        public Nullable<int> CZWDXH
         {
-            get { return _OperatorOrgSeq; }
+            get { return _CZWDXH; }
             set
             {
-                _OperatorOrgSeq = value;
-                RaisePropertyChanged("OperatorOrgSeq");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
         /// <summary>
         /// 更新人
         /// </summary>
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
+            get { return _GXR; }
             set
             {
-                _UpdatedBy = value;
-                RaisePropertyChanged("UpdatedBy");
+                _GXR = value;
+                RaisePropertyChanged("GXR");
             }
         }
 
         /// <summary>
         /// 更新时间
         /// </summary>
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
+            get { return _GXSJ; }
             set
             {
-                _UpdatedAt = value;
-                RaisePropertyChanged("UpdatedAt");
+                _GXSJ = value;
+                RaisePropertyChanged("GXSJ");
             }
         }
 
-        private string _CatalogueProductionEnterpriseNo;
+        private string _JCDLSCQYRDWH;
         /// <summary>
         /// The certificate and registration numbers are plain text, accepted as given without any
         /// format check.
         /// </summary>
-        public string CatalogueProductionEnterpriseNo
+        public string JCDLSCQYRDWH
         {
-            get { return _CatalogueProductionEnterpriseNo; }
+            get { return _JCDLSCQYRDWH; }
             set
             {
-                _CatalogueProductionEnterpriseNo = value;
-                RaisePropertyChanged("CatalogueProductionEnterpriseNo");
+                _JCDLSCQYRDWH = value;
+                RaisePropertyChanged("JCDLSCQYRDWH");
             }
         }
 
-        private string _CatalogueEnterpriseCertificateNo;
-        public string CatalogueEnterpriseCertificateNo
+        private string _JCDLSJQYRDZSBH;
+        public string JCDLSJQYRDZSBH
         {
-            get { return _CatalogueEnterpriseCertificateNo; }
+            get { return _JCDLSJQYRDZSBH; }
             set
             {
-                _CatalogueEnterpriseCertificateNo = value;
-                RaisePropertyChanged("CatalogueEnterpriseCertificateNo");
+                _JCDLSJQYRDZSBH = value;
+                RaisePropertyChanged("JCDLSJQYRDZSBH");
             }
         }
 
-        private string _SoftwareEnterpriseCertificateNo;
-        public string SoftwareEnterpriseCertificateNo
+        private string _JSJXXJTJCZZDJRDZSBH;
+        public string JSJXXJTJCZZDJRDZSBH
         {
-            get { return _SoftwareEnterpriseCertificateNo; }
+            get { return _JSJXXJTJCZZDJRDZSBH; }
             set
             {
-                _SoftwareEnterpriseCertificateNo = value;
-                RaisePropertyChanged("SoftwareEnterpriseCertificateNo");
+                _JSJXXJTJCZZDJRDZSBH = value;
+                RaisePropertyChanged("JSJXXJTJCZZDJRDZSBH");
             }
         }
 
-        private string _EnterpriseRegistrationDate;
+        private string _QYCLRJ;
         /// <summary>
         /// The registration date is text and is not parsed. An invalid date is stored without
         /// error.
         /// </summary>
-        public string EnterpriseRegistrationDate
+        public string QYCLRJ
         {
-            get { return _EnterpriseRegistrationDate; }
+            get { return _QYCLRJ; }
             set
             {
-                _EnterpriseRegistrationDate = value;
-                RaisePropertyChanged("EnterpriseRegistrationDate");
+                _QYCLRJ = value;
+                RaisePropertyChanged("QYCLRJ");
             }
         }
 
-        private string _SoftwareProductRegistrationNo;
-        public string SoftwareProductRegistrationNo
+        private string _RJCPDJZSBH;
+        public string RJCPDJZSBH
         {
-            get { return _SoftwareProductRegistrationNo; }
+            get { return _RJCPDJZSBH; }
             set
             {
-                _SoftwareProductRegistrationNo = value;
-                RaisePropertyChanged("SoftwareProductRegistrationNo");
+                _RJCPDJZSBH = value;
+                RaisePropertyChanged("RJCPDJZSBH");
             }
         }
 
-        private string _SoftwareEnterpriseAccreditationNo;
-        public string SoftwareEnterpriseAccreditationNo
+        private string _RJQYRDZSBH;
+        public string RJQYRDZSBH
         {
-            get { return _SoftwareEnterpriseAccreditationNo; }
+            get { return _RJQYRDZSBH; }
             set
             {
-                _SoftwareEnterpriseAccreditationNo = value;
-                RaisePropertyChanged("SoftwareEnterpriseAccreditationNo");
+                _RJQYRDZSBH = value;
+                RaisePropertyChanged("RJQYRDZSBH");
             }
         }
 
-        private string _SoftwareEnterpriseCertificateIssueDate;
+        private string _RJQYZSQDRJ;
         /// <summary>
         /// The issue date is independent of the registration date. No ordering between the two is
         /// enforced here.
         /// </summary>
-        public string SoftwareEnterpriseCertificateIssueDate
+        public string RJQYZSQDRJ
         {
-            get { return _SoftwareEnterpriseCertificateIssueDate; }
+            get { return _RJQYZSQDRJ; }
             set
             {
-                _SoftwareEnterpriseCertificateIssueDate = value;
-                RaisePropertyChanged("SoftwareEnterpriseCertificateIssueDate");
+                _RJQYZSQDRJ = value;
+                RaisePropertyChanged("RJQYZSQDRJ");
             }
         }
 
         /// <summary>
         /// 备注
         /// </summary>
-        private string _Remark;
+        private string _ZJ;
         /// <summary>
         /// The notice string must match the property name exactly, or bound screens miss the
         /// change.
         /// </summary>
-        public string Remark
+        public string ZJ
         {
-            get { return _Remark; }
+            get { return _ZJ; }
             set
             {
-                _Remark = value;
-                RaisePropertyChanged("Remark");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
     }

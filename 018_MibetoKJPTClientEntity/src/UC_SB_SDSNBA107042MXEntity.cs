@@ -10,169 +10,169 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本表项目编码
         /// </summary>
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             set
             {
-                _ReportItemCode = value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM = value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
 
         /// <summary>
         /// 本表项目名称
         /// </summary>
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {
-                _ReportItemName = value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        private string _OperatorOrgCode;
-        public string OperatorOrgCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorOrgCode; }
+            get { return _CZWDBH; }
             set
             {
-                _OperatorOrgCode = value;
-                RaisePropertyChanged("OperatorOrgCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
         /// <summary>
         /// 网点序号
         /// </summary>
-        private Nullable<int> _OperatorOrgSeq;
-        public Nullable<int> OperatorOrgSeq
+        private Nullable<int> _CZWDXH;
+        public Nullable<int> CZWDXH
         {
-            get { return _OperatorOrgSeq; }
+            get { return _CZWDXH; }
             set
             {
-                _OperatorOrgSeq = value;
-                RaisePropertyChanged("OperatorOrgSeq");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
         /// <summary>
         /// 更新人
         /// </summary>
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
+            get { return _GXR; }
             set
             {
-                _UpdatedBy = value;
-                RaisePropertyChanged("UpdatedBy");
+                _GXR = value;
+                RaisePropertyChanged("GXR");
             }
         }
 
         /// <summary>
         /// 更新时间
         /// </summary>
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
+            get { return _GXSJ; }
             set
             {
-                _UpdatedAt = value;
-                RaisePropertyChanged("UpdatedAt");
+                _GXSJ = value;
+                RaisePropertyChanged("GXSJ");
             }
         }
 
         /// <summary>
         /// 行次
         /// </summary>
-        private string _RowNo;
+        private string _HC;
         /// <summary>
         /// The row number is text, so a sort on it orders by characters rather than by numeric
         /// value.
         /// </summary>
-        public string RowNo
+        public string HC
         {
-            get { return _RowNo; }
+            get { return _HC; }
             set
             {
-                _RowNo = value;
-                RaisePropertyChanged("RowNo");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
 
         /// <summary>
         /// 内容
         /// </summary>
-        private string _Content;
+        private string _NR;
         /// <summary>
         /// The content is free text that pairs with the indicator, but the two are set separately.
         /// Nothing keeps them consistent.
         /// </summary>
-        public string Content
+        public string NR
         {
-            get { return _Content; }
+            get { return _NR; }
             set
             {
-                _Content = value;
-                RaisePropertyChanged("Content");
+                _NR = value;
+                RaisePropertyChanged("NR");
             }
         }
 
         /// <summary>
         /// 项目
         /// </summary>
-        private string _ItemName;
-        public string ItemName
+        private string _XM;
+        public string XM
         {
-            get { return _ItemName; }
+            get { return _XM; }
             set
             {
-                _ItemName = value;
-                RaisePropertyChanged("ItemName");
+                _XM = value;
+                RaisePropertyChanged("XM");
             }
         }
 
         /// <summary>
         /// 指标
         /// </summary>
-        private string _Indicator;
+        private string _ZB;
         /// <summary>
         /// The indicator is stored as text with no check on its format or range.
         /// </summary>
-        public string Indicator
+        public string ZB
         {
-            get { return _Indicator; }
+            get { return _ZB; }
             set
             {
-                _Indicator = value;
-                RaisePropertyChanged("Indicator");
+                _ZB = value;
+                RaisePropertyChanged("ZB");
             }
         }
 
         /// <summary>
         /// 备注
         /// </summary>
-        private string _Remark;
+        private string _ZJ;
         /// <summary>
         /// Each setter raises its notice unconditionally, including when the same value is assigned
         /// again.
         /// </summary>
-        public string Remark
+        public string ZJ
         {
-            get { return _Remark; }
+            get { return _ZJ; }
             set
             {
-                _Remark = value;
-                RaisePropertyChanged("Remark");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
     }

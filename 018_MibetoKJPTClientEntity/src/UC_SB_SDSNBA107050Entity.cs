@@ -10,307 +10,307 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 本表项目编码
         /// </summary>
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             set
             {
-                _ReportItemCode = value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBM = value;
+                RaisePropertyChanged("BBXMBM");
             }
         }
 
         /// <summary>
         /// 本表项目名称
         /// </summary>
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {
-                _ReportItemName = value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
-        private string _CurrentYearTaxPayableReduction;
+        private string _BNDMQYNSE;
         /// <summary>
         /// The reduction, deductible and actual amounts are set separately. No relation among them,
         /// such as a cap of one by another, is enforced here.
         /// </summary>
-        public string CurrentYearTaxPayableReduction
+        public string BNDMQYNSE
         {
-            get { return _CurrentYearTaxPayableReduction; }
+            get { return _BNDMQYNSE; }
             set
             {
-                _CurrentYearTaxPayableReduction = value;
-                RaisePropertyChanged("CurrentYearTaxPayableReduction");
+                _BNDMQYNSE = value;
+                RaisePropertyChanged("BNDMQYNSE");
             }
         }
 
-        private string _CurrentYearDeductibleTax;
-        public string CurrentYearDeductibleTax
+        private string _BNKDMSE;
+        public string BNKDMSE
         {
-            get { return _CurrentYearDeductibleTax; }
+            get { return _BNKDMSE; }
             set
             {
-                _CurrentYearDeductibleTax = value;
-                RaisePropertyChanged("CurrentYearDeductibleTax");
+                _BNKDMSE = value;
+                RaisePropertyChanged("BNKDMSE");
             }
         }
 
-        private string _CurrentYearActualReducedTax;
+        private string _BNSJDMDGNDSE;
         /// <summary>
         /// The actual reduced tax is not computed from the other amounts. A caller must set it, and
         /// keep it current when they change.
         /// </summary>
-        public string CurrentYearActualReducedTax
+        public string BNSJDMDGNDSE
         {
-            get { return _CurrentYearActualReducedTax; }
+            get { return _BNSJDMDGNDSE; }
             set
             {
-                _CurrentYearActualReducedTax = value;
-                RaisePropertyChanged("CurrentYearActualReducedTax");
+                _BNSJDMDGNDSE = value;
+                RaisePropertyChanged("BNSJDMDGNDSE");
             }
         }
 
-        private string _CurrentYearPreferentialAdjustment;
-        public string CurrentYearPreferentialAdjustment
+        private string _BNYHDMDZYSBTZE;
+        public string BNYHDMDZYSBTZE
         {
-            get { return _CurrentYearPreferentialAdjustment; }
+            get { return _BNYHDMDZYSBTZE; }
             set
             {
-                _CurrentYearPreferentialAdjustment = value;
-                RaisePropertyChanged("CurrentYearPreferentialAdjustment");
+                _BNYHDMDZYSBTZE = value;
+                RaisePropertyChanged("BNYHDMDZYSBTZE");
             }
         }
 
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        private string _OperatorOrgCode;
-        public string OperatorOrgCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperatorOrgCode; }
+            get { return _CZWDBH; }
             set
             {
-                _OperatorOrgCode = value;
-                RaisePropertyChanged("OperatorOrgCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
         /// <summary>
         /// 网点序号
         /// </summary>
-        private Nullable<int> _OperatorOrgSeq;
-        public Nullable<int> OperatorOrgSeq
+        private Nullable<int> _CZWDXH;
+        public Nullable<int> CZWDXH
         {
-            get { return _OperatorOrgSeq; }
+            get { return _CZWDXH; }
             set
             {
-                _OperatorOrgSeq = value;
-                RaisePropertyChanged("OperatorOrgSeq");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
         /// <summary>
         /// 更新人
         /// </summary>
-        private string _UpdatedBy;
-        public string UpdatedBy
+        private string _GXR;
+        public string GXR
         {
-            get { return _UpdatedBy; }
+            get { return _GXR; }
             set
             {
-                _UpdatedBy = value;
-                RaisePropertyChanged("UpdatedBy");
+                _GXR = value;
+                RaisePropertyChanged("GXR");
             }
         }
 
         /// <summary>
         /// 更新时间
         /// </summary>
-        private string _UpdatedAt;
-        public string UpdatedAt
+        private string _GXSJ;
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
+            get { return _GXSJ; }
             set
             {
-                _UpdatedAt = value;
-                RaisePropertyChanged("UpdatedAt");
+                _GXSJ = value;
+                RaisePropertyChanged("GXSJ");
             }
         }
 
         /// <summary>
         /// 行次
         /// </summary>
-        private string _RowNo;
-        public string RowNo
+        private string _HC;
+        public string HC
         {
-            get { return _RowNo; }
+            get { return _HC; }
             set
             {
-                _RowNo = value;
-                RaisePropertyChanged("RowNo");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
 
-        private string _AccountingPreferentialReductionTax;
-        public string AccountingPreferentialReductionTax
+        private string _KJZYHNDDMDSE;
+        public string KJZYHNDDMDSE
         {
-            get { return _AccountingPreferentialReductionTax; }
+            get { return _KJZYHNDDMDSE; }
             set
             {
-                _AccountingPreferentialReductionTax = value;
-                RaisePropertyChanged("AccountingPreferentialReductionTax");
+                _KJZYHNDDMDSE = value;
+                RaisePropertyChanged("KJZYHNDDMDSE");
             }
         }
 
         /// <summary>
         /// 年度
         /// </summary>
-        private string _Year;
+        private string _ND;
         /// <summary>
         /// The year is text with no range or format check.
         /// </summary>
-        public string Year
+        public string ND
         {
-            get { return _Year; }
+            get { return _ND; }
             set
             {
-                _Year = value;
-                RaisePropertyChanged("Year");
+                _ND = value;
+                RaisePropertyChanged("ND");
             }
         }
 
         /// <summary>
         /// 前二年度
         /// </summary>
-        private string _SecondYearAmount;
+        private string _QERND;
         /// <summary>
         /// The earlier-year amounts are held in separate fields, one for each of the first to fifth
         /// prior years. Their declaration order here does not follow the year order.
         /// </summary>
-        public string SecondYearAmount
+        public string QERND
         {
-            get { return _SecondYearAmount; }
+            get { return _QERND; }
             set
             {
-                _SecondYearAmount = value;
-                RaisePropertyChanged("SecondYearAmount");
+                _QERND = value;
+                RaisePropertyChanged("QERND");
             }
         }
 
         /// <summary>
         /// 前三年度
         /// </summary>
-        private string _ThirdYearAmount;
-        public string ThirdYearAmount
+        private string _QSANND;
+        public string QSANND
         {
-            get { return _ThirdYearAmount; }
+            get { return _QSANND; }
             set
             {
-                _ThirdYearAmount = value;
-                RaisePropertyChanged("ThirdYearAmount");
+                _QSANND = value;
+                RaisePropertyChanged("QSANND");
             }
         }
 
         /// <summary>
         /// 前四年度
         /// </summary>
-        private string _FourthYearAmount;
-        public string FourthYearAmount
+        private string _QSIND;
+        public string QSIND
         {
-            get { return _FourthYearAmount; }
+            get { return _QSIND; }
             set
             {
-                _FourthYearAmount = value;
-                RaisePropertyChanged("FourthYearAmount");
+                _QSIND = value;
+                RaisePropertyChanged("QSIND");
             }
         }
 
         /// <summary>
         /// 前五年度
         /// </summary>
-        private string _FifthYearAmount;
-        public string FifthYearAmount
+        private string _QWUND;
+        public string QWUND
         {
-            get { return _FifthYearAmount; }
+            get { return _QWUND; }
             set
             {
-                _FifthYearAmount = value;
-                RaisePropertyChanged("FifthYearAmount");
+                _QWUND = value;
+                RaisePropertyChanged("QWUND");
             }
         }
 
         /// <summary>
         /// 前一年度
         /// </summary>
-        private string _FirstYearAmount;
+        private string _QYIND;
         /// <summary>
         /// The first prior year is declared after the fifth. Anything that walks the properties in
         /// declaration order would see the years out of sequence.
         /// </summary>
-        public string FirstYearAmount
+        public string QYIND
         {
-            get { return _FirstYearAmount; }
+            get { return _QYIND; }
             set
             {
-                _FirstYearAmount = value;
-                RaisePropertyChanged("FirstYearAmount");
+                _QYIND = value;
+                RaisePropertyChanged("QYIND");
             }
         }
 
         /// <summary>
         /// 小计
         /// </summary>
-        private string _Subtotal;
+        private string _XJ;
         /// <summary>
         /// The subtotal is not recalculated when any yearly amount changes. For example, setting
         /// the first year to "100" and the second to "50" leaves the subtotal as whatever was last
         /// assigned, not "150".
         /// </summary>
-        public string Subtotal
+        public string XJ
         {
-            get { return _Subtotal; }
+            get { return _XJ; }
             set
             {
-                _Subtotal = value;
-                RaisePropertyChanged("Subtotal");
+                _XJ = value;
+                RaisePropertyChanged("XJ");
             }
         }
 
         /// <summary>
         /// 项目
         /// </summary>
-        private string _ItemName;
-        public string ItemName
+        private string _XM;
+        public string XM
         {
-            get { return _ItemName; }
+            get { return _XM; }
             set
             {
-                _ItemName = value;
-                RaisePropertyChanged("ItemName");
+                _XM = value;
+                RaisePropertyChanged("XM");
             }
         }
 
         /// <summary>
         /// 备注
         /// </summary>
-        private string _Remark;
+        private string _ZJ;
         /// <summary>
         /// The notice string must match the property name exactly, or bound screens miss the
         /// change.
         /// </summary>
-        public string Remark
+        public string ZJ
         {
-            get { return _Remark; }
+            get { return _ZJ; }
             set
             {
-                _Remark = value;
-                RaisePropertyChanged("Remark");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
     }

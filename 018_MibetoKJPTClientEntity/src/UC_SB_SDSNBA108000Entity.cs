@@ -18,214 +18,214 @@ namespace Mibeto.KJPT.ClientEntity
         /// empty string or any non-numeric text is stored as it arrives, and any sum such as a
         /// subtotal or total must be worked out by the caller.
         /// </summary>
-        private string _DeductionA12;
-        private string _DeductionA25;
-        private string _CumulativeDeductionA12;
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private string _CurrentYearTaxAmount;
-        private string _PriorYearTaxAmount;
-        private string _LineCode;
+        private string _A12D5JSDDME;
+        private string _A25JSDDME;
+        private string _ADY12D5DSJSLJSDDME;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private string _BNKDMQWSDSE;
+        private string _BNKDMYQNDWDMJWSDSE;
+        private string _CZWDBH;
         /// <summary>
         /// This is the only nullable integer in the row. Null means no sequence has been set, so
         /// code that sorts or compares rows must handle the missing value itself.
         /// </summary>
-        private System.Nullable<int> _LineSequence;
-        private string _RegistrationLimit;
-        private string _RegistrationLimitTax;
-        private string _CountryRegion;
-        private string _UpdatedBy;
-        private string _UpdatedAt;
-        private string _RowNumber;
-        private string _OverseasTaxCreditTotal;
+        private System.Nullable<int> _CZWDXH;
+        private string _DJQLKS;
+        private string _DJQLKSDJWYNSSDE;
+        private string _GJDQ;
+        private string _GXR;
+        private string _GXSJ;
+        private string _HC;
+        private string _JWSDDMSDSEDHJ;
         private string _JWYNSSDE;
-        private string _TargetPeriodAmount;
-        private string _PeriodAdjustmentTax;
-        private string _PeriodDeductionAmount;
-        private string _PeriodExemptAmount;
-        private string _PeriodPayableAmount;
-        private string _PeriodPaidTax;
-        private string _TaxRate;
-        private string _ForeignTaxCreditLimit;
-        private string _Subtotal;
-        private string _Project;
-        private string _Total;
+        private string _MBQWQYNDKS;
+        private string _QWNSTZHSD;
+        private string _QWSDDMXE;
+        private string _QWSDKDMSE;
+        private string _QWSDYNSE;
+        private string _QWSQSD;
+        private string _SL;
+        private string _WCGJWSDSDMXEDYE;
+        private string _XJ;
+        private string _XM;
+        private string _ZJ;
 
         /// <summary>
         /// Every notification passes the property name as a literal string. If a property is
         /// renamed, its string must change too, or bound controls will quietly stop refreshing.
         /// </summary>
-        public string DeductionA12
+        public string A12D5JSDDME
         {
-            get { return _DeductionA12; }
+            get { return _A12D5JSDDME; }
             set
             {
-                this._DeductionA12 = value;
+                this._A12D5JSDDME = value;
                 // This string must equal the property name exactly, including case, for the
                 // binding to match it.
-                this.RaisePropertyChanged("DeductionA12");
+                this.RaisePropertyChanged("A12D5JSDDME");
             }
         }
 
-        public string DeductionA25
+        public string A25JSDDME
         {
-            get { return _DeductionA25; }
+            get { return _A25JSDDME; }
             set
             {
-                this._DeductionA25 = value;
-                this.RaisePropertyChanged("DeductionA25");
+                this._A25JSDDME = value;
+                this.RaisePropertyChanged("A25JSDDME");
             }
         }
 
         /// <summary>
-        /// This property is stored and notified separately from DeductionA12. Setting one does not
+        /// This property is stored and notified separately from A12D5JSDDME. Setting one does not
         /// update the other.
         /// </summary>
-        public string CumulativeDeductionA12
+        public string ADY12D5DSJSLJSDDME
         {
-            get { return _CumulativeDeductionA12; }
+            get { return _ADY12D5DSJSLJSDDME; }
             set
             {
-                this._CumulativeDeductionA12 = value;
-                this.RaisePropertyChanged("CumulativeDeductionA12");
+                this._ADY12D5DSJSLJSDDME = value;
+                this.RaisePropertyChanged("ADY12D5DSJSLJSDDME");
             }
         }
 
         /// <summary>
         /// 表样项目编码
         /// </summary>
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             set
             {
-                this._ReportItemCode = value;
-                this.RaisePropertyChanged("ReportItemCode");
+                this._BBXMBM = value;
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
         /// <summary>
         /// 表式项目名称
         /// </summary>
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {
-                this._ReportItemName = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string CurrentYearTaxAmount
+        public string BNKDMQWSDSE
         {
-            get { return _CurrentYearTaxAmount; }
+            get { return _BNKDMQWSDSE; }
             set
             {
-                this._CurrentYearTaxAmount = value;
-                this.RaisePropertyChanged("CurrentYearTaxAmount");
+                this._BNKDMQWSDSE = value;
+                this.RaisePropertyChanged("BNKDMQWSDSE");
             }
         }
 
-        public string PriorYearTaxAmount
+        public string BNKDMYQNDWDMJWSDSE
         {
-            get { return _PriorYearTaxAmount; }
+            get { return _BNKDMYQNDWDMJWSDSE; }
             set
             {
-                this._PriorYearTaxAmount = value;
-                this.RaisePropertyChanged("PriorYearTaxAmount");
+                this._BNKDMYQNDWDMJWSDSE = value;
+                this.RaisePropertyChanged("BNKDMYQNDWDMJWSDSE");
             }
         }
 
-        public string LineCode
+        public string CZWDBH
         {
-            get { return _LineCode; }
+            get { return _CZWDBH; }
             set
             {
-                this._LineCode = value;
-                this.RaisePropertyChanged("LineCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
         /// <summary>
         /// Assigning null here is valid and raises the notification like any other value.
         /// </summary>
-        public System.Nullable<int> LineSequence
+        public System.Nullable<int> CZWDXH
         {
-            get { return _LineSequence; }
+            get { return _CZWDXH; }
             set
             {
-                this._LineSequence = value;
-                this.RaisePropertyChanged("LineSequence");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string RegistrationLimit
+        public string DJQLKS
         {
-            get { return _RegistrationLimit; }
+            get { return _DJQLKS; }
             set
             {
-                this._RegistrationLimit = value;
-                this.RaisePropertyChanged("RegistrationLimit");
+                this._DJQLKS = value;
+                this.RaisePropertyChanged("DJQLKS");
             }
         }
 
-        public string RegistrationLimitTax
+        public string DJQLKSDJWYNSSDE
         {
-            get { return _RegistrationLimitTax; }
+            get { return _DJQLKSDJWYNSSDE; }
             set
             {
-                this._RegistrationLimitTax = value;
-                this.RaisePropertyChanged("RegistrationLimitTax");
+                this._DJQLKSDJWYNSSDE = value;
+                this.RaisePropertyChanged("DJQLKSDJWYNSSDE");
             }
         }
 
         /// <summary>
         /// 国家（地区）
         /// </summary>
-        public string CountryRegion
+        public string GJDQ
         {
-            get { return _CountryRegion; }
+            get { return _GJDQ; }
             set
             {
-                this._CountryRegion = value;
-                this.RaisePropertyChanged("CountryRegion");
+                this._GJDQ = value;
+                this.RaisePropertyChanged("GJDQ");
             }
         }
 
         /// <summary>
         /// 更新人
         /// </summary>
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
+            get { return _GXR; }
             set
             {
-                this._UpdatedBy = value;
-                this.RaisePropertyChanged("UpdatedBy");
+                this._GXR = value;
+                this.RaisePropertyChanged("GXR");
             }
         }
 
         /// <summary>
         /// 更新时间
         /// </summary>
-        public string UpdatedAt
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
+            get { return _GXSJ; }
             set
             {
-                this._UpdatedAt = value;
-                this.RaisePropertyChanged("UpdatedAt");
+                this._GXSJ = value;
+                this.RaisePropertyChanged("GXSJ");
             }
         }
 
-        public string RowNumber
+        public string HC
         {
-            get { return _RowNumber; }
+            get { return _HC; }
             set
             {
-                this._RowNumber = value;
-                this.RaisePropertyChanged("RowNumber");
+                this._HC = value;
+                this.RaisePropertyChanged("HC");
             }
         }
 
@@ -233,13 +233,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// The class keeps no link between this total and the per-period amounts. It changes only
         /// when a caller assigns it.
         /// </summary>
-        public string OverseasTaxCreditTotal
+        public string JWSDDMSDSEDHJ
         {
-            get { return _OverseasTaxCreditTotal; }
+            get { return _JWSDDMSDSEDHJ; }
             set
             {
-                this._OverseasTaxCreditTotal = value;
-                this.RaisePropertyChanged("OverseasTaxCreditTotal");
+                this._JWSDDMSDSEDHJ = value;
+                this.RaisePropertyChanged("JWSDDMSDSEDHJ");
             }
         }
 
@@ -257,76 +257,76 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string TargetPeriodAmount
+        public string MBQWQYNDKS
         {
-            get { return _TargetPeriodAmount; }
+            get { return _MBQWQYNDKS; }
             set
             {
-                this._TargetPeriodAmount = value;
-                this.RaisePropertyChanged("TargetPeriodAmount");
+                this._MBQWQYNDKS = value;
+                this.RaisePropertyChanged("MBQWQYNDKS");
             }
         }
 
-        public string PeriodAdjustmentTax
+        public string QWNSTZHSD
         {
-            get { return _PeriodAdjustmentTax; }
+            get { return _QWNSTZHSD; }
             set
             {
-                this._PeriodAdjustmentTax = value;
-                this.RaisePropertyChanged("PeriodAdjustmentTax");
+                this._QWNSTZHSD = value;
+                this.RaisePropertyChanged("QWNSTZHSD");
             }
         }
 
-        public string PeriodDeductionAmount
+        public string QWSDDMXE
         {
-            get { return _PeriodDeductionAmount; }
+            get { return _QWSDDMXE; }
             set
             {
-                this._PeriodDeductionAmount = value;
-                this.RaisePropertyChanged("PeriodDeductionAmount");
+                this._QWSDDMXE = value;
+                this.RaisePropertyChanged("QWSDDMXE");
             }
         }
 
-        public string PeriodExemptAmount
+        public string QWSDKDMSE
         {
-            get { return _PeriodExemptAmount; }
+            get { return _QWSDKDMSE; }
             set
             {
-                this._PeriodExemptAmount = value;
-                this.RaisePropertyChanged("PeriodExemptAmount");
+                this._QWSDKDMSE = value;
+                this.RaisePropertyChanged("QWSDKDMSE");
             }
         }
 
-        public string PeriodPayableAmount
+        public string QWSDYNSE
         {
-            get { return _PeriodPayableAmount; }
+            get { return _QWSDYNSE; }
             set
             {
-                this._PeriodPayableAmount = value;
-                this.RaisePropertyChanged("PeriodPayableAmount");
+                this._QWSDYNSE = value;
+                this.RaisePropertyChanged("QWSDYNSE");
             }
         }
 
-        public string PeriodPaidTax
+        public string QWSQSD
         {
-            get { return _PeriodPaidTax; }
+            get { return _QWSQSD; }
             set
             {
-                this._PeriodPaidTax = value;
-                this.RaisePropertyChanged("PeriodPaidTax");
+                this._QWSQSD = value;
+                this.RaisePropertyChanged("QWSQSD");
             }
         }
 
         /// <summary>
         /// 税率
         /// </summary>
-        public string TaxRate
+        public string SL
         {
-            get { return _TaxRate; }
+            get { return _SL; }
             set
             {
-                this._TaxRate = value;
-                this.RaisePropertyChanged("TaxRate");
+                this._SL = value;
+                this.RaisePropertyChanged("SL");
             }
         }
 
@@ -334,51 +334,51 @@ namespace Mibeto.KJPT.ClientEntity
         /// This limit is not checked against any tax or credit amount in this class. Any comparison
         /// between them must be made outside it.
         /// </summary>
-        public string ForeignTaxCreditLimit
+        public string WCGJWSDSDMXEDYE
         {
-            get { return _ForeignTaxCreditLimit; }
+            get { return _WCGJWSDSDMXEDYE; }
             set
             {
-                this._ForeignTaxCreditLimit = value;
-                this.RaisePropertyChanged("ForeignTaxCreditLimit");
+                this._WCGJWSDSDMXEDYE = value;
+                this.RaisePropertyChanged("WCGJWSDSDMXEDYE");
             }
         }
 
         /// <summary>
         /// 小计
         /// </summary>
-        public string Subtotal
+        public string XJ
         {
-            get { return _Subtotal; }
+            get { return _XJ; }
             set
             {
-                this._Subtotal = value;
-                this.RaisePropertyChanged("Subtotal");
+                this._XJ = value;
+                this.RaisePropertyChanged("XJ");
             }
         }
 
         /// <summary>
         /// 项目
         /// </summary>
-        public string Project
+        public string XM
         {
-            get { return _Project; }
+            get { return _XM; }
             set
             {
-                this._Project = value;
-                this.RaisePropertyChanged("Project");
+                this._XM = value;
+                this.RaisePropertyChanged("XM");
             }
         }
 
-        public string Total
+        public string ZJ
         {
-            // Total, Subtotal and Project are plain stored values. None of them is computed from
+            // ZJ, XJ and XM are plain stored values. None of them is computed from
             // the other fields of the row.
-            get { return _Total; }
+            get { return _ZJ; }
             set
             {
-                this._Total = value;
-                this.RaisePropertyChanged("Total");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 

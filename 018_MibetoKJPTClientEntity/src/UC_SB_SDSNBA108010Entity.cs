@@ -16,222 +16,222 @@ namespace Mibeto.KJPT.ClientEntity
         /// Every monetary field is a string with no validation. Null, empty or badly formatted text
         /// is kept as given, and any arithmetic across fields must happen outside this class.
         /// </summary>
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private string _TransferTax;
-        private string _LineCode;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private string _CCZRSD;
+        private string _CZWDBH;
         /// <summary>
         /// Null means no sequence has been assigned yet. Code that orders rows by this value must
         /// decide where to place the nulls.
         /// </summary>
-        private System.Nullable<int> _LineSequence;
-        private string _BranchPayableTax;
-        private string _CountryRegion;
-        private string _CurrentPeriodAdjustment;
-        private string _UpdatedBy;
-        private string _UpdatedAt;
-        private string _RowNumber;
-        private string _IndirectTaxAmount;
-        private string _OverseasBranchInvestmentCredit;
-        private string _OverseasBranchAssetInvestment;
+        private System.Nullable<int> _CZWDXH;
+        private string _FZJGYNSD;
+        private string _GJDQ;
+        private string _GXHLDQYXTZSD;
+        private string _GXR;
+        private string _GXSJ;
+        private string _HC;
+        private string _JJFDDSDSE;
+        private string _JWFZJGTZFTKCDYGCBFY;
+        private string _JWFZJGYZCNSTZE;
         /// <summary>
         /// This subtotal is not derived inside the class. Changing the amounts it summarises does
         /// not update it, so the caller must assign it again.
         /// </summary>
-        private string _OverseasDeductionSubtotal;
-        private string _OverseasInvestmentCost;
-        private string _OverseasSocialSubtotal;
-        private string _OverseasPriorTax;
-        private string _OverseasInvestmentTax;
-        private string _InterestTax;
-        private string _OtherTax;
-        private string _PreferentialTax;
-        private string _Project;
-        private string _SmallRevenueExemption;
-        private string _Total;
-        private string _DirectCapitalTaxAmount;
-        private string _DirectTax;
+        private string _JWSDKDMDSDSEXJ;
+        private string _JWSDTZDXGCPFYZC;
+        private string _JWSHSDXJ;
+        private string _JWSQSD;
+        private string _JWTZNSSD;
+        private string _LXSD;
+        private string _QTSD;
+        private string _TXQSYHSD;
+        private string _XM;
+        private string _XSSSRRDMSE;
+        private string _ZJ;
+        private string _ZJJNDSDSE;
+        private string _ZJSD;
 
         /// <summary>
         /// 表样项目编码
         /// </summary>
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             set
             {
-                this._ReportItemCode = value;
+                this._BBXMBM = value;
                 // The string passed here must match the property name exactly, or a bound control
                 // will not refresh.
-                this.RaisePropertyChanged("ReportItemCode");
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
         /// <summary>
         /// 表式项目名称
         /// </summary>
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {
-                this._ReportItemName = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
         /// <summary>
         /// Like every other setter in this class, this one never converts or trims the value.
         /// </summary>
-        public string TransferTax
+        public string CCZRSD
         {
-            get { return _TransferTax; }
+            get { return _CCZRSD; }
             set
             {
-                this._TransferTax = value;
-                this.RaisePropertyChanged("TransferTax");
+                this._CCZRSD = value;
+                this.RaisePropertyChanged("CCZRSD");
             }
         }
 
-        public string LineCode
+        public string CZWDBH
         {
-            get { return _LineCode; }
+            get { return _CZWDBH; }
             set
             {
-                this._LineCode = value;
-                this.RaisePropertyChanged("LineCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public System.Nullable<int> LineSequence
+        public System.Nullable<int> CZWDXH
         {
-            get { return _LineSequence; }
+            get { return _CZWDXH; }
             set
             {
-                this._LineSequence = value;
-                this.RaisePropertyChanged("LineSequence");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string BranchPayableTax
+        public string FZJGYNSD
         {
-            get { return _BranchPayableTax; }
+            get { return _FZJGYNSD; }
             set
             {
-                this._BranchPayableTax = value;
-                this.RaisePropertyChanged("BranchPayableTax");
+                this._FZJGYNSD = value;
+                this.RaisePropertyChanged("FZJGYNSD");
             }
         }
 
         /// <summary>
         /// 国家（地区）
         /// </summary>
-        public string CountryRegion
+        public string GJDQ
         {
-            get { return _CountryRegion; }
+            get { return _GJDQ; }
             set
             {
-                this._CountryRegion = value;
-                this.RaisePropertyChanged("CountryRegion");
+                this._GJDQ = value;
+                this.RaisePropertyChanged("GJDQ");
             }
         }
 
-        public string CurrentPeriodAdjustment
+        public string GXHLDQYXTZSD
         {
-            get { return _CurrentPeriodAdjustment; }
+            get { return _GXHLDQYXTZSD; }
             set
             {
-                this._CurrentPeriodAdjustment = value;
-                this.RaisePropertyChanged("CurrentPeriodAdjustment");
+                this._GXHLDQYXTZSD = value;
+                this.RaisePropertyChanged("GXHLDQYXTZSD");
             }
         }
 
         /// <summary>
         /// 更新人
         /// </summary>
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
+            get { return _GXR; }
             set
             {
-                this._UpdatedBy = value;
-                this.RaisePropertyChanged("UpdatedBy");
+                this._GXR = value;
+                this.RaisePropertyChanged("GXR");
             }
         }
 
         /// <summary>
         /// 更新时间
         /// </summary>
-        public string UpdatedAt
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
+            get { return _GXSJ; }
             set
             {
-                this._UpdatedAt = value;
-                this.RaisePropertyChanged("UpdatedAt");
+                this._GXSJ = value;
+                this.RaisePropertyChanged("GXSJ");
             }
         }
 
-        public string RowNumber
+        public string HC
         {
-            get { return _RowNumber; }
+            get { return _HC; }
             set
             {
-                this._RowNumber = value;
-                this.RaisePropertyChanged("RowNumber");
+                this._HC = value;
+                this.RaisePropertyChanged("HC");
             }
         }
 
-        public string IndirectTaxAmount
+        public string JJFDDSDSE
         {
-            get { return _IndirectTaxAmount; }
+            get { return _JJFDDSDSE; }
             set
             {
-                this._IndirectTaxAmount = value;
-                this.RaisePropertyChanged("IndirectTaxAmount");
+                this._JJFDDSDSE = value;
+                this.RaisePropertyChanged("JJFDDSDSE");
             }
         }
 
-        public string OverseasBranchInvestmentCredit
+        public string JWFZJGTZFTKCDYGCBFY
         {
-            get { return _OverseasBranchInvestmentCredit; }
+            get { return _JWFZJGTZFTKCDYGCBFY; }
             set
             {
-                this._OverseasBranchInvestmentCredit = value;
-                this.RaisePropertyChanged("OverseasBranchInvestmentCredit");
+                this._JWFZJGTZFTKCDYGCBFY = value;
+                this.RaisePropertyChanged("JWFZJGTZFTKCDYGCBFY");
             }
         }
 
-        public string OverseasBranchAssetInvestment
+        public string JWFZJGYZCNSTZE
         {
-            get { return _OverseasBranchAssetInvestment; }
+            get { return _JWFZJGYZCNSTZE; }
             set
             {
-                this._OverseasBranchAssetInvestment = value;
-                this.RaisePropertyChanged("OverseasBranchAssetInvestment");
+                this._JWFZJGYZCNSTZE = value;
+                this.RaisePropertyChanged("JWFZJGYZCNSTZE");
             }
         }
 
         /// <summary>
         /// 境外所得可抵免的所得税额小计
         /// </summary>
-        public string OverseasDeductionSubtotal
+        public string JWSDKDMDSDSEXJ
         {
-            get { return _OverseasDeductionSubtotal; }
+            get { return _JWSDKDMDSDSEXJ; }
             set
             {
-                this._OverseasDeductionSubtotal = value;
-                this.RaisePropertyChanged("OverseasDeductionSubtotal");
+                this._JWSDKDMDSDSEXJ = value;
+                this.RaisePropertyChanged("JWSDKDMDSDSEXJ");
             }
         }
 
-        public string OverseasInvestmentCost
+        public string JWSDTZDXGCPFYZC
         {
-            get { return _OverseasInvestmentCost; }
+            get { return _JWSDTZDXGCPFYZC; }
             set
             {
-                this._OverseasInvestmentCost = value;
-                this.RaisePropertyChanged("OverseasInvestmentCost");
+                this._JWSDTZDXGCPFYZC = value;
+                this.RaisePropertyChanged("JWSDTZDXGCPFYZC");
             }
         }
 
@@ -239,125 +239,125 @@ namespace Mibeto.KJPT.ClientEntity
         /// This subtotal is stored separately from the fields it summarises and changes only when
         /// it is set directly.
         /// </summary>
-        public string OverseasSocialSubtotal
+        public string JWSHSDXJ
         {
-            get { return _OverseasSocialSubtotal; }
+            get { return _JWSHSDXJ; }
             set
             {
-                this._OverseasSocialSubtotal = value;
-                this.RaisePropertyChanged("OverseasSocialSubtotal");
+                this._JWSHSDXJ = value;
+                this.RaisePropertyChanged("JWSHSDXJ");
             }
         }
 
-        public string OverseasPriorTax
+        public string JWSQSD
         {
-            get { return _OverseasPriorTax; }
+            get { return _JWSQSD; }
             set
             {
-                this._OverseasPriorTax = value;
-                this.RaisePropertyChanged("OverseasPriorTax");
+                this._JWSQSD = value;
+                this.RaisePropertyChanged("JWSQSD");
             }
         }
 
-        public string OverseasInvestmentTax
+        public string JWTZNSSD
         {
-            get { return _OverseasInvestmentTax; }
+            get { return _JWTZNSSD; }
             set
             {
-                this._OverseasInvestmentTax = value;
-                this.RaisePropertyChanged("OverseasInvestmentTax");
+                this._JWTZNSSD = value;
+                this.RaisePropertyChanged("JWTZNSSD");
             }
         }
 
         /// <summary>
         /// 利息所得
         /// </summary>
-        public string InterestTax
+        public string LXSD
         {
-            get { return _InterestTax; }
+            get { return _LXSD; }
             set
             {
-                this._InterestTax = value;
-                this.RaisePropertyChanged("InterestTax");
+                this._LXSD = value;
+                this.RaisePropertyChanged("LXSD");
             }
         }
 
         /// <summary>
         /// 其他所得
         /// </summary>
-        public string OtherTax
+        public string QTSD
         {
-            get { return _OtherTax; }
+            get { return _QTSD; }
             set
             {
-                this._OtherTax = value;
-                this.RaisePropertyChanged("OtherTax");
+                this._QTSD = value;
+                this.RaisePropertyChanged("QTSD");
             }
         }
 
-        public string PreferentialTax
+        public string TXQSYHSD
         {
-            get { return _PreferentialTax; }
+            get { return _TXQSYHSD; }
             set
             {
-                this._PreferentialTax = value;
-                this.RaisePropertyChanged("PreferentialTax");
+                this._TXQSYHSD = value;
+                this.RaisePropertyChanged("TXQSYHSD");
             }
         }
 
         /// <summary>
         /// 项目
         /// </summary>
-        public string Project
+        public string XM
         {
-            get { return _Project; }
+            get { return _XM; }
             set
             {
-                this._Project = value;
-                this.RaisePropertyChanged("Project");
+                this._XM = value;
+                this.RaisePropertyChanged("XM");
             }
         }
 
-        public string SmallRevenueExemption
+        public string XSSSRRDMSE
         {
-            get { return _SmallRevenueExemption; }
+            get { return _XSSSRRDMSE; }
             set
             {
-                this._SmallRevenueExemption = value;
-                this.RaisePropertyChanged("SmallRevenueExemption");
+                this._XSSSRRDMSE = value;
+                this.RaisePropertyChanged("XSSSRRDMSE");
             }
         }
 
         /// <summary>
-        /// Total is a plain stored value. Assigning any of the amounts above does not recompute it.
+        /// ZJ is a plain stored value. Assigning any of the amounts above does not recompute it.
         /// </summary>
-        public string Total
+        public string ZJ
         {
-            get { return _Total; }
+            get { return _ZJ; }
             set
             {
-                this._Total = value;
-                this.RaisePropertyChanged("Total");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 
-        public string DirectCapitalTaxAmount
+        public string ZJJNDSDSE
         {
-            get { return _DirectCapitalTaxAmount; }
+            get { return _ZJJNDSDSE; }
             set
             {
-                this._DirectCapitalTaxAmount = value;
-                this.RaisePropertyChanged("DirectCapitalTaxAmount");
+                this._ZJJNDSDSE = value;
+                this.RaisePropertyChanged("ZJJNDSDSE");
             }
         }
 
-        public string DirectTax
+        public string ZJSD
         {
-            get { return _DirectTax; }
+            get { return _ZJSD; }
             set
             {
-                this._DirectTax = value;
-                this.RaisePropertyChanged("DirectTax");
+                this._ZJSD = value;
+                this.RaisePropertyChanged("ZJSD");
             }
         }
 

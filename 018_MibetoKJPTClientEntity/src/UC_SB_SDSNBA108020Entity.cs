@@ -12,355 +12,355 @@ namespace Mibeto.KJPT.ClientEntity
         
     {
 
-        private string _ReportItemCode;
-        private string _ReportItemName;
+        private string _BBXMBM;
+        private string _BBXMMC;
         /// <summary>
         /// All amounts are strings and are stored without checking. Empty text, null or text that
         /// is not a number are all accepted as they arrive.
         /// </summary>
-        private string _NonFiscalPaidAmount;
-        private string _NonFiscalActualAmount;
-        private string _TargetYearPaidAmount;
-        private string _TargetYearActualAmount;
-        private string _LineCode;
+        private string _BNFSDFSJKSE;
+        private string _BNFSDSJKSE;
+        private string _BNMBDYQNDFSJKSE;
+        private string _BNMBDYQNDSJKSE;
+        private string _CZWDBH;
         /// <summary>
         /// This is the only typed numeric field in the row, and it may be null when no order has
         /// been given.
         /// </summary>
-        private System.Nullable<int> _LineSequence;
-        private string _CountryRegion;
-        private string _UpdatedBy;
-        private string _UpdatedAt;
-        private string _RowNumber;
-        private string _BankYearAmount;
-        private string _BankYearTargetPaid;
-        private string _BankYearSecondAmount;
-        private string _BankYearThirdAmount;
-        private string _BankYearFourthAmount;
-        private string _BankYearFirstAmount;
+        private System.Nullable<int> _CZWDXH;
+        private string _GJDQ;
+        private string _GXR;
+        private string _GXSJ;
+        private string _HC;
+        private string _JZYHNDBN;
+        private string _JZYHNDMBDFSJKSE;
+        private string _JZYHNDQERN;
+        private string _JZYHNDQSANN;
+        private string _JZYHNDQSIN;
+        private string _JZYHNDQYIN;
         /// <summary>
         /// This subtotal is not linked to the First through Fourth bank-year amounts. For example,
         /// setting those to 10, 20, 30 and 40 leaves this value as it was, so the caller must
         /// assign 100 itself.
         /// </summary>
-        private string _BankYearSubtotal;
-        private string _Project;
-        private string _PriorYearTaxPaid;
-        private string _PriorYearSecond;
-        private string _PriorYearThird;
-        private string _PriorYearFourth;
-        private string _PriorYearFifth;
-        private string _PriorYearFirst;
+        private string _JZYHNDXJ;
+        private string _XM;
+        private string _YQNDJZSWMBDFSJKSE;
+        private string _YQNDQERN;
+        private string _YQNDQSANN;
+        private string _YQNDQSIN;
+        private string _YQNDQWUN;
+        private string _YQNDQYIN;
         /// <summary>
         /// The same applies here: the five prior-year fields and this subtotal are independent
         /// values. The caller has to sum the five fields and set this one.
         /// </summary>
-        private string _PriorYearSubtotal;
-        private string _Total;
+        private string _YQNDXJ;
+        private string _ZJ;
 
         /// <summary>
         /// 表样项目编码
         /// </summary>
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             set
             {
-                this._ReportItemCode = value;
+                this._BBXMBM = value;
                 // The literal name must stay in step with the property name. A mismatch compiles
                 // without error but stops the screen from updating.
-                this.RaisePropertyChanged("ReportItemCode");
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
         /// <summary>
         /// 表式项目名称
         /// </summary>
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {
-                this._ReportItemName = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string NonFiscalPaidAmount
+        public string BNFSDFSJKSE
         {
-            get { return _NonFiscalPaidAmount; }
+            get { return _BNFSDFSJKSE; }
             set
             {
-                this._NonFiscalPaidAmount = value;
-                this.RaisePropertyChanged("NonFiscalPaidAmount");
+                this._BNFSDFSJKSE = value;
+                this.RaisePropertyChanged("BNFSDFSJKSE");
             }
         }
 
-        public string NonFiscalActualAmount
+        public string BNFSDSJKSE
         {
-            get { return _NonFiscalActualAmount; }
+            get { return _BNFSDSJKSE; }
             set
             {
-                this._NonFiscalActualAmount = value;
-                this.RaisePropertyChanged("NonFiscalActualAmount");
+                this._BNFSDSJKSE = value;
+                this.RaisePropertyChanged("BNFSDSJKSE");
             }
         }
 
-        public string TargetYearPaidAmount
+        public string BNMBDYQNDFSJKSE
         {
-            get { return _TargetYearPaidAmount; }
+            get { return _BNMBDYQNDFSJKSE; }
             set
             {
-                this._TargetYearPaidAmount = value;
-                this.RaisePropertyChanged("TargetYearPaidAmount");
+                this._BNMBDYQNDFSJKSE = value;
+                this.RaisePropertyChanged("BNMBDYQNDFSJKSE");
             }
         }
 
-        public string TargetYearActualAmount
+        public string BNMBDYQNDSJKSE
         {
-            get { return _TargetYearActualAmount; }
+            get { return _BNMBDYQNDSJKSE; }
             set
             {
-                this._TargetYearActualAmount = value;
-                this.RaisePropertyChanged("TargetYearActualAmount");
+                this._BNMBDYQNDSJKSE = value;
+                this.RaisePropertyChanged("BNMBDYQNDSJKSE");
             }
         }
 
-        public string LineCode
+        public string CZWDBH
         {
-            get { return _LineCode; }
+            get { return _CZWDBH; }
             set
             {
-                this._LineCode = value;
-                this.RaisePropertyChanged("LineCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public System.Nullable<int> LineSequence
+        public System.Nullable<int> CZWDXH
         {
-            get { return _LineSequence; }
+            get { return _CZWDXH; }
             set
             {
-                this._LineSequence = value;
-                this.RaisePropertyChanged("LineSequence");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
         /// <summary>
         /// 国家（地区）
         /// </summary>
-        public string CountryRegion
+        public string GJDQ
         {
-            get { return _CountryRegion; }
+            get { return _GJDQ; }
             set
             {
-                this._CountryRegion = value;
-                this.RaisePropertyChanged("CountryRegion");
+                this._GJDQ = value;
+                this.RaisePropertyChanged("GJDQ");
             }
         }
 
         /// <summary>
         /// 更新人
         /// </summary>
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
+            get { return _GXR; }
             set
             {
-                this._UpdatedBy = value;
-                this.RaisePropertyChanged("UpdatedBy");
+                this._GXR = value;
+                this.RaisePropertyChanged("GXR");
             }
         }
 
         /// <summary>
         /// 更新时间
         /// </summary>
-        public string UpdatedAt
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
+            get { return _GXSJ; }
             set
             {
-                this._UpdatedAt = value;
-                this.RaisePropertyChanged("UpdatedAt");
+                this._GXSJ = value;
+                this.RaisePropertyChanged("GXSJ");
             }
         }
 
-        public string RowNumber
+        public string HC
         {
-            get { return _RowNumber; }
+            get { return _HC; }
             set
             {
-                this._RowNumber = value;
-                this.RaisePropertyChanged("RowNumber");
+                this._HC = value;
+                this.RaisePropertyChanged("HC");
             }
         }
 
-        public string BankYearAmount
+        public string JZYHNDBN
         {
-            get { return _BankYearAmount; }
+            get { return _JZYHNDBN; }
             set
             {
-                this._BankYearAmount = value;
-                this.RaisePropertyChanged("BankYearAmount");
+                this._JZYHNDBN = value;
+                this.RaisePropertyChanged("JZYHNDBN");
             }
         }
 
-        public string BankYearTargetPaid
+        public string JZYHNDMBDFSJKSE
         {
-            get { return _BankYearTargetPaid; }
+            get { return _JZYHNDMBDFSJKSE; }
             set
             {
-                this._BankYearTargetPaid = value;
-                this.RaisePropertyChanged("BankYearTargetPaid");
+                this._JZYHNDMBDFSJKSE = value;
+                this.RaisePropertyChanged("JZYHNDMBDFSJKSE");
             }
         }
 
-        public string BankYearSecondAmount
+        public string JZYHNDQERN
         {
-            get { return _BankYearSecondAmount; }
+            get { return _JZYHNDQERN; }
             set
             {
-                this._BankYearSecondAmount = value;
-                this.RaisePropertyChanged("BankYearSecondAmount");
+                this._JZYHNDQERN = value;
+                this.RaisePropertyChanged("JZYHNDQERN");
             }
         }
 
-        public string BankYearThirdAmount
+        public string JZYHNDQSANN
         {
-            get { return _BankYearThirdAmount; }
+            get { return _JZYHNDQSANN; }
             set
             {
-                this._BankYearThirdAmount = value;
-                this.RaisePropertyChanged("BankYearThirdAmount");
+                this._JZYHNDQSANN = value;
+                this.RaisePropertyChanged("JZYHNDQSANN");
             }
         }
 
-        public string BankYearFourthAmount
+        public string JZYHNDQSIN
         {
-            get { return _BankYearFourthAmount; }
+            get { return _JZYHNDQSIN; }
             set
             {
-                this._BankYearFourthAmount = value;
-                this.RaisePropertyChanged("BankYearFourthAmount");
+                this._JZYHNDQSIN = value;
+                this.RaisePropertyChanged("JZYHNDQSIN");
             }
         }
 
-        public string BankYearFirstAmount
+        public string JZYHNDQYIN
         {
-            get { return _BankYearFirstAmount; }
+            get { return _JZYHNDQYIN; }
             set
             {
-                this._BankYearFirstAmount = value;
-                this.RaisePropertyChanged("BankYearFirstAmount");
+                this._JZYHNDQYIN = value;
+                this.RaisePropertyChanged("JZYHNDQYIN");
             }
         }
 
-        public string BankYearSubtotal
+        public string JZYHNDXJ
         {
-            get { return _BankYearSubtotal; }
+            get { return _JZYHNDXJ; }
             set
             {
-                this._BankYearSubtotal = value;
-                this.RaisePropertyChanged("BankYearSubtotal");
+                this._JZYHNDXJ = value;
+                this.RaisePropertyChanged("JZYHNDXJ");
             }
         }
 
         /// <summary>
         /// 项目
         /// </summary>
-        public string Project
+        public string XM
         {
-            get { return _Project; }
+            get { return _XM; }
             set
             {
-                this._Project = value;
-                this.RaisePropertyChanged("Project");
+                this._XM = value;
+                this.RaisePropertyChanged("XM");
             }
         }
 
-        public string PriorYearTaxPaid
+        public string YQNDJZSWMBDFSJKSE
         {
-            get { return _PriorYearTaxPaid; }
+            get { return _YQNDJZSWMBDFSJKSE; }
             set
             {
-                this._PriorYearTaxPaid = value;
-                this.RaisePropertyChanged("PriorYearTaxPaid");
+                this._YQNDJZSWMBDFSJKSE = value;
+                this.RaisePropertyChanged("YQNDJZSWMBDFSJKSE");
             }
         }
 
-        public string PriorYearSecond
+        public string YQNDQERN
         {
-            get { return _PriorYearSecond; }
+            get { return _YQNDQERN; }
             set
             {
-                this._PriorYearSecond = value;
-                this.RaisePropertyChanged("PriorYearSecond");
+                this._YQNDQERN = value;
+                this.RaisePropertyChanged("YQNDQERN");
             }
         }
 
-        public string PriorYearThird
+        public string YQNDQSANN
         {
-            get { return _PriorYearThird; }
+            get { return _YQNDQSANN; }
             set
             {
-                this._PriorYearThird = value;
-                this.RaisePropertyChanged("PriorYearThird");
+                this._YQNDQSANN = value;
+                this.RaisePropertyChanged("YQNDQSANN");
             }
         }
 
-        public string PriorYearFourth
+        public string YQNDQSIN
         {
-            get { return _PriorYearFourth; }
+            get { return _YQNDQSIN; }
             set
             {
-                this._PriorYearFourth = value;
-                this.RaisePropertyChanged("PriorYearFourth");
+                this._YQNDQSIN = value;
+                this.RaisePropertyChanged("YQNDQSIN");
             }
         }
 
-        public string PriorYearFifth
+        public string YQNDQWUN
         {
-            get { return _PriorYearFifth; }
+            get { return _YQNDQWUN; }
             set
             {
-                this._PriorYearFifth = value;
-                this.RaisePropertyChanged("PriorYearFifth");
+                this._YQNDQWUN = value;
+                this.RaisePropertyChanged("YQNDQWUN");
             }
         }
 
-        public string PriorYearFirst
+        public string YQNDQYIN
         {
-            get { return _PriorYearFirst; }
+            get { return _YQNDQYIN; }
             set
             {
-                this._PriorYearFirst = value;
-                this.RaisePropertyChanged("PriorYearFirst");
+                this._YQNDQYIN = value;
+                this.RaisePropertyChanged("YQNDQYIN");
             }
         }
 
         /// <summary>
         /// 以前年度小计
         /// </summary>
-        public string PriorYearSubtotal
+        public string YQNDXJ
         {
-            get { return _PriorYearSubtotal; }
+            get { return _YQNDXJ; }
             set
             {
-                this._PriorYearSubtotal = value;
-                this.RaisePropertyChanged("PriorYearSubtotal");
+                this._YQNDXJ = value;
+                this.RaisePropertyChanged("YQNDXJ");
             }
         }
 
         /// <summary>
-        /// Total is stored, never computed, so it changes only when it is assigned.
+        /// ZJ is stored, never computed, so it changes only when it is assigned.
         /// </summary>
-        public string Total
+        public string ZJ
         {
-            get { return _Total; }
+            get { return _ZJ; }
             set
             {
-                this._Total = value;
-                this.RaisePropertyChanged("Total");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 

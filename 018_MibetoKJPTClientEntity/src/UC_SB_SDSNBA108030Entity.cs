@@ -11,209 +11,209 @@ namespace Mibeto.KJPT.ClientEntity
         
     {
 
-        private string _ReportItemCode;
-        private string _ReportItemName;
+        private string _BBXMBM;
+        private string _BBXMMC;
         /// <summary>
         /// Amounts are strings, so no range or sign is enforced. A negative number, blank text or
         /// any other text is accepted.
         /// </summary>
-        private string _CurrentYearDeferredSecond;
-        private string _CurrentYearDeferredThird;
-        private string _CurrentYearDeferredFourth;
-        private string _CurrentYearDeferredFifth;
-        private string _CurrentYearDeferredFirst;
+        private string _BNSJDMYQNDWDMDYQJWYJSDSEQERN;
+        private string _BNSJDMYQNDWDMDYQJWYJSDSEQSANN;
+        private string _BNSJDMYQNDWDMDYQJWYJSDSEQSIN;
+        private string _BNSJDMYQNDWDMDYQJWYJSDSEQWUN;
+        private string _BNSJDMYQNDWDMDYQJWYJSDSEQYIN;
         /// <summary>
         /// This subtotal is independent of the First through Fifth current-year fields. If those
         /// are 1, 2, 3, 4 and 5, this field still holds whatever was last assigned until a caller
         /// sets it to 15.
         /// </summary>
-        private string _CurrentYearDeferredSubtotal;
-        private string _LineCode;
+        private string _BNSJDMYQNDWDMDYQJWYJSDSEXJ;
+        private string _CZWDBH;
         /// <summary>
         /// A null sequence is allowed and means no position has been assigned to the row.
         /// </summary>
-        private System.Nullable<int> _LineSequence;
-        private string _CountryRegion;
-        private string _UpdatedBy;
-        private string _UpdatedAt;
-        private string _RowNumber;
-        private string _BankYearDeferredCurrent;
-        private string _BankYearDeferredSecond;
-        private string _BankYearDeferredThird;
-        private string _BankYearDeferredFourth;
-        private string _BankYearDeferredFirst;
+        private System.Nullable<int> _CZWDXH;
+        private string _GJDQ;
+        private string _GXR;
+        private string _GXSJ;
+        private string _HC;
+        private string _JZYHNDDMDJWSDYJSDSEBN;
+        private string _JZYHNDDMDJWSDYJSDSEQERN;
+        private string _JZYHNDDMDJWSDYJSDSEQSANN;
+        private string _JZYHNDDMDJWSDYJSDSEQSIN;
+        private string _JZYHNDDMDJWSDYJSDSEQYIN;
         /// <summary>
         /// The bank-year subtotal is stored on its own as well. Changing a bank-year field does not
         /// update it.
         /// </summary>
-        private string _BankYearDeferredSubtotal;
-        private string _PriorYearDeferredSecond;
-        private string _PriorYearDeferredThird;
-        private string _PriorYearDeferredFourth;
-        private string _PriorYearDeferredFifth;
-        private string _PriorYearDeferredFirst;
+        private string _JZYHNDDMDJWSDYJSDSEXJ;
+        private string _QWNJWSDYJSDSWDMSEQERN;
+        private string _QWNJWSDYJSDSWDMSEQSANN;
+        private string _QWNJWSDYJSDSWDMSEQSIN;
+        private string _QWNJWSDYJSDSWDMSEQWUN;
+        private string _QWNJWSDYJSDSWDMSEQYIN;
         /// <summary>
         /// The prior-year subtotal follows the same rule: the caller must set it after changing any
         /// of the five prior-year fields.
         /// </summary>
-        private string _PriorYearDeferredSubtotal;
-        private string _Project;
-        private string _Total;
+        private string _QWNJWSDYJSDSWDMSEXJ;
+        private string _XM;
+        private string _ZJ;
 
         /// <summary>
         /// 表样项目编码
         /// </summary>
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             set
             {
-                this._ReportItemCode = value;
+                this._BBXMBM = value;
                 // The name passed here must match the property exactly, or the bound cell keeps
                 // showing its old value.
-                this.RaisePropertyChanged("ReportItemCode");
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
         /// <summary>
         /// 表式项目名称
         /// </summary>
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {
-                this._ReportItemName = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string CurrentYearDeferredSecond
+        public string BNSJDMYQNDWDMDYQJWYJSDSEQERN
         {
-            get { return _CurrentYearDeferredSecond; }
+            get { return _BNSJDMYQNDWDMDYQJWYJSDSEQERN; }
             set
             {
-                this._CurrentYearDeferredSecond = value;
-                this.RaisePropertyChanged("CurrentYearDeferredSecond");
+                this._BNSJDMYQNDWDMDYQJWYJSDSEQERN = value;
+                this.RaisePropertyChanged("BNSJDMYQNDWDMDYQJWYJSDSEQERN");
             }
         }
 
-        public string CurrentYearDeferredThird
+        public string BNSJDMYQNDWDMDYQJWYJSDSEQSANN
         {
-            get { return _CurrentYearDeferredThird; }
+            get { return _BNSJDMYQNDWDMDYQJWYJSDSEQSANN; }
             set
             {
-                this._CurrentYearDeferredThird = value;
-                this.RaisePropertyChanged("CurrentYearDeferredThird");
+                this._BNSJDMYQNDWDMDYQJWYJSDSEQSANN = value;
+                this.RaisePropertyChanged("BNSJDMYQNDWDMDYQJWYJSDSEQSANN");
             }
         }
 
-        public string CurrentYearDeferredFourth
+        public string BNSJDMYQNDWDMDYQJWYJSDSEQSIN
         {
-            get { return _CurrentYearDeferredFourth; }
+            get { return _BNSJDMYQNDWDMDYQJWYJSDSEQSIN; }
             set
             {
-                this._CurrentYearDeferredFourth = value;
-                this.RaisePropertyChanged("CurrentYearDeferredFourth");
+                this._BNSJDMYQNDWDMDYQJWYJSDSEQSIN = value;
+                this.RaisePropertyChanged("BNSJDMYQNDWDMDYQJWYJSDSEQSIN");
             }
         }
 
-        public string CurrentYearDeferredFifth
+        public string BNSJDMYQNDWDMDYQJWYJSDSEQWUN
         {
-            get { return _CurrentYearDeferredFifth; }
+            get { return _BNSJDMYQNDWDMDYQJWYJSDSEQWUN; }
             set
             {
-                this._CurrentYearDeferredFifth = value;
-                this.RaisePropertyChanged("CurrentYearDeferredFifth");
+                this._BNSJDMYQNDWDMDYQJWYJSDSEQWUN = value;
+                this.RaisePropertyChanged("BNSJDMYQNDWDMDYQJWYJSDSEQWUN");
             }
         }
 
-        public string CurrentYearDeferredFirst
+        public string BNSJDMYQNDWDMDYQJWYJSDSEQYIN
         {
-            get { return _CurrentYearDeferredFirst; }
+            get { return _BNSJDMYQNDWDMDYQJWYJSDSEQYIN; }
             set
             {
-                this._CurrentYearDeferredFirst = value;
-                this.RaisePropertyChanged("CurrentYearDeferredFirst");
+                this._BNSJDMYQNDWDMDYQJWYJSDSEQYIN = value;
+                this.RaisePropertyChanged("BNSJDMYQNDWDMDYQJWYJSDSEQYIN");
             }
         }
 
-        public string CurrentYearDeferredSubtotal
+        public string BNSJDMYQNDWDMDYQJWYJSDSEXJ
         {
-            get { return _CurrentYearDeferredSubtotal; }
+            get { return _BNSJDMYQNDWDMDYQJWYJSDSEXJ; }
             set
             {
-                this._CurrentYearDeferredSubtotal = value;
-                this.RaisePropertyChanged("CurrentYearDeferredSubtotal");
+                this._BNSJDMYQNDWDMDYQJWYJSDSEXJ = value;
+                this.RaisePropertyChanged("BNSJDMYQNDWDMDYQJWYJSDSEXJ");
             }
         }
 
-        public string LineCode
+        public string CZWDBH
         {
-            get { return _LineCode; }
+            get { return _CZWDBH; }
             set
             {
-                this._LineCode = value;
-                this.RaisePropertyChanged("LineCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public System.Nullable<int> LineSequence
+        public System.Nullable<int> CZWDXH
         {
-            get { return _LineSequence; }
+            get { return _CZWDXH; }
             set
             {
-                this._LineSequence = value;
-                this.RaisePropertyChanged("LineSequence");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
         /// <summary>
         /// 国家（地区）
         /// </summary>
-        public string CountryRegion
+        public string GJDQ
         {
-            get { return _CountryRegion; }
+            get { return _GJDQ; }
             set
             {
-                this._CountryRegion = value;
-                this.RaisePropertyChanged("CountryRegion");
+                this._GJDQ = value;
+                this.RaisePropertyChanged("GJDQ");
             }
         }
 
         /// <summary>
         /// 更新人
         /// </summary>
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
+            get { return _GXR; }
             set
             {
-                this._UpdatedBy = value;
-                this.RaisePropertyChanged("UpdatedBy");
+                this._GXR = value;
+                this.RaisePropertyChanged("GXR");
             }
         }
 
         /// <summary>
         /// 更新时间
         /// </summary>
-        public string UpdatedAt
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
+            get { return _GXSJ; }
             set
             {
-                this._UpdatedAt = value;
-                this.RaisePropertyChanged("UpdatedAt");
+                this._GXSJ = value;
+                this.RaisePropertyChanged("GXSJ");
             }
         }
 
-        public string RowNumber
+        public string HC
         {
-            get { return _RowNumber; }
+            get { return _HC; }
             set
             {
-                this._RowNumber = value;
-                this.RaisePropertyChanged("RowNumber");
+                this._HC = value;
+                this.RaisePropertyChanged("HC");
             }
         }
 
@@ -221,149 +221,149 @@ namespace Mibeto.KJPT.ClientEntity
         /// This field is only set here. Nothing in the class copies it into any of the other
         /// bank-year fields.
         /// </summary>
-        public string BankYearDeferredCurrent
+        public string JZYHNDDMDJWSDYJSDSEBN
         {
-            get { return _BankYearDeferredCurrent; }
+            get { return _JZYHNDDMDJWSDYJSDSEBN; }
             set
             {
-                this._BankYearDeferredCurrent = value;
-                this.RaisePropertyChanged("BankYearDeferredCurrent");
+                this._JZYHNDDMDJWSDYJSDSEBN = value;
+                this.RaisePropertyChanged("JZYHNDDMDJWSDYJSDSEBN");
             }
         }
 
-        public string BankYearDeferredSecond
+        public string JZYHNDDMDJWSDYJSDSEQERN
         {
-            get { return _BankYearDeferredSecond; }
+            get { return _JZYHNDDMDJWSDYJSDSEQERN; }
             set
             {
-                this._BankYearDeferredSecond = value;
-                this.RaisePropertyChanged("BankYearDeferredSecond");
+                this._JZYHNDDMDJWSDYJSDSEQERN = value;
+                this.RaisePropertyChanged("JZYHNDDMDJWSDYJSDSEQERN");
             }
         }
 
-        public string BankYearDeferredThird
+        public string JZYHNDDMDJWSDYJSDSEQSANN
         {
-            get { return _BankYearDeferredThird; }
+            get { return _JZYHNDDMDJWSDYJSDSEQSANN; }
             set
             {
-                this._BankYearDeferredThird = value;
-                this.RaisePropertyChanged("BankYearDeferredThird");
+                this._JZYHNDDMDJWSDYJSDSEQSANN = value;
+                this.RaisePropertyChanged("JZYHNDDMDJWSDYJSDSEQSANN");
             }
         }
 
-        public string BankYearDeferredFourth
+        public string JZYHNDDMDJWSDYJSDSEQSIN
         {
-            get { return _BankYearDeferredFourth; }
+            get { return _JZYHNDDMDJWSDYJSDSEQSIN; }
             set
             {
-                this._BankYearDeferredFourth = value;
-                this.RaisePropertyChanged("BankYearDeferredFourth");
+                this._JZYHNDDMDJWSDYJSDSEQSIN = value;
+                this.RaisePropertyChanged("JZYHNDDMDJWSDYJSDSEQSIN");
             }
         }
 
-        public string BankYearDeferredFirst
+        public string JZYHNDDMDJWSDYJSDSEQYIN
         {
-            get { return _BankYearDeferredFirst; }
+            get { return _JZYHNDDMDJWSDYJSDSEQYIN; }
             set
             {
-                this._BankYearDeferredFirst = value;
-                this.RaisePropertyChanged("BankYearDeferredFirst");
+                this._JZYHNDDMDJWSDYJSDSEQYIN = value;
+                this.RaisePropertyChanged("JZYHNDDMDJWSDYJSDSEQYIN");
             }
         }
 
-        public string BankYearDeferredSubtotal
+        public string JZYHNDDMDJWSDYJSDSEXJ
         {
-            get { return _BankYearDeferredSubtotal; }
+            get { return _JZYHNDDMDJWSDYJSDSEXJ; }
             set
             {
-                this._BankYearDeferredSubtotal = value;
-                this.RaisePropertyChanged("BankYearDeferredSubtotal");
+                this._JZYHNDDMDJWSDYJSDSEXJ = value;
+                this.RaisePropertyChanged("JZYHNDDMDJWSDYJSDSEXJ");
             }
         }
 
-        public string PriorYearDeferredSecond
+        public string QWNJWSDYJSDSWDMSEQERN
         {
-            get { return _PriorYearDeferredSecond; }
+            get { return _QWNJWSDYJSDSWDMSEQERN; }
             set
             {
-                this._PriorYearDeferredSecond = value;
-                this.RaisePropertyChanged("PriorYearDeferredSecond");
+                this._QWNJWSDYJSDSWDMSEQERN = value;
+                this.RaisePropertyChanged("QWNJWSDYJSDSWDMSEQERN");
             }
         }
 
-        public string PriorYearDeferredThird
+        public string QWNJWSDYJSDSWDMSEQSANN
         {
-            get { return _PriorYearDeferredThird; }
+            get { return _QWNJWSDYJSDSWDMSEQSANN; }
             set
             {
-                this._PriorYearDeferredThird = value;
-                this.RaisePropertyChanged("PriorYearDeferredThird");
+                this._QWNJWSDYJSDSWDMSEQSANN = value;
+                this.RaisePropertyChanged("QWNJWSDYJSDSWDMSEQSANN");
             }
         }
 
-        public string PriorYearDeferredFourth
+        public string QWNJWSDYJSDSWDMSEQSIN
         {
-            get { return _PriorYearDeferredFourth; }
+            get { return _QWNJWSDYJSDSWDMSEQSIN; }
             set
             {
-                this._PriorYearDeferredFourth = value;
-                this.RaisePropertyChanged("PriorYearDeferredFourth");
+                this._QWNJWSDYJSDSWDMSEQSIN = value;
+                this.RaisePropertyChanged("QWNJWSDYJSDSWDMSEQSIN");
             }
         }
 
-        public string PriorYearDeferredFifth
+        public string QWNJWSDYJSDSWDMSEQWUN
         {
-            get { return _PriorYearDeferredFifth; }
+            get { return _QWNJWSDYJSDSWDMSEQWUN; }
             set
             {
-                this._PriorYearDeferredFifth = value;
-                this.RaisePropertyChanged("PriorYearDeferredFifth");
+                this._QWNJWSDYJSDSWDMSEQWUN = value;
+                this.RaisePropertyChanged("QWNJWSDYJSDSWDMSEQWUN");
             }
         }
 
-        public string PriorYearDeferredFirst
+        public string QWNJWSDYJSDSWDMSEQYIN
         {
-            get { return _PriorYearDeferredFirst; }
+            get { return _QWNJWSDYJSDSWDMSEQYIN; }
             set
             {
-                this._PriorYearDeferredFirst = value;
-                this.RaisePropertyChanged("PriorYearDeferredFirst");
+                this._QWNJWSDYJSDSWDMSEQYIN = value;
+                this.RaisePropertyChanged("QWNJWSDYJSDSWDMSEQYIN");
             }
         }
 
-        public string PriorYearDeferredSubtotal
+        public string QWNJWSDYJSDSWDMSEXJ
         {
-            get { return _PriorYearDeferredSubtotal; }
+            get { return _QWNJWSDYJSDSWDMSEXJ; }
             set
             {
-                this._PriorYearDeferredSubtotal = value;
-                this.RaisePropertyChanged("PriorYearDeferredSubtotal");
+                this._QWNJWSDYJSDSWDMSEXJ = value;
+                this.RaisePropertyChanged("QWNJWSDYJSDSWDMSEXJ");
             }
         }
 
         /// <summary>
         /// 项目
         /// </summary>
-        public string Project
+        public string XM
         {
-            get { return _Project; }
+            get { return _XM; }
             set
             {
-                this._Project = value;
-                this.RaisePropertyChanged("Project");
+                this._XM = value;
+                this.RaisePropertyChanged("XM");
             }
         }
 
         /// <summary>
-        /// Total is a plain stored value, not a sum worked out by the class.
+        /// ZJ is a plain stored value, not a sum worked out by the class.
         /// </summary>
-        public string Total
+        public string ZJ
         {
-            get { return _Total; }
+            get { return _ZJ; }
             set
             {
-                this._Total = value;
-                this.RaisePropertyChanged("Total");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 

@@ -11,143 +11,143 @@ namespace Mibeto.KJPT.ClientEntity
         
     {
 
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private string _LineCode;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private string _CZWDBH;
         /// <summary>
         /// Null means the row has no sequence yet, so code that orders rows must handle it.
         /// </summary>
-        private System.Nullable<int> _LineSequence;
-        private string _UpdatedBy;
-        private string _UpdatedAt;
-        private string _RowNumber;
+        private System.Nullable<int> _CZWDXH;
+        private string _GXR;
+        private string _GXSJ;
+        private string _HC;
         /// <summary>
         /// The amount is a string with no parsing. Blank or non-numeric text is kept as given.
         /// </summary>
-        private string _Amount;
-        private string _Project;
-        private string _Total;
+        private string _JE;
+        private string _XM;
+        private string _ZJ;
 
         /// <summary>
         /// 表样项目编码
         /// </summary>
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBM; }
             set
             {
-                this._ReportItemCode = value;
+                this._BBXMBM = value;
                 // The string must match the property name exactly for the binding to pick up the
                 // change.
-                this.RaisePropertyChanged("ReportItemCode");
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
 
         /// <summary>
         /// 表式项目名称
         /// </summary>
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {
-                this._ReportItemName = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string LineCode
+        public string CZWDBH
         {
-            get { return _LineCode; }
+            get { return _CZWDBH; }
             set
             {
-                this._LineCode = value;
-                this.RaisePropertyChanged("LineCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public System.Nullable<int> LineSequence
+        public System.Nullable<int> CZWDXH
         {
-            get { return _LineSequence; }
+            get { return _CZWDXH; }
             set
             {
-                this._LineSequence = value;
-                this.RaisePropertyChanged("LineSequence");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
         /// <summary>
         /// 更新人
         /// </summary>
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
+            get { return _GXR; }
             set
             {
-                this._UpdatedBy = value;
-                this.RaisePropertyChanged("UpdatedBy");
+                this._GXR = value;
+                this.RaisePropertyChanged("GXR");
             }
         }
 
         /// <summary>
         /// 更新时间
         /// </summary>
-        public string UpdatedAt
+        public string GXSJ
         {
-            get { return _UpdatedAt; }
+            get { return _GXSJ; }
             set
             {
-                this._UpdatedAt = value;
-                this.RaisePropertyChanged("UpdatedAt");
+                this._GXSJ = value;
+                this.RaisePropertyChanged("GXSJ");
             }
         }
 
-        public string RowNumber
+        public string HC
         {
-            get { return _RowNumber; }
+            get { return _HC; }
             set
             {
-                this._RowNumber = value;
-                this.RaisePropertyChanged("RowNumber");
+                this._HC = value;
+                this.RaisePropertyChanged("HC");
             }
         }
 
         /// <summary>
         /// 金额
         /// </summary>
-        public string Amount
+        public string JE
         {
-            get { return _Amount; }
+            get { return _JE; }
             set
             {
-                this._Amount = value;
-                this.RaisePropertyChanged("Amount");
+                this._JE = value;
+                this.RaisePropertyChanged("JE");
             }
         }
 
         /// <summary>
         /// 项目
         /// </summary>
-        public string Project
+        public string XM
         {
-            get { return _Project; }
+            get { return _XM; }
             set
             {
-                this._Project = value;
-                this.RaisePropertyChanged("Project");
+                this._XM = value;
+                this.RaisePropertyChanged("XM");
             }
         }
 
         /// <summary>
-        /// Total is not computed from Amount. It changes only when it is assigned.
+        /// ZJ is not computed from JE. It changes only when it is assigned.
         /// </summary>
-        public string Total
+        public string ZJ
         {
-            get { return _Total; }
+            get { return _ZJ; }
             set
             {
-                this._Total = value;
-                this.RaisePropertyChanged("Total");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 

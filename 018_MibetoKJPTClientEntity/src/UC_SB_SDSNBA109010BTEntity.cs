@@ -42,7 +42,7 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 表单项目编码
 		/// </summary>		
         
-        public string ReportItemCode
+        public string BBXMBM
         {
             set
             {
@@ -52,7 +52,7 @@ namespace Mibeto.KJPT.ClientEntity
                  // The notice is raised even when the new value equals the old one, because there
                  // is no equality check. The string must match the property name exactly; if the
                  // property is renamed and this string is not, bound screens stop refreshing.
-                 RaisePropertyChanged("ReportItemCode");
+                 RaisePropertyChanged("BBXMBM");
             }
             get{return _BBXMBM;}
         }
@@ -61,32 +61,32 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 表单项目名称
 		/// </summary>		
         
-        public string ReportItemName
+        public string BBXMMC
         {
             set
             {
                  _BBXMMC=value;
-                 RaisePropertyChanged("ReportItemName");
+                 RaisePropertyChanged("BBXMMC");
             }
             get{return _BBXMMC;}
         }
 
-        public string OperatingSiteCode
+        public string CZWDBH
         {
             set
             {
                  _CZWDBH=value;
-                 RaisePropertyChanged("OperatingSiteCode");
+                 RaisePropertyChanged("CZWDBH");
             }
             get{return _CZWDBH;}
         }
 
-        public int? OperatingSiteSeq
+        public int? CZWDXH
         {
             set
             {
                  _CZWDXH=value;
-                 RaisePropertyChanged("OperatingSiteSeq");
+                 RaisePropertyChanged("CZWDXH");
             }
             get{return _CZWDXH;}
         }
@@ -95,12 +95,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// Branch, head-office and payable amounts are separate strings. Nothing in this record
         /// keeps them consistent with each other.
         /// </summary>
-        public string SubsidiaryFinalTaxAmount
+        public string FJZGFTSDSE
         {
             set
             {
                  _FJZGFTSDSE=value;
-                 RaisePropertyChanged("SubsidiaryFinalTaxAmount");
+                 RaisePropertyChanged("FJZGFTSDSE");
             }
             get{return _FJZGFTSDSE;}
         }
@@ -109,12 +109,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 更新人
 		/// </summary>		
         
-        public string UpdatedBy
+        public string GXR
         {
             set
             {
                  _GXR=value;
-                 RaisePropertyChanged("UpdatedBy");
+                 RaisePropertyChanged("GXR");
             }
             get{return _GXR;}
         }
@@ -123,12 +123,12 @@ namespace Mibeto.KJPT.ClientEntity
 		///更新时间
 		/// </summary>		
         
-        public string UpdatedAt
+        public string GXSJ
         {
             set
             {
                  _GXSJ=value;
-                 RaisePropertyChanged("UpdatedAt");
+                 RaisePropertyChanged("GXSJ");
             }
             get{return _GXSJ;}
         }
@@ -137,52 +137,52 @@ namespace Mibeto.KJPT.ClientEntity
 		///应纳所得税额
 		/// </summary>		
         
-        public string PayableIncomeTax
+        public string YNSDSE
         {
             set
             {
                  _YNSDSE=value;
-                 RaisePropertyChanged("PayableIncomeTax");
+                 RaisePropertyChanged("YNSDSE");
             }
             get{return _YNSDSE;}
         }
 
-        public string Note
+        public string ZJ
         {
             set
             {
                  _ZJ=value;
-                 RaisePropertyChanged("Note");
+                 RaisePropertyChanged("ZJ");
             }
             get{return _ZJ;}
         }
 
-        public string SubsidiaryHeadquartersTaxAmount
+        public string ZJGCZJZFPSDSE
         {
             set
             {
                  _ZJGCZJZFPSDSE=value;
-                 RaisePropertyChanged("SubsidiaryHeadquartersTaxAmount");
+                 RaisePropertyChanged("ZJGCZJZFPSDSE");
             }
             get{return _ZJGCZJZFPSDSE;}
         }
 
-        public string SubsidiaryTaxAmount
+        public string ZJGFTSDSE
         {
             set
             {
                  _ZJGFTSDSE=value;
-                 RaisePropertyChanged("SubsidiaryTaxAmount");
+                 RaisePropertyChanged("ZJGFTSDSE");
             }
             get{return _ZJGFTSDSE;}
         }
 
-        public string SubsidiaryTaxpayerId
+        public string ZJGNSRSBH
         {
             set
             {
                  _ZJGNSRSBH=value;
-                 RaisePropertyChanged("SubsidiaryTaxpayerId");
+                 RaisePropertyChanged("ZJGNSRSBH");
             }
             get{return _ZJGNSRSBH;}
         }

@@ -48,12 +48,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 表单项目编码
 		/// </summary>		
         
-        public string ReportItemCode
+        public string BBXMBM
         {
             set
             {
                  _BBXMBM=value;
-                 RaisePropertyChanged("ReportItemCode");
+                 RaisePropertyChanged("BBXMBM");
             }
             get{return _BBXMBM;}
         }
@@ -62,32 +62,32 @@ namespace Mibeto.KJPT.ClientEntity
 		///表单项目名称
 		/// </summary>		
         
-        public string ReportItemName
+        public string BBXMMC
         {
             set
             {
                  _BBXMMC=value;
-                 RaisePropertyChanged("ReportItemName");
+                 RaisePropertyChanged("BBXMMC");
             }
             get{return _BBXMMC;}
         }
 
-        public string OperatingSiteCode
+        public string CZWDBH
         {
             set
             {
                  _CZWDBH=value;
-                 RaisePropertyChanged("OperatingSiteCode");
+                 RaisePropertyChanged("CZWDBH");
             }
             get{return _CZWDBH;}
         }
 
-        public int? OperatingSiteSeq
+        public int? CZWDXH
         {
             set
             {
                  _CZWDXH=value;
-                 RaisePropertyChanged("OperatingSiteSeq");
+                 RaisePropertyChanged("CZWDXH");
             }
             get{return _CZWDXH;}
         }
@@ -96,7 +96,7 @@ namespace Mibeto.KJPT.ClientEntity
 		///分配比例
 		/// </summary>		
         
-        public string AllocationRatio
+        public string FPBL
         {
             set
             {
@@ -104,7 +104,7 @@ namespace Mibeto.KJPT.ClientEntity
                  // same as the property name.
                  _FPBL=value;
                  // The notice is raised on every set, even for an unchanged value.
-                 RaisePropertyChanged("AllocationRatio");
+                 RaisePropertyChanged("FPBL");
             }
             get{return _FPBL;}
         }
@@ -113,12 +113,12 @@ namespace Mibeto.KJPT.ClientEntity
 		///分配所得税额
 		/// </summary>		
         
-        public string AllocatedTaxAmount
+        public string FPSDSE
         {
             set
             {
                  _FPSDSE=value;
-                 RaisePropertyChanged("AllocatedTaxAmount");
+                 RaisePropertyChanged("FPSDSE");
             }
             get{return _FPSDSE;}
         }
@@ -127,12 +127,12 @@ namespace Mibeto.KJPT.ClientEntity
 		///分支机构名称
 		/// </summary>		
         
-        public string BranchName
+        public string FZJGMC
         {
             set
             {
                  _FZJGMC=value;
-                 RaisePropertyChanged("BranchName");
+                 RaisePropertyChanged("FZJGMC");
             }
             get{return _FZJGMC;}
         }
@@ -141,12 +141,12 @@ namespace Mibeto.KJPT.ClientEntity
 		///分支机构纳税人识别号
 		/// </summary>		
         
-        public string BranchTaxpayerId
+        public string FZJGNSRSBH
         {
             set
             {
                  _FZJGNSRSBH=value;
-                 RaisePropertyChanged("BranchTaxpayerId");
+                 RaisePropertyChanged("FZJGNSRSBH");
             }
             get{return _FZJGNSRSBH;}
         }
@@ -155,12 +155,12 @@ namespace Mibeto.KJPT.ClientEntity
 		///更新人
 		/// </summary>		
         
-        public string UpdatedBy
+        public string GXR
         {
             set
             {
                  _GXR=value;
-                 RaisePropertyChanged("UpdatedBy");
+                 RaisePropertyChanged("GXR");
             }
             get{return _GXR;}
         }
@@ -169,12 +169,12 @@ namespace Mibeto.KJPT.ClientEntity
 		///更新时间
 		/// </summary>		
         
-        public string UpdatedAt
+        public string GXSJ
         {
             set
             {
                  _GXSJ=value;
-                 RaisePropertyChanged("UpdatedAt");
+                 RaisePropertyChanged("GXSJ");
             }
             get{return _GXSJ;}
         }
@@ -183,22 +183,22 @@ namespace Mibeto.KJPT.ClientEntity
 		///行次
 		/// </summary>		
         
-        public string RowNote
+        public string HC
         {
             set
             {
                  _HC=value;
-                 RaisePropertyChanged("RowNote");
+                 RaisePropertyChanged("HC");
             }
             get{return _HC;}
         }
 
-        public string ItemName
+        public string XM
         {
             set
             {
                  _XM=value;
-                 RaisePropertyChanged("ItemName");
+                 RaisePropertyChanged("XM");
             }
             get{return _XM;}
         }
@@ -207,14 +207,14 @@ namespace Mibeto.KJPT.ClientEntity
 		///营业收入
 		/// </summary>		
         
-        public string OperatingRevenue
+        public string YYSR
         {
             // Revenue, total assets and payroll are kept as raw strings. Any arithmetic on them
             // has to parse them first, and empty or null values pass through untouched.
             set
             {
                  _YYSR=value;
-                 RaisePropertyChanged("OperatingRevenue");
+                 RaisePropertyChanged("YYSR");
             }
             get{return _YYSR;}
         }
@@ -223,12 +223,12 @@ namespace Mibeto.KJPT.ClientEntity
 		///资产总额
 		/// </summary>		
         
-        public string TotalAssetsAmount
+        public string ZCZE
         {
             set
             {
                  _ZCZE=value;
-                 RaisePropertyChanged("TotalAssetsAmount");
+                 RaisePropertyChanged("ZCZE");
             }
             get{return _ZCZE;}
         }
@@ -237,22 +237,22 @@ namespace Mibeto.KJPT.ClientEntity
 		///总工薪额
 		/// </summary>		
         
-        public string EmployeeWelfareAmount
+        public string ZGXC
         {
             set
             {
                  _ZGXC=value;
-                 RaisePropertyChanged("EmployeeWelfareAmount");
+                 RaisePropertyChanged("ZGXC");
             }
             get{return _ZGXC;}
         }
 
-        public string Note
+        public string ZJ
         {
             set
             {
                  _ZJ=value;
-                 RaisePropertyChanged("Note");
+                 RaisePropertyChanged("ZJ");
             }
             get{return _ZJ;}
         }

@@ -141,7 +141,7 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 企业所得税年度纳税申报基础信息表
 		/// </summary>		
         
-        public string ReturnHeaderSection
+        public string A000000
         {
             set
             {
@@ -151,7 +151,7 @@ namespace Mibeto.KJPT.ClientEntity
                  _A000000=value;
                  // The notice name must match the property name; a mismatch silently breaks
                  // binding for that property.
-                 RaisePropertyChanged("ReturnHeaderSection");
+                 RaisePropertyChanged("A000000");
             }
             get{return _A000000;}
         }
@@ -160,52 +160,52 @@ namespace Mibeto.KJPT.ClientEntity
         /// The line properties that follow all use the same pattern. Each notice string repeats its
         /// own property name, so adding a line means writing both the field and a matching name.
         /// </summary>
-        public string ReturnIncomeSection
+        public string A100000
         {
             set
             {
                  _A100000=value;
-                 RaisePropertyChanged("ReturnIncomeSection");
+                 RaisePropertyChanged("A100000");
             }
             get{return _A100000;}
         }
 
-        public string ReturnLine101010
+        public string A101010
         {
             set
             {
                  _A101010=value;
-                 RaisePropertyChanged("ReturnLine101010");
+                 RaisePropertyChanged("A101010");
             }
             get{return _A101010;}
         }
 
-        public string ReturnLine101020
+        public string A101020
         {
             set
             {
                  _A101020=value;
-                 RaisePropertyChanged("ReturnLine101020");
+                 RaisePropertyChanged("A101020");
             }
             get{return _A101020;}
         }
 
-        public string ReturnLine102010
+        public string A102010
         {
             set
             {
                  _A102010=value;
-                 RaisePropertyChanged("ReturnLine102010");
+                 RaisePropertyChanged("A102010");
             }
             get{return _A102010;}
         }
 
-        public string ReturnLine102020
+        public string A102020
         {
             set
             {
                  _A102020=value;
-                 RaisePropertyChanged("ReturnLine102020");
+                 RaisePropertyChanged("A102020");
             }
             get{return _A102020;}
         }
@@ -214,12 +214,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 103：所属国民经济行业名称及代码：
 		/// </summary>		
         
-        public string ReturnLine103000
+        public string A103000
         {
             set
             {
                  _A103000=value;
-                 RaisePropertyChanged("ReturnLine103000");
+                 RaisePropertyChanged("A103000");
             }
             get{return _A103000;}
         }
@@ -228,12 +228,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 104：从业人数
 		/// </summary>		
         
-        public string ReturnLine104000
+        public string A104000
         {
             set
             {
                  _A104000=value;
-                 RaisePropertyChanged("ReturnLine104000");
+                 RaisePropertyChanged("A104000");
             }
             get{return _A104000;}
         }
@@ -242,332 +242,332 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 105：资产总额
 		/// </summary>		
         
-        public string ReturnLine105000
+        public string A105000
         {
             set
             {
                  _A105000=value;
-                 RaisePropertyChanged("ReturnLine105000");
+                 RaisePropertyChanged("A105000");
             }
             get{return _A105000;}
         }
 
-        public string ReturnLine105010
+        public string A105010
         {
             set
             {
                  _A105010=value;
-                 RaisePropertyChanged("ReturnLine105010");
+                 RaisePropertyChanged("A105010");
             }
             get{return _A105010;}
         }
 
-        public string ReturnLine105020
+        public string A105020
         {
             set
             {
                  _A105020=value;
-                 RaisePropertyChanged("ReturnLine105020");
+                 RaisePropertyChanged("A105020");
             }
             get{return _A105020;}
         }
 
-        public string ReturnLine105030
+        public string A105030
         {
             set
             {
                  _A105030=value;
-                 RaisePropertyChanged("ReturnLine105030");
+                 RaisePropertyChanged("A105030");
             }
             get{return _A105030;}
         }
 
-        public string ReturnLine105040
+        public string A105040
         {
             set
             {
                  _A105040=value;
-                 RaisePropertyChanged("ReturnLine105040");
+                 RaisePropertyChanged("A105040");
             }
             get{return _A105040;}
         }
 
-        public string ReturnLine105050
+        public string A105050
         {
             set
             {
                  _A105050=value;
-                 RaisePropertyChanged("ReturnLine105050");
+                 RaisePropertyChanged("A105050");
             }
             get{return _A105050;}
         }
 
-        public string ReturnLine105060
+        public string A105060
         {
             set
             {
                  _A105060=value;
-                 RaisePropertyChanged("ReturnLine105060");
+                 RaisePropertyChanged("A105060");
             }
             get{return _A105060;}
         }
 
-        public string ReturnLine105070
+        public string A105070
         {
             set
             {
                  _A105070=value;
-                 RaisePropertyChanged("ReturnLine105070");
+                 RaisePropertyChanged("A105070");
             }
             get{return _A105070;}
         }
 
-        public string ReturnLine105080
+        public string A105080
         {
             set
             {
                  _A105080=value;
-                 RaisePropertyChanged("ReturnLine105080");
+                 RaisePropertyChanged("A105080");
             }
             get{return _A105080;}
         }
 
-        public string ReturnLine105081
+        public string A105081
         {
             set
             {
                  _A105081=value;
-                 RaisePropertyChanged("ReturnLine105081");
+                 RaisePropertyChanged("A105081");
             }
             get{return _A105081;}
         }
 
-        public string ReturnLine105090
+        public string A105090
         {
             set
             {
                  _A105090=value;
-                 RaisePropertyChanged("ReturnLine105090");
+                 RaisePropertyChanged("A105090");
             }
             get{return _A105090;}
         }
 
-        public string ReturnLine105091
+        public string A105091
         {
             set
             {
                  _A105091=value;
-                 RaisePropertyChanged("ReturnLine105091");
+                 RaisePropertyChanged("A105091");
             }
             get{return _A105091;}
         }
 
-        public string ReturnLine105100
+        public string A105100
         {
             set
             {
                  _A105100=value;
-                 RaisePropertyChanged("ReturnLine105100");
+                 RaisePropertyChanged("A105100");
             }
             get{return _A105100;}
         }
 
-        public string ReturnLine105110
+        public string A105110
         {
             set
             {
                  _A105110=value;
-                 RaisePropertyChanged("ReturnLine105110");
+                 RaisePropertyChanged("A105110");
             }
             get{return _A105110;}
         }
 
-        public string ReturnLine105120
+        public string A105120
         {
             set
             {
                  _A105120=value;
-                 RaisePropertyChanged("ReturnLine105120");
+                 RaisePropertyChanged("A105120");
             }
             get{return _A105120;}
         }
 
-        public string ReturnLine106000
+        public string A106000
         {
             set
             {
                  _A106000=value;
-                 RaisePropertyChanged("ReturnLine106000");
+                 RaisePropertyChanged("A106000");
             }
             get{return _A106000;}
         }
 
-        public string ReturnLine107010
+        public string A107010
         {
             set
             {
                  _A107010=value;
-                 RaisePropertyChanged("ReturnLine107010");
+                 RaisePropertyChanged("A107010");
             }
             get{return _A107010;}
         }
 
-        public string ReturnLine107011
+        public string A107011
         {
             set
             {
                  _A107011=value;
-                 RaisePropertyChanged("ReturnLine107011");
+                 RaisePropertyChanged("A107011");
             }
             get{return _A107011;}
         }
 
-        public string ReturnLine107012
+        public string A107012
         {
             set
             {
                  _A107012=value;
-                 RaisePropertyChanged("ReturnLine107012");
+                 RaisePropertyChanged("A107012");
             }
             get{return _A107012;}
         }
 
-        public string ReturnLine107013
+        public string A107013
         {
             set
             {
                  _A107013=value;
-                 RaisePropertyChanged("ReturnLine107013");
+                 RaisePropertyChanged("A107013");
             }
             get{return _A107013;}
         }
 
-        public string ReturnLine107014
+        public string A107014
         {
             set
             {
                  _A107014=value;
-                 RaisePropertyChanged("ReturnLine107014");
+                 RaisePropertyChanged("A107014");
             }
             get{return _A107014;}
         }
 
-        public string ReturnLine107020
+        public string A107020
         {
             set
             {
                  _A107020=value;
-                 RaisePropertyChanged("ReturnLine107020");
+                 RaisePropertyChanged("A107020");
             }
             get{return _A107020;}
         }
 
-        public string ReturnLine107030
+        public string A107030
         {
             set
             {
                  _A107030=value;
-                 RaisePropertyChanged("ReturnLine107030");
+                 RaisePropertyChanged("A107030");
             }
             get{return _A107030;}
         }
 
-        public string ReturnLine107040
+        public string A107040
         {
             set
             {
                  _A107040=value;
-                 RaisePropertyChanged("ReturnLine107040");
+                 RaisePropertyChanged("A107040");
             }
             get{return _A107040;}
         }
 
-        public string ReturnLine107041
+        public string A107041
         {
             set
             {
                  _A107041=value;
-                 RaisePropertyChanged("ReturnLine107041");
+                 RaisePropertyChanged("A107041");
             }
             get{return _A107041;}
         }
 
-        public string ReturnLine107042
+        public string A107042
         {
             set
             {
                  _A107042=value;
-                 RaisePropertyChanged("ReturnLine107042");
+                 RaisePropertyChanged("A107042");
             }
             get{return _A107042;}
         }
 
-        public string ReturnLine107050
+        public string A107050
         {
             set
             {
                  _A107050=value;
-                 RaisePropertyChanged("ReturnLine107050");
+                 RaisePropertyChanged("A107050");
             }
             get{return _A107050;}
         }
 
-        public string ReturnLine108000
+        public string A108000
         {
             set
             {
                  _A108000=value;
-                 RaisePropertyChanged("ReturnLine108000");
+                 RaisePropertyChanged("A108000");
             }
             get{return _A108000;}
         }
 
-        public string ReturnLine108010
+        public string A108010
         {
             set
             {
                  _A108010=value;
-                 RaisePropertyChanged("ReturnLine108010");
+                 RaisePropertyChanged("A108010");
             }
             get{return _A108010;}
         }
 
-        public string ReturnLine108020
+        public string A108020
         {
             set
             {
                  _A108020=value;
-                 RaisePropertyChanged("ReturnLine108020");
+                 RaisePropertyChanged("A108020");
             }
             get{return _A108020;}
         }
 
-        public string ReturnLine108030
+        public string A108030
         {
             set
             {
                  _A108030=value;
-                 RaisePropertyChanged("ReturnLine108030");
+                 RaisePropertyChanged("A108030");
             }
             get{return _A108030;}
         }
 
-        public string ReturnLine109000
+        public string A109000
         {
             set
             {
                  _A109000=value;
-                 RaisePropertyChanged("ReturnLine109000");
+                 RaisePropertyChanged("A109000");
             }
             get{return _A109000;}
         }
 
-        public string ReturnLine109010
+        public string A109010
         {
             set
             {
                  _A109010=value;
-                 RaisePropertyChanged("ReturnLine109010");
+                 RaisePropertyChanged("A109010");
             }
             get{return _A109010;}
         }
@@ -576,12 +576,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 表单项目编码
 		/// </summary>		
         
-        public string ReportItemCode
+        public string BBXMBM
         {
             set
             {
                  _BBXMBM=value;
-                 RaisePropertyChanged("ReportItemCode");
+                 RaisePropertyChanged("BBXMBM");
             }
             get{return _BBXMBM;}
         }
@@ -590,42 +590,42 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 表单项目名称
 		/// </summary>		
         
-        public string ReportItemName
+        public string BBXMMC
         {
             set
             {
                  _BBXMMC=value;
-                 RaisePropertyChanged("ReportItemName");
+                 RaisePropertyChanged("BBXMMC");
             }
             get{return _BBXMMC;}
         }
 
-        public string InventoryCostMethod
+        public string CHCBJSFF207
         {
             set
             {
                  _CHCBJSFF207=value;
-                 RaisePropertyChanged("InventoryCostMethod");
+                 RaisePropertyChanged("CHCBJSFF207");
             }
             get{return _CHCBJSFF207;}
         }
 
-        public string ProductServiceUsageScope
+        public string CPFWSYGDDFW
         {
             set
             {
                  _CPFWSYGDDFW=value;
-                 RaisePropertyChanged("ProductServiceUsageScope");
+                 RaisePropertyChanged("CPFWSYGDDFW");
             }
             get{return _CPFWSYGDDFW;}
         }
 
-        public string ForeignInvestmentIndustryCode
+        public string CSGJFXZHJZHY107
         {
             set
             {
                  _CSGJFXZHJZHY107=value;
-                 RaisePropertyChanged("ForeignInvestmentIndustryCode");
+                 RaisePropertyChanged("CSGJFXZHJZHY107");
             }
             get{return _CSGJFXZHJZHY107;}
         }
@@ -646,52 +646,52 @@ namespace Mibeto.KJPT.ClientEntity
             get{return _CYRS104;}
         }
 
-        public string OperatingSiteCode
+        public string CZWDBH
         {
             set
             {
                  _CZWDBH=value;
-                 RaisePropertyChanged("OperatingSiteCode");
+                 RaisePropertyChanged("CZWDBH");
             }
             get{return _CZWDBH;}
         }
 
-        public int? OperatingSiteSeq
+        public int? CZWDXH
         {
             set
             {
                  _CZWDXH=value;
-                 RaisePropertyChanged("OperatingSiteSeq");
+                 RaisePropertyChanged("CZWDXH");
             }
             get{return _CZWDXH;}
         }
 
-        public string FixedAssetDepreciationMethod
+        public string GDZCZJFF206
         {
             set
             {
                  _GDZCZJFF206=value;
-                 RaisePropertyChanged("FixedAssetDepreciationMethod");
+                 RaisePropertyChanged("GDZCZJFF206");
             }
             get{return _GDZCZJFF206;}
         }
 
-        public string HighTechCertificateNo
+        public string GXJSQYZSBH
         {
             set
             {
                  _GXJSQYZSBH=value;
-                 RaisePropertyChanged("HighTechCertificateNo");
+                 RaisePropertyChanged("GXJSQYZSBH");
             }
             get{return _GXJSQYZSBH;}
         }
 
-        public string HighTechCertificateDate
+        public string GXJSQYZSQDSJ
         {
             set
             {
                  _GXJSQYZSQDSJ=value;
-                 RaisePropertyChanged("HighTechCertificateDate");
+                 RaisePropertyChanged("GXJSQYZSQDSJ");
             }
             get{return _GXJSQYZSQDSJ;}
         }
@@ -700,12 +700,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 更新人
 		/// </summary>		
         
-        public string UpdatedBy
+        public string GXR
         {
             set
             {
                  _GXR=value;
-                 RaisePropertyChanged("UpdatedBy");
+                 RaisePropertyChanged("GXR");
             }
             get{return _GXR;}
         }
@@ -714,82 +714,82 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 更新时间
 		/// </summary>		
         
-        public string UpdatedAt
+        public string GXSJ
         {
             set
             {
                  _GXSJ=value;
-                 RaisePropertyChanged("UpdatedAt");
+                 RaisePropertyChanged("GXSJ");
             }
             get{return _GXSJ;}
         }
 
-        public string CooperativeEnterpriseFlag
+        public string HZNSQY101
         {
             set
             {
                  _HZNSQY101=value;
-                 RaisePropertyChanged("CooperativeEnterpriseFlag");
+                 RaisePropertyChanged("HZNSQY101");
             }
             get{return _HZNSQY101;}
         }
 
-        public string CooperativeTaxMethod
+        public string HZSSHSFF208
         {
             set
             {
                  _HZSSHSFF208=value;
-                 RaisePropertyChanged("CooperativeTaxMethod");
+                 RaisePropertyChanged("HZSSHSFF208");
             }
             get{return _HZSSHSFF208;}
         }
 
-        public string RecordedEnterpriseNo
+        public string JCDLSCQYRDWH
         {
             set
             {
                  _JCDLSCQYRDWH=value;
-                 RaisePropertyChanged("RecordedEnterpriseNo");
+                 RaisePropertyChanged("JCDLSCQYRDWH");
             }
             get{return _JCDLSCQYRDWH;}
         }
 
-        public string RecordedEnterpriseCertNo
+        public string JCDLSJQYRDZSBH
         {
             set
             {
                  _JCDLSJQYRDZSBH=value;
-                 RaisePropertyChanged("RecordedEnterpriseCertNo");
+                 RaisePropertyChanged("JCDLSJQYRDZSBH");
             }
             get{return _JCDLSJQYRDZSBH;}
         }
 
-        public string ComputerInfoSystemCertNo
+        public string JSJXXXTJCZZDJRDZSBH
         {
             set
             {
                  _JSJXXXTJCZZDJRDZSBH=value;
-                 RaisePropertyChanged("ComputerInfoSystemCertNo");
+                 RaisePropertyChanged("JSJXXXTJCZZDJRDZSBH");
             }
             get{return _JSJXXXTJCZZDJRDZSBH;}
         }
 
-        public string OverseasManagementExperience
+        public string JWGLJY108
         {
             set
             {
                  _JWGLJY108=value;
-                 RaisePropertyChanged("OverseasManagementExperience");
+                 RaisePropertyChanged("JWGLJY108");
             }
             get{return _JWGLJY108;}
         }
 
-        public string OverseasControlledEnterprise
+        public string JWZZKGJMQY106
         {
             set
             {
                  _JWZZKGJMQY106=value;
-                 RaisePropertyChanged("OverseasControlledEnterprise");
+                 RaisePropertyChanged("JWZZKGJMQY106");
             }
             get{return _JWZZKGJMQY106;}
         }
@@ -797,52 +797,52 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Balances and capital are stored as text and never parsed here.
         /// </summary>
-        public string CapitalReserveBalance
+        public string JZBWB204
         {
             set
             {
                  _JZBWB204=value;
-                 RaisePropertyChanged("CapitalReserveBalance");
+                 RaisePropertyChanged("JZBWB204");
             }
             get{return _JZBWB204;}
         }
 
-        public string AccountingRecordBasis
+        public string KJDACFD202
         {
             set
             {
                  _KJDACFD202=value;
-                 RaisePropertyChanged("AccountingRecordBasis");
+                 RaisePropertyChanged("KJDACFD202");
             }
             get{return _KJDACFD202;}
         }
 
-        public string AccountingCalculationDate
+        public string KJHSRJ203
         {
             set
             {
                  _KJHSRJ203=value;
-                 RaisePropertyChanged("AccountingCalculationDate");
+                 RaisePropertyChanged("KJHSRJ203");
             }
             get{return _KJHSRJ203;}
         }
 
-        public string AccountingPolicyChangeNo
+        public string KJZCHGJSFSSBH205
         {
             set
             {
                  _KJZCHGJSFSSBH205=value;
-                 RaisePropertyChanged("AccountingPolicyChangeNo");
+                 RaisePropertyChanged("KJZCHGJSFSSBH205");
             }
             get{return _KJZCHGJSFSSBH205;}
         }
 
-        public string EnterpriseSetupDate
+        public string QYCLRQ
         {
             set
             {
                  _QYCLRQ=value;
-                 RaisePropertyChanged("EnterpriseSetupDate");
+                 RaisePropertyChanged("QYCLRQ");
             }
             get{return _QYCLRQ;}
         }
@@ -851,12 +851,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 企业名称
 		/// </summary>		
         
-        public string EnterpriseName
+        public string QYMC
         {
             set
             {
                  _QYMC=value;
-                 RaisePropertyChanged("EnterpriseName");
+                 RaisePropertyChanged("QYMC");
             }
             get{return _QYMC;}
         }
@@ -865,42 +865,42 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 企业税号
 		/// </summary>		
         
-        public string EnterpriseRegisterNo
+        public string QYSH
         {
             set
             {
                  _QYSH=value;
-                 RaisePropertyChanged("EnterpriseRegisterNo");
+                 RaisePropertyChanged("QYSH");
             }
             get{return _QYSH;}
         }
 
-        public string SoftwareProductCertNo
+        public string RJCPDJZSBH
         {
             set
             {
                  _RJCPDJZSBH=value;
-                 RaisePropertyChanged("SoftwareProductCertNo");
+                 RaisePropertyChanged("RJCPDJZSBH");
             }
             get{return _RJCPDJZSBH;}
         }
 
-        public string SoftwareEnterpriseCertNo
+        public string RJQYRDZSBH
         {
             set
             {
                  _RJQYRDZSBH=value;
-                 RaisePropertyChanged("SoftwareEnterpriseCertNo");
+                 RaisePropertyChanged("RJQYRDZSBH");
             }
             get{return _RJQYRDZSBH;}
         }
 
-        public string SoftwareEnterpriseCertDate
+        public string RJQYZSQDRQ
         {
             set
             {
                  _RJQYZSQDRQ=value;
-                 RaisePropertyChanged("SoftwareEnterpriseCertDate");
+                 RaisePropertyChanged("RJQYZSQDRQ");
             }
             get{return _RJQYZSQDRQ;}
         }
@@ -909,52 +909,52 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 申报类型
 		/// </summary>		
         
-        public string DeclarationType
+        public string SBLX
         {
             set
             {
                  _SBLX=value;
-                 RaisePropertyChanged("DeclarationType");
+                 RaisePropertyChanged("SBLX");
             }
             get{return _SBLX;}
         }
 
-        public string IncomeTaxAccountingMethod
+        public string SDSKJHSFF209
         {
             set
             {
                  _SDSKJHSFF209=value;
-                 RaisePropertyChanged("IncomeTaxAccountingMethod");
+                 RaisePropertyChanged("SDSKJHSFF209");
             }
             get{return _SDSKJHSFF209;}
         }
 
-        public string PreferentialServiceRegion
+        public string SDYHJDWFWGXW
         {
             set
             {
                  _SDYHJDWFWGXW=value;
-                 RaisePropertyChanged("PreferentialServiceRegion");
+                 RaisePropertyChanged("SDYHJDWFWGXW");
             }
             get{return _SDYHJDWFWGXW;}
         }
 
-        public string TransferPricingMethod
+        public string SFFSTPSXW
         {
             set
             {
                  _SFFSTPSXW=value;
-                 RaisePropertyChanged("TransferPricingMethod");
+                 RaisePropertyChanged("SFFSTPSXW");
             }
             get{return _SFFSTPSXW;}
         }
 
-        public string SpecialAdjustmentMethod
+        public string SFFSZDAQZLSG
         {
             set
             {
                  _SFFSZDAQZLSG=value;
-                 RaisePropertyChanged("SpecialAdjustmentMethod");
+                 RaisePropertyChanged("SFFSZDAQZLSG");
             }
             get{return _SFFSZDAQZLSG;}
         }
@@ -962,12 +962,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// This is stored as given; no set of allowed values is checked.
         /// </summary>
-        public string CompanySizeClass
+        public string SSGS109
         {
             set
             {
                  _SSGS109=value;
-                 RaisePropertyChanged("CompanySizeClass");
+                 RaisePropertyChanged("SSGS109");
             }
             get{return _SSGS109;}
         }
@@ -976,12 +976,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 所属行业明细代码
 		/// </summary>		
         
-        public string IndustryCode
+        public string SSHYMXDM103
         {
             set
             {
                  _SSHYMXDM103=value;
-                 RaisePropertyChanged("IndustryCode");
+                 RaisePropertyChanged("SSHYMXDM103");
             }
             get{return _SSHYMXDM103;}
         }
@@ -990,12 +990,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 所属结束日期
 		/// </summary>		
         
-        public string PeriodEndDate
+        public string SSJSRQ
         {
             set
             {
                  _SSJSRQ=value;
-                 RaisePropertyChanged("PeriodEndDate");
+                 RaisePropertyChanged("SSJSRQ");
             }
             get{return _SSJSRQ;}
         }
@@ -1004,22 +1004,22 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 所属开始日期
 		/// </summary>		
         
-        public string PeriodStartDate
+        public string SSKSSJ
         {
             set
             {
                  _SSKSSJ=value;
-                 RaisePropertyChanged("PeriodStartDate");
+                 RaisePropertyChanged("SSKSSJ");
             }
             get{return _SSKSSJ;}
         }
 
-        public string SourceAccountingBasis
+        public string SYDKJZZHKJZD201
         {
             set
             {
                  _SYDKJZZHKJZD201=value;
-                 RaisePropertyChanged("SourceAccountingBasis");
+                 RaisePropertyChanged("SYDKJZZHKJZD201");
             }
             get{return _SYDKJZZHKJZD201;}
         }
@@ -1028,44 +1028,44 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 填报状态
 		/// </summary>		
         
-        public string FilingStatus
+        public string TBZT
         {
             // The filing status is free text here. No transition between states is enforced by
             // this record.
             set
             {
                  _TBZT=value;
-                 RaisePropertyChanged("FilingStatus");
+                 RaisePropertyChanged("TBZT");
             }
             get{return _TBZT;}
         }
 
-        public string RegisteredCapital
+        public string ZCZB102
         {
             set
             {
                  _ZCZB102=value;
-                 RaisePropertyChanged("RegisteredCapital");
+                 RaisePropertyChanged("ZCZB102");
             }
             get{return _ZCZB102;}
         }
 
-        public string TotalAssets
+        public string ZCZE105
         {
             set
             {
                  _ZCZE105=value;
-                 RaisePropertyChanged("TotalAssets");
+                 RaisePropertyChanged("ZCZE105");
             }
             get{return _ZCZE105;}
         }
 
-        public string Note
+        public string ZJ
         {
             set
             {
                  _ZJ=value;
-                 RaisePropertyChanged("Note");
+                 RaisePropertyChanged("ZJ");
             }
             get{return _ZJ;}
         }
@@ -1075,22 +1075,22 @@ namespace Mibeto.KJPT.ClientEntity
         /// serialization attribute.
         /// </summary>
         [DataMember]  
-        public string SubsidiaryName
+        public string ZJGMC
         {
             set
             {
                  _ZJGMC=value;
-                 RaisePropertyChanged("SubsidiaryName");
+                 RaisePropertyChanged("ZJGMC");
             }
             get{return _ZJGMC;}
         }
 
-        public string AccountingPolicyItem
+        public string KJZGXM
         {
             set
             {
                  _KJZGXM=value;
-                 RaisePropertyChanged("AccountingPolicyItem");
+                 RaisePropertyChanged("KJZGXM");
             }
             get{return _KJZGXM;}
         }
@@ -1099,14 +1099,14 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 备用字段1
 		/// </summary>		
         
-        public string Reserved1
+        public string BY1
         {
             // The reserved values are stored and raised like any other property, and carry no
             // meaning in this record.
             set
             {
                  _BY1=value;
-                 RaisePropertyChanged("Reserved1");
+                 RaisePropertyChanged("BY1");
             }
             get{return _BY1;}
         }
@@ -1115,12 +1115,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 备用字段2
 		/// </summary>		
         
-        public string Reserved2
+        public string BY2
         {
             set
             {
                  _BY2=value;
-                 RaisePropertyChanged("Reserved2");
+                 RaisePropertyChanged("BY2");
             }
             get{return _BY2;}
         }
@@ -1129,12 +1129,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 备用字段3
 		/// </summary>		
         
-        public string Reserved3
+        public string BY3
         {
             set
             {
                  _BY3=value;
-                 RaisePropertyChanged("Reserved3");
+                 RaisePropertyChanged("BY3");
             }
             get{return _BY3;}
         }
@@ -1143,62 +1143,62 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 备用字段4
 		/// </summary>		
         
-        public string Reserved4
+        public string BY4
         {
             set
             {
                  _BY4=value;
-                 RaisePropertyChanged("Reserved4");
+                 RaisePropertyChanged("BY4");
             }
             get{return _BY4;}
         }
 
-        public string DevelopmentCostAccountingNote
+        public string YFXMKJJKCYJKFFYQKGJB
         {
             set
             {
                  _YFXMKJJKCYJKFFYQKGJB=value;
-                 RaisePropertyChanged("DevelopmentCostAccountingNote");
+                 RaisePropertyChanged("YFXMKJJKCYJKFFYQKGJB");
             }
             get{return _YFXMKJJKCYJKFFYQKGJB;}
         }
 
-        public string CooperativeBranchFilingList
+        public string HZNSQYFZJGYBAYHSXQD
         {
             set
             {
                  _HZNSQYFZJGYBAYHSXQD=value;
-                 RaisePropertyChanged("CooperativeBranchFilingList");
+                 RaisePropertyChanged("HZNSQYFZJGYBAYHSXQD");
             }
             get{return _HZNSQYFZJGYBAYHSXQD;}
         }
 
-        public string UsefulReserve1
+        public string YXBY1
         {
             set
             {
                  _YXBY1=value;
-                 RaisePropertyChanged("UsefulReserve1");
+                 RaisePropertyChanged("YXBY1");
             }
             get{return _YXBY1;}
         }
 
-        public string UsefulReserve2
+        public string YXBY2
         {
             set
             {
                  _YXBY2=value;
-                 RaisePropertyChanged("UsefulReserve2");
+                 RaisePropertyChanged("YXBY2");
             }
             get{return _YXBY2;}
         }
 
-        public string UsefulReserve3
+        public string YXBY3
         {
             set
             {
                  _YXBY3=value;
-                 RaisePropertyChanged("UsefulReserve3");
+                 RaisePropertyChanged("YXBY3");
             }
             get{return _YXBY3;}
         }
@@ -1224,14 +1224,14 @@ namespace Mibeto.KJPT.ClientEntity
         }
 
         /// <summary>
-        /// This is kept separately from DeclarationType. Setting one does not change the other.
+        /// This is kept separately from SBLX. Setting one does not change the other.
         /// </summary>
-        public string ReturnDeclarationType
+        public string A000000SBLX
         {
             set
             {
                  _A000000SBLX=value;
-                 RaisePropertyChanged("ReturnDeclarationType");
+                 RaisePropertyChanged("A000000SBLX");
             }
             get{return _A000000SBLX;}
         }
@@ -1240,12 +1240,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 申报表单中的代理人名称
 		/// </summary>		
         
-        public string AgentName
+        public string A000000DLJBR
         {
             set
             {
                  _A000000DLJBR=value;
-                 RaisePropertyChanged("AgentName");
+                 RaisePropertyChanged("A000000DLJBR");
             }
             get{return _A000000DLJBR;}
         }
@@ -1254,12 +1254,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 代理申报人证件号码
 		/// </summary>		
         
-        public string AgentIdNumber
+        public string A000000DLJBRZYZJHM
         {
             set
             {
                  _A000000DLJBRZYZJHM=value;
-                 RaisePropertyChanged("AgentIdNumber");
+                 RaisePropertyChanged("A000000DLJBRZYZJHM");
             }
             get{return _A000000DLJBRZYZJHM;}
         }
@@ -1268,12 +1268,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 代理申报日期
 		/// </summary>		
         
-        public string AgentFilingDate
+        public string A000000DLSBRQ
         {
             set
             {
                  _A000000DLSBRQ=value;
-                 RaisePropertyChanged("AgentFilingDate");
+                 RaisePropertyChanged("A000000DLSBRQ");
             }
             get{return _A000000DLSBRQ;}
         }
@@ -1282,12 +1282,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 受理人
 		/// </summary>		
         
-        public string AcceptorName
+        public string A000000SLR
         {
             set
             {
                  _A000000SLR=value;
-                 RaisePropertyChanged("AcceptorName");
+                 RaisePropertyChanged("A000000SLR");
             }
             get{return _A000000SLR;}
         }
@@ -1296,12 +1296,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 受理日期
 		/// </summary>		
         
-        public string AcceptDate
+        public string A000000SLRQ
         {
             set
             {
                  _A000000SLRQ=value;
-                 RaisePropertyChanged("AcceptDate");
+                 RaisePropertyChanged("A000000SLRQ");
             }
             get{return _A000000SLRQ;}
         }
@@ -1310,12 +1310,12 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 受理税务机关
 		/// </summary>		
         
-        public string AcceptingTaxOffice
+        public string A000000SLSWJG
         {
             set
             {
                  _A000000SLSWJG=value;
-                 RaisePropertyChanged("AcceptingTaxOffice");
+                 RaisePropertyChanged("A000000SLSWJG");
             }
             get{return _A000000SLSWJG;}
         }

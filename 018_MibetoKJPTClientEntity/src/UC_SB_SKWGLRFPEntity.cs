@@ -8,105 +8,105 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_SKWGLRFPEntity : BaseEntity
     {
-        private System.String _OperationDimensionCode;
-        public System.String OperationDimensionCode
+        private System.String _CZWDBH;
+        public System.String CZWDBH
         {
-            get { return this._OperationDimensionCode; }
+            get { return this._CZWDBH; }
             set
             {
-                this._OperationDimensionCode = value;
-                this.RaisePropertyChanged("OperationDimensionCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
         /// <summary>
         /// Nullable sequence, so null means it was never set.
         /// </summary>
-        private System.Nullable<Int32> _OperationDimensionSeq;
-        public System.Nullable<Int32> OperationDimensionSeq
+        private System.Nullable<Int32> _CZWDXH;
+        public System.Nullable<Int32> CZWDXH
         {
-            get { return this._OperationDimensionSeq; }
+            get { return this._CZWDXH; }
             set
             {
-                this._OperationDimensionSeq = value;
-                this.RaisePropertyChanged("OperationDimensionSeq");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        private System.String _Updater;
-        public System.String Updater
+        private System.String _GXR;
+        public System.String GXR
         {
-            get { return this._Updater; }
+            get { return this._GXR; }
             set
             {
-                this._Updater = value;
-                this.RaisePropertyChanged("Updater");
+                this._GXR = value;
+                this.RaisePropertyChanged("GXR");
             }
         }
 
-        private System.String _UpdateTime;
-        public System.String UpdateTime
+        private System.String _GXSJ;
+        public System.String GXSJ
         {
-            get { return this._UpdateTime; }
+            get { return this._GXSJ; }
             set
             {
-                this._UpdateTime = value;
-                this.RaisePropertyChanged("UpdateTime");
+                this._GXSJ = value;
+                this.RaisePropertyChanged("GXSJ");
             }
         }
 
-        private System.String _ForeignAmount1;
-        public System.String ForeignAmount1
+        private System.String _WB1;
+        public System.String WB1
         {
-            get { return this._ForeignAmount1; }
+            get { return this._WB1; }
             set
             {
-                this._ForeignAmount1 = value;
-                this.RaisePropertyChanged("ForeignAmount1");
+                this._WB1 = value;
+                this.RaisePropertyChanged("WB1");
             }
         }
 
-        private System.String _ForeignAmount2;
-        public System.String ForeignAmount2
+        private System.String _WB2;
+        public System.String WB2
         {
-            get { return this._ForeignAmount2; }
+            get { return this._WB2; }
             set
             {
-                this._ForeignAmount2 = value;
-                this.RaisePropertyChanged("ForeignAmount2");
+                this._WB2 = value;
+                this.RaisePropertyChanged("WB2");
             }
         }
 
-        private System.String _DomesticAmount1;
-        public System.String DomesticAmount1
+        private System.String _WZ1;
+        public System.String WZ1
         {
-            get { return this._DomesticAmount1; }
+            get { return this._WZ1; }
             set
             {
-                this._DomesticAmount1 = value;
-                this.RaisePropertyChanged("DomesticAmount1");
+                this._WZ1 = value;
+                this.RaisePropertyChanged("WZ1");
             }
         }
 
-        private System.String _DomesticAmount2;
-        public System.String DomesticAmount2
+        private System.String _WZ2;
+        public System.String WZ2
         {
-            get { return this._DomesticAmount2; }
+            get { return this._WZ2; }
             set
             {
-                this._DomesticAmount2 = value;
-                this.RaisePropertyChanged("DomesticAmount2");
+                this._WZ2 = value;
+                this.RaisePropertyChanged("WZ2");
             }
         }
 
-        private System.String _RecordId;
-        public System.String RecordId
+        private System.String _ZJ;
+        public System.String ZJ
         {
-            get { return this._RecordId; }
+            get { return this._ZJ; }
             set
             {
-                this._RecordId = value;
-                this.RaisePropertyChanged("RecordId");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -9,290 +9,290 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_SKWGQYXXBGB_BTEntity : BaseEntity
     {
-        private System.String _ReporterTaxpayerId;
-        public System.String ReporterTaxpayerId
+        private System.String _BGRNSRSBH;
+        public System.String BGRNSRSBH
         {
-            get { return this._ReporterTaxpayerId; }
+            get { return this._BGRNSRSBH; }
             set
             {
-                this._ReporterTaxpayerId = value;
-                this.RaisePropertyChanged("ReporterTaxpayerId");
+                this._BGRNSRSBH = value;
+                this.RaisePropertyChanged("BGRNSRSBH");
             }
         }
 
-        private System.String _ReporterEnterpriseName;
-        public System.String ReporterEnterpriseName
+        private System.String _BGRQYMC;
+        public System.String BGRQYMC
         {
-            get { return this._ReporterEnterpriseName; }
+            get { return this._BGRQYMC; }
             set
             {
-                this._ReporterEnterpriseName = value;
-                this.RaisePropertyChanged("ReporterEnterpriseName");
+                this._BGRQYMC = value;
+                this.RaisePropertyChanged("BGRQYMC");
             }
         }
 
-        private System.String _OperationDimensionCode;
-        public System.String OperationDimensionCode
+        private System.String _CZWDBH;
+        public System.String CZWDBH
         {
-            get { return this._OperationDimensionCode; }
+            get { return this._CZWDBH; }
             set
             {
-                this._OperationDimensionCode = value;
-                this.RaisePropertyChanged("OperationDimensionCode");
+                this._CZWDBH = value;
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
 
         /// <summary>
         /// Nullable, so null means no sequence has been set.
         /// </summary>
-        private System.Nullable<Int32> _OperationDimensionSeq;
-        public System.Nullable<Int32> OperationDimensionSeq
+        private System.Nullable<Int32> _CZWDXH;
+        public System.Nullable<Int32> CZWDXH
         {
-            get { return this._OperationDimensionSeq; }
+            get { return this._CZWDXH; }
             set
             {
-                this._OperationDimensionSeq = value;
-                this.RaisePropertyChanged("OperationDimensionSeq");
+                this._CZWDXH = value;
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        private System.String _ApplicationIndicator;
-        public System.String ApplicationIndicator
+        private System.String _F_SQZB_ZJ;
+        public System.String F_SQZB_ZJ
         {
-            get { return this._ApplicationIndicator; }
+            get { return this._F_SQZB_ZJ; }
             set
             {
-                this._ApplicationIndicator = value;
-                this.RaisePropertyChanged("ApplicationIndicator");
+                this._F_SQZB_ZJ = value;
+                this.RaisePropertyChanged("F_SQZB_ZJ");
             }
         }
 
-        private System.String _Updater;
-        public System.String Updater
+        private System.String _GXR;
+        public System.String GXR
         {
-            get { return this._Updater; }
+            get { return this._GXR; }
             set
             {
-                this._Updater = value;
-                this.RaisePropertyChanged("Updater");
+                this._GXR = value;
+                this.RaisePropertyChanged("GXR");
             }
         }
 
-        private System.String _UpdateTime;
-        public System.String UpdateTime
+        private System.String _GXSJ;
+        public System.String GXSJ
         {
-            get { return this._UpdateTime; }
+            get { return this._GXSJ; }
             set
             {
-                this._UpdateTime = value;
-                this.RaisePropertyChanged("UpdateTime");
+                this._GXSJ = value;
+                this.RaisePropertyChanged("GXSJ");
             }
         }
 
-        private System.String _ImplementationOrgan;
-        public System.String ImplementationOrgan
+        private System.String _LWQKFDSGJ;
+        public System.String LWQKFDSGJ
         {
-            get { return this._ImplementationOrgan; }
+            get { return this._LWQKFDSGJ; }
             set
             {
-                this._ImplementationOrgan = value;
-                this.RaisePropertyChanged("ImplementationOrgan");
+                this._LWQKFDSGJ = value;
+                this.RaisePropertyChanged("LWQKFDSGJ");
             }
         }
 
-        private System.String _AnnualProfitDistributionDone;
-        public System.String AnnualProfitDistributionDone
+        private System.String _LWQKNDLRSFBGY;
+        public System.String LWQKNDLRSFBGY
         {
-            get { return this._AnnualProfitDistributionDone; }
+            get { return this._LWQKNDLRSFBGY; }
             set
             {
-                this._AnnualProfitDistributionDone = value;
-                this.RaisePropertyChanged("AnnualProfitDistributionDone");
+                this._LWQKNDLRSFBGY = value;
+                this.RaisePropertyChanged("LWQKNDLRSFBGY");
             }
         }
 
-        private System.String _ActualPaymentSituation;
-        public System.String ActualPaymentSituation
+        private System.String _LWQKSJSF;
+        public System.String LWQKSJSF
         {
-            get { return this._ActualPaymentSituation; }
+            get { return this._LWQKSJSF; }
             set
             {
-                this._ActualPaymentSituation = value;
-                this.RaisePropertyChanged("ActualPaymentSituation");
+                this._LWQKSJSF = value;
+                this.RaisePropertyChanged("LWQKSJSF");
             }
         }
 
-        private System.String _RelatedEnterpriseHoldingLevel;
+        private System.String _LWSKWGQYHDSD;
         /// <summary>
-        /// DataMember appears only on this property and on Remark. Whether the others serialize
+        /// DataMember appears only on this property and on BZ. Whether the others serialize
         /// depends on how BaseEntity is declared.
         /// </summary>
         [DataMember]
-        public System.String RelatedEnterpriseHoldingLevel
+        public System.String LWSKWGQYHDSD
         {
-            get { return this._RelatedEnterpriseHoldingLevel; }
+            get { return this._LWSKWGQYHDSD; }
             set
             {
-                this._RelatedEnterpriseHoldingLevel = value;
-                this.RaisePropertyChanged("RelatedEnterpriseHoldingLevel");
+                this._LWSKWGQYHDSD = value;
+                this.RaisePropertyChanged("LWSKWGQYHDSD");
             }
         }
 
-        private System.String _RegistrationTime;
-        public System.String RegistrationTime
+        private System.String _SKRCLSJ;
+        public System.String SKRCLSJ
         {
-            get { return this._RegistrationTime; }
+            get { return this._SKRCLSJ; }
             set
             {
-                this._RegistrationTime = value;
-                this.RaisePropertyChanged("RegistrationTime");
+                this._SKRCLSJ = value;
+                this.RaisePropertyChanged("SKRCLSJ");
             }
         }
 
-        private System.String _LegalRepresentative;
-        public System.String LegalRepresentative
+        private System.String _SKRFDDBR;
+        public System.String SKRFDDBR
         {
-            get { return this._LegalRepresentative; }
+            get { return this._SKRFDDBR; }
             set
             {
-                this._LegalRepresentative = value;
-                this.RaisePropertyChanged("LegalRepresentative");
+                this._SKRFDDBR = value;
+                this.RaisePropertyChanged("SKRFDDBR");
             }
         }
 
-        private System.String _NetCapitalRatio;
-        public System.String NetCapitalRatio
+        private System.String _SKRJZBWHB;
+        public System.String SKRJZBWHB
         {
-            get { return this._NetCapitalRatio; }
+            get { return this._SKRJZBWHB; }
             set
             {
-                this._NetCapitalRatio = value;
-                this.RaisePropertyChanged("NetCapitalRatio");
+                this._SKRJZBWHB = value;
+                this.RaisePropertyChanged("SKRJZBWHB");
             }
         }
 
         /// <summary>
         /// The tax year bounds are strings, and nothing here orders or checks them.
         /// </summary>
-        private System.String _TaxYearStart;
-        public System.String TaxYearStart
+        private System.String _SKRNSNDQ;
+        public System.String SKRNSNDQ
         {
-            get { return this._TaxYearStart; }
+            get { return this._SKRNSNDQ; }
             set
             {
-                this._TaxYearStart = value;
-                this.RaisePropertyChanged("TaxYearStart");
+                this._SKRNSNDQ = value;
+                this.RaisePropertyChanged("SKRNSNDQ");
             }
         }
 
-        private System.String _TaxYearEnd;
-        public System.String TaxYearEnd
+        private System.String _SKRNSNDZ;
+        public System.String SKRNSNDZ
         {
-            get { return this._TaxYearEnd; }
+            get { return this._SKRNSNDZ; }
             set
             {
-                this._TaxYearEnd = value;
-                this.RaisePropertyChanged("TaxYearEnd");
+                this._SKRNSNDZ = value;
+                this.RaisePropertyChanged("SKRNSNDZ");
             }
         }
 
-        private System.String _TaxpayerId;
-        public System.String TaxpayerId
+        private System.String _SKRNSRSBH;
+        public System.String SKRNSRSBH
         {
-            get { return this._TaxpayerId; }
+            get { return this._SKRNSRSBH; }
             set
             {
-                this._TaxpayerId = value;
-                this.RaisePropertyChanged("TaxpayerId");
+                this._SKRNSRSBH = value;
+                this.RaisePropertyChanged("SKRNSRSBH");
             }
         }
 
-        private System.String _EnterpriseName;
-        public System.String EnterpriseName
+        private System.String _SKRQYMC;
+        public System.String SKRQYMC
         {
-            get { return this._EnterpriseName; }
+            get { return this._SKRQYMC; }
             set
             {
-                this._EnterpriseName = value;
-                this.RaisePropertyChanged("EnterpriseName");
+                this._SKRQYMC = value;
+                this.RaisePropertyChanged("SKRQYMC");
             }
         }
 
-        private System.String _RegisteredAddress;
-        public System.String RegisteredAddress
+        private System.String _SKRZCDZ;
+        public System.String SKRZCDZ
         {
-            get { return this._RegisteredAddress; }
+            get { return this._SKRZCDZ; }
             set
             {
-                this._RegisteredAddress = value;
-                this.RaisePropertyChanged("RegisteredAddress");
+                this._SKRZCDZ = value;
+                this.RaisePropertyChanged("SKRZCDZ");
             }
         }
 
-        private System.String _ConsolidatedCurrencyRatio;
-        public System.String ConsolidatedCurrencyRatio
+        private System.String _SKRZHRMBHLXY;
+        public System.String SKRZHRMBHLXY
         {
-            get { return this._ConsolidatedCurrencyRatio; }
+            get { return this._SKRZHRMBHLXY; }
             set
             {
-                this._ConsolidatedCurrencyRatio = value;
-                this.RaisePropertyChanged("ConsolidatedCurrencyRatio");
+                this._SKRZHRMBHLXY = value;
+                this.RaisePropertyChanged("SKRZHRMBHLXY");
             }
         }
 
-        private System.String _MainBusinessScope;
-        public System.String MainBusinessScope
+        private System.String _SKRZYYWFW;
+        public System.String SKRZYYWFW
         {
-            get { return this._MainBusinessScope; }
+            get { return this._SKRZYYWFW; }
             set
             {
-                this._MainBusinessScope = value;
-                this.RaisePropertyChanged("MainBusinessScope");
+                this._SKRZYYWFW = value;
+                this.RaisePropertyChanged("SKRZYYWFW");
             }
         }
 
-        private System.String _EnterpriseConditions;
-        public System.String EnterpriseConditions
+        private System.String _SKWGQYGCTJ;
+        public System.String SKWGQYGCTJ
         {
-            get { return this._EnterpriseConditions; }
+            get { return this._SKWGQYGCTJ; }
             set
             {
-                this._EnterpriseConditions = value;
-                this.RaisePropertyChanged("EnterpriseConditions");
+                this._SKWGQYGCTJ = value;
+                this.RaisePropertyChanged("SKWGQYGCTJ");
             }
         }
 
-        private System.String _FilingStatus;
-        public System.String FilingStatus
+        private System.String _TBZT;
+        public System.String TBZT
         {
-            get { return this._FilingStatus; }
+            get { return this._TBZT; }
             set
             {
-                this._FilingStatus = value;
-                this.RaisePropertyChanged("FilingStatus");
+                this._TBZT = value;
+                this.RaisePropertyChanged("TBZT");
             }
         }
 
-        private System.String _RecordId;
-        public System.String RecordId
+        private System.String _ZJ;
+        public System.String ZJ
         {
-            get { return this._RecordId; }
+            get { return this._ZJ; }
             set
             {
-                this._RecordId = value;
-                this.RaisePropertyChanged("RecordId");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 
-        private System.String _Remark;
+        private System.String _BZ;
         [DataMember]
-        public System.String Remark
+        public System.String BZ
         {
-            get { return this._Remark; }
+            get { return this._BZ; }
             set
             {
-                this._Remark = value;
-                this.RaisePropertyChanged("Remark");
+                this._BZ = value;
+                this.RaisePropertyChanged("BZ");
             }
         }
 

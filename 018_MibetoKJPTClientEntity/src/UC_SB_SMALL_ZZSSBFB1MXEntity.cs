@@ -34,7 +34,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// Every setter stores the value and then raises change notification, even when the new
         /// value equals the old one. Bindings refresh on each assignment.
         /// </summary>
-        public string TaxExcludedSales
+        public string BHSXSE
         {
             get
             {
@@ -45,10 +45,10 @@ namespace Mibeto.KJPT.ClientEntity
                 _BHSXSE = value;
                 // The string passed here must match the property name exactly. A different
                 // spelling means bound controls never see the change.
-                this.RaisePropertyChanged("TaxExcludedSales");
+                this.RaisePropertyChanged("BHSXSE");
             }
         }
-        public string CurrentPeriodDeduction
+        public string BQKCE
         {
             get
             {
@@ -57,10 +57,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQKCE = value;
-                this.RaisePropertyChanged("CurrentPeriodDeduction");
+                this.RaisePropertyChanged("BQKCE");
             }
         }
-        public string Remark
+        public string BY
         {
             get
             {
@@ -69,10 +69,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BY = value;
-                this.RaisePropertyChanged("Remark");
+                this.RaisePropertyChanged("BY");
             }
         }
-        public string OperationSiteCode
+        public string CZWDBH
         {
             get
             {
@@ -81,10 +81,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDBH = value;
-                this.RaisePropertyChanged("OperationSiteCode");
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
             get
             {
@@ -93,10 +93,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDXH = value;
-                this.RaisePropertyChanged("OperationSiteSeq");
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
-        public string TaxIncludedSales
+        public string HSXSE
         {
             get
             {
@@ -105,10 +105,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _HSXSE = value;
-                this.RaisePropertyChanged("TaxIncludedSales");
+                this.RaisePropertyChanged("HSXSE");
             }
         }
-        public string TotalTaxIncludedIncome
+        public string QBHSSR
         {
             get
             {
@@ -117,10 +117,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QBHSSR = value;
-                this.RaisePropertyChanged("TotalTaxIncludedIncome");
+                this.RaisePropertyChanged("QBHSSR");
             }
         }
-        public string ItemName
+        public string XM
         {
             get
             {
@@ -129,10 +129,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _XM = value;
-                this.RaisePropertyChanged("ItemName");
+                this.RaisePropertyChanged("XM");
             }
         }
-        public string TaxCategory
+        public string ZJ
         {
             get
             {
@@ -141,7 +141,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _ZJ = value;
-                this.RaisePropertyChanged("TaxCategory");
+                this.RaisePropertyChanged("ZJ");
             }
         }
         #endregion Property

@@ -34,7 +34,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// Each property raises change notification under its own name after the field is written.
         /// Readers inside the handler therefore already see the new value.
         /// </summary>
-        public string CurrentPeriodSales
+        public string BQFSE
         {
             get
             {
@@ -43,10 +43,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQFSE = value;
-                this.RaisePropertyChanged("CurrentPeriodSales");
+                this.RaisePropertyChanged("BQFSE");
             }
         }
-        public string CurrentPeriodActualDeduction
+        public string BQSJDJSE
         {
             get
             {
@@ -55,10 +55,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQSJDJSE = value;
-                this.RaisePropertyChanged("CurrentPeriodActualDeduction");
+                this.RaisePropertyChanged("BQSJDJSE");
             }
         }
-        public string CurrentPeriodDeductible
+        public string BQYDJSE
         {
             get
             {
@@ -67,10 +67,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQYDJSE = value;
-                this.RaisePropertyChanged("CurrentPeriodDeductible");
+                this.RaisePropertyChanged("BQYDJSE");
             }
         }
-        public string Remark
+        public string BY
         {
             get
             {
@@ -79,10 +79,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BY = value;
-                this.RaisePropertyChanged("Remark");
+                this.RaisePropertyChanged("BY");
             }
         }
-        public string OperationSiteCode
+        public string CZWDBH
         {
             get
             {
@@ -91,10 +91,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDBH = value;
-                this.RaisePropertyChanged("OperationSiteCode");
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
             get
             {
@@ -103,10 +103,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDXH = value;
-                this.RaisePropertyChanged("OperationSiteSeq");
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
-        public string OpeningBalance
+        public string QCYE
         {
             get
             {
@@ -117,10 +117,10 @@ namespace Mibeto.KJPT.ClientEntity
                 _QCYE = value;
                 // A renamed property needs its notification string renamed too. The literal is not
                 // checked against the property name at compile time.
-                this.RaisePropertyChanged("OpeningBalance");
+                this.RaisePropertyChanged("QCYE");
             }
         }
-        public string ClosingBalance
+        public string QMYE
         {
             get
             {
@@ -129,13 +129,13 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QMYE = value;
-                this.RaisePropertyChanged("ClosingBalance");
+                this.RaisePropertyChanged("QMYE");
             }
         }
         /// <summary>
         /// The row number is text, so sorting by it is ordinal. For example, "10" sorts before "2".
         /// </summary>
-        public string RowNumber
+        public string XH
         {
             get
             {
@@ -144,10 +144,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _XH = value;
-                this.RaisePropertyChanged("RowNumber");
+                this.RaisePropertyChanged("XH");
             }
         }
-        public string ItemName
+        public string XM
         {
             get
             {
@@ -156,10 +156,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _XM = value;
-                this.RaisePropertyChanged("ItemName");
+                this.RaisePropertyChanged("XM");
             }
         }
-        public string TaxCategory
+        public string ZJ
         {
             get
             {
@@ -168,7 +168,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _ZJ = value;
-                this.RaisePropertyChanged("TaxCategory");
+                this.RaisePropertyChanged("ZJ");
             }
         }
         #endregion Property

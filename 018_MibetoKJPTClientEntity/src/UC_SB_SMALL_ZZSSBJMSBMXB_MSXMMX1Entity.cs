@@ -40,7 +40,7 @@ namespace Mibeto.KJPT.ClientEntity
 
         #region Property
 
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
@@ -49,10 +49,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BBXMBM = value;
-                this.RaisePropertyChanged("ReportItemCode");
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
@@ -61,10 +61,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BBXMMC = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
-        public string SecondaryRemark
+        public string BY1
         {
             get
             {
@@ -73,10 +73,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BY1 = value;
-                this.RaisePropertyChanged("SecondaryRemark");
+                this.RaisePropertyChanged("BY1");
             }
         }
-        public string OperationSiteCode
+        public string CZWDBH
         {
             get
             {
@@ -85,10 +85,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDBH = value;
-                this.RaisePropertyChanged("OperationSiteCode");
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
             get
             {
@@ -97,7 +97,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDXH = value;
-                this.RaisePropertyChanged("OperationSiteSeq");
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
@@ -118,7 +118,7 @@ namespace Mibeto.KJPT.ClientEntity
                 this.RaisePropertyChanged("JXSE");
             }
         }
-        public string DeductedOutputTax
+        public string KCHMSXSE
         {
             get
             {
@@ -127,10 +127,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _KCHMSXSE = value;
-                this.RaisePropertyChanged("DeductedOutputTax");
+                this.RaisePropertyChanged("KCHMSXSE");
             }
         }
-        public string ColumnNumber
+        public string LC
         {
             get
             {
@@ -139,10 +139,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _LC = value;
-                this.RaisePropertyChanged("ColumnNumber");
+                this.RaisePropertyChanged("LC");
             }
         }
-        public string ExemptAmount
+        public string MSE
         {
             get
             {
@@ -151,10 +151,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _MSE = value;
-                this.RaisePropertyChanged("ExemptAmount");
+                this.RaisePropertyChanged("MSE");
             }
         }
-        public string ExemptionTypeCode
+        public string MSXZDM
         {
             get
             {
@@ -163,10 +163,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _MSXZDM = value;
-                this.RaisePropertyChanged("ExemptionTypeCode");
+                this.RaisePropertyChanged("MSXZDM");
             }
         }
-        public string ExemptionTypeName
+        public string MSXZMC
         {
             get
             {
@@ -175,10 +175,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _MSXZMC = value;
-                this.RaisePropertyChanged("ExemptionTypeName");
+                this.RaisePropertyChanged("MSXZMC");
             }
         }
-        public string ExemptSales
+        public string MZXSE
         {
             get
             {
@@ -187,10 +187,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _MZXSE = value;
-                this.RaisePropertyChanged("ExemptSales");
+                this.RaisePropertyChanged("MZXSE");
             }
         }
-        public string ActualDeductionAmount
+        public string SJKCJE
         {
             get
             {
@@ -199,10 +199,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _SJKCJE = value;
-                this.RaisePropertyChanged("ActualDeductionAmount");
+                this.RaisePropertyChanged("SJKCJE");
             }
         }
-        public string TaxCategory
+        public string ZJ
         {
             get
             {
@@ -211,7 +211,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _ZJ = value;
-                this.RaisePropertyChanged("TaxCategory");
+                this.RaisePropertyChanged("ZJ");
             }
         }
         #endregion Property

@@ -31,7 +31,7 @@ namespace Mibeto.KJPT.ClientEntity
 
         #region Property
 
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
@@ -40,10 +40,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BBXMBM = value;
-                this.RaisePropertyChanged("ReportItemCode");
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
@@ -52,10 +52,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BBXMMC = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
-        public string SecondaryRemark
+        public string BY1
         {
             get
             {
@@ -64,10 +64,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BY1 = value;
-                this.RaisePropertyChanged("SecondaryRemark");
+                this.RaisePropertyChanged("BY1");
             }
         }
-        public string OperationSiteCode
+        public string CZWDBH
         {
             get
             {
@@ -76,10 +76,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDBH = value;
-                this.RaisePropertyChanged("OperationSiteCode");
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
             get
             {
@@ -88,7 +88,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDXH = value;
-                this.RaisePropertyChanged("OperationSiteSeq");
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
         /// <summary>
@@ -108,7 +108,7 @@ namespace Mibeto.KJPT.ClientEntity
                 this.RaisePropertyChanged("JXSE");
             }
         }
-        public string DeductedOutputTax
+        public string KCHMSXSE
         {
             get
             {
@@ -117,10 +117,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _KCHMSXSE = value;
-                this.RaisePropertyChanged("DeductedOutputTax");
+                this.RaisePropertyChanged("KCHMSXSE");
             }
         }
-        public string ColumnNumber
+        public string LC
         {
             get
             {
@@ -129,10 +129,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _LC = value;
-                this.RaisePropertyChanged("ColumnNumber");
+                this.RaisePropertyChanged("LC");
             }
         }
-        public string ExemptAmount
+        public string MSE
         {
             get
             {
@@ -141,14 +141,14 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _MSE = value;
-                this.RaisePropertyChanged("ExemptAmount");
+                this.RaisePropertyChanged("MSE");
             }
         }
         /// <summary>
         /// Exempt sales, deduction and exempt amount are independent strings. No relation between
         /// them is computed or checked here.
         /// </summary>
-        public string ExemptSales
+        public string MZXSE
         {
             get
             {
@@ -157,10 +157,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _MZXSE = value;
-                this.RaisePropertyChanged("ExemptSales");
+                this.RaisePropertyChanged("MZXSE");
             }
         }
-        public string ActualDeductionAmount
+        public string SJKCJE
         {
             get
             {
@@ -169,10 +169,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _SJKCJE = value;
-                this.RaisePropertyChanged("ActualDeductionAmount");
+                this.RaisePropertyChanged("SJKCJE");
             }
         }
-        public string ItemName
+        public string XM
         {
             get
             {
@@ -181,10 +181,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _XM = value;
-                this.RaisePropertyChanged("ItemName");
+                this.RaisePropertyChanged("XM");
             }
         }
-        public string TaxCategory
+        public string ZJ
         {
             get
             {
@@ -193,7 +193,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _ZJ = value;
-                this.RaisePropertyChanged("TaxCategory");
+                this.RaisePropertyChanged("ZJ");
             }
         }
         #endregion Property

@@ -52,7 +52,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// Each setter writes the field and then raises notification named after the property. The
         /// property name, not the field name, is what bindings see.
         /// </summary>
-        public string ReportDate
+        public string BBTBRQ
         {
             get
             {
@@ -61,10 +61,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BBTBRQ = value;
-                this.RaisePropertyChanged("ReportDate");
+                this.RaisePropertyChanged("BBTBRQ");
             }
         }
-        public string OperationSiteCode
+        public string CZWDBH
         {
             get
             {
@@ -73,10 +73,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDBH = value;
-                this.RaisePropertyChanged("OperationSiteCode");
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
-        public string RegistrationTypeCode
+        public string DJLXBM
         {
             get
             {
@@ -85,10 +85,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _DJLXBM = value;
-                this.RaisePropertyChanged("RegistrationTypeCode");
+                this.RaisePropertyChanged("DJLXBM");
             }
         }
-        public string AttachedTableCategory
+        public string F_SQZB_ZJ
         {
             get
             {
@@ -97,14 +97,14 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _F_SQZB_ZJ = value;
-                this.RaisePropertyChanged("AttachedTableCategory");
+                this.RaisePropertyChanged("F_SQZB_ZJ");
             }
         }
         /// <summary>
         /// The updated-by and updated-at values are only stored. Nothing here stamps them
         /// automatically when other properties change.
         /// </summary>
-        public string UpdatedBy
+        public string GXR
         {
             get
             {
@@ -113,13 +113,13 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _GXR = value;
-                this.RaisePropertyChanged("UpdatedBy");
+                this.RaisePropertyChanged("GXR");
             }
         }
         /// <summary>
         /// This timestamp is a string, so comparing two values compares text, not time.
         /// </summary>
-        public string UpdatedAt
+        public string GXSJ
         {
             get
             {
@@ -128,10 +128,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _GXSJ = value;
-                this.RaisePropertyChanged("UpdatedAt");
+                this.RaisePropertyChanged("GXSJ");
             }
         }
-        public string IndustryTypeCode
+        public string HYLXBM
         {
             get
             {
@@ -140,10 +140,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _HYLXBM = value;
-                this.RaisePropertyChanged("IndustryTypeCode");
+                this.RaisePropertyChanged("HYLXBM");
             }
         }
-        public string CorporateRepresentative
+        public string QYFRDB
         {
             get
             {
@@ -152,10 +152,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QYFRDB = value;
-                this.RaisePropertyChanged("CorporateRepresentative");
+                this.RaisePropertyChanged("QYFRDB");
             }
         }
-        public string CompanyBank
+        public string QYKHYH
         {
             get
             {
@@ -164,10 +164,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QYKHYH = value;
-                this.RaisePropertyChanged("CompanyBank");
+                this.RaisePropertyChanged("QYKHYH");
             }
         }
-        public string AccountName
+        public string QYKJMC
         {
             get
             {
@@ -176,10 +176,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QYKJMC = value;
-                this.RaisePropertyChanged("AccountName");
+                this.RaisePropertyChanged("QYKJMC");
             }
         }
-        public string CompanyPhone
+        public string QYLXDH
         {
             get
             {
@@ -188,10 +188,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QYLXDH = value;
-                this.RaisePropertyChanged("CompanyPhone");
+                this.RaisePropertyChanged("QYLXDH");
             }
         }
-        public string CompanyAddress
+        public string QYLXDZ
         {
             get
             {
@@ -200,13 +200,13 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QYLXDZ = value;
-                this.RaisePropertyChanged("CompanyAddress");
+                this.RaisePropertyChanged("QYLXDZ");
             }
         }
         /// <summary>
         /// The taxpayer identifier is not validated for length or characters here.
         /// </summary>
-        public string TaxpayerId
+        public string QYSBBH
         {
             get
             {
@@ -215,10 +215,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QYSBBH = value;
-                this.RaisePropertyChanged("TaxpayerId");
+                this.RaisePropertyChanged("QYSBBH");
             }
         }
-        public string TaxpayerName
+        public string QYSBMC
         {
             get
             {
@@ -227,10 +227,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QYSBMC = value;
-                this.RaisePropertyChanged("TaxpayerName");
+                this.RaisePropertyChanged("QYSBMC");
             }
         }
-        public string TaxpayerStaff
+        public string QYSBRY
         {
             get
             {
@@ -239,13 +239,13 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QYSBRY = value;
-                this.RaisePropertyChanged("TaxpayerStaff");
+                this.RaisePropertyChanged("QYSBRY");
             }
         }
         /// <summary>
         /// Bank details are stored as entered, with no masking or format check.
         /// </summary>
-        public string BankAccount
+        public string QYYHZH
         {
             get
             {
@@ -254,10 +254,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QYYHZH = value;
-                this.RaisePropertyChanged("BankAccount");
+                this.RaisePropertyChanged("QYYHZH");
             }
         }
-        public string RegisteredAddress
+        public string QYZCDZ
         {
             get
             {
@@ -266,10 +266,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QYZCDZ = value;
-                this.RaisePropertyChanged("RegisteredAddress");
+                this.RaisePropertyChanged("QYZCDZ");
             }
         }
-        public string TaxPeriodFrom
+        public string SKQSRQ
         {
             get
             {
@@ -278,10 +278,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _SKQSRQ = value;
-                this.RaisePropertyChanged("TaxPeriodFrom");
+                this.RaisePropertyChanged("SKQSRQ");
             }
         }
-        public string TaxPeriodBelongingStart
+        public string SKSSSQ
         {
             get
             {
@@ -290,10 +290,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _SKSSSQ = value;
-                this.RaisePropertyChanged("TaxPeriodBelongingStart");
+                this.RaisePropertyChanged("SKSSSQ");
             }
         }
-        public string TaxPeriodTo
+        public string SKZZRQ
         {
             get
             {
@@ -302,10 +302,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _SKZZRQ = value;
-                this.RaisePropertyChanged("TaxPeriodTo");
+                this.RaisePropertyChanged("SKZZRQ");
             }
         }
-        public string ReportStatus
+        public string TBZT
         {
             get
             {
@@ -314,7 +314,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _TBZT = value;
-                this.RaisePropertyChanged("ReportStatus");
+                this.RaisePropertyChanged("TBZT");
             }
         }
         #endregion Property

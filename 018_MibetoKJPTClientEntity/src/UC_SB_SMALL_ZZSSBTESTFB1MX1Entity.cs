@@ -29,7 +29,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Setters always notify after storing, even when the value is unchanged.
         /// </summary>
-        public string CurrentPeriodSales
+        public string BQFSE
         {
             get
             {
@@ -38,10 +38,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQFSE = value;
-                this.RaisePropertyChanged("CurrentPeriodSales");
+                this.RaisePropertyChanged("BQFSE");
             }
         }
-        public string CurrentPeriodDeduction
+        public string BQKCE
         {
             get
             {
@@ -50,10 +50,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQKCE = value;
-                this.RaisePropertyChanged("CurrentPeriodDeduction");
+                this.RaisePropertyChanged("BQKCE");
             }
         }
-        public string Remark
+        public string BY
         {
             get
             {
@@ -62,10 +62,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BY = value;
-                this.RaisePropertyChanged("Remark");
+                this.RaisePropertyChanged("BY");
             }
         }
-        public string OperationSiteCode
+        public string CZWDBH
         {
             get
             {
@@ -74,10 +74,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDBH = value;
-                this.RaisePropertyChanged("OperationSiteCode");
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
             get
             {
@@ -86,10 +86,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDXH = value;
-                this.RaisePropertyChanged("OperationSiteSeq");
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
-        public string OpeningBalance
+        public string QCYE
         {
             get
             {
@@ -98,14 +98,14 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QCYE = value;
-                this.RaisePropertyChanged("OpeningBalance");
+                this.RaisePropertyChanged("QCYE");
             }
         }
         /// <summary>
         /// The closing balance is not computed from the opening balance and period amounts. It
         /// holds whatever value is assigned.
         /// </summary>
-        public string ClosingBalance
+        public string QMYE
         {
             get
             {
@@ -114,10 +114,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QMYE = value;
-                this.RaisePropertyChanged("ClosingBalance");
+                this.RaisePropertyChanged("QMYE");
             }
         }
-        public string TaxCategory
+        public string ZJ
         {
             get
             {
@@ -126,7 +126,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _ZJ = value;
-                this.RaisePropertyChanged("TaxCategory");
+                this.RaisePropertyChanged("ZJ");
             }
         }
         #endregion Property

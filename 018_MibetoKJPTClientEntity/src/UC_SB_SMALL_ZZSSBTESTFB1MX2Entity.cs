@@ -29,7 +29,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// The tax-excluded and tax-included sales are set independently. Neither is derived from
         /// the other here.
         /// </summary>
-        public string TaxExcludedSales
+        public string BHSXSE
         {
             get
             {
@@ -38,10 +38,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BHSXSE = value;
-                this.RaisePropertyChanged("TaxExcludedSales");
+                this.RaisePropertyChanged("BHSXSE");
             }
         }
-        public string CurrentPeriodDeduction
+        public string BQKCE
         {
             get
             {
@@ -50,10 +50,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQKCE = value;
-                this.RaisePropertyChanged("CurrentPeriodDeduction");
+                this.RaisePropertyChanged("BQKCE");
             }
         }
-        public string Remark
+        public string BY
         {
             get
             {
@@ -62,10 +62,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BY = value;
-                this.RaisePropertyChanged("Remark");
+                this.RaisePropertyChanged("BY");
             }
         }
-        public string OperationSiteCode
+        public string CZWDBH
         {
             get
             {
@@ -74,10 +74,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDBH = value;
-                this.RaisePropertyChanged("OperationSiteCode");
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
             get
             {
@@ -86,10 +86,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDXH = value;
-                this.RaisePropertyChanged("OperationSiteSeq");
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
-        public string TaxIncludedSales
+        public string HSXSE
         {
             get
             {
@@ -99,10 +99,10 @@ namespace Mibeto.KJPT.ClientEntity
             {
                 _HSXSE = value;
                 // The notification string must match the property name for bindings to update.
-                this.RaisePropertyChanged("TaxIncludedSales");
+                this.RaisePropertyChanged("HSXSE");
             }
         }
-        public string TotalTaxIncludedIncome
+        public string QBHSSR
         {
             get
             {
@@ -111,10 +111,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QBHSSR = value;
-                this.RaisePropertyChanged("TotalTaxIncludedIncome");
+                this.RaisePropertyChanged("QBHSSR");
             }
         }
-        public string TaxCategory
+        public string ZJ
         {
             get
             {
@@ -123,7 +123,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _ZJ = value;
-                this.RaisePropertyChanged("TaxCategory");
+                this.RaisePropertyChanged("ZJ");
             }
         }
         #endregion Property

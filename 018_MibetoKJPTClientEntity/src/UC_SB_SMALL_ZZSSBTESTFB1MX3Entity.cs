@@ -28,7 +28,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Each setter stores the value, then notifies under the property name.
         /// </summary>
-        public string CurrentPeriodSales
+        public string BQFSE
         {
             get
             {
@@ -37,10 +37,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQFSE = value;
-                this.RaisePropertyChanged("CurrentPeriodSales");
+                this.RaisePropertyChanged("BQFSE");
             }
         }
-        public string CurrentPeriodDeduction
+        public string BQKCE
         {
             get
             {
@@ -49,10 +49,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQKCE = value;
-                this.RaisePropertyChanged("CurrentPeriodDeduction");
+                this.RaisePropertyChanged("BQKCE");
             }
         }
-        public string Remark
+        public string BY
         {
             get
             {
@@ -61,10 +61,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BY = value;
-                this.RaisePropertyChanged("Remark");
+                this.RaisePropertyChanged("BY");
             }
         }
-        public string OperationSiteCode
+        public string CZWDBH
         {
             get
             {
@@ -73,10 +73,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDBH = value;
-                this.RaisePropertyChanged("OperationSiteCode");
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
             get
             {
@@ -85,10 +85,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDXH = value;
-                this.RaisePropertyChanged("OperationSiteSeq");
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
-        public string OpeningBalance
+        public string QCYE
         {
             get
             {
@@ -97,14 +97,14 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QCYE = value;
-                this.RaisePropertyChanged("OpeningBalance");
+                this.RaisePropertyChanged("QCYE");
             }
         }
         /// <summary>
         /// The closing balance is assigned directly. It is not kept equal to the opening balance
         /// plus period movements.
         /// </summary>
-        public string ClosingBalance
+        public string QMYE
         {
             get
             {
@@ -113,10 +113,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QMYE = value;
-                this.RaisePropertyChanged("ClosingBalance");
+                this.RaisePropertyChanged("QMYE");
             }
         }
-        public string TaxCategory
+        public string ZJ
         {
             get
             {
@@ -125,7 +125,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _ZJ = value;
-                this.RaisePropertyChanged("TaxCategory");
+                this.RaisePropertyChanged("ZJ");
             }
         }
         #endregion Property

@@ -29,7 +29,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// Tax-excluded sales, tax-included sales and total income are independent. No total is
         /// calculated here.
         /// </summary>
-        public string TaxExcludedSales
+        public string BHSXSE
         {
             get
             {
@@ -38,10 +38,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BHSXSE = value;
-                this.RaisePropertyChanged("TaxExcludedSales");
+                this.RaisePropertyChanged("BHSXSE");
             }
         }
-        public string CurrentPeriodDeduction
+        public string BQKCE
         {
             get
             {
@@ -50,10 +50,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQKCE = value;
-                this.RaisePropertyChanged("CurrentPeriodDeduction");
+                this.RaisePropertyChanged("BQKCE");
             }
         }
-        public string Remark
+        public string BY
         {
             get
             {
@@ -62,10 +62,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BY = value;
-                this.RaisePropertyChanged("Remark");
+                this.RaisePropertyChanged("BY");
             }
         }
-        public string OperationSiteCode
+        public string CZWDBH
         {
             get
             {
@@ -74,10 +74,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDBH = value;
-                this.RaisePropertyChanged("OperationSiteCode");
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
             get
             {
@@ -86,10 +86,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDXH = value;
-                this.RaisePropertyChanged("OperationSiteSeq");
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
-        public string TaxIncludedSales
+        public string HSXSE
         {
             get
             {
@@ -100,10 +100,10 @@ namespace Mibeto.KJPT.ClientEntity
                 _HSXSE = value;
                 // The literal must stay in step with the property name, or bound views stop
                 // refreshing.
-                this.RaisePropertyChanged("TaxIncludedSales");
+                this.RaisePropertyChanged("HSXSE");
             }
         }
-        public string TotalTaxIncludedIncome
+        public string QBHSSR
         {
             get
             {
@@ -112,10 +112,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QBHSSR = value;
-                this.RaisePropertyChanged("TotalTaxIncludedIncome");
+                this.RaisePropertyChanged("QBHSSR");
             }
         }
-        public string TaxCategory
+        public string ZJ
         {
             get
             {
@@ -124,7 +124,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _ZJ = value;
-                this.RaisePropertyChanged("TaxCategory");
+                this.RaisePropertyChanged("ZJ");
             }
         }
         #endregion Property

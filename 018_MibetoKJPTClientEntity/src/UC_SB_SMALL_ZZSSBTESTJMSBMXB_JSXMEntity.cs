@@ -38,7 +38,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Every setter raises notification after the write, even when the value is unchanged.
         /// </summary>
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
@@ -47,10 +47,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BBXMBM = value;
-                this.RaisePropertyChanged("ReportItemCode");
+                this.RaisePropertyChanged("BBXMBM");
             }
         }
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
@@ -59,10 +59,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BBXMMC = value;
-                this.RaisePropertyChanged("ReportItemName");
+                this.RaisePropertyChanged("BBXMMC");
             }
         }
-        public string CurrentPeriodSales
+        public string BQFSE
         {
             get
             {
@@ -71,14 +71,14 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQFSE = value;
-                this.RaisePropertyChanged("CurrentPeriodSales");
+                this.RaisePropertyChanged("BQFSE");
             }
         }
         /// <summary>
         /// The actual deduction and the deductible amount are stored independently. The actual
         /// value is not capped at the deductible one here.
         /// </summary>
-        public string CurrentPeriodActualDeduction
+        public string BQSJDJSE
         {
             get
             {
@@ -87,10 +87,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQSJDJSE = value;
-                this.RaisePropertyChanged("CurrentPeriodActualDeduction");
+                this.RaisePropertyChanged("BQSJDJSE");
             }
         }
-        public string CurrentPeriodDeductible
+        public string BQYDJSE
         {
             get
             {
@@ -99,10 +99,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQYDJSE = value;
-                this.RaisePropertyChanged("CurrentPeriodDeductible");
+                this.RaisePropertyChanged("BQYDJSE");
             }
         }
-        public string SecondaryRemark
+        public string BY1
         {
             get
             {
@@ -111,10 +111,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BY1 = value;
-                this.RaisePropertyChanged("SecondaryRemark");
+                this.RaisePropertyChanged("BY1");
             }
         }
-        public string OperationSiteCode
+        public string CZWDBH
         {
             get
             {
@@ -123,10 +123,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDBH = value;
-                this.RaisePropertyChanged("OperationSiteCode");
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
             get
             {
@@ -135,10 +135,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDXH = value;
-                this.RaisePropertyChanged("OperationSiteSeq");
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
-        public string TaxReliefCode
+        public string JSXZDM
         {
             get
             {
@@ -147,10 +147,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _JSXZDM = value;
-                this.RaisePropertyChanged("TaxReliefCode");
+                this.RaisePropertyChanged("JSXZDM");
             }
         }
-        public string TaxReliefName
+        public string JSXZMC
         {
             get
             {
@@ -159,10 +159,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _JSXZMC = value;
-                this.RaisePropertyChanged("TaxReliefName");
+                this.RaisePropertyChanged("JSXZMC");
             }
         }
-        public string ColumnNumber
+        public string LC
         {
             get
             {
@@ -171,10 +171,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _LC = value;
-                this.RaisePropertyChanged("ColumnNumber");
+                this.RaisePropertyChanged("LC");
             }
         }
-        public string OpeningBalance
+        public string QCYE
         {
             get
             {
@@ -183,14 +183,14 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QCYE = value;
-                this.RaisePropertyChanged("OpeningBalance");
+                this.RaisePropertyChanged("QCYE");
             }
         }
         /// <summary>
         /// The closing balance is not derived from the opening balance and period amounts. It keeps
         /// whatever is assigned.
         /// </summary>
-        public string ClosingBalance
+        public string QMYE
         {
             get
             {
@@ -199,10 +199,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _QMYE = value;
-                this.RaisePropertyChanged("ClosingBalance");
+                this.RaisePropertyChanged("QMYE");
             }
         }
-        public string TaxCategory
+        public string ZJ
         {
             get
             {
@@ -211,7 +211,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _ZJ = value;
-                this.RaisePropertyChanged("TaxCategory");
+                this.RaisePropertyChanged("ZJ");
             }
         }
         #endregion Property

@@ -32,7 +32,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Each setter notifies under the property name after storing the value.
         /// </summary>
-        public string CurrentYearRealEstate
+        public string BNBDCHWXZC
         {
             get
             {
@@ -41,10 +41,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BNBDCHWXZC = value;
-                this.RaisePropertyChanged("CurrentYearRealEstate");
+                this.RaisePropertyChanged("BNBDCHWXZC");
             }
         }
-        public string CurrentYearGoodsAndServices
+        public string BNHWJLW
         {
             get
             {
@@ -53,10 +53,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BNHWJLW = value;
-                this.RaisePropertyChanged("CurrentYearGoodsAndServices");
+                this.RaisePropertyChanged("BNHWJLW");
             }
         }
-        public string CurrentPeriodRealEstate
+        public string BQBDCHWXZC
         {
             get
             {
@@ -65,13 +65,13 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQBDCHWXZC = value;
-                this.RaisePropertyChanged("CurrentPeriodRealEstate");
+                this.RaisePropertyChanged("BQBDCHWXZC");
             }
         }
         /// <summary>
         /// Setting a period amount does not update or notify the matching year amount.
         /// </summary>
-        public string CurrentPeriodGoodsAndServices
+        public string BQHWJLW
         {
             get
             {
@@ -80,10 +80,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQHWJLW = value;
-                this.RaisePropertyChanged("CurrentPeriodGoodsAndServices");
+                this.RaisePropertyChanged("BQHWJLW");
             }
         }
-        public string Remark
+        public string BY
         {
             get
             {
@@ -92,10 +92,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BY = value;
-                this.RaisePropertyChanged("Remark");
+                this.RaisePropertyChanged("BY");
             }
         }
-        public string OperationSiteCode
+        public string CZWDBH
         {
             get
             {
@@ -104,10 +104,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDBH = value;
-                this.RaisePropertyChanged("OperationSiteCode");
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
             get
             {
@@ -116,10 +116,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDXH = value;
-                this.RaisePropertyChanged("OperationSiteSeq");
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
-        public string ColumnNumber
+        public string LC
         {
             get
             {
@@ -128,10 +128,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _LC = value;
-                this.RaisePropertyChanged("ColumnNumber");
+                this.RaisePropertyChanged("LC");
             }
         }
-        public string ItemName1
+        public string XM1
         {
             get
             {
@@ -140,10 +140,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _XM1 = value;
-                this.RaisePropertyChanged("ItemName1");
+                this.RaisePropertyChanged("XM1");
             }
         }
-        public string ItemName2
+        public string XM2
         {
             get
             {
@@ -152,10 +152,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _XM2 = value;
-                this.RaisePropertyChanged("ItemName2");
+                this.RaisePropertyChanged("XM2");
             }
         }
-        public string TaxCategory
+        public string ZJ
         {
             get
             {
@@ -164,7 +164,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _ZJ = value;
-                this.RaisePropertyChanged("TaxCategory");
+                this.RaisePropertyChanged("ZJ");
             }
         }
         #endregion Property

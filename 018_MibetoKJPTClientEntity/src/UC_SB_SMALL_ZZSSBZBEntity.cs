@@ -33,7 +33,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// Setters always raise notification after the write, using a literal that must match the
         /// property name.
         /// </summary>
-        public string CurrentYearAccumulatedServices
+        public string BNLJ_YSFW
         {
             get
             {
@@ -42,10 +42,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BNLJ_YSFW = value;
-                this.RaisePropertyChanged("CurrentYearAccumulatedServices");
+                this.RaisePropertyChanged("BNLJ_YSFW");
             }
         }
-        public string CurrentYearAccumulatedGoods
+        public string BNLJ_YSHWJLW
         {
             get
             {
@@ -54,10 +54,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BNLJ_YSHWJLW = value;
-                this.RaisePropertyChanged("CurrentYearAccumulatedGoods");
+                this.RaisePropertyChanged("BNLJ_YSHWJLW");
             }
         }
-        public string CurrentPeriodServices
+        public string BQS_YSFW
         {
             get
             {
@@ -66,13 +66,13 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQS_YSFW = value;
-                this.RaisePropertyChanged("CurrentPeriodServices");
+                this.RaisePropertyChanged("BQS_YSFW");
             }
         }
         /// <summary>
         /// Period goods and services are stored separately, and no combined total is kept.
         /// </summary>
-        public string CurrentPeriodGoods
+        public string BQS_YSHWJLW
         {
             get
             {
@@ -81,10 +81,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BQS_YSHWJLW = value;
-                this.RaisePropertyChanged("CurrentPeriodGoods");
+                this.RaisePropertyChanged("BQS_YSHWJLW");
             }
         }
-        public string Remark
+        public string BY
         {
             get
             {
@@ -93,10 +93,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _BY = value;
-                this.RaisePropertyChanged("Remark");
+                this.RaisePropertyChanged("BY");
             }
         }
-        public string OperationSiteCode
+        public string CZWDBH
         {
             get
             {
@@ -105,10 +105,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDBH = value;
-                this.RaisePropertyChanged("OperationSiteCode");
+                this.RaisePropertyChanged("CZWDBH");
             }
         }
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
             get
             {
@@ -117,10 +117,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _CZWDXH = value;
-                this.RaisePropertyChanged("OperationSiteSeq");
+                this.RaisePropertyChanged("CZWDXH");
             }
         }
-        public string ColumnNumber
+        public string LC
         {
             get
             {
@@ -129,10 +129,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _LC = value;
-                this.RaisePropertyChanged("ColumnNumber");
+                this.RaisePropertyChanged("LC");
             }
         }
-        public string ItemName1
+        public string XM1
         {
             get
             {
@@ -141,10 +141,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _XM1 = value;
-                this.RaisePropertyChanged("ItemName1");
+                this.RaisePropertyChanged("XM1");
             }
         }
-        public string ItemName2
+        public string XM2
         {
             get
             {
@@ -153,10 +153,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _XM2 = value;
-                this.RaisePropertyChanged("ItemName2");
+                this.RaisePropertyChanged("XM2");
             }
         }
-        public string TaxCategory
+        public string ZJ
         {
             get
             {
@@ -165,7 +165,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 _ZJ = value;
-                this.RaisePropertyChanged("TaxCategory");
+                this.RaisePropertyChanged("ZJ");
             }
         }
         #endregion Property

@@ -27,13 +27,13 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string TitleContent
+        public string BTNR
         {
             get { return _BTNR; }
             set
             {
                 _BTNR = value;
-                RaisePropertyChanged("TitleContent");
+                RaisePropertyChanged("BTNR");
             }
         }
 
@@ -55,13 +55,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// Row and column positions are strings. Sort them numerically after parsing, or "10" comes
         /// before "2".
         /// </summary>
-        public string RowIndex
+        public string HC
         {
             get { return _HC; }
             set
             {
                 _HC = value;
-                RaisePropertyChanged("RowIndex");
+                RaisePropertyChanged("HC");
             }
         }
 
@@ -75,13 +75,13 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string ColumnNumber
+        public string LH
         {
             get { return _LH; }
             set
             {
                 _LH = value;
-                RaisePropertyChanged("ColumnNumber");
+                RaisePropertyChanged("LH");
             }
         }
 
@@ -95,13 +95,13 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string Id
+        public string ZJ
         {
             get { return _ZJ; }
             set
             {
                 _ZJ = value;
-                RaisePropertyChanged("Id");
+                RaisePropertyChanged("ZJ");
             }
         }
         #endregion

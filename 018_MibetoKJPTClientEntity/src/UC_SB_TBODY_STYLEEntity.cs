@@ -51,15 +51,15 @@ namespace Mibeto.KJPT.ClientEntity
 
         /// <summary>
         /// The public name differs from the field name. The notification string follows the
-        /// property, so bindings use TemplateParentId.
+        /// property, so bindings use F_BBMB_ZJ.
         /// </summary>
-        public string TemplateParentId
+        public string F_BBMB_ZJ
         {
             get { return _F_BBMB_ZJ; }
             set
             {
                 _F_BBMB_ZJ = value;
-                RaisePropertyChanged("TemplateParentId");
+                RaisePropertyChanged("F_BBMB_ZJ");
             }
         }
 
@@ -177,13 +177,13 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string Id
+        public string ZJ
         {
             get { return _ZJ; }
             set
             {
                 _ZJ = value;
-                RaisePropertyChanged("Id");
+                RaisePropertyChanged("ZJ");
             }
         }
         #endregion

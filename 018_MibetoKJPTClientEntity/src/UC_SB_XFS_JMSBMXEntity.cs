@@ -15,7 +15,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 报表项目编码
         /// </summary>
-        public String ReportItemCode
+        public String BBXMBM
         {
             // Reads return the stored string exactly as it was set. No trimming or parsing happens
             // here, so null and empty both reach the bound screen as they are.
@@ -23,11 +23,11 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 // The field is assigned before the notification, so any handler that reads
-                // ReportItemCode during the event sees the new value.
+                // BBXMBM during the event sees the new value.
                 _BBXMBM = value;
                 // The string passed here must match the property name exactly. A binding that
-                // listens for "ReportItemCode" will not refresh if the two differ after a rename.
-                RaisePropertyChanged("ReportItemCode");
+                // listens for "BBXMBM" will not refresh if the two differ after a rename.
+                RaisePropertyChanged("BBXMBM");
             }
         }
 
@@ -39,13 +39,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 报表项目名称
         /// </summary>
-        public String ReportItemName
+        public String BBXMMC
         {
             get { return _BBXMMC; }
             set
             {
                 _BBXMMC = value;
-                RaisePropertyChanged("ReportItemName");
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
@@ -57,13 +57,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点编号
         /// </summary>
-        public String OperationSiteCode
+        public String CZWDBH
         {
             get { return _CZWDBH; }
             set
             {
                 _CZWDBH = value;
-                RaisePropertyChanged("OperationSiteCode");
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -75,7 +75,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 操作网点序号
         /// </summary>
-        public Nullable<int> OperationSiteSerial
+        public Nullable<int> CZWDXH
         {
             get { return _CZWDXH; }
             set
@@ -83,7 +83,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // A null serial is stored and announced like any other value. There is no check
                 // that the serial is positive or unique within a report.
                 _CZWDXH = value;
-                RaisePropertyChanged("OperationSiteSerial");
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -95,7 +95,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 减免金额
         /// </summary>
-        public String ReductionAmount
+        public String JMJE
         {
             get { return _JMJE; }
             set
@@ -104,7 +104,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // when it is set. Callers that add amounts must parse the text themselves and
                 // handle null or non-numeric input.
                 _JMJE = value;
-                RaisePropertyChanged("ReductionAmount");
+                RaisePropertyChanged("JMJE");
             }
         }
 
@@ -138,7 +138,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 减免税率
         /// </summary>
-        public String ReductionRate
+        public String JMSL
         {
             get { return _JMSL; }
             set
@@ -146,7 +146,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // The rate is stored as free text. A value such as "0.5" and one such as "50" are
                 // both accepted, and nothing here says which scale is meant.
                 _JMSL = value;
-                RaisePropertyChanged("ReductionRate");
+                RaisePropertyChanged("JMSL");
             }
         }
 
@@ -158,13 +158,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 减免项目名称
         /// </summary>
-        public String ReductionItemName
+        public String JMXMMC
         {
             get { return _JMXMMC; }
             set
             {
                 _JMXMMC = value;
-                RaisePropertyChanged("ReductionItemName");
+                RaisePropertyChanged("JMXMMC");
             }
         }
 
@@ -176,13 +176,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 减免性质代码
         /// </summary>
-        public String ReductionNatureCode
+        public String JMXZDM
         {
             get { return _JMXZDM; }
             set
             {
                 _JMXZDM = value;
-                RaisePropertyChanged("ReductionNatureCode");
+                RaisePropertyChanged("JMXZDM");
             }
         }
 
@@ -232,7 +232,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 总计
         /// </summary>
-        public String Total
+        public String ZJ
         {
             get { return _ZJ; }
             set
@@ -240,7 +240,7 @@ namespace Mibeto.KJPT.ClientEntity
                 // The total is stored as given and is never recomputed from the other amounts in
                 // this row. It changes only when a caller sets it.
                 _ZJ = value;
-                RaisePropertyChanged("Total");
+                RaisePropertyChanged("ZJ");
             }
         }
 

@@ -12,147 +12,147 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 项目编码
         /// </summary>
-        public string ReportItemCode { get { return _BBXMBM; } set { _BBXMBM = value; RaisePropertyChanged("ReportItemCode"); } }
+        public string BBXMBM { get { return _BBXMBM; } set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); } }
         private string _BBXMMC1;
         /// <summary>
         /// 项目名称1
         /// </summary>
-        public string ReportItemNameSecondary { get { return _BBXMMC1; } set { _BBXMMC1 = value; RaisePropertyChanged("ReportItemNameSecondary"); } }
+        public string BBXMMC1 { get { return _BBXMMC1; } set { _BBXMMC1 = value; RaisePropertyChanged("BBXMMC1"); } }
         private string _BBXMMC2;
         /// <summary>
         /// 项目名称2
         /// </summary>
-        public string ReportItemNameTertiary { get { return _BBXMMC2; } set { _BBXMMC2 = value; RaisePropertyChanged("ReportItemNameTertiary"); } }
+        public string BBXMMC2 { get { return _BBXMMC2; } set { _BBXMMC2 = value; RaisePropertyChanged("BBXMMC2"); } }
         private string _BPYH;
         /// <summary>
         /// 减免项目
         /// </summary>
-        public string ExemptionItem { get { return _BPYH; } set { _BPYH = value; RaisePropertyChanged("ExemptionItem"); } }
+        public string BPYH { get { return _BPYH; } set { _BPYH = value; RaisePropertyChanged("BPYH"); } }
         private string _CZWDBH;
         /// <summary>
         /// 操作维度编号
         /// </summary>
-        public string OperatingUnitCode { get { return _CZWDBH; } set { _CZWDBH = value; RaisePropertyChanged("OperatingUnitCode"); } }
+        public string CZWDBH { get { return _CZWDBH; } set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); } }
         private int? _CZWDXH;
         /// <summary>
         /// 操作维度序号
         /// </summary>
-        public int? OperatingUnitSequence { get { return _CZWDXH; } set { _CZWDXH = value; RaisePropertyChanged("OperatingUnitSequence"); } }
+        public int? CZWDXH { get { return _CZWDXH; } set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); } }
         private string _GDHFHFP;
         /// <summary>
         /// 退票明细
         /// </summary>
-        public string RefundInvoiceDetail { get { return _GDHFHFP; } set { _GDHFHFP = value; RaisePropertyChanged("RefundInvoiceDetail"); } }
+        public string GDHFHFP { get { return _GDHFHFP; } set { _GDHFHFP = value; RaisePropertyChanged("GDHFHFP"); } }
         private string _GDSB;
         /// <summary>
         /// 固定资产设备
         /// </summary>
-        public string FixedAssetDevice { get { return _GDSB; } set { _GDSB = value; RaisePropertyChanged("FixedAssetDevice"); } }
+        public string GDSB { get { return _GDSB; } set { _GDSB = value; RaisePropertyChanged("GDSB"); } }
         private string _GRFQJQJ;
         /// <summary>
         /// 预收款项
         /// </summary>
-        public string AdvancePaymentReceived { get { return _GRFQJQJ; } set { _GRFQJQJ = value; RaisePropertyChanged("AdvancePaymentReceived"); } }
+        public string GRFQJQJ { get { return _GRFQJQJ; } set { _GRFQJQJ = value; RaisePropertyChanged("GRFQJQJ"); } }
         private string _GZSS10;
         /// <summary>
         /// 加工扣除(10%)
         /// </summary>
-        public string ProcessingDeduction10 { get { return _GZSS10; } set { _GZSS10 = value; RaisePropertyChanged("ProcessingDeduction10"); } }
+        public string GZSS10 { get { return _GZSS10; } set { _GZSS10 = value; RaisePropertyChanged("GZSS10"); } }
         private string _GZSS5;
         /// <summary>
         /// 加工扣除(5%)
         /// </summary>
-        public string ProcessingDeduction5 { get { return _GZSS5; } set { _GZSS5 = value; RaisePropertyChanged("ProcessingDeduction5"); } }
+        public string GZSS5 { get { return _GZSS5; } set { _GZSS5 = value; RaisePropertyChanged("GZSS5"); } }
         private string _HJ;
         /// <summary>
         /// 合计
         /// </summary>
-        public string Subtotal { get { return _HJ; } set { _HJ = value; RaisePropertyChanged("Subtotal"); } }
+        public string HJ { get { return _HJ; } set { _HJ = value; RaisePropertyChanged("HJ"); } }
         private string _HZP;
         /// <summary>
         /// 认证发票
         /// </summary>
-        public string CertifiedInvoice { get { return _HZP; } set { _HZP = value; RaisePropertyChanged("CertifiedInvoice"); } }
+        public string HZP { get { return _HZP; } set { _HZP = value; RaisePropertyChanged("HZP"); } }
         private string _JYHBJSS;
         /// <summary>
         /// 回收扣除
         /// </summary>
-        public string RecyclingDeduction { get { return _JYHBJSS; } set { _JYHBJSS = value; RaisePropertyChanged("RecyclingDeduction"); } }
+        public string JYHBJSS { get { return _JYHBJSS; } set { _JYHBJSS = value; RaisePropertyChanged("JYHBJSS"); } }
         private string _JYSS;
         /// <summary>
         /// 免税销售额
         /// </summary>
-        public string ExemptedSales { get { return _JYSS; } set { _JYSS = value; RaisePropertyChanged("ExemptedSales"); } }
+        public string JYSS { get { return _JYSS; } set { _JYSS = value; RaisePropertyChanged("JYSS"); } }
         private string _MTC250YS;
         /// <summary>
         /// 烟草250领用
         /// </summary>
-        public string Tobacco250Consumed { get { return _MTC250YS; } set { _MTC250YS = value; RaisePropertyChanged("Tobacco250Consumed"); } }
+        public string MTC250YS { get { return _MTC250YS; } set { _MTC250YS = value; RaisePropertyChanged("MTC250YS"); } }
         private string _MTC250YX;
         /// <summary>
         /// 烟草250销售
         /// </summary>
-        public string Tobacco250Sold { get { return _MTC250YX; } set { _MTC250YX = value; RaisePropertyChanged("Tobacco250Sold"); } }
+        public string MTC250YX { get { return _MTC250YX; } set { _MTC250YX = value; RaisePropertyChanged("MTC250YX"); } }
         private string _MZYCXKZ;
         /// <summary>
         /// 加工抵扣余额
         /// </summary>
-        public string ProcessingCreditRemainder { get { return _MZYCXKZ; } set { _MZYCXKZ = value; RaisePropertyChanged("ProcessingCreditRemainder"); } }
+        public string MZYCXKZ { get { return _MZYCXKZ; } set { _MZYCXKZ = value; RaisePropertyChanged("MZYCXKZ"); } }
         private string _NT;
         /// <summary>
         /// 净税额
         /// </summary>
-        public string NetTax { get { return _NT; } set { _NT = value; RaisePropertyChanged("NetTax"); } }
+        public string NT { get { return _NT; } set { _NT = value; RaisePropertyChanged("NT"); } }
         private string _QCLT;
         /// <summary>
         /// 期初库存
         /// </summary>
-        public string OpeningStock { get { return _QCLT; } set { _QCLT = value; RaisePropertyChanged("OpeningStock"); } }
+        public string QCLT { get { return _QCLT; } set { _QCLT = value; RaisePropertyChanged("QCLT"); } }
         private string _SMDB;
         /// <summary>
         /// 报废申报
         /// </summary>
-        public string ScrapDeclaration { get { return _SMDB; } set { _SMDB = value; RaisePropertyChanged("ScrapDeclaration"); } }
+        public string SMDB { get { return _SMDB; } set { _SMDB = value; RaisePropertyChanged("SMDB"); } }
         private string _XJT;
         /// <summary>
         /// 小规模税额
         /// </summary>
-        public string SmallScaleTax { get { return _XJT; } set { _XJT = value; RaisePropertyChanged("SmallScaleTax"); } }
+        public string XJT { get { return _XJT; } set { _XJT = value; RaisePropertyChanged("XJT"); } }
         private string _XQSSJZBYS;
         /// <summary>
         /// 上期扣除
         /// </summary>
-        public string PriorPeriodDeduction { get { return _XQSSJZBYS; } set { _XQSSJZBYS = value; RaisePropertyChanged("PriorPeriodDeduction"); } }
+        public string XQSSJZBYS { get { return _XQSSJZBYS; } set { _XQSSJZBYS = value; RaisePropertyChanged("XQSSJZBYS"); } }
         private string _YT;
         /// <summary>
         /// 退还税额
         /// </summary>
-        public string ReturnedTax { get { return _YT; } set { _YT = value; RaisePropertyChanged("ReturnedTax"); } }
+        public string YT { get { return _YT; } set { _YT = value; RaisePropertyChanged("YT"); } }
         private string _ZJ;
         /// <summary>
         /// 总计
         /// </summary>
-        public string Total { get { return _ZJ; } set { _ZJ = value; RaisePropertyChanged("Total"); } }
+        public string ZJ { get { return _ZJ; } set { _ZJ = value; RaisePropertyChanged("ZJ"); } }
         private string _ZWXLT;
         /// <summary>
         /// 境外销售税额
         /// </summary>
-        public string ForeignSalesTax { get { return _ZWXLT; } set { _ZWXLT = value; RaisePropertyChanged("ForeignSalesTax"); } }
+        public string ZWXLT { get { return _ZWXLT; } set { _ZWXLT = value; RaisePropertyChanged("ZWXLT"); } }
         private string chfxqc;
         /// <summary>
         /// 发票余额一
         /// </summary>
-        public string InvoiceBalanceOne { get { return chfxqc; } set { chfxqc = value; RaisePropertyChanged("InvoiceBalanceOne"); } }
+        public string CHFXQC { get { return chfxqc; } set { chfxqc = value; RaisePropertyChanged("CHFXQC"); } }
         private string chfsyc;
         /// <summary>
         /// 发票余额二
         /// </summary>
-        public string InvoiceBalanceTwo { get { return chfsyc; } set { chfsyc = value; RaisePropertyChanged("InvoiceBalanceTwo"); } }
+        public string CHFSYC { get { return chfsyc; } set { chfsyc = value; RaisePropertyChanged("CHFSYC"); } }
         private string chfzqxsykc;
         /// <summary>
         /// 发票余额三
         /// </summary>
-        public string InvoiceBalanceThree { get { return chfzqxsykc; } set { chfzqxsykc = value; RaisePropertyChanged("InvoiceBalanceThree"); } }
+        public string CHFZQXSYKC { get { return chfzqxsykc; } set { chfzqxsykc = value; RaisePropertyChanged("CHFZQXSYKC"); } }
         #endregion
     }
 }

@@ -11,47 +11,47 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 项目编码
         /// </summary>
-        public string ReportItemCode { get { return _BBXMBM; } set { _BBXMBM = value; RaisePropertyChanged("ReportItemCode"); } }
+        public string BBXMBM { get { return _BBXMBM; } set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); } }
         private string _BBXMMC;
         /// <summary>
         /// 项目名称
         /// </summary>
-        public string ReportItemName { get { return _BBXMMC; } set { _BBXMMC = value; RaisePropertyChanged("ReportItemName"); } }
+        public string BBXMMC { get { return _BBXMMC; } set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); } }
         private string _CZWDBH;
         /// <summary>
         /// 操作维度编号
         /// </summary>
-        public string OperatingUnitCode { get { return _CZWDBH; } set { _CZWDBH = value; RaisePropertyChanged("OperatingUnitCode"); } }
+        public string CZWDBH { get { return _CZWDBH; } set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); } }
         private int? _CZWDXH;
         /// <summary>
         /// 操作维度序号
         /// </summary>
-        public int? OperatingUnitSequence { get { return _CZWDXH; } set { _CZWDXH = value; RaisePropertyChanged("OperatingUnitSequence"); } }
+        public int? CZWDXH { get { return _CZWDXH; } set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); } }
         private string _JE;
         /// <summary>
         /// 金额
         /// </summary>
-        public string Amount { get { return _JE; } set { _JE = value; RaisePropertyChanged("Amount"); } }
+        public string JE { get { return _JE; } set { _JE = value; RaisePropertyChanged("JE"); } }
         private string _KPRQ;
         /// <summary>
         /// 开票日期
         /// </summary>
-        public string InvoiceDate { get { return _KPRQ; } set { _KPRQ = value; RaisePropertyChanged("InvoiceDate"); } }
+        public string KPRQ { get { return _KPRQ; } set { _KPRQ = value; RaisePropertyChanged("KPRQ"); } }
         private string _PZHM;
         /// <summary>
         /// 票证号码
         /// </summary>
-        public string VoucherNumber { get { return _PZHM; } set { _PZHM = value; RaisePropertyChanged("VoucherNumber"); } }
+        public string PZHM { get { return _PZHM; } set { _PZHM = value; RaisePropertyChanged("PZHM"); } }
         private string _PZZL;
         /// <summary>
         /// 票证种类
         /// </summary>
-        public string VoucherType { get { return _PZZL; } set { _PZZL = value; RaisePropertyChanged("VoucherType"); } }
+        public string PZZL { get { return _PZZL; } set { _PZZL = value; RaisePropertyChanged("PZZL"); } }
         private string _SLS;
         /// <summary>
         /// 税率
         /// </summary>
-        public string TaxRateValue { get { return _SLS; } set { _SLS = value; RaisePropertyChanged("TaxRateValue"); } }
+        public string SLS { get { return _SLS; } set { _SLS = value; RaisePropertyChanged("SLS"); } }
         private string _SYSL;
         /// <summary>
         /// 适用税率/数量
@@ -61,12 +61,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 消费税额
         /// </summary>
-        public string ConsumptionAmount { get { return _XFSE; } set { _XFSE = value; RaisePropertyChanged("ConsumptionAmount"); } }
+        public string XFSE { get { return _XFSE; } set { _XFSE = value; RaisePropertyChanged("XFSE"); } }
         private string _ZJ;
         /// <summary>
         /// 总计
         /// </summary>
-        public string Total { get { return _ZJ; } set { _ZJ = value; RaisePropertyChanged("Total"); } }
+        public string ZJ { get { return _ZJ; } set { _ZJ = value; RaisePropertyChanged("ZJ"); } }
         #endregion
     }
 }

@@ -11,32 +11,32 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 项目编码
         /// </summary>
-        public string ReportItemCode { get { return _BBXMBM; } set { _BBXMBM = value; RaisePropertyChanged("ReportItemCode"); } }
+        public string BBXMBM { get { return _BBXMBM; } set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); } }
         private string _BBXMMC;
         /// <summary>
         /// 项目名称
         /// </summary>
-        public string ReportItemName { get { return _BBXMMC; } set { _BBXMMC = value; RaisePropertyChanged("ReportItemName"); } }
+        public string BBXMMC { get { return _BBXMMC; } set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); } }
         private string _CZWDBH;
         /// <summary>
         /// 操作维度编号
         /// </summary>
-        public string OperatingUnitCode { get { return _CZWDBH; } set { _CZWDBH = value; RaisePropertyChanged("OperatingUnitCode"); } }
+        public string CZWDBH { get { return _CZWDBH; } set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); } }
         private int? _CZWDXH;
         /// <summary>
         /// 操作维度序号
         /// </summary>
-        public int? OperatingUnitSequence { get { return _CZWDXH; } set { _CZWDXH = value; RaisePropertyChanged("OperatingUnitSequence"); } }
+        public int? CZWDXH { get { return _CZWDXH; } set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); } }
         private string _JE;
         /// <summary>
         /// 金额
         /// </summary>
-        public string Amount { get { return _JE; } set { _JE = value; RaisePropertyChanged("Amount"); } }
+        public string JE { get { return _JE; } set { _JE = value; RaisePropertyChanged("JE"); } }
         private string _ZJ;
         /// <summary>
         /// 总计
         /// </summary>
-        public string Total { get { return _ZJ; } set { _ZJ = value; RaisePropertyChanged("Total"); } }
+        public string ZJ { get { return _ZJ; } set { _ZJ = value; RaisePropertyChanged("ZJ"); } }
         #endregion
     }
 }

@@ -11,67 +11,67 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 项目编码
         /// </summary>
-        public string ReportItemCode { get { return _BBXMBM; } set { _BBXMBM = value; RaisePropertyChanged("ReportItemCode"); } }
+        public string BBXMBM { get { return _BBXMBM; } set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); } }
         private string _BBXMMC;
         /// <summary>
         /// 项目名称
         /// </summary>
-        public string ReportItemName { get { return _BBXMMC; } set { _BBXMMC = value; RaisePropertyChanged("ReportItemName"); } }
+        public string BBXMMC { get { return _BBXMMC; } set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); } }
         private string _BBXMMC1;
         /// <summary>
         /// 项目名称1
         /// </summary>
-        public string ReportItemNameSecondary { get { return _BBXMMC1; } set { _BBXMMC1 = value; RaisePropertyChanged("ReportItemNameSecondary"); } }
+        public string BBXMMC1 { get { return _BBXMMC1; } set { _BBXMMC1 = value; RaisePropertyChanged("BBXMMC1"); } }
         private string _BZ;
         /// <summary>
         /// 备注
         /// </summary>
-        public string Remark { get { return _BZ; } set { _BZ = value; RaisePropertyChanged("Remark"); } }
+        public string BZ { get { return _BZ; } set { _BZ = value; RaisePropertyChanged("BZ"); } }
         private string _CL;
         /// <summary>
         /// 材料
         /// </summary>
-        public string Material { get { return _CL; } set { _CL = value; RaisePropertyChanged("Material"); } }
+        public string CL { get { return _CL; } set { _CL = value; RaisePropertyChanged("CL"); } }
         private string _CZWDBH;
         /// <summary>
         /// 操作维度编号
         /// </summary>
-        public string OperatingUnitCode { get { return _CZWDBH; } set { _CZWDBH = value; RaisePropertyChanged("OperatingUnitCode"); } }
+        public string CZWDBH { get { return _CZWDBH; } set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); } }
         private int? _CZWDXH;
         /// <summary>
         /// 操作维度序号
         /// </summary>
-        public int? OperatingUnitSequence { get { return _CZWDXH; } set { _CZWDXH = value; RaisePropertyChanged("OperatingUnitSequence"); } }
+        public int? CZWDXH { get { return _CZWDXH; } set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); } }
         private string _TBJG;
         /// <summary>
         /// 可比价格
         /// </summary>
-        public string ComparablePrice { get { return _TBJG; } set { _TBJG = value; RaisePropertyChanged("ComparablePrice"); } }
+        public string TBJG { get { return _TBJG; } set { _TBJG = value; RaisePropertyChanged("TBJG"); } }
         private string _XFSJSJG;
         /// <summary>
         /// 消费税计税价格
         /// </summary>
-        public string ConsumptionTaxPrice { get { return _XFSJSJG; } set { _XFSJSJG = value; RaisePropertyChanged("ConsumptionTaxPrice"); } }
+        public string XFSJSJG { get { return _XFSJSJG; } set { _XFSJSJG = value; RaisePropertyChanged("XFSJSJG"); } }
         private string _XL;
         /// <summary>
         /// 销量
         /// </summary>
-        public string SalesVolume { get { return _XL; } set { _XL = value; RaisePropertyChanged("SalesVolume"); } }
+        public string XL { get { return _XL; } set { _XL = value; RaisePropertyChanged("XL"); } }
         private string _XSE;
         /// <summary>
         /// 销售额
         /// </summary>
-        public string SalesAmount { get { return _XSE; } set { _XSE = value; RaisePropertyChanged("SalesAmount"); } }
+        public string XSE { get { return _XSE; } set { _XSE = value; RaisePropertyChanged("XSE"); } }
         private string _XSJG;
         /// <summary>
         /// 销售价格
         /// </summary>
-        public string SalesPrice { get { return _XSJG; } set { _XSJG = value; RaisePropertyChanged("SalesPrice"); } }
+        public string XSJG { get { return _XSJG; } set { _XSJG = value; RaisePropertyChanged("XSJG"); } }
         private string _ZJ;
         /// <summary>
         /// 总计
         /// </summary>
-        public string Total { get { return _ZJ; } set { _ZJ = value; RaisePropertyChanged("Total"); } }
+        public string ZJ { get { return _ZJ; } set { _ZJ = value; RaisePropertyChanged("ZJ"); } }
         #endregion
     }
 }

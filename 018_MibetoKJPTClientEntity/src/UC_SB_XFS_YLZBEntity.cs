@@ -12,27 +12,27 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 项目编码
         /// </summary>
-        public string ReportItemCode { get { return _BBXMBM; } set { _BBXMBM = value; RaisePropertyChanged("ReportItemCode"); } }
+        public string BBXMBM { get { return _BBXMBM; } set { _BBXMBM = value; RaisePropertyChanged("BBXMBM"); } }
         private string _BBXMMC;
         /// <summary>
         /// 项目名称
         /// </summary>
-        public string ReportItemName { get { return _BBXMMC; } set { _BBXMMC = value; RaisePropertyChanged("ReportItemName"); } }
+        public string BBXMMC { get { return _BBXMMC; } set { _BBXMMC = value; RaisePropertyChanged("BBXMMC"); } }
         private string _BLSLS;
         /// <summary>
         /// 零售销售合计
         /// </summary>
-        public string RetailSalesTotal { get { return _BLSLS; } set { _BLSLS = value; RaisePropertyChanged("RetailSalesTotal"); } }
+        public string BLSLS { get { return _BLSLS; } set { _BLSLS = value; RaisePropertyChanged("BLSLS"); } }
         private string _CZWDBH;
         /// <summary>
         /// 操作维度编号
         /// </summary>
-        public string OperatingUnitCode { get { return _CZWDBH; } set { _CZWDBH = value; RaisePropertyChanged("OperatingUnitCode"); } }
+        public string CZWDBH { get { return _CZWDBH; } set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); } }
         private int? _CZWDXH;
         /// <summary>
         /// 操作维度序号
         /// </summary>
-        public int? OperatingUnitSequence { get { return _CZWDXH; } set { _CZWDXH = value; RaisePropertyChanged("OperatingUnitSequence"); } }
+        public int? CZWDXH { get { return _CZWDXH; } set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); } }
         private string _DESL;
         /// <summary>
         /// The string raised is "DESL", matching the property name. Renaming the property without
@@ -43,12 +43,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 销售额
         /// </summary>
-        public string SalesAmount { get { return _XSE; } set { _XSE = value; RaisePropertyChanged("SalesAmount"); } }
+        public string XSE { get { return _XSE; } set { _XSE = value; RaisePropertyChanged("XSE"); } }
         private string _XSSL;
         /// <summary>
         /// 销售数量
         /// </summary>
-        public string SalesQuantity { get { return _XSSL; } set { _XSSL = value; RaisePropertyChanged("SalesQuantity"); } }
+        public string XSSL { get { return _XSSL; } set { _XSSL = value; RaisePropertyChanged("XSSL"); } }
         private string _YNSE;
         /// <summary>
         /// 应纳税额
@@ -58,7 +58,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 总计
         /// </summary>
-        public string Total { get { return _ZJ; } set { _ZJ = value; RaisePropertyChanged("Total"); } }
+        public string ZJ { get { return _ZJ; } set { _ZJ = value; RaisePropertyChanged("ZJ"); } }
         #endregion
     }
 }

@@ -20,82 +20,82 @@ namespace Mibeto.KJPT.ClientEntity
 	public class UC_SB_YBNSR_BFCPXSTJBEntity : BaseEntity
 	{
 
-		private string _ReportItemCode;
-		public string ReportItemCode
+		private string _BBXMBM;
+		public string BBXMBM
 		{
-			get {return _ReportItemCode;}
+			get {return _BBXMBM;}
 			set
 			{
-				_ReportItemCode = value;
-              RaisePropertyChanged("ReportItemCode");
+				_BBXMBM = value;
+              RaisePropertyChanged("BBXMBM");
 			}
 		}
-		private string _ReportItemName;
-		public string ReportItemName
+		private string _BBXMMC;
+		public string BBXMMC
 		{
-			get {return _ReportItemName;}
+			get {return _BBXMMC;}
 			set
 			{
-				_ReportItemName = value;
-              RaisePropertyChanged("ReportItemName");
+				_BBXMMC = value;
+              RaisePropertyChanged("BBXMMC");
 			}
 		}
-		private string _ColumnCode;
-		public string ColumnCode
+		private string _CZWDBH;
+		public string CZWDBH
 		{
-			get {return _ColumnCode;}
+			get {return _CZWDBH;}
 			set
 			{
-				_ColumnCode = value;
-              RaisePropertyChanged("ColumnCode");
+				_CZWDBH = value;
+              RaisePropertyChanged("CZWDBH");
 			}
 		}
 		/// <summary>
 		/// The value is nullable so that a row with no column position can be told apart from the
 		/// first column; code that sorts by it must decide where null rows go.
 		/// </summary>
-		private int? _ColumnSeq;
-		public int? ColumnSeq
+		private int? _CZWDXH;
+		public int? CZWDXH
 		{
-			get {return _ColumnSeq;}
+			get {return _CZWDXH;}
 			set
 			{
-				_ColumnSeq = value;
-              RaisePropertyChanged("ColumnSeq");
+				_CZWDXH = value;
+              RaisePropertyChanged("CZWDXH");
 			}
 		}
 		/// <summary>
 		/// Amounts are held as text so that a cell the user has left blank can stay empty instead
 		/// of turning into zero; parse them before doing arithmetic.
 		/// </summary>
-		private string _SalesAmount;
-		public string SalesAmount
+		private string _XSE;
+		public string XSE
 		{
-			get {return _SalesAmount;}
+			get {return _XSE;}
 			set
 			{
-				_SalesAmount = value;
-              RaisePropertyChanged("SalesAmount");
+				_XSE = value;
+              RaisePropertyChanged("XSE");
 			}
 		}
-		private string _SalesQuantity;
-		public string SalesQuantity
+		private string _XSSL;
+		public string XSSL
 		{
-			get {return _SalesQuantity;}
+			get {return _XSSL;}
 			set
 			{
-				_SalesQuantity = value;
-              RaisePropertyChanged("SalesQuantity");
+				_XSSL = value;
+              RaisePropertyChanged("XSSL");
 			}
 		}
-		private string _Note;
-		public string Note
+		private string _ZJ;
+		public string ZJ
 		{
-			get {return _Note;}
+			get {return _ZJ;}
 			set
 			{
-				_Note = value;
-              RaisePropertyChanged("Note");
+				_ZJ = value;
+              RaisePropertyChanged("ZJ");
 			}
 		}
 	}

@@ -13,16 +13,16 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Null until loaded; nothing here checks the format or length of the code.
         /// </summary>
-        private string _BranchCode;
+        private string _CZWDBH;
 
 
-        public string BranchCode
+        public string CZWDBH
         {
-            get { return _BranchCode; }
+            get { return _CZWDBH; }
             set
             {
-                _BranchCode = value;
-                RaisePropertyChanged("BranchCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
@@ -31,91 +31,91 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Nullable so that a row not yet numbered can be told apart from serial zero.
         /// </summary>
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
-            get { return _BranchSerial; }
+            get { return _CZWDXH; }
             set
             {
-                _BranchSerial = value;
-                RaisePropertyChanged("BranchSerial");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
 
 
-        private string _LegalRepName;
+        private string _FDDBRMC;
 
 
-        public string LegalRepName
+        public string FDDBRMC
         {
-            get { return _LegalRepName; }
+            get { return _FDDBRMC; }
             set
             {
-                _LegalRepName = value;
-                RaisePropertyChanged("LegalRepName");
+                _FDDBRMC = value;
+                RaisePropertyChanged("FDDBRMC");
             }
         }
 
 
 
-        private string _BankName;
+        private string _KHYH;
 
 
-        public string BankName
+        public string KHYH
         {
-            get { return _BankName; }
+            get { return _KHYH; }
             set
             {
-                _BankName = value;
-                RaisePropertyChanged("BankName");
+                _KHYH = value;
+                RaisePropertyChanged("KHYH");
             }
         }
 
 
 
-        private string _ContactPhone;
+        private string _LXDH;
 
 
-        public string ContactPhone
+        public string LXDH
         {
-            get { return _ContactPhone; }
+            get { return _LXDH; }
             set
             {
-                _ContactPhone = value;
-                RaisePropertyChanged("ContactPhone");
+                _LXDH = value;
+                RaisePropertyChanged("LXDH");
             }
         }
 
 
 
-        private string _TaxpayerName;
+        private string _NSRMC;
 
 
-        public string TaxpayerName
+        public string NSRMC
         {
-            get { return _TaxpayerName; }
+            get { return _NSRMC; }
             set
             {
-                _TaxpayerName = value;
-                RaisePropertyChanged("TaxpayerName");
+                _NSRMC = value;
+                RaisePropertyChanged("NSRMC");
             }
         }
 
 
 
-        private string _TaxpayerId;
+        private string _NSRSBH;
 
 
-        public string TaxpayerId
+        public string NSRSBH
         {
-            get { return _TaxpayerId; }
+            get { return _NSRSBH; }
             set
             {
-                _TaxpayerId = value;
-                RaisePropertyChanged("TaxpayerId");
+                _NSRSBH = value;
+                RaisePropertyChanged("NSRSBH");
             }
         }
 
@@ -125,16 +125,16 @@ namespace Mibeto.KJPT.ClientEntity
         /// Amounts and ratios are kept as strings, so blanks and unparsed text reach the view as
         /// typed. Any arithmetic has to parse them first and decide what an empty value means.
         /// </summary>
-        private string _SalesTotal;
+        private string _XSEHJ;
 
 
-        public string SalesTotal
+        public string XSEHJ
         {
-            get { return _SalesTotal; }
+            get { return _XSEHJ; }
             set
             {
-                _SalesTotal = value;
-                RaisePropertyChanged("SalesTotal");
+                _XSEHJ = value;
+                RaisePropertyChanged("XSEHJ");
             }
         }
 
@@ -144,151 +144,151 @@ namespace Mibeto.KJPT.ClientEntity
         /// A ratio held as text, with no range check on assignment; a value such as "0.35" or "35"
         /// is stored exactly as entered.
         /// </summary>
-        private string _GeneralInvoiceRatio;
+        private string _YBHWLW_FPBL;
 
 
-        public string GeneralInvoiceRatio
+        public string YBHWLW_FPBL
         {
-            get { return _GeneralInvoiceRatio; }
+            get { return _YBHWLW_FPBL; }
             set
             {
-                _GeneralInvoiceRatio = value;
-                RaisePropertyChanged("GeneralInvoiceRatio");
+                _YBHWLW_FPBL = value;
+                RaisePropertyChanged("YBHWLW_FPBL");
             }
         }
 
 
 
-        private string _GeneralInvoiceTax;
+        private string _YBHWLW_FPSE;
 
 
-        public string GeneralInvoiceTax
+        public string YBHWLW_FPSE
         {
-            get { return _GeneralInvoiceTax; }
+            get { return _YBHWLW_FPSE; }
             set
             {
-                _GeneralInvoiceTax = value;
-                RaisePropertyChanged("GeneralInvoiceTax");
+                _YBHWLW_FPSE = value;
+                RaisePropertyChanged("YBHWLW_FPSE");
             }
         }
 
 
 
-        private string _GeneralSimpleInvoiceRatio;
+        private string _YBHWLW_JZJTFPBL;
 
 
-        public string GeneralSimpleInvoiceRatio
+        public string YBHWLW_JZJTFPBL
         {
-            get { return _GeneralSimpleInvoiceRatio; }
+            get { return _YBHWLW_JZJTFPBL; }
             set
             {
-                _GeneralSimpleInvoiceRatio = value;
-                RaisePropertyChanged("GeneralSimpleInvoiceRatio");
+                _YBHWLW_JZJTFPBL = value;
+                RaisePropertyChanged("YBHWLW_JZJTFPBL");
             }
         }
 
 
 
-        private string _GeneralSimpleInvoiceTax;
+        private string _YBHWLW_JZJTFPSE;
 
 
-        public string GeneralSimpleInvoiceTax
+        public string YBHWLW_JZJTFPSE
         {
-            get { return _GeneralSimpleInvoiceTax; }
+            get { return _YBHWLW_JZJTFPSE; }
             set
             {
-                _GeneralSimpleInvoiceTax = value;
-                RaisePropertyChanged("GeneralSimpleInvoiceTax");
+                _YBHWLW_JZJTFPSE = value;
+                RaisePropertyChanged("YBHWLW_JZJTFPSE");
             }
         }
 
 
 
-        private string _GeneralSimpleSalesRevenue;
+        private string _YBHWLW_JZJTXSSR;
 
 
-        public string GeneralSimpleSalesRevenue
+        public string YBHWLW_JZJTXSSR
         {
-            get { return _GeneralSimpleSalesRevenue; }
+            get { return _YBHWLW_JZJTXSSR; }
             set
             {
-                _GeneralSimpleSalesRevenue = value;
-                RaisePropertyChanged("GeneralSimpleSalesRevenue");
+                _YBHWLW_JZJTXSSR = value;
+                RaisePropertyChanged("YBHWLW_JZJTXSSR");
             }
         }
 
 
 
-        private string _GeneralSalesRevenue;
+        private string _YBHWLW_XSSR;
 
 
-        public string GeneralSalesRevenue
+        public string YBHWLW_XSSR
         {
-            get { return _GeneralSalesRevenue; }
+            get { return _YBHWLW_XSSR; }
             set
             {
-                _GeneralSalesRevenue = value;
-                RaisePropertyChanged("GeneralSalesRevenue");
+                _YBHWLW_XSSR = value;
+                RaisePropertyChanged("YBHWLW_XSSR");
             }
         }
 
 
 
-        private string _PayableTax;
+        private string _YBTSE;
 
 
-        public string PayableTax
+        public string YBTSE
         {
-            get { return _PayableTax; }
+            get { return _YBTSE; }
             set
             {
-                _PayableTax = value;
-                RaisePropertyChanged("PayableTax");
+                _YBTSE = value;
+                RaisePropertyChanged("YBTSE");
             }
         }
 
 
 
-        private string _BankCode;
+        private string _YHDM;
 
 
-        public string BankCode
+        public string YHDM
         {
-            get { return _BankCode; }
+            get { return _YHDM; }
             set
             {
-                _BankCode = value;
-                RaisePropertyChanged("BankCode");
+                _YHDM = value;
+                RaisePropertyChanged("YHDM");
             }
         }
 
 
 
-        private string _BankAccount;
+        private string _YHZH;
 
 
-        public string BankAccount
+        public string YHZH
         {
-            get { return _BankAccount; }
+            get { return _YHZH; }
             set
             {
-                _BankAccount = value;
-                RaisePropertyChanged("BankAccount");
+                _YHZH = value;
+                RaisePropertyChanged("YHZH");
             }
         }
 
 
 
-        private string _ServiceInvoiceRatio;
+        private string _YSFW_FPBL;
 
 
-        public string ServiceInvoiceRatio
+        public string YSFW_FPBL
         {
-            get { return _ServiceInvoiceRatio; }
+            get { return _YSFW_FPBL; }
             set
             {
-                _ServiceInvoiceRatio = value;
-                RaisePropertyChanged("ServiceInvoiceRatio");
+                _YSFW_FPBL = value;
+                RaisePropertyChanged("YSFW_FPBL");
             }
         }
 
@@ -312,91 +312,91 @@ namespace Mibeto.KJPT.ClientEntity
 
 
 
-        private string _ServiceSimpleInvoiceRatio;
+        private string _YSFW_JZJTFPBL;
 
 
-        public string ServiceSimpleInvoiceRatio
+        public string YSFW_JZJTFPBL
         {
-            get { return _ServiceSimpleInvoiceRatio; }
+            get { return _YSFW_JZJTFPBL; }
             set
             {
-                _ServiceSimpleInvoiceRatio = value;
-                RaisePropertyChanged("ServiceSimpleInvoiceRatio");
+                _YSFW_JZJTFPBL = value;
+                RaisePropertyChanged("YSFW_JZJTFPBL");
             }
         }
 
 
 
-        private string _ServiceSimpleInvoiceTax;
+        private string _YSFW_JZJTFPSE;
 
 
-        public string ServiceSimpleInvoiceTax
+        public string YSFW_JZJTFPSE
         {
-            get { return _ServiceSimpleInvoiceTax; }
+            get { return _YSFW_JZJTFPSE; }
             set
             {
-                _ServiceSimpleInvoiceTax = value;
-                RaisePropertyChanged("ServiceSimpleInvoiceTax");
+                _YSFW_JZJTFPSE = value;
+                RaisePropertyChanged("YSFW_JZJTFPSE");
             }
         }
 
 
 
-        private string _ServiceSimpleSalesRevenue;
+        private string _YSFW_JZJTXSSR;
 
 
-        public string ServiceSimpleSalesRevenue
+        public string YSFW_JZJTXSSR
         {
-            get { return _ServiceSimpleSalesRevenue; }
+            get { return _YSFW_JZJTXSSR; }
             set
             {
-                _ServiceSimpleSalesRevenue = value;
-                RaisePropertyChanged("ServiceSimpleSalesRevenue");
+                _YSFW_JZJTXSSR = value;
+                RaisePropertyChanged("YSFW_JZJTXSSR");
             }
         }
 
 
 
-        private string _ServiceSalesRevenue;
+        private string _YSFW_XSSR;
 
 
-        public string ServiceSalesRevenue
+        public string YSFW_XSSR
         {
-            get { return _ServiceSalesRevenue; }
+            get { return _YSFW_XSSR; }
             set
             {
-                _ServiceSalesRevenue = value;
-                RaisePropertyChanged("ServiceSalesRevenue");
+                _YSFW_XSSR = value;
+                RaisePropertyChanged("YSFW_XSSR");
             }
         }
 
 
 
-        private string _OperatingAddress;
+        private string _YYDZ;
 
 
-        public string OperatingAddress
+        public string YYDZ
         {
-            get { return _OperatingAddress; }
+            get { return _YYDZ; }
             set
             {
-                _OperatingAddress = value;
-                RaisePropertyChanged("OperatingAddress");
+                _YYDZ = value;
+                RaisePropertyChanged("YYDZ");
             }
         }
 
 
 
-        private string _Remark;
+        private string _ZJ;
 
 
-        public string Remark
+        public string ZJ
         {
-            get { return _Remark; }
+            get { return _ZJ; }
             set
             {
-                _Remark = value;
-                RaisePropertyChanged("Remark");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
 
@@ -406,16 +406,16 @@ namespace Mibeto.KJPT.ClientEntity
         /// Not checked against the other ratios here, so nothing in this class enforces that they
         /// add up to any total.
         /// </summary>
-        private string _HeadOfficeApportionRatio;
+        private string _ZJGNSRFPBLZ;
 
 
-        public string HeadOfficeApportionRatio
+        public string ZJGNSRFPBLZ
         {
-            get { return _HeadOfficeApportionRatio; }
+            get { return _ZJGNSRFPBLZ; }
             set
             {
-                _HeadOfficeApportionRatio = value;
-                RaisePropertyChanged("HeadOfficeApportionRatio");
+                _ZJGNSRFPBLZ = value;
+                RaisePropertyChanged("ZJGNSRFPBLZ");
             }
         }
 

@@ -11,232 +11,232 @@ namespace Mibeto.KJPT.ClientEntity
 
 
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
 
-        public string BranchCode
+        public string CZWDBH
         {
-            get { return _BranchCode; }
+            get { return _CZWDBH; }
             set
             {
-                _BranchCode = value;
-                RaisePropertyChanged("BranchCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
 
 
-        private string _EnterpriseDeclarationNo;
+        private string _QYSBBH;
 
 
         /// <summary>
         ///《金税盘采集数据》   《企业识别编号》
         /// </summary>
-        public string EnterpriseDeclarationNo
+        public string QYSBBH
         {
-            get { return _EnterpriseDeclarationNo; }
+            get { return _QYSBBH; }
             set
             {
-                _EnterpriseDeclarationNo = value;
-                RaisePropertyChanged("EnterpriseDeclarationNo");
+                _QYSBBH = value;
+                RaisePropertyChanged("QYSBBH");
             }
         }
 
 
 
-        private string _EnterpriseRegisteredAddress;
+        private string _QYZCDZ;
 
 
         /// <summary>
         ///《金税盘采集数据》   《注册地址》
         /// </summary>
-        public string EnterpriseRegisteredAddress
+        public string QYZCDZ
         {
-            get { return _EnterpriseRegisteredAddress; }
+            get { return _QYZCDZ; }
             set
             {
-                _EnterpriseRegisteredAddress = value;
-                RaisePropertyChanged("EnterpriseRegisteredAddress");
+                _QYZCDZ = value;
+                RaisePropertyChanged("QYZCDZ");
             }
         }
 
 
 
-        private string _IndustryTypeCode;
+        private string _HYLXBM;
 
 
         /// <summary>
         ///《金税盘采集数据》   《所属行业类型编码》
         /// </summary>
-        public string IndustryTypeCode
+        public string HYLXBM
         {
-            get { return _IndustryTypeCode; }
+            get { return _HYLXBM; }
             set
             {
-                _IndustryTypeCode = value;
-                RaisePropertyChanged("IndustryTypeCode");
+                _HYLXBM = value;
+                RaisePropertyChanged("HYLXBM");
             }
         }
 
 
 
-        private string _EnterpriseAddress;
+        private string _QYLXDZ;
 
 
         /// <summary>
         ///《金税盘采集数据》   《企业联系地址》
         /// </summary>
-        public string EnterpriseAddress
+        public string QYLXDZ
         {
-            get { return _EnterpriseAddress; }
+            get { return _QYLXDZ; }
             set
             {
-                _EnterpriseAddress = value;
-                RaisePropertyChanged("EnterpriseAddress");
+                _QYLXDZ = value;
+                RaisePropertyChanged("QYLXDZ");
             }
         }
 
 
 
-        private string _EnterpriseLegalRep;
+        private string _QYFRDB;
 
 
         /// <summary>
         ///《金税盘采集数据》   《企业法定代表人》
         /// </summary>
-        public string EnterpriseLegalRep
+        public string QYFRDB
         {
-            get { return _EnterpriseLegalRep; }
+            get { return _QYFRDB; }
             set
             {
-                _EnterpriseLegalRep = value;
-                RaisePropertyChanged("EnterpriseLegalRep");
+                _QYFRDB = value;
+                RaisePropertyChanged("QYFRDB");
             }
         }
 
 
 
-        private string _EnterpriseDeclarationName;
+        private string _QYSBMC;
 
 
         /// <summary>
         ///《金税盘采集数据》   《企业申报名称》
         /// </summary>
-        public string EnterpriseDeclarationName
+        public string QYSBMC
         {
-            get { return _EnterpriseDeclarationName; }
+            get { return _QYSBMC; }
             set
             {
-                _EnterpriseDeclarationName = value;
-                RaisePropertyChanged("EnterpriseDeclarationName");
+                _QYSBMC = value;
+                RaisePropertyChanged("QYSBMC");
             }
         }
 
 
 
-        private string _EnterpriseDeclarant;
+        private string _QYSBRY;
 
 
         /// <summary>
         ///《金税盘采集数据》   《企业申报人员》
         /// </summary>
-        public string EnterpriseDeclarant
+        public string QYSBRY
         {
-            get { return _EnterpriseDeclarant; }
+            get { return _QYSBRY; }
             set
             {
-                _EnterpriseDeclarant = value;
-                RaisePropertyChanged("EnterpriseDeclarant");
+                _QYSBRY = value;
+                RaisePropertyChanged("QYSBRY");
             }
         }
 
 
 
-        private string _EnterpriseBankName;
+        private string _QYKHYH;
 
 
         /// <summary>
         ///《金税盘采集数据》   《企业开户银行》
         /// </summary>
-        public string EnterpriseBankName
+        public string QYKHYH
         {
-            get { return _EnterpriseBankName; }
+            get { return _QYKHYH; }
             set
             {
-                _EnterpriseBankName = value;
-                RaisePropertyChanged("EnterpriseBankName");
+                _QYKHYH = value;
+                RaisePropertyChanged("QYKHYH");
             }
         }
 
 
 
-        private string _EnterpriseBankAccount;
+        private string _QYYHZH;
 
 
         /// <summary>
         ///《金税盘采集数据》   《企业银行账号》
         /// </summary>
-        public string EnterpriseBankAccount
+        public string QYYHZH
         {
-            get { return _EnterpriseBankAccount; }
+            get { return _QYYHZH; }
             set
             {
-                _EnterpriseBankAccount = value;
-                RaisePropertyChanged("EnterpriseBankAccount");
+                _QYYHZH = value;
+                RaisePropertyChanged("QYYHZH");
             }
         }
 
 
 
-        private string _EnterpriseAccountantName;
+        private string _QYKJMC;
 
 
         /// <summary>
         ///《金税盘采集数据》   《企业会计名称》
         /// </summary>
-        public string EnterpriseAccountantName
+        public string QYKJMC
         {
-            get { return _EnterpriseAccountantName; }
+            get { return _QYKJMC; }
             set
             {
-                _EnterpriseAccountantName = value;
-                RaisePropertyChanged("EnterpriseAccountantName");
+                _QYKJMC = value;
+                RaisePropertyChanged("QYKJMC");
             }
         }
 
 
 
-        private string _EnterprisePhone;
+        private string _QYLXDH;
 
 
         /// <summary>
         ///《金税盘采集数据》   《企业联系电话》
         /// </summary>
-        public string EnterprisePhone
+        public string QYLXDH
         {
-            get { return _EnterprisePhone; }
+            get { return _QYLXDH; }
             set
             {
-                _EnterprisePhone = value;
-                RaisePropertyChanged("EnterprisePhone");
+                _QYLXDH = value;
+                RaisePropertyChanged("QYLXDH");
             }
         }
 
 
 
-        private string _FilingStatus;
+        private string _TBZT;
 
 
         /// <summary>
         ///《金税盘采集数据》   《填报状态》
         /// </summary>
-        public string FilingStatus
+        public string TBZT
         {
-            get { return _FilingStatus; }
+            get { return _TBZT; }
             set
             {
-                _FilingStatus = value;
-                RaisePropertyChanged("FilingStatus");
+                _TBZT = value;
+                RaisePropertyChanged("TBZT");
             }
         }
 
@@ -245,18 +245,18 @@ namespace Mibeto.KJPT.ClientEntity
         /// DateTime is a value type, so an unset date reads as DateTime.MinValue rather than null.
         /// Screens and saves must treat that value as not filled.
         /// </summary>
-        private DateTime _ReportDate;
+        private DateTime _BBTBRQ;
 
         /// <summary>
         ///《金税盘采集数据》   《报表填表日期》
         /// </summary>
-        public DateTime ReportDate
+        public DateTime BBTBRQ
         {
-            get { return _ReportDate; }
+            get { return _BBTBRQ; }
             set
             {
-                _ReportDate = value;
-                RaisePropertyChanged("ReportDate");
+                _BBTBRQ = value;
+                RaisePropertyChanged("BBTBRQ");
             }
         }
 
@@ -265,71 +265,71 @@ namespace Mibeto.KJPT.ClientEntity
         /// A period in text form kept next to the start and end dates; the two are not
         /// synchronised.
         /// </summary>
-        private string _TaxPeriodText;
+        private string _SKSSSQ;
         /// <summary>
         ///《金税盘采集数据》   《税款所属时期》
         /// </summary>
-        public string TaxPeriodText
+        public string SKSSSQ
         {
-            get { return _TaxPeriodText; }
-            set { _TaxPeriodText = value; this.RaisePropertyChanged("TaxPeriodText"); }
+            get { return _SKSSSQ; }
+            set { _SKSSSQ = value; this.RaisePropertyChanged("SKSSSQ"); }
         }
         /// <summary>
         /// Nothing here ensures the start date is on or before the end date.
         /// </summary>
-        private DateTime _PeriodStartDate;
+        private DateTime _SKQSRQ;
         /// <summary>
         ///《企业申报明细表-主表》  《税款起始日期》
         /// </summary>
-        public DateTime PeriodStartDate
+        public DateTime SKQSRQ
         {
-            get { return _PeriodStartDate; }
-            set { _PeriodStartDate = value; this.RaisePropertyChanged("PeriodStartDate"); }
+            get { return _SKQSRQ; }
+            set { _SKQSRQ = value; this.RaisePropertyChanged("SKQSRQ"); }
         }
-        private DateTime _PeriodEndDate;
+        private DateTime _SKZZRQ;
         /// <summary>
         ///《企业申报明细表-主表》  《税款终止日期》
         /// </summary>				
-        public DateTime PeriodEndDate
+        public DateTime SKZZRQ
         {
-            get { return _PeriodEndDate; }
-            set { _PeriodEndDate = value; this.RaisePropertyChanged("PeriodEndDate"); }
+            get { return _SKZZRQ; }
+            set { _SKZZRQ = value; this.RaisePropertyChanged("SKZZRQ"); }
         }
-        private string _RegistrationTypeCode;
+        private string _DJLXBM;
         /// <summary>
         /// 登记类型字符-本体.编码
         /// </summary>				
-        public string RegistrationTypeCode
+        public string DJLXBM
         {
-            get { return _RegistrationTypeCode; }
-            set { _RegistrationTypeCode = value; this.RaisePropertyChanged("RegistrationTypeCode"); }
+            get { return _DJLXBM; }
+            set { _DJLXBM = value; this.RaisePropertyChanged("DJLXBM"); }
         }
-        private string _UpdatedBy;
+        private string _GXR;
         /// <summary>
         /// 更新人
         /// </summary>				
-        public string UpdatedBy
+        public string GXR
         {
-            get { return _UpdatedBy; }
-            set { _UpdatedBy = value; this.RaisePropertyChanged("UpdatedBy"); }
+            get { return _GXR; }
+            set { _GXR = value; this.RaisePropertyChanged("GXR"); }
         }
         /// <summary>
         /// Set by the caller; assigning here does not stamp the current time.
         /// </summary>
-        private DateTime _UpdatedAt;
+        private DateTime _GXSJ;
         /// <summary>
         /// 更新时间
         /// </summary>				
-        public DateTime UpdatedAt
+        public DateTime GXSJ
         {
-            get { return _UpdatedAt; }
-            set { _UpdatedAt = value; this.RaisePropertyChanged("UpdatedAt"); }
+            get { return _GXSJ; }
+            set { _GXSJ = value; this.RaisePropertyChanged("GXSJ"); }
         }
-        private string _AttachmentRemark;
-        public string AttachmentRemark
+        private string _F_SQZB_ZJ;
+        public string F_SQZB_ZJ
         {
-            get { return _AttachmentRemark; }
-            set { _AttachmentRemark = value; this.RaisePropertyChanged("AttachmentRemark"); }
+            get { return _F_SQZB_ZJ; }
+            set { _F_SQZB_ZJ = value; this.RaisePropertyChanged("F_SQZB_ZJ"); }
         }
         private string _Remark;
         public string Remark

@@ -9,31 +9,31 @@ namespace Mibeto.KJPT.ClientEntity
     public class UC_SB_YBNSR_ZZSSBFB1Entity : BaseEntity
     {
 
-        private string _BranchCode;
+        private string _CZWDBH;
 
 
-        public string BranchCode
+        public string CZWDBH
         {
-            get { return _BranchCode; }
+            get { return _CZWDBH; }
             set
             {
-                _BranchCode = value;
-                RaisePropertyChanged("BranchCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
 
 
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
 
 
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
-            get { return _BranchSerial; }
+            get { return _CZWDXH; }
             set
             {
-                _BranchSerial = value;
-                RaisePropertyChanged("BranchSerial");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -44,163 +44,163 @@ namespace Mibeto.KJPT.ClientEntity
         /// component does not update the total, so whoever edits a part must refresh the total as
         /// well.
         /// </summary>
-        private string _TotalSalesAmount;
+        private string _HJ_XS;
 
 
         /// <summary>
         ///《金税盘采集数据》   《合计_销售额》
         /// </summary>
-        public string TotalSalesAmount
+        public string HJ_XS
         {
-            get { return _TotalSalesAmount; }
+            get { return _HJ_XS; }
             set
             {
-                _TotalSalesAmount = value;
-                RaisePropertyChanged("TotalSalesAmount");
+                _HJ_XS = value;
+                RaisePropertyChanged("HJ_XS");
             }
         }
 
 
 
-        private string _TotalTaxAmount;
+        private string _HJ_SE;
 
 
         /// <summary>
         ///《金税盘采集数据》   《合计_税额》
         /// </summary>
-        public string TotalTaxAmount
+        public string HJ_SE
         {
-            get { return _TotalTaxAmount; }
+            get { return _HJ_SE; }
             set
             {
-                _TotalTaxAmount = value;
-                RaisePropertyChanged("TotalTaxAmount");
+                _HJ_SE = value;
+                RaisePropertyChanged("HJ_SE");
             }
         }
 
 
 
-        private string _TotalTaxInclusive;
+        private string _HJ_JSHJ;
 
 
         /// <summary>
         ///《金税盘采集数据》   《合计_价税合计》
         /// </summary>
-        public string TotalTaxInclusive
+        public string HJ_JSHJ
         {
-            get { return _TotalTaxInclusive; }
+            get { return _HJ_JSHJ; }
             set
             {
-                _TotalTaxInclusive = value;
-                RaisePropertyChanged("TotalTaxInclusive");
+                _HJ_JSHJ = value;
+                RaisePropertyChanged("HJ_JSHJ");
             }
         }
 
 
 
-        private string _SpecialInvoiceSalesAmount;
+        private string _KJZP_XS;
 
 
         /// <summary>
         ///《金税盘采集数据》   《开具增值税专用发票_销售额》
         /// </summary>
-        public string SpecialInvoiceSalesAmount
+        public string KJZP_XS
         {
-            get { return _SpecialInvoiceSalesAmount; }
+            get { return _KJZP_XS; }
             set
             {
-                _SpecialInvoiceSalesAmount = value;
-                RaisePropertyChanged("SpecialInvoiceSalesAmount");
+                _KJZP_XS = value;
+                RaisePropertyChanged("KJZP_XS");
             }
         }
 
 
 
-        private string _SpecialInvoiceTaxAmount;
+        private string _KJZP_SE;
 
 
         /// <summary>
         ///《金税盘采集数据》   《开具增值税专用发票_税额》
         /// </summary>
-        public string SpecialInvoiceTaxAmount
+        public string KJZP_SE
         {
-            get { return _SpecialInvoiceTaxAmount; }
+            get { return _KJZP_SE; }
             set
             {
-                _SpecialInvoiceTaxAmount = value;
-                RaisePropertyChanged("SpecialInvoiceTaxAmount");
+                _KJZP_SE = value;
+                RaisePropertyChanged("KJZP_SE");
             }
         }
 
 
 
-        private string _OtherInvoiceSalesAmount;
+        private string _KJQTFP_XS;
 
 
         /// <summary>
         ///《金税盘采集数据》   《开具其他发票_销售额》
         /// </summary>
-        public string OtherInvoiceSalesAmount
+        public string KJQTFP_XS
         {
-            get { return _OtherInvoiceSalesAmount; }
+            get { return _KJQTFP_XS; }
             set
             {
-                _OtherInvoiceSalesAmount = value;
-                RaisePropertyChanged("OtherInvoiceSalesAmount");
+                _KJQTFP_XS = value;
+                RaisePropertyChanged("KJQTFP_XS");
             }
         }
 
 
 
-        private string _OtherInvoiceTaxAmount;
+        private string _KJQTFP_SE;
 
 
         /// <summary>
         ///《金税盘采集数据》   《开具其他发票_税额》
         /// </summary>
-        public string OtherInvoiceTaxAmount
+        public string KJQTFP_SE
         {
-            get { return _OtherInvoiceTaxAmount; }
+            get { return _KJQTFP_SE; }
             set
             {
-                _OtherInvoiceTaxAmount = value;
-                RaisePropertyChanged("OtherInvoiceTaxAmount");
+                _KJQTFP_SE = value;
+                RaisePropertyChanged("KJQTFP_SE");
             }
         }
 
 
 
-        private string _UnissuedInvoiceSalesAmount;
+        private string _WKJFP_XS;
 
 
         /// <summary>
         ///《金税盘采集数据》   《未开具发票_销售额》
         /// </summary>
-        public string UnissuedInvoiceSalesAmount
+        public string WKJFP_XS
         {
-            get { return _UnissuedInvoiceSalesAmount; }
+            get { return _WKJFP_XS; }
             set
             {
-                _UnissuedInvoiceSalesAmount = value;
-                RaisePropertyChanged("UnissuedInvoiceSalesAmount");
+                _WKJFP_XS = value;
+                RaisePropertyChanged("WKJFP_XS");
             }
         }
 
 
 
-        private string _UnissuedInvoiceTaxAmount;
+        private string _WKJFP_SE;
 
 
         /// <summary>
         ///《金税盘采集数据》   《未开具发票_税额》
         /// </summary>
-        public string UnissuedInvoiceTaxAmount
+        public string WKJFP_SE
         {
-            get { return _UnissuedInvoiceTaxAmount; }
+            get { return _WKJFP_SE; }
             set
             {
-                _UnissuedInvoiceTaxAmount = value;
-                RaisePropertyChanged("UnissuedInvoiceTaxAmount");
+                _WKJFP_SE = value;
+                RaisePropertyChanged("WKJFP_SE");
             }
         }
 
@@ -210,19 +210,19 @@ namespace Mibeto.KJPT.ClientEntity
         /// Five report item name fields sit beside one code; each numbered name is set on its own,
         /// and changing one leaves the others untouched.
         /// </summary>
-        private string _ReportItemName5;
+        private string _BBXMMC5;
 
 
         /// <summary>
         ///《金税盘采集数据》   《报表项目名称》
         /// </summary>
-        public string ReportItemName5
+        public string BBXMMC5
         {
-            get { return _ReportItemName5; }
+            get { return _BBXMMC5; }
             set
             {
-                _ReportItemName5 = value;
-                RaisePropertyChanged("ReportItemName5");
+                _BBXMMC5 = value;
+                RaisePropertyChanged("BBXMMC5");
             }
         }
 
@@ -232,170 +232,170 @@ namespace Mibeto.KJPT.ClientEntity
         /// Deduction amount and the after-deduction sales and tax are not linked here. For example,
         /// 1000 in sales with 200 deducted would give 800 only if the caller computes it.
         /// </summary>
-        private string _DeductionAmount;
+        private string _KCJE;
 
 
         /// <summary>
         ///《金税盘采集数据》   《扣除金额》
         /// </summary>
-        public string DeductionAmount
+        public string KCJE
         {
-            get { return _DeductionAmount; }
+            get { return _KCJE; }
             set
             {
-                _DeductionAmount = value;
-                RaisePropertyChanged("DeductionAmount");
+                _KCJE = value;
+                RaisePropertyChanged("KCJE");
             }
         }
 
 
 
-        private string _DeductionSalesAmount;
+        private string _KCH_XS;
 
 
         /// <summary>
         ///《金税盘采集数据》   《扣除后_销售额》
         /// </summary>
-        public string DeductionSalesAmount
+        public string KCH_XS
         {
-            get { return _DeductionSalesAmount; }
+            get { return _KCH_XS; }
             set
             {
-                _DeductionSalesAmount = value;
-                RaisePropertyChanged("DeductionSalesAmount");
+                _KCH_XS = value;
+                RaisePropertyChanged("KCH_XS");
             }
         }
 
 
 
-        private string _DeductionTaxAmount;
+        private string _KCH_SE;
 
 
         /// <summary>
         ///《金税盘采集数据》   《扣除后_税额》
         /// </summary>
-        public string DeductionTaxAmount
+        public string KCH_SE
         {
-            get { return _DeductionTaxAmount; }
+            get { return _KCH_SE; }
             set
             {
-                _DeductionTaxAmount = value;
-                RaisePropertyChanged("DeductionTaxAmount");
+                _KCH_SE = value;
+                RaisePropertyChanged("KCH_SE");
             }
         }
 
 
 
-        private string _ReportItemName4;
+        private string _BBXMMC4;
 
 
         /// <summary>
         ///《金税盘采集数据》   《报表项目名称》
         /// </summary>
-        public string ReportItemName4
+        public string BBXMMC4
         {
-            get { return _ReportItemName4; }
+            get { return _BBXMMC4; }
             set
             {
-                _ReportItemName4 = value;
-                RaisePropertyChanged("ReportItemName4");
+                _BBXMMC4 = value;
+                RaisePropertyChanged("BBXMMC4");
             }
         }
 
 
 
-        private string _TaxAdjustmentSalesAmount;
+        private string _NSJCTZ_XS;
 
 
         /// <summary>
         ///《金税盘采集数据》   《纳税检查调整_销售额》
         /// </summary>
-        public string TaxAdjustmentSalesAmount
+        public string NSJCTZ_XS
         {
-            get { return _TaxAdjustmentSalesAmount; }
+            get { return _NSJCTZ_XS; }
             set
             {
-                _TaxAdjustmentSalesAmount = value;
-                RaisePropertyChanged("TaxAdjustmentSalesAmount");
+                _NSJCTZ_XS = value;
+                RaisePropertyChanged("NSJCTZ_XS");
             }
         }
 
 
 
-        private string _TaxAdjustmentTaxAmount;
+        private string _NSJCTZ_SE;
 
 
         /// <summary>
         ///《金税盘采集数据》   《纳税检查调整_税额》
         /// </summary>
-        public string TaxAdjustmentTaxAmount
+        public string NSJCTZ_SE
         {
-            get { return _TaxAdjustmentTaxAmount; }
+            get { return _NSJCTZ_SE; }
             set
             {
-                _TaxAdjustmentTaxAmount = value;
-                RaisePropertyChanged("TaxAdjustmentTaxAmount");
+                _NSJCTZ_SE = value;
+                RaisePropertyChanged("NSJCTZ_SE");
             }
         }
 
 
 
-        private string _ReportItemName2;
+        private string _BBXMMC2;
 
 
         /// <summary>
         ///《金税盘采集数据》   《报表项目名称》
         /// </summary>
-        public string ReportItemName2
+        public string BBXMMC2
         {
-            get { return _ReportItemName2; }
+            get { return _BBXMMC2; }
             set
             {
-                _ReportItemName2 = value;
-                RaisePropertyChanged("ReportItemName2");
+                _BBXMMC2 = value;
+                RaisePropertyChanged("BBXMMC2");
             }
         }
 
 
 
-        private string _ReportItemName1;
+        private string _BBXMMC1;
 
 
         /// <summary>
         ///《金税盘采集数据》   《报表项目名称》
         /// </summary>
-        public string ReportItemName1
+        public string BBXMMC1
         {
-            get { return _ReportItemName1; }
+            get { return _BBXMMC1; }
             set
             {
-                _ReportItemName1 = value;
-                RaisePropertyChanged("ReportItemName1");
+                _BBXMMC1 = value;
+                RaisePropertyChanged("BBXMMC1");
             }
         }
-        private string _ReportItemCode;
+        private string _BBXMBM;
         /// <summary>
         /// 报表项目-本体.报表项目编码
         /// </summary>				
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName3;
+        private string _BBXMMC3;
         /// <summary>
         /// 报表项目名称
         /// </summary>				
-        public string ReportItemName3
+        public string BBXMMC3
         {
-            get { return _ReportItemName3; }
-            set { _ReportItemName3 = value; this.RaisePropertyChanged("ReportItemName3"); }
+            get { return _BBXMMC3; }
+            set { _BBXMMC3 = value; this.RaisePropertyChanged("BBXMMC3"); }
         }
-        private string _Remark;
-        public string Remark
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -8,77 +8,77 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_YBNSR_ZZSSBFB201Entity : BaseEntity
     {
-        private string _Remark;
-        public string Remark
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
-        private string _ReportItemCode;
+        private string _BBXMBM;
         /// <summary>
         /// 报表项目-本体.报表项目编码
         /// </summary>				
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
+        private string _BBXMMC;
         /// <summary>
         /// 报表项目名称
         /// </summary>				
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _BranchCode;
+        private string _CZWDBH;
         /// <summary>
         /// 操作网点编号
         /// </summary>				
-        public string BranchCode
+        public string CZWDBH
         {
-            get { return _BranchCode; }
-            set { _BranchCode = value; this.RaisePropertyChanged("BranchCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
         }
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
         /// <summary>
         /// 操作网点序号
         /// </summary>				
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
-            get { return _BranchSerial; }
-            set { _BranchSerial = value; this.RaisePropertyChanged("BranchSerial"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
         }
         /// <summary>
         /// Method code stored unchecked; any code the view expects must be supplied by the caller.
         /// </summary>
-        private string _PrepaidDeductionMethod;
+        private string _SBDKFS;
         /// <summary>
         /// 申报抵扣方式
         /// </summary>				
-        public string PrepaidDeductionMethod
+        public string SBDKFS
         {
-            get { return _PrepaidDeductionMethod; }
-            set { _PrepaidDeductionMethod = value; this.RaisePropertyChanged("PrepaidDeductionMethod"); }
+            get { return _SBDKFS; }
+            set { _SBDKFS = value; this.RaisePropertyChanged("SBDKFS"); }
         }
-        private string _PrepaidDeductionTax;
+        private string _SBDKSE;
         /// <summary>
         /// 申报抵扣税额
         /// </summary>				
-        public string PrepaidDeductionTax
+        public string SBDKSE
         {
-            get { return _PrepaidDeductionTax; }
-            set { _PrepaidDeductionTax = value; this.RaisePropertyChanged("PrepaidDeductionTax"); }
+            get { return _SBDKSE; }
+            set { _SBDKSE = value; this.RaisePropertyChanged("SBDKSE"); }
         }
-        private string _PrepaidDeductionSales;
+        private string _SBDKXS;
         /// <summary>
         /// 申报抵扣销售额
         /// </summary>				
-        public string PrepaidDeductionSales
+        public string SBDKXS
         {
-            get { return _PrepaidDeductionSales; }
-            set { _PrepaidDeductionSales = value; this.RaisePropertyChanged("PrepaidDeductionSales"); }
+            get { return _SBDKXS; }
+            set { _SBDKXS = value; this.RaisePropertyChanged("SBDKXS"); }
         }
     }
 }

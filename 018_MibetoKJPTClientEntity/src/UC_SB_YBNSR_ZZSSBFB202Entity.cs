@@ -7,60 +7,60 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_YBNSR_ZZSSBFB202Entity : BaseEntity
     {
-        private string _Remark;
-        public string Remark
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
-        private string _ReportItemCode;
+        private string _BBXMBM;
         /// <summary>
         /// 报表项目-本体.报表项目编码
         /// </summary>				
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
+        private string _BBXMMC;
         /// <summary>
         /// 报表项目名称
         /// </summary>				
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _BranchCode;
+        private string _CZWDBH;
         /// <summary>
         /// 操作网点编号
         /// </summary>				
-        public string BranchCode
+        public string CZWDBH
         {
-            get { return _BranchCode; }
-            set { _BranchCode = value; this.RaisePropertyChanged("BranchCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
         }
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
         /// <summary>
         /// 操作网点序号
         /// </summary>				
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
-            get { return _BranchSerial; }
-            set { _BranchSerial = value; this.RaisePropertyChanged("BranchSerial"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
         }
         /// <summary>
         /// Stored as entered, with no sign or numeric check, so a blank or a negative value passes
         /// through to the view.
         /// </summary>
-        private string _ReversalTaxAmount;
+        private string _JXZCSE;
         /// <summary>
         /// 进项转出税额
         /// </summary>				
-        public string ReversalTaxAmount
+        public string JXZCSE
         {
-            get { return _ReversalTaxAmount; }
-            set { _ReversalTaxAmount = value; this.RaisePropertyChanged("ReversalTaxAmount"); }
+            get { return _JXZCSE; }
+            set { _JXZCSE = value; this.RaisePropertyChanged("JXZCSE"); }
         }
     }
 }

@@ -7,53 +7,53 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_YBNSR_ZZSSBFB203Entity : BaseEntity
     {
-        private string _Remark;
-        public string Remark
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Remark; }
-            set { _Remark = value; this.RaisePropertyChanged("Remark"); }
+            get { return _ZJ; }
+            set { _ZJ = value; this.RaisePropertyChanged("ZJ"); }
         }
-        private string _ReportItemCode;
+        private string _BBXMBM;
         /// <summary>
         /// 报表项目-本体.报表项目编码
         /// </summary>				
-        public string ReportItemCode
+        public string BBXMBM
         {
-            get { return _ReportItemCode; }
-            set { _ReportItemCode = value; this.RaisePropertyChanged("ReportItemCode"); }
+            get { return _BBXMBM; }
+            set { _BBXMBM = value; this.RaisePropertyChanged("BBXMBM"); }
         }
-        private string _ReportItemName;
+        private string _BBXMMC;
         /// <summary>
         /// 报表项目名称
         /// </summary>				
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
-            set { _ReportItemName = value; this.RaisePropertyChanged("ReportItemName"); }
+            get { return _BBXMMC; }
+            set { _BBXMMC = value; this.RaisePropertyChanged("BBXMMC"); }
         }
-        private string _BranchCode;
+        private string _CZWDBH;
         /// <summary>
         /// 操作网点编号
         /// </summary>				
-        public string BranchCode
+        public string CZWDBH
         {
-            get { return _BranchCode; }
-            set { _BranchCode = value; this.RaisePropertyChanged("BranchCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; this.RaisePropertyChanged("CZWDBH"); }
         }
-        private Nullable<int> _BranchSerial;
+        private Nullable<int> _CZWDXH;
         /// <summary>
         /// 操作网点序号
         /// </summary>				
-        public Nullable<int> BranchSerial
+        public Nullable<int> CZWDXH
         {
-            get { return _BranchSerial; }
-            set { _BranchSerial = value; this.RaisePropertyChanged("BranchSerial"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; this.RaisePropertyChanged("CZWDXH"); }
         }
-        private string _DeferredDeductionMethod;
-        public string DeferredDeductionMethod
+        private string _DDDKFS;
+        public string DDDKFS
         {
-            get { return _DeferredDeductionMethod; }
-            set { _DeferredDeductionMethod = value; this.RaisePropertyChanged("DeferredDeductionMethod"); }
+            get { return _DDDKFS; }
+            set { _DDDKFS = value; this.RaisePropertyChanged("DDDKFS"); }
         }
         /// <summary>
         /// Name kept as it stands; bindings use this exact string.
@@ -64,11 +64,11 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _DDDKSE; }
             set { _DDDKSE = value; this.RaisePropertyChanged("DDDKSE"); }
         }
-        private string _DeferredDeductionSales;
-        public string DeferredDeductionSales
+        private string _DDDKXS;
+        public string DDDKXS
         {
-            get { return _DeferredDeductionSales; }
-            set { _DeferredDeductionSales = value; this.RaisePropertyChanged("DeferredDeductionSales"); }
+            get { return _DDDKXS; }
+            set { _DDDKXS = value; this.RaisePropertyChanged("DDDKXS"); }
         }
     }
 }

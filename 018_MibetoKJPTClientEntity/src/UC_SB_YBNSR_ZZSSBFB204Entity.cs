@@ -8,66 +8,66 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_YBNSR_ZZSSBFB204Entity:BaseEntity
     {
-        private string _Summary;
-        public string Summary
+        private string _ZJ;
+        public string ZJ
         {
-            get{return _Summary;}
+            get{return _ZJ;}
             // RaisePropertyChanged fires even when the new value equals the old one, so repeated
             // assignments still trigger bindings.
-            set{_Summary=value;RaisePropertyChanged("Summary");}
+            set{_ZJ=value;RaisePropertyChanged("ZJ");}
         }
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get{return _ReportItemCode;}
-            set{_ReportItemCode=value;RaisePropertyChanged("ReportItemCode");}
+            get{return _BBXMBM;}
+            set{_BBXMBM=value;RaisePropertyChanged("BBXMBM");}
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get{return _ReportItemName;}
-            set{_ReportItemName=value;RaisePropertyChanged("ReportItemName");}
+            get{return _BBXMMC;}
+            set{_BBXMMC=value;RaisePropertyChanged("BBXMMC");}
         }
-        private string _OperationSiteCode;
-        public string OperationSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get{return _OperationSiteCode;}
-            set{_OperationSiteCode=value;RaisePropertyChanged("OperationSiteCode");}
+            get{return _CZWDBH;}
+            set{_CZWDBH=value;RaisePropertyChanged("CZWDBH");}
         }
         /// <summary>
         /// Nullable so a row without a site position can be told apart from the position zero.
         /// </summary>
-        private int? _OperationSiteIndex;
-        public int? OperationSiteIndex
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get{return _OperationSiteIndex;}
-            set{_OperationSiteIndex=value;RaisePropertyChanged("OperationSiteIndex");}
+            get{return _CZWDXH;}
+            set{_CZWDXH=value;RaisePropertyChanged("CZWDXH");}
         }
-        private string _OtherInputMethod;
-        public string OtherInputMethod
+        private string _QTJXFS;
+        public string QTJXFS
         {
-            get{return _OtherInputMethod;}
-            set{_OtherInputMethod=value;RaisePropertyChanged("OtherInputMethod");}
+            get{return _QTJXFS;}
+            set{_QTJXFS=value;RaisePropertyChanged("QTJXFS");}
         }
         /// <summary>
         /// Amounts are kept as text, so any parsing, rounding or empty-value handling must happen
         /// in the code that reads or writes them.
         /// </summary>
-        private string _OtherInputTax;
-        public string OtherInputTax
+        private string _QTJXSE;
+        public string QTJXSE
         {
-            get{return _OtherInputTax;}
-            set{_OtherInputTax=value;RaisePropertyChanged("OtherInputTax");}
+            get{return _QTJXSE;}
+            set{_QTJXSE=value;RaisePropertyChanged("QTJXSE");}
         }
         /// <summary>
         /// Held as a string like the amounts, so a value such as "0.5" stays as entered and is
         /// never checked here.
         /// </summary>
-        private string _OtherInputCoefficient;
-        public string OtherInputCoefficient
+        private string _QTJXXS;
+        public string QTJXXS
         {
-            get{return _OtherInputCoefficient;}
-            set{_OtherInputCoefficient=value;RaisePropertyChanged("OtherInputCoefficient");}
+            get{return _QTJXXS;}
+            set{_QTJXXS=value;RaisePropertyChanged("QTJXXS");}
         }
     }
 }

@@ -8,75 +8,75 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_YBNSR_ZZSSBFB4Entity:BaseEntity
     {
-        private string _Summary;
-        public string Summary
+        private string _ZJ;
+        public string ZJ
         {
-            get{return _Summary;}
-            set{_Summary=value;RaisePropertyChanged("Summary");}
+            get{return _ZJ;}
+            set{_ZJ=value;RaisePropertyChanged("ZJ");}
         }
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get{return _ReportItemCode;}
-            set{_ReportItemCode=value;RaisePropertyChanged("ReportItemCode");}
+            get{return _BBXMBM;}
+            set{_BBXMBM=value;RaisePropertyChanged("BBXMBM");}
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get{return _ReportItemName;}
-            set{_ReportItemName=value;RaisePropertyChanged("ReportItemName");}
+            get{return _BBXMMC;}
+            set{_BBXMMC=value;RaisePropertyChanged("BBXMMC");}
         }
         /// <summary>
         /// Amounts are text and go unchecked here, so callers must parse them before adding or
         /// comparing.
         /// </summary>
-        private string _CurrentPeriodAmount;
-        public string CurrentPeriodAmount
+        private string _BQFSE;
+        public string BQFSE
         {
-            get{return _CurrentPeriodAmount;}
-            set{_CurrentPeriodAmount=value;RaisePropertyChanged("CurrentPeriodAmount");}
+            get{return _BQFSE;}
+            set{_BQFSE=value;RaisePropertyChanged("BQFSE");}
         }
-        private string _CurrentActualDeduction;
-        public string CurrentActualDeduction
+        private string _BQSJDJSE;
+        public string BQSJDJSE
         {
-            get{return _CurrentActualDeduction;}
-            set{_CurrentActualDeduction=value;RaisePropertyChanged("CurrentActualDeduction");}
+            get{return _BQSJDJSE;}
+            set{_BQSJDJSE=value;RaisePropertyChanged("BQSJDJSE");}
         }
-        private string _CurrentDeductibleTax;
-        public string CurrentDeductibleTax
+        private string _BQYDJSE;
+        public string BQYDJSE
         {
-            get{return _CurrentDeductibleTax;}
-            set{_CurrentDeductibleTax=value;RaisePropertyChanged("CurrentDeductibleTax");}
+            get{return _BQYDJSE;}
+            set{_BQYDJSE=value;RaisePropertyChanged("BQYDJSE");}
         }
-        private string _OperationSiteCode;
-        public string OperationSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get{return _OperationSiteCode;}
-            set{_OperationSiteCode=value;RaisePropertyChanged("OperationSiteCode");}
+            get{return _CZWDBH;}
+            set{_CZWDBH=value;RaisePropertyChanged("CZWDBH");}
         }
         /// <summary>
         /// Nullable so that "no position" differs from position zero.
         /// </summary>
-        private int? _OperationSiteIndex;
-        public int? OperationSiteIndex
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get{return _OperationSiteIndex;}
-            set{_OperationSiteIndex=value;RaisePropertyChanged("OperationSiteIndex");}
+            get{return _CZWDXH;}
+            set{_CZWDXH=value;RaisePropertyChanged("CZWDXH");}
         }
         /// <summary>
         /// Opening and closing balances are not derived from each other in this class.
         /// </summary>
-        private string _OpeningBalance;
-        public string OpeningBalance
+        private string _QCYE;
+        public string QCYE
         {
-            get{return _OpeningBalance;}
-            set{_OpeningBalance=value;RaisePropertyChanged("OpeningBalance");}
+            get{return _QCYE;}
+            set{_QCYE=value;RaisePropertyChanged("QCYE");}
         }
-        private string _ClosingBalance;
-        public string ClosingBalance
+        private string _QMYE;
+        public string QMYE
         {
-            get{return _ClosingBalance;}
-            set{_ClosingBalance=value;RaisePropertyChanged("ClosingBalance");}
+            get{return _QMYE;}
+            set{_QMYE=value;RaisePropertyChanged("QMYE");}
         }
     }
 }

@@ -7,85 +7,85 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_YBNSR_ZZSSBFB5Entity:BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get{return _ReportItemCode;}
-            set{_ReportItemCode=value;RaisePropertyChanged("ReportItemCode");}
+            get{return _BBXMBM;}
+            set{_BBXMBM=value;RaisePropertyChanged("BBXMBM");}
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get{return _ReportItemName;}
-            set{_ReportItemName=value;RaisePropertyChanged("ReportItemName");}
+            get{return _BBXMMC;}
+            set{_BBXMMC=value;RaisePropertyChanged("BBXMMC");}
         }
         /// <summary>
         /// Every amount is a string, so sums such as opening plus current minus deducted must be
         /// computed by the caller after parsing.
         /// </summary>
-        private string _CurrentDeductionBaseTotal;
-        public string CurrentDeductionBaseTotal
+        private string _BQBDCJXSEZJE;
+        public string BQBDCJXSEZJE
         {
-            get{return _CurrentDeductionBaseTotal;}
-            set{_CurrentDeductionBaseTotal=value;RaisePropertyChanged("CurrentDeductionBaseTotal");}
+            get{return _BQBDCJXSEZJE;}
+            set{_BQBDCJXSEZJE=value;RaisePropertyChanged("BQBDCJXSEZJE");}
         }
-        private string _CurrentDeductibleRealEstateInput;
-        public string CurrentDeductibleRealEstateInput
+        private string _BQKDKBDCJXSE;
+        public string BQKDKBDCJXSE
         {
-            get{return _CurrentDeductibleRealEstateInput;}
-            set{_CurrentDeductibleRealEstateInput=value;RaisePropertyChanged("CurrentDeductibleRealEstateInput");}
+            get{return _BQKDKBDCJXSE;}
+            set{_BQKDKBDCJXSE=value;RaisePropertyChanged("BQKDKBDCJXSE");}
         }
         /// <summary>
         /// Nothing here ties the deducted amount to the deductible or base totals; consistency is
         /// up to the code that fills the row.
         /// </summary>
-        private string _CurrentAlreadyDeductedInput;
-        public string CurrentAlreadyDeductedInput
+        private string _BQYYBDDKJXSE;
+        public string BQYYBDDKJXSE
         {
-            get{return _CurrentAlreadyDeductedInput;}
-            set{_CurrentAlreadyDeductedInput=value;RaisePropertyChanged("CurrentAlreadyDeductedInput");}
+            get{return _BQYYBDDKJXSE;}
+            set{_BQYYBDDKJXSE=value;RaisePropertyChanged("BQYYBDDKJXSE");}
         }
-        private string _CurrentTransferredRealEstateInput;
-        public string CurrentTransferredRealEstateInput
+        private string _BQZCDDDKBDCJXSE;
+        public string BQZCDDDKBDCJXSE
         {
-            get{return _CurrentTransferredRealEstateInput;}
-            set{_CurrentTransferredRealEstateInput=value;RaisePropertyChanged("CurrentTransferredRealEstateInput");}
+            get{return _BQZCDDDKBDCJXSE;}
+            set{_BQZCDDDKBDCJXSE=value;RaisePropertyChanged("BQZCDDDKBDCJXSE");}
         }
-        private string _OperationSiteCode;
-        public string OperationSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get{return _OperationSiteCode;}
-            set{_OperationSiteCode=value;RaisePropertyChanged("OperationSiteCode");}
+            get{return _CZWDBH;}
+            set{_CZWDBH=value;RaisePropertyChanged("CZWDBH");}
         }
         /// <summary>
         /// Nullable, so an unset position is distinct from index zero.
         /// </summary>
-        private int? _OperationSiteIndex;
-        public int? OperationSiteIndex
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get{return _OperationSiteIndex;}
-            set{_OperationSiteIndex=value;RaisePropertyChanged("OperationSiteIndex");}
+            get{return _CZWDXH;}
+            set{_CZWDXH=value;RaisePropertyChanged("CZWDXH");}
         }
         /// <summary>
         /// The opening and closing values are stored as given and never recomputed here.
         /// </summary>
-        private string _OpeningRealEstateInput;
-        public string OpeningRealEstateInput
+        private string _QCDDKBDCJXSE;
+        public string QCDDKBDCJXSE
         {
-            get{return _OpeningRealEstateInput;}
-            set{_OpeningRealEstateInput=value;RaisePropertyChanged("OpeningRealEstateInput");}
+            get{return _QCDDKBDCJXSE;}
+            set{_QCDDKBDCJXSE=value;RaisePropertyChanged("QCDDKBDCJXSE");}
         }
-        private string _ClosingRealEstateInput;
-        public string ClosingRealEstateInput
+        private string _QMDDKBDCJXSE;
+        public string QMDDKBDCJXSE
         {
-            get{return _ClosingRealEstateInput;}
-            set{_ClosingRealEstateInput=value;RaisePropertyChanged("ClosingRealEstateInput");}
+            get{return _QMDDKBDCJXSE;}
+            set{_QMDDKBDCJXSE=value;RaisePropertyChanged("QMDDKBDCJXSE");}
         }
-        private string _Summary;
-        public string Summary
+        private string _ZJ;
+        public string ZJ
         {
-            get{return _Summary;}
-            set{_Summary=value;RaisePropertyChanged("Summary");}
+            get{return _ZJ;}
+            set{_ZJ=value;RaisePropertyChanged("ZJ");}
         }
     }
 }

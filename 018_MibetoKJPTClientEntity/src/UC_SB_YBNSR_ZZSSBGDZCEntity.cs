@@ -7,54 +7,54 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_YBNSR_ZZSSBGDZCEntity:BaseEntity
     {
-        private string _Summary;
-        public string Summary
+        private string _ZJ;
+        public string ZJ
         {
-            get{return _Summary;}
-            set{_Summary=value;RaisePropertyChanged("Summary");}
+            get{return _ZJ;}
+            set{_ZJ=value;RaisePropertyChanged("ZJ");}
         }
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get{return _ReportItemCode;}
-            set{_ReportItemCode=value;RaisePropertyChanged("ReportItemCode");}
+            get{return _BBXMBM;}
+            set{_BBXMBM=value;RaisePropertyChanged("BBXMBM");}
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get{return _ReportItemName;}
-            set{_ReportItemName=value;RaisePropertyChanged("ReportItemName");}
+            get{return _BBXMMC;}
+            set{_BBXMMC=value;RaisePropertyChanged("BBXMMC");}
         }
-        private string _OperationSiteCode;
-        public string OperationSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get{return _OperationSiteCode;}
-            set{_OperationSiteCode=value;RaisePropertyChanged("OperationSiteCode");}
+            get{return _CZWDBH;}
+            set{_CZWDBH=value;RaisePropertyChanged("CZWDBH");}
         }
         /// <summary>
         /// Nullable so a missing position is not read as zero.
         /// </summary>
-        private int? _OperationSiteIndex;
-        public int? OperationSiteIndex
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get{return _OperationSiteIndex;}
-            set{_OperationSiteIndex=value;RaisePropertyChanged("OperationSiteIndex");}
+            get{return _CZWDXH;}
+            set{_CZWDXH=value;RaisePropertyChanged("CZWDXH");}
         }
-        private string _FixedAssetTax;
-        public string FixedAssetTax
+        private string _GDZCSE;
+        public string GDZCSE
         {
-            get{return _FixedAssetTax;}
-            set{_FixedAssetTax=value;RaisePropertyChanged("FixedAssetTax");}
+            get{return _GDZCSE;}
+            set{_GDZCSE=value;RaisePropertyChanged("GDZCSE");}
         }
         /// <summary>
-        /// The cumulative value is stored separately and is never updated from FixedAssetTax, so
+        /// The cumulative value is stored separately and is never updated from GDZCSE, so
         /// both must be written by the caller.
         /// </summary>
-        private string _FixedAssetTaxCumulative;
-        public string FixedAssetTaxCumulative
+        private string _GDZCSELJ;
+        public string GDZCSELJ
         {
-            get{return _FixedAssetTaxCumulative;}
-            set{_FixedAssetTaxCumulative=value;RaisePropertyChanged("FixedAssetTaxCumulative");}
+            get{return _GDZCSELJ;}
+            set{_GDZCSELJ=value;RaisePropertyChanged("GDZCSELJ");}
         }
     }
 }

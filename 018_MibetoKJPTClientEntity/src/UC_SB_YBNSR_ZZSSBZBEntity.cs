@@ -7,70 +7,70 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_YBNSR_ZZSSBZBEntity:BaseEntity
     {
-        private string _Summary;
-        public string Summary
+        private string _ZJ;
+        public string ZJ
         {
-            get{return _Summary;}
-            set{_Summary=value;RaisePropertyChanged("Summary");}
+            get{return _ZJ;}
+            set{_ZJ=value;RaisePropertyChanged("ZJ");}
         }
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get{return _ReportItemCode;}
-            set{_ReportItemCode=value;RaisePropertyChanged("ReportItemCode");}
+            get{return _BBXMBM;}
+            set{_BBXMBM=value;RaisePropertyChanged("BBXMBM");}
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get{return _ReportItemName;}
-            set{_ReportItemName=value;RaisePropertyChanged("ReportItemName");}
+            get{return _BBXMMC;}
+            set{_BBXMMC=value;RaisePropertyChanged("BBXMMC");}
         }
         /// <summary>
         /// Monthly and cumulative figures live in separate fields; this class never adds the month
         /// into the cumulative totals.
         /// </summary>
-        private string _ThisMonthCarriedTotal;
-        public string ThisMonthCarriedTotal
+        private string _BYJZJT;
+        public string BYJZJT
         {
-            get{return _ThisMonthCarriedTotal;}
-            set{_ThisMonthCarriedTotal=value;RaisePropertyChanged("ThisMonthCarriedTotal");}
+            get{return _BYJZJT;}
+            set{_BYJZJT=value;RaisePropertyChanged("BYJZJT");}
         }
-        private string _ThisMonthTaxableGoods;
-        public string ThisMonthTaxableGoods
+        private string _BYYBHW;
+        public string BYYBHW
         {
-            get{return _ThisMonthTaxableGoods;}
-            set{_ThisMonthTaxableGoods=value;RaisePropertyChanged("ThisMonthTaxableGoods");}
+            get{return _BYYBHW;}
+            set{_BYYBHW=value;RaisePropertyChanged("BYYBHW");}
         }
-        private string _OperationSiteCode;
-        public string OperationSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get{return _OperationSiteCode;}
-            set{_OperationSiteCode=value;RaisePropertyChanged("OperationSiteCode");}
+            get{return _CZWDBH;}
+            set{_CZWDBH=value;RaisePropertyChanged("CZWDBH");}
         }
         /// <summary>
         /// Nullable so an unset position differs from index zero.
         /// </summary>
-        private int? _OperationSiteIndex;
-        public int? OperationSiteIndex
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get{return _OperationSiteIndex;}
-            set{_OperationSiteIndex=value;RaisePropertyChanged("OperationSiteIndex");}
+            get{return _CZWDXH;}
+            set{_CZWDXH=value;RaisePropertyChanged("CZWDXH");}
         }
         /// <summary>
         /// Stored as text like the monthly amounts, so it must be parsed before comparing or
         /// summing.
         /// </summary>
-        private string _CumulativeCarriedTotal;
-        public string CumulativeCarriedTotal
+        private string _LJJZJT;
+        public string LJJZJT
         {
-            get{return _CumulativeCarriedTotal;}
-            set{_CumulativeCarriedTotal=value;RaisePropertyChanged("CumulativeCarriedTotal");}
+            get{return _LJJZJT;}
+            set{_LJJZJT=value;RaisePropertyChanged("LJJZJT");}
         }
-        private string _CumulativeTaxableGoods;
-        public string CumulativeTaxableGoods
+        private string _LJYBHW;
+        public string LJYBHW
         {
-            get{return _CumulativeTaxableGoods;}
-            set{_CumulativeTaxableGoods=value;RaisePropertyChanged("CumulativeTaxableGoods");}
+            get{return _LJYBHW;}
+            set{_LJYBHW=value;RaisePropertyChanged("LJYBHW");}
         }
     }
 }

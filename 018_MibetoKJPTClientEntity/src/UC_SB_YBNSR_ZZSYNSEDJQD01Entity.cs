@@ -8,91 +8,91 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_YBNSR_ZZSYNSEDJQD01Entity:BaseEntity
     {
-        private string _Summary;
-        public string Summary
+        private string _ZJ;
+        public string ZJ
         {
-            get{return _Summary;}
-            set{_Summary=value;RaisePropertyChanged("Summary");}
+            get{return _ZJ;}
+            set{_ZJ=value;RaisePropertyChanged("ZJ");}
         }
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get{return _ReportItemCode;}
-            set{_ReportItemCode=value;RaisePropertyChanged("ReportItemCode");}
+            get{return _BBXMBM;}
+            set{_BBXMBM=value;RaisePropertyChanged("BBXMBM");}
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get{return _ReportItemName;}
-            set{_ReportItemName=value;RaisePropertyChanged("ReportItemName");}
+            get{return _BBXMMC;}
+            set{_BBXMMC=value;RaisePropertyChanged("BBXMMC");}
         }
-        private string _OperationSiteCode;
-        public string OperationSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get{return _OperationSiteCode;}
-            set{_OperationSiteCode=value;RaisePropertyChanged("OperationSiteCode");}
+            get{return _CZWDBH;}
+            set{_CZWDBH=value;RaisePropertyChanged("CZWDBH");}
         }
         /// <summary>
         /// Nullable so that no position is distinct from index zero.
         /// </summary>
-        private int? _OperationSiteIndex;
-        public int? OperationSiteIndex
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get{return _OperationSiteIndex;}
-            set{_OperationSiteIndex=value;RaisePropertyChanged("OperationSiteIndex");}
+            get{return _CZWDXH;}
+            set{_CZWDXH=value;RaisePropertyChanged("CZWDXH");}
         }
-        private string _RegistrationVoucherType;
-        public string RegistrationVoucherType
+        private string _DJPZLB;
+        public string DJPZLB
         {
-            get{return _RegistrationVoucherType;}
-            set{_RegistrationVoucherType=value;RaisePropertyChanged("RegistrationVoucherType");}
+            get{return _DJPZLB;}
+            set{_DJPZLB=value;RaisePropertyChanged("DJPZLB");}
         }
-        private string _InvoiceCode;
-        public string InvoiceCode
+        private string _FPDM;
+        public string FPDM
         {
-            get{return _InvoiceCode;}
-            set{_InvoiceCode=value;RaisePropertyChanged("InvoiceCode");}
+            get{return _FPDM;}
+            set{_FPDM=value;RaisePropertyChanged("FPDM");}
         }
-        private string _InvoiceNumber;
-        public string InvoiceNumber
+        private string _FPHM;
+        public string FPHM
         {
-            get{return _InvoiceNumber;}
-            set{_InvoiceNumber=value;RaisePropertyChanged("InvoiceNumber");}
+            get{return _FPHM;}
+            set{_FPHM=value;RaisePropertyChanged("FPHM");}
         }
         /// <summary>
         /// A text flag, not a bool: any string is accepted, so readers must agree on the values
         /// used.
         /// </summary>
-        private string _IsCertified;
-        public string IsCertified
+        private string _ISRZ;
+        public string ISRZ
         {
-            get{return _IsCertified;}
-            set{_IsCertified=value;RaisePropertyChanged("IsCertified");}
+            get{return _ISRZ;}
+            set{_ISRZ=value;RaisePropertyChanged("ISRZ");}
         }
         /// <summary>
         /// The amount is text and goes unvalidated here.
         /// </summary>
-        private string _TotalAmount;
-        public string TotalAmount
+        private string _JSHJJE;
+        public string JSHJJE
         {
-            get{return _TotalAmount;}
-            set{_TotalAmount=value;RaisePropertyChanged("TotalAmount");}
+            get{return _JSHJJE;}
+            set{_JSHJJE=value;RaisePropertyChanged("JSHJJE");}
         }
         /// <summary>
         /// A non-nullable DateTime: a row that never had a date assigned holds DateTime.MinValue
         /// rather than null.
         /// </summary>
-        private DateTime _Date;
-        public DateTime Date
+        private DateTime _RQ;
+        public DateTime RQ
         {
-            get{return _Date;}
-            set{_Date=value;RaisePropertyChanged("Date");}
+            get{return _RQ;}
+            set{_RQ=value;RaisePropertyChanged("RQ");}
         }
-        private string _ItemContent;
-        public string ItemContent
+        private string _XMNR;
+        public string XMNR
         {
-            get{return _ItemContent;}
-            set{_ItemContent=value;RaisePropertyChanged("ItemContent");}
+            get{return _XMNR;}
+            set{_XMNR=value;RaisePropertyChanged("XMNR");}
         }
     }
 }

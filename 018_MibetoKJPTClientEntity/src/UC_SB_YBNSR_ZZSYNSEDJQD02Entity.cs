@@ -7,76 +7,76 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_YBNSR_ZZSYNSEDJQD02Entity:BaseEntity
     {
-        private string _Summary;
-        public string Summary
+        private string _ZJ;
+        public string ZJ
         {
-            get{return _Summary;}
-            set{_Summary=value;RaisePropertyChanged("Summary");}
+            get{return _ZJ;}
+            set{_ZJ=value;RaisePropertyChanged("ZJ");}
         }
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get{return _ReportItemCode;}
-            set{_ReportItemCode=value;RaisePropertyChanged("ReportItemCode");}
+            get{return _BBXMBM;}
+            set{_BBXMBM=value;RaisePropertyChanged("BBXMBM");}
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get{return _ReportItemName;}
-            set{_ReportItemName=value;RaisePropertyChanged("ReportItemName");}
+            get{return _BBXMMC;}
+            set{_BBXMMC=value;RaisePropertyChanged("BBXMMC");}
         }
         /// <summary>
         /// Declared, undeclared and previous amounts are stored separately; nothing here recomputes
-        /// Subtotal from them.
+        /// XJ from them.
         /// </summary>
-        private string _CurrentDeclaredDeductionAmount;
-        public string CurrentDeclaredDeductionAmount
+        private string _BQSBDJSE;
+        public string BQSBDJSE
         {
-            get{return _CurrentDeclaredDeductionAmount;}
-            set{_CurrentDeclaredDeductionAmount=value;RaisePropertyChanged("CurrentDeclaredDeductionAmount");}
+            get{return _BQSBDJSE;}
+            set{_BQSBDJSE=value;RaisePropertyChanged("BQSBDJSE");}
         }
-        private string _CurrentUndeclaredAmount;
-        public string CurrentUndeclaredAmount
+        private string _BQWDJSE;
+        public string BQWDJSE
         {
-            get{return _CurrentUndeclaredAmount;}
-            set{_CurrentUndeclaredAmount=value;RaisePropertyChanged("CurrentUndeclaredAmount");}
+            get{return _BQWDJSE;}
+            set{_BQWDJSE=value;RaisePropertyChanged("BQWDJSE");}
         }
-        private string _CurrentDeductibleTax;
-        public string CurrentDeductibleTax
+        private string _BQYDJSE;
+        public string BQYDJSE
         {
-            get{return _CurrentDeductibleTax;}
-            set{_CurrentDeductibleTax=value;RaisePropertyChanged("CurrentDeductibleTax");}
+            get{return _BQYDJSE;}
+            set{_BQYDJSE=value;RaisePropertyChanged("BQYDJSE");}
         }
-        private string _OperationSiteCode;
-        public string OperationSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get{return _OperationSiteCode;}
-            set{_OperationSiteCode=value;RaisePropertyChanged("OperationSiteCode");}
+            get{return _CZWDBH;}
+            set{_CZWDBH=value;RaisePropertyChanged("CZWDBH");}
         }
         /// <summary>
         /// Nullable, so an unset position stays distinct from index zero.
         /// </summary>
-        private int? _OperationSiteIndex;
-        public int? OperationSiteIndex
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get{return _OperationSiteIndex;}
-            set{_OperationSiteIndex=value;RaisePropertyChanged("OperationSiteIndex");}
+            get{return _CZWDXH;}
+            set{_CZWDXH=value;RaisePropertyChanged("CZWDXH");}
         }
-        private string _PreviousUndeclaredAmount;
-        public string PreviousUndeclaredAmount
+        private string _SQWDJSE;
+        public string SQWDJSE
         {
-            get{return _PreviousUndeclaredAmount;}
-            set{_PreviousUndeclaredAmount=value;RaisePropertyChanged("PreviousUndeclaredAmount");}
+            get{return _SQWDJSE;}
+            set{_SQWDJSE=value;RaisePropertyChanged("SQWDJSE");}
         }
         /// <summary>
         /// Written as given; callers must keep it consistent with the amount columns, parsing them
         /// first because all are strings.
         /// </summary>
-        private string _Subtotal;
-        public string Subtotal
+        private string _XJ;
+        public string XJ
         {
-            get{return _Subtotal;}
-            set{_Subtotal=value;RaisePropertyChanged("Subtotal");}
+            get{return _XJ;}
+            set{_XJ=value;RaisePropertyChanged("XJ");}
         }
     }
 }

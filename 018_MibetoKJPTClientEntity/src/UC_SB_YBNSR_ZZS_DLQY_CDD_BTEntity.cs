@@ -7,101 +7,101 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_YBNSR_ZZS_DLQY_CDD_BTEntity:BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get{return _ReportItemCode;}
-            set{_ReportItemCode=value;RaisePropertyChanged("ReportItemCode");}
+            get{return _BBXMBM;}
+            set{_BBXMBM=value;RaisePropertyChanged("BBXMBM");}
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get{return _ReportItemName;}
-            set{_ReportItemName=value;RaisePropertyChanged("ReportItemName");}
+            get{return _BBXMMC;}
+            set{_BBXMMC=value;RaisePropertyChanged("BBXMMC");}
         }
-        private string _OperationSiteCode;
-        public string OperationSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get{return _OperationSiteCode;}
-            set{_OperationSiteCode=value;RaisePropertyChanged("OperationSiteCode");}
+            get{return _CZWDBH;}
+            set{_CZWDBH=value;RaisePropertyChanged("CZWDBH");}
         }
         /// <summary>
         /// Nullable, so an unset position is distinct from index zero.
         /// </summary>
-        private int? _OperationSiteIndex;
-        public int? OperationSiteIndex
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get{return _OperationSiteIndex;}
-            set{_OperationSiteIndex=value;RaisePropertyChanged("OperationSiteIndex");}
+            get{return _CZWDXH;}
+            set{_CZWDXH=value;RaisePropertyChanged("CZWDXH");}
         }
         /// <summary>
         /// Held as text so leading zeros and separators survive; no format is checked.
         /// </summary>
-        private string _PhoneNumber;
-        public string PhoneNumber
+        private string _DHHM;
+        public string DHHM
         {
-            get{return _PhoneNumber;}
-            set{_PhoneNumber=value;RaisePropertyChanged("PhoneNumber");}
+            get{return _DHHM;}
+            set{_DHHM=value;RaisePropertyChanged("DHHM");}
         }
-        private string _LegalRepresentative;
-        public string LegalRepresentative
+        private string _FDDBR;
+        public string FDDBR
         {
-            get{return _LegalRepresentative;}
-            set{_LegalRepresentative=value;RaisePropertyChanged("LegalRepresentative");}
+            get{return _FDDBR;}
+            set{_FDDBR=value;RaisePropertyChanged("FDDBR");}
         }
-        private string _BankName;
-        public string BankName
+        private string _KFYH;
+        public string KFYH
         {
-            get{return _BankName;}
-            set{_BankName=value;RaisePropertyChanged("BankName");}
+            get{return _KFYH;}
+            set{_KFYH=value;RaisePropertyChanged("KFYH");}
         }
         /// <summary>
         /// Text, so leading zeros are preserved and no length or format check happens here.
         /// </summary>
-        private string _TaxpayerRegistrationNo;
-        public string TaxpayerRegistrationNo
+        private string _NSRDJH;
+        public string NSRDJH
         {
-            get{return _TaxpayerRegistrationNo;}
-            set{_TaxpayerRegistrationNo=value;RaisePropertyChanged("TaxpayerRegistrationNo");}
+            get{return _NSRDJH;}
+            set{_NSRDJH=value;RaisePropertyChanged("NSRDJH");}
         }
-        private string _TaxpayerName;
-        public string TaxpayerName
+        private string _NSTMC;
+        public string NSTMC
         {
-            get{return _TaxpayerName;}
-            set{_TaxpayerName=value;RaisePropertyChanged("TaxpayerName");}
+            get{return _NSTMC;}
+            set{_NSTMC=value;RaisePropertyChanged("NSTMC");}
         }
-        private string _EnterpriseType;
-        public string EnterpriseType
+        private string _QYLX;
+        public string QYLX
         {
-            get{return _EnterpriseType;}
-            set{_EnterpriseType=value;RaisePropertyChanged("EnterpriseType");}
+            get{return _QYLX;}
+            set{_QYLX=value;RaisePropertyChanged("QYLX");}
         }
-        private string _BelongingGroup;
-        public string BelongingGroup
+        private string _SSDLJT;
+        public string SSDLJT
         {
-            get{return _BelongingGroup;}
-            set{_BelongingGroup=value;RaisePropertyChanged("BelongingGroup");}
+            get{return _SSDLJT;}
+            set{_SSDLJT=value;RaisePropertyChanged("SSDLJT");}
         }
         /// <summary>
         /// A string rather than a number, so long digit runs are neither truncated nor rounded.
         /// </summary>
-        private string _BankAccount;
-        public string BankAccount
+        private string _YHZH;
+        public string YHZH
         {
-            get{return _BankAccount;}
-            set{_BankAccount=value;RaisePropertyChanged("BankAccount");}
+            get{return _YHZH;}
+            set{_YHZH=value;RaisePropertyChanged("YHZH");}
         }
-        private string _BusinessAddress;
-        public string BusinessAddress
+        private string _YYDZ;
+        public string YYDZ
         {
-            get{return _BusinessAddress;}
-            set{_BusinessAddress=value;RaisePropertyChanged("BusinessAddress");}
+            get{return _YYDZ;}
+            set{_YYDZ=value;RaisePropertyChanged("YYDZ");}
         }
-        private string _Summary;
-        public string Summary
+        private string _ZJ;
+        public string ZJ
         {
-            get{return _Summary;}
-            set{_Summary=value;RaisePropertyChanged("Summary");}
+            get{return _ZJ;}
+            set{_ZJ=value;RaisePropertyChanged("ZJ");}
         }
     }
 }

@@ -7,81 +7,81 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_YBNSR_ZZS_DLQY_CDD_MX1Entity:BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get{return _ReportItemCode;}
-            set{_ReportItemCode=value;RaisePropertyChanged("ReportItemCode");}
+            get{return _BBXMBM;}
+            set{_BBXMBM=value;RaisePropertyChanged("BBXMBM");}
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get{return _ReportItemName;}
-            set{_ReportItemName=value;RaisePropertyChanged("ReportItemName");}
+            get{return _BBXMMC;}
+            set{_BBXMMC=value;RaisePropertyChanged("BBXMMC");}
         }
         /// <summary>
         /// Limit, price, volume and amounts are all strings; any product such as price times volume
         /// must be computed after parsing.
         /// </summary>
-        private string _StandardFeeLimit;
-        public string StandardFeeLimit
+        private string _BZSDJWFY;
+        public string BZSDJWFY
         {
-            get{return _StandardFeeLimit;}
-            set{_StandardFeeLimit=value;RaisePropertyChanged("StandardFeeLimit");}
+            get{return _BZSDJWFY;}
+            set{_BZSDJWFY=value;RaisePropertyChanged("BZSDJWFY");}
         }
-        private string _OperationSiteCode;
-        public string OperationSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get{return _OperationSiteCode;}
-            set{_OperationSiteCode=value;RaisePropertyChanged("OperationSiteCode");}
+            get{return _CZWDBH;}
+            set{_CZWDBH=value;RaisePropertyChanged("CZWDBH");}
         }
         /// <summary>
         /// Nullable so a row with no position is not taken as index zero.
         /// </summary>
-        private int? _OperationSiteIndex;
-        public int? OperationSiteIndex
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get{return _OperationSiteIndex;}
-            set{_OperationSiteIndex=value;RaisePropertyChanged("OperationSiteIndex");}
+            get{return _CZWDXH;}
+            set{_CZWDXH=value;RaisePropertyChanged("CZWDXH");}
         }
-        private string _SecondLevelFeeCategory;
-        public string SecondLevelFeeCategory
+        private string _DESLFYZL;
+        public string DESLFYZL
         {
-            get{return _SecondLevelFeeCategory;}
-            set{_SecondLevelFeeCategory=value;RaisePropertyChanged("SecondLevelFeeCategory");}
+            get{return _DESLFYZL;}
+            set{_DESLFYZL=value;RaisePropertyChanged("DESLFYZL");}
         }
-        private string _UnitPrice;
-        public string UnitPrice
+        private string _DJ;
+        public string DJ
         {
-            get{return _UnitPrice;}
-            set{_UnitPrice=value;RaisePropertyChanged("UnitPrice");}
+            get{return _DJ;}
+            set{_DJ=value;RaisePropertyChanged("DJ");}
         }
-        private string _TaxableIncome;
-        public string TaxableIncome
+        private string _SDSR;
+        public string SDSR
         {
-            get{return _TaxableIncome;}
-            set{_TaxableIncome=value;RaisePropertyChanged("TaxableIncome");}
+            get{return _SDSR;}
+            set{_SDSR=value;RaisePropertyChanged("SDSR");}
         }
-        private string _SalesVolume;
-        public string SalesVolume
+        private string _XSDL;
+        public string XSDL
         {
-            get{return _SalesVolume;}
-            set{_SalesVolume=value;RaisePropertyChanged("SalesVolume");}
+            get{return _XSDL;}
+            set{_XSDL=value;RaisePropertyChanged("XSDL");}
         }
         /// <summary>
-        /// Stored as given; nothing here checks it against StandardFeeLimit.
+        /// Stored as given; nothing here checks it against BZSDJWFY.
         /// </summary>
-        private string _ActualFeeAmount;
-        public string ActualFeeAmount
+        private string _YSJWFY;
+        public string YSJWFY
         {
-            get{return _ActualFeeAmount;}
-            set{_ActualFeeAmount=value;RaisePropertyChanged("ActualFeeAmount");}
+            get{return _YSJWFY;}
+            set{_YSJWFY=value;RaisePropertyChanged("YSJWFY");}
         }
-        private string _Summary;
-        public string Summary
+        private string _ZJ;
+        public string ZJ
         {
-            get{return _Summary;}
-            set{_Summary=value;RaisePropertyChanged("Summary");}
+            get{return _ZJ;}
+            set{_ZJ=value;RaisePropertyChanged("ZJ");}
         }
     }
 }

@@ -7,75 +7,75 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class UC_SB_YBNSR_ZZS_DLQY_CDD_MX2Entity:BaseEntity
     {
-        private string _ReportItemCode;
-        public string ReportItemCode
+        private string _BBXMBM;
+        public string BBXMBM
         {
-            get{return _ReportItemCode;}
-            set{_ReportItemCode=value;RaisePropertyChanged("ReportItemCode");}
+            get{return _BBXMBM;}
+            set{_BBXMBM=value;RaisePropertyChanged("BBXMBM");}
         }
-        private string _ReportItemName;
-        public string ReportItemName
+        private string _BBXMMC;
+        public string BBXMMC
         {
-            get{return _ReportItemName;}
-            set{_ReportItemName=value;RaisePropertyChanged("ReportItemName");}
+            get{return _BBXMMC;}
+            set{_BBXMMC=value;RaisePropertyChanged("BBXMMC");}
         }
         /// <summary>
         /// Period input and actual deduction are independent strings; this class never derives one
         /// from the other.
         /// </summary>
-        private string _CurrentPeriodInput;
-        public string CurrentPeriodInput
+        private string _BQFSJX;
+        public string BQFSJX
         {
-            get{return _CurrentPeriodInput;}
-            set{_CurrentPeriodInput=value;RaisePropertyChanged("CurrentPeriodInput");}
+            get{return _BQFSJX;}
+            set{_BQFSJX=value;RaisePropertyChanged("BQFSJX");}
         }
-        private string _CurrentActualInputDeduction;
-        public string CurrentActualInputDeduction
+        private string _BQSJDKJX;
+        public string BQSJDKJX
         {
-            get{return _CurrentActualInputDeduction;}
-            set{_CurrentActualInputDeduction=value;RaisePropertyChanged("CurrentActualInputDeduction");}
+            get{return _BQSJDKJX;}
+            set{_BQSJDKJX=value;RaisePropertyChanged("BQSJDKJX");}
         }
-        private string _OperationSiteCode;
-        public string OperationSiteCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get{return _OperationSiteCode;}
-            set{_OperationSiteCode=value;RaisePropertyChanged("OperationSiteCode");}
+            get{return _CZWDBH;}
+            set{_CZWDBH=value;RaisePropertyChanged("CZWDBH");}
         }
         /// <summary>
         /// Nullable, so an unset position differs from index zero.
         /// </summary>
-        private int? _OperationSiteIndex;
-        public int? OperationSiteIndex
+        private int? _CZWDXH;
+        public int? CZWDXH
         {
-            get{return _OperationSiteIndex;}
-            set{_OperationSiteIndex=value;RaisePropertyChanged("OperationSiteIndex");}
+            get{return _CZWDXH;}
+            set{_CZWDXH=value;RaisePropertyChanged("CZWDXH");}
         }
-        private string _SurchargeBase;
-        public string SurchargeBase
+        private string _FZCSS;
+        public string FZCSS
         {
-            get{return _SurchargeBase;}
-            set{_SurchargeBase=value;RaisePropertyChanged("SurchargeBase");}
+            get{return _FZCSS;}
+            set{_FZCSS=value;RaisePropertyChanged("FZCSS");}
         }
-        private string _ServiceGoods;
-        public string ServiceGoods
+        private string _MSHWY;
+        public string MSHWY
         {
-            get{return _ServiceGoods;}
-            set{_ServiceGoods=value;RaisePropertyChanged("ServiceGoods");}
+            get{return _MSHWY;}
+            set{_MSHWY=value;RaisePropertyChanged("MSHWY");}
         }
-        private string _Summary;
-        public string Summary
+        private string _ZJ;
+        public string ZJ
         {
-            get{return _Summary;}
-            set{_Summary=value;RaisePropertyChanged("Summary");}
+            get{return _ZJ;}
+            set{_ZJ=value;RaisePropertyChanged("ZJ");}
         }
         /// <summary>
         /// Text like the other amounts; parse before any arithmetic.
         /// </summary>
-        private string _Transfer;
-        public string Transfer
+        private string _ZR;
+        public string ZR
         {
-            get{return _Transfer;}
-            set{_Transfer=value;RaisePropertyChanged("Transfer");}
+            get{return _ZR;}
+            set{_ZR=value;RaisePropertyChanged("ZR");}
         }
     }
 }

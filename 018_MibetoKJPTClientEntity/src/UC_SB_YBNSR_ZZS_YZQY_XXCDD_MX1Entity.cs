@@ -11,13 +11,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Free text. Null and empty values are kept as given.
         /// </summary>
-        private string _Remark;
+        private string _BZ;
         private string _CBSE;
         /// <summary>
-        /// The amounts are strings. No numeric format is enforced here, and TaxPayableAmount is not
-        /// derived from SalesAmount or any other field.
+        /// The amounts are strings. No numeric format is enforced here, and YJSE is not
+        /// derived from XSE or any other field.
         /// </summary>
-        private string _CostSalesAmount;
+        private string _CBXSE;
         private string _CZWDBH;
         /// <summary>
         /// A nullable integer. It is null until set and cannot hold a non-numeric value, unlike the
@@ -25,15 +25,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private int? _CZWDXH;
         private string _SYSL;
-        private string _SalesAmount;
-        private string _PreviouslyDeducted;
-        private string _TaxPayableAmount;
+        private string _XSE;
+        private string _YDK;
+        private string _YJSE;
         /// <summary>
         /// Quantity is stored as text, so fractional or empty input is not rejected by this class.
         /// </summary>
-        private string _ProductQuantity;
+        private string _YZL;
         private string _ZJ;
-        private string _TaxCollectionItem;
+        private string _ZSXM;
 
         public string BBXMBM
         {
@@ -63,16 +63,16 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string Remark
+        public string BZ
         {
             get
             {
-                return this._Remark;
+                return this._BZ;
             }
             set
             {
-                this._Remark = value;
-                base.RaisePropertyChanged("Remark");
+                this._BZ = value;
+                base.RaisePropertyChanged("BZ");
             }
         }
 
@@ -89,16 +89,16 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string CostSalesAmount
+        public string CBXSE
         {
             get
             {
-                return this._CostSalesAmount;
+                return this._CBXSE;
             }
             set
             {
-                this._CostSalesAmount = value;
-                base.RaisePropertyChanged("CostSalesAmount");
+                this._CBXSE = value;
+                base.RaisePropertyChanged("CBXSE");
             }
         }
 
@@ -141,55 +141,55 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string SalesAmount
+        public string XSE
         {
             get
             {
-                return this._SalesAmount;
+                return this._XSE;
             }
             set
             {
-                this._SalesAmount = value;
-                base.RaisePropertyChanged("SalesAmount");
+                this._XSE = value;
+                base.RaisePropertyChanged("XSE");
             }
         }
 
-        public string PreviouslyDeducted
+        public string YDK
         {
             get
             {
-                return this._PreviouslyDeducted;
+                return this._YDK;
             }
             set
             {
-                this._PreviouslyDeducted = value;
-                base.RaisePropertyChanged("PreviouslyDeducted");
+                this._YDK = value;
+                base.RaisePropertyChanged("YDK");
             }
         }
 
-        public string TaxPayableAmount
+        public string YJSE
         {
             get
             {
-                return this._TaxPayableAmount;
+                return this._YJSE;
             }
             set
             {
-                this._TaxPayableAmount = value;
-                base.RaisePropertyChanged("TaxPayableAmount");
+                this._YJSE = value;
+                base.RaisePropertyChanged("YJSE");
             }
         }
 
-        public string ProductQuantity
+        public string YZL
         {
             get
             {
-                return this._ProductQuantity;
+                return this._YZL;
             }
             set
             {
-                this._ProductQuantity = value;
-                base.RaisePropertyChanged("ProductQuantity");
+                this._YZL = value;
+                base.RaisePropertyChanged("YZL");
             }
         }
 
@@ -206,16 +206,16 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string TaxCollectionItem
+        public string ZSXM
         {
             get
             {
-                return this._TaxCollectionItem;
+                return this._ZSXM;
             }
             set
             {
-                this._TaxCollectionItem = value;
-                base.RaisePropertyChanged("TaxCollectionItem");
+                this._ZSXM = value;
+                base.RaisePropertyChanged("ZSXM");
             }
         }
     }

@@ -8,22 +8,22 @@ namespace Mibeto.KJPT.ClientEntity
     {
         private string _BBXMBM;
         private string _BBXMMC;
-        private string _Remark;
+        private string _BZ;
         private string _CZWDBH;
         /// <summary>
         /// Null until set. It is the only non-string member.
         /// </summary>
         private int? _CZWDXH;
         /// <summary>
-        /// Amount and JXSE are independent strings. Neither is computed from the other here.
+        /// JE and JXSE are independent strings. Neither is computed from the other here.
         /// </summary>
-        private string _Amount;
+        private string _JE;
         private string _JXSE;
-        private string _VoucherType;
+        private string _PZZL;
         /// <summary>
         /// The period is kept as text. Its date format is neither parsed nor checked by this class.
         /// </summary>
-        private string _CertificationPeriod;
+        private string _RZYF;
         private string _ZJ;
 
         public string BBXMBM
@@ -53,16 +53,16 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string Remark
+        public string BZ
         {
             get
             {
-                return this._Remark;
+                return this._BZ;
             }
             set
             {
-                this._Remark = value;
-                base.RaisePropertyChanged("Remark");
+                this._BZ = value;
+                base.RaisePropertyChanged("BZ");
             }
         }
 
@@ -92,16 +92,16 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string Amount
+        public string JE
         {
             get
             {
-                return this._Amount;
+                return this._JE;
             }
             set
             {
-                this._Amount = value;
-                base.RaisePropertyChanged("Amount");
+                this._JE = value;
+                base.RaisePropertyChanged("JE");
             }
         }
 
@@ -118,29 +118,29 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string VoucherType
+        public string PZZL
         {
             get
             {
-                return this._VoucherType;
+                return this._PZZL;
             }
             set
             {
-                this._VoucherType = value;
-                base.RaisePropertyChanged("VoucherType");
+                this._PZZL = value;
+                base.RaisePropertyChanged("PZZL");
             }
         }
 
-        public string CertificationPeriod
+        public string RZYF
         {
             get
             {
-                return this._CertificationPeriod;
+                return this._RZYF;
             }
             set
             {
-                this._CertificationPeriod = value;
-                base.RaisePropertyChanged("CertificationPeriod");
+                this._RZYF = value;
+                base.RaisePropertyChanged("RZYF");
             }
         }
 

@@ -289,14 +289,14 @@ namespace Mibeto.KJPT.ClientEntity
         /// property a row is stored in tells the two sets apart. The element type alone does not
         /// show which one a row belongs to.
         /// </summary>
-        public List<RdProjectAccountingAdjustmentEntity> listUC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB { get; set; }
+        public List<UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity> listUC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB { get; set; }
 
         /// <summary>
-        /// This is the second list of RdProjectAccountingAdjustmentEntity rows. Keep it separate
+        /// This is the second list of UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity rows. Keep it separate
         /// from the first list. Merging them would lose the split, because the rows carry nothing
         /// in this class to mark their group.
         /// </summary>
-        public List<RdProjectAccountingAdjustmentEntity> listUC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB2 { get; set; }
+        public List<UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity> listUC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB2 { get; set; }
 
         /// <summary>
         ///A107040_1 汇总纳税企业财政审核奖励

@@ -14,12 +14,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 表UC_SB_GDZCJSZJYJQKTJB_BT的实体
         /// </summary>
-        public FixedAssetsReportSupplementEntity FixedAssetsReportSupplement { get; set; }
+        public UC_SB_GDZCJSZJYJQKTJB_BTEntity FixedAssetsReportSupplement { get; set; }
 
         /// <summary>
         /// 表UC_SB_GDZCJSZJYJQKTJB的实体
         /// </summary>
-        public List<FixedAssetsReportItemEntity> FixedAssetsReportItems { get; set; }
+        public List<UC_SB_GDZCJSZJYJQKTJBEntity> FixedAssetsReportItems { get; set; }
 
     }
 }

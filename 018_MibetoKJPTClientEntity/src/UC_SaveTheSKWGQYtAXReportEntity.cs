@@ -11,7 +11,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 存一个RelatedEnterpriseTransactionEntity类型的集合
         /// </summary>
-        public List<RelatedEnterpriseTransactionEntity> RelatedEnterpriseTransactionList { get; set; }
+        public List<UC_SB_CYSKWGQYDZGJMGDCGXXEntity> listUC_SB_CYSKWGQYDZGJMGDCGXX { get; set; }
 
         /// <summary>
         /// 存一个UC_SB_SKWGLRFP类型的集合

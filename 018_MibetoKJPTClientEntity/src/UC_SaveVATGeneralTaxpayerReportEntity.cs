@@ -26,12 +26,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// Stock change rows for products; nothing in this class creates the list, so it stays null
         /// until a caller assigns it, and each consumer has to allow for that.
         /// </summary>
-        public List<ProductStockChangeDetailEntity> ProductStockChangeList { get; set; }
+        public List<UC_SB_YBNSR_ZZSCPYGXCQKMXBEntity> listUC_SB_YBNSR_ZZSCPYGXCQKMXB { get; set; }
 
         /// <summary>
         /// 海关缴款书抵扣清单
         /// </summary>
-        public List<ForeignGoodsDeductionEntity> ForeignGoodsDeductionList { get; set; }
+        public List<UC_SB_YBNSR_ZZSHGWSPZDKQDEntity> listUC_SB_YBNSR_ZZSHGWSPZDKQD { get; set; }
 
         /// <summary>
         /// 一般纳税人增值税纳税申报表-List
@@ -62,12 +62,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 一般纳税人增值税固定资产List
         /// </summary>
-        public List<UC_SB_YBNSR_ZZSSBGDZCEntity> FixedAssetList { get; set; }
+        public List<UC_SB_YBNSR_ZZSSBGDZCEntity> listUC_SB_YBNSR_ZZSSBGDZC { get; set; }
 
         /// <summary>
         /// 一般纳税人增值税纳税申报ZBList
         /// </summary>
-        public List<UC_SB_YBNSR_ZZSSBZBEntity> MainFormList { get; set; }
+        public List<UC_SB_YBNSR_ZZSSBZBEntity> listUC_SB_YBNSR_ZZSSBZB { get; set; }
 
         /// <summary>
         /// The two ZZSYNSEDJQD lists are separate element types and are not merged here, so each
@@ -81,37 +81,37 @@ namespace Mibeto.KJPT.ClientEntity
         /// Invoice deduction rows sit in a list apart from the customs payment list above, so they
         /// are kept and handed over separately.
         /// </summary>
-        public List<GeneralVatInvoiceDeductionEntity> InvoiceDeductionList { get; set; }
+        public List<UC_SB_YBNSR_ZZSYSFPDKQDEntity> listUC_SB_YBNSR_ZZSYSFPDKQD { get; set; }
 
         /// <summary>
         /// Partial product summary rows; the element type carries SalesAmount and SalesQuantity as
         /// strings, and nothing here parses or totals them.
         /// </summary>
-        public List<UC_SB_YBNSR_BFCPXSTJBEntity> PartialProductSummaryList { get; set; }
+        public List<UC_SB_YBNSR_BFCPXSTJBEntity> listUC_SB_YBNSR_BFCPXSTJB { get; set; }
 
         /// <summary>
         /// The three relief detail lists have distinct element types and are not linked, so a row
         /// in one list does not appear in the others.
         /// </summary>
-        public List<ReliefDetailOneEntity> TaxExemptionOneList { get; set; }
+        public List<UC_SB_YBNSR_ZZSJMSSBMXB_MX1Entity> listUC_SB_YBNSR_ZZSJMSSBMXB_MX1 { get; set; }
 
-        public List<ReliefDetailTwoEntity> TaxExemptionTwoList { get; set; }
+        public List<UC_SB_YBNSR_ZZSJMSSBMXB_MX2Entity> listUC_SB_YBNSR_ZZSJMSSBMXB_MX2 { get; set; }
 
-        public List<ReliefDetailThreeEntity> TaxExemptionThreeList { get; set; }
+        public List<UC_SB_YBNSR_ZZSJMSSBMXB_MX3Entity> listUC_SB_YBNSR_ZZSJMSSBMXB_MX3 { get; set; }
 
         /// <summary>
         /// Subsidiary lists one and two differ in shape: one carries sales and payable tax, the
         /// other carries voucher types and input tax.
         /// </summary>
-        public List<SubsidiaryOneEntity> SubsidiaryOneList { get; set; }
+        public List<UC_SB_YBNSR_ZZSDXQYFZJG_MX1Entity> listUC_SB_YBNSR_ZZSDXQYFZJG_MX1 { get; set; }
 
-        public List<SubsidiaryTwoEntity> SubsidiaryTwoList { get; set; }
+        public List<UC_SB_YBNSR_ZZSDXQYFZJG_MX2Entity> listUC_SB_YBNSR_ZZSDXQYFZJG_MX2 { get; set; }
 
         /// <summary>
         /// Each row of this list describes one taxpayer within a hybrid group and is keyed by
         /// TaxpayerId and TaxpayerName.
         /// </summary>
-        public List<HybridBranchEntity> HybridBranchList { get; set; }
+        public List<UC_SB_YBNSR_ZZSHZNSQY_FZJGXXEntity> listUC_SB_YBNSR_ZZSHZNSQY_FZJGXX { get; set; }
 
         public List<UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity> listUC_SB_YBNSR_ZZS_HZNS_ZJGXX { get; set; }
 
@@ -123,20 +123,20 @@ namespace Mibeto.KJPT.ClientEntity
 
         public List<UC_SB_YBNSR_ZZSSBFB5Entity> listUC_SB_YBNSR_ZZSSBFB5 { get; set; }
 
-        public List<InputTaxDeductionDetailEntity> DeductionSalesDetailList { get; set; }
+        public List<UC_SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity> listUC_SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity { get; set; }
 
         /// <summary>
         /// The property is named after one table code but holds
-        /// GeneralVatCumulativeDeclarationEntity rows, so search by the type when looking for its
+        /// UC_SB_YBNSR_ZZSSBTLJSJJNSSBBEntity rows, so search by the type when looking for its
         /// users.
         /// </summary>
-        public List<GeneralVatCumulativeDeclarationEntity> listUC_SB_YBNSR_ZZSSBTLJSJJNSSBBEntity { get; set; }
+        public List<UC_SB_YBNSR_ZZSSBTLJSJJNSSBBEntity> listUC_SB_YBNSR_ZZSSBTLJSJJNSSBBEntity { get; set; }
 
         /// <summary>
-        /// This list holds VatWithholdingDetailEntity rows even though its name points to a
+        /// This list holds UC_SB_YBNSR_ZZS_YGZSFFXCSMXBEntity rows even though its name points to a
         /// different table.
         /// </summary>
-        public List<VatWithholdingDetailEntity> listUC_SB_YBNSR_ZZSCPYGXCQKMXBEntity { get; set; }
+        public List<UC_SB_YBNSR_ZZS_YGZSFFXCSMXBEntity> listUC_SB_YBNSR_ZZSCPYGXCQKMXBEntity { get; set; }
 
         /// <summary>
         /// The MX1, MX2 and MX3 lists of each sector are parallel detail tables, and the container

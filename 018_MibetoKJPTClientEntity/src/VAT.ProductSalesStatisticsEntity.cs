@@ -77,31 +77,31 @@ namespace Mibeto.KJPT.ClientEntity
 		/// <summary>
 		/// Quantity and amount are both text; no unit or precision rule is enforced by this class.
 		/// </summary>
-		private string _XSSL; // SalesVolume: 销售数量
+		private string _XSSL; // XSSL: 销售数量
 		/// <summary>
-        /// SalesVolume: 销售数量
+        /// XSSL: 销售数量
 		/// </summary>
-        public string SalesVolume
+        public string XSSL
         {
             get { return _XSSL; }
             set
             {
                 _XSSL = value;
-                RaisePropertyChanged("SalesVolume");
+                RaisePropertyChanged("XSSL");
             }
         }
 
-		private string _XSE; // SalesAmount: 销售额
+		private string _XSE; // XSE: 销售额
 		/// <summary>
-        /// SalesAmount: 销售额
+        /// XSE: 销售额
 		/// </summary>
-        public string SalesAmount
+        public string XSE
         {
             get { return _XSE; }
             set
             {
                 _XSE = value;
-                RaisePropertyChanged("SalesAmount");
+                RaisePropertyChanged("XSE");
             }
         }
 

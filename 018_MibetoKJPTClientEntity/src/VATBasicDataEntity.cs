@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Mibeto.KJPT.Common;
 using Microsoft.Practices.Prism.ViewModel;
 
 namespace Mibeto.KJPT.ClientEntity

@@ -16,12 +16,12 @@ namespace Mibeto.KJPT.ClientEntity
         {
             // The four consigned-amount fields start with the literal "— —", a display placeholder
             // and not a number; code that parses amounts must skip this value.
-            this.OpeningStockConsignedAmount = "— —";
-            this.CurrentInboundConsignedAmount = "— —";
-            this.CurrentOutboundNonTaxableConsignedAmount = "— —";
+            this.CQKCDCJE = "— —";
+            this.BQRKDCJE = "— —";
+            this.BQCKFYSBFDCJE = "— —";
             // These setters raise PropertyChanged while the object is still being constructed;
             // nothing can be subscribed yet, so those events reach no one.
-            this.ClosingStockConsignedAmount = "— —";
+            this.QMKCDCJE = "— —";
             //汽油
             ProductTypeList = new Dictionary<string, string>();
             // Each value has the form "code|name" and begins with its own key, e.g. "A21" maps to
@@ -127,121 +127,121 @@ namespace Mibeto.KJPT.ClientEntity
 		/// Quantities and amounts are text, so the "— —" placeholders and empty values can sit
 		/// alongside numbers; totals must be parsed by the caller.
 		/// </summary>
-		private string _CQKCZGSL; // OpeningStockDirectQuantity: 期初库存直供数量
+		private string _CQKCZGSL; // CQKCZGSL: 期初库存直供数量
 		/// <summary>
-        /// OpeningStockDirectQuantity: 期初库存直供数量
+        /// CQKCZGSL: 期初库存直供数量
 		/// </summary>
-        public string OpeningStockDirectQuantity
+        public string CQKCZGSL
         {
             get { return _CQKCZGSL; }
             set
             {
                 _CQKCZGSL = value;
-                RaisePropertyChanged("OpeningStockDirectQuantity");
+                RaisePropertyChanged("CQKCZGSL");
             }
         }
 
-		private string _CQKCDCSL; // OpeningStockConsignedQuantity: 期初库存代储数量
+		private string _CQKCDCSL; // CQKCDCSL: 期初库存代储数量
 		/// <summary>
-        /// OpeningStockConsignedQuantity: 期初库存代储数量
+        /// CQKCDCSL: 期初库存代储数量
 		/// </summary>
-        public string OpeningStockConsignedQuantity
+        public string CQKCDCSL
         {
             get { return _CQKCDCSL; }
             set
             {
                 _CQKCDCSL = value;
-                RaisePropertyChanged("OpeningStockConsignedQuantity");
+                RaisePropertyChanged("CQKCDCSL");
             }
         }
 
-		private string _CQKCZGJE; // OpeningStockDirectAmount: 期初库存直供金额
+		private string _CQKCZGJE; // CQKCZGJE: 期初库存直供金额
 		/// <summary>
-        /// OpeningStockDirectAmount: 期初库存直供金额
+        /// CQKCZGJE: 期初库存直供金额
 		/// </summary>
-        public string OpeningStockDirectAmount
+        public string CQKCZGJE
         {
             get { return _CQKCZGJE; }
             set
             {
                 _CQKCZGJE = value;
-                RaisePropertyChanged("OpeningStockDirectAmount");
+                RaisePropertyChanged("CQKCZGJE");
             }
         }
 
 		/// <summary>
 		/// Defaults to "— —" from the constructor and stays that way until a value is assigned.
 		/// </summary>
-		private string _CQKCDCJE; // OpeningStockConsignedAmount: 期初库存代储金额
+		private string _CQKCDCJE; // CQKCDCJE: 期初库存代储金额
 		/// <summary>
-        /// OpeningStockConsignedAmount: 期初库存代储金额
+        /// CQKCDCJE: 期初库存代储金额
 		/// </summary>
-        public string OpeningStockConsignedAmount
+        public string CQKCDCJE
         {
             get { return _CQKCDCJE; }
             set
             {
                 _CQKCDCJE = value;
-                RaisePropertyChanged("OpeningStockConsignedAmount");
+                RaisePropertyChanged("CQKCDCJE");
             }
         }
 
-		private string _BQRKZGSL; // CurrentInboundDirectQuantity: 本期入库直供数量
+		private string _BQRKZGSL; // BQRKZGSL: 本期入库直供数量
 		/// <summary>
-        /// CurrentInboundDirectQuantity: 本期入库直供数量
+        /// BQRKZGSL: 本期入库直供数量
 		/// </summary>
-        public string CurrentInboundDirectQuantity
+        public string BQRKZGSL
         {
             get { return _BQRKZGSL; }
             set
             {
                 _BQRKZGSL = value;
-                RaisePropertyChanged("CurrentInboundDirectQuantity");
+                RaisePropertyChanged("BQRKZGSL");
             }
         }
 
-		private string _BQRKDCSL; // CurrentInboundConsignedQuantity: 本期入库代储数量
+		private string _BQRKDCSL; // BQRKDCSL: 本期入库代储数量
 		/// <summary>
-        /// CurrentInboundConsignedQuantity: 本期入库代储数量
+        /// BQRKDCSL: 本期入库代储数量
 		/// </summary>
-        public string CurrentInboundConsignedQuantity
+        public string BQRKDCSL
         {
             get { return _BQRKDCSL; }
             set
             {
                 _BQRKDCSL = value;
-                RaisePropertyChanged("CurrentInboundConsignedQuantity");
+                RaisePropertyChanged("BQRKDCSL");
             }
         }
 
-		private string _BQRKZGJE; // CurrentInboundDirectAmount: 本期入库直供金额
+		private string _BQRKZGJE; // BQRKZGJE: 本期入库直供金额
 		/// <summary>
-        /// CurrentInboundDirectAmount: 本期入库直供金额
+        /// BQRKZGJE: 本期入库直供金额
 		/// </summary>
-        public string CurrentInboundDirectAmount
+        public string BQRKZGJE
         {
             get { return _BQRKZGJE; }
             set
             {
                 _BQRKZGJE = value;
-                RaisePropertyChanged("CurrentInboundDirectAmount");
+                RaisePropertyChanged("BQRKZGJE");
             }
         }
 
 		/// <summary>
 		/// Defaults to "— —" from the constructor.
 		/// </summary>
-		private string _BQRKDCJE; // CurrentInboundConsignedAmount: 本期入库代储金额
+		private string _BQRKDCJE; // BQRKDCJE: 本期入库代储金额
 		/// <summary>
-        /// CurrentInboundConsignedAmount: 本期入库代储金额
+        /// BQRKDCJE: 本期入库代储金额
 		/// </summary>
-        public string CurrentInboundConsignedAmount
+        public string BQRKDCJE
         {
             get { return _BQRKDCJE; }
             set
             {
                 _BQRKDCJE = value;
-                RaisePropertyChanged("CurrentInboundConsignedAmount");
+                RaisePropertyChanged("BQRKDCJE");
             }
         }
 
@@ -249,132 +249,132 @@ namespace Mibeto.KJPT.ClientEntity
 		/// There is a single taxable outbound quantity, while the non-taxable outbound quantity is
 		/// split into direct and consigned parts below.
 		/// </summary>
-		private string _BQCKYSBFSL; // CurrentOutboundTaxableQuantity: 本期出库应税部分数量
+		private string _BQCKYSBFSL; // BQCKYSBFSL: 本期出库应税部分数量
 		/// <summary>
-        /// CurrentOutboundTaxableQuantity: 本期出库应税部分数量
+        /// BQCKYSBFSL: 本期出库应税部分数量
 		/// </summary>
-        public string CurrentOutboundTaxableQuantity
+        public string BQCKYSBFSL
         {
             get { return _BQCKYSBFSL; }
             set
             {
                 _BQCKYSBFSL = value;
-                RaisePropertyChanged("CurrentOutboundTaxableQuantity");
+                RaisePropertyChanged("BQCKYSBFSL");
             }
         }
 
-        private string _BQCKFYSBFZGSL; // CurrentOutboundNonTaxableDirectQuantity: 本期出库非应税部分直供数量
+        private string _BQCKFYSBFZGSL; // BQCKFYSBFZGSL: 本期出库非应税部分直供数量
         /// <summary>
-        /// CurrentOutboundNonTaxableDirectQuantity: 本期出库非应税部分直供数量
+        /// BQCKFYSBFZGSL: 本期出库非应税部分直供数量
 		/// </summary>
-        public string CurrentOutboundNonTaxableDirectQuantity
+        public string BQCKFYSBFZGSL
         {
             get { return _BQCKFYSBFZGSL; }
             set
             {
                 _BQCKFYSBFZGSL = value;
-                RaisePropertyChanged("CurrentOutboundNonTaxableDirectQuantity");
+                RaisePropertyChanged("BQCKFYSBFZGSL");
             }
         }
 
-		private string _BQCKFYSBFDCSL; // CurrentOutboundNonTaxableConsignedQuantity: 本期出库非应税部分代储数量
+		private string _BQCKFYSBFDCSL; // BQCKFYSBFDCSL: 本期出库非应税部分代储数量
 		/// <summary>
-        /// CurrentOutboundNonTaxableConsignedQuantity: 本期出库非应税部分代储数量
+        /// BQCKFYSBFDCSL: 本期出库非应税部分代储数量
 		/// </summary>
-        public string CurrentOutboundNonTaxableConsignedQuantity
+        public string BQCKFYSBFDCSL
         {
             get { return _BQCKFYSBFDCSL; }
             set
             {
                 _BQCKFYSBFDCSL = value;
-                RaisePropertyChanged("CurrentOutboundNonTaxableConsignedQuantity");
+                RaisePropertyChanged("BQCKFYSBFDCSL");
             }
         }
 
-		private string _BQCKYSBFLE; // CurrentOutboundTaxableAmount: 本期出库应税部分金额
+		private string _BQCKYSBFLE; // BQCKYSBFLE: 本期出库应税部分金额
 		/// <summary>
-        /// CurrentOutboundTaxableAmount: 本期出库应税部分金额
+        /// BQCKYSBFLE: 本期出库应税部分金额
 		/// </summary>
-        public string CurrentOutboundTaxableAmount
+        public string BQCKYSBFLE
         {
             get { return _BQCKYSBFLE; }
             set
             {
                 _BQCKYSBFLE = value;
-                RaisePropertyChanged("CurrentOutboundTaxableAmount");
+                RaisePropertyChanged("BQCKYSBFLE");
             }
         }
 
-		private string _BQCKFYSBFZGJE; // CurrentOutboundNonTaxableDirectAmount: 本期出库非应税部分直供金额
+		private string _BQCKFYSBFZGJE; // BQCKFYSBFZGJE: 本期出库非应税部分直供金额
 		/// <summary>
-        /// CurrentOutboundNonTaxableDirectAmount: 本期出库非应税部分直供金额
+        /// BQCKFYSBFZGJE: 本期出库非应税部分直供金额
 		/// </summary>
-        public string CurrentOutboundNonTaxableDirectAmount
+        public string BQCKFYSBFZGJE
         {
             get { return _BQCKFYSBFZGJE; }
             set
             {
                 _BQCKFYSBFZGJE = value;
-                RaisePropertyChanged("CurrentOutboundNonTaxableDirectAmount");
+                RaisePropertyChanged("BQCKFYSBFZGJE");
             }
         }
 
 		/// <summary>
 		/// Defaults to "— —" from the constructor.
 		/// </summary>
-		private string _BQCKFYSBFDCJE; // CurrentOutboundNonTaxableConsignedAmount: 本期出库非应税部分代储金额
+		private string _BQCKFYSBFDCJE; // BQCKFYSBFDCJE: 本期出库非应税部分代储金额
 		/// <summary>
-        /// CurrentOutboundNonTaxableConsignedAmount: 本期出库非应税部分代储金额
+        /// BQCKFYSBFDCJE: 本期出库非应税部分代储金额
 		/// </summary>
-        public string CurrentOutboundNonTaxableConsignedAmount
+        public string BQCKFYSBFDCJE
         {
             get { return _BQCKFYSBFDCJE; }
             set
             {
                 _BQCKFYSBFDCJE = value;
-                RaisePropertyChanged("CurrentOutboundNonTaxableConsignedAmount");
+                RaisePropertyChanged("BQCKFYSBFDCJE");
             }
         }
 
-		private string _QMKCZGSL; // ClosingStockDirectQuantity: 期末库存直供数量
+		private string _QMKCZGSL; // QMKCZGSL: 期末库存直供数量
 		/// <summary>
-        /// ClosingStockDirectQuantity: 期末库存直供数量
+        /// QMKCZGSL: 期末库存直供数量
 		/// </summary>
-        public string ClosingStockDirectQuantity
+        public string QMKCZGSL
         {
             get { return _QMKCZGSL; }
             set
             {
                 _QMKCZGSL = value;
-                RaisePropertyChanged("ClosingStockDirectQuantity");
+                RaisePropertyChanged("QMKCZGSL");
             }
         }
 
-		private string _QMKCDCSL; // ClosingStockConsignedQuantity: 期末库存代储数量
+		private string _QMKCDCSL; // QMKCDCSL: 期末库存代储数量
 		/// <summary>
-        /// ClosingStockConsignedQuantity: 期末库存代储数量
+        /// QMKCDCSL: 期末库存代储数量
 		/// </summary>
-        public string ClosingStockConsignedQuantity
+        public string QMKCDCSL
         {
             get { return _QMKCDCSL; }
             set
             {
                 _QMKCDCSL = value;
-                RaisePropertyChanged("ClosingStockConsignedQuantity");
+                RaisePropertyChanged("QMKCDCSL");
             }
         }
 
-		private string _QMKCZGJE; // ClosingStockDirectAmount: 期末库存直供金额
+		private string _QMKCZGJE; // QMKCZGJE: 期末库存直供金额
 		/// <summary>
-        /// ClosingStockDirectAmount: 期末库存直供金额
+        /// QMKCZGJE: 期末库存直供金额
 		/// </summary>
-        public string ClosingStockDirectAmount
+        public string QMKCZGJE
         {
             get { return _QMKCZGJE; }
             set
             {
                 _QMKCZGJE = value;
-                RaisePropertyChanged("ClosingStockDirectAmount");
+                RaisePropertyChanged("QMKCZGJE");
             }
         }
 
@@ -382,17 +382,17 @@ namespace Mibeto.KJPT.ClientEntity
 		/// Defaults to "— —" from the constructor; nothing in this class checks that closing stock
 		/// equals opening stock plus inbound minus outbound.
 		/// </summary>
-		private string _QMKCDCJE; // ClosingStockConsignedAmount: 期末库存代储金额
+		private string _QMKCDCJE; // QMKCDCJE: 期末库存代储金额
 		/// <summary>
-        /// ClosingStockConsignedAmount: 期末库存代储金额
+        /// QMKCDCJE: 期末库存代储金额
 		/// </summary>
-        public string ClosingStockConsignedAmount
+        public string QMKCDCJE
         {
             get { return _QMKCDCJE; }
             set
             {
                 _QMKCDCJE = value;
-                RaisePropertyChanged("ClosingStockConsignedAmount");
+                RaisePropertyChanged("QMKCDCJE");
             }
         }
 

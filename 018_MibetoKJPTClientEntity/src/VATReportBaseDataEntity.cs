@@ -23,10 +23,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         public string HeadOfficeAllocationRatio { get; set; }
         public string RailwayTransportFlag { get; set; }
-        public string Form5BaseData { get; set; }
+        public string FB5JCSJ { get; set; }
         public string RailwayConstructionFundFlag { get; set; }
-        public string RailwayFundOffset1YtdAmount { get; set; }
-        public string RailwayFundOffset2YtdAmount { get; set; }
+        public string TLJSJJHC1BNLJ { get; set; }
+        public string TLJSJJHC2BNLJ { get; set; }
         public string PriorPeriodCarryForwardTax { get; set; }
         public string PrepaymentWithholdingEnterpriseFlag { get; set; }
         public string PrepaymentWithholdingFilingFlag { get; set; }
@@ -41,187 +41,187 @@ namespace Mibeto.KJPT.ClientEntity
         public string HeadOfficeAllocation { get; set; }
 
         /// <summary>
-        /// The main-return cells follow the pattern MainLineN + General or Group + Current or Ytd,
-        /// giving four cells per line for lines 1 to 38; code that builds these names by reflection
-        /// depends on this exact spelling.
+        /// The main-return cells follow the pattern ZBLC + N + YBB (general) or JZJT (levy-and-refund)
+        /// + BYS (current month) or BNLJ (year to date), giving four cells per line for lines 1 to
+        /// 38; code that builds these names by reflection depends on this exact spelling.
         /// </summary>
-        public string MainLine1GeneralCurrent { get; set; }
-        public string MainLine1GeneralYtd { get; set; }
-        public string MainLine1GroupCurrent { get; set; }
-        public string MainLine1GroupYtd { get; set; }
-        public string MainLine2GeneralCurrent { get; set; }
-        public string MainLine2GeneralYtd { get; set; }
-        public string MainLine2GroupCurrent { get; set; }
-        public string MainLine2GroupYtd { get; set; }
-        public string MainLine3GeneralCurrent { get; set; }
-        public string MainLine3GeneralYtd { get; set; }
-        public string MainLine3GroupCurrent { get; set; }
-        public string MainLine3GroupYtd { get; set; }
-        public string MainLine4GeneralCurrent { get; set; }
-        public string MainLine4GeneralYtd { get; set; }
-        public string MainLine4GroupCurrent { get; set; }
-        public string MainLine4GroupYtd { get; set; }
-        public string MainLine5GeneralCurrent { get; set; }
-        public string MainLine5GeneralYtd { get; set; }
-        public string MainLine5GroupCurrent { get; set; }
-        public string MainLine5GroupYtd { get; set; }
-        public string MainLine6GeneralCurrent { get; set; }
-        public string MainLine6GeneralYtd { get; set; }
-        public string MainLine6GroupCurrent { get; set; }
-        public string MainLine6GroupYtd { get; set; }
-        public string MainLine7GeneralCurrent { get; set; }
-        public string MainLine7GeneralYtd { get; set; }
-        public string MainLine7GroupCurrent { get; set; }
-        public string MainLine7GroupYtd { get; set; }
-        public string MainLine8GeneralCurrent { get; set; }
-        public string MainLine8GeneralYtd { get; set; }
-        public string MainLine8GroupCurrent { get; set; }
-        public string MainLine8GroupYtd { get; set; }
-        public string MainLine9GeneralCurrent { get; set; }
-        public string MainLine9GeneralYtd { get; set; }
-        public string MainLine9GroupCurrent { get; set; }
-        public string MainLine9GroupYtd { get; set; }        
-        public string MainLine10GeneralCurrent { get; set; }
-        public string MainLine10GeneralYtd { get; set; }
-        public string MainLine10GroupCurrent { get; set; }
-        public string MainLine10GroupYtd { get; set; }        
-        public string MainLine11GeneralCurrent { get; set; }
-        public string MainLine11GeneralYtd { get; set; }
-        public string MainLine11GroupCurrent { get; set; }
-        public string MainLine11GroupYtd { get; set; }        
-        public string MainLine12GeneralCurrent { get; set; }
-        public string MainLine12GeneralYtd { get; set; }
-        public string MainLine12GroupCurrent { get; set; }
-        public string MainLine12GroupYtd { get; set; }        
-        public string MainLine13GeneralCurrent { get; set; }
-        public string MainLine13GeneralYtd { get; set; }
-        public string MainLine13GroupCurrent { get; set; }
-        public string MainLine13GroupYtd { get; set; }        
-        public string MainLine14GeneralCurrent { get; set; }
-        public string MainLine14GeneralYtd { get; set; }
-        public string MainLine14GroupCurrent { get; set; }
-        public string MainLine14GroupYtd { get; set; }        
-        public string MainLine15GeneralCurrent { get; set; }
-        public string MainLine15GeneralYtd { get; set; }
-        public string MainLine15GroupCurrent { get; set; }
-        public string MainLine15GroupYtd { get; set; }        
-        public string MainLine16GeneralCurrent { get; set; }
-        public string MainLine16GeneralYtd { get; set; }
-        public string MainLine16GroupCurrent { get; set; }
-        public string MainLine16GroupYtd { get; set; }        
-        public string MainLine17GeneralCurrent { get; set; }
-        public string MainLine17GeneralYtd { get; set; }
-        public string MainLine17GroupCurrent { get; set; }
-        public string MainLine17GroupYtd { get; set; }        
-        public string MainLine18GeneralCurrent { get; set; }
-        public string MainLine18GeneralYtd { get; set; }
-        public string MainLine18GroupCurrent { get; set; }
-        public string MainLine18GroupYtd { get; set; }        
-        public string MainLine19GeneralCurrent { get; set; }
-        public string MainLine19GeneralYtd { get; set; }
-        public string MainLine19GroupCurrent { get; set; }
-        public string MainLine19GroupYtd { get; set; }       
-        public string MainLine20GeneralCurrent { get; set; }
-        public string MainLine20GeneralYtd { get; set; }
-        public string MainLine20GroupCurrent { get; set; }
-        public string MainLine20GroupYtd { get; set; }        
-        public string MainLine21GeneralCurrent { get; set; }
-        public string MainLine21GeneralYtd { get; set; }
-        public string MainLine21GroupCurrent { get; set; }
-        public string MainLine21GroupYtd { get; set; }        
-        public string MainLine22GeneralCurrent { get; set; }
-        public string MainLine22GeneralYtd { get; set; }
-        public string MainLine22GroupCurrent { get; set; }
-        public string MainLine22GroupYtd { get; set; }       
-        public string MainLine23GeneralCurrent { get; set; }
-        public string MainLine23GeneralYtd { get; set; }
-        public string MainLine23GroupCurrent { get; set; }
-        public string MainLine23GroupYtd { get; set; }        
-        public string MainLine24GeneralCurrent { get; set; }
-        public string MainLine24GeneralYtd { get; set; }
-        public string MainLine24GroupCurrent { get; set; }
-        public string MainLine24GroupYtd { get; set; }        
-        public string MainLine25GeneralCurrent { get; set; }
-        public string MainLine25GeneralYtd { get; set; }
-        public string MainLine25GroupCurrent { get; set; }
-        public string MainLine25GroupYtd { get; set; }        
-        public string MainLine26GeneralCurrent { get; set; }
-        public string MainLine26GeneralYtd { get; set; }
-        public string MainLine26GroupCurrent { get; set; }
-        public string MainLine26GroupYtd { get; set; }        
-        public string MainLine27GeneralCurrent { get; set; }
-        public string MainLine27GeneralYtd { get; set; }
-        public string MainLine27GroupCurrent { get; set; }
-        public string MainLine27GroupYtd { get; set; }        
-        public string MainLine28GeneralCurrent { get; set; }
-        public string MainLine28GeneralYtd { get; set; }
-        public string MainLine28GroupCurrent { get; set; }
-        public string MainLine28GroupYtd { get; set; }       
-        public string MainLine29GeneralCurrent { get; set; }
-        public string MainLine29GeneralYtd { get; set; }
-        public string MainLine29GroupCurrent { get; set; }
-        public string MainLine29GroupYtd { get; set; }       
-        public string MainLine30GeneralCurrent { get; set; }
-        public string MainLine30GeneralYtd { get; set; }
-        public string MainLine30GroupCurrent { get; set; }
-        public string MainLine30GroupYtd { get; set; }        
-        public string MainLine31GeneralCurrent { get; set; }
-        public string MainLine31GeneralYtd { get; set; }
-        public string MainLine31GroupCurrent { get; set; }
-        public string MainLine31GroupYtd { get; set; }        
-        public string MainLine32GeneralCurrent { get; set; }
-        public string MainLine32GeneralYtd { get; set; }
-        public string MainLine32GroupCurrent { get; set; }
-        public string MainLine32GroupYtd { get; set; }        
-        public string MainLine33GeneralCurrent { get; set; }
-        public string MainLine33GeneralYtd { get; set; }
-        public string MainLine33GroupCurrent { get; set; }
-        public string MainLine33GroupYtd { get; set; }        
-        public string MainLine34GeneralCurrent { get; set; }
-        public string MainLine34GeneralYtd { get; set; }
-        public string MainLine34GroupCurrent { get; set; }
-        public string MainLine34GroupYtd { get; set; }        
-        public string MainLine35GeneralCurrent { get; set; }
-        public string MainLine35GeneralYtd { get; set; }
-        public string MainLine35GroupCurrent { get; set; }
-        public string MainLine35GroupYtd { get; set; }        
-        public string MainLine36GeneralCurrent { get; set; }
-        public string MainLine36GeneralYtd { get; set; }
-        public string MainLine36GroupCurrent { get; set; }
-        public string MainLine36GroupYtd { get; set; }        
-        public string MainLine37GeneralCurrent { get; set; }
-        public string MainLine37GeneralYtd { get; set; }
-        public string MainLine37GroupCurrent { get; set; }
-        public string MainLine37GroupYtd { get; set; }        
-        public string MainLine38GeneralCurrent { get; set; }
-        public string MainLine38GeneralYtd { get; set; }
-        public string MainLine38GroupCurrent { get; set; }
-        public string MainLine38GroupYtd { get; set; }
+        public string ZBLC1YBBYS { get; set; }
+        public string ZBLC1YBBNLJ { get; set; }
+        public string ZBLC1JZJTBYS { get; set; }
+        public string ZBLC1JZJTBNLJ { get; set; }
+        public string ZBLC2YBBYS { get; set; }
+        public string ZBLC2YBBNLJ { get; set; }
+        public string ZBLC2JZJTBYS { get; set; }
+        public string ZBLC2JZJTBNLJ { get; set; }
+        public string ZBLC3YBBYS { get; set; }
+        public string ZBLC3YBBNLJ { get; set; }
+        public string ZBLC3JZJTBYS { get; set; }
+        public string ZBLC3JZJTBNLJ { get; set; }
+        public string ZBLC4YBBYS { get; set; }
+        public string ZBLC4YBBNLJ { get; set; }
+        public string ZBLC4JZJTBYS { get; set; }
+        public string ZBLC4JZJTBNLJ { get; set; }
+        public string ZBLC5YBBYS { get; set; }
+        public string ZBLC5YBBNLJ { get; set; }
+        public string ZBLC5JZJTBYS { get; set; }
+        public string ZBLC5JZJTBNLJ { get; set; }
+        public string ZBLC6YBBYS { get; set; }
+        public string ZBLC6YBBNLJ { get; set; }
+        public string ZBLC6JZJTBYS { get; set; }
+        public string ZBLC6JZJTBNLJ { get; set; }
+        public string ZBLC7YBBYS { get; set; }
+        public string ZBLC7YBBNLJ { get; set; }
+        public string ZBLC7JZJTBYS { get; set; }
+        public string ZBLC7JZJTBNLJ { get; set; }
+        public string ZBLC8YBBYS { get; set; }
+        public string ZBLC8YBBNLJ { get; set; }
+        public string ZBLC8JZJTBYS { get; set; }
+        public string ZBLC8JZJTBNLJ { get; set; }
+        public string ZBLC9YBBYS { get; set; }
+        public string ZBLC9YBBNLJ { get; set; }
+        public string ZBLC9JZJTBYS { get; set; }
+        public string ZBLC9JZJTBNLJ { get; set; }        
+        public string ZBLC10YBBYS { get; set; }
+        public string ZBLC10YBBNLJ { get; set; }
+        public string ZBLC10JZJTBYS { get; set; }
+        public string ZBLC10JZJTBNLJ { get; set; }        
+        public string ZBLC11YBBYS { get; set; }
+        public string ZBLC11YBBNLJ { get; set; }
+        public string ZBLC11JZJTBYS { get; set; }
+        public string ZBLC11JZJTBNLJ { get; set; }        
+        public string ZBLC12YBBYS { get; set; }
+        public string ZBLC12YBBNLJ { get; set; }
+        public string ZBLC12JZJTBYS { get; set; }
+        public string ZBLC12JZJTBNLJ { get; set; }        
+        public string ZBLC13YBBYS { get; set; }
+        public string ZBLC13YBBNLJ { get; set; }
+        public string ZBLC13JZJTBYS { get; set; }
+        public string ZBLC13JZJTBNLJ { get; set; }        
+        public string ZBLC14YBBYS { get; set; }
+        public string ZBLC14YBBNLJ { get; set; }
+        public string ZBLC14JZJTBYS { get; set; }
+        public string ZBLC14JZJTBNLJ { get; set; }        
+        public string ZBLC15YBBYS { get; set; }
+        public string ZBLC15YBBNLJ { get; set; }
+        public string ZBLC15JZJTBYS { get; set; }
+        public string ZBLC15JZJTBNLJ { get; set; }        
+        public string ZBLC16YBBYS { get; set; }
+        public string ZBLC16YBBNLJ { get; set; }
+        public string ZBLC16JZJTBYS { get; set; }
+        public string ZBLC16JZJTBNLJ { get; set; }        
+        public string ZBLC17YBBYS { get; set; }
+        public string ZBLC17YBBNLJ { get; set; }
+        public string ZBLC17JZJTBYS { get; set; }
+        public string ZBLC17JZJTBNLJ { get; set; }        
+        public string ZBLC18YBBYS { get; set; }
+        public string ZBLC18YBBNLJ { get; set; }
+        public string ZBLC18JZJTBYS { get; set; }
+        public string ZBLC18JZJTBNLJ { get; set; }        
+        public string ZBLC19YBBYS { get; set; }
+        public string ZBLC19YBBNLJ { get; set; }
+        public string ZBLC19JZJTBYS { get; set; }
+        public string ZBLC19JZJTBNLJ { get; set; }       
+        public string ZBLC20YBBYS { get; set; }
+        public string ZBLC20YBBNLJ { get; set; }
+        public string ZBLC20JZJTBYS { get; set; }
+        public string ZBLC20JZJTBNLJ { get; set; }        
+        public string ZBLC21YBBYS { get; set; }
+        public string ZBLC21YBBNLJ { get; set; }
+        public string ZBLC21JZJTBYS { get; set; }
+        public string ZBLC21JZJTBNLJ { get; set; }        
+        public string ZBLC22YBBYS { get; set; }
+        public string ZBLC22YBBNLJ { get; set; }
+        public string ZBLC22JZJTBYS { get; set; }
+        public string ZBLC22JZJTBNLJ { get; set; }       
+        public string ZBLC23YBBYS { get; set; }
+        public string ZBLC23YBBNLJ { get; set; }
+        public string ZBLC23JZJTBYS { get; set; }
+        public string ZBLC23JZJTBNLJ { get; set; }        
+        public string ZBLC24YBBYS { get; set; }
+        public string ZBLC24YBBNLJ { get; set; }
+        public string ZBLC24JZJTBYS { get; set; }
+        public string ZBLC24JZJTBNLJ { get; set; }        
+        public string ZBLC25YBBYS { get; set; }
+        public string ZBLC25YBBNLJ { get; set; }
+        public string ZBLC25JZJTBYS { get; set; }
+        public string ZBLC25JZJTBNLJ { get; set; }        
+        public string ZBLC26YBBYS { get; set; }
+        public string ZBLC26YBBNLJ { get; set; }
+        public string ZBLC26JZJTBYS { get; set; }
+        public string ZBLC26JZJTBNLJ { get; set; }        
+        public string ZBLC27YBBYS { get; set; }
+        public string ZBLC27YBBNLJ { get; set; }
+        public string ZBLC27JZJTBYS { get; set; }
+        public string ZBLC27JZJTBNLJ { get; set; }        
+        public string ZBLC28YBBYS { get; set; }
+        public string ZBLC28YBBNLJ { get; set; }
+        public string ZBLC28JZJTBYS { get; set; }
+        public string ZBLC28JZJTBNLJ { get; set; }       
+        public string ZBLC29YBBYS { get; set; }
+        public string ZBLC29YBBNLJ { get; set; }
+        public string ZBLC29JZJTBYS { get; set; }
+        public string ZBLC29JZJTBNLJ { get; set; }       
+        public string ZBLC30YBBYS { get; set; }
+        public string ZBLC30YBBNLJ { get; set; }
+        public string ZBLC30JZJTBYS { get; set; }
+        public string ZBLC30JZJTBNLJ { get; set; }        
+        public string ZBLC31YBBYS { get; set; }
+        public string ZBLC31YBBNLJ { get; set; }
+        public string ZBLC31JZJTBYS { get; set; }
+        public string ZBLC31JZJTBNLJ { get; set; }        
+        public string ZBLC32YBBYS { get; set; }
+        public string ZBLC32YBBNLJ { get; set; }
+        public string ZBLC32JZJTBYS { get; set; }
+        public string ZBLC32JZJTBNLJ { get; set; }        
+        public string ZBLC33YBBYS { get; set; }
+        public string ZBLC33YBBNLJ { get; set; }
+        public string ZBLC33JZJTBYS { get; set; }
+        public string ZBLC33JZJTBNLJ { get; set; }        
+        public string ZBLC34YBBYS { get; set; }
+        public string ZBLC34YBBNLJ { get; set; }
+        public string ZBLC34JZJTBYS { get; set; }
+        public string ZBLC34JZJTBNLJ { get; set; }        
+        public string ZBLC35YBBYS { get; set; }
+        public string ZBLC35YBBNLJ { get; set; }
+        public string ZBLC35JZJTBYS { get; set; }
+        public string ZBLC35JZJTBNLJ { get; set; }        
+        public string ZBLC36YBBYS { get; set; }
+        public string ZBLC36YBBNLJ { get; set; }
+        public string ZBLC36JZJTBYS { get; set; }
+        public string ZBLC36JZJTBNLJ { get; set; }        
+        public string ZBLC37YBBYS { get; set; }
+        public string ZBLC37YBBNLJ { get; set; }
+        public string ZBLC37JZJTBYS { get; set; }
+        public string ZBLC37JZJTBNLJ { get; set; }        
+        public string ZBLC38YBBYS { get; set; }
+        public string ZBLC38YBBNLJ { get; set; }
+        public string ZBLC38JZJTBYS { get; set; }
+        public string ZBLC38JZJTBNLJ { get; set; }
         /// <summary>
-        /// Schedule values use the prefixes Form1 to Form5, giving the schedule, then the line or
-        /// group number.
+        /// Schedule values use the prefixes FB1 to FB5, giving the schedule, then the line (LC) or
+        /// group (D) number.
         /// </summary>
-        public string Form1Line13Ratio { get; set; }
-        public string Form2Line5CustomsVatPaymentMethod { get; set; }
-        public string Form2Line5CustomsVatPaymentAmount { get; set; }
+        public string FB1LC13YZL { get; set; }
+        public string FB2LC5HGJKZZSZYJKSFS { get; set; }
+        public string FB2LC5HGJKZZSZYJKSSE { get; set; }
         public string FB2LC22SQLDSETS { get; set; }
         /// <summary>
-        /// Form3 carries groups 1 to 8 and Form4 carries groups 1 to 5; a loop over these
+        /// FB3 carries groups 1 to 8 and FB4 carries groups 1 to 5; a loop over these
         /// properties must use each form's own count.
         /// </summary>
-        public string Form3Group1Balance { get; set; }
-        public string Form3Group2Balance { get; set; }
-        public string Form3Group3Balance { get; set; }
-        public string Form3Group4Balance { get; set; }
-        public string Form3Group5Balance { get; set; }
-        public string Form3Group6Balance { get; set; }
-        public string Form3Group7Balance { get; set; }
-        public string Form3Group8Balance { get; set; }
-        public string Form4Group1Balance { get; set; }
-        public string Form4Group2Balance { get; set; }
-        public string Form4Group3Balance { get; set; }
-        public string Form4Group4Balance { get; set; }
-        public string Form4Group5Balance { get; set; }
+        public string FB3D1HQCYE { get; set; }
+        public string FB3D2HQCYE { get; set; }
+        public string FB3D3HQCYE { get; set; }
+        public string FB3D4HQCYE { get; set; }
+        public string FB3D5HQCYE { get; set; }
+        public string FB3D6HQCYE { get; set; }
+        public string FB3D7HQCYE { get; set; }
+        public string FB3D8HQCYE { get; set; }
+        public string FB4D1HQCYE { get; set; }
+        public string FB4D2HQCYE { get; set; }
+        public string FB4D3HQCYE { get; set; }
+        public string FB4D4HQCYE { get; set; }
+        public string FB4D5HQCYE { get; set; }
         /// <summary>
         /// 返回代码
         /// </summary>
@@ -230,12 +230,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// 返回信息
         /// </summary>
         public string returnMessage { get; set; }
-        public string VatInputTaxCumulative { get; set; }
-        public string CustomsImportVatInputCumulative { get; set; }
+        public string ZZSZYFJXSELJ { get; set; }
+        public string HGJKZZSZYJKSJXSELJ { get; set; }
         /// <summary>
         /// 返回分支机构企业信息
         /// </summary>
-        public List<CorporateTaxBranchInfoEntity> BranchEnterpriseInfos { get; set; }
+        public List<CorporateTaxBranchInfoEntity> listFZJGQYXX { get; set; }
         /// <summary>
         /// 返回银行信息
 		/// </summary>
@@ -243,14 +243,14 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 返回汇总纳税分支机构信息
         /// </summary>
-        public List<SummaryTaxBranchEntity> SummaryTaxBranches { get; set; }
+        public List<SummaryTaxBranchEntity> listhznsfzjg { get; set; }
         public List<ExemptionDetailEntity> ExemptionDetails { get; set; }
         public List<VatWithholdingDetailEntity2> VatWithholdingDetails { get; set; }
         public List<VatReductionDetailEntity> VatReductionDetails { get; set; }
         /// <summary>
-        /// ProductDetail is a single object, not a list, and is null until it is assigned.
+        /// zzscpgxcmxb is a single object, not a list, and is null until it is assigned.
         /// </summary>
-        public CPYGXCMXBEntity ProductDetail { get; set; }
+        public CPYGXCMXBEntity zzscpgxcmxb { get; set; }
         public List<AgriculturalDeductionEntity> AgriProductDeductionServices { get; set; }
 
         public string GeneralEnterpriseRatio { get; set; }

@@ -5,302 +5,302 @@ namespace Mibeto.KJPT.ClientEntity
     /// raises PropertyChanged. A handler that reads the property during the event therefore already
     /// sees the new value.
     /// </summary>
-    public class VatWithholdingDetailEntity : BaseEntity
+    public class UC_SB_YBNSR_ZZS_YGZSFFXCSMXBEntity : BaseEntity
     {
-        private string _ReportItemCode;
-        private string _ReportItemName;
-        private string _OperationSiteCode;
+        private string _BBXMBM;
+        private string _BBXMMC;
+        private string _CZWDBH;
         /// <summary>
         /// This is the only non-string field in the class. It is null on a new row and stays null
         /// until a caller sets a sequence number.
         /// </summary>
-        private int? _OperationSiteSeq;
-        private string _TaxItemCode;
-        private string _TaxItemName;
+        private int? _CZWDXH;
+        private string _YSXMDM;
+        private string _YSXMMC;
         /// <summary>
         /// The amount and balance fields are plain strings. This class never parses, rounds or
         /// range-checks them, so null, empty or non-numeric text is stored as given. Any arithmetic
         /// on them has to convert them first.
         /// </summary>
-        private string _CurrentPeriodOccurred;
-        private string _CurrentPeriodDeductedAmount;
-        private string _CurrentPeriodBalance;
-        private string _CurrentPeriodUndeducted;
-        private string _OpeningBalance;
-        private string _PayableBalance;
-        private string _PayableTaxAmount;
+        private string _YYS_BQFSE;
+        private string _YYS_BQSJKCJE;
+        private string _YYS_BQYE;
+        private string _YYS_BQYKCJE;
+        private string _YYS_QCYE;
+        private string _YYS_YSYYE;
+        private string _YYS_YYSYNSE;
         /// <summary>
         /// The rate is held as text. Nothing here fixes whether it is written as a percentage or a
         /// fraction.
         /// </summary>
-        private string _PayableTaxRate;
-        private string _ItemCategory;
-        private string _ExclusiveTaxAmount;
-        private string _RealEstateDeduction;
-        private string _TotalTax;
-        private string _DeductibleInclusiveAmount;
+        private string _YYSSL;
+        private string _ZJ;
+        private string _ZZS_BHSXSE;
+        private string _ZZS_FWBDC;
+        private string _ZZS_JSHJ;
+        private string _ZZS_KCH_HSXSE;
         /// <summary>
         /// The notification string in this property's setter must keep exactly the same spelling as
         /// the property name, underscores included.
         /// </summary>
         private string _ZZS_KCH_XXSE;
         private string _ZZS_XXSE;
-        private string _VatPayableAmount;
+        private string _ZZS_ZZSYNSE;
         /// <summary>
         /// A free string. No list of allowed settings is enforced by this class.
         /// </summary>
-        private string _VatRateSetting;
+        private string _ZZSSLHZSL;
 
-        public string ReportItemCode
+        public string BBXMBM
         {
             get
             {
-                return this._ReportItemCode;
+                return this._BBXMBM;
             }
             set
             {
                 // There is no equality check. Assigning the same value again still raises the
                 // notification.
-                this._ReportItemCode = value;
+                this._BBXMBM = value;
                 // The string must equal the property name exactly. If a property is renamed and
                 // this literal is not, bound controls keep showing the old value.
-                base.RaisePropertyChanged("ReportItemCode");
+                base.RaisePropertyChanged("BBXMBM");
             }
         }
 
-        public string ReportItemName
+        public string BBXMMC
         {
             get
             {
-                return this._ReportItemName;
+                return this._BBXMMC;
             }
             set
             {
-                this._ReportItemName = value;
-                base.RaisePropertyChanged("ReportItemName");
+                this._BBXMMC = value;
+                base.RaisePropertyChanged("BBXMMC");
             }
         }
 
-        public string OperationSiteCode
+        public string CZWDBH
         {
             get
             {
-                return this._OperationSiteCode;
+                return this._CZWDBH;
             }
             set
             {
-                this._OperationSiteCode = value;
-                base.RaisePropertyChanged("OperationSiteCode");
+                this._CZWDBH = value;
+                base.RaisePropertyChanged("CZWDBH");
             }
         }
 
-        public int? OperationSiteSeq
+        public int? CZWDXH
         {
             get
             {
-                return this._OperationSiteSeq;
+                return this._CZWDXH;
             }
             set
             {
                 // Setting null is accepted and still notifies, so a bound control can clear its
                 // display.
-                this._OperationSiteSeq = value;
-                base.RaisePropertyChanged("OperationSiteSeq");
+                this._CZWDXH = value;
+                base.RaisePropertyChanged("CZWDXH");
             }
         }
 
-        public string TaxItemCode
+        public string YSXMDM
         {
             get
             {
-                return this._TaxItemCode;
+                return this._YSXMDM;
             }
             set
             {
-                this._TaxItemCode = value;
-                base.RaisePropertyChanged("TaxItemCode");
+                this._YSXMDM = value;
+                base.RaisePropertyChanged("YSXMDM");
             }
         }
 
-        public string TaxItemName
+        public string YSXMMC
         {
             get
             {
-                return this._TaxItemName;
+                return this._YSXMMC;
             }
             set
             {
-                this._TaxItemName = value;
-                base.RaisePropertyChanged("TaxItemName");
+                this._YSXMMC = value;
+                base.RaisePropertyChanged("YSXMMC");
             }
         }
 
-        public string CurrentPeriodOccurred
+        public string YYS_BQFSE
         {
             get
             {
-                return this._CurrentPeriodOccurred;
+                return this._YYS_BQFSE;
             }
             set
             {
-                this._CurrentPeriodOccurred = value;
-                base.RaisePropertyChanged("CurrentPeriodOccurred");
+                this._YYS_BQFSE = value;
+                base.RaisePropertyChanged("YYS_BQFSE");
             }
         }
 
-        public string CurrentPeriodDeductedAmount
+        public string YYS_BQSJKCJE
         {
             get
             {
-                return this._CurrentPeriodDeductedAmount;
+                return this._YYS_BQSJKCJE;
             }
             set
             {
-                this._CurrentPeriodDeductedAmount = value;
-                base.RaisePropertyChanged("CurrentPeriodDeductedAmount");
+                this._YYS_BQSJKCJE = value;
+                base.RaisePropertyChanged("YYS_BQSJKCJE");
             }
         }
 
-        public string CurrentPeriodBalance
+        public string YYS_BQYE
         {
             get
             {
-                return this._CurrentPeriodBalance;
+                return this._YYS_BQYE;
             }
             set
             {
-                this._CurrentPeriodBalance = value;
-                base.RaisePropertyChanged("CurrentPeriodBalance");
+                this._YYS_BQYE = value;
+                base.RaisePropertyChanged("YYS_BQYE");
             }
         }
 
-        public string CurrentPeriodUndeducted
+        public string YYS_BQYKCJE
         {
             get
             {
-                return this._CurrentPeriodUndeducted;
+                return this._YYS_BQYKCJE;
             }
             set
             {
-                this._CurrentPeriodUndeducted = value;
-                base.RaisePropertyChanged("CurrentPeriodUndeducted");
+                this._YYS_BQYKCJE = value;
+                base.RaisePropertyChanged("YYS_BQYKCJE");
             }
         }
 
-        public string OpeningBalance
+        public string YYS_QCYE
         {
             get
             {
-                return this._OpeningBalance;
+                return this._YYS_QCYE;
             }
             set
             {
-                this._OpeningBalance = value;
-                base.RaisePropertyChanged("OpeningBalance");
+                this._YYS_QCYE = value;
+                base.RaisePropertyChanged("YYS_QCYE");
             }
         }
 
-        public string PayableBalance
+        public string YYS_YSYYE
         {
             get
             {
-                return this._PayableBalance;
+                return this._YYS_YSYYE;
             }
             set
             {
-                this._PayableBalance = value;
-                base.RaisePropertyChanged("PayableBalance");
+                this._YYS_YSYYE = value;
+                base.RaisePropertyChanged("YYS_YSYYE");
             }
         }
 
-        public string PayableTaxAmount
+        public string YYS_YYSYNSE
         {
             get
             {
-                return this._PayableTaxAmount;
+                return this._YYS_YYSYNSE;
             }
             set
             {
-                this._PayableTaxAmount = value;
-                base.RaisePropertyChanged("PayableTaxAmount");
+                this._YYS_YYSYNSE = value;
+                base.RaisePropertyChanged("YYS_YYSYNSE");
             }
         }
 
-        public string PayableTaxRate
+        public string YYSSL
         {
             get
             {
-                return this._PayableTaxRate;
+                return this._YYSSL;
             }
             set
             {
-                this._PayableTaxRate = value;
-                base.RaisePropertyChanged("PayableTaxRate");
+                this._YYSSL = value;
+                base.RaisePropertyChanged("YYSSL");
             }
         }
 
-        public string ItemCategory
+        public string ZJ
         {
             get
             {
-                return this._ItemCategory;
+                return this._ZJ;
             }
             set
             {
-                this._ItemCategory = value;
-                base.RaisePropertyChanged("ItemCategory");
+                this._ZJ = value;
+                base.RaisePropertyChanged("ZJ");
             }
         }
 
-        public string ExclusiveTaxAmount
+        public string ZZS_BHSXSE
         {
             get
             {
-                return this._ExclusiveTaxAmount;
+                return this._ZZS_BHSXSE;
             }
             set
             {
-                this._ExclusiveTaxAmount = value;
-                base.RaisePropertyChanged("ExclusiveTaxAmount");
+                this._ZZS_BHSXSE = value;
+                base.RaisePropertyChanged("ZZS_BHSXSE");
             }
         }
 
-        public string RealEstateDeduction
+        public string ZZS_FWBDC
         {
             get
             {
-                return this._RealEstateDeduction;
+                return this._ZZS_FWBDC;
             }
             set
             {
-                this._RealEstateDeduction = value;
-                base.RaisePropertyChanged("RealEstateDeduction");
+                this._ZZS_FWBDC = value;
+                base.RaisePropertyChanged("ZZS_FWBDC");
             }
         }
 
-        public string TotalTax
+        public string ZZS_JSHJ
         {
             get
             {
-                return this._TotalTax;
+                return this._ZZS_JSHJ;
             }
             set
             {
-                this._TotalTax = value;
-                base.RaisePropertyChanged("TotalTax");
+                this._ZZS_JSHJ = value;
+                base.RaisePropertyChanged("ZZS_JSHJ");
             }
         }
 
-        public string DeductibleInclusiveAmount
+        public string ZZS_KCH_HSXSE
         {
             get
             {
-                return this._DeductibleInclusiveAmount;
+                return this._ZZS_KCH_HSXSE;
             }
             set
             {
-                this._DeductibleInclusiveAmount = value;
-                base.RaisePropertyChanged("DeductibleInclusiveAmount");
+                this._ZZS_KCH_HSXSE = value;
+                base.RaisePropertyChanged("ZZS_KCH_HSXSE");
             }
         }
 
@@ -332,29 +332,29 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string VatPayableAmount
+        public string ZZS_ZZSYNSE
         {
             get
             {
-                return this._VatPayableAmount;
+                return this._ZZS_ZZSYNSE;
             }
             set
             {
-                this._VatPayableAmount = value;
-                base.RaisePropertyChanged("VatPayableAmount");
+                this._ZZS_ZZSYNSE = value;
+                base.RaisePropertyChanged("ZZS_ZZSYNSE");
             }
         }
 
-        public string VatRateSetting
+        public string ZZSSLHZSL
         {
             get
             {
-                return this._VatRateSetting;
+                return this._ZZSSLHZSL;
             }
             set
             {
-                this._VatRateSetting = value;
-                base.RaisePropertyChanged("VatRateSetting");
+                this._ZZSSLHZSL = value;
+                base.RaisePropertyChanged("ZZSSLHZSL");
             }
         }
     }

@@ -8,77 +8,77 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class JWMBKSTZXXEntity
     {
-        public string RegistrationNumber { get; set; }
+        public string djxh { get; set; }
 
-        public string CurrentPeriodYear0 { get; set; }
+        public string dqnx0 { get; set; }
 
-        public string CurrentPeriodYear1 { get; set; }
+        public string dqnx1 { get; set; }
 
-        public string CurrentPeriodYear2 { get; set; }
+        public string dqnx2 { get; set; }
 
-        public string CurrentPeriodYear3 { get; set; }
+        public string dqnx3 { get; set; }
 
-        public string CurrentPeriodYear4 { get; set; }
+        public string dqnx4 { get; set; }
 
-        public string CurrentPeriodYear5 { get; set; }
+        public string dqnx5 { get; set; }
 
-        public string CurrentPeriodYear6 { get; set; }
+        public string dqnx6 { get; set; }
 
-        public string CurrentPeriodYear7 { get; set; }
+        public string dqnx7 { get; set; }
 
-        public string CurrentPeriodYear8 { get; set; }
+        public string dqnx8 { get; set; }
 
-        public string CurrentPeriodYear9 { get; set; }
+        public string dqnx9 { get; set; }
 
-        public string CountryRegion { get; set; }
+        public string gjdq { get; set; }
 
-        public string CarryForwardForeignTaxCredit { get; set; }
+        public string jzyhndmbdfsjkse { get; set; }
 
-        public string CarryForwardActualTaxCredit { get; set; }
+        public string jzyhndmbdsjkse { get; set; }
 
-        public string DeductionAmount0 { get; set; }
+        public string ksje0 { get; set; }
 
-        public string DeductionAmount1 { get; set; }
+        public string ksje1 { get; set; }
 
-        public string DeductionAmount2 { get; set; }
+        public string ksje2 { get; set; }
 
-        public string DeductionAmount3 { get; set; }
+        public string ksje3 { get; set; }
 
-        public string DeductionAmount4 { get; set; }
+        public string ksje4 { get; set; }
 
-        public string DeductionAmount5 { get; set; }
+        public string ksje5 { get; set; }
 
-        public string DeductionAmount6 { get; set; }
+        public string ksje6 { get; set; }
 
-        public string DeductionAmount7 { get; set; }
+        public string ksje7 { get; set; }
 
-        public string DeductionAmount8 { get; set; }
+        public string ksje8 { get; set; }
 
-        public string DeductionAmount9 { get; set; }
+        public string ksje9 { get; set; }
 
         /// <summary>
         /// The audit and status fields below are plain strings, including the flags and dates, so
         /// tests against them are string comparisons and need the exact stored value.
         /// </summary>
-        public string EntryPersonCode { get; set; }
+        public string lrrDm { get; set; }
 
-        public string EntryDate { get; set; }
+        public string lrrq { get; set; }
 
-        public string DataOriginRegion { get; set; }
+        public string sjgsdq { get; set; }
 
-        public string BelongingYear { get; set; }
+        public string ssnd { get; set; }
 
-        public string Uuid { get; set; }
+        public string uuid { get; set; }
 
-        public string ModifierCode { get; set; }
+        public string xgrDm { get; set; }
 
-        public string ModifiedDate { get; set; }
+        public string xgrq { get; set; }
 
-        public string ValidFlag { get; set; }
+        public string yxbz { get; set; }
 
-        public string VoidFlag { get; set; }
+        public string zfbz1 { get; set; }
 
-        public string VoidDate { get; set; }
+        public string zfrq1 { get; set; }
 
     }
 

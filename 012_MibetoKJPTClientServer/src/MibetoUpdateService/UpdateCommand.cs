@@ -19,6 +19,54 @@ namespace Mibeto.KJPT.Client.Server.MibetoUpdateService {
                 this.extensionDataField = value;
             }
         }
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CommandIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CommandVersionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CommandField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CommandID {
+            get {
+                return this.CommandIDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CommandIDField, value) != true)) {
+                    this.CommandIDField = value;
+                    this.RaisePropertyChanged("CommandID");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CommandVersion {
+            get {
+                return this.CommandVersionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CommandVersionField, value) != true)) {
+                    this.CommandVersionField = value;
+                    this.RaisePropertyChanged("CommandVersion");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Command {
+            get {
+                return this.CommandField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CommandField, value) != true)) {
+                    this.CommandField = value;
+                    this.RaisePropertyChanged("Command");
+                }
+            }
+        }
                 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 
 
-using Mibeto.EVTEREN.ClientEntity;
+using Mibeto.KJPT.ClientEntity;
 
-namespace Mibeto.EVTEREN.ClientDAL
+namespace Mibeto.KJPT.ClientDAL
 {
     /// <summary>
     /// Data access for the UC_SB_GY_17L table. ZJ is the row key, CZWDBH ties a row to its parent

@@ -2,10 +2,10 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.Collections.Generic;
-using Mibeto.EVTEREN.ClientDAL;
-using Mibeto.EVTEREN.ClientEntity;
+using Mibeto.KJPT.ClientDAL;
+using Mibeto.KJPT.ClientEntity;
 
-namespace Mibeto.EVTEREN.ClientDAL
+namespace Mibeto.KJPT.ClientDAL
 {
 	/// <summary>
 	/// Data access for the UC_SB_GY_20L table, keyed by ZJ, with CZWDBH linking each row to its
@@ -54,7 +54,7 @@ namespace Mibeto.EVTEREN.ClientDAL
         /// 根据主键查询信息
         /// </summary>
         /// <returns></returns>
-        public Mibeto.EVTEREN.ClientEntity.UC_SB_GY_20LEntity QueryUC_SB_GY_20LByGUID(string queryGUID)
+        public Mibeto.KJPT.ClientEntity.UC_SB_GY_20LEntity QueryUC_SB_GY_20LByGUID(string queryGUID)
         {
             // Any exception from building or running the query is rethrown to the caller, so a
             // failure is never turned into a null result.
@@ -65,7 +65,7 @@ namespace Mibeto.EVTEREN.ClientDAL
                 string pSql = "select * from [UC_SB_GY_20L] where [ZJ] = @QueryGUID";
                 var parms = new List<SQLiteParameter>();
                 parms.Add(new SQLiteParameter("@QueryGUID", queryGUID));
-                List<Mibeto.EVTEREN.ClientEntity.UC_SB_GY_20LEntity> list = base.ExecuteQuery<Mibeto.EVTEREN.ClientEntity.UC_SB_GY_20LEntity>(pSql, parms, CommandType.Text, entityMap);
+                List<Mibeto.KJPT.ClientEntity.UC_SB_GY_20LEntity> list = base.ExecuteQuery<Mibeto.KJPT.ClientEntity.UC_SB_GY_20LEntity>(pSql, parms, CommandType.Text, entityMap);
                 // If more than one row shares the key, only the first row returned is used. If no
                 // row matches, the result is null.
                 if (list.Count > 0)
@@ -86,14 +86,14 @@ namespace Mibeto.EVTEREN.ClientDAL
         /// 获取全部信息
         /// </summary>
         /// <returns></returns>
-        public List<Mibeto.EVTEREN.ClientEntity.UC_SB_GY_20LEntity> QueryUC_SB_GY_20LAll()
+        public List<Mibeto.KJPT.ClientEntity.UC_SB_GY_20LEntity> QueryUC_SB_GY_20LAll()
         {
             try
             {
                 string pSql = "select * from [UC_SB_GY_20L]";
                 // This query takes no parameters, so the overload without a parameter list is
                 // used.
-                List<Mibeto.EVTEREN.ClientEntity.UC_SB_GY_20LEntity> list = base.ExecuteQuery<Mibeto.EVTEREN.ClientEntity.UC_SB_GY_20LEntity>(pSql, CommandType.Text, entityMap);
+                List<Mibeto.KJPT.ClientEntity.UC_SB_GY_20LEntity> list = base.ExecuteQuery<Mibeto.KJPT.ClientEntity.UC_SB_GY_20LEntity>(pSql, CommandType.Text, entityMap);
                 // An empty table gives null rather than an empty list, so callers must check for
                 // null.
                 if (list.Count > 0)
@@ -114,7 +114,7 @@ namespace Mibeto.EVTEREN.ClientDAL
         /// 根据实体查找
         /// </summary>
         /// <returns></returns>
-        public List<Mibeto.EVTEREN.ClientEntity.UC_SB_GY_20LEntity> ScreenUC_SB_GY_20L(Mibeto.EVTEREN.ClientEntity.UC_SB_GY_20LEntity entity)
+        public List<Mibeto.KJPT.ClientEntity.UC_SB_GY_20LEntity> ScreenUC_SB_GY_20L(Mibeto.KJPT.ClientEntity.UC_SB_GY_20LEntity entity)
         {
             try
             {
@@ -282,7 +282,7 @@ namespace Mibeto.EVTEREN.ClientDAL
                 pSql = pSql + " order by [CZWDXH]";
                 // Each parameter name matches its placeholder in pSql. The filters are combined
                 // with "and", so a row must match every filled field.
-                List<Mibeto.EVTEREN.ClientEntity.UC_SB_GY_20LEntity> list = base.ExecuteQuery<Mibeto.EVTEREN.ClientEntity.UC_SB_GY_20LEntity>(pSql, parms, CommandType.Text, entityMap);
+                List<Mibeto.KJPT.ClientEntity.UC_SB_GY_20LEntity> list = base.ExecuteQuery<Mibeto.KJPT.ClientEntity.UC_SB_GY_20LEntity>(pSql, parms, CommandType.Text, entityMap);
 
                 // No match gives null rather than an empty list, so callers must check for null
                 // before they iterate.
@@ -304,7 +304,7 @@ namespace Mibeto.EVTEREN.ClientDAL
         /// 插入信息
         /// </summary>
         /// <returns></returns>
-        public int InsertUC_SB_GY_20L(Mibeto.EVTEREN.ClientEntity.UC_SB_GY_20LEntity entity)
+        public int InsertUC_SB_GY_20L(Mibeto.KJPT.ClientEntity.UC_SB_GY_20LEntity entity)
         {
             try
             {
@@ -566,7 +566,7 @@ namespace Mibeto.EVTEREN.ClientDAL
         /// 修改信息
         /// </summary>
         /// <returns></returns>
-        public int UpdateUC_SB_GY_20L(Mibeto.EVTEREN.ClientEntity.UC_SB_GY_20LEntity entity)
+        public int UpdateUC_SB_GY_20L(Mibeto.KJPT.ClientEntity.UC_SB_GY_20LEntity entity)
         {
             try
             {

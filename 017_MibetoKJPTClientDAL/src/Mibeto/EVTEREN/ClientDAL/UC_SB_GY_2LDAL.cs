@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Mibeto.EVTEREN.ClientEntity;
+using Mibeto.KJPT.ClientEntity;
 using System.Data;
 using System.Data.SQLite;
 using System.Data.Common;
 
-namespace Mibeto.EVTEREN.ClientDAL
+namespace Mibeto.KJPT.ClientDAL
 {
 	/// <summary>
 	/// UC_SB_GY_2LDAL

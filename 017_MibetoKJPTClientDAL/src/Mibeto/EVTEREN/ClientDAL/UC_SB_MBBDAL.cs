@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 
-using Mibeto.EVTEREN.ClientEntity;
+using Mibeto.KJPT.ClientEntity;
 
-namespace Mibeto.EVTEREN.ClientDAL
+namespace Mibeto.KJPT.ClientDAL
 {
     /// <summary>
     /// Data access for table [UC_SB_MBB]. Every statement lists the columns in string order (L1,

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Data.SQLite;
 using System.Linq;
-using Mibeto.EVTEREN.ClientEntity;
+using Mibeto.KJPT.ClientEntity;
 using System.Data;
-namespace Mibeto.EVTEREN.ClientDAL
+namespace Mibeto.KJPT.ClientDAL
 {
     /// <summary>
     /// UC_SB_NDGLYWWL007MX1数据访问层

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Linq;
-using Mibeto.EVTEREN.ClientEntity;
+using Mibeto.KJPT.ClientEntity;
 
-namespace Mibeto.EVTEREN.ClientDAL
+namespace Mibeto.KJPT.ClientDAL
 {
     /// <summary>
     /// (表:UC_SB_XFS_QTFB2)数据层操作实现

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Data.OleDb;
-using Mibeto.EVTEREN.ClientEntity;
+using Mibeto.KJPT.ClientEntity;
 
-namespace Mibeto.EVTEREN.ClientDAL
+namespace Mibeto.KJPT.ClientDAL
 {
     /// <summary>
     /// Reads and writes rows of the UC_SB_YBNSR_ZZSSBFB3 table, keyed by ZJ. Field values are

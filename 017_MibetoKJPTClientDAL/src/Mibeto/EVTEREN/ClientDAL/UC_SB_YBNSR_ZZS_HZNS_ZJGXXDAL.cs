@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Data.OleDb;
-using Mibeto.EVTEREN.ClientDAL;
+using Mibeto.KJPT.ClientDAL;
 using System.Data.SQLite;
 
-namespace Mibeto.EVTEREN.ClientDAL
+namespace Mibeto.KJPT.ClientDAL
 {
     /// <summary>
     /// Data access for table UC_SB_YBNSR_ZZS_HZNS_ZJGXX, keyed by column ZJ. Queries and changes go
@@ -48,19 +48,19 @@ namespace Mibeto.EVTEREN.ClientDAL
         /// </summary>
         /// <param name="queryGUID">查询实体Entity的GUID</param>
         /// <returns>查询实体Entity</returns>
-        public Mibeto.EVTEREN.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity QueryUC_SB_YBNSR_ZZS_HZNS_ZJGXXByGUID(string queryGUID)
+        public Mibeto.KJPT.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity QueryUC_SB_YBNSR_ZZS_HZNS_ZJGXXByGUID(string queryGUID)
         {
             try
             {
                 string queryString = "select * from [UC_SB_YBNSR_ZZS_HZNS_ZJGXX] where [ZJ] = @QueryGUID";
                 List<OleDbParameter> queryOleDbParameterList = new List<OleDbParameter>();
                 queryOleDbParameterList.Add(new OleDbParameter("@QueryGUID", queryGUID));
-                List<Mibeto.EVTEREN.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity> list = base.ExecuteQuery<Mibeto.EVTEREN.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity>(queryString, queryOleDbParameterList, CommandType.Text, entityMap);
+                List<Mibeto.KJPT.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity> list = base.ExecuteQuery<Mibeto.KJPT.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity>(queryString, queryOleDbParameterList, CommandType.Text, entityMap);
                 // Only the first matching row is returned. Should more than one row share a ZJ,
                 // the rest are ignored.
                 if (list.Count > 0)
                 {
-                    return list[0] as Mibeto.EVTEREN.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity;
+                    return list[0] as Mibeto.KJPT.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity;
                 }
                 else
                 {
@@ -81,12 +81,12 @@ namespace Mibeto.EVTEREN.ClientDAL
         /// 查询全部实体集合
         /// </summary>
         /// <returns>实体集合</returns>
-        public List<Mibeto.EVTEREN.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity> QueryUC_SB_YBNSR_ZZS_HZNS_ZJGXXAll()
+        public List<Mibeto.KJPT.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity> QueryUC_SB_YBNSR_ZZS_HZNS_ZJGXXAll()
         {
             try
             {
                 string queryString = "select * from [UC_SB_YBNSR_ZZS_HZNS_ZJGXX]";
-                List<Mibeto.EVTEREN.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity> list = base.ExecuteQuery<Mibeto.EVTEREN.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity>(queryString, CommandType.Text, entityMap);
+                List<Mibeto.KJPT.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity> list = base.ExecuteQuery<Mibeto.KJPT.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity>(queryString, CommandType.Text, entityMap);
                 // An empty table gives null, not an empty list, so callers must check for null
                 // before iterating.
                 if (list.Count > 0)
@@ -110,7 +110,7 @@ namespace Mibeto.EVTEREN.ClientDAL
         /// </summary>
         /// <param name="entity">实体</param>
         /// <returns>实体集合</returns>
-        public List<Mibeto.EVTEREN.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity> ScreenUC_SB_YBNSR_ZZS_HZNS_ZJGXX(Mibeto.EVTEREN.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity entity)
+        public List<Mibeto.KJPT.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity> ScreenUC_SB_YBNSR_ZZS_HZNS_ZJGXX(Mibeto.KJPT.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity entity)
         {
             try
             {
@@ -182,7 +182,7 @@ namespace Mibeto.EVTEREN.ClientDAL
                 }
                 // Parameters are added in the same order as their placeholders appear in the query
                 // text, which matters if the provider binds by position.
-                List<Mibeto.EVTEREN.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity> list = base.ExecuteQuery<Mibeto.EVTEREN.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity>(queryString, queryOleDbParameterList, CommandType.Text, entityMap);
+                List<Mibeto.KJPT.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity> list = base.ExecuteQuery<Mibeto.KJPT.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity>(queryString, queryOleDbParameterList, CommandType.Text, entityMap);
                 // No match gives null, not an empty list, as in the query of all rows.
                 if (list.Count > 0)
                 {
@@ -205,7 +205,7 @@ namespace Mibeto.EVTEREN.ClientDAL
         /// </summary>
         /// <param name="entity">实体</param>
         /// <returns>是否成功</returns>
-        public int InsertUC_SB_YBNSR_ZZS_HZNS_ZJGXX(Mibeto.EVTEREN.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity entity)
+        public int InsertUC_SB_YBNSR_ZZS_HZNS_ZJGXX(Mibeto.KJPT.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity entity)
         {
             try
             {
@@ -343,7 +343,7 @@ namespace Mibeto.EVTEREN.ClientDAL
         /// </summary>
         /// <param name="entity">实体</param>
         /// <returns>是否成功</returns>
-        public int UpdateUC_SB_YBNSR_ZZS_HZNS_ZJGXX(Mibeto.EVTEREN.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity entity)
+        public int UpdateUC_SB_YBNSR_ZZS_HZNS_ZJGXX(Mibeto.KJPT.ClientEntity.UC_SB_YBNSR_ZZS_HZNS_ZJGXXEntity entity)
         {
             try
             {

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using Mibeto.EVTEREN.ClientEntity;
-namespace Mibeto.EVTEREN.ClientDAL
+using Mibeto.KJPT.ClientEntity;
+namespace Mibeto.KJPT.ClientDAL
 {
     public class UC_SB_YBNSR_ZZS_HZTYCDD_MX1DAL:VATBaseDAL
     {

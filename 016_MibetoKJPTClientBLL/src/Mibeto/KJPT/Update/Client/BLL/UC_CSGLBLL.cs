@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
 
-using Mibeto.KJPT.Update.Client.DAL;
-using Mibeto.KJPT.Update.Client.Entity;
+using Mibeto.KJPT.ClientDAL;
+using Mibeto.KJPT.ClientEntity;
 
-namespace Mibeto.KJPT.Update.Client.BLL
+namespace Mibeto.KJPT.ClientBLL
 {
     /// <summary>
     ///  表UC_CSGL的增、删、改、查操作--业务逻辑
     /// </summary>
-    public class UC_CSGLBLL : BaseBLL
+    public class UC_CSGLBLL : BaseBusiness
     {
 		/// <summary>
 		/// This field initializer runs before the BaseBLL constructor, so this DAL is created
@@ -66,6 +66,14 @@ namespace Mibeto.KJPT.Update.Client.BLL
 		/// </summary>
 		/// <param name="entity">表UC_CSGL的实体</param>
 		/// <returns>执行记录数</returns>
+		/// <summary>
+		/// 筛选二维码参数：条件与规则由数据层的ScreenUC_CSGLForEWM决定
+		/// </summary>
+		public List<UC_CSGLEntity> ScreenUC_CSGLForEWM(UC_CSGLEntity entity)
+		{
+			return dal.ScreenUC_CSGLForEWM(entity);
+		}
+
 		public int InsertUC_CSGL(UC_CSGLEntity entity)
 		{
 			try

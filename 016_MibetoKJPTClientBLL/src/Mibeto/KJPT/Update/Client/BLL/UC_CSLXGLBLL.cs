@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using Mibeto.KJPT.Update.Client.DAL;
-using Mibeto.KJPT.Update.Client.Entity;
+using Mibeto.KJPT.ClientEntity;
 
 
 namespace Mibeto.KJPT.Update.Client.BLL

@@ -1,4 +1,4 @@
-using Mibeto.KJPT.Update.Client.Entity;
+using Mibeto.KJPT.ClientEntity;
 using System;
 using System.Collections.Generic;
 using System.Data;

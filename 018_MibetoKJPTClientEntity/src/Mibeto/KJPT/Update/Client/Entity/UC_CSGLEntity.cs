@@ -1,4 +1,4 @@
-namespace Mibeto.KJPT.Update.Client.Entity
+namespace Mibeto.KJPT.ClientEntity
 {
     /// <summary>
     /// Plain settable fields with no change notification, so bound views do not refresh when values
@@ -8,17 +8,17 @@ namespace Mibeto.KJPT.Update.Client.Entity
     {
 
         #region
-        public  string Remark{get;set;}
-        public  string EnabledFlag{get;set;}
-        public  string DeleteCode{get;set;}
+        public  string BZ{get;set;}
+        public  string QYBZ{get;set;}
+        public  string SCBM{get;set;}
         /// <summary>
         /// All delete-tracking values are strings, including times. No format is enforced here.
         /// </summary>
-        public string DeleteByTime { get; set; }
-        public string DeleteName { get; set; }
-        public string DeleteTime { get; set; }
-        public string ProgramManagementId{get;set;}
-        public  string ProgramPathId{get;set;}
+        public string SCBYSJ { get; set; }
+        public string SCMC { get; set; }
+        public string SCSJ { get; set; }
+        public string ZJ_CSGL{get;set;}
+        public  string ZJ_CSLJGL{get;set;}
         #endregion
     }
 }

@@ -1,6 +1,6 @@
 using System;
 
-namespace Mibeto.KJPT.Update.Client.Entity
+namespace Mibeto.KJPT.ClientEntity
 {
     /// <summary>
     /// A parameter type record. The flag-like members are strings, so their accepted values come
@@ -9,16 +9,16 @@ namespace Mibeto.KJPT.Update.Client.Entity
     public  class UC_CSLXGLEntity
     {
         #region
-        public string TypeCode { get; set; }
-       public string TypeName { get; set; }
-        public  string TypeDescription { get; set; }
-       public  string EnabledFlag { get; set; }
+        public string LXBM { get; set; }
+       public string LXMC { get; set; }
+        public  string LXMS { get; set; }
+       public  string QYBZ { get; set; }
        /// <summary>
        /// Read as a yes/no marker, but stored as text without validation.
        /// </summary>
-       public string IsCategory { get; set; }
-       public  string IsValidDelete { get; set; }
-      public  string ProgramPathId { get; set; }
+       public string SFLB { get; set; }
+       public  string SFYXSC { get; set; }
+      public  string ZJ_CSLJGL { get; set; }
         #endregion
   
     }

@@ -8,13 +8,13 @@ namespace Mibeto.KJPT.Update.Client.Entity
        /// <summary>
        /// Nullable, so a row may carry no version number. Guard before comparing versions.
        /// </summary>
-       public long? VersionNumber { get; set; }
+       public long? BBH { get; set; }
        /// <summary>
        /// A non-nullable DateTime defaults to DateTime.MinValue when never assigned.
        /// </summary>
-       public DateTime UpdateTime { get; set; }
-       public short? EnabledFlag { get; set; }
-       public string Id { get; set; }
+       public DateTime GXSJ { get; set; }
+       public short? QYBZ { get; set; }
+       public string ZJ { get; set; }
         #endregion
     }
 }

@@ -11,10 +11,10 @@ namespace Mibeto.KJPT.Update.Client.Entity
         /// <summary>
         /// Null means there is no version, so it cannot be ordered against other rows.
         /// </summary>
-        public long? VersionNumber { get; set; }
-        public DateTime UpdateTime { get; set; }
-        public short? EnabledFlag { get; set; }
-        public string Id { get; set; }
+        public long? BBH { get; set; }
+        public DateTime GXSJ { get; set; }
+        public short? QYBZ { get; set; }
+        public string ZJ { get; set; }
         #endregion
     }
 }

@@ -8,16 +8,16 @@ namespace Mibeto.KJPT.Update.Client.Entity
        /// <summary>
        /// Nullable number. Scripts without a version cannot be ordered by version.
        /// </summary>
-       public long? VersionNumber { get; set; }
-       public string UpdateScript { get; set; }
-       public  int? UpdateScriptPosition { get; set; }
-        public DateTime UpdateTime { get; set; }
-      public short? UpdateStatus { get; set; }
+       public long? BBH { get; set; }
+       public string GXML { get; set; }
+       public  int? GXMLWZ { get; set; }
+        public DateTime GXSJ { get; set; }
+      public short? GXZT { get; set; }
       /// <summary>
       /// Nullable, so rows with no order value need an explicit rule when sorted.
       /// </summary>
-      public  int? ExecutionOrder { get; set; }
-       public string Id { get; set; }
+      public  int? JBZXSX { get; set; }
+       public string ZJ { get; set; }
         #endregion
     }
 }

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.ClientDAL;
+using Mibeto.KJPT.ClientEntity;
+
+namespace Mibeto.KJPT.ClientBLL
+{
+    /// <summary>
+    /// 表UC_SB_JRQYCWBB_YHL_LRB的增、删、改、查操作--业务逻辑
+    /// </summary>
+    public class UC_SB_JRQYCWBB_YHL_LRBBLL : JRQYBaseBusiness
+    {
+        UC_SB_JRQYCWBB_YHL_LRBDAL dal = new UC_SB_JRQYCWBB_YHL_LRBDAL();
+
+        public int DeleteUC_SB_JRQYCWBB_YHL_LRB(string deleteGUID)
+        {
+            return dal.DeleteUC_SB_JRQYCWBB_YHL_LRB(deleteGUID);
+        }
+
+        public int InsertUC_SB_JRQYCWBB_YHL_LRB(UC_SB_JRQYCWBB_YHL_LRBEntity entity)
+        {
+            return dal.InsertUC_SB_JRQYCWBB_YHL_LRB(entity);
+        }
+
+        public List<UC_SB_JRQYCWBB_YHL_LRBEntity> ScreenUC_SB_JRQYCWBB_YHL_LRB(UC_SB_JRQYCWBB_YHL_LRBEntity entity)
+        {
+            return dal.ScreenUC_SB_JRQYCWBB_YHL_LRB(entity);
+        }
+
+        public int UpdateUC_SB_JRQYCWBB_YHL_LRB(UC_SB_JRQYCWBB_YHL_LRBEntity entity)
+        {
+            return dal.UpdateUC_SB_JRQYCWBB_YHL_LRB(entity);
+        }
+    }
+}

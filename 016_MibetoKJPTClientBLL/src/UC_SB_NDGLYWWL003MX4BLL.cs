@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.ClientDAL;
+using Mibeto.KJPT.ClientEntity;
+
+namespace Mibeto.KJPT.ClientBLL
+{
+    /// <summary>
+    /// 表UC_SB_NDGLYWWL003MX4的增、删、改、查操作--业务逻辑
+    /// </summary>
+    public class UC_SB_NDGLYWWL003MX4BLL : SDSBNBaseBusiness
+    {
+        UC_SB_NDGLYWWL003MX4DAL dal = new UC_SB_NDGLYWWL003MX4DAL();
+
+        public int DeleteUC_SB_NDGLYWWL003MX4(string deleteGUID)
+        {
+            return dal.DeleteUC_SB_NDGLYWWL003MX4(deleteGUID);
+        }
+
+        public int InsertUC_SB_NDGLYWWL003MX4(UC_SB_NDGLYWWL003MX4Entity entity)
+        {
+            return dal.InsertUC_SB_NDGLYWWL003MX4(entity);
+        }
+
+        public List<UC_SB_NDGLYWWL003MX4Entity> ScreenUC_SB_NDGLYWWL003MX4(UC_SB_NDGLYWWL003MX4Entity entity)
+        {
+            return dal.ScreenUC_SB_NDGLYWWL003MX4(entity);
+        }
+
+        public int UpdateUC_SB_NDGLYWWL003MX4(UC_SB_NDGLYWWL003MX4Entity entity)
+        {
+            return dal.UpdateUC_SB_NDGLYWWL003MX4(entity);
+        }
+    }
+}

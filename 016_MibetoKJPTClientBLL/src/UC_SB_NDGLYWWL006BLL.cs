@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.ClientDAL;
+using Mibeto.KJPT.ClientEntity;
+
+namespace Mibeto.KJPT.ClientBLL
+{
+    /// <summary>
+    /// 表UC_SB_NDGLYWWL006的增、删、改、查操作--业务逻辑
+    /// </summary>
+    public class UC_SB_NDGLYWWL006BLL : SDSBNBaseBusiness
+    {
+        UC_SB_NDGLYWWL006DAL dal = new UC_SB_NDGLYWWL006DAL();
+
+        public int DeleteUC_SB_NDGLYWWL006(string deleteGUID)
+        {
+            return dal.DeleteUC_SB_NDGLYWWL006(deleteGUID);
+        }
+
+        public int InsertUC_SB_NDGLYWWL006(UC_SB_NDGLYWWL006Entity entity)
+        {
+            return dal.InsertUC_SB_NDGLYWWL006(entity);
+        }
+
+        public List<UC_SB_NDGLYWWL006Entity> ScreenUC_SB_NDGLYWWL006(UC_SB_NDGLYWWL006Entity entity)
+        {
+            return dal.ScreenUC_SB_NDGLYWWL006(entity);
+        }
+
+        public int UpdateUC_SB_NDGLYWWL006(UC_SB_NDGLYWWL006Entity entity)
+        {
+            return dal.UpdateUC_SB_NDGLYWWL006(entity);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.ClientDAL;
+using Mibeto.KJPT.ClientEntity;
+
+namespace Mibeto.KJPT.ClientBLL
+{
+    /// <summary>
+    /// 表UC_SB_SDSNBA105040的增、删、改、查操作--业务逻辑
+    /// </summary>
+    public class UC_SB_SDSNBA105040BLL : SDSBNBaseBusiness
+    {
+        UC_SB_SDSNBA105040DAL dal = new UC_SB_SDSNBA105040DAL();
+
+        public int InsertUC_SB_SDSNBA105040(UC_SB_SDSNBA105040Entity entity)
+        {
+            return dal.InsertUC_SB_SDSNBA105040(entity);
+        }
+
+        public List<UC_SB_SDSNBA105040Entity> ScreenUC_SB_SDSNBA105040(UC_SB_SDSNBA105040Entity entity)
+        {
+            return dal.ScreenUC_SB_SDSNBA105040(entity);
+        }
+    }
+}

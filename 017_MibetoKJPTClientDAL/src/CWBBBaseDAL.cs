@@ -1,0 +1,9 @@
+namespace Mibeto.KJPT.ClientDAL
+{
+    /// <summary>
+    /// 财务报表报表的DAL基类：表在本地库 KJPTData.mdb 中，连接与事务同 BaseDAL
+    /// </summary>
+    public class CWBBBaseDAL : BaseDAL
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Mibeto.KJPT.ClientEntity
+{
+    /// <summary>
+    /// 证券公司（改原准则后）资产负债表行：财务报表基础数据中的一行，调用处只用作字典的值类型
+    /// </summary>
+    public class ZQGS_ZCFZB
+    {
+    }
+}
