@@ -11,6 +11,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
     using Mibeto.KJPT.ClientEntity;
 
     using Mibeto.KJPT.ClientEntity.GeneralEntity;
+    using MyClasses = Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 
     using NPOI.SS.UserModel;
 

@@ -15,13 +15,8 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
     /// Turns a tax bureau reply for already-filed financial statements into display grids. Each
     /// grid is keyed in the returned dictionary by its template name.
     /// </summary>
-    public class CWBBReportShow
+    public partial class CWBBReportShow
     {
-        /// <summary>
-        /// Filled from the nsrxxForm block of either reply. It is static, so values from one call
-        /// remain visible to the next.
-        /// </summary>
-        private static CWBB_GY_SBXX SBXX;
         /// <summary>
         /// Reads the securities-firm reply under zqgsCwbbMx. It fills the balance sheet, income,
         /// cash flow and equity-change templates. dTemplate must contain all four template keys, or

@@ -1,6 +1,7 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
+using MyClasses = Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using System;
 using System.Collections.Generic;
 using System.Xml;

@@ -2,6 +2,7 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
+using MyClasses = Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using System;
 using System.Collections.Generic;
 using System.Xml;

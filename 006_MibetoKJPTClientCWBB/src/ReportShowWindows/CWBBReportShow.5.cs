@@ -18,7 +18,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
             try
             {
                 tagLoadlingWindow.Show();
-                string retStr = this.ReportDetailXML(curEntity, "HXZG.CWBB.BXZJGSKJHSBFCWBBMX");
+                string retStr = ReportDetailXML(curEntity, "HXZG.CWBB.BXZJGSKJHSBFCWBBMX");
                 XmlDocument xml = new XmlDocument();
                 // With no resolver, any external DTDs or entities that the reply refers to are not
                 // fetched while it is parsed.

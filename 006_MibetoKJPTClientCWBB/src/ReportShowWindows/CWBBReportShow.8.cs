@@ -1,5 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Server.ServerWCF;
 using Mibeto.KJPT.ClientEntity;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.CWBB.PrintWindow.dsFinancel;
+using static Mibeto.KJPT.Client.CWBB.PrintWindow.dsFinancel;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;

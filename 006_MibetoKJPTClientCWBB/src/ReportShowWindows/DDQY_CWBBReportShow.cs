@@ -3,7 +3,6 @@ using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.Server.Interface;
 using System;
 using System.Collections.Generic;
 using System.Windows;

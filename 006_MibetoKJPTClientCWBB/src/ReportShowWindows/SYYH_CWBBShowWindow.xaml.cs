@@ -1,4 +1,4 @@
-using Mibeto.KJPT.Client.CWBB.PrintWindow.dsFinancel;
+using static Mibeto.KJPT.Client.CWBB.PrintWindow.dsFinancel;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientBLL;

@@ -11,6 +11,7 @@ using Mibeto.KJPT.Client.CWBB.PrintWindow;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
+using MyClasses = Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using System.Windows.Threading;
 
 namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows

@@ -12,7 +12,6 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.Client.Server.CodeNameService;
 
 
 namespace Mibeto.KJPT.Client.CWBB.UserControls

@@ -187,7 +187,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                             return;
                         }
                         //判断最后一个月，按月报送的数据
-                        UC_JRQYCWGYXXFKEntity st = Common.GetJRQYSubmited(ListJRQYSumbited, new DateTime(dtSSQZ.Year, dtSSQZ.Month, 1), dtSSQZ, FrequencyType.Monthly);
+                        UC_JRQYCWGYXXFKEntity st = Common.GetJRQYSubmited(ListJRQYSumbited, new DateTime(dtSSQZ.Year, dtSSQZ.Month, 1), dtSSQZ, 3);
                         if (st != null)
                         {
                             Common.ShowMesssgeBoxMibeto("尊敬的纳税人:您在" + DateTime.Parse(st.SSSQQ).ToString("yyyy年MM月") + "已经按月申报，请重新选择补报时间！");

@@ -1,10 +1,7 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.Converter;
-using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.web.ZHTX;
 using NPOI.HSSF.UserModel;
 using System;
 using System.Collections.Generic;
@@ -22,7 +19,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
     public partial class CWBB_QYKJZZ_DBGS : UserControl
     {
         #region 保存数据逻辑
-        private string SaveReportToAccess(string CZWDBH)
+        private string SaveReportToAccess(string CZWDBH = null)
         {
             try
             {

@@ -1,8 +1,6 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientBLL.SBServices.BLL;
 using Mibeto.KJPT.Client.CWBB.ReportShowWindows;
-using Mibeto.KJPT.ClientBLL.CommonControlBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;

@@ -14,6 +14,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
     using Mibeto.KJPT.Client.Commons;
     using Mibeto.KJPT.Client.Server.CWBBService;
     using Mibeto.KJPT.ClientEntity;
+    using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
     
     
     /// <summary>

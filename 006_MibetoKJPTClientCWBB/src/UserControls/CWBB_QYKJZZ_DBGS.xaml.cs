@@ -7,10 +7,9 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Markup;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.CWBB.PrintWindow.dsFinancel;
+using static Mibeto.KJPT.Client.CWBB.PrintWindow.dsFinancel;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
-using Mibeto.KJPT.ClientEntity.GeneralEntity.BaseEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 
 namespace Mibeto.KJPT.Client.CWBB.UserControls

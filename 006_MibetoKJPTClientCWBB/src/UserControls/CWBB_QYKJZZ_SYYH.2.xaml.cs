@@ -10,7 +10,6 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.Client.CWBB.Window;
 using Mibeto.KJPT.Client.CWBB.ReportShowWindows;
 
 namespace Mibeto.KJPT.Client.CWBB.UserControls

@@ -8,9 +8,6 @@ using System.Windows.Media;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.Commons.Model;
-using Mibeto.KJPT.Client.CWBB.SubForm;
-using Mibeto.KJPT.Client.Commons.Configuration;
 using Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.CWBB.UserControls

@@ -2,17 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.Server.ConstWordService;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.Helper;
-using Mibeto.KJPT.Client.Commons.UIHelper;
 using Mibeto.KJPT.ClientEntity;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server;
 using System.Data;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using System.Linq;
-using Mibeto.KJPT.Client.Server.ConstWordSelectService;
 
 namespace Mibeto.KJPT.Client.CWBB.UserControls
 {

@@ -5,6 +5,7 @@ using System.Linq;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;

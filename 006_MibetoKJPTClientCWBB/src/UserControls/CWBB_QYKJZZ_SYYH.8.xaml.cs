@@ -6,13 +6,10 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientBLL.BLL;
-using Mibeto.KJPT.ClientBLL.BLLHelper;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.Client.CWBB.PrintWindow;
-using Mibeto.KJPT.Client.CWBB.PrintWindow.dsFinancel;
-using Mibeto.KJPT.Client.CWBB.Window;
+using static Mibeto.KJPT.Client.CWBB.PrintWindow.dsFinancel;
 
 namespace Mibeto.KJPT.Client.CWBB.UserControls
 {

@@ -13,9 +13,7 @@ using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.Server.ReportService;
 using Microsoft.Win32;
-using Mibeto.KJPT.Client.Server.MibetoService;
 
 #endregion
 
@@ -28,18 +26,15 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
     {
         #region 变量
 
-        private readonly LoadlingWindow ldwindow = new LoadlingWindow();
+        private LoadlingWindow ldwindow = new LoadlingWindow();
 
-        /// <summary>
-        /// Declared as a readonly field and initialised to true, so its value stays true.
-        /// </summary>
-        private readonly bool AccessIsNull = true;
+        private bool AccessIsNull = true;
 
         //财务报表电子模板
         private readonly Dictionary<string, UC_SB_BBMBEntity> dTemplate = new Dictionary<string, UC_SB_BBMBEntity>();
 
         //财务报表版本大类代码
-        private readonly string CWBBLBDM = "ZL1001018";
+        private string CWBBLBDM = "ZL1001018";
 
         //下拉菜单集合
         private ObservableCollection<DataGridMenuEntity> menuList = new ObservableCollection<DataGridMenuEntity>();

@@ -1,8 +1,6 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.CWBB.ReportCoreClass;
 using Mibeto.KJPT.Client.CWBB.ReportShowWindows;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.Server.Messages.CWBB;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;

@@ -1,8 +1,14 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using SB_SBZBEntity = Mibeto.KJPT.Client.Server.MibetoService.SB_SBZBEntity;
+using SB_CWBB_GY_BTEntity = Mibeto.KJPT.Client.Server.MibetoService.SB_CWBB_GY_BTEntity;
+using SB_CWBB_GY_3LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_3LEntity;
+using SB_CWBB_GY_6LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_6LEntity;
+using SB_CWBB_GY_17LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_17LEntity;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -12,10 +12,8 @@ using Mibeto.KJPT.Client.Commons;
 
 using System.Xml;
 using System.Xml.XPath;
-using Mibeto.KJPT.Client.Commons.UI;
 using Microsoft.Win32;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.Server.IO;
 
 
 namespace Mibeto.KJPT.Client.CWBB.UserControls

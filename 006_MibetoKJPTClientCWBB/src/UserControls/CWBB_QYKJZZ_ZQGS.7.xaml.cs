@@ -1,6 +1,6 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.CWBB.PrintWindow;
-using Mibeto.KJPT.Client.CWBB.PrintWindow.dsFinancel;
+using static Mibeto.KJPT.Client.CWBB.PrintWindow.dsFinancel;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientEntity;
 using NPOI.HSSF.UserModel;

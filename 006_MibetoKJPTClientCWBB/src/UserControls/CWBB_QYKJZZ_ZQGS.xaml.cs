@@ -8,18 +8,17 @@ using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.XSSF.UserModel;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.ReflectAPI;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using UserManagementEntity = Mibeto.KJPT.Client.Server.CWBBService.UserManagementEntity;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using System.Collections.ObjectModel;
 using System.IO;
 using Microsoft.Expression.Shapes;
 using System.Collections.Generic;
-using Mibeto.KJPT.Client.Commons.TaskList;
 
 namespace Mibeto.KJPT.Client.CWBB.UserControls
 {
@@ -40,6 +39,8 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
             ReportLoadingWorker.DoWork += new DoWorkEventHandler(ReportLoadingWorker_DoWork);
             ReportLoadingWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ReportLoadingWorker_RunWorkerCompleted);
             ReportLoadingWorker.RunWorkerAsync();
+            // InitializeComponent loads the XAML layout and wires its named elements, so it must
+            // run before any code here touches those controls or their events.
             InitializeComponent();
         }
 

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.CWBB.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using NPOI.HSSF.Util;

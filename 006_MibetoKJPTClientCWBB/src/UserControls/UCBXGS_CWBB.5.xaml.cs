@@ -1,4 +1,3 @@
-using Mibeto.KJPT.Client.CWBB.Properties;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.ClientBLL;

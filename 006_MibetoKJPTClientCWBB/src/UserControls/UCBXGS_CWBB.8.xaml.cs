@@ -1,10 +1,7 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.CWBB.PrintWindow;
-using Mibeto.KJPT.Client.CWBB.PrintWindow.DS_CWBB;
-using Mibeto.KJPT.ClientBLL.BLLCWBB;
+using static Mibeto.KJPT.Client.CWBB.PrintWindow.DS_CWBB;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.CWBB;
-using Mibeto.KJPT.ClientEntity.Register;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.CWBBService;
-using Mibeto.KJPT.Client.Server.MenuManagementService;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server.MibetoService;

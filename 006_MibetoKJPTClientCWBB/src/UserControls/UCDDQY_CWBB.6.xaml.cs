@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Server.ZiGe;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.ClientBLL;
 

@@ -11,15 +11,10 @@ using System.Windows.Threading;
 using System.ComponentModel;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.ClientEntity.GupiaoEntity.ZCFZB;
-using Mibeto.KJPT.ClientEntity.GupiaoEntity.LRB;
-using Mibeto.KJPT.ClientEntity.GupiaoEntity.XJLLB;
-using Mibeto.KJPT.ClientEntity.GupiaoEntity.SYZQYBDB;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System.Windows.Markup;
-using Mibeto.KJPT.ClientEntity.UC_ZC_Module;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 

@@ -9,9 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Shapes;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Server.CWBB;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientBLL.BizLogic.M_InterFaceCollection;
 
 #endregion
 

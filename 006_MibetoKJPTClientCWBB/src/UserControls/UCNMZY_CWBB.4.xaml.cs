@@ -5,9 +5,11 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using SB_SBJLBEntity = Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.CWBB.UserControls
 {
@@ -16,36 +18,6 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
     /// </summary>
     public partial class UCNMZY_CWBB : UserControl
     {
-
-        /// <summary>
-        /// Empty until the first successful save, then holds the returned number. Its being
-        /// non-empty turns later saves into updates.
-        /// </summary>
-        private String _CZWDBH;
-        /// <summary>
-        /// Status code "0" to "4" as read by ChangeButtonStatus. It is set to "0" on any cell edit
-        /// and written as TBZT on save.
-        /// </summary>
-        private String _TBZT;
-        private DateTime dtSSKSRQ;
-        private DateTime dtSSJSRQ;
-        private DateTime dtTBRQ;  //用于UC_SB_GY_BT中的TBRQ
-        private UserManagementEntity userEntity;
-        /// <summary>
-        /// 加载进度
-        /// </summary>
-        private LoadlingWindow ldwindow;
-        private String CWBBLBDM; //用于生成主键，财务报表类别代码
-    
-        ReportDataGrid<NMZY_ZCFZBEntity> rdgNMZY_ZCFZB;
-        ReportDataGrid<NMZY_YYJYYFPBEntity> rdgNMZY_YYJYYFPB;
-        ReportDataGrid<NMZY_CYQYBDBEntity> rdgNMZY_CYQYBDB;
-        ReportDataGrid<NMZY_ZCFZB_BCZLEntity> rdgNMZY_ZCFZB_BCZL;
-
-        /// <summary>
-        /// Set only at the end of a ReportShow that ran without a throw.
-        /// </summary>
-        private Dictionary<String, Object> dicReport;  //最初版本报表数据
 
         /// <summary>
         /// 报表展示

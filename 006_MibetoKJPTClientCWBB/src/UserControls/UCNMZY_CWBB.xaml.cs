@@ -22,18 +22,29 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
     public partial class UCNMZY_CWBB : UserControl
     {       
         private UserManagementEntity userEntity = new UserManagementEntity();
+        /// <summary>
+        /// Empty until the first successful save, then holds the returned number. Its being
+        /// non-empty turns later saves into updates.
+        /// </summary>
         private string _CZWDBH;
+        /// <summary>
+        /// Status code "0" to "4" as read by ChangeButtonStatus. It is set to "0" on any cell edit
+        /// and written as TBZT on save.
+        /// </summary>
         private string _TBZT;
         private DateTime dtSSKSRQ;
         private DateTime dtSSJSRQ;
-        private DateTime dtTBRQ;
+        private DateTime dtTBRQ;  //用于UC_SB_GY_BT中的TBRQ
         private DateTime serverDate;
         private string SBZTBM;
         private bool IsRepayAKindness = false;
         private string selectedDatePickerName;
+        /// <summary>
+        /// 加载进度
+        /// </summary>
         private LoadlingWindow ldwindow = new LoadlingWindow();
         private Dictionary<string, UC_SB_BBMBEntity> dTemplate = new Dictionary<string, UC_SB_BBMBEntity>();
-        string CWBBLBDM = "ZL1001015";
+        string CWBBLBDM = "ZL1001015"; //用于生成主键，财务报表类别代码
         ObservableCollection<DataGridMenuEntity> menuList = new ObservableCollection<DataGridMenuEntity>();
         //报表集合对象字典
         private Dictionary<string, MemoryStream> dReportStream = new Dictionary<string, MemoryStream>(); 
@@ -48,7 +59,10 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
         
         private string strTJNR = "网上申报>纳税申报>财务报表月季报>打开";
         private bool IsLoadCWBBProcedure = true;
-        private Dictionary<string, object> dicReport = new Dictionary<string, object>();
+        /// <summary>
+        /// Set only at the end of a ReportShow that ran without a throw.
+        /// </summary>
+        private Dictionary<string, object> dicReport = new Dictionary<string, object>();  //最初版本报表数据
 
         /// <summary>
         /// 构造函数

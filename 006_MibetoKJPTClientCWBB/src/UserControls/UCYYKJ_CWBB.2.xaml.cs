@@ -1,8 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.CWBB.Classes;
-using Mibeto.KJPT.Client.CWBB.Commons;
-using Mibeto.KJPT.Client.CWBB.Controls;
-using Mibeto.KJPT.Client.CWBB.Windows;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;

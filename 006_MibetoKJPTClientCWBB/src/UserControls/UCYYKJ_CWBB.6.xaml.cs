@@ -2,6 +2,7 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 using System;
 using System.Collections.Generic;
@@ -17,26 +18,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
     /// </summary>
     public partial class UCYYKJ_CWBB : UserControl
     {
-        private string _CZWDBH = null;
-        private string _TBZT = "002";
-        private DateTime dtSSKSRQ;
-        private DateTime dtSSJSRQ;
-        private DateTime dtTBRQ;
-        ReportDataGrid<YYKJ_ZCFZBEntity> rdgYYKJ_ZCFZB = null;
-        ReportDataGrid<YYKJ_SRFYZBEntity> rdgYYKJ_SRFYZB = null;
-        ReportDataGrid<YYKJ_SRFYZBEntity> rdgYYKJ_SRFYZBNB = null;
-        ReportDataGrid<YYKJ_YLSRFYMXBEntity> rdgYYKJ_YLSRFYMXB = null;
-        ReportDataGrid<YYKJ_YLSRFYMXBEntity> rdgYYKJ_YLSRFYMXBNB = null;
-        ReportDataGrid<YYKJ_XJLLBEntity> rdgYYKJ_XJLLB = null;
 
-        ReportDataGrid<YYKJ_CZBZSZQKB_1Entity> rdgYYKJ_CZBZSZQKB_1 = null;
-        ReportDataGrid<YYKJ_CZBZSZQKB_2Entity> rdgYYKJ_CZBZSZQKB_2 = null;
-        ReportDataGrid<YYKJ_CZBZSZQKB_3Entity> rdgYYKJ_CZBZSZQKB_3 = null;
-
-
-        UserManagementEntity userEntity = null;
-        LoadlingWindow ldwindow = null;
-        string CWBBLBDM = null;
         /// <summary>
         /// 保存报表
         /// </summary>

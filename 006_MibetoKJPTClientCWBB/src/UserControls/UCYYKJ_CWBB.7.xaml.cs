@@ -5,10 +5,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Server.MibetoService;
+using SB_SBJLBEntity = Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.CWBBService;
-using Mibeto.KJPT.ClientBLL.CWBBBLL;
 
 namespace Mibeto.KJPT.Client.CWBB.UserControls
 {

@@ -1,12 +1,10 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.CWBB.PrintForm;
 using Mibeto.KJPT.Client.CWBB.ReportShowWindows;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.ClientEntity.WebService;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -5,18 +5,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Server.SystemManagement;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.Server.CommonService;
 using Mibeto.KJPT.ClientEntity;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 using System.Data;
-using Mibeto.KJPT.Client.Server.GYTableServe;
-using BLL;
 using Mibeto.KJPT.Client.Server.CWBBService;
-using Mibeto.KJPT.Client.CWBB.Views.CommonView;
 using System.Data.OleDb;
-using Mibeto.KJPT.ClientBLL.TreeManager;
-using Mibeto.KJPT.ClientEntity.TreeManager;
 
 namespace Mibeto.KJPT.Client.CWBB.UserControls
 {

@@ -548,7 +548,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                             // ZJ and CZWDBH both take _CZWDBH, so the record key is the document
                             // number. The period and category code tie the record to this report.
                             // BCSJ comes from the server clock, not the local one.
-                            Mibeto.KJPT.Client.Commons.ServerConfigManager.UpdateSB_SBJLB(new MibetoService.SB_SBJLBEntity()
+                            Mibeto.KJPT.Client.Commons.ServerConfigManager.UpdateSB_SBJLB(new Server.MibetoService.SB_SBJLBEntity()
                             {
                                 ZJ = _CZWDBH,
                                 CZWDBH = _CZWDBH,

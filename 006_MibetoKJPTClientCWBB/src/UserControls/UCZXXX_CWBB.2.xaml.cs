@@ -9,14 +9,10 @@ using System.Windows.Media.Animation;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Server.FileFormat;
 using Mibeto.KJPT.ClientBLL;
 using System.Data.OleDb;
-using Mibeto.KJPT.Server;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Server.CommonDictionary;
 using System.Xml;
-using Mibeto.KJPT.Client.Commons.Verification.Core;
 
 namespace Mibeto.KJPT.Client.CWBB.UserControls
 {

@@ -1,9 +1,8 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.CWBB.Commons;
-using Mibeto.KJPT.Client.CWBB.Commons.FinancialStatementConfig;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,11 +1,9 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.SDSJB.SDSJBAModule;
 using System;
 using System.Collections.Generic;
 using Mibeto.KJPT.ClientEntity;
 using System.Linq;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.SDSJB.View;
 
 namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
 {

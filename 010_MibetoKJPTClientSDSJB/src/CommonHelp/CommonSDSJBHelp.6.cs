@@ -2,20 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Mibeto.KJPT.ClientBLL;
-using CommonHelper;
-using Mibeto.KJPT.Client.BLL.CommonBLL;
 using System.Windows.Forms;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.BLL.Interface;
-using Mibeto.KJPT.ClientBLL.OperateFilesByPath;
 using System.Windows;
-using Mibeto.KJPT.Client.AppBase;
-using Mibeto.KJPT.Client.BLL.ManageJSCEBLL;
-using Mibeto.KJPT.Client.BLL.Common.Utility;
 using Mibeto.KJPT.ClientEntity;
 namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
 {
-    public static class CommonSDSJBHelp
+    public static partial class CommonSDSJBHelp
     {
         /// <summary>
         /// Runs every submission rule in a fixed order and returns at the first failure, so earlier

@@ -15,7 +15,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
     /// read from SDSJBAInitData and App.SelectedQYXX at call time, so those must be loaded before
     /// any method here runs.
     /// </summary>
-    public static class CommonSDSJBHelp
+    public static partial class CommonSDSJBHelp
     {
         /// <summary>
         /// 企业所得税A类申报XML组合

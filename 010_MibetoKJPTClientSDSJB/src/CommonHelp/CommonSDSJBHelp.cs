@@ -1,7 +1,5 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientBLL.Param;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.BDJC;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.SDSJB.PrintWindow;
-using Mibeto.KJPT.Client.Server.Services;
 using Mibeto.KJPT.ClientEntity;
 using System;
 using System.Collections.Generic;
@@ -18,26 +17,6 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
     /// </summary>
     public partial class UCIncomeTaxA : UserControl
     {
-        private int IsWXQY = 0;
-
-        private string QYSH = "";
-
-        /// <summary>
-        /// A申报开始日期
-        /// </summary>
-        private DateTime SSKSRQ;
-        /// <summary>
-        /// A申报结束日期
-        /// </summary>
-        private DateTime SSJSRQ;
-        /// <summary>
-        /// A,B类，凭证种类代码
-        /// </summary>
-        private string str_SDSA_PZZLDM;
-        /// <summary>
-        /// 报表打印流集合
-        /// </summary>
-        private Dictionary<string, System.IO.MemoryStream> dReportStream;
         #region >>打印
 
         /// <summary>

@@ -236,9 +236,9 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                     // Each footer row is split into two left-aligned merged blocks, columns 0 to 4
                     // and columns 5 to 9. Text is written into the first cell of each block before
                     // merging.
-                    Common.ExcelMergeCells(wbk, xwk, sheet, mxEndIndex, 0, mxEndIndex, 4, NPOI.SS.UserModel.HorizontalAlignment.LEFT);
+                    Common.ExcelMergeCells(wbk, xwk, sheet, mxEndIndex, 0, mxEndIndex, 4, NPOI.SS.UserModel.HorizontalAlignment.Left);
                     sheet.GetRow(mxEndIndex).GetCell(5, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(sheetTemplate.GetRow(0).GetCell(4).ToString());
-                    Common.ExcelMergeCells(wbk, xwk, sheet, mxEndIndex, 5, mxEndIndex, 9, NPOI.SS.UserModel.HorizontalAlignment.LEFT);
+                    Common.ExcelMergeCells(wbk, xwk, sheet, mxEndIndex, 5, mxEndIndex, 9, NPOI.SS.UserModel.HorizontalAlignment.Left);
 
                     // The inserted rows copied from row 2 have no table borders. The right-border
                     // setting of row 5, column 3 is reused for the left, right and bottom edges of
@@ -248,17 +248,17 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                     sheet.GetRow(mxEndIndex).GetCell(0, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderLeft = sheet.GetRow(5).GetCell(3, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderRight;
                     Common.ExcelAddRow(sheet, ++mxEndIndex, 2);
                     sheet.GetRow(mxEndIndex).GetCell(0, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(sheetTemplate.GetRow(1).GetCell(0).ToString());
-                    Common.ExcelMergeCells(wbk, xwk, sheet, mxEndIndex, 0, mxEndIndex, 4, NPOI.SS.UserModel.HorizontalAlignment.LEFT);
+                    Common.ExcelMergeCells(wbk, xwk, sheet, mxEndIndex, 0, mxEndIndex, 4, NPOI.SS.UserModel.HorizontalAlignment.Left);
                     sheet.GetRow(mxEndIndex).GetCell(5, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(sheetTemplate.GetRow(1).GetCell(4).ToString());
-                    Common.ExcelMergeCells(wbk, xwk, sheet, mxEndIndex, 5, mxEndIndex, 9, NPOI.SS.UserModel.HorizontalAlignment.LEFT);
+                    Common.ExcelMergeCells(wbk, xwk, sheet, mxEndIndex, 5, mxEndIndex, 9, NPOI.SS.UserModel.HorizontalAlignment.Left);
                     sheet.GetRow(mxEndIndex).GetCell(0, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderRight = sheet.GetRow(5).GetCell(3, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderRight;
                     sheet.GetRow(mxEndIndex).GetCell(5, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderRight = sheet.GetRow(5).GetCell(3, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderRight;
                     sheet.GetRow(mxEndIndex).GetCell(0, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderLeft = sheet.GetRow(5).GetCell(3, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderRight;
                     Common.ExcelAddRow(sheet, ++mxEndIndex, 2);
                     sheet.GetRow(mxEndIndex).GetCell(0, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(sheetTemplate.GetRow(2).GetCell(0).ToString());
-                    Common.ExcelMergeCells(wbk, xwk, sheet, mxEndIndex, 0, mxEndIndex, 4, NPOI.SS.UserModel.HorizontalAlignment.LEFT);
+                    Common.ExcelMergeCells(wbk, xwk, sheet, mxEndIndex, 0, mxEndIndex, 4, NPOI.SS.UserModel.HorizontalAlignment.Left);
                     sheet.GetRow(mxEndIndex).GetCell(5, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(sheetTemplate.GetRow(2).GetCell(4).ToString());
-                    Common.ExcelMergeCells(wbk, xwk, sheet, mxEndIndex, 5, mxEndIndex, 9, NPOI.SS.UserModel.HorizontalAlignment.LEFT);
+                    Common.ExcelMergeCells(wbk, xwk, sheet, mxEndIndex, 5, mxEndIndex, 9, NPOI.SS.UserModel.HorizontalAlignment.Left);
                     sheet.GetRow(mxEndIndex).GetCell(5, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderRight = sheet.GetRow(5).GetCell(3, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderRight;
                     sheet.GetRow(mxEndIndex).GetCell(0, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderRight = sheet.GetRow(5).GetCell(3, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderRight;
                     sheet.GetRow(mxEndIndex).GetCell(0, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderLeft = sheet.GetRow(5).GetCell(3, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.BorderRight;

@@ -4,8 +4,6 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.ClientEntity.QueryEntity;
-using Mibeto.KJPT.ClientEntity.UliBase;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
@@ -13,7 +11,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Xml;
 using System.Xml.XPath;
-using Mibeto.KJPT.ClientEntity.SpeciallySpecification.SpeciallyTaxType;
 namespace Mibeto.KJPT.Client.SDSJB.UserControls
 {
     /// <summary>

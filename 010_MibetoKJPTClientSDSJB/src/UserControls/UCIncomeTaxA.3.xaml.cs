@@ -1,9 +1,6 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.Communication;
-using Mibeto.KJPT.Client.SDSJB.ViewModel;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.DanXianBaoGao;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System;

@@ -5,12 +5,9 @@ using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.ClientQuery;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.Tools.FlexCell;
-using Mibeto.KJPT.Client.Tools.Dialog;
-using Mibeto.KJPT.Client.Server.ClientQuery;
+using static Mibeto.KJPT.Client.SDSJB.CommonHelp.CommonSDSJBHelp;
 using System.Windows.Markup;
 
 namespace Mibeto.KJPT.Client.SDSJB.UserControls

@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.SDSJB.Models;
 
 namespace Mibeto.KJPT.Client.SDSJB.UserControls
 {

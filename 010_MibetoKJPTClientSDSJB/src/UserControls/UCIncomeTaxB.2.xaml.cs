@@ -11,9 +11,7 @@ using System.Xml;
 using System.ComponentModel;
 using System.Windows.Media.Animation;
 using System.Windows.Input;
-using Mibeto.KJPT.Client.Commons.Server;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientEntity.ProjectManageEntitys;
 using Mibeto.KJPT.ClientEntity.ReportFormsEntity;
 
 namespace Mibeto.KJPT.Client.SDSJB.UserControls

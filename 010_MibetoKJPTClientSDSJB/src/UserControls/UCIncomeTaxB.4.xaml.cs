@@ -1,5 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.BLL.NSBBSYS;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientEntity;
@@ -10,7 +9,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using NPOI.HSSF.UserModel;
-using Mibeto.KJPT.Client.Commons.ReportInfo;
 
 namespace Mibeto.KJPT.Client.SDSJB.UserControls
 {

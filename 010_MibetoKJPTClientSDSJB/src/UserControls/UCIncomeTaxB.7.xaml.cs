@@ -29,11 +29,28 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
     /// </summary>
     public partial class UCIncomeTaxB : UserControl
     {
+        internal WrapPanel Menu_Def, Menu_Ora;
+        internal Button btnSave, btnVerification, btnSubmit, btnCutPayment, btnReset, btnOutPut, btnPrint, btnMenu;
+        internal Button btnSave_Ora, btnVerification_Ora, btnSubmit_Ora, btnCutPayment_Ora, btnReset_Ora, ZeroSubmit_Ora, btnOutPut_Ora, btnPrint_Ora, btnMenu_Ora;
+        internal BlockArrow baSaveAndVerification, babtnVerificationAndSubmit, baSubmitAndCutPayment;
+        internal BlockArrow baSaveAndVerification_Ora, babtnVerificationAndSubmit_Ora, baSubmitAndCutPayment_Ora;
+        internal ListBox lbPullDownMenu;
+        internal Popup ppMenu;
+        internal TabItem tiInComTaxReportB;
+        internal Grid gInComTaxReportB;
+        internal TextBlock tbSSKSSJ, tbSSJSSJ, txtNSRSBH, tbNSRXM;
+        internal Border bdJB, bdNB, bdSSHY, bdCYRS, bdZCZE, bdIsYes, bdIsNo;
+        internal RadioButton rbIs_XWLQY, rbNo_XWLQY, rbIs_JZHY, rbNo_JZHY;
+        internal TextBox txtSSHY;
+        internal NumBox txtCYRS;
+        internal DecimalBox txtZCZE;
+
         /// <summary>
         /// 界面布局
         /// </summary>
         public void InitializeComponent()
         {
+            NameScope.SetNameScope(this, new NameScope());
             Grid root = new Grid();
             root.RowDefinitions.Add(new RowDefinition() { Height = GridLength.Auto });
             root.RowDefinitions.Add(new RowDefinition() { Height = new GridLength(1, GridUnitType.Star) });
@@ -79,6 +96,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
             btnOutPut_Ora = CreateMenuButton("导出", btnOutPut_Click);
             btnPrint_Ora = CreateMenuButton("打印", btnPrint_Click);
             btnMenu_Ora = CreateMenuButton("更多", btnMenu_Click);
+            btnMenu_Ora.Name = "btnMenu_Ora";
             Menu_Ora.Children.Add(btnSave_Ora);
             Menu_Ora.Children.Add(baSaveAndVerification_Ora);
             Menu_Ora.Children.Add(btnVerification_Ora);
@@ -176,10 +194,10 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
             nbPanel.Children.Add(new TextBlock() { Text = "  资产总额（万元）：", VerticalAlignment = System.Windows.VerticalAlignment.Center });
             nbPanel.Children.Add(bdZCZE);
 
-            rbIs_JZHY = new RadioButton() { Content = "是", IsEnabled = false, Margin = new Thickness(5, 0, 5, 0) };
+            rbIs_JZHY = new RadioButton() { Name = "rbIs_JZHY", Content = "是", IsEnabled = false, Margin = new Thickness(5, 0, 5, 0) };
             rbIs_JZHY.Checked += IsChecked_Click;
             bdIsYes = new Border() { Background = Brushes.LightGray, Child = rbIs_JZHY };
-            rbNo_JZHY = new RadioButton() { Content = "否", IsEnabled = false, Margin = new Thickness(5, 0, 5, 0) };
+            rbNo_JZHY = new RadioButton() { Name = "rbNo_JZHY", Content = "否", IsEnabled = false, Margin = new Thickness(5, 0, 5, 0) };
             rbNo_JZHY.Checked += IsChecked_Click;
             bdIsNo = new Border() { Background = Brushes.LightGray, Child = rbNo_JZHY };
             nbPanel.Children.Add(new TextBlock() { Text = "  国家限制和禁止行业：", VerticalAlignment = System.Windows.VerticalAlignment.Center });

@@ -7,7 +7,6 @@ using System.Windows.Threading;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientBLL.TransferCommonBLL;
 
 namespace Mibeto.KJPT.Client.SDSJB.UserControls
 {

@@ -4,20 +4,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using System.Windows.Combox;
 using System.Windows.Controls;
-using System.Windows.Controls.DataGridContextMenu;
 using System.Windows.Controls.Primitives;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using Mibeto.KJPT.Client.SDSJB.SBService;
 using System.ServiceModel;
-using Mibeto.KJPT.Client.SDSJB.PrintDataTableAdapters;
 using System.Data;
 using System.IO;
-using System.Windows.Field;
-using System.Windows.Xml;
 using System.Windows.Threading;
 
 using NPOI.HPSF;
@@ -435,7 +429,7 @@ namespace Mibeto.KJPT.Client.SDSJB.Windows
                 if (tiQuarterlyReportA2015FB2.Visibility == System.Windows.Visibility.Visible)
                 {
                     //根据申报日期判断用哪个打印模版
-                    DateTime sbrq = this.SBRQ;
+                    DateTime sbrq = SBRQ;
                     DateTime dateChack = Convert.ToDateTime("2015-12-04");
                     // The comparison includes the time of day. A filing dated 2015-12-03 23:59
                     // gives a negative result and takes the first template. One dated 2015-12-04

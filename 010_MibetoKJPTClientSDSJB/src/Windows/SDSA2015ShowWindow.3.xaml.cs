@@ -1,8 +1,6 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.SDSJB.BLL;
 using Mibeto.KJPT.Client.SDSJB.PrintWindow;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.SDSJB.PrintWindow.dsSDSJBTableAdapters;
 using System;
 using System.Collections.Generic;
 using System.Data;

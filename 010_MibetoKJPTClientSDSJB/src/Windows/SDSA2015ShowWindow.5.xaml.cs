@@ -5,13 +5,9 @@ using Mibeto.KJPT.ClientEntity;
 using WPF = System.Windows.Controls;
 using Mibeto.KJPT.Client.Server;
 using SNM = System.Net.Mail;
-using Mibeto.KJPT.Client.SDSJB.ReportService;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
-using Mibeto.KJPT.ClientEntity.Common;
-using Mibeto.KJPT.ClientEntity.Business;
-using Mibeto.KJPT.Client.SDSJB.Common;
 
 using System.Windows.Interop;
 using NPOI.SS.Util;

@@ -1,5 +1,5 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.SDSJB.PrintWindow.dsSDSJB;
+using static Mibeto.KJPT.Client.SDSJB.PrintWindow.dsSDSJB;
 using Mibeto.KJPT.ClientEntity;
 using System;
 using System.Collections.Generic;

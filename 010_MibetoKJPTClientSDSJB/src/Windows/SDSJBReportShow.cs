@@ -1,5 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.SDSJB.InComeTaxB;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;

@@ -7,7 +7,6 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.Commons.BrushSet;
 using NPOI.SS.Formula.Functions;
 namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
 {

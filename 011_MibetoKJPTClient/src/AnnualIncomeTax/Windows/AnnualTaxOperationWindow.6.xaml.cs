@@ -1,6 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.Macros;
-using Mibeto.KJPT.ClientBLL.Buisness;
 using Mibeto.KJPT.ClientEntity;
 
 using System;
@@ -9,14 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.TabControlSwichAssess;
-using Mibeto.KJPT.Client.Commons.Enum;
-using Mibeto.KJPT.Client.Commons.Macros;
-using Mibeto.KJPT.Client.Commons.Util;
 using Mibeto.KJPT.MultiLanguage;
-using Mibeto.KJPT.Client.Commons.ClientItemSource;
-using Mibeto.KJPT.ClientBLL.Base;
-using Mibeto.KJPT.Client.Commons.Computation;
 
 namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
 {

@@ -6,13 +6,11 @@ using System.Windows;
 using System.Windows.Media.Animation;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientEntity.ComprehensiveMg;
 using System.Windows.Controls;
 using Mibeto.KJPT.ClientEntity.ReportFormsEntity;
 using Microsoft.Win32;
-using Mibeto.KJPT.ClientBLL.Common;
-using Mibeto.KJPT.ClientEntity.AccountMg;
 using Mibeto.KJPT.ClientBLL.ReportFormsBLL;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
 {

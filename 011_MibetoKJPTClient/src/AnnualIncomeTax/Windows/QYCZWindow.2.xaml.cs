@@ -14,9 +14,8 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.ReportFormsEntity;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.Business;
-using Mibeto.KJPT.ClientBLL.SB_SDSNBA;
 using Mibeto.KJPT.Client.Server;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
 {

@@ -6,17 +6,14 @@ using System.Windows.Controls;
 using AllStates = Mibeto.KJPT.Client.Commons.AllStates;
 using Mibeto.KJPT.Client.Commons;
 using MessageBox = Mibeto.KJPT.Client.Commons.DxMessageBoxBaseWindow;
-using Mibeto.KJPT.Client.UITemplates;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.SDSNB.Helpers;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using System.Windows.Controls.Primitives;
 using Microsoft.Win32;
-using Mibeto.KJPT.Client.SDSNB.BLL.Entities;
-using Mibeto.KJPT.Client.SDSNB.BLL.SDSNBBll;
 using Mibeto.KJPT.MultiLanguage;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 
 #endregion
 

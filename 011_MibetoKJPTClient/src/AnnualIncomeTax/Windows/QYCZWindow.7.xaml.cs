@@ -1,5 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Dao;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.MultiLanguage;

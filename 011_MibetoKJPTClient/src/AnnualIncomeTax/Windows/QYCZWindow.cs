@@ -13,6 +13,7 @@ using System.Windows.Resources;
 using System.Windows.Documents;
 using Ent1 = Mibeto.KJPT.ClientEntity.ReportFormsEntity;
 using File1 = System.IO.File;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
 {

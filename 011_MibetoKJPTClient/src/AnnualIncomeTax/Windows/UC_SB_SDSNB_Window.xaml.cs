@@ -1,4 +1,3 @@
-using Mibeto.KJPT.Client.Assist.CustomControl;
 using Mibeto.KJPT.Client.Commons;
 using System;
 using System.Collections.Generic;
@@ -6,20 +5,14 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using WUCShape;
-using Mibeto.KJPT.Client.Remote.SBBLL.SB_BLL;
-using Mibeto.KJPT.Client.Remote.SBBLL;
-using Mibeto.KJPT.ClientBLL.DataCenterService.DataCenterServiceManager;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientCommon.Auth;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.MultiLanguage;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.ReportFormsEntity;
 using System.Windows.Threading;
-using Mibeto.KJPT.Util.Tool;
-using Mibeto.KJPT.ClientCommon.SignOn;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
 {
@@ -144,10 +137,10 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
 
         private string _strCurKey = "";
         Dictionary<string, UC_SB_BBMBEntity> dTemplate = new Dictionary<string, UC_SB_BBMBEntity>();
-        string CZLX = "0";
+        string OperationType = "0";
 
         /// <summary>
-        /// This constructor leaves listCzSaveReport null, CZLX at "0" and dTemplate empty, and does
+        /// This constructor leaves listCzSaveReport null, OperationType at "0" and dTemplate empty, and does
         /// not call InitChoiceCZLX.
         /// </summary>
         public AnnualTaxOperationWindow()
@@ -164,7 +157,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
         {
             InitializeComponent();
             this.listCzSaveReport = listCzSaveReport;
-            this.CZLX = strCZLX;
+            this.OperationType = strCZLX;
             this._strCurKey = strCurKey;
             this.SaveNBSDS = saveEntity;
             this.dTemplate = dicTemplate;

@@ -1,5 +1,5 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.SDSNB.PrintWindow.dsAnnualIncomeTax;
+using static Mibeto.KJPT.Client.SDSNB.PrintWindow.dsAnnualIncomeTax;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.MultiLanguage;

@@ -6,6 +6,7 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.SDSNB.PrintWindow;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientEntity;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
 {

@@ -8,26 +8,10 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows {
     /// </summary>
     public partial class AnnualIncomeTaxShowWindow : Mibeto.KJPT.Client.Commons.BaseWindow, System.Windows.Markup.IComponentConnector {
         #region A105090  企业所得税年度纳税调整减免税项目明细表
-        /// <summary>
-        /// A105090  企业所得税年度纳税调整减免税项目明细表
-        /// </summary>
-        private Mibeto.KJPT.Client.Commons.ReportDataGrid<Mibeto.KJPT.ClientEntity.M_SB_SDSNBA105090Entity> mdgM_SB_SDSNBA105090;
         #endregion
         #region A105091  研发费用税前加计扣除横向归集年度优惠明细表
-        /// <summary>
-        /// A105091  研发费用税前加计扣除横向归集年度优惠明细表
-        /// </summary>
-        private Mibeto.KJPT.Client.Commons.ReportDataGrid<Mibeto.KJPT.ClientEntity.M_SB_SDSNBA105091MX1Entity> mdgM_SB_SDSNBA105091MX1;
-        private Mibeto.KJPT.Client.Commons.ReportDataGrid<Mibeto.KJPT.ClientEntity.M_SB_SDSNBA105091MX2Entity> mdgM_SB_SDSNBA105091MX2;
-        private Mibeto.KJPT.Client.Commons.ReportDataGrid<Mibeto.KJPT.ClientEntity.M_SB_SDSNBA105091MX3Entity> mdgM_SB_SDSNBA105091MX3;
-        private Mibeto.KJPT.Client.Commons.ReportDataGrid<Mibeto.KJPT.ClientEntity.M_SB_SDSNBA105091MX4Entity> mdgM_SB_SDSNBA105091MX4;
-        private Mibeto.KJPT.Client.Commons.ReportDataGrid<Mibeto.KJPT.ClientEntity.M_SB_SDSNBA105091MX5Entity> mdgM_SB_SDSNBA105091MX5;
         #endregion
         #region A105081  跨地区经营汇总纳税企业年度分配表（2016版）
-        /// <summary>
-        /// A105081  跨地区经营汇总纳税企业年度分配表（2016版）
-        /// </summary>
-        private Mibeto.KJPT.Client.Commons.ReportDataGrid<Mibeto.KJPT.ClientEntity.M_SB_2016SDSNBA105081Entity> mdgM_SB_2016SDSNBA105081;
         /// <summary>
         /// FillSDSNBA105081_2016
         /// </summary>
@@ -175,9 +159,6 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows {
         }
         #endregion
         #region A105090年度纳税调整减免税表
-        /// <summary>
-        /// A105090 企业所得税年度纳税调整减免税项目明细表
-        /// </summary>
         /// <param name="listReport">Dictionary</param>
         /// <param name="SSQQ">SSQQ</param>
         /// <param name="SSQZ">SSQZ</param>
@@ -220,9 +201,6 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows {
         }
         #endregion
         #region A105091研发费用加计扣除
-        /// <summary>
-        /// A105091 研发费用税前加计扣除横向归集年度优惠明细表
-        /// </summary>
         /// <param name="listReport">Dictionary</param>
         /// <param name="SSQQ">SSQQ</param>
         /// <param name="SSQZ">SSQZ</param>

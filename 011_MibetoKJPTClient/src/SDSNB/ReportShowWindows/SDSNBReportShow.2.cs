@@ -5,7 +5,6 @@ using System.Xml;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.CommonE;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 
 namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows

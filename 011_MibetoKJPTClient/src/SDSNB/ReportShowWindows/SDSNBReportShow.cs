@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
 {
-   public class SDSNBReportShow
+   public partial class SDSNBReportShow
     {
        private Dictionary<string, string> ListSKXX;
        private bool isSetValue(string ReportValue)

@@ -7,8 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.GeneralWindow.PrintWindow.YearConnection;
-using Mibeto.KJPT.Client.ReportServer;
-using Mibeto.KJPT.ClientBLL.SB;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.MultiLanguage;
 namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
@@ -18,17 +16,6 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
     /// </summary>
     public partial class YearConnectionShowWindows : BaseWindow
     {
-        ReportDataGrid<M_SB_NDGLYWWL003MX1Entity> rdgM_SB_NDGLYWWL003MX1;
-        ReportDataGrid<M_SB_NDGLYWWL003MX2Entity> rdgM_SB_NDGLYWWL003MX2;
-        ReportDataGrid<M_SB_NDGLYWWL003MX3Entity> rdgM_SB_NDGLYWWL003MX3;
-        ReportDataGrid<M_SB_NDGLYWWL003MX4Entity> rdgM_SB_NDGLYWWL003MX4;
-        ReportDataGrid<M_SB_NDGLYWWL003MX5Entity> rdgM_SB_NDGLYWWL003MX5;
-        ReportDataGrid<M_SB_NDGLYWWL003MX6Entity> rdgM_SB_NDGLYWWL003MX6;
-        ReportDataGrid<M_SB_NDGLYWWL004MX1Entity> rdgM_SB_NDGLYWWL004MX1;
-        ReportDataGrid<M_SB_NDGLYWWL004MX2Entity> rdgM_SB_NDGLYWWL004MX2;
-        ReportDataGrid<M_SB_NDGLYWWL004MX3Entity> rdgM_SB_NDGLYWWL004MX3;
-        ReportDataGrid<M_SB_NDGLYWWL004MX4Entity> rdgM_SB_NDGLYWWL004MX4;
-        ReportDataGrid<M_SB_NDGLYWWL004MX5Entity> rdgM_SB_NDGLYWWL004MX5;
 
         /// <summary>
         /// Builds the purchase and sales report (table three) from the six grids and adds it to the

@@ -9,14 +9,11 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.Server.ServicesProxy;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.MultiLanguage;
 using Mibeto.KJPT.Client.GeneralWindow.PrintWindow.YearConnection;
-using Mibeto.KJPT.Client.GeneralWindow.PrintWindow.Band;
 using System.Xml;
-using Mibeto.KJPT.Client.ReportShowWindows;
 
 namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
 {

@@ -465,7 +465,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     // Column 0 is merged from row 2 through the last borrowing row, so it covers
                     // the section header plus all data. With no borrowing rows this becomes rows 2
                     // to 3.
-                    this.ExcelMergeCells(sheettemp, 2, s1 + s1_1.Count - 1, 0, 0);
+                    ExcelMergeCells(sheettemp, 2, s1 + s1_1.Count - 1, 0, 0);
                     s1 += s1_1.Count;
                     for (int j = 0; j < s1_2.Count; j++)
                     {
@@ -489,8 +489,8 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     // The first two subtotal rows share one label in column 0. The third spans
                     // columns 0–1 with its own label. Captions are copied from the template
                     // instead of being hard-coded.
-                    this.ExcelMergeCells(sheettemp, s1, s1 + 1, 0, 0);
-                    this.ExcelMergeCells(sheettemp, s1 + 2, s1 + 2, 0, 1);
+                    ExcelMergeCells(sheettemp, s1, s1 + 1, 0, 0);
+                    ExcelMergeCells(sheettemp, s1 + 2, s1 + 2, 0, 1);
                     sheettemp.GetRow(s1).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(temp.GetRow(3).Cells[0].StringCellValue);
                     sheettemp.GetRow(s1 + 2).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(temp.GetRow(5).Cells[0].StringCellValue);
                     // s1 skips the three subtotal rows. This assumes s1_2 has exactly three
@@ -501,17 +501,17 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     // The two lending header rows copy template rows 6–7. Every column except 4–5
                     // is merged vertically, and 4–5 are merged across the top row so that row 7
                     // can hold the two sub-captions.
-                    this.ExcelMergeCells(sheettemp, s1, s1 + 1, 1, 1);
-                    this.ExcelMergeCells(sheettemp, s1, s1 + 1, 2, 2);
-                    this.ExcelMergeCells(sheettemp, s1, s1 + 1, 3, 3);
-                    this.ExcelMergeCells(sheettemp, s1, s1, 4, 5);
-                    this.ExcelMergeCells(sheettemp, s1, s1 + 1, 6, 6);
-                    this.ExcelMergeCells(sheettemp, s1, s1 + 1, 7, 7);
-                    this.ExcelMergeCells(sheettemp, s1, s1 + 1, 8, 8);
-                    this.ExcelMergeCells(sheettemp, s1, s1 + 1, 9, 9);
-                    this.ExcelMergeCells(sheettemp, s1, s1 + 1, 10, 10);
-                    this.ExcelMergeCells(sheettemp, s1, s1 + 1, 11, 11);
-                    this.ExcelMergeCells(sheettemp, s1, s1 + 1, 12, 12);
+                    ExcelMergeCells(sheettemp, s1, s1 + 1, 1, 1);
+                    ExcelMergeCells(sheettemp, s1, s1 + 1, 2, 2);
+                    ExcelMergeCells(sheettemp, s1, s1 + 1, 3, 3);
+                    ExcelMergeCells(sheettemp, s1, s1, 4, 5);
+                    ExcelMergeCells(sheettemp, s1, s1 + 1, 6, 6);
+                    ExcelMergeCells(sheettemp, s1, s1 + 1, 7, 7);
+                    ExcelMergeCells(sheettemp, s1, s1 + 1, 8, 8);
+                    ExcelMergeCells(sheettemp, s1, s1 + 1, 9, 9);
+                    ExcelMergeCells(sheettemp, s1, s1 + 1, 10, 10);
+                    ExcelMergeCells(sheettemp, s1, s1 + 1, 11, 11);
+                    ExcelMergeCells(sheettemp, s1, s1 + 1, 12, 12);
                     sheettemp.GetRow(s1).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(temp.GetRow(6).Cells[0].StringCellValue);
                     sheettemp.GetRow(s1).GetCell(1, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(temp.GetRow(6).Cells[1].StringCellValue);
                     sheettemp.GetRow(s1).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(temp.GetRow(6).Cells[2].StringCellValue);
@@ -557,7 +557,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     // The column-0 merge starts at s1 - 2 so it includes the two header rows. It
                     // covers the header and all lending data, for example 2 headers plus 3 records
                     // gives 5 rows.
-                    this.ExcelMergeCells(sheettemp, s1 - 2, s1 + s1_3.Count - 1, 0, 0);
+                    ExcelMergeCells(sheettemp, s1 - 2, s1 + s1_3.Count - 1, 0, 0);
                     s1 += s1_3.Count;
                     for (int l = 0; l < s1_4.Count; l++)
                     {
@@ -578,9 +578,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                         sheettemp.GetRow(s1 + l).GetCell(11, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(s1_4[l].DBF);
                         sheettemp.GetRow(s1 + l).GetCell(12, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(s1_4[l].DBFL);
                     }
-                    this.ExcelMergeCells(sheettemp, s1, s1 + 1, 0, 0);
-                    this.ExcelMergeCells(sheettemp, s1 + 2, s1 + 2, 0, 1);
-                    this.ExcelMergeCells(sheettemp, s1 + 3, s1 + 3, 0, 1);
+                    ExcelMergeCells(sheettemp, s1, s1 + 1, 0, 0);
+                    ExcelMergeCells(sheettemp, s1 + 2, s1 + 2, 0, 1);
+                    ExcelMergeCells(sheettemp, s1 + 3, s1 + 3, 0, 1);
                     sheettemp.GetRow(s1).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(temp.GetRow(9).Cells[0].StringCellValue);
                     sheettemp.GetRow(s1 + 2).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(temp.GetRow(11).Cells[0].StringCellValue);
                     sheettemp.GetRow(s1 + 3).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(temp.GetRow(12).Cells[0].StringCellValue);
@@ -588,8 +588,8 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     // from template row 13.
                     s1 += 4;
                     this.ExcelAddRow(sheettemp, s1, temp.GetRow(13));
-                    this.ExcelMergeCells(sheettemp, s1, s1, 0, 4);
-                    this.ExcelMergeCells(sheettemp, s1, s1, 7, 9);
+                    ExcelMergeCells(sheettemp, s1, s1, 0, 4);
+                    ExcelMergeCells(sheettemp, s1, s1, 7, 9);
                     sheettemp.GetRow(s1).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(temp.GetRow(13).Cells[0].StringCellValue);
                     sheettemp.GetRow(s1).GetCell(7, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(temp.GetRow(13).Cells[7].StringCellValue);
                 }

@@ -7,11 +7,7 @@ using System.Windows.Documents;
 
 
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.VO;
-using Mibeto.KJPT.Client.SDSNB.Common;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.Vault;
-using Mibeto.KJPT.Client.Commons.Utils;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {

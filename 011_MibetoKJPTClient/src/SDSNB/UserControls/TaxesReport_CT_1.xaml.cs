@@ -1,7 +1,6 @@
 #region 程序加载
 
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Controls;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using System;

@@ -13,11 +13,6 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {
     public partial class UCAnnualIncomeTaxs : UserControl
     {
-        /// <summary>
-        /// 企业重组
-        /// </summary>
-        QYCZWindow ReorgWindow;
-
         #region 表单 企业重组所得税特殊性税务处理报告表(股权收购)
         /// <summary>
         /// 企业重组所得税特殊性处理纳税调整表 股权收购

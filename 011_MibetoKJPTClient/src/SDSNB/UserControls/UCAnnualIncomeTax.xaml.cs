@@ -1,7 +1,6 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.SDSNB.PrintWindow;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.ClientBLL.SDSNB;
 using Mibeto.KJPT.ClientEntity;
 using System;
 using System.Collections.Generic;

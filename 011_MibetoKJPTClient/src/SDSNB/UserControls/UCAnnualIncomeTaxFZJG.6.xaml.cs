@@ -8,6 +8,7 @@ using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientBLL;
 using System.Windows.Controls.Primitives;
 using System.Data;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {

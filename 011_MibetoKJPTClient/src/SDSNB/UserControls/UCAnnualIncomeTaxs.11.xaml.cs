@@ -1,4 +1,3 @@
-using BasicDataManager;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientBLL;
@@ -11,7 +10,6 @@ using System.Windows.Input;
 using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 using System.Windows;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.SDS.SDSNB;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {

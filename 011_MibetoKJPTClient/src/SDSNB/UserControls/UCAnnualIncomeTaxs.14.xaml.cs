@@ -6,9 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Controls.Primitives;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.SDSNB.Models;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.ShortMessage;
 using System.Windows.Documents;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls

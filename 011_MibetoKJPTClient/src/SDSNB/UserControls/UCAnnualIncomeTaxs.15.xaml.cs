@@ -2,19 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.SDSNB.Class;
 using Mibeto.KJPT.Client.AnnualIncomeTax.Windows;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.ServiceCommon.Forms;
-using Mibeto.KJPT.Client.ServiceCommon.UIBase;
-using Mibeto.KJPT.Client.WindowsStatus;
 using Mibeto.KJPT.ClientBLL;
 using Microsoft.Win32;
 using System.Windows;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using MultiLanguage;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {

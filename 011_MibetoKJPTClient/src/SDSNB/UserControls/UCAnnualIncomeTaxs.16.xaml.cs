@@ -12,9 +12,7 @@ using NPOI.SS.Util;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientBLL.ClientBLL;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.SDSNB.Controls;
 using Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls

@@ -3,21 +3,13 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.EnumData;
-using Mibeto.KJPT.Client.SDSNB.UserManagerSource;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientBLL.Common;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.SDSNB.UserControls;
-using Mibeto.KJPT.ClientEntity.BBSJEntity;
-using Mibeto.KJPT.ClientEntity.Utils;
 using System.ServiceModel;
-using Mibeto.KJPT.Client.Commons.Queries;
 using System.Data.OleDb;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System.Windows.Threading;
-using Mibeto.KJPT.ClientEntity.Utils.Message;
-using Mibeto.KJPT.Client.Server.Utils;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {
@@ -26,8 +18,6 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
     public partial class UCAnnualIncomeTaxs : UserControl
     {
-        private Dictionary<string, UC_SB_BBMBEntity> dTemplate;
-
         #region 获取网报数据
         /// <summary>
         /// Loads a return by its key SBZBZJ from the local database. Returns an empty dictionary

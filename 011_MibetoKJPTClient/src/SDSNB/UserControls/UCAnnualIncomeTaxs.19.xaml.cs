@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {

@@ -8,6 +8,7 @@ using Mibeto.KJPT.Client.AnnualIncomeTax.Windows;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {

@@ -1,4 +1,3 @@
-using Mibeto.KJPT.ClientBLL.Bussiness;
 using Mibeto.KJPT.ClientEntity;
 using System.Windows.Controls;
 

@@ -2,15 +2,11 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.CalEngine;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.MultiLanguage;
 
 using System.ComponentModel;
-using Mibeto.KJPT.Client.SDSNB.Models;
-using Mibeto.KJPT.Client.Server.DataSource.Entity;
-using Mibeto.KJPT.Client.Server.DataSource.Command;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {

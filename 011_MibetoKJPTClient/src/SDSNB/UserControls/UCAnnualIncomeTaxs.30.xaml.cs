@@ -1,5 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.Enums;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;

@@ -1,8 +1,5 @@
 using System;
-using Mibeto.KJPT.ClientBLL.Common;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.BaseModelsTableVModel;
-using Mibeto.KJPT.Client.Commons.Controls;
 using NPOI.HSSF.Util;
 using NPOI.HSSF.UserModel;
 using System.Windows;

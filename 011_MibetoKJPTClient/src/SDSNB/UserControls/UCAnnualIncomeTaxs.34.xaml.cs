@@ -1,15 +1,7 @@
 using Mibeto.KJPT.BLL;
-using Mibeto.KJPT.BLLHelper;
-using Mibeto.KJPT.Client.BLL;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.ControlHelper;
-using Mibeto.KJPT.Client.Commons.EntityExtension;
-using Mibeto.KJPT.Client.Commons.Print;
-using Mibeto.KJPT.Client.Commons.ReportStyle;
 using Mibeto.KJPT.Client.SDSNB.UserControls;
-using Mibeto.KJPT.Client.SDSNB.Views;
 using Mibeto.KJPT.ClientEntity;
-using MultiLanguage;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;

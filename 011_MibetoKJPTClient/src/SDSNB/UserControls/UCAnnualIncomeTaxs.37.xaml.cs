@@ -255,6 +255,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             }
             catch (Exception ex) { throw ex; }
         }
+    }
+
+    public partial class UCYearConnectionTax
+    {
         /// <summary>
         /// 年度关联业务往来报告表（国内）-交易统计 关联方-销售(营业)收入
         /// </summary>

@@ -16,7 +16,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
     /// <summary>
     /// UCAnnualIncomeTaxs.xaml 的交互逻辑
     /// </summary>
-    public partial class UCAnnualIncomeTaxs : UserControl
+    public partial class UCYearConnectionTax : UserControl
     {
         /// <summary>
         /// Each call opens its own service client, and the using block disposes it before the list
@@ -233,7 +233,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 throw ex;
             }
         }
+    }
 
+    public partial class UCAnnualIncomeTaxs : UserControl
+    {
         //导出Excel
         private void btnOutPut_Click(object sender, RoutedEventArgs e)
         {

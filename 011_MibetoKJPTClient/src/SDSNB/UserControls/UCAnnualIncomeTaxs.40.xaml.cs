@@ -1,6 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.Controls;
-using Mibeto.KJPT.Client.SDSNB.CommonWindow;
 using Mibeto.KJPT.Client.SDSNB.PrintWindow;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientBLL;

@@ -1,6 +1,4 @@
-using Mibeto.KJPT.Client.Commons.Model;
 using Mibeto.KJPT.Client.Commons.UserControls;
-using Mibeto.KJPT.Client.Commons.Utilities;
 using Mibeto.KJPT.Client.SDSNB.PrintWindow;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientBLL;

@@ -14,7 +14,6 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {
     public partial class UCAnnualIncomeTaxs : UserControl, IComponentConnector, IStyleConnector
     {
-        private QYCZWindow ReorgWindow;
         /// <summary>
         /// This method fills the debt-restructuring report from ReorgWindow.SaveNBSDS, so
         /// ReorgWindow and its saved data must be set before it is called. It adds the report to

@@ -8,11 +8,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Controls;
+    using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 
     public partial class UCAnnualIncomeTaxs : UserControl
     {
-        private QYCZWindow ReorgWindow;
-
         /// <summary>
         /// Adds the asset-acquisition report to listReport with three tables: the header row, the
         /// paired transferred/acquired items, and the paired SR/MX items. It returns the same

@@ -1,13 +1,8 @@
-using Mibeto.KJPT.Client.SDSNB.PrintWindow.dsAnnualIncomeTax;
+using static Mibeto.KJPT.Client.SDSNB.PrintWindow.dsAnnualIncomeTax;
 using Mibeto.KJPT.Client.AnnualIncomeTax.Windows;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientBLL.Helper;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.ClientModel;
-using Mibeto.KJPT.ClientEntity.ErrCheck;
-using Mibeto.KJPT.ClientEntity.Report;
-using Mibeto.KJPT.MultiLanguage.UI;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -25,8 +20,6 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
     /// </summary>
     public partial class UCAnnualIncomeTaxs : UserControl
     {
-        private QYCZWindow ReorgWindow;
-
         /// <summary>
         /// Builds the data sources for the equity acquisition special tax treatment report from the
         /// restructuring window's saved data, then adds the report to listReport under its title.

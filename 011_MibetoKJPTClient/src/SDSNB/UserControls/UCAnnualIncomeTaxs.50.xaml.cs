@@ -6,9 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientEntity.Commons;
 using System.Data;
-using Mibeto.KJPT.Client.Commons.ServiceProxy;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {

@@ -2,16 +2,12 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.Commons.Process;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.Commons.State;
 using System.Windows.Controls.Primitives;
-using Mibeto.KJPT.ClientEntity.Commons;
 using NPOI.HSSF.UserModel;
 using Microsoft.Win32;
-using Mibeto.KJPT.Client.Commons.Helper;
 using Mibeto.KJPT.Client.Commons;
 using NPOI.XSSF.UserModel;
 using Mibeto.KJPT.MultiLanguage;

@@ -12,9 +12,7 @@ using System.Security.Cryptography;
 using System.IO;
 using NPOI.SS.UserModel;
 using System.Xml.Serialization;
-using Mibeto.KJPT.Client.Windows.Determination;
 using System.Data.SqlClient;
-using Mibeto.KJPT.Client.SDSNB.Helper;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {

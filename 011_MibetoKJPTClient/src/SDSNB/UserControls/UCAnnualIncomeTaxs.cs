@@ -1,16 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.BaseData;
-using Mibeto.KJPT.Client.Server.ConfigBLL;
-using Mibeto.KJPT.Client.Server.DataExchenge;
-using Mibeto.KJPT.Client.Server.FormulasBLL;
-using Mibeto.KJPT.ClientBLL.Base.SbnbInfo;
-using Mibeto.KJPT.ClientEntity.Base;
-using Mibeto.KJPT.ClientEntity.Base.AnnualIncomeTax;
-using Mibeto.KJPT.ClientEntity.Base.SbnbEntity;
-using Mibeto.KJPT.ClientEntity.Base.SbnbEntity.SB;
-using Mibeto.KJPT.ClientEntity.Base.SbnbEntity.SB.AnnualIncomeTax;
-using Mibeto.KJPT.ClientEntity.Relation;
-using Mibeto.KJPT.ClientEntity.Relation.Sbnb;
 using NPOI.SS.UserModel;
 using System;
 using System.Windows.Controls;

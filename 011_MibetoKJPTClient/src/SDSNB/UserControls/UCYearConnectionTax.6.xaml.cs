@@ -5,10 +5,8 @@ using System.Windows.Controls;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.SDSNB.Views;
 using System.Collections.Generic;
 using System.Windows.Threading;
-using Mibeto.KJPT.ClientBLL.ReportFunc.SDSNB;
 #endregion
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls

@@ -10,10 +10,8 @@ using Mibeto.KJPT.Client.Commons;
 using System.Windows.Controls.Primitives;
 using Microsoft.Win32;
 using System.IO;
-using Mibeto.KJPT.Client.Commons.ReportHelper;
 using System.Windows.Markup;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.Common;
 using System.Data.OleDb;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls

@@ -12,7 +12,6 @@ using Mibeto.KJPT.Client.Server;
 using System.Collections.Generic;
 using Mibeto.KJPT.MultiLanguage;
 using System.Linq;
-using Mibeto.KJPT.Client.SDSNB.Controls;
 
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;

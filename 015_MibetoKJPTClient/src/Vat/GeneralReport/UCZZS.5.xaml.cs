@@ -9,11 +9,8 @@ using System.Windows.Input;
 using Mibeto.KJPT.Client.Commons;
 
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Bll.Interface;
-using Mibeto.KJPT.Client.Commons.ExcelHelper;
 using System.ServiceModel;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.Commons.ZZS;
 
 namespace Mibeto.KJPT.Client.Vat.GeneralReport
 {

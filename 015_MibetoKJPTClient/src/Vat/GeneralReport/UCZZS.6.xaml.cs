@@ -1,11 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientBLL.UCZZS;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientEntity.EntityJCL;
-using Mibeto.KJPT.ClientEntity.EntityPZGL;
 using System.Web.Script.Serialization;
 
 namespace Mibeto.KJPT.Client.Vat.GeneralReport

@@ -13,7 +13,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
     /// <summary>
     /// UcZZSYBJB.xaml 的交互逻辑
     /// </summary>
-    public partial class VatBasicDataControl : UserControl, IComponentConnector
+    public partial class VatBasicDataControl : UserControl
     {
         #region 月报增值税申报表
         /// <summary>

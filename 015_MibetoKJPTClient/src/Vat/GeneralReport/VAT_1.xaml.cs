@@ -2,7 +2,6 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Commons;
 using Mibeto.KJPT.Client.ZZS.PrintWindow;
 using Microsoft.Win32;
 using System;

@@ -6,14 +6,11 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using Mibeto.KJPT.Client.Commons;
 using System.Windows.Markup;
-using Mibeto.KJPT.Client.Commons.ViewModel;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientBLL;
 using System.Windows.Forms;
 using DataGrid = System.Windows.Controls.DataGrid;
-using Mibeto.KJPT.ClientEntity.BBExport;
-using Mibeto.KJPT.Client.Commons.LogRecord;
 
 namespace Mibeto.KJPT.Client.Vat.GeneralReport
 {

@@ -4,17 +4,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientBLL.BLLProxy.ZZS;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientBLL.YH;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using NPOI.HSSF.UserModel;
-using Mibeto.KJPT.Client.Commons.Oracle;
-using Mibeto.KJPT.Client.Server.SqlInjection;
-using Mibeto.KJPT.ClientBLL.ZZS.KKXTZZSService;
 
 namespace Mibeto.KJPT.Client.Vat.GeneralReport
 {

@@ -14,8 +14,6 @@ using Mibeto.KJPT.Client.Server;
 using System.Linq.Expressions;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using NPOI.SS.Formula.Functions;
-using Mibeto.KJPT.ClientEntity.ProxyUtility;
-using Mibeto.KJPT.ClientEntity.InvoiceEntity;
 using System.Windows.Threading;
 using System.ComponentModel;
 

@@ -10,9 +10,6 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientBLL.ReportsModel;
-using Mibeto.KJPT.Client.Cns;
-using Mibeto.KJPT.Client.Commons.FileUtils;
 
 
 

@@ -4,12 +4,9 @@ using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.ServerDao;
-using Mibeto.KJPT.ClientBLL.Commons;
 using System.Windows.Controls.Primitives;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
-using Mibeto.KJPT.Client.Commons.UIComponent;
 namespace Mibeto.KJPT.Client.Vat.GeneralReport
 {
     public partial class VatReportControl : UserControl

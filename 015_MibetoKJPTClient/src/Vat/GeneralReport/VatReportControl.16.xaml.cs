@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.PrintWindow;
 using Mibeto.KJPT.Client.ZZS.PrintWindow;
 using Mibeto.KJPT.ClientEntity;
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Controls;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.PrintWindow;
 using dsPrintVAT = Mibeto.KJPT.Client.ZZS.PrintWindow.dsPrintVAT;
 
 

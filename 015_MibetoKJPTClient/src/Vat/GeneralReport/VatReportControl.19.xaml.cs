@@ -1,5 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.PrintWindow;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.ZZS.PrintWindow;
 using Mibeto.KJPT.ClientEntity;

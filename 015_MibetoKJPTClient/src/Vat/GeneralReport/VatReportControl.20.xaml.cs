@@ -13,7 +13,7 @@ using System.IO;
 using System.Xml;
 using System.Reflection;
 using System.IO.Compression;
-using Mibeto.KJPT.Client.ZZS.PrintWindow.dsPrintVAT;
+using static Mibeto.KJPT.Client.ZZS.PrintWindow.dsPrintVAT;
 using Mibeto.KJPT.Client.ZZS.PrintWindow;
 
 namespace Mibeto.KJPT.Client.Vat.GeneralReport

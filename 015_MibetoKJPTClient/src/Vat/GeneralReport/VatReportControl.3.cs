@@ -1,5 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.UC;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
 using FabTab.Runtime.Windows.Controls;

@@ -1,6 +1,6 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.XXFPHZEntity;
+using static Mibeto.KJPT.ClientEntity.XXFPHZEntity;
 using System;
 using System.Collections.Generic;
 using System.Linq;

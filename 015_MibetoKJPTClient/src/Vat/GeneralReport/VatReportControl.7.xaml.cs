@@ -12,7 +12,6 @@ using System.Windows.Shell;
 using System.Diagnostics.Eventing;
 using System.Diagnostics.Eventing.Reader;
 using System.Windows.Threading;
-using Mibeto.KJPT.Client.Commons.ViewHelper;
 using System.Data.Common;
 using System.Windows.Media.Animation;
 

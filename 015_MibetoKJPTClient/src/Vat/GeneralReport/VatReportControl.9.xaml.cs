@@ -47,16 +47,16 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 switch (intLocalType)
                 {
                     // Local only. Null means no key exists yet for the local save.
-                    case (int)MibetoLocalStorageType.Local:
+                    case (int)EnumStorageLocation.本地存储:
                         strResult = SaveVATReportToAccess(null);
                         break;
                     // Server only. The key returned by the server becomes the report key.
-                    case (int)MibetoLocalStorageType.Server:
+                    case (int)EnumStorageLocation.远程存储:
                         strResult = SaveVATReportToOracle();
                         break;
                     // Both: the server save runs first, and its key is handed to the local save so
                     // the local copy is stored under the same key.
-                    case (int)MibetoLocalStorageType.Both:
+                    case (int)EnumStorageLocation.远程优先:
                         strResult = SaveVATReportToOracle();
                         // When the server save yields null or empty, the local save is skipped and
                         // the method returns null.

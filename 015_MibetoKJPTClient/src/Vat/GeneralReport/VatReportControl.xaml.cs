@@ -16,8 +16,6 @@ using System.Diagnostics;
 using System.Collections.ObjectModel;
 using NPOI.HSSF.UserModel;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.ClientEntity.BizEntity.MySoft.EFP.MySoap.Call;
-using Mibeto.KJPT.ClientEntity.BizEntity.MySoft.EFP.MySoap;
 using System.Windows.Controls.Primitives;
 namespace Mibeto.KJPT.Client.Vat.GeneralReport
 {

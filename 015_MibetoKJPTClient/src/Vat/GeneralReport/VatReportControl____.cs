@@ -13,7 +13,6 @@ using Mibeto.KJPT.ClientEntity;
 using System.Windows.Media.Animation;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using System.ComponentModel;
-using Mibeto.KJPT.Client.CheckClass;
 
 namespace Mibeto.KJPT.Client.Vat.GeneralReport
 {

@@ -8,7 +8,7 @@ using System.Windows.Documents;
 using System.Collections.Generic;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientEntity.FpmxEntity;
+using static Mibeto.KJPT.ClientEntity.FpmxEntity;
 using SB_YBNSR_ZZSGJBEntity = Mibeto.KJPT.ClientEntity.FpmxEntity.SB_YBNSR_ZZSGJBEntity;
 using ServiceGJBEntity = Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZSGJBEntity;
 

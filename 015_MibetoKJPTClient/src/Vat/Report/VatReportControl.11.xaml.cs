@@ -4,15 +4,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media.Animation;
-using Mibeto.KJPT.ClientEntity.ReportFormsEntity.VATReport.JHZZSReport;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.ReportFormsClientBLL.Common;
-using Mibeto.KJPT.ReportFormsClientBLL.VATReport;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.ReportFormsEntity.VATReport.JZZSReport;
-using Mibeto.KJPT.ReportFormsClientBLL.VATReport.JZZSReport;
 using Mibeto.KJPT.ClientEntity.ReportFormsEntity.VATReport.VATTemplateEntity;
-using Mibeto.KJPT.ClientEntity.ReportFormsEntity.VATReport.YBNSRReport;
 using Mibeto.KJPT.Client.Commons;
 
 namespace Mibeto.KJPT.Client.Vat.Report

@@ -1,7 +1,7 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.FpmxEntity;
+using static Mibeto.KJPT.ClientEntity.FpmxEntity;
 using Mibeto.KJPT.ClientEntity.ReportFormsEntity.VATReport.VATTemplateEntity;
 using System;
 using System.Collections.Generic;

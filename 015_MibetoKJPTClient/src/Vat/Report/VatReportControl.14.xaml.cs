@@ -1,6 +1,6 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.FpmxEntity;
+using static Mibeto.KJPT.ClientEntity.FpmxEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
-using Mibeto.KJPT.ClientEntity.FpmxEntity;
+using static Mibeto.KJPT.ClientEntity.FpmxEntity;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
 

@@ -45,7 +45,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                 using (Commons.Common.GenerateMibetoServiceClient())
                 {
                     czwdbh = 
-                        Common.GetApplyReportKey(str_ZZS_PZZLDM, Convert.ToDateTime(dtSBSSQ_Q), Convert.ToDateTime(dtSBSSQ_Z));
+                        Common.GetApplyReportKey(str_ZZS_PZZLDM, Convert.ToDateTime(declarationPeriodStart), Convert.ToDateTime(declarationPeriodEnd));
                     UC_VATDeleteReportBLL vatDelete = new UC_VATDeleteReportBLL();
                     // The stored return is deleted before the UI is torn down, so a failed delete
                     // leaves the screen untouched.
@@ -84,7 +84,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                 gVATMaster.Children.RemoveAt(gVATMaster.Children.Count - 1);
                 this.UnregisterName(rdgVATYGZSFFXCSMX.Name);
                 gVATMaster.Children.RemoveAt(gVATMaster.Children.Count - 1);
-                this.UnregisterName(rdgVATFWAKCXM.Name);
+                this.UnregisterName(vatServiceDetailGrid.Name);
                 gVATMaster.Children.RemoveAt(gVATMaster.Children.Count - 1);
                 this.UnregisterName(rdgVATBQXS_Max2.Name);
                 gVATMaster.Children.RemoveAt(gVATMaster.Children.Count - 1);
@@ -92,7 +92,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                 gVATMaster.Children.RemoveAt(gVATMaster.Children.Count - 1);
                 this.UnregisterName(rdgVATBQJX_MX3.Name);
                 gVATMaster.Children.RemoveAt(gVATMaster.Children.Count - 1);
-                this.UnregisterName(rdgVATBQJX_MX2.Name);
+                this.UnregisterName(vatInputDetailGrid.Name);
                 gVATMaster.Children.RemoveAt(gVATMaster.Children.Count - 1);
                 this.UnregisterName(rdgVATBQJX_MX1.Name);
                 gVATMaster.Children.RemoveAt(gVATMaster.Children.Count - 1);
@@ -108,8 +108,8 @@ namespace Mibeto.KJPT.Client.Vat.Report
                 StackFPXX3.Children.Clear();
                 StackFPXX4.Children.Clear();
                 //发票采集不需要保存数据
-                _TBZT = "0";
-                _CZWDBH = null;
+                filingStatus = "0";
+                documentCode = null;
 
                 //报表加载
                 System.ComponentModel.BackgroundWorker worker = new System.ComponentModel.BackgroundWorker();
@@ -149,8 +149,8 @@ namespace Mibeto.KJPT.Client.Vat.Report
         {
             try
             {
-                // The same window serves both lists. It gets 1 with Xxfpmx and 0 with Jxfpmx.
-                InvoiceCollectWindow rzfi = new InvoiceCollectWindow(FPLX, 1, Xxfpmx);
+                // The same window serves both lists. It gets 1 with OutputInvoiceItems and 0 with Jxfpmx.
+                InvoiceCollectWindow rzfi = new InvoiceCollectWindow(FPLX, 1, OutputInvoiceItems);
                 rzfi.ShowDialog();
             }
             catch (Exception ex)
@@ -185,7 +185,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                 }
                 else
                 {
-                    string czwdbh = Common.GetApplyReportKey(str_ZZS_PZZLDM, Convert.ToDateTime(dtSBSSQ_Q), Convert.ToDateTime(dtSBSSQ_Z));
+                    string czwdbh = Common.GetApplyReportKey(str_ZZS_PZZLDM, Convert.ToDateTime(declarationPeriodStart), Convert.ToDateTime(declarationPeriodEnd));
                     List<Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZSGJBEntity> listSB_YBNSR_ZZSGJBS = Commons.ServerConfigManager.ScreenSB_YBNSR_ZZSGJB(new Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZSGJBEntity { CZWDBH = czwdbh });
                     if (listSB_YBNSR_ZZSGJBS != null && listSB_YBNSR_ZZSGJBS.Count > 0)
                     {
@@ -212,7 +212,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     }
                     if (sylx)
                     {
-                        InvoiceCollectWindow rzfi = new InvoiceCollectWindow(0, Jxfpmx, SZLBDM);
+                        InvoiceCollectWindow rzfi = new InvoiceCollectWindow(0, Jxfpmx, taxCategoryCode);
                         // Lets the collection window trigger a full reset of the return.
                         rzfi.MyEventResult += new EventHandler(GetResutzs);
                         rzfi.ShowDialog();
@@ -220,7 +220,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                         // closed.
                         if (rzfi.Closetype)//由于没有关闭归集窗口，所以先判断是否关闭了窗口
                         {
-                            IsGJFP = LoadFpgjEntries();
+                            IsInvoicesCollected = LoadFpgjEntries();
                         }
                         // The invoice display is refreshed whether or not the window was closed.
                         RestShowFpxx(1, rzfi.Closetype);

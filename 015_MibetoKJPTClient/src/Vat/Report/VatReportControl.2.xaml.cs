@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.Commons.Declares;
 using Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.Vat.Report

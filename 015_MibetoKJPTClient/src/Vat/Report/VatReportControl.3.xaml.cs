@@ -2,13 +2,10 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Server.ServerSB;
-using Mibeto.KJPT.ClientBLL.Reports;
 using Mibeto.KJPT.ClientEntity;
 using System.Windows.Forms;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.Commons.ExcelUtility;
 
 namespace Mibeto.KJPT.Client.Vat.Report
 {

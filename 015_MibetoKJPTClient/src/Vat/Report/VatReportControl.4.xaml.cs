@@ -5,10 +5,8 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.SystemTools.Tools;
 using System.Windows.Markup;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.Server.LogService;
 namespace Mibeto.KJPT.Client.Vat.Report
 {
     /// <summary>

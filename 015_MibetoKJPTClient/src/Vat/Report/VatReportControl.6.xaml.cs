@@ -11,11 +11,9 @@ using System.ServiceModel;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using FabTab;
 using System.Diagnostics;
-using Mibeto.KJPT.Client.ZZS.ViewModel;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.ZZS.UControl;
 
 namespace Mibeto.KJPT.Client.Vat.Report
 {

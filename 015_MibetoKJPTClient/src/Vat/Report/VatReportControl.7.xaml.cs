@@ -8,10 +8,7 @@ using System.ComponentModel;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
 using System.Web.Script.Serialization;
-using Mibeto.KJPT.Client.Commons.Helpers;
-using Mibeto.KJPT.ClientEntity.GeneralEntity.ResponseMessages;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.ClientBLL.XMLManage;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
 

@@ -4,7 +4,7 @@ using Mibeto.KJPT.ClientEntity;
 
 namespace Mibeto.KJPT.Client.Vat.Report {
 
-    public partial class VatReportControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
+    public partial class VatReportControl : System.Windows.Controls.UserControl
     {
         private VatReportControl.SaveChangeHandler saveChangeHandler;
         private decimal rdgVATBQJX_M14H_5L;
@@ -77,39 +77,6 @@ namespace Mibeto.KJPT.Client.Vat.Report {
         private string FPGJLB;
         private bool IsInvoicesCollected;
         private List<Server.MibetoService.SB_YBNSR_ZZSGJBEntity> listFPGJEntity;
-        internal System.Windows.Controls.Grid gridMain;
-        internal System.Windows.Controls.WrapPanel Menu_Def;
-        internal System.Windows.Controls.Button btntz;
-        internal System.Windows.Controls.Button btnReset;
-        internal System.Windows.Controls.Button btnBNGX;
-        internal System.Windows.Controls.Button btnXTJS;
-        internal System.Windows.Controls.Button btnCZZN;
-        internal System.Windows.Controls.Primitives.Popup ppMenu;
-        internal System.Windows.Controls.ListBox lbPullDownMenu;
-        internal System.Windows.Controls.TabControl tcVATReportForGeneral;
-        internal System.Windows.Controls.StackPanel StackQYXX1;
-        internal System.Windows.Controls.StackPanel StackQYXX2;
-        internal System.Windows.Controls.StackPanel StackQYXX3;
-        internal System.Windows.Controls.StackPanel StackQYXX4;
-        internal System.Windows.Controls.StackPanel StackFPXX1;
-        internal System.Windows.Controls.StackPanel StackFPXX2;
-        internal System.Windows.Controls.StackPanel StackFPXX3;
-        internal System.Windows.Controls.StackPanel StackFPXX4;
-        internal System.Windows.Controls.Border XxWgjBorder;
-        internal System.Windows.Controls.Label XxWgjfpxx;
-        internal System.Windows.Controls.Border XxYgjBorder;
-        internal System.Windows.Controls.Label XxYgjfpxx;
-        internal System.Windows.Controls.DataGrid XxDatagrid;
-        internal System.Windows.Controls.Button btnxxfp;
-        internal System.Windows.Controls.Border JxWgjBorder;
-        internal System.Windows.Controls.Label JxWgjfpxx;
-        internal System.Windows.Controls.Border JxYgjBorder;
-        internal System.Windows.Controls.Label JxYgjfpxx;
-        internal System.Windows.Controls.DataGrid JxDatagrid;
-        internal System.Windows.Controls.Button btnjxfp;
-        internal System.Windows.Controls.TabItem tiVATScheduleMaster;
-        internal System.Windows.Controls.Grid gVATMaster;
-        private bool _contentLoaded;
 
         /// <summary>
         /// Lock-free add and remove: each retries Combine or Remove until CompareExchange sees no

@@ -14,7 +14,6 @@ using Microsoft.Win32;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
-using Mibeto.KJPT.Client.Server.AccessReport.AccessReportServices;
 
 namespace Mibeto.KJPT.Client.Vat.Report
 {

@@ -13,11 +13,6 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
     public static partial class CommonSmallHelper
     {
         /// <summary>
-        /// This is shared state for the whole batch. Every company in GetSB reads and overwrites it
-        /// in turn, so the class is not usable from two batches at once.
-        /// </summary>
-        public static FinanceInitData FinanceInitData;
-        /// <summary>
         /// 判断string是否为空
         /// </summary>
         /// <param name="str"></param>

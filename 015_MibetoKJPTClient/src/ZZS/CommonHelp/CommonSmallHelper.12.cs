@@ -215,9 +215,9 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
         public ReportDataGrid<M_SMALL_ZZSSBTESTFB1MX1Entity> rdgM_SMALL_ZZSSBTESTFB1_KC3;
         public ReportDataGrid<M_SMALL_ZZSSBTESTFB1MX4Entity> rdgM_SMALL_ZZSSBTESTFB1_JS5;
         public ReportDataGrid<M_SMALL_ZZSSBTESTFB1MX3Entity> rdgM_SMALL_ZZSSBTESTFB1_KC5;
-        public ReportDataGrid<M_SMALL_ZZSSBTESTJMSBMXB_JSXMEntity> ExemptionItemGrid;
-        public ReportDataGrid<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1Entity> ExemptionDetailGrid1;
-        public ReportDataGrid<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2Entity> ExemptionDetailGrid2;
+        public ReportDataGrid<M_SMALL_ZZSSBTESTJMSBMXB_JSXMEntity> rdgM_SMALL_ZZSSBTESTJMSBMXB_JSXM;
+        public ReportDataGrid<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1Entity> rdgM_SMALL_ZZSSBJMSBMXB_MSXMMX1;
+        public ReportDataGrid<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2Entity> rdgM_SMALL_ZZSSBJMSBMXB_MSXMMX2;
         public ReportDataGrid<M_SMALLZNBS_JSXMEntity> ExemptionItemSmartGrid;
         public ReportDataGrid<M_SMALLZNBS_MSXMEntity> ExemptionDetailSmartGrid;
     }

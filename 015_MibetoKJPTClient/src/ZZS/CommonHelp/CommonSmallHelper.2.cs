@@ -4,9 +4,6 @@ using System.Linq;
 using Mibeto.KJPT.ClientBLL;
 using System.Windows;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientBLL.SwitchTaxpayers;
-using Mibeto.KJPT.ClientBLL.ZZS;
-using Mibeto.KJPT.Client.Server.Service;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.ZZS.CommonHelp;
 
@@ -17,12 +14,6 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
     /// </summary>
     public static partial class CommonSmallHelper
     {
-        #region 变量
-        /// <summary>
-        /// 记录财务初始化数据实体
-        /// </summary>
-        public static FinanceInitData FinanceInitData;
-        #endregion
 
         #region 加载本地报表所有报表控件
         /// <summary>

@@ -13,10 +13,6 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
     public static partial class CommonSmallHelper
     {
         /// <summary>
-        /// 财务报表数据
-        /// </summary>
-        public static FinanceInitData FinanceInitData;
-        /// <summary>
         /// 将基础报表数据或财务报表数据写入对应表格中
         /// </summary>
         public static Dictionary<string, object> WriteReportBasicData(Dictionary<string, object> reportDictionary,ref List<string> formulaCellNames)
@@ -321,9 +317,9 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                 FinanceInitData.ReportData.rdgM_SMALL_ZZSSBTESTFB1_JS3 = FinanceInitData.reportDictionary["M_SMALL_ZZSSBTESTFB1MX2"] as ReportDataGrid<M_SMALL_ZZSSBTESTFB1MX2Entity>;
                 FinanceInitData.ReportData.rdgM_SMALL_ZZSSBTESTFB1_KC5 = FinanceInitData.reportDictionary["M_SMALL_ZZSSBTESTFB1MX3"] as ReportDataGrid<M_SMALL_ZZSSBTESTFB1MX3Entity>;
                 FinanceInitData.ReportData.rdgM_SMALL_ZZSSBTESTFB1_JS5 = FinanceInitData.reportDictionary["M_SMALL_ZZSSBTESTFB1MX4"] as ReportDataGrid<M_SMALL_ZZSSBTESTFB1MX4Entity>;
-                FinanceInitData.ReportData.ExemptionItemGrid = FinanceInitData.reportDictionary["M_SMALL_ZZSSBTESTJMSBMXB_JSXM"] as ReportDataGrid<M_SMALL_ZZSSBTESTJMSBMXB_JSXMEntity>;
-                FinanceInitData.ReportData.ExemptionDetailGrid1 = FinanceInitData.reportDictionary["M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1"] as ReportDataGrid<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1Entity>;
-                FinanceInitData.ReportData.ExemptionDetailGrid2 = FinanceInitData.reportDictionary["M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2"] as ReportDataGrid<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2Entity>;
+                FinanceInitData.ReportData.rdgM_SMALL_ZZSSBTESTJMSBMXB_JSXM = FinanceInitData.reportDictionary["M_SMALL_ZZSSBTESTJMSBMXB_JSXM"] as ReportDataGrid<M_SMALL_ZZSSBTESTJMSBMXB_JSXMEntity>;
+                FinanceInitData.ReportData.rdgM_SMALL_ZZSSBJMSBMXB_MSXMMX1 = FinanceInitData.reportDictionary["M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1"] as ReportDataGrid<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1Entity>;
+                FinanceInitData.ReportData.rdgM_SMALL_ZZSSBJMSBMXB_MSXMMX2 = FinanceInitData.reportDictionary["M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2"] as ReportDataGrid<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2Entity>;
                 // The smart-filing grids are taken only when PeriodStatus is 1; in any other
                 // period they keep the default values of the new SmallReportClass.
                 if (FinanceInitData.PeriodStatus == 1)

@@ -11,9 +11,6 @@ using System.Windows;
 using FabTab.Interfaces;
 using FabTab.Windows;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.ClientBLL.Common;
-using Mibeto.KJPT.Client.Server.MibetoCenterJbxxService;
-using Mibeto.KJPT.Client.ZZS.DZKJ;
 
 
 namespace Mibeto.KJPT.Client.ZZS.CommonHelp

@@ -1,30 +1,17 @@
 using System;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.Server.Framework.EasClient;
 using System.ServiceModel;
-using Mibeto.KJPT.Client.Commons.Helper;
-using Mibeto.KJPT.Client.Commons.BLL.Utils;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System.Windows.Controls;
 using System.Windows;
-using Mibeto.KJPT.Client.Server.Framework.Entity;
-using Mibeto.KJPT.Client.Server.Plugins;
-using Mibeto.KJPT.Client.Commons.Extensions;
-using Mibeto.KJPT.Client.Commons.Entity;
-using Mibeto.KJPT.Client.Commons.Form;
 
 namespace Mibeto.KJPT.Client.ZZS.CommonHelp
 {
     public static partial class CommonSmallHelper
     {
-        /// <summary>
-        /// Shared static state that must be set before ISSaveReport runs, because the method reads
-        /// it without a null check.
-        /// </summary>
-        public static FinanceInitData FinanceInitData = null;
 
         /// <summary>
         /// 上报保存

@@ -8,7 +8,6 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using System.Web.Script.Serialization;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.ZZS.v2012_15_01;
 
 namespace Mibeto.KJPT.Client.ZZS.CommonHelp
 {

@@ -10,7 +10,6 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
 {
     public static partial class CommonSmallHelper
     {
-        public static FinanceInitData FinanceInitData;
         /// <summary>
         /// 获取基本数据
         /// </summary>

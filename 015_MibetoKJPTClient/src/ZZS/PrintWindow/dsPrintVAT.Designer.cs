@@ -56,7 +56,7 @@ namespace Mibeto.KJPT.Client.ZZS.PrintWindow {
                     this.tableDT_Gdzcjxsdcqkb.InitVars();
                 }
             }
-            this.tableDT_Zzsysfpdkqdb = ((SchemaOnlyDataTable)(base.Tables["DT_Zzsysfpdkqdb"]));
+            this.tableDT_Zzsysfpdkqdb = ((DT_ZzsysfpdkqdbDataTable)(base.Tables["DT_Zzsysfpdkqdb"]));
             if ((initTable == true)) {
                 if ((this.tableDT_Zzsysfpdkqdb != null)) {
                     this.tableDT_Zzsysfpdkqdb.InitVars();
@@ -86,7 +86,7 @@ namespace Mibeto.KJPT.Client.ZZS.PrintWindow {
                     this.tableDT_Zzsynsedjqdb_3.InitVars();
                 }
             }
-            this.tableDT_Hgwspzdkqdb = ((ReceiptDataTable)(base.Tables["DT_Hgwspzdkqdb"]));
+            this.tableDT_Hgwspzdkqdb = ((DT_HgwspzdkqdbDataTable)(base.Tables["DT_Hgwspzdkqdb"]));
             if ((initTable == true)) {
                 if ((this.tableDT_Hgwspzdkqdb != null)) {
                     this.tableDT_Hgwspzdkqdb.InitVars();
@@ -128,19 +128,19 @@ namespace Mibeto.KJPT.Client.ZZS.PrintWindow {
                     this.tableDataTableVAT_ZB.InitVars();
                 }
             }
-            this.tablePR_DXQYFZJGZZSHZNSXXCDD_YJNZZS = ((TaxSummaryDataTable)(base.Tables["PR_DXQYFZJGZZSHZNSXXCDD_YJNZZS"]));
+            this.tablePR_DXQYFZJGZZSHZNSXXCDD_YJNZZS = ((PR_DXQYFZJGZZSHZNSXXCDD_YJNZZSDataTable)(base.Tables["PR_DXQYFZJGZZSHZNSXXCDD_YJNZZS"]));
             if ((initTable == true)) {
                 if ((this.tablePR_DXQYFZJGZZSHZNSXXCDD_YJNZZS != null)) {
                     this.tablePR_DXQYFZJGZZSHZNSXXCDD_YJNZZS.InitVars();
                 }
             }
-            this.tablePR_DXQYFZJGZZSHZNSXXCDD_QDJXSEQK = ((InvoiceDetailDataTable)(base.Tables["PR_DXQYFZJGZZSHZNSXXCDD_QDJXSEQK"]));
+            this.tablePR_DXQYFZJGZZSHZNSXXCDD_QDJXSEQK = ((PR_DXQYFZJGZZSHZNSXXCDD_QDJXSEQKDataTable)(base.Tables["PR_DXQYFZJGZZSHZNSXXCDD_QDJXSEQK"]));
             if ((initTable == true)) {
                 if ((this.tablePR_DXQYFZJGZZSHZNSXXCDD_QDJXSEQK != null)) {
                     this.tablePR_DXQYFZJGZZSHZNSXXCDD_QDJXSEQK.InitVars();
                 }
             }
-            this.tablePR_HZNQYZZSFPB_FZJGXSSRQK = ((BranchSalesTable)(base.Tables["PR_HZNQYZZSFPB_FZJGXSSRQK"]));
+            this.tablePR_HZNQYZZSFPB_FZJGXSSRQK = ((PR_HZNQYZZSFPB_FZJGXSSRQKDataTable)(base.Tables["PR_HZNQYZZSFPB_FZJGXSSRQK"]));
             if ((initTable == true)) {
                 if ((this.tablePR_HZNQYZZSFPB_FZJGXSSRQK != null)) {
                     this.tablePR_HZNQYZZSFPB_FZJGXSSRQK.InitVars();

@@ -8,7 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Markup;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.ZZS.PrintWindow.dsPrintVAT;
+using static Mibeto.KJPT.Client.ZZS.PrintWindow.dsPrintVAT;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using NPOI.HSSF.UserModel;

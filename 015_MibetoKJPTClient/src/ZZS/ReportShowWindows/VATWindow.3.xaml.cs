@@ -12,7 +12,7 @@ using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 
 namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
 {
-	public partial class VATWindow : BaseWindow, IComponentConnector {
+	public partial class VATWindow : BaseWindow {
 		/// <summary>
 		/// Places an already built grid into the given row of a panel. The row number must match a
 		/// row defined on that panel, since Grid.SetRow does not create rows.

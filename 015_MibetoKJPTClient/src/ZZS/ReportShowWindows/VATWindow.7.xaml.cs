@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using Mibeto.KJPT.ClientEntity.GzsbEntity;
 using Mibeto.KJPT.Client.Commons;
 using Microsoft.Win32;
 using System.Windows.Forms;
@@ -10,7 +9,6 @@ using HWND = System.IntPtr;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.Server;
 
 namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
 {

@@ -10,7 +10,6 @@ using Microsoft.Expression.Drawing.Core;
 using Mibeto.KJPT.ClientEntity;
 using System.Windows.Threading;
 using Mibeto.KJPT.Client.ZZS.PrintWindow;
-using Mibeto.KJPT.Client.Commons.PrintWindow;
 using System.IO;
 using System.Data;
 

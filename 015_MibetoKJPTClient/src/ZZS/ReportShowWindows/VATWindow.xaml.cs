@@ -1,8 +1,5 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.ReportHelper;
-using Mibeto.KJPT.Client.ZZS.ReportHelper;
 using Mibeto.KJPT.Client.ZZS.ReportShowWindows;
-using Mibeto.KJPT.ClientBLL.Client_SBBLL;
 using Mibeto.KJPT.ClientEntity;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;

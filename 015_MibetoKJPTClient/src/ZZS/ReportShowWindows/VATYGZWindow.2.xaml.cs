@@ -1,7 +1,6 @@
 namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
 {
     using Mibeto.KJPT.Client.Commons;
-    using Mibeto.KJPT.Client.Commons.PrintWindow;
     using Mibeto.KJPT.Client.ZZS;
     using Mibeto.KJPT.Client.ZZS.PrintWindow;
 
@@ -14,7 +13,6 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
     using System;
 
     using System.Data;
-    using Mibeto.KJPT.Client.Commons.Collections;
     /// <summary>
     /// VATYGZWindow.xaml 的交互逻辑
     /// </summary>

@@ -7,9 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.ZZS.PrintWindow.dsPrintVAT;
-using Mibeto.KJPT.Client.ZZS.PrintWindow.dsReportZZSSBFJ;
-using Mibeto.KJPT.Client.Commons.PrintWindow.dsEWM;
+using static Mibeto.KJPT.Client.ZZS.PrintWindow.dsPrintVAT;
 using System.Linq.Expressions;
 using System.IO;
 

@@ -8,7 +8,6 @@ using System.Windows.Documents;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using Microsoft.Win32;
-using Mibeto.KJPT.Client.Commons.Tools;
 using System.Windows.Threading;
 using Mibeto.KJPT.Client.ZZS.PrintWindow;
 

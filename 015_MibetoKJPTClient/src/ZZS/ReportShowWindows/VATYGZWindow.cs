@@ -7,13 +7,10 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.ZZS.PrintWindow;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.ZZS;
-using Mibeto.KJPT.Client.Commons.ControlExtension.MyMessageBox;
 using FabTab.Main.Task;
 using Microsoft.Win32;
 using NPOI.HSSF.UserModel;
 using System.Data;
-using Mibeto.KJPT.Client.ZZS.PrintWindow.dsPrintVATTableAdapters;
 
 namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
 {

@@ -6,8 +6,6 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.Client.ZZS.PageWindows;
-using Mibeto.KJPT.ClientEntity.ZZS.MyClasses;
 using FabTab.Windows;
 
 namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows

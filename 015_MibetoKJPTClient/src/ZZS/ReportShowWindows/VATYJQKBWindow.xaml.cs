@@ -14,10 +14,8 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 
 using System.Web;
-using Mibeto.KJPT.ClientEntity.SBXXCX;
 using Mibeto.KJPT.Client.ZZS.PrintWindow;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.Commons.MyAttribute;
 using System.Windows.Threading;
 
 namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
@@ -231,13 +229,13 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     // must exist in the template, because GetCell here uses no create policy.
                     ISheet.GetRow(totalRow).GetCell(0, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(endSheet.GetRow(0).GetCell(0).ToString());
                     ISheet.GetRow(totalRow).GetCell(1, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(endSheet.GetRow(0).GetCell(1).ToString());
-                    Common.ExcelMergeCells(HSSFWorkBook, XSSFworkbook, ISheet, totalRow, 1, totalRow, 2, NPOI.SS.UserModel.HorizontalAlignment.LEFT);
+                    Common.ExcelMergeCells(HSSFWorkBook, XSSFworkbook, ISheet, totalRow, 1, totalRow, 2, NPOI.SS.UserModel.HorizontalAlignment.Left);
 
                     ISheet.GetRow(totalRow).GetCell(3, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(endSheet.GetRow(0).GetCell(3).ToString());
-                    Common.ExcelMergeCells(HSSFWorkBook, XSSFworkbook, ISheet, totalRow, 3, totalRow, 3, NPOI.SS.UserModel.HorizontalAlignment.CENTER);
+                    Common.ExcelMergeCells(HSSFWorkBook, XSSFworkbook, ISheet, totalRow, 3, totalRow, 3, NPOI.SS.UserModel.HorizontalAlignment.Center);
 
                     ISheet.GetRow(totalRow).GetCell(4, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(endSheet.GetRow(0).GetCell(4).ToString());
-                    Common.ExcelMergeCells(HSSFWorkBook, XSSFworkbook, ISheet, totalRow, 4, totalRow, 5, NPOI.SS.UserModel.HorizontalAlignment.LEFT);
+                    Common.ExcelMergeCells(HSSFWorkBook, XSSFworkbook, ISheet, totalRow, 4, totalRow, 5, NPOI.SS.UserModel.HorizontalAlignment.Left);
                 }
                 else
                 {

@@ -7,19 +7,13 @@ using System.IO.IsolatedStorage;
 using System.Windows.Markup;
 using Microsoft.Expression.Shapes;
 using Mibeto.KJPT.Client.Commons;
-namespace Mibeto.KJPT.Client.Vat.GeneralReport.SmallVAT
+namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {
     /// <summary>
     /// UCSmallVAT.xaml 的交互逻辑
     /// </summary>
     public partial class UCSmallVAT : UserControl
     {
-        public UCSmallVAT()
-        {
-            InitializeComponent();
-            ConnectEvents();
-        }
-
         private void ConnectEvents()
         {
             btnSave.Click += btnSave_Click;

@@ -22,7 +22,7 @@ using System.Xml;
 using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 using IDirPath = System.Windows.Forms;
 
-namespace Mibeto.KJPT.Client.Vat.GeneralReport.UcHGWS
+namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcHGWS
 {
     /// <summary>
     /// CustomsDutyOn.xaml 的交互逻辑

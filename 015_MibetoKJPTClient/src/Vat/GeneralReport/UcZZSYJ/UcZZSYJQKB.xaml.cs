@@ -30,7 +30,7 @@ using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 using UserManagementEntity = Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity;
 using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 
-namespace Mibeto.KJPT.Client.Vat.GeneralReport.UcZZSYJ
+namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcZZSYJ
 {
     /// <summary>
     /// UcZZSYJQKB.xaml 的交互逻辑
@@ -2370,11 +2370,11 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport.UcZZSYJ
                     // removed, so it never appears in the saved file.
                     sheetBiao.GetRow(startRownumber).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(((object)sheetBiaoWei.GetRow(0).GetCell(0)).ToString());
                     sheetBiao.GetRow(startRownumber).GetCell(1, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(((object)sheetBiaoWei.GetRow(0).GetCell(1)).ToString());
-                    Common.ExcelMergeCells(hssfworkbook_97_2003, workbook2007, sheetBiao, startRownumber, 1, startRownumber, 2, NPOI.SS.UserModel.HorizontalAlignment.LEFT);
+                    Common.ExcelMergeCells(hssfworkbook_97_2003, workbook2007, sheetBiao, startRownumber, 1, startRownumber, 2, NPOI.SS.UserModel.HorizontalAlignment.Left);
                     sheetBiao.GetRow(startRownumber).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(((object)sheetBiaoWei.GetRow(0).GetCell(3)).ToString());
-                    Common.ExcelMergeCells(hssfworkbook_97_2003, workbook2007, sheetBiao, startRownumber, 3, startRownumber, 3, NPOI.SS.UserModel.HorizontalAlignment.CENTER);
+                    Common.ExcelMergeCells(hssfworkbook_97_2003, workbook2007, sheetBiao, startRownumber, 3, startRownumber, 3, NPOI.SS.UserModel.HorizontalAlignment.Center);
                     sheetBiao.GetRow(startRownumber).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(((object)sheetBiaoWei.GetRow(0).GetCell(4)).ToString());
-                    Common.ExcelMergeCells(hssfworkbook_97_2003, workbook2007, sheetBiao, startRownumber, 4, startRownumber, 5, NPOI.SS.UserModel.HorizontalAlignment.LEFT);
+                    Common.ExcelMergeCells(hssfworkbook_97_2003, workbook2007, sheetBiao, startRownumber, 4, startRownumber, 5, NPOI.SS.UserModel.HorizontalAlignment.Left);
                 }
                 else
                 {//如果没有报表，删除非法Sheet

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.Server.MibetoSourceService;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.HSSF.UserModel;
@@ -13,11 +12,9 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Server;
 using System.Web.Script.Serialization;
-using Mibeto.KJPT.Interface.WebService;
 using Mibeto.KJPT;
 using NPOI.HPSF;
 using NPOI.POIFS.FileSystem;
-using Mibeto.KJPT.Client.Server.MibetoZZSService;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

@@ -4,15 +4,8 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Server.Report;
-using Mibeto.KJPT.ClientBLL.Reports;
-using Mibeto.KJPT.ClientEntity.ReportsEntity;
-using Mibeto.KJPT.Client.ZZS.FWManage;
 using System.Data.Common;
 using FabTab;
-using Mibeto.KJPT.Client.Commons.Fabtab;
-using Mibeto.KJPT.Client.Commons.DlgConfirm;
-using Mibeto.KJPT.Client.Commons.Exceptions;
 using System.Windows.Controls.Primitives;
 
 

@@ -22,7 +22,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
 ///</summary>
 
-public partial class UCSmallVAT : UserControl, IComponentConnector, IStyleConnector
+public partial class UCSmallVAT : UserControl
 
 {
 

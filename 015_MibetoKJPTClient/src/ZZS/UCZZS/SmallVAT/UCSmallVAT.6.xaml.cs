@@ -6,10 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.Server.Proxy;
-using Mibeto.KJPT.ClientBLL.ImportandExport;
-using Mibeto.KJPT.ClientBLL.Interface;
-using Mibeto.KJPT.ClientBLL.Repository;
 using Mibeto.KJPT.ClientEntity;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT

@@ -8,7 +8,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT {
     /// <summary>
     /// UCSmallVAT
     /// </summary>
-    public partial class UCSmallVAT : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector {
+    public partial class UCSmallVAT : System.Windows.Controls.UserControl {
         
         /// <summary>
         /// Builds one form per template and returns them keyed by template name, filled from the

@@ -1,10 +1,8 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.ZZS.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.Print;
 using NPOI.XSSF.UserModel;
 using System;
 using System.Collections.Generic;
@@ -59,6 +57,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 						try
 						{
 								InitializeComponent();
+								ConnectEvents();
 
 								//显示报表
 								BackgroundWorker ReportLoadingWorker = new BackgroundWorker();
@@ -76,6 +75,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 						try
 						{
 								InitializeComponent();
+								ConnectEvents();
 								// When state is true, the alternate menu is shown in place of the
 								// default one. The load then proceeds the same way as in the
 								// parameterless constructor.

@@ -7,10 +7,8 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientBLL._ZZS;
 using Mibeto.KJPT.ClientEntity;
 
-using Mibeto.KJPT.ClientEntity.Reports;
 
 #endregion
 

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Microsoft.Win32;
-using ZZSBGeneratorTool;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

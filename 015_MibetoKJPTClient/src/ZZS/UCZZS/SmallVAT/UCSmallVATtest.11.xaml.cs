@@ -9,7 +9,6 @@ using NPOI.HPSF;
 using NPOI.POIFS.FileSystem;
 using NPOI.XSSF.UserModel;
 
-using Persistence = Mibeto.KJPT.Client.Server.Persistence;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;

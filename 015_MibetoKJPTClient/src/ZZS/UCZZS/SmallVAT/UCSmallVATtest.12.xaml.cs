@@ -112,15 +112,15 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     switch (((int)ov))
                     {
                         //保存报表到华表链接的access数据库中
-                        case ((int)ApplicationStorageLocation.Access):
+                        case ((int)EnumStorageLocation.本地存储):
                             czwdbh = SaveSmallReportToAccess(null);
                             break;
                         //保存报表到oracle数据库中
-                        case ((int)ApplicationStorageLocation.Oracle):
+                        case ((int)EnumStorageLocation.远程存储):
                             czwdbh = SaveSmallReportToOracle();
                             break;
                         //保存报表到Oracle和Access数据库中
-                        case ((int)ApplicationStorageLocation.Mixed):
+                        case ((int)EnumStorageLocation.远程优先):
                             czwdbh = SaveSmallReportToOracle();
                             // In mixed mode the server save runs first and its code becomes the
                             // link for the local copy; when MonthStatus is 1 the local Access copy
@@ -275,7 +275,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 UC_SB_SMALL_ZZSSBTESTBTEntity uc_sb_testEntity = new UC_SB_SMALL_ZZSSBTESTBTEntity();
                 uc_sb_testEntity.CZWDBH = uc_sb_sbzbEntity.ZJ;
                 //保存报表到华表链接的access数据库中
-                if (ov != null && ((int)ov) == ((int)ApplicationStorageLocation.Mixed) && !string.IsNullOrEmpty(oracleCZWDBH))
+                if (ov != null && ((int)ov) == ((int)EnumStorageLocation.远程优先) && !string.IsNullOrEmpty(oracleCZWDBH))
                 {
                     uc_sb_testEntity.F_SQZB_ZJ = oracleCZWDBH;
                 }
@@ -375,7 +375,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     nCZWDBH = new UC_VATSaveReportBLL().SaveSMALLVATReportTest(uc_saveEntity, false);
                 }
                 //单数据库存储是服务器双击申报处理任务数据中的数据
-                if (ov == null || ((int)ov) != ((int)ApplicationStorageLocation.Mixed) || string.IsNullOrEmpty(oracleCZWDBH))
+                if (ov == null || ((int)ov) != ((int)EnumStorageLocation.远程优先) || string.IsNullOrEmpty(oracleCZWDBH))
                 {
                     #region 服务器中存储申报表上报标记
                     SB_SBJLBEntity SbResult = new SB_SBJLBEntity();

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using Mibeto.KJPT.Client.Commons.Interfaces;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

@@ -1,6 +1,5 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientBLL.File;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System;

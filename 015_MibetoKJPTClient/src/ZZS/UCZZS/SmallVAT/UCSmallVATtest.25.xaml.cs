@@ -11,7 +11,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
     /// <summary>
     /// UCSmallVATtest.xaml 的交互逻辑
     /// </summary>
-    public partial class UCSmallVATtest : UserControl, IComponentConnector, IStyleConnector
+    public partial class UCSmallVATtest : UserControl
     {
         /// <summary>
         /// Runs the return-form checks in a fixed order and returns the message for the first one

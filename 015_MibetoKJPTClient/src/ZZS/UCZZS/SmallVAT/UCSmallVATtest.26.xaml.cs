@@ -1,12 +1,5 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.Bind;
-using Mibeto.KJPT.Client.Commons.Excel;
-using Mibeto.KJPT.Client.Commons.PopoverService;
-using Mibeto.KJPT.Client.Server.Service;
-using Mibeto.KJPT.Client.ZZS.Commons;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientEntity.KJPTDB;
-using Mibeto.KJPT.ClientEntity.ZZS;
 using FabTab.Presentation;
 using Microsoft.Expression.Shapes;
 using Microsoft.Win32;
@@ -163,11 +156,6 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
         internal TextBox DetailPeriodStartBox;
         internal TextBox DetailPeriodEndBox;
         internal TextBox DetailTaxpayerNameBox;
-
-        public UCSmallVATtest()
-        {
-            InitializeComponent();
-        }
 
         /// <summary>
         /// The _contentLoaded guard makes a second call a no-op, so the XAML is loaded and handlers

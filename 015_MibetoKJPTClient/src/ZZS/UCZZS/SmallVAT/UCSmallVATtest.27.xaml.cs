@@ -17,8 +17,6 @@ using System.Web.Script.Serialization;
 using System.ComponentModel;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientBLL.SmallVAT;
-using Mibeto.KJPT.Client.Commons.TaxPaymentService;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.Client.Server;
 
@@ -27,7 +25,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
     /// <summary>
     /// UCSmallVATtest.xaml 的交互逻辑
     /// </summary>
-    public partial class UCSmallVATtest : UserControl, IComponentConnector, IStyleConnector
+    public partial class UCSmallVATtest : UserControl
     {
         public class BODYEntity
         {

@@ -10,7 +10,7 @@ using System.Windows.Markup;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {
-	public partial class UCSmallVATtest : UserControl, IComponentConnector, IStyleConnector
+	public partial class UCSmallVATtest : UserControl
 	{
 		private sealed partial class ReportBuilder
 		{

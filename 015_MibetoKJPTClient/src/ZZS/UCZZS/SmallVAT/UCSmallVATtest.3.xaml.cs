@@ -14,11 +14,9 @@ using System.Web;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using System.Diagnostics;
-using Mibeto.KJPT.ClientEntity.ReportEntity;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 using System.Data.SqlClient;
-using Mibeto.KJPT.ClientLogic;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

@@ -6,7 +6,6 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.Client.Commons.WordHelper;
 using System.Xml;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT

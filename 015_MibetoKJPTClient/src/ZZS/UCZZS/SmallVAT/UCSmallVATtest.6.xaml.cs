@@ -9,7 +9,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
     using Mibeto.KJPT.Client.Commons;
     using Mibeto.KJPT.Client.Server.MibetoService;
     using Mibeto.KJPT.ClientEntity;
-    public partial class UCSmallVATtest : UserControl, IComponentConnector, IStyleConnector
+    public partial class UCSmallVATtest : UserControl
     {
         /// <summary>
         /// Treats null, empty and the "— —" placeholder all as "0", so cells marked as not

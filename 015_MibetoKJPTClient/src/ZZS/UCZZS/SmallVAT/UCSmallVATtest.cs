@@ -16,7 +16,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
     using System.Windows.Markup;
     using System.Xml;
 
-    public partial class UCSmallVATtest : UserControl, IComponentConnector, IStyleConnector
+    public partial class UCSmallVATtest : UserControl
     {
         /// <summary>
         /// Automatic-filing constructor. Each pass that gets as far as reading the base data adds

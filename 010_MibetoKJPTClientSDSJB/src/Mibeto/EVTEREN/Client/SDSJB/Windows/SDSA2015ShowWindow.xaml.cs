@@ -1,8 +1,8 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using Mibeto.EVTEREN.Client.Commons;
-using Mibeto.EVTEREN.ClientEntity;
+using Mibeto.KJPT.Client.Commons;
+using Mibeto.KJPT.ClientEntity;
 using System.Linq.Expressions;
 using Microsoft.Win32;
 using NPOI.HPSF;
@@ -12,9 +12,9 @@ using NPOI.POIFS.FileSystem;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
-using Mibeto.EVTEREN.ClientBLL;
+using Mibeto.KJPT.ClientBLL;
 
-namespace Mibeto.EVTEREN.Client.SDSJB.Windows
+namespace Mibeto.KJPT.Client.SDSJB.Windows
 {
     public partial class SDSA2015ShowWindow : BaseWindow
     {

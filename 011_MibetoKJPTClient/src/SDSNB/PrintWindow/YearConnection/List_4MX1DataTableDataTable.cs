@@ -1,0 +1,14 @@
+namespace Mibeto.KJPT.Client.GeneralWindow.PrintWindow.YearConnection {
+
+    /// <summary>
+    /// Table "List_4MX1DataTable" of the related-party transactions print preview.
+    /// </summary>
+    public class List_4MX1DataTableDataTable : global::System.Data.DataTable {
+        public List_4MX1DataTableDataTable() {
+            this.TableName = "List_4MX1DataTable";
+            foreach (string columnName in new string[] { "JE1", "JE2" }) {
+                this.Columns.Add(columnName);
+            }
+        }
+    }
+}

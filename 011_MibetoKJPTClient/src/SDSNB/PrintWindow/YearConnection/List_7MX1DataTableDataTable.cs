@@ -1,0 +1,14 @@
+namespace Mibeto.KJPT.Client.GeneralWindow.PrintWindow.YearConnection {
+
+    /// <summary>
+    /// Table "List_7MX1DataTable" of the related-party transactions print preview.
+    /// </summary>
+    public class List_7MX1DataTableDataTable : global::System.Data.DataTable {
+        public List_7MX1DataTableDataTable() {
+            this.TableName = "List_7MX1DataTable";
+            foreach (string columnName in new string[] { "JWGLFMC", "GJDQ", "CurrencyValue", "RRJE", "RCJE", "LL", "RZQZSJ", "YJLXZC", "YJLXSR", "DBFMC", "DBF", "DBFL" }) {
+                this.Columns.Add(columnName);
+            }
+        }
+    }
+}
