@@ -1,4 +1,3 @@
-using Mibeto.KJPT.Client.Common;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;

@@ -9,7 +9,6 @@ using NPOI.HSSF.UserModel;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.GLYWWL.Commons;
 using Mibeto.KJPT.Client.Server.GLYWWLNBService;
 
 namespace Mibeto.KJPT.Client.AssetReport

@@ -6,7 +6,7 @@ namespace Mibeto.KJPT.Client.AssetReport {
     /// <summary>
     /// DeclarationReportControl
     /// </summary>
-    public partial class DeclarationReportControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector {
+    public partial class DeclarationReportControl : System.Windows.Controls.UserControl {
         
         /// <summary>
         /// Builds the full save payload from the form, stores it through UC_SaveGLYWWLReportBLL and

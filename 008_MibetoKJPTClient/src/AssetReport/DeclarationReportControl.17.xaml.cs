@@ -9,11 +9,10 @@ using System.Windows.Markup;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server.GLYWWLNBService;
-using Mibeto.KJPT.Client.GLYWWLNB;
 
 namespace Mibeto.KJPT.Client.AssetReport
 {
-    public partial class DeclarationReportControl : UserControl, IComponentConnector, IStyleConnector
+    public partial class DeclarationReportControl : UserControl
         {
             /// <summary>
             /// This method builds the whole filing from the form: a summary row, the header, four

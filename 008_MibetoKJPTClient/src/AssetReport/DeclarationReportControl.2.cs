@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.Commons.Server;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.GLYWWLNBService;
 

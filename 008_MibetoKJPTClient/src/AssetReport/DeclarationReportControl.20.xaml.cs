@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientBLL.Bll;
 using System.Windows.Threading;
 using Mibeto.KJPT.Client.Server.GLYWWLNBService;
 using Mibeto.KJPT.Client.Server;

@@ -1,17 +1,6 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.Domain.StystemManger;
-using Mibeto.KJPT.Client.GLYWWL.BLL;
 using Mibeto.KJPT.Client.GLYWWL.PrintWindow;
-using Mibeto.KJPT.ClientBLL.BLL.Bat;
-using Mibeto.KJPT.ClientBLL.BLL.Common;
-using Mibeto.KJPT.ClientBLL.BLL.Entrust;
-using Mibeto.KJPT.ClientBLL.BLL.KJPTClient;
-using Mibeto.KJPT.ClientBLL.BLL.KJPTService;
-using Mibeto.KJPT.ClientBLL.BLL.Query;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.ResponseEntity;
-using Mibeto.KJPT.ClientEntity.ViewEntity;
-using Mibeto.KJPT.ClientHelper;
 using Microsoft.Win32;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;

@@ -5,12 +5,10 @@ using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
 using System.Collections.Generic;
-using Mibeto.KJPT.ClientBLL.Controller.DSBZXT;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.GLYWWL.PrintWindow;
 using System.Windows.Documents;
-using Mibeto.KJPT.Client.Commons.Service.ServiceReferenceDJZC;
 
 namespace Mibeto.KJPT.Client.AssetReport
 {

@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.HelpWindow;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Mibeto.KJPT.Client.Commons;
@@ -15,7 +14,6 @@ using System.Windows.Media.Animation;
 using Microsoft.Win32;
 using Mibeto.KJPT.Client.GLYWWL.PrintWindow;
 using System.Data;
-using Mibeto.KJPT.Client.GLYWWL.PrintWindow.dsPrintGLYWWLTableAdapters;
 
 
 namespace Mibeto.KJPT.Client.AssetReport

@@ -17,11 +17,8 @@ using Mibeto.KJPT.ClientBLL;
 using NPOI;
 using NPOI.SS.UserModel;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientBLL.Extend;
 using System.Data;
-using Mibeto.KJPT.ClientBLL.Extend.Report;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientEntity.Extend;
 using Mibeto.KJPT.Client.GLYWWL.ReportShowWindows;
 
 

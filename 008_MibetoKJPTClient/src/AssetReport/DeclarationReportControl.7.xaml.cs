@@ -1,8 +1,6 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Server.IService;
-using Mibeto.KJPT.Server.ServiceProxyFactory;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +8,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using System.Windows.Media.Animation;
-using Mibeto.KJPT.Client.Commons.UndoRedoCommon;
 
 namespace Mibeto.KJPT.Client.AssetReport
 {

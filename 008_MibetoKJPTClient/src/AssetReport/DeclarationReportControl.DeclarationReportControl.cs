@@ -868,7 +868,7 @@ namespace Mibeto.KJPT.Client.AssetReport
         {
             try
             {
-                var model = reportShowWindow.overseasRelationEntity;
+                var model = reportShowWindow.ReportEntity;
                 // Only entities with BZ equal to "0" mark the form as changed. A stopped entity is
                 // moved to Modify so it is picked up as edited, while other states are kept.
                 if (model.BZ == "0")

@@ -10,7 +10,7 @@ using System.Windows.Media.Effects;
 
 namespace Mibeto.KJPT.Client.AssetReport
 {
-	public partial class DeclarationReportControl : UserControl, System.Windows.Markup.IComponentConnector, IStyleConnector
+	public partial class DeclarationReportControl : UserControl
 	{
 		/// <summary>
 		/// Runs when the background report load finishes. The loading window is closed on both

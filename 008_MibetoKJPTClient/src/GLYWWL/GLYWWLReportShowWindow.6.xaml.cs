@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientBLL.GLYWWL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.GLYWWL.PrintWindow;
 using System.Windows.Documents;

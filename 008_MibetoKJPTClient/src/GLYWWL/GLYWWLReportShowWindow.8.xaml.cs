@@ -8,11 +8,8 @@ using Mibeto.KJPT.Client.Commons;
 using System.Windows.Threading;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.Commons.Entity;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using Mibeto.KJPT.Client.GLYWWL.Common;
-using Mibeto.KJPT.ClientBLL.Common;
 using NPOI.HSSF.Util;
 using NPOI.POIFS.FileSystem;
 

@@ -13,7 +13,6 @@ using System.Windows.Documents;
 using System.Xml;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using Mibeto.KJPT.Client.XFS.Commons;
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 {
     /// <summary>

@@ -4,8 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using Mibeto.KJPT.Client.Commons.Tool;
-using Mibeto.KJPT.Client.Commons.Printer;
 
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 {

@@ -1,4 +1,3 @@
-using Mibeto.KJPT.BLL;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientBLL;

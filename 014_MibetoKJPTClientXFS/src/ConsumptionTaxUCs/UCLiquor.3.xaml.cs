@@ -15,7 +15,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
     /// <summary>
     /// UCLiquor.xaml 的交互逻辑
     /// </summary>
-	public partial class UCLiquor : UserControl, IComponentConnector, IStyleConnector
+	public partial class UCLiquor : UserControl
 	{
 		private Dictionary<string, object> ReportLoadingFromAccess(bool IsReadOnly, Dictionary<string, UC_SB_BBMBEntity> dTemplate)
 		{

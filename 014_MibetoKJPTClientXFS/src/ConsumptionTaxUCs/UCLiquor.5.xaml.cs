@@ -1,7 +1,6 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.XFS;
-using Mibeto.KJPT.Client.XFS.OutPrintForm;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using NPOI.HSSF.UserModel;

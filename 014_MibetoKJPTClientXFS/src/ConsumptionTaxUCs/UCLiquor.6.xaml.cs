@@ -9,9 +9,8 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
 using System.Data;
-using Mibeto.KJPT.Client.XFS.Models;
 using Mibeto.KJPT.Client.XFS.PrintWindow;
-using Mibeto.KJPT.Client.XFS.PrintWindow.dsConsumption;
+using static Mibeto.KJPT.Client.XFS.PrintWindow.dsConsumption;
 
 using System.Diagnostics;
 using System.Xml;

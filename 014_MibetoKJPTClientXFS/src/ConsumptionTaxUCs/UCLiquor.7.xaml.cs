@@ -1,8 +1,6 @@
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.XFS.FrameCode;
-using Mibeto.KJPT.Client.XFS.PrintWindow.dsConsumption;
 using Mibeto.KJPT.Client.Commons;
 using NPOI.HPSF;
 using NPOI.HSSF.UserModel;
@@ -13,13 +11,8 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.XFS.ConsumptionTaxPrint;
-using PrintReportLibrary;
 using System.ServiceModel;
-using Mibeto.KJPT.Client.Commons.Class;
 using Mibeto.KJPT.Client.XFS.PrintWindow;
-using Mibeto.KJPT.Client.Commons.MultiLanguage;
-using Mibeto.KJPT.Client.XFS.FrameUCs;
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 {
     /// <summary>

@@ -23,7 +23,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
     /// <summary>
     /// UCLiquor.xaml 的交互逻辑
     /// </summary>
-    public partial class UCLiquor : UserControl, IComponentConnector, IStyleConnector
+    public partial class UCLiquor : UserControl
     {
 
         #region 按钮事件

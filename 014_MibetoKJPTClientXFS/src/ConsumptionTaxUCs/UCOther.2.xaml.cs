@@ -6,9 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.Server.ServiceModel;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.Currency;
 using Mibeto.KJPT.MultiLanguage;
 
 

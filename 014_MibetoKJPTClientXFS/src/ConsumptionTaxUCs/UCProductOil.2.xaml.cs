@@ -10,8 +10,6 @@ using System.Windows.Documents;
 using System.Windows.Media.Effects;
 using NPOI.HSSF.UserModel;
 using System.Windows.Resources;
-using Mibeto.KJPT.Client.MultiLanguage;
-using Mibeto.KJPT.Client.XFS.CommonWindow;
 
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 {

@@ -2,7 +2,7 @@
 
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.XFS.PrintWindow.dsConsumption;
+using static Mibeto.KJPT.Client.XFS.PrintWindow.dsConsumption;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using System;

@@ -6,7 +6,6 @@ using System.Windows.Documents;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.XFS.DataSources;
 
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 {

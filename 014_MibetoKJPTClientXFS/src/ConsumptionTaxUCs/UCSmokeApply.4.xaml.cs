@@ -4,7 +4,6 @@ using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.ResultEntity;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -26,7 +26,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
     /// <summary>
     /// UCSmokeApply.xaml 的交互逻辑
     /// </summary>
-    public partial class UCSmokeApply : UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
+    public partial class UCSmokeApply : UserControl
     {
         /// <summary>
         /// 添加下面不可编辑属性

@@ -4,11 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.Commons.Forms;
-using Mibeto.KJPT.Client.XFS.DataStuctures;
-using Mibeto.KJPT.Client.XFS.ExportToExcel;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.Server.SystemManagementService;
 using Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs

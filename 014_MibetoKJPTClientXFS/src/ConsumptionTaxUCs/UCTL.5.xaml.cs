@@ -1,5 +1,5 @@
 using System.Data;
-using Mibeto.KJPT.Client.XFS.PrintWindow.dsConsumption;
+using static Mibeto.KJPT.Client.XFS.PrintWindow.dsConsumption;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System;

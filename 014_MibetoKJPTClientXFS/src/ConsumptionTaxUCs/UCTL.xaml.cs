@@ -11,7 +11,6 @@ using System.Windows.Media;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.XFS.Dialog;
 
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 {

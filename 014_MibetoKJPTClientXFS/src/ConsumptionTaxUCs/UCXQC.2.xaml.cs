@@ -2,7 +2,6 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.SBGLSubDetailEntity;
 using Microsoft.Win32;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;

@@ -89,7 +89,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         else
                         {
                             // Only the .xls workbook is passed to the merge helper here.
-                            Common.ExcelMergeCellsAndSetCellValue(xls, sheet, i + 7, i + 7, 0, 4, this.rdgXQCZB.DataSource[i].DESL, NPOI.SS.UserModel.HorizontalAlignment.LEFT);
+                            Common.ExcelMergeCellsAndSetCellValue(xls, sheet, i + 7, i + 7, 0, 4, this.rdgXQCZB.DataSource[i].DESL, NPOI.SS.UserModel.HorizontalAlignment.Left);
                         }
                     }
                     #endregion

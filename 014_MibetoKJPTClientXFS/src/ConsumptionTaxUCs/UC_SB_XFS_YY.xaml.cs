@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls.Primitives;
 using System.Windows.Controls;
 using Microsoft.Win32;
-using Mibeto.KJPT.Client.Server.ProxyManager;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
 using System.Windows.Documents;

@@ -7,17 +7,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Xml;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientBLL.ReportSearch;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.XFS.PrintWindow.dsConsumption;
+using static Mibeto.KJPT.Client.XFS.PrintWindow.dsConsumption;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.Server.ActionObject;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using Mibeto.KJPT.Client.Commons.Extensions;
-using Mibeto.KJPT.Client.XFS.CommonWindows;
-using Mibeto.KJPT.Client.XFS.ImportDataWindows;
-using Mibeto.KJPT.Client.XFS.DataInput;
 
 namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
 {

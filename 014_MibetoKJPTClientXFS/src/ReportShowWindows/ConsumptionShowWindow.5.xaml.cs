@@ -3,12 +3,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shapes;
 using System.IO;
-using Mibeto.KJPT.Client.Commons.ReportActions;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.Server.Helper;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.Commons.AllFirstWindow;
 
 namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
 {
@@ -93,7 +90,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                         {
                             // Only hsf_workbook is passed here, so for an .xlsx export it is null
                             // at this call.
-                            Common.ExcelMergeCellsAndSetCellValue(hsf_workbook, sheet, i + rowOffSet, i + rowOffSet, 0, 3, this.rdgBatteryZB.DataSource[i].SYSL, NPOI.SS.UserModel.HorizontalAlignment.LEFT);
+                            Common.ExcelMergeCellsAndSetCellValue(hsf_workbook, sheet, i + rowOffSet, i + rowOffSet, 0, 3, this.rdgBatteryZB.DataSource[i].SYSL, NPOI.SS.UserModel.HorizontalAlignment.Left);
                         }
                     }
                 }

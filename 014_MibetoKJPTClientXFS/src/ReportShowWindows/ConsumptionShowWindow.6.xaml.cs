@@ -1,6 +1,5 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientBLL.XFS;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.MultiLanguage;
 using FabTab.Model;
@@ -100,7 +99,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                             {
                                 if (mdgProductOilZB.DataSource[i].Project.Equals("合计"))
                                     blnHJ = true;
-                                Common.ExcelMergeCells(workbook, workbook_2007, sheet, count + beginRow, 0, count + beginRow, 1, HorizontalAlignment.LEFT);
+                                Common.ExcelMergeCells(workbook, workbook_2007, sheet, count + beginRow, 0, count + beginRow, 1, NPOI.SS.UserModel.HorizontalAlignment.Left);
                                 sheet.GetRow(count + beginRow).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(mdgProductOilZB.DataSource[i].Project);
                                 sheet.GetRow(count + beginRow).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(mdgProductOilZB.DataSource[i].DZSL);
                                 sheet.GetRow(count + beginRow).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(mdgProductOilZB.DataSource[i].BLSLS);
@@ -110,7 +109,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                             }
                             else
                             {
-                                Common.ExcelMergeCellsAndSetCellValue(workbook, sheet, count + beginRow, count + beginRow, 0, 4, mdgProductOilZB.DataSource[i].Project + mdgProductOilZB.DataSource[i].DZSL, HorizontalAlignment.LEFT);
+                                Common.ExcelMergeCellsAndSetCellValue(workbook, sheet, count + beginRow, count + beginRow, 0, 4, mdgProductOilZB.DataSource[i].Project + mdgProductOilZB.DataSource[i].DZSL, NPOI.SS.UserModel.HorizontalAlignment.Left);
                             }
                             count++;
                         }
@@ -120,17 +119,17 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                     // row 6 and is merged from row 6 to row 12 over columns 5 and 6. The text from
                     // Source row 7 goes to rows 13 to 16.
                     sheet.GetRow(count - 4).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(templateSheet.GetRow(0).GetCell(0).ToString());
-                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, count - 4, 5, count + 2, 6, HorizontalAlignment.LEFT);
+                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, count - 4, 5, count + 2, 6, NPOI.SS.UserModel.HorizontalAlignment.Left);
                     sheet.GetRow(count + 3).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(templateSheet.GetRow(7).GetCell(0).ToString());
-                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, count + 3, 5, count + 6, 6, HorizontalAlignment.LEFT);
+                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, count + 3, 5, count + 6, 6, NPOI.SS.UserModel.HorizontalAlignment.Left);
                     // Adds one more row after the data for the centred note from Source row 11. It
                     // must come before the row at count + 8, because each insert shifts the rows
                     // below it.
                     Common.ExcelAddRow(sheet, count + beginRow, beginRow);
-                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, count + beginRow, 0, count + beginRow, 6, HorizontalAlignment.CENTER);
+                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, count + beginRow, 0, count + beginRow, 6, NPOI.SS.UserModel.HorizontalAlignment.Center);
                     sheet.GetRow(count + beginRow).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(templateSheet.GetRow(11).GetCell(0).ToString());
                     Common.ExcelAddRow(sheet, count + 8, beginRow);
-                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, count + 8, 0, count + 8, 6, HorizontalAlignment.LEFT);
+                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, count + 8, 0, count + 8, 6, NPOI.SS.UserModel.HorizontalAlignment.Left);
                     sheet.GetRow(count + 8).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(templateSheet.GetRow(12).GetCell(0).ToString());
                 }
                 else
@@ -182,16 +181,16 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                     // the total is in column 5. The title and period rows are merged out to that
                     // column.
                     int col = dZSPMXX.Count + 2;
-                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, 1, 0, 1, col, HorizontalAlignment.CENTER);
+                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, 1, 0, 1, col, NPOI.SS.UserModel.HorizontalAlignment.Center);
                     sheet.GetRow(2).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("税款所属期：" + lbProductOil_FB2_SKSSQ.Content);
-                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, 2, 0, 2, col, HorizontalAlignment.CENTER);
+                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, 2, 0, 2, col, NPOI.SS.UserModel.HorizontalAlignment.Center);
                     // The taxpayer id is placed in the last column, and the unit of measure sits
                     // one column before it and is right-merged with it.
                     sheet.GetRow(3).GetCell(dZSPMXX.Count + 2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("纳税人识别号:" + lbProductOil_FB2_NSRSBH.Content.ToString());
                     sheet.GetRow(3).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(lbProductOil_FB2_NSRMC.Content.ToString());
                     sheet.GetRow(4).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("填表日期:" + lbProductOil_FB2_TBRQ.Content.ToString());
                     sheet.GetRow(4).GetCell(dZSPMXX.Count + 1, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(lbProductOil_FB2_JLDW.Content.ToString());
-                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, 4, col - 1, 4, col, HorizontalAlignment.RIGHT);
+                    Common.ExcelMergeCells(workbook, workbook_2007, sheet, 4, col - 1, 4, col, NPOI.SS.UserModel.HorizontalAlignment.Right);
 
                     //循环种类
                     for (int i = 0; i < dZSPMXX.Count; i++)
@@ -251,7 +250,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                     sheet.GetRow(8).GetCell(dZSPMXX.Count + 2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(this.mdgProductOilFB2.DataSource[1].HJ);
                     // This sets the alignment on the cell's style object, which may be shared with
                     // other cells that use that style.
-                    sheet.GetRow(8).GetCell(dZSPMXX.Count + 2, MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.Alignment = HorizontalAlignment.RIGHT;
+                    sheet.GetRow(8).GetCell(dZSPMXX.Count + 2, MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Right;
                     Common.SetCellStyle(sheet, 8, 2, 8, dZSPMXX.Count + 2);
                 }
                 else

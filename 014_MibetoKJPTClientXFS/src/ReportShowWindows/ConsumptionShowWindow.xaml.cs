@@ -9,11 +9,8 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using System.Security.Cryptography.X509Certificates;
 using System.Security;
-using Mibeto.KJPT.Client.Commons.Controls;
 using System.Windows.Threading;
 using System.IO;
-using ReportXLSOperate;
-using PrinterPreview;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.MultiLanguage;
 

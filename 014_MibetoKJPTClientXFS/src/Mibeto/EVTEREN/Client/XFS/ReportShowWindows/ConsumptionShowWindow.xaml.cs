@@ -1,15 +1,15 @@
-using Mibeto.EVTEREN.Client.Commons;
-using Mibeto.EVTEREN.ClientBLL;
-using Mibeto.EVTEREN.ClientEntity;
-using Mibeto.EVTEREN.Client.XFS.PrintWindow;
+using Mibeto.KJPT.Client.Commons;
+using Mibeto.KJPT.ClientBLL;
+using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.Client.XFS.PrintWindow;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows;
-using Mibeto.EVTEREN.Client.Server;
+using Mibeto.KJPT.Client.Server;
 using System.Windows.Controls;
 
-namespace Mibeto.EVTEREN.Client.XFS.ReportShowWindows
+namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
 {
     /// <summary>
     /// ConsumptionShowWindow.xaml 的交互逻辑
