@@ -25,6 +25,16 @@ namespace Mibeto.KJPT.Client.Commons
         LoadStatusError,
         LoadPayMentError,
         Close,
-        defult
+        defult,
+        // The names the client's modules use for these values.
+        init,
+        Initialize,
+        EnterpriseInfoStatus,
+        OK,
+        Success,
+        Failure,
+        正常,
+        申报未完成,
+        申报被迫中断,
     }
 }

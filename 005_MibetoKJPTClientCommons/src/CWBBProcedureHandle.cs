@@ -7,7 +7,6 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Xml;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.GeneralEntity.CommuNication;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;

@@ -6,13 +6,11 @@ using System.Web.Script.Serialization;
 using System.Data;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientDAL.Common;
-using QiYeSuiDSBNSQXJC.Common.ChnCharInfo;
 using System.Windows.Controls;
 using System.Windows;
 using System.Media;
-using QiYeSuiDSBNSQXJC.Dialog;
 using Mibeto.KJPT.Client.Server;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 namespace Mibeto.KJPT.Client.Commons
 {
     public static partial class CellValueChangeClass

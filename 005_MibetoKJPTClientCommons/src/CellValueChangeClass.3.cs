@@ -1,11 +1,10 @@
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.Class;
-using Mibeto.KJPT.ClientEntity.EnumEntity;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

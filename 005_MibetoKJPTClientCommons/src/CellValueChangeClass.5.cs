@@ -13,7 +13,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 调用数据结构
         /// </summary>
-        private static void Setqykjzd(object row, object colum, object value, DGY.Block.GridEditor.ReportDataGrid<SB_MBBEntity> A000000_110)
+        private static void Setqykjzd(object row, object colum, object value, ReportDataGrid<SB_MBBEntity> A000000_110)
         {
             // Handles a checkbox change on the accounting-system grid. The grid works as one group
             // of 17 option cells: five in row 0 (columns 3 to 7), three each in rows 3 and 4

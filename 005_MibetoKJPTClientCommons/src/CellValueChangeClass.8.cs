@@ -9,7 +9,6 @@ using System.Collections;
 using System.Windows.Input;
 using DateTimeUtil = System.DateTime;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.BLL;
 
 namespace Mibeto.KJPT.Client.Commons
 {

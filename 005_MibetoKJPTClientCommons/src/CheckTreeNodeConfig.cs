@@ -33,6 +33,14 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 不显示子节点CheckBox
         /// </summary>
-        NoCheckBox = 5
+        NoCheckBox = 5,
+        // The names the client's modules use for these values.
+        MultiSelect,
+        单选,
+        MultiCheck,
+        指定文本,
+        OnlyleafNode,
+        MultipleCheck,
+        MultiChoice,
     }
 }

@@ -6,7 +6,6 @@ using System.Xml;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientDAL;
-using Mibeto.KJPT.ClientDAL.DAO;
 namespace Mibeto.KJPT.Client.Commons
 {
     public static partial class Common

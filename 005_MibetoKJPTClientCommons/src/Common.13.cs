@@ -18,7 +18,6 @@ using System.Windows.Interop;
 using System.Reflection;
 using System.Data;
 
-using Mibeto.KJPT.Client.Reports;
 
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
@@ -26,9 +25,7 @@ using NPOI.HSSF.Extractor;
 
 using Mibeto.KJPT.ClientEntity;
 
-using iTextSharp.text.pdf;
 
-using Mibeto.KJPT.Client.Server.DS_TYSCEWM_SERVICE;
 using ThoughtWorks.QRCode.Codec;
 using ThoughtWorks.QRCode.Codec.Data;
 
@@ -37,7 +34,6 @@ using System.Windows.Media;
 using System.Collections.Concurrent;
 
 using ICSharpCode.SharpZipLib.Zip;
-using Mibeto.KJPT.Client.Resources;
 
 using System.Diagnostics;
 using Mibeto.KJPT.Client.Server.MibetoService;
@@ -46,14 +42,10 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.Commons
 {
-    public static class Common
+    public static partial class Common
     {
-        public static string UserID;
-        public static NotifyIcon notifyIcon;
         public static string UserPassWord;
 
-        public static string strSBGXXm = "";//软件的项目名
-        public static string strSBGXZJ = "";//软件的主键
         #region 分局代理的代理商方法
         //纳税人未清缴欠税信息 分局用于查询是否是新纳税人
         public static DSNSRWQJEntity PaymentQueryRent(string djxh, string swjgdm)
@@ -670,7 +662,7 @@ namespace Mibeto.KJPT.Client.Commons
             try
             {
                 long? ver = GetLocalSoftWareVersion(strSBGXXm);
-                var strFlag = Mibeto.UpdateClient.Common.GetUpdateData(ver, strSBGXXm);
+                var strFlag = Mibeto.UpdateClient.Common.GetUpdateData(ver, strSBGXXm, null);
                 return strFlag;
             }
             catch (Exception ex)

@@ -22,18 +22,12 @@ using System.Security.Cryptography.X509Certificates;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientEntity.Enums;
 using Mibeto.KJPT.ClientEntity;
-using com.mallowigi;
-using Mibeto.KJPT.UplodEntity;
-using Mibeto.KJPT.BLLBASE.ClientBLL;
 using System.Windows.Threading;
 using FabTab;
 using System.Net.Security;
 using Mibeto.KJPT.ClientDAL;
 using System.Collections.Specialized;
-using goodacct.ufgov.ckframework;
-using goodacct.ufgov.ck.business.ptaadapter;
 using System.Windows.Forms;
 using System.IO.Compression;
 using System.Security.Cryptography;
@@ -45,6 +39,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 批量表格数据状态改变处理函数
         /// </summary>
+        private static BatchHandler qh;
         public static event BatchHandler BatchInfo
         {
             add

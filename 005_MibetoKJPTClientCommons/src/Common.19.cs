@@ -1,7 +1,5 @@
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientEntity.AjaxResultMsg;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.ClientEntity.GeneralEntity.ServerClasses;
 using Mibeto.KJPT.Exceptions;
 using ICSharpCode.SharpZipLib.Zip;
 using System;
@@ -20,8 +18,6 @@ using Mibeto.KJPT.ClientBLL;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.Util;
-using Mibeto.KJPT.Client.Reports;
-using Mibeto.KJPT.ClientEntity.MibetoReport;
 using System.Web.Script.Serialization;
 using NPOI.HSSF.Record;
 using ICSharpCode.SharpZipLib.Core;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.ClientCommons;
 using Mibeto.KJPT.ClientDAL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Exceptions;

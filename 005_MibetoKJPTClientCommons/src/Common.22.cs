@@ -14,8 +14,6 @@ using System.Xml;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
-using Mibeto.KJPT.ClientEntity.JXFPHZEntity;
-using Mibeto.KJPT.ClientEntity.XXFPHZEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.Win32;
@@ -463,7 +461,6 @@ namespace Mibeto.KJPT.Client.Commons
 
         public static int APPLICATION_FROM_SOURCE = 0;
         public static Dictionary<string, string> dicQYLX = new Dictionary<string, string>();
-        public static string UserPassWord = "<user-password>";
         public static string SKSBLX = "-1";
         public static List<string> listhydm = new List<string>();
 

@@ -10,8 +10,6 @@ using System.Windows;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientEntity.BasicEntity;
-using Mibeto.KJPT.Commons;
 using System.Windows.Resources;
 using System.IO.Compression;
 using System.Net;

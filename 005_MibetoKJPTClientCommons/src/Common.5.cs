@@ -732,10 +732,9 @@ namespace Mibeto.KJPT.Client.Commons
             try
             {
                 string str = "";
-                // ErrorCodeType.DatabaseConnectionError is passed for every exception.
-                // ExceptionsManage writes the text shown to the user into str through the ref
+                // ExceptionsManage writes the text shown to the user into str through the out
                 // argument.
-                ExceptionsManage str1 = new ExceptionsManage(ErrorCodeType.DatabaseConnectionError, exception, ref str);
+                ExceptionsManage str1 = new ExceptionsManage(ErrorCodeType.SystemError, exception, out str);
 
                 #region 添加消息
                 str = MessageShow(str);
@@ -872,7 +871,7 @@ namespace Mibeto.KJPT.Client.Commons
                 string str = "";
                 // Unlike ShowSystemErrorMesssgeBoxMibeto, the text is not passed through
                 // MessageShow and there is no MessageBox fallback, so failures reach the caller.
-                ExceptionsManage str1 = new ExceptionsManage(ErrorCodeType.DatabaseConnectionError, exception, ref str);
+                ExceptionsManage str1 = new ExceptionsManage(ErrorCodeType.SystemError, exception, out str);
 
                 wdNewSystemErrorMessageBox mibetoMessagebox = new wdNewSystemErrorMessageBox(str, exception.ToString(), XXBM);
                 mibetoMessagebox.ShowDialog();

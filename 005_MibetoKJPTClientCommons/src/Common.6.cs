@@ -21,8 +21,6 @@ using Mibeto.KJPT.Exceptions;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using CryptoKitLib;
 using PTALib;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 using Microsoft.Win32;
 using System.Text.RegularExpressions;
 

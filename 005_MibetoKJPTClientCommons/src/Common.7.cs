@@ -12,12 +12,10 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using System.ServiceModel;
 using System.IO;
 using Mibeto.KJPT.Exceptions;
-using Mibeto.KJPT.Client.Scrypt;
 using System.Windows;
 using Microsoft.Win32;
 using System.ServiceModel.Channels;
 
-using Mibeto.KJPT.ClientEntity.FpmxEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using Mibeto.KJPT.Client.Server;
 using System.Data.Common;

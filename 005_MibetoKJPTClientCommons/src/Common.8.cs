@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using Mibeto.KJPT.ClientEntity.XXFPHZEntity;
 using JX = Mibeto.KJPT.ClientEntity.JXFPHZEntity;
+using static Mibeto.KJPT.ClientEntity.XXFPHZEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.PageInfo;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientEntity;
@@ -9,47 +8,17 @@ using System.Windows;
 using System.Windows.Interop;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography.X509Certificates;
-using Mibeto.KJPT.Client.UC_Classes;
 using Mibeto.KJPT.Exceptions;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
-using Mibeto.KJPT.Client.SDSJB.UserControls;
-using Mibeto.KJPT.ClientEntity.XXFPHZEntity;
-using Mibeto.KJPT.ClientEntity.PrintEntity;
-using Mibeto.KJPT.Client.WindowsAPI;
 using System.Windows.Threading;
 using System.Windows.Forms;
-using Mibeto.KJPT.Client.Views;
-using Mibeto.KJPT.Client.Preview;
 using System.Security.Cryptography;
-using Mibeto.KJPT.ClientBLL.ConfigBLL;
 using System.Net.Security;
-using Mibeto.KJPT.Client.SDSJB;
-using Mibeto.KJPT.ClientEntity.XXFPHZEntity.QC;
-using Mibeto.KJPT.Client.UserControls.C_M_CL;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.ClientService;
-using Mibeto.KJPT.Client.WindowsAPI.UDPExt;
-using Mibeto.KJPT.Client.SB.UserControls;
-using Mibeto.KJPT.Client.APIReturnEntity;
-using Mibeto.KJPT.ClientEntity.JXFPHZEntity;
-using DalraVik.DataAccess;
-using Mibeto.KJPT.Client.BusinessBuilder;
-using Mibeto.KJPT.Client.Commons.WWLHTaxSys;
-using Mibeto.KJPT.Client.BusinessBuilder.SB;
-using CardNo_5_Lib;
-using Mibeto.KJPT.Client.Preview.GS.GSScroll;
 using Microsoft.Win32;
-using CfcaUtil;
 using System.Windows.Media.Effects;
-using Mibeto.KJPT.Client.UserControls.CKR_QR;
-using Mibeto.KJPT.Client.Commons.ChnCharInfoUti;
 using System.Runtime.CompilerServices;
-using Mibeto.KJPT.Client.ClientService.Print;
-using CSDTCardOrDevice;
-using Mibeto.KJPT.Client.BusinessBuilder.YHSKPJFP;
-using Mibeto.KJPT.ClientEntity.YHSKPJFPEntity;
-using Mibeto.KJPT.Client.Printers;
 
 namespace Mibeto.KJPT.Client.Commons
 {
@@ -260,7 +229,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <param name="lParam">实体</param>
         /// <returns></returns>
         [System.Runtime.InteropServices.DllImportAttribute("User32.dll", EntryPoint = "SendMessage")]
-        public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, ref MyLParam lParam);
+        public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, ref BravatorMiddleWare.MyLParam lParam);
 
         /// <summary>
         /// User32_SetWindowLong
@@ -377,10 +346,6 @@ namespace Mibeto.KJPT.Client.Commons
         /// 按企业按报表类型划分当前报表状态权限集合
         /// </summary>
         public static Dictionary<string, Dictionary<string, EnterpriseReportStatusEntity>> ReportStatusList = null;
-        /// <summary>
-        /// 加解密类 
-        /// </summary>
-        static Cryp_Ctl.CryptCtl cry = null;
         /// <summary>
         /// 改版新加
         /// 初始化程序CA登录密码

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Linq;
 using System.Collections.Generic;
 using System.Xml;
-using Mibeto.KJPT.Client.MibetoService;
 using System.ComponentModel;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;

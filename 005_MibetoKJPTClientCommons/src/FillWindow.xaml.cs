@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.Entity;
 using Mibeto.KJPT.ClientDAL;
 using System.Windows.Controls.Primitives;
 using Mibeto.KJPT.Exceptions;

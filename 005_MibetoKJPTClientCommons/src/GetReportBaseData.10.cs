@@ -4,7 +4,7 @@ using System.Xml;
 
 namespace Mibeto.KJPT.Client.Commons
 {
-    public static class GetReportBaseData
+    public static partial class GetReportBaseData
     {
         /// <summary>
         /// 向XML请求数据（更正报文需传入UC_GYXXEntity）

@@ -1,11 +1,6 @@
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.ClientEntity.UI_SBB_XGMNSRREntity;
-using Mibeto.KJPT.ClientEntity.UI_SBB_XGMNSRVATEntity;
-using Mibeto.KJPT.Client.Commons.EchoServiceHandler;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientBLL.GeneralBLL;
-using Mibeto.KJPT.ClientDAL.GeneralDAL;
 using System.ServiceModel;
 using System;
 using System.Xml;

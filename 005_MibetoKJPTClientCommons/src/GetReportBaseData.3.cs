@@ -10,7 +10,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// sends a taxML request for one taxpayer and filing period, then copies fields from the reply.
     /// A returnCode of "100" is the only value treated as success.
     /// </summary>
-    public static class GetReportBaseData
+    public static partial class GetReportBaseData
     {
         /// <summary>
         /// 纳入购进农产品抵扣增值税进项税额试点范围的一般纳税人信息-查询

@@ -1,4 +1,3 @@
-using Mibeto.KJPT.Client.Server.Tax;
 using System;
 using System.Collections.Generic;
 using Mibeto.KJPT.ClientEntity;

@@ -4,7 +4,6 @@ using Mibeto.KJPT.ClientEntity;
 using System.Xml;
 using Mibeto.KJPT.ClientEntity.ReportFormsEntity.ReportBaseData;
 using System.Windows;
-using Mibeto.KJPT.ClientDAL.ClientClassDAL;
 
 namespace Mibeto.KJPT.Client.Commons
 {
@@ -13,7 +12,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// back filing entities. A reply without returnCode or returnMessage throws, and that exception
     /// reaches the caller.
     /// </summary>
-    public static class GetReportBaseData
+    public static partial class GetReportBaseData
     {
         /// <summary>
         /// 获取小规模纳税人税款申报基础数据

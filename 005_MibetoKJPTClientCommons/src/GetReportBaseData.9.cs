@@ -9,7 +9,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// <summary>
     /// 获取各报表基础信息类
     /// </summary>
-    public static class GetReportBaseData
+    public static partial class GetReportBaseData
     {
         /// <summary>
         /// 获取A000000MX报表基础数据

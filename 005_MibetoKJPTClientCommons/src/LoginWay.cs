@@ -37,7 +37,17 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// defult
         /// </summary>
-        defult
+        defult,
+        // The names the client's modules use for these values.
+        NORMAL,
+        LoginWayByPwd,
+        LoginWayByScanTest,
+        LoginWayByScanTestSxj,
+        LoginWayByScanTestSxjTest,
+        LoginWayByScanTestSxjTestSYS,
+        LoginWayByScanTestSxjTestOutNetSYS,
+        客户端Ca登陆,
+        邮箱,
         #endregion
     }
 }

@@ -37,6 +37,12 @@ namespace Mibeto.KJPT.Client.Commons
         /// 小汽车税
         /// </summary>
         UCXQC,
+        // The names the client's modules use for these values.
+        NonPetroleumLiquor,
+        SedanCar,
+        YC,
+        Liquor,
+        TL,
 
     }
 }

@@ -16,7 +16,9 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 默认
         /// </summary>
-        defult
+        defult,
+        // The names the client's modules use for these values.
+        OK = sussful,
         
     }
 }

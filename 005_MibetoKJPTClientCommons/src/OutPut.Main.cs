@@ -9,11 +9,7 @@ using ThoughtWorks.QRCode.Codec;
 using System.Windows;
 using ThoughtWorks.QRCode.Codec.Data;
 using System.Drawing.Imaging;
-using Mibeto.KJPT.ClientEntity.Entitys;
-using Mibeto.KJPT.ClientEntity.ReportDataEntity.v1;
 using Microsoft.Practices.Prism.Modularity;
-using Mibeto.KJPT.ClientEntity.Entitys.Request;
-using Mibeto.KJPT.Client.Commons.CommandLine;
 
 namespace Mibeto.KJPT.Client.Commons
 {

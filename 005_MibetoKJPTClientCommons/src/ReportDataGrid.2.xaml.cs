@@ -1,7 +1,5 @@
-using Mibeto.KJPT.Client.Setting;
 using System;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.IService;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
@@ -10,28 +8,17 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Markup;
 using System.Windows.Media.Effects;
-using Mibeto.KJPT.Client.Windows;
 using System.Runtime;
 using Microsoft.Win32;
 using Xceed.Wpf.Toolkit;
-using Mibeto.KJPT.Client.Properties;
 using MSScriptControl;
-using Mibeto.KJPT.Client.View;
 using System.Printing;
-using Mibeto.KJPT.CommonConfig;
-using Mibeto.KJPT.Client.Models;
 using System.Windows.Threading;
 using System.Windows.Controls.Primitives;
-using Mibeto.KJPT.CommonConfig.Conventions;
-using Mibeto.KJPT.UIModels;
-using Mibeto.KJPT.BLL;
 using Microsoft.Expression.Drawing.Core;
-using Mibeto.KJPT.DAL;
-using Mibeto.KJPT.Client.ServiceExtends;
 using Microsoft.Win32.SafeHandles;
 using System.Security;
 using System.Security.AccessControl;
-using AccountingAddIn.Class;
 using Mibeto.KJPT.Client.Server;
 
 namespace Mibeto.KJPT.Client.Commons

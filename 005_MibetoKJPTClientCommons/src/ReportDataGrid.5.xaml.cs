@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Server;
 using System.Windows.Interop;
 using System.Reflection;
 using System.IO;
@@ -19,7 +18,6 @@ using System.Runtime.InteropServices;
 using System.Web.Script.Serialization;
 using FabTab.Tools;
 using NPOI.HSSF.Util;
-using Common = Mibeto.KJPT.Client.Server.Common;
 using System.Windows.Documents;
 using System.Windows.Controls.Primitives;
 namespace Mibeto.KJPT.Client.Commons

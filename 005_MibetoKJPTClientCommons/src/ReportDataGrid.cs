@@ -5,25 +5,11 @@ using System.ServiceModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Mibeto.KJPT.Client.Commons.Helpers;
-using Mibeto.KJPT.Client.Commons.Helpers.GOODSOFT;
-using Mibeto.KJPT.Client.Commons.ViewModels;
-using Mibeto.KJPT.Client.Commons.Views;
-using Mibeto.KJPT.ClientBLL.BLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.Constants;
-using Mibeto.KJPT.ClientServerBLL.BLL;
-using Mibeto.KJPT.Util.Helper;
-using Mibeto.KJPT.Util.Resource.StringResources;
-using Mibeto.KJPT.Client.Commons.Properties;
 
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientEntity.QCZTJK;
-using Mibeto.KJPT.Client.Commons.ClassHelper;
 using FabTab;
 
-using Mibeto.KJPT.Client.Commons.Converter;
-using Mibeto.KJPT.SystemSetting;
 
 namespace Mibeto.KJPT.Client.Commons
 {

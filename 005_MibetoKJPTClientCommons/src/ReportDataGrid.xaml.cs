@@ -12,8 +12,6 @@ using Mibeto.KJPT.Exceptions;
 using System.Data;
 using System.Runtime.Serialization.Json;
 using System.Windows.Threading;
-using Mibeto.KJPT.Client.Server.Entity;
-using Mibeto.KJPT.Params;
 
 namespace Mibeto.KJPT.Client.Commons {
     /// <summary>

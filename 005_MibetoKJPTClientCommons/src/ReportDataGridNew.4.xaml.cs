@@ -1,5 +1,3 @@
-using Mibeto.KJPT.Client.ReportProvider;
-using Mibeto.KJPT.Client.WorkflowModules;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Microsoft.CSharp.RuntimeBinder;

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Reflection;
 
-using Mibeto.KJPT.ClientBLL.Commons;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 

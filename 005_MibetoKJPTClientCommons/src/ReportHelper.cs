@@ -2540,7 +2540,15 @@ namespace Mibeto.KJPT.Client.Commons
             /// <summary>
             /// 表尾
             /// </summary>
-            Footer
+            Footer,
+            // The names the client's modules use for these values.
+            ColumnPoint,
+            RowPoint,
+            None,
+            Column,
+            Middle,
+            Center,
+            left,
         }
 
         public static bool IsChangeOn = true;

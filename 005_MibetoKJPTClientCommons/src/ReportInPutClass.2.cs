@@ -1,6 +1,4 @@
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientEntity.KJ.ReportFormsData.SDSB_ALNB;
-using Mibeto.KJPT.Reports.Common;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;

@@ -6,10 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientDAL;
-using Mibeto.KJPT.ClientEntity.Common;
-using Mibeto.KJPT.ClientEntity.CWBB;
-using Mibeto.KJPT.ClientEntity.NBBB;
-using Mibeto.KJPT.ClientEntity.SDSAL;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using NPOI.HPSF;
 using NPOI.HSSF.UserModel;
@@ -17,7 +13,6 @@ using NPOI.POIFS.FileSystem;
 using NPOI.SS.UserModel;
 using Mibeto.KJPT;
 using CL = Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.Server.Common;
 using System.Windows.Resources;
 
 namespace Mibeto.KJPT.Client.Commons

@@ -1,8 +1,5 @@
-using Mibeto.KJPT.Client.BLL;
-using Mibeto.KJPT.Client.BLL.Business;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientBLL.Business;
 using Mibeto.KJPT.ClientDAL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Exceptions;
@@ -11,6 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 
 namespace Mibeto.KJPT.Client.Commons

@@ -9,7 +9,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// <summary>
     /// 申报表初始化函数类
     /// </summary>
-    public static class ReportInitClass
+    public static partial class ReportInitClass
     {
         /// <summary>
         /// 按附表一对主表进行数据初始化处理（小型企业）

@@ -13,7 +13,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// schedules are required or read-only from the basic-information table, and fills the
     /// filing-period dropdown. All state is static, so every open report shares it.
     /// </summary>
-    public static class ReportInitClass
+    public static partial class ReportInitClass
     {
         private static object ReportDataBase;//公共基础数据类
 
@@ -24,11 +24,6 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         public static bool UnchcekA107040;
 
-        /// <summary>
-        /// Holds tab names that ReportIsReadForYearReport leaves editable. It is never assigned
-        /// here, so it must be set before that method runs or the Find call throws.
-        /// </summary>
-        private static List<string> listWorkRead;
 
         /// <summary>
         /// Dropdown index used by ReportHeadComboxValue; -1 means "none remembered" and selects the

@@ -1,5 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.ServerService;
 using Mibeto.KJPT.ClientEntity;
 using System;
 using System.Collections.Generic;
@@ -16,10 +15,8 @@ namespace Mibeto.KJPT.Client.Commons
     public static partial class ReportInitClass
     {
         // 模板初始数据（有表格的模板首行）
-        private static object ReportDataBase;
 
 
-        public static int SelectIndex = -1;
 
         /// <summary>
         /// 初始化报表屏蔽comboBox的事件

@@ -9,6 +9,7 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 namespace Mibeto.KJPT.Client.Commons
 {
     /// <summary>

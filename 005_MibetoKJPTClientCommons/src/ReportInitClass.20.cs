@@ -1,6 +1,4 @@
-using Mibeto.KJPT.ClientBLL.Core;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.GridProperty;
 using CSharpDevelopmentTool.XmlProcess;
 using System;
 using System.Collections.Generic;

@@ -11,7 +11,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// <summary>
     /// 公用初始化数据接口类
     /// </summary>
-    public static class ReportInitClass
+    public static partial class ReportInitClass
     {
         public static string ZJGNSRFPBLZ = "";
 

@@ -1,10 +1,7 @@
-using Mibeto.KJPT.ClientBLL.Control;
 using Mibeto.KJPT.ClientDAL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.DAL;
-using Mibeto.KJPT.DAL.XMWH;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -18,7 +15,6 @@ using System.Windows.Documents;
 using System.Windows.Forms;
 using System.Xml;
 using System.ServiceModel;
-using Mibeto.KJPT.FrameWorkException;
 using System.Data.OleDb;
 
 namespace Mibeto.KJPT.Client.Commons
@@ -26,7 +22,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// <summary>
     /// 报表初始化
     /// </summary>
-    public static class ReportInitClass
+    public static partial class ReportInitClass
     {
         #region 小规模基础数据查询
         /// <summary> 基础数据查询 </summary>

@@ -1,7 +1,5 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.Reportform;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientBLL.SBgl;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.Exceptions;
 using System;

@@ -14,7 +14,7 @@ namespace Mibeto.KJPT.Client.Commons {
     /// returnMessage string for any other code, and null when any step throws. Callers must
     /// type-test the result before using it.
     /// </summary>
-    public static class ReportInitClass {
+    public static partial class ReportInitClass {
         /// <summary>
         /// dicLondingReports maps a report id to its (template entity, grid) pairs. Every pair key
         /// must be an SB_BBMBEntity and every value a ReportDataGrid&lt;SB_MBBEntity&gt;, or the

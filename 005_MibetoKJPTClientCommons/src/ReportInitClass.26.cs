@@ -5,7 +5,7 @@ using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientEntity;
 using System.Xml;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.Admin;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.Commons
 {

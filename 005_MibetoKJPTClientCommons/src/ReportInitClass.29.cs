@@ -8,7 +8,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// <summary>
     /// 申报表黏连类
     /// </summary>
-    public static class ReportInitClass
+    public static partial class ReportInitClass
     {
         #region 设置标题字体
         /// <summary>

@@ -8,7 +8,7 @@ using System.Windows.Threading;
 
 namespace Mibeto.KJPT.Client.Commons
 {
-    public static class ReportInitClass
+    public static partial class ReportInitClass
     {
         /// <summary>
         /// 设置ReportDataGrid编辑和不可编辑的单元格背景颜色

@@ -1,12 +1,8 @@
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.SmallReport;
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using Mibeto.KJPT.Client.Commons.PageCommon;
-using Mibeto.KJPT.Client.Commons.MyControl;
-using Mibeto.KJPT.Client.Commons.Report;
 using System.Xml;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;

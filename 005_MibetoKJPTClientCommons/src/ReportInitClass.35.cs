@@ -7,13 +7,8 @@ using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server;
 using System.Xml;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.ClientBLL.Sys;
-using Mibeto.KJPT.ClientBLL.Sbcl.Sbsj;
-using Mibeto.KJPT.ClientBLL.GeneralBLL;
 using Microsoft.Reporting.WinForms;
 using ThoughtWorks.QRCode.Codec;
-using Mibeto.KJPT.Services.NetServices;
-using Mibeto.KJPT.ClientDAL.ReportDataHandling;
 #endregion
 
 namespace Mibeto.KJPT.Client.Commons

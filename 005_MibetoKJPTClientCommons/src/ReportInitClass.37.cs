@@ -54,10 +54,6 @@ namespace Mibeto.KJPT.Client.Commons
         public static string HYMXDM = "";
 
         /// <summary>
-        /// 判断最高行税率是否启用 a107040
-        /// </summary>
-        public static bool UnchcekA107040 = false;
-        /// <summary>
         /// 启用最高行税率
         /// </summary>
         public static string qykjzd = "";
@@ -125,10 +121,6 @@ namespace Mibeto.KJPT.Client.Commons
         /// 纳税人信息报表中下拉框所在列及下拉框对应的XH
         /// </summary>
         public static Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, string>>>> ReportComboxDataByRow = new Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, string>>>>();
-        /// <summary>
-        /// 判断用户点击的单元格是不是减免地字表这个表（用于纳税人登记信息表）
-        /// </summary>
-        public static int SelectIndex = -1;
 
         /// <summary>
         /// These three fields are static, so each holds one value for the whole process, shared by

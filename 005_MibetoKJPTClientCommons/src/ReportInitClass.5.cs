@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using NPOI.XSSF.UserModel;
-using Mibeto.KJPT.Client.Server.Windows.Common.FileUtilities;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 namespace Mibeto.KJPT.Client.Commons

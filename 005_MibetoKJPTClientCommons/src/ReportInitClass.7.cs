@@ -1,6 +1,4 @@
-using Mibeto.KJPT.ClientBLL.BasicDataManageBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.Commons.QueryTamplate;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using System;
@@ -12,7 +10,6 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.Server.BaseService;
 using Mibeto.KJPT.ClientBLL;
 
 namespace Mibeto.KJPT.Client.Commons

@@ -2,16 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.Server.MibetoService.Client;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Microsoft.Practices.Prism;
 using System.Windows;
-using Mibeto.KJPT.Common;
 using System.Windows.Controls;
 using Xceed.Wpf.Toolkit;
 using System.Data;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.DataVerification;
 
 
 namespace Mibeto.KJPT.Client.Commons

@@ -18,15 +18,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         public static object PublicReportDataBase;
 
-        /// <summary>
-        /// 增加值税加计抵减优惠金额 政策比例
-        /// </summary>
-        public static string ZJGNSRFPBLZ;
 
-        /// <summary>
-        /// 基础信息视图实体
-        /// </summary>
-        public static VATBasicDataEntity vatBasicDataEntity;
 
         /// <summary>
         /// 优惠取数参数
@@ -43,10 +35,6 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         private static List<US_CSGLEntity> ListComBoxReportValue;
 
-        /// <summary>
-        /// 写入数据库时数据集
-        /// </summary>
-        private static object ReportDataBase;
 
         /// <summary>
         /// 写入数据库时ComBox的 SCBM 与相对应ComBox控件

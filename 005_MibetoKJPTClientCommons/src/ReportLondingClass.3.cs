@@ -6,12 +6,10 @@ using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons.Windows;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
-using MibetoUtility;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientDAL;
 using Microsoft.Reporting.WinForms;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

@@ -7,6 +7,13 @@ using Mibeto.KJPT.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BaseEntity = Mibeto.KJPT.Client.Server.CWBBService.BaseEntity;
+using SB_CWBB_GY_2LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_2LEntity;
+using SB_CWBB_GY_3LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_3LEntity;
+using SB_CWBB_GY_4LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_4LEntity;
+using SB_CWBB_GY_5LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_5LEntity;
+using SB_CWBB_GY_6LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_6LEntity;
+using UserManagementEntity = Mibeto.KJPT.Client.Server.CWBBService.UserManagementEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

@@ -4,6 +4,16 @@ using Mibeto.KJPT.Client.Server.CWBBService;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
+using SB_CWBB_GY_10LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_10LEntity;
+using SB_CWBB_GY_11LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_11LEntity;
+using SB_CWBB_GY_12LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_12LEntity;
+using SB_CWBB_GY_13LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_13LEntity;
+using SB_CWBB_GY_14LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_14LEntity;
+using SB_CWBB_GY_7LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_7LEntity;
+using SB_CWBB_GY_8LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_8LEntity;
+using SB_CWBB_GY_9LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_9LEntity;
+using UserManagementEntity = Mibeto.KJPT.Client.Server.CWBBService.UserManagementEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

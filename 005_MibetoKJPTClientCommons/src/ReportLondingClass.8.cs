@@ -7,6 +7,15 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using System.Windows;
 using System.Data;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
+using SB_CWBB_GY_15LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_15LEntity;
+using SB_CWBB_GY_16LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_16LEntity;
+using SB_CWBB_GY_17LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_17LEntity;
+using SB_CWBB_GY_18LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_18LEntity;
+using SB_CWBB_GY_19LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_19LEntity;
+using SB_CWBB_GY_20LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_20LEntity;
+using SB_CWBB_GY_21LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_21LEntity;
+using UserManagementEntity = Mibeto.KJPT.Client.Server.CWBBService.UserManagementEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

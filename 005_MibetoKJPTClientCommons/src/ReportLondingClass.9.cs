@@ -5,6 +5,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using BaseEntity = Mibeto.KJPT.Client.Server.CWBBService.BaseEntity;
+using SB_CWBB_GY_22LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_22LEntity;
+using SB_CWBB_GY_23LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_23LEntity;
+using SB_CWBB_GY_24LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_24LEntity;
+using SB_CWBB_GY_25LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_25LEntity;
+using SB_CWBB_GY_26LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_26LEntity;
+using SB_CWBB_GY_27LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_27LEntity;
+using UserManagementEntity = Mibeto.KJPT.Client.Server.CWBBService.UserManagementEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

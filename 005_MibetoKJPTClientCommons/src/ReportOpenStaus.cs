@@ -31,7 +31,9 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// Sentinel for no specific state; new states belong above it to keep existing numbers.
         /// </summary>
-        defult
+        defult,
+        // The names the client's modules use for these values.
+        智能申报,
 
         #endregion
     }

@@ -284,16 +284,16 @@ namespace Mibeto.KJPT.Client.Commons
                             // Row 5 becomes a title across columns 0 to 12. Rows 6 and 7 form a
                             // two-row header: single columns are merged down, while columns 4-5
                             // and 8-11 share a group caption on row 6.
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 0, 5, 12, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 0, 7, 0, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 1, 7, 1, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 2, 7, 2, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 3, 7, 3, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 6, 7, 6, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 7, 7, 7, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 12, 7, 12, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 4, 6, 5, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 8, 6, 11, HorizontalAlignment.CENTER);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 0, 5, 12, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 0, 7, 0, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 1, 7, 1, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 2, 7, 2, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 3, 7, 3, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 6, 7, 6, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 7, 7, 7, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 12, 7, 12, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 4, 6, 5, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 8, 6, 11, HorizontalAlignment.Center);
                         }
                     }
                     break;
@@ -310,15 +310,15 @@ namespace Mibeto.KJPT.Client.Commons
                             sheet.GetRow(4).GetCell(4).SetCellValue(sheet.GetRow(4).GetCell(2).StringCellValue);
                             sheet.GetRow(5).GetCell(3).SetCellValue(sheet.GetRow(5).GetCell(1).StringCellValue);
                             sheet.GetRow(5).GetCell(4).SetCellValue(sheet.GetRow(5).GetCell(2).StringCellValue);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 2, 0, 2, 6, HorizontalAlignment.LEFT);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 3, 5, HorizontalAlignment.LEFT);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 0, 4, 2, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 4, 4, 6, HorizontalAlignment.RIGHT);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 0, 5, 2, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 4, 5, 6, HorizontalAlignment.RIGHT);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 0, 7, 0, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 1, 7, 1, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 2, 7, 2, HorizontalAlignment.CENTER);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 2, 0, 2, 6, HorizontalAlignment.Left);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 3, 5, HorizontalAlignment.Left);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 0, 4, 2, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 4, 4, 6, HorizontalAlignment.Right);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 0, 5, 2, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 4, 5, 6, HorizontalAlignment.Right);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 0, 7, 0, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 1, 7, 1, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 2, 7, 2, HorizontalAlignment.Center);
                             sheet.GetRow(4).GetCell(3).CellStyle = GetCellStyle(9);
                             sheet.GetRow(5).GetCell(3).CellStyle = GetCellStyle(9);
                             sheet.GetRow(2).GetCell(0).CellStyle = GetCellStyle(7);
@@ -363,70 +363,70 @@ namespace Mibeto.KJPT.Client.Commons
                         sheet.GetRow(35).GetCell(7).SetCellValue("受理日期");
                         // Column 0 is merged across columns 0 to 2 on each row from 18 to 35,
                         // which includes the new footer rows.
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 18, 0, 18, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 19, 0, 19, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 20, 0, 20, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 21, 0, 21, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 22, 0, 22, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 23, 0, 23, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 24, 0, 24, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 0, 25, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 26, 0, 26, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 27, 0, 27, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 28, 0, 28, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 29, 0, 29, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 30, 0, 30, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 31, 0, 31, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 32, 0, 32, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 33, 0, 33, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 34, 0, 34, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 35, 0, 35, 2, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 2, 3, 2, 4, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 3, 4, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 3, 4, 4, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 3, 5, 4, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 3, 6, 4, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 7, 3, 7, 4, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 8, 3, 8, 4, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 18, 3, 18, 7, HorizontalAlignment.CENTER);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 18, 0, 18, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 19, 0, 19, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 20, 0, 20, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 21, 0, 21, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 22, 0, 22, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 23, 0, 23, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 24, 0, 24, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 0, 25, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 26, 0, 26, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 27, 0, 27, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 28, 0, 28, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 29, 0, 29, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 30, 0, 30, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 31, 0, 31, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 32, 0, 32, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 33, 0, 33, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 34, 0, 34, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 35, 0, 35, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 2, 3, 2, 4, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 3, 4, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 3, 4, 4, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 3, 5, 4, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 3, 6, 4, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 7, 3, 7, 4, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 8, 3, 8, 4, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 18, 3, 18, 7, HorizontalAlignment.Center);
                         // Column 3 is merged vertically into groups (rows 19-24, 25-27 and 28-32),
                         // so one caption covers each block of rows.
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 19, 3, 24, 3, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 3, 27, 3, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 28, 3, 32, 3, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 33, 3, 33, 4, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 2, 7, 2, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 7, 3, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 7, 4, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 7, 5, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 7, 6, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 7, 7, 7, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 8, 7, 8, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 9, 7, 9, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 10, 7, 10, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 11, 7, 11, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 12, 7, 12, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 13, 7, 13, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 7, 14, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 7, 15, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 7, 16, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 17, 7, 17, 8, HorizontalAlignment.LEFT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 19, 4, 19, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 20, 4, 23, 5, HorizontalAlignment.CENTER);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 20, 6, 20, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 21, 6, 21, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 22, 6, 22, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 23, 6, 23, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 24, 4, 24, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 4, 25, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 26, 4, 26, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 27, 4, 27, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 28, 4, 28, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 29, 4, 29, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 30, 4, 30, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 31, 4, 31, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 32, 4, 32, 7, HorizontalAlignment.RIGHT);
-                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 34, 4, 34, 5, HorizontalAlignment.CENTER);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 19, 3, 24, 3, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 3, 27, 3, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 28, 3, 32, 3, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 33, 3, 33, 4, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 2, 7, 2, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 7, 3, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 7, 4, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 7, 5, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 7, 6, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 7, 7, 7, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 8, 7, 8, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 9, 7, 9, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 10, 7, 10, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 11, 7, 11, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 12, 7, 12, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 13, 7, 13, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 7, 14, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 7, 15, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 7, 16, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 17, 7, 17, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 19, 4, 19, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 20, 4, 23, 5, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 20, 6, 20, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 21, 6, 21, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 22, 6, 22, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 23, 6, 23, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 24, 4, 24, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 4, 25, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 26, 4, 26, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 27, 4, 27, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 28, 4, 28, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 29, 4, 29, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 30, 4, 30, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 31, 4, 31, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 32, 4, 32, 7, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 34, 4, 34, 5, HorizontalAlignment.Center);
 
                         // From here, merges are added directly with AddMergedRegion, with no
                         // alignment applied, unlike the ExcelMergeCells calls above.
@@ -533,30 +533,30 @@ namespace Mibeto.KJPT.Client.Commons
                         switch (ReportName)
                         {
                             case "资产负债表(适用执行勘察设计企业会计制度的企业)":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 0, 6, 3, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 4, 6, 7, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 21, 4, 21, 7, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 23, 0, 23, 3, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 0, 25, 3, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 29, 4, 29, 7, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 32, 4, 32, 7, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 34, 0, 34, 3, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 38, 0, 38, 3, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 40, 0, 40, 3, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 43, 0, 43, 7, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 44, 4, 44, 7, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 44, 0, 46, 0, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 44, 1, 44, 2, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 45, 1, 45, 2, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 46, 1, 46, 2, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 45, 4, 45, 5, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 46, 4, 46, 5, HorizontalAlignment.LEFT);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 0, 6, 3, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 4, 6, 7, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 21, 4, 21, 7, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 23, 0, 23, 3, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 0, 25, 3, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 29, 4, 29, 7, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 32, 4, 32, 7, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 34, 0, 34, 3, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 38, 0, 38, 3, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 40, 0, 40, 3, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 43, 0, 43, 7, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 44, 4, 44, 7, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 44, 0, 46, 0, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 44, 1, 44, 2, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 45, 1, 45, 2, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 46, 1, 46, 2, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 45, 4, 45, 5, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 46, 4, 46, 5, HorizontalAlignment.Left);
                                 break;
                             case "财务状况变动表(适用执行勘察设计企业会计制度的企业)":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 0, 6, 2, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 3, 6, 5, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 0, 25, 2, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 3, 25, 5, HorizontalAlignment.LEFT);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 0, 6, 2, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 3, 6, 5, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 0, 25, 2, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 3, 25, 5, HorizontalAlignment.Left);
                                 break;
                         }
                     }
@@ -568,21 +568,21 @@ namespace Mibeto.KJPT.Client.Commons
                         switch (ReportName.Trim())
                         {
                             case "企业所得税年度纳税申报表填报表单":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 2, 0, 3, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 2, 1, 3, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 2, 2, 2, 3, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 2, 0, 3, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 2, 1, 3, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 2, 2, 2, 3, HorizontalAlignment.Center);
                                 break;
                             case "A100000 中华人民共和国企业所得税年度纳税申报表（A类）":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 1, 16, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 17, 1, 26, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 27, 1, 39, 1, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 1, 16, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 17, 1, 26, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 27, 1, 39, 1, HorizontalAlignment.Center);
                                 break;
                             case "A104000 期间费用明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 4, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 4, 4, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 4, 6, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 4, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 4, 4, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 4, 6, HorizontalAlignment.Center);
                                 break;
                             case "A105000 纳税调整项目明细表":
                             // These five sheets share the same two-row header shape, so they fall
@@ -591,52 +591,52 @@ namespace Mibeto.KJPT.Client.Commons
                             case "A105050 职工薪酬支出及纳税调整明细表":
                             case "A105070 捐赠支出及纳税调整明细表":
                             case "A105090 资产损失税前扣除及纳税调整明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 4, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 1, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 4, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 1, HorizontalAlignment.Center);
                                 sheet.GetRow(3).GetCell(0).CellStyle = GetCellStyle(9);
                                 sheet.GetRow(3).GetCell(1).CellStyle = GetCellStyle(9);
                                 sheet.GetRow(4).GetCell(0).CellStyle = GetCellStyle(9);
                                 sheet.GetRow(4).GetCell(1).CellStyle = GetCellStyle(9);
                                 break;
                             case "A105020 未按权责发生制确认收入纳税调整明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 3, 4, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 3, 6, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 4, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 7, 4, 7, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 3, 4, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 3, 6, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 4, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 7, 4, 7, HorizontalAlignment.Center);
                                 break;
                             case "A105030 投资收益纳税调整明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 3, 4, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 3, 11, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 12, 4, 12, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 3, 4, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 3, 11, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 12, 4, 12, HorizontalAlignment.Center);
                                 break;
                             case "A105040 专项用途财政性资金纳税调整明细表":
                                 // This sheet has a five-row header (rows 3 to 7). Every cell in
                                 // columns 0 to 15 of those rows is restyled by the loop at the end
                                 // of this case.
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 7, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 7, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 6, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 6, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 4, 5, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 3, 10, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 11, 3, 12, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 13, 3, 15, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 6, 6, 6, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 7, 6, 7, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 8, 6, 8, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 9, 6, 9, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 10, 6, 10, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 11, 6, 11, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 12, 6, 12, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 13, 6, 13, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 14, 6, 14, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 15, 6, 15, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 4, 6, 4, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 5, 6, 5, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 7, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 7, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 6, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 6, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 4, 5, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 3, 10, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 11, 3, 12, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 13, 3, 15, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 6, 6, 6, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 7, 6, 7, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 8, 6, 8, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 9, 6, 9, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 10, 6, 10, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 11, 6, 11, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 12, 6, 12, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 13, 6, 13, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 14, 6, 14, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 15, 6, 15, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 4, 6, 4, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 5, 6, 5, HorizontalAlignment.Center);
                                 // The loop covers columns 0 to 15, which is the full width of the
                                 // widest merge (columns 13 to 15) in this header.
                                 for (int i = 0; i < 16; i++)
@@ -649,20 +649,20 @@ namespace Mibeto.KJPT.Client.Commons
                                 }
                                 break;
                             case "A105080 资产折旧、摊销及纳税调整明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 3, 5, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 3, 10, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 11, 4, 11, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 1, 6, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 7, 1, 12, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 13, 1, 22, 1, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 3, 5, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 3, 10, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 11, 4, 11, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 1, 6, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 7, 1, 12, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 13, 1, 22, 1, HorizontalAlignment.Center);
                                 // Rows 23 to 44 each merge columns 1 and 2 on their own row.
                                 for (int i = 23; i < 45; i++)
                                 {
-                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, i, 1, i, 2, HorizontalAlignment.CENTER);
+                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, i, 1, i, 2, HorizontalAlignment.Center);
                                 }
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 45, 0, 45, 1, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 45, 0, 45, 1, HorizontalAlignment.Center);
                                 // Rows 7 and 13 are the first cells of the vertical merges in
                                 // column 1 (rows 7-12 and 13-22), so they get a different style
                                 // from the other rows.
@@ -680,11 +680,11 @@ namespace Mibeto.KJPT.Client.Commons
                                 }
                                 break;
                             case "A105100 企业重组及递延纳税事项纳税调整明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 3, 4, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 3, 7, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 8, 4, 8, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 3, 4, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 3, 7, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 8, 4, 8, HorizontalAlignment.Center);
                                 for (int i = 0; i < 9; i++)
                                 {
                                     sheet.GetRow(3).GetCell(i).CellStyle = GetCellStyle(8);
@@ -696,26 +696,26 @@ namespace Mibeto.KJPT.Client.Commons
                                 sheet.GetRow(5).GetCell(1).CellStyle = GetCellStyle(8);
                                 break;
                             case "A105120 特殊行业准备金及纳税调整明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 4, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 1, 5, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 1, 6, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 7, 1, 9, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 7, 2, 7, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 8, 2, 9, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 10, 1, 11, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 10, 2, 10, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 11, 2, 11, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 12, 1, 13, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 12, 2, 12, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 13, 2, 13, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 1, 16, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 2, 14, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 2, 16, 2, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 4, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 1, 5, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 1, 6, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 7, 1, 9, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 7, 2, 7, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 8, 2, 9, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 10, 1, 11, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 10, 2, 10, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 11, 2, 11, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 12, 1, 13, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 12, 2, 12, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 13, 2, 13, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 1, 16, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 2, 14, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 2, 16, 2, HorizontalAlignment.Center);
                                 // Rows 17 to 47 each merge columns 1 to 3 on their own row.
                                 for (int i = 17; i < 48; i++)
                                 {
-                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, i, 1, i, 3, HorizontalAlignment.CENTER);
+                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, i, 1, i, 3, HorizontalAlignment.Center);
                                 }
                                 for (int i = 0; i < 4; i++)
                                 {
@@ -734,57 +734,57 @@ namespace Mibeto.KJPT.Client.Commons
                             case "A106000 企业所得税弥补亏损明细表":
                                 // Row 12 gets a left-aligned merge over columns 1 to 12, separate
                                 // from the header merges on rows 3 to 5.
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 12, 1, 12, 12, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 4, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 4, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 4, 4, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 4, 5, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 3, 10, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 11, 4, 11, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 12, 4, 12, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 13, 4, 13, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 12, 1, 12, 12, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 4, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 4, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 4, 4, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 4, 5, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 3, 10, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 11, 4, 11, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 12, 4, 12, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 13, 4, 13, HorizontalAlignment.Center);
                                 break;
                             case "A107011 股息、红利优惠明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 4, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 4, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 4, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 4, 4, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 3, 6, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 7, 3, 9, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 10, 3, 15, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 16, 4, 16, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 4, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 4, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 4, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 4, 4, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 3, 6, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 7, 3, 9, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 10, 3, 15, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 16, 4, 16, HorizontalAlignment.Center);
                                 break;
                             // The case label holds the sheet title twice, separated by a space,
                             // and must match the trimmed sheet name exactly.
                             case "海上油气生产设施弃置费情况表 海上油气生产设施弃置费情况表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 3, 17, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 0, 5, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 1, 5, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 2, 5, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 3, 4, 4, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 5, 4, 6, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 7, 4, 8, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 9, 4, 10, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 11, 4, 12, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 13, 4, 14, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 15, 4, 16, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 17, 5, 17, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 3, 17, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 0, 5, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 1, 5, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 2, 5, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 3, 4, 4, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 5, 4, 6, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 7, 4, 8, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 9, 4, 10, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 11, 4, 12, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 13, 4, 14, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 15, 4, 16, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 17, 5, 17, HorizontalAlignment.Center);
                                 break;
                             case "A107020 所得减免优惠明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 4, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 4, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 4, 4, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 4, 5, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 4, 6, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 7, 4, 7, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 8, 4, 8, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 11, 4, 11, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 9, 3, 10, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 4, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 4, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 4, 4, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 4, 5, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 4, 6, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 7, 4, 7, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 8, 4, 8, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 11, 4, 11, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 9, 3, 10, HorizontalAlignment.Center);
                                 for (int i = 0; i < 12; i++)
                                 {
                                     sheet.GetRow(3).GetCell(i).CellStyle = GetCellStyle(9);
@@ -794,11 +794,11 @@ namespace Mibeto.KJPT.Client.Commons
                                 break;
                             case "A107030 抵扣应纳税所得额明细表":
                                 {
-                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 4, 0, HorizontalAlignment.CENTER);
-                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 1, HorizontalAlignment.CENTER);
-                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 0, 5, 4, HorizontalAlignment.CENTER);
-                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 0, 14, 4, HorizontalAlignment.CENTER);
-                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 21, 0, 21, 4, HorizontalAlignment.CENTER);
+                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 4, 0, HorizontalAlignment.Center);
+                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 1, HorizontalAlignment.Center);
+                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 0, 5, 4, HorizontalAlignment.Center);
+                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 0, 14, 4, HorizontalAlignment.Center);
+                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 21, 0, 21, 4, HorizontalAlignment.Center);
                                     sheet.GetRow(3).GetCell(0).CellStyle = GetCellStyle(9);
                                     sheet.GetRow(3).GetCell(1).CellStyle = GetCellStyle(9);
                                     sheet.GetRow(3).GetCell(2).CellStyle = GetCellStyle(9);
@@ -834,27 +834,27 @@ namespace Mibeto.KJPT.Client.Commons
                                 }
                                 break;
                             case "A107050 税额抵免优惠明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 4, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 4, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 4, 4, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 4, 5, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 3, 11, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 12, 4, 12, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 13, 4, 13, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 4, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 3, 4, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 4, 4, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 5, 4, 5, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 3, 11, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 12, 4, 12, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 13, 4, 13, HorizontalAlignment.Center);
                                 // Rows 12 to 16 form a summary block with its own merges. The loop
                                 // below restyles columns 0 to 13 on these rows, and some single
                                 // cells are then overridden.
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 12, 1, 12, 11, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 13, 1, 13, 12, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 1, 16, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 2, 14, 9, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 10, 14, 13, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 2, 15, 9, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 10, 15, 13, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 2, 16, 9, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 10, 16, 13, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 12, 1, 12, 11, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 13, 1, 13, 12, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 1, 16, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 2, 14, 9, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 10, 14, 13, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 2, 15, 9, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 10, 15, 13, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 2, 16, 9, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 10, 16, 13, HorizontalAlignment.Center);
                                 for (int i = 0; i < 14; i++)
                                 {
                                     sheet.GetRow(3).GetCell(i).CellStyle = GetCellStyle(9);
@@ -881,39 +881,39 @@ namespace Mibeto.KJPT.Client.Commons
                                 sheet.GetRow(16).GetCell(1).CellStyle = GetCellStyle(9);
                                 break;
                             case "A108000 境外所得税收抵免明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 3, 3, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 3, 7, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 8, 3, 19, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 0, 6, 0, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 3, 3, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 4, 3, 7, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 8, 3, 19, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 0, 6, 0, HorizontalAlignment.Center);
                                 // Each column from 1 to 14 is merged down across rows 4 and 5.
                                 for (int i = 1; i < 15; i++)
                                 {
-                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, i, 5, i, HorizontalAlignment.CENTER);
+                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, i, 5, i, HorizontalAlignment.Center);
                                 }
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 15, 4, 18, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 19, 5, 19, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 15, 4, 18, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 19, 5, 19, HorizontalAlignment.Center);
                                 break;
                             // This sheet uses the same header as "A108000 境外所得税收抵免明细表", but
                             // without the row 3 merges.
                             case "A108000_1":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 0, 6, 0, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 0, 6, 0, HorizontalAlignment.Center);
                                 for (int i = 1; i < 15; i++)
                                 {
-                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, i, 5, i, HorizontalAlignment.CENTER);
+                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, i, 5, i, HorizontalAlignment.Center);
                                 }
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 15, 4, 18, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 19, 5, 19, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 15, 4, 18, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 19, 5, 19, HorizontalAlignment.Center);
                                 break;
                             case "A108010 境外所得纳税调整后所得明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 3, 9, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 10, 3, 13, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 14, 4, 14, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 15, 4, 15, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 16, 4, 16, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 17, 4, 17, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 18, 4, 18, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 3, 9, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 10, 3, 13, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 14, 4, 14, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 15, 4, 15, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 16, 4, 16, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 17, 4, 17, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 18, 4, 18, HorizontalAlignment.Center);
                                 for (int i = 0; i < 19; i++)
                                 {
                                     sheet.GetRow(3).GetCell(i).CellStyle = GetCellStyle(9);
@@ -922,18 +922,18 @@ namespace Mibeto.KJPT.Client.Commons
                                 }
                                 break;
                             case "A108020 境外分支机构弥补亏损明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 6, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 3, 5, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 3, 19, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 2, 5, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 3, 5, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 4, 5, 4, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 5, 5, 5, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 6, 4, 11, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 12, 5, 12, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 13, 5, 13, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 14, 5, 19, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 6, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 5, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 3, 5, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 6, 3, 19, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 2, 5, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 3, 5, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 4, 5, 4, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 5, 5, 5, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 6, 4, 11, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 12, 5, 12, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 13, 5, 13, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 4, 14, 5, 19, HorizontalAlignment.Center);
                                 for (int i = 0; i < 20; i++)
                                 {
                                     sheet.GetRow(3).GetCell(i).CellStyle = GetCellStyle(8);
@@ -943,11 +943,11 @@ namespace Mibeto.KJPT.Client.Commons
                                 }
                                 break;
                             case "A108030 跨年度结转抵免境外所得税明细表":
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 1, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 3, 7, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 8, 3, 13, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 14, 3, 19, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 0, 5, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 1, 4, 1, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 2, 3, 7, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 8, 3, 13, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 3, 14, 3, 19, HorizontalAlignment.Center);
                                 for (int i = 0; i < 20; i++)
                                 {
                                     sheet.GetRow(3).GetCell(i).CellStyle = GetCellStyle(9);
@@ -992,10 +992,10 @@ namespace Mibeto.KJPT.Client.Commons
                             case "消费税纳税申报表":
                                 // The start and end cell are the same in these calls, so each
                                 // range covers a single cell.
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 2, 5, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 3, 5, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 3, 19, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 20, 3, 24, 3, HorizontalAlignment.CENTER);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 2, 5, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, 3, 5, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 3, 19, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 20, 3, 24, 3, HorizontalAlignment.Center);
                                 // Rows 25 and 26 are created for the tax-office section, with
                                 // cells in columns 0 to 3 only. The merges below span exactly
                                 // those four columns.
@@ -1012,40 +1012,40 @@ namespace Mibeto.KJPT.Client.Commons
                                 sheet.GetRow(26).Height = 550;
                                 sheet.GetRow(25).GetCell(0).SetCellValue("以下由税务机关填写");
                                 sheet.GetRow(26).GetCell(0).SetCellValue("受理人（签字）：     受理日期： 年 月 日      受理税务机关（公章）：");
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 0, 25, 3, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 26, 0, 26, 3, HorizontalAlignment.LEFT);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 25, 0, 25, 3, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 26, 0, 26, 3, HorizontalAlignment.Left);
                                 break;
                             case "本期准予扣除税额计算表":
                                 // The style is set before the merge over columns 0 to 7 on row 13.
                                 sheet.GetRow(13).GetCell(0).CellStyle = GetCellStyle(21);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 13, 0, 13, 7, HorizontalAlignment.LEFT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 0, 14, 0, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 1, 14, 2, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 3, 14, 4, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 5, 14, 6, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 7, 14, 7, HorizontalAlignment.CENTER);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 1, 15, 2, HorizontalAlignment.RIGHT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 3, 15, 4, HorizontalAlignment.RIGHT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 5, 15, 6, HorizontalAlignment.RIGHT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 7, 15, 7, HorizontalAlignment.RIGHT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 1, 16, 2, HorizontalAlignment.RIGHT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 3, 16, 4, HorizontalAlignment.RIGHT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 5, 16, 6, HorizontalAlignment.RIGHT);
-                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 7, 16, 7, HorizontalAlignment.RIGHT);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 13, 0, 13, 7, HorizontalAlignment.Left);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 0, 14, 0, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 1, 14, 2, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 3, 14, 4, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 5, 14, 6, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 14, 7, 14, 7, HorizontalAlignment.Center);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 1, 15, 2, HorizontalAlignment.Right);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 3, 15, 4, HorizontalAlignment.Right);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 5, 15, 6, HorizontalAlignment.Right);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 15, 7, 15, 7, HorizontalAlignment.Right);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 1, 16, 2, HorizontalAlignment.Right);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 3, 16, 4, HorizontalAlignment.Right);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 5, 16, 6, HorizontalAlignment.Right);
+                                Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 16, 7, 16, 7, HorizontalAlignment.Right);
                                 // Each column from 0 to 7 on row 6 is passed as a one-cell range.
                                 for (int i = 0; i < 8; i++)
                                 {
-                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, i, 6, i, HorizontalAlignment.CENTER);
+                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, i, 6, i, HorizontalAlignment.Center);
                                 }
                                 break;
                             case "本期减（免）税额明细表":
                                 for (int i = 0; i < 8; i++)
                                 {
-                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, i, 5, i, HorizontalAlignment.CENTER);
+                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 5, i, 5, i, HorizontalAlignment.Center);
                                 }
                                 for (int i = 0; i < 8; i++)
                                 {
-                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, i, 6, i, HorizontalAlignment.CENTER);
+                                    Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, i, 6, i, HorizontalAlignment.Center);
                                 }
                                 break;
                         }
@@ -1059,20 +1059,20 @@ namespace Mibeto.KJPT.Client.Commons
                         {
                             // Single columns of the two-row header (rows 6 and 7) are merged down.
                             // Columns 2 to 4 and 12 to 14 are not merged here.
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 1, 7, 1, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 5, 7, 5, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 6, 7, 6, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 7, 7, 7, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 8, 7, 8, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 9, 7, 9, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 10, 7, 10, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 11, 7, 11, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 15, 7, 15, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 16, 7, 16, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 17, 7, 17, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 18, 7, 18, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 19, 7, 19, HorizontalAlignment.CENTER);
-                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 20, 7, 20, HorizontalAlignment.CENTER);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 1, 7, 1, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 5, 7, 5, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 6, 7, 6, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 7, 7, 7, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 8, 7, 8, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 9, 7, 9, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 10, 7, 10, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 11, 7, 11, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 15, 7, 15, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 16, 7, 16, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 17, 7, 17, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 18, 7, 18, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 19, 7, 19, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(_HssfWorkBook, _XssfWorkBook, sheet, 6, 20, 7, 20, HorizontalAlignment.Center);
                         }
                     }
                     break;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows;
-using Mibeto.KJPT.Client.ClientEntity;
 using Microsoft.Win32;
 using NPOI.HSSF.Util;
 using NPOI.HSSF.UserModel;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Controls;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
-using Mibeto.KJPT.ClientModel;
-using ClientEntity;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.Util;

@@ -2,20 +2,11 @@ using System;
 using System.Linq;
 using System.Reflection.Emit;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.BBGL;
-using Mibeto.KJPT.ClientEntity.SBGL;
 using ICSharpCode.SharpZipLib.Zip;
-using LZR.Report;
-using LZR.Report.AE;
-using LZR.Report.Attribute;
-using LZR.Report.Data;
-using LZR.Report.Tool;
 using NPOI.HPSF;
 using NPOI.HSSF.UserModel;
 using NPOI.POIFS.FileSystem;
 using NPOI.SS.UserModel;
-using Mibeto.KJPT.ClientBLL.PublicClass;
-using Mibeto.KJPT.ClientBLL.SBGL;
 namespace Mibeto.KJPT.Client.Commons
 {
     public static partial class ReportOutPutClass

@@ -1,6 +1,6 @@
 #region using
 
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
 using Microsoft.Reporting.WinForms;

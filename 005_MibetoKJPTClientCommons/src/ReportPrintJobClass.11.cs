@@ -5,11 +5,11 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
-using Mibeto.KJPT.Client.Commons.PrintWindow.PrintParams;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 using Microsoft.Reporting.WinForms;
 using System.Data;
 using System.IO;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

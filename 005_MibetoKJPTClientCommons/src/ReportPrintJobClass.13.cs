@@ -1,4 +1,4 @@
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
 using System;

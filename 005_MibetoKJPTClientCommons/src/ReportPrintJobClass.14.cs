@@ -11,9 +11,7 @@ namespace Mibeto.KJPT.Client.Commons
     using System.Windows.Documents;
     using System.Windows;
     using System.Windows.Controls;
-    using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
     using Mibeto.KJPT.Client.Server.MibetoService;
-    using Mibeto.KJPT.Client.Commons.PrintWindow;
     /// <summary>
     /// 报表打印作业
     /// </summary>

@@ -1,6 +1,4 @@
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
-using Mibeto.KJPT.Client.Commons.SbReportDataSource;
-using Mibeto.KJPT.Client.Commons.SBReportDataSource;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
@@ -11,8 +9,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows;
-using Mibeto.KJPT.ClientEntity.ReportEntity.TSB;
-using Mibeto.KJPT.Client.Commons.SBReportDataSource.POGR030_BBZCDataSource;
 
 namespace Mibeto.KJPT.Client.Commons
 {

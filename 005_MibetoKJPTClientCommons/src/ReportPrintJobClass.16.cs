@@ -6,7 +6,7 @@ using System.Windows.Documents;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 using FabTab;
 using System.Windows;
 using ThoughtWorks.QRCode.Codec;

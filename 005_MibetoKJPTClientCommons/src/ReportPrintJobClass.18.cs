@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 using System.IO;
 using System.Windows;
 using Mibeto.KJPT.Client.Commons;

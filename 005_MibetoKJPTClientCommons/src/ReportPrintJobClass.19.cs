@@ -1,10 +1,7 @@
 using Mibeto.KJPT.Client.Commons.PrintWindow;
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSetTableAdapters;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientBLL.Common;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Exceptions;
-using MibetoResource = Mibeto.KJPT.Client.Server.MibetoWcfServerClient.MibetoResource;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,7 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using System.Windows;
 using Mibeto.KJPT.ClientEntity;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 using System.IO;
 namespace Mibeto.KJPT.Client.Commons
 {

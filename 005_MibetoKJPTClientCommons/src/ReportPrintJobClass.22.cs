@@ -6,6 +6,7 @@ using Mibeto.KJPT.ClientEntity;
 using System.IO;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System.Data;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

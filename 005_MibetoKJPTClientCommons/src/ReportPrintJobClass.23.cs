@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using Microsoft.Reporting.WinForms;
 using System.IO;
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 using Mibeto.KJPT.ClientEntity;
 
 namespace Mibeto.KJPT.Client.Commons

@@ -1,17 +1,11 @@
 using CSharpDevelopmentTool.ReportForm;
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
-using Mibeto.KJPT.Client.Commons.PrintWindow.ViewModels;
-using Mibeto.KJPT.Client.ReportDatagrid;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientDAL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.Exceptions;
-using Cnctd.KJPT.Server.Common.Like;
-using Cnctd.KJPT.Server.Server.Common;
-using Cnctd.KJPT.Server.Server.Common.Utils;
 using Microsoft.Reporting.WinForms;
-using ReportHelper = Mibeto.KJPT.ClientEntity.ReportHelper;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -24,6 +18,7 @@ using System.Windows.Media.TextFormatting;
 using System.Windows.Controls;
 using PrintDialog = System.Windows.Controls.PrintDialog;
 using MessageBox = System.Windows.MessageBox;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

@@ -3,11 +3,12 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 using Mibeto.KJPT.ClientEntity;
 using Microsoft.Reporting.WinForms;
 using Mibeto.KJPT.Client.Commons;
 using System.Data;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

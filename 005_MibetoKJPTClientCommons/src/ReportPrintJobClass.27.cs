@@ -19,6 +19,7 @@ using GOrientation = System.Windows.Controls.Orientation;
 using GPanel = System.Windows.Controls.Panel;
 using GTextAlignment = System.Windows.TextAlignment;
 using Printing = System.Drawing.Printing;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

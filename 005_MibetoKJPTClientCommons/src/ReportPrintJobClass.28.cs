@@ -6,13 +6,14 @@ using System.IO;
 using System.Linq;
 using Mibeto.KJPT.Exceptions;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 namespace Mibeto.KJPT.Client.Commons
 {
     /// <summary>
     /// 财务报表打印
     /// </summary>
-    public static class ReportPrintJobClass
+    public static partial class ReportPrintJobClass
     {
         /// <summary>
         /// 增值税纳税申报表（适用于增值税小规模纳税人）

@@ -12,12 +12,11 @@ using Microsoft.Win32;
 using System.Windows.Interop;
 using System.Drawing.Imaging;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.Print;
 using System.Timers;
 using PTALibDll;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons.PrintWindow;
-using Mibeto.KJPT.Client.Commons.DataExportWindow;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 namespace Mibeto.KJPT.Client.Commons
 {
     public static partial class ReportPrintJobClass

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.CSQL;
 using Mibeto.KJPT.Client.Commons.PrintWindow;
 using System.IO;
 using Mibeto.KJPT.Client.Server;

@@ -5,7 +5,7 @@ using System.Data;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 
 namespace Mibeto.KJPT.Client.Commons
 {

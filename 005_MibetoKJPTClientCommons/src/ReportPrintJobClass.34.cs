@@ -7,7 +7,6 @@ using Microsoft.Reporting.WinForms;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
 using PTALib;
-using Mibeto.KJPT.ClientEntity.Print;
 using Mibeto.KJPT.Client.Server;
 
 namespace Mibeto.KJPT.Client.Commons

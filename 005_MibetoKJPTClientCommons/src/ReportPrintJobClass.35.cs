@@ -1,12 +1,9 @@
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.CommonExcelHelper.WebHelper;
-using Mibeto.KJPT.iTextSharpHelper;
 using Microsoft.Reporting.WinForms;
 using System.IO;
 using System;
 using System.Collections.Generic;
 using NPOI.SS.UserModel;
-using Mibeto.KJPT.CommonReport;
 
 namespace Mibeto.KJPT.Client.Commons
 {

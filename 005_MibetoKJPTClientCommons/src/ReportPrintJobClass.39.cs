@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using Mibeto.KJPT.ClientEntity;
 using System.Data;
-using Mibeto.KJPT.ClientBLL.Print;
 using System.Windows.Controls;
 using Microsoft.Reporting.WinForms;
 using System.Printing;
 using System.Windows;
-using Mibeto.KJPT.ClientBLL.Server;
 
 namespace Mibeto.KJPT.Client.Commons
 {

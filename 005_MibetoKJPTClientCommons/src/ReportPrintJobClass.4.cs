@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows;
 using Mibeto.KJPT.Client.Server;
 using Microsoft.Reporting.WinForms;
-using Mibeto.KJPT.Client.Entity;
 using System.Windows.Threading;
 using System.Windows.Controls;
 

@@ -15,7 +15,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// template. Parameter names must match the ones defined in the template, because nothing here
     /// checks that a name exists.
     /// </summary>
-    public static class ReportPrintJobClass
+    public static partial class ReportPrintJobClass
     {
         /// <summary>
         /// 设置专票模板打印BODY数据

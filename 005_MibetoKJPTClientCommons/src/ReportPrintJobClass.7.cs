@@ -6,10 +6,9 @@ namespace Mibeto.KJPT.Client.Commons
     using System.Data;
     using System.IO;
     using System.Linq;
-    using Mibeto.KJPT.Client.Commons.PrintWindow;
-    using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
     using Mibeto.KJPT.ClientEntity;
     using Mibeto.KJPT.Client.Server.MibetoService;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
     public static partial class ReportPrintJobClass
     {

@@ -4,12 +4,11 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows;
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.ServerProvider;
 using Mibeto.KJPT.ClientEntity;
 using System.IO;
-using ReportSet = Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet.ReportSet;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

@@ -4,18 +4,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows;
-using Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 using Mibeto.KJPT.Client.Commons.PrintWindow;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientBLL.FormSetting;
 using Mibeto.KJPT.ClientDAL;
 using Mibeto.KJPT.ClientEntity;
 
-using Mibeto.KJPT.ClientEntity.Report;
 using System.Windows.Controls;
-using Mibeto.KJPT.ClientEntity.TableStructure;
-using Mibeto.KJPT.ClientBLL.Report;
 using System.Windows.Threading;
 namespace Mibeto.KJPT.Client.Commons
 {

@@ -1,4 +1,3 @@
-using Mibeto.KJPT.Client.Commons.Converters;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Exceptions;
@@ -9,6 +8,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

@@ -13,7 +13,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// <summary>
     /// 申报相关Xml 帮助类
     /// </summary>
-    public static class ReportSubmitClass
+    public static partial class ReportSubmitClass
     {
         private static UserControls.UCCommonFinancialTable UC;
         /// <summary>

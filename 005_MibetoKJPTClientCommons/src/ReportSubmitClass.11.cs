@@ -9,7 +9,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// <summary>
     /// 报表提交类
     /// </summary>
-    public static class ReportSubmitClass
+    public static partial class ReportSubmitClass
     {
         #region QSSDS_02865
         /// <summary>

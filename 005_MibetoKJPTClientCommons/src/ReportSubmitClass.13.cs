@@ -10,7 +10,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// <summary>
     /// 报表申报业务
     /// </summary>
-    public static class ReportSubmitClass
+    public static partial class ReportSubmitClass
     {
         #region 废弃电器电子产品处理基金申报表
         /// <summary>

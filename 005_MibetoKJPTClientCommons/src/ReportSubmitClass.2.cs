@@ -18,7 +18,6 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Commons.UserControls;
 using CSharpDevelopmentTool;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.Dlls;
 
 namespace Mibeto.KJPT.Client.Commons
 {

@@ -1,6 +1,7 @@
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -12,7 +12,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// <summary>
     /// 报表申报类
     /// </summary>
-    public static class ReportSubmitClass
+    public static partial class ReportSubmitClass
     {
               
         /// <summary>

@@ -1,9 +1,7 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientEntity.DeclareEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.ClientEntity.WebServiceEntity;
 using Mibeto.KJPT.Exceptions;
 using System;
 using System.Collections.Generic;

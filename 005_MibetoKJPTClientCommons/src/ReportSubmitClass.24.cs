@@ -13,7 +13,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// Builds the tax authority's filing message from a company's financial report grids. The only
     /// entry point is private.
     /// </summary>
-    public static  class ReportSubmitClass
+    public static partial class ReportSubmitClass
     {
         /// <summary>
         /// 把企业会计准则下的各个报表拼接成对应的企业共性会计准则征调查问卷报表的XML格式

@@ -1,14 +1,7 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.DataHelper;
-using Mibeto.KJPT.Client.Commons.DataHelper.MyClasses;
-using Mibeto.KJPT.Client.Commons.ExcelHelper;
-using Mibeto.KJPT.Client.Commons.MyClasses;
-using Mibeto.KJPT.Client.Commons.MyExceptions;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using CSharpDevelopmentTool;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections.Generic;
@@ -16,12 +9,8 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Xml.Serialization;
-using Mibeto.KJPT.Client.Commons.MyClasses.BLLProcesser;
-using m = Mibeto.KJPT.Client.Commons.MyMethodClass.XbrlDataProcesser;
-using XbrlM = Mibeto.KJPT.Client.Commons.MyMethodClass.XbrlDataProcesser;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
-using Mibeto.KJPT.ClientEntity.SBZZLBM;
 
 namespace Mibeto.KJPT.Client.Commons
 {
@@ -29,7 +18,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// Builds the submission XML for the combined filing from the report grids that are already
     /// filled in.
     /// </summary>
-    public static class ReportSubmitClass
+    public static partial class ReportSubmitClass
     {
         #region Private Methods
 

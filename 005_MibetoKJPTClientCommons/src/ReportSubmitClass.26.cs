@@ -1,6 +1,3 @@
-using Mibeto.KJPT.Client.BLL;
-using Mibeto.KJPT.Client.BLL.Util;
-using Mibeto.KJPT.Client.Commons.Properties;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
@@ -16,14 +13,9 @@ using System.Linq;
 using System.ServiceModel;
 using System.Text;
 using System.Xml.XPath;
-using Mibeto.KJPT.Client.IBLL;
-using Mibeto.KJPT.Client.BLL.ServiceBLL;
-using Mibeto.KJPT.Client.Server.MibetoService.DataType;
-using Mibeto.KJPT.Client.Server.MibetoService.Core;
 using ICSharpCode.SharpZipLib;
 using ICSharpCode.SharpZipLib.Zip;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.DAL;
 using System.ServiceModel.Channels;
 
 namespace Mibeto.KJPT.Client.Commons

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Text;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientEntity.EnterpriseEntity;
-using Mibeto.KJPT.ClientEntity.Enumerates;
 using System.Runtime.Serialization.Json;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 
@@ -17,7 +15,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// Builds the XML filing for the administrative-unit financial statements from grids the user
     /// filled in on screen.
     /// </summary>
-    public static class ReportSubmitClass
+    public static partial class ReportSubmitClass
     {
 
         /// <summary>

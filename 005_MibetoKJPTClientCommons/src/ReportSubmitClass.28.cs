@@ -11,7 +11,6 @@ using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System.ServiceModel;
-using PTASDK;
 using System.Windows.Controls;
 using Microsoft.Practices.Prism.Commands;
 
@@ -22,7 +21,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// escapes it, and hands it to Common.JointSubmitXMLHeadAndEnd, which wraps it in the
     /// submission envelope.
     /// </summary>
-    public static class ReportSubmitClass
+    public static partial class ReportSubmitClass
     {
         /// <summary>
         /// 组装科学事业单位会计制度报表的XML文件

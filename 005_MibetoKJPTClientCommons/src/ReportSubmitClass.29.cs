@@ -9,7 +9,6 @@ using System.Text;
 using System.Windows;
 using System.Data.OleDb;
 using System.Windows.Controls;
-using DataGridHelper = Mibeto.KJPT.Client.Commons.DataGridHelper;
 
 namespace Mibeto.KJPT.Client.Commons
 {

@@ -13,12 +13,9 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Channels;
 using System.Data;
-using Mibeto.KJPT.Client.Server.MibetoProxyDemo;
 using Mibeto.KJPT.Exceptions;
-using Mibeto.KJPT.ClientEntity.Dictionary;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Windows.Media.Effects;
-using Mibeto.KJPT.ClientEntity.ReportEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

@@ -8,7 +8,6 @@ using CSharpDevelopmentTool.XmlPackageEntity;
 using CSharpDevelopmentTool.XmlPackageEntity.XmlFormEntities;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.Server.MibetoSysService;
 using Microsoft.Expression.Drawing.Core;
 using PTALib;
 using Exs = Mibeto.KJPT.Exceptions;

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.Commons.ReportControls;
-using Mibeto.KJPT.Client.Common.UserControls;
-using Mibeto.KJPT.Client.Entity;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientBLL.ViewFramework;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Exceptions;
 using CSharpDevelopmentTool;
@@ -31,7 +27,6 @@ namespace Mibeto.KJPT.Client.Commons
         private static bool Fb1SumbitIsNUll = false;
        
         private static CSharpDevelopmentTool.ResultEntity ResultYHSResult = null;
-         private static Commons.UserControls.UCCommonFinancialTable UC = null;
         
          /// <summary>
          /// 存放xml 校验未通过 的 错误信息

@@ -15,7 +15,7 @@ namespace Mibeto.KJPT.Client.Commons
 	/// <summary>
 	///  企业所得税申报
 	/// </summary>
-	public static class ReportSubmitClass
+	public static partial class ReportSubmitClass
 	{
 		#region 申报XML -- 附加A000000主表
 		/// <summary>

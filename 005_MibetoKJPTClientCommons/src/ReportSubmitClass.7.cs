@@ -1,4 +1,3 @@
-using ReportHelper;
 using System;
 using System.Collections.Generic;
 using System.Linq;

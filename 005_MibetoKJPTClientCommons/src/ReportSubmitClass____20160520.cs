@@ -13,12 +13,8 @@ using System.Windows.Controls;
   
 
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientEntity.ReportEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
-using Mibeto.KJPT.ClientEntity.GeneralEntity.SB;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.ClientEntity.GeneralEntity.SB.HBModels;
-using Mibeto.KJPT.ClientEntity.GeneralEntity.SB.Sys;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientBLL;

@@ -10,7 +10,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// Fills report templates from filed statement XML. Each template row is matched to an XML line
     /// by that line's ewbhxh code, and amounts are copied as plain strings with no parsing.
     /// </summary>
-    public static class ReportSummaryInformationsClass
+    public static partial class ReportSummaryInformationsClass
     {
         #region   解析 财务报表
         /// <summary>  解析 财务报表  填充到正式表里面   </summary>

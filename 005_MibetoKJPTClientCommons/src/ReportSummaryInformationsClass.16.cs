@@ -10,7 +10,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// Copies values from the filing XML into the report template rows. Row positions are fixed, so
     /// each form's XML layout must match the template order.
     /// </summary>
-    public static class ReportSummaryInformationsClass
+    public static partial class ReportSummaryInformationsClass
     {
 
         /// <summary>

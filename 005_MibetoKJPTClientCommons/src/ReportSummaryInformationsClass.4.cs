@@ -8,7 +8,7 @@ using System.Windows;
 //导入到报表数据的 过程  数据解析
 namespace Mibeto.KJPT.Client.Commons
 {
-   public static class ReportSummaryInformationsClass
+   public static partial class ReportSummaryInformationsClass
     {
         /// <summary>
         /// 企业所得税月(季)度预缴和年度纳税申报表(A 类)

@@ -11,7 +11,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// handed to it and returns nothing, so every effect shows up as a change to the caller's list
     /// objects.
     /// </summary>
-    public static class ReportSummaryInformationsClass
+    public static partial class ReportSummaryInformationsClass
     {
 
         //填入附件但相关模板

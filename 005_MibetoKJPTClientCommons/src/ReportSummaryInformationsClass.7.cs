@@ -8,7 +8,7 @@ using System.Xml;
 
 namespace Mibeto.KJPT.Client.Commons
 {
-    public static class ReportSummaryInformationsClass
+    public static partial class ReportSummaryInformationsClass
     {
         #region 特殊处理
         /// <summary>

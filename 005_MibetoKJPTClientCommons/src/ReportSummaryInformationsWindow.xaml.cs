@@ -6,16 +6,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.Client.Commons.OutPut;
-using Mibeto.KJPT.ClientBLL.ReportPageDefine;
-using Mibeto.KJPT.Client.Server.Interface;
 using System.Linq.Expressions;
 using System.Xml;
 using System.Data;
 using Mibeto.KJPT.ClientDAL;
-using Mibeto.KJPT.ClientEntity.CommonEntity.ReportData;
 using GoodAccountingInterface;
-using Mibeto.KJPT.ClientEntity.GeneralEntity.EntityHelper;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 
 namespace Mibeto.KJPT.Client.Commons

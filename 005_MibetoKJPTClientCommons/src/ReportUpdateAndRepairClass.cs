@@ -1,7 +1,6 @@
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientDAL;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.ClientEntity.QTGL;
 using System;
 using System.Windows;
 using ThoughtWorks.QRCode.Codec;

@@ -5,9 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows;
-using Mibeto.KJPT.Client.Commons.MineChangTransLateClass;
-using Mibeto.KJPT.Client.ServerInterface;
-using Mibeto.KJPT.Client.Commons.JTJT2014.Entity;
 using Mibeto.KJPT.Client.Server.MibetoService;
 
 #endregion

@@ -1,16 +1,14 @@
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.ClientBLL.Helper;
 using Mibeto.KJPT.ClientDAL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.Client.Service;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using MibetoRefrenceServer;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

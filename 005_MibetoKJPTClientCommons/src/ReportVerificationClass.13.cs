@@ -12,7 +12,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// failed check, shows that check's coded message in a "校验错误" box, and returns false. It
     /// returns true only when every check that applies has passed.
     /// </summary>
-    public static class ReportVerificationClass//报表逻辑校验
+    public static partial class ReportVerificationClass//报表逻辑校验
     {
         /// <summary>
         /// Checks each report in dicReports that is present, keyed by its Chinese title; a missing

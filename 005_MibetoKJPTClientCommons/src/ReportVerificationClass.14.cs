@@ -14,11 +14,7 @@ using System.Data.SqlClient;
 using Microsoft.Win32;
 using System.ServiceModel;
 using PTALib;
-using KJ.Account;
-using AmendReport;
-using MibetoClient;
 using System.Drawing.Imaging;
-using DataGridExtensions;
 using System.Net.NetworkInformation;
 
 #endregion

@@ -6,6 +6,7 @@ using System.Windows.Controls;
 
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 
 namespace Mibeto.KJPT.Client.Commons

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.ViewModels;
 using Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.Commons

@@ -7,7 +7,7 @@ using Mibeto.KJPT.ClientEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {
-    public static class ReportVerificationClass
+    public static partial class ReportVerificationClass
     {
         #region 申报所得税报表校验
         private static string SDSBYJBVerification(Dictionary<string, ReportDataGrid<SB_MBBEntity>> dicReports, string PZZLDM, bool isShowMessageBox = true)

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System.ServiceModel;
-using Mibeto.KJPT.Client.BLL.UserManage;
 using System.Windows;
 using System.Windows.Input;
 using NPOI.XSSF.UserModel;

@@ -23,7 +23,9 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 设置行列不可用性
         /// </summary>
-        ALLNOT
+        ALLNOT,
+        // The names the client's modules use for these values.
+        HZ,
 
     }
 }

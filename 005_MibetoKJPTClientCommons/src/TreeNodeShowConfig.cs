@@ -18,6 +18,11 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 编码方式显示
         /// </summary>
-        ShowCode=2
+        ShowCode=2,
+        // The names the client's modules use for these values.
+        代码名称,
+        NameDotID,
+        Code,
+        ShowChildren,
     }
 }

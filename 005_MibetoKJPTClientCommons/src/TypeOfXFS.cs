@@ -36,7 +36,12 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 焰火爆竹
         /// </summary>
-        JYPF
+        JYPF,
+        // The names the client's modules use for these values.
+        XFS,
+        Battery,
+        NonPetroleumLiquor,
+        YYXFYJMJZL,
         
     }
 }

@@ -28,6 +28,10 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 更新企业基本信息
         /// </summary>
-        UpdateQYInfoReport
+        UpdateQYInfoReport,
+        // The names the client's modules use for these values.
+        OpenZNSBReport,
+        ImportYearAccessReport,
+        defaultValue = None,
     }
 }

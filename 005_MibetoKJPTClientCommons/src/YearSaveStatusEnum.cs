@@ -28,6 +28,8 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 小规模征纳申报
         /// </summary>
-        SmallZNSBSave
+        SmallZNSBSave,
+        // The names the client's modules use for these values.
+        SaveReportSave,
     }
 }

@@ -12,6 +12,13 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 无子节点
         /// </summary>
-        NotHasChild
+        NotHasChild,
+        // The names the client's modules use for these values.
+        FrontNode,
+        Normal,
+        Nullcolumnstheabove,
+        Listcolumnsthatexist,
+        No,
+        Yes,
     }
 }

@@ -10,6 +10,7 @@ namespace IWshRuntimeLibrary
 	/// </summary>
 	[Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B"), DefaultMember("FullName"), TypeIdentifier]
 	[ComImport]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface IWshShortcut
 	{
 		string Description

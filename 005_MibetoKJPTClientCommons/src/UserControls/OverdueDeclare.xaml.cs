@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using Mibeto.KJPT.ClientBLL.YHBLL;
 using Mibeto.KJPT.ClientEntity;
 using System.Xml;
 using Mibeto.KJPT.Client.Commons;

@@ -1,11 +1,9 @@
-using Mibeto.KJPT.Client.Commons.Enum;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.ClientBLL;
 
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Helpers;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -17,6 +15,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
+using SB_CWBB_GY_4LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_4LEntity;
+using SB_SBJLBEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_SBJLBEntity;
+using UserManagementEntity = Mibeto.KJPT.Client.Server.CWBBService.UserManagementEntity;
 
 namespace Mibeto.KJPT.Client.Commons.UserControls
 {

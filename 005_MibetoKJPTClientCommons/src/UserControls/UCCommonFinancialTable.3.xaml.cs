@@ -6,20 +6,13 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Commons;
 using System.ComponentModel;
 using System.Windows.Threading;
-using Ext.Net.Mibeto;
-using MibetoInfoTips;
-using System.Web.UI;
 using System.Windows.Controls.Primitives;
 using System.Data;
 using Microsoft.Reporting.WinForms;
-using Mibeto.KJPT.Client.ExportExcel;
-using Mibeto.KJPT.Client.Commons.XZDL;
-using System.Web.UI.WebControls;
-using Mibeto.KJPT.Client.Commons.Common;
 
 
 namespace Mibeto.KJPT.Client.Commons.UserControls

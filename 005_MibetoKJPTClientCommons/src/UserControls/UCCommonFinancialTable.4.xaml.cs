@@ -6,21 +6,16 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using FabTab;
-using Mibeto.KJPT.Client.Commons.Converter;
 using System.Windows.Threading;
 using System.Windows.Controls.Primitives;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientBLL.Report.DataTypeClass;
-using Mibeto.KJPT.ClientEntity.Report;
-using Mibeto.KJPT.ClientEntity.Report.DataTypeClass;
 using Mibeto.KJPT.Exceptions;
 using System.Windows.Automation.Peers;
 using System.Data;
 using System.Windows.Input;
 using System.Diagnostics;
-using Mibeto.KJPT.ClientBLL.Report.CommonClass;
 
 namespace Mibeto.KJPT.Client.Commons.UserControls
 {

@@ -1,11 +1,7 @@
-using Mibeto.KJPT.Client.Commons.DbCommonMethods;
-using Mibeto.KJPT.Client.Commons.DbSpecialMethods;
-using Mibeto.KJPT.Client.Commons.Reports;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Exceptions;
-using Mibeto.WYSB.ClientEntities;
 using CSharpDevelopmentTool;
 using CSharpDevelopmentTool.TableControl;
 using System;

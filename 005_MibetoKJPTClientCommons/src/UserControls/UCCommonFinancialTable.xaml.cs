@@ -11,32 +11,22 @@ using System.Collections.ObjectModel;
 using System.Windows.Media.Animation;
 
 using System.ComponentModel;
-using Newtonsoft.Json;
 using System.Windows.Threading;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
 using Mibeto.KJPT.ClientEntity;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using NPOI.OpenXmlFormats.Spreadsheet.CTBoolProperty;
-using Silverlight.PTA.ReportProcessor;
 using System.IO.Compression;
 using Xceed.Wpf.Toolkit;
 using CSharpDevelopmentTool;
 using System.Web.Script.Serialization;
-using Mibeto.KJPT.ClientEntity.GeneralEntity.SBParameter;
-using ScriptControl;
 using ChnCharInfo;
 using System.Web;
-using Mibeto.KJPT.ClientEntity.TaxForm;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Exceptions;
 using System.Windows.Controls.Primitives;
 using System.Windows.Interop;
 using Mibeto.KJPT.ClientDAL;
-using Mibeto.KJPT.ClientEntity.GeneralEntity.DLSW;
-using Mibeto.KJPT.ClientDAL.SBClasses;
-using Mibeto.KJPT.ClientDAL.SBClasses.JFZX;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 
 namespace Mibeto.KJPT.Client.Commons.UserControls

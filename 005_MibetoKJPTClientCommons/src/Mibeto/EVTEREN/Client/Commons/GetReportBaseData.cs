@@ -1,10 +1,9 @@
-namespace Mibeto.EVTEREN.Client.Commons
+namespace Mibeto.KJPT.Client.Commons
 {
-    using Mibeto.EVTEREN.ClientEntity;
-    using Mibeto.EVTEREN.Client.Server.ClientCommon;
     using System;
     using System.Collections.Generic;
     using System.Xml;
+    using Mibeto.KJPT.ClientEntity;
 
     public static partial class GetReportBaseData
     {

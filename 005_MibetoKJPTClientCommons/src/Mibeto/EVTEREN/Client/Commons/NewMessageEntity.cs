@@ -1,4 +1,4 @@
-namespace Mibeto.EVTEREN.Client.Commons
+namespace Mibeto.KJPT.Client.Commons
 {
     /// <summary>
     /// 通知消息实体

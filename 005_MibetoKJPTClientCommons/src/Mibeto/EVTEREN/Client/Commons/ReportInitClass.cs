@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Mibeto.EVTEREN.Client.Server;
-using Mibeto.EVTEREN.Client.CommonControl;
-using Mibeto.EVTEREN.ClientEntity;
-using Mibeto.EVTEREN.Client.Server.MibetoService;
 using CSharpDevelopmentTool;
+using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.Client.Server.MibetoService;
 
-namespace Mibeto.EVTEREN.Client.Commons
+namespace Mibeto.KJPT.Client.Commons
 {
     /// <summary>
     /// 税务申报表报表基础类
