@@ -13,7 +13,7 @@ namespace Mibeto.KJPT.Client.JRQY
     /// same way: the saved rows are read, laid over the template rows by position, and passed to
     /// ReportHelper.GenerateForm.
     /// </summary>
-    public static class CommonFinanceHelper
+    public static partial class CommonFinanceHelper
     {
         /// <summary>
         /// CWBBLB_DM picks the category and CZWDBH picks the filing whose rows are read. dTemplate

@@ -1,5 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientBLL.FinanceManage;
 using Mibeto.KJPT.ClientEntity;
 using System;
 using System.Collections.Generic;

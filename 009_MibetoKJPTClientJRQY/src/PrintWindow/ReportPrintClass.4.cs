@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.Reports;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.ClientBLL.Commons;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.Base;
 
 namespace Mibeto.KJPT.Client.JRQY.PrintWindow
 {

@@ -25,7 +25,7 @@ using Label = System.Windows.Controls.Label;
 using CheckBox = System.Windows.Controls.CheckBox;
 
 using System.Windows.Threading;
-using Mibeto.KJPT.Client.JRQY.PrintWindow.HBCWBB;
+using static Mibeto.KJPT.Client.JRQY.PrintWindow.HBCWBB;
 namespace Mibeto.KJPT.Client.JRQY.ReportShowWindows
 {
     /// <summary>

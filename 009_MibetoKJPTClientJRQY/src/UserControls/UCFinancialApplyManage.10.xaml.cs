@@ -38,12 +38,12 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 switch (App.dStorageLocation[
                     typeof (UCFinancialApplyManage).FullName])
                 {
-                    case EStorageLocation.StorageInLocal:
+                    case (int)StorageLocation.localDB:
                         // Local-only storage passes null because there is no server-issued number
                         // yet.
                         result = this.SaveReportToAccess(null);
                         break;
-                    case EStorageLocation.StorageOnService:
+                    case (int)StorageLocation.remoteDB:
                         result = this.SaveReportToOracle();
                         break;
                     // In the "both" case the server save runs first, and the local save runs only
@@ -51,7 +51,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     // SaveReportToAccess, so the local copy is keyed the same way. If the server
                     // save returns null or empty, the local save is skipped and the method returns
                     // null.
-                    case EStorageLocation.StorageinBoth:
+                    case (int)StorageLocation.OracleServer:
                         result = this.SaveReportToOracle();
                         if (string.IsNullOrEmpty(result))
                         {

@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using Mibeto.KJPT.ClientBLL.ApplyManageBLL;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.CommonClasses;
-using Mibeto.KJPT.ClientBLL.AppConfigInfoBLL;
 using Mibeto.KJPT.ClientEntity;
 using Microsoft.Win32;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Commons;
 using System.Windows.Documents;
-using Mibeto.KJPT.Client.Server.Common;
-using Mibeto.KJPT.Client.Server.MibetoService.CNCTCB;
 
 namespace Mibeto.KJPT.Client.JRQY.UserControls
 {

@@ -9,7 +9,6 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using PrintDialog = System.Windows.Controls.PrintDialog;
-using HYDEntity = Mibeto.KJPT.Client.Commons.HYDEntity;
 using NPOI.HPSF;
 using NPOI.SS.UserModel;
 

@@ -10,7 +10,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls {
     using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
     using Mibeto.KJPT.Client.Commons;
 
-    public partial class UCFinancialApplyManage : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector {
+    public partial class UCFinancialApplyManage : System.Windows.Controls.UserControl {
         
         /// <summary>
         /// StringBuilderString

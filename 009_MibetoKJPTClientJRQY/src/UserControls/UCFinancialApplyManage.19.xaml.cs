@@ -1,7 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Entity;
-using Mibeto.KJPT.Client.Entity.BaseEntityTypes;
-using Mibeto.KJPT.Client.Entity.ServiceEntity.CWBB;
 using Microsoft.Win32;
 using System;
 using System.Windows;
@@ -11,11 +8,8 @@ using System.Data;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
-using Mibeto.KJPT.Client.Entity.SurveyEntity;
-using Mibeto.KJPT.Client.Entity.ServiceEntity.GLBM;
 using NPOI.OpenXmlFormats.Dml.Diagram;
 using static Mibeto.KJPT.Client.Commons.Common;
-using Mibeto.KJPT.Client.Entity.ServiceEntity.AQJGFXPG;
 
 
 namespace Mibeto.KJPT.Client.JRQY.UserControls
@@ -705,7 +699,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             // template's fixed rows: 12 items give rows 5 to 16.
                             if (i > 0)
                             {
-                                ExcelAddRow(excelSheet, i + addrow, addrow);
+                                Common.ExcelAddRow(excelSheet, i + addrow, addrow);
                             }
                             // Captions and line numbers are written as well, in columns 0, 1, 4
                             // and 5. This is because inserted rows start without the template's
@@ -743,7 +737,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             // first item uses row 5, and later items get inserted rows.
                             if (i > 0)
                             {
-                                ExcelAddRow(excelSheet, i + 5, 5);
+                                Common.ExcelAddRow(excelSheet, i + 5, 5);
                             }
                             excelSheet.GetRow(i + 5).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(this.rdgGeneralCorporateLRB.DataSource[i].Project);
                             excelSheet.GetRow(i + 5).GetCell(1, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(this.rdgGeneralCorporateLRB.DataSource[i].Field);

@@ -1,10 +1,7 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.JRQY.Reports;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.ClientEntity.GeneralEntity.Report.FinancialStatements;
-using PCMonitor;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -6,10 +6,7 @@ using System.Collections.Generic;
 using System.Windows.Controls;
 using Microsoft.Win32;
 using System.Windows;
-using Mibeto.KJPT.Client.Commons.Dialogs;
 using System.Windows.Media;
-using Mibeto.KJPT.Client.Commons.UserRights;
-using Mibeto.KJPT.Client.Server.CommunicationsHelper;
 namespace Mibeto.KJPT.Client.JRQY.UserControls
 {
     public partial class UCFinancialApplyManage : UserControl

@@ -5,23 +5,12 @@ using System.Collections.Generic;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.Commons;
-using Mibeto.KJPT.Client.AttachLibrary.Controls;
-using Mibeto.KJPT.ClientEntity.Filter;
 using System.Windows.Media;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.ImageBrowser;
-using Mibeto.KJPT.Client.Chat;
-using Mibeto.KJPT.Client.ChangeResetPW;
-using Mibeto.KJPT.ClientEntity.Log;
 using System.Windows.Resources;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Effects;
-using Mibeto.KJPT.Client.Commons.Controls.SlideDialogs;
-using Mibeto.KJPT.ClientBLL.Common;
-using Mibeto.KJPT.ClientBLL.AccessToExcel;
-using Mibeto.KJPT.Client.Commons.Controls;
 
 namespace Mibeto.KJPT.Client.JRQY.UserControls
 {

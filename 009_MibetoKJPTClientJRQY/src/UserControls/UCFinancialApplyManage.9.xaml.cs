@@ -4,14 +4,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.EntityData.Extend;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.Report6001;
-using Mibeto.KJPT.ClientEntity.Report2013;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System.Windows.Media.Animation;
-using Mibeto.KJPT.ClientEntity.View;
 
 namespace Mibeto.KJPT.Client.JRQY.UserControls
 {
@@ -20,42 +16,6 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
     /// </summary>
     public partial class UCFinancialApplyManage : UserControl
     {
-        #region 私有属性/变量
-        #region 成品报表编号
-        /// <summary>
-        /// 成品报表编号
-        /// </summary>
-        private string _CZWDBH;
-        #endregion
-        #region 状态
-        /// <summary>
-        /// 状态
-        /// </summary>
-        private string _TBZT;
-        #endregion
-        #region 财务报表类型：1、一般：2、小额贷款：3、担保：4、融资租赁：5、典当：6、融资担保：7、保险：8、银行:9、证券
-        /// <summary>
-        /// 财务报表类型：1、一般：2、小额贷款：3、担保：4、融资租赁：5、典当：6、融资担保：7、保险：8、银行:9、证券
-        /// </summary>
-        private string CWBBLB_DM;
-        #endregion
-        #region 开始日期-结束日期
-        /// <summary>
-        /// 开始日期
-        /// </summary>
-        private DateTime SSKSRQ;
-        /// <summary>
-        /// 结束日期
-        /// </summary>
-        private DateTime SSJSRQ;
-        #endregion
-        #region 提交日期
-        /// <summary>
-        /// 提交日期
-        /// </summary>
-        private DateTime TBRQ;
-        #endregion
-        #endregion
  
         #region 保存财务报表
         /// <summary>

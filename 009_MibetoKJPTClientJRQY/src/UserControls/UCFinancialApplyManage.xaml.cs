@@ -13,8 +13,6 @@ using Mibeto.KJPT.ClientEntity;
 using Microsoft.Win32;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
-using Mibeto.KJPT.ClientEntity.Soap.PlanEntity;
-using Mibeto.KJPT.Client.Commons.Ajax;
 using System.Windows.Threading;
 using Microsoft.Expression.Shapes;
 

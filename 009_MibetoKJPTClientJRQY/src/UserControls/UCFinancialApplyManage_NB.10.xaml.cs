@@ -8,10 +8,6 @@ using System.IO.Compression;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
-using Mibeto.KJPT.Bll;
-using Mibeto.KJPT.Bll.KJJTZF;
-using Mibeto.KJPT.DAL;
-using Mibeto.KJPT.DAL.KJJTZF;
 using System.Windows.Controls.Primitives;
 using NPOI.XSSF.UserModel;
 
@@ -22,103 +18,6 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
     /// </summary>
     public partial class UCFinancialApplyManage_NB : UserControl
     {
-        #region 成员变量
-
-        /// <summary>
-        /// Document number returned by the last successful SaveReport; empty until then.
-        /// </summary>
-        private string _CZWDBH;//操作文档编号
-        /// <summary>
-        /// Report category code; it selects which group of grids gets its row states updated after
-        /// a save.
-        /// </summary>
-        private string CWBBLB_DM;
-
-        #region 一般企业 NB
-
-        /// <summary>
-        ///一般企业 NB-资产负债表
-        /// </summary> 
-        private ReportDataGrid<GeneralCorporateZCFZBEntity> rdgGeneralCorporateZCFZB;
-        /// <summary>///一般企业 NB-利润表///</summary> 
-        private ReportDataGrid<GeneralCorporateLRBEntity> rdgGeneralCorporateLRB;
-        /// <summary>///一般企业 NB-现金流量表///</summary> 
-        private ReportDataGrid<GeneralCorporateXJLLBEntity> rdgGeneralCorporateXJLLB;
-        /// <summary>///一般企业 NB-所有者权益表///</summary> 
-        private ReportDataGrid<GeneralCorporateSYZQYBDB_NBEntity> rdgGeneralCorporateSYZQYBDBNB;
-
-
-        #endregion
-
-        #region 小企业 NB
-
-        /// <summary>///小企业 NB-资产负债表///</summary> 
-        private ReportDataGrid<SmallEnterprisesZCFZBEntity> rdgSmallEnterprisesZCFZB;
-        /// <summary>///小企业 NB-利润表（月报）///</summary> 
-        private ReportDataGrid<SmallEnterprisesLRBYBEntity> rdgSmallEnterprisesLRB_YB;
-        /// <summary>///小企业 NB-利润表（年报）///</summary> 
-        private ReportDataGrid<SmallEnterprisesLRBNBEntity> rdgSmallEnterprisesLRB_NB;
-        /// <summary>///小企业 NB-现金流量表（月报）///</summary> 
-        private ReportDataGrid<SmallEnterprisesXJLLBYBEntity> rdgSmallEnterprisesXJLLB_YB;
-        /// <summary>///小企业 NB-现金流量表（年报）///</summary> 
-        private ReportDataGrid<SmallEnterprisesXJLLBNBEntity> rdgSmallEnterprisesXJLLB_NB;
-
-        #endregion
-
-        #region 银行 NB
-
-        /// <summary>///银行 NB-资产负债表///</summary> 
-        private ReportDataGrid<BankZCFZBEntity> rdgBankZCFZB;
-        /// <summary>///银行 NB-利润表///</summary> 
-        private ReportDataGrid<BankLRBEntity> rdgBankLRB;
-        /// <summary>///银行 NB-现金流量表///</summary> 
-        private ReportDataGrid<BankXJLLBEntity> rdgBankXJLLB;
-        /// <summary>///银行 NB-所有者权益表///</summary> 
-        private ReportDataGrid<BankSYZQYBDBEntity> rdgBankSYZQYBDB;
-
-        #endregion
-
-        #region 保险 NB
-
-        /// <summary>///保险 NB-资产负债表///</summary> 
-        private ReportDataGrid<InsuranceZCFZBEntity> rdgInsuranceZCFZB;
-        /// <summary>///保险 NB-利润表///</summary> 
-        private ReportDataGrid<InsuranceLRBEntity> rdgInsuranceLRB;
-        /// <summary>///保险 NB-现金流量表///</summary> 
-        private ReportDataGrid<InsuranceXJLLBEntity> rdgInsuranceXJLLB;
-        /// <summary>///保险 NB-所有者权益表///</summary> 
-        private ReportDataGrid<InsuranceSYZQYBDBEntity> rdgInsuranceSYZQYBDB;
-
-        #endregion
-
-        #region 证券 NB
-
-        /// <summary>///证券 NB-资产负债表///</summary> 
-        private ReportDataGrid<SecurityZCFZBEntity> rdgSecurityZCFZB;
-        /// <summary>///证券 NB-利润表///</summary> 
-        private ReportDataGrid<SecurityLRBEntity> rdgSecurityLRB;
-        /// <summary>///证券 NB-现金流量表///</summary> 
-        private ReportDataGrid<SecurityXJLLBEntity> rdgSecurityXJLLB;
-        /// <summary>///证券 NB-所有者权益表///</summary> 
-        private ReportDataGrid<SecuritySYZQYBDBEntity> rdgSecuritySYZQYBDB;
-
-        #endregion
-
-        #region 担保 NB
-
-        /// <summary>///担保 NB-资产负债表///</summary> 
-        private ReportDataGrid<GuaranteeZCFZBEntity> rdgGuaranteeZCFZB;
-        ///<summary>///担保 NB-利润及利润分配表///</summary> 
-        private ReportDataGrid<GuaranteeLRJLRFPBEntity> rdgGuaranteeLRJLRFPB;
-        ///<summary>///担保 NB-所有者权益变动及对比表///</summary>
-        private ReportDataGrid<GuaranteeSYZQYZJBDBEntity> rdgGuaranteeSYZQYZJBDB;
-
-        #endregion
-        #endregion
-        /// <summary>
-        /// Progress window for the current save. It is recreated on each call to SaveReport.
-        /// </summary>
-        private LoadlingWindow ldwindow;
         /// <summary>
         /// 保存报表数据
         /// </summary>

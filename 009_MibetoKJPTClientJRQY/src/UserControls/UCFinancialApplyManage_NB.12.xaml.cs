@@ -7,18 +7,12 @@ using Mibeto.KJPT.ClientEntity;
 using System.Windows.Ink;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Commons;
-using PersonManageClient.Common.entity;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.ClientEntity.Query;
-using Mibeto.KJPT.Client.Commons.AttachTools;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
-using Mibeto.KJPT.Client.Commons.AttachTools.Pro;
 using NPOI.XSSF.UserModel;
 using Microsoft.Win32;
-using Mibeto.KJPT.Client.Commons.SLAnalysis;
 using System.Xml.Serialization;
-using Mibeto.KJPT.Client.Commons.FileTransManager;
 
 namespace Mibeto.KJPT.Client.JRQY.UserControls
 {

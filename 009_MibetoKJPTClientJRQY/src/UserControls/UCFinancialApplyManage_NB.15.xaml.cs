@@ -6,13 +6,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
     using System.Windows;
     using System.Windows.Controls;
     using Commons = Mibeto.KJPT.Client.Commons;
-    using SERVICEWSBZT;
     using Mibeto.KJPT.Client.Commons;
-    using Mibeto.KJPT.Client.Commons.MyException;
-    using Mibeto.KJPT.ClientProxy.UCDODServiceReference;
-    using Mibeto.KJPT.ClientBLL.BusinessProcess;
     using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-    using Mibeto.KJPT.ClientEntity.BussinessEntity.SB;
 
 
     /// <summary>

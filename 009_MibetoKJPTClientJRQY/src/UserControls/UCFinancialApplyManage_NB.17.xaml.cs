@@ -1,9 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.Controls;
-using Mibeto.KJPT.ClientBLL.Common;
-using Mibeto.KJPT.ClientEntity.Common;
-using Mibeto.KJPT.ClientEntity.ServiceModel;
-using Mibeto.KJPT.Client.JRQY.Common;
 using Mibeto.KJPT.Client.JRQY.Windows;
 using Mibeto.KJPT.Client.Server;
 using Microsoft.Expression.Drawing.Shapes;

@@ -19,7 +19,7 @@ using Mibeto.KJPT.Client.Commons;
 using System.Windows.Threading;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;//引用服务端在客户端的服务引用
-using Mibeto.KJPT.ClientEntity.WSGeneralEntity;
+using static Mibeto.KJPT.Client.JRQY.CommonFinanceHelper;
 
 namespace Mibeto.KJPT.Client.JRQY.UserControls
 {

@@ -3,19 +3,14 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Mibeto.KJPT.Server.Common;
-using Mibeto.KJPT.Common.ExceptionEx.Client;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
 using Microsoft.Win32;
-using Mibeto.KJPT.Client.JRQY.JRQYService;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using NPOI.HSSF.UserModel;
 using System.Windows.Controls.Primitives;
-using Mibeto.KJPT.Client.JRQY.UCChildren;
 using Mibeto.KJPT.Client.Server;
-using Mibeto.KJPT.Client.JRQY.UCWindow;
 
 namespace Mibeto.KJPT.Client.JRQY.UserControls
 {

@@ -15,6 +15,7 @@ using Mibeto.KJPT.ClientEntity;
 
 using Mibeto.KJPT.Client.Commons;
 using NPOI.SS.Util;
+using static Mibeto.KJPT.Client.JRQY.CommonFinanceHelper;
 
 namespace Mibeto.KJPT.Client.JRQY.UserControls
 {

@@ -7,11 +7,9 @@ using System.Windows.Media;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 using System.Windows.Interop;
-using RefinancingClient.HttpService;
 using System.Windows.Controls.Primitives;
 using Mibeto.KJPT.Client.JRQY;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.PanControls;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 

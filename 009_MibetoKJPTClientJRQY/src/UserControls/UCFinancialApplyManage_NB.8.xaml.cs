@@ -1,20 +1,15 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.Commons.Forms;
-using Mibeto.KJPT.ClientEntity.Base;
-using Icnct.KJPT.Client.BLL.UtilClient;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using DataTable = System.Data.DataTable;
-using Mibeto.KJPT.Client.Commons.Utils;
 using Mibeto.KJPT.Client.Commons;
 using Microsoft.Win32;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client;
 using System.Data.OleDb;
-using Mibeto.KJPT.Client.UI;
  #region Excel
 using NPOI.HPSF;
 using NPOI.HSSF.UserModel;

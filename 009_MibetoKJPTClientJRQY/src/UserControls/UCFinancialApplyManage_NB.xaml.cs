@@ -8,17 +8,13 @@ using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server;
 using System.ServiceModel;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
-using XmlHelperEntity;
-using Mibeto.KJPT.Client.JRQY.DataConstruction;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using Mibeto.KJPT.Client.Commons.NPOIHelper;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Threading;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.Model;
 namespace Mibeto.KJPT.Client.JRQY.UserControls
 {
     /// <summary>

@@ -4,13 +4,10 @@ using System.Windows;
 using System.Xml.Serialization;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using Mibeto.KJPT.Client.JRQY.UserControls.Report;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using MessageBox = Mibeto.KJPT.Client.Commons.Control.MessageBox;
-using AutoControl = Mibeto.KJPT.Client.Commons.Control;
 
 namespace Mibeto.KJPT.Client.JRQY.UserControls
 {
@@ -19,16 +16,6 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
     /// </summary>
     public partial class UCSmallEnterpriseFinancialApply : UserControl
     {
-        /// <summary>
-        /// The key of the saved filing whose schedule rows are looked up. Every query in both
-        /// loaders filters on it.
-        /// </summary>
-        private string _CZWDBH;
-        /// <summary>
-        /// The report category code. It decides whether the schedules are loaded at all.
-        /// </summary>
-        private string CWBBLB_DM;
-
         #region 事务
         /// <summary>
         /// Builds the seven note schedules from figures saved on the server, one grid per schedule,

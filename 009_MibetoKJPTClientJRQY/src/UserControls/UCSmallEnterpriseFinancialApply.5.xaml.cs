@@ -1,9 +1,4 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.ViewModel;
-using Mibeto.KJPT.Client.DAL;
-using Mibeto.KJPT.Client.JRQY.Commons;
-using Mibeto.KJPT.Client.JRQY.Commons.ReportDataHelpers;
-using Mibeto.KJPT.Client.JRQY.Interface;
 using Mibeto.KJPT.Client.JRQY.Windows;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
@@ -11,8 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.ReportAccess;
-using Mibeto.KJPT.Client.ReportAccess.Enumers;
 using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 using ServiceBaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 

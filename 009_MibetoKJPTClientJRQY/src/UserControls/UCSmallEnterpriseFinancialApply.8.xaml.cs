@@ -1,5 +1,4 @@
 using System;
-using Mibeto.KJPT.Client.ServerContractsBLL;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;

@@ -1,8 +1,6 @@
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.CustomControl;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.ClientEntity.PublicClass;
 using NPOI.HSSF.Extractor;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -15,12 +13,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using Mibeto.KJPT.Client.Commons.ReportViewer;
 using System.Security.Cryptography;
 
 namespace Mibeto.KJPT.Client.JRQY.Windows
 {
-    public partial class FinancialEnterpriseReportShowWindow : BaseWindow, System.Windows.Markup.IComponentConnector
+    public partial class FinancialEnterpriseReportShowWindow : BaseWindow
     {
         /// <summary>
         /// Builds the set of statements to print for the current enterprise type, adds the company

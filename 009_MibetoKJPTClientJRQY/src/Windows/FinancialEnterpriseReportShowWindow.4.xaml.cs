@@ -12,7 +12,6 @@ using NPOI.SS.Util;
 using System.IO;
 using NPOI.XSSF.UserModel;
 
-using Mibeto.KJPT.Services.Common;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;

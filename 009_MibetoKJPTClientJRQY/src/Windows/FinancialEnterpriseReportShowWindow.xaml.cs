@@ -7,8 +7,6 @@ using System.Windows.Threading;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using System.ServiceModel;
-using Mibeto.KJPT.ClientEntity.QYSB;
-using Mibeto.KJPT.Client.JRQY.QYSB;
 
 
 namespace Mibeto.KJPT.Client.JRQY.Windows
