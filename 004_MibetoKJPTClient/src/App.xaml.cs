@@ -14,7 +14,7 @@ using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientEntity;
 using System.ServiceModel;
 using Mibeto.KJPT.Client.GeneralWindow;
-using Mibeto.KJPT.Client.KJZX;
+using Common = Mibeto.KJPT.Client.Commons.Common;
 
 namespace Mibeto.KJPT.Client
 {

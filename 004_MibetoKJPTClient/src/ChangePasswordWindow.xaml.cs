@@ -1,4 +1,5 @@
-using Mibeto.KJPT.Client.MibetoService;
+using Mibeto.KJPT.Client.Server.MibetoService;
+using Mibeto.KJPT.Client.Commons;
 using System;
 
 
@@ -76,13 +77,13 @@ namespace Mibeto.KJPT.Client
             }
             try
             {
-                if (Function.GetStringMD5Code(pbOldPassword.Password) != App.loginResultEntity.userEntity.MM)//原始密码加密
+                if (Function.GetStringMD5Code(pbOldPassword.Password) != Commons.App.loginResultEntity.userEntity.MM)//原始密码加密
                 {
                     Common.ShowErrorMesssgeBoxMibeto("原始密码录入错误");
                     return;
                 }
                 
-                ServerConfigManager.UpdateUserPasswordByUser(new UserPasswordEntity() { MM = pbNewPassword1.Password, F_YHZJ = App.loginResultEntity.userEntity.Guid, QYBZ = 1 });
+                ServerConfigManager.UpdateUserPasswordByUser(new UserPasswordEntity() { MM = pbNewPassword1.Password, F_YHZJ = Commons.App.loginResultEntity.userEntity.Guid, QYBZ = 1 });
             }
             catch (Exception err)
             {

@@ -227,15 +227,15 @@ namespace Mibeto.KJPT.Client
 
                 if (loginResultEntity.UserCustomPrintDataEntity != null)
                 {
-                    App.Deserialize(loginResultEntity.UserCustomPrintDataEntity);
+                    Commons.App.Deserialize(loginResultEntity.UserCustomPrintDataEntity);
                 }
 
 
                 //SearchKey傳回覆寫本地
 
-                loginResultEntity.userEntity.OnlineKey = App.loginResultEntity.userEntity.OnlineKey;
+                loginResultEntity.userEntity.OnlineKey = Commons.App.loginResultEntity.userEntity.OnlineKey;
 
-                App.loginResultEntity = loginResultEntity;
+                Commons.App.loginResultEntity = loginResultEntity;
 
                 string Key = ServerConfigManager.UserLoginRegister(loginResultEntity.userEntity.Guid);
                 #region 
@@ -271,8 +271,8 @@ namespace Mibeto.KJPT.Client
                 #endregion
                 if (!string.IsNullOrEmpty(Key))
                 {
-                    App.YhglGUID = loginResultEntity.userEntity.Guid;
-                    App.Key = Key;
+                    Commons.App.YhglGUID = loginResultEntity.userEntity.Guid;
+                    Commons.App.Key = Key;
                     loginResultEntity.userEntity.SearchKey = Key;
 
                     #region 组装企业数据(取税局数据)
@@ -293,20 +293,20 @@ namespace Mibeto.KJPT.Client
                         }
                     }
 
-                    App.loginResultEntity.enterpriseList = listQYXX.ToArray();
+                    Commons.App.loginResultEntity.enterpriseList = listQYXX.ToArray();
                     //更新YHGL赋值为最后一个 无论是否有企业信息
                     if(listQYXX !=null&&listQYXX.Count()>0&&(!listQYXX.First().QYSH.Contains("510000000000001"))
                         && (!listQYXX.First().QYSH.Contains("510000000000002")) && (!listQYXX.First().QYSH.Contains("510000000000003")))
                     using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
                     {
-                        client.UpdateUS_QYXXDL(App.loginResultEntity.userEntity, listQYXX.ToArray());
+                        client.UpdateUS_QYXXDL(Commons.App.loginResultEntity.userEntity, listQYXX.ToArray());
                     }
                     #endregion
 
                     //查询当前企业是否有代理信息 以前必须先绑定，现在暂时取消绑定直接查代理信息
-                    if (App.loginResultEntity.enterpriseList != null && App.loginResultEntity.enterpriseList.Length > 0)
+                    if (Commons.App.loginResultEntity.enterpriseList != null && Commons.App.loginResultEntity.enterpriseList.Length > 0)
                     {
-                        Common.GetMemberInfo(App.loginResultEntity.enterpriseList.First(), "00");
+                        Common.GetMemberInfo(Commons.App.loginResultEntity.enterpriseList.First(), "00");
                     }
 
 
@@ -345,9 +345,9 @@ namespace Mibeto.KJPT.Client
                                 return;
                             }
 
-                            if (!App.EnterpriseReportStatusList.ContainsKey(item.QYSH))
+                            if (!Commons.App.EnterpriseReportStatusList.ContainsKey(item.QYSH))
                             {
-                                App.EnterpriseReportStatusList.Add(item.QYSH, Dcitionary);
+                                Commons.App.EnterpriseReportStatusList.Add(item.QYSH, Dcitionary);
                             }
                         }
                     }
@@ -368,10 +368,10 @@ namespace Mibeto.KJPT.Client
                     }
 
                     #region 在本地注册登记机关中级部分
-                    if (App.loginResultEntity.enterpriseList != null && App.loginResultEntity.enterpriseList.Count() > 0)
+                    if (Commons.App.loginResultEntity.enterpriseList != null && Commons.App.loginResultEntity.enterpriseList.Count() > 0)
                     {
-                        string qylxdh = App.loginResultEntity.enterpriseList[0].LXDH;
-                        string qymc = App.loginResultEntity.enterpriseList[0].QYMC;
+                        string qylxdh = Commons.App.loginResultEntity.enterpriseList[0].LXDH;
+                        string qymc = Commons.App.loginResultEntity.enterpriseList[0].QYMC;
                         WirteRegOSSP(UserID, UserPassWord, qymc, qylxdh);
                     }
                     else
@@ -477,7 +477,7 @@ namespace Mibeto.KJPT.Client
                 SB_USERPASSWORDWRONGEntity entity = ServerConfigManager.QuerySB_USERPASSWORDWRONGByHSRSBH(UserID);
                 if (entity == null)
                 {
-                    ServerConfigManager.InsertSB_USERPASSWORDWRONG(new SB_USERPASSWORDWRONGEntity() { ZJ = Guid.NewGuid().ToString("N").ToUpper(), NSRSBH = UserID, COUNTWRONG = 1, STARTTIME = Common.GetServerDataTime(), LASTTIME = Common.GetServerDataTime() });
+                    ServerConfigManager.InsertSB_USERPASSWORDWRONG(new SB_USERPASSWORDWRONGEntity() { ZJ = Guid.NewGuid().ToString("N").ToUpper(), NSRSBH = UserID, COUNTWRONG = "1", STARTTIME = Common.GetServerDataTime().ToString(), LASTTIME = Common.GetServerDataTime().ToString() });
                 }
                 else
                 {
@@ -486,13 +486,13 @@ namespace Mibeto.KJPT.Client
                     {
 
                         SB_USERPASSWORDWRONGEntity entityeditupdate = new SB_USERPASSWORDWRONGEntity();
-                        entityeditupdate.COUNTWRONG = entity.COUNTWRONG + 1;
-                        entityeditupdate.LASTTIME = Common.GetServerDataTime();
+                        entityeditupdate.COUNTWRONG = (Convert.ToInt32(entity.COUNTWRONG) + 1).ToString();
+                        entityeditupdate.LASTTIME = Common.GetServerDataTime().ToString();
                         ServerConfigManager.UpdateSB_USERPASSWORDWRONGByNSRSBH(entityeditupdate);
                     }
                     else
                     {
-                        ServerConfigManager.UpdateSB_USERPASSWORDWRONGByNSRSBH(new SB_USERPASSWORDWRONGEntity() { COUNTWRONG = 1, STARTTIME = Common.GetServerDataTime(), LASTTIME = Common.GetServerDataTime() });
+                        ServerConfigManager.UpdateSB_USERPASSWORDWRONGByNSRSBH(new SB_USERPASSWORDWRONGEntity() { COUNTWRONG = "1", STARTTIME = Common.GetServerDataTime().ToString(), LASTTIME = Common.GetServerDataTime().ToString() });
                     }
                 }
             }
@@ -540,7 +540,7 @@ namespace Mibeto.KJPT.Client
             SB_USERPASSWORDWRONGEntity entity = ServerConfigManager.QuerySB_USERPASSWORDWRONGByHSRSBH(UserID);
             if (entity != null)
             {
-                if (entity.COUNTWRONG > 3 && entity.COUNTWRONG != null)
+                if (Convert.ToInt32(entity.COUNTWRONG) > 3 && entity.COUNTWRONG != null)
                 {
                     DateTime LASTTIME = Convert.ToDateTime(entity.LASTTIME);
                     if ((Common.GetServerDataTime() - LASTTIME).TotalMinutes < 30)
@@ -726,7 +726,7 @@ namespace Mibeto.KJPT.Client
             {
                 if (Common.loginway == LoginWay.LoginWayByScanTest)
                 {
-                    LoginWindowNew LoginWindow = new LoginWindowNew();
+                    LoginWindow LoginWindow = new LoginWindow();
                     LoginWindow.Show();
                     this.Close();
                 }
@@ -746,7 +746,7 @@ namespace Mibeto.KJPT.Client
 
                 if (Common.loginway == LoginWay.LoginWayByScanTest)
                 {
-                    LoginWindowNew LoginWindow = new LoginWindowNew();
+                    LoginWindow LoginWindow = new LoginWindow();
                     LoginWindow.Show();
                     this.Close();
                 }
@@ -765,16 +765,16 @@ namespace Mibeto.KJPT.Client
         {
             try
             {
-                App.loginResultEntity = new LoginResultEntity();
-                App.loginResultEntity.userEntity = new UserManagementEntity();
-                App.YhglGUID = "YHGL_GUID_PLACEHOLDER";
+                Commons.App.loginResultEntity = new LoginResultEntity();
+                Commons.App.loginResultEntity.userEntity = new UserManagementEntity();
+                Commons.App.YhglGUID = "YHGL_GUID_PLACEHOLDER";
 
                 US_QYXXEntity US_QYXX_Entity = Common.GetCompanyInformation(UserID);
                 if (US_QYXX_Entity != null)
                 {
                     listQYXX.Add(US_QYXX_Entity);
 
-                    App.loginResultEntity.enterpriseList = listQYXX.ToArray();
+                    Commons.App.loginResultEntity.enterpriseList = listQYXX.ToArray();
                     WebClient wc = new WebClient();
                     Encoding enc = Encoding.GetEncoding("UTF-8");
 
@@ -792,7 +792,7 @@ namespace Mibeto.KJPT.Client
                         {
                             using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
                             {
-                                client.InsertAndUpdateQYXX(App.loginResultEntity.userEntity, listQYXX.ToArray(), App.YhglGUID);
+                                client.InsertAndUpdateQYXX(Commons.App.loginResultEntity.userEntity, listQYXX.ToArray(), Commons.App.YhglGUID);
                             }
                         }
                     }
@@ -809,14 +809,14 @@ namespace Mibeto.KJPT.Client
         {
             try
             {
-                App.loginResultEntity = new LoginResultEntity();
-                App.loginResultEntity.userEntity = new UserManagementEntity();
+                Commons.App.loginResultEntity = new LoginResultEntity();
+                Commons.App.loginResultEntity.userEntity = new UserManagementEntity();
                 US_QYXXEntity US_QYXX_Entity = Common.GetCompanyInformation(UserID);
                 if (US_QYXX_Entity != null)
                 {
                     listQYXX.Add(US_QYXX_Entity);
 
-                    App.loginResultEntity.enterpriseList = listQYXX.ToArray();
+                    Commons.App.loginResultEntity.enterpriseList = listQYXX.ToArray();
                     WebClient wc1 = new WebClient();
                     Encoding enc1 = Encoding.GetEncoding("UTF-8");
 
@@ -846,7 +846,7 @@ namespace Mibeto.KJPT.Client
             {
                 using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
                 {
-                    US_QYXXEntity[] entityArray = client.ScreenUS_QYXXWithUser(App.loginResultEntity.userEntity, entity);
+                    US_QYXXEntity[] entityArray = client.ScreenUS_QYXXWithUser(Commons.App.loginResultEntity.userEntity, entity);
                     client.Abort();
                     if (entityArray != null)
                     {
@@ -868,7 +868,7 @@ namespace Mibeto.KJPT.Client
             {
                 using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
                 {
-                    UserManagementEntity[] entityArray = client.QueryUserManagementByDLID(App.loginResultEntity.userEntity, DLID);
+                    UserManagementEntity[] entityArray = client.QueryUserManagementByDLID(Commons.App.loginResultEntity.userEntity, DLID);
                     client.Abort();
                     if (entityArray != null)
                     {

@@ -98,11 +98,11 @@ namespace Mibeto.KJPT.Client
                            listNews.listReadNewsSettingEntity = listReadNewsEntity.Where(p => p.TabName.Equals(item)).ToList();
                            break;
                        case "tiShiZhouNotice":
-                           if (App.SelectedQYXX != null)
+                           if (Commons.App.SelectedQYXX != null)
                            {
                                // Only a warning is shown here. The worker below still starts for
                                // this tab with no settings assigned.
-                               if (App.SelectedQYXX.SWJGBM == "" || App.SelectedQYXX.SWJGBM == null)
+                               if (Commons.App.SelectedQYXX.SWJGBM == "" || Commons.App.SelectedQYXX.SWJGBM == null)
                                {
                                    string str = "尊敬的纳税人:" + Environment.NewLine + "       您当前纳税人主管税务所(科、分局)代码为空，请到大厅处理。";
                                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, str);
@@ -113,7 +113,7 @@ namespace Mibeto.KJPT.Client
                                    // A shorter code throws into the constructor's catch and skips
                                    // the rest of setup. For example, code "1234567" selects
                                    // settings whose BZ is "12345".
-                                   listNews.listReadNewsSettingEntity = listReadNewsEntity.Where(p => p.TabName.Equals(item) && p.BZ.Equals(App.SelectedQYXX.SWJGBM.Substring(0,5))).ToList();
+                                   listNews.listReadNewsSettingEntity = listReadNewsEntity.Where(p => p.TabName.Equals(item) && p.BZ.Equals(Commons.App.SelectedQYXX.SWJGBM.Substring(0,5))).ToList();
                                }
                                
                            }
@@ -133,11 +133,11 @@ namespace Mibeto.KJPT.Client
                 }
 
                 List<US_CSGLEntity> ListMessage = new List<US_CSGLEntity>();
-                if (App.SelectedQYXX!=null)
+                if (Commons.App.SelectedQYXX!=null)
                 {
                     // A config row matching the company's tax ID adds message 11100010 to the
                     // list.
-                    List<US_CSGLEntity> listzdqyfsxx = ServerConfigManager.ScreenUS_CSGL(new US_CSGLEntity { SCSJ= App.SelectedQYXX.QYSH, ZJ_CSLJGL= "CSLX11111111111111111111ZDQYFSXX" });
+                    List<US_CSGLEntity> listzdqyfsxx = ServerConfigManager.ScreenUS_CSGL(new US_CSGLEntity { SCSJ= Commons.App.SelectedQYXX.QYSH, ZJ_CSLJGL= "CSLX11111111111111111111ZDQYFSXX" });
                     if (listzdqyfsxx != null && listzdqyfsxx.Count > 0)
                     {
                         US_CSGLEntity CSGL = new US_CSGLEntity();
@@ -235,7 +235,7 @@ namespace Mibeto.KJPT.Client
                 #region 登入用户名
                 // txtLoginUser.Text returns the text of this Run, so later GetLoginUrl calls
                 // receive DLID as the login name.
-                runLoginUser.Text = App.loginResultEntity.userEntity.DLID;
+                runLoginUser.Text = Commons.App.loginResultEntity.userEntity.DLID;
                 #endregion
                 #region 转自助开票网络地址
 
@@ -276,11 +276,11 @@ namespace Mibeto.KJPT.Client
                         RequstURl = NethallDeserialize.RequestURL;
                         ToakeURL = NethallDeserialize.ToakeURL;
                         secret_key = NethallDeserialize.secret_key;
-                        if (App.SelectedQYXX !=null)
+                        if (Commons.App.SelectedQYXX !=null)
                         {
                             // djxh is set once here from the selected company and reused on every
                             // click.
-                            NethallDeserialize.djxh = App.SelectedQYXX.QYBZZD_1;
+                            NethallDeserialize.djxh = Commons.App.SelectedQYXX.QYBZZD_1;
                         }
                     }
                 }
@@ -662,7 +662,7 @@ namespace Mibeto.KJPT.Client
                 }
                 else
                 {
-                    Messageinfo =  Common.NewMessageShow(XXBM, dateTimeEnd);
+                    Messageinfo =  Common.NewMessageShow(XXBM, new object[] { dateTimeEnd });
                 }
 
                 //设置到期提示文字
@@ -696,7 +696,7 @@ namespace Mibeto.KJPT.Client
                 }
                 else
                 {
-                    Messageinfo = Common.NewMessageShow(XXBM, dateTimeEnd);
+                    Messageinfo = Common.NewMessageShow(XXBM, new object[] { dateTimeEnd });
                 }
                 if (Messageinfo != null)
                 {
@@ -1039,7 +1039,7 @@ namespace Mibeto.KJPT.Client
                 // logged-in user from App, not the userEntity argument.
                 using (MibetoServiceClient servicdClient = Common.GenerateMibetoServiceClient())
                 {
-                    var Listus_yhdljlglEntity = servicdClient.ScreenMaxLoginTimeForUser(App.loginResultEntity.userEntity, entity);
+                    var Listus_yhdljlglEntity = servicdClient.ScreenMaxLoginTimeForUser(Commons.App.loginResultEntity.userEntity, entity);
                     if (Listus_yhdljlglEntity != null)
                     {
                         return Listus_yhdljlglEntity;
@@ -1065,7 +1065,7 @@ namespace Mibeto.KJPT.Client
                 {
                     // A null reply is passed through as null; otherwise the reply is copied into a
                     // List.
-                    var Listus_yhdljlglEntity = servicdClient.ScreenUS_YHDLJLGL(App.loginResultEntity.userEntity, entity);
+                    var Listus_yhdljlglEntity = servicdClient.ScreenUS_YHDLJLGL(Commons.App.loginResultEntity.userEntity, entity);
                     if (Listus_yhdljlglEntity != null)
                     {
                         return Listus_yhdljlglEntity.ToList();
@@ -1090,7 +1090,7 @@ namespace Mibeto.KJPT.Client
             {
                 using (MibetoServiceClient servicdClient = Common.GenerateMibetoServiceClient())
                 {
-                    var Listus_qyjsgxglEntity = servicdClient.ScreenUS_QYJSGXGLYHGL(App.loginResultEntity.userEntity, entity);
+                    var Listus_qyjsgxglEntity = servicdClient.ScreenUS_QYJSGXGLYHGL(Commons.App.loginResultEntity.userEntity, entity);
                     if (Listus_qyjsgxglEntity != null)
                     {
                         return Listus_qyjsgxglEntity.ToList();

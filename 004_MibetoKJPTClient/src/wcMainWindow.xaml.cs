@@ -28,6 +28,7 @@ using System.ComponentModel;
 using System.Windows.Threading;
 using System.Data;
 using System.ServiceModel;
+using US_CSGLEntity = Mibeto.KJPT.Client.Server.MibetoService.US_CSGLEntity;
 
 namespace Mibeto.KJPT.Client {
     /// <summary>
@@ -212,8 +213,8 @@ namespace Mibeto.KJPT.Client {
                     return;
                 }
                 string strZJ = cmbBindEnterprise.SelectedValue.ToString();
-                App.SelectedQYXX = cmbBindEnterprise.SelectedItem as US_QYXXEntity;
-                cmbBindEnterprise.ToolTip = App.loginResultEntity.enterpriseList[(cmbBindEnterprise.SelectedIndex)].QYMC;
+                Commons.App.SelectedQYXX = cmbBindEnterprise.SelectedItem as US_QYXXEntity;
+                cmbBindEnterprise.ToolTip = Commons.App.loginResultEntity.enterpriseList[(cmbBindEnterprise.SelectedIndex)].QYMC;
                 //获取营改增下股票转让信息
                 TaxCategoryCognizanceInfoQuery();
                 DeleteTreeNode();
@@ -341,21 +342,21 @@ namespace Mibeto.KJPT.Client {
         /// </summary>
         private void TaxCategoryCognizanceInfoQuery() {
             try {
-                if (!App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH].ContainsKey("BDA0610606")) {
-                    if (App.loginResultEntity != null && App.loginResultEntity.functionList != null) {
-                        List<US_GNGLEntity> listGGZS = App.loginResultEntity.functionList.ToList();
+                if (!Commons.App.EnterpriseReportStatusList[Commons.App.SelectedQYXX.QYSH].ContainsKey("BDA0610606")) {
+                    if (Commons.App.loginResultEntity != null && Commons.App.loginResultEntity.functionList != null) {
+                        List<US_GNGLEntity> listGGZS = Commons.App.loginResultEntity.functionList.ToList();
                         var itenGPZRXX = listGGZS.Find(u => u.ZJ.Equals("F71AFE80700F1D68E040007F01004010"));
                         if (itenGPZRXX != null) {
                             listGGZS.Remove(itenGPZRXX);
                         }
-                        App.loginResultEntity.functionList = listGGZS.ToArray();
+                        Commons.App.loginResultEntity.functionList = listGGZS.ToArray();
                     }
                     return;
                 }
-                var qyzj = App.SelectedQYXX.QYBZZD_1;
-                var zsxmdm = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH]["BDA0610606"].ZSXM_DM;
-                var rdyxqq = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH]["BDA0610606"].SBSSQQ;
-                var rdyxqz = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH]["BDA0610606"].SBSSQZ;
+                var qyzj = Commons.App.SelectedQYXX.QYBZZD_1;
+                var zsxmdm = Commons.App.EnterpriseReportStatusList[Commons.App.SelectedQYXX.QYSH]["BDA0610606"].ZSXM_DM;
+                var rdyxqq = Commons.App.EnterpriseReportStatusList[Commons.App.SelectedQYXX.QYSH]["BDA0610606"].SBSSQQ;
+                var rdyxqz = Commons.App.EnterpriseReportStatusList[Commons.App.SelectedQYXX.QYSH]["BDA0610606"].SBSSQZ;
                 var isActive = "Y";
                 string resultStr = Common.GetTaxCategoryCognizanceInfo(qyzj, zsxmdm, rdyxqq, rdyxqz, isActive, null);
                 if (!string.IsNullOrEmpty(resultStr)) {
@@ -382,13 +383,13 @@ namespace Mibeto.KJPT.Client {
                         }
                     }
                 }
-                if (App.loginResultEntity != null && App.loginResultEntity.functionList != null) {
-                    List<US_GNGLEntity> listGGZS = App.loginResultEntity.functionList.ToList();
+                if (Commons.App.loginResultEntity != null && Commons.App.loginResultEntity.functionList != null) {
+                    List<US_GNGLEntity> listGGZS = Commons.App.loginResultEntity.functionList.ToList();
                     var itenGPZRXX = listGGZS.Find(u => u.ZJ.Equals("F71AFE80700F1D68E040007F01004010"));
                     if (itenGPZRXX != null) {
                         listGGZS.Remove(itenGPZRXX);
                     }
-                    App.loginResultEntity.functionList = listGGZS.ToArray();
+                    Commons.App.loginResultEntity.functionList = listGGZS.ToArray();
                 }
             } catch (Exception en) {
                 throw en;
@@ -414,11 +415,11 @@ namespace Mibeto.KJPT.Client {
                         break;
                     case "F71AFE80700F1D68E040007F01003001"://数字证书下载
                         if (WSSBSMZClicked) {
-                            Common.SmrzxxQuery(App.SelectedQYXX.QYBZZD_1);
+                            Common.SmrzxxQuery(Commons.App.SelectedQYXX.QYBZZD_1);
                             WSSBSMZClicked = false;
                         }
                         if (WSSBBlackClicked) {
-                            if (Common.BlacklistInfoQuery(App.SelectedQYXX.QYBZZD_1)) {
+                            if (Common.BlacklistInfoQuery(Commons.App.SelectedQYXX.QYBZZD_1)) {
                                 return;
                             } else {
                                 WSSBBlackClicked = false;
@@ -427,9 +428,9 @@ namespace Mibeto.KJPT.Client {
                         if (!Common.GetQYFXXX()) {
                             return;
                         }
-                        string nsrzt = App.SelectedQYXX.NSRZT;
+                        string nsrzt = Commons.App.SelectedQYXX.NSRZT;
                         if (!nsrzt.Equals("03")) {
-                            string strMessage = "尊敬的纳税人：" + Environment.NewLine + "　　贵公司目前在税务机关的状态为 " + App.SelectedQYXX.NSRZTSM + " 户，不能使用网上申报，请与主管税务机关联系。";
+                            string strMessage = "尊敬的纳税人：" + Environment.NewLine + "　　贵公司目前在税务机关的状态为 " + Commons.App.SelectedQYXX.NSRZTSM + " 户，不能使用网上申报，请与主管税务机关联系。";
                             Common.ShowMesssgeBoxMibeto(MibetoMessageType.WARNING, strMessage, "温馨提示", MibetoMessageButtonType.ONLYOKANDSTRING, new ButtonMessage() { okMessage = "知道了" });
                         }
                         CreatTree(GBC);
@@ -588,7 +589,7 @@ namespace Mibeto.KJPT.Client {
                 string strZJ = null;
                 Dispatcher.Invoke(new Action(() => {
                     try {
-                        strZJ = App.SelectedQYXX.ZJ;
+                        strZJ = Commons.App.SelectedQYXX.ZJ;
 
                     } catch (Exception ex) {
                         Common.ShowSystemErrorMesssgeBoxMibeto(ex);
@@ -665,7 +666,7 @@ namespace Mibeto.KJPT.Client {
             try {
                 switch (lb.Content.ToString()) {
                     case "企业注册":
-                        if (App.loginResultEntity.userEntity.YHLX != 0) {
+                        if (Commons.App.loginResultEntity.userEntity.YHLX != "0") {
                             Common.ShowMesssgeBoxMibeto("非企业申报用户无法使用该功能！");
                             return;
                         }
@@ -686,7 +687,7 @@ namespace Mibeto.KJPT.Client {
                             Common.DSYHSZJL = new Dictionary<string, EnterpriseReportStatusEntity>();
                             Common.notifyIcon.Dispose();
                             if (Common.loginway == LoginWay.NORMAL) {
-                                LoginWindowNew login = new LoginWindowNew();
+                                LoginWindow login = new LoginWindow();
                                 login.Show();
                                 this.Close();
                             }
@@ -701,7 +702,7 @@ namespace Mibeto.KJPT.Client {
                         Process.Start(AppDomain.CurrentDomain.BaseDirectory + @"\四川税务网上申报系统操作指南.doc");
                         break;
                     case "密码修改":
-                        LoginPasswordRevise lp = new LoginPasswordRevise(App.SelectedQYXX);
+                        LoginPasswordRevise lp = new LoginPasswordRevise(Commons.App.SelectedQYXX);
                         lp.ShowDialog();
                         break;
                     case "网络切换":
@@ -1034,10 +1035,10 @@ namespace Mibeto.KJPT.Client {
         }
         public void DeleteTreeNode() {
             try {
-                if (App.loginResultEntity != null && App.loginResultEntity.functionList != null) {
-                    List<US_GNGLEntity> listFunction = App.loginResultEntity.functionList.ToList();
+                if (Commons.App.loginResultEntity != null && Commons.App.loginResultEntity.functionList != null) {
+                    List<US_GNGLEntity> listFunction = Commons.App.loginResultEntity.functionList.ToList();
                     //最大层级
-                    Int16? maxDJ = listFunction.Max(p => p.DJ);
+                    Int16? maxDJ = (Int16?)listFunction.Max(p => p.DJ);
                     //明细树之节点集合
                     List<US_GNGLEntity> thisDJNodeList;
                     //启用明细树之集合
@@ -1047,21 +1048,21 @@ namespace Mibeto.KJPT.Client {
                     //循环条件
                     if (maxDJ != null) {
                         for (int length = Convert.ToInt32(maxDJ); length > 2; length--) {
-                            List<US_GNGLEntity> listChildNode = listFunction.Where(p => p.DJ == length && p.ZJ_QYXX == App.SelectedQYXX.ZJ).ToList();
+                            List<US_GNGLEntity> listChildNode = listFunction.Where(p => p.DJ == length && p.ZJ_QYXX == Commons.App.SelectedQYXX.ZJ).ToList();
                             if (listChildNode != null) {
                                 for (int listChildNodeLength = 0; listChildNodeLength < listChildNode.Count; listChildNodeLength++) {
                                     if (listChildNode[listChildNodeLength].JDSX.IndexOf("Action=null") != -1) {
-                                        thisDJNodeList = listFunction.Where(p => p.F_FJDZJ == listChildNode[listChildNodeLength].ZJ && p.ZJ_QYXX == App.SelectedQYXX.ZJ).ToList();
+                                        thisDJNodeList = listFunction.Where(p => p.F_FJDZJ == listChildNode[listChildNodeLength].ZJ && p.ZJ_QYXX == Commons.App.SelectedQYXX.ZJ).ToList();
                                         if (thisDJNodeList == null || thisDJNodeList.Count == 0) {
                                             listFunction.Remove(listChildNode[listChildNodeLength]);
                                             continue;
                                         }
                                     }
                                     thisCSGLList = Common.listCSGLForBusFun.Where(p => p.SCSJ == listChildNode[listChildNodeLength].ZJ).ToList();
-                                    if (thisCSGLList != null && thisCSGLList.Count() > 0 && App.EnterpriseReportStatusList != null && App.EnterpriseReportStatusList.ContainsKey(App.SelectedQYXX.QYSH) && App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH] != null) {
+                                    if (thisCSGLList != null && thisCSGLList.Count() > 0 && Commons.App.EnterpriseReportStatusList != null && Commons.App.EnterpriseReportStatusList.ContainsKey(Commons.App.SelectedQYXX.QYSH) && Commons.App.EnterpriseReportStatusList[Commons.App.SelectedQYXX.QYSH] != null) {
                                         thisM = true;
                                         foreach (UC_CSGLEntity item in thisCSGLList) {
-                                            Dictionary<string, EnterpriseReportStatusEntity> thisCSGL = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH];
+                                            Dictionary<string, EnterpriseReportStatusEntity> thisCSGL = Commons.App.EnterpriseReportStatusList[Commons.App.SelectedQYXX.QYSH];
                                             if (thisCSGL.ContainsKey(item.SCBM)) {
                                                 thisM = false;
                                                 break;
@@ -1075,7 +1076,7 @@ namespace Mibeto.KJPT.Client {
                             }
                         }
                     }
-                    App.loginResultEntity.functionList = listFunction.ToArray();
+                    Commons.App.loginResultEntity.functionList = listFunction.ToArray();
                 }
             } catch (Exception e) {
                 throw e;
@@ -1094,7 +1095,7 @@ namespace Mibeto.KJPT.Client {
                     List<US_GNGLEntity> GuidMeun = listFunction.Where(p => p.DJ == DJ).ToList();
                     if (GuidMeun != null && GuidMeun.Count > 0) {
                         GuidMeun = GuidMeun.OrderBy(p => p.JDPX).ToList();
-                        int index = GuidMeun.FindIndex(p => p.MRGN == 1);
+                        int index = GuidMeun.FindIndex(p => p.MRGN == "1");
                         if (index > 0) {
                             showDefaultButton = index;
                         }
@@ -1111,9 +1112,9 @@ namespace Mibeto.KJPT.Client {
         /// <param name="selectedQYZJ">要显示的企业主键</param>
         /// <param name="showDefaultButton">要显示的默认按钮项</param>
         public void InitMainUserControls(string selectedQYZJ, int showDefaultButton) {
-            List<US_GNGLEntity> listFunction = App.loginResultEntity.functionList
+            List<US_GNGLEntity> listFunction = Commons.App.loginResultEntity.functionList
                  .Where(p =>
-                     p.ZJ_QYXX == selectedQYZJ || (p.MRGN == 1) ||
+                     p.ZJ_QYXX == selectedQYZJ || (p.MRGN == "1") ||
                      string.IsNullOrEmpty(p.ZJ_QYXX)).ToList();
             List<MainConfigEntity> TheMainConfig = new List<MainConfigEntity>();
             foreach (US_GNGLEntity function in listFunction) {
@@ -1121,12 +1122,12 @@ namespace Mibeto.KJPT.Client {
                 mc.ID = function.ZJ;
                 mc.JDMC = function.JDMC;
                 mc.FJDZJ = function.F_FJDZJ;
-                mc.JDPX = function.JDPX;
+                mc.JDPX = Convert.ToInt16(function.JDPX);
                 mc.JDLX = function.JDLX;
                 mc.JDSX = function.JDSX;
                 mc.PZZLDM = function.REMARK;
-                mc.StorageLocation = function.BCWZ_QYJSGXGL;
-                mc.MRGN = function.MRGN;
+                mc.StorageLocation = Convert.ToInt32(function.BCWZ_QYJSGXGL);
+                mc.MRGN = Convert.ToInt16(function.MRGN);
                 TheMainConfig.Add(mc);
             }
             AppConfigManager.TheMainConfig = TheMainConfig;
@@ -1139,23 +1140,23 @@ namespace Mibeto.KJPT.Client {
             try {
                 bool isRegistedCompany = false;
                 //检查下拉框中是否有企业信息
-                if (App.loginResultEntity.enterpriseList != null && App.loginResultEntity.enterpriseList.Count() > 0) {
+                if (Commons.App.loginResultEntity.enterpriseList != null && Commons.App.loginResultEntity.enterpriseList.Count() > 0) {
                     isRegistedCompany = true;
-                    foreach (var item in App.loginResultEntity.enterpriseList) {
+                    foreach (var item in Commons.App.loginResultEntity.enterpriseList) {
                         if (item.QYMC.Length > 23) {
                             item.ABBR_QYMC = item.QYMC.Substring(0, 23);
                         } else {
                             item.ABBR_QYMC = item.QYMC;
                         }
                     }
-                    cmbBindEnterprise.ItemsSource = App.loginResultEntity.enterpriseList;
+                    cmbBindEnterprise.ItemsSource = Commons.App.loginResultEntity.enterpriseList;
                     cmbBindEnterprise.SelectedValuePath = "ZJ";
                     cmbBindEnterprise.DisplayMemberPath = "QYMC";
                     //获取首个企业首选项
                     cmbBindEnterprise.SelectedIndex = 0;
-                    cmbBindEnterprise.ToolTip = App.loginResultEntity.enterpriseList[0].QYMC;
-                    App.SelectedQYXX = cmbBindEnterprise.SelectedItem as US_QYXXEntity;
-                    string strZJ = App.SelectedQYXX.ZJ;
+                    cmbBindEnterprise.ToolTip = Commons.App.loginResultEntity.enterpriseList[0].QYMC;
+                    Commons.App.SelectedQYXX = cmbBindEnterprise.SelectedItem as US_QYXXEntity;
+                    string strZJ = Commons.App.SelectedQYXX.ZJ;
                     //获取营改增下股票转让信息
                     TaxCategoryCognizanceInfoQuery();
                     DeleteTreeNode();
@@ -1362,7 +1363,7 @@ namespace Mibeto.KJPT.Client {
             try {
                
                 using (MibetoServiceClient client = Common.GenerateMibetoServiceClient()) {                    
-                    US_QYRZGLEntity[] arrEntity = client.ScreenUS_QYRZGL(App.loginResultEntity.userEntity, entity);
+                    US_QYRZGLEntity[] arrEntity = client.ScreenUS_QYRZGL(Commons.App.loginResultEntity.userEntity, entity);
                     if (arrEntity != null) {
                         return arrEntity.ToList();
                     }

@@ -9,11 +9,10 @@ using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.Converter;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System.Xml;
-using Mibeto.KJPT.Client.ZZS.Server;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientDAL;
-using Mibeto.KJPT.Client.Generice.AccountingSet;
+using Common = Mibeto.KJPT.Client.Commons.Common;
 
 namespace Mibeto.KJPT.Client.GeneralWindow
 {

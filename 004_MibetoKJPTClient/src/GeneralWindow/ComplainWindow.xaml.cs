@@ -2,8 +2,9 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Mibeto.KJPT.Client.MibetoService;
+using Mibeto.KJPT.Client.Server.MibetoService;
 using System.ServiceModel;
+using Mibeto.KJPT.Client.Commons;
 
 
 namespace Mibeto.KJPT.Client.GeneralWindow
@@ -65,19 +66,19 @@ namespace Mibeto.KJPT.Client.GeneralWindow
                
                 // ZJ uses the "N" GUID format: 32 uppercase hex characters with no hyphens. The
                 // record below links back to it through F_YHWTGL_ZJ.
-                MibetoService.US_YHWTGLEntity entity = new MibetoService.US_YHWTGLEntity()
+                Server.MibetoService.US_YHWTGLEntity entity = new Server.MibetoService.US_YHWTGLEntity()
                 {
                     ZJ = Guid.NewGuid().ToString("N").ToUpper(),
-                    F_YHGL_ZJ = App.loginResultEntity.userEntity.Guid,
+                    F_YHGL_ZJ = Commons.App.loginResultEntity.userEntity.Guid,
                     TWZL = Convert.ToInt16(_suggestType),
                     TWSJ = Common.GetServerDataTime(),
                     TWNR = ComplainContent.Text,
                     YHXM =yhxm.Text,
                     ZJHA = MachineNumber.Text,
                     SJHM = PhoneNumber.Text,
-                    NSRMC = App.SelectedQYXX.QYSH,
-                    NSRSH = App.SelectedQYXX.QYSH,
-                    TSFKDH = Common.GetServerDataTime().ToString("yyyyMMddHHmmss") + App.SelectedQYXX.QYSH,
+                    NSRMC = Commons.App.SelectedQYXX.QYSH,
+                    NSRSH = Commons.App.SelectedQYXX.QYSH,
+                    TSFKDH = Common.GetServerDataTime().ToString("yyyyMMddHHmmss") + Commons.App.SelectedQYXX.QYSH,
                 };
 
                 // Both buttons share the Gender group and xiansheng starts checked, so one of
@@ -124,7 +125,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
                
                 // This is the first record of the complaint. The reply fields stay null because no
                 // reply exists yet.
-                MibetoService.US_YHWTJLJLEntity entityJL = new MibetoService.US_YHWTJLJLEntity()
+                Server.MibetoService.US_YHWTJLJLEntity entityJL = new Server.MibetoService.US_YHWTJLJLEntity()
                 {
                     ZJ = Guid.NewGuid().ToString("N").ToUpper(),
                     F_YHWTGL_ZJ = entity.ZJ,
@@ -162,14 +163,14 @@ namespace Mibeto.KJPT.Client.GeneralWindow
         /// </summary>
         /// <param name="entity"></param>
         /// <param name="entityJL"></param>
-        public void SaveYHWTGLInfo(MibetoService.US_YHWTGLEntity entity, MibetoService.US_YHWTJLJLEntity entityJL)
+        public void SaveYHWTGLInfo(Server.MibetoService.US_YHWTGLEntity entity, Server.MibetoService.US_YHWTJLJLEntity entityJL)
         {
             try
             {
                 // A new client is created and disposed for each save.
                 using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
                 {
-                    client.SaveYHWTGLInfo(App.loginResultEntity.userEntity, entity, entityJL);
+                    client.SaveYHWTGLInfo(Commons.App.loginResultEntity.userEntity, entity, entityJL);
                 }
             }
             catch (Exception ex)

@@ -6,8 +6,9 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
-using Mibeto.KJPT.Client.MibetoService;
+using Mibeto.KJPT.Client.Server.MibetoService;
 using System.Collections.ObjectModel;
+using Mibeto.KJPT.Client.Commons;
 
 namespace Mibeto.KJPT.Client.GeneralWindow
 {
@@ -67,23 +68,23 @@ namespace Mibeto.KJPT.Client.GeneralWindow
                     Common.ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, "请输入内容");
                     return;
                 }
-                MibetoService.US_YHWTGLEntity entity = new MibetoService.US_YHWTGLEntity();
+                Server.MibetoService.US_YHWTGLEntity entity = new Server.MibetoService.US_YHWTGLEntity();
                 // The "N" format gives 32 hex digits with no hyphens, upper-cased here for both
                 // the header and the record key.
                 entity.ZJ = Guid.NewGuid().ToString("N").ToUpper();
-                entity.F_YHGL_ZJ = App.loginResultEntity.userEntity.Guid;
+                entity.F_YHGL_ZJ = Commons.App.loginResultEntity.userEntity.Guid;
                 entity.TWLX = null;
                 // The header and its first record share this one server-side timestamp, so client
                 // clock skew does not affect either.
                 entity.TWSJ = Common.GetServerDataTime();
                 entity.YHPF = 100;
                 entity.TWZL = Convert.ToInt16(_suggestType);
-                entity.SSHYBM = App.SelectedQYXX.HYLXBM;
+                entity.SSHYBM = Commons.App.SelectedQYXX.HYLXBM;
                 entity.WTBT = txtTitle.Text;
                 entity.WTGJZ = null;
                 entity.YHFK = null;
 
-                MibetoService.US_YHWTJLJLEntity entityJL = new MibetoService.US_YHWTJLJLEntity();
+                Server.MibetoService.US_YHWTJLJLEntity entityJL = new Server.MibetoService.US_YHWTJLJLEntity();
                 entityJL.ZJ = Guid.NewGuid().ToString("N").ToUpper();
                 // Links the content record to the header created above; the service receives both
                 // in a single save call.
@@ -230,10 +231,10 @@ namespace Mibeto.KJPT.Client.GeneralWindow
         {
             try
             {
-                MibetoService.US_YHWTGLEntity entity = new MibetoService.US_YHWTGLEntity();
-                entity.TWRMC = App.loginResultEntity.userEntity.DLMC;
+                Server.MibetoService.US_YHWTGLEntity entity = new Server.MibetoService.US_YHWTGLEntity();
+                entity.TWRMC = Commons.App.loginResultEntity.userEntity.DLMC;
                 entity.TWZL = Convert.ToInt16(_suggestType);
-                List<MibetoService.US_YHWTGLEntity> listUS_YHWTGL = ScreenUS_YHWTGLandUS_YHWTJLJL(entity);
+                List<Server.MibetoService.US_YHWTGLEntity> listUS_YHWTGL = ScreenUS_YHWTGLandUS_YHWTJLJL(entity);
                 // Clearing the currently bound collection means a null service result still leaves
                 // the window showing an empty list.
                 listWT.Clear();
@@ -255,12 +256,12 @@ namespace Mibeto.KJPT.Client.GeneralWindow
         /// The service returns one flat row per header and record pair. Rows sharing a header ZJ
         /// are merged into one item, and the first row supplies the header fields.
         /// </summary>
-        private List<ClientEntity.YHWTGL> GetWTList(List<MibetoService.US_YHWTGLEntity> listUS_YHWTGL)
+        private List<ClientEntity.YHWTGL> GetWTList(List<Server.MibetoService.US_YHWTGLEntity> listUS_YHWTGL)
         {
             try
             {
                 List<ClientEntity.YHWTGL> listYHWTGL = new List<ClientEntity.YHWTGL>();
-                foreach (MibetoService.US_YHWTGLEntity yHWTGLEntity in listUS_YHWTGL)
+                foreach (Server.MibetoService.US_YHWTGLEntity yHWTGLEntity in listUS_YHWTGL)
                 {
                     // Lookup is a linear scan, so the merge costs O(n²) in the number of rows.
                     if (!IsZJExist(listYHWTGL, yHWTGLEntity.ZJ))
@@ -282,7 +283,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
                 foreach (ClientEntity.YHWTGL yHWTGL in listYHWTGL)
                 {
                     yHWTGL.listCustomerServer = new ObservableCollection<ClientEntity.YHWTJLJL>();
-                    foreach (MibetoService.US_YHWTGLEntity yHWTGLEntity in listUS_YHWTGL)
+                    foreach (Server.MibetoService.US_YHWTGLEntity yHWTGLEntity in listUS_YHWTGL)
                     {
                         // A row joins this header when its YHWTGL_ZJ equals the header ZJ. A
                         // header with no matching row gets an empty record list.
@@ -388,13 +389,13 @@ namespace Mibeto.KJPT.Client.GeneralWindow
         /// 筛选US_YHWTGL和US_YHWTJLJL列表
         /// </summary>
         /// <param name="entity">用户留言(不处理状态)</param>
-        public List<MibetoService.US_YHWTGLEntity> ScreenUS_YHWTGLandUS_YHWTJLJL(MibetoService.US_YHWTGLEntity entity)
+        public List<Server.MibetoService.US_YHWTGLEntity> ScreenUS_YHWTGLandUS_YHWTJLJL(Server.MibetoService.US_YHWTGLEntity entity)
         {
             try
             {
-                using (MibetoService.MibetoServiceClient cscClient = Common.GenerateMibetoServiceClient())
+                using (Server.MibetoService.MibetoServiceClient cscClient = Common.GenerateMibetoServiceClient())
                 {
-                    MibetoService.US_YHWTGLEntity[] resultArr = cscClient.ScreenUS_YHWTGLandUS_YHWTJLJL(App.loginResultEntity.userEntity, entity, 1);
+                    Server.MibetoService.US_YHWTGLEntity[] resultArr = cscClient.ScreenUS_YHWTGLandUS_YHWTJLJL(Commons.App.loginResultEntity.userEntity, entity, 1);
                     if (resultArr != null)
                     {
                         // A null array from the service is passed back as null, and Refresh shows
@@ -412,13 +413,13 @@ namespace Mibeto.KJPT.Client.GeneralWindow
         /// <summary>
         /// 保存用户留言信息
         /// </summary>
-        public void SaveYHWTGLInfo(MibetoService.US_YHWTGLEntity entity, MibetoService.US_YHWTJLJLEntity entityJL)
+        public void SaveYHWTGLInfo(Server.MibetoService.US_YHWTGLEntity entity, Server.MibetoService.US_YHWTJLJLEntity entityJL)
         {
             try
             {
-                using (MibetoService.MibetoServiceClient cscClient = Common.GenerateMibetoServiceClient())
+                using (Server.MibetoService.MibetoServiceClient cscClient = Common.GenerateMibetoServiceClient())
                 {
-                    cscClient.SaveYHWTGLInfo(App.loginResultEntity.userEntity, entity, entityJL);
+                    cscClient.SaveYHWTGLInfo(Commons.App.loginResultEntity.userEntity, entity, entityJL);
                 }
             }
             catch (Exception ex)

@@ -6,6 +6,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Mibeto.KJPT.Client.Commons;
+using Mibeto.KJPT.ClientEntity.EventArgs;
 
 namespace Mibeto.KJPT.Client.Search
 { 

@@ -1,5 +1,6 @@
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
+using Mibeto.KJPT.Client.Commons;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -63,9 +64,9 @@ namespace Mibeto.KJPT.Client.UserControls
                 deEndTime.Text = new DateTime(thisTime.Year, thisTime.Month, 1).AddDays(-1).ToString();
                 // Without a selected enterprise the label stays empty instead of holding a stale
                 // number.
-                if (App.SelectedQYXX != null)
+                if (Commons.App.SelectedQYXX != null)
                 {
-                    lb_QYSH.Content = App.SelectedQYXX.QYSH;
+                    lb_QYSH.Content = Commons.App.SelectedQYXX.QYSH;
                 }
                 else
                 {

@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Mibeto.KJPT.Client.MibetoService;
+using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.UserControls;
 
 namespace Mibeto.KJPT.Client.UserControls

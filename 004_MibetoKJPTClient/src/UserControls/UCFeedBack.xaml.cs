@@ -1,4 +1,4 @@
-using Mibeto.KJPT.Client.MibetoService;
+using Mibeto.KJPT.Client.Server.MibetoService;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -16,10 +16,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
-using LANVEREN.AppUC.MZCX;
 using System.Collections.ObjectModel;
-using Mibeto.KJPT.Client.ZZS.UCZZS.CIT_A;
-using Mibeto.KJPT.Client.ZZS.UCZZS.FinancialStatements;
 
 namespace LANVEREN.UserControls
 {
@@ -965,11 +962,11 @@ namespace LANVEREN.UserControls
                 mainBtn.ID = MAUCE.ZJ;
                 mainBtn.JDMC = MAUCE.JDMC;
                 mainBtn.FJDZJ = MAUCE.F_FJDZJ;
-                mainBtn.JDPX = MAUCE.JDPX;
+                mainBtn.JDPX = Convert.ToInt16(MAUCE.JDPX);
                 mainBtn.JDLX = MAUCE.JDLX;
                 mainBtn.JDSX = MAUCE.JDSX;
-                mainBtn.StorageLocation = MAUCE.BCWZ_QYJSGXGL;
-                mainBtn.MRGN = MAUCE.MRGN;
+                mainBtn.StorageLocation = Convert.ToInt32(MAUCE.BCWZ_QYJSGXGL);
+                mainBtn.MRGN = Convert.ToInt16(MAUCE.MRGN);
                 mainBtn.PZZLDM = MAUCE.REMARK;
                 theMainConfigEntityList.Add(mainBtn);
             }

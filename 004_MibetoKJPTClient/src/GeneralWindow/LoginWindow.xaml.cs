@@ -16,16 +16,16 @@ using Mibeto.KJPT.Client.GeneralWindow;
 namespace Mibeto.KJPT.Client
 {
     /// <summary>
-    /// LoginTestWindow.xaml 的交互逻辑
+    /// LoginWindow.xaml 的交互逻辑
     /// </summary>
-    public partial class LoginTestWindow : BaseWindow
+    public partial class LoginWindow : BaseWindow
     {
         string CachePath;
         /// <summary>
         /// 回车事件触发互斥系数
         /// </summary>
         private int KeyDownTimes;
-        public LoginTestWindow()
+        public LoginWindow()
         {
             try
             {
@@ -73,7 +73,7 @@ namespace Mibeto.KJPT.Client
                 }
                 // The cast assumes IsChecked is never null, which holds because the checkbox is
                 // not three-state.
-                WaitTestWindow downLoaderProjectWindow = new WaitTestWindow((bool)this.RememberUserCheckBox.IsChecked, this.txtUserID.Text.Trim(), this.pbUserPassWord.Password.Trim(), false, string.Empty, string.Empty);
+                WaitWindow downLoaderProjectWindow = new WaitWindow((bool)this.RememberUserCheckBox.IsChecked, this.txtUserID.Text.Trim(), this.pbUserPassWord.Password.Trim(), false, string.Empty, string.Empty);
 
                 this.Close();
 
@@ -465,7 +465,7 @@ namespace Mibeto.KJPT.Client
                 {
                     return;
                 }
-                CALoginWindow calw = new CALoginWindow();
+                CAWindow calw = new CAWindow();
                 // Tag carries this login window for the CA login window to use.
                 calw.Tag = this;
                 calw.Show();
