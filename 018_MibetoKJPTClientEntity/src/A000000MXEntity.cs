@@ -12,17 +12,17 @@ namespace Mibeto.KJPT.ClientEntity
     {
         public String DetailUuid { get; set; }
 
-        public String ShareholderName { get; set; }
+        public String gdmc { get; set; }
 
-        public String IdDocumentTypeCode { get; set; }
+        public String sfzjzlDm { get; set; }
 
-        public String IdNumber { get; set; }
+        public String zjhm { get; set; }
 
-        public String EconomicNature { get; set; }
+        public String jjxz { get; set; }
 
-        public String InvestmentRatio { get; set; }
+        public String tzbl { get; set; }
 
-        public String CountryRegionCode { get; set; }
+        public String gjdqDm { get; set; }
     }
 
     #endregion
@@ -37,19 +37,19 @@ namespace Mibeto.KJPT.ClientEntity
     {
         public String DetailUuid { get; set; }
 
-        public String InvesteeTaxpayerName { get; set; }
+        public String btznsrmc { get; set; }
 
-        public String TaxpayerIdNumber { get; set; }
+        public String nsrsbh { get; set; }
 
         public String RegistrationNumber { get; set; }
 
-        public String EconomicNature { get; set; }
+        public String jjxz { get; set; }
 
-        public String InvestmentRatio { get; set; }
+        public String tzbl { get; set; }
 
-        public String InvestmentAmount { get; set; }
+        public String tzze { get; set; }
 
-        public String RegisteredAddress { get; set; }
+        public String zcdz { get; set; }
     }
 
     #endregion
@@ -62,12 +62,12 @@ namespace Mibeto.KJPT.ClientEntity
     public class ReportRow
     {
         public String Id { get; set; }
-        public String Column1 { get; set; }
-        public String Column2 { get; set; }
-        public String Column3 { get; set; }
-        public String Column4 { get; set; }
-        public String Column5 { get; set; }
-        public String Column6 { get; set; }
+        public String L1 { get; set; }
+        public String L2 { get; set; }
+        public String L3 { get; set; }
+        public String L4 { get; set; }
+        public String L5 { get; set; }
+        public String L6 { get; set; }
     }
     #endregion
 

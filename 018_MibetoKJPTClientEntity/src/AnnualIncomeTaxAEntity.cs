@@ -1112,31 +1112,31 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 是否汇总纳税企业
         /// </summary>
-        public string IsJointTaxpayer { get; set; }
+        public string hznsqy { get; set; }
         public string ProfitTaxCode { get; set; }
-        public string RegisteredCapital { get; set; }
-        public string ForeignControlledExemptEnterprise { get; set; }
+        public string zczb { get; set; }
+        public string jwzzkgjmqy { get; set; }
         public string sshyDm { get; set; }
-        public string SmallProfitEnterprise { get; set; }
+        public string csgjfxzhjzhy { get; set; }
         /// <summary>
         /// 从业人数
         /// </summary>
-        public string EmployeeCount { get; set; }
-        public string OverseasAssetOperation { get; set; }
+        public string cyrs { get; set; }
+        public string czjwgljy { get; set; }
         /// <summary>
         /// 资产总额
         /// </summary>
-        public string TotalAssets { get; set; }
-        public string ParentCompanyType { get; set; }
-        public string EnterpriseAccountingBasis { get; set; }
-        public string AccountingPolicyBasis { get; set; }
-        public string AccountingSoftwareName { get; set; }
-        public string AccountingBalanceSheet { get; set; }
-        public string AccountingAssetMethodNumber { get; set; }
-        public string FixedAssetDepreciationMethod { get; set; }
-        public string InventoryCostMethod { get; set; }
-        public string VatTaxMethod { get; set; }
-        public string IncomeTaxMethod { get; set; }
+        public string zcze { get; set; }
+        public string ssgs { get; set; }
+        public string sykjzdzeDm { get; set; }
+        public string kjdacfd { get; set; }
+        public string kjhsrjmc { get; set; }
+        public string kjjzbb { get; set; }
+        public string kjzchgjsffsbh { get; set; }
+        public string gdzczjff { get; set; }
+        public string chcbjjff { get; set; }
+        public string hzsshsff { get; set; }
+        public string sdsjsff { get; set; }
         public string EnterpriseIncomeTaxAnnualFormFlag { get; set; }
         public string ValidFlag { get; set; }
         /// <summary>

@@ -7,21 +7,21 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class AnnualTaxAdjustmentBaseData
     {
-        public int RowNumber { get; set; }            
-        public string Year { get; set; }      
+        public int hc { get; set; }            
+        public string nd { get; set; }      
         public string CurrentYear { get; set; }         
-        public string CurrentYearEnterpriseTaxPayable { get; set; }     
-        public string CurrentYearTaxableRevenueTotal { get; set; }  
-        public string CurrentYearDeductibleTaxAmount { get; set; }    
+        public string bndmqynse { get; set; }     
+        public string bnyxdmdzysbtze { get; set; }  
+        public string bnkdmse { get; set; }    
         /// <summary>
         /// Year0 through Year4 are separate positional slots, so code that loops over them must
         /// keep their order matched to the years they stand for.
         /// </summary>
-        public string PriorYearDeductionYear0 { get; set; }  
-        public string PriorYearDeductionYear1 { get; set; }
-        public string PriorYearDeductionYear2 { get; set; }
-        public string PriorYearDeductionYear3 { get; set; }  
-        public string PriorYearDeductionYear4 { get; set; }  
+        public string yqndydmeqwund { get; set; }  
+        public string yqndydmeqsind { get; set; }
+        public string yqndydmeqsannd { get; set; }
+        public string yqndydmeqernd { get; set; }  
+        public string yqndydmeqyind { get; set; }  
         public string PriorYearDeductionSubtotal { get; set; }   
         public string CurrentYearActualDeductionAmount { get; set; }  
         public string CurrentYearActualDeductionTotal { get; set; }   

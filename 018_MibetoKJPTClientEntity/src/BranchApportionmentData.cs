@@ -7,21 +7,21 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class BranchApportionmentData
     {
-        public int Id { get; set; }//序号
+        public int ID { get; set; }//序号
 
-        public string BranchTaxpayerIdNumber { get; set; }//分支机构纳税人识别号
+        public string fzjgnsrsbh { get; set; }//分支机构纳税人识别号
 
-        public string BranchRegistrationNumber { get; set; }
+        public string fzjgdjxh { get; set; }
 
-        public string BranchName { get; set; }//分支机构名称
+        public string fzjgmc { get; set; }//分支机构名称
 
-        public string BranchTypeCategory { get; set; }//分支机构户类型 代码表
+        public string fzjglxlb { get; set; }//分支机构户类型 代码表
 
-        public string BranchRevenueTotal { get; set; }//分支机构分配的收入总额
+        public string fzjgsrze { get; set; }//分支机构分配的收入总额
 
-        public string BranchPayrollTotal { get; set; }//分支机构分配的工资总额
+        public string fzjggzze { get; set; }//分支机构分配的工资总额
 
-        public string BranchAssetTotal { get; set; }//分支机构分配的资产总额 
+        public string fzjgzcze { get; set; }//分支机构分配的资产总额 
 
         /// <summary>
         /// The ratio is held as text, and its scale (fraction or percent) is not fixed here, so
@@ -37,7 +37,7 @@ namespace Mibeto.KJPT.ClientEntity
 
         public string PreferentialReductionBasis { get; set; }//享受减免优惠（幅度）       
 
-        public string BranchTaxAuthorityCode { get; set; }//分支机构主管税务机关_代码
+        public string fzjgzgswjDm { get; set; }//分支机构主管税务机关_代码
 
         public string BranchTaxAuthorityName { get; set; }//分支机构主管税务机关_名称
     }

@@ -7,22 +7,22 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class CharityDonationBaseData
     {
-        public int Id { get; set; }            
-        public string Year { get; set; }          //年度
-        public string ThisYearDonationAmount { get; set; }
-        public string NonMonetaryDonationTaxBase { get; set; }
-        public string CurrentYearDeductibleAmount { get; set; }
+        public int ID { get; set; }            
+        public string nd { get; set; }          //年度
+        public string ylehkse { get; set; }
+        public string hbflqyzrkmbkse { get; set; }
+        public string dnkmbdsde { get; set; }
         /// <summary>
         /// The prior-year excess columns are ordered by year offset. Keep that order when mapping,
         /// or amounts shift into the wrong year.
         /// </summary>
-        public string PriorYearExcessDeductionCurrentYear { get; set; }
-        public string PriorYearExcessDeductionYear2 { get; set; }
-        public string PriorYearExcessDeductionYear3 { get; set; }
-        public string PriorYearExcessDeductionYear4 { get; set; }
-        public string Total { get; set; }            //合计
-        public string CurrentYearActualDeductionAmount { get; set; }
-        public string CarryForwardToNextYearAmount { get; set; }
+        public string yqndksmbeqsnd { get; set; }
+        public string yqndksmbeqsannd { get; set; }
+        public string yqndksmbeqernd { get; set; }
+        public string yqndksmbeqyind { get; set; }
+        public string hj { get; set; }            //合计
+        public string bndsjmbdyqndkse { get; set; }
+        public string kjzyhndmbdkse { get; set; }
     }
     #endregion
 }

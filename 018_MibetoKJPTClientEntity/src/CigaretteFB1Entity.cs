@@ -92,10 +92,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
         /// <summary>
         /// The notification name differs from the backing field's name; a binding must use
-        /// "TransactionCategoryKey", and renaming the property without changing the string breaks
+        /// "JYLBKey", and renaming the property without changing the string breaks
         /// refresh.
         /// </summary>
-        public string TransactionCategoryKey
+        public string JYLBKey
         {
             get
             {
@@ -104,7 +104,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 TransactionCategoryCode = value;
-                RaisePropertyChanged("TransactionCategoryKey");
+                RaisePropertyChanged("JYLBKey");
             }
         }
         public Dictionary<string, string> JYLBLIST
@@ -123,7 +123,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// Key and Value are stored separately, and neither setter updates the other, so keeping
         /// them in step is the caller's job.
         /// </summary>
-        public string TransactionTypeKey
+        public string JYLXKey
         {
             get
             {
@@ -132,10 +132,10 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 TransactionTypeCode = value;
-                RaisePropertyChanged("TransactionTypeKey");
+                RaisePropertyChanged("JYLXKey");
             }
         }
-        public string TransactionTypeValue
+        public string JYLXValue
         {
             get
             {
@@ -144,7 +144,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 TransactionTypeText = value;
-                RaisePropertyChanged("TransactionTypeValue");
+                RaisePropertyChanged("JYLXValue");
             }
         }
         /// <summary>

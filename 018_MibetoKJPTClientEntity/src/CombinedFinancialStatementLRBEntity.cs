@@ -7,7 +7,7 @@ namespace Mibeto.KJPT.ClientEntity
     public class CombinedFinancialStatementLRBEntity : BaseEntity
     {
         string remark;
-        public string Remark
+        public string ZJ
         {
             get
             {
@@ -16,20 +16,20 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 remark = value;
-                RaisePropertyChanged("Remark");
+                RaisePropertyChanged("ZJ");
             }
         }
-        string _CurrentAmount;
-        public string CurrentAmount
+        string _BQJE;
+        public string BQJE
         {
             get
             {
-                return _CurrentAmount;
+                return _BQJE;
             }
             set
             {
-                _CurrentAmount = value;
-                RaisePropertyChanged("CurrentAmount");
+                _BQJE = value;
+                RaisePropertyChanged("BQJE");
             }
         }
 
@@ -37,17 +37,17 @@ namespace Mibeto.KJPT.ClientEntity
         /// The line number is text, so it sorts as a string ("10" before "2") unless it is parsed
         /// first.
         /// </summary>
-        string _LineNumber;
-        public string LineNumber
+        string _HC;
+        public string HC
         {
             get
             {
-                return _LineNumber;
+                return _HC;
             }
             set
             {
-                _LineNumber = value;
-                RaisePropertyChanged("LineNumber");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
         /// <summary>
@@ -66,31 +66,31 @@ namespace Mibeto.KJPT.ClientEntity
                 RaisePropertyChanged("ID");
             }
         }
-        string _PriorPeriodAmount;
-        public string PriorPeriodAmount
+        string _SQJE;
+        public string SQJE
         {
             get
             {
-                return _PriorPeriodAmount;
+                return _SQJE;
             }
             set
             {
-                _PriorPeriodAmount = value;
-                RaisePropertyChanged("PriorPeriodAmount");
+                _SQJE = value;
+                RaisePropertyChanged("SQJE");
             }
         }
 
-        string _ItemName;
-        public string ItemName
+        string _XM;
+        public string XM
         {
             get
             {
-                return _ItemName;
+                return _XM;
             }
             set
             {
-                _ItemName = value;
-                RaisePropertyChanged("ItemName");
+                _XM = value;
+                RaisePropertyChanged("XM");
             }
         }
     }

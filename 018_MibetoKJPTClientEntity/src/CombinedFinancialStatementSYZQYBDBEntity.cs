@@ -7,7 +7,7 @@ namespace Mibeto.KJPT.ClientEntity
     public class CombinedFinancialStatementSYZQYBDBEntity : BaseEntity
     {
         string remark;
-        public string Remark
+        public string ZJ
         {
             get
             {
@@ -16,24 +16,24 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 remark = value;
-                RaisePropertyChanged("Remark");
+                RaisePropertyChanged("ZJ");
             }
         }
 
         /// <summary>
         /// Text line number. Ordering by it is lexical, not numeric.
         /// </summary>
-        string _LineNumber;
-        public string LineNumber
+        string _HC;
+        public string HC
         {
             get
             {
-                return _LineNumber;
+                return _HC;
             }
             set
             {
-                _LineNumber = value;
-                RaisePropertyChanged("LineNumber");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
         int? _ID;
@@ -54,17 +54,17 @@ namespace Mibeto.KJPT.ClientEntity
         /// CurrentYear and PriorYear properties come in pairs per component. Add or remove both
         /// members of a pair together so the columns stay aligned.
         /// </summary>
-        string _CapitalContributionCurrentYear;
-        public string CapitalContributionCurrentYear
+        string _JKCG_BNJE;
+        public string JKCG_BNJE
         {
             get
             {
-                return _CapitalContributionCurrentYear;
+                return _JKCG_BNJE;
             }
             set
             {
-                _CapitalContributionCurrentYear = value;
-                RaisePropertyChanged("CapitalContributionCurrentYear");
+                _JKCG_BNJE = value;
+                RaisePropertyChanged("JKCG_BNJE");
             }
         }
 
@@ -85,17 +85,17 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        string _OtherCurrentYear;
-        public string OtherCurrentYear
+        string _QT_BNJE;
+        public string QT_BNJE
         {
             get
             {
-                return _OtherCurrentYear;
+                return _QT_BNJE;
             }
             set
             {
-                _OtherCurrentYear = value;
-                RaisePropertyChanged("OtherCurrentYear");
+                _QT_BNJE = value;
+                RaisePropertyChanged("QT_BNJE");
             }
         }
 
@@ -113,45 +113,45 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        string _ShareholdersEquityCurrentYear;
-        public string ShareholdersEquityCurrentYear
+        string _SSGDQY_BNJE;
+        public string SSGDQY_BNJE
         {
             get
             {
-                return _ShareholdersEquityCurrentYear;
+                return _SSGDQY_BNJE;
             }
             set
             {
-                _ShareholdersEquityCurrentYear = value;
-                RaisePropertyChanged("ShareholdersEquityCurrentYear");
+                _SSGDQY_BNJE = value;
+                RaisePropertyChanged("SSGDQY_BNJE");
             }
         }
 
-        string _ShareholdersEquityPriorYear;
-        public string ShareholdersEquityPriorYear
+        string _SSGDQY_SNJE;
+        public string SSGDQY_SNJE
         {
             get
             {
-                return _ShareholdersEquityPriorYear;
+                return _SSGDQY_SNJE;
             }
             set
             {
-                _ShareholdersEquityPriorYear = value;
-                RaisePropertyChanged("ShareholdersEquityPriorYear");
+                _SSGDQY_SNJE = value;
+                RaisePropertyChanged("SSGDQY_SNJE");
             }
         }
 
-        string _PaidInCapitalCurrentYear;
-        public string PaidInCapitalCurrentYear
+        string _SSZB_BNJE;
+        public string SSZB_BNJE
         {
             get
             {
-                return _PaidInCapitalCurrentYear;
+                return _SSZB_BNJE;
             }
             set
             {
-                _PaidInCapitalCurrentYear = value;
-                RaisePropertyChanged("PaidInCapitalCurrentYear");
+                _SSZB_BNJE = value;
+                RaisePropertyChanged("SSZB_BNJE");
             }
         }
 
@@ -173,45 +173,45 @@ namespace Mibeto.KJPT.ClientEntity
         /// A total is stored like any other field. Nothing here recomputes it when a component
         /// changes.
         /// </summary>
-        string _TotalEquityCurrentYear;
-        public string TotalEquityCurrentYear
+        string _SSZQYHJ_BNJE;
+        public string SSZQYHJ_BNJE
         {
             get
             {
-                return _TotalEquityCurrentYear;
+                return _SSZQYHJ_BNJE;
             }
             set
             {
-                _TotalEquityCurrentYear = value;
-                RaisePropertyChanged("TotalEquityCurrentYear");
+                _SSZQYHJ_BNJE = value;
+                RaisePropertyChanged("SSZQYHJ_BNJE");
             }
         }
 
-        string _TotalEquityPriorYear;
-        public string TotalEquityPriorYear
+        string _SSZQYHJ_SNJE;
+        public string SSZQYHJ_SNJE
         {
             get
             {
-                return _TotalEquityPriorYear;
+                return _SSZQYHJ_SNJE;
             }
             set
             {
-                _TotalEquityPriorYear = value;
-                RaisePropertyChanged("TotalEquityPriorYear");
+                _SSZQYHJ_SNJE = value;
+                RaisePropertyChanged("SSZQYHJ_SNJE");
             }
         }
 
-        string _UndistributedProfitCurrentYear;
-        public string UndistributedProfitCurrentYear
+        string _WFPLR_BNJE;
+        public string WFPLR_BNJE
         {
             get
             {
-                return _UndistributedProfitCurrentYear;
+                return _WFPLR_BNJE;
             }
             set
             {
-                _UndistributedProfitCurrentYear = value;
-                RaisePropertyChanged("UndistributedProfitCurrentYear");
+                _WFPLR_BNJE = value;
+                RaisePropertyChanged("WFPLR_BNJE");
             }
         }
 
@@ -232,101 +232,101 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Setters raise the notice on every assignment, even for an unchanged value.
         /// </summary>
-        string _ItemName;
-        public string ItemName
+        string _XM;
+        public string XM
         {
             get
             {
-                return _ItemName;
+                return _XM;
             }
             set
             {
-                _ItemName = value;
-                RaisePropertyChanged("ItemName");
+                _XM = value;
+                RaisePropertyChanged("XM");
             }
         }
 
-        string _GeneralRiskReserveCurrentYear;
-        public string GeneralRiskReserveCurrentYear
+        string _YBFXZB_BNJE;
+        public string YBFXZB_BNJE
         {
             get
             {
-                return _GeneralRiskReserveCurrentYear;
+                return _YBFXZB_BNJE;
             }
             set
             {
-                _GeneralRiskReserveCurrentYear = value;
-                RaisePropertyChanged("GeneralRiskReserveCurrentYear");
+                _YBFXZB_BNJE = value;
+                RaisePropertyChanged("YBFXZB_BNJE");
             }
         }
 
-        string _GeneralRiskReservePriorYear;
-        public string GeneralRiskReservePriorYear
+        string _YBFXZB_SNJE;
+        public string YBFXZB_SNJE
         {
             get
             {
-                return _GeneralRiskReservePriorYear;
+                return _YBFXZB_SNJE;
             }
             set
             {
-                _GeneralRiskReservePriorYear = value;
-                RaisePropertyChanged("GeneralRiskReservePriorYear");
+                _YBFXZB_SNJE = value;
+                RaisePropertyChanged("YBFXZB_SNJE");
             }
         }
 
-        string _SurplusReserveCurrentYear;
-        public string SurplusReserveCurrentYear
+        string _YYGJ_BNJE;
+        public string YYGJ_BNJE
         {
             get
             {
-                return _SurplusReserveCurrentYear;
+                return _YYGJ_BNJE;
             }
             set
             {
-                _SurplusReserveCurrentYear = value;
-                RaisePropertyChanged("SurplusReserveCurrentYear");
+                _YYGJ_BNJE = value;
+                RaisePropertyChanged("YYGJ_BNJE");
             }
         }
 
-        string _SurplusReservePriorYear;
-        public string SurplusReservePriorYear
+        string _YYGJ_SNJE;
+        public string YYGJ_SNJE
         {
             get
             {
-                return _SurplusReservePriorYear;
+                return _YYGJ_SNJE;
             }
             set
             {
-                _SurplusReservePriorYear = value;
-                RaisePropertyChanged("SurplusReservePriorYear");
+                _YYGJ_SNJE = value;
+                RaisePropertyChanged("YYGJ_SNJE");
             }
         }
 
-        string _CapitalReserveCurrentYear;
-        public string CapitalReserveCurrentYear
+        string _ZBGJ_BNJE;
+        public string ZBGJ_BNJE
         {
             get
             {
-                return _CapitalReserveCurrentYear;
+                return _ZBGJ_BNJE;
             }
             set
             {
-                _CapitalReserveCurrentYear = value;
-                RaisePropertyChanged("CapitalReserveCurrentYear");
+                _ZBGJ_BNJE = value;
+                RaisePropertyChanged("ZBGJ_BNJE");
             }
         }
 
-        string _CapitalReservePriorYear;
-        public string CapitalReservePriorYear
+        string _ZBGJ_SNJE;
+        public string ZBGJ_SNJE
         {
             get
             {
-                return _CapitalReservePriorYear;
+                return _ZBGJ_SNJE;
             }
             set
             {
-                _CapitalReservePriorYear = value;
-                RaisePropertyChanged("CapitalReservePriorYear");
+                _ZBGJ_SNJE = value;
+                RaisePropertyChanged("ZBGJ_SNJE");
             }
         }
     }

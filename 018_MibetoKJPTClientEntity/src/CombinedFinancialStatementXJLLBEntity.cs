@@ -6,7 +6,7 @@ namespace Mibeto.KJPT.ClientEntity
     public class CombinedFinancialStatementXJLLBEntity : BaseEntity
     {
         string remark;
-        public string Remark
+        public string ZJ
         {
             get
             {
@@ -15,38 +15,38 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 remark = value;
-                RaisePropertyChanged("Remark");
+                RaisePropertyChanged("ZJ");
             }
         }
 
-        string _CurrentAmount;
-        public string CurrentAmount
+        string _BQJE;
+        public string BQJE
         {
             get
             {
-                return _CurrentAmount;
+                return _BQJE;
             }
             set
             {
-                _CurrentAmount = value;
-                RaisePropertyChanged("CurrentAmount");
+                _BQJE = value;
+                RaisePropertyChanged("BQJE");
             }
         }
 
         /// <summary>
         /// Text line number, compared as a string.
         /// </summary>
-        string _LineNumber;
-        public string LineNumber
+        string _HC;
+        public string HC
         {
             get
             {
-                return _LineNumber;
+                return _HC;
             }
             set
             {
-                _LineNumber = value;
-                RaisePropertyChanged("LineNumber");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
         /// <summary>
@@ -66,31 +66,31 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        string _PriorPeriodAmount;
-        public string PriorPeriodAmount
+        string _SQJE;
+        public string SQJE
         {
             get
             {
-                return _PriorPeriodAmount;
+                return _SQJE;
             }
             set
             {
-                _PriorPeriodAmount = value;
-                RaisePropertyChanged("PriorPeriodAmount");
+                _SQJE = value;
+                RaisePropertyChanged("SQJE");
             }
         }
 
-        string _ItemName;
-        public string ItemName
+        string _XM;
+        public string XM
         {
             get
             {
-                return _ItemName;
+                return _XM;
             }
             set
             {
-                _ItemName = value;
-                RaisePropertyChanged("ItemName");
+                _XM = value;
+                RaisePropertyChanged("XM");
             }
         }
     }

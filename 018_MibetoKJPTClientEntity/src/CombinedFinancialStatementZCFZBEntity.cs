@@ -7,7 +7,7 @@ namespace Mibeto.KJPT.ClientEntity
     public class CombinedFinancialStatementZCFZBEntity : BaseEntity
     {
         string remark;
-        public string Remark
+        public string ZJ
         {
             get
             {
@@ -16,50 +16,50 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 remark = value;
-                RaisePropertyChanged("Remark");
+                RaisePropertyChanged("ZJ");
             }
         }
-        string _LiabilitiesAndEquity;
-        public string LiabilitiesAndEquity
+        string _FZHSYZQY;
+        public string FZHSYZQY
         {
             get
             {
-                return _LiabilitiesAndEquity;
+                return _FZHSYZQY;
             }
             set
             {
-                _LiabilitiesAndEquity = value;
-                RaisePropertyChanged("LiabilitiesAndEquity");
+                _FZHSYZQY = value;
+                RaisePropertyChanged("FZHSYZQY");
             }
         }
         /// <summary>
         /// Two line numbers, one per side of the sheet. Both are text.
         /// </summary>
-        string _LineNumber;
-        public string LineNumber
+        string _HC;
+        public string HC
         {
             get
             {
-                return _LineNumber;
+                return _HC;
             }
             set
             {
-                _LineNumber = value;
-                RaisePropertyChanged("LineNumber");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
 
-        string _LineNumberAlt;
-        public string LineNumberAlt
+        string _HC1;
+        public string HC1
         {
             get
             {
-                return _LineNumberAlt;
+                return _HC1;
             }
             set
             {
-                _LineNumberAlt = value;
-                RaisePropertyChanged("LineNumberAlt");
+                _HC1 = value;
+                RaisePropertyChanged("HC1");
             }
         }
         /// <summary>
@@ -107,48 +107,48 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        string _ClosingBalance;
-        public string ClosingBalance
+        string _QMYE1;
+        public string QMYE1
         {
             get
             {
-                return _ClosingBalance;
+                return _QMYE1;
             }
             set
             {
-                _ClosingBalance = value;
-                RaisePropertyChanged("ClosingBalance");
+                _QMYE1 = value;
+                RaisePropertyChanged("QMYE1");
             }
         }
 
-        string _ClosingBalanceAlt;
-        public string ClosingBalanceAlt
+        string _QMYE2;
+        public string QMYE2
         {
             get
             {
-                return _ClosingBalanceAlt;
+                return _QMYE2;
             }
             set
             {
-                _ClosingBalanceAlt = value;
-                RaisePropertyChanged("ClosingBalanceAlt");
+                _QMYE2 = value;
+                RaisePropertyChanged("QMYE2");
             }
         }
 
         /// <summary>
         /// Stored as given. It is not derived from the other balances here.
         /// </summary>
-        string _TotalAssets;
-        public string TotalAssets
+        string _ZC;
+        public string ZC
         {
             get
             {
-                return _TotalAssets;
+                return _ZC;
             }
             set
             {
-                _TotalAssets = value;
-                RaisePropertyChanged("TotalAssets");
+                _ZC = value;
+                RaisePropertyChanged("ZC");
             }
         }
     }

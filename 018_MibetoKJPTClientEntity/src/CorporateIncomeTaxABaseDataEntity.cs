@@ -207,29 +207,29 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class CorporateTaxBranchInfoEntity
     {
-        public String BranchRegistrationNumber { get; set; }
+        public String FZJG_DJXH { get; set; }
 
-        public String BranchEnterpriseId { get; set; }
+        public String FZJG_QYSH { get; set; }
 
-        public String BranchEnterpriseName { get; set; }
+        public String FZJG_QYMC { get; set; }
 
         public String BranchTypeCategory { get; set; }
 
-        public String BranchRevenueTotal { get; set; }
+        public String FZJG_SRZE { get; set; }
 
         public String FZJG_GZZE { get; set; }
 
-        public String BranchAssetTotal { get; set; }
+        public String FZJG_ZCZE { get; set; }
 
-        public String ApportionmentRatio { get; set; }
+        public String FPBL { get; set; }
 
         public String FPSE { get; set; }
 
-        public String IsPreferentialReduction { get; set; }
+        public String SFXSDFJM { get; set; }
 
-        public String PreferentialReductionAmount { get; set; }
+        public String XSDFJMJE { get; set; }
 
-        public String PreferentialReductionBasis { get; set; }
+        public String XSDFJMFD { get; set; }
 
     }
 

@@ -11,7 +11,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 金额
         /// </summary>
-        public string Amount
+        public string je
         {
             get;
             set;
@@ -19,7 +19,7 @@ namespace Mibeto.KJPT.ClientEntity
        /// <summary>
        /// 税额
        /// </summary>
-        public string TaxAmount
+        public string se
         {
             get;
             set;
@@ -27,7 +27,7 @@ namespace Mibeto.KJPT.ClientEntity
        /// <summary>
        /// 开票日期
        /// </summary>
-        public string InvoiceDate
+        public string kprq
         {
             get;
             set;
@@ -35,7 +35,7 @@ namespace Mibeto.KJPT.ClientEntity
        /// <summary>
        /// 购方名称
        /// </summary>
-        public string BuyerName
+        public string gfmc
         {
             get;
             set;
@@ -43,7 +43,7 @@ namespace Mibeto.KJPT.ClientEntity
        /// <summary>
        /// 销方名称
        /// </summary>
-        public string SellerName
+        public string xfmc
         {
             get;
             set;
@@ -51,7 +51,7 @@ namespace Mibeto.KJPT.ClientEntity
        /// <summary>
        /// 发票号码
        /// </summary>
-        public string InvoiceNumber
+        public string fphm
         {
             get;
             set;
@@ -59,7 +59,7 @@ namespace Mibeto.KJPT.ClientEntity
        /// <summary>
        /// 发票代码
        /// </summary>
-        public string InvoiceCode
+        public string fpdm
         {
             get;
             set;
@@ -67,7 +67,7 @@ namespace Mibeto.KJPT.ClientEntity
        /// <summary>
        /// 报送时间
        /// </summary>
-        public string SubmitTime
+        public string bssj
         {
             get;
             set;

@@ -3,27 +3,27 @@ using System.Linq.Expressions;
 
 namespace Mibeto.KJPT.ClientEntity {
     /// <summary>
-    /// Same shape as TaxDetail. Both hold the cumulative goods and service amounts as strings.
+    /// Same shape as JcMx. Both hold the cumulative goods and service amounts as strings.
     /// </summary>
     public class SmallJcMx {
         /// <summary>
         /// 累计
         /// </summary>
-        public string FlowInfo {
+        public string lcxx {
             get;
             set;
         }
         /// <summary>
         /// 金额
         /// </summary>
-        public string TaxableGoodsCumulativeAmount {
+        public string yshwlw_ljje {
             get;
             set;
         }
         /// <summary>
         /// 金额
         /// </summary>
-        public string TaxableServiceCumulativeAmount {
+        public string ysfw_ljje {
             get;
             set;
         }
@@ -36,14 +36,14 @@ namespace Mibeto.KJPT.ClientEntity {
         /// <summary>
         /// 期初余额(2016)
         /// </summary>
-        public string OpeningBalance {
+        public string qcye {
             get;
             set;
         }
         /// <summary>
         /// 期初余额(5月1-12日)
         /// </summary>
-        public string ReducedRateOpeningBalance5 {
+        public string flzlqcye5 {
             get;
             set;
         }
@@ -53,15 +53,15 @@ namespace Mibeto.KJPT.ClientEntity {
     /// Same three fields as GeneralTaxWorksheet.
     /// </summary>
     public class SmallYbdgz {
-        public string ServiceCollectedInvoiceAmount {
+        public string fwskptfpje {
             get;
             set;
         }
-        public string DeductibleInvoiceTax {
+        public string zgxtdkfpzse {
             get;
             set;
         }
-        public string DeductibleInvoiceAmount {
+        public string zgxtdkfpje {
             get;
             set;
         }
@@ -101,29 +101,29 @@ namespace Mibeto.KJPT.ClientEntity {
     /// </summary>
     public class ScaleData {
 
-        public string TaxableGoodsPayable {
+        public string yshwyjs {
             get;
             set;
         }
-        public string TaxableServicePayable {
+        public string ysfwYjs {
             get;
             set;
         }
         /// <summary>
         /// 增值税征收率
         /// </summary>
-        public string TaxRate {
+        public string zsl {
             get;
             set;
         }
         /// <summary>
         /// 增值税征收率1
         /// </summary>
-        public string AlternateTaxRate {
+        public string zsl1 {
             get;
             set;
         }
-        public string DeductedSpecialInvoiceAmount {
+        public string ydkzyfpje {
             get;
             set;
         }
@@ -131,58 +131,58 @@ namespace Mibeto.KJPT.ClientEntity {
         /// <summary>
         /// 服务、不动产和无形资产扣除项目本期实际扣除金额不含税销售额
         /// </summary>
-        public string ServiceDeductibleExcludingTaxSales {
+        public string ysfwFpdkbhsxse {
             get;
             set;
         }
-        public string ServiceDeductibleExcludingTaxSales5 {
+        public string ysfwFpdkbhsxse5 {
             get;
             set;
         }
-        public string CurrentPeriodAmountNote {
+        public string dqdeBz {
             get;
             set;
         }
-        public string CurrentGoodsCreditSales {
+        public string dqdeYshwlwHdxse {
             get;
             set;
         }
-        public string CurrentServiceCreditSales {
+        public string dqdeYsfwHdxse {
             get;
             set;
         }
-        public string CurrentGoodsCreditTax {
+        public string dqdeYshwlwHdynse {
             get;
             set;
         }
-        public string CurrentServiceCreditTax {
+        public string dqdeYsfwHdynse {
             get;
             set;
         }
         /// <summary>
         /// 纳税人类别
         /// </summary>
-        public string TaxTypeCode {
+        public string szlbDm {
             get;
             set;
         }
-        public string IsGeneralTaxpayer {
+        public string isYbnsr {
             get;
             set;
         }
-        public string IsGovernmentAgency {
+        public string zfjgBz {
             get;
             set;
         }
-        public string SmallScaleEnterpriseTypeCode {
+        public string xgmqylxDm {
             get;
             set;
         }
-        public string IsIndividualOwner {
+        public string isGT {
             get;
             set;
         }
-        public string IsSmallMicro {
+        public string isXW {
             get;
             set;
         }
@@ -190,19 +190,19 @@ namespace Mibeto.KJPT.ClientEntity {
         /// <summary>
         ///增值税起征点
         /// </summary>
-        public string VatThreshold {
+        public string zzsqzd {
             get;
             set;
         }
         /// <summary>
         /// 增值税（应税服务）起征点
         /// </summary>
-        public string VatServiceThreshold {
+        public string zzsysfwqzd {
             get;
             set;
         }
 
-        public string FilingDate {
+        public string tbrq {
             get;
             set;
         }
@@ -210,46 +210,46 @@ namespace Mibeto.KJPT.ClientEntity {
         /// <summary>
         /// 增值税附列资料一主表JCXX的最近一次更正前累积销售额
         /// </summary>
-        public Dictionary<string, TaxDetail> MainTaxDetails {
+        public Dictionary<string, JcMx> ZbJcxx {
             get;
             set;
         }
         /// <summary>
         /// ybs_F100401_jcxx
         /// </summary>
-        public Schedule1Info Schedule1Section {
+        public Schedule1Info Fb1Jcxx {
             get;
             set;
         }
         /// <summary>
         /// ybs_ybdgz 存储一般纳税人的一些信息
         /// </summary>
-        public GeneralTaxWorksheet GeneralTaxData {
+        public GeneralTaxWorksheet Ybdgz {
             get;
             set;
         }
 
     }
 
-    public class TaxDetail {
+    public class JcMx {
         /// <summary>
         /// 累计
         /// </summary>
-        public string FlowInfo {
+        public string lcxx {
             get;
             set;
         }
         /// <summary>
         /// 金额
         /// </summary>
-        public string TaxableGoodsCumulativeAmount {
+        public string yshwlw_ljje {
             get;
             set;
         }
         /// <summary>
         /// 金额
         /// </summary>
-        public string TaxableServiceCumulativeAmount {
+        public string ysfw_ljje {
             get;
             set;
         }
@@ -259,29 +259,29 @@ namespace Mibeto.KJPT.ClientEntity {
         /// <summary>
         /// 期初余额(2016)
         /// </summary>
-        public string OpeningBalance {
+        public string qcye {
             get;
             set;
         }
         /// <summary>
         /// 期初余额(5月1-12日)
         /// </summary>
-        public string ReducedRateOpeningBalance5 {
+        public string flzlqcye5 {
             get;
             set;
         }
     }
 
     public class GeneralTaxWorksheet {
-        public string ServiceCollectedInvoiceAmount {
+        public string fwskptfpje {
             get;
             set;
         }
-        public string DeductibleInvoiceTax {
+        public string zgxtdkfpzse {
             get;
             set;
         }
-        public string DeductibleInvoiceAmount {
+        public string zgxtdkfpje {
             get;
             set;
         }

@@ -7,43 +7,43 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class DeferredTaxAdjustmentDetail
     {
-        public string Column1 { get; set; }
+        public string L1 { get; set; }
 
-        public string Column2 { get; set; }
+        public string L2 { get; set; }
 
-        public string Column3 { get; set; }
+        public string L3 { get; set; }
 
-        public string Column4 { get; set; }
+        public string L4 { get; set; }
 
-        public string Column5 { get; set; }
+        public string L5 { get; set; }
 
-        public string Column6 { get; set; }
+        public string L6 { get; set; }
 
-        public string Column7 { get; set; }
+        public string L7 { get; set; }
 
-        public string Column8 { get; set; }
+        public string L8 { get; set; }
 
-        public string Column9 { get; set; }
+        public string L9 { get; set; }
 
-        public string Column10 { get; set; }
+        public string L10 { get; set; }
 
-        public string Column11 { get; set; }
+        public string L11 { get; set; }
 
-        public string Column12 { get; set; }
+        public string L12 { get; set; }
 
-        public string Column13 { get; set; }
+        public string L13 { get; set; }
 
-        public string Column14 { get; set; }
+        public string L14 { get; set; }
 
-        public string Column15 { get; set; }
+        public string L15 { get; set; }
 
-        public string Column16 { get; set; }
+        public string L16 { get; set; }
 
-        public string Column17 { get; set; }
+        public string L17 { get; set; }
 
-        public string Column18 { get; set; }
+        public string L18 { get; set; }
 
-        public string Column19 { get; set; }
+        public string L19 { get; set; }
 
     }
 

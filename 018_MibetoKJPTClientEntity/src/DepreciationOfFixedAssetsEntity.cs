@@ -40,14 +40,14 @@ namespace Mibeto.KJPT.ClientEntity
 
 
         /// <summary>
-        /// Balance is stored as a string like the amounts.
+        /// HC is stored as a string like the amounts.
         /// </summary>
         private String _HC;
 
-        public String Balance
+        public String HC
         {
             get { return this._HC; }
-            set { this._HC = value;this.RaisePropertyChanged("Balance"); }
+            set { this._HC = value;this.RaisePropertyChanged("HC"); }
         }
 
 
@@ -141,14 +141,14 @@ namespace Mibeto.KJPT.ClientEntity
 
 
         /// <summary>
-        /// ItemName is display text only; no lookup against ReportItemCode happens in this class.
+        /// XM is display text only; no lookup against ReportItemCode happens in this class.
         /// </summary>
         private String _XM;
 
-        public String ItemName
+        public String XM
         {
             get { return this._XM; }
-            set { this._XM = value;this.RaisePropertyChanged("ItemName"); }
+            set { this._XM = value;this.RaisePropertyChanged("XM"); }
         }
 
 

@@ -13,12 +13,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// The setter raises a change notice on every assignment, even when the new value equals
         /// the old one, so bound screens refresh each time.
         /// </summary>
-        public string RecordKey
+        public string ZJ
         {
             get { return zj; }
             // The string passed to RaisePropertyChanged must match the property name exactly. If
             // the property is renamed and this text is not, bound screens stop updating.
-            set { zj = value; RaisePropertyChanged("RecordKey"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
         private string _ID;
 
@@ -43,10 +43,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _L10;
 
-        public string Line10
+        public string L10
         {
             get { return _L10; }
-            set { _L10 = value; RaisePropertyChanged("Line10"); }
+            set { _L10 = value; RaisePropertyChanged("L10"); }
         }
         private string _L11;
 
@@ -99,10 +99,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _L2;
 
-        public string Line2
+        public string L2
         {
             get { return _L2; }
-            set { _L2 = value; RaisePropertyChanged("Line2"); }
+            set { _L2 = value; RaisePropertyChanged("L2"); }
         }
         private string _L3;
 

@@ -12,11 +12,11 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// A change notice is raised on every set, whether or not the value changed.
         /// </summary>
-        public string RecordKey
+        public string ZJ
         {
             get { return zj; }
             // The notice name must stay equal to the property name or bindings go stale.
-            set { zj = value; RaisePropertyChanged("RecordKey"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
         private string _ID;
 
@@ -27,17 +27,17 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _L1;
 
-        public string Line1
+        public string L1
         {
             get { return _L1; }
-            set { _L1 = value; RaisePropertyChanged("Line1"); }
+            set { _L1 = value; RaisePropertyChanged("L1"); }
         }
         private string _L2;
 
-        public string Line2
+        public string L2
         {
             get { return _L2; }
-            set { _L2 = value; RaisePropertyChanged("Line2"); }
+            set { _L2 = value; RaisePropertyChanged("L2"); }
         }
         private string _L3;
 
@@ -55,10 +55,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _L5;
 
-        public string Line5
+        public string L5
         {
             get { return _L5; }
-            set { _L5 = value; RaisePropertyChanged("Line5"); }
+            set { _L5 = value; RaisePropertyChanged("L5"); }
         }
         private string _L6;
 

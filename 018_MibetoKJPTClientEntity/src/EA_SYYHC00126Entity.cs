@@ -12,10 +12,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// A notice is raised on every assignment, and the name string must track the property
         /// name.
         /// </summary>
-        public string RecordKey
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("RecordKey"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
         private string _ID;
 
@@ -26,10 +26,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _L1;
 
-        public string Line1
+        public string L1
         {
             get { return _L1; }
-            set { _L1 = value; RaisePropertyChanged("Line1"); }
+            set { _L1 = value; RaisePropertyChanged("L1"); }
         }
         private string _L2;
 

@@ -12,10 +12,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// Every setter notifies unconditionally. Keep each notice string equal to its property
         /// name.
         /// </summary>
-        public string RecordKey
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("RecordKey"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
         private string _ID;
 
@@ -26,10 +26,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string _L1;
 
-        public string Line1
+        public string L1
         {
             get { return _L1; }
-            set { _L1 = value; RaisePropertyChanged("Line1"); }
+            set { _L1 = value; RaisePropertyChanged("L1"); }
         }
         private string _L2;
 

@@ -17,13 +17,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         public String sshyDm { get; set; }
 
-        public String EmployeeCount { get; set; }
+        public String cyrs { get; set; }
 
         public String ShareholderTotalPaidInCapital { get; set; }
 
-        public String TotalAssets { get; set; }
+        public String zcze { get; set; }
 
-        public String RegionalEnterpriseTypeCode { get; set; }
+        public String kdqjyqylxDm { get; set; }
 
         public String ForeignInvestmentBusinessFlag { get; set; }
 

@@ -3,10 +3,10 @@ namespace Mibeto.KJPT.ClientEntity
     /// <summary>
     /// Income-statement row with five text columns and a string ID.
     /// </summary>
-    public class EnterpriseIncomeStatementEntity : BaseEntity
+    public class CWBB_QYKJZD_BXZJGS_LRBEntity : BaseEntity
     {
         string remark;
-        public string Remark
+        public string ZJ
         {
             get
             {
@@ -15,7 +15,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 remark = value;
-                RaisePropertyChanged("Remark");
+                RaisePropertyChanged("ZJ");
             }
         }
         /// <summary>
@@ -35,71 +35,71 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        string _Line1;
-        public string Line1
+        string _L1;
+        public string L1
         {
             get
             {
-                return _Line1;
+                return _L1;
             }
             set
             {
-                _Line1 = value;
-                RaisePropertyChanged("Line1");
+                _L1 = value;
+                RaisePropertyChanged("L1");
             }
         }
 
-        string _Line2;
-        public string Line2
+        string _L2;
+        public string L2
         {
             get
             {
-                return _Line2;
+                return _L2;
             }
             set
             {
-                _Line2 = value;
-                RaisePropertyChanged("Line2");
+                _L2 = value;
+                RaisePropertyChanged("L2");
             }
         }
 
-        string _Line3;
-        public string Line3
+        string _L3;
+        public string L3
         {
             get
             {
-                return _Line3;
+                return _L3;
             }
             set
             {
-                _Line3 = value;
-                RaisePropertyChanged("Line3");
+                _L3 = value;
+                RaisePropertyChanged("L3");
             }
         }
-        string _Line4;
-        public string Line4
+        string _L4;
+        public string L4
         {
             get
             {
-                return _Line4;
+                return _L4;
             }
             set
             {
-                _Line4 = value;
-                RaisePropertyChanged("Line4");
+                _L4 = value;
+                RaisePropertyChanged("L4");
             }
         }
-        string _Line5;
-        public string Line5
+        string _L5;
+        public string L5
         {
             get
             {
-                return _Line5;
+                return _L5;
             }
             set
             {
-                _Line5 = value;
-                RaisePropertyChanged("Line5");
+                _L5 = value;
+                RaisePropertyChanged("L5");
             }
         }
     }

@@ -55,6 +55,9 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         public string BBFS { get; set; }
         public string url { get; set; }
+        public string CZWDBH { get; set; }
+        public string DSSBQXBM { get; set; }
+        public string ssdabh { get; set; }
 
         private bool? _IsCheck;
         /// <summary>

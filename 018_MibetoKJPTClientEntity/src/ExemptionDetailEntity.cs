@@ -3,7 +3,7 @@ namespace Mibeto.KJPT.ClientEntity
   /// <summary>
   /// Exemption detail lookup row; rates are held as strings, and no change notice is raised.
   /// </summary>
-  public   class ExemptionDetailEntity
+  public   class VATYGJMXB
     {
         /// <summary>
         /// 征收品目代码

@@ -4,59 +4,59 @@ namespace Mibeto.KJPT.ClientEntity
     /// Row with six text cells and a category. Every setter raises a notification, so a bound grid
     /// redraws on each edit.
     /// </summary>
-    public class ExpenseInvoiceEntity : BaseEntity
+    public class NMZY_YYJYYFPBEntity : BaseEntity
     {
         private string zj;
-        public string Category
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("Category"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
         /// <summary>
         /// Defaults to 0 until assigned.
         /// </summary>
         private int _ID;
-        public int RecordId
+        public int ID
         {
             get { return _ID; }
-            set { _ID = value; RaisePropertyChanged("RecordId"); }
+            set { _ID = value; RaisePropertyChanged("ID"); }
         }
 
         private string _L1;
-        public string Line1
+        public string L1
         {
             get { return _L1; }
-            set { _L1 = value; RaisePropertyChanged("Line1"); }
+            set { _L1 = value; RaisePropertyChanged("L1"); }
         }
         private string _L2;
-        public string Line2
+        public string L2
         {
             get { return _L2; }
-            set { _L2 = value; RaisePropertyChanged("Line2"); }
+            set { _L2 = value; RaisePropertyChanged("L2"); }
         }
         private string _L3;
-        public string Line3
+        public string L3
         {
             get { return _L3; }
-            set { _L3 = value; RaisePropertyChanged("Line3"); }
+            set { _L3 = value; RaisePropertyChanged("L3"); }
         }
         private string _L4;
-        public string Line4
+        public string L4
         {
             get { return _L4; }
-            set { _L4 = value; RaisePropertyChanged("Line4"); }
+            set { _L4 = value; RaisePropertyChanged("L4"); }
         }
         private string _L5;
-        public string Line5
+        public string L5
         {
             get { return _L5; }
-            set { _L5 = value; RaisePropertyChanged("Line5"); }
+            set { _L5 = value; RaisePropertyChanged("L5"); }
         }
         private string _L6;
-        public string Line6
+        public string L6
         {
             get { return _L6; }
-            set { _L6 = value; RaisePropertyChanged("Line6"); }
+            set { _L6 = value; RaisePropertyChanged("L6"); }
         }
     }
 }

@@ -63,12 +63,12 @@ namespace Mibeto.KJPT.ClientEntity
         public string bndsjmbdyqndkse5 { get; set; }
         public string bndsjmbdyqndkse6 { get; set; }
         /// <summary>
-        /// Year1 to Year6 are the labels for the six year positions used by the numbered fields.
+        /// nd1 to nd6 are the labels for the six year positions used by the numbered fields.
         /// They are plain strings, and nothing in this class checks that they are in order or that
         /// none of them repeat.
         /// </summary>
-        public string Year6 { get; set; }
-        public string Year1 { get; set; }
+        public string nd6 { get; set; }
+        public string nd1 { get; set; }
         public string yqndksmbeqyind1 { get; set; }
 
 
@@ -118,21 +118,21 @@ namespace Mibeto.KJPT.ClientEntity
         public string kjzyhndmbdksehjSBDRHxzg { get; set; }
         public string yqndksmbeqsannd2 { get; set; }
         public string yqndksmbeqernd2 { get; set; }
-        public string Year4 { get; set; }
-        public string Year5 { get; set; }
+        public string nd4 { get; set; }
+        public string nd5 { get; set; }
         public string yqndksmbeqernd3 { get; set; }
-        public string Year2 { get; set; }
+        public string nd2 { get; set; }
         public string dnkmbdsde6 { get; set; }
-        public string Year3 { get; set; }
+        public string nd3 { get; set; }
         public string jwyqndksmbeqyind1 { get; set; }
         public string dnkmbdsde5 { get; set; }
         /// <summary>
-        /// Subtotal2 to Subtotal4 have no Subtotal1 or Subtotal5 alongside them, so the existing
+        /// hj2 to hj4 have no Subtotal1 or Subtotal5 alongside them, so the existing
         /// names are the only valid targets for assignment.
         /// </summary>
-        public string Subtotal3 { get; set; }
+        public string hj3 { get; set; }
         public string dnkmbdsde4 { get; set; }
-        public string Subtotal2 { get; set; }
+        public string hj2 { get; set; }
         public string jwyqndksmbeqyind4 { get; set; }
 
         public string jwyqndksmbeqernd1 { get; set; }
@@ -141,7 +141,7 @@ namespace Mibeto.KJPT.ClientEntity
         public string jwyqndksmbeqernd2 { get; set; }
         public string jwyqndksmbeqyind2 { get; set; }
         public string dnkmbdsde2 { get; set; }
-        public string Subtotal4 { get; set; }
+        public string hj4 { get; set; }
         public string jwyqndksmbeqernd3 { get; set; }
         public string jwyqndksmbeqsannd1 { get; set; }
 
@@ -252,7 +252,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 减免技术先进型服务企业职工教育经费扣除计算表
         /// </summary>
-        public FJMJS_NBMX2Entity Detail = new FJMJS_NBMX2Entity();
+        public FJMJS_NBMX2Entity FJMJS_NBMX2 = new FJMJS_NBMX2Entity();
 
     }
 

@@ -13,23 +13,23 @@ namespace Mibeto.KJPT.ClientEntity
         /// The kind of key the dictionaries use is not defined here; lookups must use exactly the
         /// key text the data supplies.
         /// </summary>
-        public Dictionary<string, FinancialBalanceSheetEntity> dZCFZB_CWBB { get; set; }
-        public Dictionary<string, BalanceSheet> dZCFZB { get; set; }
-        public Dictionary<string, BalanceSheetSupplement> dZCFZBBWXM { get; set; }
-        public Dictionary<string, IncomeStatement> dLRB { get; set; }
+        public Dictionary<string, CWBBZCFZB> dZCFZB_CWBB { get; set; }
+        public Dictionary<string, ZCFZB> dZCFZB { get; set; }
+        public Dictionary<string, ZCFZBBWXM> dZCFZBBWXM { get; set; }
+        public Dictionary<string, LRB> dLRB { get; set; }
         /// <summary>
-        /// The small-enterprise income and cash-flow statements share IncomeCashFlowEntity, one for
+        /// The small-enterprise income and cash-flow statements share LRB_XJLLB, one for
         /// monthly and one for annual data.
         /// </summary>
-        public Dictionary<string, IncomeCashFlowEntity> dLRB_YB_XQY { get; set; }
-        public Dictionary<string, IncomeCashFlowEntity> dLRB_NB_XQY { get; set; }
-        public Dictionary<string, RetainedProfitAllocation> dLRJLRFPB { get; set; }
-        public Dictionary<string, CashFlowStatement> dXJLLB { get; set; }
-        public Dictionary<string, IncomeCashFlowEntity> dXJLLB_YB_XQY { get; set; }
-        public Dictionary<string, IncomeCashFlowEntity> dXJLLB_NB_XQY { get; set; }
-        public Dictionary<string, OwnersEquityChangeEntity> dSYZQYBDB { get; set; }
-        public Dictionary<string, OwnersEquityRatioEntity> dSYZQYBDB_DBL { get; set; }
-        public Dictionary<string, OwnersEquityDetailEntity> dSYZQYBDB_FJRL { get; set; }
+        public Dictionary<string, LRB_XJLLB> dLRB_YB_XQY { get; set; }
+        public Dictionary<string, LRB_XJLLB> dLRB_NB_XQY { get; set; }
+        public Dictionary<string, LRJLRFPB> dLRJLRFPB { get; set; }
+        public Dictionary<string, XJLLB> dXJLLB { get; set; }
+        public Dictionary<string, LRB_XJLLB> dXJLLB_YB_XQY { get; set; }
+        public Dictionary<string, LRB_XJLLB> dXJLLB_NB_XQY { get; set; }
+        public Dictionary<string, SYZQYBDB> dSYZQYBDB { get; set; }
+        public Dictionary<string, SYZQYBDB_DBL> dSYZQYBDB_DBL { get; set; }
+        public Dictionary<string, SYZQYBDB_FJRL> dSYZQYBDB_FJRL { get; set; }
         //保险专业公司
         public Dictionary<string, CWBB_GY_4L> BXZJGS_ZCFZB { get; set; }
         public Dictionary<string, CWBB_GY_4L> BXZJGS_LRB { get; set; }
@@ -56,26 +56,24 @@ namespace Mibeto.KJPT.ClientEntity
 
 
     /// <summary>
-    /// Across the statement row types, the same idea appears in both English and pinyin names, for
-    /// example CurrentAmount next to SNJE; keep the names as they are, because they must match the
-    /// data keys.
+    /// Across the statement row types the property names must match the data keys.
     /// </summary>
-    public class BalanceSheet
+    public class ZCFZB
     {
-        public string RowNumber { set; get; }
-        public string OpeningBalance { set; get; }
+        public string HC { set; get; }
+        public string NMYE { set; get; }
         /// <summary>
         /// All amounts are text; an empty string needs its own handling before parsing.
         /// </summary>
         public string NCYE { set; get; }
     }
-    public class BalanceSheetSupplement
+    public class ZCFZBBWXM
     {
         public string HC { set; get; }
         public string SQQM { set; get; }
         public string BQQM { set; get; }
     }
-    public class FinancialBalanceSheetEntity
+    public class CWBBZCFZB
     {
         public string HC { set; get; }
         public string ZCNMYE { set; get; }
@@ -83,9 +81,9 @@ namespace Mibeto.KJPT.ClientEntity
         public string QYNMYE { set; get; }
         public string QYNCYE { set; get; }
     }
-    public class IncomeStatement
+    public class LRB
     {
-        public string CurrentAmount { set; get; }
+        public string BQJE { set; get; }
         public string SNJE { set; get; }
         public string BYS { set; get; }
         public string BNLJS { set; get; }
@@ -93,29 +91,29 @@ namespace Mibeto.KJPT.ClientEntity
         public string XM { set; get; }
     }
 
-    public class CashFlowStatement
+    public class XJLLB
     {
-        public string CurrentAmount { set; get; }
+        public string BQJE { set; get; }
         public string SNJE { set; get; }
         public string JE { set; get; }
         public string BNLJJE { set; get; }
         public string BYJE { set; get; }
     }
-    public class IncomeCashFlowEntity
+    public class LRB_XJLLB
     {
         public string BNLJJE { set; get; }
         public string BYJE { set; get; }
     }
-    public class RetainedProfitAllocation
+    public class LRJLRFPB
     {
         public string SNS { set; get; }
         public string BNS { set; get; }
     }
     /// <summary>
-    /// The dictionaries above do not use FinancialReport2005, IncomeTaxItem, IncomTaxB2015,
+    /// The dictionaries above do not use CWBB2005, IncomeTaxItem, IncomTaxB2015,
     /// VatSalesForm2010 or IncomeTaxBranchEntity.
     /// </summary>
-    public class FinancialReport2005
+    public class CWBB2005
     {
         public string ERMHXH { set; get; }
         public string Project { set; get; }
@@ -132,14 +130,14 @@ namespace Mibeto.KJPT.ClientEntity
     }
     public class IncomTaxB2015
     {
-        public string RowNumber { set; get; }
+        public string HC { set; get; }
         /// <summary>
-        /// CumulativeAmount comes from financial statement data, per the comment on it.
+        /// LJJE comes from financial statement data, per the comment on it.
         /// </summary>
-        public string CumulativeAmount { set; get; }//这个字段对应的是财务报表数据列表
+        public string LJJE { set; get; }//这个字段对应的是财务报表数据列表
         public string CYRS { set; get; }
-        public string TotalAssets { set; get; }
-        public string IndustryCode { set; get; }
+        public string ZCZE { set; get; }
+        public string HYDM { set; get; }
         public string GJXZHJZHY { set; get; }
     }
 
@@ -176,7 +174,7 @@ namespace Mibeto.KJPT.ClientEntity
     /// The first nine properties are this-year amounts (BNJE) and the last nine their last-year
     /// (SNJE) counterparts; a column added to one group needs a twin in the other.
     /// </summary>
-    public class OwnersEquityChangeEntity
+    public class SYZQYBDB
     {
         public string BNJE_MGS_SSZB { set; get; }
         public string BNJE_MGS_ZBGJ { set; get; }
@@ -199,14 +197,14 @@ namespace Mibeto.KJPT.ClientEntity
         public string SNJE_SYZQYHJ { set; get; }
     }
 
-    public class OwnersEquityRatioEntity
+    public class SYZQYBDB_DBL
     {
-        public string Amount { set; get; }
+        public string JE { set; get; }
     }
     /// <summary>
     /// This year has BNJE_QTZHSY and no SNJE twin, so the two groups are not symmetric.
     /// </summary>
-    public class OwnersEquityDetailEntity
+    public class SYZQYBDB_FJRL
     {
 
         public string BNJE_SSZB { set; get; }

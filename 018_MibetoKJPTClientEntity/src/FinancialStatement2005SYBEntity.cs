@@ -60,20 +60,20 @@ namespace Mibeto.KJPT.ClientEntity
         }
         private string zj;
 
-        public string RecordKey
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("RecordKey"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
         /// <summary>
-        /// Declared after RecordKey, so this column sits last in any reflection-based listing.
+        /// Declared after ZJ, so this column sits last in any reflection-based listing.
         /// </summary>
         private string _SQBNLJJE;
 
-        public string PriorPeriodCumulativeAmount
+        public string SQBNLJJE
         {
             get { return _SQBNLJJE; }
-            set { _SQBNLJJE = value; RaisePropertyChanged("PriorPeriodCumulativeAmount"); }
+            set { _SQBNLJJE = value; RaisePropertyChanged("SQBNLJJE"); }
         }
     }
 }

@@ -50,10 +50,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string _ZJ;
 
-        public string RecordKey
+        public string ZJ
         {
             get { return _ZJ; }
-            set { _ZJ = value; RaisePropertyChanged("RecordKey"); }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
 
     }

@@ -47,10 +47,10 @@ namespace Mibeto.KJPT.ClientEntity
 
         private string zj;
 
-        public string RecordKey
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("RecordKey"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -80,15 +80,15 @@ namespace Mibeto.KJPT.ClientEntity
             set { _NMS2 = value; RaisePropertyChanged("NMS2"); }
         }
         /// <summary>
-        /// RecordKey is declared last but binds by name, so its position does not matter for
+        /// ZJ is declared last but binds by name, so its position does not matter for
         /// bindings.
         /// </summary>
         private string zj;
 
-        public string RecordKey
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("RecordKey"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

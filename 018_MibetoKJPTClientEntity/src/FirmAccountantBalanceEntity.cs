@@ -8,13 +8,12 @@ namespace Mibeto.KJPT.ClientEntity
         private string zj;
 
         /// <summary>
-        /// The notice string must equal the property name. The key is exposed as RecordKey here,
-        /// while some sibling types expose it as ZJ.
+        /// The notice string must equal the property name.
         /// </summary>
-        public string RecordKey
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("RecordKey"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
         private int _ID;
 

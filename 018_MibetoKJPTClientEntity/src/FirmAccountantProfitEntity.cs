@@ -2,7 +2,7 @@ namespace Mibeto.KJPT.ClientEntity
 {
     /// <summary>
     /// One profit row with three text lines. Unlike the cash-flow sibling, its properties are named
-    /// RecordKey and Line1–Line3.
+    /// ZJ and L1–L3.
     /// </summary>
     public class FirmAccountantProfitEntity : BaseEntity
     {
@@ -12,10 +12,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// Each setter notifies unconditionally. Keep the notice name in step with the property
         /// name.
         /// </summary>
-        public string RecordKey
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("RecordKey"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
 
         private int _ID;

@@ -7,9 +7,9 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class ForeignBranchCreditDetailEntity
     {
-        public string CountryRegion { get; set; }
+        public string gjdq { get; set; }
 
-        public string CountryRegionName { get; set; } //国家（地区）名称
+        public string gjhdqmc { get; set; } //国家（地区）名称
 
         public string PriorYearUnrecoveredForeignTax { get; set; }
 
@@ -17,7 +17,7 @@ namespace Mibeto.KJPT.ClientEntity
 
         public string CurrentYearTaxCreditedAmount { get; set; }
 
-        public string CarryForwardForeignTaxAmount { get; set; }
+        public string jzhndmbfsjkse { get; set; }
 
         public string PriorUnrecoveredTaxYear0 { get; set; }
 
@@ -45,7 +45,7 @@ namespace Mibeto.KJPT.ClientEntity
 
         public string CarryForwardTaxCurrentYear { get; set; }
 
-        public string CarryForwardTaxSubtotal { get; set; }
+        public string jzhndmbsjksexj { get; set; }
 
     }
 

@@ -50,10 +50,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string zj;
 
-        public string RecordKey
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("RecordKey"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

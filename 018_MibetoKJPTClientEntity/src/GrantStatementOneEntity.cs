@@ -4,41 +4,41 @@ namespace Mibeto.KJPT.ClientEntity
     /// Three text cells plus a category. The shape is identical to the other YYKJ rows, but they
     /// share no base class beyond BaseEntity.
     /// </summary>
-    public class GrantStatementOneEntity : BaseEntity
+    public class YYKJ_CZBZSZQKB_1Entity : BaseEntity
     {
         private string zj;
-        public string Category
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("Category"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
         /// <summary>
         /// Defaults to 0 until assigned.
         /// </summary>
         private int _ID;
-        public int RecordId
+        public int ID
         {
             get { return _ID; }
-            set { _ID = value; RaisePropertyChanged("RecordId"); }
+            set { _ID = value; RaisePropertyChanged("ID"); }
         }
 
         private string _L1;
-        public string Line1
+        public string L1
         {
             get { return _L1; }
-            set { _L1 = value; RaisePropertyChanged("Line1"); }
+            set { _L1 = value; RaisePropertyChanged("L1"); }
         }
         private string _L2;
-        public string Line2
+        public string L2
         {
             get { return _L2; }
-            set { _L2 = value; RaisePropertyChanged("Line2"); }
+            set { _L2 = value; RaisePropertyChanged("L2"); }
         }
         private string _L3;
-        public string Line3
+        public string L3
         {
             get { return _L3; }
-            set { _L3 = value; RaisePropertyChanged("Line3"); }
+            set { _L3 = value; RaisePropertyChanged("L3"); }
         }
     }
 }

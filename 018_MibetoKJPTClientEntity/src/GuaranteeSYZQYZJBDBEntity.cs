@@ -12,24 +12,24 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string rowLabel;
 
-        public string RowLabel
+        public string ZJ
         {
             get { return rowLabel; }
             // The name string must stay identical to the property name, or the binding stops
             // refreshing without any error.
-            set { rowLabel = value; RaisePropertyChanged("RowLabel"); }
+            set { rowLabel = value; RaisePropertyChanged("ZJ"); }
         }
-        private string _RowNumber2;
-        public string RowNumber2
+        private string _Field1;
+        public string Field1
         {
-            get { return _RowNumber2; }
-            set { _RowNumber2 = value; RaisePropertyChanged("RowNumber2"); }
+            get { return _Field1; }
+            set { _Field1 = value; RaisePropertyChanged("Field1"); }
         }
-        private string _RowNumber3;
-        public string RowNumber3
+        private string _Field2;
+        public string Field2
         {
-            get { return _RowNumber3; }
-            set { _RowNumber3 = value; RaisePropertyChanged("RowNumber3"); }
+            get { return _Field2; }
+            set { _Field2 = value; RaisePropertyChanged("Field2"); }
         }
         private int? _ID;
         /// <summary>
@@ -40,20 +40,20 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _ID; }
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
-        private string _Amount;
+        private string _JE1;
         /// <summary>
         /// Amounts are unvalidated strings; null and empty pass through unchanged.
         /// </summary>
-        public string Amount
+        public string JE1
         {
-            get { return _Amount; }
-            set { _Amount = value; RaisePropertyChanged("Amount"); }
+            get { return _JE1; }
+            set { _JE1 = value; RaisePropertyChanged("JE1"); }
         }
-        private string _Amount2;
-        public string Amount2
+        private string _JE2;
+        public string JE2
         {
-            get { return _Amount2; }
-            set { _Amount2 = value; RaisePropertyChanged("Amount2"); }
+            get { return _JE2; }
+            set { _JE2 = value; RaisePropertyChanged("JE2"); }
         }
         private string _Project1;
         public string Project1

@@ -11,27 +11,27 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string rowLabel;
 
-        public string RowLabel
+        public string ZJ
         {
             get { return rowLabel; }
             // The notification string must match the property name, or bindings will not refresh.
-            set { rowLabel = value; RaisePropertyChanged("RowLabel"); }
+            set { rowLabel = value; RaisePropertyChanged("ZJ"); }
         }
-        private string _CurrentPeriodAmount;
+        private string _BQJE;
         /// <summary>
         /// Amounts are stored as text, without parsing or validation; null and empty are different
         /// values.
         /// </summary>
-        public string CurrentPeriodAmount
+        public string BQJE
         {
-            get { return _CurrentPeriodAmount; }
-            set { _CurrentPeriodAmount = value; RaisePropertyChanged("CurrentPeriodAmount"); }
+            get { return _BQJE; }
+            set { _BQJE = value; RaisePropertyChanged("BQJE"); }
         }
-        private string _CurrentPeriodAmount2;
-        public string CurrentPeriodAmount2
+        private string _BQJE1;
+        public string BQJE1
         {
-            get { return _CurrentPeriodAmount2; }
-            set { _CurrentPeriodAmount2 = value; RaisePropertyChanged("CurrentPeriodAmount2"); }
+            get { return _BQJE1; }
+            set { _BQJE1 = value; RaisePropertyChanged("BQJE1"); }
         }
         private string _Field;
         public string Field
@@ -39,11 +39,11 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _Field; }
             set { _Field = value; RaisePropertyChanged("Field"); }
         }
-        private string _RowNumber2;
-        public string RowNumber2
+        private string _Field1;
+        public string Field1
         {
-            get { return _RowNumber2; }
-            set { _RowNumber2 = value; RaisePropertyChanged("RowNumber2"); }
+            get { return _Field1; }
+            set { _Field1 = value; RaisePropertyChanged("Field1"); }
         }
         private int? _ID;
         /// <summary>

@@ -6,19 +6,19 @@ namespace Mibeto.KJPT.ClientEntity
     /// One row of the internal income and expense statement, with nine line values, an identifier
     /// and a total.
     /// </summary>
-    public class InternalIncomeExpenseEntity : BaseEntity
+    public class ZXXXKJ_SRZCB_NBEntity : BaseEntity
     {
         /// <summary>
-        /// Identifier is a non-nullable Int32 that defaults to 0.
+        /// ID is a non-nullable Int32 that defaults to 0.
         /// </summary>
         private Int32 _ID;
-        public Int32 Identifier
+        public Int32 ID
         {
             get { return this._ID; }
             set
             {
                 this._ID = value;
-                this.RaisePropertyChanged("Identifier");
+                this.RaisePropertyChanged("ID");
             }
         }
         /// <summary>
@@ -26,115 +26,115 @@ namespace Mibeto.KJPT.ClientEntity
         /// arithmetic.
         /// </summary>
         private String _L1;
-        public String Line1
+        public String L1
         {
             get { return this._L1; }
             set
             {
                 this._L1 = value;
                 // Each setter raises a notification even when the new value equals the old one.
-                this.RaisePropertyChanged("Line1");
+                this.RaisePropertyChanged("L1");
             }
         }
 
         private String _L2;
-        public String Line2
+        public String L2
         {
             get { return this._L2; }
             set
             {
                 this._L2 = value;
-                this.RaisePropertyChanged("Line2");
+                this.RaisePropertyChanged("L2");
             }
         }
 
         private String _L3;
-        public String Line3
+        public String L3
         {
             get { return this._L3; }
             set
             {
                 this._L3 = value;
-                this.RaisePropertyChanged("Line3");
+                this.RaisePropertyChanged("L3");
             }
         }
 
         private String _L4;
-        public String Line4
+        public String L4
         {
             get { return this._L4; }
             set
             {
                 this._L4 = value;
-                this.RaisePropertyChanged("Line4");
+                this.RaisePropertyChanged("L4");
             }
         }
 
         private String _L5;
-        public String Line5
+        public String L5
         {
             get { return this._L5; }
             set
             {
                 this._L5 = value;
-                this.RaisePropertyChanged("Line5");
+                this.RaisePropertyChanged("L5");
             }
         }
 
         private String _L6;
-        public String Line6
+        public String L6
         {
             get { return this._L6; }
             set
             {
                 this._L6 = value;
-                this.RaisePropertyChanged("Line6");
+                this.RaisePropertyChanged("L6");
             }
         }
         private String _L7;
-        public String Line7
+        public String L7
         {
             get { return this._L7; }
             set
             {
                 this._L7 = value;
-                this.RaisePropertyChanged("Line7");
+                this.RaisePropertyChanged("L7");
             }
         }
         private String _L8;
-        public String Line8
+        public String L8
         {
             get { return this._L8; }
             set
             {
                 this._L8 = value;
-                this.RaisePropertyChanged("Line8");
+                this.RaisePropertyChanged("L8");
             }
         }
 
         private String _L9;
-        public String Line9
+        public String L9
         {
             get { return this._L9; }
             set
             {
                 this._L9 = value;
-                this.RaisePropertyChanged("Line9");
+                this.RaisePropertyChanged("L9");
             }
         }
 
         /// <summary>
-        /// Total is not derived from Line1 through Line9 here, so callers must keep it consistent
+        /// ZJ is not derived from L1 through L9 here, so callers must keep it consistent
         /// themselves.
         /// </summary>
         private String zj;
-        public String Total
+        public String ZJ
         {
             get { return this.zj; }
             set
             {
                 this.zj = value;
-                this.RaisePropertyChanged("Total");
+                this.RaisePropertyChanged("ZJ");
             }
         }
 

@@ -12,8 +12,8 @@ namespace Mibeto.KJPT.ClientEntity
         /// from the value 0.
         /// </summary>
         private int _ID;
-        private string _Line1;
-        private string _Line2;
+        private string _L1;
+        private string _L2;
 
         public string ItemCategory
         {
@@ -41,29 +41,29 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string Line1
+        public string L1
         {
             set
             {
-                this._Line1 = value;
-                base.RaisePropertyChanged("Line1");
+                this._L1 = value;
+                base.RaisePropertyChanged("L1");
             }
             get
             {
-                return this._Line1;
+                return this._L1;
             }
         }
 
-        public string Line2
+        public string L2
         {
             set
             {
-                this._Line2 = value;
-                base.RaisePropertyChanged("Line2");
+                this._L2 = value;
+                base.RaisePropertyChanged("L2");
             }
             get
             {
-                return this._Line2;
+                return this._L2;
             }
         }
     }

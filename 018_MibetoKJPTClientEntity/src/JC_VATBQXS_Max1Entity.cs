@@ -16,20 +16,20 @@ namespace Mibeto.KJPT.ClientEntity
         /// All fourteen line values are strings. No line is computed from another here, so any
         /// total shown on a line has to be assigned by the caller.
         /// </summary>
-        private string _Line1;
-        private string _Line10;
-        private string _Line11;
-        private string _Line12;
-        private string _Line13;
-        private string _Line2;
-        private string _Line3;
-        private string _Line14;
-        private string _Line4;
-        private string _Line5;
-        private string _Line6;
-        private string _Line7;
-        private string _Line8;
-        private string _Line9;
+        private string _L1;
+        private string _L10;
+        private string _L11;
+        private string _L12;
+        private string _L13;
+        private string _L2;
+        private string _L3;
+        private string _L14;
+        private string _L4;
+        private string _L5;
+        private string _L6;
+        private string _L7;
+        private string _L8;
+        private string _L9;
         /// <summary>
         /// The rate is text with no enforced format. Changing it does not recompute any line value.
         /// </summary>
@@ -70,187 +70,187 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string Line1
+        public string L1
         {
             set
             {
-                this._Line1 = value;
-                base.RaisePropertyChanged("Line1");
+                this._L1 = value;
+                base.RaisePropertyChanged("L1");
             }
             get
             {
-                return this._Line1;
+                return this._L1;
             }
         }
 
-        public string Line10
+        public string L10
         {
             set
             {
-                this._Line10 = value;
-                // Line10 to Line13 are declared before Line2. Only the name literals matter for
+                this._L10 = value;
+                // L10 to L13 are declared before L2. Only the name literals matter for
                 // binding, and each must match its property.
-                base.RaisePropertyChanged("Line10");
+                base.RaisePropertyChanged("L10");
             }
             get
             {
-                return this._Line10;
+                return this._L10;
             }
         }
 
-        public string Line11
+        public string L11
         {
             set
             {
-                this._Line11 = value;
-                base.RaisePropertyChanged("Line11");
+                this._L11 = value;
+                base.RaisePropertyChanged("L11");
             }
             get
             {
-                return this._Line11;
+                return this._L11;
             }
         }
 
-        public string Line12
+        public string L12
         {
             set
             {
-                this._Line12 = value;
-                base.RaisePropertyChanged("Line12");
+                this._L12 = value;
+                base.RaisePropertyChanged("L12");
             }
             get
             {
-                return this._Line12;
+                return this._L12;
             }
         }
 
-        public string Line13
+        public string L13
         {
             set
             {
-                this._Line13 = value;
-                base.RaisePropertyChanged("Line13");
+                this._L13 = value;
+                base.RaisePropertyChanged("L13");
             }
             get
             {
-                return this._Line13;
+                return this._L13;
             }
         }
 
-        public string Line2
+        public string L2
         {
             set
             {
-                this._Line2 = value;
-                base.RaisePropertyChanged("Line2");
+                this._L2 = value;
+                base.RaisePropertyChanged("L2");
             }
             get
             {
-                return this._Line2;
+                return this._L2;
             }
         }
 
-        public string Line3
+        public string L3
         {
             set
             {
-                this._Line3 = value;
-                base.RaisePropertyChanged("Line3");
+                this._L3 = value;
+                base.RaisePropertyChanged("L3");
             }
             get
             {
-                return this._Line3;
+                return this._L3;
             }
         }
 
-        public string Line14
+        public string L14
         {
             set
             {
-                this._Line14 = value;
-                base.RaisePropertyChanged("Line14");
+                this._L14 = value;
+                base.RaisePropertyChanged("L14");
             }
             get
             {
-                return this._Line14;
+                return this._L14;
             }
         }
 
-        public string Line4
+        public string L4
         {
             set
             {
-                this._Line4 = value;
-                base.RaisePropertyChanged("Line4");
+                this._L4 = value;
+                base.RaisePropertyChanged("L4");
             }
             get
             {
-                return this._Line4;
+                return this._L4;
             }
         }
 
-        public string Line5
+        public string L5
         {
             set
             {
-                this._Line5 = value;
-                base.RaisePropertyChanged("Line5");
+                this._L5 = value;
+                base.RaisePropertyChanged("L5");
             }
             get
             {
-                return this._Line5;
+                return this._L5;
             }
         }
 
-        public string Line6
+        public string L6
         {
             set
             {
-                this._Line6 = value;
-                base.RaisePropertyChanged("Line6");
+                this._L6 = value;
+                base.RaisePropertyChanged("L6");
             }
             get
             {
-                return this._Line6;
+                return this._L6;
             }
         }
 
-        public string Line7
+        public string L7
         {
             set
             {
-                this._Line7 = value;
-                base.RaisePropertyChanged("Line7");
+                this._L7 = value;
+                base.RaisePropertyChanged("L7");
             }
             get
             {
-                return this._Line7;
+                return this._L7;
             }
         }
 
-        public string Line8
+        public string L8
         {
             set
             {
-                this._Line8 = value;
-                base.RaisePropertyChanged("Line8");
+                this._L8 = value;
+                base.RaisePropertyChanged("L8");
             }
             get
             {
-                return this._Line8;
+                return this._L8;
             }
         }
 
-        public string Line9
+        public string L9
         {
             set
             {
-                this._Line9 = value;
-                base.RaisePropertyChanged("Line9");
+                this._L9 = value;
+                base.RaisePropertyChanged("L9");
             }
             get
             {
-                return this._Line9;
+                return this._L9;
             }
         }
 

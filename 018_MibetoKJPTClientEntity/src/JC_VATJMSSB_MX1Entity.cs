@@ -13,12 +13,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Line values are kept exactly as given, with no numeric check or rounding.
         /// </summary>
-        private string _Line1;
-        private string _Line2;
-        private string _Line3;
-        private string _Line4;
-        private string _Line5;
-        private string _Line6;
+        private string _L1;
+        private string _L2;
+        private string _L3;
+        private string _L4;
+        private string _L5;
+        private string _L6;
 
         public string ZJ
         {
@@ -48,81 +48,81 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string Line1
+        public string L1
         {
             set
             {
-                this._Line1 = value;
-                base.RaisePropertyChanged("Line1");
+                this._L1 = value;
+                base.RaisePropertyChanged("L1");
             }
             get
             {
-                return this._Line1;
+                return this._L1;
             }
         }
 
-        public string Line2
+        public string L2
         {
             set
             {
-                this._Line2 = value;
-                base.RaisePropertyChanged("Line2");
+                this._L2 = value;
+                base.RaisePropertyChanged("L2");
             }
             get
             {
-                return this._Line2;
+                return this._L2;
             }
         }
 
-        public string Line3
+        public string L3
         {
             set
             {
-                this._Line3 = value;
-                base.RaisePropertyChanged("Line3");
+                this._L3 = value;
+                base.RaisePropertyChanged("L3");
             }
             get
             {
-                return this._Line3;
+                return this._L3;
             }
         }
 
-        public string Line4
+        public string L4
         {
             set
             {
-                this._Line4 = value;
-                base.RaisePropertyChanged("Line4");
+                this._L4 = value;
+                base.RaisePropertyChanged("L4");
             }
             get
             {
-                return this._Line4;
+                return this._L4;
             }
         }
 
-        public string Line5
+        public string L5
         {
             set
             {
-                this._Line5 = value;
-                base.RaisePropertyChanged("Line5");
+                this._L5 = value;
+                base.RaisePropertyChanged("L5");
             }
             get
             {
-                return this._Line5;
+                return this._L5;
             }
         }
 
-        public string Line6
+        public string L6
         {
             set
             {
-                this._Line6 = value;
-                base.RaisePropertyChanged("Line6");
+                this._L6 = value;
+                base.RaisePropertyChanged("L6");
             }
             get
             {
-                return this._Line6;
+                return this._L6;
             }
         }
     }

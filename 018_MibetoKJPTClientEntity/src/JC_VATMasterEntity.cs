@@ -40,94 +40,94 @@ namespace Mibeto.KJPT.ClientEntity
         /// Lines are strings. Any arithmetic on them has to parse them elsewhere, and it has to
         /// cope with null and empty values.
         /// </summary>
-        private string _Line1;
+        private string _L1;
 
-        public string Line1
+        public string L1
         {
-            get { return _Line1; }
+            get { return _L1; }
             set
             {  
-                _Line1 = value;
-                RaisePropertyChanged("Line1");
+                _L1 = value;
+                RaisePropertyChanged("L1");
             }
         }
 
-        private string _Line2;
+        private string _L2;
 
-        public string Line2
+        public string L2
         {
-            get { return _Line2; }
+            get { return _L2; }
             set
             {  
-                _Line2 = value;
-                RaisePropertyChanged("Line2");
+                _L2 = value;
+                RaisePropertyChanged("L2");
             }
         }
 
-        private string _Line3;
+        private string _L3;
 
-        public string Line3
+        public string L3
         {
-            get { return _Line3; }
+            get { return _L3; }
             set
             {  
-                _Line3 = value;
-                RaisePropertyChanged("Line3");
+                _L3 = value;
+                RaisePropertyChanged("L3");
             }
         }
 
-        private string _Line4;
+        private string _L4;
 
-        public string Line4
+        public string L4
         {
-            get { return _Line4; }
+            get { return _L4; }
             set
             {  
-                _Line4 = value;
-                RaisePropertyChanged("Line4");
+                _L4 = value;
+                RaisePropertyChanged("L4");
             }
         }
 
-        private string _Line5;
+        private string _L5;
 
-        public string Line5
+        public string L5
         {
-            get { return _Line5; }
+            get { return _L5; }
             set
             {  
-                _Line5 = value;
-                RaisePropertyChanged("Line5");
+                _L5 = value;
+                RaisePropertyChanged("L5");
             }
         }
 
         /// <summary>
         /// A text amount, not a number, so "1,000" and "1000" are both kept as they are written.
         /// </summary>
-        private string _CarryForwardAmount;
+        private string _JZJTBNLJ;
 
-        public string CarryForwardAmount
+        public string JZJTBNLJ
         {
-            get { return _CarryForwardAmount; }
+            get { return _JZJTBNLJ; }
             set
             {  
-                _CarryForwardAmount = value;
+                _JZJTBNLJ = value;
                 // The name literal must track the property name exactly.
-                RaisePropertyChanged("CarryForwardAmount");
+                RaisePropertyChanged("JZJTBNLJ");
             }
         }
 
         /// <summary>
-        /// Independent of CarryForwardAmount. Setting one never updates the other.
+        /// Independent of JZJTBNLJ. Setting one never updates the other.
         /// </summary>
-        private string _GeneralItemAmount;
+        private string _YBXMBNLJ;
 
-        public string GeneralItemAmount
+        public string YBXMBNLJ
         {
-            get { return _GeneralItemAmount; }
+            get { return _YBXMBNLJ; }
             set
             {  
-                _GeneralItemAmount = value;
-                RaisePropertyChanged("GeneralItemAmount");
+                _YBXMBNLJ = value;
+                RaisePropertyChanged("YBXMBNLJ");
             }
         }
 

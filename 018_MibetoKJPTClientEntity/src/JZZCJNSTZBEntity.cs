@@ -6,25 +6,25 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class JZZCJNSTZBEntity
     {
-        public string ForeignTaxCreditSequence { get; set; }
+        public string ewbhxh { get; set; }
 
-        public string ForeignTaxCreditName { get; set; }
+        public string ewbhmc { get; set; }
 
-        public string ForeignTaxCreditKeyword { get; set; }
+        public string ewbhgjz { get; set; }
 
-        public string WithheldTaxAmount { get; set; }
+        public string zzje { get; set; }
 
-        public string PriorYearCarryForwardCreditLimit { get; set; }
+        public string yqndjzkkcdjze { get; set; }
 
-        public string AssetsDeductionLimit { get; set; }
+        public string assgdjsdkcxe { get; set; }
 
-        public string ActualAmount { get; set; }
+        public string ssje { get; set; }
 
         public string nstzje { get; set; }
 
         public string nstjje { get; set; }
 
-        public string CarryForwardCreditLimit { get; set; }
+        public string kjzyhndkcdjze { get; set; }
 
     }
 }

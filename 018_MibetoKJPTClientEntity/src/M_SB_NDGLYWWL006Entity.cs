@@ -11,136 +11,136 @@ namespace Mibeto.KJPT.ClientEntity
 	public class M_SB_NDGLYWWL006Entity:BaseEntity
 	{
 		/// <summary>
-		/// Remark is declared ahead of the other fields, but declaration order has no effect on how
+		/// ZJ is declared ahead of the other fields, but declaration order has no effect on how
 		/// the properties behave.
 		/// </summary>
-		private string _Remark;
+		private string _ZJ;
 
 		/// <summary>
-		/// Remark
+		/// ZJ
 		/// </summary>
-		public string Remark
+		public string ZJ
 		{
-			get { return _Remark; }
+			get { return _ZJ; }
 			set
 			{
 				// As in every setter here, the field is assigned before the change is announced,
 				// so handlers read the new value.
-				this._Remark = value;
-				RaisePropertyChanged("Remark");
+				this._ZJ = value;
+				RaisePropertyChanged("ZJ");
 			}
 		}
 		/// <summary>
 		/// Amounts are strings, so empty or non-numeric text is stored as entered. Nothing here
 		/// parses or checks it.
 		/// </summary>
-		private string _ReportItemName;
-		private string _ReportItemCode;
-		private string _TransferDomesticUnrelatedAmount;
-		private string _TransferDomesticRelatedAmount;
-		private string _TransferForeignUnrelatedAmount;
-		private string _TransferForeignRelatedAmount;
+		private string _BBXMMC;
+		private string _BBXMMC1;
+		private string _CRJNFGLJYJE;
+		private string _CRJNGLJYJE;
+		private string _CRJWFGLJYJE;
+		private string _CRJWGLJYJE;
 		/// <summary>
 		/// Nothing in this class derives the transfer total from the four transfer amounts. It
 		/// keeps whatever value was last set.
 		/// </summary>
-		private string _TransferTotalAmount;
+		private string _CRZJYJE;
 		/// <summary>
 		/// A null ID is allowed. Code comparing IDs has to handle a missing one.
 		/// </summary>
 		private int? _ID;
-		private string _AcquireDomesticUnrelatedAmount;
-		private string _AcquireDomesticRelatedAmount;
-		private string _AcquireForeignUnrelatedAmount;
-		private string _AcquireForeignRelatedAmount;
+		private string _SRJNFGLJYJE;
+		private string _SRJNGLJYJE;
+		private string _SRJWFGLJYJE;
+		private string _SRJWGLJYJE;
 		/// <summary>
 		/// The acquire total is stored as given and is not checked against the acquire parts.
 		/// </summary>
-		private string _AcquireTotalAmount;
+		private string _SRZJYJE;
 		/// <summary>
-		/// ReportItemName
+		/// BBXMMC
 		/// </summary>
-		public string ReportItemName
+		public string BBXMMC
 		{
-			get { return _ReportItemName; }
+			get { return _BBXMMC; }
 			set
 			{
-				this._ReportItemName = value;
+				this._BBXMMC = value;
 				// The string passed to RaisePropertyChanged must match the property name, or a
 				// bound screen will not update.
-				RaisePropertyChanged("ReportItemName");
+				RaisePropertyChanged("BBXMMC");
 				}
 		}
 		/// <summary>
-		/// ReportItemCode
+		/// BBXMMC1
 		/// </summary>
-		public string ReportItemCode
+		public string BBXMMC1
 		{
-			get { return _ReportItemCode; }
+			get { return _BBXMMC1; }
 			set
 			{
-				this._ReportItemCode = value;
-				RaisePropertyChanged("ReportItemCode");
+				this._BBXMMC1 = value;
+				RaisePropertyChanged("BBXMMC1");
 				}
 		}
 		/// <summary>
-		/// TransferDomesticUnrelatedAmount
+		/// CRJNFGLJYJE
 		/// </summary>
-		public string TransferDomesticUnrelatedAmount
+		public string CRJNFGLJYJE
 		{
-			get { return _TransferDomesticUnrelatedAmount; }
+			get { return _CRJNFGLJYJE; }
 			set
 			{
-				this._TransferDomesticUnrelatedAmount = value;
-				RaisePropertyChanged("TransferDomesticUnrelatedAmount");
+				this._CRJNFGLJYJE = value;
+				RaisePropertyChanged("CRJNFGLJYJE");
 				}
 		}
 		/// <summary>
-		/// TransferDomesticRelatedAmount
+		/// CRJNGLJYJE
 		/// </summary>
-		public string TransferDomesticRelatedAmount
+		public string CRJNGLJYJE
 		{
-			get { return _TransferDomesticRelatedAmount; }
+			get { return _CRJNGLJYJE; }
 			set
 			{
-				this._TransferDomesticRelatedAmount = value;
-				RaisePropertyChanged("TransferDomesticRelatedAmount");
+				this._CRJNGLJYJE = value;
+				RaisePropertyChanged("CRJNGLJYJE");
 				}
 		}
 		/// <summary>
-		/// TransferForeignUnrelatedAmount
+		/// CRJWFGLJYJE
 		/// </summary>
-		public string TransferForeignUnrelatedAmount
+		public string CRJWFGLJYJE
 		{
-			get { return _TransferForeignUnrelatedAmount; }
+			get { return _CRJWFGLJYJE; }
 			set
 			{
-				this._TransferForeignUnrelatedAmount = value;
-				RaisePropertyChanged("TransferForeignUnrelatedAmount");
+				this._CRJWFGLJYJE = value;
+				RaisePropertyChanged("CRJWFGLJYJE");
 				}
 		}
 		/// <summary>
-		/// TransferForeignRelatedAmount
+		/// CRJWGLJYJE
 		/// </summary>
-		public string TransferForeignRelatedAmount
+		public string CRJWGLJYJE
 		{
-			get { return _TransferForeignRelatedAmount; }
+			get { return _CRJWGLJYJE; }
 			set
 			{
-				this._TransferForeignRelatedAmount = value;
-				RaisePropertyChanged("TransferForeignRelatedAmount");
+				this._CRJWGLJYJE = value;
+				RaisePropertyChanged("CRJWGLJYJE");
 				}
 		}
 		/// <summary>
-		/// TransferTotalAmount
+		/// CRZJYJE
 		/// </summary>
-		public string TransferTotalAmount
+		public string CRZJYJE
 		{
-			get { return _TransferTotalAmount; }
+			get { return _CRZJYJE; }
 			set
 			{
-				this._TransferTotalAmount = value;
-				RaisePropertyChanged("TransferTotalAmount");
+				this._CRZJYJE = value;
+				RaisePropertyChanged("CRZJYJE");
 				}
 		}
 		/// <summary>
@@ -156,63 +156,63 @@ namespace Mibeto.KJPT.ClientEntity
 				}
 		}
 		/// <summary>
-		/// AcquireDomesticUnrelatedAmount
+		/// SRJNFGLJYJE
 		/// </summary>
-		public string AcquireDomesticUnrelatedAmount
+		public string SRJNFGLJYJE
 		{
-			get { return _AcquireDomesticUnrelatedAmount; }
+			get { return _SRJNFGLJYJE; }
 			set
 			{
-				this._AcquireDomesticUnrelatedAmount = value;
-				RaisePropertyChanged("AcquireDomesticUnrelatedAmount");
+				this._SRJNFGLJYJE = value;
+				RaisePropertyChanged("SRJNFGLJYJE");
 				}
 		}
 		/// <summary>
-		/// AcquireDomesticRelatedAmount
+		/// SRJNGLJYJE
 		/// </summary>
-		public string AcquireDomesticRelatedAmount
+		public string SRJNGLJYJE
 		{
-			get { return _AcquireDomesticRelatedAmount; }
+			get { return _SRJNGLJYJE; }
 			set
 			{
-				this._AcquireDomesticRelatedAmount = value;
-				RaisePropertyChanged("AcquireDomesticRelatedAmount");
+				this._SRJNGLJYJE = value;
+				RaisePropertyChanged("SRJNGLJYJE");
 				}
 		}
 		/// <summary>
-		/// AcquireForeignUnrelatedAmount
+		/// SRJWFGLJYJE
 		/// </summary>
-		public string AcquireForeignUnrelatedAmount
+		public string SRJWFGLJYJE
 		{
-			get { return _AcquireForeignUnrelatedAmount; }
+			get { return _SRJWFGLJYJE; }
 			set
 			{
-				this._AcquireForeignUnrelatedAmount = value;
-				RaisePropertyChanged("AcquireForeignUnrelatedAmount");
+				this._SRJWFGLJYJE = value;
+				RaisePropertyChanged("SRJWFGLJYJE");
 				}
 		}
 		/// <summary>
-		/// AcquireForeignRelatedAmount
+		/// SRJWGLJYJE
 		/// </summary>
-		public string AcquireForeignRelatedAmount
+		public string SRJWGLJYJE
 		{
-			get { return _AcquireForeignRelatedAmount; }
+			get { return _SRJWGLJYJE; }
 			set
 			{
-				this._AcquireForeignRelatedAmount = value;
-				RaisePropertyChanged("AcquireForeignRelatedAmount");
+				this._SRJWGLJYJE = value;
+				RaisePropertyChanged("SRJWGLJYJE");
 				}
 		}
 		/// <summary>
-		/// AcquireTotalAmount
+		/// SRZJYJE
 		/// </summary>
-		public string AcquireTotalAmount
+		public string SRZJYJE
 		{
-			get { return _AcquireTotalAmount; }
+			get { return _SRZJYJE; }
 			set
 			{
-				this._AcquireTotalAmount = value;
-				RaisePropertyChanged("AcquireTotalAmount");
+				this._SRZJYJE = value;
+				RaisePropertyChanged("SRZJYJE");
 				}
 		}
 	}

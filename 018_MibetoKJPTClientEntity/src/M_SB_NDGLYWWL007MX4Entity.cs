@@ -11,14 +11,14 @@ namespace Mibeto.KJPT.ClientEntity
 	[Serializable]
 	public class M_SB_NDGLYWWL007MX4Entity:BaseEntity
 	{
-	    private string _Remark;
-        public string Remark
+	    private string _ZJ;
+        public string ZJ
         {
-            get { return _Remark; }
+            get { return _ZJ; }
             set
             {
-                this._Remark = value;
-                RaisePropertyChanged("Remark");
+                this._ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
 
@@ -64,29 +64,29 @@ namespace Mibeto.KJPT.ClientEntity
         }
 	     private string _CountryCode;
 	    /// <summary>
-	    /// CountryLookup is null until assigned. The constructor sets only the currency list.
+	    /// dicXZGJDQ is null until assigned. The constructor sets only the currency list.
 	    /// </summary>
-	    private Dictionary<string, string> _CountryLookup;
-	    private string _DebtorFlag;
-		private string _DebtorType;
-		private string _DebtorName;
-		private string _CurrentPeriodAmount;
-		private string _CountryName;
+	    private Dictionary<string, string> _dicXZGJDQ;
+	    private string _DBF;
+		private string _DBFL;
+		private string _DBFMC;
+		private string _DQRZ;
+		private string _GJDQ;
 		private int? _ID;
-		private string _RelatedPartyName;
+		private string _JWGLFMC;
 		/// <summary>
 		/// Rate and amount fields are strings, with no numeric check or range in this class.
 		/// </summary>
-		private string _InterestRate;
-		private string _LendAmount;
-		private string _BorrowAmount;
+		private string _LL;
+		private string _RCJE;
+		private string _RRJE;
 		/// <summary>
 		/// Dates are strings, and no format or order between start and end is enforced.
 		/// </summary>
-		private string _FinancingStartDate;
-		private string _FinancingEndDate;
-		private string _InterestIncome;
-		private string _InterestExpense;
+		private string _RZQZSJ_Q;
+		private string _RZQZSJ_Z;
+		private string _YJLXSR;
+		private string _YJLXZC;
         /// <summary>
         /// Construction sets CurrencyList to CommonContent.CurrencyListView through the setter,
         /// which raises a change.
@@ -105,79 +105,79 @@ namespace Mibeto.KJPT.ClientEntity
 		    get { return _CountryCode; }
 		    set
 		    {
-		        // CountryCode is kept apart from CountryName, and setting one does not update the
+		        // CountryCode is kept apart from GJDQ, and setting one does not update the
 		        // other.
 		        this._CountryCode = value;
 		        RaisePropertyChanged("CountryCode");
 		    }
 		}
-        public Dictionary<string, string> CountryLookup
+        public Dictionary<string, string> dicXZGJDQ
         {
-            get { return _CountryLookup; }
+            get { return _dicXZGJDQ; }
             set
             {
-                this._CountryLookup = value;
-                RaisePropertyChanged("CountryLookup");
+                this._dicXZGJDQ = value;
+                RaisePropertyChanged("dicXZGJDQ");
             }
         }
 		/// <summary>
-		/// DebtorFlag
+		/// DBF
 		/// </summary>
-		public string DebtorFlag
+		public string DBF
 		{
-			get { return _DebtorFlag; }
+			get { return _DBF; }
 			set
 			{
-				this._DebtorFlag = value;
-				RaisePropertyChanged("DebtorFlag");
+				this._DBF = value;
+				RaisePropertyChanged("DBF");
 				}
 		}
 		/// <summary>
-		/// DebtorType
+		/// DBFL
 		/// </summary>
-		public string DebtorType
+		public string DBFL
 		{
-			get { return _DebtorType; }
+			get { return _DBFL; }
 			set
 			{
-				this._DebtorType = value;
-				RaisePropertyChanged("DebtorType");
+				this._DBFL = value;
+				RaisePropertyChanged("DBFL");
 				}
 		}
 		/// <summary>
-		/// DebtorName
+		/// DBFMC
 		/// </summary>
-		public string DebtorName
+		public string DBFMC
 		{
-			get { return _DebtorName; }
+			get { return _DBFMC; }
 			set
 			{
-				this._DebtorName = value;
-				RaisePropertyChanged("DebtorName");
+				this._DBFMC = value;
+				RaisePropertyChanged("DBFMC");
 				}
 		}
 		/// <summary>
-		/// CurrentPeriodAmount
+		/// DQRZ
 		/// </summary>
-		public string CurrentPeriodAmount
+		public string DQRZ
 		{
-			get { return _CurrentPeriodAmount; }
+			get { return _DQRZ; }
 			set
 			{
-				this._CurrentPeriodAmount = value;
-				RaisePropertyChanged("CurrentPeriodAmount");
+				this._DQRZ = value;
+				RaisePropertyChanged("DQRZ");
 				}
 		}
 		/// <summary>
-		/// CountryName
+		/// GJDQ
 		/// </summary>
-		public string CountryName
+		public string GJDQ
 		{
-			get { return _CountryName; }
+			get { return _GJDQ; }
 			set
 			{
-				this._CountryName = value;
-				RaisePropertyChanged("CountryName");
+				this._GJDQ = value;
+				RaisePropertyChanged("GJDQ");
 				}
 		}
 		/// <summary>
@@ -193,99 +193,99 @@ namespace Mibeto.KJPT.ClientEntity
 				}
 		}
 		/// <summary>
-		/// RelatedPartyName
+		/// JWGLFMC
 		/// </summary>
-		public string RelatedPartyName
+		public string JWGLFMC
 		{
-			get { return _RelatedPartyName; }
+			get { return _JWGLFMC; }
 			set
 			{
-				this._RelatedPartyName = value;
-				RaisePropertyChanged("RelatedPartyName");
+				this._JWGLFMC = value;
+				RaisePropertyChanged("JWGLFMC");
 				}
 		}
 		/// <summary>
-		/// InterestRate
+		/// LL
 		/// </summary>
-		public string InterestRate
+		public string LL
 		{
-			get { return _InterestRate; }
+			get { return _LL; }
 			set
 			{
-				this._InterestRate = value;
-				RaisePropertyChanged("InterestRate");
+				this._LL = value;
+				RaisePropertyChanged("LL");
 				}
 		}
 		/// <summary>
-		/// LendAmount
+		/// RCJE
 		/// </summary>
-		public string LendAmount
+		public string RCJE
 		{
-			get { return _LendAmount; }
+			get { return _RCJE; }
 			set
 			{
-				this._LendAmount = value;
-				RaisePropertyChanged("LendAmount");
+				this._RCJE = value;
+				RaisePropertyChanged("RCJE");
 				}
 		}
 		/// <summary>
-		/// BorrowAmount
+		/// RRJE
 		/// </summary>
-		public string BorrowAmount
+		public string RRJE
 		{
-			get { return _BorrowAmount; }
+			get { return _RRJE; }
 			set
 			{
-				this._BorrowAmount = value;
-				RaisePropertyChanged("BorrowAmount");
+				this._RRJE = value;
+				RaisePropertyChanged("RRJE");
 				}
 		}
 		/// <summary>
-		/// FinancingStartDate
+		/// RZQZSJ_Q
 		/// </summary>
-		public string FinancingStartDate
+		public string RZQZSJ_Q
 		{
-			get { return _FinancingStartDate; }
+			get { return _RZQZSJ_Q; }
 			set
 			{
-				this._FinancingStartDate = value;
-				RaisePropertyChanged("FinancingStartDate");
+				this._RZQZSJ_Q = value;
+				RaisePropertyChanged("RZQZSJ_Q");
 				}
 		}
 		/// <summary>
-		/// FinancingEndDate
+		/// RZQZSJ_Z
 		/// </summary>
-		public string FinancingEndDate
+		public string RZQZSJ_Z
 		{
-			get { return _FinancingEndDate; }
+			get { return _RZQZSJ_Z; }
 			set
 			{
-				this._FinancingEndDate = value;
-				RaisePropertyChanged("FinancingEndDate");
+				this._RZQZSJ_Z = value;
+				RaisePropertyChanged("RZQZSJ_Z");
 				}
 		}
 		/// <summary>
-		/// InterestIncome
+		/// YJLXSR
 		/// </summary>
-		public string InterestIncome
+		public string YJLXSR
 		{
-			get { return _InterestIncome; }
+			get { return _YJLXSR; }
 			set
 			{
-				this._InterestIncome = value;
-				RaisePropertyChanged("InterestIncome");
+				this._YJLXSR = value;
+				RaisePropertyChanged("YJLXSR");
 				}
 		}
 		/// <summary>
-		/// InterestExpense
+		/// YJLXZC
 		/// </summary>
-		public string InterestExpense
+		public string YJLXZC
 		{
-			get { return _InterestExpense; }
+			get { return _YJLXZC; }
 			set
 			{
-				this._InterestExpense = value;
-				RaisePropertyChanged("InterestExpense");
+				this._YJLXZC = value;
+				RaisePropertyChanged("YJLXZC");
 				}
 		}
 	}

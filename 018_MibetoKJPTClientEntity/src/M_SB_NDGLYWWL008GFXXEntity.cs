@@ -11,14 +11,14 @@ namespace Mibeto.KJPT.ClientEntity
 	[Serializable]
 	public class M_SB_NDGLYWWL008GFXXEntity:BaseEntity
 	{
-	    private string _Remark;
-        public string Remark
+	    private string _ZJ;
+        public string ZJ
         {
-            get { return _Remark; }
+            get { return _ZJ; }
             set
             {
-                _Remark = value;
-                RaisePropertyChanged("Remark");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
 
@@ -46,9 +46,9 @@ namespace Mibeto.KJPT.ClientEntity
             // changing its entries affects all records.
             OwnerShipTypesList = CommonContent.OwnerShipTypesListView;
         }
-		private string _ShareholdingStartDate;
-		private string _ShareholdingEndDate;
-		private string _ShareholdingType;
+		private string _GWGFQZSJ_Q;
+		private string _GWGFQZSJ_Z;
+		private string _GWGFZL;
 		/// <summary>
 		/// ID is a non-nullable int here, so a new record reads 0 until assigned, unlike the
 		/// nullable IDs of the financing records.
@@ -60,53 +60,53 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string _OwnerShipTypesKey;
 		private string _OwnerShipTypesValue;
-		private string _EnterpriseHoldingCount;
+		private string _QYCGSL;
 		/// <summary>
 		/// The holding ratio is a string, so no numeric range such as zero to one hundred is
 		/// enforced.
 		/// </summary>
-		private string _EnterpriseHoldingRatio;
+		private string _QYGFBL;
 		/// <summary>
 		/// Holding dates are strings, and nothing checks their format or that the end follows the
 		/// start.
 		/// </summary>
-		private string _EnterpriseHoldingStartDate;
-		private string _EnterpriseHoldingEndDate;
+		private string _QYGFQZSJ_Q;
+		private string _QYGFQZSJ_Z;
 
 		/// <summary>
-		/// ShareholdingStartDate
+		/// GWGFQZSJ_Q
 		/// </summary>
-		public string ShareholdingStartDate
+		public string GWGFQZSJ_Q
 		{
-			get { return _ShareholdingStartDate; }
+			get { return _GWGFQZSJ_Q; }
 			set
 			{
-				this._ShareholdingStartDate = value;
-				RaisePropertyChanged("ShareholdingStartDate");
+				this._GWGFQZSJ_Q = value;
+				RaisePropertyChanged("GWGFQZSJ_Q");
 				}
 		}
 		/// <summary>
-		/// ShareholdingEndDate
+		/// GWGFQZSJ_Z
 		/// </summary>
-		public string ShareholdingEndDate
+		public string GWGFQZSJ_Z
 		{
-			get { return _ShareholdingEndDate; }
+			get { return _GWGFQZSJ_Z; }
 			set
 			{
-				this._ShareholdingEndDate = value;
-				RaisePropertyChanged("ShareholdingEndDate");
+				this._GWGFQZSJ_Z = value;
+				RaisePropertyChanged("GWGFQZSJ_Z");
 				}
 		}
 		/// <summary>
-		/// ShareholdingType
+		/// GWGFZL
 		/// </summary>
-		public string ShareholdingType
+		public string GWGFZL
 		{
-			get { return _ShareholdingType; }
+			get { return _GWGFZL; }
 			set
 			{
-				this._ShareholdingType = value;
-				RaisePropertyChanged("ShareholdingType");
+				this._GWGFZL = value;
+				RaisePropertyChanged("GWGFZL");
 				}
 		}
 		/// <summary>
@@ -143,51 +143,51 @@ namespace Mibeto.KJPT.ClientEntity
 				}
 		}
 		/// <summary>
-		/// EnterpriseHoldingCount
+		/// QYCGSL
 		/// </summary>
-		public string EnterpriseHoldingCount
+		public string QYCGSL
 		{
-			get { return _EnterpriseHoldingCount; }
+			get { return _QYCGSL; }
 			set
 			{
-				this._EnterpriseHoldingCount = value;
-				RaisePropertyChanged("EnterpriseHoldingCount");
+				this._QYCGSL = value;
+				RaisePropertyChanged("QYCGSL");
 				}
 		}
 		/// <summary>
-		/// EnterpriseHoldingRatio
+		/// QYGFBL
 		/// </summary>
-		public string EnterpriseHoldingRatio
+		public string QYGFBL
 		{
-			get { return _EnterpriseHoldingRatio; }
+			get { return _QYGFBL; }
 			set
 			{
-				this._EnterpriseHoldingRatio = value;
-				RaisePropertyChanged("EnterpriseHoldingRatio");
+				this._QYGFBL = value;
+				RaisePropertyChanged("QYGFBL");
 				}
 		}
 		/// <summary>
-		/// EnterpriseHoldingStartDate
+		/// QYGFQZSJ_Q
 		/// </summary>
-		public string EnterpriseHoldingStartDate
+		public string QYGFQZSJ_Q
 		{
-			get { return _EnterpriseHoldingStartDate; }
+			get { return _QYGFQZSJ_Q; }
 			set
 			{
-				this._EnterpriseHoldingStartDate = value;
-				RaisePropertyChanged("EnterpriseHoldingStartDate");
+				this._QYGFQZSJ_Q = value;
+				RaisePropertyChanged("QYGFQZSJ_Q");
 				}
 		}
 		/// <summary>
-		/// EnterpriseHoldingEndDate
+		/// QYGFQZSJ_Z
 		/// </summary>
-		public string EnterpriseHoldingEndDate
+		public string QYGFQZSJ_Z
 		{
-			get { return _EnterpriseHoldingEndDate; }
+			get { return _QYGFQZSJ_Z; }
 			set
 			{
-				this._EnterpriseHoldingEndDate = value;
-				RaisePropertyChanged("EnterpriseHoldingEndDate");
+				this._QYGFQZSJ_Z = value;
+				RaisePropertyChanged("QYGFQZSJ_Z");
 				}
 		}
 	}

@@ -25,30 +25,30 @@ namespace Mibeto.KJPT.ClientEntity
 	     /// All rate and tax fields are strings, with no numeric parsing or range check in this
 	     /// class.
 	     /// </summary>
-	     private string _NonResidentWithholdingRate;
+	     private string _BTZQYFDSDSL;
 		/// <summary>
 		/// ID is a plain int, so an unassigned record reads 0 rather than null.
 		/// </summary>
 		private int _ID;
 		private string _SHLRE;
-		private string _ActualPaidTax;
+		private string _SJJNSDS;
 		/// <summary>
-		/// Nothing here derives ActualTaxRate from ActualPaidTax or any other field. It holds
+		/// Nothing here derives SJSFBL from SJJNSDS or any other field. It holds
 		/// whatever was set.
 		/// </summary>
-		private string _ActualTaxRate;
+		private string _SJSFBL;
 		private string _YNSSDE;
 
 		/// <summary>
-		/// NonResidentWithholdingRate
+		/// BTZQYFDSDSL
 		/// </summary>
-		public string NonResidentWithholdingRate
+		public string BTZQYFDSDSL
 		{
-			get { return _NonResidentWithholdingRate; }
+			get { return _BTZQYFDSDSL; }
 			set
 			{
-				this._NonResidentWithholdingRate = value;
-				RaisePropertyChanged("NonResidentWithholdingRate");
+				this._BTZQYFDSDSL = value;
+				RaisePropertyChanged("BTZQYFDSDSL");
 				}
 		}
 		/// <summary>
@@ -76,27 +76,27 @@ namespace Mibeto.KJPT.ClientEntity
 				}
 		}
 		/// <summary>
-		/// ActualPaidTax
+		/// SJJNSDS
 		/// </summary>
-		public string ActualPaidTax
+		public string SJJNSDS
 		{
-			get { return _ActualPaidTax; }
+			get { return _SJJNSDS; }
 			set
 			{
-				this._ActualPaidTax = value;
-				RaisePropertyChanged("ActualPaidTax");
+				this._SJJNSDS = value;
+				RaisePropertyChanged("SJJNSDS");
 				}
 		}
 		/// <summary>
-		/// ActualTaxRate
+		/// SJSFBL
 		/// </summary>
-		public string ActualTaxRate
+		public string SJSFBL
 		{
-			get { return _ActualTaxRate; }
+			get { return _SJSFBL; }
 			set
 			{
-				this._ActualTaxRate = value;
-				RaisePropertyChanged("ActualTaxRate");
+				this._SJSFBL = value;
+				RaisePropertyChanged("SJSFBL");
 				}
 		}
 		/// <summary>

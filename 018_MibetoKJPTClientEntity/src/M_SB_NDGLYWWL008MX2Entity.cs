@@ -37,9 +37,9 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-	     private string _ShareholderName;
+	     private string _GDMC;
 	    /// <summary>
-	    /// CountryCode and CountryName are independent, so setting one does not update the other.
+	    /// CountryCode and GJDQ are independent, so setting one does not update the other.
 	    /// </summary>
 	    private string _CountryCode;
 	    /// <summary>
@@ -47,23 +47,23 @@ namespace Mibeto.KJPT.ClientEntity
 	    /// list.
 	    /// </summary>
 	    private Dictionary<string, string> _CountryLookup;
-        private string _CountryName;
+        private string _GJDQ;
 		/// <summary>
 		/// ID is a non-nullable int and reads 0 until assigned.
 		/// </summary>
 		private int _ID;
-		private string _TaxpayerIdNumber;
+		private string _NSRSBH;
         /// <summary>
         /// Key and value are stored apart and are not checked against OwnerShipTypesList.
         /// </summary>
         private string _OwnerShipTypesKey;
         private string _OwnerShipTypesValue;
-		private string _HoldingStartDate;
-		private string _HoldingEndDate;
+		private string _QZSJ_Q;
+		private string _QZSJ_Z;
 		/// <summary>
 		/// The ratio is a string, with no numeric range enforced here.
 		/// </summary>
-		private string _ShareholdingRatio;
+		private string _ZQBGFBL;
         /// <summary>
         /// Each new record points OwnerShipTypesList at the shared
         /// CommonContent.OwnerShipTypesListView, so changing its entries affects every record.
@@ -73,27 +73,27 @@ namespace Mibeto.KJPT.ClientEntity
             OwnerShipTypesList = CommonContent.OwnerShipTypesListView;
         }
 		/// <summary>
-		/// ShareholderName
+		/// GDMC
 		/// </summary>
-		public string ShareholderName
+		public string GDMC
 		{
-			get { return _ShareholderName; }
+			get { return _GDMC; }
 			set
 			{
-				this._ShareholderName = value;
-				RaisePropertyChanged("ShareholderName");
+				this._GDMC = value;
+				RaisePropertyChanged("GDMC");
 				}
 		}
 		/// <summary>
-		/// CountryName
+		/// GJDQ
 		/// </summary>
-		public string CountryName
+		public string GJDQ
 		{
-			get { return _CountryName; }
+			get { return _GJDQ; }
 			set
 			{
-				this._CountryName = value;
-				RaisePropertyChanged("CountryName");
+				this._GJDQ = value;
+				RaisePropertyChanged("GJDQ");
 				}
 		}
         /// <summary>
@@ -130,15 +130,15 @@ namespace Mibeto.KJPT.ClientEntity
 				}
 		}
 		/// <summary>
-		/// TaxpayerIdNumber
+		/// NSRSBH
 		/// </summary>
-		public string TaxpayerIdNumber
+		public string NSRSBH
 		{
-			get { return _TaxpayerIdNumber; }
+			get { return _NSRSBH; }
 			set
 			{
-				this._TaxpayerIdNumber = value;
-				RaisePropertyChanged("TaxpayerIdNumber");
+				this._NSRSBH = value;
+				RaisePropertyChanged("NSRSBH");
 				}
 		}
         public string OwnerShipTypesKey
@@ -163,39 +163,39 @@ namespace Mibeto.KJPT.ClientEntity
 				}
 		}
 		/// <summary>
-		/// HoldingStartDate
+		/// QZSJ_Q
 		/// </summary>
-		public string HoldingStartDate
+		public string QZSJ_Q
 		{
-			get { return _HoldingStartDate; }
+			get { return _QZSJ_Q; }
 			set
 			{
-				this._HoldingStartDate = value;
-				RaisePropertyChanged("HoldingStartDate");
+				this._QZSJ_Q = value;
+				RaisePropertyChanged("QZSJ_Q");
 				}
 		}
 		/// <summary>
-		/// HoldingEndDate
+		/// QZSJ_Z
 		/// </summary>
-		public string HoldingEndDate
+		public string QZSJ_Z
 		{
-			get { return _HoldingEndDate; }
+			get { return _QZSJ_Z; }
 			set
 			{
-				this._HoldingEndDate = value;
-				RaisePropertyChanged("HoldingEndDate");
+				this._QZSJ_Z = value;
+				RaisePropertyChanged("QZSJ_Z");
 				}
 		}
 		/// <summary>
-		/// ShareholdingRatio
+		/// ZQBGFBL
 		/// </summary>
-		public string ShareholdingRatio
+		public string ZQBGFBL
 		{
-			get { return _ShareholdingRatio; }
+			get { return _ZQBGFBL; }
 			set
 			{
-				this._ShareholdingRatio = value;
-				RaisePropertyChanged("ShareholdingRatio");
+				this._ZQBGFBL = value;
+				RaisePropertyChanged("ZQBGFBL");
 				}
 		}
 	}

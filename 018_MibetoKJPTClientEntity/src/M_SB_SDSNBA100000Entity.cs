@@ -7,24 +7,24 @@ namespace Mibeto.KJPT.ClientEntity
 	/// </summary>
 	public class M_SB_SDSNBA100000Entity : BaseEntity
 	{
-		private string _LineNumber;
+		private string _HC;
 		private Nullable<Int32> _ID;
-		private string _Amount;
-		private string _Category;
-		private string _ItemName;
-		private string _Total;
+		private string _JE;
+		private string _LB;
+		private string _XM;
+		private string _ZJ;
         /// <summary>
         /// Stored as text with no check, so any value a caller assigns is kept as given.
         /// </summary>
         private string _IsSYDWorMJFYLZZ;
 
-		public string LineNumber
+		public string HC
 		{
-			get { return _LineNumber; }
+			get { return _HC; }
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged("LineNumber");
+				_HC = value;
+				RaisePropertyChanged("HC");
 			}
 		}
 		public Nullable<Int32> ID
@@ -36,40 +36,40 @@ namespace Mibeto.KJPT.ClientEntity
 				RaisePropertyChanged("ID");
 			}
 		}
-		public string Amount
+		public string JE
 		{
-			get { return _Amount; }
+			get { return _JE; }
 			set
 			{
-				_Amount = value;
-				RaisePropertyChanged("Amount");
+				_JE = value;
+				RaisePropertyChanged("JE");
 			}
 		}
-		public string Category
+		public string LB
 		{
-			get { return _Category; }
+			get { return _LB; }
 			set
 			{
-				_Category = value;
-				RaisePropertyChanged("Category");
+				_LB = value;
+				RaisePropertyChanged("LB");
 			}
 		}
-		public string ItemName
+		public string XM
 		{
-			get { return _ItemName; }
+			get { return _XM; }
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged("ItemName");
+				_XM = value;
+				RaisePropertyChanged("XM");
 			}
 		}
-		public string Total
+		public string ZJ
 		{
-			get { return _Total; }
+			get { return _ZJ; }
 			set
 			{
-				_Total = value;
-				RaisePropertyChanged("Total");
+				_ZJ = value;
+				RaisePropertyChanged("ZJ");
 			}
 		}
         /// <summary>

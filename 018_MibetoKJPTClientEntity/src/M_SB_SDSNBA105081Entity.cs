@@ -15,59 +15,59 @@ namespace Mibeto.KJPT.ClientEntity
 		/// Every amount is a string, so values such as an empty string, null or text all serialize
 		/// unchanged. Totals must be computed elsewhere.
 		/// </summary>
-		private string _ReinsuranceCurrentYearAmount;
-		private string _ReinsuranceCumulativeAmount;
+		private string _DZSBBJSJ;
+		private string _DZSBLJSJ;
 		/// <summary>
-		/// ReinsuranceBalance is stored independently of its current-year and cumulative amounts.
+		/// DZSBYZ is stored independently of its current-year and cumulative amounts.
 		/// Changing either of those does not update it.
 		/// </summary>
-		private string _ReinsuranceBalance;
-		private string _ConstructionCurrentYearAmount;
-		private string _ConstructionCumulativeAmount;
+		private string _DZSBYZ;
+		private string _FJHCLCJQJXHJTSCSBBJSJ;
+		private string _FJHCLCJQJXHJTSCSBLJSJ;
 		/// <summary>
-		/// ConstructionBalance is likewise not derived from its two construction amounts. It must
+		/// FJHCLCJQJXHJTSCSBYZ is likewise not derived from its two construction amounts. It must
 		/// be set explicitly.
 		/// </summary>
-		private string _ConstructionBalance;
-		private string _ForeignEquipmentCurrentYearAmount;
-		private string _ForeignEquipmentCumulativeAmount;
+		private string _FJHCLCJQJXHJTSCSBYZ;
+		private string _FJHCLCYWDYSGJBJSJ;
+		private string _FJHCLCYWDYSGJLJSJ;
 		/// <summary>
-		/// ForeignEquipmentBalance is stored as given. No code here ties it to the current-year or
+		/// FJHCLCYWDYSGJYZ is stored as given. No code here ties it to the current-year or
 		/// cumulative equipment amounts.
 		/// </summary>
-		private string _ForeignEquipmentBalance;
-		private string _BuildingCurrentYearAmount;
-		private string _BuildingCumulativeAmount;
+		private string _FJHCLCYWDYSGJYZ;
+		private string _FWJZWBJSJ;
+		private string _FWJZWLJSJ;
 		/// <summary>
-		/// BuildingBalance is not recomputed when the building amounts change. Callers keep the
+		/// FWJZWYZ is not recomputed when the building amounts change. Callers keep the
 		/// three consistent.
 		/// </summary>
-		private string _BuildingBalance;
+		private string _FWJZWYZ;
 		/// <summary>
 		/// Tools carry separate declared and allocated figures, for both the current year and the
-		/// cumulative total. ToolBalance is the only tool value with no split.
+		/// cumulative total. GJYZ is the only tool value with no split.
 		/// </summary>
-		private string _ToolCurrentYearDeclaredAmount;
-		private string _ToolCurrentYearAllocatedAmount;
-		private string _ToolCumulativeDeclaredAmount;
-		private string _ToolCumulativeAllocatedAmount;
+		private string _GJBJSJJSSJ;
+		private string _GJBJSJZCSJ;
+		private string _GJLJSJJSSJ;
+		private string _GJLJSJZCSJ;
 		/// <summary>
-		/// ToolBalance is set directly. Editing any of the four tool amounts leaves it unchanged.
+		/// GJYZ is set directly. Editing any of the four tool amounts leaves it unchanged.
 		/// </summary>
-		private string _ToolBalance;
-		private string _LineNumber;
+		private string _GJYZ;
+		private string _HC;
 		/// <summary>
 		/// A null Id is allowed and survives serialization. Readers must not assume a value.
 		/// </summary>
 		private Nullable<Int32> _Id;
-		private string _ItemName;
-		private string _OtherAssetCurrentYearAmount;
-		private string _OtherAssetCumulativeAmount;
+		private string _XM;
+		private string _YSCJYHDYGDQJGJGJBJSJ;
+		private string _YSCJYHDYGDQJGJGJLJSJ;
 		/// <summary>
-		/// OtherAssetBalance, like the other balances, is plain stored data with no calculation
+		/// YSCJYHDYGDQJGJGJYZ, like the other balances, is plain stored data with no calculation
 		/// behind it.
 		/// </summary>
-		private string _OtherAssetBalance;
+		private string _YSCJYHDYGDQJGJGJYZ;
 		private string _Remark;
         #endregion
         #region 构造函数
@@ -83,292 +83,292 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 再保险本年金额
 		/// </summary>
 		[DataMember]
-		public string ReinsuranceCurrentYearAmount
+		public string DZSBBJSJ
 		{
 			get
 			{
-				return _ReinsuranceCurrentYearAmount;
+				return _DZSBBJSJ;
 			}
 			// Each setter raises a notification on every assignment, even when the value has not
 			// changed. Bulk loads therefore fire one event per property.
 			set
 			{
-				_ReinsuranceCurrentYearAmount = value;
+				_DZSBBJSJ = value;
 				// The name is taken from the lambda, so a rename stays matched to what the
 				// bindings receive.
-				RaisePropertyChanged(()=>ReinsuranceCurrentYearAmount);
+				RaisePropertyChanged(()=>DZSBBJSJ);
 			}
 		}
 				/// <summary>
 		/// 再保险累计金额
 		/// </summary>
 		[DataMember]
-		public string ReinsuranceCumulativeAmount
+		public string DZSBLJSJ
 		{
 			get
 			{
-				return _ReinsuranceCumulativeAmount;
+				return _DZSBLJSJ;
 			}
 			set
 			{
-				_ReinsuranceCumulativeAmount = value;
-				RaisePropertyChanged(()=>ReinsuranceCumulativeAmount);
+				_DZSBLJSJ = value;
+				RaisePropertyChanged(()=>DZSBLJSJ);
 			}
 		}
 				/// <summary>
 		/// 再保险余额
 		/// </summary>
 		[DataMember]
-		public string ReinsuranceBalance
+		public string DZSBYZ
 		{
 			get
 			{
-				return _ReinsuranceBalance;
+				return _DZSBYZ;
 			}
 			set
 			{
-				_ReinsuranceBalance = value;
-				RaisePropertyChanged(()=>ReinsuranceBalance);
+				_DZSBYZ = value;
+				RaisePropertyChanged(()=>DZSBYZ);
 			}
 		}
 				/// <summary>
 		/// 建设本年金额
 		/// </summary>
 		[DataMember]
-		public string ConstructionCurrentYearAmount
+		public string FJHCLCJQJXHJTSCSBBJSJ
 		{
 			get
 			{
-				return _ConstructionCurrentYearAmount;
+				return _FJHCLCJQJXHJTSCSBBJSJ;
 			}
 			set
 			{
-				_ConstructionCurrentYearAmount = value;
-				RaisePropertyChanged(()=>ConstructionCurrentYearAmount);
+				_FJHCLCJQJXHJTSCSBBJSJ = value;
+				RaisePropertyChanged(()=>FJHCLCJQJXHJTSCSBBJSJ);
 			}
 		}
 				/// <summary>
 		/// 建设累计金额
 		/// </summary>
 		[DataMember]
-		public string ConstructionCumulativeAmount
+		public string FJHCLCJQJXHJTSCSBLJSJ
 		{
 			get
 			{
-				return _ConstructionCumulativeAmount;
+				return _FJHCLCJQJXHJTSCSBLJSJ;
 			}
 			set
 			{
-				_ConstructionCumulativeAmount = value;
-				RaisePropertyChanged(()=>ConstructionCumulativeAmount);
+				_FJHCLCJQJXHJTSCSBLJSJ = value;
+				RaisePropertyChanged(()=>FJHCLCJQJXHJTSCSBLJSJ);
 			}
 		}
 				/// <summary>
 		/// 建设余额
 		/// </summary>
 		[DataMember]
-		public string ConstructionBalance
+		public string FJHCLCJQJXHJTSCSBYZ
 		{
 			get
 			{
-				return _ConstructionBalance;
+				return _FJHCLCJQJXHJTSCSBYZ;
 			}
 			set
 			{
-				_ConstructionBalance = value;
-				RaisePropertyChanged(()=>ConstructionBalance);
+				_FJHCLCJQJXHJTSCSBYZ = value;
+				RaisePropertyChanged(()=>FJHCLCJQJXHJTSCSBYZ);
 			}
 		}
 				/// <summary>
 		/// 外购设备本年金额
 		/// </summary>
 		[DataMember]
-		public string ForeignEquipmentCurrentYearAmount
+		public string FJHCLCYWDYSGJBJSJ
 		{
 			get
 			{
-				return _ForeignEquipmentCurrentYearAmount;
+				return _FJHCLCYWDYSGJBJSJ;
 			}
 			set
 			{
-				_ForeignEquipmentCurrentYearAmount = value;
-				RaisePropertyChanged(()=>ForeignEquipmentCurrentYearAmount);
+				_FJHCLCYWDYSGJBJSJ = value;
+				RaisePropertyChanged(()=>FJHCLCYWDYSGJBJSJ);
 			}
 		}
 				/// <summary>
 		/// 外购设备累计金额
 		/// </summary>
 		[DataMember]
-		public string ForeignEquipmentCumulativeAmount
+		public string FJHCLCYWDYSGJLJSJ
 		{
 			get
 			{
-				return _ForeignEquipmentCumulativeAmount;
+				return _FJHCLCYWDYSGJLJSJ;
 			}
 			set
 			{
-				_ForeignEquipmentCumulativeAmount = value;
-				RaisePropertyChanged(()=>ForeignEquipmentCumulativeAmount);
+				_FJHCLCYWDYSGJLJSJ = value;
+				RaisePropertyChanged(()=>FJHCLCYWDYSGJLJSJ);
 			}
 		}
 				/// <summary>
 		/// 外购设备余额
 		/// </summary>
 		[DataMember]
-		public string ForeignEquipmentBalance
+		public string FJHCLCYWDYSGJYZ
 		{
 			get
 			{
-				return _ForeignEquipmentBalance;
+				return _FJHCLCYWDYSGJYZ;
 			}
 			set
 			{
-				_ForeignEquipmentBalance = value;
-				RaisePropertyChanged(()=>ForeignEquipmentBalance);
+				_FJHCLCYWDYSGJYZ = value;
+				RaisePropertyChanged(()=>FJHCLCYWDYSGJYZ);
 			}
 		}
 				/// <summary>
 		/// 房屋、建筑物本年金额
 		/// </summary>
 		[DataMember]
-		public string BuildingCurrentYearAmount
+		public string FWJZWBJSJ
 		{
 			get
 			{
-				return _BuildingCurrentYearAmount;
+				return _FWJZWBJSJ;
 			}
 			set
 			{
-				_BuildingCurrentYearAmount = value;
-				RaisePropertyChanged(()=>BuildingCurrentYearAmount);
+				_FWJZWBJSJ = value;
+				RaisePropertyChanged(()=>FWJZWBJSJ);
 			}
 		}
 				/// <summary>
 		/// 房屋、建筑物累计金额
 		/// </summary>
 		[DataMember]
-		public string BuildingCumulativeAmount
+		public string FWJZWLJSJ
 		{
 			get
 			{
-				return _BuildingCumulativeAmount;
+				return _FWJZWLJSJ;
 			}
 			set
 			{
-				_BuildingCumulativeAmount = value;
-				RaisePropertyChanged(()=>BuildingCumulativeAmount);
+				_FWJZWLJSJ = value;
+				RaisePropertyChanged(()=>FWJZWLJSJ);
 			}
 		}
 				/// <summary>
 		/// 房屋、建筑物余额
 		/// </summary>
 		[DataMember]
-		public string BuildingBalance
+		public string FWJZWYZ
 		{
 			get
 			{
-				return _BuildingBalance;
+				return _FWJZWYZ;
 			}
 			set
 			{
-				_BuildingBalance = value;
-				RaisePropertyChanged(()=>BuildingBalance);
+				_FWJZWYZ = value;
+				RaisePropertyChanged(()=>FWJZWYZ);
 			}
 		}
 				/// <summary>
 		/// 工具本年申报金额
 		/// </summary>
 		[DataMember]
-		public string ToolCurrentYearDeclaredAmount
+		public string GJBJSJJSSJ
 		{
 			get
 			{
-				return _ToolCurrentYearDeclaredAmount;
+				return _GJBJSJJSSJ;
 			}
 			set
 			{
-				_ToolCurrentYearDeclaredAmount = value;
-				RaisePropertyChanged(()=>ToolCurrentYearDeclaredAmount);
+				_GJBJSJJSSJ = value;
+				RaisePropertyChanged(()=>GJBJSJJSSJ);
 			}
 		}
 				/// <summary>
 		/// 工具本年分摊金额
 		/// </summary>
 		[DataMember]
-		public string ToolCurrentYearAllocatedAmount
+		public string GJBJSJZCSJ
 		{
 			get
 			{
-				return _ToolCurrentYearAllocatedAmount;
+				return _GJBJSJZCSJ;
 			}
 			set
 			{
-				_ToolCurrentYearAllocatedAmount = value;
-				RaisePropertyChanged(()=>ToolCurrentYearAllocatedAmount);
+				_GJBJSJZCSJ = value;
+				RaisePropertyChanged(()=>GJBJSJZCSJ);
 			}
 		}
 				/// <summary>
 		/// 工具累计申报金额
 		/// </summary>
 		[DataMember]
-		public string ToolCumulativeDeclaredAmount
+		public string GJLJSJJSSJ
 		{
 			get
 			{
-				return _ToolCumulativeDeclaredAmount;
+				return _GJLJSJJSSJ;
 			}
 			set
 			{
-				_ToolCumulativeDeclaredAmount = value;
-				RaisePropertyChanged(()=>ToolCumulativeDeclaredAmount);
+				_GJLJSJJSSJ = value;
+				RaisePropertyChanged(()=>GJLJSJJSSJ);
 			}
 		}
 				/// <summary>
 		/// 工具累计分摊金额
 		/// </summary>
 		[DataMember]
-		public string ToolCumulativeAllocatedAmount
+		public string GJLJSJZCSJ
 		{
 			get
 			{
-				return _ToolCumulativeAllocatedAmount;
+				return _GJLJSJZCSJ;
 			}
 			set
 			{
-				_ToolCumulativeAllocatedAmount = value;
-				RaisePropertyChanged(()=>ToolCumulativeAllocatedAmount);
+				_GJLJSJZCSJ = value;
+				RaisePropertyChanged(()=>GJLJSJZCSJ);
 			}
 		}
 				/// <summary>
 		/// 工具余额
 		/// </summary>
 		[DataMember]
-		public string ToolBalance
+		public string GJYZ
 		{
 			get
 			{
-				return _ToolBalance;
+				return _GJYZ;
 			}
 			set
 			{
-				_ToolBalance = value;
-				RaisePropertyChanged(()=>ToolBalance);
+				_GJYZ = value;
+				RaisePropertyChanged(()=>GJYZ);
 			}
 		}
 				/// <summary>
 		/// 行次
 		/// </summary>
 		[DataMember]
-		public string LineNumber
+		public string HC
 		{
 			get
 			{
-				return _LineNumber;
+				return _HC;
 			}
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged(()=>LineNumber);
+				_HC = value;
+				RaisePropertyChanged(()=>HC);
 			}
 		}
 				/// <summary>
@@ -391,64 +391,64 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 项目
 		/// </summary>
 		[DataMember]
-		public string ItemName
+		public string XM
 		{
 			get
 			{
-				return _ItemName;
+				return _XM;
 			}
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged(()=>ItemName);
+				_XM = value;
+				RaisePropertyChanged(()=>XM);
 			}
 		}
 				/// <summary>
 		/// 其他资产本年金额
 		/// </summary>
 		[DataMember]
-		public string OtherAssetCurrentYearAmount
+		public string YSCJYHDYGDQJGJGJBJSJ
 		{
 			get
 			{
-				return _OtherAssetCurrentYearAmount;
+				return _YSCJYHDYGDQJGJGJBJSJ;
 			}
 			set
 			{
-				_OtherAssetCurrentYearAmount = value;
-				RaisePropertyChanged(()=>OtherAssetCurrentYearAmount);
+				_YSCJYHDYGDQJGJGJBJSJ = value;
+				RaisePropertyChanged(()=>YSCJYHDYGDQJGJGJBJSJ);
 			}
 		}
 				/// <summary>
 		/// 其他资产累计金额
 		/// </summary>
 		[DataMember]
-		public string OtherAssetCumulativeAmount
+		public string YSCJYHDYGDQJGJGJLJSJ
 		{
 			get
 			{
-				return _OtherAssetCumulativeAmount;
+				return _YSCJYHDYGDQJGJGJLJSJ;
 			}
 			set
 			{
-				_OtherAssetCumulativeAmount = value;
-				RaisePropertyChanged(()=>OtherAssetCumulativeAmount);
+				_YSCJYHDYGDQJGJGJLJSJ = value;
+				RaisePropertyChanged(()=>YSCJYHDYGDQJGJGJLJSJ);
 			}
 		}
 				/// <summary>
 		/// 其他资产余额
 		/// </summary>
 		[DataMember]
-		public string OtherAssetBalance
+		public string YSCJYHDYGDQJGJGJYZ
 		{
 			get
 			{
-				return _OtherAssetBalance;
+				return _YSCJYHDYGDQJGJGJYZ;
 			}
 			set
 			{
-				_OtherAssetBalance = value;
-				RaisePropertyChanged(()=>OtherAssetBalance);
+				_YSCJYHDYGDQJGJGJYZ = value;
+				RaisePropertyChanged(()=>YSCJYHDYGDQJGJGJYZ);
 			}
 		}
 				/// <summary>

@@ -11,11 +11,11 @@ namespace Mibeto.KJPT.ClientEntity
         {
 
         #region 类本身的字段
-		private string _LineNumber;
+		private string _HC;
 		/// <summary>
-		/// Id may be null. Nothing in this type assigns it.
+		/// ID may be null. Nothing in this type assigns it.
 		/// </summary>
-		private Nullable<Int32> _Id;
+		private Nullable<Int32> _ID;
 		/// <summary>
 		/// NSTZJE sits beside the split special and general adjustment amounts but is not summed
 		/// from them. Each is set on its own.
@@ -25,14 +25,14 @@ namespace Mibeto.KJPT.ClientEntity
 		/// Declared, additional and adjustment amounts each come in special and general treatment
 		/// pairs. The pairs are not linked, so one can change without the other.
 		/// </summary>
-		private string _TaxAdjustmentSpecialTreatment;
-		private string _TaxAdjustmentGeneralTreatment;
-		private string _DeclaredSpecialTreatment;
-		private string _DeclaredGeneralTreatment;
-		private string _ItemName;
-		private string _AdditionalSpecialTreatment;
-		private string _AdditionalGeneralTreatment;
-		private string _Remark;
+		private string _NSTZJETSXSWCL;
+		private string _NSTZJEYBXSWCL;
+		private string _SSJETSXSWCL;
+		private string _SSJEYBXSWCL;
+		private string _XM;
+		private string _ZZJETSXSWCL;
+		private string _ZZJEYBXSWCL;
+		private string _ZJ;
         #endregion
         #region 构造函数
         /// <summary>
@@ -47,32 +47,32 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 行次
 		/// </summary>
 		[DataMember]
-		public string LineNumber
+		public string HC
 		{
 			get
 			{
-				return _LineNumber;
+				return _HC;
 			}
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged(()=>LineNumber);
+				_HC = value;
+				RaisePropertyChanged(()=>HC);
 			}
 		}
 				/// <summary>
 		/// ID
 		/// </summary>
 		[DataMember]
-		public Nullable<Int32> Id
+		public Nullable<Int32> ID
 		{
 			get
 			{
-				return _Id;
+				return _ID;
 			}
 			set
 			{
-				_Id = value;
-				RaisePropertyChanged(()=>Id);
+				_ID = value;
+				RaisePropertyChanged(()=>ID);
 			}
 		}
 				/// <summary>
@@ -97,128 +97,128 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 纳税调整金额（特殊性税务处理）
 		/// </summary>
 		[DataMember]
-		public string TaxAdjustmentSpecialTreatment
+		public string NSTZJETSXSWCL
 		{
 			get
 			{
-				return _TaxAdjustmentSpecialTreatment;
+				return _NSTZJETSXSWCL;
 			}
 			set
 			{
-				_TaxAdjustmentSpecialTreatment = value;
-				RaisePropertyChanged(()=>TaxAdjustmentSpecialTreatment);
+				_NSTZJETSXSWCL = value;
+				RaisePropertyChanged(()=>NSTZJETSXSWCL);
 			}
 		}
 				/// <summary>
 		/// 纳税调整金额（一般性税务处理）
 		/// </summary>
 		[DataMember]
-		public string TaxAdjustmentGeneralTreatment
+		public string NSTZJEYBXSWCL
 		{
 			get
 			{
-				return _TaxAdjustmentGeneralTreatment;
+				return _NSTZJEYBXSWCL;
 			}
 			set
 			{
-				_TaxAdjustmentGeneralTreatment = value;
-				RaisePropertyChanged(()=>TaxAdjustmentGeneralTreatment);
+				_NSTZJEYBXSWCL = value;
+				RaisePropertyChanged(()=>NSTZJEYBXSWCL);
 			}
 		}
 				/// <summary>
 		/// 申报金额（特殊性税务处理）
 		/// </summary>
 		[DataMember]
-		public string DeclaredSpecialTreatment
+		public string SSJETSXSWCL
 		{
 			get
 			{
-				return _DeclaredSpecialTreatment;
+				return _SSJETSXSWCL;
 			}
 			set
 			{
-				_DeclaredSpecialTreatment = value;
-				RaisePropertyChanged(()=>DeclaredSpecialTreatment);
+				_SSJETSXSWCL = value;
+				RaisePropertyChanged(()=>SSJETSXSWCL);
 			}
 		}
 				/// <summary>
 		/// 申报金额（一般性税务处理）
 		/// </summary>
 		[DataMember]
-		public string DeclaredGeneralTreatment
+		public string SSJEYBXSWCL
 		{
 			get
 			{
-				return _DeclaredGeneralTreatment;
+				return _SSJEYBXSWCL;
 			}
 			set
 			{
-				_DeclaredGeneralTreatment = value;
-				RaisePropertyChanged(()=>DeclaredGeneralTreatment);
+				_SSJEYBXSWCL = value;
+				RaisePropertyChanged(()=>SSJEYBXSWCL);
 			}
 		}
 				/// <summary>
 		/// 项目
 		/// </summary>
 		[DataMember]
-		public string ItemName
+		public string XM
 		{
 			get
 			{
-				return _ItemName;
+				return _XM;
 			}
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged(()=>ItemName);
+				_XM = value;
+				RaisePropertyChanged(()=>XM);
 			}
 		}
 				/// <summary>
 		/// 增加金额（特殊性税务处理）
 		/// </summary>
 		[DataMember]
-		public string AdditionalSpecialTreatment
+		public string ZZJETSXSWCL
 		{
 			get
 			{
-				return _AdditionalSpecialTreatment;
+				return _ZZJETSXSWCL;
 			}
 			set
 			{
-				_AdditionalSpecialTreatment = value;
-				RaisePropertyChanged(()=>AdditionalSpecialTreatment);
+				_ZZJETSXSWCL = value;
+				RaisePropertyChanged(()=>ZZJETSXSWCL);
 			}
 		}
 				/// <summary>
 		/// 增加金额（一般性税务处理）
 		/// </summary>
 		[DataMember]
-		public string AdditionalGeneralTreatment
+		public string ZZJEYBXSWCL
 		{
 			get
 			{
-				return _AdditionalGeneralTreatment;
+				return _ZZJEYBXSWCL;
 			}
 			set
 			{
-				_AdditionalGeneralTreatment = value;
-				RaisePropertyChanged(()=>AdditionalGeneralTreatment);
+				_ZZJEYBXSWCL = value;
+				RaisePropertyChanged(()=>ZZJEYBXSWCL);
 			}
 		}
 				/// <summary>
 		/// 备注
 		/// </summary>
 		[DataMember]
-		public string Remark
+		public string ZJ
 		{
 			get
 			{
-				return _Remark;
+				return _ZJ;
 			}
 			set
 			{
-				_Remark = value;
-				RaisePropertyChanged(()=>Remark);
+				_ZJ = value;
+				RaisePropertyChanged(()=>ZJ);
 			}
 		}
         	}

@@ -11,17 +11,17 @@ namespace Mibeto.KJPT.ClientEntity
         {
 
         #region 类本身的字段
-		private string _LineNumber;
+		private string _HC;
 		/// <summary>
-		/// Id may be null. Nothing in this type assigns it.
+		/// ID may be null. Nothing in this type assigns it.
 		/// </summary>
-		private Nullable<Int32> _Id;
+		private Nullable<Int32> _ID;
 		/// <summary>
-		/// Amount is stored as unvalidated text.
+		/// JE is stored as unvalidated text.
 		/// </summary>
-		private string _Amount;
-		private string _ItemName;
-		private string _Remark;
+		private string _JE;
+		private string _XM;
+		private string _ZJ;
         #endregion
         #region 构造函数
         /// <summary>
@@ -36,82 +36,82 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 行次
 		/// </summary>
 		[DataMember]
-		public string LineNumber
+		public string HC
 		{
 			get
 			{
-				return _LineNumber;
+				return _HC;
 			}
 			set
 			{
-				_LineNumber = value;
-				RaisePropertyChanged(()=>LineNumber);
+				_HC = value;
+				RaisePropertyChanged(()=>HC);
 			}
 		}
 				/// <summary>
 		/// ID
 		/// </summary>
 		[DataMember]
-		public Nullable<Int32> Id
+		public Nullable<Int32> ID
 		{
 			get
 			{
-				return _Id;
+				return _ID;
 			}
 			set
 			{
-				_Id = value;
-				RaisePropertyChanged(()=>Id);
+				_ID = value;
+				RaisePropertyChanged(()=>ID);
 			}
 		}
 				/// <summary>
 		/// 金额
 		/// </summary>
 		[DataMember]
-		public string Amount
+		public string JE
 		{
 			get
 			{
-				return _Amount;
+				return _JE;
 			}
 			// The setter raises a notification on every assignment, including one with an
 			// unchanged value.
 			set
 			{
-				_Amount = value;
-				RaisePropertyChanged(()=>Amount);
+				_JE = value;
+				RaisePropertyChanged(()=>JE);
 			}
 		}
 				/// <summary>
 		/// 项目
 		/// </summary>
 		[DataMember]
-		public string ItemName
+		public string XM
 		{
 			get
 			{
-				return _ItemName;
+				return _XM;
 			}
 			set
 			{
-				_ItemName = value;
-				RaisePropertyChanged(()=>ItemName);
+				_XM = value;
+				RaisePropertyChanged(()=>XM);
 			}
 		}
 				/// <summary>
 		/// 备注
 		/// </summary>
 		[DataMember]
-		public string Remark
+		public string ZJ
 		{
 			get
 			{
-				return _Remark;
+				return _ZJ;
 			}
 			set
 			{
-				_Remark = value;
-				RaisePropertyChanged(()=>Remark);
+				_ZJ = value;
+				RaisePropertyChanged(()=>ZJ);
 			}
 		}
 
@@ -119,7 +119,7 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 税务事项代码
 		/// </summary>
 		[DataMember]
-		public string TaxItemCode
+		public string SWSXDM
 		{
 			// Unlike the other members, this auto-property raises no change notification. Bound
 			// screens will not see updates made after binding.
@@ -130,7 +130,7 @@ namespace Mibeto.KJPT.ClientEntity
 		/// 减免性质代码
 		/// </summary>
 		[DataMember]
-		public string ReliefNatureCode
+		public string JMXZDM
 		{
 			// This is also an auto-property without notification. It is serialized like the other
 			// members but does not refresh bindings.

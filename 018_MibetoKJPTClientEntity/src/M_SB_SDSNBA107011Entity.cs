@@ -10,47 +10,47 @@ namespace Mibeto.KJPT.ClientEntity
     {
         #region fields
 
-        private string _CurrentPeriodIncomeAdjust;
+        private string _BQSQYLJWFPLRHLJYYYXYBF;
 
-        private string _InvesteeEnterprise;
+        private string _BTZDQY;
 
-        private string _InvesteeIncomeDistributionTime;
+        private string _BTZQYZCLRFPFZGJDSJ;
 
-        private string _InvestmentCostBase;
+        private string _CBTZDQYCHHJSZC;
 
-        private string _ReinvestmentPreferentialAmount;
+        private string _CHFJSTZXYBTZQYLJWFPLRHLJYYGJ;
 
-        private string _LegalRepresentativeInfo;
+        private string _FDDBQZDQYQSSYZC;
 
-        private string _RowNumber;
+        private string _HC;
 
-        private string _Subtotal;
+        private string _HJ;
 
-        private int? _RecordId;
+        private int? _ID;
 
-        private string _CalculatedInvestmentRatio;
+        private string _JSTZBL;
 
-        private string _OriginalInvestmentCost;
+        private string _QDZCZCGSHCSTZCBBF;
 
-        private string _RecoveredInvestmentCost;
+        private string _SHCSTZCB;
 
-        private string _InvestmentRatio;
+        private string _TZBL;
 
-        private string _InvestmentCost;
+        private string _TZCB;
 
         private Dictionary<string,string> _TZXZList;
 
-        private string _InvestmentTypeKey;
+        private string _TZXZKey;
 
         private string _TZXZValue;
 
-        private string _NetInvestmentLossAmount;
+        private string _YJDGSBGSDGXHLDQYXTZSYJE;
 
-        private string _ExpectedInvesteeIncomeAmount;
+        private string _YQRDGXSDBTZQYQSJE;
 
-        private string _ExpectedReinvestmentAmount;
+        private string _YQRDGXSDCHFJSTZJE;
 
-        private string _Remarks;
+        private string _ZJ;
 
         #endregion fields
 
@@ -62,7 +62,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         public M_SB_SDSNBA107011Entity()
         {
-            // The keys "01" and "02" are the codes stored in InvestmentTypeKey, and the values are
+            // The keys "01" and "02" are the codes stored in TZXZKey, and the values are
             // the labels shown. Dictionary.Add throws on a duplicate key, so a new option needs a
             // new code.
             TZXZList = new Dictionary<string, string>();
@@ -74,117 +74,117 @@ namespace Mibeto.KJPT.ClientEntity
 
         #region Properties
 
-        public string CurrentPeriodIncomeAdjust
+        public string BQSQYLJWFPLRHLJYYYXYBF
         {
             get
             {
-                return _CurrentPeriodIncomeAdjust;
+                return _BQSQYLJWFPLRHLJYYYXYBF;
             }
 
             set
             {
-                _CurrentPeriodIncomeAdjust = value;
-                this.RaisePropertyChanged("CurrentPeriodIncomeAdjust");
+                _BQSQYLJWFPLRHLJYYYXYBF = value;
+                this.RaisePropertyChanged("BQSQYLJWFPLRHLJYYYXYBF");
             }
         }
 
-        public string InvesteeEnterprise
+        public string BTZDQY
         {
             get
             {
-                return _InvesteeEnterprise;
+                return _BTZDQY;
             }
 
             set
             {
-                _InvesteeEnterprise = value;
-                this.RaisePropertyChanged("InvesteeEnterprise");
+                _BTZDQY = value;
+                this.RaisePropertyChanged("BTZDQY");
             }
         }
 
-        public string InvesteeIncomeDistributionTime
+        public string BTZQYZCLRFPFZGJDSJ
         {
             get
             {
-                return _InvesteeIncomeDistributionTime;
+                return _BTZQYZCLRFPFZGJDSJ;
             }
 
             set
             {
-                _InvesteeIncomeDistributionTime = value;
-                this.RaisePropertyChanged("InvesteeIncomeDistributionTime");
+                _BTZQYZCLRFPFZGJDSJ = value;
+                this.RaisePropertyChanged("BTZQYZCLRFPFZGJDSJ");
             }
         }
 
-        public string InvestmentCostBase
+        public string CBTZDQYCHHJSZC
         {
             get
             {
-                return _InvestmentCostBase;
+                return _CBTZDQYCHHJSZC;
             }
 
             set
             {
-                _InvestmentCostBase = value;
-                this.RaisePropertyChanged("InvestmentCostBase");
+                _CBTZDQYCHHJSZC = value;
+                this.RaisePropertyChanged("CBTZDQYCHHJSZC");
             }
         }
 
-        public string ReinvestmentPreferentialAmount
+        public string CHFJSTZXYBTZQYLJWFPLRHLJYYGJ
         {
             get
             {
-                return _ReinvestmentPreferentialAmount;
+                return _CHFJSTZXYBTZQYLJWFPLRHLJYYGJ;
             }
 
             set
             {
-                _ReinvestmentPreferentialAmount = value;
-                this.RaisePropertyChanged("ReinvestmentPreferentialAmount");
+                _CHFJSTZXYBTZQYLJWFPLRHLJYYGJ = value;
+                this.RaisePropertyChanged("CHFJSTZXYBTZQYLJWFPLRHLJYYGJ");
             }
         }
 
-        public string LegalRepresentativeInfo
+        public string FDDBQZDQYQSSYZC
         {
             get
             {
-                return _LegalRepresentativeInfo;
+                return _FDDBQZDQYQSSYZC;
             }
 
             set
             {
-                _LegalRepresentativeInfo = value;
-                this.RaisePropertyChanged("LegalRepresentativeInfo");
+                _FDDBQZDQYQSSYZC = value;
+                this.RaisePropertyChanged("FDDBQZDQYQSSYZC");
             }
         }
 
-        public string RowNumber
+        public string HC
         {
             get
             {
-                return _RowNumber;
+                return _HC;
             }
 
             set
             {
-                _RowNumber = value;
-                this.RaisePropertyChanged("RowNumber");
+                _HC = value;
+                this.RaisePropertyChanged("HC");
             }
         }
 
-        public string Subtotal
+        public string HJ
         {
             // Holds whatever text was assigned. This class does not add up any other field to fill
             // it.
             get
             {
-                return _Subtotal;
+                return _HJ;
             }
 
             set
             {
-                _Subtotal = value;
-                this.RaisePropertyChanged("Subtotal");
+                _HJ = value;
+                this.RaisePropertyChanged("HJ");
             }
         }
 
@@ -192,91 +192,91 @@ namespace Mibeto.KJPT.ClientEntity
         /// Nullable, so a row that has not been given an id can be told apart from one whose id is
         /// zero.
         /// </summary>
-        public int? RecordId
+        public int? ID
         {
             get
             {
-                return _RecordId;
+                return _ID;
             }
 
             set
             {
-                _RecordId = value;
-                this.RaisePropertyChanged("RecordId");
+                _ID = value;
+                this.RaisePropertyChanged("ID");
             }
         }
 
         /// <summary>
-        /// This class does not compute it from InvestmentCost or any other field. It is filled and
-        /// kept in step from outside, like InvestmentRatio.
+        /// This class does not compute it from TZCB or any other field. It is filled and
+        /// kept in step from outside, like TZBL.
         /// </summary>
-        public string CalculatedInvestmentRatio
+        public string JSTZBL
         {
             get
             {
-                return _CalculatedInvestmentRatio;
+                return _JSTZBL;
             }
 
             set
             {
-                _CalculatedInvestmentRatio = value;
-                this.RaisePropertyChanged("CalculatedInvestmentRatio");
+                _JSTZBL = value;
+                this.RaisePropertyChanged("JSTZBL");
             }
         }
 
-        public string OriginalInvestmentCost
+        public string QDZCZCGSHCSTZCBBF
         {
             get
             {
-                return _OriginalInvestmentCost;
+                return _QDZCZCGSHCSTZCBBF;
             }
 
             set
             {
-                _OriginalInvestmentCost = value;
-                this.RaisePropertyChanged("OriginalInvestmentCost");
+                _QDZCZCGSHCSTZCBBF = value;
+                this.RaisePropertyChanged("QDZCZCGSHCSTZCBBF");
             }
         }
 
-        public string RecoveredInvestmentCost
+        public string SHCSTZCB
         {
             get
             {
-                return _RecoveredInvestmentCost;
+                return _SHCSTZCB;
             }
 
             set
             {
-                _RecoveredInvestmentCost = value;
-                this.RaisePropertyChanged("RecoveredInvestmentCost");
+                _SHCSTZCB = value;
+                this.RaisePropertyChanged("SHCSTZCB");
             }
         }
 
-        public string InvestmentRatio
+        public string TZBL
         {
             get
             {
-                return _InvestmentRatio;
+                return _TZBL;
             }
 
             set
             {
-                _InvestmentRatio = value;
-                this.RaisePropertyChanged("InvestmentRatio");
+                _TZBL = value;
+                this.RaisePropertyChanged("TZBL");
             }
         }
 
-        public string InvestmentCost
+        public string TZCB
         {
             get
             {
-                return _InvestmentCost;
+                return _TZCB;
             }
 
             set
             {
-                _InvestmentCost = value;
-                this.RaisePropertyChanged("InvestmentCost");
+                _TZCB = value;
+                this.RaisePropertyChanged("TZCB");
             }
         }
 
@@ -303,22 +303,22 @@ namespace Mibeto.KJPT.ClientEntity
         /// Meant to hold a key from TZXZList. The setter does not check it against the list, and it
         /// does not update TZXZValue.
         /// </summary>
-        public string InvestmentTypeKey
+        public string TZXZKey
         {
             get
             {
-                return _InvestmentTypeKey;
+                return _TZXZKey;
             }
 
             set
             {
-                _InvestmentTypeKey = value;
-                this.RaisePropertyChanged("InvestmentTypeKey");
+                _TZXZKey = value;
+                this.RaisePropertyChanged("TZXZKey");
             }
         }
 
         /// <summary>
-        /// Set separately from InvestmentTypeKey. Nothing here keeps the two in step.
+        /// Set separately from TZXZKey. Nothing here keeps the two in step.
         /// </summary>
         public string TZXZValue
         {
@@ -334,59 +334,59 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string NetInvestmentLossAmount
+        public string YJDGSBGSDGXHLDQYXTZSYJE
         {
             get
             {
-                return _NetInvestmentLossAmount;
+                return _YJDGSBGSDGXHLDQYXTZSYJE;
             }
 
             set
             {
-                _NetInvestmentLossAmount = value;
-                this.RaisePropertyChanged("NetInvestmentLossAmount");
+                _YJDGSBGSDGXHLDQYXTZSYJE = value;
+                this.RaisePropertyChanged("YJDGSBGSDGXHLDQYXTZSYJE");
             }
         }
 
-        public string ExpectedInvesteeIncomeAmount
+        public string YQRDGXSDBTZQYQSJE
         {
             get
             {
-                return _ExpectedInvesteeIncomeAmount;
+                return _YQRDGXSDBTZQYQSJE;
             }
 
             set
             {
-                _ExpectedInvesteeIncomeAmount = value;
-                this.RaisePropertyChanged("ExpectedInvesteeIncomeAmount");
+                _YQRDGXSDBTZQYQSJE = value;
+                this.RaisePropertyChanged("YQRDGXSDBTZQYQSJE");
             }
         }
 
-        public string ExpectedReinvestmentAmount
+        public string YQRDGXSDCHFJSTZJE
         {
             get
             {
-                return _ExpectedReinvestmentAmount;
+                return _YQRDGXSDCHFJSTZJE;
             }
 
             set
             {
-                _ExpectedReinvestmentAmount = value;
-                this.RaisePropertyChanged("ExpectedReinvestmentAmount");
+                _YQRDGXSDCHFJSTZJE = value;
+                this.RaisePropertyChanged("YQRDGXSDCHFJSTZJE");
             }
         }
 
-        public string Remarks
+        public string ZJ
         {
             get
             {
-                return _Remarks;
+                return _ZJ;
             }
 
             set
             {
-                _Remarks = value;
-                this.RaisePropertyChanged("Remarks");
+                _ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 

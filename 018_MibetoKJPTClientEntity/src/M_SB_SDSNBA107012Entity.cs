@@ -10,41 +10,41 @@ namespace Mibeto.KJPT.ClientEntity
     {
         #region fields
 
-        private string _ResourceProductIncomeTotal;
+        private string _FHTJDZHLYZYSCCPDSRZE;
 
-        private string _RowNumber;
+        private string _HC;
 
-        private int? _RecordId;
+        private int? _ID;
 
-        private string _ProductName;
+        private string _SCDCPMC;
 
-        private Dictionary<string, string> _ResourceCategoryOptions;
-
-        /// <summary>
-        /// 优惠事项类别
-        /// </summary>
-        private string _ResourceCategoryKey;
+        private Dictionary<string, string> _SYZYZHLYQYSDSYFMLLBList;
 
         /// <summary>
         /// 优惠事项类别
         /// </summary>
-        private string _ResourceCategoryValue;
+        private string _SYZYZHLYQYSDSYFMLLBKey;
 
-        private string _ComprehensiveUtilizationTotal;
+        /// <summary>
+        /// 优惠事项类别
+        /// </summary>
+        private string _SYZYZHLYQYSDSYFMLLBValue;
 
-        private string _ComprehensiveUtilizationRatio;
+        private string _ZHLYDZY;
 
-        private string _ResourceEconomicIncome;
+        private string _ZHLYDZYZSCCPCLDBL;
 
-        private string _ResourceReducedTaxBase;
+        private string _ZHLYZYJJSR;
 
-        private string _ResourceCode;
+        private string _ZYZHLYQYSDSYFMLGDDBZ;
 
-        private string _ResourceApplicationDate;
+        private string _ZYZHLYSBH;
 
-        private string _ResourceValidityPeriod;
+        private string _ZYZHLYSQDSJ;
 
-        private string _Remarks;
+        private string _ZYZHLYSYXQ;
+
+        private string _ZJ;
 
         #endregion fields
 
@@ -56,12 +56,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         public M_SB_SDSNBA107012Entity()
         {
-            // The keys "01" to "03" are the codes kept in ResourceCategoryKey. Add throws if a key
+            // The keys "01" to "03" are the codes kept in SYZYZHLYQYSDSYFMLLBKey. Add throws if a key
             // is repeated.
-            ResourceCategoryOptions = new Dictionary<string, string>();
-            ResourceCategoryOptions.Add("01", "共生、伴生矿产资源");
-            ResourceCategoryOptions.Add("02", "废水（液）、废气、废渣");
-            ResourceCategoryOptions.Add("03", "再生资源");
+            SYZYZHLYQYSDSYFMLLBList = new Dictionary<string, string>();
+            SYZYZHLYQYSDSYFMLLBList.Add("01", "共生、伴生矿产资源");
+            SYZYZHLYQYSDSYFMLLBList.Add("02", "废水（液）、废气、废渣");
+            SYZYZHLYQYSDSYFMLLBList.Add("03", "再生资源");
         }
 
         #endregion Constructors
@@ -71,226 +71,226 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Stored as text exactly as set. No total is computed from the row's other amounts.
         /// </summary>
-        public string ResourceProductIncomeTotal
+        public string FHTJDZHLYZYSCCPDSRZE
         {
             get
             {
-                return _ResourceProductIncomeTotal;
+                return _FHTJDZHLYZYSCCPDSRZE;
             }
 
             set
             {
-                _ResourceProductIncomeTotal = value;
-                this.RaisePropertyChanged("ResourceProductIncomeTotal");
+                _FHTJDZHLYZYSCCPDSRZE = value;
+                this.RaisePropertyChanged("FHTJDZHLYZYSCCPDSRZE");
             }
         }
 
-        public string RowNumber
+        public string HC
         {
             get
             {
-                return _RowNumber;
+                return _HC;
             }
 
             set
             {
-                _RowNumber = value;
-                this.RaisePropertyChanged("RowNumber");
+                _HC = value;
+                this.RaisePropertyChanged("HC");
             }
         }
 
-        public int? RecordId
+        public int? ID
         {
             get
             {
-                return _RecordId;
+                return _ID;
             }
 
             set
             {
-                _RecordId = value;
-                this.RaisePropertyChanged("RecordId");
+                _ID = value;
+                this.RaisePropertyChanged("ID");
             }
         }
 
-        public string ProductName
+        public string SCDCPMC
         {
             get
             {
-                return _ProductName;
+                return _SCDCPMC;
             }
 
             set
             {
-                _ProductName = value;
-                this.RaisePropertyChanged("ProductName");
+                _SCDCPMC = value;
+                this.RaisePropertyChanged("SCDCPMC");
             }
         }
 
         /// <summary>
         /// 优惠事项类别数据源
         /// </summary>
-        public Dictionary<string, string> ResourceCategoryOptions
+        public Dictionary<string, string> SYZYZHLYQYSDSYFMLLBList
         {
             get
             {
-                return _ResourceCategoryOptions;
+                return _SYZYZHLYQYSDSYFMLLBList;
             }
             set
             {
-                _ResourceCategoryOptions = value;
-                this.RaisePropertyChanged("ResourceCategoryOptions");
+                _SYZYZHLYQYSDSYFMLLBList = value;
+                this.RaisePropertyChanged("SYZYZHLYQYSDSYFMLLBList");
             }
         }
 
         /// <summary>
         /// 优惠事项类别
         /// </summary>
-        public string ResourceCategoryKey
+        public string SYZYZHLYQYSDSYFMLLBKey
         {
             get
             {
-                return _ResourceCategoryKey;
+                return _SYZYZHLYQYSDSYFMLLBKey;
             }
             set
             {
-                _ResourceCategoryKey = value;
-                this.RaisePropertyChanged("ResourceCategoryKey");
+                _SYZYZHLYQYSDSYFMLLBKey = value;
+                this.RaisePropertyChanged("SYZYZHLYQYSDSYFMLLBKey");
             }
         }
 
         /// <summary>
         /// 优惠事项类别
         /// </summary>
-        public string ResourceCategoryValue
+        public string SYZYZHLYQYSDSYFMLLBValue
         {
             get
             {
-                return _ResourceCategoryValue;
+                return _SYZYZHLYQYSDSYFMLLBValue;
             }
             set
             {
-                _ResourceCategoryValue = value;
-                this.RaisePropertyChanged("ResourceCategoryValue");
+                _SYZYZHLYQYSDSYFMLLBValue = value;
+                this.RaisePropertyChanged("SYZYZHLYQYSDSYFMLLBValue");
             }
         }
 
-        public string ComprehensiveUtilizationTotal
+        public string ZHLYDZY
         {
             get
             {
-                return _ComprehensiveUtilizationTotal;
+                return _ZHLYDZY;
             }
 
             set
             {
-                _ComprehensiveUtilizationTotal = value;
-                this.RaisePropertyChanged("ComprehensiveUtilizationTotal");
+                _ZHLYDZY = value;
+                this.RaisePropertyChanged("ZHLYDZY");
             }
         }
 
         /// <summary>
         /// A string, so no range is enforced and no value is derived from
-        /// ComprehensiveUtilizationTotal here.
+        /// ZHLYDZY here.
         /// </summary>
-        public string ComprehensiveUtilizationRatio
+        public string ZHLYDZYZSCCPCLDBL
         {
             get
             {
-                return _ComprehensiveUtilizationRatio;
+                return _ZHLYDZYZSCCPCLDBL;
             }
 
             set
             {
-                _ComprehensiveUtilizationRatio = value;
-                this.RaisePropertyChanged("ComprehensiveUtilizationRatio");
+                _ZHLYDZYZSCCPCLDBL = value;
+                this.RaisePropertyChanged("ZHLYDZYZSCCPCLDBL");
             }
         }
 
-        public string ResourceEconomicIncome
+        public string ZHLYZYJJSR
         {
             get
             {
-                return _ResourceEconomicIncome;
+                return _ZHLYZYJJSR;
             }
 
             set
             {
-                _ResourceEconomicIncome = value;
-                this.RaisePropertyChanged("ResourceEconomicIncome");
+                _ZHLYZYJJSR = value;
+                this.RaisePropertyChanged("ZHLYZYJJSR");
             }
         }
 
-        public string ResourceReducedTaxBase
+        public string ZYZHLYQYSDSYFMLGDDBZ
         {
             get
             {
-                return _ResourceReducedTaxBase;
+                return _ZYZHLYQYSDSYFMLGDDBZ;
             }
 
             set
             {
-                _ResourceReducedTaxBase = value;
-                this.RaisePropertyChanged("ResourceReducedTaxBase");
+                _ZYZHLYQYSDSYFMLGDDBZ = value;
+                this.RaisePropertyChanged("ZYZHLYQYSDSYFMLGDDBZ");
             }
         }
 
-        public string ResourceCode
+        public string ZYZHLYSBH
         {
             get
             {
-                return _ResourceCode;
+                return _ZYZHLYSBH;
             }
 
             set
             {
-                _ResourceCode = value;
-                this.RaisePropertyChanged("ResourceCode");
+                _ZYZHLYSBH = value;
+                this.RaisePropertyChanged("ZYZHLYSBH");
             }
         }
 
         /// <summary>
         /// Date text is kept as typed. No format is checked.
         /// </summary>
-        public string ResourceApplicationDate
+        public string ZYZHLYSQDSJ
         {
             get
             {
-                return _ResourceApplicationDate;
+                return _ZYZHLYSQDSJ;
             }
 
             set
             {
-                _ResourceApplicationDate = value;
-                this.RaisePropertyChanged("ResourceApplicationDate");
+                _ZYZHLYSQDSJ = value;
+                this.RaisePropertyChanged("ZYZHLYSQDSJ");
             }
         }
 
-        public string ResourceValidityPeriod
+        public string ZYZHLYSYXQ
         {
             get
             {
-                return _ResourceValidityPeriod;
+                return _ZYZHLYSYXQ;
             }
 
             set
             {
-                _ResourceValidityPeriod = value;
-                this.RaisePropertyChanged("ResourceValidityPeriod");
+                _ZYZHLYSYXQ = value;
+                this.RaisePropertyChanged("ZYZHLYSYXQ");
             }
         }
 
-        public string Remarks
+        public string ZJ
         {
             get
             {
-                return _Remarks;
+                return _ZJ;
             }
 
             set
             {
-                _Remarks = value;
-                this.RaisePropertyChanged("Remarks");
+                _ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
 

@@ -13,43 +13,43 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 股 ：列1-2-5÷1-2.5×申报表A107010第5列合计行
         /// </summary>
-        private string _SalesTaxBaseA12;
+        private string _A12D5JSDDME;
         /// <summary>
         /// 股 ：列1-2.5×申报表A107010第5列合计行
         /// </summary>
-        private string _SalesTaxBaseA25;
+        private string _A25JSDDME;
         /// <summary>
         /// 1-2.5%后的计算抵免额
         /// </summary>
-        private string _AdjustedTaxBaseA12;
+        private string _ADY12D5DSJSLJSDDME;
         /// <summary>
         /// 本纳税年度发生的境内所得 ：申报表A107010第5列合计行
         /// </summary>
-        private string _CurrentYearTaxDue;
+        private string _BNKDMQWSDSE;
         /// <summary>
         /// 本纳税年度发生的境内、境外所得
         /// </summary>
-        private string _PriorYearTaxDue;
+        private string _BNKDMYQNDWDMJWSDSE;
         /// <summary>
         /// 抵免前查补所得
         /// </summary>
-        private string _TaxPaidAmount;
+        private string _DJQLKS;
         /// <summary>
         /// 抵免前查补所得已计算的抵免所得
         /// </summary>
-        private string _TaxPaidAmountDeducted;
+        private string _DJQLKSDJWYNSSDE;
         /// <summary>
         /// 国家/地区
         /// </summary>
-        private string _CountryRegion;
+        private string _GJDQ;
         /// <summary>
         /// 国家/地区代码
         /// </summary>
-        private string _CountryRegionCode;
+        private string _GJDQDM;
         /// <summary>
         /// 行次
         /// </summary>
-        private string _LineNumber;
+        private string _HC;
         /// <summary>
         /// ID
         /// </summary>
@@ -57,7 +57,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 境外所得对应的企业所得应税所得 ：申报表A107010第5列合计行
         /// </summary>
-        private string _ForeignTaxCreditTotal;
+        private string _JWSDDMSDSEDHJ;
         /// <summary>
         /// 境外应纳税所得额
         /// </summary>
@@ -65,27 +65,27 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 母国企业的年度抵免限额
         /// </summary>
-        private string _TargetPeriodAmount;
+        private string _MBQWQYNDKS;
         /// <summary>
         /// 全额计算的应纳税所得额
         /// </summary>
-        private string _PeriodAdjustment;
+        private string _QWNSTZHSD;
         /// <summary>
         /// 全年所得抵免限额 ：列9＝列6-列7-列8
         /// </summary>
-        private string _PeriodDeductionLimit;
+        private string _QWSDDMXE;
         /// <summary>
         /// 全年所得可抵免所得额
         /// </summary>
-        private string _PeriodDeductibleAmount;
+        private string _QWSDKDMSE;
         /// <summary>
         /// 全年所得实际已负担的所得税额
         /// </summary>
-        private string _PeriodTaxPayable;
+        private string _QWSDYNSE;
         /// <summary>
         /// 全年所得
         /// </summary>
-        private string _PeriodTaxRefund;
+        private string _QWSQSD;
         /// <summary>
         /// 选择税率列表
         /// </summary>
@@ -99,15 +99,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 减去境外其他主体从该境外企业获得的股息、红利和利息等权益性投资收益金额
         /// </summary>
-        private string _OverseasTaxCreditLimit;
+        private string _WCGJWSDSDMXEDYE;
         /// <summary>
         /// 小计 
         /// </summary>
-        private string _Subtotal;
+        private string _XJ;
         /// <summary>
         /// 汇总
         /// </summary>
-        private string _Total;
+        private string _ZJ;
 
         /// <summary>
         /// The rate list is filled here so a fresh row always offers exactly the two choices,
@@ -127,126 +127,126 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 股 ：列1-2-5÷1-2.5×申报表A107010第5列合计行
         /// </summary>
-        public string SalesTaxBaseA12
+        public string A12D5JSDDME
         {
             // Every setter below stores the value and then raises a notice under the property's
             // own name. A name string that does not match the property exactly means the bound
             // field is never refreshed.
-            get { return _SalesTaxBaseA12; }
+            get { return _A12D5JSDDME; }
             set
             {
                 // A notice is raised even when the new value equals the old one, so a handler that
                 // writes back into this property must guard against looping.
-                _SalesTaxBaseA12 = value;
-                RaisePropertyChanged("SalesTaxBaseA12");
+                _A12D5JSDDME = value;
+                RaisePropertyChanged("A12D5JSDDME");
             }
         }
         /// <summary>
         /// 股 ：列1-2.5×申报表A107010第5列合计行
         /// </summary>
-        public string SalesTaxBaseA25
+        public string A25JSDDME
         {
-            get { return _SalesTaxBaseA25; }
+            get { return _A25JSDDME; }
             set
             {
-                _SalesTaxBaseA25 = value;
-                RaisePropertyChanged("SalesTaxBaseA25");
+                _A25JSDDME = value;
+                RaisePropertyChanged("A25JSDDME");
             }
         }
         /// <summary>
         /// 1-2.5%后的计算抵免额
         /// </summary>
-        public string AdjustedTaxBaseA12
+        public string ADY12D5DSJSLJSDDME
         {
-            get { return _AdjustedTaxBaseA12; }
+            get { return _ADY12D5DSJSLJSDDME; }
             set
             {
-                _AdjustedTaxBaseA12 = value;
-                RaisePropertyChanged("AdjustedTaxBaseA12");
+                _ADY12D5DSJSLJSDDME = value;
+                RaisePropertyChanged("ADY12D5DSJSLJSDDME");
             }
         }
         /// <summary>
         /// 本纳税年度发生的境内所得 ：申报表A107010第5列合计行
         /// </summary>
-        public string CurrentYearTaxDue
+        public string BNKDMQWSDSE
         {
-            get { return _CurrentYearTaxDue; }
+            get { return _BNKDMQWSDSE; }
             set
             {
-                _CurrentYearTaxDue = value;
-                RaisePropertyChanged("CurrentYearTaxDue");
+                _BNKDMQWSDSE = value;
+                RaisePropertyChanged("BNKDMQWSDSE");
             }
         }
         /// <summary>
         /// 本纳税年度发生的境内、境外所得
         /// </summary>
-        public string PriorYearTaxDue
+        public string BNKDMYQNDWDMJWSDSE
         {
-            get { return _PriorYearTaxDue; }
+            get { return _BNKDMYQNDWDMJWSDSE; }
             set
             {
-                _PriorYearTaxDue = value;
-                RaisePropertyChanged("PriorYearTaxDue");
+                _BNKDMYQNDWDMJWSDSE = value;
+                RaisePropertyChanged("BNKDMYQNDWDMJWSDSE");
             }
         }
         /// <summary>
         /// 抵免前查补所得
         /// </summary>
-        public string TaxPaidAmount
+        public string DJQLKS
         {
-            get { return _TaxPaidAmount; }
+            get { return _DJQLKS; }
             set
             {
-                _TaxPaidAmount = value;
-                RaisePropertyChanged("TaxPaidAmount");
+                _DJQLKS = value;
+                RaisePropertyChanged("DJQLKS");
             }
         }
         /// <summary>
         /// 抵免前查补所得已计算的抵免所得
         /// </summary>
-        public string TaxPaidAmountDeducted
+        public string DJQLKSDJWYNSSDE
         {
-            get { return _TaxPaidAmountDeducted; }
+            get { return _DJQLKSDJWYNSSDE; }
             set
             {
-                _TaxPaidAmountDeducted = value;
-                RaisePropertyChanged("TaxPaidAmountDeducted");
+                _DJQLKSDJWYNSSDE = value;
+                RaisePropertyChanged("DJQLKSDJWYNSSDE");
             }
         }
         /// <summary>
         /// 国家/地区
         /// </summary>
-        public string CountryRegion
+        public string GJDQ
         {
-            get { return _CountryRegion; }
+            get { return _GJDQ; }
             set
             {
-                _CountryRegion = value;
-                RaisePropertyChanged("CountryRegion");
+                _GJDQ = value;
+                RaisePropertyChanged("GJDQ");
             }
         }
         /// <summary>
         /// 国家/地区代码
         /// </summary>
-        public string CountryRegionCode
+        public string GJDQDM
         {
-            get { return _CountryRegionCode; }
+            get { return _GJDQDM; }
             set
             {
-                _CountryRegionCode = value;
-                RaisePropertyChanged("CountryRegionCode");
+                _GJDQDM = value;
+                RaisePropertyChanged("GJDQDM");
             }
         }
         /// <summary>
         /// 行次
         /// </summary>
-        public string LineNumber
+        public string HC
         {
-            get { return _LineNumber; }
+            get { return _HC; }
             set
             {
-                _LineNumber = value;
-                RaisePropertyChanged("LineNumber");
+                _HC = value;
+                RaisePropertyChanged("HC");
             }
         }
         /// <summary>
@@ -266,13 +266,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 境外所得对应的企业所得应税所得 ：申报表A107010第5列合计行
         /// </summary>
-        public string ForeignTaxCreditTotal
+        public string JWSDDMSDSEDHJ
         {
-            get { return _ForeignTaxCreditTotal; }
+            get { return _JWSDDMSDSEDHJ; }
             set
             {
-                _ForeignTaxCreditTotal = value;
-                RaisePropertyChanged("ForeignTaxCreditTotal");
+                _JWSDDMSDSEDHJ = value;
+                RaisePropertyChanged("JWSDDMSDSEDHJ");
             }
         }
         /// <summary>
@@ -290,75 +290,75 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 母国企业的年度抵免限额
         /// </summary>
-        public string TargetPeriodAmount
+        public string MBQWQYNDKS
         {
-            get { return _TargetPeriodAmount; }
+            get { return _MBQWQYNDKS; }
             set
             {
-                _TargetPeriodAmount = value;
-                RaisePropertyChanged("TargetPeriodAmount");
+                _MBQWQYNDKS = value;
+                RaisePropertyChanged("MBQWQYNDKS");
             }
         }
         /// <summary>
         /// 全额计算的应纳税所得额
         /// </summary>
-        public string PeriodAdjustment
+        public string QWNSTZHSD
         {
-            get { return _PeriodAdjustment; }
+            get { return _QWNSTZHSD; }
             set
             {
-                _PeriodAdjustment = value;
-                RaisePropertyChanged("PeriodAdjustment");
+                _QWNSTZHSD = value;
+                RaisePropertyChanged("QWNSTZHSD");
             }
         }
         /// <summary>
         /// 全年所得抵免限额 ：列9＝列6-列7-列8
         /// </summary>
-        public string PeriodDeductionLimit
+        public string QWSDDMXE
         {
             // The summary says column 9 equals column 6 minus columns 7 and 8, but the setter
             // stores whatever it is given and never works out that difference.
-            get { return _PeriodDeductionLimit; }
+            get { return _QWSDDMXE; }
             set
             {
-                _PeriodDeductionLimit = value;
-                RaisePropertyChanged("PeriodDeductionLimit");
+                _QWSDDMXE = value;
+                RaisePropertyChanged("QWSDDMXE");
             }
         }
         /// <summary>
         /// 全年所得可抵免所得额
         /// </summary>
-        public string PeriodDeductibleAmount
+        public string QWSDKDMSE
         {
-            get { return _PeriodDeductibleAmount; }
+            get { return _QWSDKDMSE; }
             set
             {
-                _PeriodDeductibleAmount = value;
-                RaisePropertyChanged("PeriodDeductibleAmount");
+                _QWSDKDMSE = value;
+                RaisePropertyChanged("QWSDKDMSE");
             }
         }
         /// <summary>
         /// 全年所得实际已负担的所得税额
         /// </summary>
-        public string PeriodTaxPayable
+        public string QWSDYNSE
         {
-            get { return _PeriodTaxPayable; }
+            get { return _QWSDYNSE; }
             set
             {
-                _PeriodTaxPayable = value;
-                RaisePropertyChanged("PeriodTaxPayable");
+                _QWSDYNSE = value;
+                RaisePropertyChanged("QWSDYNSE");
             }
         }
         /// <summary>
         /// 全年所得
         /// </summary>
-        public string PeriodTaxRefund
+        public string QWSQSD
         {
-            get { return _PeriodTaxRefund; }
+            get { return _QWSQSD; }
             set
             {
-                _PeriodTaxRefund = value;
-                RaisePropertyChanged("PeriodTaxRefund");
+                _QWSQSD = value;
+                RaisePropertyChanged("QWSQSD");
             }
         }
         /// <summary>
@@ -404,37 +404,37 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 减去境外其他主体从该境外企业获得的股息、红利和利息等权益性投资收益金额
         /// </summary>
-        public string OverseasTaxCreditLimit
+        public string WCGJWSDSDMXEDYE
         {
-            get { return _OverseasTaxCreditLimit; }
+            get { return _WCGJWSDSDMXEDYE; }
             set
             {
-                _OverseasTaxCreditLimit = value;
-                RaisePropertyChanged("OverseasTaxCreditLimit");
+                _WCGJWSDSDMXEDYE = value;
+                RaisePropertyChanged("WCGJWSDSDMXEDYE");
             }
         }
         /// <summary>
         /// 小计 
         /// </summary>
-        public string Subtotal
+        public string XJ
         {
-            get { return _Subtotal; }
+            get { return _XJ; }
             set
             {
-                _Subtotal = value;
-                RaisePropertyChanged("Subtotal");
+                _XJ = value;
+                RaisePropertyChanged("XJ");
             }
         }
         /// <summary>
         /// 汇总
         /// </summary>
-        public string Total
+        public string ZJ
         {
-            get { return _Total; }
+            get { return _ZJ; }
             set
             {
-                _Total = value;
-                RaisePropertyChanged("Total");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -11,7 +11,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 分配给上海企业所得税额
         /// </summary>
-        private string _ShareholderTaxCredit;
+        private string _FJZGFTSDSE;
         /// <summary>
         /// ID
         /// </summary>
@@ -19,34 +19,34 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 依纳税所得额
         /// </summary>
-        private string _PayableTax;
+        private string _YNSDSE;
         /// <summary>
         /// 总公司纳税调整额
         /// </summary>
-        private string _InvestorTaxPaidDeduction;
+        private string _ZJGCZJZFPSDSE;
         /// <summary>
         /// Unlike its neighbours, this field carries no summary of its own.
         /// </summary>
-        private string _InvestorTaxCredit;
+        private string _ZJGFTSDSE;
         /// <summary>
         /// 纳税人识别号
         /// </summary>
-        private string _InvestorTaxpayerNumber;
+        private string _ZJGNSRSBH;
         /// <summary>
         /// 汇总
         /// </summary>
-        private string _Total;
+        private string _ZJ;
 
         /// <summary>
         /// 分配给上海企业所得税额
         /// </summary>
-        public string ShareholderTaxCredit
+        public string FJZGFTSDSE
         {
-            get { return _ShareholderTaxCredit; }
+            get { return _FJZGFTSDSE; }
             set
             {
-                _ShareholderTaxCredit = value;
-                RaisePropertyChanged("ShareholderTaxCredit");
+                _FJZGFTSDSE = value;
+                RaisePropertyChanged("FJZGFTSDSE");
             }
         }
         /// <summary>
@@ -64,65 +64,65 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 依纳税所得额
         /// </summary>
-        public string PayableTax
+        public string YNSDSE
         {
-            get { return _PayableTax; }
+            get { return _YNSDSE; }
             set
             {
-                _PayableTax = value;
-                RaisePropertyChanged("PayableTax");
+                _YNSDSE = value;
+                RaisePropertyChanged("YNSDSE");
             }
         }
         /// <summary>
         /// 总公司纳税调整额
         /// </summary>
-        public string InvestorTaxPaidDeduction
+        public string ZJGCZJZFPSDSE
         {
-            get { return _InvestorTaxPaidDeduction; }
+            get { return _ZJGCZJZFPSDSE; }
             set
             {
-                _InvestorTaxPaidDeduction = value;
-                RaisePropertyChanged("InvestorTaxPaidDeduction");
+                _ZJGCZJZFPSDSE = value;
+                RaisePropertyChanged("ZJGCZJZFPSDSE");
             }
         }
         /// <summary>
         /// It raises its notice the same way as the others; the name string has to match the
         /// property name exactly.
         /// </summary>
-        public string InvestorTaxCredit
+        public string ZJGFTSDSE
         {
-            get { return _InvestorTaxCredit; }
+            get { return _ZJGFTSDSE; }
             set
             {
-                _InvestorTaxCredit = value;
-                RaisePropertyChanged("InvestorTaxCredit");
+                _ZJGFTSDSE = value;
+                RaisePropertyChanged("ZJGFTSDSE");
             }
         }
         /// <summary>
         /// 纳税人识别号
         /// </summary>
-        public string InvestorTaxpayerNumber
+        public string ZJGNSRSBH
         {
             // A taxpayer number is kept as a string, so leading zeros and letters survive as
             // entered.
-            get { return _InvestorTaxpayerNumber; }
+            get { return _ZJGNSRSBH; }
             set
             {
-                _InvestorTaxpayerNumber = value;
-                RaisePropertyChanged("InvestorTaxpayerNumber");
+                _ZJGNSRSBH = value;
+                RaisePropertyChanged("ZJGNSRSBH");
             }
         }
         /// <summary>
         /// 汇总
         /// </summary>
-        public string Total
+        public string ZJ
         {
             // The total is stored and never derived from the other amounts in this row.
-            get { return _Total; }
+            get { return _ZJ; }
             set
             {
-                _Total = value;
-                RaisePropertyChanged("Total");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -42,11 +42,11 @@ namespace Mibeto.KJPT.ClientEntity
             }
 			get{return _FZJGZGSWJG;}
 		}
-		public Int32 RecordId
+		public Int32 ID
 		{
 			set {
                 _ID = value;
-                RaisePropertyChanged("RecordId");
+                RaisePropertyChanged("ID");
             }
 			get{return _ID;}
 		}		

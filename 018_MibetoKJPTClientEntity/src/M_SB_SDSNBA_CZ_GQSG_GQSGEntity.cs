@@ -32,20 +32,20 @@ namespace Mibeto.KJPT.ClientEntity
                 return _ZJ;
             }
         }
-		public string PublicValuation
+		public string GYJZ
 		{
 			set {
                 // The value is stored unparsed. Null or empty text is accepted as is.
                 _GYJZ = value;
-                RaisePropertyChanged("PublicValuation");
+                RaisePropertyChanged("GYJZ");
             }
 			get{return _GYJZ;}
 		}
-		public Int32? RecordId
+		public Int32? ID
 		{
 			set {
                 _ID = value;
-                RaisePropertyChanged("RecordId");
+                RaisePropertyChanged("ID");
             }
 			get{return _ID;}
 		}		
@@ -61,14 +61,14 @@ namespace Mibeto.KJPT.ClientEntity
                 return _XMMC;
             }
         }
-        public string PriorYearAdjustment
+        public string YJSJC
         {
             set
             {
                 // This is kept independently of the two value properties and is never derived from
                 // them here.
                 _YJSJC = value;
-                RaisePropertyChanged("PriorYearAdjustment");
+                RaisePropertyChanged("YJSJC");
             }
             get
             {

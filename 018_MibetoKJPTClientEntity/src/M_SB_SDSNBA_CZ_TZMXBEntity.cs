@@ -23,25 +23,25 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         ///是否关联企业-KEY
         /// </summary>
-        private string _RelatedPartyKey;
+        private string _SFGLQYKey;
         /// <summary>
-        /// Key and value are separate properties; nothing here keeps RelatedPartyValue in step with
-        /// RelatedPartyKey, so whoever sets one must set the other.
+        /// Key and value are separate properties; nothing here keeps SFGLQYValue in step with
+        /// SFGLQYKey, so whoever sets one must set the other.
         /// </summary>
-        public string RelatedPartyKey
+        public string SFGLQYKey
         {
-            get { return _RelatedPartyKey; }
-            set { _RelatedPartyKey = value; RaisePropertyChanged("RelatedPartyKey"); }
+            get { return _SFGLQYKey; }
+            set { _SFGLQYKey = value; RaisePropertyChanged("SFGLQYKey"); }
 
         }
         /// <summary>
         ///是否关联企业-Value
         /// </summary>
-        private string _RelatedPartyValue;
-        public string RelatedPartyValue
+        private string _SFGLQYValue;
+        public string SFGLQYValue
         {
-            get { return _RelatedPartyValue; }
-            set { _RelatedPartyValue = value; RaisePropertyChanged("RelatedPartyValue"); }
+            get { return _SFGLQYValue; }
+            set { _SFGLQYValue = value; RaisePropertyChanged("SFGLQYValue"); }
 
         }
 
@@ -55,7 +55,7 @@ namespace Mibeto.KJPT.ClientEntity
             // The empty key gives a blank first choice. Keys must stay unique: adding another ""
             // entry throws, because Dictionary rejects duplicate keys.
             SFGLQYList.Add("", "");
-            // Key "0" maps to yes and "1" to no, so code reading RelatedPartyKey must not assume
+            // Key "0" maps to yes and "1" to no, so code reading SFGLQYKey must not assume
             // "1" means yes.
             SFGLQYList.Add("0", "是");
             SFGLQYList.Add("1", "否");
@@ -64,52 +64,52 @@ namespace Mibeto.KJPT.ClientEntity
 
         private int _ID;	//ID
 
-        private string _ParentId;
+        private string _ZJ;
 
-        private string _CurrentYear;
+        private string _BN;
 
         /// <summary>
         /// All year and amount fields are strings, so empty values and any number format are stored
         /// as entered and must be parsed before totals.
         /// </summary>
-        private string _CurrentYearIncomeAmount;
+        private string _BNSSJE;
 
-        private string _CurrentYearTransferAmount;
+        private string _BNZZJE;
 
-        private string _CurrentRecognizedIncome;
+        private string _DYQRSDSJE;
 
-        private string _TransferredDeferredIncome;
+        private string _FHBXZCZRSD;
 
-        private string _AccumulatedDeferredIncome;
+        private string _FQJYQRSSSDE;
 
-        private string _DeferredYearRecognized;
+        private string _FQQRSSSDNX;
 
-        private string _Remarks;
+        private string _GYJZ;
 
         /// <summary>
-        /// RowNumber is separate from ID and defaults to 0; the two are set independently.
+        /// HC is separate from ID and defaults to 0; the two are set independently.
         /// </summary>
-        private int _RowNumber;
+        private int _HC;
 
-        private string _TaxBasis;	//计税基础
+        private string _JSJC;	//计税基础
 
-        private string _TaxpayerId;	//纳税人识别号
+        private string _NSRSBH;	//纳税人识别号
 
         private string _QERND;
 
-        private string _ThirdPriorYear;
+        private string _QSANND;
 
         private string _QSIND;
 
         private string _QYIND;
 
-        private string _CompanyName;	//企业名称
+        private string _QYMC;	//企业名称
 
-        private string _AssetTransferIncomeYear;
+        private string _ZCZRSRSXND;
 
-        private string _SupervisingTaxOffice;	//主管税务机关
+        private string _ZGSWJG;	//主管税务机关
 
-        private string _BookValue;	//账面净值
+        private string _ZMJZ;	//账面净值
 
         #region Getter & Setter
 
@@ -118,79 +118,79 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _ID; }
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
-        public string CurrentYear
+        public string BN
         {
-            get { return _CurrentYear; }
-            set { _CurrentYear = value; RaisePropertyChanged("CurrentYear"); }
+            get { return _BN; }
+            set { _BN = value; RaisePropertyChanged("BN"); }
         }
-        public string CurrentYearIncomeAmount
+        public string BNSSJE
         {
-            get { return _CurrentYearIncomeAmount; }
-            set { _CurrentYearIncomeAmount = value; RaisePropertyChanged("CurrentYearIncomeAmount"); }
+            get { return _BNSSJE; }
+            set { _BNSSJE = value; RaisePropertyChanged("BNSSJE"); }
         }
-        public string CurrentYearTransferAmount
+        public string BNZZJE
         {
-            get { return _CurrentYearTransferAmount; }
-            set { _CurrentYearTransferAmount = value; RaisePropertyChanged("CurrentYearTransferAmount"); }
+            get { return _BNZZJE; }
+            set { _BNZZJE = value; RaisePropertyChanged("BNZZJE"); }
         }
-        public string CurrentRecognizedIncome
+        public string DYQRSDSJE
         {
-            get { return _CurrentRecognizedIncome; }
-            set { _CurrentRecognizedIncome = value; RaisePropertyChanged("CurrentRecognizedIncome"); }
+            get { return _DYQRSDSJE; }
+            set { _DYQRSDSJE = value; RaisePropertyChanged("DYQRSDSJE"); }
         }
-        public string TransferredDeferredIncome
+        public string FHBXZCZRSD
         {
-            get { return _TransferredDeferredIncome; }
-            set { _TransferredDeferredIncome = value; RaisePropertyChanged("TransferredDeferredIncome"); }
+            get { return _FHBXZCZRSD; }
+            set { _FHBXZCZRSD = value; RaisePropertyChanged("FHBXZCZRSD"); }
         }
         /// <summary>
         /// Stored, not derived: nothing here recomputes the accumulated figure from the yearly
         /// ones, so it can disagree with them.
         /// </summary>
-        public string AccumulatedDeferredIncome
+        public string FQJYQRSSSDE
         {
-            get { return _AccumulatedDeferredIncome; }
-            set { _AccumulatedDeferredIncome = value; RaisePropertyChanged("AccumulatedDeferredIncome"); }
+            get { return _FQJYQRSSSDE; }
+            set { _FQJYQRSSSDE = value; RaisePropertyChanged("FQJYQRSSSDE"); }
         }
-        public string DeferredYearRecognized
+        public string FQQRSSSDNX
         {
-            get { return _DeferredYearRecognized; }
-            set { _DeferredYearRecognized = value; RaisePropertyChanged("DeferredYearRecognized"); }
+            get { return _FQQRSSSDNX; }
+            set { _FQQRSSSDNX = value; RaisePropertyChanged("FQQRSSSDNX"); }
         }
-        public string Remarks
+        public string GYJZ
         {
-            get { return _Remarks; }
-            set { _Remarks = value; RaisePropertyChanged("Remarks"); }
+            get { return _GYJZ; }
+            set { _GYJZ = value; RaisePropertyChanged("GYJZ"); }
         }
-        public int RowNumber
+        public int HC
         {
-            get { return _RowNumber; }
-            set { _RowNumber = value; RaisePropertyChanged("RowNumber"); }
+            get { return _HC; }
+            set { _HC = value; RaisePropertyChanged("HC"); }
         }
-        public string TaxBasis
+        public string JSJC
         {
-            get { return _TaxBasis; }
-            set { _TaxBasis = value; RaisePropertyChanged("TaxBasis"); }
+            get { return _JSJC; }
+            set { _JSJC = value; RaisePropertyChanged("JSJC"); }
         }
-        public string TaxpayerId
+        public string NSRSBH
         {
-            get { return _TaxpayerId; }
-            set { _TaxpayerId = value; RaisePropertyChanged("TaxpayerId"); }
+            get { return _NSRSBH; }
+            set { _NSRSBH = value; RaisePropertyChanged("NSRSBH"); }
         }
         public string QERND
         {
             get { return _QERND; }
             set { _QERND = value; RaisePropertyChanged("QERND"); }
         }
-        public string ThirdPriorYear
+        public string QSANND
         {
-            get { return _ThirdPriorYear; }
-            set { _ThirdPriorYear = value; RaisePropertyChanged("ThirdPriorYear"); }
+            get { return _QSANND; }
+            set { _QSANND = value; RaisePropertyChanged("QSANND"); }
         }
         public string QSIND
         {
@@ -202,25 +202,25 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _QYIND; }
             set { _QYIND = value; RaisePropertyChanged("QYIND"); }
         }
-        public string CompanyName
+        public string QYMC
         {
-            get { return _CompanyName; }
-            set { _CompanyName = value; RaisePropertyChanged("CompanyName"); }
+            get { return _QYMC; }
+            set { _QYMC = value; RaisePropertyChanged("QYMC"); }
         }
-        public string AssetTransferIncomeYear
+        public string ZCZRSRSXND
         {
-            get { return _AssetTransferIncomeYear; }
-            set { _AssetTransferIncomeYear = value; RaisePropertyChanged("AssetTransferIncomeYear"); }
+            get { return _ZCZRSRSXND; }
+            set { _ZCZRSRSXND = value; RaisePropertyChanged("ZCZRSRSXND"); }
         }
-        public string SupervisingTaxOffice
+        public string ZGSWJG
         {
-            get { return _SupervisingTaxOffice; }
-            set { _SupervisingTaxOffice = value; RaisePropertyChanged("SupervisingTaxOffice"); }
+            get { return _ZGSWJG; }
+            set { _ZGSWJG = value; RaisePropertyChanged("ZGSWJG"); }
         }
-        public string BookValue
+        public string ZMJZ
         {
-            get { return _BookValue; }
-            set { _BookValue = value; RaisePropertyChanged("BookValue"); }
+            get { return _ZMJZ; }
+            set { _ZMJZ = value; RaisePropertyChanged("ZMJZ"); }
         }
 
 

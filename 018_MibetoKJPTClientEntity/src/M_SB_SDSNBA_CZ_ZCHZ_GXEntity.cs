@@ -6,23 +6,23 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA_CZ_ZCHZ_GXEntity : BaseEntity
     {
-        private string _ParentId;
+        private string _ZJ;
 
         private string _ChangeRelation;
 
-        private string _ShareholderName;	//股东名称
+        private string _GDMC;	//股东名称
 
-        private string _ExchangeShareRatio;
+        private string _HCCGBL;
 
-        private string _ExchangeStartDate;
+        private string _HCCGSJ_Q;
 
-        private string _ExchangeEndDate;
+        private string _HCCGSJ_Z;
 
-        private string _IncomingShareRatio;
+        private string _HRCGBL;
 
-        private string _IncomingStartDate;
+        private string _HRCGSJ_Q;
 
-        private string _IncomingEndDate;
+        private string _HRCGSJ_Z;
 
         private int _ID;	//ID
 
@@ -30,10 +30,10 @@ namespace Mibeto.KJPT.ClientEntity
 
         #region Getter & Setter
 
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
         /// <summary>
         /// Free-text relation; no set of allowed values is enforced here.
@@ -43,52 +43,52 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _ChangeRelation; }
             set { _ChangeRelation = value; RaisePropertyChanged("ChangeRelation"); }
         }
-        public string ShareholderName
+        public string GDMC
         {
-            get { return _ShareholderName; }
-            set { _ShareholderName = value; RaisePropertyChanged("ShareholderName"); }
+            get { return _GDMC; }
+            set { _GDMC = value; RaisePropertyChanged("GDMC"); }
         }
         /// <summary>
         /// Ratios are text with no range check; the two sides are not compared with each other
         /// here.
         /// </summary>
-        public string ExchangeShareRatio
+        public string HCCGBL
         {
-            get { return _ExchangeShareRatio; }
-            set { _ExchangeShareRatio = value; RaisePropertyChanged("ExchangeShareRatio"); }
+            get { return _HCCGBL; }
+            set { _HCCGBL = value; RaisePropertyChanged("HCCGBL"); }
         }
         /// <summary>
         /// Dates are kept as strings, so format is not enforced and a start date after the end date
         /// is accepted.
         /// </summary>
-        public string ExchangeStartDate
+        public string HCCGSJ_Q
         {
-            get { return _ExchangeStartDate; }
-            set { _ExchangeStartDate = value; RaisePropertyChanged("ExchangeStartDate"); }
+            get { return _HCCGSJ_Q; }
+            set { _HCCGSJ_Q = value; RaisePropertyChanged("HCCGSJ_Q"); }
         }
-        public string ExchangeEndDate
+        public string HCCGSJ_Z
         {
-            get { return _ExchangeEndDate; }
-            set { _ExchangeEndDate = value; RaisePropertyChanged("ExchangeEndDate"); }
+            get { return _HCCGSJ_Z; }
+            set { _HCCGSJ_Z = value; RaisePropertyChanged("HCCGSJ_Z"); }
         }
-        public string IncomingShareRatio
+        public string HRCGBL
         {
-            get { return _IncomingShareRatio; }
-            set { _IncomingShareRatio = value; RaisePropertyChanged("IncomingShareRatio"); }
+            get { return _HRCGBL; }
+            set { _HRCGBL = value; RaisePropertyChanged("HRCGBL"); }
         }
         /// <summary>
         /// Incoming dates follow the same rules: no parsing, no ordering check against
-        /// IncomingEndDate.
+        /// HRCGSJ_Z.
         /// </summary>
-        public string IncomingStartDate
+        public string HRCGSJ_Q
         {
-            get { return _IncomingStartDate; }
-            set { _IncomingStartDate = value; RaisePropertyChanged("IncomingStartDate"); }
+            get { return _HRCGSJ_Q; }
+            set { _HRCGSJ_Q = value; RaisePropertyChanged("HRCGSJ_Q"); }
         }
-        public string IncomingEndDate
+        public string HRCGSJ_Z
         {
-            get { return _IncomingEndDate; }
-            set { _IncomingEndDate = value; RaisePropertyChanged("IncomingEndDate"); }
+            get { return _HRCGSJ_Z; }
+            set { _HRCGSJ_Z = value; RaisePropertyChanged("HRCGSJ_Z"); }
         }
         public int ID
         {

@@ -44,23 +44,23 @@ namespace Mibeto.KJPT.ClientEntity
 
         }
 
-        private string _ParentId;
+        private string _ZJ;
 
         private int _ID;	//ID
 
         private string _JINE;	//金额
 
-        private string _AccountingSubject;	//会计科目
+        private string _KJKM;	//会计科目
 
-        private string _AssetTaxBase;	//资产计税基础
+        private string _ZCJSJC;	//资产计税基础
 
         #region Getter & Setter
 
 
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
         public int ID
         {
@@ -75,15 +75,15 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _JINE; }
             set { _JINE = value; RaisePropertyChanged("JINE"); }
         }
-        public string AccountingSubject
+        public string KJKM
         {
-            get { return _AccountingSubject; }
-            set { _AccountingSubject = value; RaisePropertyChanged("AccountingSubject"); }
+            get { return _KJKM; }
+            set { _KJKM = value; RaisePropertyChanged("KJKM"); }
         }
-        public string AssetTaxBase
+        public string ZCJSJC
         {
-            get { return _AssetTaxBase; }
-            set { _AssetTaxBase = value; RaisePropertyChanged("AssetTaxBase"); }
+            get { return _ZCJSJC; }
+            set { _ZCJSJC = value; RaisePropertyChanged("ZCJSJC"); }
         }
 
         #endregion

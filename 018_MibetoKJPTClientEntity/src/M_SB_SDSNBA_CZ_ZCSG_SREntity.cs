@@ -9,9 +9,9 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class M_SB_SDSNBA_CZ_ZCSG_SREntity : BaseEntity
     {
-        private string _ParentId;
+        private string _ZJ;
 
-        private string _Remarks;
+        private string _GYJZ;
 
         /// <summary>
         /// Unlike the other rows, the ID here is nullable, so an unsaved row can hold null instead
@@ -19,27 +19,27 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private Nullable<int> _ID;	//ID
 
-        private string _ProjectType;	//项目类型
+        private string _XMLX;	//项目类型
 
-        private string _ProjectName;	//项目名称
+        private string _XMMC;	//项目名称
 
-        private string _OriginalTaxValue;
+        private string _YJSJZ;
 
-        private string _BookValue;	//账面净值
+        private string _ZMJZ;	//账面净值
 
-        private string _TransferorTaxUnit;
+        private string _ZRSDHSS;
 
         #region Getter & Setter
 
-        public string ParentId
+        public string ZJ
         {
-            get { return _ParentId; }
-            set { _ParentId = value; RaisePropertyChanged("ParentId"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
-        public string Remarks
+        public string GYJZ
         {
-            get { return _Remarks; }
-            set { _Remarks = value; RaisePropertyChanged("Remarks"); }
+            get { return _GYJZ; }
+            set { _GYJZ = value; RaisePropertyChanged("GYJZ"); }
         }
         public Nullable<int> ID
         {
@@ -49,34 +49,34 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Free-text project type; no list of allowed values is enforced here.
         /// </summary>
-        public string ProjectType
+        public string XMLX
         {
-            get { return _ProjectType; }
-            set { _ProjectType = value; RaisePropertyChanged("ProjectType"); }
+            get { return _XMLX; }
+            set { _XMLX = value; RaisePropertyChanged("XMLX"); }
         }
-        public string ProjectName
+        public string XMMC
         {
-            get { return _ProjectName; }
-            set { _ProjectName = value; RaisePropertyChanged("ProjectName"); }
+            get { return _XMMC; }
+            set { _XMMC = value; RaisePropertyChanged("XMMC"); }
         }
         /// <summary>
         /// Original tax value and book value are independent strings; nothing here compares or
         /// derives one from the other.
         /// </summary>
-        public string OriginalTaxValue
+        public string YJSJZ
         {
-            get { return _OriginalTaxValue; }
-            set { _OriginalTaxValue = value; RaisePropertyChanged("OriginalTaxValue"); }
+            get { return _YJSJZ; }
+            set { _YJSJZ = value; RaisePropertyChanged("YJSJZ"); }
         }
-        public string BookValue
+        public string ZMJZ
         {
-            get { return _BookValue; }
-            set { _BookValue = value; RaisePropertyChanged("BookValue"); }
+            get { return _ZMJZ; }
+            set { _ZMJZ = value; RaisePropertyChanged("ZMJZ"); }
         }
-        public string TransferorTaxUnit
+        public string ZRSDHSS
         {
-            get { return _TransferorTaxUnit; }
-            set { _TransferorTaxUnit = value; RaisePropertyChanged("TransferorTaxUnit"); }
+            get { return _ZRSDHSS; }
+            set { _ZRSDHSS = value; RaisePropertyChanged("ZRSDHSS"); }
         }
 
         #endregion

@@ -9,25 +9,25 @@ namespace Mibeto.KJPT.ClientEntity
     public class M_SB_SDSNBA_CZ_ZWCZ_ZQEntity : BaseEntity
     {
         #region 字段 私有变量
-    	private  string  _RowKey;
+    	private  string  _ZJ;
         private  int  _ID;
         private  string  _DebtType;
-        private  string  _DebtorName;
-        private  string  _DebtorTaxId;
-        private  string  _DebtorTaxOffice;
+        private  string  _ZWRMC;
+        private  string  _ZWRSBH;
+        private  string  _ZWRSSZGSWJG;
         #endregion
 
         #region 模型
-   		public string RowKey
+   		public string ZJ
 		{			
 			get 
 			{
-				return _RowKey;
+				return _ZJ;
 			} 
 			set
 			{
-				_RowKey = value;
-                RaisePropertyChanged("RowKey");
+				_ZJ = value;
+                RaisePropertyChanged("ZJ");
 			}
 		}
 
@@ -60,47 +60,47 @@ namespace Mibeto.KJPT.ClientEntity
 			}
 		}
 
-		public string DebtorName
+		public string ZWRMC
 		{			
 			get 
 			{
-				return _DebtorName;
+				return _ZWRMC;
 			} 
 			set
 			{
-				_DebtorName = value;
-                RaisePropertyChanged("DebtorName");
+				_ZWRMC = value;
+                RaisePropertyChanged("ZWRMC");
 			}
 		}
 
 		/// <summary>
-		/// DebtorTaxId is stored as text with no format or length check, and leading zeros are
+		/// ZWRSBH is stored as text with no format or length check, and leading zeros are
 		/// kept.
 		/// </summary>
-		public string DebtorTaxId
+		public string ZWRSBH
 		{			
 			get 
 			{
-				return _DebtorTaxId;
+				return _ZWRSBH;
 			} 
 			set
 			{
-				_DebtorTaxId = value;
+				_ZWRSBH = value;
                 // Notification is raised on every set with this exact name literal.
-                RaisePropertyChanged("DebtorTaxId");
+                RaisePropertyChanged("ZWRSBH");
 			}
 		}
 
-		public string DebtorTaxOffice
+		public string ZWRSSZGSWJG
 		{			
 			get 
 			{
-				return _DebtorTaxOffice;
+				return _ZWRSSZGSWJG;
 			} 
 			set
 			{
-				_DebtorTaxOffice = value;
-                RaisePropertyChanged("DebtorTaxOffice");
+				_ZWRSSZGSWJG = value;
+                RaisePropertyChanged("ZWRSSZGSWJG");
 			}
 		}
 

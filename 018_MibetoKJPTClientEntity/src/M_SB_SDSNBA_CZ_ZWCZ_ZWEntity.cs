@@ -8,25 +8,25 @@ namespace Mibeto.KJPT.ClientEntity
     public class M_SB_SDSNBA_CZ_ZWCZ_ZWEntity : BaseEntity
     {
         #region 字段 私有变量
-    	private  string  _RowKey;
+    	private  string  _ZJ;
         private  int  _ID;
         private  string  _DebtType;
-        private  string  _DebtorName;
-        private  string  _DebtorTaxId;
-        private  string  _DebtorTaxOffice;
+        private  string  _ZWRMC;
+        private  string  _ZWRSBH;
+        private  string  _ZWRSSZGSWJG;
         #endregion
 
         #region 模型
-   		public string RowKey
+   		public string ZJ
 		{			
 			get 
 			{
-				return _RowKey;
+				return _ZJ;
 			} 
 			set
 			{
-				_RowKey = value;
-                RaisePropertyChanged("RowKey");
+				_ZJ = value;
+                RaisePropertyChanged("ZJ");
 			}
 		}
 
@@ -59,45 +59,45 @@ namespace Mibeto.KJPT.ClientEntity
 			}
 		}
 
-		public string DebtorName
+		public string ZWRMC
 		{			
 			get 
 			{
-				return _DebtorName;
+				return _ZWRMC;
 			} 
 			set
 			{
-				_DebtorName = value;
-                RaisePropertyChanged("DebtorName");
+				_ZWRMC = value;
+                RaisePropertyChanged("ZWRMC");
 			}
 		}
 
-		public string DebtorTaxId
+		public string ZWRSBH
 		{			
 			get 
 			{
-				return _DebtorTaxId;
+				return _ZWRSBH;
 			} 
 			set
 			{
 				// Stored verbatim, with no trimming or validation.
-				_DebtorTaxId = value;
+				_ZWRSBH = value;
                 // The literal must equal the property name, or bindings go stale without any
                 // error.
-                RaisePropertyChanged("DebtorTaxId");
+                RaisePropertyChanged("ZWRSBH");
 			}
 		}
 
-		public string DebtorTaxOffice
+		public string ZWRSSZGSWJG
 		{			
 			get 
 			{
-				return _DebtorTaxOffice;
+				return _ZWRSSZGSWJG;
 			} 
 			set
 			{
-				_DebtorTaxOffice = value;
-                RaisePropertyChanged("DebtorTaxOffice");
+				_ZWRSSZGSWJG = value;
+                RaisePropertyChanged("ZWRSSZGSWJG");
 			}
 		}
 

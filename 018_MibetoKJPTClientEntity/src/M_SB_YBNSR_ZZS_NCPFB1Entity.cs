@@ -25,66 +25,66 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Code and name are stored separately. Setting one never fills in the other.
         /// </summary>
-        private string _ReportItemCode;
+        private string _BBXMBH;
 
-        public string ReportItemCode
+        public string BBXMBH
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBH; }
             set
             {  
-                _ReportItemCode = value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBH = value;
+                RaisePropertyChanged("BBXMBH");
             }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {  
-                _ReportItemName = value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
-        private string _Remark;
+        private string _BZ;
 
-        public string Remark
+        public string BZ
         {
-            get { return _Remark; }
+            get { return _BZ; }
             set
             {  
-                _Remark = value;
-                RaisePropertyChanged("Remark");
+                _BZ = value;
+                RaisePropertyChanged("BZ");
             }
         }
 
-        private string _OperationUnitCode;
+        private string _CZWDBH;
 
-        public string OperationUnitCode
+        public string CZWDBH
         {
-            get { return _OperationUnitCode; }
+            get { return _CZWDBH; }
             set
             {  
-                _OperationUnitCode = value;
-                RaisePropertyChanged("OperationUnitCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
         /// <summary>
         /// Nullable, so null means no sequence has been assigned. That is distinct from 0.
         /// </summary>
-        private Nullable<int> _OperationUnitSeq;
+        private Nullable<int> _CZWDXH;
 
-        public Nullable<int> OperationUnitSeq
+        public Nullable<int> CZWDXH
         {
-            get { return _OperationUnitSeq; }
+            get { return _CZWDXH; }
             set
             {  
-                _OperationUnitSeq = value;
-                RaisePropertyChanged("OperationUnitSeq");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
@@ -106,55 +106,55 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// A string rather than a number, so "10" sorts before "9" if ordered as text.
         /// </summary>
-        private string _SerialNo;
+        private string _XH;
 
-        public string SerialNo
+        public string XH
         {
-            get { return _SerialNo; }
+            get { return _XH; }
             set
             {  
-                _SerialNo = value;
-                RaisePropertyChanged("SerialNo");
+                _XH = value;
+                RaisePropertyChanged("XH");
             }
         }
 
         /// <summary>
-        /// ItemName1 and ItemName2 are independent fields with no link between them.
+        /// XM1 and XM2 are independent fields with no link between them.
         /// </summary>
-        private string _ItemName1;
+        private string _XM1;
 
-        public string ItemName1
+        public string XM1
         {
-            get { return _ItemName1; }
+            get { return _XM1; }
             set
             {  
-                _ItemName1 = value;
-                RaisePropertyChanged("ItemName1");
+                _XM1 = value;
+                RaisePropertyChanged("XM1");
             }
         }
 
-        private string _ItemName2;
+        private string _XM2;
 
-        public string ItemName2
+        public string XM2
         {
-            get { return _ItemName2; }
+            get { return _XM2; }
             set
             {  
-                _ItemName2 = value;
-                RaisePropertyChanged("ItemName2");
+                _XM2 = value;
+                RaisePropertyChanged("XM2");
             }
         }
 
-        private string _Description;
+        private string _ZJ;
 
-        public string Description
+        public string ZJ
         {
-            get { return _Description; }
+            get { return _ZJ; }
             set
             {  
                 // The event fires after the field is stored, on every set, including null.
-                _Description = value;
-                RaisePropertyChanged("Description");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
 

@@ -158,216 +158,216 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBH;
 
-        public string ReportItemCode
+        public string BBXMBH
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBH; }
             set
             {  
-                _ReportItemCode = value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBH = value;
+                RaisePropertyChanged("BBXMBH");
             }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {  
-                _ReportItemName = value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
-        private string _ProductName;
+        private string _CPMC;
 
-        public string ProductName
+        public string CPMC
         {
-            get { return _ProductName; }
+            get { return _CPMC; }
             set
             {  
-                _ProductName = value;
-                RaisePropertyChanged("ProductName");
+                _CPMC = value;
+                RaisePropertyChanged("CPMC");
             }
         }
 
-        private string _OperationUnitCode;
+        private string _CZWDBH;
 
-        public string OperationUnitCode
+        public string CZWDBH
         {
-            get { return _OperationUnitCode; }
+            get { return _CZWDBH; }
             set
             {  
-                _OperationUnitCode = value;
-                RaisePropertyChanged("OperationUnitCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
         /// <summary>
         /// Nullable. Null means unset, and it is distinct from 0.
         /// </summary>
-        private Nullable<int> _OperationUnitSeq;
+        private Nullable<int> _CZWDXH;
 
-        public Nullable<int> OperationUnitSeq
+        public Nullable<int> CZWDXH
         {
-            get { return _OperationUnitSeq; }
+            get { return _CZWDXH; }
             set
             {  
-                _OperationUnitSeq = value;
-                RaisePropertyChanged("OperationUnitSeq");
+                _CZWDXH = value;
+                RaisePropertyChanged("CZWDXH");
             }
         }
 
-        private string _AgriProductName;
+        private string _HYNCPMC;
 
-        public string AgriProductName
+        public string HYNCPMC
         {
-            get { return _AgriProductName; }
+            get { return _HYNCPMC; }
             set
             {  
-                _AgriProductName = value;
-                RaisePropertyChanged("AgriProductName");
+                _HYNCPMC = value;
+                RaisePropertyChanged("HYNCPMC");
             }
         }
 
         /// <summary>
         /// Lines are unvalidated text, so null, empty and non-numeric values are stored as given.
         /// </summary>
-        private string _Line1;
+        private string _L1;
 
-        public string Line1
+        public string L1
         {
-            get { return _Line1; }
+            get { return _L1; }
             set
             {  
-                _Line1 = value;
-                RaisePropertyChanged("Line1");
+                _L1 = value;
+                RaisePropertyChanged("L1");
             }
         }
 
-        private string _Line2;
+        private string _L2;
 
-        public string Line2
+        public string L2
         {
-            get { return _Line2; }
+            get { return _L2; }
             set
             {  
-                _Line2 = value;
-                RaisePropertyChanged("Line2");
+                _L2 = value;
+                RaisePropertyChanged("L2");
             }
         }
 
-        private string _Line3;
+        private string _L3;
 
-        public string Line3
+        public string L3
         {
-            get { return _Line3; }
+            get { return _L3; }
             set
             {  
-                _Line3 = value;
-                RaisePropertyChanged("Line3");
+                _L3 = value;
+                RaisePropertyChanged("L3");
             }
         }
 
-        private string _Line4;
+        private string _L4;
 
-        public string Line4
+        public string L4
         {
-            get { return _Line4; }
+            get { return _L4; }
             set
             {  
-                _Line4 = value;
-                RaisePropertyChanged("Line4");
+                _L4 = value;
+                RaisePropertyChanged("L4");
             }
         }
 
-        private string _Line5;
+        private string _L5;
 
-        public string Line5
+        public string L5
         {
-            get { return _Line5; }
+            get { return _L5; }
             set
             {  
-                _Line5 = value;
-                RaisePropertyChanged("Line5");
+                _L5 = value;
+                RaisePropertyChanged("L5");
             }
         }
 
-        private string _Line6;
+        private string _L6;
 
-        public string Line6
+        public string L6
         {
-            get { return _Line6; }
+            get { return _L6; }
             set
             {  
-                _Line6 = value;
-                RaisePropertyChanged("Line6");
+                _L6 = value;
+                RaisePropertyChanged("L6");
             }
         }
 
-        private string _Line7;
+        private string _L7;
 
-        public string Line7
+        public string L7
         {
-            get { return _Line7; }
+            get { return _L7; }
             set
             {  
-                _Line7 = value;
-                RaisePropertyChanged("Line7");
+                _L7 = value;
+                RaisePropertyChanged("L7");
             }
         }
 
-        private string _Line8;
+        private string _L8;
 
-        public string Line8
+        public string L8
         {
-            get { return _Line8; }
+            get { return _L8; }
             set
             {  
-                _Line8 = value;
-                RaisePropertyChanged("Line8");
+                _L8 = value;
+                RaisePropertyChanged("L8");
             }
         }
 
-        private string _Line9;
+        private string _L9;
 
-        public string Line9
+        public string L9
         {
-            get { return _Line9; }
+            get { return _L9; }
             set
             {  
-                _Line9 = value;
-                RaisePropertyChanged("Line9");
+                _L9 = value;
+                RaisePropertyChanged("L9");
             }
         }
 
         /// <summary>
         /// The column number is text, not an int, and is not range-checked.
         /// </summary>
-        private string _ColumnNo;
+        private string _XH;
 
-        public string ColumnNo
+        public string XH
         {
-            get { return _ColumnNo; }
+            get { return _XH; }
             set
             {  
-                _ColumnNo = value;
-                RaisePropertyChanged("ColumnNo");
+                _XH = value;
+                RaisePropertyChanged("XH");
             }
         }
 
-        private string _Description;
+        private string _ZJ;
 
-        public string Description
+        public string ZJ
         {
-            get { return _Description; }
+            get { return _ZJ; }
             set
             {  
-                _Description = value;
-                RaisePropertyChanged("Description");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
 

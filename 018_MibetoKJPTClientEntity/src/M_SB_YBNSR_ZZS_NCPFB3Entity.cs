@@ -150,27 +150,27 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        private string _ReportItemCode;
+        private string _BBXMBH;
 
-        public string ReportItemCode
+        public string BBXMBH
         {
-            get { return _ReportItemCode; }
+            get { return _BBXMBH; }
             set
             {  
-                _ReportItemCode = value;
-                RaisePropertyChanged("ReportItemCode");
+                _BBXMBH = value;
+                RaisePropertyChanged("BBXMBH");
             }
         }
 
-        private string _ReportItemName;
+        private string _BBXMMC;
 
-        public string ReportItemName
+        public string BBXMMC
         {
-            get { return _ReportItemName; }
+            get { return _BBXMMC; }
             set
             {  
-                _ReportItemName = value;
-                RaisePropertyChanged("ReportItemName");
+                _BBXMMC = value;
+                RaisePropertyChanged("BBXMMC");
             }
         }
 
@@ -190,105 +190,105 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        private string _ProductName;
+        private string _CPMC;
 
-        public string ProductName
+        public string CPMC
         {
-            get { return _ProductName; }
+            get { return _CPMC; }
             set
             {  
-                _ProductName = value;
-                RaisePropertyChanged("ProductName");
+                _CPMC = value;
+                RaisePropertyChanged("CPMC");
             }
         }
 
-        private string _OperationUnitCode;
+        private string _CZWDBH;
 
-        public string OperationUnitCode
+        public string CZWDBH
         {
-            get { return _OperationUnitCode; }
+            get { return _CZWDBH; }
             set
             {  
-                _OperationUnitCode = value;
-                RaisePropertyChanged("OperationUnitCode");
+                _CZWDBH = value;
+                RaisePropertyChanged("CZWDBH");
             }
         }
 
         /// <summary>
         /// Only four lines exist on this schedule. Each one is raw text with no check.
         /// </summary>
-        private string _Line1;
+        private string _L1;
 
-        public string Line1
+        public string L1
         {
-            get { return _Line1; }
+            get { return _L1; }
             set
             {  
-                _Line1 = value;
-                RaisePropertyChanged("Line1");
+                _L1 = value;
+                RaisePropertyChanged("L1");
             }
         }
 
-        private string _Line2;
+        private string _L2;
 
-        public string Line2
+        public string L2
         {
-            get { return _Line2; }
+            get { return _L2; }
             set
             {  
-                _Line2 = value;
-                RaisePropertyChanged("Line2");
+                _L2 = value;
+                RaisePropertyChanged("L2");
             }
         }
 
-        private string _Line3;
+        private string _L3;
 
-        public string Line3
+        public string L3
         {
-            get { return _Line3; }
+            get { return _L3; }
             set
             {  
-                _Line3 = value;
-                RaisePropertyChanged("Line3");
+                _L3 = value;
+                RaisePropertyChanged("L3");
             }
         }
 
-        private string _Line4;
+        private string _L4;
 
-        public string Line4
+        public string L4
         {
-            get { return _Line4; }
+            get { return _L4; }
             set
             {  
-                _Line4 = value;
-                RaisePropertyChanged("Line4");
+                _L4 = value;
+                RaisePropertyChanged("L4");
             }
         }
 
         /// <summary>
         /// Stored as text and not range-checked.
         /// </summary>
-        private string _ColumnNo;
+        private string _XH;
 
-        public string ColumnNo
+        public string XH
         {
-            get { return _ColumnNo; }
+            get { return _XH; }
             set
             {  
-                _ColumnNo = value;
-                RaisePropertyChanged("ColumnNo");
+                _XH = value;
+                RaisePropertyChanged("XH");
             }
         }
 
-        private string _Description;
+        private string _ZJ;
 
-        public string Description
+        public string ZJ
         {
-            get { return _Description; }
+            get { return _ZJ; }
             set
             {  
-                _Description = value;
-                RaisePropertyChanged("Description");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
 

@@ -37,36 +37,36 @@ namespace Mibeto.KJPT.ClientEntity
 			}
 		}
 
-        		private string _ReliefItemCode;
-		public string ReliefItemCode
+        		private string _JMXZDM;
+		public string JMXZDM
 		{
-			get{ return _ReliefItemCode; }
+			get{ return _JMXZDM; }
 			set 
 			{ 
-				_ReliefItemCode = value; 
-				RaisePropertyChanged("ReliefItemCode"); 
+				_JMXZDM = value; 
+				RaisePropertyChanged("JMXZDM"); 
 			}
 		}
 
-        		private string _ReliefItemName;
-		public string ReliefItemName
+        		private string _JMXZMC;
+		public string JMXZMC
 		{
-			get{ return _ReliefItemName; }
+			get{ return _JMXZMC; }
 			set 
 			{ 
-				_ReliefItemName = value; 
-				RaisePropertyChanged("ReliefItemName"); 
+				_JMXZMC = value; 
+				RaisePropertyChanged("JMXZMC"); 
 			}
 		}
 
-        		private string _DeductibleExemptSales;
-		public string DeductibleExemptSales
+        		private string _KCHMSXSE;
+		public string KCHMSXSE
 		{
-			get{ return _DeductibleExemptSales; }
+			get{ return _KCHMSXSE; }
 			set 
 			{ 
-				_DeductibleExemptSales = value; 
-				RaisePropertyChanged("DeductibleExemptSales"); 
+				_KCHMSXSE = value; 
+				RaisePropertyChanged("KCHMSXSE"); 
 			}
 		}
 
@@ -74,71 +74,71 @@ namespace Mibeto.KJPT.ClientEntity
         		/// Line numbers are strings, so "02" and "2" count as different values and sort
         		/// apart.
         		/// </summary>
-        		private string _LineNumber;
-		public string LineNumber
+        		private string _LC;
+		public string LC
 		{
-			get{ return _LineNumber; }
+			get{ return _LC; }
 			set 
 			{ 
-				_LineNumber = value; 
-				RaisePropertyChanged("LineNumber"); 
+				_LC = value; 
+				RaisePropertyChanged("LC"); 
 			}
 		}
 
-        		private string _ExemptAmount;
-		public string ExemptAmount
+        		private string _MSE;
+		public string MSE
 		{
-			get{ return _ExemptAmount; }
+			get{ return _MSE; }
 			set 
 			{ 
-				_ExemptAmount = value; 
-				RaisePropertyChanged("ExemptAmount"); 
+				_MSE = value; 
+				RaisePropertyChanged("MSE"); 
 			}
 		}
 
-        		private string _ExemptSalesInputTax;
-		public string ExemptSalesInputTax
+        		private string _MSXSEDYDJXSE;
+		public string MSXSEDYDJXSE
 		{
-			get{ return _ExemptSalesInputTax; }
+			get{ return _MSXSEDYDJXSE; }
 			set 
 			{ 
-				_ExemptSalesInputTax = value; 
-				RaisePropertyChanged("ExemptSalesInputTax"); 
+				_MSXSEDYDJXSE = value; 
+				RaisePropertyChanged("MSXSEDYDJXSE"); 
 			}
 		}
 
-        		private string _ExemptSalesDeductionAmount;
-		public string ExemptSalesDeductionAmount
+        		private string _MSXSEKCXMBQSJKCJE;
+		public string MSXSEKCXMBQSJKCJE
 		{
-			get{ return _ExemptSalesDeductionAmount; }
+			get{ return _MSXSEKCXMBQSJKCJE; }
 			set 
 			{ 
-				_ExemptSalesDeductionAmount = value; 
-				RaisePropertyChanged("ExemptSalesDeductionAmount"); 
+				_MSXSEKCXMBQSJKCJE = value; 
+				RaisePropertyChanged("MSXSEKCXMBQSJKCJE"); 
 			}
 		}
 
-        		private string _VatExemptItemSales;
-		public string VatExemptItemSales
+        		private string _MZZZSXMXSE;
+		public string MZZZSXMXSE
 		{
-			get{ return _VatExemptItemSales; }
+			get{ return _MZZZSXMXSE; }
 			set 
 			{ 
-				_VatExemptItemSales = value; 
-				RaisePropertyChanged("VatExemptItemSales"); 
+				_MZZZSXMXSE = value; 
+				RaisePropertyChanged("MZZZSXMXSE"); 
 			}
 		}
 
-        		private string _Total;
-		public string Total
+        		private string _ZJ;
+		public string ZJ
 		{
-			get{ return _Total; }
+			get{ return _ZJ; }
 			set 
 			{ 
-				// Total is stored, not computed. Changing a component amount does not update it or
+				// ZJ is stored, not computed. Changing a component amount does not update it or
 				// raise a change for it.
-				_Total = value; 
-				RaisePropertyChanged("Total"); 
+				_ZJ = value; 
+				RaisePropertyChanged("ZJ"); 
 			}
 		}
     }

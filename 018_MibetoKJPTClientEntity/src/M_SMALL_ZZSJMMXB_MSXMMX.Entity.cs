@@ -19,55 +19,55 @@ namespace Mibeto.KJPT.ClientEntity
         }
 
         /// <summary>
-        /// Item is free text. Nothing here links it to a code in the parent schedule.
+        /// XM is free text. Nothing here links it to a code in the parent schedule.
         /// </summary>
-        private string _Item;
-        public string Item
+        private string _XM;
+        public string XM
         {
-            get { return _Item; }
-            set { _Item = value; RaisePropertyChanged("Item"); }
+            get { return _XM; }
+            set { _XM = value; RaisePropertyChanged("XM"); }
         }
 
-        private string _DeductibleExemptSales;
-        public string DeductibleExemptSales
+        private string _KCHMSXSE;
+        public string KCHMSXSE
         {
-            get { return _DeductibleExemptSales; }
-            set { _DeductibleExemptSales = value; RaisePropertyChanged("DeductibleExemptSales"); }
+            get { return _KCHMSXSE; }
+            set { _KCHMSXSE = value; RaisePropertyChanged("KCHMSXSE"); }
         }
 
-        private string _ExemptAmount;
-        public string ExemptAmount
+        private string _MSE;
+        public string MSE
         {
-            get { return _ExemptAmount; }
-            set { _ExemptAmount = value; RaisePropertyChanged("ExemptAmount"); }
+            get { return _MSE; }
+            set { _MSE = value; RaisePropertyChanged("MSE"); }
         }
 
-        private string _ExemptSalesInputTax;
-        public string ExemptSalesInputTax
+        private string _MSXSEDYDJXSE;
+        public string MSXSEDYDJXSE
         {
-            get { return _ExemptSalesInputTax; }
-            set { _ExemptSalesInputTax = value; RaisePropertyChanged("ExemptSalesInputTax"); }
+            get { return _MSXSEDYDJXSE; }
+            set { _MSXSEDYDJXSE = value; RaisePropertyChanged("MSXSEDYDJXSE"); }
         }
 
-        private string _ExemptSalesDeductionAmount;
-        public string ExemptSalesDeductionAmount
+        private string _MSXSEKCXMBQSJKCJE;
+        public string MSXSEKCXMBQSJKCJE
         {
-            get { return _ExemptSalesDeductionAmount; }
-            set { _ExemptSalesDeductionAmount = value; RaisePropertyChanged("ExemptSalesDeductionAmount"); }
+            get { return _MSXSEKCXMBQSJKCJE; }
+            set { _MSXSEKCXMBQSJKCJE = value; RaisePropertyChanged("MSXSEKCXMBQSJKCJE"); }
         }
 
-        private string _VatExemptItemSales;
-        public string VatExemptItemSales
+        private string _MZZZSXMXSE;
+        public string MZZZSXMXSE
         {
-            get { return _VatExemptItemSales; }
-            set { _VatExemptItemSales = value; RaisePropertyChanged("VatExemptItemSales"); }
+            get { return _MZZZSXMXSE; }
+            set { _MZZZSXMXSE = value; RaisePropertyChanged("MZZZSXMXSE"); }
         }
 
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -17,67 +17,67 @@ namespace Mibeto.KJPT.ClientEntity
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
 
-        private string _CurrentPeriodAmount;
-        public string CurrentPeriodAmount
+        private string _BQFSE;
+        public string BQFSE
         {
-            get { return _CurrentPeriodAmount; }
-            set { _CurrentPeriodAmount = value; RaisePropertyChanged("CurrentPeriodAmount"); }
+            get { return _BQFSE; }
+            set { _BQFSE = value; RaisePropertyChanged("BQFSE"); }
         }
 
-        private string _CurrentPeriodDeduction;
-        public string CurrentPeriodDeduction
+        private string _BQKCE;
+        public string BQKCE
         {
-            get { return _CurrentPeriodDeduction; }
-            set { _CurrentPeriodDeduction = value; RaisePropertyChanged("CurrentPeriodDeduction"); }
+            get { return _BQKCE; }
+            set { _BQKCE = value; RaisePropertyChanged("BQKCE"); }
         }
 
         /// <summary>
-        /// Reserved is carried and notified like any other field; nothing in this class reads it.
+        /// BY is carried and notified like any other field; nothing in this class reads it.
         /// </summary>
-        private string _Reserved;
-        public string Reserved
+        private string _BY;
+        public string BY
         {
-            get { return _Reserved; }
-            set { _Reserved = value; RaisePropertyChanged("Reserved"); }
+            get { return _BY; }
+            set { _BY = value; RaisePropertyChanged("BY"); }
         }
 
-        private string _OperationPointCode;
-        public string OperationPointCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperationPointCode; }
-            set { _OperationPointCode = value; RaisePropertyChanged("OperationPointCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
         /// <summary>
         /// The sequence is nullable, so a row may have a code with no sequence. Callers that sort
         /// by it must put nulls somewhere.
         /// </summary>
-        private Nullable<System.Int32> _OperationPointSequence;
-        public Nullable<System.Int32> OperationPointSequence
+        private Nullable<System.Int32> _CZWDXH;
+        public Nullable<System.Int32> CZWDXH
         {
-            get { return _OperationPointSequence; }
-            set { _OperationPointSequence = value; RaisePropertyChanged("OperationPointSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _OpeningBalance;
-        public string OpeningBalance
+        private string _QCYE;
+        public string QCYE
         {
-            get { return _OpeningBalance; }
-            set { _OpeningBalance = value; RaisePropertyChanged("OpeningBalance"); }
+            get { return _QCYE; }
+            set { _QCYE = value; RaisePropertyChanged("QCYE"); }
         }
 
-        private string _ClosingBalance;
-        public string ClosingBalance
+        private string _QMYE;
+        public string QMYE
         {
-            get { return _ClosingBalance; }
-            set { _ClosingBalance = value; RaisePropertyChanged("ClosingBalance"); }
+            get { return _QMYE; }
+            set { _QMYE = value; RaisePropertyChanged("QMYE"); }
         }
 
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -17,66 +17,66 @@ namespace Mibeto.KJPT.ClientEntity
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
 
-        private string _CurrentPeriodAmount;
-        public string CurrentPeriodAmount
+        private string _BQFSE;
+        public string BQFSE
         {
-            get { return _CurrentPeriodAmount; }
-            set { _CurrentPeriodAmount = value; RaisePropertyChanged("CurrentPeriodAmount"); }
+            get { return _BQFSE; }
+            set { _BQFSE = value; RaisePropertyChanged("BQFSE"); }
         }
 
-        private string _CurrentPeriodDeduction;
-        public string CurrentPeriodDeduction
+        private string _BQKCE;
+        public string BQKCE
         {
-            get { return _CurrentPeriodDeduction; }
-            set { _CurrentPeriodDeduction = value; RaisePropertyChanged("CurrentPeriodDeduction"); }
-        }
-
-        /// <summary>
-        /// Reserved is stored and notified only. Nothing here gives it a meaning.
-        /// </summary>
-        private string _Reserved;
-        public string Reserved
-        {
-            get { return _Reserved; }
-            set { _Reserved = value; RaisePropertyChanged("Reserved"); }
-        }
-
-        private string _OperationPointCode;
-        public string OperationPointCode
-        {
-            get { return _OperationPointCode; }
-            set { _OperationPointCode = value; RaisePropertyChanged("OperationPointCode"); }
+            get { return _BQKCE; }
+            set { _BQKCE = value; RaisePropertyChanged("BQKCE"); }
         }
 
         /// <summary>
-        /// The sequence can be null even when OperationPointCode is set.
+        /// BY is stored and notified only. Nothing here gives it a meaning.
         /// </summary>
-        private Nullable<System.Int32> _OperationPointSequence;
-        public Nullable<System.Int32> OperationPointSequence
+        private string _BY;
+        public string BY
         {
-            get { return _OperationPointSequence; }
-            set { _OperationPointSequence = value; RaisePropertyChanged("OperationPointSequence"); }
+            get { return _BY; }
+            set { _BY = value; RaisePropertyChanged("BY"); }
         }
 
-        private string _OpeningBalance;
-        public string OpeningBalance
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OpeningBalance; }
-            set { _OpeningBalance = value; RaisePropertyChanged("OpeningBalance"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
-        private string _ClosingBalance;
-        public string ClosingBalance
+        /// <summary>
+        /// The sequence can be null even when CZWDBH is set.
+        /// </summary>
+        private Nullable<System.Int32> _CZWDXH;
+        public Nullable<System.Int32> CZWDXH
         {
-            get { return _ClosingBalance; }
-            set { _ClosingBalance = value; RaisePropertyChanged("ClosingBalance"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _Total;
-        public string Total
+        private string _QCYE;
+        public string QCYE
         {
-            get { return _Total; }
-            set { _Total = value; RaisePropertyChanged("Total"); }
+            get { return _QCYE; }
+            set { _QCYE = value; RaisePropertyChanged("QCYE"); }
+        }
+
+        private string _QMYE;
+        public string QMYE
+        {
+            get { return _QMYE; }
+            set { _QMYE = value; RaisePropertyChanged("QMYE"); }
+        }
+
+        private string _ZJ;
+        public string ZJ
+        {
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

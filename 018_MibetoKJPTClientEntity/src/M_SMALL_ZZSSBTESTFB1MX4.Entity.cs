@@ -17,66 +17,66 @@ namespace Mibeto.KJPT.ClientEntity
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
 
-        private string _ExclusiveOfTaxSales;
-        public string ExclusiveOfTaxSales
+        private string _BHSXSE;
+        public string BHSXSE
         {
-            get { return _ExclusiveOfTaxSales; }
-            set { _ExclusiveOfTaxSales = value; RaisePropertyChanged("ExclusiveOfTaxSales"); }
+            get { return _BHSXSE; }
+            set { _BHSXSE = value; RaisePropertyChanged("BHSXSE"); }
         }
 
-        private string _CurrentPeriodDeduction;
-        public string CurrentPeriodDeduction
+        private string _BQKCE;
+        public string BQKCE
         {
-            get { return _CurrentPeriodDeduction; }
-            set { _CurrentPeriodDeduction = value; RaisePropertyChanged("CurrentPeriodDeduction"); }
+            get { return _BQKCE; }
+            set { _BQKCE = value; RaisePropertyChanged("BQKCE"); }
         }
 
-        private string _Reserved;
-        public string Reserved
+        private string _BY;
+        public string BY
         {
-            get { return _Reserved; }
-            set { _Reserved = value; RaisePropertyChanged("Reserved"); }
+            get { return _BY; }
+            set { _BY = value; RaisePropertyChanged("BY"); }
         }
 
-        private string _OperationPointCode;
-        public string OperationPointCode
+        private string _CZWDBH;
+        public string CZWDBH
         {
-            get { return _OperationPointCode; }
-            set { _OperationPointCode = value; RaisePropertyChanged("OperationPointCode"); }
+            get { return _CZWDBH; }
+            set { _CZWDBH = value; RaisePropertyChanged("CZWDBH"); }
         }
 
         /// <summary>
         /// A nullable sequence means ordering code must decide where rows without one go.
         /// </summary>
-        private Nullable<System.Int32> _OperationPointSequence;
-        public Nullable<System.Int32> OperationPointSequence
+        private Nullable<System.Int32> _CZWDXH;
+        public Nullable<System.Int32> CZWDXH
         {
-            get { return _OperationPointSequence; }
-            set { _OperationPointSequence = value; RaisePropertyChanged("OperationPointSequence"); }
+            get { return _CZWDXH; }
+            set { _CZWDXH = value; RaisePropertyChanged("CZWDXH"); }
         }
 
-        private string _TaxInclusiveSales;
-        public string TaxInclusiveSales
+        private string _HSXSE;
+        public string HSXSE
         {
-            get { return _TaxInclusiveSales; }
-            set { _TaxInclusiveSales = value; RaisePropertyChanged("TaxInclusiveSales"); }
+            get { return _HSXSE; }
+            set { _HSXSE = value; RaisePropertyChanged("HSXSE"); }
         }
 
         /// <summary>
-        /// Not derived from TaxInclusiveSales or any other field; callers set it directly.
+        /// Not derived from HSXSE or any other field; callers set it directly.
         /// </summary>
-        private string _TotalTaxInclusiveIncome;
-        public string TotalTaxInclusiveIncome
+        private string _QBHSSR;
+        public string QBHSSR
         {
-            get { return _TotalTaxInclusiveIncome; }
-            set { _TotalTaxInclusiveIncome = value; RaisePropertyChanged("TotalTaxInclusiveIncome"); }
+            get { return _QBHSSR; }
+            set { _QBHSSR = value; RaisePropertyChanged("QBHSSR"); }
         }
 
-        private string _Total;
-        public string Total
+        private string _ZJ;
+        public string ZJ
         {
-            get { return _Total; }
-            set { _Total = value; RaisePropertyChanged("Total"); }
+            get { return _ZJ; }
+            set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -18,13 +18,13 @@ namespace Mibeto.KJPT.ClientEntity
         /// Field names mix listX and descriptive styles. Anything that maps them by name depends on
         /// the exact spelling.
         /// </summary>
-        public List<M_SB_SDSNBA_CZ_ZWCZ_ZQEntity> debtRestructuringCreditors;
-        public List<M_SB_SDSNBA_CZ_ZWCZ_ZWEntity> debtRestructuringDebtors;
+        public List<M_SB_SDSNBA_CZ_ZWCZ_ZQEntity> listM_SB_SDSNBA_CZ_ZWCZ_ZQ;
+        public List<M_SB_SDSNBA_CZ_ZWCZ_ZWEntity> listM_SB_SDSNBA_CZ_ZWCZ_ZW;
         public List<M_SB_SDSNBA_CZ_GQSG_ZREntity> listM_SB_SDSNBA_CZ_GQSG_ZR;
         public List<M_SB_SDSNBA_CZ_GQSG_XMMXEntity> listM_SB_SDSNBA_CZ_GQSG_XMMX;
-        public List<M_SB_SDSNBA_CZ_GQSG_GQZCEntity> equityRestructuringEquityAssets;
-        public List<M_SB_SDSNBA_CZ_GQSG_GQSGFEntity> equityRestructuringAcquirers;
-        public List<M_SB_SDSNBA_CZ_GQSG_GQSGEntity> equityRestructuringAcquisitions;
+        public List<M_SB_SDSNBA_CZ_GQSG_GQZCEntity> listM_SB_SDSNBA_CZ_GQSG_GQZC;
+        public List<M_SB_SDSNBA_CZ_GQSG_GQSGFEntity> listM_SB_SDSNBA_CZ_GQSG_GQSGF;
+        public List<M_SB_SDSNBA_CZ_GQSG_GQSGEntity> listM_SB_SDSNBA_CZ_GQSG_GQSG;
         public List<M_SB_SDSNBA_CZ_ZCSG_ZREntity> listM_SB_SDSNBA_CZ_ZCSG_ZR;
         public List<M_SB_SDSNBA_CZ_ZCSG_XMEntity> listM_SB_SDSNBA_CZ_ZCSG_XM;
         public List<M_SB_SDSNBA_CZ_ZCSG_SRFEntity> listM_SB_SDSNBA_CZ_ZCSG_SRF;

@@ -1,33 +1,33 @@
 namespace Mibeto.KJPT.ClientEntity
 {
     /// <summary>
-    /// Row with twelve cells. The declaration order (Line1, Line10, Line11, Line12, Line2 and so
+    /// Row with twelve cells. The declaration order (L1, Line10, Line11, Line12, Line2 and so
     /// on) does not affect binding; only the names passed to RaisePropertyChanged matter.
     /// </summary>
     public class NMZY_CYQYBDBEntity : BaseEntity
     {
         private string zj;
-        public string Category
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("Category"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
         /// <summary>
-        /// RecordId is a non-nullable int here, so an unsaved row reads 0, unlike the Notions rows,
+        /// ID is a non-nullable int here, so an unsaved row reads 0, unlike the Notions rows,
         /// which use int?.
         /// </summary>
         private int _ID;
-        public int RecordId
+        public int ID
         {
             get { return _ID; }
-            set { _ID = value; RaisePropertyChanged("RecordId"); }
+            set { _ID = value; RaisePropertyChanged("ID"); }
         }
 
         private string _L1;
-        public string Line1
+        public string L1
         {
             get { return _L1; }
-            set { _L1 = value; RaisePropertyChanged("Line1"); }
+            set { _L1 = value; RaisePropertyChanged("L1"); }
         }
         /// <summary>
         /// If this property is renamed, the string literal must change with it; nothing checks that

@@ -7,32 +7,32 @@ namespace Mibeto.KJPT.ClientEntity
     public class NMZY_ZCFZBEntity : BaseEntity
     {
         private string zj;
-        public string Category
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("Category"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
         /// <summary>
         /// A new row reads 0 here until an id is set.
         /// </summary>
         private int _ID;
-        public int RecordId
+        public int ID
         {
             get { return _ID; }
-            set { _ID = value; RaisePropertyChanged("RecordId"); }
+            set { _ID = value; RaisePropertyChanged("ID"); }
         }
 
         private string _L1;
-        public string Line1
+        public string L1
         {
             get { return _L1; }
-            set { _L1 = value; RaisePropertyChanged("Line1"); }
+            set { _L1 = value; RaisePropertyChanged("L1"); }
         }
         private string _L2;
-        public string Line2
+        public string L2
         {
             get { return _L2; }
-            set { _L2 = value; RaisePropertyChanged("Line2"); }
+            set { _L2 = value; RaisePropertyChanged("L2"); }
         }
         private string _L3;
         public string L3
@@ -47,16 +47,16 @@ namespace Mibeto.KJPT.ClientEntity
             set { _L4 = value; RaisePropertyChanged("L4"); }
         }
         private string _L5;
-        public string Line5
+        public string L5
         {
             get { return _L5; }
-            set { _L5 = value; RaisePropertyChanged("Line5"); }
+            set { _L5 = value; RaisePropertyChanged("L5"); }
         }
         private string _L6;
-        public string Line6
+        public string L6
         {
             get { return _L6; }
-            set { _L6 = value; RaisePropertyChanged("Line6"); }
+            set { _L6 = value; RaisePropertyChanged("L6"); }
         }
         private string _L7;
         public string L7

@@ -42,10 +42,10 @@ namespace Mibeto.KJPT.ClientEntity
             set { _YJ = value; RaisePropertyChanged("YJ"); }
         }
         private string zj;
-        public string Category
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("Category"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -43,10 +43,10 @@ namespace Mibeto.KJPT.ClientEntity
             set { _SNJE = value; RaisePropertyChanged("SNJE"); }
         }
         private string zj;
-        public string Category
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("Category"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -37,10 +37,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
 
         private string zj;
-        public string Category
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("Category"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -35,10 +35,10 @@ namespace Mibeto.KJPT.ClientEntity
             set { _QMZMYE = value; RaisePropertyChanged("QMZMYE"); }
         }
         private string zj;
-        public string Category
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("Category"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

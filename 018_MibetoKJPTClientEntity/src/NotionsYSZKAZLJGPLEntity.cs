@@ -2,7 +2,7 @@ namespace Mibeto.KJPT.ClientEntity
 {
     /// <summary>
     /// This row has no Project column. ClassificationResult is the only text descriptor besides
-    /// Category.
+    /// ZJ.
     /// </summary>
     public class NotionsYSZKAZLJGPLEntity : BaseEntity
     {
@@ -36,10 +36,10 @@ namespace Mibeto.KJPT.ClientEntity
             set { _ZLJG = value; RaisePropertyChanged("ZLJG"); }
         }
         private string zj;
-        public string Category
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("Category"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

@@ -6,54 +6,54 @@ namespace Mibeto.KJPT.ClientEntity
     /// Overseas related-party row, declared in a file whose name differs from the class name.
     /// Search for the class name, not the file name.
     /// </summary>
-    public class OverseasRelatedPartyDebtEntity : BaseEntity
+    public class M_SB_NDGLYWWL008MX3Entity : BaseEntity
     {
         #region 字段 私有变量
         /// <summary>
-        /// Amount is a string, so any sum over rows must parse it and deal with empty or malformed
+        /// JE_1 is a string, so any sum over rows must parse it and deal with empty or malformed
         /// text.
         /// </summary>
-        private string _Amount;
+        private string _JE_1;
         /// <summary>
-        /// LineNumber is text too, so sorting on it orders "10" before "2" unless it is parsed
+        /// HC is text too, so sorting on it orders "10" before "2" unless it is parsed
         /// first.
         /// </summary>
-        private string _LineNumber;
+        private string _HC;
         /// <summary>
         /// ID is a non-nullable int and defaults to 0.
         /// </summary>
         private int _ID;
-        private string _Item1;
-        private string _Item2;
-        private string _RowKey;
+        private string _XM_1;
+        private string _XM_2;
+        private string _ZJ;
         #endregion
 
         #region 模型
-        public string Amount
+        public string JE_1
         {
             get
             {
-                return _Amount;
+                return _JE_1;
             }
             set
             {
-                _Amount = value;
+                _JE_1 = value;
                 // base.RaisePropertyChanged behaves the same as the unqualified calls in the other
                 // rows. The literal must match the property name.
-                base.RaisePropertyChanged("Amount");
+                base.RaisePropertyChanged("JE_1");
             }
         }
 
-        public string LineNumber
+        public string HC
         {
             get
             {
-                return _LineNumber;
+                return _HC;
             }
             set
             {
-                _LineNumber = value;
-                base.RaisePropertyChanged("LineNumber");
+                _HC = value;
+                base.RaisePropertyChanged("HC");
             }
         }
 
@@ -70,42 +70,42 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string Item1
+        public string XM_1
         {
             get
             {
-                return _Item1;
+                return _XM_1;
             }
             set
             {
-                _Item1 = value;
-                base.RaisePropertyChanged("Item1");
+                _XM_1 = value;
+                base.RaisePropertyChanged("XM_1");
             }
         }
 
-        public string Item2
+        public string XM_2
         {
             get
             {
-                return _Item2;
+                return _XM_2;
             }
             set
             {
-                _Item2 = value;
-                base.RaisePropertyChanged("Item2");
+                _XM_2 = value;
+                base.RaisePropertyChanged("XM_2");
             }
         }
 
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return _RowKey;
+                return _ZJ;
             }
             set
             {
-                _RowKey = value;
-                base.RaisePropertyChanged("RowKey");
+                _ZJ = value;
+                base.RaisePropertyChanged("ZJ");
             }
         }
         #endregion

@@ -9,7 +9,7 @@ namespace Mibeto.KJPT.ClientEntity
     public class QYSDSNB_FZJG_2014_01Entity : BaseEntity
     {
         #region 字段 私有变量
-        private string _BranchApportionedTax;
+        private string _FZJGFTSDSE;
         /// <summary>
         /// ID is int?, so null marks a row without a stored key.
         /// </summary>
@@ -17,24 +17,24 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// Tax amounts are strings. Empty or non-numeric text passes through unchecked.
         /// </summary>
-        private string _PayableIncomeTax;
-        private string _HeadOfficePaidTax;
-        private string _HeadOfficeApportionedTax;
-        private string _HeadOfficeTaxId;
-        private string _RowKey;
+        private string _YNSDSE;
+        private string _ZJGCZJZFPSDSE;
+        private string _ZJGFTSDSE;
+        private string _ZJGNSRSBH;
+        private string _ZJ;
         #endregion
 
         #region 模型
-        public string BranchApportionedTax
+        public string FZJGFTSDSE
         {
             get
             {
-                return _BranchApportionedTax;
+                return _FZJGFTSDSE;
             }
             set
             {
-                _BranchApportionedTax = value;
-                base.RaisePropertyChanged("BranchApportionedTax");
+                _FZJGFTSDSE = value;
+                base.RaisePropertyChanged("FZJGFTSDSE");
             }
         }
 
@@ -52,68 +52,68 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string PayableIncomeTax
+        public string YNSDSE
         {
             get
             {
-                return _PayableIncomeTax;
+                return _YNSDSE;
             }
             set
             {
-                _PayableIncomeTax = value;
-                base.RaisePropertyChanged("PayableIncomeTax");
+                _YNSDSE = value;
+                base.RaisePropertyChanged("YNSDSE");
             }
         }
 
-        public string HeadOfficePaidTax
+        public string ZJGCZJZFPSDSE
         {
             get
             {
-                return _HeadOfficePaidTax;
+                return _ZJGCZJZFPSDSE;
             }
             set
             {
-                _HeadOfficePaidTax = value;
-                base.RaisePropertyChanged("HeadOfficePaidTax");
+                _ZJGCZJZFPSDSE = value;
+                base.RaisePropertyChanged("ZJGCZJZFPSDSE");
             }
         }
 
-        public string HeadOfficeApportionedTax
+        public string ZJGFTSDSE
         {
             get
             {
-                return _HeadOfficeApportionedTax;
+                return _ZJGFTSDSE;
             }
             set
             {
-                _HeadOfficeApportionedTax = value;
-                base.RaisePropertyChanged("HeadOfficeApportionedTax");
+                _ZJGFTSDSE = value;
+                base.RaisePropertyChanged("ZJGFTSDSE");
             }
         }
 
-        public string HeadOfficeTaxId
+        public string ZJGNSRSBH
         {
             get
             {
-                return _HeadOfficeTaxId;
+                return _ZJGNSRSBH;
             }
             set
             {
-                _HeadOfficeTaxId = value;
-                base.RaisePropertyChanged("HeadOfficeTaxId");
+                _ZJGNSRSBH = value;
+                base.RaisePropertyChanged("ZJGNSRSBH");
             }
         }
 
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return _RowKey;
+                return _ZJ;
             }
             set
             {
-                _RowKey = value;
-                base.RaisePropertyChanged("RowKey");
+                _ZJ = value;
+                base.RaisePropertyChanged("ZJ");
             }
         }
         #endregion

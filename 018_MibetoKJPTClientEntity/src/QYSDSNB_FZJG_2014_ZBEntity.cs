@@ -3,7 +3,7 @@ namespace Mibeto.KJPT.ClientEntity
     using System.Data.SQLite;
 
     /// <summary>
-    /// Stored form of the FZJG main-table row. Its names differ from the UC_ row: YearAmount,
+    /// Stored form of the FZJG main-table row. Its names differ from the UC_ row: BNJE,
     /// Project1, Project2 and Field here against CurrentAmount, ReportItemName1, ReportItemName2
     /// and CellCode there. Any mapping must pair them explicitly.
     /// </summary>
@@ -11,32 +11,32 @@ namespace Mibeto.KJPT.ClientEntity
     {
         #region 字段 私有变量
         /// <summary>
-        /// YearAmount and CumulativeAmount are strings, and no relation between them is enforced
+        /// BNJE and LJJE are strings, and no relation between them is enforced
         /// here.
         /// </summary>
-        private string _YearAmount;
+        private string _BNJE;
         private string _Field;
         /// <summary>
         /// ID is int? and is null when unassigned.
         /// </summary>
         private int? _ID;
-        private string _CumulativeAmount;
+        private string _LJJE;
         private string _Project1;
         private string _Project2;
-        private string _RowKey;
+        private string _ZJ;
         #endregion
 
         #region 模型
-        public string YearAmount
+        public string BNJE
         {
             get
             {
-                return _YearAmount;
+                return _BNJE;
             }
             set
             {
-                _YearAmount = value;
-                base.RaisePropertyChanged("YearAmount");
+                _BNJE = value;
+                base.RaisePropertyChanged("BNJE");
             }
         }
 
@@ -67,16 +67,16 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string CumulativeAmount
+        public string LJJE
         {
             get
             {
-                return _CumulativeAmount;
+                return _LJJE;
             }
             set
             {
-                _CumulativeAmount = value;
-                base.RaisePropertyChanged("CumulativeAmount");
+                _LJJE = value;
+                base.RaisePropertyChanged("LJJE");
             }
         }
 
@@ -106,16 +106,16 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        public string RowKey
+        public string ZJ
         {
             get
             {
-                return _RowKey;
+                return _ZJ;
             }
             set
             {
-                _RowKey = value;
-                base.RaisePropertyChanged("RowKey");
+                _ZJ = value;
+                base.RaisePropertyChanged("ZJ");
             }
         }
         #endregion

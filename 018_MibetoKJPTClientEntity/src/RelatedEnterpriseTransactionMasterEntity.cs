@@ -3,77 +3,77 @@ using System;
 namespace Mibeto.KJPT.ClientEntity
 {
     /// <summary>
-    /// Master-table form of the related-enterprise record. It adds an Id and the chain-ratio fields
+    /// Master-table form of the related-enterprise record. It adds an ID and the chain-ratio fields
     /// but has no Updater or UpdateTime.
     /// </summary>
-    public class RelatedEnterpriseTransactionMasterEntity : BaseEntity
+    public class M_CYSKWGQYDZGJMGDCGXXEntity : BaseEntity
     {
-        private System.String _PurchaseRatio;
-        public System.String PurchaseRatio
+        private System.String _CGBL;
+        public System.String CGBL
         {
-            get { return this._PurchaseRatio; }
+            get { return this._CGBL; }
             set
             {
-                this._PurchaseRatio = value;
-                this.RaisePropertyChanged("PurchaseRatio");
+                this._CGBL = value;
+                this.RaisePropertyChanged("CGBL");
             }
         }
 
-        private System.String _PurchaseQuantity;
-        public System.String PurchaseQuantity
+        private System.String _CGSL;
+        public System.String CGSL
         {
-            get { return this._PurchaseQuantity; }
+            get { return this._CGSL; }
             set
             {
-                this._PurchaseQuantity = value;
-                this.RaisePropertyChanged("PurchaseQuantity");
+                this._CGSL = value;
+                this.RaisePropertyChanged("CGSL");
             }
         }
 
-        private System.String _ShareholderName;
-        public System.String ShareholderName
+        private System.String _GDMC;
+        public System.String GDMC
         {
-            get { return this._ShareholderName; }
+            get { return this._GDMC; }
             set
             {
-                this._ShareholderName = value;
-                this.RaisePropertyChanged("ShareholderName");
+                this._GDMC = value;
+                this.RaisePropertyChanged("GDMC");
             }
         }
 
         /// <summary>
         /// Nullable, so null means the row has no identifier yet.
         /// </summary>
-        private System.Nullable<Int32> _Id;
-        public System.Nullable<Int32> Id
+        private System.Nullable<Int32> _ID;
+        public System.Nullable<Int32> ID
         {
-            get { return this._Id; }
+            get { return this._ID; }
             set
             {
-                this._Id = value;
-                this.RaisePropertyChanged("Id");
+                this._ID = value;
+                this.RaisePropertyChanged("ID");
             }
         }
 
-        private System.String _BorrowPurchaseRatio;
-        public System.String BorrowPurchaseRatio
+        private System.String _JJCGBL;
+        public System.String JJCGBL
         {
-            get { return this._BorrowPurchaseRatio; }
+            get { return this._JJCGBL; }
             set
             {
-                this._BorrowPurchaseRatio = value;
-                this.RaisePropertyChanged("BorrowPurchaseRatio");
+                this._JJCGBL = value;
+                this.RaisePropertyChanged("JJCGBL");
             }
         }
 
-        private System.String _BorrowPurchaseQuantity;
-        public System.String BorrowPurchaseQuantity
+        private System.String _JJCGSL;
+        public System.String JJCGSL
         {
-            get { return this._BorrowPurchaseQuantity; }
+            get { return this._JJCGSL; }
             set
             {
-                this._BorrowPurchaseQuantity = value;
-                this.RaisePropertyChanged("BorrowPurchaseQuantity");
+                this._JJCGSL = value;
+                this.RaisePropertyChanged("JJCGSL");
             }
         }
 
@@ -88,47 +88,47 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        private System.String _BorrowEndTime;
-        public System.String BorrowEndTime
+        private System.String _JJJSSJ;
+        public System.String JJJSSJ
         {
-            get { return this._BorrowEndTime; }
+            get { return this._JJJSSJ; }
             set
             {
-                this._BorrowEndTime = value;
-                this.RaisePropertyChanged("BorrowEndTime");
+                this._JJJSSJ = value;
+                this.RaisePropertyChanged("JJJSSJ");
             }
         }
 
-        private System.String _BorrowStartTime;
-        public System.String BorrowStartTime
+        private System.String _JJKSSJ;
+        public System.String JJKSSJ
         {
-            get { return this._BorrowStartTime; }
+            get { return this._JJKSSJ; }
             set
             {
-                this._BorrowStartTime = value;
-                this.RaisePropertyChanged("BorrowStartTime");
+                this._JJKSSJ = value;
+                this.RaisePropertyChanged("JJKSSJ");
             }
         }
 
-        private System.String _CapitalPurchaseRatio;
-        public System.String CapitalPurchaseRatio
+        private System.String _ZJCGBL;
+        public System.String ZJCGBL
         {
-            get { return this._CapitalPurchaseRatio; }
+            get { return this._ZJCGBL; }
             set
             {
-                this._CapitalPurchaseRatio = value;
-                this.RaisePropertyChanged("CapitalPurchaseRatio");
+                this._ZJCGBL = value;
+                this.RaisePropertyChanged("ZJCGBL");
             }
         }
 
-        private System.String _CapitalPurchaseQuantity;
-        public System.String CapitalPurchaseQuantity
+        private System.String _ZJCGSL;
+        public System.String ZJCGSL
         {
-            get { return this._CapitalPurchaseQuantity; }
+            get { return this._ZJCGSL; }
             set
             {
-                this._CapitalPurchaseQuantity = value;
-                this.RaisePropertyChanged("CapitalPurchaseQuantity");
+                this._ZJCGSL = value;
+                this.RaisePropertyChanged("ZJCGSL");
             }
         }
 
@@ -143,36 +143,36 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
-        private System.String _CapitalEndTime;
-        public System.String CapitalEndTime
+        private System.String _ZJJSSJ;
+        public System.String ZJJSSJ
         {
-            get { return this._CapitalEndTime; }
+            get { return this._ZJJSSJ; }
             set
             {
-                this._CapitalEndTime = value;
-                this.RaisePropertyChanged("CapitalEndTime");
+                this._ZJJSSJ = value;
+                this.RaisePropertyChanged("ZJJSSJ");
             }
         }
 
-        private System.String _CapitalStartTime;
-        public System.String CapitalStartTime
+        private System.String _ZJKSSJ;
+        public System.String ZJKSSJ
         {
-            get { return this._CapitalStartTime; }
+            get { return this._ZJKSSJ; }
             set
             {
-                this._CapitalStartTime = value;
-                this.RaisePropertyChanged("CapitalStartTime");
+                this._ZJKSSJ = value;
+                this.RaisePropertyChanged("ZJKSSJ");
             }
         }
 
-        private System.String _RecordId;
-        public System.String RecordId
+        private System.String _ZJ;
+        public System.String ZJ
         {
-            get { return this._RecordId; }
+            get { return this._ZJ; }
             set
             {
-                this._RecordId = value;
-                this.RaisePropertyChanged("RecordId");
+                this._ZJ = value;
+                this.RaisePropertyChanged("ZJ");
             }
         }
     }

@@ -11,23 +11,23 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         private string rowLabel;
 
-        public string RowLabel
+        public string ZJ
         {
             get { return rowLabel; }
             // Notification strings are literal and must stay equal to the property names.
-            set { rowLabel = value; RaisePropertyChanged("RowLabel"); }
+            set { rowLabel = value; RaisePropertyChanged("ZJ"); }
         }
-        private string _RowNumber2;
-        public string RowNumber2
+        private string _Field1;
+        public string Field1
         {
-            get { return _RowNumber2; }
-            set { _RowNumber2 = value; RaisePropertyChanged("RowNumber2"); }
+            get { return _Field1; }
+            set { _Field1 = value; RaisePropertyChanged("Field1"); }
         }
-        private string _RowNumber3;
-        public string RowNumber3
+        private string _Field2;
+        public string Field2
         {
-            get { return _RowNumber3; }
-            set { _RowNumber3 = value; RaisePropertyChanged("RowNumber3"); }
+            get { return _Field2; }
+            set { _Field2 = value; RaisePropertyChanged("Field2"); }
         }
         private int? _ID;
         /// <summary>
@@ -66,20 +66,20 @@ namespace Mibeto.KJPT.ClientEntity
             get { return _Project2; }
             set { _Project2 = value; RaisePropertyChanged("Project2"); }
         }
-        private string _ClosingBalance;
+        private string _QMYE1;
         /// <summary>
         /// Closing balances are not derived from the other balance columns and are stored as given.
         /// </summary>
-        public string ClosingBalance
+        public string QMYE1
         {
-            get { return _ClosingBalance; }
-            set { _ClosingBalance = value; RaisePropertyChanged("ClosingBalance"); }
+            get { return _QMYE1; }
+            set { _QMYE1 = value; RaisePropertyChanged("QMYE1"); }
         }
-        private string _ClosingBalance2;
-        public string ClosingBalance2
+        private string _QMYE2;
+        public string QMYE2
         {
-            get { return _ClosingBalance2; }
-            set { _ClosingBalance2 = value; RaisePropertyChanged("ClosingBalance2"); }
+            get { return _QMYE2; }
+            set { _QMYE2 = value; RaisePropertyChanged("QMYE2"); }
         }
     }
     #endregion

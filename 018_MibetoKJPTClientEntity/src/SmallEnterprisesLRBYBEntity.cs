@@ -1,7 +1,7 @@
 namespace Mibeto.KJPT.ClientEntity
 {
     /// <summary>
-    /// Like SmallEnterprisesLRBNBEntity but with a PriorYearCumulative column. The three amounts
+    /// Like SmallEnterprisesLRBNBEntity but with a BNLJJESQ column. The three amounts
     /// are independent strings with no cross-update.
     /// </summary>
     public class SmallEnterprisesLRBYBEntity : BaseEntity
@@ -14,10 +14,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
 
         private string _BNLJJESQ;
-        public string PriorYearCumulative
+        public string BNLJJESQ
         {
             get { return _BNLJJESQ; }
-            set { _BNLJJESQ = value; RaisePropertyChanged("PriorYearCumulative"); }
+            set { _BNLJJESQ = value; RaisePropertyChanged("BNLJJESQ"); }
         }
         private string _BYJE;
         public string BYJE
@@ -49,10 +49,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
 
         private string zj;
-        public string Category
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("Category"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

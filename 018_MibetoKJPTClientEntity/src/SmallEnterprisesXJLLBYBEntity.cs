@@ -13,10 +13,10 @@ namespace Mibeto.KJPT.ClientEntity
             set { _BNLJJE = value; RaisePropertyChanged("BNLJJE"); }
         }
         private string _BNLJJESQ;
-        public string PriorYearCumulative
+        public string BNLJJESQ
         {
             get { return _BNLJJESQ; }
-            set { _BNLJJESQ = value; RaisePropertyChanged("PriorYearCumulative"); }
+            set { _BNLJJESQ = value; RaisePropertyChanged("BNLJJESQ"); }
         }
 
         private string _BYJE;
@@ -51,10 +51,10 @@ namespace Mibeto.KJPT.ClientEntity
         }
 
         private string zj;
-        public string Category
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("Category"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
 
     }

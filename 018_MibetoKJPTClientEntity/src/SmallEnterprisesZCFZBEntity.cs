@@ -75,10 +75,10 @@ namespace Mibeto.KJPT.ClientEntity
             set { _QMYE2 = value; RaisePropertyChanged("QMYE2"); }
         }
         private string zj;
-        public string Category
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("Category"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
     }
 }

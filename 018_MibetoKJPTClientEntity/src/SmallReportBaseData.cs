@@ -906,7 +906,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 增值税及附加税费申报表(一般纳税人)附列资料（一）
         /// </summary>
-        public List<VatReductionDetailEntity> listVATZZSJMMXB { get; set; }
+        public List<VATZZSJMMXB> listVATZZSJMMXB { get; set; }
 
        
     }
@@ -919,36 +919,36 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 合计金额
         /// </summary>
-        public string Amount { get; set; }
+        public string je { get; set; }
 
         /// <summary>
         /// 合计税额
         /// </summary>
-        public string TaxAmount { get; set; }
+        public string se { get; set; }
 
         /// <summary>
         /// 开票日期
         /// </summary>
-        public string IssueDate { get; set; }
+        public string kprq { get; set; }
 
         /// <summary>
         /// 购方名称
         /// </summary>
-        public string BuyerName { get; set; }
+        public string gfmc { get; set; }
 
         /// <summary>
         /// 销方名称
         /// </summary>
-        public string SellerName { get; set; }
+        public string xfmc { get; set; }
         /// <summary>
         /// 发票号码
         /// </summary>
-        public string InvoiceNumber { get; set; }
+        public string fphm { get; set; }
 
         /// <summary>
         /// 发票代码
         /// </summary>
-        public string InvoiceCode { get; set; }
+        public string fpdm { get; set; }
 
     }
 

@@ -1,13 +1,13 @@
 namespace Mibeto.KJPT.ClientEntity
 {
     /// <summary>
-    /// Equity-change row with sixteen text columns, Line1 to Line16. Adding or removing a column
+    /// Equity-change row with sixteen text columns, L1 to L16. Adding or removing a column
     /// means changing the bindings that name it.
     /// </summary>
-    public class SubsidiaryEquityChangeEntity : BaseEntity
+    public class BXGS_CWBB_SYZQYBDBEntity : BaseEntity
     {
         string remark;
-        public string Remark
+        public string ZJ
         {
             get
             {
@@ -16,7 +16,7 @@ namespace Mibeto.KJPT.ClientEntity
             set
             {
                 remark = value;
-                RaisePropertyChanged("Remark");
+                RaisePropertyChanged("ZJ");
             }
         }
         /// <summary>
@@ -40,218 +40,218 @@ namespace Mibeto.KJPT.ClientEntity
         /// Each column setter notifies under its own name. A copied block with an unedited string
         /// would refresh the wrong column.
         /// </summary>
-        string _Line1;
-        public string Line1
+        string _L1;
+        public string L1
         {
             get
             {
-                return _Line1;
+                return _L1;
             }
             set
             {
-                _Line1 = value;
-                RaisePropertyChanged("Line1");
+                _L1 = value;
+                RaisePropertyChanged("L1");
             }
         }
 
-        string _Line2;
-        public string Line2
+        string _L2;
+        public string L2
         {
             get
             {
-                return _Line2;
+                return _L2;
             }
             set
             {
-                _Line2 = value;
-                RaisePropertyChanged("Line2");
+                _L2 = value;
+                RaisePropertyChanged("L2");
             }
         }
 
-        string _Line3;
-        public string Line3
+        string _L3;
+        public string L3
         {
             get
             {
-                return _Line3;
+                return _L3;
             }
             set
             {
-                _Line3 = value;
-                RaisePropertyChanged("Line3");
+                _L3 = value;
+                RaisePropertyChanged("L3");
             }
         }
-        string _Line4;
-        public string Line4
+        string _L4;
+        public string L4
         {
             get
             {
-                return _Line4;
+                return _L4;
             }
             set
             {
-                _Line4 = value;
-                RaisePropertyChanged("Line4");
+                _L4 = value;
+                RaisePropertyChanged("L4");
             }
         }
-        string _Line5;
-        public string Line5
+        string _L5;
+        public string L5
         {
             get
             {
-                return _Line5;
+                return _L5;
             }
             set
             {
-                _Line5 = value;
-                RaisePropertyChanged("Line5");
+                _L5 = value;
+                RaisePropertyChanged("L5");
             }
         }
-        string _Line6;
-        public string Line6
+        string _L6;
+        public string L6
         {
             get
             {
-                return _Line6;
+                return _L6;
             }
             set
             {
-                _Line6 = value;
-                RaisePropertyChanged("Line6");
+                _L6 = value;
+                RaisePropertyChanged("L6");
             }
         }
-        string _Line7;
-        public string Line7
+        string _L7;
+        public string L7
         {
             get
             {
-                return _Line7;
+                return _L7;
             }
             set
             {
-                _Line7 = value;
-                RaisePropertyChanged("Line7");
+                _L7 = value;
+                RaisePropertyChanged("L7");
             }
         }
-        string _Line8;
-        public string Line8
+        string _L8;
+        public string L8
         {
             get
             {
-                return _Line8;
+                return _L8;
             }
             set
             {
-                _Line8 = value;
-                RaisePropertyChanged("Line8");
+                _L8 = value;
+                RaisePropertyChanged("L8");
             }
         }
-        string _Line9;
-        public string Line9
+        string _L9;
+        public string L9
         {
             get
             {
-                return _Line9;
+                return _L9;
             }
             set
             {
-                _Line9 = value;
-                RaisePropertyChanged("Line9");
+                _L9 = value;
+                RaisePropertyChanged("L9");
             }
         }
         /// <summary>
-        /// Columns from Line10 up follow the same pattern. The notification string must carry the
+        /// Columns from L10 up follow the same pattern. The notification string must carry the
         /// same number as the property.
         /// </summary>
-        string _Line10;
-        public string Line10
+        string _L10;
+        public string L10
         {
             get
             {
-                return _Line10;
+                return _L10;
             }
             set
             {
-                _Line10 = value;
-                RaisePropertyChanged("Line10");
+                _L10 = value;
+                RaisePropertyChanged("L10");
             }
         }
-        string _Line11;
-        public string Line11
+        string _L11;
+        public string L11
         {
             get
             {
-                return _Line11;
+                return _L11;
             }
             set
             {
-                _Line11 = value;
-                RaisePropertyChanged("Line11");
+                _L11 = value;
+                RaisePropertyChanged("L11");
             }
         }
-        string _Line12;
-        public string Line12
+        string _L12;
+        public string L12
         {
             get
             {
-                return _Line12;
+                return _L12;
             }
             set
             {
-                _Line12 = value;
-                RaisePropertyChanged("Line12");
+                _L12 = value;
+                RaisePropertyChanged("L12");
             }
         }
-        string _Line13;
-        public string Line13
+        string _L13;
+        public string L13
         {
             get
             {
-                return _Line13;
+                return _L13;
             }
             set
             {
-                _Line13 = value;
-                RaisePropertyChanged("Line13");
+                _L13 = value;
+                RaisePropertyChanged("L13");
             }
         }
-        string _Line14;
-        public string Line14
+        string _L14;
+        public string L14
         {
             get
             {
-                return _Line14;
+                return _L14;
             }
             set
             {
-                _Line14 = value;
-                RaisePropertyChanged("Line14");
+                _L14 = value;
+                RaisePropertyChanged("L14");
             }
         }
-        string _Line15;
-        public string Line15
+        string _L15;
+        public string L15
         {
             get
             {
-                return _Line15;
+                return _L15;
             }
             set
             {
-                _Line15 = value;
-                RaisePropertyChanged("Line15");
+                _L15 = value;
+                RaisePropertyChanged("L15");
             }
         }
-        string _Line16;
-        public string Line16
+        string _L16;
+        public string L16
         {
             get
             {
-                return _Line16;
+                return _L16;
             }
             set
             {
-                _Line16 = value;
-                RaisePropertyChanged("Line16");
+                _L16 = value;
+                RaisePropertyChanged("L16");
             }
         }
     }

@@ -18,7 +18,7 @@ namespace Mibeto.KJPT.ClientEntity
         public String BBXMBM
         {
             // This row type serves the second part of the branch allocation table. The save entity
-            // carries these rows in BranchAllocation2014Part2Items.
+            // carries these rows in listUC_SB_QYSDS_FZJGSDSFPB_2014_02.
             get { return _BBXMBM; }
             set
             {

@@ -22,11 +22,11 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 2014分支机构所得税分配表子表1实体类
         /// </summary>
-        public List<UC_SB_QYSDS_FZJGSDSFPB_2014_01Entity> BranchAllocation2014Part1Items { get; set; }
+        public List<UC_SB_QYSDS_FZJGSDSFPB_2014_01Entity> listUC_SB_QYSDS_FZJGSDSFPB_2014_01 { get; set; }
         /// <summary>
         /// 2014分支机构所得税分配表子表2实体类
         /// </summary>
-        public List<UC_SB_QYSDS_FZJGSDSFPB_2014_02Entity> BranchAllocation2014Part2Items { get; set; }
+        public List<UC_SB_QYSDS_FZJGSDSFPB_2014_02Entity> listUC_SB_QYSDS_FZJGSDSFPB_2014_02 { get; set; }
         /// <summary>
         /// 2015年附表1实体类
         /// </summary>
@@ -42,23 +42,23 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 信息报告表 表头实体类
         /// </summary>
-        public UC_SB_JMQYCGWGQYXXBGB_BTEntity ReductionReportSupplement { get; set; }
+        public UC_SB_JMQYCGWGQYXXBGB_BTEntity uc_Sb_JMQYCGWGQYXXBGB_BTEntity { get; set; }
         /// <summary>
         /// 信息报告表 明细1实体类
         /// </summary>
-        public List<UC_SB_JMQYCGWGQYXXBGB_MX1Entity> ReductionReportDetail1Items { get; set; }
+        public List<UC_SB_JMQYCGWGQYXXBGB_MX1Entity> listUC_SB_JMQYCGWGQYXXBGB_MX1 { get; set; }
         /// <summary>
         /// 信息报告表 明细2实体类
         /// </summary>
-        public List<UC_SB_JMQYCGWGQYXXBGB_MX2Entity> ReductionReportDetail2Items { get; set; }
+        public List<UC_SB_JMQYCGWGQYXXBGB_MX2Entity> listUC_SB_JMQYCGWGQYXXBGB_MX2 { get; set; }
         /// <summary>
         /// 信息报告表 明细3实体类
         /// </summary>
-        public List<UC_SB_JMQYCGWGQYXXBGB_MX3Entity> ReductionReportDetail3Items { get; set; }
+        public List<UC_SB_JMQYCGWGQYXXBGB_MX3Entity> listUC_SB_JMQYCGWGQYXXBGB_MX3 { get; set; }
         /// <summary>
         /// 信息报告表 明细4实体类
         /// </summary>
-        public List<UC_SB_JMQYCGWGQYXXBGB_MX4Entity> ReductionReportDetail4Items { get; set; }
+        public List<UC_SB_JMQYCGWGQYXXBGB_MX4Entity> listUC_SB_JMQYCGWGQYXXBGB_MX4 { get; set; }
 
     }
 }

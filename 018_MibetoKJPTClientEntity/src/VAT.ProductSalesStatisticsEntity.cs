@@ -7,20 +7,20 @@ namespace Mibeto.KJPT.ClientEntity
     {
 		#region 字段区
 		/// <summary>
-		/// The field is named zj but backs Total; keep the "Total" notification string in step with
+		/// The field is named zj but backs ZJ; keep the "ZJ" notification string in step with
 		/// the property name.
 		/// </summary>
-		private string zj; // Total: 逻辑主键
+		private string zj; // ZJ: 逻辑主键
 		/// <summary>
-        /// Total: 逻辑主键
+        /// ZJ: 逻辑主键
 		/// </summary>
-        public string Total
+        public string ZJ
         {
             get { return zj; }
             set
             {
                 zj = value;
-                RaisePropertyChanged("Total");
+                RaisePropertyChanged("ZJ");
             }
         }
 

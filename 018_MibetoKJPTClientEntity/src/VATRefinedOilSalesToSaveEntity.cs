@@ -54,17 +54,17 @@ namespace Mibeto.KJPT.ClientEntity
             
         }
 		#region 字段区
-		private string zj; // Total: 逻辑主键
+		private string zj; // ZJ: 逻辑主键
 		/// <summary>
-        /// Total: 逻辑主键
+        /// ZJ: 逻辑主键
 		/// </summary>
-        public string Total
+        public string ZJ
         {
             get { return zj; }
             set
             {
                 zj = value;
-                RaisePropertyChanged("Total");
+                RaisePropertyChanged("ZJ");
             }
         }
 

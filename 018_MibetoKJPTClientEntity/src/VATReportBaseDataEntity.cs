@@ -11,34 +11,34 @@ namespace Mibeto.KJPT.ClientEntity
         /// The flags are strings, not booleans, so the accepted values (for example "Y" or "1")
         /// depend on whoever fills and reads them; compare them exactly.
         /// </summary>
-        public string LargeEnterpriseFlag { get; set; }
-        public string SpecialEnterpriseFlag { get; set; }
-        public string BranchCompanyFlag { get; set; }
-        public string GeneralTaxpayerFlag { get; set; }
-        public string IsGroupMemberFlag { get; set; }
+        public string dxqybz { get; set; }
+        public string hkysqybz { get; set; }
+        public string fgdqybz { get; set; }
+        public string yzqybz { get; set; }
+        public string IsJzjtbz { get; set; }
 
         /// <summary>
         /// Allocation ratios are text, so a reader must parse them and handle null or blank values
         /// before doing any arithmetic.
         /// </summary>
-        public string HeadOfficeAllocationRatio { get; set; }
-        public string RailwayTransportFlag { get; set; }
+        public string ZJGNSRFPBLZ { get; set; }
+        public string tlysqybz { get; set; }
         public string FB5JCSJ { get; set; }
-        public string RailwayConstructionFundFlag { get; set; }
+        public string TljsjjBz { get; set; }
         public string TLJSJJHC1BNLJ { get; set; }
         public string TLJSJJHC2BNLJ { get; set; }
-        public string PriorPeriodCarryForwardTax { get; set; }
-        public string PrepaymentWithholdingEnterpriseFlag { get; set; }
-        public string PrepaymentWithholdingFilingFlag { get; set; }
-        public string SimplifiedMethodFlag { get; set; }
-        public string TaxTypeCode { get; set; }
-        public string IsServiceTaxPayer { get; set; }
+        public string sqldqjse { get; set; }
+        public string ygzsfqybz { get; set; }
+        public string ygzsfqybbbz { get; set; }
+        public string JYBFZSBZ { get; set; }
+        public string SZLBDM { get; set; }
+        public string ISFWSKQY { get; set; }
 
-        public string CollectiveTaxPaymentFlag { get; set; }
+        public string HZJNZG { get; set; }
 
-        public string TaxPaidAllocationFlag { get; set; }
-        public string BranchAllocationRatio { get; set; }
-        public string HeadOfficeAllocation { get; set; }
+        public string YZSKDFPBZ { get; set; }
+        public string FZFGDFPYZL { get; set; }
+        public string ZCDTLZG { get; set; }
 
         /// <summary>
         /// The main-return cells follow the pattern ZBLC + N + YBB (general) or JZJT (levy-and-refund)
@@ -244,24 +244,24 @@ namespace Mibeto.KJPT.ClientEntity
         /// 返回汇总纳税分支机构信息
         /// </summary>
         public List<SummaryTaxBranchEntity> listhznsfzjg { get; set; }
-        public List<ExemptionDetailEntity> ExemptionDetails { get; set; }
-        public List<VatWithholdingDetailEntity2> VatWithholdingDetails { get; set; }
-        public List<VatReductionDetailEntity> VatReductionDetails { get; set; }
+        public List<VATYGJMXB> listYGJMXB { get; set; }
+        public List<VATYGZSFMXB> listVATYGZSFMXB { get; set; }
+        public List<VATZZSJMMXB> listVATZZSJMMXB { get; set; }
         /// <summary>
         /// zzscpgxcmxb is a single object, not a list, and is null until it is assigned.
         /// </summary>
         public CPYGXCMXBEntity zzscpgxcmxb { get; set; }
         public List<AgriculturalDeductionEntity> AgriProductDeductionServices { get; set; }
 
-        public string GeneralEnterpriseRatio { get; set; }
+        public string YZQYYZL { get; set; }
 
         /// <summary>
         /// Unlike the lists, this dictionary is created up front, so a new instance has an empty,
-        /// non-null AgriProductInfo.
+        /// non-null Ncpxx.
         /// </summary>
         private Dictionary<string, string> _ncpxx = new Dictionary<string, string>();
 
-        public Dictionary<string, string> AgriProductInfo
+        public Dictionary<string, string> Ncpxx
         {
             get { return _ncpxx; }
             // The setter accepts null and replaces the initial empty dictionary, which would bring

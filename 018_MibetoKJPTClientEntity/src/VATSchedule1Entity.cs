@@ -13,16 +13,16 @@ namespace Mibeto.KJPT.ClientEntity
 
 
         /// <summary>
-        /// Total is the only field named without an underscore prefix; its notice string must still
+        /// ZJ is the only field named without an underscore prefix; its notice string must still
         /// match the property name exactly.
         /// </summary>
         private String total;
-        public String Total
+        public String ZJ
         {
             get { return total; }
             // The string passed to RaisePropertyChanged must match the property name, or bindings
             // on that property stop updating.
-            set { total = value; RaisePropertyChanged("Total"); }
+            set { total = value; RaisePropertyChanged("ZJ"); }
         }
 
         private string _ActualAmount;

@@ -9,10 +9,10 @@ namespace Mibeto.KJPT.ClientEntity
     public class VATSchedule2_MX1Entity : BaseEntity
     {
         private String total;
-        public String Total
+        public String ZJ
         {
             get { return total; }
-            set { total = value; RaisePropertyChanged("Total"); }
+            set { total = value; RaisePropertyChanged("ZJ"); }
         }
         /// <summary>
         /// ID is a double that starts at 0, so a row never assigned an ID cannot be told apart from

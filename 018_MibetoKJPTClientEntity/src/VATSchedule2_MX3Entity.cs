@@ -9,10 +9,10 @@ namespace Mibeto.KJPT.ClientEntity
     public class VATSchedule2_MX3Entity : BaseEntity
     {
         private String total;
-        public String Total
+        public String ZJ
         {
             get { return total; }
-            set { total = value; RaisePropertyChanged("Total"); }
+            set { total = value; RaisePropertyChanged("ZJ"); }
         }
         /// <summary>
         /// Defaults to 0 when unset, like the other detail rows.

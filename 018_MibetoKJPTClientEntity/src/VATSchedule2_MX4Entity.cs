@@ -8,10 +8,10 @@ namespace Mibeto.KJPT.ClientEntity
     public class VATSchedule2_MX4Entity : BaseEntity
     {
         private String total;
-        public String Total
+        public String ZJ
         {
             get { return total; }
-            set { total = value; RaisePropertyChanged("Total"); }
+            set { total = value; RaisePropertyChanged("ZJ"); }
         }
 
         /// <summary>

@@ -85,13 +85,13 @@ namespace Mibeto.KJPT.ClientEntity
         private string endingbalance;
 
         /// <summary>
-        /// Total raises a change notice like the other setters, so bound totals update when it is
+        /// ZJ raises a change notice like the other setters, so bound totals update when it is
         /// assigned.
         /// </summary>
-        public String Total
+        public String ZJ
         {
             get { return total; }
-            set { total = value; RaisePropertyChanged("Total"); }
+            set { total = value; RaisePropertyChanged("ZJ"); }
         }
 
         #endregion

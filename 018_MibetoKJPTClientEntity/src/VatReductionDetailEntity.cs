@@ -3,7 +3,7 @@ namespace Mibeto.KJPT.ClientEntity
   /// <summary>
   /// Reduction detail row; the opening balance is text, so it must be parsed before any arithmetic.
   /// </summary>
-  public   class VatReductionDetailEntity
+  public   class VATZZSJMMXB
     {
 
         /// <summary>

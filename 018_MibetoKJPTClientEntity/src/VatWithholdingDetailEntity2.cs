@@ -3,7 +3,7 @@ namespace Mibeto.KJPT.ClientEntity
   /// <summary>
   /// Withholding detail row; the opening balance and rates are all strings.
   /// </summary>
-  public   class VatWithholdingDetailEntity2
+  public   class VATYGZSFMXB
     {
         /// <summary>
         /// 征收品目代码

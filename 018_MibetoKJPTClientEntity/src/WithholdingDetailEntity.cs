@@ -4,21 +4,21 @@ using Microsoft.Practices.Prism.Commands;
 namespace Mibeto.KJPT.ClientEntity
 {
     /// <summary>
-    /// Withholding row with ten text lines and a business-item description. BusinessItemDescription
-    /// is declared between Line9 and Line10, but declaration order has no effect on binding.
+    /// Withholding row with ten text lines and a business-item description. YYS_YYXMZJ
+    /// is declared between L9 and L10, but declaration order has no effect on binding.
     /// </summary>
-    public class WithholdingDetailEntity : BaseEntity
+    public class JC_YGZSFFXCSMXEntity : BaseEntity
     {
-        private String _Description;
+        private String _ZJ;
 
-        public String Description
+        public String ZJ
         {
-            get { return _Description; }
+            get { return _ZJ; }
             set
             {  
                 // Each assignment notifies listeners, even if the value is unchanged.
-                _Description = value;
-                RaisePropertyChanged("Description");
+                _ZJ = value;
+                RaisePropertyChanged("ZJ");
             }
         }
 
@@ -41,142 +41,142 @@ namespace Mibeto.KJPT.ClientEntity
         /// All lines are unvalidated strings. Callers that total them must handle null and
         /// non-numeric text.
         /// </summary>
-        private string _Line1;
+        private string _L1;
 
-        public string Line1
+        public string L1
         {
-            get { return _Line1; }
+            get { return _L1; }
             set
             {  
-                _Line1 = value;
-                RaisePropertyChanged("Line1");
+                _L1 = value;
+                RaisePropertyChanged("L1");
             }
         }
 
-        private string _Line2;
+        private string _L2;
 
-        public string Line2
+        public string L2
         {
-            get { return _Line2; }
+            get { return _L2; }
             set
             {  
-                _Line2 = value;
-                RaisePropertyChanged("Line2");
+                _L2 = value;
+                RaisePropertyChanged("L2");
             }
         }
 
-        private string _Line3;
+        private string _L3;
 
-        public string Line3
+        public string L3
         {
-            get { return _Line3; }
+            get { return _L3; }
             set
             {  
-                _Line3 = value;
-                RaisePropertyChanged("Line3");
+                _L3 = value;
+                RaisePropertyChanged("L3");
             }
         }
 
-        private string _Line4;
+        private string _L4;
 
-        public string Line4
+        public string L4
         {
-            get { return _Line4; }
+            get { return _L4; }
             set
             {  
-                _Line4 = value;
-                RaisePropertyChanged("Line4");
+                _L4 = value;
+                RaisePropertyChanged("L4");
             }
         }
 
-        private string _Line5;
+        private string _L5;
 
-        public string Line5
+        public string L5
         {
-            get { return _Line5; }
+            get { return _L5; }
             set
             {  
-                _Line5 = value;
-                RaisePropertyChanged("Line5");
+                _L5 = value;
+                RaisePropertyChanged("L5");
             }
         }
 
-        private string _Line6;
+        private string _L6;
 
-        public string Line6
+        public string L6
         {
-            get { return _Line6; }
+            get { return _L6; }
             set
             {  
-                _Line6 = value;
-                RaisePropertyChanged("Line6");
+                _L6 = value;
+                RaisePropertyChanged("L6");
             }
         }
 
-        private string _Line7;
+        private string _L7;
 
-        public string Line7
+        public string L7
         {
-            get { return _Line7; }
+            get { return _L7; }
             set
             {  
-                _Line7 = value;
-                RaisePropertyChanged("Line7");
+                _L7 = value;
+                RaisePropertyChanged("L7");
             }
         }
 
-        private string _Line8;
+        private string _L8;
 
-        public string Line8
+        public string L8
         {
-            get { return _Line8; }
+            get { return _L8; }
             set
             {  
-                _Line8 = value;
-                RaisePropertyChanged("Line8");
+                _L8 = value;
+                RaisePropertyChanged("L8");
             }
         }
 
-        private string _Line9;
+        private string _L9;
 
-        public string Line9
+        public string L9
         {
-            get { return _Line9; }
+            get { return _L9; }
             set
             {  
-                _Line9 = value;
-                RaisePropertyChanged("Line9");
-            }
-        }
-
-        /// <summary>
-        /// Free text, separate from Description. Neither is derived from the other.
-        /// </summary>
-        private string _BusinessItemDescription;
-
-        public string BusinessItemDescription
-        {
-            get { return _BusinessItemDescription; }
-            set
-            {  
-                _BusinessItemDescription = value;
-                RaisePropertyChanged("BusinessItemDescription");
+                _L9 = value;
+                RaisePropertyChanged("L9");
             }
         }
 
         /// <summary>
-        /// Listed last, but it is an ordinary line that is notified under the name "Line10".
+        /// Free text, separate from ZJ. Neither is derived from the other.
         /// </summary>
-        private string _Line10;
+        private string _YYS_YYXMZJ;
 
-        public string Line10
+        public string YYS_YYXMZJ
         {
-            get { return _Line10; }
+            get { return _YYS_YYXMZJ; }
             set
             {  
-                _Line10 = value;
+                _YYS_YYXMZJ = value;
+                RaisePropertyChanged("YYS_YYXMZJ");
+            }
+        }
+
+        /// <summary>
+        /// Listed last, but it is an ordinary line that is notified under the name "L10".
+        /// </summary>
+        private string _L10;
+
+        public string L10
+        {
+            get { return _L10; }
+            set
+            {  
+                _L10 = value;
                 // The literal must match the property name exactly for bindings to refresh.
-                RaisePropertyChanged("Line10");
+                RaisePropertyChanged("L10");
             }
         }
 

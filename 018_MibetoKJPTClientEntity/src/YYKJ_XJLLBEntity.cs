@@ -6,10 +6,10 @@ namespace Mibeto.KJPT.ClientEntity
     public class YYKJ_XJLLBEntity : BaseEntity
     {
         private string zj;
-        public string Category
+        public string ZJ
         {
             get { return zj; }
-            set { zj = value; RaisePropertyChanged("Category"); }
+            set { zj = value; RaisePropertyChanged("ZJ"); }
         }
         /// <summary>
         /// Defaults to 0 until assigned.

@@ -53,28 +53,28 @@ namespace Mibeto.KJPT.ClientEntity
        /// </summary>
        public class jmxxGrid
        {
-           public string TaxItemCode { get; set; }
-           public string TaxProductCode { get; set; }
-           public string PreferentialVoucherUuid { get; set; }
-           public string RegistrationNo { get; set; }
-           public string ExemptionTaxCategoryCode { get; set; }
-           public string ExemptionMajorCategoryCode { get; set; }
-           public string ExemptionMinorCategoryCode { get; set; }
-           public string ExemptionBasisCode { get; set; }
-           public string ExemptionTypeCode { get; set; }
-           public string ExemptionMethodCode { get; set; }
-           public string ExemptionSubtypeCode { get; set; }
-           public string ExemptionStartDate { get; set; }
-           public string ExemptionEndDate { get; set; }
+           public string zsxmDm { get; set; }
+           public string zspmDm { get; set; }
+           public string yhpzuuid { get; set; }
+           public string djxh { get; set; }
+           public string jmsspsxDm { get; set; }
+           public string jmxmdlDm { get; set; }
+           public string jmxmxlDm { get; set; }
+           public string jmwjDm { get; set; }
+           public string jmlxDm { get; set; }
+           public string jmfsDm { get; set; }
+           public string jmzlxDm { get; set; }
+           public string jmqxq { get; set; }
+           public string jmqxz { get; set; }
 
-           public string ExemptionNatureSummaryCode { get; set; }
-           public string ExemptionNatureMajorCode { get; set; }
-           public string ExemptionNatureMinorCode { get; set; }
-           public string ReductionRatio { get; set; }
-           public string ReductionTaxRate { get; set; }
-           public string ReductionAmount { get; set; }
+           public string ssjmxzhzDm { get; set; }
+           public string ssjmxzdlDm { get; set; }
+           public string ssjmxzxlDm { get; set; }
+           public string jzfd { get; set; }
+           public string jzsl { get; set; }
+           public string jzed { get; set; }
 
-           public string ActualReductionDate { get; set; }
+           public string sjjzrq { get; set; }
 
        }
        /// <summary>
@@ -127,12 +127,12 @@ namespace Mibeto.KJPT.ClientEntity
        /// </summary>
        public class sbbhead
        {
-           public string TaxpayerId { get; set; }
-           public string TaxpayerName { get; set; }
-           public string TaxPeriodStart { get; set; }
-           public string TaxPeriodEnd { get; set; }
-           public string DeclarationTypeCode { get; set; }
-           public string DeclarationDate { get; set; }
+           public string nsrsbh { get; set; }
+           public string nsrmc { get; set; }
+           public string skssqq { get; set; }
+           public string skssqz { get; set; }
+           public string sbsxDm1 { get; set; }
+           public string sbrq1 { get; set; }
 
        }
        /// <summary>
@@ -143,20 +143,20 @@ namespace Mibeto.KJPT.ClientEntity
            /// <summary>
            /// 办税人
            /// </summary>
-           public string TaxHandlerName { get; set; }
-           public string IsAgentDeclaration { get; set; }
-           public string AgentIdNumber { get; set; }
-           public string AgentIdTypeCode { get; set; }
-           public string TaxAgentName { get; set; }
-           public string TaxAgentAddress { get; set; }
-           public string AcceptedBy { get; set; }
-           public string AcceptedDate { get; set; }
-           public string ReviewedBy { get; set; }
-           public string ReviewedDate { get; set; }
-           public string RegionProvince { get; set; }
-           public string RegionCity { get; set; }
-           public string RegionDistrict { get; set; }
-           public string TownshipCode { get; set; }
+           public string bsr { get; set; }
+           public string sfdlsb { get; set; }
+           public string dlrsfzjhm1 { get; set; }
+           public string dlrsfzjzlDm1 { get; set; }
+           public string swdlrmc { get; set; }
+           public string swdlrdz { get; set; }
+           public string slr { get; set; }
+           public string slrq { get; set; }
+           public string shr { get; set; }
+           public string shrq { get; set; }
+           public string xzqhsf { get; set; }
+           public string xzqhds { get; set; }
+           public string xzqhqx { get; set; }
+           public string jdxzDm { get; set; }
 
        }
        /// <summary>

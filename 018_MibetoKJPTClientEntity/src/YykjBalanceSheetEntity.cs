@@ -6,36 +6,36 @@ namespace Mibeto.KJPT.ClientEntity
     /// One row of a balance sheet grid; every setter raises a change notification so bound cells
     /// refresh.
     /// </summary>
-    public class YykjBalanceSheetEntity : BaseEntity
+    public class YYKJ_ZCFZBEntity : BaseEntity
     {
         private String zj;
         /// <summary>
-        /// Total is held as text like every line value, so nothing here checks it is numeric or
+        /// ZJ is held as text like every line value, so nothing here checks it is numeric or
         /// equals the sum of the lines.
         /// </summary>
-        public String Total
+        public String ZJ
         {
             get { return this.zj; }
             set
             {
                 this.zj = value;
-                // The string passed must match the property name exactly, or bindings on Total
+                // The string passed must match the property name exactly, or bindings on ZJ
                 // will not refresh.
-                this.RaisePropertyChanged("Total");
+                this.RaisePropertyChanged("ZJ");
             }
         }
 
         /// <summary>
-        /// Identifier is a plain Int32, so a new row reads 0 until one is assigned.
+        /// ID is a plain Int32, so a new row reads 0 until one is assigned.
         /// </summary>
         private Int32 _ID;
-        public Int32 Identifier
+        public Int32 ID
         {
             get { return this._ID; }
             set
             {
                 this._ID = value;
-                this.RaisePropertyChanged("Identifier");
+                this.RaisePropertyChanged("ID");
             }
         }
 
@@ -43,68 +43,68 @@ namespace Mibeto.KJPT.ClientEntity
         /// Line values are stored as raw strings; null and empty pass through unchanged.
         /// </summary>
         private String _L1;
-        public String Line1
+        public String L1
         {
             get { return this._L1; }
             set
             {
                 this._L1 = value;
-                this.RaisePropertyChanged("Line1");
+                this.RaisePropertyChanged("L1");
             }
         }
 
         private String _L2;
-        public String Line2
+        public String L2
         {
             get { return this._L2; }
             set
             {
                 this._L2 = value;
-                this.RaisePropertyChanged("Line2");
+                this.RaisePropertyChanged("L2");
             }
         }
 
         private String _L3;
-        public String Line3
+        public String L3
         {
             get { return this._L3; }
             set
             {
                 this._L3 = value;
-                this.RaisePropertyChanged("Line3");
+                this.RaisePropertyChanged("L3");
             }
         }
 
         private String _L4;
-        public String Line4
+        public String L4
         {
             get { return this._L4; }
             set
             {
                 this._L4 = value;
-                this.RaisePropertyChanged("Line4");
+                this.RaisePropertyChanged("L4");
             }
         }
 
         private String _L5;
-        public String Line5
+        public String L5
         {
             get { return this._L5; }
             set
             {
                 this._L5 = value;
-                this.RaisePropertyChanged("Line5");
+                this.RaisePropertyChanged("L5");
             }
         }
 
         private String _L6;
-        public String Line6
+        public String L6
         {
             get { return this._L6; }
             set
             {
                 this._L6 = value;
-                this.RaisePropertyChanged("Line6");
+                this.RaisePropertyChanged("L6");
             }
         }
     }

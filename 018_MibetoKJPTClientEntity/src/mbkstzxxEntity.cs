@@ -88,82 +88,82 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class MBKSTZXXEntity
     {
-        public string AdjustmentUuid { get; set; }
+        public string mbkstzuuid { get; set; }
 
-        public string RegistrationNumber { get; set; }
+        public string djxh { get; set; }
 
-        public string VoucherSequence { get; set; }
+        public string pzxh { get; set; }
 
-        public string RowSequence { get; set; }
+        public string xh { get; set; }
 
-        public string ItemName { get; set; }
+        public string xmmc { get; set; }
 
-        public string Year { get; set; }
+        public string nd { get; set; }
 
-        public string PreviousYearSameTerm { get; set; }
+        public string zcxbqnd { get; set; }
 
-        public string DeductibleHeldAmount { get; set; }
+        public string kshylje { get; set; }
 
-        public string NonMonetaryTaxBase { get; set; }
+        public string hbflqyzrkmbkse { get; set; }
 
-        public string PriorYearNonMonetaryAccumulated { get; set; }
+        public string yqndhbflzrzclj { get; set; }
 
-        public string DeductibleAmount { get; set; }
+        public string kmbdsde { get; set; }
 
-        public string DeductibleAmountSn { get; set; }
+        public string kmbdsdeSn { get; set; }
 
-        public string PriorYearTotalDeduction { get; set; }
+        public string yqndymbksehj { get; set; }
 
-        public string PriorYearTotalDeductionSn { get; set; }
+        public string yqndymbksehjSn { get; set; }
 
-        public string PriorYearCarryForwardBalance { get; set; }
+        public string yqndjzdkmbkye { get; set; }
 
-        public string PriorYearCarryForwardBalanceSn { get; set; }
+        public string yqndjzdkmbkyeSn { get; set; }
 
         /// <summary>
         /// These short-named fields stay as written, since binding depends on the names.
         /// </summary>
         public string flzckse { get; set; }
 
-        public string NonMonetaryEnterpriseTaxAmount { get; set; }
+        public string hbqyzrkse { get; set; }
 
-        public string NonMonetaryEnterpriseTaxAmountSn { get; set; }
+        public string hbqyzrkseSn { get; set; }
 
-        public string EnterpriseIncomeTaxTypeCode { get; set; }
+        public string qysdsmbksqylxDm { get; set; }
 
-        public string CurrentDeductibleAmount { get; set; }
+        public string dndmbdkse { get; set; }
 
         public string dnkse { get; set; }
 
-        public string CurrentDeductibleAmountZSn { get; set; }
+        public string dndmbdkseZSn { get; set; }
 
-        public string CurrentDeductibleAmountSn { get; set; }
+        public string dndmbdkseSn { get; set; }
 
-        public string CurrentYearAnnualDeductionAmount { get; set; }
+        public string bnjnmbyjndksje { get; set; }
 
-        public string CurrentYearAnnualDeductionAmountSn { get; set; }
+        public string bnjnmbyjndksjeSn { get; set; }
 
-        public string CurrentYearOtherDeductionAmount { get; set; }
+        public string bnjwmbyjndksje { get; set; }
 
-        public string CurrentYearOtherDeductionAmountSn { get; set; }
+        public string bnjwmbyjndksjeSn { get; set; }
 
-        public string CarryForwardUndeductedAmount { get; set; }
+        public string kjzwmbwdksje { get; set; }
 
-        public string CarryForwardUndeductedAmountSn { get; set; }
+        public string kjzwmbwdksjeSn { get; set; }
 
-        public string PriorYearAnnualDeductibleTaxAmount { get; set; }
+        public string ybndjnsdembdyqndkse { get; set; }
 
-        public string PriorYearOtherDeductibleTaxAmount { get; set; }
+        public string ybndjwsdembdyqndkse { get; set; }
 
-        public string UsedDeductionLimit { get; set; }
+        public string yymbjnksze { get; set; }
 
-        public string CurrentYearDeductionBalance { get; set; }
+        public string djbnjnks { get; set; }
 
-        public string TargetPriorYearDeductionAmount { get; set; }
+        public string mbyqndksdje { get; set; }
 
-        public string CarryForwardToNextYearTotal { get; set; }
+        public string kjzyhndmbdksehj { get; set; }
 
-        public string AdjustmentReason { get; set; }
+        public string tzyy { get; set; }
     }
     #endregion
 

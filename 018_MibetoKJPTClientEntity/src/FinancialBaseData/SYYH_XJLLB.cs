@@ -1,9 +1,12 @@
 namespace Mibeto.KJPT.ClientEntity
 {
     /// <summary>
-    /// 商业银行现金流量表行：财务报表基础数据中的一行，调用处只用作字典的值类型
+    /// 商业银行现金流量表行：财务报表基础数据中的一行
     /// </summary>
     public class SYYH_XJLLB
     {
+        public string HC { set; get; }
+        public string L2 { set; get; }
+        public string L3 { set; get; }
     }
 }

@@ -1,9 +1,13 @@
 namespace Mibeto.KJPT.ClientEntity
 {
     /// <summary>
-    /// 证券公司（改原准则后）现金流量表行：财务报表基础数据中的一行，调用处只用作字典的值类型
+    /// 证券公司（改原准则后）现金流量表行：财务报表基础数据中的一行
     /// </summary>
     public class ZQGS_XJLLB
     {
+        public string HC { set; get; }
+        public string L1 { set; get; }
+        public string L2 { set; get; }
+        public string L3 { set; get; }
     }
 }

@@ -14,27 +14,27 @@ namespace Mibeto.KJPT.ClientEntity.ReportFormsEntity
         /// <summary>
         /// 主键
         /// </summary>
-        public string RecordId { get; set; }
+        public string ZJ { get; set; }
 
         /// <summary>
         /// 操作人
         /// </summary>
-        public string Operator { get; set; }
+        public string CZR { get; set; }
 
         /// <summary>
         /// 操作业务开始年度
         /// </summary>
-        public string OperationStartYear { get; set; }
+        public string CZYWKSND { get; set; }
 
         /// <summary>
         /// 操作业务完成年度
         /// </summary>
-        public string OperationEndYear { get; set; }
+        public string CZYWWCND { get; set; }
 
         /// <summary>
         /// 操作交易类型
         /// </summary>
-        public string OperationType { get; set; }
+        public string CZJYLX { get; set; }
 
         /// <summary>
         /// xml信息

@@ -12,24 +12,24 @@ namespace Mibeto.KJPT.ClientEntity.ReportFormsEntity.ReportBaseData
 
         public string returnMessage { get; set; }
 
-        public List<TaxableItem> listYzxm { get; set; }
+        public List<YZXM> listYzxm { get; set; }
 
-        public string TaxAuthorityCode { get; set; }
+        public string nsqxDm { get; set; }
 
-        public string TaxPeriodStart { get; set; }
+        public string skssqq { get; set; }
 
-        public string TaxPeriodEnd { get; set; }
+        public string skssqz { get; set; }
     }
 
 
     /// <summary>
     /// One taxable item. listYzl holds the rate strings, and it may be null.
     /// </summary>
-    public class TaxableItem
+    public class YZXM
     {
-        public string TaxableItemCode { get; set; }
-        public string TaxAuthorityCode { get; set; }
+        public string yzxmDm { get; set; }
+        public string nsqxDm { get; set; }
         public List<string> listYzl { get; set; }
-        public string AlternateRate { get; set; }
+        public string sl1 { get; set; }
     }
 }

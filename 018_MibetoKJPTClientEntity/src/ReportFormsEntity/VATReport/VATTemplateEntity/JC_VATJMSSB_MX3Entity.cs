@@ -44,87 +44,87 @@ namespace Mibeto.KJPT.ClientEntity.ReportFormsEntity.VATReport.VATTemplateEntity
         /// <summary>
         /// Stored as text with no format or range check. Whatever is typed in is kept.
         /// </summary>
-        private string _Line1;
+        private string _L1;
 
-        public string Line1
+        public string L1
         {
-            get { return _Line1; }
+            get { return _L1; }
             set
             {  
-                _Line1 = value;
-                RaisePropertyChanged("Line1");
+                _L1 = value;
+                RaisePropertyChanged("L1");
             }
         }
 
-        private string _Line2;
+        private string _L2;
 
-        public string Line2
+        public string L2
         {
-            get { return _Line2; }
+            get { return _L2; }
             set
             {  
-                _Line2 = value;
-                RaisePropertyChanged("Line2");
+                _L2 = value;
+                RaisePropertyChanged("L2");
             }
         }
 
-        private string _Line3;
+        private string _L3;
 
-        public string Line3
+        public string L3
         {
-            get { return _Line3; }
+            get { return _L3; }
             set
             {  
-                _Line3 = value;
-                RaisePropertyChanged("Line3");
+                _L3 = value;
+                RaisePropertyChanged("L3");
             }
         }
 
-        private string _Line4;
+        private string _L4;
 
-        public string Line4
+        public string L4
         {
-            get { return _Line4; }
+            get { return _L4; }
             set
             {  
-                _Line4 = value;
-                RaisePropertyChanged("Line4");
+                _L4 = value;
+                RaisePropertyChanged("L4");
             }
         }
 
-        private string _Line5;
+        private string _L5;
 
-        public string Line5
+        public string L5
         {
-            get { return _Line5; }
+            get { return _L5; }
             set
             {  
-                _Line5 = value;
-                RaisePropertyChanged("Line5");
+                _L5 = value;
+                RaisePropertyChanged("L5");
             }
         }
 
-        private string _Line6;
+        private string _L6;
 
-        public string Line6
+        public string L6
         {
-            get { return _Line6; }
+            get { return _L6; }
             set
             {  
-                _Line6 = value;
-                RaisePropertyChanged("Line6");
+                _L6 = value;
+                RaisePropertyChanged("L6");
             }
         }
 
-        private string _Line7;
+        private string _L7;
 
-        public string Line7
+        public string L7
         {
-            get { return _Line7; }
+            get { return _L7; }
             set
             {  
-                _Line7 = value;
-                RaisePropertyChanged("Line7");
+                _L7 = value;
+                RaisePropertyChanged("L7");
             }
         }
 
