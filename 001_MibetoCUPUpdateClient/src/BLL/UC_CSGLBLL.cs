@@ -1,5 +1,6 @@
 using Mibeto.CUP.UpdateClient.DAL;
 using Mibeto.CUP.UpdateClient.Entity;
+using Mibeto.UpdateClient.Entity;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Mibeto.CUP.UpdateClient.Entity;
+using Mibeto.CUP.UpdateClient.RJBBGLEntity;
 using Mibeto.CUP.UpdateClient.DAL;
 
 namespace Mibeto.CUP.UpdateClient.BLL

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Mibeto.CUP.UpdateClient.Entity;
+using Mibeto.UpdateClient.Entity;
 using Mibeto.CUP.UpdateClient.DAL;
 using System.Data;
 using System.Data.SQLite;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using Mibeto.CUP.UpdateClient.Entity;
+using Mibeto.CUP.UpdateClient.RJBBGLEntity;
 using System.Data.SQLite;
 
 namespace Mibeto.CUP.UpdateClient.DAL

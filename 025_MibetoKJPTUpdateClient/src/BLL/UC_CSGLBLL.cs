@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Mibeto.KJPT.UpdateClient.DAL;
-using Mibeto.KJPT.UpdateClient.Entity;
+using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.Update.Client.BLL;
 
 namespace Mibeto.KJPT.UpdateClient.BLL
 {

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Mibeto.KJPT.UpdateClient.DAL;
-using Mibeto.KJPT.UpdateClient.Entity;
+using Mibeto.KJPT.Update.Client.Entity;
+using Mibeto.KJPT.Update.Client.BLL;
+using Mibeto.KJPT.Update.Client.DAL;
 
 namespace Mibeto.KJPT.UpdateClient.BLL
 {

@@ -1,5 +1,5 @@
-using Mibeto.KJPT.UpdateClient.Entity;
-using Mibeto.KJPT.CommonUtil;
+using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.Update.Client.DAL;
 using System;
 using System.Collections.Generic;
 using System.Linq;

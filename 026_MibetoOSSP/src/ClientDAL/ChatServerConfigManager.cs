@@ -1,4 +1,5 @@
 using Mibeto.OSSP.ClientDAL.FileServer;
+using Mibeto.UpdateClient;
 using System;
 using System.IO;
 

@@ -3,6 +3,7 @@ using Mibeto.CUP.UpdateClient.RJBBGLEntity;
 using Mibeto.UpdateClient.CUPUpdateServer;
 using Mibeto.UpdateClient.RJBBGLBLL;
 using Mibeto.UpdateClient.RJBBGLEntity;
+using OnlineInstallOrange2.UpdateService;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -133,7 +134,7 @@ namespace Mibeto.UpdateClient
         /// <summary>
         /// 获取服务器升级数据
         /// </summary>
-        public static bool GetUpdateData(long? LocalSoftWareVersion,string XMkey,string strWLCXZJ)
+        public static bool GetUpdateData(long? LocalSoftWareVersion,string XMkey,string strWLCXZJ = null)
         {
             try
             {

@@ -1,4 +1,5 @@
 namespace Mibeto.UpdateClient.CUPUpdateServer {
+    using OnlineInstallOrange2.UpdateService;
     [System.CodeDom.Compiler.GeneratedCode("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContract(ConfigurationName = "CUPUpdateServer.ICUPUpdateService")]
     public interface ICUPUpdateService {

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace Mibeto.OSSP.ClientEntity
+{
+    /// <summary>
+    /// 服务评价
+    /// </summary>
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/Mibeto.OSSP.Entity")]
+    public class US_FWPJGLEntity
+    {
+    }
+}

@@ -1,0 +1,30 @@
+namespace OnlineInstallOrange2.UpdateService {
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    /// <summary>
+    /// Data contract of the update service. Only the members this product reads are declared;
+    /// whatever else the service sends is kept in ExtensionData.
+    /// </summary>
+    [System.Runtime.Serialization.DataContractAttribute(Name="US_WJGLEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.CUP.Entity")]
+    [System.SerializableAttribute()]
+    public class US_WJGLEntity : object, System.Runtime.Serialization.IExtensibleDataObject {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ZJ_XMGL { get; set; }
+    }
+}
