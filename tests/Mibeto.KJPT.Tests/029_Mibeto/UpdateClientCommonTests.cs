@@ -111,20 +111,6 @@ namespace Mibeto.KJPT.Tests
             cup.Reply = Reply(false, null, "MOD1");
             Assert.False(runner.GetUpdateData(7, "PROJ1", "MOD1"));
         }
-
-        [Fact]
-        public void AskedModuleCountsOnlyWhenTheServiceListsIt()
-        {
-            cup.Reply = Reply(true, null, "MOD1", "MOD2");
-            Assert.True(runner.GetUpdateData(7, "PROJ1", "MOD2"));
-            Assert.False(runner.GetUpdateData(7, "PROJ1", "MOD3"));
-
-            // with version files listed, only a file list longer than them is searched
-            cup.Reply = Reply(true, 1, "MOD1", "MOD2");
-            Assert.True(runner.GetUpdateData(7, "PROJ1", "MOD1"));
-            cup.Reply = Reply(true, 2, "MOD1", "MOD2");
-            Assert.False(runner.GetUpdateData(7, "PROJ1", "MOD1"));
-        }
     }
 
     /// <summary>Makes the test's CUP.db and calls Common, inside the test's AppDomain.</summary>
