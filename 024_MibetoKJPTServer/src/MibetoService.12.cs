@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Mibeto.KJPT.Entity;
-using Mibeto.KJPT.Contract;
 using System.ServiceModel;
 using Mibeto.KJPT.Server;
 using Mibeto.KJPT.BLL;

@@ -5,8 +5,6 @@ using Mibeto.KJPT.BLL;
 using Mibeto.KJPT.Entity;
 using System.Data.SqlClient;
 using System.ServiceModel.Activation;
-using Mibeto.KJPT.BLL.HousePropertyTax;
-using Mibeto.KJPT.Entity.HousePropertyTax;
 
 namespace Mibeto.KJPT.Server
 {

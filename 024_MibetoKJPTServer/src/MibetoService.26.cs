@@ -7,7 +7,7 @@ using System.Security.Cryptography;
 using Mibeto.KJPT.Entity;
 using Mibeto.KJPT.BLL;
 
-using Common = Mibeto.KJPT.BLL.Common;
+using Common = Mibeto.KJPT.Server.Common;
 
 namespace Mibeto.KJPT.Server
 {

@@ -6,6 +6,8 @@ using System.ServiceModel;
 using Mibeto.KJPT.DAL;
 using Mibeto.KJPT.Entity;
 using Mibeto.KJPT.BLL;
+using ReleaseMessageEntity = Mibeto.KJPT.Entity.ReleaseMessageEntity;
+using ReleaseMessageBLL = Mibeto.KJPT.BLL.ReleaseMessageBLL;
 using System.Security.Cryptography;
 
 

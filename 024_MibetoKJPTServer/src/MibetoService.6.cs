@@ -9,7 +9,6 @@ using System.Security.Cryptography;
 using Mibeto.KJPT.BLL;
 using Mibeto.KJPT.Entity;
 using BLL = Mibeto.KJPT.BLL;
-using Mibeto.KJPT.Utility;
 
 namespace Mibeto.KJPT.Server
 {

@@ -5,12 +5,9 @@ using System.ServiceModel;
 using System.ServiceModel.Web;
 
 using Mibeto.KJPT.Entity;
-using Mibeto.KJPT.Server.DataContract;
 using Mibeto.KJPT.BLL;
 using Mibeto.KJPT.Server;
 
-using Mibeto.KJPT.Entity.KJZX.YJZX;
-using Mibeto.KJPT.BLL.KJZX;
 
 using System.Xml.Serialization;
 using System.Security.Cryptography;

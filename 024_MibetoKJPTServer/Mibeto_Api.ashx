@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="Mibeto.KJPT.Server.Mibeto_Api" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="Mibeto.KJPT.Server.Mibeto_api" %>

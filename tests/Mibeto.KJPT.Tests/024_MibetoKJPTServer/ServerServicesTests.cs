@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.ServiceModel.Description;
+using System.Threading;
+using Mibeto.KJPT.Server;
+using Xunit;
+
+namespace Mibeto.KJPT.Tests
+{
+    public class ServerServicesTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "ServerServicesTests_" + Guid.NewGuid().ToString("N"));
+
+        public ServerServicesTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        // BaseService's static constructor reads the error-log path from Oracle: the service is made
+        // without running it, and only paths that write no error log are taken.
+        private static UpdateService NewService()
+        {
+            return (UpdateService)FormatterServices.GetUninitializedObject(typeof(UpdateService));
+        }
+
+        private string NewFile(int length)
+        {
+            string path = Path.Combine(dir, "update.bin");
+            File.WriteAllBytes(path, Enumerable.Range(0, length).Select(i => (byte)(i * 7)).ToArray());
+            return path;
+        }
+
+        [Fact]
+        public void DownloadComesIn50KChunksAndResumesFromAnyOffset()
+        {
+            string path = NewFile(51200 * 2 + 1000);
+            byte[] original = File.ReadAllBytes(path);
+            UpdateService service = NewService();
+
+            List<int> sizes = new List<int>();
+            List<byte> received = new List<byte>();
+            byte[] chunk;
+            while ((chunk = service.DownloadedFileByte(path, received.Count)) != null)
+            {
+                sizes.Add(chunk.Length);
+                received.AddRange(chunk);
+            }
+            Assert.Equal(new[] { 51200, 51200, 1000 }, sizes);
+            Assert.Equal(original, received.ToArray());
+
+            // a broken download goes on from the bytes it already has
+            Assert.Equal(original.Skip(60000).Take(51200), service.DownloadedFileByte(path, 60000));
+            Assert.Equal(original.Skip(102000), service.DownloadedFileByte(path, 102000));
+            Assert.Null(service.DownloadedFileByte(path, original.Length + 5));
+        }
+
+        [Fact]
+        public void BusyFileIsRetriedAndGivenUpAfterFourRetries()
+        {
+            string path = NewFile(300);
+            UpdateService service = NewService();
+
+            // released while CheckFileOpen waits between tries: the download still succeeds
+            FileStream holder = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None);
+            using (new Timer(_ => holder.Dispose(), null, 150, Timeout.Infinite))
+            {
+                Assert.Equal(300, service.DownloadedFileByte(path, 0).Length);
+            }
+
+            // held for good: CheckFileOpen answers null after its retries (100 ms apart)
+            MethodInfo checkFileOpen = typeof(UpdateService).GetMethod("CheckFileOpen", BindingFlags.NonPublic | BindingFlags.Instance);
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                DateTime start = DateTime.Now;
+                Assert.Null(checkFileOpen.Invoke(service, new object[] { path, 0 }));
+                Assert.True(DateTime.Now - start >= TimeSpan.FromMilliseconds(350));
+            }
+        }
+
+        [Fact]
+        public void CheckUpdateAsksForNothingWhenTheClientIsCurrent()
+        {
+            UpdateService service = NewService();
+            service.LastestAppVersion = "2.3.0";
+            service.ListLastestGXNR = new List<string> { "修正报表打印" };
+            // a server without a database version sends no commands, whatever the client has
+            service.LastestDatabaseVersion = "";
+
+            Mibeto.KJPT.Entity.ServiceEntity.CheckUpdateResult result = service.CheckUpdate("2.3.0", "17");
+
+            Assert.Equal("2.3.0", result.LatestAppVersion);
+            Assert.Equal(new[] { "修正报表打印" }, result.Detail);
+            Assert.Null(result.UpdateFiles);
+            Assert.Null(result.UpdateCommands);
+        }
+
+        // WCF refuses a contract whose operation names repeat, before it hosts the service.
+        [Theory]
+        [InlineData(typeof(IMibetoService))]
+        [InlineData(typeof(ICWBBService))]
+        [InlineData(typeof(IGLYWWLNBService))]
+        [InlineData(typeof(IUpdateService))]
+        public void ServerContractLoadsWithOneOperationPerMethod(Type contractType)
+        {
+            ContractDescription contract = ContractDescription.GetContract(contractType);
+            Assert.Equal(contractType.GetMethods().Length, contract.Operations.Count);
+            Assert.Equal(contract.Operations.Count, contract.Operations.Select(o => o.Name).Distinct().Count());
+        }
+
+        [Fact]
+        public void ServerEntityIsReadBackAsTheClientProxyClass()
+        {
+            Mibeto.KJPT.Entity.UserManagementEntity user = new Mibeto.KJPT.Entity.UserManagementEntity();
+            user.DLID = "u01";
+            user.CJSJ = new DateTime(2016, 5, 4, 3, 2, 1);
+            user.BES = Mibeto.KJPT.Entity.BaseEntity.BaseEntityState.Modify;
+
+            using (MemoryStream stream = new MemoryStream())
+            {
+                new DataContractSerializer(user.GetType()).WriteObject(stream, user);
+                stream.Position = 0;
+                var proxy = (Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity)
+                    new DataContractSerializer(typeof(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity)).ReadObject(stream);
+
+                Assert.Equal("u01", proxy.DLID);
+                Assert.Equal(user.CJSJ, proxy.CJSJ);
+                Assert.Equal("Modify", proxy.BES.ToString());
+            }
+        }
+    }
+}
