@@ -500,13 +500,13 @@ namespace Mibeto.KJPT.Client.Commons
                                 ShowMesssgeBoxMibeto("尊敬的用户您好 :" + Environment.NewLine + "   系统检测到您是橘子财税会员，将自动为您跳转到橘子财税服务平台，畅享会员服务。");
 
                                 System.Diagnostics.Process.Start(OSSPPathByReg);
-                                App.Current.Shutdown();
+                                System.Windows.Application.Current.Shutdown();
                             }
                             else
                             {
                                 ShowMesssgeBoxMibeto("亲爱的用户" + Environment.NewLine +"   您好！本客户端软件的技术框架不支持国地税全业务办税要求，点击“确定”自动升级为橘子财税服务平台，体验多项新功能。");
                                 System.Diagnostics.Process.Start(OSSPPathByReg);
-                                App.Current.Shutdown();
+                                System.Windows.Application.Current.Shutdown();
                             }
                         }
                         else
@@ -539,7 +539,7 @@ namespace Mibeto.KJPT.Client.Commons
             try
             {
                 System.Diagnostics.Process.Start(AppDomain.CurrentDomain.BaseDirectory + "OnlineInstallOrange2", @"D:\橘子财税服务平台\");
-                App.Current.Shutdown();
+                System.Windows.Application.Current.Shutdown();
             }
             catch (Exception ex)
             {

@@ -285,8 +285,8 @@ namespace Mibeto.KJPT.Client.Commons
                 // Both windows end the day before the period start. One spans the previous three
                 // months and the other the previous month. The warning is built only when neither
                 // window finds a submission.
-                var CQJZZB = GetJRQYSubmitStatus(ListCWBBSumbited, dtstarttime.AddMonths(-3), dtstarttime.AddDays(-1), VATMinApplyTime);
-                var SQJZZB = GetJRQYSubmitStatus(ListCWBBSumbited, dtstarttime.AddMonths(-1), dtstarttime.AddDays(-1), VATMinApplyTime);
+                var CQJZZB = ReportRepayAKindnessClass.GetJRQYSubmitStatus(ListCWBBSumbited, dtstarttime.AddMonths(-3), dtstarttime.AddDays(-1), VATMinApplyTime);
+                var SQJZZB = ReportRepayAKindnessClass.GetJRQYSubmitStatus(ListCWBBSumbited, dtstarttime.AddMonths(-1), dtstarttime.AddDays(-1), VATMinApplyTime);
                 if (!CQJZZB && !SQJZZB)
                 {
                     sjs = "您所申报的月份：" + dtendtime.ToString("yyyy年MM月") + Environment.NewLine + "上期未申报，请先补报。";

@@ -39,7 +39,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <param name="XXBM">消息编码</param>
         /// <param name="Listparam">参数列表</param>
         /// <returns>返回注释消息</returns>
-        public static NewMessageEntity NewMessageShow(string XXBM, object[] Listparam)
+        public static NewMessageEntity NewMessageShow(string XXBM, params object[] Listparam)
         {
             try
             {
@@ -496,7 +496,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <param name="XXBM">消息编码</param>
         /// <param name="Listparam">参数列表</param>
         /// <returns>返回注释消息</returns>
-        public static string MessageShow(string XXBM, object[] Listparam)
+        public static string MessageShow(string XXBM, params object[] Listparam)
         {
             try
             {

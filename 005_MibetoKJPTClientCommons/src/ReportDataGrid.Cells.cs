@@ -363,7 +363,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 合并单元格：左上格跨行跨列，其余格子移除
         /// </summary>
-        public void MergeCells(GridPointEntity UpLeftPoint, GridPointEntity BottomRightPoint, bool IsTbody)
+        public void MergeCells(GridPointEntity UpLeftPoint, GridPointEntity BottomRightPoint, bool IsTbody = true)
         {
             MergeCells(UpLeftPoint, BottomRightPoint, IsTbody ? "Border_" : "BorderHeader_", IsTbody ? GridDataGrid : GridDataTitle);
         }

@@ -567,7 +567,7 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         //根据报表编码,行次编码和列编码获取这个单元格对应的文本值
-        public string GetCellValue(string columnNumber, string rowNumber, bool isNotNull)
+        public string GetCellValue(string columnNumber, string rowNumber, bool isNotNull = false)
         {
             try
             {
@@ -972,7 +972,7 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         //根据报表编码,行次编码和列编码获取这个单元格对应的文本值
-        public string GetFooterCellValue(string columnNumber, string rowNumber, bool isNotNull)
+        public string GetFooterCellValue(string columnNumber, string rowNumber, bool isNotNull = false)
         {
             try
             {

@@ -45,5 +45,14 @@ namespace Mibeto.KJPT.Client.Commons
                 System.Threading.Thread.Sleep(pause);
             }
         }
+
+        /// <summary>
+        /// As loading(current, total), with a new message shown first.
+        /// </summary>
+        public void loading(int current, int total, string message)
+        {
+            Dispatcher.Invoke(new Action(() => tbMessage.Text = message));
+            loading(current, total);
+        }
     }
 }
