@@ -23,5 +23,44 @@ namespace Mibeto.KJPT.ClientBLL
                 throw ex;
             }
         }
+        /// <summary>
+        /// 插入新纪录
+        /// </summary>
+        public int InsertUC_SB_SMALL_ZZSSBJMSBMXB_MSXMMX1(UC_SB_SMALL_ZZSSBJMSBMXB_MSXMMX1Entity entity)
+        {
+            try
+            {
+                return dal.InsertUC_SB_SMALL_ZZSSBJMSBMXB_MSXMMX1(entity);
+            }catch(Exception ex)
+            {
+                throw ex;
+            }
+        }
+        /// <summary>
+        /// 更新一条记录
+        /// </summary>
+        public int UpdateUC_SB_SMALL_ZZSSBJMSBMXB_MSXMMX1(UC_SB_SMALL_ZZSSBJMSBMXB_MSXMMX1Entity entity)
+        {
+            try
+            {
+                return dal.UpdateUC_SB_SMALL_ZZSSBJMSBMXB_MSXMMX1(entity);
+            }catch(Exception ex)
+            {
+                throw ex;
+            }
+        }
+        /// <summary>
+        /// 删除一条记录
+        /// </summary>
+        public int DeleteUC_SB_SMALL_ZZSSBJMSBMXB_MSXMMX1(string deleteGUID)
+        {
+            try
+            {
+                return dal.DeleteUC_SB_SMALL_ZZSSBJMSBMXB_MSXMMX1(deleteGUID);
+            }catch(Exception ex)
+            {
+                throw ex;
+            }
+        }
     }
 }

@@ -23,5 +23,44 @@ namespace Mibeto.KJPT.ClientBLL
                 throw ex;
             }
         }
+        /// <summary>
+        /// 插入新纪录
+        /// </summary>
+        public int InsertUC_SB_SMALL_ZZSSBTESTFB1MX2(UC_SB_SMALL_ZZSSBTESTFB1MX2Entity entity)
+        {
+            try
+            {
+                return dal.InsertUC_SB_SMALL_ZZSSBTESTFB1MX2(entity);
+            }catch(Exception ex)
+            {
+                throw ex;
+            }
+        }
+        /// <summary>
+        /// 更新一条记录
+        /// </summary>
+        public int UpdateUC_SB_SMALL_ZZSSBTESTFB1MX2(UC_SB_SMALL_ZZSSBTESTFB1MX2Entity entity)
+        {
+            try
+            {
+                return dal.UpdateUC_SB_SMALL_ZZSSBTESTFB1MX2(entity);
+            }catch(Exception ex)
+            {
+                throw ex;
+            }
+        }
+        /// <summary>
+        /// 删除一条记录
+        /// </summary>
+        public int DeleteUC_SB_SMALL_ZZSSBTESTFB1MX2(string deleteGUID)
+        {
+            try
+            {
+                return dal.DeleteUC_SB_SMALL_ZZSSBTESTFB1MX2(deleteGUID);
+            }catch(Exception ex)
+            {
+                throw ex;
+            }
+        }
     }
 }

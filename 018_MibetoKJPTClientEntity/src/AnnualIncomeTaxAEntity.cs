@@ -530,7 +530,7 @@ namespace Mibeto.KJPT.ClientEntity
             dSSDMYHQK = new Dictionary<string, TaxCreditItem>();
             dJMXX = new Dictionary<string, TaxExemptionInfo>();
 
-            NSRJBXX = new Dictionary<string, TaxpayerBasicInfo>();
+            NSRJBXX = new Dictionary<string, NSRJBXX>();
 
             SBXX = new Dictionary<string, TaxDeclarationInfo>();
             YJXX = new Dictionary<string, TaxPaymentInfo>();
@@ -675,7 +675,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 纳税人基本信息
         /// </summary>
-        public Dictionary<string, TaxpayerBasicInfo> NSRJBXX { get; set; }
+        public Dictionary<string, NSRJBXX> NSRJBXX { get; set; }
 
         /// <summary>
         /// Not created by the constructor, so check it for null before use.
@@ -1075,45 +1075,45 @@ namespace Mibeto.KJPT.ClientEntity
     /// <summary>
     /// 纳税人基本信息
     /// </summary>
-    public class TaxpayerBasicInfo
+    public class NSRJBXX
     {
         /// <summary>
         /// 纳税人识别号
         /// </summary>
-        public string TaxpayerId { get; set; }
+        public string nsrsbh { get; set; }
         /// <summary>
         /// 纳税人名称
         /// </summary>
-        public string TaxpayerName { get; set; }
+        public string nsrmc { get; set; }
         /// <summary>
         /// 税费所属期起
         /// </summary>
-        public string TaxPeriodStart { get; set; }
+        public string skssqq { get; set; }
         /// <summary>
         /// 税费所属期止
         /// </summary>
-        public string TaxPeriodEnd { get; set; }
+        public string skssqz { get; set; }
         /// <summary>
         /// 法定代表人姓名
         /// </summary>
-        public string LegalRepresentative { get; set; }
+        public string fddbr { get; set; }
         /// <summary>
         /// 会计主管姓名
         /// </summary>
-        public string AccountantName { get; set; }
+        public string kjzgmc { get; set; }
         /// <summary>
         /// 申报日期
         /// </summary>
-        public string DeclarationDate { get; set; }
+        public string sbrq1 { get; set; }
         /// <summary>
         /// 填表日期
         /// </summary>
-        public string FilingDate { get; set; }
+        public string tbrq { get; set; }
         /// <summary>
         /// 是否汇总纳税企业
         /// </summary>
         public string hznsqy { get; set; }
-        public string ProfitTaxCode { get; set; }
+        public string qykjzd { get; set; }
         public string zczb { get; set; }
         public string jwzzkgjmqy { get; set; }
         public string sshyDm { get; set; }
@@ -1137,25 +1137,25 @@ namespace Mibeto.KJPT.ClientEntity
         public string chcbjjff { get; set; }
         public string hzsshsff { get; set; }
         public string sdsjsff { get; set; }
-        public string EnterpriseIncomeTaxAnnualFormFlag { get; set; }
-        public string ValidFlag { get; set; }
+        public string qysdsndsbtbb { get; set; }
+        public string yxbz { get; set; }
         /// <summary>
         /// 代理申报日期
         /// </summary>
-        public string AgentDeclarationDate { get; set; }
+        public string dlsbrq { get; set; }
         /// <summary>
         /// 受理人姓名
         /// </summary>
-        public string AcceptingPersonName { get; set; }
+        public string slrxm { get; set; }
         /// <summary>
         /// 受理日期
         /// </summary>
-        public string AcceptanceDate { get; set; }
+        public string slrq { get; set; }
         /// <summary>
         /// 受理税务机关代码（代码）
         /// </summary>
-        public string AcceptingTaxOfficeCode { get; set; }
-        public string DeclarationItemCode { get; set; }
+        public string slswjgDm { get; set; }
+        public string sbsxDm1 { get; set; }
         public string zmcsgqtzyw { get; set; }
         public string qykjzz { get; set; }
         public string xqykjzz { get; set; }
@@ -1206,7 +1206,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 代理纳税人业务处理人姓名
         /// </summary>
-        public string AgentOperatorName { get; set; }
-        public string AgentOperatorIdNumber { get; set; }
+        public string dljbr { get; set; }
+        public string dljbrzyzjhm { get; set; }
     }
 }

@@ -50,24 +50,20 @@ namespace Mibeto.KJPT.ClientEntity
             /// 已查询实体
             /// </summary>
             Show,
-            /// <summary>
-            /// The names below are those the client layers name; each one is a value of its own.
-            /// </summary>
-            UnChange,
-            Add,
-            ADD,
-            New,
-            Edit,
-            EDIT,
-            Modify,
-            Modified,
-            DELETE,
-            Deleted,
-            None,
-            Comment,
-            N,
-            M,
-            D
+            // 调用方另用的状态：各自为一值（UnChange 为“未改动”，保存时跳过；Unchang 为未跟踪）
+            UnChange, None, Comment, Close, Kong, Invalid, Build, Stop, ModifiedByDB, ModifiedNoDataBase, NEWFROMDATABASE, SERVER_ACCESS,
+            // 未改动的别名
+            Unchanged = UnChange, UnChanged = UnChange, UNCHANGED = UnChange, NoChange = UnChange, NoModified = UnChange, UnModified = UnChange, TRACKING_UNCHANGED = UnChange, STATE_UNCHANGED = UnChange, EntityStateUnchanged = UnChange, SaveToClientUnchanged = UnChange, SERVER_NO_CHANGE = UnChange, UnChangeOrSaveSuccess = UnChange, UPDATE_SUCCESS = UnChange, Saved = UnChange, CLEAN = UnChange, Normal = UnChange, Noraml = UnChange, Original = UnChange, OriginalData = UnChange, Old = UnChange, UnchangeButOld = UnChange,
+            // 初始（未跟踪）的别名
+            Init = Unchang, BESInit = Unchang,
+            // 新增的别名
+            Add = Insert, ADD = Insert, New = Insert, Added = Insert, added = Insert, ADDED = Insert, Adding = Insert, AddNew = Insert, NEW = Insert, 新 = Insert, Create = Insert, CreateState = Insert, INSERT = Insert, BES_ADD = Insert, BES_Add = Insert, NewState = Insert, NewStatus = Insert, ADDWAIT = Insert, INSERTABLE = Insert, CopyAdd = Insert, N = Insert,
+            // 更改的别名
+            Edit = Update, EDIT = Update, Modify = Update, Modified = Update, MODIFIED = Update, MODIFY = Update, UPDATE = Update, Updated = Update, UPDATED = Update, UpdateState = Update, BES_UPDATE = Update, Dirty = Update, Change = Update, EditStatus = Update, TRACKING_MODIFIED = Update, UPDATABLE = Update, 写 = Update, UpdateFromDataBase = Update, M = Update,
+            // 删除的别名
+            DELETE = Delete, Deleted = Delete, DELETED = Delete, DELETAE = Delete, Detele = Delete, DELECT = Delete, Del = Delete, DEL = Delete, delete = Delete, deleted = Delete, _delete = Delete, DeleteState = Delete, BES_DELETE = Delete, Remove = Delete, REMOVED = Delete, P_Delete = Delete, DeleteFromClient = Delete, Discard = Delete, Detach = Delete, 记录状态_Delete = Delete, D = Delete, BES_DELETENEW = Delete,
+            // 已查询的别名
+            Search = Show, Select = Show, Browse = Show, View = Show, Get = Show, enmstFetch = Show, SaveRead = Show, EntityStateFromDatasource = Show, FROMDB = Show, FromServer = Show
         }
         #endregion
     }

@@ -24,6 +24,10 @@ namespace Mibeto.KJPT.ClientEntity
         public String zcze { get; set; }
 
         public String kdqjyqylxDm { get; set; }
+        /// <summary>
+        /// 就地预缴比例
+        /// </summary>
+        public String jdyjbl { get; set; }
 
         public String ForeignInvestmentBusinessFlag { get; set; }
 

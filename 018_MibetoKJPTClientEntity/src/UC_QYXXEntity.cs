@@ -57,5 +57,36 @@ namespace Mibeto.KJPT.ClientEntity
         public string QYJYDZ { set { _QYJYDZ = value; RaisePropertyChanged("QYJYDZ"); } get { return _QYJYDZ; } }
         private string _SWJGBM;
         public string SWJGBM { set { _SWJGBM = value; RaisePropertyChanged("SWJGBM"); } get { return _SWJGBM; } }
+        // 登记窗口与用户企业信息界面用到的列（QYKYSJ_By、QYBZ_By、GXSJ_By 为显示用的文本）
+        private string _SWJGMC;
+        public string SWJGMC { set { _SWJGMC = value; RaisePropertyChanged("SWJGMC"); } get { return _SWJGMC; } }
+        private string _HYMX_DM;
+        public string HYMX_DM { set { _HYMX_DM = value; RaisePropertyChanged("HYMX_DM"); } get { return _HYMX_DM; } }
+        private string _HYMX_MC;
+        public string HYMX_MC { set { _HYMX_MC = value; RaisePropertyChanged("HYMX_MC"); } get { return _HYMX_MC; } }
+        private string _SYKJZDDM;
+        public string SYKJZDDM { set { _SYKJZDDM = value; RaisePropertyChanged("SYKJZDDM"); } get { return _SYKJZDDM; } }
+        private string _SYKJZDMC;
+        public string SYKJZDMC { set { _SYKJZDMC = value; RaisePropertyChanged("SYKJZDMC"); } get { return _SYKJZDMC; } }
+        private string _QYFRDB;
+        public string QYFRDB { set { _QYFRDB = value; RaisePropertyChanged("QYFRDB"); } get { return _QYFRDB; } }
+        private string _QYZCDZ;
+        public string QYZCDZ { set { _QYZCDZ = value; RaisePropertyChanged("QYZCDZ"); } get { return _QYZCDZ; } }
+        private string _DJLXMC;
+        public string DJLXMC { set { _DJLXMC = value; RaisePropertyChanged("DJLXMC"); } get { return _DJLXMC; } }
+        private string _DJLXBM;
+        public string DJLXBM { set { _DJLXBM = value; RaisePropertyChanged("DJLXBM"); } get { return _DJLXBM; } }
+        private string _KHYHMC;
+        public string KHYHMC { set { _KHYHMC = value; RaisePropertyChanged("KHYHMC"); } get { return _KHYHMC; } }
+        private string _HYLXMC;
+        public string HYLXMC { set { _HYLXMC = value; RaisePropertyChanged("HYLXMC"); } get { return _HYLXMC; } }
+        private string _HYLXBM;
+        public string HYLXBM { set { _HYLXBM = value; RaisePropertyChanged("HYLXBM"); } get { return _HYLXBM; } }
+        private string _QYKYSJ_By;
+        public string QYKYSJ_By { set { _QYKYSJ_By = value; RaisePropertyChanged("QYKYSJ_By"); } get { return _QYKYSJ_By; } }
+        private string _QYBZ_By;
+        public string QYBZ_By { set { _QYBZ_By = value; RaisePropertyChanged("QYBZ_By"); } get { return _QYBZ_By; } }
+        private string _GXSJ_By;
+        public string GXSJ_By { set { _GXSJ_By = value; RaisePropertyChanged("GXSJ_By"); } get { return _GXSJ_By; } }
     }
 }

@@ -275,5 +275,11 @@ namespace Mibeto.KJPT.ClientEntity
             RaisePropertyChanged("ZJ");
             }
         }
+
+        // 被投资外国企业：是否设立在国家税务总局指定的国家（地区）、年度利润是否不高于 500 万元人民币（Y 为是）
+        private string _BTZWGQYSFZGJSWZJZDDDSLGJ;
+        public string BTZWGQYSFZGJSWZJZDDDSLGJ { get { return _BTZWGQYSFZGJSWZJZDDDSLGJ; } set { _BTZWGQYSFZGJSWZJZDDDSLGJ = value; RaisePropertyChanged("BTZWGQYSFZGJSWZJZDDDSLGJ"); } }
+        private string _BTZGWGQYNDLRSFBGYWRMB;
+        public string BTZGWGQYNDLRSFBGYWRMB { get { return _BTZGWGQYNDLRSFBGYWRMB; } set { _BTZGWGQYNDLRSFBGYWRMB = value; RaisePropertyChanged("BTZGWGQYNDLRSFBGYWRMB"); } }
     }
 }

@@ -663,9 +663,9 @@ namespace Mibeto.KJPT.Server
         [OperationContract, FaultContract(typeof(ErrorEntity))]
         LoginResultEntity UserLoginForOther(string searchKey, string password, string loginIp);
         [OperationContract, FaultContract(typeof(ErrorEntity))]
-        LoginResultEntity UserLogin(string Name, string Psd, string loginIp);
+        LoginResultEntity UserLogin(string name, string psd, string loginIp);
         [OperationContract, FaultContract(typeof(ErrorEntity))]
-        LoginResultEntity UserLogin_2017(string Name, string Psd, string loginIp, string DNXTBB);
+        LoginResultEntity UserLogin_2017(string name, string psd, string loginIp, string DNXTBB);
         [OperationContract, FaultContract(typeof(ErrorEntity))]
         int UpdateUserPasswordByUser(UserPasswordEntity Entity);
         [OperationContract, FaultContract(typeof(ErrorEntity))]
@@ -709,7 +709,7 @@ namespace Mibeto.KJPT.Server
         [OperationContract, FaultContract(typeof(ErrorEntity))]
         List<US_QYXXEntity> ScreenUS_QYXXYHGL(UserManagementEntity userEntity, US_QYXXEntity entity);
         [OperationContract, FaultContract(typeof(ErrorEntity))]
-        List<US_QYXXEntity> QueryUS_QYXXByDLID(string DLID);
+        List<US_QYXXEntity> QueryUS_QYXXByDLID(UserManagementEntity userEntity, string DLID);
         [OperationContract, FaultContract(typeof(ErrorEntity))]
         List<US_QYXXEntity> ScreenUS_QYXXByZJ(UserManagementEntity userEntity, List<string> listZJ);
         [OperationContract, FaultContract(typeof(ErrorEntity))]

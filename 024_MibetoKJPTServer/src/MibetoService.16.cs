@@ -732,7 +732,7 @@ namespace Mibeto.KJPT.Server
             }
         }
 
-        public List<US_QYXXEntity> QueryUS_QYXXByDLID(string DLID)
+        public List<US_QYXXEntity> QueryUS_QYXXByDLID(UserManagementEntity userEntity, string DLID)
         {
             try
             {

@@ -129,6 +129,10 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             Updated = 25,
+            
+            // 调用方另用的写法，不上线（无 EnumMember）：同义于上面的值
+            ADDED = Added, INSERTABLE = Insert, BESInit = Unchanged, EditStatus = Update, UPDATABLE = Update, 写 = Update,
+            D = Delete, DELETAE = Delete, REMOVED = Remove,
         }
     }
 }

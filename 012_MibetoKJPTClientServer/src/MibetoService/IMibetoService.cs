@@ -4417,7 +4417,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMibetoService/ScreenSB_JRQYCWBB_ZQL_LRB", ReplyAction="http://tempuri.org/IMibetoService/ScreenSB_JRQYCWBB_ZQL_LRBResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(ErrorEntity), Action="http://tempuri.org/IMibetoService/ScreenSB_JRQYCWBB_ZQL_LRBErrorEntityFault", Name="ErrorEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
-        SecuritiesIncomeStatementEntity[] ScreenSB_JRQYCWBB_ZQL_LRB(UserManagementEntity userEntity, SecuritiesIncomeStatementEntity entity);
+        SB_JRQYCWBB_ZQL_LRBEntity[] ScreenSB_JRQYCWBB_ZQL_LRB(UserManagementEntity userEntity, SB_JRQYCWBB_ZQL_LRBEntity entity);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMibetoService/ScreenSB_JRQYCWBB_YHL_ZCFZB", ReplyAction="http://tempuri.org/IMibetoService/ScreenSB_JRQYCWBB_YHL_ZCFZBResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(ErrorEntity), Action="http://tempuri.org/IMibetoService/ScreenSB_JRQYCWBB_YHL_ZCFZBErrorEntityFault", Name="ErrorEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
@@ -4433,7 +4433,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMibetoService/ScreenSB_JRQYCWBB_YHL_LRB", ReplyAction="http://tempuri.org/IMibetoService/ScreenSB_JRQYCWBB_YHL_LRBResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(ErrorEntity), Action="http://tempuri.org/IMibetoService/ScreenSB_JRQYCWBB_YHL_LRBErrorEntityFault", Name="ErrorEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
-        IncomeStatementEntity[] ScreenSB_JRQYCWBB_YHL_LRB(UserManagementEntity userEntity, IncomeStatementEntity entity);
+        SB_JRQYCWBB_YHL_LRBEntity[] ScreenSB_JRQYCWBB_YHL_LRB(UserManagementEntity userEntity, SB_JRQYCWBB_YHL_LRBEntity entity);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMibetoService/ScreenSB_JRQYCWBB_DBL_ZCFZB", ReplyAction="http://tempuri.org/IMibetoService/ScreenSB_JRQYCWBB_DBL_ZCFZBResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(ErrorEntity), Action="http://tempuri.org/IMibetoService/ScreenSB_JRQYCWBB_DBL_ZCFZBErrorEntityFault", Name="ErrorEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
@@ -4513,7 +4513,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMibetoService/ScreenSB_YBNSR_ZZSYSFPDKQD", ReplyAction="http://tempuri.org/IMibetoService/ScreenSB_YBNSR_ZZSYSFPDKQDResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(ErrorEntity), Action="http://tempuri.org/IMibetoService/ScreenSB_YBNSR_ZZSYSFPDKQDErrorEntityFault", Name="ErrorEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
-        VatInvoiceDeductionListEntity[] ScreenSB_YBNSR_ZZSYSFPDKQD(UserManagementEntity userEntity, VatInvoiceDeductionListEntity entity);
+        SB_YBNSR_ZZSYSFPDKQDEntity[] ScreenSB_YBNSR_ZZSYSFPDKQD(UserManagementEntity userEntity, SB_YBNSR_ZZSYSFPDKQDEntity entity);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMibetoService/ScreenSB_YBNSR_ZZSYNSEDJQD02", ReplyAction="http://tempuri.org/IMibetoService/ScreenSB_YBNSR_ZZSYNSEDJQD02Response")]
         [System.ServiceModel.FaultContractAttribute(typeof(ErrorEntity), Action="http://tempuri.org/IMibetoService/ScreenSB_YBNSR_ZZSYNSEDJQD02ErrorEntityFault", Name="ErrorEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]

@@ -500,7 +500,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
             return base.Channel.ScreenSB_JRQYCWBB_ZQL_SYZQYBDB(userEntity, entity);
         }
         
-        public SecuritiesIncomeStatementEntity[] ScreenSB_JRQYCWBB_ZQL_LRB(UserManagementEntity userEntity, SecuritiesIncomeStatementEntity entity) {
+        public SB_JRQYCWBB_ZQL_LRBEntity[] ScreenSB_JRQYCWBB_ZQL_LRB(UserManagementEntity userEntity, SB_JRQYCWBB_ZQL_LRBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_ZQL_LRB(userEntity, entity);
         }
         
@@ -516,7 +516,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
             return base.Channel.ScreenSB_JRQYCWBB_YHL_SYZQYBDB(userEntity, entity);
         }
         
-        public IncomeStatementEntity[] ScreenSB_JRQYCWBB_YHL_LRB(UserManagementEntity userEntity, IncomeStatementEntity entity) {
+        public SB_JRQYCWBB_YHL_LRBEntity[] ScreenSB_JRQYCWBB_YHL_LRB(UserManagementEntity userEntity, SB_JRQYCWBB_YHL_LRBEntity entity) {
             return base.Channel.ScreenSB_JRQYCWBB_YHL_LRB(userEntity, entity);
         }
         

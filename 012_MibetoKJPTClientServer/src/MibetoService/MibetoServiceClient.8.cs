@@ -15,7 +15,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         /// be reused; the caller has to abort it and create a new one. This method searches with
         /// the given entity as the filter and returns the matching entries as an array.
         /// </summary>
-        public Mibeto.KJPT.Client.Server.MibetoService.VatInvoiceDeductionListEntity[] ScreenSB_YBNSR_ZZSYSFPDKQD(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.VatInvoiceDeductionListEntity entity) {
+        public Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZSYSFPDKQDEntity[] ScreenSB_YBNSR_ZZSYSFPDKQD(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity userEntity, Mibeto.KJPT.Client.Server.MibetoService.SB_YBNSR_ZZSYSFPDKQDEntity entity) {
             return base.Channel.ScreenSB_YBNSR_ZZSYSFPDKQD(userEntity, entity);
         }
         

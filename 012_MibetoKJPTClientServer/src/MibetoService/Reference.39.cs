@@ -811,7 +811,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    public class VatInvoiceDeductionListEntity : BaseEntity {
+    public class SB_YBNSR_ZZSYSFPDKQDEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;

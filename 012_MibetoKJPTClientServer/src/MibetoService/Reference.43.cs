@@ -3,7 +3,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThrough]
     [System.Runtime.Serialization.DataContractAttribute(Name = "SB_JRQYCWBB_YHL_LRBEntity", Namespace = "http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
-    public class IncomeStatementEntity : BaseEntity {
+    public class SB_JRQYCWBB_YHL_LRBEntity : BaseEntity {
         [System.Runtime.Serialization.OptionalField]
         private string ItemCodeField;
         
@@ -919,7 +919,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.Diagnostics.DebuggerStepThrough]
     [System.CodeDom.Compiler.GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name = "SB_JRQYCWBB_ZQL_LRBEntity", Namespace = "http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
-    public class SecuritiesIncomeStatementEntity : BaseEntity {
+    public class SB_JRQYCWBB_ZQL_LRBEntity : BaseEntity {
         [System.Runtime.Serialization.OptionalField]
         private string ItemCodeField;
         

@@ -105,7 +105,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_JRQYCWBB_YBQY_ZCFZBEntity[] listSB_JRQYCWBB_YBQY_ZCFZBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private IncomeStatementEntity[] listSB_JRQYCWBB_YHL_LRBField;
+        private SB_JRQYCWBB_YHL_LRBEntity[] listSB_JRQYCWBB_YHL_LRBField;
         
         [System.Runtime.Serialization.OptionalField()]
         private SB_JRQYCWBB_YHL_SYZQYBDBEntity[] listSB_JRQYCWBB_YHL_SYZQYBDBField;
@@ -117,7 +117,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_JRQYCWBB_YHL_ZCFZBEntity[] listSB_JRQYCWBB_YHL_ZCFZBField;
         
         [System.Runtime.Serialization.OptionalField()]
-        private SecuritiesIncomeStatementEntity[] listSB_JRQYCWBB_ZQL_LRBField;
+        private SB_JRQYCWBB_ZQL_LRBEntity[] listSB_JRQYCWBB_ZQL_LRBField;
         
         [System.Runtime.Serialization.OptionalField()]
         private SB_JRQYCWBB_ZQL_SYZQYBDBEntity[] listSB_JRQYCWBB_ZQL_SYZQYBDBField;
@@ -509,7 +509,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public IncomeStatementEntity[] listSB_JRQYCWBB_YHL_LRB {
+        public SB_JRQYCWBB_YHL_LRBEntity[] listSB_JRQYCWBB_YHL_LRB {
             get {
                 return this.listSB_JRQYCWBB_YHL_LRBField;
             }
@@ -561,7 +561,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public SecuritiesIncomeStatementEntity[] listSB_JRQYCWBB_ZQL_LRB {
+        public SB_JRQYCWBB_ZQL_LRBEntity[] listSB_JRQYCWBB_ZQL_LRB {
             get {
                 return this.listSB_JRQYCWBB_ZQL_LRBField;
             }

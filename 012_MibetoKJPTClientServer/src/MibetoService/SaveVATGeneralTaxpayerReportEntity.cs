@@ -94,7 +94,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private SB_YBNSR_ZZSYNSEDJQD02Entity[] listSB_YBNSR_ZZSYNSEDJQD02Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private VatInvoiceDeductionListEntity[] listSB_YBNSR_ZZSYSFPDKQDField;
+        private SB_YBNSR_ZZSYSFPDKQDEntity[] listSB_YBNSR_ZZSYSFPDKQDField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private SB_YBNSR_ZZS_DLQY_CDD_MX1Entity[] listSB_YBNSR_ZZS_DLQY_CDD_MX1Field;
@@ -521,7 +521,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public VatInvoiceDeductionListEntity[] listSB_YBNSR_ZZSYSFPDKQD {
+        public SB_YBNSR_ZZSYSFPDKQDEntity[] listSB_YBNSR_ZZSYSFPDKQD {
             get {
                 return this.listSB_YBNSR_ZZSYSFPDKQDField;
             }

@@ -710,6 +710,18 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 }
             }
         }
+
+        // 仅客户端用（服务端契约无此成员，不上线）：企业名称简称、企业备注字段7
+        private string ABBR_QYMCField;
+        public string ABBR_QYMC {
+            get { return this.ABBR_QYMCField; }
+            set { this.ABBR_QYMCField = value; this.RaisePropertyChanged("ABBR_QYMC"); }
+        }
+        private string QYBZZD_7Field;
+        public string QYBZZD_7 {
+            get { return this.QYBZZD_7Field; }
+            set { this.QYBZZD_7Field = value; this.RaisePropertyChanged("QYBZZD_7"); }
+        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string QYFRDB {

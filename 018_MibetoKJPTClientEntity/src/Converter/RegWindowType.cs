@@ -14,7 +14,9 @@ namespace Mibeto.KJPT.ClientEntity.Converter
         /// <summary>
         /// 维护对话框
         /// </summary>
-        Modify = 2
+        Modify = 2,
+        // 调用方的写法：注册新企业、修改企业信息
+        NormalMode = Reg, FIRSTREG = Reg, AdministratorMode = Modify
     }
 
 }

@@ -38,5 +38,22 @@ namespace Mibeto.KJPT.Tests
                 }
             }
         }
+
+        // The other spellings callers give a row state are not on the wire: a row sent with one
+        // goes out under the service's own name for that state.
+        [Fact]
+        public void ARowStateSpelledAnotherWayGoesOutUnderTheServiceName()
+        {
+            var row = new Mibeto.KJPT.Client.Server.MibetoService.US_QYXXEntity { BES = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity.BaseEntityState.DELETAE };
+            var serializer = new DataContractSerializer(row.GetType());
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, row);
+                Assert.Contains(">Delete</", System.Text.Encoding.UTF8.GetString(stream.ToArray()));
+                stream.Position = 0;
+                var back = (Mibeto.KJPT.Client.Server.MibetoService.US_QYXXEntity)serializer.ReadObject(stream);
+                Assert.Equal(Mibeto.KJPT.Client.Server.MibetoService.BaseEntity.BaseEntityState.Delete, back.BES);
+            }
+        }
     }
 }

@@ -133,5 +133,14 @@ namespace Mibeto.KJPT.Tests
             file.Save(false, new[] { "a||Delete" }, false);
             Assert.Equal(new[] { "a" }, file.Table("UC_SB_GY_2L", "ZJ"));
         }
+
+        [Fact]
+        public void RowStatesSpelledAnotherWayAreSavedAsTheStateTheyName()
+        {
+            GYStatementFile file = Create("gysave_" + Guid.NewGuid().ToString("N") + ".db");
+            file.Save(true, new[] { "a|first|ADD", "b|second|New" }, false);
+            file.Save(false, new[] { "a|ignored|NoChange", "b||Deleted" }, false);
+            Assert.Equal(new[] { "a|first" }, file.Table("UC_SB_GY_2L", "ZJ,L1"));
+        }
     }
 }

@@ -61,5 +61,18 @@ namespace Mibeto.KJPT.Tests
             Assert.Null(new LiquorJMSBMXEntity(new Dictionary<string, TaxItemDetail>()).BBXMMCList);
             Assert.Null(new LiquorJMSBMXEntity(null).BBXMMCList);
         }
+
+        [Fact]
+        public void DeductionFailureFlagsAreKeptAsTheTextTheScreenComparesAndShows()
+        {
+            // the deduction-failure screen sets the codes and then compares the texts
+            var row = new Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses.UC_KKSBXXEntity();
+            row.KKBZ = Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses.KKBZ.Y.ToString();
+            row.Today_KKBZ = Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses.ISJRSFKK.NOTKK.ToString();
+            Assert.Equal(new[] { "可扣款", "未发起款" }, new[] { row.KKBZ, row.Today_KKBZ });
+            row.KKBZ = "N";
+            row.Today_KKBZ = "ISKK";
+            Assert.Equal(new[] { "不可扣款", "已发起款" }, new[] { row.KKBZ, row.Today_KKBZ });
+        }
     }
 }

@@ -14,8 +14,8 @@ namespace Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses
         public string zlbsdlDm { get; set; }
         public string zlbsxlDm { get; set; }
         public int zlsl { get; set; }
-        public string SSKSRQ { get; set; }
-        public string SSJSRQ { get; set; }
+        public DateTime SSKSRQ { get; set; }
+        public DateTime SSJSRQ { get; set; }
         public string XML { get; set; }
     }
 }

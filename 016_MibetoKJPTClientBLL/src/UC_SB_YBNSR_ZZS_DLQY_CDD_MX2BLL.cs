@@ -1,0 +1,55 @@
+using System;
+using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.ClientDAL;
+
+namespace Mibeto.KJPT.ClientBLL
+{
+    /// <summary>
+    /// UC_SB_YBNSR_ZZS_DLQY_CDD_MX2 表的业务类（增值税申报保存用）
+    /// </summary>
+    public class UC_SB_YBNSR_ZZS_DLQY_CDD_MX2BLL : VATBaseBusiness
+    {
+        private UC_SB_YBNSR_ZZS_DLQY_CDD_MX2DAL dal = new UC_SB_YBNSR_ZZS_DLQY_CDD_MX2DAL();
+        /// <summary>
+        /// 插入新纪录
+        /// </summary>
+        public int InsertUC_SB_YBNSR_ZZS_DLQY_CDD_MX2(UC_SB_YBNSR_ZZS_DLQY_CDD_MX2Entity entity)
+        {
+            try
+            {
+                return dal.InsertUC_SB_YBNSR_ZZS_DLQY_CDD_MX2(entity);
+            }catch(Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 更新一条记录
+        /// </summary>
+        public int UpdateUC_SB_YBNSR_ZZS_DLQY_CDD_MX2(UC_SB_YBNSR_ZZS_DLQY_CDD_MX2Entity entity)
+        {
+            try
+            {
+                return dal.UpdateUC_SB_YBNSR_ZZS_DLQY_CDD_MX2(entity);
+            }catch(Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 删除一条记录
+        /// </summary>
+        public int DeleteUC_SB_YBNSR_ZZS_DLQY_CDD_MX2(string deleteGUID)
+        {
+            try
+            {
+                return dal.DeleteUC_SB_YBNSR_ZZS_DLQY_CDD_MX2(deleteGUID);
+            }catch(Exception ex)
+            {
+                throw ex;
+            }
+        }
+    }
+}
