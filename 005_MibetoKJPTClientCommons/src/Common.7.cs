@@ -19,6 +19,7 @@ using System.ServiceModel.Channels;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using Mibeto.KJPT.Client.Server;
 using System.Data.Common;
+using SB_YBNSR_ZZSGJBEntity = Mibeto.KJPT.ClientEntity.FpmxEntity.SB_YBNSR_ZZSGJBEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {

@@ -134,7 +134,7 @@ namespace Mibeto.KJPT.Client.Commons
                     this.Dispatcher.Invoke(new Action(() => { txtUpdateNow.Text = "正在下载：" + d.BBWJM; }));
                     this.Dispatcher.Invoke(new Action(() => { txtBFB.Text = "0%"; }));
                     this.Dispatcher.Invoke(new Action(() => { pbUpdate.Value = 0d; }));
-                    DownloadedAndDecompression(d.BBLJ + "\\" + d.BBWJM, d.KHDWJLJ, d.IsZIP, d.MD5, Double.Parse(d.FileSize.ToString()));
+                    DownloadedAndDecompression(d.BBLJ + "\\" + d.BBWJM, d.KHDWJLJ, (int?)d.IsZIP, d.MD5, Double.Parse(d.FileSize.ToString()));
                 }
 
             }

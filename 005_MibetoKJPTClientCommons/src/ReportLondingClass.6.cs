@@ -7,7 +7,7 @@ using Mibeto.KJPT.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BaseEntity = Mibeto.KJPT.Client.Server.CWBBService.BaseEntity;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 using SB_CWBB_GY_2LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_2LEntity;
 using SB_CWBB_GY_3LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_3LEntity;
 using SB_CWBB_GY_4LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_4LEntity;

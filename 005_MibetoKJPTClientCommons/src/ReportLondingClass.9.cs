@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using BaseEntity = Mibeto.KJPT.Client.Server.CWBBService.BaseEntity;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 using SB_CWBB_GY_22LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_22LEntity;
 using SB_CWBB_GY_23LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_23LEntity;
 using SB_CWBB_GY_24LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_24LEntity;

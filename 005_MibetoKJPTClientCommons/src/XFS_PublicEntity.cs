@@ -15,5 +15,10 @@ namespace Mibeto.KJPT.Client.Commons
         public string BLSL { set; get; }
         public string YNSE { set; get; }
         public SetRowCJOrCL RowCJORCL { set; get; }
+        /// <summary>
+        /// The grid row (as text) the entry belongs to, and its fifth column; ReportInitClass matches on them.
+        /// </summary>
+        public string Tag { set; get; }
+        public string Column5 { set; get; }
     }
 }

@@ -722,6 +722,41 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
             get { return this.QYBZZD_7Field; }
             set { this.QYBZZD_7Field = value; this.RaisePropertyChanged("QYBZZD_7"); }
         }
+        private string QYBZZD_5Field;
+        public string QYBZZD_5 {
+            get { return this.QYBZZD_5Field; }
+            set { this.QYBZZD_5Field = value; this.RaisePropertyChanged("QYBZZD_5"); }
+        }
+        private string QYBZZD_6Field;
+        public string QYBZZD_6 {
+            get { return this.QYBZZD_6Field; }
+            set { this.QYBZZD_6Field = value; this.RaisePropertyChanged("QYBZZD_6"); }
+        }
+        private string QYBZZD_8Field;
+        public string QYBZZD_8 {
+            get { return this.QYBZZD_8Field; }
+            set { this.QYBZZD_8Field = value; this.RaisePropertyChanged("QYBZZD_8"); }
+        }
+        private string QYBZZD_9Field;
+        public string QYBZZD_9 {
+            get { return this.QYBZZD_9Field; }
+            set { this.QYBZZD_9Field = value; this.RaisePropertyChanged("QYBZZD_9"); }
+        }
+        private string BZZD_6Field;
+        public string BZZD_6 {
+            get { return this.BZZD_6Field; }
+            set { this.BZZD_6Field = value; this.RaisePropertyChanged("BZZD_6"); }
+        }
+        private string BZZD_7Field;
+        public string BZZD_7 {
+            get { return this.BZZD_7Field; }
+            set { this.BZZD_7Field = value; this.RaisePropertyChanged("BZZD_7"); }
+        }
+        private string BYZD_5Field;
+        public string BYZD_5 {
+            get { return this.BYZD_5Field; }
+            set { this.BYZD_5Field = value; this.RaisePropertyChanged("BYZD_5"); }
+        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string QYFRDB {

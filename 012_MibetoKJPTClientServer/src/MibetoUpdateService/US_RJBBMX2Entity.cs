@@ -29,6 +29,9 @@ namespace Mibeto.KJPT.Client.Server.MibetoUpdateService {
         private System.Nullable<decimal> IsZIPField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<long> FileSizeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string KHDWJLJField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -137,6 +140,19 @@ namespace Mibeto.KJPT.Client.Server.MibetoUpdateService {
                 if ((object.ReferenceEquals(this.KHDWJLJField, value) != true)) {
                     this.KHDWJLJField = value;
                     this.RaisePropertyChanged("KHDWJLJ");
+                }
+            }
+        }
+        
+        // not a data member on the server either: filled on the client only
+        public System.Nullable<long> FileSize {
+            get {
+                return this.FileSizeField;
+            }
+            set {
+                if ((this.FileSizeField.Equals(value) != true)) {
+                    this.FileSizeField = value;
+                    this.RaisePropertyChanged("FileSize");
                 }
             }
         }
