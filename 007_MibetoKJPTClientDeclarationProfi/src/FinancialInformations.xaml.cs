@@ -9,7 +9,6 @@ using System.Windows.Media.Animation;
 
 
 
-using Mibeto.KJPT.Client.DeclarationProfile.Properties;
 using System.Xml;
 using Microsoft.Practices.Prism.Commands;
 
@@ -25,7 +24,6 @@ using Mibeto.KJPT.Client.CWBB.ReportShowWindows;
 using Mibeto.KJPT.Client.XFS.ReportShowWindows;
 using Mibeto.KJPT.Client.Server.MibetoService;
 
-using Mibeto.KJPT.EBookManage;
 #endregion
 
 namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
@@ -273,7 +271,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                             PZZLDM = zlbsxl_dm,
                             SSSQQ = Convert.ToDateTime(dtStart.ToString("yyyy/MM/dd")),
                             SSSQZ = Convert.ToDateTime(dtEnd.ToString("yyyy/MM/dd")),
-                            SBZT = 2
+                            SBZT = "2"
                         });
                         if (list != null && list.Count > 0)
                         {

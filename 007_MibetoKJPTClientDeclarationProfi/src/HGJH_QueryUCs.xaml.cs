@@ -3,7 +3,6 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.MultiLanguage;
-using ReportSummaryInformations.PrintWindow;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -9,7 +9,6 @@ using System.Windows.Automation.Provider;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientEntity.Enums;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 namespace Mibeto.KJPT.InsideUCs
 {

@@ -12,6 +12,7 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.Client.Server;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.MultiLanguage;
 using Mibeto.KJPT.Client.CWBB.ReportShowWindows;
 using Mibeto.KJPT.Client.XFS.ReportShowWindows;

@@ -95,7 +95,7 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                 // in a short.
                 if (!string.IsNullOrEmpty(cmbSBZT.Text.Trim()))
                 {
-                    sbjlbEntity.SBZT = Convert.ToInt16(cmbSBZT.SelectedValue);
+                    sbjlbEntity.SBZT = Convert.ToInt16(cmbSBZT.SelectedValue).ToString();
                 }
 
                 if (!string.IsNullOrEmpty(dpkSSSQQ.Text.Trim()))

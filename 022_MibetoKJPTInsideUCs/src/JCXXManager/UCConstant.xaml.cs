@@ -12,7 +12,6 @@ using System.Windows.Media.Effects;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
-using NPOI.HSSF.UserModel.Contrib;
 using NPOI.POIFS.FileSystem;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;

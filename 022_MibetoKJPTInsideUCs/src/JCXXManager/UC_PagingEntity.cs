@@ -7,7 +7,6 @@ using System.Windows.Media.Animation;
 
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.ClientEntity.Enums;
 
 namespace Mibeto.KJPT.InsideUCs.JCXXManager
 {

@@ -9,6 +9,8 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Server.GLYWWLNBService;
+using SB_SBJLBEntity = Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity;
+using UserManagementEntity = Mibeto.KJPT.Client.Server.GLYWWLNBService.UserManagementEntity;
 
 namespace Mibeto.KJPT.InsideUCs.QYXXManager
 {
@@ -113,7 +115,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                     // SBZT can be null. Only the value 2 counts as declared; null and every other
                     // value show as not declared. The reset dialog compares against this exact
                     // text.
-                    if (item.SBZT == 2 && item.SBZT != null)
+                    if (item.SBZT == "2" && item.SBZT != null)
                     {
                         SaveDATA.BCZT = "已申报";
                     }

@@ -122,7 +122,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                     OprSBJL.BCR = App.loginResultEntity.YHGLGUID;
                     OprSBJL.BCSJ = Common.GetServerDataTime();
                     OprSBJL.YBDBZ = "Y";
-                    OprSBJL.SBZT = 2;
+                    OprSBJL.SBZT = "2";
                     ServerConfigManager.InsertSB_SBJLB(OprSBJL);
                     Common.ShowMesssgeBoxMibeto("修复成功");
                 }

@@ -9,6 +9,7 @@ using System.IO;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoUpdateService;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using US_CSGLEntity = Mibeto.KJPT.Client.Server.MibetoService.US_CSGLEntity;
 using System.Security.Cryptography;
 using System.Text;
 

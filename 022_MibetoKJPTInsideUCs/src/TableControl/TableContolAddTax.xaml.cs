@@ -7,6 +7,7 @@ using System.Windows.Media.Animation;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 using Xceed.Wpf.Toolkit;
 
 

@@ -577,27 +577,6 @@ namespace Mibeto.KJPT.InsideUCs.TableControl {
 
 
         /// <summary>
-        /// Kept private to this control as a holder of a formula target cell and its referenced
-        /// cells.
-        /// </summary>
-        private class CellFormualEntity {
-            public CellFormualEntity() {
-                ListCell = new List<CellEntity>();
-            }
-            public string Category { get; set; }
-            public string Row { get; set; }
-            public string Column { get; set; }
-            public List<CellEntity> ListCell { get; set; }
-        }
-        
-        private class CellEntity {
-            public int ID { get; set; }
-            public string Row { get; set; }
-            public string Column { get; set; }
-            public string UserControlName { get; set; }
-        }
-
-        /// <summary>
         /// 打开报表计算公式窗口
         /// </summary>
         /// <param name="sender"></param>
