@@ -146,7 +146,7 @@ namespace Mibeto.KJPT.Client.Commons
                 if (rdgA107020_4 != null)
                 {
                     // Rows with BES equal to 2 are left out of every row sum.
-                    valueList = rdgA107020_4.DataSource.Where(p => p.BES != 2).ToList();
+                    valueList = rdgA107020_4.DataSource.Where(p => (int)p.BES != 2).ToList();
                 }
                 // With no grid or no counted rows, nothing is calculated and the footer is not
                 // touched.
@@ -307,7 +307,7 @@ namespace Mibeto.KJPT.Client.Commons
                 ReportDataGrid<SB_MBBEntity> rdgL7 = reportList["A109010 _MX1"];
                 // Only rows with BES not equal to 2 are updated. The entities are shared with
                 // DataSource, so setting L7 changes the grid's data directly.
-                List<SB_MBBEntity> valueL7List = rdgL7.DataSource.Where(p => p.BES != 2 ).ToList();
+                List<SB_MBBEntity> valueL7List = rdgL7.DataSource.Where(p => (int)p.BES != 2 ).ToList();
                 //地类
                 ReportDataGrid<SB_MBBEntity> rdgL6 = reportList["A109010 "];
                 // The first row's L4 of A109010 is the multiplier applied to every detail row.
@@ -342,7 +342,7 @@ namespace Mibeto.KJPT.Client.Commons
                 ReportDataGrid<SB_MBBEntity> rdgL7 = ReportInitClass.FindReport(reportList,"A109010 _MX1");
                 if (rdgL7 != null)
                 {
-                    List<SB_MBBEntity> valueL7List = rdgL7.DataSource.Where(p => p.BES != 2).ToList();
+                    List<SB_MBBEntity> valueL7List = rdgL7.DataSource.Where(p => (int)p.BES != 2).ToList();
                     //地类
                     ReportDataGrid<SB_MBBEntity> rdgL6 = ReportInitClass.FindReport(reportList, "A109010 ");
                     // This assumes A109010 is present and has at least one row. Otherwise it
@@ -383,7 +383,7 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     // Only rows whose L9 is "dlbm" are considered, and only the first one's L7 is
                     // carried over.
-                    IEnumerable<SB_MBBEntity> valueList = rdgA10901_MX1.DataSource.Where(p => p.BES != 2 && p.L9 == "dlbm");
+                    IEnumerable<SB_MBBEntity> valueList = rdgA10901_MX1.DataSource.Where(p => (int)p.BES != 2 && p.L9 == "dlbm");
                     if (valueList != null)
                     {
                         List<SB_MBBEntity> dataSource = valueList.ToList();
@@ -424,7 +424,7 @@ namespace Mibeto.KJPT.Client.Commons
                 ReportDataGrid<SB_MBBEntity> rdgA10901_MX1 = ReportInitClass.FindReport(reportList, "A109010 _MX1");
                 if (rdgA10901_MX1 != null)
                 {
-                    IEnumerable<SB_MBBEntity> valueList = rdgA10901_MX1.DataSource.Where(p => p.BES != 2 && p.L9 == "dlbm");
+                    IEnumerable<SB_MBBEntity> valueList = rdgA10901_MX1.DataSource.Where(p => (int)p.BES != 2 && p.L9 == "dlbm");
                     if (valueList != null)
                     {
                         List<SB_MBBEntity> dataSource = valueList.ToList();

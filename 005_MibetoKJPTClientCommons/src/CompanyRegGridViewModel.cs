@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
@@ -86,9 +87,9 @@ namespace Mibeto.KJPT.Client.Commons
             var tempQyxxCount = 0;
             if (this.BackupAllCompanyRegGridInfo.Count != 0)
             {
-                tempQyxxCount = this.BackupAllCompanyRegGridInfo.Max(c => c.Number);
+                tempQyxxCount = this.BackupAllCompanyRegGridInfo.Max(c => Convert.ToInt32(c.Number));
             }
-            insertQyxxEntity.Number = tempQyxxCount + 1;
+            insertQyxxEntity.Number = (tempQyxxCount + 1).ToString();
             this.AllCompanyRegGridInfo.Add(insertQyxxEntity);
             this.BackupAllCompanyRegGridInfo.Add(insertQyxxEntity);
         }
@@ -108,9 +109,9 @@ namespace Mibeto.KJPT.Client.Commons
                 US_QYXXEntity tempQyxxEntity in
                     this.BackupAllCompanyRegGridInfo)
             {
-                if (tempQyxxEntity.Number > removeQyxxEntity.Number)
+                if (Convert.ToInt32(tempQyxxEntity.Number) > Convert.ToInt32(removeQyxxEntity.Number))
                 {
-                    tempQyxxEntity.Number -= 1;
+                    tempQyxxEntity.Number = (Convert.ToInt32(tempQyxxEntity.Number) - 1).ToString();
                 }
             }
         }

@@ -887,7 +887,7 @@ namespace Mibeto.KJPT.Client.Commons
                     // Nothing is written if the user cancels the dialog.
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        Common.KKXXWriteWordMarks(mylistucsqnYL, templateParams, strTempFilename, saveFileDialog.FileName);
+                        Common.WriteHGWSWordMarks(mylistucsqnYL, templateParams, strTempFilename, saveFileDialog.FileName);
                     }
                 }
                 else

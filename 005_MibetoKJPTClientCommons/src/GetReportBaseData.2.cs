@@ -538,14 +538,14 @@ namespace Mibeto.KJPT.Client.Commons
 
                     #region //总分机构信息
                     node = xmlDocument.SelectSingleNode("taxML/business/returnData/fzjgxx");
-                    vatReportBaseDataEntity.listhznsfzjg = new List<ZZSHZNSFJZGEntity>();
+                    vatReportBaseDataEntity.listhznsfzjg = new List<SummaryTaxBranchEntity>();
                     if (node != null)
                     {
                         foreach (XmlNode item in node.ChildNodes)
                         {
                             if (item.NodeType == XmlNodeType.Element)
                             {
-                                ZZSHZNSFJZGEntity tempEntity = new ZZSHZNSFJZGEntity();
+                                SummaryTaxBranchEntity tempEntity = new SummaryTaxBranchEntity();
                                 foreach (XmlNode item1 in item.ChildNodes)
                                 {
                                     if (item1.NodeType == XmlNodeType.Element)

@@ -69,7 +69,7 @@ namespace Mibeto.KJPT.Client.Commons
                             if (xn1.NodeType == XmlNodeType.Element)
                             {
                                 // A new record object is built for every element child of cxvo.
-                                NCPDKZZSJXSDFWEntity tionSuQing = new NCPDKZZSJXSDFWEntity();
+                                AgriculturalDeductionEntity tionSuQing = new AgriculturalDeductionEntity();
 
                                 foreach (XmlNode xn2 in xn1.ChildNodes)
                                 {
@@ -797,14 +797,14 @@ namespace Mibeto.KJPT.Client.Commons
 
                     XmlNode node_fzjgxx = xd.SelectSingleNode("taxML/business/returnData/fzjgxx");
                     // The branch list is always non-null and is empty when fzjgxx is absent.
-                    vatReportBaseData.listhznsfzjg = new List<ZZSHZNSFJZGEntity>();
+                    vatReportBaseData.listhznsfzjg = new List<SummaryTaxBranchEntity>();
                     if (node_fzjgxx != null)
                     {
                         foreach (XmlNode xn1 in node_fzjgxx.ChildNodes)
                         {
                             if (xn1.NodeType == XmlNodeType.Element)
                             {
-                                ZZSHZNSFJZGEntity hzns = new ZZSHZNSFJZGEntity();
+                                SummaryTaxBranchEntity hzns = new SummaryTaxBranchEntity();
                                 foreach (XmlNode xn2 in xn1.ChildNodes)
                                 {
                                     if (xn2.NodeType == XmlNodeType.Element)

@@ -30,8 +30,8 @@ namespace Mibeto.KJPT.Client.Commons
                                      "<taxML>" +
                                          "<business comment=\"一表集成请求报文\">" +
                                             "   <djxh>" + dutyParagraph + "</djxh>" +
-                                            "   <sssq_q>" + beginTaxReportingPeriod.ConvertToStringForJS() + "</sssq_q>" +
-                                            "   <sssq_z>" + endTaxReportingPeriod.ConvertToStringForJS() + "</sssq_z>" +
+                                            "   <sssq_q>" + Common.ConvertToStringForJS(beginTaxReportingPeriod) + "</sssq_q>" +
+                                            "   <sssq_z>" + Common.ConvertToStringForJS(endTaxReportingPeriod) + "</sssq_z>" +
                                          "</business>" +
                                      "</taxML>";
 
@@ -775,7 +775,7 @@ namespace Mibeto.KJPT.Client.Commons
                                         // A fresh nsrxx is built for each nsrxx element and then
                                         // assigned, so if the element repeats, only the last one
                                         // is kept.
-                                        nsrxx nsrxx = new nsrxx();
+                                        TaxpayerInfo nsrxx = new TaxpayerInfo();
                                         foreach (XmlNode item2 in item)
                                         {
                                             if (item2.NodeType == XmlNodeType.Element)
@@ -815,7 +815,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     case "jxfpHz":
                                         // The summary fields are typed. An empty value becomes 0,
                                         // but any other text must parse or the whole call throws.
-                                        jxfpHz jxfpHzEntity = new jxfpHz();
+                                        InputInvoiceSummary jxfpHzEntity = new InputInvoiceSummary();
                                         foreach (XmlNode item2 in item)
                                         {
                                             if (item2.NodeType == XmlNodeType.Element)
@@ -875,7 +875,7 @@ namespace Mibeto.KJPT.Client.Commons
                                         // above: empty text counts as 0, counts must be integers,
                                         // and only fpzje goes through the scientific-notation
                                         // converter.
-                                        xxfpHz xxfpHzEntity = new xxfpHz();
+                                        OutputInvoiceSummary xxfpHzEntity = new OutputInvoiceSummary();
                                         foreach (XmlNode item2 in item)
                                         {
                                             if (item2.NodeType == XmlNodeType.Element)
@@ -926,14 +926,14 @@ namespace Mibeto.KJPT.Client.Commons
                                         // The list is replaced, not appended to. An ygzcsb element
                                         // with no element children leaves an empty list. If ygzcsb
                                         // is absent, YBJCYGZMXS is never assigned.
-                                        List<YBJCYGZMXEntity> YBJCYGZMXS = new List<YBJCYGZMXEntity>();
+                                        List<GeneralDeductionDetailEntity> YBJCYGZMXS = new List<GeneralDeductionDetailEntity>();
                                         foreach (XmlNode item2 in item)
                                         {
                                             if (item2.NodeType == XmlNodeType.Element)
                                             {
                                                 // Each element child of ygzcsb becomes one row,
                                                 // whatever its name, and rows keep document order.
-                                                YBJCYGZMXEntity YBJCYGZMXEntity = new YBJCYGZMXEntity();
+                                                GeneralDeductionDetailEntity YBJCYGZMXEntity = new GeneralDeductionDetailEntity();
                                                 foreach (XmlNode item3 in item2)
                                                 {
                                                     if (item3.NodeType == XmlNodeType.Element)

@@ -160,7 +160,7 @@ namespace Mibeto.KJPT.Client.Commons
                     }
                     // Ybdgz is created even when the reply has no Ybdgz element, so callers can
                     // read its fields without a null check.
-                    ssbde.returnData.Ybdgz = new Ybdgz();
+                    ssbde.returnData.Ybdgz = new GeneralTaxWorksheet();
                     XmlNode fwskptfpjeNode = xmlDoc.SelectSingleNode("taxML/business/returnData/Ybdgz/fwskptfpje");
                     if (fwskptfpjeNode != null)
                     {
@@ -221,7 +221,7 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                     }
                     // Created unconditionally for the same reason as Ybdgz.
-                    ssbde.returnData.Fb1Jcxx = new Fb1Jcxx();
+                    ssbde.returnData.Fb1Jcxx = new Schedule1Info();
                     XmlNode qcyeNode = xmlDoc.SelectSingleNode("taxML/business/returnData/Fb1Jcxx/qcye");
                     if (qcyeNode != null)
                     {

@@ -960,7 +960,7 @@ namespace Mibeto.KJPT.Client.Commons
                         entity.dLRB = new Dictionary<string, LRB>();
                         foreach (XmlNode node in lrbKjzdDJ.ChildNodes)
                         {
-                            LRB lrb = new LRB();
+                            LRB lrb1 = new LRB();
                             if (node.NodeType == XmlNodeType.Element)
                             {
                                 foreach (XmlNode nodezcfzb in node.ChildNodes)
@@ -973,13 +973,13 @@ namespace Mibeto.KJPT.Client.Commons
                                         switch (nodezcfzb.Name)
                                         {
                                             case "fblc":
-                                                lrb.XM = nodezcfzb.InnerText;
+                                                lrb1.XM = nodezcfzb.InnerText;
                                                 break;
                                             case "bys":
-                                                lrb.BYS = nodezcfzb.InnerText;
+                                                lrb1.BYS = nodezcfzb.InnerText;
                                                 break;
                                             case "bnljs":
-                                                lrb.BNLJS = nodezcfzb.InnerText;
+                                                lrb1.BNLJS = nodezcfzb.InnerText;
                                                 break;
                                             default:
                                                 break;
@@ -988,8 +988,8 @@ namespace Mibeto.KJPT.Client.Commons
                                 }
                                 // With a repeated fblc the first row is kept, unlike the earlier
                                 // tables where the last row wins.
-                                if (!entity.dLRB.ContainsKey(lrb.XM) && !string.IsNullOrEmpty(lrb.XM))
-                                    entity.dLRB.Add(lrb.XM, lrb);
+                                if (!entity.dLRB.ContainsKey(lrb1.XM) && !string.IsNullOrEmpty(lrb1.XM))
+                                    entity.dLRB.Add(lrb1.XM, lrb1);
                             }
                         }
                     }

@@ -437,7 +437,7 @@ namespace Mibeto.KJPT.Client.Commons
                              // ConsumptionTaxBaseDataEntity. With any other type the as cast
                              // yields null and the next line throws.
                              ConsumptionTaxBaseDataEntity ConsumptionTaxBase = ReportDataBase as ConsumptionTaxBaseDataEntity;
-                             Dictionary<string, TaxItemDetail> dZSPMXX = ConsumptionTaxBase.dZSPMXX;
+                             Dictionary<string, ZSPMXX> dZSPMXX = ConsumptionTaxBase.dZSPMXX;
                              if (dZSPMXX != null)
                              {
                                  // Each dZSPMXX key becomes an L1List choice whose text is that
@@ -451,7 +451,7 @@ namespace Mibeto.KJPT.Client.Commons
                                           BY1 = "L1List",
                                           SCSJ = "S07c6608e01640bb9f67407b66800725",
                                           SCBM = dZSPMXX.ElementAt(i).Key,
-                                          SCMC = dZSPMXX.ElementAt(i).Value.TaxItemName
+                                          SCMC = dZSPMXX.ElementAt(i).Value.ZSPMMC
                                       });
                                  }  
                              }
@@ -493,7 +493,7 @@ namespace Mibeto.KJPT.Client.Commons
                              // For this GNZJ the report entity must be a YYTRQZZSBaseDataEntity,
                              // for the same reason as in the case above.
                              YYTRQZZSBaseDataEntity ConsumptionTaxBase = ReportDataBase as YYTRQZZSBaseDataEntity;
-                             List<YYTRQZZSBaseDataEntity.ReturnInfo> dZSPMXX = ConsumptionTaxBase.listsbxxData;
+                             List<YYTRQZZSBaseDataEntity.sbxx> dZSPMXX = ConsumptionTaxBase.listsbxxData;
                              if (dZSPMXX != null)
                              {
                                  for (int i = 0; i < dZSPMXX.Count; i++)
@@ -501,7 +501,7 @@ namespace Mibeto.KJPT.Client.Commons
                                      US_CSGLEntity item = new US_CSGLEntity();
                                      item.BY1 = "L2List";
                                      item.SCSJ = "S1f9a4a2443a40bbb3f397c7f074ef1e";
-                                     item.SCBM = dZSPMXX[i].TaxProductCode;
+                                     item.SCBM = dZSPMXX[i].zspmDm;
                                      // Only these two codes get display text; for example,
                                      // "101012400" becomes "101012400|油田". Any other code keeps a
                                      // null SCMC. A code repeated in listsbxxData is added again

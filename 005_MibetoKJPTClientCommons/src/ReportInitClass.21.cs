@@ -543,14 +543,14 @@ namespace Mibeto.KJPT.Client.Commons
                     XmlNode xn074 = doc.SelectSingleNode("taxML/business/returnData/fzjgxx");
                     // Like the bank list, the branch list is always non-null after a successful
                     // reply.
-                    reportBaseData.listhznsfzjg = new List<ZZSHZNSFJZGEntity>();
+                    reportBaseData.listhznsfzjg = new List<SummaryTaxBranchEntity>();
                     if (xn074 != null)
                     {
                         foreach (XmlNode xn075 in xn074.ChildNodes)
                         {
                             if (xn075.NodeType == XmlNodeType.Element)
                             {
-                                ZZSHZNSFJZGEntity fzjgxxs = new ZZSHZNSFJZGEntity();
+                                SummaryTaxBranchEntity fzjgxxs = new SummaryTaxBranchEntity();
                                 foreach (XmlNode xn076 in xn075.ChildNodes)
                                 {
                                     if (xn076.NodeType == XmlNodeType.Element)

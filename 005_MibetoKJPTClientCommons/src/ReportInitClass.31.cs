@@ -117,7 +117,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     // Both objects are created once for each a000000 element.
                                     // Fields that the reply leaves out keep their defaults.
                                     NSRJBXX Nsrjbxx = new NSRJBXX();
-                                    qyjcxxb2018Form qyjcxxb2018Form = new qyjcxxb2018Form();
+                                    EnterpriseBasicInfoForm2018 qyjcxxb2018Form = new EnterpriseBasicInfoForm2018();
 
                                     var sb = xni.ChildNodes;
                                     
@@ -347,7 +347,7 @@ namespace Mibeto.KJPT.Client.Commons
                                                             // One row is added for every element child of the
                                                             // grid, even one with none of the known fields, so
                                                             // the list count matches the reply's row count.
-                                                            A000000MX3 gridEntity = new A000000MX3();
+                                                            ReportRow gridEntity = new ReportRow();
                                                             foreach (XmlNode xn3 in xn2.ChildNodes)
                                                             {
                                                                 if (xn3.NodeType == XmlNodeType.Element)

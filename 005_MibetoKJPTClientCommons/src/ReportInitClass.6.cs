@@ -661,7 +661,7 @@ namespace Mibeto.KJPT.Client.Commons
                                         if (data.listhznsfzjg != null && data.listhznsfzjg.Count > 0)
                                         {
                                             var report_hzstzzsfpb1 = _dicMBB["汇总纳税增值税分配表1"];
-                                            foreach (ClientEntity.ZZSHZNSFJZGEntity ll in data.listhznsfzjg)
+                                            foreach (ClientEntity.SummaryTaxBranchEntity ll in data.listhznsfzjg)
                                             {
                                                 report_hzstzzsfpb1.DataSource.Add(new SB_MBBEntity { ID = row_index1++, L1 = ll.fzjgNsrsbh, L2 = ll.fzjgMc });
                                             }
@@ -1018,7 +1018,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     if (data.listhznsfzjg != null && data.listhznsfzjg.Count > 0)
                                     {
                                         var report_hzstzzsfpb1 = _dicMBB["汇总纳税增值税分配表1"];
-                                        foreach (ClientEntity.ZZSHZNSFJZGEntity ll in data.listhznsfzjg)
+                                        foreach (ClientEntity.SummaryTaxBranchEntity ll in data.listhznsfzjg)
                                         {
                                             report_hzstzzsfpb1.DataSource.Add(new SB_MBBEntity { ID = index1++, L1 = ll.fzjgNsrsbh, L2 = ll.fzjgMc });
                                         }

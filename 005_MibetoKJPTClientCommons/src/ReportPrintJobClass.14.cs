@@ -5,6 +5,7 @@ namespace Mibeto.KJPT.Client.Commons
     using System.Collections.Generic;
     using System.Linq;
     using System.Data;
+    using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
     using System.IO;
     using Mibeto.KJPT.ClientEntity;
     using GoodAccountingInterface;

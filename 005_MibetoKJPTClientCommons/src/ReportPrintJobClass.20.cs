@@ -194,28 +194,28 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         ParameterName = "ReportParameter13",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "9", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "9", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter14",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "11", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "11", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter15",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "12", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "12", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter16",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "13", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "13", rowNumber: "0", isNotNull: false)
                     });
                 }
 
@@ -228,35 +228,35 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         ParameterName = "ReportParameter13",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "8", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "8", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter14",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "10", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "10", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter15",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "11", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "11", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter16",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "12", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "12", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter17",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "13", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "13", rowNumber: "0", isNotNull: false)
                     });
                 }
 
@@ -451,28 +451,28 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         ParameterName = "ReportParameter13",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "9", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "9", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter14",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "11", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "11", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter15",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "12", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "12", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter16",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "13", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "13", rowNumber: "0", isNotNull: false)
                     });
                 }
 
@@ -484,35 +484,35 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         ParameterName = "ReportParameter13",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "8", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "8", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter14",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "10", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "10", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter15",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "11", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "11", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter16",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "12", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "12", rowNumber: "0", isNotNull: false)
                     });
 
                     _liCellEntity.Add(new CellEntity
                     {
                         ParameterName = "ReportParameter17",
                         CellDataType = DataType.@string,
-                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnIndex: "13", columnTotal: "0", flag: false)
+                        CellValue = reportDataGrid6LB.GetFooterCellValue(columnNumber: "13", rowNumber: "0", isNotNull: false)
                     });
                 }
 

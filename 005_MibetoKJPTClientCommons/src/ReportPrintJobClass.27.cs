@@ -76,11 +76,11 @@ namespace Mibeto.KJPT.Client.Commons
                 var dataSetNew_1 = new PrintWindow.ReportDataSet.RDLC_7LDataTable { TableName = "Report_7L_1" };
                 var dataSetNew_2 = new PrintWindow.ReportDataSet.RDLC_7LDataTable { TableName = "Report_7L_2" };
 
-                Parameters.Add(new CellEntity { ParameterName = "ReportParameter4", CellDataType = DataType.String, CellValue = gs_mbb.GetFooterCellValue("2") });
-                Parameters.Add(new CellEntity { ParameterName = "ReportParameter5", CellDataType = DataType.String, CellValue = gs_mbb.GetFooterCellValue("3") });
-                Parameters.Add(new CellEntity { ParameterName = "ReportParameter6", CellDataType = DataType.String, CellValue = gs_mbb.GetFooterCellValue("4") });
-                Parameters.Add(new CellEntity { ParameterName = "ReportParameter7", CellDataType = DataType.String, CellValue = gs_mbb.GetFooterCellValue("5") });
-                Parameters.Add(new CellEntity { ParameterName = "ReportParameter8", CellDataType = DataType.String, CellValue = gs_mbb.GetFooterCellValue("6") });
+                Parameters.Add(new CellEntity { ParameterName = "ReportParameter4", CellDataType = DataType.String, CellValue = gs_mbb.GetFooterCellValue("2", "0") });
+                Parameters.Add(new CellEntity { ParameterName = "ReportParameter5", CellDataType = DataType.String, CellValue = gs_mbb.GetFooterCellValue("3", "0") });
+                Parameters.Add(new CellEntity { ParameterName = "ReportParameter6", CellDataType = DataType.String, CellValue = gs_mbb.GetFooterCellValue("4", "0") });
+                Parameters.Add(new CellEntity { ParameterName = "ReportParameter7", CellDataType = DataType.String, CellValue = gs_mbb.GetFooterCellValue("5", "0") });
+                Parameters.Add(new CellEntity { ParameterName = "ReportParameter8", CellDataType = DataType.String, CellValue = gs_mbb.GetFooterCellValue("6", "0") });
                 // The null test comes after Count has already been read, so it never protects
                 // anything; gs_list is produced by ToList and is never null here. With zero rows
                 // the loop is skipped and the table stays empty.
@@ -196,16 +196,16 @@ namespace Mibeto.KJPT.Client.Commons
             // always prints last.
             getShowReportPrintData(ref ds_10, gs_bbmb.ZJ, gs_mbb);
             var addrow = ds_10.NewRow();
-            addrow["L1"] = gs_mbb.GetFooterCellValue("1");
-            addrow["L2"] = gs_mbb.GetFooterCellValue("2");
-            addrow["L3"] = gs_mbb.GetFooterCellValue("3");
-            addrow["L4"] = gs_mbb.GetFooterCellValue("4");
-            addrow["L5"] = gs_mbb.GetFooterCellValue("5");
-            addrow["L6"] = gs_mbb.GetFooterCellValue("6");
-            addrow["L7"] = gs_mbb.GetFooterCellValue("7");
-            addrow["L8"] = gs_mbb.GetFooterCellValue("8");
-            addrow["L9"] = gs_mbb.GetFooterCellValue("9");
-            addrow["L10"] = gs_mbb.GetFooterCellValue("10");
+            addrow["L1"] = gs_mbb.GetFooterCellValue("1", "0");
+            addrow["L2"] = gs_mbb.GetFooterCellValue("2", "0");
+            addrow["L3"] = gs_mbb.GetFooterCellValue("3", "0");
+            addrow["L4"] = gs_mbb.GetFooterCellValue("4", "0");
+            addrow["L5"] = gs_mbb.GetFooterCellValue("5", "0");
+            addrow["L6"] = gs_mbb.GetFooterCellValue("6", "0");
+            addrow["L7"] = gs_mbb.GetFooterCellValue("7", "0");
+            addrow["L8"] = gs_mbb.GetFooterCellValue("8", "0");
+            addrow["L9"] = gs_mbb.GetFooterCellValue("9", "0");
+            addrow["L10"] = gs_mbb.GetFooterCellValue("10", "0");
             ds_10.Rows.Add(addrow);
             var kuandu = setReportPrintWidth(gs_bbmb);
             ReportSetRdlcWidth(dReportStream, ReportPath, kuandu, gs_bbmb.ITEMNANE);
@@ -290,12 +290,12 @@ namespace Mibeto.KJPT.Client.Commons
                     // empty sub-grid prints no totals.
                     var addrow_21 = dataSetNew_2.NewRow();
                     addrow_21["L1"] = "合计";
-                    addrow_21["L2"] = fb_mbb.GetFooterCellValue("1");
-                    addrow_21["L3"] = fb_mbb.GetFooterCellValue("2");
-                    addrow_21["L4"] = fb_mbb.GetFooterCellValue("3");
-                    addrow_21["L5"] = fb_mbb.GetFooterCellValue("4");
-                    addrow_21["L6"] = fb_mbb.GetFooterCellValue("5");
-                    addrow_21["L7"] = fb_mbb.GetFooterCellValue("6");
+                    addrow_21["L2"] = fb_mbb.GetFooterCellValue("1", "0");
+                    addrow_21["L3"] = fb_mbb.GetFooterCellValue("2", "0");
+                    addrow_21["L4"] = fb_mbb.GetFooterCellValue("3", "0");
+                    addrow_21["L5"] = fb_mbb.GetFooterCellValue("4", "0");
+                    addrow_21["L6"] = fb_mbb.GetFooterCellValue("5", "0");
+                    addrow_21["L7"] = fb_mbb.GetFooterCellValue("6", "0");
                     dataSetNew_2.Rows.Add(addrow_21);
 
                 }

@@ -4,6 +4,7 @@ namespace Mibeto.KJPT.Client.Commons
     using System;
     using System.Collections.Generic;
     using System.Data;
+    using static Mibeto.KJPT.Client.Commons.PrintWindow.ReportDataSet;
     using System.IO;
     using System.Linq;
     using Mibeto.KJPT.ClientEntity;

@@ -492,7 +492,7 @@ namespace Mibeto.KJPT.Client.Commons
                 // report row. If there are no 3% rows, EndRow = 0 comes before startRow = 1.
                 cells.Add(new ReportPrintMerageCellEntity() { startRow = 1, EndRow = _line3 - 1, startColumn = 1, endColumn = 1 });
                 cells.Add(new ReportPrintMerageCellEntity() { startRow = _line3, EndRow = _line5 - 1, startColumn = 1, endColumn = 1 });
-                cells.Add(new ReportPrintMerageCellEntity() { startRow = _line5, EndRow = reportDataTable.Count, startColumn = 1, endColumn = 1 });
+                cells.Add(new ReportPrintMerageCellEntity() { startRow = _line5, EndRow = reportDataTable.Rows.Count, startColumn = 1, endColumn = 1 });
                 ReportPrintMerageCell(dReportStream, bbmb.ITEMNANE, rdlcPath, cells, line);
                 dataSet.Tables.Add(reportDataTable);
                 // reportDataTable2 is added here even though it stays empty in this branch, so

@@ -292,10 +292,10 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                         // Margins takes left, right, top, bottom in hundredths of an inch, the
                         // same order the entity stores them.
-                        printSet.Margins = new System.Drawing.Printing.Margins(entity.MarginLeft, entity.MarginRight, entity.MarginTop, entity.MarginBottom);
+                        printSet.Margins = new System.Drawing.Printing.Margins(Convert.ToInt32(entity.MarginLeft), Convert.ToInt32(entity.MarginRight), Convert.ToInt32(entity.MarginTop), Convert.ToInt32(entity.MarginBottom));
                         printSet.Color = entity.Color;
                         printSet.Landscape = entity.Landscape;
-                        _reportViewer.ZoomPercent = entity.ZoomPercent;
+                        _reportViewer.ZoomPercent = Convert.ToInt32(entity.ZoomPercent);
                         _reportViewer.SetPageSettings(printSet);
                         _reportViewer.RefreshReport();
                         return;
@@ -467,14 +467,14 @@ namespace Mibeto.KJPT.Client.Commons
             {
                 Mibeto.KJPT.Client.Server.MibetoService.UserCustomPrintDataEntity entity = new UserCustomPrintDataEntity();
                 var printSet = _reportViewer.GetPageSettings();
-                entity.MarginLeft = printSet.Margins.Left;
-                entity.MarginTop = printSet.Margins.Top;
-                entity.MarginRight = printSet.Margins.Right;
-                entity.MarginBottom = printSet.Margins.Bottom;
+                entity.MarginLeft = printSet.Margins.Left.ToString();
+                entity.MarginTop = printSet.Margins.Top.ToString();
+                entity.MarginRight = printSet.Margins.Right.ToString();
+                entity.MarginBottom = printSet.Margins.Bottom.ToString();
                 entity.Color = printSet.Color;
                 entity.Landscape = printSet.Landscape;
                 // The zoom saved is whatever the viewer shows when the page settings change.
-                entity.ZoomPercent = _reportViewer.ZoomPercent;
+                entity.ZoomPercent = _reportViewer.ZoomPercent.ToString();
                 // Uses the same key as OpenReport so the entry saved here is found on the next
                 // open.
                 string reportName = ReportName.Substring(ReportName.LastIndexOf('\\') + 1);

@@ -10,6 +10,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
+using ClientBES = Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState;
 
 namespace Mibeto.KJPT.Client.Commons
 {
@@ -392,7 +393,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 // save.
                                 if (bbmb.ZJ == "b8197bbccf7941928368e33bd4a6689a")
                                 {
-                                    bbmb.Colunms = 12;
+                                    bbmb.Colunms = "12";
                                 }
                                 break;
                             case "BDA0610611":
@@ -435,7 +436,7 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                         // Column counts from 2 to 30 pick the matching row table. Any other count
                         // saves no data rows, and only the extra header step below runs.
-                        switch (bbmb.Colunms)
+                        switch (Convert.ToInt32(bbmb.Colunms))
                         {
                             case 2:
                                 Access_GY_2L(CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
@@ -527,7 +528,7 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                         // Runs for every grid. It adds a row only for the 13-column header grid,
                         // and for everything else it does nothing.
-                        Access_GY(bbmb.Colunms, CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
+                        Access_GY(Convert.ToInt16(bbmb.Colunms), CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
                         // Restores the unhashed number before the next grid.
                         CZWDBH = tempCZWDBH;
                     }
@@ -549,7 +550,7 @@ namespace Mibeto.KJPT.Client.Commons
                 SB_SBJLBEntity.SBLBDM = PZZLDM;
                 SB_SBJLBEntity.SSSQQ = StartTime;
                 SB_SBJLBEntity.SSSQZ = EndTime;
-                SB_SBJLBEntity.SBZT = 1;
+                SB_SBJLBEntity.SBZT = "1";
                 SB_SBJLBEntity.BCR = App.loginResultEntity.YHGLGUID;
                 SB_SBJLBEntity.BCSJ = Common.GetServerDataTime();
                 switch (YearSaveStatus)
@@ -663,7 +664,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L2 = entity.L2;
                     // The entity state is copied as-is, so the data layer decides per row whether
                     // to insert or update.
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_2L.Add(newEntity);
                 }
             }
@@ -697,7 +698,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L1 = entity.L1;
                     newEntity.L2 = entity.L2;
                     newEntity.L3 = entity.L3;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_3L.Add(newEntity);
                 }
             }
@@ -732,7 +733,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L2 = entity.L2;
                     newEntity.L3 = entity.L3;
                     newEntity.L4 = entity.L4;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_4L.Add(newEntity);
                 }
             }
@@ -768,7 +769,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L3 = entity.L3;
                     newEntity.L4 = entity.L4;
                     newEntity.L5 = entity.L5;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_5L.Add(newEntity);
                 }
             }
@@ -805,7 +806,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L4 = entity.L4;
                     newEntity.L5 = entity.L5;
                     newEntity.L6 = entity.L6;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_6L.Add(newEntity);
                 }
             }
@@ -843,7 +844,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L5 = entity.L5;
                     newEntity.L6 = entity.L6;
                     newEntity.L7 = entity.L7;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_7L.Add(newEntity);
                 }
             }
@@ -882,7 +883,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L6 = entity.L6;
                     newEntity.L7 = entity.L7;
                     newEntity.L8 = entity.L8;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_8L.Add(newEntity);
                 }
             }
@@ -922,7 +923,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L7 = entity.L7;
                     newEntity.L8 = entity.L8;
                     newEntity.L9 = entity.L9;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_9L.Add(newEntity);
                 }
             }
@@ -963,7 +964,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L8 = entity.L8;
                     newEntity.L9 = entity.L9;
                     newEntity.L10 = entity.L10;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_10L.Add(newEntity);
                 }
             }
@@ -1005,7 +1006,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L9 = entity.L9;
                     newEntity.L10 = entity.L10;
                     newEntity.L11 = entity.L11;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_11L.Add(newEntity);
                 }
             }
@@ -1048,7 +1049,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L10 = entity.L10;
                     newEntity.L11 = entity.L11;
                     newEntity.L12 = entity.L12;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_12L.Add(newEntity);
                 }
             }
@@ -1092,7 +1093,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L11 = entity.L11;
                     newEntity.L12 = entity.L12;
                     newEntity.L13 = entity.L13;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_13L.Add(newEntity);
                 }
             }
@@ -1137,7 +1138,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L12 = entity.L12;
                     newEntity.L13 = entity.L13;
                     newEntity.L14 = entity.L14;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_14L.Add(newEntity);
                 }
             }
@@ -1183,7 +1184,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L13 = entity.L13;
                     newEntity.L14 = entity.L14;
                     newEntity.L15 = entity.L15;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_15L.Add(newEntity);
                 }
             }
@@ -1230,7 +1231,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L14 = entity.L14;
                     newEntity.L15 = entity.L15;
                     newEntity.L16 = entity.L16;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_16L.Add(newEntity);
                 }
             }
@@ -1278,7 +1279,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L15 = entity.L15;
                     newEntity.L16 = entity.L16;
                     newEntity.L17 = entity.L17;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_17L.Add(newEntity);
                 }
             }
@@ -1327,7 +1328,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L16 = entity.L16;
                     newEntity.L17 = entity.L17;
                     newEntity.L18 = entity.L18;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_18L.Add(newEntity);
                 }
             }
@@ -1377,7 +1378,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L17 = entity.L17;
                     newEntity.L18 = entity.L18;
                     newEntity.L19 = entity.L19;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_19L.Add(newEntity);
                 }
             }
@@ -1428,7 +1429,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L18 = entity.L18;
                     newEntity.L19 = entity.L19;
                     newEntity.L20 = entity.L20;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_20L.Add(newEntity);
                 }
             }
@@ -1480,7 +1481,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L19 = entity.L19;
                     newEntity.L20 = entity.L20;
                     newEntity.L21 = entity.L21;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_21L.Add(newEntity);
                 }
             }
@@ -1533,7 +1534,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L20 = entity.L20;
                     newEntity.L21 = entity.L21;
                     newEntity.L22 = entity.L22;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_22L.Add(newEntity);
                 }
             }
@@ -1587,7 +1588,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L21 = entity.L21;
                     newEntity.L22 = entity.L22;
                     newEntity.L23 = entity.L23;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_23L.Add(newEntity);
                 }
             }
@@ -1642,7 +1643,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L22 = entity.L22;
                     newEntity.L23 = entity.L23;
                     newEntity.L24 = entity.L24;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_24L.Add(newEntity);
                 }
             }
@@ -1698,7 +1699,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L23 = entity.L23;
                     newEntity.L24 = entity.L24;
                     newEntity.L25 = entity.L25;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_25L.Add(newEntity);
                 }
             }
@@ -1755,7 +1756,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L24 = entity.L24;
                     newEntity.L25 = entity.L25;
                     newEntity.L26 = entity.L26;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_26L.Add(newEntity);
                 }
             }
@@ -1814,7 +1815,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L25 = entity.L25;
                     newEntity.L26 = entity.L26;
                     newEntity.L27 = entity.L27;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_27L.Add(newEntity);
                 }
             }
@@ -1873,7 +1874,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L26 = entity.L26;
                     newEntity.L27 = entity.L27;
                     newEntity.L28 = entity.L28;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_28L.Add(newEntity);
                 }
             }
@@ -1933,7 +1934,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L27 = entity.L27;
                     newEntity.L28 = entity.L28;
                     newEntity.L29 = entity.L29;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_29L.Add(newEntity);
                 }
             }
@@ -1994,7 +1995,7 @@ namespace Mibeto.KJPT.Client.Commons
                     newEntity.L28 = entity.L28;
                     newEntity.L29 = entity.L29;
                     newEntity.L30 = entity.L30;
-                    newEntity.BES = entity.BES;
+                    newEntity.BES = (ClientBES)Enum.Parse(typeof(ClientBES), entity.BES.ToString());
                     save.listUC_SB_GY_30L.Add(newEntity);
                 }
             }
@@ -2061,7 +2062,7 @@ namespace Mibeto.KJPT.Client.Commons
                 SB_SBJLBEntity.SBLBDM = PZZLDM;
                 SB_SBJLBEntity.SSSQQ = StartTime;
                 SB_SBJLBEntity.SSSQZ = EndTime;
-                SB_SBJLBEntity.SBZT = 1;
+                SB_SBJLBEntity.SBZT = "1";
                 SB_SBJLBEntity.BCR = App.loginResultEntity.YHGLGUID;
                 SB_SBJLBEntity.BCSJ = dtime;
                 switch (YearSaveStatus)
@@ -2098,7 +2099,7 @@ namespace Mibeto.KJPT.Client.Commons
                             case "BDA0610794":
                                 if (bbmb.ZJ == "b8197bbccf7941928368e33bd4a6689a")
                                 {
-                                    bbmb.Colunms = 12;
+                                    bbmb.Colunms = "12";
                                 }
                                 break;
                             case "BDA0610611":
@@ -2138,7 +2139,7 @@ namespace Mibeto.KJPT.Client.Commons
                             default:
                                 break;
                         }
-                        switch (bbmb.Colunms)
+                        switch (Convert.ToInt32(bbmb.Colunms))
                         {
                             case 2:
                                 Oracle_GY_2L(CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
@@ -2228,7 +2229,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 Oracle_GY_30L(CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
                                 break;
                         }
-                        Oracle_GY(bbmb.Colunms, CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
+                        Oracle_GY(Convert.ToInt16(bbmb.Colunms), CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
                         // Restores the unhashed number so the next grid uses the base key.
                         CZWDBH = tempCZWDBH;
                     }
@@ -2278,7 +2279,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     newEntity.L2 = rdg.GetTitleValue(5, 2);
                                     newEntity.L3 = rdg.GetTitleValue(6, 2);
                                     newEntity.L4 = rdg.GetTitleValue(7, 2);
-                                    newEntity.BES = SB_CWBB_GY_13LEntity.BaseEntityState.ADD;
+                                    newEntity.BES = SB_CWBB_GY_13LEntity.BaseEntityState.Add;
                                     SB_CWBB_GY_13LEntityList.Add(newEntity);
                                     save.listSB_CWBB_GY_13L = SB_CWBB_GY_13LEntityList.ToArray();
                                 }
@@ -3825,7 +3826,7 @@ namespace Mibeto.KJPT.Client.Commons
                                             for (int i = 0; i < TableData.Count; i++)
                                             {
                                                 Common.CopyToAll<SB_MBBEntity>(TableData[i], rdg.DataSource[i]);
-                                                rdg.DataSource[i].BES = SB_MBBEntity.BaseEntityState.UPDATE;
+                                                rdg.DataSource[i].BES = SB_MBBEntity.BaseEntityState.Update;
                                             }
                                         }
                                         else if (rdg.DataSource.Count > TableData.Count)

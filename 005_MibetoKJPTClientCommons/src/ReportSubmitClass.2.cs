@@ -239,7 +239,7 @@ namespace Mibeto.KJPT.Client.Commons
                         // This form is posted as JSON to Url instead of going through
                         // doServiceForNew. The result is kept in ResultYHSResult, because
                         // ReportSubitedXML reads its code later, and only msg is returned here.
-                        var result= CSharpDevelopmentTool.PostBase.PostUrlT<ResultEntity>(strXML, Url, null, "application/json", true);
+                        var result= CSharpDevelopmentTool.PostBase.PostUrlT<CSharpDevelopmentTool.ResultEntity>(strXML, Url, null, "application/json", true);
                         ResultYHSResult = result;
                         return result.msg;
                     default:

@@ -83,7 +83,7 @@ namespace Mibeto.KJPT.Client.Commons
                 // Both indexers throw KeyNotFoundException if there is no status entry for the
                 // selected enterprise or for this PZZLDM. That exception is rethrown to the
                 // caller.
-                EnterpriseReportStatusEntity ewsEntity = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM];
+                Mibeto.KJPT.ClientEntity.EnterpriseReportStatusEntity ewsEntity = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM];
                 // The begin and end dates come from the stored filing period and are written as
                 // yyyy-MM-dd in every section's header.
                 DateTime beginDate = Convert.ToDateTime(ewsEntity.SBSSQQ);

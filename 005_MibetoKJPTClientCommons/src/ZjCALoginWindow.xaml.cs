@@ -11,7 +11,6 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
-using Mibeto.KJPT.Client.Commons.UserControls;
 using FabTab;
 using Mibeto.KJPT.Client.Commons;
 

@@ -8,9 +8,9 @@ namespace Mibeto.KJPT.ClientEntity
     /// One shareholder row. The ratio is text, so a check that all rows add up to a total needs a
     /// numeric parse of each row.
     /// </summary>
-    public class ShareholderIndividualDetail
+    public class A000000MX1
     {
-        public String DetailUuid { get; set; }
+        public String mxuuid { get; set; }
 
         public String gdmc { get; set; }
 
@@ -33,15 +33,15 @@ namespace Mibeto.KJPT.ClientEntity
     /// One investee row. The ratio and amount are strings, so empty or non-numeric values must be
     /// handled before any sum.
     /// </summary>
-    public class ShareholderEnterpriseDetail
+    public class A000000MX2
     {
-        public String DetailUuid { get; set; }
+        public String mxuuid { get; set; }
 
         public String btznsrmc { get; set; }
 
         public String nsrsbh { get; set; }
 
-        public String RegistrationNumber { get; set; }
+        public String djxh { get; set; }
 
         public String jjxz { get; set; }
 

@@ -528,19 +528,19 @@ namespace Mibeto.KJPT.ClientEntity
         {
             // The dictionaries use the default ordinal comparer, so their keys are case-sensitive.
             dSSDMYHQK = new Dictionary<string, TaxCreditItem>();
-            dJMXX = new Dictionary<string, TaxExemptionInfo>();
+            dJMXX = new Dictionary<string, JMXX>();
 
             NSRJBXX = new Dictionary<string, NSRJBXX>();
 
-            SBXX = new Dictionary<string, TaxDeclarationInfo>();
-            YJXX = new Dictionary<string, TaxPaymentInfo>();
-            ListA000000MX1 = new List<ShareholderIndividualDetail>();
+            SBXX = new Dictionary<string, SBXX>();
+            YJXX = new Dictionary<string, YJXX>();
+            ListA000000MX1 = new List<A000000MX1>();
 
-            ListA000000MX2 = new List<ShareholderEnterpriseDetail>();
+            ListA000000MX2 = new List<A000000MX2>();
 
-            ListA106000JCSJ = new List<CharityDonationBaseData>();
-            ListA109010FZJGFPB = new List<BranchApportionmentData>();
-            ListA107050JCSJ = new List<AnnualTaxAdjustmentBaseData>();
+            ListA106000JCSJ = new List<A106000JCSJ>();
+            ListA109010FZJGFPB = new List<A109010FZJGFPB>();
+            ListA107050JCSJ = new List<A107050JCSJ>();
             ListUS_CSGL = new List<UC_CSGLEntity>();
             ListssjmMx = new List<TaxExemptionItem>();
 
@@ -554,16 +554,16 @@ namespace Mibeto.KJPT.ClientEntity
             ListA000000MX3 = new List<ReportRow>();
             // The list form of the 2014 base info is created here. The dictionary
             // sbbQysds2014NdAJcxx is not, and it stays null until assigned.
-            ListsbbQysds2014NdAJcxx = new List<CorporateIncomeTaxAnnualBaseInfo2014>();
-            FHB = new List<DeferredTaxAdjustmentDetail>();
+            ListsbbQysds2014NdAJcxx = new List<sbbQysds2014NdAJcxx>();
+            FHB = new List<FHBXZCTZDYNSTZMXB>();
             ListMBKSTZ = new List<MBKSTZXXEntity>();
             ListJWMBKSTZ = new List<JWMBKSTZXXEntity>();
-            listJWFZJGMBKSMXB = new List<ForeignBranchCreditDetailEntity>();
+            listJWFZJGMBKSMXB = new List<JWFZJGMBKSMXBEntity>();
             listJZZCJNSTZB = new List<JZZCJNSTZBEntity>();
-            ListcwbbZCFZB = new List<BalanceSheetItem>();
-            ListcwbbLRB = new List<IncomeStatementItem>();
-            ListcwbbXJLLB = new List<CashFlowStatementItem>();
-            ListcwbbSYZQYBD = new List<OwnersEquityStatementItem>();
+            ListcwbbZCFZB = new List<cwbbZCFZB>();
+            ListcwbbLRB = new List<cwbbLRB>();
+            ListcwbbXJLLB = new List<cwbbXJLLB>();
+            ListcwbbSYZQYBD = new List<cwbbSYZQYBD>();
         }
         /// <summary>
         /// 主表返回编码
@@ -669,7 +669,7 @@ namespace Mibeto.KJPT.ClientEntity
         public Dictionary<string, TaxCreditItem> dSSDMYHQK { get; set; }
 
 
-        public Dictionary<string, TaxExemptionInfo> dJMXX { get; set; }
+        public Dictionary<string, JMXX> dJMXX { get; set; }
 
 
         /// <summary>
@@ -682,7 +682,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// </summary>
         public EnterpriseBasicInfoForm2018 qyjcxxb2018FormS { get; set; }
 
-        public Dictionary<string, CorporateIncomeTaxAnnualBaseInfo2014> sbbQysds2014NdAJcxx { get; set; }
+        public Dictionary<string, sbbQysds2014NdAJcxx> sbbQysds2014NdAJcxx { get; set; }
 
         public string A108020jwsdsdmfs { get; set; }
         public string zfjglb { get; set; }
@@ -692,19 +692,19 @@ namespace Mibeto.KJPT.ClientEntity
         public string ISHZNSQYFZJG { get; set; }
         public string tdywjsdynssdeLj { get; set; }
 
-        public List<ShareholderIndividualDetail> ListA000000MX1 { get; set; }
+        public List<A000000MX1> ListA000000MX1 { get; set; }
 
-        public List<ShareholderEnterpriseDetail> ListA000000MX2 { get; set; }
+        public List<A000000MX2> ListA000000MX2 { get; set; }
 
         public List<ReportRow> ListA000000MX3 { get; set; }
 
-        public List<CharityDonationBaseData> ListA106000JCSJ { get; set; }
+        public List<A106000JCSJ> ListA106000JCSJ { get; set; }
 
-        public List<BranchApportionmentData> ListA109010FZJGFPB { get; set; }
+        public List<A109010FZJGFPB> ListA109010FZJGFPB { get; set; }
 
-        public List<AnnualTaxAdjustmentBaseData> ListA107050JCSJ { get; set; }
+        public List<A107050JCSJ> ListA107050JCSJ { get; set; }
 
-        public List<CorporateIncomeTaxAnnualBaseInfo2014> ListsbbQysds2014NdAJcxx { get; set; }
+        public List<sbbQysds2014NdAJcxx> ListsbbQysds2014NdAJcxx { get; set; }
 
         public List<TaxExemptionItem> ListssjmMx { get; set; }
 
@@ -721,12 +721,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 税费申报信息
         /// </summary>
-        public Dictionary<string, TaxDeclarationInfo> SBXX { get; set; }
+        public Dictionary<string, SBXX> SBXX { get; set; }
 
         /// <summary>
         /// 预缴申报信息
         /// </summary>
-        public Dictionary<string, TaxPaymentInfo> YJXX { get; set; }
+        public Dictionary<string, YJXX> YJXX { get; set; }
         /// <summary>
         /// 分支机构分配表申报返回uuid
         /// </summary>
@@ -869,28 +869,28 @@ namespace Mibeto.KJPT.ClientEntity
         /// Every list below is created empty by the constructor. Replacing one through its setter
         /// may still store null.
         /// </summary>
-        public List<DeferredTaxAdjustmentDetail> FHB { get; set; }
+        public List<FHBXZCTZDYNSTZMXB> FHB { get; set; }
 
         public List<MBKSTZXXEntity> ListMBKSTZ { get; set; }
         public List<JWMBKSTZXXEntity> ListJWMBKSTZ { get; set; }
-        public List<ForeignBranchCreditDetailEntity> listJWFZJGMBKSMXB { get; set; }
+        public List<JWFZJGMBKSMXBEntity> listJWFZJGMBKSMXB { get; set; }
         public List<JZZCJNSTZBEntity> listJZZCJNSTZB { get; set; }
         /// <summary>
         /// 资产负债表
         /// </summary>
-        public List<BalanceSheetItem> ListcwbbZCFZB { get; set; }
+        public List<cwbbZCFZB> ListcwbbZCFZB { get; set; }
         /// <summary>
         /// 利润表
         /// </summary>
-        public List<IncomeStatementItem> ListcwbbLRB { get; set; }
+        public List<cwbbLRB> ListcwbbLRB { get; set; }
         /// <summary>
         /// 现金流量表
         /// </summary>
-        public List<CashFlowStatementItem> ListcwbbXJLLB { get; set; }
+        public List<cwbbXJLLB> ListcwbbXJLLB { get; set; }
         /// <summary>
         /// 所有者权益表
         /// </summary>
-        public List<OwnersEquityStatementItem> ListcwbbSYZQYBD { get; set; }
+        public List<cwbbSYZQYBD> ListcwbbSYZQYBD { get; set; }
     }
 
     /// <summary>
@@ -997,80 +997,80 @@ namespace Mibeto.KJPT.ClientEntity
     /// Exemption record. Start and end dates are strings, and nothing validates them or their
     /// order.
     /// </summary>
-    public class TaxExemptionInfo
+    public class JMXX
     {
         /// <summary>
         /// 征收项目代码
         /// </summary>
-        public string CertificateItemCode { get; set; }
+        public string zsxmDm { get; set; }
         /// <summary>
         /// 税费项目子目代码
         /// </summary>
-        public string CertificateCategoryCode { get; set; }
+        public string zspmDm { get; set; }
         /// <summary>
         /// 优惠凭证标识
         /// </summary>
-        public string PreferentialRecordId { get; set; }
+        public string yhpzuuid { get; set; }
         /// <summary>
         /// 登记序号
         /// </summary>
-        public string RegistrationNumber { get; set; }
+        public string djxh { get; set; }
 
-        public string ExemptionTaxItemCode { get; set; }
-        public string ExemptionMajorCategoryCode { get; set; }
-        public string ExemptionSubCategoryCode { get; set; }
-        public string ExemptionDocumentCode { get; set; }
-        public string ExemptionTypeCode { get; set; }
-        public string ExemptionMethodCode { get; set; }
-        public string ExemptionSubTypeCode { get; set; }
+        public string jmsspsxDm { get; set; }
+        public string jmxmdlDm { get; set; }
+        public string jmxmxlDm { get; set; }
+        public string jmwjDm { get; set; }
+        public string jmlxDm { get; set; }
+        public string jmfsDm { get; set; }
+        public string jmzlxDm { get; set; }
         /// <summary>
         /// 减免期限起
         /// </summary>
-        public string ExemptionStartDate { get; set; }
+        public string jmqxq { get; set; }
         /// <summary>
         /// 减免期限止
         /// </summary>
-        public string ExemptionEndDate { get; set; }
+        public string jmqxz { get; set; }
         /// <summary>
         /// 税收减免性质划分代码
         /// </summary>
-        public string CompositeReliefCode { get; set; }
+        public string ssjmxzhzDm { get; set; }
         /// <summary>
         /// 税收减免性质一级代码
         /// </summary>
-        public string ReliefMajorCategoryCode { get; set; }
+        public string ssjmxzdlDm { get; set; }
         /// <summary>
         /// 税收减免性质二级代码
         /// </summary>
-        public string ReliefSubCategoryCode { get; set; }
+        public string ssjmxzxlDm { get; set; }
         /// <summary>
         /// 减免幅度
         /// </summary>
-        public string ReductionRate { get; set; }
+        public string jzfd { get; set; }
         /// <summary>
         /// 减免税率
         /// </summary>
-        public string ReductionRatio { get; set; }
+        public string jzsl { get; set; }
         /// <summary>
         /// 减免额度
         /// </summary>
-        public string ReductionAmount { get; set; }
-        public string ActualReductionDate { get; set; }
+        public string jzed { get; set; }
+        public string sjjzrq { get; set; }
 
 
-        public string TemporaryExemptionMethodCode { get; set; }
+        public string ZQJMFSDM { get; set; }
 
-        public string ExemptionMethod { get; set; }
-        public string ExemptionTypeDetailCode { get; set; }
+        public string JMS { get; set; }
+        public string JMZLDM { get; set; }
         /// <summary>
         /// 减免原因代码
         /// </summary>
-        public string ExemptionReasonCode { get; set; }
+        public string JMYYDM { get; set; }
 
         /// <summary>
         /// 减免性质代码
         /// </summary>
-        public string ExemptionNatureCode { get; set; }
+        public string JMXZDM { get; set; }
     }
     /// <summary>
     /// 纳税人基本信息

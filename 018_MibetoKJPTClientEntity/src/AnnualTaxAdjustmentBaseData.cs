@@ -5,7 +5,7 @@ namespace Mibeto.KJPT.ClientEntity
     /// One year row of the carry-forward ledger, keyed by the integer row number. Every other value
     /// is a string.
     /// </summary>
-    public class AnnualTaxAdjustmentBaseData
+    public class A107050JCSJ
     {
         public int hc { get; set; }            
         public string nd { get; set; }      
@@ -14,7 +14,7 @@ namespace Mibeto.KJPT.ClientEntity
         public string bnyxdmdzysbtze { get; set; }  
         public string bnkdmse { get; set; }    
         /// <summary>
-        /// Year0 through Year4 are separate positional slots, so code that loops over them must
+        /// yqndydmeqwund through yqndydmeqyind are separate positional slots, so code that loops over them must
         /// keep their order matched to the years they stand for.
         /// </summary>
         public string yqndydmeqwund { get; set; }  
@@ -22,15 +22,15 @@ namespace Mibeto.KJPT.ClientEntity
         public string yqndydmeqsannd { get; set; }
         public string yqndydmeqernd { get; set; }  
         public string yqndydmeqyind { get; set; }  
-        public string PriorYearDeductionSubtotal { get; set; }   
-        public string CurrentYearActualDeductionAmount { get; set; }  
-        public string CurrentYearActualDeductionTotal { get; set; }   
-        public string CarryForwardTotalAmount { get; set; } 
-        public string CurrentYearTaxableTotalAdjustment { get; set; }          
-        public string CurrentYearTaxableBalanceAdjustment { get; set; }   
-        public string CurrentYearTaxableSafeHarbourAdjustment { get; set; } 
+        public string yqndydmexj { get; set; }   
+        public string bnsjdmdgndse { get; set; }  
+        public string bndsjdmsehj { get; set; }   
+        public string kjzyhnddmdsehj { get; set; } 
+        public string bnyxdmdhjbhzysbtze { get; set; }          
+        public string bnyxdmjejsdzysbtze { get; set; }   
+        public string bnyxdmdaqsczysbtze { get; set; } 
 
-        public string CarryForwardDeductionAmount { get; set; }                     
+        public string kjzyhnddmdse { get; set; }                     
     }
     #endregion
 }

@@ -5,7 +5,7 @@ namespace Mibeto.KJPT.ClientEntity
     /// One branch row in the apportionment sheet. Ratio and amounts are strings, so the caller
     /// parses them before summing or comparing.
     /// </summary>
-    public class BranchApportionmentData
+    public class A109010FZJGFPB
     {
         public int ID { get; set; }//序号
 
@@ -27,15 +27,15 @@ namespace Mibeto.KJPT.ClientEntity
         /// The ratio is held as text, and its scale (fraction or percent) is not fixed here, so
         /// check the producer before using it as a multiplier.
         /// </summary>
-        public string ApportionmentRatio { get; set; }//分配比例
+        public string fpbl { get; set; }//分配比例
 
-        public string ApportionedTaxAmount { get; set; }//分配税额
+        public string fpse { get; set; }//分配税额
 
-        public string IsPreferentialReduction { get; set; }// 是否享受减免优惠
+        public string sfxsdfjm { get; set; }// 是否享受减免优惠
  
-        public string PreferentialReductionAmount { get; set; }// 享受减免优惠（金额）
+        public string xsdfjmje { get; set; }// 享受减免优惠（金额）
 
-        public string PreferentialReductionBasis { get; set; }//享受减免优惠（幅度）       
+        public string xsdfjmfd { get; set; }//享受减免优惠（幅度）       
 
         public string fzjgzgswjDm { get; set; }//分支机构主管税务机关_代码
 

@@ -5,7 +5,7 @@ namespace Mibeto.KJPT.ClientEntity
     /// One row of the donation deduction ledger. All amounts are strings, so totals and
     /// carry-forwards must be parsed before they are summed.
     /// </summary>
-    public class CharityDonationBaseData
+    public class A106000JCSJ
     {
         public int ID { get; set; }            
         public string nd { get; set; }          //年度

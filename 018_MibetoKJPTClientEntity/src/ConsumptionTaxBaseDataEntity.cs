@@ -49,7 +49,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 商品名称信息
         /// </summary>
-        public Dictionary<string, TaxItemDetail> dZSPMXX { get; set; }
+        public Dictionary<string, ZSPMXX> dZSPMXX { get; set; }
 
     }
 
@@ -57,27 +57,27 @@ namespace Mibeto.KJPT.ClientEntity
     /// <summary>
     /// 计算消费税所需商品信息定义
     /// </summary>
-    public class TaxItemDetail
+    public class ZSPMXX
     {
         /// <summary>
         /// 商品代码
         /// </summary>
-        public string TaxItemCode { get; set; }
+        public string ZSPMDM { get; set; }
 
         /// <summary>
         /// 商品名称
         /// </summary>
-        public string TaxItemName { get; set; }
+        public string ZSPMMC { get; set; }
 
         /// <summary>
         /// 计量单位_代码
         /// </summary>
-        public string MeasurementUnitCode { get; set; }
+        public string JLDWDM { get; set; }
 
         /// <summary>
         /// 税率
         /// </summary>
-        public string ReportedQuantity { get; set; }
+        public string BLSL { get; set; }
 
         /// <summary>
         /// 定额税率
@@ -92,12 +92,12 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 销售额/销售价格
         /// </summary>
-        public string SalesAmount { get; set; }
+        public string XSE { get; set; }
 
         /// <summary>
         /// 销售数量
         /// </summary>
-        public string SalesQuantity { get; set; }
+        public string XSSL { get; set; }
 
 
 

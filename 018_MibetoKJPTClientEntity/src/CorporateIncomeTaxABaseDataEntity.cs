@@ -55,7 +55,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 分支机构信息
         /// </summary>
-        public List<CorporateTaxBranchInfoEntity> listFZJGXX;
+        public List<QYSDS_A_FZJGQYXX_JCSJEntity> listFZJGXX;
 
     }
     #endregion
@@ -205,7 +205,7 @@ namespace Mibeto.KJPT.ClientEntity
     /// <summary>
     /// Branch row. FZJG_GZZE and FPSE keep their names, since binding depends on them.
     /// </summary>
-    public class CorporateTaxBranchInfoEntity
+    public class QYSDS_A_FZJGQYXX_JCSJEntity
     {
         public String FZJG_DJXH { get; set; }
 
@@ -213,7 +213,7 @@ namespace Mibeto.KJPT.ClientEntity
 
         public String FZJG_QYMC { get; set; }
 
-        public String BranchTypeCategory { get; set; }
+        public String FZJG_LXLB { get; set; }
 
         public String FZJG_SRZE { get; set; }
 

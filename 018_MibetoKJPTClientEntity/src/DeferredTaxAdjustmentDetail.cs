@@ -5,7 +5,7 @@ namespace Mibeto.KJPT.ClientEntity
     /// A deferred tax adjustment detail row with nineteen positional columns. Their meaning depends
     /// only on position, so never reorder them.
     /// </summary>
-    public class DeferredTaxAdjustmentDetail
+    public class FHBXZCTZDYNSTZMXB
     {
         public string L1 { get; set; }
 

@@ -9,7 +9,7 @@ namespace Mibeto.KJPT.ClientEntity
     /// </summary>
     public class EnterpriseBasicInfoForm2018
     {
-        public String ShareholderTotalInvestRatio { get; set; }
+        public String qygdhjtzbl { get; set; }
 
         /// <summary>
         /// Name kept as it stands; only the property name shows how it is bound, so a rename breaks
@@ -19,7 +19,7 @@ namespace Mibeto.KJPT.ClientEntity
 
         public String cyrs { get; set; }
 
-        public String ShareholderTotalPaidInCapital { get; set; }
+        public String qygdhjqyxtzsyje { get; set; }
 
         public String zcze { get; set; }
 

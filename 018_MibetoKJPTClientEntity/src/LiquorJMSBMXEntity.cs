@@ -26,24 +26,24 @@ namespace Mibeto.KJPT.ClientEntity
         private string _BBXMBM;
         /// <summary>
         /// Only codes and names are copied. The source dictionary's own keys are ignored, and the
-        /// result is keyed by TaxItemCode.
+        /// result is keyed by ZSPMDM.
         /// </summary>
-        public LiquorJMSBMXEntity(Dictionary<string,TaxItemDetail> dic)
+        public LiquorJMSBMXEntity(Dictionary<string,ZSPMXX> dic)
         {
             // With a null or empty input, BBXMMCList stays null rather than empty, so bindings
             // must cope with null.
             if (dic != null && dic.Count > 0)
             {
                 Dictionary<string, string> list = new Dictionary<string, string>();
-                // Each entry's Value is dereferenced; a null TaxItemDetail value would throw here.
-                foreach (KeyValuePair<string, TaxItemDetail> item in dic)
+                // Each entry's Value is dereferenced; a null ZSPMXX value would throw here.
+                foreach (KeyValuePair<string, ZSPMXX> item in dic)
                 {
                     // Repeated codes are skipped, so the first name seen for a code wins. Without
-                    // this check Add would throw on a duplicate. A null TaxItemCode would throw as
+                    // this check Add would throw on a duplicate. A null ZSPMDM would throw as
                     // a key.
-                    if (!list.ContainsKey(item.Value.TaxItemCode))
+                    if (!list.ContainsKey(item.Value.ZSPMDM))
                     {
-                        list.Add(item.Value.TaxItemCode, item.Value.TaxItemName);
+                        list.Add(item.Value.ZSPMDM, item.Value.ZSPMMC);
                     }
                 }
                 // Assigned once after the loop, so the screen gets a single change notification

@@ -121,7 +121,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// Shared by every instance and read only in the constructor; it must be set before rows
         /// are built for their lists to fill.
         /// </summary>
-        public static Dictionary<string, TaxItemDetail> dZSPMXX;
+        public static Dictionary<string, ZSPMXX> dZSPMXX;
         private Nullable<int> _ID;
 
         public Nullable<int> ID

@@ -19,7 +19,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// isSnsbbz is a public field, not a property, unlike its neighbours.
         /// </summary>
         public string isSnsbbz;
-        public FilingInfoEntity SqsbxxVO { get; set; }
+        public SqsbxxVOEntity SqsbxxVO { get; set; }
         /// <summary>
         /// Each list stays null unless the data supplies it, so callers must check for null before
         /// iterating.
@@ -37,7 +37,7 @@ namespace Mibeto.KJPT.ClientEntity
     /// <summary>
     /// All members are public fields, not properties.
     /// </summary>
-    public class FilingInfoEntity
+    public class SqsbxxVOEntity
     {
         /// <summary>
         /// 本期计算得出的累计已预缴的所有权属土地使用权相关的所得
@@ -50,7 +50,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 符合上述任一情形的享受优惠过渡政策的企业标志
         /// </summary>
-        public string IsHighTechEnterprise;
+        public string sfsyxxwlqy;
         /// <summary>
         /// 境内所得抵免方式为分期抵免时，省际及省内重组符合分期抵免条件的标志
         /// </summary>

@@ -6,32 +6,32 @@ namespace Mibeto.KJPT.ClientEntity
     /// Payment record. The total and the balance are separate strings, so a balance check needs
     /// both values parsed.
     /// </summary>
-    public class TaxPaymentInfo
+    public class YJXX
     {
-        public String TaxItemCode { get; set; }
+        public String zsxmDm { get; set; }
 
-        public String TaxSubitemCode { get; set; }
-
-
-        public String PaymentUuid { get; set; }
-
-        public String RegistrationNumber { get; set; }
-
-        public String TaxPeriodStart { get; set; }
+        public String zspmDm { get; set; }
 
 
-        public String TaxPeriodEnd { get; set; }
+        public String yjskuuid { get; set; }
+
+        public String djxh { get; set; }
+
+        public String skssqq { get; set; }
 
 
-        public String PayableTotal { get; set; }
+        public String skssqz { get; set; }
 
-        public string PayableBalance { get; set; }
 
-        public String CollectionItemCode { get; set; }
+        public String yjze { get; set; }
 
-        public String SubordinateTaxOfficeCode { get; set; }
+        public string yjye { get; set; }
 
-        public String DataOriginRegion { get; set; }
-        public String IndustryCode { get; set; }
+        public String sksxDm { get; set; }
+
+        public String zgswskfjDm { get; set; }
+
+        public String sjgsdq { get; set; }
+        public String hyDm { get; set; }
     }
 }

@@ -235,7 +235,7 @@ namespace Mibeto.KJPT.ClientEntity
         /// <summary>
         /// 返回分支机构企业信息
         /// </summary>
-        public List<CorporateTaxBranchInfoEntity> listFZJGQYXX { get; set; }
+        public List<QYSDS_A_FZJGQYXX_JCSJEntity> listFZJGQYXX { get; set; }
         /// <summary>
         /// 返回银行信息
 		/// </summary>

@@ -11,41 +11,41 @@ namespace Mibeto.KJPT.ClientEntity
         public string returnCode { get; set; }
         public string returnMessage { get; set; }
         public List<jmxxGrid> listjmxxGridData { get; set; }
-        public List<PrepaidInfoGrid> listyjxxGridData { get; set; }
-        public List<TransferVatReturn> listyytrqzzssbData { get; set; }
+        public List<yjxxGrid> listyjxxGridData { get; set; }
+        public List<yytrqzzssb> listyytrqzzssbData { get; set; }
         public sbbhead sbbheadData { get; set; }
         public fjxxForm fjxxFormData { get; set; }
-        public List<LocalSurchargeReturn> listyysfjssbData { get; set; }
-        public List<ReturnInfo> listsbxxData { get; set; }
+        public List<yysfjssb> listyysfjssbData { get; set; }
+        public List<sbxx> listsbxxData { get; set; }
 
 
        /// <summary>
        /// One return line. The amounts and rate are strings, like everything else in this file.
        /// </summary>
-       public class ReturnInfo
+       public class sbxx
         {
-           public string TaxItemCode { get; set; }
-           public string TaxProductCode { get; set; }
-           public string CertificationUuid { get; set; }
-           public string RegistrationNo { get; set; }
-           public string DeclarationAuthorityCode { get; set; }
-           public string IndustryCode { get; set; }
-           public string TaxAuthorityCode { get; set; }
-           public string PaymentAuthorityCode { get; set; }
-           public string TaxBureauCode { get; set; }
-           public string IsDeclared { get; set; }
-           public string TaxRate { get; set; }
-           public string CertificationValidStart { get; set; }
-           public string CertificateUuid { get; set; }
-           public string CollectionMethodCode { get; set; }
-           public string CertificationValidEnd { get; set; }
-           public string CollectionFlag { get; set; }
-           public string AlternateRate { get; set; }
-           public string ThresholdAmount { get; set; }
-           public string NonVatTaxBasis { get; set; }
+           public string zsxmDm { get; set; }
+           public string zspmDm { get; set; }
+           public string rdzsuuid { get; set; }
+           public string djxh { get; set; }
+           public string sbqxDm { get; set; }
+           public string hyDm { get; set; }
+           public string nsqxDm { get; set; }
+           public string jkqxDm { get; set; }
+           public string zgswskfjDm { get; set; }
+           public string sfysb { get; set; }
+           public string zsl { get; set; }
+           public string rdyxqq { get; set; }
+           public string rdpzuuid { get; set; }
+           public string zsdlfsDm { get; set; }
+           public string rdyxqz { get; set; }
+           public string zfsbz { get; set; }
+           public string sl1 { get; set; }
+           public string qzd { get; set; }
+           public string wzsyhdjsyj { get; set; }
 
-           public string PayableTax { get; set; }
-           public string DeclaredAmount { get; set; }
+           public string yjse { get; set; }
+           public string ysbje { get; set; }
 
         }
        /// <summary>
@@ -78,48 +78,48 @@ namespace Mibeto.KJPT.ClientEntity
 
        }
        /// <summary>
-       /// One prepayment row. PrepaidTotal and PrepaidBalance are strings.
+       /// One prepayment row. yjze and yjye are strings.
        /// </summary>
-       public class PrepaidInfoGrid
+       public class yjxxGrid
        {
 
-           public string PrepaidPaymentUuid { get; set; }
+           public string yjskuuid { get; set; }
 
-           public string TaxItemCode { get; set; }
-           public string TaxProductCode { get; set; }
-           public string IndustryCode { get; set; }
-           public string RegistrationNo { get; set; }
-           public string TaxItemTypeCode { get; set; }
-           public string PrepaidTotal { get; set; }
-           public string PrepaidBalance { get; set; }
-           public string TaxPeriodStart { get; set; }
+           public string zsxmDm { get; set; }
+           public string zspmDm { get; set; }
+           public string hyDm { get; set; }
+           public string djxh { get; set; }
+           public string sksxDm { get; set; }
+           public string yjze { get; set; }
+           public string yjye { get; set; }
+           public string skssqq { get; set; }
 
-           public string TaxPeriodEnd { get; set; }
-           public string TaxBureauCode { get; set; }
-           public string ActualRegionCode { get; set; }
+           public string skssqz { get; set; }
+           public string zgswskfjDm { get; set; }
+           public string sjgsdq { get; set; }
 
         }
        /// <summary>
-       /// One transfer row. RmbAmount sits next to ForeignCurrencyAmount and ExchangeRate, but
+       /// One transfer row. zhrmbje sits next to wb and dhl, but
        /// nothing here computes one from the others.
        /// </summary>
-       public class TransferVatReturn
+       public class yytrqzzssb
        {
-           public string SerialNo { get; set; }
-           public string ProductName { get; set; }
-           public string BrandName { get; set; }
-           public string SalesVolume { get; set; }
-           public string CalculatedQuantity { get; set; }
-           public string AlternateRate { get; set; }
-           public string TaxableQuantity { get; set; }
-           public string ForeignCurrencyAmount { get; set; }
-           public string ExchangeRate { get; set; }
-           public string RmbAmount { get; set; }
+           public string ewbhxh { get; set; }
+           public string yqtmc { get; set; }
+           public string yscppm { get; set; }
+           public string xssxr { get; set; }
+           public string jssl { get; set; }
+           public string sl1 { get; set; }
+           public string swssl { get; set; }
+           public string wb { get; set; }
+           public string dhl { get; set; }
+           public string zhrmbje { get; set; }
 
-           public string TaxEffectiveAmount { get; set; }
-           public string TaxDeductibleRefundAmount { get; set; }
-           public string ImportTaxAmount { get; set; }
-           public string CertificateUuid { get; set; }
+           public string swsxsze { get; set; }
+           public string swsxsfykce { get; set; }
+           public string yrkse { get; set; }
+           public string rdpzuuid { get; set; }
 
        }
        /// <summary>
@@ -162,18 +162,18 @@ namespace Mibeto.KJPT.ClientEntity
        /// <summary>
        /// One local surcharge row.
        /// </summary>
-       public class LocalSurchargeReturn
+       public class yysfjssb
        {
-           public string ItemNo { get; set; }
-           public string CertificateUuid { get; set; }
-           public string TaxItemCode { get; set; }
-           public string TaxProductCode { get; set; }
-           public string TaxBase { get; set; }
-           public string AlternateRate { get; set; }
-           public string PayableTax { get; set; }
-           public string ExemptionAmount { get; set; }
-           public string PrepaidTax { get; set; }
-           public string GeneralTaxAmount { get; set; }
+           public string sybh { get; set; }
+           public string rdpzuuid { get; set; }
+           public string zsxmDm { get; set; }
+           public string zspmDm { get; set; }
+           public string jsyj { get; set; }
+           public string sl1 { get; set; }
+           public string ynse { get; set; }
+           public string jmse { get; set; }
+           public string yjse1 { get; set; }
+           public string ybtse { get; set; }
 
        }
 

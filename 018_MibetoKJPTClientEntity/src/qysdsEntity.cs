@@ -5,17 +5,17 @@ namespace Mibeto.KJPT.ClientEntity
     /// Balance sheet line. ItemSequence is the line order and ReportLine the line in the sub-sheet;
     /// both are strings, so they sort as text, not as numbers.
     /// </summary>
-    public class BalanceSheetItem
+    public class cwbbZCFZB
     {
-        public string ItemSequence { get; set; }      //行次
+        public string ewbhxl { get; set; }      //行次
 
-        public string ItemName { get; set; }        //项目
+        public string xmmc { get; set; }        //项目
 
-        public string ReportLine { get; set; }        //分表行次
+        public string fblc { get; set; }        //分表行次
 
-        public string OpeningBalance { get; set; }         //年初数
+        public string ncs { get; set; }         //年初数
 
-        public string ClosingBalance { get; set; }         //期末数
+        public string qms { get; set; }         //期末数
 
     }
 
@@ -23,48 +23,48 @@ namespace Mibeto.KJPT.ClientEntity
     /// Income statement line. It holds the monthly amount and the year-to-date total for the same
     /// item.
     /// </summary>
-    public class IncomeStatementItem
+    public class cwbbLRB
     {
-        public string ItemSequence { get; set; }      //行次
+        public string ewbhxl { get; set; }      //行次
 
-        public string ItemName { get; set; }        //项目
+        public string xmmc { get; set; }        //项目
 
-        public string ReportLine { get; set; }        //分表行次
+        public string fblc { get; set; }        //分表行次
 
-        public string CurrentPeriodAmount { get; set; }         //本月数
+        public string bys { get; set; }         //本月数
 
-        public string CumulativeYearAmount { get; set; }       //本年累计数
+        public string bnljs { get; set; }       //本年累计数
     }
 
     /// <summary>
     /// Cash flow line, with one amount per item.
     /// </summary>
-    public class CashFlowStatementItem
+    public class cwbbXJLLB
     {
-        public string ItemSequence { get; set; }      //行次
+        public string ewbhxl { get; set; }      //行次
 
-        public string ItemName { get; set; }        //项目
+        public string xmmc { get; set; }        //项目
 
-        public string ReportLine { get; set; }        //分表行次
+        public string fblc { get; set; }        //分表行次
 
-        public string Amount { get; set; }                 //金额
+        public string je { get; set; }                 //金额
     }
 
 
     /// <summary>
     /// Owners' equity line, with the current-year and prior-year amounts side by side.
     /// </summary>
-    public class OwnersEquityStatementItem
+    public class cwbbSYZQYBD
     {
-        public string ItemSequence { get; set; }      //行次
+        public string ewbhxl { get; set; }      //行次
 
-        public string ItemName { get; set; }        //项目
+        public string xmmc { get; set; }        //项目
 
-        public string ReportLine { get; set; }        //分表行次
+        public string fblc { get; set; }        //分表行次
 
-        public string CurrentYearAmount { get; set; }         //本年数
+        public string bns { get; set; }         //本年数
 
-        public string PriorYearAmount { get; set; }         //上年数
+        public string sns { get; set; }         //上年数
 
     }
     #endregion

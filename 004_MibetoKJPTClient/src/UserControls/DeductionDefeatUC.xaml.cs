@@ -143,7 +143,7 @@ namespace Mibeto.KJPT.Client.UserControls
                                          "</taxML>";
 
                         //发送扣款失败二次扣款补缴税款保存请求
-                        string returnData = Common.doService(PTAService.SETKK_AGAIN, strParam);
+                        string returnData = Common.doServiceForNew(PTAService.SETKK_AGAIN, strParam);
                         XmlDocument document = new XmlDocument();
 
                         //加载返回的xml信息
@@ -181,7 +181,7 @@ namespace Mibeto.KJPT.Client.UserControls
                                          "</taxML>";
                         // This request body is the same as the non-voided one. Only the service
                         // code differs.
-                        string returnData = Common.doService(PTAService.SETKK_2, strParam);
+                        string returnData = Common.doServiceForNew(PTAService.SETKK_2, strParam);
                         XmlDocument document = new XmlDocument();
 
                         //加载返回的xml信息
@@ -265,7 +265,7 @@ namespace Mibeto.KJPT.Client.UserControls
              "</taxML>";
 
             //扣款失败信息查询服务接口
-            string returnData = Common.doService(PTAService.QUERYKKSBXX, strParam);
+            string returnData = Common.doServiceForNew(PTAService.QUERYKKSBXX, strParam);
 
             XmlDocument document = new XmlDocument();
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.Client.Commons;
 using System.Xml;
 
 namespace Mibeto.KJPT.Client.UserControls
@@ -53,7 +54,7 @@ namespace Mibeto.KJPT.Client.UserControls
                  + "  </business>"
                  + "</taxML>";
 
-                String response = Common.doService("QueryInvoice", request);
+                String response = Common.doServiceForNew("QueryInvoice", request);
 
                 XmlDocument retxml = new XmlDocument();
                 // With no resolver, LoadXml does not fetch external DTDs or entities named in the

@@ -873,7 +873,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
             // These calls run after every sheet removal, so they act on the final set of sheets.
             // ExcelSave stays last so it writes the workbook after all other changes.
             Common.ExcelSetSheetStat(hssfworkbook, _xssfworkbook, sheetStat);//设置sheet页状态
-            Common.ExcelSetSelectedSheetIndex(hssfworkbook, _xssfworkbook);//设置第一个sheet页激活
+            Common.ExcelSetSelectedSheetIndex(hssfworkbook, _xssfworkbook, 0);//设置第一个sheet页激活
             Common.ExcelSetProtect(hssfworkbook, _xssfworkbook);//保护sheet页
             Common.ExcelSave(hssfworkbook, _xssfworkbook, savePath);//保存并关闭excel
         }

@@ -125,7 +125,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     newSbsbjlbEntity.SBLBDM = CWBBLBDM;
                     newSbsbjlbEntity.SSSQQ = dtSSQQ;
                     newSbsbjlbEntity.SSSQZ = dtSSQZ;
-                    newSbsbjlbEntity.SBZT = (short)SBResult.Succeed;
+                    newSbsbjlbEntity.SBZT = ((int)SBResult.Succeed).ToString();
                     newSbsbjlbEntity.BCR = App.loginResultEntity.YHGLGUID;
                     newSbsbjlbEntity.BCSJ = Common.GetServerDataTime();
                     // This uses the same _CZWDBH test as the report save above, so the journal row
@@ -204,7 +204,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sb_sbjlb_entity.SBLBDM = CWBBLBDM;
                 sb_sbjlb_entity.SSSQQ = dtSSQQ;
                 sb_sbjlb_entity.SSSQZ = dtSSQZ;
-                sb_sbjlb_entity.SBZT = (short)SBResult.Succeed;
+                sb_sbjlb_entity.SBZT = ((int)SBResult.Succeed).ToString();
                 sb_sbjlb_entity.BCR = App.loginResultEntity.YHGLGUID;
                 sb_sbjlb_entity.BCSJ = Common.GetServerDataTime();
 

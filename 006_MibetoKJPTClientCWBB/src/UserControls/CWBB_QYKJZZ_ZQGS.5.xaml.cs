@@ -344,7 +344,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                                         SBLBDM = this.CWBBLBDM,
                                         SSSQQ = this.dtSSKSRQ,
                                         SSSQZ = this.dtSSJSRQ,
-                                        SBZT = 2,
+                                        SBZT = "2",
                                         BCR = Mibeto.KJPT.Client.Commons.App.loginResultEntity.YHGLGUID,
                                         BCSJ = Mibeto.KJPT.Client.Commons.Common.GetServerDataTime(),
                             });

@@ -111,7 +111,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     sb_sbjlb.SSSQZ = this.dtSSJSRQ;
                     // The filing record is always saved with status 1 here, whatever the header's
                     // TBZT value is.
-                    sb_sbjlb.SBZT = 1;
+                    sb_sbjlb.SBZT = "1";
                     sb_sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                     sb_sbjlb.BCSJ = Common.GetServerDataTime();
 
@@ -177,7 +177,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sb_sbjlb.SBLBDM = CWBBLBDM;
                 sb_sbjlb.SSSQQ = this.dtSSKSRQ;
                 sb_sbjlb.SSSQZ = this.dtSSJSRQ;
-                sb_sbjlb.SBZT = 1;
+                sb_sbjlb.SBZT = "1";
                 sb_sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                 sb_sbjlb.BCSJ = Common.GetServerDataTime();
 

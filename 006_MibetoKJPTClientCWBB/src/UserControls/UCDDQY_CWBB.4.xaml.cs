@@ -600,7 +600,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                                 SBLBDM = CWBBLBDM,
                                 SSSQQ = dtSSKSRQ,
                                 SSSQZ = dtSSJSRQ,
-                                SBZT = 2,
+                                SBZT = "2",
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });//更新本地的申报记录状态为“申报”

@@ -650,7 +650,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     {
                         // Tries to build the report from the filing summary held in the tax system
                         // first.
-                        dicCurrentReport = CWBBReportShow.ReportLoadingFromSummaryInformations(FinanceReportSummary, this.dTemplate);
+                        dicCurrentReport = CWBBReportShow.ReportLoadingFromSummaryInformations(FinanceReportSummary, this.dTemplate, false);
                     }
 
 

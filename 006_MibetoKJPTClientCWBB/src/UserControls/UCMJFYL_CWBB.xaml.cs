@@ -1549,7 +1549,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     sbjlb.SBLBDM = CWBBLBDM;
                     sbjlb.SSSQQ = dtSSKSRQ;
                     sbjlb.SSSQZ = dtSSJSRQ;
-                    sbjlb.SBZT = 1;
+                    sbjlb.SBZT = "1";
                     sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                     sbjlb.BCSJ = Common.GetServerDataTime();
                     if (string.IsNullOrEmpty(_CZWDBH))
@@ -1704,7 +1704,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sbjlb.SBLBDM = CWBBLBDM;
                 sbjlb.SSSQQ = dtSSKSRQ;
                 sbjlb.SSSQZ = dtSSJSRQ;
-                sbjlb.SBZT = 1;
+                sbjlb.SBZT = "1";
                 sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                 sbjlb.BCSJ = Common.GetServerDataTime();
                 #endregion
@@ -2248,7 +2248,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                                 SBLBDM = CWBBLBDM,
                                 SSSQQ = dtSSKSRQ,
                                 SSSQZ = dtSSJSRQ,
-                                SBZT = 2,
+                                SBZT = "2",
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });

@@ -84,7 +84,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sBJL.SSSQZ = dtSSJSRQ;
                 // SBZT 1 marks a record that is saved but not yet filed. Submit rewrites the same
                 // record with SBZT 2 after the tax system accepts it.
-                sBJL.SBZT = 1;
+                sBJL.SBZT = "1";
                 sBJL.BCR = App.loginResultEntity.YHGLGUID;
                 sBJL.BCSJ = Common.GetServerDataTime();
 
@@ -655,7 +655,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                                 SBLBDM = CWBBLBDM,
                                 SSSQQ = dtSSKSRQ,
                                 SSSQZ = dtSSJSRQ,
-                                SBZT = 2,
+                                SBZT = "2",
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });

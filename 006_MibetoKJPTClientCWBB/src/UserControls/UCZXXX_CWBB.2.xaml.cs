@@ -153,7 +153,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
         {
             try
             {
-                XmlNode xml = App.dStorageLocation[typeof(UCZXXX_CWBB).FullName];
+                int? xml = App.dStorageLocation[typeof(UCZXXX_CWBB).FullName];
                 CWBBBaseEntity modelCWBBBaseEntity = this.Resources["CWBBBaseEntity"] as CWBBBaseEntity;
                 // When the resource holds a CWBBBaseEntity, its BBRQ replaces the period end date.
                 // This must run before the key is generated, because the key is built from
@@ -196,7 +196,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sb_sbjlbEntity.SSSQZ = dtSSJSRQ;
                 // SBZT is always set to the saved status here, whatever _TBZT holds. The header's
                 // TBZT carries _TBZT separately.
-                sb_sbjlbEntity.SBZT = Convert.ToInt16((int)DeclarationStatus.Saveed);
+                sb_sbjlbEntity.SBZT = ((int)DeclarationStatus.Saveed).ToString();
                 sb_sbjlbEntity.BCR = App.loginResultEntity.YHGLGUID;
                 sb_sbjlbEntity.BCSJ = Common.GetServerDataTime();
 

@@ -14,7 +14,6 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.DeclarationProfile.UserControls.UCDeclarationManagement.GeneralWindows;
-using Mibeto.KJPT.Client.CWBB.CommonClass;
 using Mibeto.KJPT.Client.Commons.UserControls;
 using Mibeto.KJPT.Client.ZZS.CommonHelp;
 using NPOI.HSSF.UserModel;
@@ -24,7 +23,6 @@ using System.Windows.Threading;
 using System.Threading;
 using Mibeto.KJPT.Client.WHSYJSF;
 using Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs;
-using Mibeto.KJPT.Client.JRQY.CommonHelp;
 using Mibeto.KJPT.Client.SDSJB;
 
 namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls.UCDeclarationManagement

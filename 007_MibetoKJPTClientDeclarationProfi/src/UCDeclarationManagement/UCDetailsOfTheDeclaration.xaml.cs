@@ -12,8 +12,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
-using Mibeto.KJPT.Client.JRQY.CommonHelp;
-using Mibeto.KJPT.Client.CWBB.CommonHelp;
 using Mibeto.KJPT.Client.Commons;
 using DataGrid = System.Windows.Controls.DataGrid;
 using HorizontalAlignment = System.Windows.HorizontalAlignment;
@@ -23,7 +21,6 @@ using Mibeto.KJPT.Client.ZZS.CommonHelp;
 using Mibeto.KJPT.Client.SDSJB.CommonHelp;
 using Mibeto.KJPT.MultiLanguage;
 using Mibeto.KJPT;
-using Mibeto.KJPT.Client.WHSYJSF.CommonHelper;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 

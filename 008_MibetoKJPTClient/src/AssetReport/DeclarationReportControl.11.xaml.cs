@@ -18,6 +18,7 @@ using NPOI.SS.Formula;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using System.Data.OleDb;
+using SB_SBZBEntity = Mibeto.KJPT.Client.Server.MibetoService.SB_SBZBEntity;
 
 namespace Mibeto.KJPT.Client.AssetReport
 {

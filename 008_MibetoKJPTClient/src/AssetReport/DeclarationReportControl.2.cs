@@ -7,6 +7,7 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.GLYWWLNBService;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.AssetReport
 {

@@ -14,6 +14,7 @@ using Microsoft.Win32;
 using System.Data;
 using Exception = System.Exception;
 using Mibeto.KJPT.Client.Server.GLYWWLNBService;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 namespace Mibeto.KJPT.Client.AssetReport {
   public partial class DeclarationReportControl {
     #region 打印

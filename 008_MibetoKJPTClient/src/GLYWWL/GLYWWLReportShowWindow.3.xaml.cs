@@ -8,6 +8,7 @@ using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using System.Windows.Markup;
 using System.Runtime.CompilerServices;
+using MyClasses = Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 
 namespace Mibeto.KJPT.Client.GLYWWL
 {

@@ -1452,7 +1452,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 SBLBDM = strCWBBLB_DM,
                                 SSSQQ = dtSSKSRQ,
                                 SSSQZ = dtSSJSRQ,
-                                SBZT = 2,
+                                SBZT = "2",
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });
@@ -2920,7 +2920,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 sb_sbjlb.SSSQZ = dtSSJSRQ;
                 // The filing record is written with SBZT 1 on save. Submit later updates the same
                 // record with SBZT 2.
-                sb_sbjlb.SBZT = 1;
+                sb_sbjlb.SBZT = "1";
                 sb_sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                 sb_sbjlb.BCSJ = Mibeto.KJPT.Client.Commons.Common.GetServerDataTime();
                 Dictionary<string, object> dReport = ReportTemplateToReportOracleEntity(sb_swbgbg.F_SQZB_ZJ);
@@ -3046,7 +3046,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     sb_sbjlb.SBLBDM = strCWBBLB_DM;
                     sb_sbjlb.SSSQQ = dtSSKSRQ;
                     sb_sbjlb.SSSQZ = dtSSJSRQ;
-                    sb_sbjlb.SBZT = 1;
+                    sb_sbjlb.SBZT = "1";
                     sb_sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                     sb_sbjlb.BCSJ = Mibeto.KJPT.Client.Commons.Common.GetServerDataTime();
                     if (string.IsNullOrEmpty(_CZWDBH))

@@ -1,6 +1,7 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 using Microsoft.Expression.Drawing.Core;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
@@ -83,7 +84,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 sbjlb.SBLBDM = CWBBLB_DM;
                 sbjlb.SSSQQ = this.SSKSRQ;
                 sbjlb.SSSQZ = this.SSJSRQ;
-                sbjlb.SBZT = (short)1;
+                sbjlb.SBZT = "1";
                 sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                 sbjlb.BCSJ = Common.GetServerDataTime();
 
@@ -270,7 +271,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     sbjlb.SBLBDM = CWBBLB_DM;
                     sbjlb.SSSQQ = this.SSKSRQ;
                     sbjlb.SSSQZ = this.SSJSRQ;
-                    sbjlb.SBZT = (short)1;
+                    sbjlb.SBZT = "1";
                     sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                     sbjlb.BCSJ = Common.GetServerDataTime();
                     // A first save inserts the record and a later save updates the record with the

@@ -4,6 +4,7 @@ using Mibeto.KJPT.ClientEntity;
 using System;
 using System.Linq;
 using System.Windows;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
 {
@@ -49,7 +50,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                         decimal XXWLJE_BN = 0;
                         // The date in BYZD_4 is parsed with Convert.ToDateTime, so an empty or
                         // unparsable value throws here.
-                        Common.GetAccountSmallValForSeason(jdjm, jdjm, Convert.ToDateTime(App.SelectedQYXX.BYZD_4), out XXWLJE_BQ, out XXWLJE_BN);
+                        Common.GetAccountSmallValForSeason(jdjm, jdjm, Convert.ToDateTime(App.SelectedQYXX.BYZD_4), ref XXWLJE_BQ, ref XXWLJE_BN);
                         SDSJBAInitData.SDSJBA.rdgIncomeTaxA_FB3.SetCellValue(XXWLJE_BQ.ToString(), "5", "1", true, true);
                         SDSJBAInitData.SDSJBA.rdgIncomeTaxA_FB3.SetCellValue(XXWLJE_BN.ToString(), "5", "2", true, true);
                         SDSJBAInitData.SDSJBA.rdgIncomeTaxA_FB3.SetCellValue(XXWLJE_BQ.ToString(), "4", "1", true, true);
@@ -75,14 +76,14 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                         decimal XXWLJE_BN = 0;
                         // The first call is made only for its period value, which goes into column
                         // 1.
-                        Common.GetAccountSmallValForSeason(SNDJMJE, SNDJAE, Convert.ToDateTime(App.SelectedQYXX.BYZD_4), out XXWLJE_BQ, out XXWLJE_BN);
+                        Common.GetAccountSmallValForSeason(SNDJMJE, SNDJAE, Convert.ToDateTime(App.SelectedQYXX.BYZD_4), ref XXWLJE_BQ, ref XXWLJE_BN);
                         SDSJBAInitData.SDSJBA.rdgIncomeTaxA_FB3.SetCellValue(XXWLJE_BQ.ToString(), "4", "1", true, true);
 
                         SDSJBAInitData.SDSJBA.rdgIncomeTaxA_FB3.SetCellValue(XXWLJE_BQ.ToString(), "5", "1", true, true);
                         // This second call overwrites both out values. Only its year-to-date value
                         // is written to column 2, but the prompt below then receives the period
                         // value from this second call.
-                        Common.GetAccountSmallValForSeason(SNDJMJE, SNDBJE, Convert.ToDateTime(App.SelectedQYXX.BYZD_4), out XXWLJE_BQ, out XXWLJE_BN);
+                        Common.GetAccountSmallValForSeason(SNDJMJE, SNDBJE, Convert.ToDateTime(App.SelectedQYXX.BYZD_4), ref XXWLJE_BQ, ref XXWLJE_BN);
 
                         SDSJBAInitData.SDSJBA.rdgIncomeTaxA_FB3.SetCellValue(XXWLJE_BN.ToString(), "4", "2", true, true);
                         SDSJBAInitData.SDSJBA.rdgIncomeTaxA_FB3.SetCellValue(XXWLJE_BN.ToString(), "5", "2", true, true);

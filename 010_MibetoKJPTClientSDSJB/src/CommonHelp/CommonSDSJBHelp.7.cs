@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 
 namespace Mibeto.KJPT.Client.SDSJB.CommonHelp

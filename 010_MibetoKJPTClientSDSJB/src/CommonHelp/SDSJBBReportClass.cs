@@ -68,7 +68,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
         /// </summary>
         public string isHznsqyFzjg = "";
 
-        public ReportFormsEntity.ReportBaseData.IncomeTaxBBaseDate incomeTaxBBaseDate;
+        public ClientEntity.ReportFormsEntity.ReportBaseData.IncomeTaxBBaseDate incomeTaxBBaseDate;
 
         /// <summary>
         /// 载入主窗口的基础资料

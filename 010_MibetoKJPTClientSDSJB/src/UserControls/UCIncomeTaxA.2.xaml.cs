@@ -10,6 +10,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
     using Mibeto.KJPT.ClientEntity;
     using Mibeto.KJPT.Client.Commons;
     using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
+    using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
     public partial class UCIncomeTaxA
     {

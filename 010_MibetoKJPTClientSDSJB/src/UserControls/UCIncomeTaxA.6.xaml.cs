@@ -9,6 +9,7 @@ using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using static Mibeto.KJPT.Client.SDSJB.CommonHelp.CommonSDSJBHelp;
 using System.Windows.Markup;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.SDSJB.UserControls
 {

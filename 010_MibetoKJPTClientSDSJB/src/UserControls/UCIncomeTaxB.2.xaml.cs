@@ -516,7 +516,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                 dtSSJSSJ = Convert.ToDateTime(varReportStatus.SBSSQZ);
                 string SBZTBM = varReportStatus.SBZT_DM;
                 //基础数据包初始化
-                incomeTaxBBaseDate = new ReportBaseData.IncomeTaxBBaseDate();
+                incomeTaxBBaseDate = new ClientEntity.ReportFormsEntity.ReportBaseData.IncomeTaxBBaseDate();
                 //获取基础数据
                 Dictionary<string, string> listBaseDate = GetReportBaseData.GetInComeTaxBReportBaseData(dtSSKSSJ, dtSSJSSJ, ref incomeTaxBBaseDate, isYearReport, IsUpdateReport, null);
                 // The base data lookup reports an error through key "999", whose value is the
@@ -607,7 +607,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                 dtSSJSSJ = Convert.ToDateTime(ysbGyxx.SSSQZ);
                 string SBZTBM = varReportStatus.SBZT_DM;
                 //基础数据包初始化
-                incomeTaxBBaseDate = new ReportBaseData.IncomeTaxBBaseDate();
+                incomeTaxBBaseDate = new ClientEntity.ReportFormsEntity.ReportBaseData.IncomeTaxBBaseDate();
                 //获取基础数据
                 Dictionary<string, string> listBaseDate = GetReportBaseData.GetInComeTaxBReportBaseData(dtSSKSSJ, dtSSJSSJ, ref incomeTaxBBaseDate, isYearReport, IsUpdateReport, ysbGyxx);
                 if (listBaseDate.ContainsKey("999") == false)

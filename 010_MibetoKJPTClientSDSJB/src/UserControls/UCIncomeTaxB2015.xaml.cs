@@ -398,7 +398,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
             //文书时期止
             dtSSJSSJ = Convert.ToDateTime(varReportStatus.SBSSQZ);
             var SBZTBM = varReportStatus.SBZT_DM;
-            incomeTaxBBaseDate = new ReportFormsEntity.ReportBaseData.IncomeTaxBBaseDate();
+            incomeTaxBBaseDate = new ClientEntity.ReportFormsEntity.ReportBaseData.IncomeTaxBBaseDate();
             Dictionary<string, string> listBaseDate = GetReportBaseData.GetInComeTaxBReportBaseData(dtSSKSSJ, dtSSJSSJ, ref incomeTaxBBaseDate, isYearReport);
 
 

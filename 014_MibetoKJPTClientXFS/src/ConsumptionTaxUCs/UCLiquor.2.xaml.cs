@@ -11,6 +11,7 @@ using System.Windows.Threading;
 using Mibeto.KJPT.ClientBLL;
 using System.Windows.Interop;
 using Mibeto.KJPT.Client.XFS;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 {

@@ -14,6 +14,7 @@ using static Mibeto.KJPT.Client.XFS.PrintWindow.dsConsumption;
 
 using System.Diagnostics;
 using System.Xml;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 {

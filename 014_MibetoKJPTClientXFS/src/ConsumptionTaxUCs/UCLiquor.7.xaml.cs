@@ -13,6 +13,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ServiceModel;
 using Mibeto.KJPT.Client.XFS.PrintWindow;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 {
     /// <summary>

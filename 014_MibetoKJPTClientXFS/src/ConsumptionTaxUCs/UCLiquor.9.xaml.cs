@@ -11,6 +11,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Controls;
 using System.Windows;
+using Common = Mibeto.KJPT.Client.Commons.Common;
 
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 {

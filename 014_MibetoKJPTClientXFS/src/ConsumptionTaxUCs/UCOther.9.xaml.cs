@@ -21,6 +21,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using Microsoft.Practices.Prism.Regions;
+using Common = Mibeto.KJPT.Client.Commons.Common;
 
 #endregion
 

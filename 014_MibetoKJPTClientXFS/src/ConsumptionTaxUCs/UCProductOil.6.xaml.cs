@@ -9,6 +9,7 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Exceptions;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using PTALib;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 {

@@ -21,6 +21,7 @@ using Mibeto.KJPT.Exceptions;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientDAL;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using Common = Mibeto.KJPT.Client.Commons.Common;
 
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 {

@@ -4,6 +4,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
     using Mibeto.KJPT.Client.Server.MibetoService;
     using Mibeto.KJPT.ClientBLL;
     using Mibeto.KJPT.ClientEntity;
+    using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
     using FabTab.Windows;
     using System;
     using System.Collections.Generic;
@@ -41,7 +42,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 switch (iSaveMethod)
                 {
                     case 1:
-                        reportid = SaveReportToAccess();
+                        reportid = SaveReportToAccess(null);
                         break;
                     case 2:
                         reportid = SaveReportToOracle();
@@ -59,7 +60,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     // A missing setting (null) or any value other than 1, 2 or 3 falls back to a
                     // local-only save.
                     default:
-                        reportid = SaveReportToAccess();
+                        reportid = SaveReportToAccess(null);
                         break;
                 }
 

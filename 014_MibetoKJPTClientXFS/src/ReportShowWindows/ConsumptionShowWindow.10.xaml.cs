@@ -99,14 +99,14 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                     // sheet row 6. Only the .xls workbook is passed to the helper.
                     for (int i = 0; i < rdgM_SB_XFS_TLZBMX2.DataSource.Count; i++)
                     {
-                        Common.Common.ExcelMergeCellsAndSetCellValue(hssfworkbook_cover, isheet, i+6, i + 6, 0, 3, rdgM_SB_XFS_TLZBMX2.DataSource[i].NR, NPOI.SS.UserModel.HorizontalAlignment.Left);
+                        Common.ExcelMergeCellsAndSetCellValue(hssfworkbook_cover, isheet, i+6, i + 6, 0, 3, rdgM_SB_XFS_TLZBMX2.DataSource[i].NR, NPOI.SS.UserModel.HorizontalAlignment.Left);
                     }
                 }
                 else
                 {
                     // A hidden tab means the form is not part of this return, so its sheet is
                     // dropped and the saved file holds only the forms shown.
-                    Common.Common.ExcelRemoveSheet(hssfworkbook_cover, xssfworkbook_cover, isheet); 
+                    Common.ExcelRemoveSheet(hssfworkbook_cover, xssfworkbook_cover, isheet); 
                 }
                 #endregion
 
@@ -138,7 +138,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                 }
                 else
                 {
-                    Common.Common.ExcelRemoveSheet(hssfworkbook_cover, xssfworkbook_cover, isheet); 
+                    Common.ExcelRemoveSheet(hssfworkbook_cover, xssfworkbook_cover, isheet); 
                 }
                 #endregion
 
@@ -168,7 +168,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                 }
                 else
                 {
-                    Common.Common.ExcelRemoveSheet(hssfworkbook_cover, xssfworkbook_cover, isheet); 
+                    Common.ExcelRemoveSheet(hssfworkbook_cover, xssfworkbook_cover, isheet); 
                 }
                 #endregion
 
@@ -195,19 +195,19 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                 }
                 else
                 {
-                    Common.Common.ExcelRemoveSheet(hssfworkbook_cover, xssfworkbook_cover, isheet); 
+                    Common.ExcelRemoveSheet(hssfworkbook_cover, xssfworkbook_cover, isheet); 
                 }
                 #endregion
 
                 // This runs after all removals, so index 0 is the first sheet that remains, not
                 // necessarily the main return.
-                Common.Common.ExcelSetSelectedSheetIndex(hssfworkbook_cover, xssfworkbook_cover, 0);
+                Common.ExcelSetSelectedSheetIndex(hssfworkbook_cover, xssfworkbook_cover, 0);
                 // Protection is applied after every cell write and removal, and before saving, so
                 // the saved file carries it.
-                Common.Common.ExcelSetProtect(hssfworkbook_cover, xssfworkbook_cover);
+                Common.ExcelSetProtect(hssfworkbook_cover, xssfworkbook_cover);
                 // Saving is the last step, so if any earlier fill or removal fails, this method
                 // never writes to savePath.
-                Common.Common.ExcelSave(hssfworkbook_cover, xssfworkbook_cover, savePath);
+                Common.ExcelSave(hssfworkbook_cover, xssfworkbook_cover, savePath);
             }
             catch (Exception exc)
             {

@@ -99,7 +99,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                                 m = 10;
                             }
                             sheet.GetRow(i + 6).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(mdgLiquorZB.DataSource[i].Project);
-                            Common.ExcelMergeCells(hssfWorkbook, xssfWorkbook, sheet, i + 6, 0, i + 6, 1, HorizontalAlignment.Left);
+                            Common.ExcelMergeCells(hssfWorkbook, xssfWorkbook, sheet, i + 6, 0, i + 6, 1, NPOI.SS.UserModel.HorizontalAlignment.Left);
                             sheet.GetRow(i + 6).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(mdgLiquorZB.DataSource[i].DZSL);
                             sheet.GetRow(i + 6).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(mdgLiquorZB.DataSource[i].BLSLS);
                             sheet.GetRow(i + 6).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(mdgLiquorZB.DataSource[i].XSSL);
@@ -111,7 +111,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                             Common.ExcelAddRow(sheet, i + 6, 6);
                             // Items past the limit carry Project and DZSL joined into one text,
                             // merged over columns 0–4.
-                            Common.ExcelMergeCellsAndSetCellValue(hssfWorkbook, sheet, i + 6, i + 6, 0, 4, mdgLiquorZB.DataSource[i].Project + mdgLiquorZB.DataSource[i].DZSL, HorizontalAlignment.Left);
+                            Common.ExcelMergeCellsAndSetCellValue(hssfWorkbook, sheet, i + 6, i + 6, 0, 4, mdgLiquorZB.DataSource[i].Project + mdgLiquorZB.DataSource[i].DZSL, NPOI.SS.UserModel.HorizontalAlignment.Left);
                         }
                         j++;
                     }
@@ -121,16 +121,16 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                     // 11–14, and the two full-width lines go in rows 15 and 16. An empty list
                     // leaves j at 0, which makes the first target row -1.
                     sheet.GetRow(j - 1).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(sheetExcel.GetRow(0).GetCell(0).ToString());
-                    Common.ExcelMergeCells(hssfWorkbook, xssfWorkbook, sheet, j - 1, 5, j + 1, 6, HorizontalAlignment.Left);
+                    Common.ExcelMergeCells(hssfWorkbook, xssfWorkbook, sheet, j - 1, 5, j + 1, 6, NPOI.SS.UserModel.HorizontalAlignment.Left);
                     sheet.GetRow(j + 2).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(sheetExcel.GetRow(3).GetCell(0).ToString());
-                    Common.ExcelMergeCells(hssfWorkbook, xssfWorkbook, sheet, j + 2, 5, j + 5, 6, HorizontalAlignment.Left);
+                    Common.ExcelMergeCells(hssfWorkbook, xssfWorkbook, sheet, j + 2, 5, j + 5, 6, NPOI.SS.UserModel.HorizontalAlignment.Left);
                     // Two rows are added after the closing blocks to hold the full-width lines
                     // taken from Source rows 7 and 8.
                     Common.ExcelAddRow(sheet, j + 6, 6);
-                    Common.ExcelMergeCells(hssfWorkbook, xssfWorkbook, sheet, j + 6, 0, j + 6, 6, HorizontalAlignment.Center);
+                    Common.ExcelMergeCells(hssfWorkbook, xssfWorkbook, sheet, j + 6, 0, j + 6, 6, NPOI.SS.UserModel.HorizontalAlignment.Center);
                     sheet.GetRow(j + 6).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(sheetExcel.GetRow(7).GetCell(0).ToString());
                     Common.ExcelAddRow(sheet, j + 7, 6);
-                    Common.ExcelMergeCells(hssfWorkbook, xssfWorkbook, sheet, j + 7, 0, j + 7, 6, HorizontalAlignment.Left);
+                    Common.ExcelMergeCells(hssfWorkbook, xssfWorkbook, sheet, j + 7, 0, j + 7, 6, NPOI.SS.UserModel.HorizontalAlignment.Left);
                     sheet.GetRow(j + 7).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(sheetExcel.GetRow(8).GetCell(0).ToString());
                 }
                 else
@@ -180,11 +180,11 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                         sheet.GetRow(i + 12).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(lFB1MX2[i].SL);
                         // CellStyle is the workbook-level style the cell uses, so this right
                         // alignment applies to every cell sharing that style.
-                        sheet.GetRow(i + 12).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.Alignment = HorizontalAlignment.Right;
+                        sheet.GetRow(i + 12).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Right;
                         sheet.GetRow(i + 12).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(lFB1MX2[i].DJ);
-                        sheet.GetRow(i + 12).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.Alignment = HorizontalAlignment.Right;
+                        sheet.GetRow(i + 12).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Right;
                         sheet.GetRow(i + 12).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(lFB1MX2[i].DESL);
-                        sheet.GetRow(i + 12).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.Alignment = HorizontalAlignment.Right;
+                        sheet.GetRow(i + 12).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).CellStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Right;
                     }
                     // The total row always follows the last kept item, at item count plus 12. With
                     // no items it sits at row 12. Columns 1 and 3 take the grid footer totals, and
@@ -198,7 +198,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                     // Column 0 is merged from heading row 11 down to the total row. For example, 3
                     // items fill rows 12–14, the total goes in row 15, and the merge spans rows
                     // 11–15.
-                    Common.ExcelMergeCells(hssfWorkbook, xssfWorkbook, sheet, 11, 0, lFB1MX2.Count + 12, 0, HorizontalAlignment.Center);
+                    Common.ExcelMergeCells(hssfWorkbook, xssfWorkbook, sheet, 11, 0, lFB1MX2.Count + 12, 0, NPOI.SS.UserModel.HorizontalAlignment.Center);
                 }
                 else
                 {

@@ -276,7 +276,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                     string printTBRQ = BQJMSEMXB_TBRQ.Content.ToString();
                     string printNSRSBH = lbBQJMSEMXB_NSRSBH.Content.ToString();
                     string printNSRMC = lbBQJMSEMXB_NSRMC.Content.ToString();
-                    listReport = XFSCommon.GetXFSDY<LiquorJMSBMXEntity>(listReport, rdgLiquorJMSBMX, printSKSSQ, printNSRMC, printNSRSBH, printTBRQ, dReportStream);
+                    listReport = XFSCommon.GetXFSDY(listReport, rdgLiquorJMSBMX, printSKSSQ, printNSRMC, printNSRSBH, printTBRQ, dReportStream);
                 }
                 // Every collected page is stamped with the status "已申报" before preview, whatever
                 // the actual filing state.

@@ -137,7 +137,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                     }
                     else
                     {
-                        sbjllist[0].SBZT = 2;
+                        sbjllist[0].SBZT = "2";
                         sbjllist[0].YBDBZ = "Y";
                         ServerConfigManager.UpdateSB_SBJLB(sbjllist[0]);
                         Common.ShowMesssgeBoxMibeto("修复成功");

@@ -48,17 +48,17 @@ namespace Mibeto.KJPT.Tests
         }
 
         [Fact]
-        public void LiquorReliefItemsAreKeyedByTaxItemCodeAndTheFirstNameWins()
+        public void LiquorReliefItemsAreKeyedByZSPMDMAndTheFirstNameWins()
         {
-            LiquorJMSBMXEntity row = new LiquorJMSBMXEntity(new Dictionary<string, TaxItemDetail>
+            LiquorJMSBMXEntity row = new LiquorJMSBMXEntity(new Dictionary<string, ZSPMXX>
             {
-                { "a", new TaxItemDetail { TaxItemCode = "101", TaxItemName = "白酒" } },
-                { "b", new TaxItemDetail { TaxItemCode = "102", TaxItemName = "啤酒" } },
-                { "c", new TaxItemDetail { TaxItemCode = "101", TaxItemName = "其他" } },
+                { "a", new ZSPMXX { ZSPMDM = "101", ZSPMMC = "白酒" } },
+                { "b", new ZSPMXX { ZSPMDM = "102", ZSPMMC = "啤酒" } },
+                { "c", new ZSPMXX { ZSPMDM = "101", ZSPMMC = "其他" } },
             });
             Assert.Equal(new[] { "101=白酒", "102=啤酒" }, row.BBXMMCList.Select(p => p.Key + "=" + p.Value));
 
-            Assert.Null(new LiquorJMSBMXEntity(new Dictionary<string, TaxItemDetail>()).BBXMMCList);
+            Assert.Null(new LiquorJMSBMXEntity(new Dictionary<string, ZSPMXX>()).BBXMMCList);
             Assert.Null(new LiquorJMSBMXEntity(null).BBXMMCList);
         }
 

@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using AllStates = Mibeto.KJPT.Client.Commons.AllStates;
 using Mibeto.KJPT.Client.Commons;
 using MessageBox = Mibeto.KJPT.Client.Commons.DxMessageBoxBaseWindow;
 using Mibeto.KJPT.Client.Server.MibetoService;

@@ -14,6 +14,7 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.AnnualIncomeTax.Windows;
 using System.Xml;
 using Mibeto.KJPT.Client.SDSNB.PrintWindow;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
 {

@@ -56,9 +56,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 // IsChecked.Value throws if the radio button's state is null. Each yes/no pair is
                 // printed as two separate boxes taken from two separate buttons.
                 BJsGqtzqyzqzcqkRow["ZRFISGLQY1"] = restructuringWindow.rb_yes_Zr.IsChecked.Value ? "☑是" : "□是";
-                BJsGqtzqyzqzcqkRow["ZRFISGLQY2"] = restructuringWindow.TransferorRelatedNoRadio.IsChecked.Value ? "☑否" : "□否";
+                BJsGqtzqyzqzcqkRow["ZRFISGLQY2"] = restructuringWindow.rb_no_zr.IsChecked.Value ? "☑否" : "□否";
                 BJsGqtzqyzqzcqkRow["BSGQYZCJCSFBB1"] = restructuringWindow.rb_yes.IsChecked.Value ? "☑是" : "□是";
-                BJsGqtzqyzqzcqkRow["BSGQYZCJCSFBB2"] = restructuringWindow.AcquiredCompanyTaxNoRadio.IsChecked.Value ? "☑否" : "□否";
+                BJsGqtzqyzqzcqkRow["BSGQYZCJCSFBB2"] = restructuringWindow.rb_no.IsChecked.Value ? "☑否" : "□否";
 
 
                 BJsGqtzqyzqzcqk.Rows.Add(BJsGqtzqyzqzcqkRow);

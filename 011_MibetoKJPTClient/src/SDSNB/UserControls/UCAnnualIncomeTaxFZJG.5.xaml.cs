@@ -12,6 +12,7 @@ using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {

@@ -13,8 +13,6 @@ using System.Windows.Threading;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {
-    using IntelligenceImportHelper = Mibeto.KJPT.Client.Commons.Helper.IntelligenceImportHelpers.IntelligenceImportHelper;
-    using IntelligenceImportModeEnum = Mibeto.KJPT.Client.Commons.Helper.IntelligenceImportHelpers.IntelligenceImportModeEnum;
 
     public partial class UCAnnualIncomeTaxs : UserControl
     {

@@ -9,6 +9,7 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
 using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {

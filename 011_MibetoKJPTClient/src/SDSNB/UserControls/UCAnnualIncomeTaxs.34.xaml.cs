@@ -1,4 +1,3 @@
-using Mibeto.KJPT.BLL;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.SDSNB.UserControls;
 using Mibeto.KJPT.ClientEntity;

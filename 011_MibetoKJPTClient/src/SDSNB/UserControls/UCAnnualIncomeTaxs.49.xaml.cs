@@ -9,7 +9,6 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using MethodParameter = System.Collections.Generic.Dictionary<System.Type, System.Collections.Generic.List<Mibeto.KJPT.ClientEntity.ClientModel.AbstractMethodParameter>>;
 using TabItemP = System.Collections.Generic.Dictionary<System.Windows.Controls.TabItem, System.Collections.Generic.List<object>>;
 
 

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System.Data;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {

@@ -12,6 +12,7 @@ using Mibeto.KJPT.Client.Commons;
 using NPOI.XSSF.UserModel;
 using Mibeto.KJPT.MultiLanguage;
 using NPOI.SS.Formula;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 #endregion
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls

@@ -7,6 +7,7 @@ using System.Windows.Documents;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Commons;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {
     /// <summary>

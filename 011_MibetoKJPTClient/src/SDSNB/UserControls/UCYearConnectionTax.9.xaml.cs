@@ -6,6 +6,7 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using System.Windows;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
 {

@@ -11,6 +11,7 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System.Windows.Markup;
 using FabTab;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.Vat.GeneralReport
 {

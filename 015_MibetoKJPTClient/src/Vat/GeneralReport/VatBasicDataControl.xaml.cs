@@ -232,7 +232,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 // This call runs on the worker thread, so the blocking service request does not
                 // freeze the window. Any code other than "100" counts as failure, and its
                 // returnMessage is shown before the tab closes.
-                var returnReportBasicData = GetReportBaseData.GetVATReportBaseData(App.SelectedQYXX.QYBZZD_1, dtSBSSQ_Q, dtSBSSQ_Z, vatBasicData, false, null, out getReportDataReportStreamResult);
+                var returnReportBasicData = GetReportBaseData.GetVATReportBaseData(App.SelectedQYXX.QYBZZD_1, dtSBSSQ_Q, dtSBSSQ_Z, vatBasicData, false, null, ref getReportDataReportStreamResult);
                 if (returnReportBasicData.returnCode.Equals("100"))
                 {
                     // Templates are keyed by MBMC and only the first entry with a given name is
@@ -303,13 +303,13 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                             // DrawReport also writes filingStatus and reportKey to fields through
                             // its out parameters.
-                            reportDictionary = DrawReport(out this.filingStatus, out this.reportKey, SSKSSJ, SSJSSJ, QYSH, returnReportBasicData, dTemplate);
+                            reportDictionary = DrawReport(ref this.filingStatus, ref this.reportKey, SSKSSJ, SSJSSJ, QYSH, returnReportBasicData, dTemplate);
 
                             List<string> lstOrderNoResult = new List<string>();
 
                             // WriteReportBasicData is called even when reportDictionary is null;
                             // only ReportShow is skipped in that case.
-                            WriteReportBasicData(reportDictionary, returnReportBasicData,out lstOrderNoResult);
+                            WriteReportBasicData(reportDictionary, returnReportBasicData,ref lstOrderNoResult);
                             if (reportDictionary != null)
                             {
                                 ReportShow(reportDictionary, lstOrderNoResult, returnReportBasicData.SZLBDM);

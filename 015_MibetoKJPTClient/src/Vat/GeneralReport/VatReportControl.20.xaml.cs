@@ -15,6 +15,7 @@ using System.Reflection;
 using System.IO.Compression;
 using static Mibeto.KJPT.Client.ZZS.PrintWindow.dsPrintVAT;
 using Mibeto.KJPT.Client.ZZS.PrintWindow;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.Vat.GeneralReport
 {

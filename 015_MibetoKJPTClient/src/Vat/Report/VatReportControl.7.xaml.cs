@@ -149,9 +149,9 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     SetBasicData(vatReportZZSBaseDataEntity);
                     // A missing summary is replaced with an empty object, so the code below can
                     // read fields without a null check.
-                    outputInvoiceSummary = vatReportBaseDataEntity.xxfpHz != null ? vatReportBaseDataEntity.xxfpHz : new xxfpHz();
-                    inputInvoiceSummary = vatReportBaseDataEntity.jxfpHz != null ? vatReportBaseDataEntity.jxfpHz : new jxfpHz();
-                    taxpayerInfo = vatReportBaseDataEntity.nsrxx != null ? vatReportBaseDataEntity.nsrxx : new nsrxx();
+                    outputInvoiceSummary = vatReportBaseDataEntity.xxfpHz != null ? vatReportBaseDataEntity.xxfpHz : new OutputInvoiceSummary();
+                    inputInvoiceSummary = vatReportBaseDataEntity.jxfpHz != null ? vatReportBaseDataEntity.jxfpHz : new InputInvoiceSummary();
+                    taxpayerInfo = vatReportBaseDataEntity.nsrxx != null ? vatReportBaseDataEntity.nsrxx : new TaxpayerInfo();
 
 
                     // Only an exact "Y" yields 是. Null or any other value yields 否.

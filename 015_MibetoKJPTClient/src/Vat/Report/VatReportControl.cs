@@ -155,9 +155,9 @@ namespace Mibeto.KJPT.Client.Vat.Report {
         private System.Collections.Generic.Dictionary<string, System.IO.MemoryStream> dReportStream = new System.Collections.Generic.Dictionary<string, System.IO.MemoryStream>();
         private System.Collections.Generic.Dictionary<string, UC_SB_BBMBEntity> dTemplate = new System.Collections.Generic.Dictionary<string, UC_SB_BBMBEntity>();
         private System.Collections.Generic.Dictionary<string, UC_SB_BBMBEntity> dVATTemplate = new System.Collections.Generic.Dictionary<string, UC_SB_BBMBEntity>();
-        private nsrxx taxpayerInfo = new nsrxx();
-        private jxfpHz inputInvoiceSummary = new jxfpHz();
-        private xxfpHz outputInvoiceSummary = new xxfpHz();
+        private TaxpayerInfo taxpayerInfo = new TaxpayerInfo();
+        private InputInvoiceSummary inputInvoiceSummary = new InputInvoiceSummary();
+        private OutputInvoiceSummary outputInvoiceSummary = new OutputInvoiceSummary();
         private System.Collections.Generic.Dictionary<string, object> RetDic = new System.Collections.Generic.Dictionary<string, object>();
         private System.Collections.Generic.List<FpmxEntity.SB_YBNSR_ZZSGJBEntity> Jxfpmx = new System.Collections.Generic.List<FpmxEntity.SB_YBNSR_ZZSGJBEntity>();
         private System.Collections.Generic.List<FpmxEntity.SB_YBNSR_ZZSGJBEntity> OutputInvoiceItems = new System.Collections.Generic.List<FpmxEntity.SB_YBNSR_ZZSGJBEntity>();

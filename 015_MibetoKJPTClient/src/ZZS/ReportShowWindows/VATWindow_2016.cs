@@ -543,7 +543,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
 
                     sheet.GetRow(footerRowIndex).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("合计");
                     // The "合计" label spans columns 0 and 1.
-                    Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, footerRowIndex, 0, footerRowIndex, 1, HorizontalAlignment.Center);
+                    Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, footerRowIndex, 0, footerRowIndex, 1, NPOI.SS.UserModel.HorizontalAlignment.Center);
 
                     sheet.GetRow(footerRowIndex).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("— —");
                     sheet.GetRow(footerRowIndex).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("— —");
@@ -558,7 +558,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     //页尾
                     Common.ExcelAddRow(sheet, footerRowIndex + 2, 4);
                     sheet.GetRow(footerRowIndex + 2).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("说明：铁路运输填写汇总数，发票份数为1，不填写发票代码、发票号码、开票日期、运输单位名称、运输单位纳税人识别号、运输单位主管地方税局名称、运输单位主管地方税务局代码，其他运输均已纳入营改增，开具货物运输业增值税专用发票，无需填写本清单。");
-                    Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, footerRowIndex + 2, 0, footerRowIndex + 2, 10, HorizontalAlignment.Left);
+                    Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, footerRowIndex + 2, 0, footerRowIndex + 2, 10, NPOI.SS.UserModel.HorizontalAlignment.Left);
 
                     int picIndex = Common.ExcelAddPicture(workbook_97_2003, workbook_2007, qrCodeImages["增值税运输发票抵扣清单"], PictureType.PNG);
                     IDrawing drawing = sheet.CreateDrawingPatriarch();
@@ -831,21 +831,21 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             {
                                 sheet.GetRow(startIndex + index).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q[index].JSXZDM + ";" + q[index].JSXZMC);
                             }
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 0, startIndex + index, 0, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 0, startIndex + index, 0, NPOI.SS.UserModel.HorizontalAlignment.Center);
                             // Line numbers start at 2 because xh starts at 1. Every row position
                             // below is derived from q.Count.
                             sheet.GetRow(startIndex + index).GetCell(1, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(xh + 1);
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 1, startIndex + index, 1, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 1, startIndex + index, 1, NPOI.SS.UserModel.HorizontalAlignment.Center);
                             sheet.GetRow(startIndex + index).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q[index].QCYE);
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 2, startIndex + index, 2, HorizontalAlignment.Right);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 2, startIndex + index, 2, NPOI.SS.UserModel.HorizontalAlignment.Right);
                             sheet.GetRow(startIndex + index).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q[index].BQFSE);
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 3, startIndex + index, 3, HorizontalAlignment.Right);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 3, startIndex + index, 3, NPOI.SS.UserModel.HorizontalAlignment.Right);
                             sheet.GetRow(startIndex + index).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q[index].BQYDJSE);
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 4, startIndex + index, 4, HorizontalAlignment.Right);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 4, startIndex + index, 4, NPOI.SS.UserModel.HorizontalAlignment.Right);
                             sheet.GetRow(startIndex + index).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q[index].BQSJDJSE);
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 5, startIndex + index, 5, HorizontalAlignment.Right);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 5, startIndex + index, 5, NPOI.SS.UserModel.HorizontalAlignment.Right);
                             sheet.GetRow(startIndex + index).GetCell(6, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q[index].QMYE);
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 6, startIndex + index, 6, HorizontalAlignment.Right);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + index, 6, startIndex + index, 6, NPOI.SS.UserModel.HorizontalAlignment.Right);
                             xh = xh + 1;
                         }
                         // Layout example with q.Count = 2: data is on rows 8 and 9, the "二.免税项目"
@@ -853,7 +853,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                         startIndex = q.Count + 8;
                         Common.ExcelAddRow(sheet, startIndex, 7);
                         sheet.GetRow(startIndex).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(" 二.免税项目");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 0, startIndex, 6, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 0, startIndex, 6, NPOI.SS.UserModel.HorizontalAlignment.Center);
 
                         startIndex = q.Count + 9;
                         int startIndex2 = q.Count + 10;
@@ -865,67 +865,67 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                         // The first two heading cells are merged vertically across both heading
                         // rows. The other cells have a single-cell merge used only to set
                         // alignment.
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 0, startIndex2, 0, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 0, startIndex2, 0, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         sheet.GetRow(startIndex).GetCell(1, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("栏次");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 1, startIndex2, 1, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 1, startIndex2, 1, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         sheet.GetRow(startIndex).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("免征增值税项目销售额");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 2, startIndex, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 2, startIndex, 2, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         sheet.GetRow(startIndex).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("免税销售额扣除项目本期实际扣除金额");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 3, startIndex, 3, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 3, startIndex, 3, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         sheet.GetRow(startIndex).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("扣除后免税销售额");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 4, startIndex, 4, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 4, startIndex, 4, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         sheet.GetRow(startIndex).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("免税销售额对应的进项税额");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 5, startIndex, 5, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 5, startIndex, 5, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         sheet.GetRow(startIndex).GetCell(6, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("免税额");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 6, startIndex, 6, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 6, startIndex, 6, NPOI.SS.UserModel.HorizontalAlignment.Center);
 
                         sheet.GetRow(startIndex2).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("1");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex2, 2, startIndex2, 2, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex2, 2, startIndex2, 2, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         sheet.GetRow(startIndex2).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("2");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex2, 3, startIndex2, 3, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex2, 3, startIndex2, 3, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         sheet.GetRow(startIndex2).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("3=1-2");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex2, 4, startIndex2, 4, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex2, 4, startIndex2, 4, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         sheet.GetRow(startIndex2).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("4");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex2, 5, startIndex2, 5, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex2, 5, startIndex2, 5, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         sheet.GetRow(startIndex2).GetCell(6, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("5");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex2, 6, startIndex2, 6, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex2, 6, startIndex2, 6, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         startIndex = q.Count + 11;
                         Common.ExcelAddRow(sheet, startIndex, 7);
                         sheet.GetRow(startIndex).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("合计");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 0, startIndex, 0, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 0, startIndex, 0, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         // The line number follows the reduction lines. With q.Count = 2, "合计" is
                         // line 4 and "出口免税" is line 5.
                         sheet.GetRow(startIndex).GetCell(1, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q.Count + 2);
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 1, startIndex, 1, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 1, startIndex, 1, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         // The third grid must have at least two rows: row 1 feeds the "合计" line
                         // and row 0 feeds the "出口免税" line.
                         sheet.GetRow(startIndex).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(ReliefDetailGrid3.DataSource[1].MZXSE);
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 2, startIndex, 2, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 2, startIndex, 2, NPOI.SS.UserModel.HorizontalAlignment.Right);
                         sheet.GetRow(startIndex).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(ReliefDetailGrid3.DataSource[1].SJKCJE);
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 3, startIndex, 3, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 3, startIndex, 3, NPOI.SS.UserModel.HorizontalAlignment.Right);
                         sheet.GetRow(startIndex).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(ReliefDetailGrid3.DataSource[1].KCHMSXSE);
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 4, startIndex, 4, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 4, startIndex, 4, NPOI.SS.UserModel.HorizontalAlignment.Right);
                         sheet.GetRow(startIndex).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(ReliefDetailGrid3.DataSource[1].JXSE);
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 5, startIndex, 5, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 5, startIndex, 5, NPOI.SS.UserModel.HorizontalAlignment.Right);
                         sheet.GetRow(startIndex).GetCell(6, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(ReliefDetailGrid3.DataSource[1].MSE);
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 6, startIndex, 6, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 6, startIndex, 6, NPOI.SS.UserModel.HorizontalAlignment.Right);
 
                         startIndex = q.Count + 12;
                         Common.ExcelAddRow(sheet, startIndex, 7);
                         sheet.GetRow(startIndex).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("出口免税");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 0, startIndex, 0, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 0, startIndex, 0, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         sheet.GetRow(startIndex).GetCell(1, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q.Count + 3);
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 1, startIndex, 1, HorizontalAlignment.Center);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 1, startIndex, 1, NPOI.SS.UserModel.HorizontalAlignment.Center);
                         sheet.GetRow(startIndex).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(ReliefDetailGrid3.DataSource[0].MZXSE);
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 2, startIndex, 2, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 2, startIndex, 2, NPOI.SS.UserModel.HorizontalAlignment.Right);
                         sheet.GetRow(startIndex).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(ReliefDetailGrid3.DataSource[0].SJKCJE);
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 3, startIndex, 3, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 3, startIndex, 3, NPOI.SS.UserModel.HorizontalAlignment.Right);
                         sheet.GetRow(startIndex).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(ReliefDetailGrid3.DataSource[0].KCHMSXSE);
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 4, startIndex, 4, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 4, startIndex, 4, NPOI.SS.UserModel.HorizontalAlignment.Right);
                         sheet.GetRow(startIndex).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(ReliefDetailGrid3.DataSource[0].JXSE);
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 5, startIndex, 5, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 5, startIndex, 5, NPOI.SS.UserModel.HorizontalAlignment.Right);
                         sheet.GetRow(startIndex).GetCell(6, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(ReliefDetailGrid3.DataSource[0].MSE);
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 6, startIndex, 6, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 6, startIndex, 6, NPOI.SS.UserModel.HorizontalAlignment.Right);
 
 
                         // Exemption records start at row q.Count + 13. With q.Count = 2, the first
@@ -947,19 +947,19 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             {
                                 sheet.GetRow(startIndex).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q2[index].MSXZDM + ";" + q2[index].MSXZMC);
                             }
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 0, startIndex, 0, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 0, startIndex, 0, NPOI.SS.UserModel.HorizontalAlignment.Center);
                             sheet.GetRow(startIndex).GetCell(1, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(xh + q.Count + 3);
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 1, startIndex, 1, HorizontalAlignment.Center);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 1, startIndex, 1, NPOI.SS.UserModel.HorizontalAlignment.Center);
                             sheet.GetRow(startIndex).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q2[index].MZXSE);
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 2, startIndex, 2, HorizontalAlignment.Right);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 2, startIndex, 2, NPOI.SS.UserModel.HorizontalAlignment.Right);
                             sheet.GetRow(startIndex).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q2[index].SJKCJE);
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 3, startIndex, 3, HorizontalAlignment.Right);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 3, startIndex, 3, NPOI.SS.UserModel.HorizontalAlignment.Right);
                             sheet.GetRow(startIndex).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q2[index].KCHMSXSE);
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 4, startIndex, 4, HorizontalAlignment.Right);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 4, startIndex, 4, NPOI.SS.UserModel.HorizontalAlignment.Right);
                             sheet.GetRow(startIndex).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q2[index].JXSE);
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 5, startIndex, 5, HorizontalAlignment.Right);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 5, startIndex, 5, NPOI.SS.UserModel.HorizontalAlignment.Right);
                             sheet.GetRow(startIndex).GetCell(6, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q2[index].MSE);
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 6, startIndex, 6, HorizontalAlignment.Right);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 6, startIndex, 6, NPOI.SS.UserModel.HorizontalAlignment.Right);
                             xh = xh + 1;
                         }
 
@@ -1023,10 +1023,10 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             sheet.GetRow(index + startIndex).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q[index].ID.ToString());
                             // This merge targets row index + 15, one row above the one being
                             // written at index + startIndex.
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, index + 15, 1, index + 15, 2, HorizontalAlignment.Left);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, index + 15, 1, index + 15, 2, NPOI.SS.UserModel.HorizontalAlignment.Left);
                             sheet.GetRow(index + startIndex).GetCell(1, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q[index].PZZL);
                             sheet.GetRow(index + startIndex).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q[index].JE);
-                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, index + 15, 4, index + 15, 5, HorizontalAlignment.Right);
+                            Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, index + 15, 4, index + 15, 5, NPOI.SS.UserModel.HorizontalAlignment.Right);
                             sheet.GetRow(index + startIndex).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q[index].JXSE);
                             sheet.GetRow(index + startIndex).GetCell(6, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q[index].SKSBJSFWF);
                             sheet.GetRow(index + startIndex).GetCell(7, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(q[index].RZJHYF);
@@ -1040,10 +1040,10 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
 
 
                         sheet.GetRow(startIndex).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("合计");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 1, startIndex, 2, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 1, startIndex, 2, NPOI.SS.UserModel.HorizontalAlignment.Left);
                         sheet.GetRow(startIndex).GetCell(1, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("— —");
                         sheet.GetRow(startIndex).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(BranchDetailGrid2.GetFooterCellValue("2", "0", false));
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 4, startIndex, 5, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 4, startIndex, 5, NPOI.SS.UserModel.HorizontalAlignment.Right);
                         sheet.GetRow(startIndex).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(BranchDetailGrid2.GetFooterCellValue("3", "0", false));
                         sheet.GetRow(startIndex).GetCell(6, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(BranchDetailGrid2.GetFooterCellValue("4", "0", false));
                         sheet.GetRow(startIndex).GetCell(7, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("— —");
@@ -1137,30 +1137,30 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
 
                         sheet.GetRow(startIndex).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("附加信息");
                         // The "附加信息" title spans the full table width, columns 0 to 14.
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 0, startIndex, 14, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex, 0, startIndex, 14, NPOI.SS.UserModel.HorizontalAlignment.Left);
 
                         Common.ExcelAddRow(sheet, startIndex + 1, 13);
                         sheet.GetRow(startIndex + 1).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("主管税务机关审核意见");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 1, 0, startIndex + 1, 3, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 1, 0, startIndex + 1, 3, NPOI.SS.UserModel.HorizontalAlignment.Right);
                         // The cells are written as empty so they exist before the merge that spans
                         // them.
                         sheet.GetRow(startIndex + 1).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 1, 4, startIndex + 1, 14, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 1, 4, startIndex + 1, 14, NPOI.SS.UserModel.HorizontalAlignment.Left);
 
                         Common.ExcelAddRow(sheet, startIndex + 2, 13);
                         sheet.GetRow(startIndex + 2).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("报送单位");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 2, 0, startIndex + 2, 3, HorizontalAlignment.Right);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 2, 0, startIndex + 2, 3, NPOI.SS.UserModel.HorizontalAlignment.Right);
                         sheet.GetRow(startIndex + 2).GetCell(4, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 2, 4, startIndex + 2, 5, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 2, 4, startIndex + 2, 5, NPOI.SS.UserModel.HorizontalAlignment.Left);
                         sheet.GetRow(startIndex + 2).GetCell(6, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("主管税务机关");
                         sheet.GetRow(startIndex + 2).GetCell(7, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 2, 7, startIndex + 2, 8, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 2, 7, startIndex + 2, 8, NPOI.SS.UserModel.HorizontalAlignment.Left);
                         sheet.GetRow(startIndex + 2).GetCell(9, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("受理人员");
                         sheet.GetRow(startIndex + 2).GetCell(10, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 2, 10, startIndex + 2, 11, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 2, 10, startIndex + 2, 11, NPOI.SS.UserModel.HorizontalAlignment.Left);
                         sheet.GetRow(startIndex + 2).GetCell(12, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("受理日期");
                         sheet.GetRow(startIndex + 2).GetCell(13, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("");
-                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 2, 13, startIndex + 2, 14, HorizontalAlignment.Left);
+                        Common.ExcelMergeCells(workbook_97_2003, workbook_2007, sheet, startIndex + 2, 13, startIndex + 2, 14, NPOI.SS.UserModel.HorizontalAlignment.Left);
 
 
                     }

@@ -98,7 +98,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     //附表一
                     string ISDTSB=dicReportData["ISDTSB"] as string;
                     List<VATSchedule1Entity> lstVATSchedule1 = dicReportData["VATSchedule1_201604"] as List<VATSchedule1Entity>;
-                    ReportDataGrid<VATSchedule1Entity> reportDataGrid2 = null;
+                    ReportDataGrid<VATSchedule1Entity> reportDataGridSchedule1 = null;
                     // Schedule 1 template choice. The 201805 template is used when SBRQ is on or
                     // after 2018-06-01, or when SBRQ falls in May of 2018 or later and ISDTSB is
                     // not "网络申报". For example, 2018-05-20 with ISDTSB "网络申报" fails both tests and
@@ -110,26 +110,26 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                         // The 201805 grid is built with "VATSchedule1_201707" as its second
                         // argument, the same as the 201707 branch. The data list read from
                         // "VATSchedule1_201604" is the same in all three branches.
-                        reportDataGrid2 = ReportHelper.GenerateForm<VATSchedule1Entity>("VATSchedule1_201805", "VATSchedule1_201707", dTemplate["VATSchedule1_201805"].MBNR, lstVATSchedule1, true);
+                        reportDataGridSchedule1 = ReportHelper.GenerateForm<VATSchedule1Entity>("VATSchedule1_201805", "VATSchedule1_201707", dTemplate["VATSchedule1_201805"].MBNR, lstVATSchedule1, true);
                     }
                     else if (Convert.ToDateTime(tableHeader.SBRQ) >= new DateTime(2017, 8, 1) || (Convert.ToDateTime(tableHeader.SBRQ).Month == 7 && ISDTSB != "网络申报" && Convert.ToDateTime(tableHeader.SBRQ).Year >= 2017))
                     {
-                        reportDataGrid2 = ReportHelper.GenerateForm<VATSchedule1Entity>("VATSchedule1_201707", "VATSchedule1_201707", dTemplate["VATSchedule1_201707"].MBNR, lstVATSchedule1, true);
+                        reportDataGridSchedule1 = ReportHelper.GenerateForm<VATSchedule1Entity>("VATSchedule1_201707", "VATSchedule1_201707", dTemplate["VATSchedule1_201707"].MBNR, lstVATSchedule1, true);
                     }
                     else {
-                        reportDataGrid2 = ReportHelper.GenerateForm<VATSchedule1Entity>("VATSchedule1_201604", "VATSchedule1_201604", dTemplate["VATSchedule1_201604"].MBNR, lstVATSchedule1, true);
+                        reportDataGridSchedule1 = ReportHelper.GenerateForm<VATSchedule1Entity>("VATSchedule1_201604", "VATSchedule1_201604", dTemplate["VATSchedule1_201604"].MBNR, lstVATSchedule1, true);
                     }
                     // The merge runs after the branch, so it covers columns 1 to 5, rows 0 to 2,
                     // in whichever template version was picked.
-                    reportDataGrid2.MergeCells(new GridPointEntity() { ColumnPoint = 1, RowPoint = 0 }, new GridPointEntity() { ColumnPoint = 5, RowPoint = 2 });
+                    reportDataGridSchedule1.MergeCells(new GridPointEntity() { ColumnPoint = 1, RowPoint = 0 }, new GridPointEntity() { ColumnPoint = 5, RowPoint = 2 });
                     // The items key stays "VATSchedule1_201604" for every template version, so
                     // ReportShow always finds schedule 1 under one name.
-                    items.Add("VATSchedule1_201604", reportDataGrid2);
+                    items.Add("VATSchedule1_201604", reportDataGridSchedule1);
                     //附表二
                     #region 附表 2
                     List<VATSchedule2_MX1Entity> lstVATSchedule2_MX1 = dicReportData["VATSchedule2_MX1_201604"] as List<VATSchedule2_MX1Entity>;
-                    ReportDataGrid<VATSchedule2_MX1Entity> reportDataGrid3 = ReportHelper.GenerateForm<VATSchedule2_MX1Entity>("VATSchedule2_MX1_201604", "VATSchedule2MX1", dTemplate["VATSchedule2_MX1_201604"].MBNR, lstVATSchedule2_MX1, true);
-                    items.Add("VATSchedule2_MX1_201604", reportDataGrid3);
+                    ReportDataGrid<VATSchedule2_MX1Entity> reportDataGridSchedule2MX1 = ReportHelper.GenerateForm<VATSchedule2_MX1Entity>("VATSchedule2_MX1_201604", "VATSchedule2MX1", dTemplate["VATSchedule2_MX1_201604"].MBNR, lstVATSchedule2_MX1, true);
+                    items.Add("VATSchedule2_MX1_201604", reportDataGridSchedule2MX1);
 
                     List<VATSchedule2_MX2Entity> lstVATSchedule2_MX2 = dicReportData["VATSchedule2_MX2_201604"] as List<VATSchedule2_MX2Entity>;
                     ReportDataGrid<VATSchedule2_MX2Entity> reportDataGrid6 = ReportHelper.GenerateForm<VATSchedule2_MX2Entity>("VATSchedule2_MX2_201604", "VATSchedule2MX2", dTemplate["VATSchedule2_MX2_201604"].MBNR, lstVATSchedule2_MX2, true);

@@ -11,7 +11,7 @@ namespace Mibeto.KJPT.ClientEntity.ReportFormsEntity.ReportBaseData
         /// <summary>
         /// 股东信息集合
         /// </summary>
-        public List<ShareholderInfo> ListGDXX { get; set; }
+        public List<GDXX> ListGDXX { get; set; }
 
         /// <summary>
         /// The list is created up front so that callers can enumerate or add to it without a null
@@ -22,7 +22,7 @@ namespace Mibeto.KJPT.ClientEntity.ReportFormsEntity.ReportBaseData
         {
             // An empty list means either that the service returned no shareholders or that the
             // shareholder call failed. Check returnCode_GDXX to tell which one happened.
-            ListGDXX = new List<ShareholderInfo>();
+            ListGDXX = new List<GDXX>();
         }
 
         /// <summary>
@@ -194,39 +194,39 @@ namespace Mibeto.KJPT.ClientEntity.ReportFormsEntity.ReportBaseData
     }
 
     /// <summary>
-    /// All fields are strings as the service sends them. InvestmentRatio is not parsed, so any
+    /// All fields are strings as the service sends them. tzbl is not parsed, so any
     /// summing or percentage check has to deal with blanks and formatting itself.
     /// </summary>
-    public class ShareholderInfo
+    public class GDXX
     {
         /// <summary>
         /// 股东名称
         /// </summary>
-        public string ShareholderName { get; set; }
+        public string gdmc { get; set; }
         /// <summary>
         /// 证件种类代码
         /// </summary>
-        public string IdDocumentTypeCode { get; set; }
+        public string sfzjzlDm { get; set; }
         /// <summary>
         /// 证件种类名称
         /// </summary>
-        public string IdDocumentTypeName { get; set; }
+        public string sfzjzlmc { get; set; }
         /// <summary>
         /// 证件号码
         /// </summary>
-        public string IdNumber { get; set; }
+        public string zjhm { get; set; }
         /// <summary>
         /// 投资比例
         /// </summary>
-        public string InvestmentRatio { get; set; }
+        public string tzbl { get; set; }
         /// <summary>
         /// 国家地区代码
         /// </summary>
-        public string CountryCode { get; set; }
+        public string gjdqDm { get; set; }
         /// <summary>
         /// 国家地区名称
         /// </summary>
-        public string CountryName { get; set; }
+        public string gjdqmc { get; set; }
     }
 
     /// <summary>

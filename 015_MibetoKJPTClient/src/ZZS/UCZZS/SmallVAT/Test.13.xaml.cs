@@ -15,6 +15,7 @@ using System.Web.Script.Serialization;
 using Mibeto.KJPT;
 using NPOI.HPSF;
 using NPOI.POIFS.FileSystem;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

@@ -12,7 +12,7 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Commons;
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {
-    public partial class Test : UserControl
+    public partial class UCSmallVATtest : UserControl
     {
         #region 事件
         /// <summary>
@@ -47,48 +47,48 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 switch (TaxCategoryCode)
                 {
                     case "01"://货劳
-                        wrapPanelService.Visibility = Visibility.Collapsed;
+                        wpfw.Visibility = Visibility.Collapsed;
                         Gridfb1.Visibility = Visibility.Collapsed;
-                        labelPreferentialDetailTime.Content = "二、税收优惠明细数据";
+                        LBSSYHMXSJ.Content = "二、税收优惠明细数据";
                         break;
                     case "02"://服务
-                        wrapPanelGoods.Visibility = Visibility.Collapsed;
+                        wphw.Visibility = Visibility.Collapsed;
                         // The two deducted boxes are made editable and given a white background
                         // only for the service and combined categories. Under goods they keep
                         // whatever state the markup gives them.
-                        RealEstateLeaseDeductedBox3.IsReadOnly = false;
-                        RealEstateLeaseDeductedBox5.IsReadOnly = false;
-                        RealEstateLeaseDeductedBox3.Background = new SolidColorBrush(Colors.White);
-                        RealEstateLeaseDeductedBox5.Background = new SolidColorBrush(Colors.White);
+                        txtHZFWBDCWXZC_ZKHDKZPXSE3.IsReadOnly = false;
+                        txtHZFWBDCWXZC_ZKHDKZPXSE5.IsReadOnly = false;
+                        txtHZFWBDCWXZC_ZKHDKZPXSE3.Background = new SolidColorBrush(Colors.White);
+                        txtHZFWBDCWXZC_ZKHDKZPXSE5.Background = new SolidColorBrush(Colors.White);
                         break;
                     case "03"://合并   
-                        RealEstateLeaseDeductedBox3.IsReadOnly = false;
-                        RealEstateLeaseDeductedBox5.IsReadOnly = false;
-                        RealEstateLeaseDeductedBox3.Background = new SolidColorBrush(Colors.White);
-                        RealEstateLeaseDeductedBox5.Background = new SolidColorBrush(Colors.White);
+                        txtHZFWBDCWXZC_ZKHDKZPXSE3.IsReadOnly = false;
+                        txtHZFWBDCWXZC_ZKHDKZPXSE5.IsReadOnly = false;
+                        txtHZFWBDCWXZC_ZKHDKZPXSE3.Background = new SolidColorBrush(Colors.White);
+                        txtHZFWBDCWXZC_ZKHDKZPXSE5.Background = new SolidColorBrush(Colors.White);
                         break;
                 }
                 // This runs after the first switch, so it can override what that switch set. For
                 // example, Gridfb1 is collapsed for "02" in neither pass, and for "01" it stays
                 // collapsed. Codes other than "01", "02" and "03" change nothing in either switch.
-                if (CurrentAmountFlag)
+                if (CurrentLimitFlag)
                 {
                     switch (TaxCategoryCode)
                     {
                         case "01"://货劳
-                            gridJmDetail.Visibility = Visibility.Collapsed;
-                            wrapPanelGoodsOther.Visibility = Visibility.Collapsed;
+                            GridJMMXB.Visibility = Visibility.Collapsed;
+                            wphwgt.Visibility = Visibility.Collapsed;
                             break;
                         case "02"://服务
-                            gridJmDetail.Visibility = Visibility.Collapsed;
+                            GridJMMXB.Visibility = Visibility.Collapsed;
                             Gridfb1.Visibility = Visibility.Visible;
-                            wrapPanelServiceOther.Visibility = Visibility.Collapsed;
+                            wpfwgt.Visibility = Visibility.Collapsed;
                             break;
                         case "03"://合并
-                            gridJmDetail.Visibility = Visibility.Collapsed;
+                            GridJMMXB.Visibility = Visibility.Collapsed;
                             Gridfb1.Visibility = Visibility.Visible;
-                            wrapPanelGoodsOther.Visibility = Visibility.Collapsed;
-                            wrapPanelServiceOther.Visibility = Visibility.Collapsed;
+                            wphwgt.Visibility = Visibility.Collapsed;
+                            wpfwgt.Visibility = Visibility.Collapsed;
                             break;
                     }
                 }
@@ -114,19 +114,19 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
                     #region 数据合计区域
                     //货物服务货劳页签汇总数据取值
-                    if (GoodsSalesCheckBox.IsChecked == true)
+                    if (CBHZ_XSYSHW3.IsChecked == true)
                     {
-                        if (GoodsSalesInvoicedBox.Text != "" && GoodsSalesInvoicedBox.Text != "0.00")//开票发票
+                        if (txtHZXSYSHW_KJPTFPXSE.Text != "" && txtHZXSYSHW_KJPTFPXSE.Text != "0.00")//开票发票
                         {
-                            Convert.ToDouble(GoodsSalesInvoicedBox.Text);
+                            Convert.ToDouble(txtHZXSYSHW_KJPTFPXSE.Text);
                         }
-                        if (GoodsSalesSpecialInvoiceBox.Text != "" && GoodsSalesSpecialInvoiceBox.Text != "0.00")//代开
+                        if (txtHZXSYSHW_DKZPXSE.Text != "" && txtHZXSYSHW_DKZPXSE.Text != "0.00")//代开
                         {
-                            Convert.ToDouble(GoodsSalesSpecialInvoiceBox.Text);
+                            Convert.ToDouble(txtHZXSYSHW_DKZPXSE.Text);
                         }
-                        if (GoodsSalesOtherBox.Text != "" && GoodsSalesOtherBox.Text != "0.00")//其他
+                        if (txtHZXSYSHW_QTXSE.Text != "" && txtHZXSYSHW_QTXSE.Text != "0.00")//其他
                         {
-                            Convert.ToDouble(GoodsSalesOtherBox.Text);
+                            Convert.ToDouble(txtHZXSYSHW_QTXSE.Text);
                         }
 
                     }
@@ -135,108 +135,108 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         // When goods sales are not checked, the special-invoice box is still
                         // parsed, so malformed text there raises an error even while the section
                         // is off.
-                        if (GoodsSalesSpecialInvoiceBox.Text != "" && GoodsSalesSpecialInvoiceBox.Text != "0.00")
+                        if (txtHZXSYSHW_DKZPXSE.Text != "" && txtHZXSYSHW_DKZPXSE.Text != "0.00")
                         {
-                            Convert.ToDouble(GoodsSalesSpecialInvoiceBox.Text);
+                            Convert.ToDouble(txtHZXSYSHW_DKZPXSE.Text);
                         }
                     }
-                    if (FixedAssetSalesCheckBox.IsChecked == true)
+                    if (CBHZ_XSSYGDGDZC3.IsChecked == true)
                     {
-                        if (FixedAssetSalesInvoicedBox.Text != "" && FixedAssetSalesInvoicedBox.Text != "0.00")//开票发票
+                        if (txtHZXSSYGDGDZC_KJPTFPXSE3.Text != "" && txtHZXSSYGDGDZC_KJPTFPXSE3.Text != "0.00")//开票发票
                         {
-                            Convert.ToDouble(FixedAssetSalesInvoicedBox.Text);
+                            Convert.ToDouble(txtHZXSSYGDGDZC_KJPTFPXSE3.Text);
                         }
-                        if (FixedAssetSalesOtherBox.Text != "" && FixedAssetSalesOtherBox.Text != "0.00")//其他
+                        if (txtHZXSSYGDGDZC_QTXSE3.Text != "" && txtHZXSSYGDGDZC_QTXSE3.Text != "0.00")//其他
                         {
-                            Convert.ToDouble(FixedAssetSalesOtherBox.Text);
+                            Convert.ToDouble(txtHZXSSYGDGDZC_QTXSE3.Text);
                         }
                     }
-                    if (RealEstateLeaseCheckBox3.IsChecked == true)
+                    if (CBHZ_FWBDCWXZC3.IsChecked == true)
                     {
-                        if (RealEstateLeaseInvoicedBox3.Text != "" && RealEstateLeaseInvoicedBox3.Text != "0.00")//开票发票
+                        if (txtHZFWBDCWXZC_KJPTFPXSE3.Text != "" && txtHZFWBDCWXZC_KJPTFPXSE3.Text != "0.00")//开票发票
                         {
-                            Convert.ToDouble(RealEstateLeaseInvoicedBox3.Text);
+                            Convert.ToDouble(txtHZFWBDCWXZC_KJPTFPXSE3.Text);
                         }
-                        if (RealEstateLeaseDeductedBox3.Text != "" && RealEstateLeaseDeductedBox3.Text != "0.00")//扣除
+                        if (txtHZFWBDCWXZC_ZKHDKZPXSE3.Text != "" && txtHZFWBDCWXZC_ZKHDKZPXSE3.Text != "0.00")//扣除
                         {
-                            Convert.ToDouble(RealEstateLeaseDeductedBox3.Text);
+                            Convert.ToDouble(txtHZFWBDCWXZC_ZKHDKZPXSE3.Text);
                         }
-                        if (RealEstateLeaseOtherBox3.Text != "" && RealEstateLeaseOtherBox3.Text != "0.00")//其他
+                        if (txtHZFWBDCWXZC_QTXSE3.Text != "" && txtHZFWBDCWXZC_QTXSE3.Text != "0.00")//其他
                         {
-                            Convert.ToDouble(RealEstateLeaseOtherBox3.Text);
+                            Convert.ToDouble(txtHZFWBDCWXZC_QTXSE3.Text);
                         }
                     }
                     else
                     {
                         // The deducted box is parsed whether or not the lease row is checked,
                         // because under categories "02" and "03" it stays editable.
-                        if (RealEstateLeaseDeductedBox3.Text != "" && RealEstateLeaseDeductedBox3.Text != "0.00")//扣除
+                        if (txtHZFWBDCWXZC_ZKHDKZPXSE3.Text != "" && txtHZFWBDCWXZC_ZKHDKZPXSE3.Text != "0.00")//扣除
                         {
-                            Convert.ToDouble(RealEstateLeaseDeductedBox3.Text);
+                            Convert.ToDouble(txtHZFWBDCWXZC_ZKHDKZPXSE3.Text);
                         }
                     }
-                    if (RealEstateLeaseCheckBox5.IsChecked == true)
+                    if (CBHZ_FWBDCWXZC5.IsChecked == true)
                     {
-                        if (RealEstateLeaseInvoicedBox5.Text != "" && RealEstateLeaseInvoicedBox5.Text != "0.00")//开票发票
+                        if (txtHZFWBDCWXZC_KJPTFPXSE5.Text != "" && txtHZFWBDCWXZC_KJPTFPXSE5.Text != "0.00")//开票发票
                         {
-                            Convert.ToDouble(RealEstateLeaseInvoicedBox5.Text);
+                            Convert.ToDouble(txtHZFWBDCWXZC_KJPTFPXSE5.Text);
                         }
-                        if (RealEstateLeaseDeductedBox5.Text != "" && RealEstateLeaseDeductedBox5.Text != "0.00")//扣除
+                        if (txtHZFWBDCWXZC_ZKHDKZPXSE5.Text != "" && txtHZFWBDCWXZC_ZKHDKZPXSE5.Text != "0.00")//扣除
                         {
-                            Convert.ToDouble(RealEstateLeaseDeductedBox5.Text);
+                            Convert.ToDouble(txtHZFWBDCWXZC_ZKHDKZPXSE5.Text);
                         }
-                        if (RealEstateLeaseOtherBox5.Text != "" && RealEstateLeaseOtherBox5.Text != "0.00")//其他
+                        if (txtHZFWBDCWXZC_QTXSE5.Text != "" && txtHZFWBDCWXZC_QTXSE5.Text != "0.00")//其他
                         {
-                            Convert.ToDouble(RealEstateLeaseOtherBox5.Text);
+                            Convert.ToDouble(txtHZFWBDCWXZC_QTXSE5.Text);
                         }
                     }
                     else
                     {
-                        if (RealEstateLeaseDeductedBox5.Text != "" && RealEstateLeaseDeductedBox5.Text != "0.00")//扣除
+                        if (txtHZFWBDCWXZC_ZKHDKZPXSE5.Text != "" && txtHZFWBDCWXZC_ZKHDKZPXSE5.Text != "0.00")//扣除
                         {
-                            Convert.ToDouble(RealEstateLeaseDeductedBox5.Text);
+                            Convert.ToDouble(txtHZFWBDCWXZC_ZKHDKZPXSE5.Text);
                         }
                     }
                     //货物服务货劳页签汇总数据取值
-                    if (ServiceSalesCheckBox.IsChecked == true && ServiceSalesBox.Text != "" && ServiceSalesBox.Text != "0.00")
+                    if (CBHZ_XSMSFW.IsChecked == true && txtHZXSMSHW.Text != "" && txtHZXSMSHW.Text != "0.00")
                     {
-                        dqSbsl = Convert.ToDouble(ServiceSalesBox.Text);
+                        dqSbsl = Convert.ToDouble(txtHZXSMSHW.Text);
                     }
-                    if (ServiceTransferCheckBox3.IsChecked == true && ServiceTransferBox3.Text != "" && ServiceTransferBox3.Text != "0.00")
+                    if (CBHZ_TGMSFW3.IsChecked == true && txtHZTGMSFW3.Text != "" && txtHZTGMSFW3.Text != "0.00")
                     {
-                        dqFpsl = Convert.ToDouble(ServiceTransferBox3.Text);
+                        dqFpsl = Convert.ToDouble(txtHZTGMSFW3.Text);
                     }
-                    if (ServiceTransferCheckBox5.IsChecked == true && ServiceTransferBox5.Text != "" && ServiceTransferBox5.Text != "0.00")
+                    if (CBHZ_TGMSFW5.IsChecked == true && txtHZTGMSFW5.Text != "" && txtHZTGMSFW5.Text != "0.00")
                     {
-                        lastFpsl = Convert.ToDouble(ServiceTransferBox5.Text);
+                        lastFpsl = Convert.ToDouble(txtHZTGMSFW5.Text);
                     }
-                    if (ExportGoodsCheckBox.IsChecked == true)
+                    if (CBHZ_XSCKHW.IsChecked == true)
                     {
-                        if (ExportGoodsInvoicedBox.Text != "" && ExportGoodsInvoicedBox.Text != "0.00")
+                        if (txtHZTGCKHW_KJTPFPXSE.Text != "" && txtHZTGCKHW_KJTPFPXSE.Text != "0.00")
                         {
-                            Convert.ToDouble(ExportGoodsInvoicedBox.Text);
+                            Convert.ToDouble(txtHZTGCKHW_KJTPFPXSE.Text);
                         }
-                        if (ExportGoodsOtherBox.Text != "" && ExportGoodsOtherBox.Text != "0.00")
+                        if (txtHZTGCKHW_QTXSE.Text != "" && txtHZTGCKHW_QTXSE.Text != "0.00")
                         {
-                            Convert.ToDouble(ExportGoodsOtherBox.Text);
+                            Convert.ToDouble(txtHZTGCKHW_QTXSE.Text);
                         }
                     }
-                    if (ExportServiceCheckBox.IsChecked == true)
+                    if (CBHZ_TGCKFW.IsChecked == true)
                     {
-                        if (ExportServiceInvoicedBox.Text != "" && ExportServiceInvoicedBox.Text != "0.00")
+                        if (txtTGCKFW_KJTPFPXSE.Text != "" && txtTGCKFW_KJTPFPXSE.Text != "0.00")
                         {
-                            Convert.ToDouble(ExportServiceInvoicedBox.Text);
+                            Convert.ToDouble(txtTGCKFW_KJTPFPXSE.Text);
                         }
-                        if (ExportServiceOtherBox.Text != "" && ExportServiceOtherBox.Text != "0.00")
+                        if (txtHZTGCKFW_QTXSE.Text != "" && txtHZTGCKFW_QTXSE.Text != "0.00")
                         {
-                            Convert.ToDouble(ExportServiceOtherBox.Text);
+                            Convert.ToDouble(txtHZTGCKFW_QTXSE.Text);
                         }
                     }
 
                     // Rows marked for deletion are left out, so they are not copied into the
                     // rebuilt grids.
-                    List<M_SMALLZNBS_JSXMEntity> jsxmlist = reportGridZnsbJsItems.DataSource.Where(p => p.BES != ClientEntity.BaseEntity.BaseEntityState.Delete).ToList();
-                    List<M_SMALLZNBS_MSXMEntity> mxlsit = reportGridZnsbMsItems.DataSource.Where(p => p.BES != ClientEntity.BaseEntity.BaseEntityState.Delete).ToList();
+                    List<M_SMALLZNBS_JSXMEntity> jsxmlist = ExemptionDeductionDeclarationGrid.DataSource.Where(p => p.BES != ClientEntity.BaseEntity.BaseEntityState.Delete).ToList();
+                    List<M_SMALLZNBS_MSXMEntity> mxlsit = ExemptionItemDeclarationGrid.DataSource.Where(p => p.BES != ClientEntity.BaseEntity.BaseEntityState.Delete).ToList();
                     // The deduction items cached when the form first loaded are appended, so the
                     // rebuilt deduction grid holds both the current and the cached entries.
                     List<M_SMALLZNBS_JSXMEntity> Bcqchadd = listM_SMALLZNBS_JSXMsk.Where(p => p.BES != ClientEntity.BaseEntity.BaseEntityState.Delete).ToList();//加载最初缓存的list
@@ -271,18 +271,18 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     ServerConfigManager.DeleteSB_SMALL_ZZSSBTESTJMSBMXB_JSXMCZWDBH(OperatorSiteCode);
                     // The grid is emptied first so that row index i in the loop below lines up
                     // with the i-th item added.
-                    deductionItemGrid.DataSource.Clear();
-                    deductionItemGrid.Refresh();
+                    ExemptionDeductionGrid.DataSource.Clear();
+                    ExemptionDeductionGrid.Refresh();
                     for (int i = 0; i < jsxmlist.Count; i++)
                     {
-                        deductionItemGrid.AddRow();
-                        deductionItemGrid.SetCellValue(jsxmlist[i].JSXZDM, "1", i.ToString(), true, true);
-                        deductionItemGrid.SetCellValue(jsxmlist[i].JSXZMC, "2", i.ToString(), true, true);
-                        deductionItemGrid.SetCellValue(jsxmlist[i].QCYE, "3", i.ToString(), true, true);
-                        deductionItemGrid.SetCellValue(jsxmlist[i].BQFSE, "4", i.ToString(), true, true);
+                        ExemptionDeductionGrid.AddRow();
+                        ExemptionDeductionGrid.SetCellValue(jsxmlist[i].JSXZDM, "1", i.ToString(), true, true);
+                        ExemptionDeductionGrid.SetCellValue(jsxmlist[i].JSXZMC, "2", i.ToString(), true, true);
+                        ExemptionDeductionGrid.SetCellValue(jsxmlist[i].QCYE, "3", i.ToString(), true, true);
+                        ExemptionDeductionGrid.SetCellValue(jsxmlist[i].BQFSE, "4", i.ToString(), true, true);
                         // Column 5 is not filled here, and column 6 takes the actual amount that
                         // the later allocation step may overwrite.
-                        deductionItemGrid.SetCellValue(jsxmlist[i].BQSJDJSE, "6", i.ToString(), true, true);
+                        ExemptionDeductionGrid.SetCellValue(jsxmlist[i].BQSJDJSE, "6", i.ToString(), true, true);
 
                     }
 
@@ -291,31 +291,31 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     ServerConfigManager.DeleteSB_SMALL_ZZSSBJMSBMXB_MSXMMX1CZWDBH(OperatorSiteCode);
                     // The exemption grid is cleared for the same reason, so its row indexes start
                     // from 0.
-                    exemptionItemGrid.DataSource.Clear();
-                    exemptionItemGrid.Refresh();
+                    ExemptionDetail1Grid.DataSource.Clear();
+                    ExemptionDetail1Grid.Refresh();
                     //删除从表list数据
                     ServerConfigManager.DeleteSB_SMALL_ZZSSBJMSBMXB_MSXMMX2CZWDBH(OperatorSiteCode);
-                    for (int i = 0; i < exemptionTaxGridB.DataSource.Count; i++)
+                    for (int i = 0; i < ExemptionDetail2Grid.DataSource.Count; i++)
                     {
                         // The 合计 row is blanked so it no longer shows the earlier totals before
                         // the detail rows are added again.
-                        if (exemptionTaxGridB.DataSource[i].XM == "合计")
+                        if (ExemptionDetail2Grid.DataSource[i].XM == "合计")
                         {
-                            exemptionTaxGridB.DataSource[i].JXSE = "";
-                            exemptionTaxGridB.DataSource[i].KCHMSXSE = "";
-                            exemptionTaxGridB.DataSource[i].MSE = "";
-                            exemptionTaxGridB.DataSource[i].MZXSE = "";
-                            exemptionTaxGridB.DataSource[i].SJKCJE = "";
-                            exemptionTaxGridB.DataSource[i].MSE = "";
+                            ExemptionDetail2Grid.DataSource[i].JXSE = "";
+                            ExemptionDetail2Grid.DataSource[i].KCHMSXSE = "";
+                            ExemptionDetail2Grid.DataSource[i].MSE = "";
+                            ExemptionDetail2Grid.DataSource[i].MZXSE = "";
+                            ExemptionDetail2Grid.DataSource[i].SJKCJE = "";
+                            ExemptionDetail2Grid.DataSource[i].MSE = "";
                         }
                     }
                     for (int i = 0; i < mxlsit.Count; i++)
                     {
-                        exemptionItemGrid.AddRow();
-                        exemptionItemGrid.SetCellValue(mxlsit[i].MSXZDM, "1", i.ToString(), true, true);
-                        exemptionItemGrid.SetCellValue(mxlsit[i].MSXZMC, "2", i.ToString(), true, true);
-                        exemptionItemGrid.SetCellValue(mxlsit[i].MZXSE, "3", i.ToString(), true, true);
-                        exemptionItemGrid.SetCellValue(mxlsit[i].SJKCJE, "4", i.ToString(), true, true);
+                        ExemptionDetail1Grid.AddRow();
+                        ExemptionDetail1Grid.SetCellValue(mxlsit[i].MSXZDM, "1", i.ToString(), true, true);
+                        ExemptionDetail1Grid.SetCellValue(mxlsit[i].MSXZMC, "2", i.ToString(), true, true);
+                        ExemptionDetail1Grid.SetCellValue(mxlsit[i].MZXSE, "3", i.ToString(), true, true);
+                        ExemptionDetail1Grid.SetCellValue(mxlsit[i].SJKCJE, "4", i.ToString(), true, true);
 
                     }
 
@@ -505,7 +505,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
                     // This re-reads the rebuilt deduction grid and sorts it by descending ID so
                     // that allocation starts from the most recently numbered row.
-                    List<M_SMALL_ZZSSBTESTJMSBMXB_JSXMEntity> listbsc = deductionItemGrid.DataSource.Where(p => p.BES != ClientEntity.BaseEntity.BaseEntityState.Delete).ToList();
+                    List<M_SMALL_ZZSSBTESTJMSBMXB_JSXMEntity> listbsc = ExemptionDeductionGrid.DataSource.Where(p => p.BES != ClientEntity.BaseEntity.BaseEntityState.Delete).ToList();
                     listbsc = listbsc.OrderByDescending(p => p.ID).ToList();
                     // The amount left after row 5, column 17 has taken its share. For example, a
                     // remainder of 400 with 250 written to row 5 leaves 150 for the deduction
@@ -532,13 +532,13 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                 double bj = bqsjdjsedou - bqsjdjse;
                                 // The grid row index is taken as ID - 1, so IDs are expected to be
                                 // 1-based and to match the order the rows were added in above.
-                                deductionItemGrid.SetCellValue(bj.ToString(), "6", (listbsc[i].ID - 1).ToString(), true, true);
+                                ExemptionDeductionGrid.SetCellValue(bj.ToString(), "6", (listbsc[i].ID - 1).ToString(), true, true);
                                 break;
                             }
                             else
                             {
                                 bqsjdjse = bqsjdjse - bqsjdjsedou;
-                                deductionItemGrid.SetCellValue("0", "6", (listbsc[i].ID - 1).ToString(), true, true);
+                                ExemptionDeductionGrid.SetCellValue("0", "6", (listbsc[i].ID - 1).ToString(), true, true);
 
                             }
                         }

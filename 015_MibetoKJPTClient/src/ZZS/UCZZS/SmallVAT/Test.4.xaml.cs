@@ -13,6 +13,7 @@ using Mibeto.KJPT.ClientBLL;
 using Microsoft.Expression.Drawing;
 using Mibeto.KJPT.Client.ZZS.CommonHelp;
 using System.Web.Script.Serialization;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

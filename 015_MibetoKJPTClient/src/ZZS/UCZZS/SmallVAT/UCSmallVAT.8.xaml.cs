@@ -1,5 +1,6 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
+using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using System;

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

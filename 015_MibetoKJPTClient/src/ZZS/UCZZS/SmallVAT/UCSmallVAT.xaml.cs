@@ -165,7 +165,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
 														//将报表基础数据写入报表
 														List<string> listErrorMsg = new List<string>();
-														WriteReportBasicData(reportDictionary, ReportBaseData, out listErrorMsg);
+														WriteReportBasicData(reportDictionary, ReportBaseData, ref listErrorMsg);
 
 														//将报表元素和数据加入界面并显示
 														if (reportDictionary != null)

@@ -11,6 +11,7 @@ using System.ServiceModel;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using System.Windows.Markup;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

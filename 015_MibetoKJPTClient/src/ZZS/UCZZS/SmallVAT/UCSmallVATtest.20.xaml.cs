@@ -12,6 +12,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
+using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

@@ -158,7 +158,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         // Clear has nothing left to remove.
                         if (reportDictionary != null)
                             reportDictionary.Clear();
-                        reportDictionary = DrawReport(out FilingStatus, out OperationNodeCode, startFillData
+                        reportDictionary = DrawReport(ref FilingStatus, ref OperationNodeCode, startFillData
                        , endFillData, App.SelectedQYXX.QYSH
                        , smallReportBaseDataEntity, dTemplate);
                     }

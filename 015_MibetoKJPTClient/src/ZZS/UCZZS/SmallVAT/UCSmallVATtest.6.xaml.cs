@@ -9,6 +9,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
     using Mibeto.KJPT.Client.Commons;
     using Mibeto.KJPT.Client.Server.MibetoService;
     using Mibeto.KJPT.ClientEntity;
+    using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
     public partial class UCSmallVATtest : UserControl
     {
         /// <summary>

@@ -9,6 +9,7 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
 using System.Windows.Markup;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {
     /// <summary>

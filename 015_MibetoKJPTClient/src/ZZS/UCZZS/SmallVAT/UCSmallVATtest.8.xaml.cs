@@ -91,9 +91,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             DeclarationSourceCode = "0";
                             // SSKSSJ and SSJSSJ are both captured with DateTime.Now before the
                             // dispatcher call, so DrawReport receives the same moment for both.
-                            reportDictionary = DrawReport(out FilingStatus, out OperationNodeCode, SSKSSJ, SSJSSJ, QYSH, smallReportBaseDataEntity, dTemplate);//先找到报表属性的报表
+                            reportDictionary = DrawReport(ref FilingStatus, ref OperationNodeCode, SSKSSJ, SSJSSJ, QYSH, smallReportBaseDataEntity, dTemplate);//先找到报表属性的报表
                             List<string> ListTableName = new List<string>();
-                            WriteReportBasicData(reportDictionary, smallReportBaseDataEntity, out ListTableName);
+                            WriteReportBasicData(reportDictionary, smallReportBaseDataEntity, ref ListTableName);
                             if (reportDictionary != null)
                             {
                                 ReportShow(reportDictionary, ListTableName);

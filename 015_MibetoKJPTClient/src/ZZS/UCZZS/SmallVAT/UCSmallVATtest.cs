@@ -2,6 +2,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {
     using Mibeto.KJPT.Client.Commons;
     using Mibeto.KJPT.Client.Server;
+    using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
     using Mibeto.KJPT.Client.ZZS;
     using Mibeto.KJPT.ClientBLL;
     using Mibeto.KJPT.ClientEntity;
@@ -60,7 +61,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         Dictionary<string, object> dictionary1 = ReportLoadingFromOracle(false, dictionary);
                         List<string> listStr = new List<string>();
                         this.OperationNodeCode = null;
-                        this.WriteReportBasicData(dictionary1, smallReportBaseDataEntity, out listStr);
+                        this.WriteReportBasicData(dictionary1, smallReportBaseDataEntity, ref listStr);
                         this.ReportShow(dictionary1, listStr);
                         this.ChangeButtonStatus(this.DeclarationSourceCode);
                         this.SetCellReadOnly();
@@ -422,7 +423,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         //清除默认表格
                         reportDictionary = DrawReport(ref this.FilingStatus, ref this.OperationNodeCode, ReportStartDate, ReportEndDate, App.SelectedQYXX.QYSH, smallReportBaseDataEntity, dTemplate);
                         List<string> sortList = new List<string>();//页签排序
-                        this.WriteReportBasicData(reportDictionary, smallReportBaseDataEntity, out sortList);
+                        this.WriteReportBasicData(reportDictionary, smallReportBaseDataEntity, ref sortList);
                         if (reportDictionary != null)
                         {
                             this.ReportShow(reportDictionary, sortList);

@@ -11,6 +11,7 @@ using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Microsoft.Win32;
+using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 using Application = System.Windows.Application;
 using MessageBox = System.Windows.MessageBox;
 

@@ -2,9 +2,9 @@ namespace Mibeto.KJPT.ClientEntity
 {
     /// <summary>
     /// Plain settable fields with no change notification, so bound views do not refresh when values
-    /// change.
+    /// change; only IsChecked, the choice windows' check box, notifies.
     /// </summary>
-    public class UC_CSGLEntity
+    public class UC_CSGLEntity : BaseEntity
     {
 
         #region
@@ -20,5 +20,16 @@ namespace Mibeto.KJPT.ClientEntity
         public string ZJ_CSGL{get;set;}
         public  string ZJ_CSLJGL{get;set;}
         #endregion
+
+        private bool _IsChecked;
+        public bool IsChecked
+        {
+            get { return _IsChecked; }
+            set
+            {
+                _IsChecked = value;
+                RaisePropertyChanged("IsChecked");
+            }
+        }
     }
 }

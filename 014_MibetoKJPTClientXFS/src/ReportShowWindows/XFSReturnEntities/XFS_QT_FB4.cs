@@ -1,0 +1,16 @@
+namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
+{
+    /// <summary>
+    /// The values of one row of schedule QT_FB4 read from the return XML by XFSReportShow; its rows are kept by key (item code, or a fixed key for a total).
+    /// </summary>
+    public class XFS_QT_FB4
+    {
+        public string SCSL { get; set; }
+        public string XSSL { get; set; }
+        public string YSXFPMC { get; set; }
+        public string ckmsXse { get; set; }
+        public string ckmsXssl { get; set; }
+        public string wtjgshZjxse { get; set; }
+        public string wtjgshZjxssl { get; set; }
+    }
+}
