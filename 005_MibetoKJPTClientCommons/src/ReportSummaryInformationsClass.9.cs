@@ -41,7 +41,7 @@ namespace Mibeto.KJPT.Client.Commons
                     PZZLDM = "BDA0610678",
                     SSSQQ = DateTime.Parse(curEntity.SSSQQ),
                     SSSQZ = DateTime.Parse(curEntity.SSSQZ),
-                    SBZT = "2"
+                    SBZT = 2
                 });
                 // A null result and an empty list are treated alike: both lead to the message and
                 // a false result.

@@ -56,6 +56,10 @@ namespace Mibeto.KJPT.ClientEntity
         /// 分支机构信息
         /// </summary>
         public List<QYSDS_A_FZJGQYXX_JCSJEntity> listFZJGXX;
+        /// <summary>
+        /// 优惠明细：按原样交给报表的扩展属性 ReportTaxPreferentialDetail；本版本的基础数据不填它
+        /// </summary>
+        public List<object> listZzsyhmx { get; set; }
 
     }
     #endregion

@@ -499,6 +499,17 @@ namespace Mibeto.KJPT.ClientEntity
 			}
 		}
 
+		private string _GLFMC;
+		public string GLFMC
+		{
+			get{ return _GLFMC; }
+			set
+			{
+				_GLFMC = value;
+				RaisePropertyChanged("GLFMC");
+			}
+		}
+
 		#endregion
     }
 }

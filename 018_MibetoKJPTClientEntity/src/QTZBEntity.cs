@@ -25,5 +25,7 @@ namespace Mibeto.KJPT.ClientEntity
         public string BLSLS { get { return _BLSLS; } set { _BLSLS = value; RaisePropertyChanged("BLSLS"); } }
         private string _YNSE;
         public string YNSE { get { return _YNSE; } set { _YNSE = value; RaisePropertyChanged("YNSE"); } }
+        private string _ZSPMDM;
+        public string ZSPMDM { get { return _ZSPMDM; } set { _ZSPMDM = value; RaisePropertyChanged("ZSPMDM"); } }
     }
 }

@@ -90,5 +90,14 @@ namespace Mibeto.KJPT.ClientEntity
             }
         }
 
+        /// <summary>
+        /// 报表的存储位置（App.dStorageLocation 的值）：本地、服务器、先服务器后本地
+        /// </summary>
+        public enum STORAGELOCATION
+        {
+            ACCESS = 1,
+            ORACLE = 2,
+            PHYORACLE = 3
+        }
     }
 }

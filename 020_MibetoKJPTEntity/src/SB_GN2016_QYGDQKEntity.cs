@@ -102,5 +102,12 @@ namespace Mibeto.KJPT.Entity
             get { return _ZJ; }
             set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
+        private int? _SXH;
+        [DataMember]
+        public int? SXH
+        {
+            get { return _SXH; }
+            set { _SXH = value; RaisePropertyChanged("SXH"); }
+        }
     }
 }

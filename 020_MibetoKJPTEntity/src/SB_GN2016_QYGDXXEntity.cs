@@ -130,5 +130,12 @@ namespace Mibeto.KJPT.Entity
             get { return _ZJZL; }
             set { _ZJZL = value; RaisePropertyChanged("ZJZL"); }
         }
+        private int? _SXH;
+        [DataMember]
+        public int? SXH
+        {
+            get { return _SXH; }
+            set { _SXH = value; RaisePropertyChanged("SXH"); }
+        }
     }
 }

@@ -151,5 +151,12 @@ namespace Mibeto.KJPT.Entity
             get { return _GXSJ; }
             set { _GXSJ = value; RaisePropertyChanged("GXSJ"); }
         }
+        private int? _SXH;
+        [DataMember]
+        public int? SXH
+        {
+            get { return _SXH; }
+            set { _SXH = value; RaisePropertyChanged("SXH"); }
+        }
     }
 }

@@ -109,9 +109,9 @@ namespace Mibeto.KJPT.Entity
             get { return _SBLBMC; }
             set { _SBLBMC = value; RaisePropertyChanged("SBLBMC"); }
         }
-        private string _SBZT;
+        private short? _SBZT;
         [DataMember]
-        public string SBZT
+        public short? SBZT
         {
             get { return _SBZT; }
             set { _SBZT = value; RaisePropertyChanged("SBZT"); }

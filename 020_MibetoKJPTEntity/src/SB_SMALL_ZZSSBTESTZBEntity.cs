@@ -11,30 +11,30 @@ namespace Mibeto.KJPT.Entity
     [DataContract]
     public class SB_SMALL_ZZSSBTESTZBEntity : BaseEntity
     {
-        private string _BNBDCHWXZC;
+        private decimal? _BNBDCHWXZC;
         [DataMember]
-        public string BNBDCHWXZC
+        public decimal? BNBDCHWXZC
         {
             get { return _BNBDCHWXZC; }
             set { _BNBDCHWXZC = value; RaisePropertyChanged("BNBDCHWXZC"); }
         }
-        private string _BNHWJLW;
+        private decimal? _BNHWJLW;
         [DataMember]
-        public string BNHWJLW
+        public decimal? BNHWJLW
         {
             get { return _BNHWJLW; }
             set { _BNHWJLW = value; RaisePropertyChanged("BNHWJLW"); }
         }
-        private string _BQBDCHWXZC;
+        private decimal? _BQBDCHWXZC;
         [DataMember]
-        public string BQBDCHWXZC
+        public decimal? BQBDCHWXZC
         {
             get { return _BQBDCHWXZC; }
             set { _BQBDCHWXZC = value; RaisePropertyChanged("BQBDCHWXZC"); }
         }
-        private string _BQHWJLW;
+        private decimal? _BQHWJLW;
         [DataMember]
-        public string BQHWJLW
+        public decimal? BQHWJLW
         {
             get { return _BQHWJLW; }
             set { _BQHWJLW = value; RaisePropertyChanged("BQHWJLW"); }

@@ -130,5 +130,12 @@ namespace Mibeto.KJPT.Entity
             get { return _ZSXX3; }
             set { _ZSXX3 = value; RaisePropertyChanged("ZSXX3"); }
         }
+        private bool _IsChecked;
+        [DataMember]
+        public bool IsChecked
+        {
+            get { return _IsChecked; }
+            set { _IsChecked = value; RaisePropertyChanged("IsChecked"); }
+        }
     }
 }

@@ -11,9 +11,9 @@ namespace Mibeto.KJPT.Entity
     [DataContract]
     public class US_LOGGLEntity : BaseEntity
     {
-        private DateTime? _BZ1;
+        private string _BZ1;
         [DataMember]
-        public DateTime? BZ1
+        public string BZ1
         {
             get { return _BZ1; }
             set { _BZ1 = value; RaisePropertyChanged("BZ1"); }
@@ -53,9 +53,9 @@ namespace Mibeto.KJPT.Entity
             get { return _LOGNAME; }
             set { _LOGNAME = value; RaisePropertyChanged("LOGNAME"); }
         }
-        private string _LOGTYPE;
+        private int? _LOGTYPE;
         [DataMember]
-        public string LOGTYPE
+        public int? LOGTYPE
         {
             get { return _LOGTYPE; }
             set { _LOGTYPE = value; RaisePropertyChanged("LOGTYPE"); }
@@ -81,23 +81,23 @@ namespace Mibeto.KJPT.Entity
             get { return _QYBZ; }
             set { _QYBZ = value; RaisePropertyChanged("QYBZ"); }
         }
-        private string _RESULTS;
+        private int? _RESULTS;
         [DataMember]
-        public string RESULTS
+        public int? RESULTS
         {
             get { return _RESULTS; }
             set { _RESULTS = value; RaisePropertyChanged("RESULTS"); }
         }
-        private string _SSJSSJ;
+        private DateTime? _SSJSSJ;
         [DataMember]
-        public string SSJSSJ
+        public DateTime? SSJSSJ
         {
             get { return _SSJSSJ; }
             set { _SSJSSJ = value; RaisePropertyChanged("SSJSSJ"); }
         }
-        private string _SSKSSJ;
+        private DateTime? _SSKSSJ;
         [DataMember]
-        public string SSKSSJ
+        public DateTime? SSKSSJ
         {
             get { return _SSKSSJ; }
             set { _SSKSSJ = value; RaisePropertyChanged("SSKSSJ"); }

@@ -53,7 +53,7 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         private string SBLBMCField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string SBZTField;
+        private System.Nullable<short> SBZTField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<System.DateTime> SSSQQField;
@@ -278,12 +278,12 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string SBZT {
+        public System.Nullable<short> SBZT {
             get {
                 return this.SBZTField;
             }
             set {
-                if ((object.ReferenceEquals(this.SBZTField, value) != true)) {
+                if ((this.SBZTField.Equals(value) != true)) {
                     this.SBZTField = value;
                     this.RaisePropertyChanged("SBZT");
                 }

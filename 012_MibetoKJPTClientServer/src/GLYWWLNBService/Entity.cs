@@ -9,6 +9,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     public class SB_GN2016_GLHZMXEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -231,6 +234,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 }
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
+                }
+            }
+        }
     }
     
     
@@ -239,6 +255,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_GN2016_GLRYXXEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
     public class SB_GN2016_GLRYXXEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -511,6 +530,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 }
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
+                }
+            }
+        }
     }
     
     
@@ -519,6 +551,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_GN2016_JYZCJYEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
     public class SB_GN2016_JYZCJYEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -743,6 +778,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 }
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
+                }
+            }
+        }
     }
     
     
@@ -751,6 +799,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_GN2016_QYGDXXEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
     public class SB_GN2016_QYGDXXEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -1023,6 +1074,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 }
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
+                }
+            }
+        }
     }
     
     
@@ -1031,6 +1095,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_GN2016_QYNBXXEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
     public class SB_GN2016_QYNBXXEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -1236,6 +1303,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 if ((object.ReferenceEquals(this.BusinessScopeField, value) != true)) {
                     this.BusinessScopeField = value;
                     this.RaisePropertyChanged("ZZFW");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
                 }
             }
         }

@@ -13,6 +13,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     [System.SerializableAttribute()]
     public class SB_GN2016_CYFXXEntity : BaseEntity {
         
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
+        
         /// <summary>
         /// Every backing field is OptionalField, so formatter-based deserialization of a stream
         /// lacking a field leaves it null instead of throwing. Keep this attribute on any field
@@ -437,6 +440,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 }
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
+                }
+            }
+        }
     }
 
     /// <summary>
@@ -448,6 +464,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_GN2016_DWZFEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
     public class SB_GN2016_DWZFEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -649,6 +668,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 }
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
+                }
+            }
+        }
     }
 
     /// <summary>
@@ -661,6 +693,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_GN2016_JWGLXXEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
     public class SB_GN2016_JWGLXXEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ReportItemCodeField;
@@ -1223,6 +1258,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 if ((object.ReferenceEquals(this.CertificateNumberField, value) != true)) {
                     this.CertificateNumberField = value;
                     this.RaisePropertyChanged("ZJ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
                 }
             }
         }

@@ -7,6 +7,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     public class SB_GN2016_RTZJEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -294,6 +297,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 }
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
+                }
+            }
+        }
     }
     
     /// <remarks/>
@@ -302,6 +318,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_GN2016_WXZCEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     [System.SerializableAttribute()]
     public class SB_GN2016_WXZCEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;
@@ -537,6 +556,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
                     this.RaisePropertyChanged("ZJ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
                 }
             }
         }
@@ -550,6 +582,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     public class SB_GN2016_WXZCSYEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -783,6 +818,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
                     this.RaisePropertyChanged("ZJ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
                 }
             }
         }
@@ -796,6 +844,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     public class SB_GN2016_YXZCEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -1029,6 +1080,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
                     this.RaisePropertyChanged("ZJ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
                 }
             }
         }
@@ -1042,6 +1106,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     public class SB_GN2016_YXZCSYEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -1275,6 +1342,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
                     this.RaisePropertyChanged("ZJ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
                 }
             }
         }

@@ -7,6 +7,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     public partial class SB_GN2016_QYTZQKEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -243,6 +246,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 }
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
+                }
+            }
+        }
     }
     
     /// <remarks/>
@@ -251,6 +267,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_GN2016_QYFPQKEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     public partial class SB_GN2016_QYFPQKEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;
@@ -489,6 +508,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 }
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
+                }
+            }
+        }
     }
     
     /// <remarks/>
@@ -497,6 +529,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_GN2016_QYGDQKEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     public partial class SB_GN2016_QYGDQKEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;
@@ -715,6 +750,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
                     this.RaisePropertyChanged("ZJ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
                 }
             }
         }
@@ -938,6 +986,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="SB_GN2016_CBJBXXEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
     public partial class SB_GN2016_CBJBXXEntity : BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;
@@ -1275,6 +1326,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
                     this.RaisePropertyChanged("ZJ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
                 }
             }
         }

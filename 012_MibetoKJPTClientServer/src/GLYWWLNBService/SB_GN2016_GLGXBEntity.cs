@@ -11,6 +11,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     [Serializable()]
     public class SB_GN2016_GLGXBEntity : BaseEntity {
         
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
+        
         [OptionalField()]
         private string BBXMBMField;
         
@@ -262,6 +265,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 if ((object.ReferenceEquals(ZJZLField, value) != true)) {
                     ZJZLField = value;
                     RaisePropertyChanged("ZJZL");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
                 }
             }
         }

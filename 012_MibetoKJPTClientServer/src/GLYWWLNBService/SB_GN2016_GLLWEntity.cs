@@ -10,6 +10,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
     public class SB_GN2016_GLLWEntity : Mibeto.KJPT.Client.Server.GLYWWLNBService.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ProjectCodeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -229,6 +232,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
                 if ((object.ReferenceEquals(this.IdentityNumberField, value) != true)) {
                     this.IdentityNumberField = value;
                     this.RaisePropertyChanged("ZJ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
                 }
             }
         }

@@ -8,6 +8,9 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
     {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<int> SXHField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBXMBMField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -403,6 +406,19 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService
                 {
                     this.ZJField = value;
                     this.RaisePropertyChanged("ZJ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SXH {
+            get {
+                return this.SXHField;
+            }
+            set {
+                if ((this.SXHField.Equals(value) != true)) {
+                    this.SXHField = value;
+                    this.RaisePropertyChanged("SXH");
                 }
             }
         }

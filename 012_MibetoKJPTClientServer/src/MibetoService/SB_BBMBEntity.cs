@@ -8,6 +8,9 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     public class SB_BBMBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string GXSJField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BBHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -307,6 +310,19 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 if ((object.ReferenceEquals(this.ZJField, value) != true)) {
                     this.ZJField = value;
                     this.RaisePropertyChanged("ZJ");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string GXSJ {
+            get {
+                return this.GXSJField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.GXSJField, value) != true)) {
+                    this.GXSJField = value;
+                    this.RaisePropertyChanged("GXSJ");
                 }
             }
         }

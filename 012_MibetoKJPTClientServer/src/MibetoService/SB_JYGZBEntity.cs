@@ -11,7 +11,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string GXRField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Nullable<System.DateTime> GXSJField;
+        private string GXSJField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string JYGZField;
@@ -36,12 +36,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Nullable<System.DateTime> GXSJ {
+        public string GXSJ {
             get {
                 return this.GXSJField;
             }
             set {
-                if ((this.GXSJField.Equals(value) != true)) {
+                if ((object.ReferenceEquals(this.GXSJField, value) != true)) {
                     this.GXSJField = value;
                     this.RaisePropertyChanged("GXSJ");
                 }

@@ -29,7 +29,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string GXRField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Nullable<System.DateTime> GXSJField;
+        private string GXSJField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string JDSZField;
@@ -41,10 +41,10 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string LXField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Nullable<decimal> NRField;
+        private string NRField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Nullable<short> QYBZField;
+        private string QYBZField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string QZField;
@@ -147,12 +147,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Nullable<System.DateTime> GXSJ {
+        public string GXSJ {
             get {
                 return this.GXSJField;
             }
             set {
-                if ((this.GXSJField.Equals(value) != true)) {
+                if ((object.ReferenceEquals(this.GXSJField, value) != true)) {
                     this.GXSJField = value;
                     this.RaisePropertyChanged("GXSJ");
                 }
@@ -199,12 +199,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Nullable<decimal> NR {
+        public string NR {
             get {
                 return this.NRField;
             }
             set {
-                if ((this.NRField.Equals(value) != true)) {
+                if ((object.ReferenceEquals(this.NRField, value) != true)) {
                     this.NRField = value;
                     this.RaisePropertyChanged("NR");
                 }
@@ -212,12 +212,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Nullable<short> QYBZ {
+        public string QYBZ {
             get {
                 return this.QYBZField;
             }
             set {
-                if ((this.QYBZField.Equals(value) != true)) {
+                if ((object.ReferenceEquals(this.QYBZField, value) != true)) {
                     this.QYBZField = value;
                     this.RaisePropertyChanged("QYBZ");
                 }

@@ -8,16 +8,16 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     public class SB_SMALL_ZZSSBTESTZBEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string BNBDCHWXZCField;
+        private System.Nullable<decimal> BNBDCHWXZCField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string BNHWJLWField;
+        private System.Nullable<decimal> BNHWJLWField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string BQBDCHWXZCField;
+        private System.Nullable<decimal> BQBDCHWXZCField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string BQHWJLWField;
+        private System.Nullable<decimal> BQHWJLWField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string CZWDBHField;
@@ -38,12 +38,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string BNBDCHWXZC {
+        public System.Nullable<decimal> BNBDCHWXZC {
             get {
                 return this.BNBDCHWXZCField;
             }
             set {
-                if ((object.ReferenceEquals(this.BNBDCHWXZCField, value) != true)) {
+                if ((this.BNBDCHWXZCField.Equals(value) != true)) {
                     this.BNBDCHWXZCField = value;
                     this.RaisePropertyChanged("BNBDCHWXZC");
                 }
@@ -51,12 +51,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string BNHWJLW {
+        public System.Nullable<decimal> BNHWJLW {
             get {
                 return this.BNHWJLWField;
             }
             set {
-                if ((object.ReferenceEquals(this.BNHWJLWField, value) != true)) {
+                if ((this.BNHWJLWField.Equals(value) != true)) {
                     this.BNHWJLWField = value;
                     this.RaisePropertyChanged("BNHWJLW");
                 }
@@ -64,12 +64,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string BQBDCHWXZC {
+        public System.Nullable<decimal> BQBDCHWXZC {
             get {
                 return this.BQBDCHWXZCField;
             }
             set {
-                if ((object.ReferenceEquals(this.BQBDCHWXZCField, value) != true)) {
+                if ((this.BQBDCHWXZCField.Equals(value) != true)) {
                     this.BQBDCHWXZCField = value;
                     this.RaisePropertyChanged("BQBDCHWXZC");
                 }
@@ -77,12 +77,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string BQHWJLW {
+        public System.Nullable<decimal> BQHWJLW {
             get {
                 return this.BQHWJLWField;
             }
             set {
-                if ((object.ReferenceEquals(this.BQHWJLWField, value) != true)) {
+                if ((this.BQHWJLWField.Equals(value) != true)) {
                     this.BQHWJLWField = value;
                     this.RaisePropertyChanged("BQHWJLW");
                 }

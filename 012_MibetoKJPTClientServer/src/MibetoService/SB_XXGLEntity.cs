@@ -10,6 +10,9 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     public class SB_XXGLEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool IsCheckedField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BY1Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -277,6 +280,19 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
                 if ((object.ReferenceEquals(this.ZSXX3Field, value) != true)) {
                     this.ZSXX3Field = value;
                     this.RaisePropertyChanged("ZSXX3");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IsChecked {
+            get {
+                return this.IsCheckedField;
+            }
+            set {
+                if ((this.IsCheckedField.Equals(value) != true)) {
+                    this.IsCheckedField = value;
+                    this.RaisePropertyChanged("IsChecked");
                 }
             }
         }

@@ -8,7 +8,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     public class US_LOGGLEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Nullable<System.DateTime> BZ1Field;
+        private string BZ1Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BZ2Field;
@@ -26,7 +26,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string LOGNAMEField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string LOGTYPEField;
+        private System.Nullable<int> LOGTYPEField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string NSRSBHField;
@@ -38,24 +38,24 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private System.Nullable<short> QYBZField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string RESULTSField;
+        private System.Nullable<int> RESULTSField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string SSJSSJField;
+        private System.Nullable<System.DateTime> SSJSSJField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string SSKSSJField;
+        private System.Nullable<System.DateTime> SSKSSJField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Nullable<System.DateTime> BZ1 {
+        public string BZ1 {
             get {
                 return this.BZ1Field;
             }
             set {
-                if ((this.BZ1Field.Equals(value) != true)) {
+                if ((object.ReferenceEquals(this.BZ1Field, value) != true)) {
                     this.BZ1Field = value;
                     this.RaisePropertyChanged("BZ1");
                 }
@@ -128,12 +128,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string LOGTYPE {
+        public System.Nullable<int> LOGTYPE {
             get {
                 return this.LOGTYPEField;
             }
             set {
-                if ((object.ReferenceEquals(this.LOGTYPEField, value) != true)) {
+                if ((this.LOGTYPEField.Equals(value) != true)) {
                     this.LOGTYPEField = value;
                     this.RaisePropertyChanged("LOGTYPE");
                 }
@@ -180,12 +180,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string RESULTS {
+        public System.Nullable<int> RESULTS {
             get {
                 return this.RESULTSField;
             }
             set {
-                if ((object.ReferenceEquals(this.RESULTSField, value) != true)) {
+                if ((this.RESULTSField.Equals(value) != true)) {
                     this.RESULTSField = value;
                     this.RaisePropertyChanged("RESULTS");
                 }
@@ -193,12 +193,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string SSJSSJ {
+        public System.Nullable<System.DateTime> SSJSSJ {
             get {
                 return this.SSJSSJField;
             }
             set {
-                if ((object.ReferenceEquals(this.SSJSSJField, value) != true)) {
+                if ((this.SSJSSJField.Equals(value) != true)) {
                     this.SSJSSJField = value;
                     this.RaisePropertyChanged("SSJSSJ");
                 }
@@ -206,12 +206,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string SSKSSJ {
+        public System.Nullable<System.DateTime> SSKSSJ {
             get {
                 return this.SSKSSJField;
             }
             set {
-                if ((object.ReferenceEquals(this.SSKSSJField, value) != true)) {
+                if ((this.SSKSSJField.Equals(value) != true)) {
                     this.SSKSSJField = value;
                     this.RaisePropertyChanged("SSKSSJ");
                 }

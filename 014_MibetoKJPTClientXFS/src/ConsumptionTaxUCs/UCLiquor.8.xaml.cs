@@ -103,7 +103,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
             try
             {
                 // Double-click handling is passed to ReportCommon with the relief-tax detail grid.
-                return ReportCommon.CellMouseDoubleClick(sender, e, rdgLiquorJMSBMX);
+                return XFSCommon.CellMouseDoubleClick(sender, e, rdgLiquorJMSBMX);
             }
             catch (Exception ex)
             {

@@ -618,7 +618,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 // The reduction-detail section is appended to this same builder. It must come
                 // after schedule 4 and before the body closes, because element order follows call
                 // order.
-                ReportCommon.JointSubmitXMLForXFSJMSBMX(this.rdgLiquorJMSBMX, xml, this.dZSPMXX);
+                XFSCommon.JointSubmitXMLForXFSJMSBMX(this.rdgLiquorJMSBMX, xml, this.dZSPMXX);
                 xml.Append("</sbbXfs2008JlxfsBody>" + Environment.NewLine);
                 xml.Append("</body>" + Environment.NewLine);
                 xml.Append("<bodyAffix/>" + Environment.NewLine);

@@ -1590,7 +1590,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 // The tax relief section is appended by ReportCommon into the same builder, after
                 // Fb4 and before the body closes. It receives dZSPMXX together with the relief
                 // grid.
-                ReportCommon.JointSubmitXMLForXFSJMSBMX(this.rdgOtherJMSBMX, builder, this.dZSPMXX);
+                XFSCommon.JointSubmitXMLForXFSJMSBMX(this.rdgOtherJMSBMX, builder, this.dZSPMXX);
                 builder.Append("</sbbXfs2008QtxfsBody>" + Environment.NewLine);
                 builder.Append("</body>" + Environment.NewLine);
                 builder.Append("<bodyAffix/>" + Environment.NewLine);

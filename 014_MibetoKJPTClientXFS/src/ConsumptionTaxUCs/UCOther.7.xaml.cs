@@ -286,7 +286,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
             {
                 #region 其他应税消费品减免税明细表
                 // Only the exemption detail grid takes part in the double-click summing.
-                return ReportCommon.CellMouseDoubleClick(sender, e, rdgOtherJMSBMX);
+                return XFSCommon.CellMouseDoubleClick(sender, e, rdgOtherJMSBMX);
                 #endregion
             }
             catch (Exception ex)

@@ -460,7 +460,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 
                 // The relief detail rows are converted by the shared helper, not here, and are
                 // stored under JMSBMXModelName.
-                list.Add(JMSBMXModelName, ReportCommon.ReportTemplateToReportAccessEntityForXFSJMSBMX(this.rdgOtherJMSBMX, CZWDBH));
+                list.Add(JMSBMXModelName, XFSCommon.ReportTemplateToReportAccessEntityForXFSJMSBMX(this.rdgOtherJMSBMX, CZWDBH));
 
                 #endregion
 
@@ -642,7 +642,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 #region 减免税申报明细
 
                 // A null result means the relief grid passed; any message is returned unchanged.
-                NewMessageEntity nmResult = ReportCommon.CheckNullForJMSBMX(rdgOtherJMSBMX);
+                NewMessageEntity nmResult = XFSCommon.CheckNullForJMSBMX(rdgOtherJMSBMX);
                 if (nmResult != null)
                 {
                     return nmResult;
@@ -651,7 +651,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 // rows. It takes values built from rdgQTZB together with the relief grid, so a
                 // change to main table rows can make this check fail even when the relief grid
                 // itself is unchanged.
-                nmResult = ReportCommon.CompareJMJEWithYNSE(Common.GetPublicXFSEntity(rdgOtherJMSBMX, rdgQTZB, TypeOfXFS.QT), rdgOtherJMSBMX);
+                nmResult = XFSCommon.CompareJMJEWithYNSE(Common.GetPublicXFSEntity(rdgOtherJMSBMX, rdgQTZB, TypeOfXFS.QT), rdgOtherJMSBMX);
                 if (nmResult != null)
                 {
                     return nmResult;

@@ -98,7 +98,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
             {
                 // Double-clicks are always passed on with the rdgProductOilJMSBMX grid, whichever
                 // grid raised them.
-                return ReportCommon.CellMouseDoubleClick(sender, e, rdgProductOilJMSBMX);
+                return XFSCommon.CellMouseDoubleClick(sender, e, rdgProductOilJMSBMX);
             }
             catch (Exception ex)
             {

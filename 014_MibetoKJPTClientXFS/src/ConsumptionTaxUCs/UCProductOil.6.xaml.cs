@@ -122,7 +122,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 #region 成品油（表体）
                 // The detail rows are seeded from whatever dZSPMXX holds now. This method does not
                 // refill it, so the items come from the last load that did.
-                List<LiquorJMSBMXEntity> ZYLLDTXFSList = ReportCommon.InitXFSJMSBMXDataGrid(dZSPMXX);
+                List<LiquorJMSBMXEntity> ZYLLDTXFSList = XFSCommon.InitXFSJMSBMXDataGrid(dZSPMXX);
                 ReportDataGrid<LiquorJMSBMXEntity> GridLiquorJMSBMX = ReportHelper.GenerateForm<LiquorJMSBMXEntity>(JMSBMXModelName, JMSBMXModelName, dTemplate[JMSBMXModelName].MBNR, ZYLLDTXFSList, IsReadOnly);
                 result.Add(JMSBMXModelName, GridLiquorJMSBMX);
                 #endregion
@@ -406,7 +406,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 
                 #region 成品油（表体）
                 // Built after dZSPMXX has been refilled above.
-                ReportDataGrid<LiquorJMSBMXEntity> GridLiquorJMSBMX = ReportCommon.ReportLoadingFromOralceForXFSJMSBMX(IsReadOnly, _CZWDBH, JMSBMXModelName, dTemplate);
+                ReportDataGrid<LiquorJMSBMXEntity> GridLiquorJMSBMX = XFSCommon.ReportLoadingFromOralceForXFSJMSBMX(IsReadOnly, _CZWDBH, JMSBMXModelName, dTemplate);
                 result.Add(JMSBMXModelName, GridLiquorJMSBMX);
                 #endregion
 

@@ -445,7 +445,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 #endregion
 
                 #region 减免消费税税种明细表
-                ReportDataGrid<LiquorJMSBMXEntity> JMSBMX = ReportCommon.ReportLoadingFromAccessForXFSJMSBMX(IsReadOnly, this._CZWDBH, this.JMSBMXModelName, dTemplate);
+                ReportDataGrid<LiquorJMSBMXEntity> JMSBMX = XFSCommon.ReportLoadingFromAccessForXFSJMSBMX(IsReadOnly, this._CZWDBH, this.JMSBMXModelName, dTemplate);
                 // JMSBMXModelName must be set and must differ from the four sheet keys, because
                 // Dictionary.Add throws on a duplicate key. The save path reads the collected data
                 // back under the same name.

@@ -329,7 +329,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                     string TBRQ =  BQJMSEMXB_TBRQ.Content.ToString();
                     string NSRSBH = lbBQJMSEMXB_NSRSBH.Content.ToString();
                     string NSRMC = lbBQJMSEMXB_NSRMC.Content.ToString();
-                    ReportCommon.GetXFSExcel(hssfWorkbook, xssfWorkbook, sheet, rdgLiquorJMSBMX, tiBQJMSEMXB, SKSSQ, NSRMC, NSRSBH, TBRQ);
+                    XFSCommon.GetXFSExcel(hssfWorkbook, xssfWorkbook, sheet, rdgLiquorJMSBMX, tiBQJMSEMXB, SKSSQ, NSRMC, NSRSBH, TBRQ);
                 }
                 else
                 {

@@ -196,7 +196,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                     string tempTBRQ = this.BQJMSEMXB_TBRQ.Content.ToString();
                     string tempNSRSBH = this.lbBQJMSEMXB_NSRSBH.Content.ToString();
                     string tempNSRMC = this.lbBQJMSEMXB_NSRMC.Content.ToString();
-                    ReportCommon.GetXFSExcel(hssfworkbook, xssfworkbook, sheet, rdgLiquorJMSBMX, tiBQJMSEMXB, tempSKSSQ, tempNSRMC, tempNSRSBH, tempTBRQ);
+                    XFSCommon.GetXFSExcel(hssfworkbook, xssfworkbook, sheet, rdgLiquorJMSBMX, tiBQJMSEMXB, tempSKSSQ, tempNSRMC, tempNSRSBH, tempTBRQ);
                 }
                 else
                 {
@@ -436,7 +436,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                     string tempTBRQ = this.BQJMSEMXB_TBRQ.Content.ToString();
                     string tempNSRSBH = this.lbBQJMSEMXB_NSRSBH.Content.ToString();
                     string tempNSRMC = this.lbBQJMSEMXB_NSRMC.Content.ToString();
-                    ReportCommon.GetXFSExcel(hssfworkbook, xssfworkbook, sheet, rdgLiquorJMSBMX, tiBQJMSEMXB, tempSKSSQ, tempNSRMC, tempNSRSBH, tempTBRQ);
+                    XFSCommon.GetXFSExcel(hssfworkbook, xssfworkbook, sheet, rdgLiquorJMSBMX, tiBQJMSEMXB, tempSKSSQ, tempNSRMC, tempNSRSBH, tempTBRQ);
                 }
                 else
                 {

@@ -37,7 +37,7 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                 }
                 if (!string.IsNullOrEmpty(this.cmb_SBZT.Text.Trim()))
                 {
-                    entity.SBZT = Convert.ToInt16(this.cmb_SBZT.SelectedValue).ToString();
+                    entity.SBZT = new short?(Convert.ToInt16(this.cmb_SBZT.SelectedValue));
                 }
                 window.Show();
                 List<SB_SBJLBEntity> list = ServerConfigManager.QuerySBJLCount(entity);
@@ -162,7 +162,7 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                 }
                 if (!string.IsNullOrEmpty(this.cmbSBZT.Text.Trim()))
                 {
-                    entity.SBZT = Convert.ToInt16(this.cmbSBZT.SelectedValue).ToString();
+                    entity.SBZT = new short?(Convert.ToInt16(this.cmbSBZT.SelectedValue));
                 }
                 if (!string.IsNullOrEmpty(this.dpkBCSJQ.Text.Trim()))
                 {

@@ -95,7 +95,7 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                 // in a short.
                 if (!string.IsNullOrEmpty(cmbSBZT.Text.Trim()))
                 {
-                    sbjlbEntity.SBZT = Convert.ToInt16(cmbSBZT.SelectedValue).ToString();
+                    sbjlbEntity.SBZT = Convert.ToInt16(cmbSBZT.SelectedValue);
                 }
 
                 if (!string.IsNullOrEmpty(dpkSSSQQ.Text.Trim()))

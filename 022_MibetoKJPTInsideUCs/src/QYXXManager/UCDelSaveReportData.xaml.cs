@@ -115,7 +115,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                     // SBZT can be null. Only the value 2 counts as declared; null and every other
                     // value show as not declared. The reset dialog compares against this exact
                     // text.
-                    if (item.SBZT == "2" && item.SBZT != null)
+                    if (item.SBZT == 2 && item.SBZT != null)
                     {
                         SaveDATA.BCZT = "已申报";
                     }

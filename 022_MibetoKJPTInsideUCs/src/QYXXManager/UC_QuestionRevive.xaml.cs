@@ -122,7 +122,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                     OprSBJL.BCR = App.loginResultEntity.YHGLGUID;
                     OprSBJL.BCSJ = Common.GetServerDataTime();
                     OprSBJL.YBDBZ = "Y";
-                    OprSBJL.SBZT = "2";
+                    OprSBJL.SBZT = 2;
                     ServerConfigManager.InsertSB_SBJLB(OprSBJL);
                     Common.ShowMesssgeBoxMibeto("修复成功");
                 }
@@ -137,7 +137,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                     }
                     else
                     {
-                        sbjllist[0].SBZT = "2";
+                        sbjllist[0].SBZT = 2;
                         sbjllist[0].YBDBZ = "Y";
                         ServerConfigManager.UpdateSB_SBJLB(sbjllist[0]);
                         Common.ShowMesssgeBoxMibeto("修复成功");

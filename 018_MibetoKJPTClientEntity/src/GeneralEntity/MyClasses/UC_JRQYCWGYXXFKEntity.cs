@@ -23,5 +23,13 @@ namespace Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses
         public string CWBBXH { get; set; }
         public string LRRDM { get; set; }
         public string ZLSL { get; set; }
+        /// <summary>
+        /// 所属期起止、起始与截止日期、月报报表日期（按日期比较）
+        /// </summary>
+        public System.DateTime? SkssqQ { get; set; }
+        public System.DateTime? SkssqZ { get; set; }
+        public System.DateTime? QSRQ { get; set; }
+        public System.DateTime? JZRQ { get; set; }
+        public System.DateTime? YB_BBRQ { get; set; }
     }
 }

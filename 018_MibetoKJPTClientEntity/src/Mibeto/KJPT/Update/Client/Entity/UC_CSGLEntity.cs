@@ -19,6 +19,17 @@ namespace Mibeto.KJPT.ClientEntity
         public string SCSJ { get; set; }
         public string ZJ_CSGL{get;set;}
         public  string ZJ_CSLJGL{get;set;}
+        public string XXNR { get; set; }
+        public string XZLJ { get; set; }
+        public string SYLX { get; set; }
+        public string ZSMS { get; set; }
+        public string SYFW { get; set; }
+        public string SYFW_DM { get; set; }
+        public string SYSJ_Q { get; set; }
+        public string SYSJ_Z { get; set; }
+        public string MXDM { get; set; }
+        public string SCZT { get; set; }
+        public string XYLB { get; set; }
         #endregion
 
         private bool _IsChecked;

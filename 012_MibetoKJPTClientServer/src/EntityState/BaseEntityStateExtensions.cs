@@ -1,0 +1,27 @@
+using ProxyState = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity.BaseEntityState;
+using ClientState = Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState;
+
+namespace Mibeto.KJPT
+{
+    /// <summary>
+    /// Copies a client row's state onto a service row by meaning: proxyRow.BES = clientRow.BES.ToProxyState();
+    /// The service saves only Insert, Update and Delete rows; every other client state is sent as Unchanged.
+    /// </summary>
+    public static class BaseEntityStateExtensions
+    {
+        public static ProxyEntityState ToProxyState(this ClientState state)
+        {
+            switch (state)
+            {
+                case ClientState.Insert:
+                    return new ProxyEntityState(ProxyState.Insert);
+                case ClientState.Update:
+                    return new ProxyEntityState(ProxyState.Update);
+                case ClientState.Delete:
+                    return new ProxyEntityState(ProxyState.Delete);
+                default:
+                    return new ProxyEntityState(ProxyState.Unchanged);
+            }
+        }
+    }
+}
