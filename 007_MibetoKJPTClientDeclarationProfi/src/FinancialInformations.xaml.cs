@@ -271,7 +271,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                             PZZLDM = zlbsxl_dm,
                             SSSQQ = Convert.ToDateTime(dtStart.ToString("yyyy/MM/dd")),
                             SSSQZ = Convert.ToDateTime(dtEnd.ToString("yyyy/MM/dd")),
-                            SBZT = "2"
+                            SBZT = 2
                         });
                         if (list != null && list.Count > 0)
                         {

@@ -299,7 +299,7 @@ namespace Mibeto.KJPT.Client.XFS
                     entity.JMSE = Convert.ToDecimal(gridEntity.JMSE);
                 }
                 entity.BBXMBM = gridEntity.BBXMBM;
-                entity.BES = gridEntity.BES;
+                entity.BES = gridEntity.BES.ToProxyState();
                 res.Add(entity);
             }
             return res;

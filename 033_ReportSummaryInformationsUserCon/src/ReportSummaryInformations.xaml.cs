@@ -419,7 +419,7 @@ namespace ReportSummaryInformations.UserControls
                     // The period bounds go through "yyyy/MM/dd" text to drop the time of day, so
                     // 15:45 on the 10th becomes 00:00 on the 10th. The round trip uses the current
                     // culture.
-                    List<SB_SBJLBEntity> sbjlList = ServerConfigManager.ScreenSB_SBJLB(new SB_SBJLBEntity { NSRSBH = App.SelectedQYXX.QYSH, PZZLDM = PZZL1, SSSQQ = Convert.ToDateTime(SSSQQ.ToString("yyyy/MM/dd")), SSSQZ = Convert.ToDateTime(SSSQZ.ToString("yyyy/MM/dd")), SBZT = "2" });
+                    List<SB_SBJLBEntity> sbjlList = ServerConfigManager.ScreenSB_SBJLB(new SB_SBJLBEntity { NSRSBH = App.SelectedQYXX.QYSH, PZZLDM = PZZL1, SSSQQ = Convert.ToDateTime(SSSQQ.ToString("yyyy/MM/dd")), SSSQZ = Convert.ToDateTime(SSSQZ.ToString("yyyy/MM/dd")), SBZT = 2 });
                     if (sbjlList != null && sbjlList.Count > 0)
                     {
                         DateTime dtBCSJ = (DateTime)sbjlList[0].BCSJ;
@@ -728,7 +728,7 @@ namespace ReportSummaryInformations.UserControls
 
                 if (dtCurTime.ToString("yyyyMM") == SBRQ.ToString("yyyyMM"))
                 {
-                    List<SB_SBJLBEntity> sbjlList = ServerConfigManager.ScreenSB_SBJLB(new SB_SBJLBEntity { NSRSBH = App.SelectedQYXX.QYSH, PZZLDM = PZZL1, SSSQQ = Convert.ToDateTime(SSSQQ.ToString("yyyy/MM/dd")), SSSQZ = Convert.ToDateTime(SSSQZ.ToString("yyyy/MM/dd")), SBZT = "2" });
+                    List<SB_SBJLBEntity> sbjlList = ServerConfigManager.ScreenSB_SBJLB(new SB_SBJLBEntity { NSRSBH = App.SelectedQYXX.QYSH, PZZLDM = PZZL1, SSSQQ = Convert.ToDateTime(SSSQQ.ToString("yyyy/MM/dd")), SSSQZ = Convert.ToDateTime(SSSQZ.ToString("yyyy/MM/dd")), SBZT = 2 });
                     if (sbjlList != null && sbjlList.Count > 0)
                     {
                         DateTime dtBCSJ = (DateTime)sbjlList[0].BCSJ;

@@ -493,7 +493,7 @@ namespace ReportSummaryInformations.UserControls
                         PZZLDM = strZSXMDM_MX,
                         SSSQQ = Convert.ToDateTime(dtSKSSQQ.ToString("yyyy/MM/dd")),
                         SSSQZ = Convert.ToDateTime(dtSKSSQZ.ToString("yyyy/MM/dd")),
-                        SBZT = "2"
+                        SBZT = 2
                     });
 
                     if (arrSB_SBJLBEntity != null && arrSB_SBJLBEntity.Count > 0)

@@ -77,7 +77,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                         M_SB_GN2016_QYNBXXEntity.CZWDXH = System.Convert.ToInt16(M_SB_GN2016_QYNBXXModel.ID);
                     }
 
-                    M_SB_GN2016_QYNBXXEntity.BES = M_SB_GN2016_QYNBXXModel.BES;
+                    M_SB_GN2016_QYNBXXEntity.BES = M_SB_GN2016_QYNBXXModel.BES.ToProxyState();
                     M_SB_GN2016_QYNBXXList.Add(M_SB_GN2016_QYNBXXEntity);
                 }
                 SrcDatatable.Add("M_SB_GN2016_QYNBXX", M_SB_GN2016_QYNBXXList);
@@ -90,7 +90,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_GLRYXXEntity.ZJ = M_SB_GN2016_GLRYXXModel.ZJ;
                     M_SB_GN2016_GLRYXXEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_GLRYXXEntity.BES = M_SB_GN2016_GLRYXXModel.BES;
+                    M_SB_GN2016_GLRYXXEntity.BES = M_SB_GN2016_GLRYXXModel.BES.ToProxyState();
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_GLRYXXModel.ZWMC))
                     {
@@ -143,7 +143,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_QYGDXXEntity.ZJ = M_SB_GN2016_QYGDXXModel.ZJ;
                     M_SB_GN2016_QYGDXXEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_QYGDXXEntity.BES = M_SB_GN2016_QYGDXXModel.BES;
+                    M_SB_GN2016_QYGDXXEntity.BES = M_SB_GN2016_QYGDXXModel.BES.ToProxyState();
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_QYGDXXModel.GDMC))
                     {
@@ -200,7 +200,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_GLHZMXEntity.ZJ = M_SB_GN2016_GLHZMXModel.ZJ;
                     M_SB_GN2016_GLHZMXEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_GLHZMXEntity.BES = M_SB_GN2016_GLHZMXModel.BES;
+                    M_SB_GN2016_GLHZMXEntity.BES = M_SB_GN2016_GLHZMXModel.BES.ToProxyState();
 
 
 
@@ -247,7 +247,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_GLGXBEntity.ZJ = M_SB_GN2016_GLGXBModel.ZJ;
                     M_SB_GN2016_GLGXBEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_GLGXBEntity.BES = M_SB_GN2016_GLGXBModel.BES;
+                    M_SB_GN2016_GLGXBEntity.BES = M_SB_GN2016_GLGXBModel.BES.ToProxyState();
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_GLGXBModel.GLFMC))
                     {
@@ -300,7 +300,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_YXZCEntity.ZJ = M_SB_GN2016_YXZCModel.ZJ;
                     M_SB_GN2016_YXZCEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_YXZCEntity.BES = M_SB_GN2016_YXZCModel.BES;
+                    M_SB_GN2016_YXZCEntity.BES = M_SB_GN2016_YXZCModel.BES.ToProxyState();
 
 
 
@@ -347,7 +347,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_WXZCEntity.ZJ = M_SB_GN2016_WXZCModel.ZJ;
                     M_SB_GN2016_WXZCEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_WXZCEntity.BES = M_SB_GN2016_WXZCModel.BES;
+                    M_SB_GN2016_WXZCEntity.BES = M_SB_GN2016_WXZCModel.BES.ToProxyState();
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_WXZCModel.HC))
                     {
@@ -392,7 +392,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_YXZCSYEntity.ZJ = M_SB_GN2016_YXZCSYModel.ZJ;
                     M_SB_GN2016_YXZCSYEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_YXZCSYEntity.BES = M_SB_GN2016_YXZCSYModel.BES;
+                    M_SB_GN2016_YXZCSYEntity.BES = M_SB_GN2016_YXZCSYModel.BES.ToProxyState();
 
 
 
@@ -440,7 +440,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_WXZCSYEntity.ZJ = M_SB_GN2016_WXZCSYModel.ZJ;
                     M_SB_GN2016_WXZCSYEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_WXZCSYEntity.BES = M_SB_GN2016_WXZCSYModel.BES;
+                    M_SB_GN2016_WXZCSYEntity.BES = M_SB_GN2016_WXZCSYModel.BES.ToProxyState();
 
 
 
@@ -487,7 +487,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_JYZCJYEntity.ZJ = M_SB_GN2016_JYZCJYModel.ZJ;
                     M_SB_GN2016_JYZCJYEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_JYZCJYEntity.BES = M_SB_GN2016_JYZCJYModel.BES;
+                    M_SB_GN2016_JYZCJYEntity.BES = M_SB_GN2016_JYZCJYModel.BES.ToProxyState();
 
 
 
@@ -531,7 +531,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_RTZJEntity.ZJ = M_SB_GN2016_RTZJModel.ZJ;
                     M_SB_GN2016_RTZJEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_RTZJEntity.BES = M_SB_GN2016_RTZJModel.BES;
+                    M_SB_GN2016_RTZJEntity.BES = M_SB_GN2016_RTZJModel.BES.ToProxyState();
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_RTZJModel.GLJYLX))
                     {
@@ -588,7 +588,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_RTZJEntity.ZJ = M_SB_GN2016_RTZJModel.ZJ;
                     M_SB_GN2016_RTZJEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_RTZJEntity.BES = M_SB_GN2016_RTZJModel.BES;
+                    M_SB_GN2016_RTZJEntity.BES = M_SB_GN2016_RTZJModel.BES.ToProxyState();
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_RTZJModel.GLJYLX))
                     {
@@ -648,7 +648,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_GLLWEntity.ZJ = M_SB_GN2016_GLLWModel.ZJ;
                     M_SB_GN2016_GLLWEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_GLLWEntity.BES = M_SB_GN2016_GLLWModel.BES;
+                    M_SB_GN2016_GLLWEntity.BES = M_SB_GN2016_GLLWModel.BES.ToProxyState();
 
 
 
@@ -698,7 +698,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_QYTZQKEntity.ZJ = M_SB_GN2016_QYTZQKModel.ZJ;
                     M_SB_GN2016_QYTZQKEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_QYTZQKEntity.BES = M_SB_GN2016_QYTZQKModel.BES;
+                    M_SB_GN2016_QYTZQKEntity.BES = M_SB_GN2016_QYTZQKModel.BES.ToProxyState();
 
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_QYTZQKModel.HC))
@@ -741,7 +741,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_QYFPQKEntity.ZJ = M_SB_GN2016_QYFPQKModel.ZJ;
                     M_SB_GN2016_QYFPQKEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_QYFPQKEntity.BES = M_SB_GN2016_QYFPQKModel.BES;
+                    M_SB_GN2016_QYFPQKEntity.BES = M_SB_GN2016_QYFPQKModel.BES.ToProxyState();
 
                     // GXHLJE is copied here as a string, while M_SB_GN2016_QYGDQK below converts
                     // its GXHLJE to a double.
@@ -784,7 +784,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_QYGDQKEntity.ZJ = M_SB_GN2016_QYGDQKModel.ZJ;
                     M_SB_GN2016_QYGDQKEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_QYGDQKEntity.BES = M_SB_GN2016_QYGDQKModel.BES;
+                    M_SB_GN2016_QYGDQKEntity.BES = M_SB_GN2016_QYGDQKModel.BES.ToProxyState();
 
 
 
@@ -824,7 +824,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_CBJBXXEntity.ZJ = M_SB_GN2016_CBJBXXModel.ZJ;
                     M_SB_GN2016_CBJBXXEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_CBJBXXEntity.BES = M_SB_GN2016_CBJBXXModel.BES;
+                    M_SB_GN2016_CBJBXXEntity.BES = M_SB_GN2016_CBJBXXModel.BES.ToProxyState();
 
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_CBJBXXModel.CBFTXY))
@@ -890,7 +890,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_CYFXXEntity.ZJ = M_SB_GN2016_CYFXXModel.ZJ;
                     M_SB_GN2016_CYFXXEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_CYFXXEntity.BES = M_SB_GN2016_CYFXXModel.BES;
+                    M_SB_GN2016_CYFXXEntity.BES = M_SB_GN2016_CYFXXModel.BES.ToProxyState();
 
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_CYFXXModel.XYGCYFMC))
@@ -975,7 +975,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_DWZFEntity.ZJ = M_SB_GN2016_DWZFModel.ZJ;
                     M_SB_GN2016_DWZFEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_DWZFEntity.BES = M_SB_GN2016_DWZFModel.BES;
+                    M_SB_GN2016_DWZFEntity.BES = M_SB_GN2016_DWZFModel.BES.ToProxyState();
 
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_DWZFModel.HC))
@@ -1013,7 +1013,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_CWZKGBEntity.ZJ = M_SB_GN2016_CWZKGBModel.ZJ;
                     M_SB_GN2016_CWZKGBEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_CWZKGBEntity.BES = M_SB_GN2016_CWZKGBModel.BES;
+                    M_SB_GN2016_CWZKGBEntity.BES = M_SB_GN2016_CWZKGBModel.BES.ToProxyState();
 
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_CWZKGBModel.HC))
@@ -1062,7 +1062,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_CWZKHBEntity.ZJ = M_SB_GN2016_CWZKHBModel.ZJ;
                     M_SB_GN2016_CWZKHBEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_CWZKHBEntity.BES = M_SB_GN2016_CWZKHBModel.BES;
+                    M_SB_GN2016_CWZKHBEntity.BES = M_SB_GN2016_CWZKHBModel.BES.ToProxyState();
 
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_CWZKHBModel.HC))
@@ -1113,7 +1113,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                     // for fundStatementDetailGrid. Both sets share the single M_SB_GN2016_YSFBB
                     // list, so this marker is the only way to tell them apart.
                     M_SB_GN2016_YSFBBEntity.BZ = "1";
-                    M_SB_GN2016_YSFBBEntity.BES = M_SB_GN2016_YSFBBModel.BES;
+                    M_SB_GN2016_YSFBBEntity.BES = M_SB_GN2016_YSFBBModel.BES.ToProxyState();
 
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_YSFBBModel.GJDQ))
@@ -1172,7 +1172,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                         M_SB_GN2016_YSFBBEntity.ZJ = M_SB_GN2016_YSFBBModel.ZJ;
                         M_SB_GN2016_YSFBBEntity.CZWDBH = CZWDBH;
-                        M_SB_GN2016_YSFBBEntity.BES = M_SB_GN2016_YSFBBModel.BES;
+                        M_SB_GN2016_YSFBBEntity.BES = M_SB_GN2016_YSFBBModel.BES.ToProxyState();
                         // "2" marks rows taken from fundStatementDetailGrid. It pairs with the "1"
                         // set in the loop above.
                         M_SB_GN2016_YSFBBEntity.BZ = "2";
@@ -1238,7 +1238,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                     // BZ "1" marks ownerCapitalGrid rows and BZ "2" marks ownerCapitalDetailGrid
                     // rows. Both are stored together under M_SB_GN2016_CYSTMD.
                     M_SB_GN2016_CYSTMDEntity.BZ = "1";
-                    M_SB_GN2016_CYSTMDEntity.BES = M_SB_GN2016_CYSTMDModel.BES;
+                    M_SB_GN2016_CYSTMDEntity.BES = M_SB_GN2016_CYSTMDModel.BES.ToProxyState();
 
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_CYSTMDModel.GJDQ))
@@ -1284,7 +1284,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                     // "2" marks rows taken from ownerCapitalDetailGrid. It pairs with the "1" in
                     // the loop above.
                     M_SB_GN2016_CYSTMDEntity.BZ = "2";
-                    M_SB_GN2016_CYSTMDEntity.BES = M_SB_GN2016_CYSTMDModel.BES;
+                    M_SB_GN2016_CYSTMDEntity.BES = M_SB_GN2016_CYSTMDModel.BES.ToProxyState();
 
 
                     if (!String.IsNullOrEmpty(M_SB_GN2016_CYSTMDModel.GJDQ))
@@ -1331,7 +1331,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     M_SB_GN2016_JWGLXXEntity.ZJ = M_SB_GN2016_JWGLXXModel.ZJ;
                     M_SB_GN2016_JWGLXXEntity.CZWDBH = CZWDBH;
-                    M_SB_GN2016_JWGLXXEntity.BES = M_SB_GN2016_JWGLXXModel.BES;
+                    M_SB_GN2016_JWGLXXEntity.BES = M_SB_GN2016_JWGLXXModel.BES.ToProxyState();
 
                     if (M_SB_GN2016_JWGLXXModel.ID != null)
                     {

@@ -51,7 +51,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     if (!string.IsNullOrEmpty(item.LJJE) && !item.LJJE.Equals("— —")) model.LJJE = Convert.ToDecimal(item.LJJE);
                     // BES is copied as is on every row, whatever the placeholders in the other
                     // cells.
-                    model.BES = item.BES;
+                    model.BES = item.BES.ToProxyState();
                     #endregion
                     List_IncomeTaxA_ZB.Add(model);
                 }
@@ -83,7 +83,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     if (!string.IsNullOrEmpty(item.ZJGFTSDSE) && !item.ZJGFTSDSE.Equals("— —")) model.ZJGFTSDSE = Convert.ToDecimal(item.ZJGFTSDSE);
                     if (!string.IsNullOrEmpty(item.ZJGCZJZFPSDSE) && !item.ZJGCZJZFPSDSE.Equals("— —")) model.ZJGCZJZFPSDSE = Convert.ToDecimal(item.ZJGCZJZFPSDSE);
                     if (!string.IsNullOrEmpty(item.FZJGFTSDSE) && !item.FZJGFTSDSE.Equals("— —")) model.FZJGFTSDSE = Convert.ToDecimal(item.FZJGFTSDSE);
-                    model.BES = item.BES;
+                    model.BES = item.BES.ToProxyState();
                     #endregion
                     List_IncomeTaxA_FZJGFPBMX1.Add(model);
                 }
@@ -118,7 +118,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     if (!string.IsNullOrEmpty(item.XSDFJMJE) && !item.XSDFJMJE.Equals("— —")) model.XSDFJMJE = Convert.ToDecimal(item.XSDFJMJE);
                     // SFXSDFJM is a text flag and is copied as typed, not converted.
                     if (!string.IsNullOrEmpty(item.SFXSDFJM) && !item.SFXSDFJM.Equals("— —")) model.SFXSDFJM = item.SFXSDFJM;
-                    model.BES = item.BES;
+                    model.BES = item.BES.ToProxyState();
                     #endregion
                     List_IncomeTaxA_FZJGFPBMX2.Add(model);
                 }
@@ -145,7 +145,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     // always takes JMXZ, whichever of the two held the value.
                     if (!string.IsNullOrEmpty(item.JMXZDM) && string.IsNullOrEmpty(item.JMXZ)) item.JMXZ = item.JMXZDM;
                     model.JMXZDM = item.JMXZ;
-                    model.BES = item.BES;
+                    model.BES = item.BES.ToProxyState();
                     #endregion
                     List_IncomeTaxA_FB1.Add(model);
                 }
@@ -185,7 +185,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     if (!string.IsNullOrEmpty(item.HJLJZJEJSZJTJE) && !item.HJLJZJEJSZJTJE.Equals("— —") && !item.HJLJZJEJSZJTJE.Equals("*")) model.HJLJZJEJSZJTJE = Convert.ToDecimal(item.HJLJZJEJSZJTJE);
                     if (!string.IsNullOrEmpty(item.LC) && !item.LC.Equals("— —") && !item.LC.Equals("*")) model.LC = item.LC;
                     if (!string.IsNullOrEmpty(item.XM1) && !item.XM1.Equals("— —") && !item.XM1.Equals("*")) model.XM1 = item.XM1;
-                    model.BES = item.BES;
+                    model.BES = item.BES.ToProxyState();
                     #endregion
                     List_IncomeTaxA_FB2.Add(model);
                 }
@@ -208,7 +208,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     if (!string.IsNullOrEmpty(item.BQJE) && !item.BQJE.Equals("— —")) model.BQJE = Convert.ToDecimal(item.BQJE);
                     if (!string.IsNullOrEmpty(item.LJJE) && !item.LJJE.Equals("— —")) model.LJJE = Convert.ToDecimal(item.LJJE);
                     if (!string.IsNullOrEmpty(item.JMXZDM)) model.JMXZDM = item.JMXZ;
-                    model.BES = item.BES;
+                    model.BES = item.BES.ToProxyState();
                     #endregion
                     List_IncomeTaxA_FB3.Add(model);
                 }
@@ -236,7 +236,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     // Convert.ToDateTime parses with the current culture. A date cell typed in
                     // another format throws FormatException and stops the conversion.
                     if (!string.IsNullOrEmpty(item.QSRQ) && !item.QSRQ.Equals("— —") && !item.QSRQ.Equals("*")) model.QSRQ = Convert.ToDateTime(item.QSRQ);
-                    model.BES = item.BES;
+                    model.BES = item.BES.ToProxyState();
                     #endregion
                     List_JMQYCGWGQYXXBGB_MX1.Add(model);
                 }
@@ -262,7 +262,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     if (!string.IsNullOrEmpty(item.ZGJMGRXM) && !item.ZGJMGRXM.Equals("— —") && !item.ZGJMGRXM.Equals("*")) model.ZGJMGRXM = item.ZGJMGRXM;
                     if (!string.IsNullOrEmpty(item.ZGJNCZD) && !item.ZGJNCZD.Equals("— —") && !item.ZGJNCZD.Equals("*")) model.ZGJNCZD = item.ZGJNCZD;
                     if (!string.IsNullOrEmpty(item.ZW) && !item.ZW.Equals("— —") && !item.ZW.Equals("*")) model.ZW = item.ZW;
-                    model.BES = item.BES;
+                    model.BES = item.BES.ToProxyState();
                     #endregion
                     List_JMQYCGWGQYXXBGB_MX2.Add(model);
                 }
@@ -286,7 +286,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     // the ratio in table 1.
                     if (!string.IsNullOrEmpty(item.SGHCGFE) && !item.SGHCGFE.Equals("— —") && !item.SGHCGFE.Equals("*")) model.SGHCGFE = Convert.ToSingle(item.SGHCGFE);
                     if (!string.IsNullOrEmpty(item.SGQCGFE) && !item.SGQCGFE.Equals("— —") && !item.SGQCGFE.Equals("*")) model.SGQCGFE = Convert.ToSingle(item.SGQCGFE);
-                    model.BES = item.BES;
+                    model.BES = item.BES.ToProxyState();
                     #endregion
                     List_JMQYCGWGQYXXBGB_MX3.Add(model);
                 }
@@ -308,7 +308,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     if (!string.IsNullOrEmpty(item.CZQCGFE) && !item.CZQCGFE.Equals("— —") && !item.CZQCGFE.Equals("*")) model.CZQCGFE = Convert.ToSingle(item.CZQCGFE);
                     if (!string.IsNullOrEmpty(item.CZRQ) && !item.CZRQ.Equals("— —") && !item.CZRQ.Equals("*")) model.CZRQ = Convert.ToDateTime(item.CZRQ);
                     if (!string.IsNullOrEmpty(item.ID.ToString()) && !item.ID.Equals("— —") && !item.ID.Equals("*")) model.CZWDXH = Convert.ToInt16(item.ID);
-                    model.BES = item.BES;
+                    model.BES = item.BES.ToProxyState();
                     #endregion
                     List_JMQYCGWGQYXXBGB_MX4.Add(model);
                 }

@@ -497,7 +497,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                         entityIncomTaxB2015.CZWDHC = Convert.ToInt16(item.HC);
                     if (item.LJJE != null && item.LJJE != "")
                         entityIncomTaxB2015.LJJJE = Convert.ToDecimal(item.LJJE);
-                    entityIncomTaxB2015.BES = item.BES;
+                    entityIncomTaxB2015.BES = item.BES.ToProxyState();
                     IncomTaxB.Add(entityIncomTaxB2015);
                 }
                 tableDictionary.Add("IncomTaxB2015", IncomTaxB);

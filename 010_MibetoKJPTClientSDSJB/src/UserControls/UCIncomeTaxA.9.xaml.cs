@@ -49,7 +49,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                     {
                         QuarterlyReportA2014.LJJE = Convert.ToDecimal(temp.LJJE);
                     }
-                    QuarterlyReportA2014.BES = temp.BES;
+                    QuarterlyReportA2014.BES = temp.BES.ToProxyState();
                     lstSBQYSDSYJDA2014.Add(QuarterlyReportA2014);
                 }
                 // The dictionary keys are the names the receiving side looks the lists up by.
@@ -96,7 +96,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                     {
                         IncomeTaxAllocationTableMX2014MX1.FZJGFTSDSE =Convert.ToDecimal(temp.FZJGFTSDSE);
                     }
-                    IncomeTaxAllocationTableMX2014MX1.BES = temp.BES;
+                    IncomeTaxAllocationTableMX2014MX1.BES = temp.BES.ToProxyState();
                     lstSBQYSDSFZJGSDSFPB201401.Add(IncomeTaxAllocationTableMX2014MX1);
                 }
                 d.Add("IncomeTaxA_FZJGFPBMX1", lstSBQYSDSFZJGSDSFPB201401);
@@ -154,7 +154,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                     {
                         IncomeTaxAllocationTableMX2014MX2.SFXSDFJM = temp.SFXSDFJM;
                     }
-                    IncomeTaxAllocationTableMX2014MX2.BES = temp.BES;
+                    IncomeTaxAllocationTableMX2014MX2.BES = temp.BES.ToProxyState();
                     lstSBQYSDSFZJGSDSFPB2014MX2.Add(IncomeTaxAllocationTableMX2014MX2);
                 }
 
@@ -189,7 +189,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                     // The entity's JMXZDM is always taken from JMXZ, never from the row's JMXZDM.
                     // The copy above is what keeps the code from being lost when JMXZ was empty.
                     sb.JMXZDM = temp.JMXZ;
-                    sb.BES = temp.BES;
+                    sb.BES = temp.BES.ToProxyState();
                     lstSB_QYSDS_YJD_A_2015_FB1.Add(sb);
                 }
                 d.Add("IncomeTaxA_FB1", lstSB_QYSDS_YJD_A_2015_FB1);
@@ -289,7 +289,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                      {
                          sb.XM1 = temp.XM1;
                      }
-                    sb.BES = temp.BES;
+                    sb.BES = temp.BES.ToProxyState();
                     lstSB_QYSDS_YJD_A_2015_FB2.Add(sb);
                 }
                 d.Add("IncomeTaxA_FB2", lstSB_QYSDS_YJD_A_2015_FB2);
@@ -321,7 +321,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                         sb.JMXZDM = temp.JMXZ;
                     }
 
-                    sb.BES = temp.BES;
+                    sb.BES = temp.BES.ToProxyState();
                     lstSB_QYSDS_YJD_A_2015_FB3.Add(sb);
                 }
                 d.Add("IncomeTaxA_FB3", lstSB_QYSDS_YJD_A_2015_FB3);
@@ -384,7 +384,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                         // the culture cannot read throws and aborts the whole conversion.
                         sb.QSRQ =Convert.ToDateTime(temp.QSRQ);
                     }
-                    sb.BES = temp.BES;
+                    sb.BES = temp.BES.ToProxyState();
                     lstSB_JMQYCGWGQYXXBGB_MX1Entity.Add(sb);
                 }
                 d.Add("JMQYCGWGQYXXBGB_MX1", lstSB_JMQYCGWGQYXXBGB_MX1Entity);
@@ -440,7 +440,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                     {
                         sb.ZW = temp.ZW;
                     }
-                    sb.BES = temp.BES;
+                    sb.BES = temp.BES.ToProxyState();
                     lstSB_JMQYCGWGQYXXBGB_MX2Entity.Add(sb);
                 }
                 d.Add("JMQYCGWGQYXXBGB_MX2", lstSB_JMQYCGWGQYXXBGB_MX2Entity);
@@ -488,7 +488,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                         sb.SGQCGFE =Convert.ToSingle(temp.SGQCGFE);
                     }
 
-                    sb.BES = temp.BES;
+                    sb.BES = temp.BES.ToProxyState();
                     lstSB_JMQYCGWGQYXXBGB_MX3Entity.Add(sb);
                 }
                 d.Add("JMQYCGWGQYXXBGB_MX3", lstSB_JMQYCGWGQYXXBGB_MX3Entity);
@@ -537,7 +537,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
 
                     // BES is copied as is for every table, with no placeholder check, so the row's
                     // state flag always reaches the server.
-                    sb.BES = temp.BES;
+                    sb.BES = temp.BES.ToProxyState();
                     lstSB_JMQYCGWGQYXXBGB_MX4Entity.Add(sb);
                 }
                 d.Add("JMQYCGWGQYXXBGB_MX4", lstSB_JMQYCGWGQYXXBGB_MX4Entity);

@@ -162,7 +162,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                     {
                         sb_qysdsblmxEntityObj.LJJJE = Convert.ToDecimal(item.LJJE);
                     }
-                    sb_qysdsblmxEntityObj.BES = item.BES;
+                    sb_qysdsblmxEntityObj.BES = item.BES.ToProxyState();
                     lstSb_qysdsblmxEntity.Add(sb_qysdsblmxEntityObj);
                 }
                 dReports.Add("IncomTaxB2015", lstSb_qysdsblmxEntity);

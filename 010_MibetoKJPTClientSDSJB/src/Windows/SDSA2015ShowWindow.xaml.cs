@@ -10,7 +10,6 @@ using Mibeto.KJPT.Client.Server;
 using System.ServiceModel;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.ClientBLL;
-using Mibeto.KJPT.Client.Commons.UserControls;
 
 namespace Mibeto.KJPT.Client.SDSJB.Windows
 {

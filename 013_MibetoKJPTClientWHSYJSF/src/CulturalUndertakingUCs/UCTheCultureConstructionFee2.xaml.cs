@@ -943,10 +943,10 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                 //加载空表
                 ReportDataGrid<WHSYJSFDKDJBGBEntity> rdgWHSYJSFDKDJBGB = ReportHelper.GenerateForm<WHSYJSFDKDJBGBEntity>(
 
-                    name: "WHSYJSFDKDJBGB",
-                    tempString: "WHSYJSFDKDJBGB",
-                    sTemplate: dTemplate["WHSYJSFDKDJBGB"].MBNR,
-                    IsReadOnly: IsReadOnly);
+                    "WHSYJSFDKDJBGB",
+                    "WHSYJSFDKDJBGB",
+                    dTemplate["WHSYJSFDKDJBGB"].MBNR,
+                    IsReadOnly);
                 Report.Add("WHSYJSFDKDJBGB", rdgWHSYJSFDKDJBGB);
 
                 #endregion 文化事业建设费代扣代缴报告表
@@ -977,7 +977,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                 List<SB_WHSYJSF_WHSYJSFDKDJBGBEntity> dataList = ScreenSB_WHSYJSF_WHSYJSFDKDJBGB(new SB_WHSYJSF_WHSYJSFDKDJBGBEntity() { CZWDBH = _CZWDBH });
 
                 //加载报表模板
-                List<WHSYJSFDKDJBGBEntity> dataGridList = ReportHelper.GetTemplate<WHSYJSFDKDJBGBEntity>(tempString: "WHSYJSFDKDJBGB", sTemplate: dTemplate["WHSYJSFDKDJBGB"].MBNR);
+                List<WHSYJSFDKDJBGBEntity> dataGridList = ReportHelper.GetTemplate<WHSYJSFDKDJBGBEntity>("WHSYJSFDKDJBGB", dTemplate["WHSYJSFDKDJBGB"].MBNR);
                 // Stored rows are copied by position onto the template rows, so the stored order
                 // must match the template order; more stored rows than template rows would index
                 // past the end.
@@ -1009,11 +1009,11 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                 //绑定数据到实体
                 ReportDataGrid<WHSYJSFDKDJBGBEntity> rdgWHSYJSFDKDJBGB = ReportHelper.GenerateForm<WHSYJSFDKDJBGBEntity>(
 
-                        name: "WHSYJSFDKDJBGB",
-                        tempString: "WHSYJSFDKDJBGB",
-                        sTemplate: dTemplate["WHSYJSFDKDJBGB"].MBNR,
-                        sList: dataGridList,
-                        IsReadOnly: IsReadOnly);
+                        "WHSYJSFDKDJBGB",
+                        "WHSYJSFDKDJBGB",
+                        dTemplate["WHSYJSFDKDJBGB"].MBNR,
+                        dataGridList,
+                        IsReadOnly);
                 Report.Add("WHSYJSFDKDJBGB", rdgWHSYJSFDKDJBGB);
 
                 #endregion 文化事业建设费代扣代缴报告表
@@ -1043,7 +1043,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                 //加载报表数据
                 List<UC_SB_WHSYJSF_WHSYJSFDKDJBGBEntity> dataList = new UC_SB_WHSYJSF_WHSYJSFDKDJBGBBLL().ScreenUC_SB_WHSYJSF_WHSYJSFDKDJBGB(new UC_SB_WHSYJSF_WHSYJSFDKDJBGBEntity() { CZWDBH = _CZWDBH });
                 //加载报表模板
-                List<WHSYJSFDKDJBGBEntity> dataGridList = ReportHelper.GetTemplate<WHSYJSFDKDJBGBEntity>(tempString: "WHSYJSFDKDJBGB", sTemplate: dTemplate["WHSYJSFDKDJBGB"].MBNR);
+                List<WHSYJSFDKDJBGBEntity> dataGridList = ReportHelper.GetTemplate<WHSYJSFDKDJBGBEntity>("WHSYJSFDKDJBGB", dTemplate["WHSYJSFDKDJBGB"].MBNR);
                 if (dataList != null)
                 {
                     for (int i = 0; i < dataList.Count; i++)
@@ -1068,11 +1068,11 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                 //绑定数据到实体
                 ReportDataGrid<WHSYJSFDKDJBGBEntity> rdgWHSYJSFDKDJBGB = ReportHelper.GenerateForm<WHSYJSFDKDJBGBEntity>(
 
-                         name: "WHSYJSFDKDJBGB",
-                         tempString: "WHSYJSFDKDJBGB",
-                         sTemplate: dTemplate["WHSYJSFDKDJBGB"].MBNR,
-                         sList: dataGridList,
-                         IsReadOnly: IsReadOnly);
+                         "WHSYJSFDKDJBGB",
+                         "WHSYJSFDKDJBGB",
+                         dTemplate["WHSYJSFDKDJBGB"].MBNR,
+                         dataGridList,
+                         IsReadOnly);
                 Report.Add("WHSYJSFDKDJBGB", rdgWHSYJSFDKDJBGB);
 
                 #endregion 文化事业建设费代扣代缴报告表
@@ -1389,7 +1389,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                 {
                     sb_whsyjsf_whsyjsfdkdjbgbEntity.BNLJ = Convert.ToDecimal(entity.BNLJ);
                 }
-                sb_whsyjsf_whsyjsfdkdjbgbEntity.BES = entity.BES;
+                sb_whsyjsf_whsyjsfdkdjbgbEntity.BES = entity.BES.ToProxyState();
                 listReport.Add(sb_whsyjsf_whsyjsfdkdjbgbEntity);
             }
 

@@ -278,7 +278,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.ReportShowWindows
                         ReportDataGrid<WHSYJSFSBBEntity> dataGridWHSYJSFSBB = ReportHelper.GenerateForm<WHSYJSFSBBEntity>("WHSYJSFSBB",
                                                                                                                           "WHSYJSFSBB",
                                                                                                                            dTemplate["WHSYJSFSBB"].MBNR,
-                                                                                                                           reportDataWHSYJSFSBB);
+                                                                                                                           reportDataWHSYJSFSBB, true);
                         // This merges cells in columns 1 through 3 of row 0 to match the printed
                         // fee-form layout. The coordinates come from the template.
                         dataGridWHSYJSFSBB.MergeCells(new GridPointEntity { ColumnPoint = 1, RowPoint = 0 }, new GridPointEntity { ColumnPoint = 3, RowPoint = 0 }, false);
@@ -305,7 +305,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.ReportShowWindows
                         ReportDataGrid<YSFWJCXMQDEntity> dataGridYSFWJCXMQD = ReportHelper.GenerateForm<YSFWJCXMQDEntity>("YSFWJCXMQD",
                                                                                                                           "YSFWJCXMQD",
                                                                                                                            dTemplate["YSFWJCXMQD"].MBNR,
-                                                                                                                           reportDataYSFWJCXMQD);
+                                                                                                                           reportDataYSFWJCXMQD, true);
                         // The list is read-only here, so add and delete buttons are turned off. It
                         // is then re-bound so the change applies to the rows already shown.
                         dataGridYSFWJCXMQD.isAddAndDeleteButton = false;
@@ -329,7 +329,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.ReportShowWindows
                         ReportDataGrid<WHSYJSFDKDJBGBEntity> dataGridWHSYJSFDKDJBGB = ReportHelper.GenerateForm<WHSYJSFDKDJBGBEntity>("WHSYJSFDKDJBGB",
                                                                                                                           "WHSYJSFDKDJBGB",
                                                                                                                            dTemplate["WHSYJSFDKDJBGB"].MBNR,
-                                                                                                                           reportDataWHSYJSFDKDJBGB);
+                                                                                                                           reportDataWHSYJSFDKDJBGB, true);
                         reportDictionary.Add("WHSYJSFDKDJBGB", dataGridWHSYJSFDKDJBGB);
 
                         this.mdgWHSYJSFDKDJBGB = reportDictionary["WHSYJSFDKDJBGB"] as ReportDataGrid<WHSYJSFDKDJBGBEntity>;

@@ -501,11 +501,11 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 				}
 				uC_SB_XFS_BTEntity.QYSH = App.SelectedQYXX.QYSH;
 				uC_SB_XFS_BTEntity.QYMC = App.SelectedQYXX.QYMC;
-				uC_SB_XFS_BTEntity.SSKSRQ = new DateTime?(this.SSKSRQ);
-				uC_SB_XFS_BTEntity.SSJSRQ = new DateTime?(this.SSJSRQ);
-				uC_SB_XFS_BTEntity.TBRQ = new DateTime?(this.TBRQ);
+				uC_SB_XFS_BTEntity.SSKSRQ = new DateTime?(this.SSKSRQ).Value;
+				uC_SB_XFS_BTEntity.SSJSRQ = new DateTime?(this.SSJSRQ).Value;
+				uC_SB_XFS_BTEntity.TBRQ = new DateTime?(this.TBRQ).Value;
 				uC_SB_XFS_BTEntity.GXR = App.loginResultEntity.userEntity.Guid;
-				uC_SB_XFS_BTEntity.GXSJ = new DateTime?(Common.GetServerDataTime());
+				uC_SB_XFS_BTEntity.GXSJ = new DateTime?(Common.GetServerDataTime()).Value;
 				uC_SB_XFS_BTEntity.TBZT = this._TBZT;
 				Dictionary<string, object> dictionary = this.ReportTemplateToReportAccessEntity(uC_SB_XFS_BTEntity.F_SQZB_ZJ);
 				UC_SaveConsumptionTaxReportEntity uC_SaveConsumptionTaxReportEntity = new UC_SaveConsumptionTaxReportEntity();

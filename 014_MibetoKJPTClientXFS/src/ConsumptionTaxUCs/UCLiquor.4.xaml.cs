@@ -170,7 +170,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     if (!String.IsNullOrEmpty(entity.YNSE) && !entity.YNSE.Equals("— —")) SB_XFS_JLZBEntity.YNSE = Convert.ToDecimal(entity.YNSE);
                     // The row state is copied as it is, so the save can tell new, changed and
                     // unchanged rows apart by BES.
-                    SB_XFS_JLZBEntity.BES = entity.BES;
+                    SB_XFS_JLZBEntity.BES = entity.BES.ToProxyState();
                     SB_XFS_JLZBEntityList.Add(SB_XFS_JLZBEntity);
                 }
                 // The dictionary keys must match the names the save reads. Adding the same key
@@ -192,7 +192,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     SB_XFS_JLFB1MX1Entity.BBXMMC = entity.Project;
                     SB_XFS_JLFB1MX1Entity.CZWDXH = Convert.ToInt16(entity.ID);
                     if (!String.IsNullOrEmpty(entity.NR) && !entity.NR.Equals("— —")) SB_XFS_JLFB1MX1Entity.NR = Convert.ToDecimal(entity.NR);
-                    SB_XFS_JLFB1MX1Entity.BES = entity.BES;
+                    SB_XFS_JLFB1MX1Entity.BES = entity.BES.ToProxyState();
                     SB_XFS_JLFB1MX1EntityList.Add(SB_XFS_JLFB1MX1Entity);
                 }
                 EntityDictionary.Add("LiquorFB1MX1", SB_XFS_JLFB1MX1EntityList);
@@ -218,7 +218,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     // The value stored as DESL is taken from the DESLValue property, not from a
                     // property named DESL.
                     if (!String.IsNullOrEmpty(entity.DESLValue) && !entity.DESLValue.Equals("— —")) SB_XFS_JLFB1MX2Entity.DESL = Convert.ToDecimal(entity.DESLValue);
-                    SB_XFS_JLFB1MX2Entity.BES = entity.BES;
+                    SB_XFS_JLFB1MX2Entity.BES = entity.BES.ToProxyState();
                     SB_XFS_JLFB1MX2EntityList.Add(SB_XFS_JLFB1MX2Entity);
                 }
                 EntityDictionary.Add("LiquorFB1MX2", SB_XFS_JLFB1MX2EntityList);
@@ -244,7 +244,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     // HEJI is copied as text and only checked for empty, so a "— —" in this cell
                     // is stored as it is.
                     if (!String.IsNullOrEmpty(entity.HEJI)) SB_XFS_JLFB2Entity.HEJI = entity.HEJI;
-                    SB_XFS_JLFB2Entity.BES = entity.BES;
+                    SB_XFS_JLFB2Entity.BES = entity.BES.ToProxyState();
                     SB_XFS_JLFB2EntityList.Add(SB_XFS_JLFB2Entity);
                 }
                 EntityDictionary.Add("LiquorFB2", SB_XFS_JLFB2EntityList);
@@ -265,7 +265,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     if (!String.IsNullOrEmpty(entity.PJ250) && !entity.PJ250.Equals("— —")) SB_XFS_JLFB3Entity.PJ250 = Convert.ToDecimal(entity.PJ250);
                     if (!String.IsNullOrEmpty(entity.HJ) && !entity.HJ.Equals("— —")) SB_XFS_JLFB3Entity.HJ = Convert.ToDecimal(entity.HJ);
                     if (!String.IsNullOrEmpty(entity.QTJ) && !entity.QTJ.Equals("— —")) SB_XFS_JLFB3Entity.QTJ = Convert.ToDecimal(entity.QTJ);
-                    SB_XFS_JLFB3Entity.BES = entity.BES;
+                    SB_XFS_JLFB3Entity.BES = entity.BES.ToProxyState();
                     SB_XFS_JLFB3EntityList.Add(SB_XFS_JLFB3Entity);
                 }
                 EntityDictionary.Add("LiquorFB3", SB_XFS_JLFB3EntityList);
@@ -288,7 +288,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     if (!String.IsNullOrEmpty(entity.GG) && !entity.GG.Equals("— —") && !entity.GG.Equals("*")) SB_XFS_JLFB4Entity.GG = entity.GG;
                     if (!String.IsNullOrEmpty(entity.HDXFSZDJSJG) && !entity.HDXFSZDJSJG.Equals("— —") && !entity.HDXFSZDJSJG.Equals("*")) SB_XFS_JLFB4Entity.HDXFSZDJSJG = Convert.ToDecimal(entity.HDXFSZDJSJG);
                     if (!String.IsNullOrEmpty(entity.PM) && !entity.PM.Equals("— —") && !entity.PM.Equals("*")) SB_XFS_JLFB4Entity.PM = entity.PM;
-                    SB_XFS_JLFB4Entity.BES = entity.BES;
+                    SB_XFS_JLFB4Entity.BES = entity.BES.ToProxyState();
                     SB_XFS_JLFB4EntityList.Add(SB_XFS_JLFB4Entity);
                 }
                 EntityDictionary.Add("LiquorFB4", SB_XFS_JLFB4EntityList);

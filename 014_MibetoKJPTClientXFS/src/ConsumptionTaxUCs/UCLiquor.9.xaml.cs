@@ -304,9 +304,9 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                             {
                                 xml.Append("<dj>0</dj>" + Environment.NewLine);
                             }
-                            if (!string.IsNullOrEmpty(item.DESL) && !item.DESL.Equals("— —"))
+                            if (!string.IsNullOrEmpty(item.DESLValue) && !item.DESLValue.Equals("— —"))
                             {
-                                xml.Append("<desl>" + item.DESL + "</desl>" + Environment.NewLine);
+                                xml.Append("<desl>" + item.DESLValue + "</desl>" + Environment.NewLine);
                             }
                             else
                             {

@@ -53,7 +53,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 if (HasReportValue(row.XSSL)) entity.XSSL = Convert.ToDecimal(row.XSSL);
                 if (HasReportValue(row.XSE)) entity.XSE = Convert.ToDecimal(row.XSE);
                 if (HasReportValue(row.YNSE)) entity.YNSE = Convert.ToDecimal(row.YNSE);
-                entity.BES = row.BES;
+                entity.BES = row.BES.ToProxyState();
                 zbList.Add(entity);
             }
             // Each table is stored under a fixed key, and the caller looks lists up by these keys;
@@ -102,7 +102,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 if (HasReportValue(row.CHFSYC)) entity.CHFSYC = row.CHFSYC;
                 if (HasReportValue(row.CHFXQC)) entity.CHFXQC = row.CHFXQC;
                 if (HasReportValue(row.CHFZQXSYKC)) entity.CHFZQXSYKC = row.CHFZQXSYKC;
-                entity.BES = row.BES;
+                entity.BES = row.BES.ToProxyState();
                 fb1List.Add(entity);
             }
             result.Add("QTFB1", fb1List);
@@ -142,7 +142,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 if (HasReportValue(row.CHFSYC)) entity.CHFSYC = row.CHFSYC;
                 if (HasReportValue(row.CHFXQC)) entity.CHFXQC = row.CHFXQC;
                 if (HasReportValue(row.CHFZQXSYKC)) entity.CHFZQXSYKC = row.CHFZQXSYKC;
-                entity.BES = row.BES;
+                entity.BES = row.BES.ToProxyState();
                 fb2List.Add(entity);
             }
             result.Add("QTFB2", fb2List);
@@ -167,7 +167,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 if (HasReportValue(row.JE)) entity.JE = Convert.ToDecimal(row.JE);
                 if (HasReportValue(row.SYSL)) entity.SYSL = Convert.ToDecimal(row.SYSL);
                 if (HasReportValue(row.XFSE)) entity.XFSE = Convert.ToDecimal(row.XFSE);
-                entity.BES = row.BES;
+                entity.BES = row.BES.ToProxyState();
                 fb3List.Add(entity);
             }
             result.Add("QTFB3", fb3List);
@@ -206,7 +206,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 if (HasReportValue(row.CHFSYC)) entity.CHFSYC = row.CHFSYC;
                 if (HasReportValue(row.CHFXQC)) entity.CHFXQC = row.CHFXQC;
                 if (HasReportValue(row.CHFZQXSYKC)) entity.CHFZQXSYKC = row.CHFZQXSYKC;
-                entity.BES = row.BES;
+                entity.BES = row.BES.ToProxyState();
                 fb4List.Add(entity);
             }
             result.Add("QTFB4", fb4List);

@@ -342,7 +342,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     }
                     // The row state is copied as is, so a row marked deleted is still sent and can
                     // be removed on the server.
-                    sb_xfs_cpyzbentity.BES = item.BES;
+                    sb_xfs_cpyzbentity.BES = item.BES.ToProxyState();
 
                     listSB_XFS_CPYZB.Add(sb_xfs_cpyzbentity);
                 }
@@ -383,7 +383,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     {
                         sb_xfs_cpyfb1entity.HJ = Convert.ToDecimal(item.HJ);
                     }
-                    sb_xfs_cpyfb1entity.BES = item.BES;
+                    sb_xfs_cpyfb1entity.BES = item.BES.ToProxyState();
 
                     listSB_XFS_CPYFB1.Add(sb_xfs_cpyfb1entity);
                 }
@@ -484,7 +484,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     {
                         sb_xfs_cpyfb2entity.HJ = Convert.ToDecimal(item.HJ);
                     }
-                    sb_xfs_cpyfb2entity.BES = item.BES;
+                    sb_xfs_cpyfb2entity.BES = item.BES.ToProxyState();
 
                     listSB_XFS_CPYFB2.Add(sb_xfs_cpyfb2entity);
                 }
@@ -585,7 +585,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     {
                         sb_xfs_cpyfb3entity.HJ = Convert.ToDecimal(item.HJ);
                     }
-                    sb_xfs_cpyfb3entity.BES = item.BES;
+                    sb_xfs_cpyfb3entity.BES = item.BES.ToProxyState();
 
                     listSB_XFS_CPYFB3.Add(sb_xfs_cpyfb3entity);
                 }

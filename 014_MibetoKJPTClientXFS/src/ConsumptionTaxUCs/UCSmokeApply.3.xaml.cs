@@ -317,7 +317,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     {
                         entityUC_SB_XFS_YLZB.YNSE = Convert.ToDecimal(eSedanSmokeZB.YNSE);
                     }
-                    entityUC_SB_XFS_YLZB.BES = eSedanSmokeZB.BES;
+                    entityUC_SB_XFS_YLZB.BES = eSedanSmokeZB.BES.ToProxyState();
                     listSedanSmokeZB.Add(entityUC_SB_XFS_YLZB);
                 }
                 dic.Add("SedanSmokeZB", listSedanSmokeZB);
@@ -338,7 +338,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     {
                         entityUC_SB_XFS_YLFB1.JE = Convert.ToDecimal(eSedanSmokeFB1.JE); ;
                     }
-                    entityUC_SB_XFS_YLFB1.BES = eSedanSmokeFB1.BES;
+                    entityUC_SB_XFS_YLFB1.BES = eSedanSmokeFB1.BES.ToProxyState();
                     listSedanSmokeFB1.Add(entityUC_SB_XFS_YLFB1);
                 }
                 dic.Add("SedanSmokeFB1", listSedanSmokeFB1);
@@ -376,7 +376,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     {
                         entityUC_SB_XFS_YLFB2.HJ = Convert.ToDecimal(e.HJ);
                     }
-                    entityUC_SB_XFS_YLFB2.BES = e.BES;
+                    entityUC_SB_XFS_YLFB2.BES = e.BES.ToProxyState();
                     listSedanSmokeFB2.Add(entityUC_SB_XFS_YLFB2);
                 }
                 dic.Add("SedanSmokeFB2", listSedanSmokeFB2);
@@ -421,7 +421,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     {
                         entityUC_SB_XFS_YLFB3.BZ = e.BZ;
                     }
-                    entityUC_SB_XFS_YLFB3.BES = e.BES;
+                    entityUC_SB_XFS_YLFB3.BES = e.BES.ToProxyState();
                     listSedanSmokeFB3.Add(entityUC_SB_XFS_YLFB3);
                 }
                 dic.Add("SedanSmokeFB3", listSedanSmokeFB3);

@@ -71,7 +71,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 
                     // BES is copied whatever it holds, placeholders included, unlike the filtered
                     // fields above.
-                    entityTLFB1.BES = item.BES;
+                    entityTLFB1.BES = item.BES.ToProxyState();
                     listTLFB1.Add(entityTLFB1);
                 }
                 dReporsEntity.Add("M_SB_XFS_TLFB1", listTLFB1);
@@ -105,7 +105,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         entityTLFB2.XM = item.XM;
                     }
 
-                    entityTLFB2.BES = item.BES;
+                    entityTLFB2.BES = item.BES.ToProxyState();
                     listTLFB2.Add(entityTLFB2);
                 }
                 dReporsEntity.Add("M_SB_XFS_TLFB2", listTLFB2);
@@ -151,7 +151,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         entityZBMX1.YNSE = Convert.ToDecimal(item.YNSE);
                     }
 
-                    entityZBMX1.BES = item.BES;
+                    entityZBMX1.BES = item.BES.ToProxyState();
                     listZBMX1.Add(entityZBMX1);
                 }
                 dReporsEntity.Add("M_SB_XFS_TLZBMX1", listZBMX1);
@@ -179,7 +179,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         entityZBMX2.XM = item.XM;
                     }
 
-                    entityZBMX2.BES = item.BES;
+                    entityZBMX2.BES = item.BES.ToProxyState();
                     listZBMX2.Add(entityZBMX2);
                 }
                 dReporsEntity.Add("M_SB_XFS_TLZBMX2", listZBMX2);

@@ -170,7 +170,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     {//存在  
                         XQCZBModel.YNSE = Convert.ToDecimal(XQCZBbl.YNSE);
                     }
-                    XQCZBModel.BES = XQCZBbl.BES;
+                    XQCZBModel.BES = XQCZBbl.BES.ToProxyState();
                     XQCZBList.Add(XQCZBModel);
                 }
 
@@ -225,7 +225,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         // decimal.
                         XQCFB1Model.HJ = XQCFB1bl.HJ;
                     }
-                    XQCFB1Model.BES = XQCFB1bl.BES;
+                    XQCFB1Model.BES = XQCFB1bl.BES.ToProxyState();
                     XQCFB1List.Add(XQCFB1Model);
                 }
 
@@ -274,7 +274,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         XQCFB2Model.ZQXSYKC = Convert.ToDecimal(XQCFB2bl.ZQXSYKC);
                     }
 
-                    XQCFB2Model.BES = XQCFB2bl.BES;
+                    XQCFB2Model.BES = XQCFB2bl.BES.ToProxyState();
                     XQCFB2List.Add(XQCFB2Model);
                 }
 

@@ -278,7 +278,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     {
                         reportAEntity.ZJGNSRSBH = ent.ZJGNSRSBH;
                     }
-                    reportAEntity.BES = ent.BES;
+                    reportAEntity.BES = ent.BES.ToProxyState();
                     listReportAEntity.Add(reportAEntity);
                 }
                 retValue.Add("QYSDSNB_FZJG_2014_01", listReportAEntity);
@@ -332,7 +332,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     {
                         reportBEntity.XXDFJMFD = Convert.ToDecimal(ent.XXDFJMFD);
                     }
-                    reportBEntity.BES = ent.BES;
+                    reportBEntity.BES = ent.BES.ToProxyState();
                     listReportBEntity.Add(reportBEntity);
                 }
                 retValue.Add("QYSDSNB_FZJG_2014_02", listReportBEntity);
@@ -370,7 +370,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     if (!string.IsNullOrEmpty(ent.Project2) && !ent.Project2.Equals("— —") && !ent.Project2.Equals("*"))
                     {
                         reportZBEntity.BBXMMC2 = ent.Project2;
-                    } reportZBEntity.BES = ent.BES;
+                    } reportZBEntity.BES = ent.BES.ToProxyState();
                     listReportZBEntity.Add(reportZBEntity);
                 }
                 retValue.Add("QYSDSNB_FZJG_2014_ZB", listReportZBEntity);

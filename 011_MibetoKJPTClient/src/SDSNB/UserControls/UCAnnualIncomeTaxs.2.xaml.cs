@@ -315,8 +315,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         // A107020 (row 39, column 9), capped at taxable income (row 18). It is 0
                         // when either amount is 0 or less. For example, a limit of 500 with income
                         // of 300 gives 300.
-                        double deductionLimit = Common.ChangeCellqTONumericForCommon(rdgM_SB_SDSNBA107020.GetCellValue("9", "39", false));
-                        double taxableIncome = Common.ChangeCellqTONumericForCommon(ReportGrid.GetCellValue("4", "18", false));
+                        double deductionLimit = (double)Common.ChangeCellqTONumericForCommon(rdgM_SB_SDSNBA107020.GetCellValue("9", "39", false));
+                        double taxableIncome = (double)Common.ChangeCellqTONumericForCommon(ReportGrid.GetCellValue("4", "18", false));
                         if (deductionLimit <= 0d || taxableIncome <= 0d)
                         {
                             ReportGrid.SetCellValue("0", "4", "19", false, true);

@@ -1,4 +1,3 @@
-using Mibeto.KJPT.Client.Commons.UserControls;
 using Mibeto.KJPT.Client.SDSNB.PrintWindow;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientBLL;

@@ -1,6 +1,7 @@
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
+using M_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity = Mibeto.KJPT.ClientEntity.AnnualIncomeEntity;
 using Mibeto.KJPT.MultiLanguage;
 using Microsoft.Expression.Drawing.Core;
 using Microsoft.Expression.Shapes;

@@ -423,10 +423,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     for (int i = 4; i < 14; i++)
                     {
                         var dbArv1 =
-                                  Common.ChangeCellqTONumericForCommon(
+                                  (double)Common.ChangeCellqTONumericForCommon(
                                       IntangibleAssetsGrid.GetCellValue(i.ToString(), "6"));
                         double dbArv2 =
-                            Common.ChangeCellqTONumericForCommon(
+                            (double)Common.ChangeCellqTONumericForCommon(
                                 IntangibleAssetsGrid.GetCellValue(i.ToString(), "5"));
                         // The value at "5" must be at least the value at "6". For example, 100 at
                         // "5" and 120 at "6" fails.
@@ -437,10 +437,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         }
 
                         var dbArv3 =
-                                Common.ChangeCellqTONumericForCommon(
+                                (double)Common.ChangeCellqTONumericForCommon(
                                     IntangibleAssetsGrid.GetCellValue(i.ToString(), "13"));
                         double dbArv4 =
-                            Common.ChangeCellqTONumericForCommon(
+                            (double)Common.ChangeCellqTONumericForCommon(
                                 IntangibleAssetsGrid.GetCellValue(i.ToString(), "12"));
 
                         // This is the same rule for the ownership pair: "12" must be at least
@@ -461,8 +461,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     // "3".
                     for (int i = 0; i < 19; i++)
                     {
-                        var dbArv1 = Common.ChangeCellqTONumericForCommon(ReportGrid009.GetCellValue("2", i.ToString()));
-                        double dbArv2 = Common.ChangeCellqTONumericForCommon(ReportGrid009.GetCellValue("3", i.ToString()));
+                        var dbArv1 = (double)Common.ChangeCellqTONumericForCommon(ReportGrid009.GetCellValue("2", i.ToString()));
+                        double dbArv2 = (double)Common.ChangeCellqTONumericForCommon(ReportGrid009.GetCellValue("3", i.ToString()));
                         if (dbArv1 < dbArv2)
                         {
                             // The label for the failing entry is read from "1" and trimmed for the
@@ -482,8 +482,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     // non-deleted rows, and the message uses i + 1.
                     for (int i = 0; i < query0906Datas.Count(); i++)
                     {
-                        var dbArv1 = Common.ChangeCellqTONumericForCommon(ReportGrid009Qz.GetCellValue("2", i.ToString()));
-                        double dbArv2 = Common.ChangeCellqTONumericForCommon(ReportGrid009Qz.GetCellValue("3", i.ToString()));
+                        var dbArv1 = (double)Common.ChangeCellqTONumericForCommon(ReportGrid009Qz.GetCellValue("2", i.ToString()));
+                        double dbArv2 = (double)Common.ChangeCellqTONumericForCommon(ReportGrid009Qz.GetCellValue("3", i.ToString()));
                         if (dbArv1 < dbArv2)
                         {
                             retVerificati = "不符合规则：" + "\r\n" + "《对外支付款项情况表（表九）》第" + (i + 1) + "行“其中：向境外关联企业支付款项金额”应小于等于“本年度向境外支付款项金额”。";
@@ -501,11 +501,11 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     // 150 fails.
                     for (int i = 2; i < 5; i++)
                     {
-                        var agr0 = Common.ChangeCellqTONumericForCommon(ReportGrid009.GetCellValue(i.ToString(), "18"));
+                        var agr0 = (double)Common.ChangeCellqTONumericForCommon(ReportGrid009.GetCellValue(i.ToString(), "18"));
                         double agr1 = 0;
                         for (int n = 0; n < ReportGrid009Qz.DataSource.Count(); n++)
                         {
-                            agr1 = agr1 + Common.ChangeCellqTONumericForCommon(ReportGrid009Qz.GetCellValue(i.ToString(), n.ToString()));
+                            agr1 = agr1 + (double)Common.ChangeCellqTONumericForCommon(ReportGrid009Qz.GetCellValue(i.ToString(), n.ToString()));
                         }
                         // The comparison is exact equality on double values, with no tolerance.
                         if (agr1 != agr0)

@@ -60,7 +60,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.BYJZJT = Convert.ToDecimal(item.IsTheBackMTD);
                     if (!string.IsNullOrEmpty(item.IsTheBackYTD) && !item.IsTheBackYTD.Equals("— —"))
                         entity.LJJZJT = Convert.ToDecimal(item.IsTheBackYTD);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSSBZBEntityList.Add(entity);
                 }
                 // The dictionary key is the name the save side looks the table up by, so a key
@@ -111,7 +111,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.KCH_XS = Convert.ToDecimal(item.AfterSaleroom);
                     if (!string.IsNullOrEmpty(item.AfterSalesTax) && !item.AfterSalesTax.Equals("— —"))
                         entity.KCH_SE = Convert.ToDecimal(item.AfterSalesTax);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSSBFB1EntityList.Add(entity);
                 }
                 reportEntity.Add("VATSchedule1", SB_YBNSR_ZZSSBFB1EntityList);
@@ -135,7 +135,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.SBDKXS = Convert.ToDecimal(item.Money);
                     if (!string.IsNullOrEmpty(item.TaxAmount) && !item.TaxAmount.Equals("— —"))
                         entity.SBDKSE = Convert.ToDecimal(item.TaxAmount);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSSBFB201EntityList.Add(entity);
                 }
                 reportEntity.Add("VATSchedule2_MX1_201707", SB_YBNSR_ZZSSBFB201EntityList);
@@ -157,7 +157,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                     entity.CZWDXH = Convert.ToInt16(Convert.ToInt16(item.ID)+12);
                     if (!string.IsNullOrEmpty(item.TaxAmount) && !item.TaxAmount.Equals("— —"))
                         entity.JXZCSE = Convert.ToDecimal(item.TaxAmount);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSSBFB202EntityList.Add(entity);
                 }
                 reportEntity.Add("VATSchedule2_MX2_201604", SB_YBNSR_ZZSSBFB202EntityList);
@@ -183,7 +183,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.DDDKXS = Convert.ToDecimal(item.Money);
                     if (!string.IsNullOrEmpty(item.TaxAmount) && !item.TaxAmount.Equals("— —"))
                         entity.DDDKSE = Convert.ToDecimal(item.TaxAmount);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSSBFB203EntityList.Add(entity);
                 }
                 reportEntity.Add("VATSchedule2_MX3_201604", SB_YBNSR_ZZSSBFB203EntityList);
@@ -209,7 +209,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.QTJXXS = Convert.ToDecimal(item.Money);
                     if (!string.IsNullOrEmpty(item.TaxAmount) && !item.TaxAmount.Equals("— —"))
                         entity.QTJXSE = Convert.ToDecimal(item.TaxAmount);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSSBFB204EntityList.Add(entity);
                 }
                 reportEntity.Add("VATSchedule2_MX4_201604", SB_YBNSR_ZZSSBFB204EntityList);
@@ -241,7 +241,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.BQSJDJSE = Convert.ToDecimal(item.TheActualAmountDeducted);
                     if (!string.IsNullOrEmpty(item.EndingBalance) && !item.EndingBalance.Equals("— —"))
                         entity.QMYE = Convert.ToDecimal(item.EndingBalance);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSSBFB3EntityList.Add(entity);
                 }
                 reportEntity.Add("VATSchedule3_201604", SB_YBNSR_ZZSSBFB3EntityList);
@@ -269,7 +269,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.BQSJDJSE = Convert.ToDecimal(item.TheActualAmountDeducted);
                     if (!string.IsNullOrEmpty(item.EndingBalance) && !item.EndingBalance.Equals("— —"))
                         entity.QMYE = Convert.ToDecimal(item.EndingBalance);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSSBFB4EntityList.Add(entity);
                 }
                 reportEntity.Add("VATSchedule4_201604", SB_YBNSR_ZZSSBFB4EntityList);
@@ -292,7 +292,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.GDZCSE = Convert.ToDecimal(item.InputTax);
                     if (!string.IsNullOrEmpty(item.InputTaxTotal) && !item.InputTaxTotal.Equals("— —"))
                         entity.GDZCSELJ = Convert.ToDecimal(item.InputTaxTotal);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSSBGDZCEntityList.Add(entity);
                 }
                 reportEntity.Add("VATFixedAssets", SB_YBNSR_ZZSSBGDZCEntityList);
@@ -324,7 +324,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.RQ = Convert.ToDateTime(item.DateOfDraft);
                     // A Certification value of null counts as not certified and is stored as "0".
                     entity.ISRZ = item.Certification == true ? "1" : "0";
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSYNSEDJQD01EntityList.Add(entity);
                 }
                 reportEntity.Add("VATTaxableDeduction_MX2", SB_YBNSR_ZZSYNSEDJQD01EntityList);
@@ -352,7 +352,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.BQSBDJSE = Convert.ToDecimal(item.DeclareToTaxCuts);
                     if (!string.IsNullOrEmpty(item.CurrentPeriodNoTaxCredits) && !item.CurrentPeriodNoTaxCredits.Equals("— —"))
                         entity.BQWDJSE = Convert.ToDecimal(item.CurrentPeriodNoTaxCredits);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSYNSEDJQD02EntityList.Add(entity);
                 }
                 reportEntity.Add("VATTaxableDeduction_MX3", SB_YBNSR_ZZSYNSEDJQD02EntityList);
@@ -392,7 +392,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.DKSE = Convert.ToDecimal(item.InputTax);
                     // A null or false flag is stored as "0".
                     entity.JZJTBJ = item.IsTheTag == true ? "1" : "0";
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSYSFPDKQDEntityList.Add(entity);
                     xh++;
                 }
@@ -422,7 +422,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                     // A null or false flag is stored as "0".
                     entity.JZJTBJ = item.IsTheBack == true ? "1" : "0";
                     entity.BZ = item.Remark;
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSHGWSPZDKQDEntityList.Add(entity);
                 }
                 reportEntity.Add("VATTheCustomsDutyOn", SB_YBNSR_ZZSHGWSPZDKQDEntityList);
@@ -480,7 +480,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.QMZGJE = Convert.ToDecimal(item.QMKCZGJE);
                     if (!string.IsNullOrEmpty(item.QMKCDCJE) && !item.QMKCDCJE.Equals("— —"))
                         entity.QMDCJE = Convert.ToDecimal(item.QMKCDCJE);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSCPYGXCQKMXBEntityList.Add(entity);
                     xh++;
                 }
@@ -503,7 +503,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.XSSL = Convert.ToDecimal(item.XSSL);
                     if (!string.IsNullOrEmpty(item.XSE) && !item.XSE.Equals("— —"))
                         entity.XSE = Convert.ToDecimal(item.XSE);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_BFCPXSTJBEntityList.Add(entity);
                 }
                 reportEntity.Add("VATProductSalesStatistics", SB_YBNSR_BFCPXSTJBEntityList);
@@ -536,7 +536,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.QCYE = Convert.ToDecimal(item.QCYE);
                     if (!string.IsNullOrEmpty(item.QMYE) && !item.QMYE.Equals("— —") && !item.QMYE.Equals("*"))
                         entity.QMYE = Convert.ToDecimal(item.QMYE);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSJMSSBMXB_MX1EntityList.Add(entity);
                 }
                 reportEntity.Add("VATJSMSSBB_MX1", SB_YBNSR_ZZSJMSSBMXB_MX1EntityList);
@@ -568,7 +568,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.MZXSE = Convert.ToDecimal(item.MZXSE);
                     if (!string.IsNullOrEmpty(item.SJKCJE) && !item.SJKCJE.Equals("— —") && !item.SJKCJE.Equals("*"))
                         entity.SJKCJE = Convert.ToDecimal(item.SJKCJE);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSJMSSBMXB_MX2EntityList.Add(entity);
                 }
                 reportEntity.Add("VATJSMSSBB_MX2", SB_YBNSR_ZZSJMSSBMXB_MX2EntityList);
@@ -599,7 +599,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.SJKCJE = item.SJKCJE;
                     if (!string.IsNullOrEmpty(item.XM) && !item.XM.Equals("*"))
                         entity.XM = item.XM;
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSJMSSBMXB_MX3EntityList.Add(entity);
                 }
                 reportEntity.Add("VATJSMSSBB_MX3_201604", SB_YBNSR_ZZSJMSSBMXB_MX3EntityList);
@@ -641,7 +641,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             entity.YSK = Convert.ToDecimal(item.YSK);
                         if (!string.IsNullOrEmpty(item.YZL) && !item.YZL.Equals("— —") && !item.YZL.Equals("*"))
                             entity.YZL = Convert.ToSingle(item.YZL);
-                        entity.BES = item.BES;
+                        entity.BES = item.BES.ToProxyState();
                         SB_YBNSR_ZZSDXQYFZJG_MX1EntityList.Add(entity);
                     }
                     reportEntity.Add("VATDXQYFZJG_MX1", SB_YBNSR_ZZSDXQYFZJG_MX1EntityList);
@@ -672,7 +672,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             entity.RZJHYF = item.RZJHYF;
                         if (!string.IsNullOrEmpty(item.SKSBJSFWF) && !item.SKSBJSFWF.Equals("— —") && !item.SKSBJSFWF.Equals("*"))
                             entity.SKSBJSFWF = Convert.ToDecimal(item.SKSBJSFWF);
-                        entity.BES = item.BES;
+                        entity.BES = item.BES.ToProxyState();
                         SB_YBNSR_ZZSDXQYFZJG_MX2EntityList.Add(entity);
                     }
                     reportEntity.Add("VATDXQYFZJG_MX2", SB_YBNSR_ZZSDXQYFZJG_MX2EntityList);
@@ -721,7 +721,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             entity.YSFW_JXJTXSSR = Convert.ToDecimal(item.YSFW_JXJTXSSR);
                         if (!string.IsNullOrEmpty(item.YSFW_XSSR) && !item.YSFW_XSSR.Equals("— —") && !item.YSFW_XSSR.Equals("*"))
                             entity.YSFW_XSSR = Convert.ToDecimal(item.YSFW_XSSR);
-                        entity.BES = item.BES;
+                        entity.BES = item.BES.ToProxyState();
                         SB_YBNSR_ZZSHZNSQY_FZJGXXEntityList.Add(entity);
                     }
                     reportEntity.Add("VATHZNSQY_FZJGXX", SB_YBNSR_ZZSHZNSQY_FZJGXXEntityList);
@@ -812,7 +812,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.QMDDKBDCJXSE = Convert.ToDecimal(item.QMDDKBDCJXSE);
                     if (!string.IsNullOrEmpty(item.BQZCDDDKBDCJXSE) && !item.BQZCDDDKBDCJXSE.Equals("*"))
                         entity.BQZCDDDKBDCJXSE = Convert.ToDecimal(item.BQZCDDDKBDCJXSE);
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     SB_YBNSR_ZZSSBFB5EntityList.Add(entity);
                 }
                 reportEntity.Add("VATFB5", SB_YBNSR_ZZSSBFB5EntityList);
@@ -832,7 +832,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         LC = item.LC,
                         JE = !string.IsNullOrEmpty(item.JE) ? Convert.ToDecimal(item.JE) : 0,
                         SE = !string.IsNullOrEmpty(item.SE) ? Convert.ToDecimal(item.SE) : 0,
-                        BES = item.BES
+                        BES = item.BES.ToProxyState()
                     };
                     SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntityList.Add(entity);
                 }
@@ -852,7 +852,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         XM = item.XM,
                         DQSBS = !string.IsNullOrEmpty(item.DQSBS) ? Convert.ToDecimal(item.DQSBS) : 0,
                         BNSBLJ = !string.IsNullOrEmpty(item.BNSBLJ) ? Convert.ToDecimal(item.BNSBLJ) : 0,
-                        BES = item.BES
+                        BES = item.BES.ToProxyState()
                     };
                     SB_YBNSR_ZZSSBTLJSJJNSSBBEntityList.Add(entity);
                 }
@@ -888,7 +888,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         ZZS_XXSE = !string.IsNullOrEmpty(item.ZZS_XXSE) ? Convert.ToDecimal(item.ZZS_XXSE) : 0,
                         ZZS_ZZSYNSE = !string.IsNullOrEmpty(item.ZZS_ZZSYNSE) ? Convert.ToDecimal(item.ZZS_ZZSYNSE) : 0,
                         ZZSSLHZSL = !string.IsNullOrEmpty(item.ZZSSLHZSL) ? Convert.ToDecimal(item.ZZSSLHZSL) : 0,
-                        BES = item.BES
+                        BES = item.BES.ToProxyState()
                     };
                     SB_YBNSR_ZZS_YGZSFFXCSMXBEntityList.Add(entity);
                 }

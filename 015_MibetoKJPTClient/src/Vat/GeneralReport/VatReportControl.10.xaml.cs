@@ -83,7 +83,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.LJJZJT = Convert.ToDecimal(item.IsTheBackYTD);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATScheduleMaster.Add(mEntitys);
                     }
                     // This key carries the "_201604" suffix. The receiving side must use the
@@ -167,7 +167,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.KCH_SE = Convert.ToDecimal(item.AfterSalesTax);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATSchedule1.Add(mEntitys);
                     }
                     // This key has no period suffix, unlike the main schedule.
@@ -203,7 +203,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.SBDKSE = Convert.ToDecimal(item.TaxAmount);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATSchedule2_MX1.Add(mEntitys);
                     }
                     dyReturn.Add("VATSchedule2_MX1_201604", lstVATSchedule2_MX1);
@@ -225,7 +225,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.JXZCSE = Convert.ToDecimal(item.TaxAmount);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATSchedule2_MX2.Add(mEntitys);
                     }
                     dyReturn.Add("VATSchedule2_MX2_201604", lstVATSchedule2_MX2);
@@ -255,7 +255,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.DDDKSE = Convert.ToDecimal(item.TaxAmount);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATSchedule2_MX3.Add(mEntitys);
                     }
                     dyReturn.Add("VATSchedule2_MX3_201604", lstVATSchedule2_MX3);
@@ -283,7 +283,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.QTJXSE = Convert.ToDecimal(item.TaxAmount);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATSchedule2_MX4.Add(mEntitys);
                     }
                     dyReturn.Add("VATSchedule2_MX4_201604", lstVATSchedule2_MX4);
@@ -331,7 +331,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.QMYE = Convert.ToDecimal(item.EndingBalance);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATSchedule3.Add(mEntitys);
                     }
                     dyReturn.Add("VATSchedule3_201604", lstVATSchedule3);
@@ -371,7 +371,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.QMYE = Convert.ToDecimal(item.EndingBalance);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATSchedule4.Add(mEntitys);
                     }
                     dyReturn.Add("VATSchedule4_201604", lstVATSchedule4);
@@ -399,7 +399,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.GDZCSELJ = Convert.ToDecimal(item.InputTaxTotal);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATFixedAssets.Add(mEntitys);
                     }
                     dyReturn.Add("VATFixedAssets", lstVATFixedAssets);
@@ -436,7 +436,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         }
                         // The certified flag travels as the text "1" or "0", not as a boolean.
                         mEntitys.ISRZ = item.Certification ? "1" : "0";
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATTaxableDeduction_MX2.Add(mEntitys);
                     }
                     dyReturn.Add("VATTaxableDeduction_MX2", lstVATTaxableDeduction_MX2);
@@ -473,7 +473,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.BQWDJSE = Convert.ToDecimal(item.CurrentPeriodNoTaxCredits);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATTaxableDeduction_MX3.Add(mEntitys);
                     }
 
@@ -531,7 +531,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         }
                         // The flag is sent as "1" or "0".
                         mEntitys.JZJTBJ = item.IsTheTag ? "1" : "0";
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATTransportInvoiceDeduction.Add(mEntitys);
                         // The counter is a short. An unchecked cast wraps past 32767 to a negative
                         // value.
@@ -568,7 +568,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         // The flag is sent as "1" or "0".
                         mEntitys.JZJTBJ = item.IsTheBack ? "1" : "0";
                         mEntitys.BZ = item.Remark;
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATTransportInvoiceDeduction.Add(mEntitys);
                     }
                     // Stored under its own key, even though the local list shares a name with the
@@ -668,7 +668,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.QMDCJE = Convert.ToDecimal(item.QMKCDCJE);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstYBNSR_ZZSCPYGXCQKMXB.Add(mEntitys);
                         intBes = (short)(intBes + 1);
                     }
@@ -699,7 +699,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.XSE = Convert.ToDecimal(item.XSE);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATProductSalesStatistics.Add(mEntitys);
                     }
                     dyReturn.Add("VATProductSalesStatistics", lstVATProductSalesStatistics);
@@ -753,7 +753,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             mEntitys.QMYE = Convert.ToDecimal(item.QMYE);
                         }
 
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATJSMSSBB_MX1.Add(mEntitys);
                     }
                     dyReturn.Add("VATJSMSSBB_MX1", lstVATJSMSSBB_MX1);
@@ -800,7 +800,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.SJKCJE = Convert.ToDecimal(item.SJKCJE);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATJSMSSBB_MX2.Add(mEntitys);
                     }
                     dyReturn.Add("VATJSMSSBB_MX2", lstVATJSMSSBB_MX2);
@@ -843,7 +843,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.XM = item.XM;
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATJSMSSBB_MX3.Add(mEntitys);
                     }
                     dyReturn.Add("VATJSMSSBB_MX3_201604", lstVATJSMSSBB_MX3);
@@ -906,7 +906,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             // Also converted to float.
                             mEntitys.YZL = Convert.ToSingle(item.YZL);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATDXQYFZJG_MX1.Add(mEntitys);
                     }
                     dyReturn.Add("VATDXQYFZJG_MX1", lstVATDXQYFZJG_MX1);
@@ -947,7 +947,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.SKSBJSFWF = Convert.ToDecimal(item.SKSBJSFWF);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATDXQYFZJG_MX2.Add(mEntitys);
                     }
                     dyReturn.Add("VATDXQYFZJG_MX2", lstVATDXQYFZJG_MX2);
@@ -1029,7 +1029,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.YSFW_XSSR = Convert.ToDecimal(item.YSFW_XSSR);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATHZNSQY_FZJGXX.Add(mEntitys);
                     }
 
@@ -1051,7 +1051,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         mEntitys.JE1 = item.JE1;
                         mEntitys.JE2 = item.JE2;
                         mEntitys.JE3 = item.JE3;
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATYBNSRZZSHZNSZJGXX.Add(mEntitys);
                     }
                     dyReturn.Add("VATYBNSRZZSHZNSZJGXX", lstVATYBNSRZZSHZNSZJGXX);
@@ -1127,7 +1127,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             mEntitys.BQZCDDDKBDCJXSE = Convert.ToDecimal(item.BQZCDDDKBDCJXSE);
                         }
-                        mEntitys.BES = item.BES;
+                        mEntitys.BES = item.BES.ToProxyState();
                         lstVATFB5.Add(mEntitys);
                     }
                     dyReturn.Add("VATFB5", lstVATFB5);
@@ -1151,7 +1151,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             LC = item.LC,
                             JE = string.IsNullOrEmpty(item.JE) ? 0 : Convert.ToDecimal(item.JE),
                             SE = string.IsNullOrEmpty(item.SE) ? 0 : Convert.ToDecimal(item.SE),
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstYBNSR_ZZSSBBQDKJXSEJGMXB.Add(mEnity);
                     }
@@ -1173,7 +1173,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             XM = item.XM,
                             DQSBS = string.IsNullOrEmpty(item.DQSBS) ? 0 : Convert.ToDecimal(item.DQSBS),
                             BNSBLJ = string.IsNullOrEmpty(item.BNSBLJ) ? 0 : Convert.ToDecimal(item.BNSBLJ),
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstYBNSR_ZZSSBTLJSJJNSSBB.Add(mEntitys);
                     }
@@ -1212,7 +1212,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             ZZS_XXSE = string.IsNullOrEmpty(item.ZZS_XXSE) ? 0 : Convert.ToDecimal(item.ZZS_XXSE),
                             ZZS_ZZSYNSE = string.IsNullOrEmpty(item.ZZS_ZZSYNSE) ? 0 : Convert.ToDecimal(item.ZZS_ZZSYNSE),
                             ZZSSLHZSL = string.IsNullOrEmpty(item.ZZSSLHZSL) ? 0 : Convert.ToDecimal(item.ZZSSLHZSL),
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstVATYGZSFFXCSMXB.Add(mEntitys);
                     }
@@ -1243,7 +1243,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             YJSE = string.IsNullOrEmpty(item.YJSE) ? 0 : Convert.ToDecimal(item.YJSE),
                             ZSXM = item.ZSXM,
                             BZ = item.BZ,
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstVATYZQY_XXCDD_MX1.Add(mEntitys);
                     }
@@ -1262,7 +1262,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             JXSE = string.IsNullOrEmpty(item.JXSE) ? 0 : Convert.ToDecimal(item.JXSE),
                             PZZL = item.PZZL,
                             BZ = item.BZ,
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         // The month is set only when it is non-empty, so an empty entry stays
                         // unset rather than becoming an empty string.
@@ -1296,7 +1296,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             SL = string.IsNullOrEmpty(item.SL) ? 0 : Convert.ToDecimal(item.SL),
                             TLJSJJ = string.IsNullOrEmpty(item.TLJSJJ) ? 0 : Convert.ToDecimal(item.TLJSJJ),
                             ZSXM = item.ZSXM,
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstVATTLQY_XXCDD_MX1.Add(mEntitys);
                     }
@@ -1315,7 +1315,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             FPDM = item.FPDM,
                             JXSE = string.IsNullOrEmpty(item.JXSE) ? 0 : Convert.ToDecimal(item.JXSE),
                             JE = string.IsNullOrEmpty(item.JE) ? 0 : Convert.ToDecimal(item.JE),
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         // The month is set only when it is present.
                         if (!string.IsNullOrEmpty(item.RZJHYF))
@@ -1347,7 +1347,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             YNSE = string.IsNullOrEmpty(item.YNSE) ? 0 : Convert.ToDecimal(item.YNSE),
                             YSXSSR = string.IsNullOrEmpty(item.YSXSSR) ? 0 : Convert.ToDecimal(item.YSXSSR),
                             YSXM = item.YSXM,
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstVATHZTYCDD_MX1.Add(mEntitys);
                     }
@@ -1368,7 +1368,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             QT = string.IsNullOrEmpty(item.QT) ? 0 : Convert.ToDecimal(item.QT),
                             MSHWY = string.IsNullOrEmpty(item.MSHWY) ? 0 : Convert.ToDecimal(item.MSHWY),
                             XJ = string.IsNullOrEmpty(item.XJ) ? 0 : Convert.ToDecimal(item.XJ),
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstVATHZTYCDD_MX2.Add(mEntitys);
                     }
@@ -1394,7 +1394,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             YJSK = string.IsNullOrEmpty(item.YJSK) ? 0 : Convert.ToDecimal(item.YJSK),
                             BZ = item.BZ,
                             ZSXM = item.ZSXM,
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstVATHKQY_XXCDD_MX1.Add(mEntitys);
                     }
@@ -1413,7 +1413,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             FPDM = item.FPDM,
                             JE = string.IsNullOrEmpty(item.JE) ? 0 : Convert.ToDecimal(item.JE),
                             JXSE = string.IsNullOrEmpty(item.JXSE) ? 0 : Convert.ToDecimal(item.JXSE),
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         // The month is set only when it is present.
                         if (!string.IsNullOrEmpty(item.RZJHYF))
@@ -1445,7 +1445,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             SDSR = string.IsNullOrEmpty(item.SDSR) ? 0 : Convert.ToDecimal(item.SDSR),
                             XSDL = string.IsNullOrEmpty(item.XSDL) ? 0 : Convert.ToDecimal(item.XSDL),
                             YSJWFY = string.IsNullOrEmpty(item.YSJWFY) ? 0 : Convert.ToDecimal(item.YSJWFY),
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstVATDLQY_CDD_MX1.Add(mEntitys);
                     }
@@ -1465,7 +1465,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             FZCSS = string.IsNullOrEmpty(item.FZCSS) ? 0 : Convert.ToDecimal(item.FZCSS),
                             MSHWY = string.IsNullOrEmpty(item.MSHWY) ? 0 : Convert.ToDecimal(item.MSHWY),
                             ZR = string.IsNullOrEmpty(item.ZR) ? 0 : Convert.ToDecimal(item.ZR),
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstVATDLQY_CDD_MX2.Add(mEntitys);
                     }
@@ -1485,7 +1485,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             BQQJZZS = string.IsNullOrEmpty(item.BQQJZZS) ? 0 : Convert.ToDecimal(item.BQQJZZS),
                             BQYJZZSHBCSK = string.IsNullOrEmpty(item.BQYJZZSHBCSK) ? 0 : Convert.ToDecimal(item.BQYJZZSHBCSK),
                             BQYJZZS = string.IsNullOrEmpty(item.BQYJZZS) ? 0 : Convert.ToDecimal(item.BQYJZZS),
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstVATDLQY_CDD_MX3.Add(mEntitys);
                     }
@@ -1513,7 +1513,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             CZWDXH = intBes++,
                             JXSE = string.IsNullOrEmpty(item.JXSE) ? 0 : Convert.ToDecimal(item.JXSE),
                             BZ = string.IsNullOrEmpty(item.BZ) ? null : item.BZ,
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstYBNSR_ZZS_NCPFB1.Add(mEntitys);
                     }
@@ -1546,7 +1546,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             L7 = string.IsNullOrEmpty(item.L7) ? 0 : Convert.ToDecimal(item.L7),
                             L8 = string.IsNullOrEmpty(item.L8Value) ? 0 : Convert.ToDecimal(item.L8Key),
                             L9 = string.IsNullOrEmpty(item.L9) ? 0 : Convert.ToDecimal(item.L9),
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstYBNSR_ZZS_NCPFB2.Add(mEntitys);
                     }
@@ -1572,7 +1572,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             L2 = string.IsNullOrEmpty(item.L2) ? 0 : Convert.ToDecimal(item.L2),
                             L3 = string.IsNullOrEmpty(item.L3) ? 0 : Convert.ToDecimal(item.L3),
                             L4 = string.IsNullOrEmpty(item.L4) ? 0 : Convert.ToDecimal(item.L4),
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstYBNSR_ZZS_NCPFB3.Add(mEntitys);
                     }
@@ -1604,7 +1604,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             L9 = string.IsNullOrEmpty(item.L9) ? 0 : Convert.ToDecimal(item.L9),
                             L10 = string.IsNullOrEmpty(item.L10Value) ? 0 : Convert.ToDecimal(item.L10Key),
                             L11 = string.IsNullOrEmpty(item.L11) ? 0 : Convert.ToDecimal(item.L11),
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstYBNSR_ZZS_NCPFB4.Add(mEntitys);
                     }
@@ -1635,7 +1635,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             L7 = string.IsNullOrEmpty(item.L7Value) ? 0 : Convert.ToDecimal(item.L7Key),
                             L8 = string.IsNullOrEmpty(item.L8) ? 0 : Convert.ToDecimal(item.L8),
 
-                            BES = item.BES
+                            BES = item.BES.ToProxyState()
                         };
                         lstYBNSR_ZZS_NCPFB5.Add(mEntitys);
                     }

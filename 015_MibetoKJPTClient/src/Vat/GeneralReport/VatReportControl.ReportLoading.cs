@@ -1220,7 +1220,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                 if (tiAttachedTable2.Visibility == Visibility.Visible) {
                     List<SB_YBNSR_ZZS_NCPFB3Entity> agri3Data = ScreenSB_YBNSR_ZZS_NCPFB3(new SB_YBNSR_ZZS_NCPFB3Entity { CZWDBH = ReportKey });
                     if (agri3Data != null) {
-                        agri3Data = agri3Data.OrderBy(item => item.CZWDXH).ToList();
+                        agri3Data = agri3Data.OrderBy(item => item.CAWDXH).ToList();
                         while (agri3Rows.Count < agri3Data.Count) {
                             agri3Rows.Add(new M_SB_YBNSR_ZZS_NCPFB3Entity());
                         }

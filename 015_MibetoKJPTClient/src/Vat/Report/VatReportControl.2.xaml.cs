@@ -760,7 +760,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     {
                         SB_YBNSR_ZZSSBZBItem.LJJZJT = Convert.ToDecimal(item.IsTheBackYTD);
                     }
-                    SB_YBNSR_ZZSSBZBItem.BES = item.BES;
+                    SB_YBNSR_ZZSSBZBItem.BES = item.BES.ToProxyState();
                     NEW_SB_YBNSR_ZZSSBZBEntity.Add(SB_YBNSR_ZZSSBZBItem);
                 }
                 // Dictionary.Add throws on a repeated key, so each table name may be added only
@@ -847,7 +847,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                         SB_YBNSR_ZZSSBFB1Item.KCH_SE = Convert.ToDecimal(item.AfterSalesTax);
                     }
 
-                    SB_YBNSR_ZZSSBFB1Item.BES = item.BES;
+                    SB_YBNSR_ZZSSBFB1Item.BES = item.BES.ToProxyState();
                     NEW_SB_YBNSR_ZZSSBFB1Entity.Add(SB_YBNSR_ZZSSBFB1Item);
                 }
                 dicAll.Add("VATSchedule1", NEW_SB_YBNSR_ZZSSBFB1Entity);
@@ -875,7 +875,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     {
                         SB_YBNSR_ZZSSBFB201Item.SBDKSE = Convert.ToDecimal(item.TaxAmount);
                     }
-                    SB_YBNSR_ZZSSBFB201Item.BES = item.BES;
+                    SB_YBNSR_ZZSSBFB201Item.BES = item.BES.ToProxyState();
                     NEW_SB_YBNSR_ZZSSBFB201Entity.Add(SB_YBNSR_ZZSSBFB201Item);
                 }
                 dicAll.Add("VATSchedule2_MX1_201604", NEW_SB_YBNSR_ZZSSBFB201Entity);
@@ -898,7 +898,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     {
                         SB_YBNSR_ZZSSBFB202Item.JXZCSE = Convert.ToDecimal(item.TaxAmount);
                     }
-                    SB_YBNSR_ZZSSBFB202Item.BES = item.BES;
+                    SB_YBNSR_ZZSSBFB202Item.BES = item.BES.ToProxyState();
                     NEW_SB_YBNSR_ZZSSBFB202Entity.Add(SB_YBNSR_ZZSSBFB202Item);
                 }
                 dicAll.Add("VATSchedule2_MX2_201604", NEW_SB_YBNSR_ZZSSBFB202Entity);
@@ -927,7 +927,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     {
                         SB_YBNSR_ZZSSBFB203Item.DDDKSE = Convert.ToDecimal(item.TaxAmount);
                     }
-                    SB_YBNSR_ZZSSBFB203Item.BES = item.BES;
+                    SB_YBNSR_ZZSSBFB203Item.BES = item.BES.ToProxyState();
                     NEW_SB_YBNSR_ZZSSBFB203Entity.Add(SB_YBNSR_ZZSSBFB203Item);
                 }
                 dicAll.Add("VATSchedule2_MX3_201604", NEW_SB_YBNSR_ZZSSBFB203Entity);
@@ -956,7 +956,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     {
                         SB_YBNSR_ZZSSBFB204Item.QTJXSE = Convert.ToDecimal(item.TaxAmount);
                     }
-                    SB_YBNSR_ZZSSBFB204Item.BES = item.BES;
+                    SB_YBNSR_ZZSSBFB204Item.BES = item.BES.ToProxyState();
                     NEW_SB_YBNSR_ZZSSBFB204Entity.Add(SB_YBNSR_ZZSSBFB204Item);
                 }
                 dicAll.Add("VATSchedule2_MX4_201604", NEW_SB_YBNSR_ZZSSBFB204Entity);
@@ -997,7 +997,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     {
                         SB_YBNSR_ZZSSBFB3Item.QMYE = Convert.ToDecimal(item.EndingBalance);
                     }
-                    SB_YBNSR_ZZSSBFB3Item.BES = item.BES;
+                    SB_YBNSR_ZZSSBFB3Item.BES = item.BES.ToProxyState();
                     NEW_SB_YBNSR_ZZSSBFB3Entity.Add(SB_YBNSR_ZZSSBFB3Item);
                 }
                 dicAll.Add("VATSchedule3_201604", NEW_SB_YBNSR_ZZSSBFB3Entity);
@@ -1033,7 +1033,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     {
                         SB_YBNSR_ZZSSBFB4Item.QMYE = Convert.ToDecimal(item.EndingBalance);
                     }
-                    SB_YBNSR_ZZSSBFB4Item.BES = item.BES;
+                    SB_YBNSR_ZZSSBFB4Item.BES = item.BES.ToProxyState();
                     NEW_SB_YBNSR_ZZSSBFB4Entity.Add(SB_YBNSR_ZZSSBFB4Item);
                 }
                 dicAll.Add("VATSchedule4_201604", NEW_SB_YBNSR_ZZSSBFB4Entity);
@@ -1079,7 +1079,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     {
                         SB_YBNSR_ZZSSBFB5Item.BQZCDDDKBDCJXSE = Convert.ToDecimal(item.BQZCDDDKBDCJXSE);
                     }
-                    SB_YBNSR_ZZSSBFB5Item.BES = item.BES;
+                    SB_YBNSR_ZZSSBFB5Item.BES = item.BES.ToProxyState();
                     NEW_SB_YBNSR_ZZSSBFB5Entity.Add(SB_YBNSR_ZZSSBFB5Item);
                 }
                 dicAll.Add("VATFB5", NEW_SB_YBNSR_ZZSSBFB5Entity);
@@ -1105,7 +1105,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     {
                         SB_YBNSR_ZZSSBGDZCItem.GDZCSELJ = Convert.ToDecimal(item.InputTaxTotal);
                     }
-                    SB_YBNSR_ZZSSBGDZCItem.BES = item.BES;
+                    SB_YBNSR_ZZSSBGDZCItem.BES = item.BES.ToProxyState();
                     NEW_SB_YBNSR_ZZSSBGDZCEntity.Add(SB_YBNSR_ZZSSBGDZCItem);
                 }
                 dicAll.Add("VATFixedAssets", NEW_SB_YBNSR_ZZSSBGDZCEntity);
@@ -1126,7 +1126,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     // schedules above.
                     newSB_YBNSR_ZZSSBBQDKJXSEJGMXBItem.JE = string.IsNullOrEmpty(vatbqdkjxsejgmxbItem.JE) ? 0 : Convert.ToDecimal(vatbqdkjxsejgmxbItem.JE);
                     newSB_YBNSR_ZZSSBBQDKJXSEJGMXBItem.SE = string.IsNullOrEmpty(vatbqdkjxsejgmxbItem.SE) ? 0 : Convert.ToDecimal(vatbqdkjxsejgmxbItem.SE);
-                    newSB_YBNSR_ZZSSBBQDKJXSEJGMXBItem.BES = vatbqdkjxsejgmxbItem.BES;
+                    newSB_YBNSR_ZZSSBBQDKJXSEJGMXBItem.BES = vatbqdkjxsejgmxbItem.BES.ToProxyState();
 
 
                     NEW_SB_YBNSR_ZZSSBBQDKJXSEJGMXBEntity.Add(newSB_YBNSR_ZZSSBBQDKJXSEJGMXBItem);
@@ -1180,7 +1180,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     {
                         newSB_YBNSR_ZZSJMSSBMXB_MX1Item.QMYE = Convert.ToDecimal(jsmssbbItem.QMYE);
                     }
-                    newSB_YBNSR_ZZSJMSSBMXB_MX1Item.BES = jsmssbbItem.BES;
+                    newSB_YBNSR_ZZSJMSSBMXB_MX1Item.BES = jsmssbbItem.BES.ToProxyState();
 
                     NEW_SB_YBNSR_ZZSJMSSBMXB_MX1Entity.Add(newSB_YBNSR_ZZSJMSSBMXB_MX1Item);
                 }
@@ -1231,7 +1231,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     {
                         newSB_YBNSR_ZZSJMSSBMXB_MX2Item.SJKCJE = Convert.ToDecimal(jsmssbbItem.SJKCJE);
                     }
-                    newSB_YBNSR_ZZSJMSSBMXB_MX2Item.BES = jsmssbbItem.BES;
+                    newSB_YBNSR_ZZSJMSSBMXB_MX2Item.BES = jsmssbbItem.BES.ToProxyState();
 
                     NEW_SB_YBNSR_ZZSJMSSBMXB_MX2Entity.Add(newSB_YBNSR_ZZSJMSSBMXB_MX2Item);
                 }
@@ -1278,7 +1278,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     {
                         newSB_YBNSR_ZZSJMSSBMXB_MX3Item.XM = jsmssbbItem.XM;
                     }
-                    newSB_YBNSR_ZZSJMSSBMXB_MX3Item.BES = jsmssbbItem.BES;
+                    newSB_YBNSR_ZZSJMSSBMXB_MX3Item.BES = jsmssbbItem.BES.ToProxyState();
 
                     NEW_SB_YBNSR_ZZSJMSSBMXB_MX3Entity.Add(newSB_YBNSR_ZZSJMSSBMXB_MX3Item);
                 }
@@ -1319,7 +1319,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     newSB_YBNSR_ZZS_YGZSFFXCSMXBItem.ZZS_XXSE = string.IsNullOrEmpty(ygzsffxcsmxbItem.ZZS_XXSE) ? 0 : Convert.ToDecimal(ygzsffxcsmxbItem.ZZS_XXSE);
                     newSB_YBNSR_ZZS_YGZSFFXCSMXBItem.ZZS_ZZSYNSE = string.IsNullOrEmpty(ygzsffxcsmxbItem.ZZS_ZZSYNSE) ? 0 : Convert.ToDecimal(ygzsffxcsmxbItem.ZZS_ZZSYNSE);
                     newSB_YBNSR_ZZS_YGZSFFXCSMXBItem.ZZSSLHZSL = string.IsNullOrEmpty(ygzsffxcsmxbItem.ZZSSLHZSL) ? 0 : Convert.ToDecimal(ygzsffxcsmxbItem.ZZSSLHZSL);
-                    newSB_YBNSR_ZZS_YGZSFFXCSMXBItem.BES = ygzsffxcsmxbItem.BES;
+                    newSB_YBNSR_ZZS_YGZSFFXCSMXBItem.BES = ygzsffxcsmxbItem.BES.ToProxyState();
 
                     NEW_SB_YBNSR_ZZS_YGZSFFXCSMXBEntity.Add(newSB_YBNSR_ZZS_YGZSFFXCSMXBItem);
                 }

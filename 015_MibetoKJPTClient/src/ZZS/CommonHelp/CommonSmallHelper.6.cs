@@ -88,7 +88,7 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
 
                     // The row state from the grid decides whether the server adds, updates or
                     // leaves the record.
-                    MEntity.BES = drEntity.BES;
+                    MEntity.BES = drEntity.BES.ToProxyState();
 
                     listSB_SMALL_ZZSSBTESTZB.Add(MEntity);
                 }
@@ -133,7 +133,7 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                             {
                                 MEntity.QMYE = Convert.ToDecimal(drEntity.QMYE);
                             }
-                            MEntity.BES = drEntity.BES;
+                            MEntity.BES = drEntity.BES.ToProxyState();
                             rdgM_SMALL_ZZSSBTESTFB1MX1.Add(MEntity);
                         }
 
@@ -162,7 +162,7 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                             {
                                 MEntity.QBHSSR = Convert.ToDecimal(drEntity.QBHSSR);
                             }
-                            MEntity.BES = drEntity.BES;
+                            MEntity.BES = drEntity.BES.ToProxyState();
                             rdgM_SMALL_ZZSSBTESTFB1MX2.Add(MEntity);
                         }
 
@@ -191,7 +191,7 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                             {
                                 MEntity.QMYE = Convert.ToDecimal(drEntity.QMYE);
                             }
-                            MEntity.BES = drEntity.BES;
+                            MEntity.BES = drEntity.BES.ToProxyState();
                             rdgM_SMALL_ZZSSBTESTFB1MX3.Add(MEntity);
                         }
 
@@ -220,7 +220,7 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                             {
                                 MEntity.QBHSSR = Convert.ToDecimal(drEntity.QBHSSR);
                             }
-                            MEntity.BES = drEntity.BES;
+                            MEntity.BES = drEntity.BES.ToProxyState();
                             rdgM_SMALL_ZZSSBTESTFB1MX4.Add(MEntity);
                         }
 
@@ -278,7 +278,7 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                         {
                             MEntity.QCYE = Convert.ToDecimal(drEntity.QCYE);
                         }
-                        MEntity.BES = drEntity.BES;
+                        MEntity.BES = drEntity.BES.ToProxyState();
                         rdgM_SMALL_ZZSSBTESTJMSBMXB_JSXM.Add(MEntity);
                     }
 
@@ -343,7 +343,7 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                         MEntity.BY1 = "免税明细";
                       
 
-                        MEntity.BES = drEntity.BES;
+                        MEntity.BES = drEntity.BES.ToProxyState();
                         rdgM_SMALL_ZZSSBJMSBMXB_MSXMMX1.Add(MEntity);
                     }
 
@@ -434,7 +434,7 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                         }
                         else
                         {
-                            MEntity.BES = drEntity.BES;
+                            MEntity.BES = drEntity.BES.ToProxyState();
                         }
 
                         rdgM_SMALL_ZZSSBJMSBMXB_MSXMMX2.Add(MEntity);

@@ -303,7 +303,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
 
                     // The main table is always built. Its data and template must exist; the other
                     // tables are built only when their data key is present.
-                    var rdgZB = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTZBEntity>("M_SMALL_ZZSSBTESTZB", "MSMALLZZSSBTESTZB", dTemplate["M_SMALL_ZZSSBTESTZB"].MBNR, listZB);
+                    var rdgZB = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTZBEntity>("M_SMALL_ZZSSBTESTZB", "MSMALLZZSSBTESTZB", dTemplate["M_SMALL_ZZSSBTESTZB"].MBNR, listZB, true);
                     rdgZB.SetCellFontSize("3", "17", 11);
                     rdgZB.MergeCells(new GridPointEntity() { ColumnPoint = 1, RowPoint = 0 }, new GridPointEntity() { ColumnPoint = 2, RowPoint = 1 }, false);
                     rdgZB.SetCellFontSize("3", "17", 11);
@@ -313,7 +313,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     if (dicReportData.ContainsKey("M_SMALL_ZZSSBTESTFB1MX1"))
                     {
                         var listFB1 = dicReportData["M_SMALL_ZZSSBTESTFB1MX1"] as List<M_SMALL_ZZSSBTESTFB1MX1Entity>;
-                        var rdgFB1 = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTFB1MX1Entity>("M_SMALL_ZZSSBTESTFB1MX1", "MSMALLZZSSBTESTFB1MX1", dTemplate["M_SMALL_ZZSSBTESTFB1MX1"].MBNR, listFB1);
+                        var rdgFB1 = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTFB1MX1Entity>("M_SMALL_ZZSSBTESTFB1MX1", "MSMALLZZSSBTESTFB1MX1", dTemplate["M_SMALL_ZZSSBTESTFB1MX1"].MBNR, listFB1, true);
 
                         rdgFB1.isAddAndDeleteButton = false;
                         rdgFB1.DataBinding(rdgFB1.DataSource);
@@ -322,7 +322,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     if (dicReportData.ContainsKey("M_SMALL_ZZSSBTESTFB1MX2"))
                     {
                         var listFB2 = dicReportData["M_SMALL_ZZSSBTESTFB1MX2"] as List<M_SMALL_ZZSSBTESTFB1MX2Entity>;
-                        var rdgFB2 = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTFB1MX2Entity>("M_SMALL_ZZSSBTESTFB1MX2", "MSMALLZZSSBTESTFB1MX2", dTemplate["M_SMALL_ZZSSBTESTFB1MX2"].MBNR, listFB2);
+                        var rdgFB2 = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTFB1MX2Entity>("M_SMALL_ZZSSBTESTFB1MX2", "MSMALLZZSSBTESTFB1MX2", dTemplate["M_SMALL_ZZSSBTESTFB1MX2"].MBNR, listFB2, true);
                         rdgFB2.isAddAndDeleteButton = false;
                         rdgFB2.DataBinding(rdgFB2.DataSource);
                         dReport.Add("M_SMALL_ZZSSBTESTFB1MX2", rdgFB2);
@@ -330,7 +330,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     if (dicReportData.ContainsKey("M_SMALL_ZZSSBTESTFB1MX3"))
                     {
                         var listFB3 = dicReportData["M_SMALL_ZZSSBTESTFB1MX3"] as List<M_SMALL_ZZSSBTESTFB1MX3Entity>;
-                        var rdgFB3 = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTFB1MX3Entity>("M_SMALL_ZZSSBTESTFB1MX3", "MSMALLZZSSBTESTFB1MX3", dTemplate["M_SMALL_ZZSSBTESTFB1MX3"].MBNR, listFB3);
+                        var rdgFB3 = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTFB1MX3Entity>("M_SMALL_ZZSSBTESTFB1MX3", "MSMALLZZSSBTESTFB1MX3", dTemplate["M_SMALL_ZZSSBTESTFB1MX3"].MBNR, listFB3, true);
                         rdgFB3.isAddAndDeleteButton = false;
                         rdgFB3.DataBinding(rdgFB3.DataSource);
                         dReport.Add("M_SMALL_ZZSSBTESTFB1MX3", rdgFB3);
@@ -338,7 +338,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     if (dicReportData.ContainsKey("M_SMALL_ZZSSBTESTFB1MX4"))
                     {
                         var listFB4 = dicReportData["M_SMALL_ZZSSBTESTFB1MX4"] as List<M_SMALL_ZZSSBTESTFB1MX4Entity>;
-                        var rdgFB4 = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTFB1MX4Entity>("M_SMALL_ZZSSBTESTFB1MX4", "MSMALLZZSSBTESTFB1MX4", dTemplate["M_SMALL_ZZSSBTESTFB1MX4"].MBNR, listFB4);
+                        var rdgFB4 = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTFB1MX4Entity>("M_SMALL_ZZSSBTESTFB1MX4", "MSMALLZZSSBTESTFB1MX4", dTemplate["M_SMALL_ZZSSBTESTFB1MX4"].MBNR, listFB4, true);
                         rdgFB4.isAddAndDeleteButton = false;
                         rdgFB4.DataBinding(rdgFB4.DataSource);
                         dReport.Add("M_SMALL_ZZSSBTESTFB1MX4", rdgFB4);
@@ -348,7 +348,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     if (dicReportData.ContainsKey("M_SMALL_ZZSSBTESTJMSBMXB_JSXM"))
                     {
                         var listjmsmxbJSXM = dicReportData["M_SMALL_ZZSSBTESTJMSBMXB_JSXM"] as List<M_SMALL_ZZSSBTESTJMSBMXB_JSXMEntity>;
-                        var rdgjmsmxbJSXM = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTJMSBMXB_JSXMEntity>("M_SMALL_ZZSSBTESTJMSBMXB_JSXM", "MSMALLZZSSBTESTJMSBMXBJSXM", dTemplate["M_SMALL_ZZSSBTESTJMSBMXB_JSXM"].MBNR, listjmsmxbJSXM);
+                        var rdgjmsmxbJSXM = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTJMSBMXB_JSXMEntity>("M_SMALL_ZZSSBTESTJMSBMXB_JSXM", "MSMALLZZSSBTESTJMSBMXBJSXM", dTemplate["M_SMALL_ZZSSBTESTJMSBMXB_JSXM"].MBNR, listjmsmxbJSXM, true);
                         rdgjmsmxbJSXM.isAddAndDeleteButton = false;
                         rdgjmsmxbJSXM.DataBinding(rdgjmsmxbJSXM.DataSource);
                         dReport.Add("M_SMALL_ZZSSBTESTJMSBMXB_JSXM", rdgjmsmxbJSXM);
@@ -356,7 +356,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     if (dicReportData.ContainsKey("M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1"))
                     {
                         var listjmsmxbMSXM = dicReportData["M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1"] as List<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1Entity>;
-                        var rdgjmsmxbMSXM = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1Entity>("M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1", "MSMALLZZSSBTESTJMSBMXBMSXMMX1", dTemplate["M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1"].MBNR, listjmsmxbMSXM);
+                        var rdgjmsmxbMSXM = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1Entity>("M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1", "MSMALLZZSSBTESTJMSBMXBMSXMMX1", dTemplate["M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1"].MBNR, listjmsmxbMSXM, true);
                         rdgjmsmxbMSXM.isAddAndDeleteButton = false;
 
                         // A single row with no line number counts as an empty placeholder and is
@@ -372,7 +372,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     if (dicReportData.ContainsKey("M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2"))
                     {
                         var listjmsmxbMSXM2 = dicReportData["M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2"] as List<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2Entity>;
-                        var rdgjmsmxbMSXM2 = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2Entity>("M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2", "MSMALLZZSSBTESTJMSBMXBMSXMMX2", dTemplate["M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2"].MBNR, listjmsmxbMSXM2);
+                        var rdgjmsmxbMSXM2 = ReportHelper.GenerateForm<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2Entity>("M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2", "MSMALLZZSSBTESTJMSBMXBMSXMMX2", dTemplate["M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2"].MBNR, listjmsmxbMSXM2, true);
                         dReport.Add("M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2", rdgjmsmxbMSXM2);
                     }
                     ReportShow(dReport);

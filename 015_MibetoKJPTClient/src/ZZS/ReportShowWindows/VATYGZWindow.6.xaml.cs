@@ -8,6 +8,7 @@ using System.Windows.Documents;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using static Mibeto.KJPT.Client.ZZS.PrintWindow.dsPrintVAT;
+using static Mibeto.KJPT.Client.Commons.PrintWindow.dsEWM;
 using System.Linq.Expressions;
 using System.IO;
 

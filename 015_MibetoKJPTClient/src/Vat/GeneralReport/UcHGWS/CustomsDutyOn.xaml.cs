@@ -1476,7 +1476,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcHGWS
                     // true.
                     entity.JZJTBJ = item.IsTheBack == true ? "1" : "0";
                     entity.BZ = item.Remark;
-                    entity.BES = item.BES;
+                    entity.BES = item.BES.ToProxyState();
                     listEntity.Add(entity);
                 }
                 dList.Add("VATTheCustomsDutyOn", listEntity);

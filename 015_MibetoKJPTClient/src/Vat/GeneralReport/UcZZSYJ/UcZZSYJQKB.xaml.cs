@@ -1785,7 +1785,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcZZSYJ
                     sb_ybnsr_zzssbzzsyjskbEntity.KCJE = !string.IsNullOrEmpty(item.KCJE) && item.KCJE != "— —" ? (Convert.ToDecimal(item.KCJE)) : 0m;
                     sb_ybnsr_zzssbzzsyjskbEntity.YZL = !string.IsNullOrEmpty(item.YZL) && item.YZL != "— —" ? (Convert.ToDecimal(item.YZL)) : 0m;
                     sb_ybnsr_zzssbzzsyjskbEntity.YZSE = !string.IsNullOrEmpty(item.YZSE) && item.YZSE != "— —" ? (Convert.ToDecimal(item.YZSE)).ToString() : "0";
-                    sb_ybnsr_zzssbzzsyjskbEntity.BES = item.BES;
+                    sb_ybnsr_zzssbzzsyjskbEntity.BES = item.BES.ToProxyState();
                     listVATYJ.Add(sb_ybnsr_zzssbzzsyjskbEntity);
                 }
                 dReport.Add("VATYJSKB", listVATYJ);

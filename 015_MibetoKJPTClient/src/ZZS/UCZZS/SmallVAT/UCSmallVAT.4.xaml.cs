@@ -212,7 +212,7 @@ entity.QMYE = new decimal?(Convert.ToDecimal(row.QMYE));
 
 // BES is copied without the placeholder filter, so whatever the grid holds is passed through as
 // is.
-entity.BES = row.BES;
+entity.BES = row.BES.ToProxyState();
 
 jmxmList.Add(entity);
 
@@ -320,7 +320,7 @@ entity.MZZZSXMXSE = new decimal?(Convert.ToDecimal(row.MZZZSXMXSE));
 // from the exemption item grid added below get a different tag.
 entity.BY = "免税明细";
 
-entity.BES = row.BES;
+entity.BES = row.BES.ToProxyState();
 
 msxmList.Add(entity);
 
@@ -411,7 +411,7 @@ entity.MZZZSXMXSE = new decimal?(Convert.ToDecimal(row.MZZZSXMXSE));
 // only field that separates the two sources once they share a list.
 entity.BY = "免税项目明细";
 
-entity.BES = row.BES;
+entity.BES = row.BES.ToProxyState();
 
 msxmList.Add(entity);
 
@@ -465,7 +465,7 @@ entity.QMYE = new decimal?(Convert.ToDecimal(row.QMYE));
 
 }
 
-entity.BES = row.BES;
+entity.BES = row.BES.ToProxyState();
 
 sbfb1List.Add(entity);
 
@@ -517,7 +517,7 @@ entity.QBHSSR = new decimal?(Convert.ToDecimal(row.QBHSSR));
 
 }
 
-entity.BES = row.BES;
+entity.BES = row.BES.ToProxyState();
 
 sbfb1mxList.Add(entity);
 
@@ -569,7 +569,7 @@ entity.QMYE = new decimal?(Convert.ToDecimal(row.QMYE));
 
 }
 
-entity.BES = row.BES;
+entity.BES = row.BES.ToProxyState();
 
 sbfb1mx2List.Add(entity);
 
@@ -621,7 +621,7 @@ entity.QBHSSR = new decimal?(Convert.ToDecimal(row.QBHSSR));
 
 }
 
-entity.BES = row.BES;
+entity.BES = row.BES.ToProxyState();
 
 sbfb1mx3List.Add(entity);
 
@@ -722,7 +722,7 @@ entity.XM2 = row.XM2;
 
 }
 
-entity.BES = row.BES;
+entity.BES = row.BES.ToProxyState();
 
 sbzbList.Add(entity);
 

@@ -76,7 +76,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
                     // BES is copied as is, so the grid's own added or modified state decides how
                     // the service stores each row.
-                    netM_SMALL_ZZSSBTESTZB.BES = item.BES;
+                    netM_SMALL_ZZSSBTESTZB.BES = item.BES.ToProxyState();
                     netM_SMALL_ZZSSBTESTZBList.Add(netM_SMALL_ZZSSBTESTZB);
                 }
                 // Each key is the table name the records belong to. Dictionary.Add throws on a
@@ -116,7 +116,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             {
                                 netM_SMALL_ZZSSBTESTFB1_KC3.QMYE = Convert.ToDecimal(item.QMYE);
                             }
-                            netM_SMALL_ZZSSBTESTFB1_KC3.BES = item.BES;
+                            netM_SMALL_ZZSSBTESTFB1_KC3.BES = item.BES.ToProxyState();
                             netM_SMALL_ZZSSBTESTFB1_KC3List.Add(netM_SMALL_ZZSSBTESTFB1_KC3);
                         }
                         result.Add("M_SMALL_ZZSSBTESTFB1MX1", netM_SMALL_ZZSSBTESTFB1_KC3List);
@@ -145,7 +145,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             {
                                 netM_SMALL_ZZSSBTESTFB1_JS3.QBHSSR = Convert.ToDecimal(item.QBHSSR);
                             }
-                            netM_SMALL_ZZSSBTESTFB1_JS3.BES = item.BES;
+                            netM_SMALL_ZZSSBTESTFB1_JS3.BES = item.BES.ToProxyState();
                             netM_SMALL_ZZSSBTESTFB1_JS3List.Add(netM_SMALL_ZZSSBTESTFB1_JS3);
                         }
                         result.Add("M_SMALL_ZZSSBTESTFB1MX2", netM_SMALL_ZZSSBTESTFB1_JS3List);
@@ -172,7 +172,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             {
                                 netM_SMALL_ZZSSBTESTFB1_KC5.QMYE = Convert.ToDecimal(item.QMYE);
                             }
-                            netM_SMALL_ZZSSBTESTFB1_KC5.BES = item.BES;
+                            netM_SMALL_ZZSSBTESTFB1_KC5.BES = item.BES.ToProxyState();
                             netM_SMALL_ZZSSBTESTFB1_KC5List.Add(netM_SMALL_ZZSSBTESTFB1_KC5);
                         }
                         result.Add("M_SMALL_ZZSSBTESTFB1MX3", netM_SMALL_ZZSSBTESTFB1_KC5List);
@@ -201,7 +201,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                 netM_SMALL_ZZSSBTESTFB1_JS5.QBHSSR = Convert.ToDecimal(item.QBHSSR);
                             }
 
-                            netM_SMALL_ZZSSBTESTFB1_JS5.BES = item.BES;
+                            netM_SMALL_ZZSSBTESTFB1_JS5.BES = item.BES.ToProxyState();
                             netM_SMALL_ZZSSBTESTFB1_JS5List.Add(netM_SMALL_ZZSSBTESTFB1_JS5);
                         }
                         result.Add("M_SMALL_ZZSSBTESTFB1MX4", netM_SMALL_ZZSSBTESTFB1_JS5List);
@@ -257,7 +257,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             netM_SMALL_ZZSSBTESTJMSBMXB_JSXM.QCYE = Convert.ToDecimal(item.QCYE);
                         }
 
-                        netM_SMALL_ZZSSBTESTJMSBMXB_JSXM.BES = item.BES;
+                        netM_SMALL_ZZSSBTESTJMSBMXB_JSXM.BES = item.BES.ToProxyState();
                         netM_SMALL_ZZSSBTESTJMSBMXB_JSXMList.Add(netM_SMALL_ZZSSBTESTJMSBMXB_JSXM);
                     }
                     result.Add("M_SMALL_ZZSSBTESTJMSBMXB_JSXM", netM_SMALL_ZZSSBTESTJMSBMXB_JSXMList);
@@ -315,7 +315,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         // BY1 is set to a fixed label on every MSXMMX1 row, so these rows carry
                         // "免税明细" as their label.
                         netM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1.BY1 = "免税明细";
-                        netM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1.BES = item.BES;
+                        netM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1.BES = item.BES.ToProxyState();
                         netM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1List.Add(netM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1);
                     }
                     result.Add("M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1", netM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1List);
@@ -405,7 +405,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         }
                         else
                         {
-                            netM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2.BES = item.BES;
+                            netM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2.BES = item.BES.ToProxyState();
                         }
 
                         netM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2List.Add(netM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2);

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 using Mibeto.KJPT.Client.Commons;
-using Mibeto.KJPT.Client.Commons.UserControls;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientEntity;
 using System.Web;
