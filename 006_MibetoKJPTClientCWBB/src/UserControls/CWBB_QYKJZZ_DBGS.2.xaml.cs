@@ -83,7 +83,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                                 SBLBDM = CWBBLBDM,
                                 SSSQQ = dtSSQQ,
                                 SSSQZ = dtSSQZ,
-                                SBZT = "2",//表示已上报
+                                SBZT = (short)2,//表示已上报
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });

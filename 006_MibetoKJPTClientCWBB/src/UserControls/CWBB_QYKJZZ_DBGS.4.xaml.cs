@@ -125,7 +125,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     newSbsbjlbEntity.SBLBDM = CWBBLBDM;
                     newSbsbjlbEntity.SSSQQ = dtSSQQ;
                     newSbsbjlbEntity.SSSQZ = dtSSQZ;
-                    newSbsbjlbEntity.SBZT = ((int)SBResult.Succeed).ToString();
+                    newSbsbjlbEntity.SBZT = (short)SBResult.Succeed;
                     newSbsbjlbEntity.BCR = App.loginResultEntity.YHGLGUID;
                     newSbsbjlbEntity.BCSJ = Common.GetServerDataTime();
                     // This uses the same _CZWDBH test as the report save above, so the journal row
@@ -204,7 +204,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sb_sbjlb_entity.SBLBDM = CWBBLBDM;
                 sb_sbjlb_entity.SSSQQ = dtSSQQ;
                 sb_sbjlb_entity.SSSQZ = dtSSQZ;
-                sb_sbjlb_entity.SBZT = ((int)SBResult.Succeed).ToString();
+                sb_sbjlb_entity.SBZT = (short)SBResult.Succeed;
                 sb_sbjlb_entity.BCR = App.loginResultEntity.YHGLGUID;
                 sb_sbjlb_entity.BCSJ = Common.GetServerDataTime();
 
@@ -379,7 +379,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     dbl3Entity.MBMC = "TableBodyZCFZBBWXM";
                     dbl3Entity.L2 = ucTableBodyEntity.CurrentTermEnd;
                     dbl3Entity.L3 = ucTableBodyEntity.PreviousTermEnd;
-                    dbl3Entity.BES = ucTableBodyEntity.BES;
+                    dbl3Entity.BES = ucTableBodyEntity.BES.ToProxyState();
                     listDbl3.Add(dbl3Entity);
                 }
                 reportData.Add("SB_CWBB_GY_3L", listDbl3);
@@ -394,7 +394,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     dbl6Entity.MBMC = "TableBodySYZQYBDB";
                     dbl6Entity.L3 = ucTableBodyEntity.Sum1;
                     dbl6Entity.L6 = ucTableBodyEntity.Sum2;
-                    dbl6Entity.BES = ucTableBodyEntity.BES;
+                    dbl6Entity.BES = ucTableBodyEntity.BES.ToProxyState();
                     listDbl6.Add(dbl6Entity);
                 }
                 reportData.Add("SB_CWBB_GY_6L", listDbl6);
@@ -411,7 +411,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     dbl8Entity.L4 = ucTableBodyEntity.YearEnd1;
                     dbl8Entity.L7 = ucTableBodyEntity.YearStart2;
                     dbl8Entity.L8 = ucTableBodyEntity.YearEnd2;
-                    dbl8Entity.BES = ucTableBodyEntity.BES;
+                    dbl8Entity.BES = ucTableBodyEntity.BES.ToProxyState();
                     listDbl8.Add(dbl8Entity);
                 }
                 foreach (UC_TableBodyLRJLRFPBEntity ucTableBodyEntity in rdgLRJLRFPB.DataSource)
@@ -425,7 +425,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     dbl8Entity.L4 = ucTableBodyEntity.CurrentTermSum1;
                     dbl8Entity.L7 = ucTableBodyEntity.PreviousTermSum2;
                     dbl8Entity.L8 = ucTableBodyEntity.CurrentTermSum2;
-                    dbl8Entity.BES = ucTableBodyEntity.BES;
+                    dbl8Entity.BES = ucTableBodyEntity.BES.ToProxyState();
                     listDbl8.Add(dbl8Entity);
                 }
                 reportData.Add("SB_CWBB_GY_8L", listDbl8);

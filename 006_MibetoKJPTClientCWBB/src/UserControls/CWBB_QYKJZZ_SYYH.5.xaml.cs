@@ -389,7 +389,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         SBLBDM = CWBBLBDM,
                         SSSQQ = dtSSKSRQ,
                         SSSQZ = dtSSJSRQ,
-                        SBZT = "1",//申报表保存
+                        SBZT = 1,//申报表保存
                         BCR = App.loginResultEntity.YHGLGUID,
                         BCSJ = Common.GetServerDataTime()
                     };
@@ -461,7 +461,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     SBLBDM = CWBBLBDM,
                     SSSQQ = dtSSKSRQ,
                     SSSQZ = dtSSJSRQ,
-                    SBZT = "1",//申报表保存
+                    SBZT = 1,//申报表保存
                     BCR = App.loginResultEntity.YHGLGUID,
                     BCSJ = Common.GetServerDataTime()
                 };

@@ -43,7 +43,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     // and grid L4 to entity L3. Grid L2 is not stored.
                     GY_3L.L2 = item.L3;
                     GY_3L.L3 = item.L4;
-                    GY_3L.BES = item.BES;
+                    GY_3L.BES = item.BES.ToProxyState();
                     lstGY_3L.Add(GY_3L);
                 }
                 foreach (var item in rdg_EA_SYYHC00127.DataSource)
@@ -56,7 +56,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     GY_3L.F_GNZJ = this.Name;
                     GY_3L.L2 = item.L3;
                     GY_3L.L3 = item.L4;
-                    GY_3L.BES = item.BES;
+                    GY_3L.BES = item.BES.ToProxyState();
                     lstGY_3L.Add(GY_3L);
                 }
                 Entitys.Add("SB_CWBB_GY_3L", lstGY_3L);
@@ -76,7 +76,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     GY_6L.L3 = item.L4;
                     GY_6L.L5 = item.L6;
                     GY_6L.L6 = item.L7;
-                    GY_6L.BES = item.BES;
+                    GY_6L.BES = item.BES.ToProxyState();
                     lstGY_6L.Add(GY_6L);
                 }
                 Entitys.Add("SB_CWBB_GY_6L", lstGY_6L);
@@ -106,7 +106,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     GY_15L.L13 = item.L15;
                     GY_15L.L14 = item.L16;
                     GY_15L.L15 = item.L17;
-                    GY_15L.BES = item.BES;
+                    GY_15L.BES = item.BES.ToProxyState();
                     lstGY_15L.Add(GY_15L);
                 }
                 Entitys.Add("SB_CWBB_GY_15L", lstGY_15L);
@@ -354,7 +354,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                                 SBLBDM = CWBBLBDM,
                                 SSSQQ = dtSSKSRQ,
                                 SSSQZ = dtSSJSRQ,
-                                SBZT = "2",
+                                SBZT = 2,
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });

@@ -350,7 +350,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     sB_SBJLBEntity.SBLBDM = CWBBLBDM;
                     sB_SBJLBEntity.SSSQQ = dtSSKSRQ;
                     sB_SBJLBEntity.SSSQZ = dtSSJSRQ;
-                    sB_SBJLBEntity.SBZT = "1";
+                    sB_SBJLBEntity.SBZT = 1;
                     sB_SBJLBEntity.BCR = App.loginResultEntity.YHGLGUID;
                     sB_SBJLBEntity.BCSJ = Common.GetServerDataTime();
 
@@ -427,7 +427,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sB_SBJLBEntity.SBLBDM = CWBBLBDM;
                 sB_SBJLBEntity.SSSQQ = dtSSKSRQ;
                 sB_SBJLBEntity.SSSQZ = dtSSJSRQ;
-                sB_SBJLBEntity.SBZT = "1";
+                sB_SBJLBEntity.SBZT = 1;
                 sB_SBJLBEntity.BCR = App.loginResultEntity.YHGLGUID;
                 sB_SBJLBEntity.BCSJ = Common.GetServerDataTime();
 

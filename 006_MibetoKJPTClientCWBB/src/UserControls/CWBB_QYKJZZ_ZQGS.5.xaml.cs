@@ -29,7 +29,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                     GY3l.MBMC = "FirmAccountantProfit";
                     GY3l.L2 = profit.L2;
                     GY3l.L3 = profit.L3;
-                    GY3l.BES = profit.BES;
+                    GY3l.BES = profit.BES.ToProxyState();
                     GY3lList.Add(GY3l);
                 }
                 foreach (Mibeto.KJPT.ClientEntity.FirmAccountantCFSEntity cfs in this.firm_CFS.DataSource) {
@@ -40,7 +40,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                     GY3l.MBMC = "FirmAccountantCFS";
                     GY3l.L2 = cfs.L2;
                     GY3l.L3 = cfs.L3;
-                    GY3l.BES = cfs.BES;
+                    GY3l.BES = cfs.BES.ToProxyState();
                     GY3lList.Add(GY3l);
                 }
                 // Each key is added exactly once; a second Add with the same key would throw
@@ -59,7 +59,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                     GY6l.L3 = balance.L3;
                     GY6l.L5 = balance.L5;
                     GY6l.L6 = balance.L6;
-                    GY6l.BES = balance.BES;
+                    GY6l.BES = balance.BES.ToProxyState();
                     GY6lList.Add(GY6l);
                 }
                 resultArray.Add("SB_CWBB_GY_6L", GY6lList);
@@ -88,7 +88,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                     GY17l.L15 = SOCIE.L15;
                     GY17l.L16 = SOCIE.L16;
                     GY17l.L17 = SOCIE.L17;
-                    GY17l.BES = SOCIE.BES;
+                    GY17l.BES = SOCIE.BES.ToProxyState();
                     GY17lList.Add(GY17l);
                 }
                 resultArray.Add("SB_CWBB_GY_17L", GY17lList);
@@ -344,7 +344,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                                         SBLBDM = this.CWBBLBDM,
                                         SSSQQ = this.dtSSKSRQ,
                                         SSSQZ = this.dtSSJSRQ,
-                                        SBZT = "2",
+                                        SBZT = 2,
                                         BCR = Mibeto.KJPT.Client.Commons.App.loginResultEntity.YHGLGUID,
                                         BCSJ = Mibeto.KJPT.Client.Commons.Common.GetServerDataTime(),
                             });

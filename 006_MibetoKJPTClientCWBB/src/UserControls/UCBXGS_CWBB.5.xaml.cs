@@ -111,7 +111,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     sb_sbjlb.SSSQZ = this.dtSSJSRQ;
                     // The filing record is always saved with status 1 here, whatever the header's
                     // TBZT value is.
-                    sb_sbjlb.SBZT = "1";
+                    sb_sbjlb.SBZT = 1;
                     sb_sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                     sb_sbjlb.BCSJ = Common.GetServerDataTime();
 
@@ -177,7 +177,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sb_sbjlb.SBLBDM = CWBBLBDM;
                 sb_sbjlb.SSSQQ = this.dtSSKSRQ;
                 sb_sbjlb.SSSQZ = this.dtSSJSRQ;
-                sb_sbjlb.SBZT = "1";
+                sb_sbjlb.SBZT = 1;
                 sb_sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                 sb_sbjlb.BCSJ = Common.GetServerDataTime();
 
@@ -365,7 +365,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     ucsb_cwbb_gy_3l.L1 = item.L2;
                     ucsb_cwbb_gy_3l.L2 = item.L3;
                     ucsb_cwbb_gy_3l.L3 = item.L4;
-                    ucsb_cwbb_gy_3l.BES = item.BES;
+                    ucsb_cwbb_gy_3l.BES = item.BES.ToProxyState();
                     listUcCWBB_ZHTZZTQKB.Add(ucsb_cwbb_gy_3l);
                 }
                 foreach (BXGS_CWBB_XJLLBEntity item in rdgBXGS_CWBB_XJLLB.DataSource)
@@ -379,7 +379,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     ucsb_cwbb_gy_3l.L1 = item.L2;
                     ucsb_cwbb_gy_3l.L2 = item.L3;
                     ucsb_cwbb_gy_3l.L3 = item.L4;
-                    ucsb_cwbb_gy_3l.BES = item.BES;
+                    ucsb_cwbb_gy_3l.BES = item.BES.ToProxyState();
                     listUcCWBB_ZHTZZTQKB.Add(ucsb_cwbb_gy_3l);
                 }
                 dic.Add("SB_CWBB_GY_3L", listUcCWBB_ZHTZZTQKB);
@@ -402,7 +402,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     ucsb_cwbb_gy_6l.L3 = item.L3;
                     ucsb_cwbb_gy_6l.L5 = item.L5;
                     ucsb_cwbb_gy_6l.L6 = item.L6;
-                    ucsb_cwbb_gy_6l.BES = item.BES;
+                    ucsb_cwbb_gy_6l.BES = item.BES.ToProxyState();
 
                     listUcCWBB_ZF.Add(ucsb_cwbb_gy_6l);
                 }
@@ -438,7 +438,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     ucsb_cwbb_gy_16l.L14 = item.L14;
                     ucsb_cwbb_gy_16l.L15 = item.L15;
                     ucsb_cwbb_gy_16l.L16 = item.L16;
-                    ucsb_cwbb_gy_16l.BES = item.BES;
+                    ucsb_cwbb_gy_16l.BES = item.BES.ToProxyState();
                     listUCSB_CWBB_GY_16L.Add(ucsb_cwbb_gy_16l);
                 }
                 dic.Add("SB_CWBB_GY_16L", listUCSB_CWBB_GY_16L);

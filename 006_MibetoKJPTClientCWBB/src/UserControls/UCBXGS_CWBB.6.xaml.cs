@@ -342,7 +342,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                                 SBLBDM = CWBBLBDM,
                                 SSSQQ = dtSSKSRQ,
                                 SSSQZ = dtSSJSRQ,
-                                SBZT = "2",//申报已成功
+                                SBZT = 2,//申报已成功
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime(),
                             });

@@ -388,7 +388,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     SB_SBJLB.SSSQQ = dtSSKSRQ;
                     SB_SBJLB.SSSQZ = dtSSJSRQ;
                     // A status of 1 is written on every save from this screen.
-                    SB_SBJLB.SBZT = "1";
+                    SB_SBJLB.SBZT = 1;
                     SB_SBJLB.BCR = App.loginResultEntity.YHGLGUID;
                     SB_SBJLB.BCSJ = Common.GetServerDataTime();
 
@@ -456,7 +456,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 SB_SBJLB.SBLBDM = CWBBLBDM;
                 SB_SBJLB.SSSQQ = dtSSKSRQ;
                 SB_SBJLB.SSSQZ = dtSSJSRQ;
-                SB_SBJLB.SBZT = "1";
+                SB_SBJLB.SBZT = 1;
                 SB_SBJLB.BCR = App.loginResultEntity.YHGLGUID;
                 SB_SBJLB.BCSJ = Common.GetServerDataTime();
 

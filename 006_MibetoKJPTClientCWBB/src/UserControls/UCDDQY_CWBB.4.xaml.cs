@@ -158,7 +158,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     m.L1 = item.L2;
                     m.L2 = item.L3;
                     m.L3 = item.L4;
-                    m.BES = item.BES;
+                    m.BES = item.BES.ToProxyState();
                     esb_cwbb_gy_3l.Add(m);
                 }
 
@@ -175,7 +175,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     m.L1 = item.L2;
                     m.L2 = item.L3;
                     m.L3 = item.L4;
-                    m.BES = item.BES;
+                    m.BES = item.BES.ToProxyState();
                     esb_cwbb_gy_3l.Add(m);
                 }
                 #endregion
@@ -195,7 +195,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     n.L3 = m1.L4;
                     n.L5 = m1.L7;
                     n.L6 = m1.L8;
-                    n.BES = m1.BES;
+                    n.BES = m1.BES.ToProxyState();
                     esb_cwbb_gy_6l.Add(n);
                 }
                 o.Add("SB_CWBB_GY_6L", esb_cwbb_gy_6l);
@@ -223,7 +223,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     c.L12 = m2.L12;
                     c.L13 = m2.L13;
                     c.L14 = m2.L14;
-                    c.BES = m2.BES;
+                    c.BES = m2.BES.ToProxyState();
                     esb_cwbb_gy_16l.Add(c);
                 }
                 #endregion
@@ -600,7 +600,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                                 SBLBDM = CWBBLBDM,
                                 SSSQQ = dtSSKSRQ,
                                 SSSQZ = dtSSJSRQ,
-                                SBZT = "2",
+                                SBZT = 2,
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });//更新本地的申报记录状态为“申报”

@@ -1549,7 +1549,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     sbjlb.SBLBDM = CWBBLBDM;
                     sbjlb.SSSQQ = dtSSKSRQ;
                     sbjlb.SSSQZ = dtSSJSRQ;
-                    sbjlb.SBZT = "1";
+                    sbjlb.SBZT = 1;
                     sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                     sbjlb.BCSJ = Common.GetServerDataTime();
                     if (string.IsNullOrEmpty(_CZWDBH))
@@ -1704,7 +1704,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sbjlb.SBLBDM = CWBBLBDM;
                 sbjlb.SSSQQ = dtSSKSRQ;
                 sbjlb.SSSQZ = dtSSJSRQ;
-                sbjlb.SBZT = "1";
+                sbjlb.SBZT = 1;
                 sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                 sbjlb.BCSJ = Common.GetServerDataTime();
                 #endregion
@@ -1769,7 +1769,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     sB_CWBB_GY_8L.L4 = item.L4;
                     sB_CWBB_GY_8L.L7 = item.L7;
                     sB_CWBB_GY_8L.L8 = item.L8;
-                    sB_CWBB_GY_8L.BES = ((BaseEntity)item).BES;
+                    sB_CWBB_GY_8L.BES = ((BaseEntity)item).BES.ToProxyState();
                     litsSB_CWBB_GY_8L.Add(sB_CWBB_GY_8L);
                 }
                 dReport.Add("SB_CWBB_GY_8L", litsSB_CWBB_GY_8L);
@@ -1786,7 +1786,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     sB_CWBB_GY_3L.MBMC = "MJFYL_XJLLB_NB";
                     sB_CWBB_GY_3L.F_GNZJ = Name;
                     sB_CWBB_GY_3L.L3 = item.L3;
-                    sB_CWBB_GY_3L.BES = ((BaseEntity)item).BES;
+                    sB_CWBB_GY_3L.BES = ((BaseEntity)item).BES.ToProxyState();
                     listSB_CWBB_GY_3L.Add(sB_CWBB_GY_3L);
                 }
                 foreach (MJFYL_SYMJZCBEntity item in rdgMJFYL_SYMJZCB.DataSource)
@@ -1798,7 +1798,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     sB_CWBB_GY_3L.MBMC = "MJFYL_SYMJZCB";
                     sB_CWBB_GY_3L.F_GNZJ = Name;
                     sB_CWBB_GY_3L.L3 = item.L3;
-                    sB_CWBB_GY_3L.BES = ((BaseEntity)item).BES;
+                    sB_CWBB_GY_3L.BES = ((BaseEntity)item).BES.ToProxyState();
                     listSB_CWBB_GY_3L.Add(sB_CWBB_GY_3L);
                 }
                 dReport.Add("SB_CWBB_GY_3L", listSB_CWBB_GY_3L);
@@ -1827,7 +1827,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     sB_CWBB_GY_9L.L7 = item.L7;
                     sB_CWBB_GY_9L.L8 = item.L8;
                     sB_CWBB_GY_9L.L9 = item.L9;
-                    sB_CWBB_GY_9L.BES = ((BaseEntity)item).BES;
+                    sB_CWBB_GY_9L.BES = ((BaseEntity)item).BES.ToProxyState();
                     listSB_CWBB_GY_9L.Add(sB_CWBB_GY_9L);
                 }
                 dReport.Add("SB_CWBB_GY_9L", listSB_CWBB_GY_9L);
@@ -2248,7 +2248,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                                 SBLBDM = CWBBLBDM,
                                 SSSQQ = dtSSKSRQ,
                                 SSSQZ = dtSSJSRQ,
-                                SBZT = "2",
+                                SBZT = 2,
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });

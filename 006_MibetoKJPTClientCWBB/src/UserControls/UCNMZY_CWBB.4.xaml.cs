@@ -498,7 +498,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     sb_sbjlbEntity.SSSQQ = dtSSKSRQ;
                     sb_sbjlbEntity.SSSQZ = dtSSJSRQ;
                     // Status 1 is written on every insert or update made from here.
-                    sb_sbjlbEntity.SBZT = "1";
+                    sb_sbjlbEntity.SBZT = 1;
                     sb_sbjlbEntity.BCR = App.loginResultEntity.YHGLGUID;
                     sb_sbjlbEntity.BCSJ = Common.GetServerDataTime();
                 

@@ -84,7 +84,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sBJL.SSSQZ = dtSSJSRQ;
                 // SBZT 1 marks a record that is saved but not yet filed. Submit rewrites the same
                 // record with SBZT 2 after the tax system accepts it.
-                sBJL.SBZT = "1";
+                sBJL.SBZT = 1;
                 sBJL.BCR = App.loginResultEntity.YHGLGUID;
                 sBJL.BCSJ = Common.GetServerDataTime();
 
@@ -304,7 +304,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     gy_Table.F_GNZJ = this.Name;
 
                     gy_Table.L2 = item.L2;
-                    gy_Table.BES = item.BES;
+                    gy_Table.BES = item.BES.ToProxyState();
 
                     list_Table.Add(gy_Table);
                 }
@@ -326,7 +326,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     gy_Table.L3 = item.L3;
                     gy_Table.L5 = item.L5;
                     gy_Table.L6 = item.L6;
-                    gy_Table.BES = item.BES;
+                    gy_Table.BES = item.BES.ToProxyState();
 
                     list_Table2.Add(gy_Table);
                 }
@@ -350,7 +350,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     gy_Table.L6 = item.L6;
                     gy_Table.L7 = item.L7;
                     gy_Table.L8 = item.L8;
-                    gy_Table.BES = item.BES;
+                    gy_Table.BES = item.BES.ToProxyState();
 
                     list_Table3.Add(gy_Table);
                 }
@@ -391,7 +391,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     }
                     ccount = ccount + 1;
                     gy_Table.L12 = item.L12;
-                    gy_Table.BES = item.BES;
+                    gy_Table.BES = item.BES.ToProxyState();
 
                     list_Table4.Add(gy_Table);
                 }
@@ -655,7 +655,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                                 SBLBDM = CWBBLBDM,
                                 SSSQQ = dtSSKSRQ,
                                 SSSQZ = dtSSJSRQ,
-                                SBZT = "2",
+                                SBZT = 2,
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });

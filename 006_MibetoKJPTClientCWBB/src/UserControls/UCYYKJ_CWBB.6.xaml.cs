@@ -229,7 +229,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sbjlb.SBLBDM = CWBBLBDM;
                 sbjlb.SSSQQ = dtSSKSRQ;
                 sbjlb.SSSQZ = dtSSJSRQ;
-                sbjlb.SBZT = "1";
+                sbjlb.SBZT = 1;
                 sbjlb.BCR = Commons.App.loginResultEntity.YHGLGUID;
                 sbjlb.BCSJ = Commons.Common.GetServerDataTime();
                 #endregion
@@ -358,7 +358,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     sbjlb.SBLBDM = CWBBLBDM;
                     sbjlb.SSSQQ = dtSSKSRQ;
                     sbjlb.SSSQZ = dtSSJSRQ;
-                    sbjlb.SBZT = "1";
+                    sbjlb.SBZT = 1;
                     sbjlb.BCR = Commons.App.loginResultEntity.YHGLGUID;
                     sbjlb.BCSJ = Commons.Common.GetServerDataTime();
                     if (string.IsNullOrEmpty(_CZWDBH))

@@ -51,7 +51,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         Entity.L1 = ent.L1;
                         Entity.L2 = ent.L2;
                         Entity.L3 = ent.L3;
-                        Entity.BES = ent.BES;
+                        Entity.BES = ent.BES.ToProxyState();
                         listSB_CWBB_GY_3LEntity.Add(Entity);
                     }
                 }
@@ -68,7 +68,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         Entity.L1 = ent.L1;
                         Entity.L2 = ent.L2;
                         Entity.L3 = ent.L3;
-                        Entity.BES = ent.BES;
+                        Entity.BES = ent.BES.ToProxyState();
                         listSB_CWBB_GY_3LEntity.Add(Entity);
                     }
                 }
@@ -84,7 +84,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     Entity.L1 = ent.L1;
                     Entity.L2 = ent.L2;
                     Entity.L3 = ent.L3;
-                    Entity.BES = ent.BES;
+                    Entity.BES = ent.BES.ToProxyState();
                     listSB_CWBB_GY_3LEntity.Add(Entity);
                 }
 
@@ -99,7 +99,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     Entity.L1 = ent.L1;
                     Entity.L2 = ent.L2;
                     Entity.L3 = ent.L3;
-                    Entity.BES = ent.BES;
+                    Entity.BES = ent.BES.ToProxyState();
                     listSB_CWBB_GY_3LEntity.Add(Entity);
                 }
 
@@ -114,7 +114,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     Entity.L1 = ent.L1;
                     Entity.L2 = ent.L2;
                     Entity.L3 = ent.L3;
-                    Entity.BES = ent.BES;
+                    Entity.BES = ent.BES.ToProxyState();
                     listSB_CWBB_GY_3LEntity.Add(Entity);
                 }
 
@@ -129,7 +129,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     Entity.L1 = ent.L1;
                     Entity.L2 = ent.L2;
                     Entity.L3 = ent.L3;
-                    Entity.BES = ent.BES;
+                    Entity.BES = ent.BES.ToProxyState();
                     listSB_CWBB_GY_3LEntity.Add(Entity);
                 }
 
@@ -154,7 +154,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     Entity.L3 = ent.L3;
                     Entity.L5 = ent.L5;
                     Entity.L6 = ent.L6;
-                    Entity.BES = ent.BES;
+                    Entity.BES = ent.BES.ToProxyState();
                     listSB_CWBB_GY_6LEntity.Add(Entity);
                 }
 
@@ -174,7 +174,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         Entity.L3 = ent.L3;
                         Entity.L5 = ent.L5;
                         Entity.L6 = ent.L6;
-                        Entity.BES = ent.BES;
+                        Entity.BES = ent.BES.ToProxyState();
                         listSB_CWBB_GY_6LEntity.Add(Entity);
                     }
                 }
@@ -192,7 +192,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         Entity.L3 = ent.L3;
                         Entity.L5 = ent.L5;
                         Entity.L6 = ent.L6;
-                        Entity.BES = ent.BES;
+                        Entity.BES = ent.BES.ToProxyState();
                         listSB_CWBB_GY_6LEntity.Add(Entity);
                     }
                 }
@@ -679,7 +679,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                                 SBLBDM = CWBBLBDM,
                                 SSSQQ = dtSSKSRQ,
                                 SSSQZ = dtSSJSRQ,
-                                SBZT = "2",
+                                SBZT = 2,
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });

@@ -196,7 +196,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sb_sbjlbEntity.SSSQZ = dtSSJSRQ;
                 // SBZT is always set to the saved status here, whatever _TBZT holds. The header's
                 // TBZT carries _TBZT separately.
-                sb_sbjlbEntity.SBZT = ((int)DeclarationStatus.Saveed).ToString();
+                sb_sbjlbEntity.SBZT = Convert.ToInt16((int)DeclarationStatus.Saveed);
                 sb_sbjlbEntity.BCR = App.loginResultEntity.YHGLGUID;
                 sb_sbjlbEntity.BCSJ = Common.GetServerDataTime();
 
@@ -269,7 +269,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     modelUC_SB_GY_6L.L3 = item.L3;
                     modelUC_SB_GY_6L.L5 = item.L5;
                     modelUC_SB_GY_6L.L6 = item.L6;
-                    modelUC_SB_GY_6L.BES = item.BES;
+                    modelUC_SB_GY_6L.BES = item.BES.ToProxyState();
                     listUC_SB_GY_6L.Add(modelUC_SB_GY_6L);
                 }
                 dictionaryDataSource.Add("SB_CWBB_GY_6L", listUC_SB_GY_6L);
@@ -296,7 +296,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     modelUC_SB_GY_9L.L6 = item.L6;
                     modelUC_SB_GY_9L.L8 = item.L8;
                     modelUC_SB_GY_9L.L9 = item.L9;
-                    modelUC_SB_GY_9L.BES = item.BES;
+                    modelUC_SB_GY_9L.BES = item.BES.ToProxyState();
                     listUC_SB_GY_9L.Add(modelUC_SB_GY_9L);
                 }
                 #endregion
@@ -316,7 +316,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     modelUC_SB_GY_9L.L6 = item.L6;
                     modelUC_SB_GY_9L.L8 = item.L8;
                     modelUC_SB_GY_9L.L9 = item.L9;
-                    modelUC_SB_GY_9L.BES = item.BES;
+                    modelUC_SB_GY_9L.BES = item.BES.ToProxyState();
                     listUC_SB_GY_9L.Add(modelUC_SB_GY_9L);
                 }
                 #endregion
@@ -337,7 +337,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     modelUC_SB_GY_3L.F_GNZJ = this.Name;
                     modelUC_SB_GY_3L.L2 = item.L2;
                     modelUC_SB_GY_3L.L3 = item.L3;
-                    modelUC_SB_GY_3L.BES = item.BES;
+                    modelUC_SB_GY_3L.BES = item.BES.ToProxyState();
                     listUC_SB_GY_3L.Add(modelUC_SB_GY_3L);
                 }
                 dictionaryDataSource.Add("SB_CWBB_GY_3L", listUC_SB_GY_3L);

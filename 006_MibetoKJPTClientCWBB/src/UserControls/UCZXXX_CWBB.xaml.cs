@@ -760,7 +760,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     tSB_SBJLBEntity.SBLBDM = CWBBLBDM;
                     tSB_SBJLBEntity.SSSQQ = dtSSKSRQ;
                     tSB_SBJLBEntity.SSSQZ = dtSSJSRQ;
-                    tSB_SBJLBEntity.SBZT = "1";
+                    tSB_SBJLBEntity.SBZT = 1;
                     tSB_SBJLBEntity.BCR = App.loginResultEntity.YHGLGUID;
                     tSB_SBJLBEntity.BCSJ = Common.GetServerDataTime();
                     // Inserts when no document number exists yet, updates otherwise, matching the

@@ -932,7 +932,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             SBLBDM = strCWBBLB_DM,
                             SSSQQ = dtSSKSRQ,
                             SSSQZ = dtSSJSRQ,
-                            SBZT = "2",
+                            SBZT = 2,
                             BCR = App.loginResultEntity.YHGLGUID,
                             BCSJ = Common.GetServerDataTime()
                         });
@@ -2202,7 +2202,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 sb_sbjlb.SSSQQ = dtSSKSRQ;//所属开始日期
                 sb_sbjlb.SSSQZ = dtSSJSRQ;//所属终止日期
                 // SBZT 1 marks a saved but unsubmitted record; Submit writes 2 under the same key.
-                sb_sbjlb.SBZT = "1";//申报状态
+                sb_sbjlb.SBZT = 1;//申报状态
                 sb_sbjlb.BCR = App.loginResultEntity.YHGLGUID;//保存人
                 sb_sbjlb.BCSJ = Common.GetServerDataTime();//保存时间
 
@@ -2308,7 +2308,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     SB_SBJLBEntity.SBLBDM = strCWBBLB_DM;//申报类别代码
                     SB_SBJLBEntity.SSSQQ = dtSSKSRQ;//所属开始日期
                     SB_SBJLBEntity.SSSQZ = dtSSJSRQ;//所属终止日期
-                    SB_SBJLBEntity.SBZT = "1";//申报状态
+                    SB_SBJLBEntity.SBZT = 1;//申报状态
                     SB_SBJLBEntity.BCR = App.loginResultEntity.YHGLGUID;//保存人
                     SB_SBJLBEntity.BCSJ = Common.GetServerDataTime();//保存时间
                     if (string.IsNullOrEmpty(_CZWDBH))
@@ -2378,7 +2378,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         sb_cwbb_zcfzbEntity.QMYE2 = Convert.ToDecimal(p.QMYE2);
                     }
 
-                    sb_cwbb_zcfzbEntity.BES = p.BES;
+                    sb_cwbb_zcfzbEntity.BES = p.BES.ToProxyState();
 
                     SB_CWBB_ZCFZBEntityList.Add(sb_cwbb_zcfzbEntity);
                 }
@@ -2400,7 +2400,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         sb_cwbb_lrbEntity.BQJE = Convert.ToDecimal(p.BQJE);
                     }
 
-                    sb_cwbb_lrbEntity.BES = p.BES;
+                    sb_cwbb_lrbEntity.BES = p.BES.ToProxyState();
                     SB_CWBB_LRBEntityList.Add(sb_cwbb_lrbEntity);
                 }
                 listReport.Add("CombinedFinancialStatementLRB",SB_CWBB_LRBEntityList );
@@ -2422,7 +2422,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         sb_cwbb_xjllbEntity.BQJE = Convert.ToDecimal(p.BQJE);
                     }
 
-                    sb_cwbb_xjllbEntity.BES = p.BES;
+                    sb_cwbb_xjllbEntity.BES = p.BES.ToProxyState();
                     SB_CWBB_XJLLBEntityList.Add(sb_cwbb_xjllbEntity);
                 }
                 listReport.Add("CombinedFinancialStatementXJLLB", SB_CWBB_XJLLBEntityList);
@@ -2512,7 +2512,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     {
                         sh_cwbb_syzqybdEntity.SSZQYHJ_SNJE = Convert.ToDecimal(p.SSZQYHJ_SNJE);
                     }
-                    sh_cwbb_syzqybdEntity.BES = p.BES;
+                    sh_cwbb_syzqybdEntity.BES = p.BES.ToProxyState();
                     SB_CWBB_SYZQYBDBEntityList.Add(sh_cwbb_syzqybdEntity);
                 }
                 listReport.Add("CombinedFinancialStatementSYZQYBDB", SB_CWBB_SYZQYBDBEntityList);

@@ -1452,7 +1452,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 SBLBDM = strCWBBLB_DM,
                                 SSSQQ = dtSSKSRQ,
                                 SSSQZ = dtSSJSRQ,
-                                SBZT = "2",
+                                SBZT = 2,
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });
@@ -2920,7 +2920,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 sb_sbjlb.SSSQZ = dtSSJSRQ;
                 // The filing record is written with SBZT 1 on save. Submit later updates the same
                 // record with SBZT 2.
-                sb_sbjlb.SBZT = "1";
+                sb_sbjlb.SBZT = 1;
                 sb_sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                 sb_sbjlb.BCSJ = Mibeto.KJPT.Client.Commons.Common.GetServerDataTime();
                 Dictionary<string, object> dReport = ReportTemplateToReportOracleEntity(sb_swbgbg.F_SQZB_ZJ);
@@ -3046,7 +3046,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     sb_sbjlb.SBLBDM = strCWBBLB_DM;
                     sb_sbjlb.SSSQQ = dtSSKSRQ;
                     sb_sbjlb.SSSQZ = dtSSJSRQ;
-                    sb_sbjlb.SBZT = "1";
+                    sb_sbjlb.SBZT = 1;
                     sb_sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                     sb_sbjlb.BCSJ = Mibeto.KJPT.Client.Commons.Common.GetServerDataTime();
                     if (string.IsNullOrEmpty(_CZWDBH))
@@ -3105,7 +3105,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     {
                         entity_SB_JRQYCWBB_CWBB2005_ZCFZB.NMS2 = Convert.ToDecimal(item.NMS2);
                     }
-                    entity_SB_JRQYCWBB_CWBB2005_ZCFZB.BES = item.BES;
+                    entity_SB_JRQYCWBB_CWBB2005_ZCFZB.BES = item.BES.ToProxyState();
                     listSB_JRQYCWBB_CWBB2005_ZCFZB.Add(entity_SB_JRQYCWBB_CWBB2005_ZCFZB);
                 }
                 dicReport.Add("FinancialStatement2005ZCFZB", listSB_JRQYCWBB_CWBB2005_ZCFZB);
@@ -3129,7 +3129,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     {
                         entity_SB_JRQYCWBB_CWBB2005_SYB.BNLJS = item.BNLJS;
                     }
-                    entity_SB_JRQYCWBB_CWBB2005_SYB.BES = item.BES;
+                    entity_SB_JRQYCWBB_CWBB2005_SYB.BES = item.BES.ToProxyState();
                     listSB_JRQYCWBB_CWBB2005_SYB.Add(entity_SB_JRQYCWBB_CWBB2005_SYB);
                 }
                 dicReport.Add("FinancialStatement2005SYB", listSB_JRQYCWBB_CWBB2005_SYB);
@@ -3159,7 +3159,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     {
                         entity_SB_JRQYCWBB_CWBB2005_XJLLB.JE = Convert.ToDecimal(item.JE);
                     }
-                    entity_SB_JRQYCWBB_CWBB2005_XJLLB.BES = item.BES;
+                    entity_SB_JRQYCWBB_CWBB2005_XJLLB.BES = item.BES.ToProxyState();
                     listSB_JRQYCWBB_CWBB2005_XJLLB.Add(entity_SB_JRQYCWBB_CWBB2005_XJLLB);
                 }
                 dicReport.Add("FinancialStatement2005XJLLB", listSB_JRQYCWBB_CWBB2005_XJLLB);
@@ -3196,7 +3196,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     {
                         entity_SB_JRQYCWBB_CWBB2005_SYZQYB.SNS = Convert.ToDecimal(item.SNS);
                     }
-                    entity_SB_JRQYCWBB_CWBB2005_SYZQYB.BES = item.BES;
+                    entity_SB_JRQYCWBB_CWBB2005_SYZQYB.BES = item.BES.ToProxyState();
                     listSB_JRQYCWBB_CWBB2005_SYZQYB.Add(entity_SB_JRQYCWBB_CWBB2005_SYZQYB);
                 }
                 dicReport.Add("FinancialStatement2005SYZQYB", listSB_JRQYCWBB_CWBB2005_SYZQYB);

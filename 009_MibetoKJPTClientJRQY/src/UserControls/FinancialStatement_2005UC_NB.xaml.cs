@@ -1304,7 +1304,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 							Common.ExecuteDataWriteBack("数据统计", strTJNR, App.SelectedQYXX.QYSH, "true", this.Name);
 							// The server record is marked with SBZT 2 after acceptance. Saves
 							// write SBZT 1.
-							ServerConfigManager.UpdateSB_SBJLB(new SB_SBJLBEntity() { ZJ = this._CZWDBH, CZWDBH = this._CZWDBH, F_SBZB_ZJ = Common.GetApplyKey(App.SelectedQYXX.QYSH, strCWBBLB_DM, dtSSKSRQ, dtSSJSRQ), NSRDZDAH = App.SelectedQYXX.QYBZZD_1, NSRSBH = App.SelectedQYXX.QYSH, NSRMC = App.SelectedQYXX.QYMC, PZZLDM = strCWBBLB_DM, SBLBDM = strCWBBLB_DM, SSSQQ = dtSSKSRQ, SSSQZ = dtSSJSRQ, SBZT = "2", BCR = App.loginResultEntity.YHGLGUID, BCSJ = Common.GetServerDataTime() });
+							ServerConfigManager.UpdateSB_SBJLB(new SB_SBJLBEntity() { ZJ = this._CZWDBH, CZWDBH = this._CZWDBH, F_SBZB_ZJ = Common.GetApplyKey(App.SelectedQYXX.QYSH, strCWBBLB_DM, dtSSKSRQ, dtSSJSRQ), NSRDZDAH = App.SelectedQYXX.QYBZZD_1, NSRSBH = App.SelectedQYXX.QYSH, NSRMC = App.SelectedQYXX.QYMC, PZZLDM = strCWBBLB_DM, SBLBDM = strCWBBLB_DM, SSSQQ = dtSSKSRQ, SSSQZ = dtSSJSRQ, SBZT = 2, BCR = App.loginResultEntity.YHGLGUID, BCSJ = Common.GetServerDataTime() });
 							// The navigation tree node is updated only when the filed year is the
 							// current year or the one before. For example, filing 2015 while the
 							// server year is 2016 updates it, but filing 2013 does not.
@@ -2484,7 +2484,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 					SBLBDM = strCWBBLB_DM,
 					SSSQQ = dtSSKSRQ,
 					SSSQZ = dtSSJSRQ,
-					SBZT = "1",
+					SBZT = 1,
 					BCR = App.loginResultEntity.YHGLGUID,
 					BCSJ = Common.GetServerDataTime()
 				};
@@ -2622,7 +2622,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 					sb_SbjlbEntity.SBLBDM = strCWBBLB_DM;
 					sb_SbjlbEntity.SSSQQ = dtSSKSRQ;
 					sb_SbjlbEntity.SSSQZ = dtSSJSRQ;
-					sb_SbjlbEntity.SBZT = "1";
+					sb_SbjlbEntity.SBZT = 1;
 					sb_SbjlbEntity.BCR = App.loginResultEntity.YHGLGUID;
 					sb_SbjlbEntity.BCSJ = Common.GetServerDataTime();
 
@@ -2680,7 +2680,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 					{
 						tempEnrity.NMS2 = Convert.ToDecimal(item.NMS2);
 					}
-					tempEnrity.BES = item.BES;
+					tempEnrity.BES = item.BES.ToProxyState();
 					reportTemp.Add(tempEnrity);
 				}
 				reportDictionary.Add("FinancialStatement2005ZCFZB", reportTemp);
@@ -2705,7 +2705,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 					{
 						tempEnrity.BNLJS = item.BNLJS;
 					}
-					tempEnrity.BES = item.BES;
+					tempEnrity.BES = item.BES.ToProxyState();
 
 					reportTemp1.Add(tempEnrity);
 				}
@@ -2735,7 +2735,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 							tempEnrity.JE = Convert.ToDecimal(item.JE);
 						}
 					}
-					tempEnrity.BES = item.BES;
+					tempEnrity.BES = item.BES.ToProxyState();
 					reportTemp2.Add(tempEnrity);
 				}
 				reportDictionary.Add("FinancialStatement2005XJLLB", reportTemp2);
@@ -2774,7 +2774,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 						tempEnrity.SNS = Convert.ToDecimal(item.SNS);
 					}
 
-					tempEnrity.BES = item.BES;
+					tempEnrity.BES = item.BES.ToProxyState();
 					reportTemp3.Add(tempEnrity);
 				}
 				reportDictionary.Add("FinancialStatement2005SYZQYB", reportTemp3);

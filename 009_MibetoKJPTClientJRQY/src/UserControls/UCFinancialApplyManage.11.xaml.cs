@@ -81,7 +81,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             }
                             // The row state is carried over unchanged, so the receiving side can
                             // tell how each row was edited.
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             SmallEnterprisesZCFZBReportOracleEntityList.Add(entity);
                         }
                         // Dictionary.Add throws on a repeated key. Each key is added once per
@@ -107,7 +107,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.BYJE = Convert.ToDecimal(item.BYJE);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             SmallEnterprisesLRB_YBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("SmallEnterprisesLRBYB", SmallEnterprisesLRB_YBReportOracleEntityList);
@@ -133,7 +133,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 {
                                     entity.BYJE = Convert.ToDecimal(item.BYJE);
                                 }
-                                entity.BES = item.BES;
+                                entity.BES = item.BES.ToProxyState();
                                 SmallEnterprisesLRB_NBReportOracleEntityList.Add(entity);
                             }
                             // This key is added inside the null check, so consumers must treat
@@ -163,7 +163,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 {
                                     entity.BYJE = Convert.ToDecimal(item.BYJE);
                                 }
-                                entity.BES = item.BES;
+                                entity.BES = item.BES.ToProxyState();
                                 SmallEnterprisesXJLLB_YBReportOracleEntityList.Add(entity);
                             }
                         }
@@ -193,7 +193,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 {
                                     entity.BYJE = Convert.ToDecimal(item.BYJE);
                                 }
-                                entity.BES = item.BES;
+                                entity.BES = item.BES.ToProxyState();
                                 SmallEnterprisesXJLLB_NBReportOracleEntityList.Add(entity);
                             }
                             Result.Add("SmallEnterprisesXJLLBNB", SmallEnterprisesXJLLB_NBReportOracleEntityList);
@@ -234,7 +234,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.NCYE2 = Convert.ToDecimal(item.NCYE2);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             GeneralCorporateZCFZBReportOracleEntityList.Add(entity);
                         }
                         // The balance sheet and income statement keys for general enterprises
@@ -261,7 +261,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.SQJE = Convert.ToDecimal(item.SQJE);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             GeneralCorporateLRBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("GeneralCorporateLRB_NEW", GeneralCorporateLRBReportOracleEntityList);
@@ -288,7 +288,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.SNJE = item.SNJE;
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             GeneralCorporateXJLLBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("GeneralCorporateXJLLB", GeneralCorporateXJLLBReportOracleEntityList);
@@ -368,7 +368,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.SNJE_QTZHSY = Convert.ToDecimal(item.SNJE_QTZHSY);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             GeneralCorporateSYZQYBDBReportOracleEntityList.Add(entity);
                         }
                         // This is the only equity changes key for general enterprises. Its row
@@ -410,7 +410,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.SNJE1 = Convert.ToDecimal(item.SNJE1);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             BankLRBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("BankLRB", BankLRBReportOracleEntityList);
@@ -506,7 +506,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.SSZQYHJ_SNJE = Convert.ToDecimal(item.SNJE_SYZQYHJ);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             BankSYZQYBDBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("BankSYZQYBDB", BankSYZQYBDBReportOracleEntityList);
@@ -540,7 +540,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.SNJE1 = Convert.ToDecimal(item.SNJE1);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             BankXJLLBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("BankXJLLB", BankXJLLBReportOracleEntityList);
@@ -577,7 +577,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.NCYE2 = Convert.ToDecimal(item.NCS2);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             BankZCFZBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("BankZCFZB", BankZCFZBReportOracleEntityList);
@@ -617,7 +617,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.SNJE1 = Convert.ToDecimal(item.SNJE1);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             InsuranceLRBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("InsuranceLRB", InsuranceLRBReportOracleEntityList);
@@ -706,7 +706,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.SSZQYHJ_SNJE = Convert.ToDecimal(item.SNJE_SYZQYHJ);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             InsuranceSYZQYBDBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("InsuranceSYZQYBDB", InsuranceSYZQYBDBReportOracleEntityList);
@@ -739,7 +739,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.SNJE1 = Convert.ToDecimal(item.SNJE1);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             InsuranceXJLLBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("InsuranceXJLLB", InsuranceXJLLBReportOracleEntityList);
@@ -773,7 +773,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.NCYE2 = Convert.ToDecimal(item.NCS2);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             InsuranceZCFZBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("InsuranceZCFZB", InsuranceZCFZBReportOracleEntityList);
@@ -810,7 +810,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.SNJE1 = Convert.ToDecimal(item.SNJE1);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             SecurityLRBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("SecurityLRB", SecurityLRBReportOracleEntityList);
@@ -898,7 +898,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.SSZQYHJ_SNJE = Convert.ToDecimal(item.SNJE_SYZQYHJ);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             SecuritySYZQYBDBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("SecuritySYZQYBDB", SecuritySYZQYBDBReportOracleEntityList);
@@ -931,7 +931,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.SNJE1 = Convert.ToDecimal(item.SNJE1);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             SecurityXJLLBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("SecurityXJLLB", SecurityXJLLBReportOracleEntityList);
@@ -966,7 +966,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.NCYE2 = Convert.ToDecimal(item.NCYE2);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             SecurityZCFZBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("SecurityZCFZB", SecurityZCFZBReportOracleEntityList);
@@ -1004,7 +1004,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.BNS2 = Convert.ToDecimal(item.BNS2);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             GuaranteeLRJLRFPBNewEntityList.Add(entity);
                         }
                         Result.Add("GuaranteeLRJLRFPB", GuaranteeLRJLRFPBNewEntityList);
@@ -1030,7 +1030,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.JE2 = Convert.ToDecimal(item.JE2);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             GuaranteeSYZQYZJBDBEntityList.Add(entity);
                         }
                         Result.Add("GuaranteeSYZQYZJBDB", GuaranteeSYZQYZJBDBEntityList);
@@ -1065,7 +1065,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.NMS2 = Convert.ToDecimal(item.NMS2);
                             }
-                            entity.BES = item.BES;
+                            entity.BES = item.BES.ToProxyState();
                             GuaranteeZCFZBReportOracleEntityList.Add(entity);
                         }
                         Result.Add("GuaranteeZCFZB", GuaranteeZCFZBReportOracleEntityList);

@@ -174,7 +174,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 SBLBDM = CWBBLB_DM,  //税种/表类型
                                 SSSQQ = SSKSRQ,
                                 SSSQZ = SSJSRQ,
-                                SBZT = "2",   // 0保存， 1申报失败，2申报成功，3通过审核 ，4.评估中，5评估失败，6，更正
+                                SBZT = 2,   // 0保存， 1申报失败，2申报成功，3通过审核 ，4.评估中，5评估失败，6，更正
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             }); 

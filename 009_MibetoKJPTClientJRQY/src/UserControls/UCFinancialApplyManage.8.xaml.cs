@@ -76,7 +76,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 sb_sbjlb.SSSQQ = SSKSRQ;
                 sb_sbjlb.SSSQZ = SSJSRQ;
                 // The record's filing status is always set to 1 on save, whatever _TBZT holds.
-                sb_sbjlb.SBZT = "1";
+                sb_sbjlb.SBZT = (short?)1;
                 sb_sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                 sb_sbjlb.BCSJ = Common.GetServerDataTime();
 

@@ -343,7 +343,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     // 所属时期止
                     sBSBJLBEntity.SSSQZ = SSJSRQ;
                     // 申报状态
-                    sBSBJLBEntity.SBZT = "1";
+                    sBSBJLBEntity.SBZT = 1;
                     // 保存人
                     sBSBJLBEntity.BCR = App.loginResultEntity.YHGLGUID;
                     // 保存时间

@@ -97,7 +97,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 }
                                 // BES is copied unchanged from the grid row into every service
                                 // row, in every table.
-                                row.BES = ent.BES;
+                                row.BES = ent.BES.ToProxyState();
                                 dtZCFZB_Xqy.Add(row);
                             }
                             // The key is added only when the grid exists. Dictionary.Add throws if
@@ -129,7 +129,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 }
                                 
 
-                                row.BES = ent.BES;
+                                row.BES = ent.BES.ToProxyState();
 
                                 listLRBYB_Xqy.Add(row);
                             }
@@ -158,7 +158,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                     row.BYJE = Convert.ToDecimal(ent.BYJE);
                                 }
 
-                                row.BES = ent.BES;
+                                row.BES = ent.BES.ToProxyState();
 
                                 listLRBNB_Xqy.Add(row);
                             }
@@ -188,7 +188,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                     row.BYJE = Convert.ToDecimal(ent.BYJE);
                                 }
 
-                                row.BES = ent.BES;
+                                row.BES = ent.BES.ToProxyState();
 
                                 listXJLLBYB_Xqy.Add(row);
                             }
@@ -218,7 +218,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 }
 
 
-                                row.BES = ent.BES;
+                                row.BES = ent.BES.ToProxyState();
 
                                 listXJLLBNB_Xqy.Add(row);
                             }
@@ -267,7 +267,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                         row.NCYE2 = Convert.ToDecimal(ent.NCYE2);
                                     }
 
-                                    row.BES = ent.BES;
+                                    row.BES = ent.BES.ToProxyState();
 
                                     dtZCFZB_Ybqy_new.Add(row);
                                 }
@@ -303,7 +303,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                     {
                                         row.SQJE = Convert.ToDecimal(ent.SQJE);
                                     }
-                                    row.BES = ent.BES;
+                                    row.BES = ent.BES.ToProxyState();
 
                                     listLRB_YBqy_new.Add(row);
                                 }
@@ -338,7 +338,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                         row.SNJE = ent.SNJE;
                                     }
 
-                                    row.BES = ent.BES;
+                                    row.BES = ent.BES.ToProxyState();
                                     listXJLLB_Ybqy.Add(row);
                                 }
                                 dic.Add("GeneralCorporateXJLLB", listXJLLB_Ybqy);
@@ -418,7 +418,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                     {
                                         row.SNJE_QTZHSY = Convert.ToDecimal(ent.SNJE_QTZHSY);
                                     }
-                                    row.BES = ent.BES;
+                                    row.BES = ent.BES.ToProxyState();
 
                                     dt_SYZQBDB_NB.Add(row);
                                 }
@@ -466,7 +466,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 row.SNJE1 = Convert.ToDecimal(ent.SNJE1);
                             }
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             dtLRB_Yhl.Add(row);
                         }
@@ -562,7 +562,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 row.SSZQYHJ_SNJE = Convert.ToDecimal(ent.SNJE_SYZQYHJ);
                             }
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             dt_SYZQBDB_Yhl.Add(row);
                         }
@@ -598,7 +598,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 row.SNJE1 = Convert.ToDecimal(ent.SNJE1);
                             }
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             listXJLLB_Yhl.Add(row);
                         }
@@ -639,7 +639,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 row.NCYE2 = Convert.ToDecimal(ent.NCS2);
                             }
 
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             dtZCFZB_Yhl.Add(row);
                         }
@@ -680,7 +680,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 row.SNJE1 = Convert.ToDecimal(ent.SNJE1);
                             }
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             dtIC_LRB.Add(row);
                         }
@@ -768,7 +768,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 row.SSZQYHJ_SNJE = Convert.ToDecimal(ent.SNJE_SYZQYHJ);
                             }
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             dt_SYZQBDB_IC.Add(row);
                         }
@@ -804,7 +804,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 row.SNJE1 = Convert.ToDecimal(ent.SNJE1);
                             }
 
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             listXJLLB_IC.Add(row);
                         }
@@ -841,7 +841,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 row.NCYE2 = Convert.ToDecimal(ent.NCS2);
                             }
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             dtZCFZB_IC.Add(row);
                         }
@@ -882,7 +882,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 row.SNJE1 = Convert.ToDecimal(ent.SNJE1);
                             }
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             dtLRB_zqs.Add(row);
                         }
@@ -970,7 +970,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 row.SSZQYHJ_SNJE = Convert.ToDecimal(ent.SNJE_SYZQYHJ);
                             }
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             dt_SYZQBDB_zqs.Add(row);
                         }
@@ -1003,7 +1003,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 row.SNJE1 = Convert.ToDecimal(ent.SNJE1);
                             }
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             listXJLL_zqs.Add(row);
                         }
@@ -1040,7 +1040,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 row.NCYE2 = Convert.ToDecimal(ent.NCYE2);
                             }
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             dtZCFZB_zqs.Add(row);
                         }
@@ -1086,7 +1086,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 row.BNS2 = Convert.ToDecimal(ent.BNS2);
                             }
                                     
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             listLRDB_dbl.Add(row);
                         }
@@ -1114,7 +1114,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 row.JE2 = Convert.ToDecimal(ent.JE2);
                             }
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             dt_SYZQZJBDB_dbl.Add(row);
                         }
@@ -1152,7 +1152,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 row.NMS2 = Convert.ToDecimal(ent.NMS2);
                             }
 
-                            row.BES = ent.BES;
+                            row.BES = ent.BES.ToProxyState();
 
                             dtZCFZB_dbl.Add(row);
                         }

@@ -89,7 +89,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 sb_sbjlb.SSSQQ = this.SSKSRQ;
                 sb_sbjlb.SSSQZ = this.SSJSRQ;
                 // The record status is fixed at 1 whatever TBZT holds.
-                sb_sbjlb.SBZT = "1";
+                sb_sbjlb.SBZT = 1;
                 // The saver here comes from YHGLGUID, while the header's GXR above comes from
                 // userEntity.Guid.
                 sb_sbjlb.BCR = Commons.App.loginResultEntity.YHGLGUID;

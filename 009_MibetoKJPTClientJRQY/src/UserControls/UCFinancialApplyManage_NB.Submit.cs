@@ -80,7 +80,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 SBLBDM = CWBBLB_DM,
                                 SSSQQ = SSKSRQ,
                                 SSSQZ = SSJSRQ,
-                                SBZT = "2",
+                                SBZT = 2,
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });
@@ -445,7 +445,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     sBSBJLBEntity.SBLBDM = CWBBLB_DM;
                     sBSBJLBEntity.SSSQQ = SSKSRQ;
                     sBSBJLBEntity.SSSQZ = SSJSRQ;
-                    sBSBJLBEntity.SBZT = "1";
+                    sBSBJLBEntity.SBZT = 1;
                     sBSBJLBEntity.BCR = App.loginResultEntity.YHGLGUID;
                     sBSBJLBEntity.BCSJ = Common.GetServerDataTime();
                     if (string.IsNullOrEmpty(_CZWDBH))

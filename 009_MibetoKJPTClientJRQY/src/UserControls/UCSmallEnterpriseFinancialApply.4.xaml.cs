@@ -84,7 +84,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 sbjlb.SBLBDM = CWBBLB_DM;
                 sbjlb.SSSQQ = this.SSKSRQ;
                 sbjlb.SSSQZ = this.SSJSRQ;
-                sbjlb.SBZT = "1";
+                sbjlb.SBZT = (short)1;
                 sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                 sbjlb.BCSJ = Common.GetServerDataTime();
 
@@ -271,7 +271,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     sbjlb.SBLBDM = CWBBLB_DM;
                     sbjlb.SSSQQ = this.SSKSRQ;
                     sbjlb.SSSQZ = this.SSJSRQ;
-                    sbjlb.SBZT = "1";
+                    sbjlb.SBZT = (short)1;
                     sbjlb.BCR = App.loginResultEntity.YHGLGUID;
                     sbjlb.BCSJ = Common.GetServerDataTime();
                     // A first save inserts the record and a later save updates the record with the

@@ -82,7 +82,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                            }
 
 
-                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES;
+                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES.ToProxyState();
 
 
 
@@ -120,7 +120,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                Model.NCZMYE = Convert.ToDecimal(model.NCZMYE);
                            }
 
-                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES;
+                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES.ToProxyState();
 
                            NotionsYSZKAZLJGPL.Add(Model);
                        }
@@ -157,7 +157,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                Model.QMZMYEYQMSJDCE = Convert.ToDecimal(model.QMZMYEYQMSJDCE);
                            }
 
-                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES;
+                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES.ToProxyState();
 
                            NotionsCHPL.Add(Model);
                        }
@@ -198,7 +198,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 
 
 
-                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES;
+                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES.ToProxyState();
 
                            NotionsGDZCPL.Add(Model);
                        }
@@ -228,7 +228,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                            {
                                Model.NCZMYE = Convert.ToDecimal(model.NCZMYE);
                            }
-                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES;
+                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES.ToProxyState();
 
                            NotionsYFZGXCMXB.Add(Model);
                        }
@@ -260,7 +260,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                            {
                                Model.QCZMYE = Convert.ToDecimal(model.QCZMYE);
                            }
-                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES;
+                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES.ToProxyState();
 
                            NotionsYJSFMXB.Add(Model);
                        }
@@ -297,7 +297,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                            
 
 
-                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES;
+                           (Model as ServiceBaseEntity).BES = (model as BaseEntity).BES.ToProxyState();
 
                            NotionsLRFPB.Add(Model);
                        }

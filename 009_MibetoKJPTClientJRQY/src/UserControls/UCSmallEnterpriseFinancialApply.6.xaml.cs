@@ -432,7 +432,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 SBLBDM = CWBBLB_DM,
                                 SSSQQ = SSKSRQ,
                                 SSSQZ = SSJSRQ,
-                                SBZT = "2",
+                                SBZT = (short)2,
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });
