@@ -26,6 +26,13 @@ namespace Mibeto.KJPT.Client.Commons
             InitializeComponent();
         }
 
+        /// <param name="count">how many enterprises the batch goes through; the callers then report
+        /// each step with loading(i, count)</param>
+        public ReportLoadingWindow(int count)
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Shows current of total; at current &gt;= total the window closes. pause (ms) lets the
         /// window repaint between steps. Safe to call from any thread.
