@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
+using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.Commons
@@ -562,6 +564,42 @@ namespace Mibeto.KJPT.Client.Commons
                 return "输入内容过长，请重新输入！";
             }
             return null;
+        }
+    
+        /// <summary>
+        /// 解析字符串为申报关联交易实体结构
+        /// </summary>
+        /// <param name="resolveString"></param>
+        /// <returns></returns>
+        public static List<ResolveResultEntity> ResolveString(string resolveString)
+        {
+
+            // Empty segments are dropped, so "A=1||B=" yields two entries, A with "1" and B with
+            // "".
+            string[] array = resolveString.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+            List<ResolveResultEntity> list = new List<ResolveResultEntity>();
+            foreach (var item in array)
+            {
+                // Empty parts are also dropped here, so "=1" gives Name "1" and Value "", and in
+                // "a=b=c" everything after "b" is ignored.
+                var array2 = item.Split(new char[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
+                ResolveResultEntity entity = new ResolveResultEntity();
+                // The first part is always used as Name, even when it has no "=".
+                entity.Name = array2[0];
+                if (array2.Count() != 1)
+                {
+                    entity.Value = array2[1];
+                }
+                else
+                {
+                    // A segment without a value, such as "C" or "C=", gets an empty Value rather
+                    // than null.
+                    entity.Value = "";
+                }
+                list.Add(entity);
+            }
+            return list;
+
         }
     }
 }
