@@ -926,7 +926,7 @@ namespace Mibeto.KJPT.Client
                 // cleared them on this same entity. GetToken needs both.
                 NethallDeserialize.ToakeURL = ToakeURL;
                 NethallDeserialize.secret_key = secret_key;
-                token = Common.GetToken(NethallDeserialize);
+                token = Common.NethallToken(NethallDeserialize);
                 // Connection details are cleared on the shared entity before it becomes the
                 // parameter dictionary. The secret key reaches the request only through the sign
                 // value below, never as a parameter of its own.

@@ -16,8 +16,9 @@ namespace Mibeto.KJPT.ClientBLL
     /// 保存省本财务报表数据
     /// </summary>
     /// <param name="listReport">需要保存的数据</param>
+    /// <param name="IsFirstSave">首次保存标志；不传为非首次保存</param>
     /// <returns>报表总信息主键</returns>
-    public string GYSaveFinancialStatementReport(UCGYSaveFinancialStatementEntity listReport, bool IsFirstSave, string DBName = null)
+    public string GYSaveFinancialStatementReport(UCGYSaveFinancialStatementEntity listReport, bool IsFirstSave = false, string DBName = null)
     {
       try
       {
@@ -1536,6 +1537,18 @@ namespace Mibeto.KJPT.ClientBLL
       {
         // Runs after the commit and the return value, or after the rollback and rethrow.
         Close(conn);
+      }
+    }
+
+    /// <summary>
+    /// 释放保存时打开的连接
+    /// </summary>
+    public void Dispose()
+    {
+      if (conn != null)
+      {
+        conn.Dispose();
+        conn = null;
       }
     }
   }

@@ -233,6 +233,68 @@ namespace Mibeto.KJPT.ClientBLL
         }
         #endregion
 
+        #region 增值税小规模纳税人申报表（正式）保存方法
+        /// <summary>
+        /// 保存增值税小规模纳税人申报表集成数据：申报综表、报头与各明细表在一个事务中
+        /// </summary>
+        /// <param name="isFirstSave">首次保存标志(true：首次保存；false：非首次保存)</param>
+        /// <returns>报头的 CZWDBH</returns>
+        public string SaveSMALLVATReport(UC_SaveSMALLVATReportEntity listReport, bool isFirstSave)
+        {
+            try
+            {
+                BeginTransaction();
+                UC_SB_SMALL_ZZSSBBTBLL bt_bll = new UC_SB_SMALL_ZZSSBBTBLL();
+                if (isFirstSave == true)//首次保存
+                {
+                    //申报综表
+                    if (listReport.uc_sb_sbzbEntity != null)
+                    {
+                        UC_SB_SBZBBLL uc_bll = new UC_SB_SBZBBLL();
+                        if (uc_bll.QueryUC_SB_SBZBByGUID(listReport.uc_sb_sbzbEntity.ZJ) == null)
+                        {
+                            uc_bll.InsertUC_SB_SBZB(listReport.uc_sb_sbzbEntity);
+                        }
+                    }
+                    bt_bll.InsertUC_SB_SMALL_ZZSSBBT(listReport.uc_sb_small_zzssbbtEntity);
+                }
+                else
+                {
+                    bt_bll.UpdateUC_SB_SMALL_ZZSSBBT(listReport.uc_sb_small_zzssbbtEntity);
+                }
+
+                UC_SB_SMALL_ZZSJMMXB_JMXMBLL jmxm_bll = new UC_SB_SMALL_ZZSJMMXB_JMXMBLL();
+                SaveRows(listReport.listUC_SB_SMALL_ZZSJMMXB_JMXM, jmxm_bll.InsertUC_SB_SMALL_ZZSJMMXB_JMXM, jmxm_bll.DeleteUC_SB_SMALL_ZZSJMMXB_JMXM, jmxm_bll.UpdateUC_SB_SMALL_ZZSJMMXB_JMXM, row => row.ZJ);
+
+                UC_SB_SMALL_ZZSJMMXB_MSXMBLL msxm_bll = new UC_SB_SMALL_ZZSJMMXB_MSXMBLL();
+                SaveRows(listReport.listUC_SB_SMALL_ZZSJMMXB_MSXM, msxm_bll.InsertUC_SB_SMALL_ZZSJMMXB_MSXM, msxm_bll.DeleteUC_SB_SMALL_ZZSJMMXB_MSXM, msxm_bll.UpdateUC_SB_SMALL_ZZSJMMXB_MSXM, row => row.ZJ);
+
+                UC_SB_SMALL_ZZSSBFB1BLL fb1_bll = new UC_SB_SMALL_ZZSSBFB1BLL();
+                SaveRows(listReport.listUC_SB_SMALL_ZZSSBFB1, fb1_bll.InsertUC_SB_SMALL_ZZSSBFB1, fb1_bll.DeleteUC_SB_SMALL_ZZSSBFB1, fb1_bll.UpdateUC_SB_SMALL_ZZSSBFB1, row => row.ZJ);
+
+                UC_SB_SMALL_ZZSSBFB1MXBLL fb1mx_bll = new UC_SB_SMALL_ZZSSBFB1MXBLL();
+                SaveRows(listReport.listUC_SB_SMALL_ZZSSBFB1MX, fb1mx_bll.InsertUC_SB_SMALL_ZZSSBFB1MX, fb1mx_bll.DeleteUC_SB_SMALL_ZZSSBFB1MX, fb1mx_bll.UpdateUC_SB_SMALL_ZZSSBFB1MX, row => row.ZJ);
+
+                UC_SB_SMALL_ZZSSBFB1MX2BLL fb1mx2_bll = new UC_SB_SMALL_ZZSSBFB1MX2BLL();
+                SaveRows(listReport.listUC_SB_SMALL_ZZSSBFB1MX2, fb1mx2_bll.InsertUC_SB_SMALL_ZZSSBFB1MX2, fb1mx2_bll.DeleteUC_SB_SMALL_ZZSSBFB1MX2, fb1mx2_bll.UpdateUC_SB_SMALL_ZZSSBFB1MX2, row => row.ZJ);
+
+                UC_SB_SMALL_ZZSSBFB1MX3BLL fb1mx3_bll = new UC_SB_SMALL_ZZSSBFB1MX3BLL();
+                SaveRows(listReport.listUC_SB_SMALL_ZZSSBFB1MX3, fb1mx3_bll.InsertUC_SB_SMALL_ZZSSBFB1MX3, fb1mx3_bll.DeleteUC_SB_SMALL_ZZSSBFB1MX3, fb1mx3_bll.UpdateUC_SB_SMALL_ZZSSBFB1MX3, row => row.ZJ);
+
+                UC_SB_SMALL_ZZSSBZBBLL zb_bll = new UC_SB_SMALL_ZZSSBZBBLL();
+                SaveRows(listReport.listUC_SB_SMALL_ZZSSBZB, zb_bll.InsertUC_SB_SMALL_ZZSSBZB, zb_bll.DeleteUC_SB_SMALL_ZZSSBZB, zb_bll.UpdateUC_SB_SMALL_ZZSSBZB, row => row.ZJ);
+
+                Commit();
+                return listReport.uc_sb_small_zzssbbtEntity.CZWDBH;
+            }
+            catch (Exception ex)
+            {
+                Rollback();
+                throw ex;
+            }
+        }
+        #endregion
+
         #region 增值税小规模纳税人申报表保存方法
         /// <summary>
         /// 保存增值税小规模纳税人申报表集成数据：申报综表、报头与各明细表在一个事务中

@@ -19,7 +19,7 @@ namespace Mibeto.KJPT.ClientEntity
         public string XJWGLQYZFKXJE { get { return _XJWGLQYZFKXJE; } set { _XJWGLQYZFKXJE = value; RaisePropertyChanged("XJWGLQYZFKXJE"); } }
         private string _YKJQYSDSJE;
         public string YKJQYSDSJE { get { return _YKJQYSDSJE; } set { _YKJQYSDSJE = value; RaisePropertyChanged("YKJQYSDSJE"); } }
-        private string _SFXSSSXDYH;
-        public string SFXSSSXDYH { get { return _SFXSSSXDYH; } set { _SFXSSSXDYH = value; RaisePropertyChanged("SFXSSSXDYH"); } }
+        private bool _SFXSSSXDYH;
+        public bool SFXSSSXDYH { get { return _SFXSSSXDYH; } set { _SFXSSSXDYH = value; RaisePropertyChanged("SFXSSSXDYH"); } }
     }
 }

@@ -32,8 +32,8 @@ namespace Mibeto.KJPT.Client.GeneralWindow
             // present and clear when it is removed.
             if (Common.CheckKey())
             {
-                TaxName.Text = Common.CAQymc();
-                TaxNum.Text = Common.CAQysh();
+                TaxName.Text = Common.SubjectCN();
+                TaxNum.Text = Common.SN();
             }
             else
             {

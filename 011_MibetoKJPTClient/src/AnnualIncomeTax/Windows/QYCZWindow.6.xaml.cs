@@ -31,7 +31,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 // rebuilt, so its DataSource is not cleared first. The template must hold at least
                 // as many rows as there are saved records for this key, or DataSource[i] throws
                 // and the catch rethrows it.
-                rdgM_SB_SDSNBA_CZ_ZWCZ_MX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZWCZ_MXEntity>("M_SB_SDSNBA_CZ_ZWCZ_MX", "M_SB_SDSNBA_CZ_ZWCZ_MX", dTemplate["M_SB_SDSNBA_CZ_ZWCZ_MX"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_ZWCZ_MX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZWCZ_MXEntity>("M_SB_SDSNBA_CZ_ZWCZ_MX", "M_SB_SDSNBA_CZ_ZWCZ_MX", dTemplate["M_SB_SDSNBA_CZ_ZWCZ_MX"].MBNR, false);//创建报表控件
                 #region 初始化
                 if (SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_MX != null)
                 {
@@ -77,7 +77,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #region 纳税服务 6 债务重组 zwcz ZWCZ
                 // GenerateForm reads the template text from dTemplate. A missing key throws
                 // KeyNotFoundException from the dictionary indexer.
-                rdgM_SB_SDSNBA_CZ_ZWCZ_ZW = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZWCZ_ZWEntity>("M_SB_SDSNBA_CZ_ZWCZ_ZW", "M_SB_SDSNBA_CZ_ZWCZ_ZW", dTemplate["M_SB_SDSNBA_CZ_ZWCZ_ZW"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_ZWCZ_ZW = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZWCZ_ZWEntity>("M_SB_SDSNBA_CZ_ZWCZ_ZW", "M_SB_SDSNBA_CZ_ZWCZ_ZW", dTemplate["M_SB_SDSNBA_CZ_ZWCZ_ZW"].MBNR, false);//创建报表控件
                 #region 初始化
                 // Rows are rebuilt from scratch, so any rows GenerateForm seeded from the template
                 // are removed first. An empty or missing saved list therefore leaves the grid
@@ -111,7 +111,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 7 债务重组 zwcz ZWCZ
-                rdgM_SB_SDSNBA_CZ_ZWCZ_ZQ = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZWCZ_ZQEntity>("M_SB_SDSNBA_CZ_ZWCZ_ZQ", "M_SB_SDSNBA_CZ_ZWCZ_ZQ", dTemplate["M_SB_SDSNBA_CZ_ZWCZ_ZQ"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_ZWCZ_ZQ = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZWCZ_ZQEntity>("M_SB_SDSNBA_CZ_ZWCZ_ZQ", "M_SB_SDSNBA_CZ_ZWCZ_ZQ", dTemplate["M_SB_SDSNBA_CZ_ZWCZ_ZQ"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_ZWCZ_ZQ.DataSource.Clear();
                 if (SaveNBSDS.listM_SB_SDSNBA_CZ_ZWCZ_ZQ != null)
@@ -140,7 +140,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 1 股权受让 gqsr GQSG
-                rdgM_SB_SDSNBA_CZ_GQSG_GQSG = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_GQSG_GQSGEntity>("M_SB_SDSNBA_CZ_GQSG_GQSG", "M_SB_SDSNBA_CZ_GQSG_GQSG", dTemplate["M_SB_SDSNBA_CZ_GQSG_GQSG"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_GQSG_GQSG = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_GQSG_GQSGEntity>("M_SB_SDSNBA_CZ_GQSG_GQSG", "M_SB_SDSNBA_CZ_GQSG_GQSG", dTemplate["M_SB_SDSNBA_CZ_GQSG_GQSG"].MBNR, false);//创建报表控件
                 #region 初始化
                 if (SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQSG != null)
                 {
@@ -180,7 +180,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 2 股权受让 gqsr GQSG
-                rdgM_SB_SDSNBA_CZ_GQSG_GQSGF = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_GQSG_GQSGFEntity>("M_SB_SDSNBA_CZ_GQSG_GQSGF", "M_SB_SDSNBA_CZ_GQSG_GQSGF", dTemplate["M_SB_SDSNBA_CZ_GQSG_GQSGF"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_GQSG_GQSGF = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_GQSG_GQSGFEntity>("M_SB_SDSNBA_CZ_GQSG_GQSGF", "M_SB_SDSNBA_CZ_GQSG_GQSGF", dTemplate["M_SB_SDSNBA_CZ_GQSG_GQSGF"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_GQSG_GQSGF.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQSG1 != null)
@@ -220,7 +220,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 3 股权受让 gqsr GQSG
-                rdgM_SB_SDSNBA_CZ_GQSG_GQZC = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_GQSG_GQZCEntity>("M_SB_SDSNBA_CZ_GQSG_GQZC", "M_SB_SDSNBA_CZ_GQSG_GQZC", dTemplate["M_SB_SDSNBA_CZ_GQSG_GQZC"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_GQSG_GQZC = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_GQSG_GQZCEntity>("M_SB_SDSNBA_CZ_GQSG_GQZC", "M_SB_SDSNBA_CZ_GQSG_GQZC", dTemplate["M_SB_SDSNBA_CZ_GQSG_GQZC"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_GQSG_GQZC.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQZC != null)
@@ -256,7 +256,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 4 股权受让 gqsr GQSG
-                rdgM_SB_SDSNBA_CZ_GQSG_XMMX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_GQSG_XMMXEntity>("M_SB_SDSNBA_CZ_GQSG_XMMX", "M_SB_SDSNBA_CZ_GQSG_XMMX", dTemplate["M_SB_SDSNBA_CZ_GQSG_XMMX"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_GQSG_XMMX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_GQSG_XMMXEntity>("M_SB_SDSNBA_CZ_GQSG_XMMX", "M_SB_SDSNBA_CZ_GQSG_XMMX", dTemplate["M_SB_SDSNBA_CZ_GQSG_XMMX"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_GQSG_XMMX.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_GQSG_XMMX != null)
@@ -296,7 +296,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 5 股权受让 gqsr GQSG
-                rdgM_SB_SDSNBA_CZ_GQSG_ZR = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_GQSG_ZREntity>("M_SB_SDSNBA_CZ_GQSG_ZR", "M_SB_SDSNBA_CZ_GQSG_ZR", dTemplate["M_SB_SDSNBA_CZ_GQSG_ZR"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_GQSG_ZR = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_GQSG_ZREntity>("M_SB_SDSNBA_CZ_GQSG_ZR", "M_SB_SDSNBA_CZ_GQSG_ZR", dTemplate["M_SB_SDSNBA_CZ_GQSG_ZR"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_GQSG_ZR.DataSource.Clear();
                 if (SaveNBSDS.listSSB_SDSNBA_CZ_GQSG_ZR != null)
@@ -337,7 +337,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 2 资产收购 zcsg ZCSG
-                rdgM_SB_SDSNBA_CZ_ZCSG_MX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZCSG_MXEntity>("M_SB_SDSNBA_CZ_ZCSG_MX", "M_SB_SDSNBA_CZ_ZCSG_MX", dTemplate["M_SB_SDSNBA_CZ_ZCSG_MX"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_ZCSG_MX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZCSG_MXEntity>("M_SB_SDSNBA_CZ_ZCSG_MX", "M_SB_SDSNBA_CZ_ZCSG_MX", dTemplate["M_SB_SDSNBA_CZ_ZCSG_MX"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_ZCSG_MX.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_MX != null)
@@ -373,7 +373,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 3 资产收购 zcsg ZCSG
-                rdgM_SB_SDSNBA_CZ_ZCSG_SR = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZCSG_SREntity>("M_SB_SDSNBA_CZ_ZCSG_SR", "M_SB_SDSNBA_CZ_ZCSG_SR", dTemplate["M_SB_SDSNBA_CZ_ZCSG_SR"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_ZCSG_SR = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZCSG_SREntity>("M_SB_SDSNBA_CZ_ZCSG_SR", "M_SB_SDSNBA_CZ_ZCSG_SR", dTemplate["M_SB_SDSNBA_CZ_ZCSG_SR"].MBNR, false);//创建报表控件
                 #region 初始化
                 if (SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_SR != null)
                 {
@@ -414,7 +414,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 4 资产收购 zcsg ZCSG
-                rdgM_SB_SDSNBA_CZ_ZCSG_SRF = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZCSG_SRFEntity>("M_SB_SDSNBA_CZ_ZCSG_SRF", "M_SB_SDSNBA_CZ_ZCSG_SRF", dTemplate["M_SB_SDSNBA_CZ_ZCSG_SRF"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_ZCSG_SRF = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZCSG_SRFEntity>("M_SB_SDSNBA_CZ_ZCSG_SRF", "M_SB_SDSNBA_CZ_ZCSG_SRF", dTemplate["M_SB_SDSNBA_CZ_ZCSG_SRF"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_ZCSG_SRF.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_SR1 != null)
@@ -465,7 +465,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 5 资产收购 zcsg ZCSG
-                rdgM_SB_SDSNBA_CZ_ZCSG_XM = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZCSG_XMEntity>("M_SB_SDSNBA_CZ_ZCSG_XM", "M_SB_SDSNBA_CZ_ZCSG_XM", dTemplate["M_SB_SDSNBA_CZ_ZCSG_XM"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_ZCSG_XM = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZCSG_XMEntity>("M_SB_SDSNBA_CZ_ZCSG_XM", "M_SB_SDSNBA_CZ_ZCSG_XM", dTemplate["M_SB_SDSNBA_CZ_ZCSG_XM"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_ZCSG_XM.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_XM != null)
@@ -502,7 +502,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 6 资产收购 zcsg ZCSG
-                rdgM_SB_SDSNBA_CZ_ZCSG_ZR = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZCSG_ZREntity>("M_SB_SDSNBA_CZ_ZCSG_ZR", "M_SB_SDSNBA_CZ_ZCSG_ZR", dTemplate["M_SB_SDSNBA_CZ_ZCSG_ZR"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_ZCSG_ZR = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_ZCSG_ZREntity>("M_SB_SDSNBA_CZ_ZCSG_ZR", "M_SB_SDSNBA_CZ_ZCSG_ZR", dTemplate["M_SB_SDSNBA_CZ_ZCSG_ZR"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_ZCSG_ZR.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_ZR != null)
@@ -550,7 +550,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 2 企业合并 qyhb QYHB
-                rdgM_SB_SDSNBA_CZ_QYHB_GDXX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYHB_GDXXEntity>("M_SB_SDSNBA_CZ_QYHB_GDXX", "M_SB_SDSNBA_CZ_QYHB_GDXX", dTemplate["M_SB_SDSNBA_CZ_QYHB_GDXX"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_QYHB_GDXX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYHB_GDXXEntity>("M_SB_SDSNBA_CZ_QYHB_GDXX", "M_SB_SDSNBA_CZ_QYHB_GDXX", dTemplate["M_SB_SDSNBA_CZ_QYHB_GDXX"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_QYHB_GDXX.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_QYHB_GDXX != null)
@@ -588,7 +588,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 3 企业合并 qyhb QYHB
-                rdgM_SB_SDSNBA_CZ_QYHB_GQZC = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYHB_GQZCEntity>("M_SB_SDSNBA_CZ_QYHB_GQZC", "M_SB_SDSNBA_CZ_QYHB_GQZC", dTemplate["M_SB_SDSNBA_CZ_QYHB_GQZC"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_QYHB_GQZC = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYHB_GQZCEntity>("M_SB_SDSNBA_CZ_QYHB_GQZC", "M_SB_SDSNBA_CZ_QYHB_GQZC", dTemplate["M_SB_SDSNBA_CZ_QYHB_GQZC"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_QYHB_GQZC.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_QYHB_GQZC != null)
@@ -624,7 +624,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 1 企业合并 qyhb QYHB
-                rdgM_SB_SDSNBA_CZ_QYHB_QYXX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYHB_QYXXEntity>("M_SB_SDSNBA_CZ_QYHB_QYXX", "M_SB_SDSNBA_CZ_QYHB_QYXX", dTemplate["M_SB_SDSNBA_CZ_QYHB_QYXX"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_QYHB_QYXX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYHB_QYXXEntity>("M_SB_SDSNBA_CZ_QYHB_QYXX", "M_SB_SDSNBA_CZ_QYHB_QYXX", dTemplate["M_SB_SDSNBA_CZ_QYHB_QYXX"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_QYHB_QYXX.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_QYHB_QYXX != null)
@@ -653,7 +653,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 7 企业分立 qyfl QYFL
-                rdgM_SB_SDSNBA_CZ_QYFL_BFL = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYFL_BFLEntity>("M_SB_SDSNBA_CZ_QYFL_BFL", "M_SB_SDSNBA_CZ_QYFL_BFL", dTemplate["M_SB_SDSNBA_CZ_QYFL_BFL"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_QYFL_BFL = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYFL_BFLEntity>("M_SB_SDSNBA_CZ_QYFL_BFL", "M_SB_SDSNBA_CZ_QYFL_BFL", dTemplate["M_SB_SDSNBA_CZ_QYFL_BFL"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_QYFL_BFL.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BFL != null)
@@ -690,7 +690,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 6 企业分立 qyfl QYFL
-                rdgM_SB_SDSNBA_CZ_QYFL_FLXX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYFL_FLXXEntity>("M_SB_SDSNBA_CZ_QYFL_FLXX", "M_SB_SDSNBA_CZ_QYFL_FLXX", dTemplate["M_SB_SDSNBA_CZ_QYFL_FLXX"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_QYFL_FLXX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYFL_FLXXEntity>("M_SB_SDSNBA_CZ_QYFL_FLXX", "M_SB_SDSNBA_CZ_QYFL_FLXX", dTemplate["M_SB_SDSNBA_CZ_QYFL_FLXX"].MBNR, false);//创建报表控件
                 #region 初始化
                 if (SaveNBSDS.listSB_SDSNBA_CZ_QYFL_FLXX != null)
                 {
@@ -725,7 +725,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 5 企业分立 qyfl QYFL
-                rdgM_SB_SDSNBA_CZ_QYFL_GDXX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYFL_GDXXEntity>("M_SB_SDSNBA_CZ_QYFL_GDXX", "M_SB_SDSNBA_CZ_QYFL_GDXX", dTemplate["M_SB_SDSNBA_CZ_QYFL_GDXX"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_QYFL_GDXX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYFL_GDXXEntity>("M_SB_SDSNBA_CZ_QYFL_GDXX", "M_SB_SDSNBA_CZ_QYFL_GDXX", dTemplate["M_SB_SDSNBA_CZ_QYFL_GDXX"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_QYFL_GDXX.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_QYFL_GDXX != null)
@@ -766,7 +766,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #endregion
 
                 #region 纳税服务 4 企业分立 qyfl QYFL
-                rdgM_SB_SDSNBA_CZ_QYFL_QYXX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYFL_QYXXEntity>("M_SB_SDSNBA_CZ_QYFL_QYXX", "M_SB_SDSNBA_CZ_QYFL_QYXX", dTemplate["M_SB_SDSNBA_CZ_QYFL_QYXX"].MBNR);//创建报表控件
+                rdgM_SB_SDSNBA_CZ_QYFL_QYXX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYFL_QYXXEntity>("M_SB_SDSNBA_CZ_QYFL_QYXX", "M_SB_SDSNBA_CZ_QYFL_QYXX", dTemplate["M_SB_SDSNBA_CZ_QYFL_QYXX"].MBNR, false);//创建报表控件
                 #region 初始化
                 rdgM_SB_SDSNBA_CZ_QYFL_QYXX.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_QYFL_QYXX != null)

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.ClientDAL;
+using Mibeto.KJPT.ClientEntity;
+
+namespace Mibeto.KJPT.ClientBLL
+{
+    /// <summary>
+    /// 表UC_SB_JRQYCWBB_XQY_XJLLB_YB的查询操作--业务逻辑
+    /// </summary>
+    public class UC_SB_JRQYCWBB_XQY_XJLLB_YBBLL : JRQYBaseBusiness
+    {
+        UC_SB_JRQYCWBB_XQY_XJLLB_YBDAL dal = new UC_SB_JRQYCWBB_XQY_XJLLB_YBDAL();
+
+        public List<UC_SB_JRQYCWBB_XQY_XJLLB_YBEntity> ScreenUC_SB_JRQYCWBB_XQY_XJLLB_YB(UC_SB_JRQYCWBB_XQY_XJLLB_YBEntity entity)
+        {
+            return dal.ScreenUC_SB_JRQYCWBB_XQY_XJLLB_YB(entity);
+        }
+    }
+}
