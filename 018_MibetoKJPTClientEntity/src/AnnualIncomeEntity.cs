@@ -1,7 +1,7 @@
 namespace Mibeto.KJPT.ClientEntity
 {
     /// <summary>
-    /// 研发项目可加计扣除研究开发费用情况归集表的一行：行次、两级项目名称与发生额（文本）
+    /// 研发项目可加计扣除研究开发费用情况归集表的一行：主键、序号、行次、两级项目名称与发生额（文本）
     /// </summary>
     public class AnnualIncomeEntity : BaseEntity
     {
@@ -13,5 +13,9 @@ namespace Mibeto.KJPT.ClientEntity
         public string XM2 { set { _XM2 = value; RaisePropertyChanged("XM2"); } get { return _XM2; } }
         private string _FSE;
         public string FSE { set { _FSE = value; RaisePropertyChanged("FSE"); } get { return _FSE; } }
+        private string _ZJ;
+        public string ZJ { set { _ZJ = value; RaisePropertyChanged("ZJ"); } get { return _ZJ; } }
+        private int? _ID;
+        public int? ID { set { _ID = value; RaisePropertyChanged("ID"); } get { return _ID; } }
     }
 }

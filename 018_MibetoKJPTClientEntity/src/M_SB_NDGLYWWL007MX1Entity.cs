@@ -83,17 +83,17 @@ namespace Mibeto.KJPT.ClientEntity
         }
 
 		/// <summary>
-		/// CountryCode 国家地区代码
+		/// GJDQDM 国家地区代码
 		/// </summary>
-		public string CountryCode
+		public string GJDQDM
 		{
 		    get { return _CountryCode; }
 		    set
 		    {
-		        // CountryCode is stored separately from GJDQ. Setting one does not update
+		        // GJDQDM is stored separately from GJDQ. Setting one does not update
 		        // the other.
 		        this._CountryCode = value;
-		        RaisePropertyChanged("CountryCode");
+		        RaisePropertyChanged("GJDQDM");
 		    }
 		}
         public Dictionary<string, string> dicXZGJDQ

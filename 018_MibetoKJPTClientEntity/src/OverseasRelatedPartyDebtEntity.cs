@@ -29,6 +29,9 @@ namespace Mibeto.KJPT.ClientEntity
         #endregion
 
         #region 模型
+        /// <summary>打印表 List_8MX3 的 JE_12 列</summary>
+        public string JE_12 { get; set; }
+
         public string JE_1
         {
             get
