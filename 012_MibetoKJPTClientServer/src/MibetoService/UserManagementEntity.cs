@@ -92,6 +92,9 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
             }
         }
         
+        /// <summary>创建人; like the server entity's CJR it is not sent on the wire.</summary>
+        public string CJR { get; set; }
+        
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Nullable<System.DateTime> CJSJ {
             get {
