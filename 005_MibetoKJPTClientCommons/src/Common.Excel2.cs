@@ -124,14 +124,9 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         public static void ExcelMergeCellsAndSetCellValue(IWorkbook workbook, ISheet sheet, int firstRow, int lastRow, int firstColumn, int lastColumn, string value, HorizontalAlignment alignment)
         {
-            sheet.AddMergedRegion(new CellRangeAddress(firstRow, lastRow, firstColumn, lastColumn));
             IRow row = sheet.GetRow(firstRow) ?? sheet.CreateRow(firstRow);
-            ICell cell = row.GetCell(firstColumn, MissingCellPolicy.CREATE_NULL_AS_BLANK);
-            cell.SetCellValue(value);
-            ICellStyle style = sheet.Workbook.CreateCellStyle();
-            style.CloneStyleFrom(cell.CellStyle);
-            style.Alignment = alignment;
-            cell.CellStyle = style;
+            row.GetCell(firstColumn, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(value);
+            ExcelMergeCells(sheet.Workbook as HSSFWorkbook, sheet.Workbook as XSSFWorkbook, sheet, firstRow, firstColumn, lastRow, lastColumn, alignment);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 申报成功后的缴款提示：应缴税额大于1元时询问是否缴款，选“缴款”打开缴款管理
         /// （DeductionRequestAndInquire）；不大于1元时只提示不会产生缴款信息
-        /// （税总【2012】第25号公告）。缴款界面自己按企业查询应缴款信息，所以不使用所属期和征收项目代码。
+        /// （税总【2012】第25号公告）。
         /// </summary>
         public static void DeclarationAndCutPaymentMessage(double ykkse, UserControl owner, DateTime SSKSRQ, DateTime SSJSRQ, string ZSXM_DM,
             string payMessage = "尊敬的纳税人，您本期已申报成功，请在【缴款管理】模块发起缴款并查询缴款结果。",
@@ -22,10 +22,9 @@ namespace Mibeto.KJPT.Client.Commons
                 return;
             }
             if (ShowMesssgeBoxMibeto(MibetoMessageType.Question, payMessage, "提示", MibetoMessageButtonType.YesNo,
-                    new ButtonMessage { yesMessage = payButton, noMessage = laterButton }) == MibetoMessageResult.Yes
-                && tabControl != null)
+                    new ButtonMessage { yesMessage = payButton, noMessage = laterButton }) == MibetoMessageResult.Yes)
             {
-                OpenNodeFunc(tabControl, "缴款管理", typeof(DeductionRequestAndInquire).FullName, "DeductionRequestAndInquire", null);
+                SkipCutPayment(owner, SSKSRQ, SSJSRQ, ZSXM_DM);
             }
         }
     }
