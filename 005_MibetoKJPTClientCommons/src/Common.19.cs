@@ -529,6 +529,14 @@ namespace Mibeto.KJPT.Client.Commons
 
 
         /// <summary>
+        /// 判断本期是否已经补报（ReportRepayAKindnessClass.GetJRQYSubmitStatus）
+        /// </summary>
+        public static bool GetJRQYSubmitStatus(List<UC_JRQYCWGYXXFKEntity> ListJRQYSumbited, DateTime dtstarttime, DateTime dtendtime, DateTime? dtVATMinTime)
+        {
+            return ReportRepayAKindnessClass.GetJRQYSubmitStatus(ListJRQYSumbited, dtstarttime, dtendtime, dtVATMinTime);
+        }
+
+        /// <summary>
         /// 查询webservice记账报表申报记账报表记录
         /// </summary>
         /// <param name="ListJRQYSumbited"></param>

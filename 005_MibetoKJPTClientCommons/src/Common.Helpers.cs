@@ -10,7 +10,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// The first day of date's month (time of day dropped).
         /// </summary>
-        public static DateTime FirstDayOfMonth(DateTime date)
+        public static DateTime FirstDayOfMonth(this DateTime date)
         {
             return new DateTime(date.Year, date.Month, 1);
         }
@@ -18,7 +18,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// The last day of date's month (time of day dropped).
         /// </summary>
-        public static DateTime LastDayOfMonth(DateTime date)
+        public static DateTime LastDayOfMonth(this DateTime date)
         {
             return FirstDayOfMonth(date).AddMonths(1).AddDays(-1);
         }

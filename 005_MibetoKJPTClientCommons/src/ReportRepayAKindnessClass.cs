@@ -53,8 +53,8 @@ namespace Mibeto.KJPT.Client.Commons
 
                 DateTime SelectDate = Convert.ToDateTime(dp.SelectedDate);
 
-                // The static copy must be set before the checks run, because CheckIsSubmited and
-                // CheckIsSubmitedS read the static field rather than their parameter.
+                // The static copy must be set before the checks run, because CheckIsSubmitedS
+                // reads the static field rather than its parameter.
                 ReportRepayAKindnessClass.ListCWBBSumbited = ListCWBBSumbited;//当前纳税人的报表上报信息
 
                 DateTime servertime = Common.GetServerDataTime();
@@ -222,11 +222,9 @@ namespace Mibeto.KJPT.Client.Commons
         /// <returns></returns>
         private static bool CheckIsSubmited(List<UC_JRQYCWGYXXFKEntity> ListJRQYSumbited, DateTime dtstarttime, DateTime dtendtime)
         {
-            // This loop reads the static ListCWBBSumbited, not the ListJRQYSumbited parameter, so
-            // it depends on ReportRepayAKindness having stored the fetched list first.
-            if (ListCWBBSumbited != null)
+            if (ListJRQYSumbited != null)
             {
-                foreach (var item in ListCWBBSumbited)
+                foreach (var item in ListJRQYSumbited)
                 {
                     if (!("ZL1001045".Equals(item.CWBBLBDM)) && !("ZL1005001".Equals(item.CWBBLBDM)))
                     {
@@ -389,7 +387,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <returns></returns>
         private static bool CheckIsSubmitedS(List<UC_JRQYCWGYXXFKEntity> ListJRQYSumbited, DateTime dtstarttime, DateTime dtendtime)
         {
-            // As in CheckIsSubmited, the static list is searched and the parameter is ignored.
+            // The static list is searched and the parameter is ignored.
             if (ListCWBBSumbited != null)
             {
                 foreach (var item in ListCWBBSumbited)

@@ -123,7 +123,7 @@ namespace Mibeto.KJPT.Client.SDSJB.Windows
                     // four rows.
                     gdeQuarterlyReportA2015FB2Entity.MergeCells(new GridPointEntity() { ColumnPoint = 1, RowPoint = 0 }, new GridPointEntity() { ColumnPoint = 2, RowPoint = 3 }, false);
                     // Column 0 of row 0 gets a plain-text heading that is not required input.
-                    gdeQuarterlyReportA2015FB2Entity.SetCellValue("行次", "0", "0", isNumber: false, isMustInput: false, location: ReportHelper.Location.Column);
+                    gdeQuarterlyReportA2015FB2Entity.SetCellValue("行次", "0", "0", false, false, ReportHelper.Location.Column);
                     reportDictionary.Add("QuarterlyReportA2015FB2", gdeQuarterlyReportA2015FB2Entity);
                     mdgQuarterlyReportA2015FB2Entity = reportDictionary["QuarterlyReportA2015FB2"] as ReportDataGrid<QuarterlyReportA2015FB2Entity>;
                     SetReportPanel(gQuarterlyReportA2015FB2, 1, mdgQuarterlyReportA2015FB2Entity);
