@@ -1577,7 +1577,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <param name="MainGrid">表格容器</param>
         /// <param name="Table">报表</param>
         /// <param name="dp">日期控件</param>
-        public static void AddTableHeadControl(Grid MainGrid, TableControlEntity Table, DatePicker dp, UC_JRQYCWGYXXFKEntity curEntity, ComboBox cb = null)
+        public static void AddTableHeadControl(Grid MainGrid, TableControlEntity Table, DatePicker dp = null, UC_JRQYCWGYXXFKEntity curEntity = null, ComboBox cb = null)
         {
             try
             {

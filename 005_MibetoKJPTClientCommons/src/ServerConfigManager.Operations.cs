@@ -1125,6 +1125,17 @@ namespace Mibeto.KJPT.Client.Commons
             }
         }
 
+        /// <summary>
+        /// 按所属税种和报表名（MODENAME）删除报表，不限报表号
+        /// </summary>
+        public static void TableControlDeleteTable(Server.MibetoService.UserManagementEntity userEntity, string strPZZLDM, string MODENAME)
+        {
+            using (Server.MibetoService.MibetoServiceClient client = Common.GenerateMibetoServiceClient())
+            {
+                client.TableControlDeleteTable(userEntity, strPZZLDM, MODENAME, null);
+            }
+        }
+
         public static int UpdateListUS_YHQY(Server.MibetoService.US_YHQYEntity[] insrtList, Server.MibetoService.US_YHQYEntity[] deleteList)
         {
             using (Server.MibetoService.MibetoServiceClient client = Common.GenerateMibetoServiceClient())
