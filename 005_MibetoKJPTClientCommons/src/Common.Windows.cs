@@ -16,6 +16,16 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
+        /// Shows the SMS code check (RandomVerWindow) for the phone number modally and hands back its result.
+        /// </summary>
+        public static MibetoRandomVerResult MibetoRandomWindow(string phoneNumber, string title, int times, int randomLength)
+        {
+            RandomVerWindow window = new RandomVerWindow(phoneNumber, title, times, randomLength);
+            window.ShowDialog();
+            return window.MibetoRandomResult;
+        }
+
+        /// <summary>
         /// A balloon tip on the tray icon, when the tray icon is there.
         /// </summary>
         public static void NotifyIconshowMessage(string message, int timeout)
