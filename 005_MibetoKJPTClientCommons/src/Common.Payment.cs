@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Controls;
+using FabTab;
 using Mibeto.KJPT.ClientEntity;
 
 namespace Mibeto.KJPT.Client.Commons
@@ -26,6 +27,20 @@ namespace Mibeto.KJPT.Client.Commons
             {
                 SkipCutPayment(owner, SSKSRQ, SSJSRQ, ZSXM_DM);
             }
+        }
+
+        /// <summary>
+        /// 在页签中打开《缴款管理》（与 OpenNodeFunc 一样加入并选中）并按所属期、征收项目查询应缴款信息
+        /// </summary>
+        public static void AddDeductionRequestAndInquire(FabTabControl fabTabControl, DateTime ssqq, DateTime ssqz, string zsxmdm)
+        {
+            DeductionRequestAndInquire deductionRequestAndInquire = new DeductionRequestAndInquire();
+            FabTabItem tabItem = new FabTabItem();
+            tabItem.Header = "缴款管理";
+            tabItem.Content = deductionRequestAndInquire;
+            fabTabControl.Items.Add(tabItem);
+            fabTabControl.SelectedItem = tabItem;
+            deductionRequestAndInquire.InqureYKPXX(ssqq, ssqz, App.SelectedQYXX.QYSH, zsxmdm);
         }
     }
 }
