@@ -30,17 +30,17 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// 在页签中打开《缴款管理》（与 OpenNodeFunc 一样加入并选中）并按所属期、征收项目查询应缴款信息
+        /// 在页签中打开《缴款管理》（OpenNodeFunc，与 SkipCutPayment 相同）并按所属期、征收项目查询应缴款信息
         /// </summary>
         public static void AddDeductionRequestAndInquire(FabTabControl fabTabControl, DateTime ssqq, DateTime ssqz, string zsxmdm)
         {
-            DeductionRequestAndInquire deductionRequestAndInquire = new DeductionRequestAndInquire();
-            FabTabItem tabItem = new FabTabItem();
-            tabItem.Header = "缴款管理";
-            tabItem.Content = deductionRequestAndInquire;
-            fabTabControl.Items.Add(tabItem);
-            fabTabControl.SelectedItem = tabItem;
-            deductionRequestAndInquire.InqureYKPXX(ssqq, ssqz, App.SelectedQYXX.QYSH, zsxmdm);
+            OpenNodeFunc(fabTabControl, "缴款管理", typeof(DeductionRequestAndInquire).FullName, "DeductionRequestAndInquire", null);
+            FabTabItem tabItem = fabTabControl.SelectedItem as FabTabItem;
+            DeductionRequestAndInquire deductionRequestAndInquire = tabItem == null ? null : tabItem.Content as DeductionRequestAndInquire;
+            if (deductionRequestAndInquire != null)
+            {
+                deductionRequestAndInquire.InqureYKPXX(ssqq, ssqz, App.SelectedQYXX.QYSH, zsxmdm);
+            }
         }
     }
 }
