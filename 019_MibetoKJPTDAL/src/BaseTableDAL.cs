@@ -9,9 +9,12 @@ namespace Mibeto.KJPT.DAL
     /// <summary>
     /// 单表操作基类：按 entityMap（实体属性 → 列）拼出与各表 DAL 相同的增删改查 Sql，值全部走参数。
     /// Screen: the key column and CZWDBH match exactly, other text columns match a fragment
-    /// (like '%'||?||'%'), other columns match exactly; empty text and null values are no filter.
+    /// (like '%'||?||'%'), other columns match exactly; empty text and null values are no filter,
+    /// and a number filters only when its property is nullable and set, as in the hand-written
+    /// Screen DALs (entity.X != null): a non-nullable number's 0 cannot be told from one left unset.
     /// Insert writes only the columns that carry a value; Update writes every column but the key.
-    /// Dates are written through to_date(?, 'yyyy-mm-dd hh24:mi:ss').
+    /// Dates are written through to_date(?, 'yyyy-mm-dd hh24:mi:ss'). A column whose name is not all
+    /// upper case (Colunms, Row, SequenceNumber...) stands so in its table and is quoted.
     /// </summary>
     public class BaseTableDAL<T> : BaseDAL
     {
@@ -48,7 +51,7 @@ namespace Mibeto.KJPT.DAL
         {
             List<OleDbParameter> sqlParas = new List<OleDbParameter>();
             sqlParas.Add(new OleDbParameter(column, value));
-            return NullIfEmpty(ExecuteQuery<T>("select * from " + TableName + " where " + column + " = ?", sqlParas, CommandType.Text, entityMap));
+            return NullIfEmpty(ExecuteQuery<T>("select * from " + TableName + " where " + Name(column) + " = ?", sqlParas, CommandType.Text, entityMap));
         }
 
         /// <summary>
@@ -64,27 +67,41 @@ namespace Mibeto.KJPT.DAL
         /// </summary>
         protected List<T> ScreenRows(T entity)
         {
+            List<KeyValuePair<string, object>> values = new List<KeyValuePair<string, object>>();
+            string sqlStr = ScreenSql(entity, values);
             List<OleDbParameter> sqlParas = new List<OleDbParameter>();
+            foreach (var item in values)
+            {
+                sqlParas.Add(new OleDbParameter(item.Key, item.Value));
+            }
+            return NullIfEmpty(ExecuteQuery<T>(sqlStr, sqlParas, CommandType.Text, entityMap));
+        }
+
+        /// <summary>
+        /// 按Entity信息拼出查询Sql，条件的列和值依次加入values
+        /// </summary>
+        protected string ScreenSql(T entity, List<KeyValuePair<string, object>> values)
+        {
             string sqlStr = "select * from " + TableName + " where 1=1";
             foreach (var item in entityMap)
             {
                 PropertyInfo property = typeof(T).GetProperty(item.Key);
                 object value = property.GetValue(entity, null);
-                if (!HasValue(value))
+                if (!HasValue(value) || IsPlainNumber(property.PropertyType))
                 {
                     continue;
                 }
                 if (value is string && item.Value != KeyColumn && item.Value != "CZWDBH")
                 {
-                    sqlStr += " and " + item.Value + " like '%'||?||'%'";
+                    sqlStr += " and " + Name(item.Value) + " like '%'||?||'%'";
                 }
                 else
                 {
-                    sqlStr += " and " + item.Value + " = ?";
+                    sqlStr += " and " + Name(item.Value) + " = ?";
                 }
-                sqlParas.Add(new OleDbParameter(item.Value, value));
+                values.Add(new KeyValuePair<string, object>(item.Value, value));
             }
-            return NullIfEmpty(ExecuteQuery<T>(sqlStr, sqlParas, CommandType.Text, entityMap));
+            return sqlStr;
         }
 
         /// <summary>
@@ -102,7 +119,7 @@ namespace Mibeto.KJPT.DAL
                 {
                     continue;
                 }
-                columns += item.Value + ",";
+                columns += Name(item.Value) + ",";
                 values += (IsDate(item.Key) ? DateMask : "?") + ",";
                 sqlParas.Add(new OleDbParameter(item.Value, value));
             }
@@ -126,10 +143,10 @@ namespace Mibeto.KJPT.DAL
                     key = value;
                     continue;
                 }
-                sqlStr += item.Value + " = " + (IsDate(item.Key) ? DateMask : "?") + ",";
+                sqlStr += Name(item.Value) + " = " + (IsDate(item.Key) ? DateMask : "?") + ",";
                 sqlParas.Add(new OleDbParameter(item.Value, HasValue(value) ? value : DBNull.Value));
             }
-            sqlStr = sqlStr.Substring(0, sqlStr.Length - 1) + " where " + KeyColumn + " = ?";
+            sqlStr = sqlStr.Substring(0, sqlStr.Length - 1) + " where " + Name(KeyColumn) + " = ?";
             sqlParas.Add(new OleDbParameter(KeyColumn, key));
             return ExecuteCompilation(sqlStr, sqlParas, CommandType.Text);
         }
@@ -141,7 +158,7 @@ namespace Mibeto.KJPT.DAL
         {
             List<OleDbParameter> sqlParas = new List<OleDbParameter>();
             sqlParas.Add(new OleDbParameter(column, value));
-            return ExecuteCompilation("delete from " + TableName + " where " + column + " = ?", sqlParas, CommandType.Text);
+            return ExecuteCompilation("delete from " + TableName + " where " + Name(column) + " = ?", sqlParas, CommandType.Text);
         }
 
         private static bool HasValue(object value)
@@ -151,6 +168,22 @@ namespace Mibeto.KJPT.DAL
                 return (DateTime)value != default(DateTime);
             }
             return value is string ? ((string)value).Length > 0 : value != null;
+        }
+
+        /// <summary>
+        /// 列名：不全是大写的列名加引号
+        /// </summary>
+        protected static string Name(string column)
+        {
+            return column == column.ToUpperInvariant() ? column : "\"" + column + "\"";
+        }
+
+        /// <summary>
+        /// 不可为空的数值（int、short、decimal...）：未赋值时也是0，不能作为查询条件
+        /// </summary>
+        private static bool IsPlainNumber(Type type)
+        {
+            return type.IsPrimitive || type == typeof(decimal);
         }
 
         private static bool IsDate(string propertyName)
