@@ -31,6 +31,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("YQSYZEJE", "YQSYZEJE");
             entityMap.Add("YXSJNR", "YXSJNR");
             entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("SXH", "SXH");
         }
 
         /// <summary>

@@ -27,6 +27,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("JWGLJY", "JWGLJY");
             entityMap.Add("XM", "XM");
             entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("SXH", "SXH");
         }
 
         /// <summary>

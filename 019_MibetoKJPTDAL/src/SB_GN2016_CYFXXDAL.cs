@@ -35,6 +35,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("XYQSRQ", "XYQSRQ");
             entityMap.Add("XYZZRQ", "XYZZRQ");
             entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("SXH", "SXH");
         }
 
         /// <summary>

@@ -36,6 +36,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("XZGLZFZC", "XZGLZFZC");
             entityMap.Add("YF", "YF");
             entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("SXH", "SXH");
         }
 
         /// <summary>

@@ -23,6 +23,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("JWGLFJFJE", "JWGLFJFJE");
             entityMap.Add("XM", "XM");
             entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("SXH", "SXH");
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace Mibeto.KJPT.DAL
 		/// </summary>
 		Dictionary<string,string> entityMap = new Dictionary<string, string>();
         /// <summary>
-        /// All seventeen table columns are registered, so every column read by "select *" has a
+        /// All eighteen table columns are registered, so every column read by "select *" has a
         /// property to map to.
         /// </summary>
         public SB_GN2016_GLGXBDAL()
@@ -39,6 +39,7 @@ namespace Mibeto.KJPT.DAL
 			entityMap.Add("BZ","BZ");
 			entityMap.Add("GXR","GXR");
 			entityMap.Add("GXSJ","GXSJ");
+			entityMap.Add("SXH","SXH");
 		}
 
 		#region 根据主键查询

@@ -25,6 +25,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("JWGLJYJE", "JWGLJYJE");
             entityMap.Add("JYZJE", "JYZJE");
             entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("SXH", "SXH");
         }
 
         /// <summary>

@@ -45,6 +45,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("ZCZBBZ", "ZCZBBZ");
             entityMap.Add("ZCZBJE", "ZCZBJE");
             entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("SXH", "SXH");
         }
 
         /// <summary>

@@ -25,6 +25,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("JWFGLJE", "JWFGLJE");
             entityMap.Add("JWGLJE", "JWGLJE");
             entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("SXH", "SXH");
         }
 
         /// <summary>

@@ -24,6 +24,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("GXSJ", "GXSJ");
             entityMap.Add("HC", "HC");
             entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("SXH", "SXH");
         }
 
         /// <summary>

@@ -28,6 +28,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("ZJ", "ZJ");
             entityMap.Add("ZJHM", "ZJHM");
             entityMap.Add("ZJZL", "ZJZL");
+            entityMap.Add("SXH", "SXH");
         }
 
         /// <summary>

@@ -43,6 +43,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("BZ", "BZ");
             entityMap.Add("GXR", "GXR");
             entityMap.Add("GXSJ", "GXSJ");
+            entityMap.Add("SXH", "SXH");
         }
         #endregion
 

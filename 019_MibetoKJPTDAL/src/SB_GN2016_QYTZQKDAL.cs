@@ -25,6 +25,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("YF", "YF");
             entityMap.Add("ZBFJJE", "ZBFJJE");
             entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("SXH", "SXH");
         }
 
         /// <summary>

@@ -28,6 +28,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("PJGLZQTZJE", "PJGLZQTZJE");
             entityMap.Add("SJZYTS", "SJZYTS");
             entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("SXH", "SXH");
         }
 
         /// <summary>

@@ -25,6 +25,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("JYBL", "JYBL");
             entityMap.Add("JYJE", "JYJE");
             entityMap.Add("ZJ", "ZJ");
+            entityMap.Add("SXH", "SXH");
         }
 
         /// <summary>

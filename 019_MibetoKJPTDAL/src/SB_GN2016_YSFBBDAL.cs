@@ -41,6 +41,7 @@ namespace Mibeto.KJPT.DAL
             entityMap.Add("BZ","BZ");
             entityMap.Add("GXR","GXR");
             entityMap.Add("GXSJ","GXSJ");
+            entityMap.Add("SXH","SXH");
         }
         /// <summary>
         /// 根据键值，查询一条数据库记录，返回SB_GN2016_YSFBBEntity。

@@ -185,5 +185,14 @@ namespace Mibeto.KJPT.Entity
             get { return _BCRMC; }
             set { _BCRMC = value; RaisePropertyChanged("BCRMC"); }
         }
+        private string _Count;
+        /// <summary>
+        /// 按凭证种类统计的申报记录条数（QuerySBJLCount，不在线路上传送）
+        /// </summary>
+        public string Count
+        {
+            get { return _Count; }
+            set { _Count = value; RaisePropertyChanged("Count"); }
+        }
     }
 }

@@ -192,5 +192,32 @@ namespace Mibeto.KJPT.Entity
             get { return _ZJ_YHGL; }
             set { _ZJ_YHGL = value; RaisePropertyChanged("ZJ_YHGL"); }
         }
+        private string _GXRMC;
+        /// <summary>
+        /// 更新人名称（查询功能时连US_YHGL取得，不在线路上传送）
+        /// </summary>
+        public string GXRMC
+        {
+            get { return _GXRMC; }
+            set { _GXRMC = value; RaisePropertyChanged("GXRMC"); }
+        }
+        private string _CJRMC;
+        /// <summary>
+        /// 创建人名称（同上）
+        /// </summary>
+        public string CJRMC
+        {
+            get { return _CJRMC; }
+            set { _CJRMC = value; RaisePropertyChanged("CJRMC"); }
+        }
+        private string _JSMC;
+        /// <summary>
+        /// 角色名称（按用户查询功能时连US_JSGL取得，不在线路上传送）
+        /// </summary>
+        public string JSMC
+        {
+            get { return _JSMC; }
+            set { _JSMC = value; RaisePropertyChanged("JSMC"); }
+        }
     }
 }

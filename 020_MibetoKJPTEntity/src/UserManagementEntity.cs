@@ -185,5 +185,41 @@ namespace Mibeto.KJPT.Entity
             get { return _CJR; }
             set { _CJR = value; RaisePropertyChanged("CJR"); }
         }
+        private string _GXRMC;
+        /// <summary>
+        /// 更新人名称（查询用户时连US_YHGL取得，不在线路上传送）
+        /// </summary>
+        public string GXRMC
+        {
+            get { return _GXRMC; }
+            set { _GXRMC = value; RaisePropertyChanged("GXRMC"); }
+        }
+        private string _CJRMC;
+        /// <summary>
+        /// 创建人名称（同上）
+        /// </summary>
+        public string CJRMC
+        {
+            get { return _CJRMC; }
+            set { _CJRMC = value; RaisePropertyChanged("CJRMC"); }
+        }
+        private string _QYSH;
+        /// <summary>
+        /// 所属企业税号（同上）
+        /// </summary>
+        public string QYSH
+        {
+            get { return _QYSH; }
+            set { _QYSH = value; RaisePropertyChanged("QYSH"); }
+        }
+        private string _QYMC;
+        /// <summary>
+        /// 所属企业名称（同上）
+        /// </summary>
+        public string QYMC
+        {
+            get { return _QYMC; }
+            set { _QYMC = value; RaisePropertyChanged("QYMC"); }
+        }
     }
 }
