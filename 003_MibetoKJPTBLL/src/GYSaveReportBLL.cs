@@ -28,7 +28,7 @@ namespace Mibeto.KJPT.BLL
                 tansaction = BeginTransaction(conn, tansaction);
                 // Every business object below receives this same connection and transaction with
                 // IsOpenConnection set to false, so they all write inside one transaction. A
-                // failure in any step, from the unit data to the twentieth category, undoes every
+                // failure in any step, from the unit data to the thirtieth category, undoes every
                 // earlier write in this call.
                 BaseDalEntity tmp = new BaseDalEntity { Conn = conn, Tansaction = tansaction, IsOpenConnection = false };
                 // On a first save each of the three parent records is looked up and then updated
@@ -96,7 +96,7 @@ namespace Mibeto.KJPT.BLL
                     sb_cwbb_gy_btDal.UpdateSB_CWBB_GY_BT(listReport.SB_CWBB_GY_BT);
                 }
 
-                #region 保存一至二十大类资产负债表
+                #region 保存一至三十大类资产负债表
                 // Category one. The list may be null, and the category is then left as stored.
                 List<SB_CWBB_GY_1LEntity> list_1L = listReport.listSB_CWBB_GY_1L;
 
@@ -725,9 +725,309 @@ namespace Mibeto.KJPT.BLL
                         }
                     }
                 }
+                // Category 21, as category twenty.
+                List<SB_CWBB_GY_21LEntity> list_21L = listReport.listSB_CWBB_GY_21L;
+                if (list_21L != null)
+                {
+                    SB_CWBB_GY_21LBLL SB_CWBB_GYZCFZB_21L_DAL = new SB_CWBB_GY_21LBLL(tmp);
+                    foreach (SB_CWBB_GY_21LEntity addOrModifyEntity in list_21L)
+                    {
+                        if (addOrModifyEntity.BES == BaseEntity.BaseEntityState.Deleted)
+                        {
+                            SB_CWBB_GYZCFZB_21L_DAL.DeleteSB_CWBB_GY_21L(addOrModifyEntity.ZJ);
+                        }
+                        else
+                        {
+                            SB_CWBB_GY_21LEntity screeningEntity = new SB_CWBB_GY_21LEntity();
+                            screeningEntity.CZWDXH = addOrModifyEntity.CZWDXH;
+                            screeningEntity.CZWDBH = addOrModifyEntity.CZWDBH;
+                            screeningEntity.MBMC = addOrModifyEntity.MBMC;
+                            screeningEntity.F_GNZJ = addOrModifyEntity.F_GNZJ;
+                            List<SB_CWBB_GY_21LEntity> queryResult = SB_CWBB_GYZCFZB_21L_DAL.ScreenSB_CWBB_GY_21L(screeningEntity);
+                            if (queryResult != null && queryResult.Count > 0)
+                            {
+                                SB_CWBB_GYZCFZB_21L_DAL.UpdateSB_CWBB_GY_21L(addOrModifyEntity);
+                            }
+                            else
+                            {
+                                SB_CWBB_GYZCFZB_21L_DAL.InsertSB_CWBB_GY_21L(addOrModifyEntity);
+                            }
+                        }
+                    }
+                }
+                // Category 22, as category twenty.
+                List<SB_CWBB_GY_22LEntity> list_22L = listReport.listSB_CWBB_GY_22L;
+                if (list_22L != null)
+                {
+                    SB_CWBB_GY_22LBLL SB_CWBB_GYZCFZB_22L_DAL = new SB_CWBB_GY_22LBLL(tmp);
+                    foreach (SB_CWBB_GY_22LEntity addOrModifyEntity in list_22L)
+                    {
+                        if (addOrModifyEntity.BES == BaseEntity.BaseEntityState.Deleted)
+                        {
+                            SB_CWBB_GYZCFZB_22L_DAL.DeleteSB_CWBB_GY_22L(addOrModifyEntity.ZJ);
+                        }
+                        else
+                        {
+                            SB_CWBB_GY_22LEntity screeningEntity = new SB_CWBB_GY_22LEntity();
+                            screeningEntity.CZWDXH = addOrModifyEntity.CZWDXH;
+                            screeningEntity.CZWDBH = addOrModifyEntity.CZWDBH;
+                            screeningEntity.MBMC = addOrModifyEntity.MBMC;
+                            screeningEntity.F_GNZJ = addOrModifyEntity.F_GNZJ;
+                            List<SB_CWBB_GY_22LEntity> queryResult = SB_CWBB_GYZCFZB_22L_DAL.ScreenSB_CWBB_GY_22L(screeningEntity);
+                            if (queryResult != null && queryResult.Count > 0)
+                            {
+                                SB_CWBB_GYZCFZB_22L_DAL.UpdateSB_CWBB_GY_22L(addOrModifyEntity);
+                            }
+                            else
+                            {
+                                SB_CWBB_GYZCFZB_22L_DAL.InsertSB_CWBB_GY_22L(addOrModifyEntity);
+                            }
+                        }
+                    }
+                }
+                // Category 23, as category twenty.
+                List<SB_CWBB_GY_23LEntity> list_23L = listReport.listSB_CWBB_GY_23L;
+                if (list_23L != null)
+                {
+                    SB_CWBB_GY_23LBLL SB_CWBB_GYZCFZB_23L_DAL = new SB_CWBB_GY_23LBLL(tmp);
+                    foreach (SB_CWBB_GY_23LEntity addOrModifyEntity in list_23L)
+                    {
+                        if (addOrModifyEntity.BES == BaseEntity.BaseEntityState.Deleted)
+                        {
+                            SB_CWBB_GYZCFZB_23L_DAL.DeleteSB_CWBB_GY_23L(addOrModifyEntity.ZJ);
+                        }
+                        else
+                        {
+                            SB_CWBB_GY_23LEntity screeningEntity = new SB_CWBB_GY_23LEntity();
+                            screeningEntity.CZWDXH = addOrModifyEntity.CZWDXH;
+                            screeningEntity.CZWDBH = addOrModifyEntity.CZWDBH;
+                            screeningEntity.MBMC = addOrModifyEntity.MBMC;
+                            screeningEntity.F_GNZJ = addOrModifyEntity.F_GNZJ;
+                            List<SB_CWBB_GY_23LEntity> queryResult = SB_CWBB_GYZCFZB_23L_DAL.ScreenSB_CWBB_GY_23L(screeningEntity);
+                            if (queryResult != null && queryResult.Count > 0)
+                            {
+                                SB_CWBB_GYZCFZB_23L_DAL.UpdateSB_CWBB_GY_23L(addOrModifyEntity);
+                            }
+                            else
+                            {
+                                SB_CWBB_GYZCFZB_23L_DAL.InsertSB_CWBB_GY_23L(addOrModifyEntity);
+                            }
+                        }
+                    }
+                }
+                // Category 24, as category twenty.
+                List<SB_CWBB_GY_24LEntity> list_24L = listReport.listSB_CWBB_GY_24L;
+                if (list_24L != null)
+                {
+                    SB_CWBB_GY_24LBLL SB_CWBB_GYZCFZB_24L_DAL = new SB_CWBB_GY_24LBLL(tmp);
+                    foreach (SB_CWBB_GY_24LEntity addOrModifyEntity in list_24L)
+                    {
+                        if (addOrModifyEntity.BES == BaseEntity.BaseEntityState.Deleted)
+                        {
+                            SB_CWBB_GYZCFZB_24L_DAL.DeleteSB_CWBB_GY_24L(addOrModifyEntity.ZJ);
+                        }
+                        else
+                        {
+                            SB_CWBB_GY_24LEntity screeningEntity = new SB_CWBB_GY_24LEntity();
+                            screeningEntity.CZWDXH = addOrModifyEntity.CZWDXH;
+                            screeningEntity.CZWDBH = addOrModifyEntity.CZWDBH;
+                            screeningEntity.MBMC = addOrModifyEntity.MBMC;
+                            screeningEntity.F_GNZJ = addOrModifyEntity.F_GNZJ;
+                            List<SB_CWBB_GY_24LEntity> queryResult = SB_CWBB_GYZCFZB_24L_DAL.ScreenSB_CWBB_GY_24L(screeningEntity);
+                            if (queryResult != null && queryResult.Count > 0)
+                            {
+                                SB_CWBB_GYZCFZB_24L_DAL.UpdateSB_CWBB_GY_24L(addOrModifyEntity);
+                            }
+                            else
+                            {
+                                SB_CWBB_GYZCFZB_24L_DAL.InsertSB_CWBB_GY_24L(addOrModifyEntity);
+                            }
+                        }
+                    }
+                }
+                // Category 25, as category twenty.
+                List<SB_CWBB_GY_25LEntity> list_25L = listReport.listSB_CWBB_GY_25L;
+                if (list_25L != null)
+                {
+                    SB_CWBB_GY_25LBLL SB_CWBB_GYZCFZB_25L_DAL = new SB_CWBB_GY_25LBLL(tmp);
+                    foreach (SB_CWBB_GY_25LEntity addOrModifyEntity in list_25L)
+                    {
+                        if (addOrModifyEntity.BES == BaseEntity.BaseEntityState.Deleted)
+                        {
+                            SB_CWBB_GYZCFZB_25L_DAL.DeleteSB_CWBB_GY_25L(addOrModifyEntity.ZJ);
+                        }
+                        else
+                        {
+                            SB_CWBB_GY_25LEntity screeningEntity = new SB_CWBB_GY_25LEntity();
+                            screeningEntity.CZWDXH = addOrModifyEntity.CZWDXH;
+                            screeningEntity.CZWDBH = addOrModifyEntity.CZWDBH;
+                            screeningEntity.MBMC = addOrModifyEntity.MBMC;
+                            screeningEntity.F_GNZJ = addOrModifyEntity.F_GNZJ;
+                            List<SB_CWBB_GY_25LEntity> queryResult = SB_CWBB_GYZCFZB_25L_DAL.ScreenSB_CWBB_GY_25L(screeningEntity);
+                            if (queryResult != null && queryResult.Count > 0)
+                            {
+                                SB_CWBB_GYZCFZB_25L_DAL.UpdateSB_CWBB_GY_25L(addOrModifyEntity);
+                            }
+                            else
+                            {
+                                SB_CWBB_GYZCFZB_25L_DAL.InsertSB_CWBB_GY_25L(addOrModifyEntity);
+                            }
+                        }
+                    }
+                }
+                // Category 26, as category twenty.
+                List<SB_CWBB_GY_26LEntity> list_26L = listReport.listSB_CWBB_GY_26L;
+                if (list_26L != null)
+                {
+                    SB_CWBB_GY_26LBLL SB_CWBB_GYZCFZB_26L_DAL = new SB_CWBB_GY_26LBLL(tmp);
+                    foreach (SB_CWBB_GY_26LEntity addOrModifyEntity in list_26L)
+                    {
+                        if (addOrModifyEntity.BES == BaseEntity.BaseEntityState.Deleted)
+                        {
+                            SB_CWBB_GYZCFZB_26L_DAL.DeleteSB_CWBB_GY_26L(addOrModifyEntity.ZJ);
+                        }
+                        else
+                        {
+                            SB_CWBB_GY_26LEntity screeningEntity = new SB_CWBB_GY_26LEntity();
+                            screeningEntity.CZWDXH = addOrModifyEntity.CZWDXH;
+                            screeningEntity.CZWDBH = addOrModifyEntity.CZWDBH;
+                            screeningEntity.MBMC = addOrModifyEntity.MBMC;
+                            screeningEntity.F_GNZJ = addOrModifyEntity.F_GNZJ;
+                            List<SB_CWBB_GY_26LEntity> queryResult = SB_CWBB_GYZCFZB_26L_DAL.ScreenSB_CWBB_GY_26L(screeningEntity);
+                            if (queryResult != null && queryResult.Count > 0)
+                            {
+                                SB_CWBB_GYZCFZB_26L_DAL.UpdateSB_CWBB_GY_26L(addOrModifyEntity);
+                            }
+                            else
+                            {
+                                SB_CWBB_GYZCFZB_26L_DAL.InsertSB_CWBB_GY_26L(addOrModifyEntity);
+                            }
+                        }
+                    }
+                }
+                // Category 27, as category twenty.
+                List<SB_CWBB_GY_27LEntity> list_27L = listReport.listSB_CWBB_GY_27L;
+                if (list_27L != null)
+                {
+                    SB_CWBB_GY_27LBLL SB_CWBB_GYZCFZB_27L_DAL = new SB_CWBB_GY_27LBLL(tmp);
+                    foreach (SB_CWBB_GY_27LEntity addOrModifyEntity in list_27L)
+                    {
+                        if (addOrModifyEntity.BES == BaseEntity.BaseEntityState.Deleted)
+                        {
+                            SB_CWBB_GYZCFZB_27L_DAL.DeleteSB_CWBB_GY_27L(addOrModifyEntity.ZJ);
+                        }
+                        else
+                        {
+                            SB_CWBB_GY_27LEntity screeningEntity = new SB_CWBB_GY_27LEntity();
+                            screeningEntity.CZWDXH = addOrModifyEntity.CZWDXH;
+                            screeningEntity.CZWDBH = addOrModifyEntity.CZWDBH;
+                            screeningEntity.MBMC = addOrModifyEntity.MBMC;
+                            screeningEntity.F_GNZJ = addOrModifyEntity.F_GNZJ;
+                            List<SB_CWBB_GY_27LEntity> queryResult = SB_CWBB_GYZCFZB_27L_DAL.ScreenSB_CWBB_GY_27L(screeningEntity);
+                            if (queryResult != null && queryResult.Count > 0)
+                            {
+                                SB_CWBB_GYZCFZB_27L_DAL.UpdateSB_CWBB_GY_27L(addOrModifyEntity);
+                            }
+                            else
+                            {
+                                SB_CWBB_GYZCFZB_27L_DAL.InsertSB_CWBB_GY_27L(addOrModifyEntity);
+                            }
+                        }
+                    }
+                }
+                // Category 28, as category twenty.
+                List<SB_CWBB_GY_28LEntity> list_28L = listReport.listSB_CWBB_GY_28L;
+                if (list_28L != null)
+                {
+                    SB_CWBB_GY_28LBLL SB_CWBB_GYZCFZB_28L_DAL = new SB_CWBB_GY_28LBLL(tmp);
+                    foreach (SB_CWBB_GY_28LEntity addOrModifyEntity in list_28L)
+                    {
+                        if (addOrModifyEntity.BES == BaseEntity.BaseEntityState.Deleted)
+                        {
+                            SB_CWBB_GYZCFZB_28L_DAL.DeleteSB_CWBB_GY_28L(addOrModifyEntity.ZJ);
+                        }
+                        else
+                        {
+                            SB_CWBB_GY_28LEntity screeningEntity = new SB_CWBB_GY_28LEntity();
+                            screeningEntity.CZWDXH = addOrModifyEntity.CZWDXH;
+                            screeningEntity.CZWDBH = addOrModifyEntity.CZWDBH;
+                            screeningEntity.MBMC = addOrModifyEntity.MBMC;
+                            screeningEntity.F_GNZJ = addOrModifyEntity.F_GNZJ;
+                            List<SB_CWBB_GY_28LEntity> queryResult = SB_CWBB_GYZCFZB_28L_DAL.ScreenSB_CWBB_GY_28L(screeningEntity);
+                            if (queryResult != null && queryResult.Count > 0)
+                            {
+                                SB_CWBB_GYZCFZB_28L_DAL.UpdateSB_CWBB_GY_28L(addOrModifyEntity);
+                            }
+                            else
+                            {
+                                SB_CWBB_GYZCFZB_28L_DAL.InsertSB_CWBB_GY_28L(addOrModifyEntity);
+                            }
+                        }
+                    }
+                }
+                // Category 29, as category twenty.
+                List<SB_CWBB_GY_29LEntity> list_29L = listReport.listSB_CWBB_GY_29L;
+                if (list_29L != null)
+                {
+                    SB_CWBB_GY_29LBLL SB_CWBB_GYZCFZB_29L_DAL = new SB_CWBB_GY_29LBLL(tmp);
+                    foreach (SB_CWBB_GY_29LEntity addOrModifyEntity in list_29L)
+                    {
+                        if (addOrModifyEntity.BES == BaseEntity.BaseEntityState.Deleted)
+                        {
+                            SB_CWBB_GYZCFZB_29L_DAL.DeleteSB_CWBB_GY_29L(addOrModifyEntity.ZJ);
+                        }
+                        else
+                        {
+                            SB_CWBB_GY_29LEntity screeningEntity = new SB_CWBB_GY_29LEntity();
+                            screeningEntity.CZWDXH = addOrModifyEntity.CZWDXH;
+                            screeningEntity.CZWDBH = addOrModifyEntity.CZWDBH;
+                            screeningEntity.MBMC = addOrModifyEntity.MBMC;
+                            screeningEntity.F_GNZJ = addOrModifyEntity.F_GNZJ;
+                            List<SB_CWBB_GY_29LEntity> queryResult = SB_CWBB_GYZCFZB_29L_DAL.ScreenSB_CWBB_GY_29L(screeningEntity);
+                            if (queryResult != null && queryResult.Count > 0)
+                            {
+                                SB_CWBB_GYZCFZB_29L_DAL.UpdateSB_CWBB_GY_29L(addOrModifyEntity);
+                            }
+                            else
+                            {
+                                SB_CWBB_GYZCFZB_29L_DAL.InsertSB_CWBB_GY_29L(addOrModifyEntity);
+                            }
+                        }
+                    }
+                }
+                // Category 30, as category twenty.
+                List<SB_CWBB_GY_30LEntity> list_30L = listReport.listSB_CWBB_GY_30L;
+                if (list_30L != null)
+                {
+                    SB_CWBB_GY_30LBLL SB_CWBB_GYZCFZB_30L_DAL = new SB_CWBB_GY_30LBLL(tmp);
+                    foreach (SB_CWBB_GY_30LEntity addOrModifyEntity in list_30L)
+                    {
+                        if (addOrModifyEntity.BES == BaseEntity.BaseEntityState.Deleted)
+                        {
+                            SB_CWBB_GYZCFZB_30L_DAL.DeleteSB_CWBB_GY_30L(addOrModifyEntity.ZJ);
+                        }
+                        else
+                        {
+                            SB_CWBB_GY_30LEntity screeningEntity = new SB_CWBB_GY_30LEntity();
+                            screeningEntity.CZWDXH = addOrModifyEntity.CZWDXH;
+                            screeningEntity.CZWDBH = addOrModifyEntity.CZWDBH;
+                            screeningEntity.MBMC = addOrModifyEntity.MBMC;
+                            screeningEntity.F_GNZJ = addOrModifyEntity.F_GNZJ;
+                            List<SB_CWBB_GY_30LEntity> queryResult = SB_CWBB_GYZCFZB_30L_DAL.ScreenSB_CWBB_GY_30L(screeningEntity);
+                            if (queryResult != null && queryResult.Count > 0)
+                            {
+                                SB_CWBB_GYZCFZB_30L_DAL.UpdateSB_CWBB_GY_30L(addOrModifyEntity);
+                            }
+                            else
+                            {
+                                SB_CWBB_GYZCFZB_30L_DAL.InsertSB_CWBB_GY_30L(addOrModifyEntity);
+                            }
+                        }
+                    }
+                }
                 #endregion
                 // Nothing becomes visible outside this call until this commit runs, after all
-                // twenty categories have been written. Closing first would leave the transaction
+                // thirty categories have been written. Closing first would leave the transaction
                 // without a connection to commit on.
                 Commit(tansaction);
                 CloseConnection();

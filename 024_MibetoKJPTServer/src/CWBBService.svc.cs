@@ -8,7 +8,7 @@ using Mibeto.KJPT.Server.ServiceReferenceForSSO;
 
 namespace Mibeto.KJPT.Server
 {
-    public class CWBBService : BaseService, ICWBBService
+    public partial class CWBBService : BaseService, ICWBBService
     {
         #region 保存/删除财务报表
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace Mibeto.KJPT.Server
 {
     [ServiceContract]
-    public interface ICWBBService
+    public partial interface ICWBBService
     {
         #region 方法GY
 
