@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using Mibeto.KJPT.Entity;
 using Mibeto.KJPT.DAL;
 
@@ -47,9 +49,46 @@ namespace Mibeto.KJPT.BLL
         }
 
         /// <summary>
+        /// 为用户名和密码相符的用户生成本次在线的Key，不相符时返回null
+        /// </summary>
+        /// <param name="UserName">登录ID</param>
+        /// <param name="PassWord">密码</param>
+        public string ProdouceOnlineKey(string UserName, string PassWord)
+        {
+            List<UserManagementEntity> users = new UserManagementBLL().QueryUserManagementByDLID(UserName);
+            if (users == null || !users.Any(c => IsPassword(c, PassWord)))
+            {
+                return null;
+            }
+            return Guid.NewGuid().ToString("N").ToUpper();
+        }
+
+        /// <summary>
+        /// 输入的密码与用户的密码（US_MMB.MM）相符：MM 存的是密码的 MD5，32位小写十六进制，
+        /// 与客户端 Function.GetStringMD5Code 算法相同（空密码为空串）
+        /// </summary>
+        public static bool IsPassword(UserManagementEntity user, string password)
+        {
+            string md5 = "";
+            if (!string.IsNullOrEmpty(password))
+            {
+                StringBuilder sb = new StringBuilder();
+                using (MD5 hash = MD5.Create())
+                {
+                    foreach (byte b in hash.ComputeHash(Encoding.Default.GetBytes(password)))
+                    {
+                        sb.Append(b.ToString("x2"));
+                    }
+                }
+                md5 = sb.ToString();
+            }
+            return user.MM == md5;
+        }
+
+        /// <summary>
         /// userEntity stays null with returnMessage set when no user or no matching password is
-        /// found; canLogin is true only for an enabled user (QYBZ 1), whose login is then recorded
-        /// and whose enterprises and functions are returned.
+        /// found; canLogin is true only for an enabled user (QYBZ 1), whose print settings are read,
+        /// whose login is then recorded and whose enterprises and functions are returned.
         /// </summary>
         private LoginResultEntity Login(List<UserManagementEntity> users, string psd, string loginIp, string DNXTBB)
         {
@@ -59,7 +98,7 @@ namespace Mibeto.KJPT.BLL
                 result.returnMessage = "此用户不存在！";
                 return result;
             }
-            UserManagementEntity user = users.FirstOrDefault(c => c.MM == psd);
+            UserManagementEntity user = users.FirstOrDefault(c => IsPassword(c, psd));
             if (user == null)
             {
                 result.returnMessage = "用户名或密码错误！";
@@ -72,6 +111,7 @@ namespace Mibeto.KJPT.BLL
             {
                 return result;
             }
+            result.UserCustomPrintDataEntity = new US_BBDYSZBLL().ReadUserCustomPrintDataN(user.Guid);
 
             OleDbConnection conn = null;
             OleDbTransaction tansaction = null;

@@ -141,5 +141,21 @@ namespace Mibeto.KJPT.BLL
                 throw e;
             }
         }
+
+        /// <summary>
+        /// 后台管理按条件查询功能菜单
+        /// </summary>
+        /// <param name="entity"></param>
+        public List<US_GNGLEntity> ScreenUS_GNGLForManager(US_GNGLEntity entity)
+        {
+            try
+            {
+                return dal.ScreenUS_GNGLForManager(entity);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
     }
 }

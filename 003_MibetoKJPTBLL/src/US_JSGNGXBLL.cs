@@ -168,5 +168,20 @@ namespace Mibeto.KJPT.BLL
                 throw ex;
             }
         }
+
+        /// <summary>
+        /// 删除一项功能与各角色的关系
+        /// </summary>
+        public int DeleteUS_JSGNGXByF_GNZJ(string F_GNZJ)
+        {
+            try
+            {
+                return dal.DeleteUS_JSGNGXByF_GNZJ(F_GNZJ);
+            }
+            catch (System.Exception ex)
+            {
+                throw ex;
+            }
+        }
     }
 }

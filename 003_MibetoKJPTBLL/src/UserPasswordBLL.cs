@@ -268,5 +268,20 @@ namespace Mibeto.KJPT.BLL
                 throw ex;
             }
         }
+
+        /// <summary>
+        /// 修改登录ID为dlid的用户的当前密码
+        /// </summary>
+        public void UpdatePassword(string dlid, string mm)
+        {
+            try
+            {
+                dal.UpdatePasswordByDLID(dlid, mm);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
     }
 }

@@ -975,5 +975,36 @@ from US_GNGL g2,us_yhgl gxr,us_yhgl cjr where g2.gxr = gxr.zj and g2.cjr = cjr.z
 
             return null;
         }
+
+        /// <summary>
+        /// 后台管理按条件查询功能菜单：文字条件按片段匹配，数值条件有值时相等
+        /// </summary>
+        public List<US_GNGLEntity> ScreenUS_GNGLForManager(US_GNGLEntity entity)
+        {
+            List<OleDbParameter> operList = new List<OleDbParameter>();
+            string sql = "select * from US_GNGL where 1=1";
+            string[] texts = { "ZJ", "JDMC", "F_FJDZJ", "JDPX", "GNBZ", "JDLX", "JDSX", "REMARK", "GXR", "CJR" };
+            foreach (string column in texts)
+            {
+                string value = (string)typeof(US_GNGLEntity).GetProperty(column).GetValue(entity, null);
+                if (!string.IsNullOrEmpty(value))
+                {
+                    // 排序号、功能标志与其他查询一样取相等，其余文字按片段匹配
+                    sql += " and " + column + (column == "JDPX" || column == "GNBZ" ? " = ?" : " like '%'||?||'%'");
+                    operList.Add(new OleDbParameter(column, value));
+                }
+            }
+            if (entity.DJ != null)
+            {
+                sql += " and DJ = ?";
+                operList.Add(new OleDbParameter("DJ", entity.DJ));
+            }
+            if (entity.QYBZ != null)
+            {
+                sql += " and QYBZ = ?";
+                operList.Add(new OleDbParameter("QYBZ", entity.QYBZ));
+            }
+            return base.ExecuteQuery<US_GNGLEntity>(sql, operList, CommandType.Text, entityMap);
+        }
     }
 }

@@ -301,6 +301,16 @@ namespace Mibeto.KJPT.DAL
 
         }
 
-
+        /// <summary>
+        /// 删除一项功能（F_GNGL_ZJ）与各角色的关系
+        /// </summary>
+        /// <param name="F_GNZJ">功能主键</param>
+        /// <returns>影响行数</returns>
+        public Int32 DeleteUS_JSGNGXByF_GNZJ(string F_GNZJ)
+        {
+            List<OleDbParameter> parameters = new List<OleDbParameter>();
+            parameters.Add(new OleDbParameter("F_GNGL_ZJ", F_GNZJ));
+            return ExecuteCompilation("delete from US_JSGNGX where F_GNGL_ZJ = ?", parameters, CommandType.Text);
+        }
     }
 }

@@ -346,5 +346,19 @@ namespace Mibeto.KJPT.DAL
             parameters.Add(new OleDbParameter("yhglGUID", yhglGUID));
             return base.ExecuteQuery<UserPasswordEntity>(cmdText, parameters, CommandType.Text, EntityMap);
         }
+
+        /// <summary>
+        /// 修改登录ID为dlid的用户的当前密码（QYBZ 为 0 的那条）
+        /// </summary>
+        /// <param name="dlid">登录ID</param>
+        /// <param name="mm">密码（MD5）</param>
+        /// <returns>影响行数</returns>
+        public int UpdatePasswordByDLID(string dlid, string mm)
+        {
+            List<OleDbParameter> parameters = new List<OleDbParameter>();
+            parameters.Add(new OleDbParameter("MM", mm));
+            parameters.Add(new OleDbParameter("DLID", dlid));
+            return base.ExecuteCompilation("update US_MMB set MM = ?, GXSJ = sysdate where QYBZ = 0 and F_YHZJ in (select ZJ from US_YHGL where DLID = ?)", parameters, CommandType.Text);
+        }
     }
 }
