@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using Mibeto.KJPT.Entity;
+
+namespace Mibeto.KJPT.DAL
+{
+    /// <summary>
+    /// SB_YBNSR_ZZS_NCPFB3（农产品核定扣除附表3）表操作类
+    /// </summary>
+    public class SB_YBNSR_ZZS_NCPFB3DAL : BaseTableDAL<SB_YBNSR_ZZS_NCPFB3Entity>
+    {
+        public SB_YBNSR_ZZS_NCPFB3DAL()
+            : base("SB_YBNSR_ZZS_NCPFB3", "ZJ")
+        {
+            entityMap.Add("BBXMBM", "BBXMBM");
+            entityMap.Add("BBXMMC", "BBXMMC");
+            entityMap.Add("CAWDXH", "CAWDXH");
+            entityMap.Add("CPMC", "CPMC");
+            entityMap.Add("CZWDBH", "CZWDBH");
+            entityMap.Add("L1", "L1");
+            entityMap.Add("L2", "L2");
+            entityMap.Add("L3", "L3");
+            entityMap.Add("L4", "L4");
+            entityMap.Add("LC", "LC");
+            entityMap.Add("ZJ", "ZJ");
+        }
+
+        /// <summary>
+        /// 根据GUID查询表SB_YBNSR_ZZS_NCPFB3中一条记录
+        /// </summary>
+        public SB_YBNSR_ZZS_NCPFB3Entity QuerySB_YBNSR_ZZS_NCPFB3ByGUID(string queryGUID)
+        {
+            return QueryFirstBy(KeyColumn, queryGUID);
+        }
+
+        /// <summary>
+        /// 查询表SB_YBNSR_ZZS_NCPFB3中所有记录
+        /// </summary>
+        public List<SB_YBNSR_ZZS_NCPFB3Entity> QuerySB_YBNSR_ZZS_NCPFB3All()
+        {
+            return QueryAllRows();
+        }
+
+        /// <summary>
+        /// 根据Entity信息查询表SB_YBNSR_ZZS_NCPFB3中的记录
+        /// </summary>
+        public List<SB_YBNSR_ZZS_NCPFB3Entity> ScreenSB_YBNSR_ZZS_NCPFB3(SB_YBNSR_ZZS_NCPFB3Entity entity)
+        {
+            return ScreenRows(entity);
+        }
+
+        /// <summary>
+        /// 插入表SB_YBNSR_ZZS_NCPFB3中一条记录
+        /// </summary>
+        public int InsertSB_YBNSR_ZZS_NCPFB3(SB_YBNSR_ZZS_NCPFB3Entity entity)
+        {
+            return InsertRow(entity);
+        }
+
+        /// <summary>
+        /// 更新表SB_YBNSR_ZZS_NCPFB3中一条记录
+        /// </summary>
+        public int UpdateSB_YBNSR_ZZS_NCPFB3(SB_YBNSR_ZZS_NCPFB3Entity entity)
+        {
+            return UpdateRow(entity);
+        }
+
+        /// <summary>
+        /// 根据GUID删除表SB_YBNSR_ZZS_NCPFB3中一条记录
+        /// </summary>
+        public int DeleteSB_YBNSR_ZZS_NCPFB3(string deleteGUID)
+        {
+            return DeleteRows(KeyColumn, deleteGUID);
+        }
+    }
+}
