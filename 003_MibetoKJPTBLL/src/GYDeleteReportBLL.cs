@@ -1,11 +1,12 @@
 using System;
+using System.Collections.Generic;
 using Mibeto.KJPT.Entity;
 using Mibeto.KJPT.DAL;
 using System.Data.OleDb;
 namespace Mibeto.KJPT.BLL
 {
     /// <summary>
-    /// Deletes a whole financial statement across its header, record and twenty detail sections.
+    /// Deletes a whole financial statement across its header, record and thirty detail sections.
     /// All of these deletes share one connection and one transaction.
     /// </summary>
     public class GYDeleteReportBLL : BaseBusiness
@@ -52,7 +53,7 @@ namespace Mibeto.KJPT.BLL
                 SB_CWBB_GY_BTBLL.DeleteSB_CWBB_GY_BT(CZWDBH);
                 //删除明细数据
                 SB_CWBB_GY_1LBLL SB_CWBB_GY_1LBLL = new SB_CWBB_GY_1LBLL(baseDALEntity);
-                // There are twenty detail sections, numbered 1L to 20L. A new section must be
+                // There are thirty detail sections, numbered 1L to 30L. A new section must be
                 // added here, or its rows will survive the commit.
                 SB_CWBB_GY_1LBLL.DeleteSB_CWBB_GY_1LByCZWDBH(CZWDBH);
                 SB_CWBB_GY_2LBLL SB_CWBB_GY_2LBLL = new SB_CWBB_GY_2LBLL(baseDALEntity);
@@ -93,7 +94,27 @@ namespace Mibeto.KJPT.BLL
                 SB_CWBB_GY_19LBLL.DeleteSB_CWBB_GY_19LByCZWDBH(CZWDBH);
                 SB_CWBB_GY_20LBLL SB_CWBB_GY_20LBLL = new SB_CWBB_GY_20LBLL(baseDALEntity);
                 SB_CWBB_GY_20LBLL.DeleteSB_CWBB_GY_20LByCZWDBH(CZWDBH);
-                // Commit runs only after all twenty-two deletes have returned without an
+                SB_CWBB_GY_21LBLL SB_CWBB_GY_21LBLL = new SB_CWBB_GY_21LBLL(baseDALEntity);
+                SB_CWBB_GY_21LBLL.DeleteSB_CWBB_GY_21LByCZWDBH(CZWDBH);
+                SB_CWBB_GY_22LBLL SB_CWBB_GY_22LBLL = new SB_CWBB_GY_22LBLL(baseDALEntity);
+                SB_CWBB_GY_22LBLL.DeleteSB_CWBB_GY_22LByCZWDBH(CZWDBH);
+                SB_CWBB_GY_23LBLL SB_CWBB_GY_23LBLL = new SB_CWBB_GY_23LBLL(baseDALEntity);
+                SB_CWBB_GY_23LBLL.DeleteSB_CWBB_GY_23LByCZWDBH(CZWDBH);
+                SB_CWBB_GY_24LBLL SB_CWBB_GY_24LBLL = new SB_CWBB_GY_24LBLL(baseDALEntity);
+                SB_CWBB_GY_24LBLL.DeleteSB_CWBB_GY_24LByCZWDBH(CZWDBH);
+                SB_CWBB_GY_25LBLL SB_CWBB_GY_25LBLL = new SB_CWBB_GY_25LBLL(baseDALEntity);
+                SB_CWBB_GY_25LBLL.DeleteSB_CWBB_GY_25LByCZWDBH(CZWDBH);
+                SB_CWBB_GY_26LBLL SB_CWBB_GY_26LBLL = new SB_CWBB_GY_26LBLL(baseDALEntity);
+                SB_CWBB_GY_26LBLL.DeleteSB_CWBB_GY_26LByCZWDBH(CZWDBH);
+                SB_CWBB_GY_27LBLL SB_CWBB_GY_27LBLL = new SB_CWBB_GY_27LBLL(baseDALEntity);
+                SB_CWBB_GY_27LBLL.DeleteSB_CWBB_GY_27LByCZWDBH(CZWDBH);
+                SB_CWBB_GY_28LBLL SB_CWBB_GY_28LBLL = new SB_CWBB_GY_28LBLL(baseDALEntity);
+                SB_CWBB_GY_28LBLL.DeleteSB_CWBB_GY_28LByCZWDBH(CZWDBH);
+                SB_CWBB_GY_29LBLL SB_CWBB_GY_29LBLL = new SB_CWBB_GY_29LBLL(baseDALEntity);
+                SB_CWBB_GY_29LBLL.DeleteSB_CWBB_GY_29LByCZWDBH(CZWDBH);
+                SB_CWBB_GY_30LBLL SB_CWBB_GY_30LBLL = new SB_CWBB_GY_30LBLL(baseDALEntity);
+                SB_CWBB_GY_30LBLL.DeleteSB_CWBB_GY_30LByCZWDBH(CZWDBH);
+                // Commit runs only after all thirty-three deletes have returned without an
                 // exception, so a partial delete is never committed.
                 this.Commit(tansaction);
                 this.CloseConnection();
@@ -113,6 +134,42 @@ namespace Mibeto.KJPT.BLL
             {
                 // Runs on both the success path and the failure path, after the parameterless
                 // CloseConnection call.
+                this.CloseConnection(conn);
+            }
+        }
+
+        /// <summary>
+        /// 在同一事务中删除一份报表中已不再选择的表单：每项为“栏数|模板名”，删除该栏数明细表中
+        /// 这份报表（CZWDBH）该模板（MBMC）的记录
+        /// </summary>
+        /// <param name="CZWDBH">文档编号</param>
+        /// <param name="List">表单，“栏数|模板名”</param>
+        public bool CommonDeleteReportByCZWDBHAndMBZJ(string CZWDBH, List<string> List)
+        {
+            try
+            {
+                conn = this.OpenConnection(conn);
+                tansaction = this.BeginTransaction(conn, tansaction);
+                SB_CWBB_GYDAL dal = new SB_CWBB_GYDAL();
+                dal.SetDALConfig(new BaseDalEntity { Conn = conn, Tansaction = tansaction, IsOpenConnection = false });
+                foreach (string item in List)
+                {
+                    string[] report = item.Split('|');
+                    dal.DeleteByCZWDBHAndMBMC(int.Parse(report[0]), CZWDBH, report[1]);
+                }
+                this.Commit(tansaction);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                if (tansaction != null)
+                {
+                    this.Rollback(tansaction);
+                }
+                throw ex;
+            }
+            finally
+            {
                 this.CloseConnection(conn);
             }
         }

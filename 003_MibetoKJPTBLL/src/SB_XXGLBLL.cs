@@ -158,5 +158,21 @@ namespace Mibeto.KJPT.BLL
                 throw e;
             }
         }
+
+        /// <summary>
+        /// 根据信息编码查询SB_XXGL表的各条记录
+        /// </summary>
+        /// <param name="XXBM"></param>
+        public List<SB_XXGLEntity> ScreenSB_XXGLBYXXBM(string XXBM)
+        {
+            try
+            {
+                return dal.ScreenSB_XXGLBYXXBM(XXBM);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
     }
 }

@@ -85,5 +85,13 @@ namespace Mibeto.KJPT.DAL
         {
             return UpdateRow(entity);
         }
+
+        /// <summary>
+        /// 根据XXBM查询表SB_XXGL中的记录，没有时返回null
+        /// </summary>
+        public List<SB_XXGLEntity> ScreenSB_XXGLBYXXBM(string XXBM)
+        {
+            return QueryBy("XXBM", XXBM);
+        }
     }
 }
