@@ -137,6 +137,7 @@ namespace Mibeto.KJPT.Client
                             isLogin = ServerConfigManager.UserLoginSLPT(UserID, UserPassWord);
                         
                         break;
+                    case LoginWay.客户端Ca登陆:
                     case LoginWay.LoginWayByScanTest:
                         isLogin = true;
                         break;
@@ -310,7 +311,7 @@ namespace Mibeto.KJPT.Client
                     }
 
 
-                    Mibeto.KJPT.Client.Commons.ServerConfigManager.ScreenUserAcceptMessageByQysh(UserID);
+                    Common.UserAcceptMessage = Mibeto.KJPT.Client.Commons.ServerConfigManager.ScreenUserAcceptMessageByQysh(UserID);
                     if (Common.ShowMessage(null))
                     {
                         LogonFailed();

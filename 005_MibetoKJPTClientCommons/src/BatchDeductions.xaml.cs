@@ -333,7 +333,7 @@ namespace Mibeto.KJPT.Client.Commons
             }
             catch (Exception ex)
             {
-                Common.ShowMessage(ex.Message);
+                Common.ShowErrorMesssgeBoxMibeto(ex.Message);
             }
         }
         /// <summary>

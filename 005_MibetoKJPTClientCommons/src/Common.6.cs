@@ -262,7 +262,7 @@ namespace Mibeto.KJPT.Client.Commons
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message);
+                ShowErrorMesssgeBoxMibeto(ex.Message);
                 return null;
             }
         }

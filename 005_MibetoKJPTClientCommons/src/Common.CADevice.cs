@@ -43,17 +43,5 @@ namespace Mibeto.KJPT.Client.Commons
         {
             throw new InvalidOperationException("企业资质特征不可用"); // the qualification-flag service is not available
         }
-
-        /// <summary>
-        /// 显示提示信息：有内容时以错误框显示；返回false，调用方继续（节点、登录的发布提示没有来源，不拦截）。
-        /// </summary>
-        public static bool ShowMessage(string message)
-        {
-            if (!string.IsNullOrEmpty(message))
-            {
-                ShowErrorMesssgeBoxMibeto(message);
-            }
-            return false;
-        }
     }
 }

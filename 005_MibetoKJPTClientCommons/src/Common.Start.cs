@@ -8,11 +8,11 @@ namespace Mibeto.KJPT.Client.Commons
     public static partial class Common
     {
         /// <summary>
-        /// 欢迎页消息：取发布在该显示位置（XXXYWZ："MyMessage" 我的消息，"Festival" 节日消息）的消息。
+        /// 欢迎页消息：登录用户收到的（UserAcceptMessage）、发布在该显示位置（XXXYWZ："MyMessage" 我的消息，"Festival" 节日消息）的消息。
         /// </summary>
         public static List<US_XXFBGLEntity> ShowMessageWellCome(string XXXYWZ)
         {
-            return ServerConfigManager.ScreenUS_XXFBGL(new US_XXFBGLEntity { XXXYWZ = XXXYWZ });
+            return MessagesAt(UserAcceptMessage, XXXYWZ, DateTime.Now);
         }
 
         /// <summary>

@@ -11,17 +11,33 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// 登录（记录电脑系统版本）。CA登录须经CA登录服务验证，该服务不可用，抛出异常由调用方作为失败处理。
+        /// 登录（记录登录IP、电脑系统版本）：密码登录与CA登录同样调用服务端的 UserLogin_2017；CA登录时 psd 为该账号在本系统中的密码。
         /// </summary>
         public static Server.MibetoService.LoginResultEntity UserLogin_2017(string name, string psd, bool isCalogin, string serialNumber, string DNXTBB)
         {
-            if (isCalogin)
-            {
-                throw new InvalidOperationException("CA登录服务不可用"); // the CA login service is not available
-            }
             using (Server.MibetoService.MibetoServiceClient client = Common.GenerateMibetoServiceClient())
             {
                 return client.UserLogin_2017(name, psd, loginIP, DNXTBB);
+            }
+        }
+
+        /// <summary>
+        /// 为本次登录生成序列号（32位大写十六进制，与系统中其他主键同式），存入 SerialNumber，供登录调用传递。
+        /// </summary>
+        public static string CreateSerialNumber()
+        {
+            SerialNumber = Guid.NewGuid().ToString("N").ToUpper();
+            return SerialNumber;
+        }
+
+        /// <summary>
+        /// 单点登录登记：把登录用户（用户管理主键）登记到单点登录服务，返回该服务发给本次登录的Key。
+        /// </summary>
+        public static string UserLoginRegister(string userGuid)
+        {
+            using (Server.LANVERENSSOService.SSOServiceClient client = new Server.LANVERENSSOService.SSOServiceClient())
+            {
+                return client.UserLoginRegister(userGuid);
             }
         }
 

@@ -71,6 +71,7 @@ namespace Mibeto.KJPT.Client
                     Common.ShowMesssgeBoxMibeto("密码不能为空！");
                     return;
                 }
+                Common.loginway = LoginWay.LoginWayByPwd;
                 // The cast assumes IsChecked is never null, which holds because the checkbox is
                 // not three-state.
                 WaitWindow downLoaderProjectWindow = new WaitWindow((bool)this.RememberUserCheckBox.IsChecked, this.txtUserID.Text.Trim(), this.pbUserPassWord.Password.Trim(), false, string.Empty, string.Empty);
@@ -95,6 +96,7 @@ namespace Mibeto.KJPT.Client
 
         private void CommandBinding_Decrease_Enter(object sender, ExecutedRoutedEventArgs e)
         {
+            Common.loginway = LoginWay.LoginWayByPwd;
             WaitWindow downLoaderProjectWindow = new WaitWindow((bool)this.RememberUserCheckBox.IsChecked, this.txtUserID.Text.Trim(), this.pbUserPassWord.Password.Trim(), false, string.Empty, string.Empty);
 
             this.Close();
@@ -208,6 +210,7 @@ namespace Mibeto.KJPT.Client
                 // are used once. If decryption throws, the empty catch leaves the file in place
                 // and this window stays open for a normal login.
                 System.IO.File.Delete(AppDomain.CurrentDomain.BaseDirectory + "dontreadme.ini");
+                Common.loginway = LoginWay.LoginWayByPwd;
                 WaitWindow downLoaderProjectWindow = new WaitWindow(false, userID, pwd, false, string.Empty, string.Empty);
                 this.Close();
                 #region 跳转到等待界面

@@ -1,6 +1,6 @@
 using System.ServiceModel;
 
-namespace Mibeto.KJPT.Client.LANVERENSSOService {
+namespace Mibeto.KJPT.Client.Server.LANVERENSSOService {
     [ServiceContract(ConfigurationName="LANVERENSSOService.ISSOService")]
     [System.CodeDom.Compiler.GeneratedCode("System.ServiceModel", "4.0.0.0")]
     public interface ISSOService {
