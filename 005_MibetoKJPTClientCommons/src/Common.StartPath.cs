@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
-using System.Xml;
 using System.Xml.Linq;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
@@ -125,48 +124,12 @@ namespace Mibeto.KJPT.Client.Commons
                              "</business>" + Environment.NewLine +
                              "</taxML>";
             string message;
-            OnlineDeclaration = OverduePeriodListed(doServiceForNew("WSSB.NSRXX.NSRYQSBCX", request), SSQQ, SSQZ, out message);
+            OnlineDeclaration = OverduePeriods.Listed(doServiceForNew("WSSB.NSRXX.NSRYQSBCX", request), SSQQ, SSQZ, out message);
             if (!OnlineDeclaration)
             {
                 ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, message);
             }
             return OnlineDeclaration;
-        }
-
-        /// <summary>
-        /// 逾期申报查询的应答中（returnCode 为 "100"，yqsbVO 下各条的 sssqq/sssqz）是否有该所属期；
-        /// 不是时 message 为不能申报的原因。
-        /// </summary>
-        public static bool OverduePeriodListed(string reply, string SSQQ, string SSQZ, out string message)
-        {
-            XmlDocument document = new XmlDocument();
-            document.XmlResolver = null;
-            document.LoadXml(reply);
-            XmlNode code = document.SelectSingleNode("taxML/business/returnCode");
-            if (code == null || code.InnerText != "100")
-            {
-                XmlNode returnMessage = document.SelectSingleNode("taxML/business/returnMessage");
-                message = returnMessage == null ? "逾期申报查询失败，请稍后再试！" : returnMessage.InnerText;
-                return false;
-            }
-            DateTime start = Convert.ToDateTime(SSQQ).Date;
-            DateTime end = Convert.ToDateTime(SSQZ).Date;
-            foreach (XmlNode list in document.GetElementsByTagName("yqsbVO"))
-            {
-                foreach (XmlNode row in list.ChildNodes)
-                {
-                    XmlNode sssqq = row.SelectSingleNode("sssqq");
-                    XmlNode sssqz = row.SelectSingleNode("sssqz");
-                    if (sssqq != null && sssqz != null && Convert.ToDateTime(sssqq.InnerText).Date == start && Convert.ToDateTime(sssqz.InnerText).Date == end)
-                    {
-                        message = null;
-                        return true;
-                    }
-                }
-            }
-            message = "尊敬的纳税人：" + Environment.NewLine + "您所属期" + start.ToString("yyyy年MM月dd日") + "至" + end.ToString("yyyy年MM月dd日") +
-                      "的申报已逾期，且不在可在线逾期申报的范围内，请到主管税务机关办理。";
-            return false;
         }
 
         /// <summary>
