@@ -184,12 +184,12 @@ namespace Mibeto.KJPT.Client.Commons
                 //判断是否为小规模纳税人状态
                 if (reportStatus.ContainsKey("BDA0610611"))
                 {
-                    // This label is changed by appending, so calling GetCompanyStatus more than
-                    // once on the same login result adds the status in brackets again each time.
+                    // The status part "(…)" of an earlier query is replaced, as SetTreeNodeTextByID does.
                     List<US_GNGLEntity> listUS_GNG = App.loginResultEntity.functionList.Where(p => p.ZJ == "F71AFE80700F1D68E040012121003022").ToList();
                     if (listUS_GNG != null && listUS_GNG.Count > 0)
                     {
-                        listUS_GNG[0].JDMC = listUS_GNG[0].JDMC + "(" + reportStatus["BDA0610611"].SBZT_MC + ")";
+                        int status = listUS_GNG[0].JDMC.IndexOf('(');
+                        listUS_GNG[0].JDMC = (status > 0 ? listUS_GNG[0].JDMC.Substring(0, status) : listUS_GNG[0].JDMC) + "(" + reportStatus["BDA0610611"].SBZT_MC + ")";
                     }
                 }
 
