@@ -37,11 +37,11 @@ namespace Mibeto.KJPT.Client.Commons
         /// 焰火爆竹
         /// </summary>
         JYPF,
-        // The names the client's modules use for these values.
-        XFS,
-        Battery,
-        NonPetroleumLiquor,
-        YYXFYJMJZL,
+        // The names the consumption tax forms use for these values (涂料, 电池, 酒类, 成品油).
+        XFS = TL,
+        Battery = DC,
+        NonPetroleumLiquor = JL,
+        YYXFYJMJZL = CPY,
         
     }
 }
