@@ -49,6 +49,17 @@ namespace Mibeto.KJPT.Client.AssetReport
         #region --设置控件需要只读
 
         /// <summary>
+        /// 设置单元格只读：报表显示后，对各表逐一设置（与增删行时的设置相同）
+        /// </summary>
+        private void SetCellReadOnly()
+        {
+            SetCellIsReadOnlyG110000();
+            SetCellIsReadOnlyG107000_1();
+            SetCellIsReadOnlyG107000_2();
+            SetCellIsReadOnlyG112000();
+        }
+
+        /// <summary>
         /// 设置控件需要只读
         /// </summary>
         private void SetCellIsReadOnlyG110000()

@@ -380,6 +380,29 @@ namespace Mibeto.KJPT.Client.AssetReport
         {
             try
             {
+                Dictionary<string, PrintPreviewEntity> keyValuePrintPath = GetPrintPages();
+                // Adds the current filing status name to the preview. It is looked up by the
+                // selected company's tax ID and this voucher type.
+                keyValuePrintPath = Common.PrintAddSBZT(keyValuePrintPath, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][voucherTypeCode].SBZT_MC);
+                // dReportStream holds the report definitions loaded by the Fill methods. It must
+                // be filled before the window is built.
+                ReportPrintWindow report = new ReportPrintWindow(keyValuePrintPath, dReportStream);
+                // Modal; control returns here only after the preview window closes.
+                report.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 打印（及导出Excel）的各页：封面、填报说明和选中的各表
+        /// </summary>
+        private Dictionary<string, PrintPreviewEntity> GetPrintPages()
+        {
+            try
+            {
                 //Rdlc的模板路径及数据绑定Dictionary
                 Dictionary<string, PrintPreviewEntity> keyValuePrintPath = new Dictionary<string, PrintPreviewEntity>();
                 #region 封面
@@ -524,18 +547,11 @@ namespace Mibeto.KJPT.Client.AssetReport
                     keyValuePrintPath = FillReportBG114031(keyValuePrintPath);
                 }
                 #endregion
-                // Adds the current filing status name to the preview. It is looked up by the
-                // selected company's tax ID and this voucher type.
-                keyValuePrintPath = Common.PrintAddSBZT(keyValuePrintPath, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][voucherTypeCode].SBZT_MC);
-                // dReportStream holds the report definitions loaded by the Fill methods. It must
-                // be filled before the window is built.
-                ReportPrintWindow report = new ReportPrintWindow(keyValuePrintPath, dReportStream);
-                // Modal; control returns here only after the preview window closes.
-                report.ShowDialog();
+                return keyValuePrintPath;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                throw ex;
+                throw;
             }
         }
         #region 填充封面数据

@@ -653,6 +653,15 @@ namespace Mibeto.KJPT.Client.AssetReport
         #endregion
         #region 导出Excel
         /// <summary>
+        /// 执行导出Excel：打印的各页，申报状态同打印
+        /// </summary>
+        /// <param name="savePath">保存路径</param>
+        private void ExportExcel(string savePath)
+        {
+            GLYWWL.GLYWWLExportExcel.ExportPrintPages(GetPrintPages(), savePath, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][voucherTypeCode].SBZT_MC);
+        }
+
+        /// <summary>
         /// 导出Excel
         /// </summary>
         private void btnOutPut_Click(object sender, RoutedEventArgs e)

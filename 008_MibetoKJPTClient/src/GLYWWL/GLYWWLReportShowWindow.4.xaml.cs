@@ -113,6 +113,30 @@ namespace Mibeto.KJPT.Client.GLYWWL
         /// </summary>
         private void PrintLoading()
         {
+            try
+            {
+                Dictionary<string, PrintPreviewEntity> dBackgroundImage = GetPrintPages();
+                // The "已申报" status is applied after all pages are collected, so every page chosen
+                // above, cover included, is passed through it.
+                dBackgroundImage = Common.PrintAddSBZT(dBackgroundImage, "已申报");
+                // The preview takes the assembled pages along with the dReportStream field;
+                // ShowDialog blocks until the preview window is closed.
+                ReportPrintWindow rpw = new ReportPrintWindow(dBackgroundImage, dReportStream);
+                rpw.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                // "throw ex" resets the stack trace to this line, so the handler in btnPrint_Click
+                // sees the original exception object but not where it was first thrown.
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 打印（及导出Excel）的各页：封面、填报说明和选中的各表
+        /// </summary>
+        private Dictionary<string, PrintPreviewEntity> GetPrintPages()
+        {
             // Pages are collected in a single dictionary that every Fill method receives and
             // returns, so each step sees the pages added before it.
             try
@@ -216,24 +240,25 @@ namespace Mibeto.KJPT.Client.GLYWWL
                 {
                     dBackgroundImage = FillReportBG114031(dBackgroundImage);
                 }
-                // The "已申报" status is applied after all pages are collected, so every page chosen
-                // above, cover included, is passed through it.
-                dBackgroundImage = Common.PrintAddSBZT(dBackgroundImage, "已申报");
-                // The preview takes the assembled pages along with the dReportStream field;
-                // ShowDialog blocks until the preview window is closed.
-                ReportPrintWindow rpw = new ReportPrintWindow(dBackgroundImage, dReportStream);
-                rpw.ShowDialog();
+                return dBackgroundImage;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // "throw ex" resets the stack trace to this line, so the handler in btnPrint_Click
-                // sees the original exception object but not where it was first thrown.
-                throw ex;
+                throw;
             }
         }
         #endregion
 
         #region 导出Excel
+        /// <summary>
+        /// 执行导出Excel：打印的各页，申报状态同打印（已申报）
+        /// </summary>
+        /// <param name="savePath">保存路径</param>
+        private void ExportExcel(string savePath)
+        {
+            GLYWWLExportExcel.ExportPrintPages(GetPrintPages(), savePath, "已申报");
+        }
+
         private void btnExcel_Click(object sender, RoutedEventArgs e)
         {
             try

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using Mibeto.KJPT.Client.Commons;
+using Mibeto.KJPT.ClientEntity;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.SS.Util;
+using NPOI.XSSF.UserModel;
+
+namespace Mibeto.KJPT.Client.GLYWWL
+{
+    /// <summary>
+    /// 关联业务往来年度报告表导出Excel（报送界面与查看窗口共用）。本报告表没有导出模板，按打印的各页写出：
+    /// 每页一个工作表（以页名命名），A1 为申报状态，其后为该页的各项参数（名称、值）与各数据表（列名一行，其后逐行数据）。
+    /// </summary>
+    public static class GLYWWLExportExcel
+    {
+        /// <summary>
+        /// 导出Excel：.xlsx 写 2007 格式，其余写 97-2003 格式
+        /// </summary>
+        /// <param name="pages">打印的各页（GetPrintPages）</param>
+        /// <param name="savePath">保存路径</param>
+        /// <param name="state">申报状态</param>
+        public static void ExportPrintPages(Dictionary<string, PrintPreviewEntity> pages, string savePath, string state)
+        {
+            HSSFWorkbook hssfWorkbook = null;
+            XSSFWorkbook xssfWorkbook = null;
+            if (".xlsx".Equals(Path.GetExtension(savePath), StringComparison.OrdinalIgnoreCase))
+            {
+                xssfWorkbook = new XSSFWorkbook();
+            }
+            else
+            {
+                hssfWorkbook = new HSSFWorkbook();
+            }
+            IWorkbook workbook = hssfWorkbook != null ? (IWorkbook)hssfWorkbook : xssfWorkbook;
+            foreach (KeyValuePair<string, PrintPreviewEntity> page in pages)
+            {
+                string safeName = WorkbookUtil.CreateSafeSheetName(page.Key);
+                string sheetName = safeName;
+                for (int i = 2; workbook.GetSheet(sheetName) != null; i++)
+                {
+                    string suffix = "(" + i + ")";
+                    sheetName = safeName.Substring(0, Math.Min(safeName.Length, 31 - suffix.Length)) + suffix;
+                }
+                ISheet sheet = workbook.CreateSheet(sheetName);
+                int row = 1;
+                foreach (CellEntity cell in page.Value.CellEntities ?? new List<CellEntity>())
+                {
+                    DataTable table = cell.CellValue as DataTable;
+                    if (table != null)
+                    {
+                        IRow head = sheet.CreateRow(row++);
+                        for (int c = 0; c < table.Columns.Count; c++)
+                        {
+                            head.CreateCell(c).SetCellValue(table.Columns[c].ColumnName);
+                        }
+                        foreach (DataRow dataRow in table.Rows)
+                        {
+                            IRow body = sheet.CreateRow(row++);
+                            for (int c = 0; c < table.Columns.Count; c++)
+                            {
+                                body.CreateCell(c).SetCellValue(Convert.ToString(dataRow[c]));
+                            }
+                        }
+                    }
+                    else if (cell.CellValue is string || cell.CellValue is ValueType)
+                    {
+                        IRow parameter = sheet.CreateRow(row++);
+                        parameter.CreateCell(0).SetCellValue(cell.ParameterName);
+                        parameter.CreateCell(1).SetCellValue(Convert.ToString(cell.CellValue));
+                    }
+                }
+            }
+            Common.ExcelSetSheetStat(hssfWorkbook, xssfWorkbook, state);
+            Common.ExcelSave(hssfWorkbook, xssfWorkbook, savePath);
+        }
+    }
+}
