@@ -1183,7 +1183,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
             {
                 // The storage-mode key is looked up in the App dictionary by this control's full
                 // name; a missing key throws KeyNotFoundException.
-                int? dStorageLocation = App.dStorageLocation["Mibeto.KJPT.Client.UCTheCultureConstructionFee2"];
+                int? dStorageLocation = App.dStorageLocation["Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs.UCTheCultureConstructionFee2"];
                 UC_SB_SBZBEntity uc_sb_sbzbEntity = new UC_SB_SBZBEntity();
 
                 uc_sb_sbzbEntity.ZJ = Common.GetApplyKey(App.SelectedQYXX.QYSH, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].PZZL_DM, SSJSRQ);
@@ -1291,7 +1291,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                 ldwindow.Show();
 
                 string result = null;
-                int? dStorageLocation = App.dStorageLocation["Mibeto.KJPT.Client.UCTheCultureConstructionFee2"];
+                int? dStorageLocation = App.dStorageLocation["Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs.UCTheCultureConstructionFee2"];
                 // Storage mode 1 saves locally, 2 on the server, and 3 saves on the server first
                 // and then locally with the server key; any other value, including null, falls
                 // back to local only.
