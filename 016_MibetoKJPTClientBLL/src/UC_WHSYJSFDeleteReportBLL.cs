@@ -13,7 +13,7 @@ namespace Mibeto.KJPT.ClientBLL
         /// 删除文化事业建设费申报
         /// </summary>
         /// <param name="SBZBZJ">申报总表主键（报头的CZWDBH）</param>
-        /// <param name="reportCategory">报表类别 2：文化事业建设费代扣代缴报告表</param>
+        /// <param name="reportCategory">报表类别 1：文化事业建设费申报表 2：文化事业建设费代扣代缴报告表</param>
         /// <returns>true=删除成功 false=没有这份申报</returns>
         public bool DeleteCulturalUndertakingReport(string SBZBZJ, string reportCategory)
         {
@@ -31,6 +31,11 @@ namespace Mibeto.KJPT.ClientBLL
                 string czwdbh = titleEntity.F_SQZB_ZJ;
                 new UC_SB_SBZBDAL().DeleteUC_SB_SBZB(SBZBZJ);
                 btDAL.DeleteUC_SB_WHSYJSF_BT(SBZBZJ);
+                if ("1".Equals(reportCategory))
+                {
+                    new UC_SB_WHSYJSF_WHSYJSFSBBDAL().DeleteUC_SB_WHSYJSF_WHSYJSFSBBByCZWDBH(czwdbh);
+                    new UC_SB_WHSYJSF_YSFWJCXMQDDAL().DeleteUC_SB_WHSYJSF_YSFWJCXMQDByCZWDBH(czwdbh);
+                }
                 if ("2".Equals(reportCategory))
                 {
                     new UC_SB_WHSYJSF_WHSYJSFDKDJBGBDAL().DeleteUC_SB_WHSYJSF_WHSYJSFDKDJBGBByCZWDBH(czwdbh);

@@ -13,7 +13,7 @@ namespace Mibeto.KJPT.ClientBLL
         /// </summary>
         /// <param name="listReport">集成数据</param>
         /// <param name="isFirstSave">首次保存标志(true：首次保存；false：非首次保存)</param>
-        /// <param name="reportCategory">报表类别 2：文化事业建设费代扣代缴报告表</param>
+        /// <param name="reportCategory">报表类别 1：文化事业建设费申报表 2：文化事业建设费代扣代缴报告表</param>
         /// <returns>报头的 F_SQZB_ZJ</returns>
         public string SaveCulturalUndertakingReport(UC_SaveCulturalUndertakingEntity listReport, bool isFirstSave, string reportCategory)
         {
@@ -44,6 +44,62 @@ namespace Mibeto.KJPT.ClientBLL
                 else
                 {
                     uc_sb_whsyjsf_bt_bll.UpdateUC_SB_WHSYJSF_BT(listReport.uc_sb_whsyjsf_btEntity);
+                }
+
+                //文化事业建设费申报表
+                if ("1".Equals(reportCategory) && listReport.listUC_SB_WHSYJSF_WHSYJSFSBB != null)
+                {
+                    UC_SB_WHSYJSF_WHSYJSFSBBBLL uc_sb_whsyjsf_whsyjsfsbb_bll = new UC_SB_WHSYJSF_WHSYJSFSBBBLL();
+                    foreach (UC_SB_WHSYJSF_WHSYJSFSBBEntity entity in listReport.listUC_SB_WHSYJSF_WHSYJSFSBB)
+                    {
+                        switch (entity.BES)
+                        {
+                            case BaseEntity.BaseEntityState.Insert:
+                                if (uc_sb_whsyjsf_whsyjsfsbb_bll.QueryUC_SB_WHSYJSF_WHSYJSFSBBByGUID(entity.ZJ) != null)
+                                {
+                                    uc_sb_whsyjsf_whsyjsfsbb_bll.UpdateUC_SB_WHSYJSF_WHSYJSFSBB(entity);
+                                }
+                                else
+                                {
+                                    uc_sb_whsyjsf_whsyjsfsbb_bll.InsertUC_SB_WHSYJSF_WHSYJSFSBB(entity);
+                                }
+                                break;
+                            case BaseEntity.BaseEntityState.Delete:
+                                uc_sb_whsyjsf_whsyjsfsbb_bll.DeleteUC_SB_WHSYJSF_WHSYJSFSBB(entity.ZJ);
+                                break;
+                            case BaseEntity.BaseEntityState.Update:
+                                uc_sb_whsyjsf_whsyjsfsbb_bll.UpdateUC_SB_WHSYJSF_WHSYJSFSBB(entity);
+                                break;
+                        }
+                    }
+                }
+
+                //应税服务减除项目清单
+                if ("1".Equals(reportCategory) && listReport.listUC_SB_WHSYJSF_YSFWJCXMQD != null)
+                {
+                    UC_SB_WHSYJSF_YSFWJCXMQDBLL uc_sb_whsyjsf_ysfwjcxmqd_bll = new UC_SB_WHSYJSF_YSFWJCXMQDBLL();
+                    foreach (UC_SB_WHSYJSF_YSFWJCXMQDEntity entity in listReport.listUC_SB_WHSYJSF_YSFWJCXMQD)
+                    {
+                        switch (entity.BES)
+                        {
+                            case BaseEntity.BaseEntityState.Insert:
+                                if (uc_sb_whsyjsf_ysfwjcxmqd_bll.QueryUC_SB_WHSYJSF_YSFWJCXMQDByGUID(entity.ZJ) != null)
+                                {
+                                    uc_sb_whsyjsf_ysfwjcxmqd_bll.UpdateUC_SB_WHSYJSF_YSFWJCXMQD(entity);
+                                }
+                                else
+                                {
+                                    uc_sb_whsyjsf_ysfwjcxmqd_bll.InsertUC_SB_WHSYJSF_YSFWJCXMQD(entity);
+                                }
+                                break;
+                            case BaseEntity.BaseEntityState.Delete:
+                                uc_sb_whsyjsf_ysfwjcxmqd_bll.DeleteUC_SB_WHSYJSF_YSFWJCXMQD(entity.ZJ);
+                                break;
+                            case BaseEntity.BaseEntityState.Update:
+                                uc_sb_whsyjsf_ysfwjcxmqd_bll.UpdateUC_SB_WHSYJSF_YSFWJCXMQD(entity);
+                                break;
+                        }
+                    }
                 }
 
                 //文化事业建设费代扣代缴报告表
