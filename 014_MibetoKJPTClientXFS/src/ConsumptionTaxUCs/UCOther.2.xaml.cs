@@ -9,6 +9,7 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.MultiLanguage;
 using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
+using Consumption = Mibeto.KJPT.Client.XFS;
 
 
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
