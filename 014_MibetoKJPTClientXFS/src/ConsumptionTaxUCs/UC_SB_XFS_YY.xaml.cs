@@ -413,7 +413,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 
                 // Compares the exemption amounts with the tax payable taken from the main form and
                 // the exemption grid.
-                NewMessageEntity New_Entity1 = XFSCommon.CompareJMJEWithYNSE(Common.GetPublicXFSEntity(rdgSmokeJMSBMX, rdgSedanSmokeZB), rdgSmokeJMSBMX);
+                NewMessageEntity New_Entity1 = XFSCommon.CompareJMJEWithYNSE(Common.GetPublicXFSEntity(rdgSmokeJMSBMX, rdgSedanSmokeZB, TypeOfXFS.YL), rdgSmokeJMSBMX);
                 if (New_Entity1 != null)
                 {
                     return New_Entity1;
