@@ -37,12 +37,13 @@ namespace Mibeto.KJPT.Client.Commons
         /// 小汽车税
         /// </summary>
         UCXQC,
-        // The names the client's modules use for these values.
-        NonPetroleumLiquor,
-        SedanCar,
-        YC,
-        Liquor,
-        TL,
+        // The names the client's modules use for these values: the same forms as above, so the
+        // base data request (GetReportBaseData.GetConsumptionTaxBaseData) finds their service.
+        NonPetroleumLiquor = UCLiquor,
+        SedanCar = UCXQC,
+        YC = UCSmokeApply,
+        Liquor = UCLiquor,
+        TL = UCTL,
 
     }
 }

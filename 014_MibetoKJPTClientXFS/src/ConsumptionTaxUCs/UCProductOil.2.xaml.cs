@@ -89,7 +89,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 
             ConsumptionTaxBaseDataEntity consumptionTaxBaseDataEntity =
                 GetReportBaseData.GetConsumptionTaxBaseData(
-                    App.SelectedQYXX.QYSH, SSKSRQ, SSJSRQ, MibetoConstumptionTaxType.Liquor);
+                    App.SelectedQYXX.QYSH, SSKSRQ, SSJSRQ, MibetoConstumptionTaxType.UCProductOil);
 
             // dZSPMXX is assigned before the return code is checked, so it is updated even when
             // the load is not drawn.
