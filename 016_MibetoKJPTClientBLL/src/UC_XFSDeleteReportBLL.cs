@@ -87,6 +87,52 @@ namespace Mibeto.KJPT.ClientBLL
             }
         }
         /// <summary>
+        /// This follows the same steps as DeleteConsumptionTaxReportForSmoke for the cigarette
+        /// wholesale return (its main table's two parts and its monthly sales list). These tables
+        /// have no delete by CZWDBH, so their rows are read by CZWDBH and deleted one by one.
+        /// </summary>
+        public bool DeleteConsumptionTaxReportForCigarette(string SBZBZJ)
+        {
+            try
+            {
+                BeginTransaction();
+                Mibeto.KJPT.ClientEntity.UC_SB_XFS_BTEntity btEntity = new UC_SB_XFS_BTBLL().QueryUC_SB_XFS_BTByGUID(SBZBZJ);
+                if (btEntity != null)
+                {
+                    string CZWDBH = btEntity.F_SQZB_ZJ;
+                    new UC_SB_SBZBBLL().DeleteUC_SB_SBZB(SBZBZJ);
+                    new UC_SB_XFS_BTBLL().DeleteUC_SB_XFS_BT(SBZBZJ);
+                    UC_SB_XFS_JYZBMX1DAL zbmx1 = new UC_SB_XFS_JYZBMX1DAL();
+                    foreach (UC_SB_XFS_JYZBMX1Entity row in zbmx1.ScreenUC_SB_XFS_JYZBMX1(new UC_SB_XFS_JYZBMX1Entity() { CZWDBH = CZWDBH }) ?? new System.Collections.Generic.List<UC_SB_XFS_JYZBMX1Entity>())
+                    {
+                        zbmx1.DeleteUC_SB_XFS_JYZBMX1(row.ZJ);
+                    }
+                    UC_SB_XFS_JYZBMX2DAL zbmx2 = new UC_SB_XFS_JYZBMX2DAL();
+                    foreach (UC_SB_XFS_JYZBMX2Entity row in zbmx2.ScreenUC_SB_XFS_JYZBMX2(new UC_SB_XFS_JYZBMX2Entity() { CZWDBH = CZWDBH }) ?? new System.Collections.Generic.List<UC_SB_XFS_JYZBMX2Entity>())
+                    {
+                        zbmx2.DeleteUC_SB_XFS_JYZBMX2(row.ZJ);
+                    }
+                    UC_SB_XFS_JYFB1DAL fb1 = new UC_SB_XFS_JYFB1DAL();
+                    foreach (UC_SB_XFS_JYFB1Entity row in fb1.ScreenUC_SB_XFS_JYFB1(new UC_SB_XFS_JYFB1Entity() { CZWDBH = CZWDBH }) ?? new System.Collections.Generic.List<UC_SB_XFS_JYFB1Entity>())
+                    {
+                        fb1.DeleteUC_SB_XFS_JYFB1(row.ZJ);
+                    }
+                }
+                else
+                {
+                    Rollback();
+                    return false;
+                }
+                Commit();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Rollback();
+                throw ex;
+            }
+        }
+        /// <summary>
         /// The product-category code KSBXFSFLDM selects which set of detail tables is removed. The
         /// header, the master row and the JMSBMX rows are deleted for every code.
         /// </summary>

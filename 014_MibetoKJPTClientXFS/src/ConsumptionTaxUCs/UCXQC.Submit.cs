@@ -37,7 +37,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
             {
                 if (reportDictionary != null && string.IsNullOrEmpty(_CZWDBH))
                 {
-                    ReportDataGrid<SedanCarZBEntity> rdgZB = reportDictionary["SedanCarZB"] as ReportDataGrid<SedanCarZBEntity>;
+                    ReportDataGrid<SedanCarZBEntity> rdgZB = reportDictionary["XQCZB"] as ReportDataGrid<SedanCarZBEntity>;
                     string sFlag = rdgZB.SetCellValue(consumptionTaxBaseDataEntity.QCWJSE, "2", "11", false, true);
                     if (!string.IsNullOrEmpty(sFlag))
                     {
