@@ -47,7 +47,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 
                 if (!string.IsNullOrEmpty(reportid))
                 {
-                    // 保存过的行下次按更改保存；删去的行留着删除状态（再存一次仍是删除）
+                    // 存过的行下次按更改保存，删去的行不再送
                     MarkSaved(rdgCigaretteZBMX1.DataSource);
                     MarkSaved(rdgCigaretteZBMX2.DataSource);
                     MarkSaved(rdgCigaretteFB1.DataSource);
@@ -63,15 +63,44 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
             }
         }
 
-        private static void MarkSaved<T>(List<T> rows) where T : BaseEntity
+        /// <summary>
+        /// 报表各行的保存状态不靠表格跟踪（改单元格不改行的状态）：存过的行（读入的、保存成功的）按主键记下，
+        /// 删去的行为删除、记下的行为更改、其余为新增；没存过又删去的行不送
+        /// </summary>
+        private readonly HashSet<string> savedRowKeys = new HashSet<string>();
+
+        private void MarkSaved<T>(List<T> rows) where T : BaseEntity
         {
             foreach (T row in rows)
             {
-                if (row.BES != BaseEntity.BaseEntityState.Delete && row.BES != BaseEntity.BaseEntityState.OriginalData)
+                string key = row.GetType().GetProperty("ZJ").GetValue(row, null) as string;
+                if (string.IsNullOrEmpty(key))
                 {
+                    continue;
+                }
+                if (row.BES == BaseEntity.BaseEntityState.Delete)
+                {
+                    savedRowKeys.Remove(key);
+                }
+                else
+                {
+                    savedRowKeys.Add(key);
                     row.BES = BaseEntity.BaseEntityState.Update;
                 }
             }
+        }
+
+        /// <summary>
+        /// 行保存时的状态；null 为不送（没存过又删去的行）
+        /// </summary>
+        private BaseEntity.BaseEntityState? GetSaveState(BaseEntity row, string key)
+        {
+            bool saved = !string.IsNullOrEmpty(key) && savedRowKeys.Contains(key);
+            if (row.BES == BaseEntity.BaseEntityState.Delete)
+            {
+                return saved ? BaseEntity.BaseEntityState.Delete : (BaseEntity.BaseEntityState?)null;
+            }
+            return saved ? BaseEntity.BaseEntityState.Update : BaseEntity.BaseEntityState.Insert;
         }
 
         /// <summary>
@@ -159,10 +188,15 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
             List<SB_XFS_JYZBMX1Entity> zbmx1 = new List<SB_XFS_JYZBMX1Entity>();
             foreach (CigaretteZBMX1Entity row in rdgCigaretteZBMX1.DataSource)
             {
+                BaseEntity.BaseEntityState? state = GetSaveState(row, GetRowKey(row, row.ZJ));
+                if (state == null)
+                {
+                    continue;
+                }
                 zbmx1.Add(new SB_XFS_JYZBMX1Entity()
                 {
                     CZWDBH = CZWDBH,
-                    ZJ = GetRowKey(row, row.ZJ),
+                    ZJ = row.ZJ,
                     CZWDXH = Convert.ToInt16(row.ID ?? zbmx1.Count + 1),
                     BBXMBM = row.ZSPMDM,
                     BBXMMC = row.Project,
@@ -171,29 +205,39 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     XSSL = GetSaveDecimal(row.XSSL),
                     XSE = GetSaveDecimal(row.XSE),
                     YNSE = GetSaveDecimal(row.YNSE),
-                    BES = row.BES.ToProxyState()
+                    BES = state.Value.ToProxyState()
                 });
             }
             List<SB_XFS_JYZBMX2Entity> zbmx2 = new List<SB_XFS_JYZBMX2Entity>();
             foreach (CigaretteZBMX2Entity row in rdgCigaretteZBMX2.DataSource)
             {
+                BaseEntity.BaseEntityState? state = GetSaveState(row, GetRowKey(row, row.ZJ));
+                if (state == null)
+                {
+                    continue;
+                }
                 zbmx2.Add(new SB_XFS_JYZBMX2Entity()
                 {
                     CZWDBH = CZWDBH,
-                    ZJ = GetRowKey(row, row.ZJ),
+                    ZJ = row.ZJ,
                     CZWDXH = Convert.ToInt16(row.ID ?? zbmx2.Count + 1),
                     BBXMMC = row.Project,
                     NR = GetSaveDecimal(row.NR),
-                    BES = row.BES.ToProxyState()
+                    BES = state.Value.ToProxyState()
                 });
             }
             List<SB_XFS_JYFB1Entity> fb1 = new List<SB_XFS_JYFB1Entity>();
             foreach (CigaretteFB1Entity row in rdgCigaretteFB1.DataSource)
             {
+                BaseEntity.BaseEntityState? state = GetSaveState(row, GetRowKey(row, row.ZJ));
+                if (state == null)
+                {
+                    continue;
+                }
                 fb1.Add(new SB_XFS_JYFB1Entity()
                 {
                     CZWDBH = CZWDBH,
-                    ZJ = GetRowKey(row, row.ZJ),
+                    ZJ = row.ZJ,
                     CZWDXH = Convert.ToInt16(row.ID ?? fb1.Count + 1),
                     JYLB = GetFB1Code(row.JYLBKey, row.JYLBValue, row.JYLBLIST),
                     JYLX = GetFB1Code(row.JYLXKey, row.JYLXValue, row.TransactionTypes),
@@ -203,7 +247,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     XSSL = GetSaveDecimal(row.XSSL),
                     XSE = GetSaveDecimal(row.XSE),
                     BZ = row.BZ,
-                    BES = row.BES.ToProxyState()
+                    BES = state.Value.ToProxyState()
                 });
             }
 
@@ -255,10 +299,15 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
             dSU.listUC_SB_XFS_JYZBMX1Entity = new List<UC_SB_XFS_JYZBMX1Entity>();
             foreach (CigaretteZBMX1Entity row in rdgCigaretteZBMX1.DataSource)
             {
+                BaseEntity.BaseEntityState? state = GetSaveState(row, GetRowKey(row, row.ZJ));
+                if (state == null)
+                {
+                    continue;
+                }
                 dSU.listUC_SB_XFS_JYZBMX1Entity.Add(new UC_SB_XFS_JYZBMX1Entity()
                 {
                     CZWDBH = CZWDBH,
-                    ZJ = GetRowKey(row, row.ZJ),
+                    ZJ = row.ZJ,
                     CZWDXH = row.ID ?? dSU.listUC_SB_XFS_JYZBMX1Entity.Count + 1,
                     BBXMBM = row.ZSPMDM,
                     BBXMMC = row.Project,
@@ -268,30 +317,40 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     XSSL = GetSaveValue(row.XSSL),
                     XSE = GetSaveValue(row.XSE),
                     YNSE = GetSaveValue(row.YNSE),
-                    BES = row.BES
+                    BES = state.Value
                 });
             }
             dSU.listUC_SB_XFS_JYZBMX2Entity = new List<UC_SB_XFS_JYZBMX2Entity>();
             foreach (CigaretteZBMX2Entity row in rdgCigaretteZBMX2.DataSource)
             {
+                BaseEntity.BaseEntityState? state = GetSaveState(row, GetRowKey(row, row.ZJ));
+                if (state == null)
+                {
+                    continue;
+                }
                 dSU.listUC_SB_XFS_JYZBMX2Entity.Add(new UC_SB_XFS_JYZBMX2Entity()
                 {
                     CZWDBH = CZWDBH,
-                    ZJ = GetRowKey(row, row.ZJ),
+                    ZJ = row.ZJ,
                     CZWDXH = row.ID ?? dSU.listUC_SB_XFS_JYZBMX2Entity.Count + 1,
                     BBXMMC = row.Project,
                     Project = row.Project,
                     NR = GetSaveValue(row.NR),
-                    BES = row.BES
+                    BES = state.Value
                 });
             }
             dSU.listUC_SB_XFS_JYFB1Entity = new List<UC_SB_XFS_JYFB1Entity>();
             foreach (CigaretteFB1Entity row in rdgCigaretteFB1.DataSource)
             {
+                BaseEntity.BaseEntityState? state = GetSaveState(row, GetRowKey(row, row.ZJ));
+                if (state == null)
+                {
+                    continue;
+                }
                 dSU.listUC_SB_XFS_JYFB1Entity.Add(new UC_SB_XFS_JYFB1Entity()
                 {
                     CZWDBH = CZWDBH,
-                    ZJ = GetRowKey(row, row.ZJ),
+                    ZJ = row.ZJ,
                     CZWDXH = row.ID ?? dSU.listUC_SB_XFS_JYFB1Entity.Count + 1,
                     JYLB = GetFB1Code(row.JYLBKey, row.JYLBValue, row.JYLBLIST),
                     JYLX = GetFB1Code(row.JYLXKey, row.JYLXValue, row.TransactionTypes),
@@ -301,7 +360,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     XSSL = GetSaveValue(row.XSSL),
                     XSE = GetSaveValue(row.XSE),
                     BZ = row.BZ,
-                    BES = row.BES
+                    BES = state.Value
                 });
             }
 

@@ -184,6 +184,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
         private Dictionary<string, object> DrawReport(ref string TBZT, ref string CZWDBH, Dictionary<string, UC_SB_BBMBEntity> dTemplate, string SBZTBM, ConsumptionTaxBaseDataEntity baseData)
         {
             Dictionary<string, object> reportDictionary = new Dictionary<string, object>();
+            savedRowKeys.Clear();
             if (!"01".Equals(SBZTBM))
             {
                 return reportDictionary;
@@ -392,6 +393,9 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 }
             }
             dResult.Add(FB1ModelName, ReportHelper.GenerateForm<CigaretteFB1Entity>(FB1ModelName, FB1ModelName, dTemplate[FB1ModelName].MBNR, fb1Rows, IsReadOnly));
+            RememberSavedRows(zbmx1Rows);
+            RememberSavedRows(zbmx2Rows);
+            RememberSavedRows(fb1Rows);
             return dResult;
         }
 
@@ -475,7 +479,25 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 }
             }
             dResult.Add(FB1ModelName, ReportHelper.GenerateForm<CigaretteFB1Entity>(FB1ModelName, FB1ModelName, dTemplate[FB1ModelName].MBNR, fb1Rows, IsReadOnly));
+            RememberSavedRows(zbmx1Rows);
+            RememberSavedRows(zbmx2Rows);
+            RememberSavedRows(fb1Rows);
             return dResult;
+        }
+
+        /// <summary>
+        /// 读入的已存行（状态为未改动）记为存过的行，之后按更改保存
+        /// </summary>
+        private void RememberSavedRows<T>(List<T> rows) where T : BaseEntity
+        {
+            foreach (T row in rows)
+            {
+                string key = row.GetType().GetProperty("ZJ").GetValue(row, null) as string;
+                if (row.BES == BaseEntity.BaseEntityState.Unchanged && !string.IsNullOrEmpty(key))
+                {
+                    savedRowKeys.Add(key);
+                }
+            }
         }
 
         /// <summary>
