@@ -25,17 +25,20 @@ namespace Mibeto.KJPT.Client.GLYWWL
         /// <param name="state">申报状态</param>
         public static void ExportPrintPages(Dictionary<string, PrintPreviewEntity> pages, string savePath, string state)
         {
-            HSSFWorkbook hssfWorkbook = null;
-            XSSFWorkbook xssfWorkbook = null;
-            if (".xlsx".Equals(Path.GetExtension(savePath), StringComparison.OrdinalIgnoreCase))
-            {
-                xssfWorkbook = new XSSFWorkbook();
-            }
-            else
-            {
-                hssfWorkbook = new HSSFWorkbook();
-            }
-            IWorkbook workbook = hssfWorkbook != null ? (IWorkbook)hssfWorkbook : xssfWorkbook;
+            IWorkbook workbook = BuildWorkbook(pages, ".xlsx".Equals(Path.GetExtension(savePath), StringComparison.OrdinalIgnoreCase));
+            Common.ExcelSetSheetStat(workbook as HSSFWorkbook, workbook as XSSFWorkbook, state);
+            Common.ExcelSave(workbook as HSSFWorkbook, workbook as XSSFWorkbook, savePath);
+        }
+
+        /// <summary>
+        /// 按打印的各页写出工作簿：每页一个工作表（页名作表名，重名时加“(2)”等，不超过 31 字），
+        /// 第 1 行起为该页的参数（名称、值）与数据表（列名一行，其后逐行数据），第 0 行留给申报状态
+        /// </summary>
+        /// <param name="pages">打印的各页</param>
+        /// <param name="xlsx">true 为 2007 格式，否则 97-2003 格式</param>
+        public static IWorkbook BuildWorkbook(Dictionary<string, PrintPreviewEntity> pages, bool xlsx)
+        {
+            IWorkbook workbook = xlsx ? (IWorkbook)new XSSFWorkbook() : new HSSFWorkbook();
             foreach (KeyValuePair<string, PrintPreviewEntity> page in pages)
             {
                 string safeName = WorkbookUtil.CreateSafeSheetName(page.Key);
@@ -74,8 +77,7 @@ namespace Mibeto.KJPT.Client.GLYWWL
                     }
                 }
             }
-            Common.ExcelSetSheetStat(hssfWorkbook, xssfWorkbook, state);
-            Common.ExcelSave(hssfWorkbook, xssfWorkbook, savePath);
+            return workbook;
         }
     }
 }
