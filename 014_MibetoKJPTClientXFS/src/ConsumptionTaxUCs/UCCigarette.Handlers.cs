@@ -408,12 +408,10 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         {
                             return;
                         }
-                        Dictionary<string, ISheet> sheets = ReportInPutClass.ReportReadExcel();
-                        if (sheets == null || sheets.Count == 0)
+                        if (!XFSCommon.ReportInPut(ReportInPutClass.ReportInPutXFS_JYPF, dicReport))
                         {
                             return;
                         }
-                        ReportInPutClass.ReportInPutXFS_JYPF(sheets, dicReport);
                         rdgCigaretteZBMX1.RepeatComputationalFormulaGLBB();
                         rdgCigaretteZBMX2.RepeatComputationalFormulaGLBB();
                         _TBZT = "0";

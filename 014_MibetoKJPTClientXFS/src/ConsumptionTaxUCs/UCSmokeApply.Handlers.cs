@@ -299,7 +299,11 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         System.Diagnostics.Process.Start(AppDomain.CurrentDomain.BaseDirectory + "FillingExplanation\\ConsumptionTax\\烟类消费税纳税申报表.DOC");
                         break;
                     case "导入Excel":
-                        ReportInPutClass.ReportInPut(this.Name, this.dicReport, "");
+                        // ReportInPut's import for this form's tree node (ReportInPutXFSYL).
+                        if (!XFSCommon.ReportInPut(ReportInPutClass.ReportInPutXFSYL, this.dicReport))
+                        {
+                            break;
+                        }
                         if (rdgSmokeJMSBMX != null && rdgSmokeJMSBMX.DataSource.Count > 0)
                         {
                             ReportInPutClass.reportDataGrid_InPut(rdgSmokeJMSBMX, dZSPMXX);
