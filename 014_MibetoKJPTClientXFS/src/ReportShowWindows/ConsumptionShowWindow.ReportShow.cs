@@ -211,6 +211,12 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                         ExportExcelIncomeTaxJYPF(path);
                     }
                 }
+                else
+                {
+                    // 其他应税消费品（QT）没有导出模板
+                    Common.ShowErrorMesssgeBoxMibeto("没有找到该报表的导出模板！");
+                    return;
+                }
                 Common.ShowMesssgeBoxMibeto(MibetoMessageType.About, "导出Excel成功。", "温馨提示", MibetoMessageButtonType.OK, new ButtonMessage() { okMessage = "知道了" });
                 Common.ExecuteDataWriteBack("数据统计", "网上申报>申报信息查询>已申报信息查询>已申报信息查询-查询-导出", App.SelectedQYXX.QYSH, "true", null);
             }
