@@ -95,10 +95,8 @@ namespace Mibeto.UpdateClient
                 }
                 using (CUPUpdateServiceClient client = new CUPUpdateServiceClient())
                 {
-                    // Any non-null reply counts as "update needed", and isUpdate is not checked
-                    // here.
                     UpdateData UD = client.GetUpdateData(Common.GetLocalSoftWareVersion(key),key, dicFile);
-                    if (UD != null)
+                    if (UD != null && UD.isUpdate)
                         return true;
                 }
             }
