@@ -1,22 +1,20 @@
 using System;
-using System.Data;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using Mibeto.KJPT.DAL;
+using Mibeto.KJPT.Entity;
 
 namespace Mibeto.KJPT.BLL
 {
     /// <summary>
-    /// 报表模板的 XML：与客户端 ReportHelper.GenerateXML / GenerateFormulaXML 同一格式，
-    /// 由服务端模板各表（ReportBusinessDAL）生成
+    /// 报表模板的 XML：模板配置由 TableControlBLL 读出，XML 与客户端 ReportHelper.GenerateXML / GenerateFormulaXML 同一格式
     /// </summary>
     public class ReportBusinessBLL : BaseBusiness
     {
-        private ReportBusinessDAL dal = new ReportBusinessDAL();
-
-        /// <summary>样式表各列，按客户端实体的属性名输出（ZJ 除外）</summary>
-        private static readonly string[] TbodyColumns = { "BorderWidth", "DataGridHeight", "F_BBMB_ZJ", "FooterHeight", "HeaderHeight", "HeaderRows", "IsAddAndDeleteButton", "IsDragWidth", "IsFooterDisplay", "IsPlaceholderDisplay", "IsSerialNumberDisplay", "MinColumnWidth", "ProjectColumns", "RowHeight", "TbodyColumns" };
-        private static readonly string[] HeaderColumns = { "Alignment", "DECIMALDIGITS", "EndPoint", "FooterCategory", "FooterText", "HeaderName", "HeaderWidth", "MaxLength", "ModelName", "SequenceNumber", "StartPoint", "SustainingControl", "TextFormatting" };
+        private SB_BBMBDAL bbmbDal = new SB_BBMBDAL();
+        private TableControlBLL tableControlBLL = new TableControlBLL();
 
         /// <summary>
         /// name 为模板名（SB_BBMB.MODENAME）时返回 gxsj 时有效的那一版模板（更新时间不晚于 gxsj 的最新一版；
@@ -24,44 +22,65 @@ namespace Mibeto.KJPT.BLL
         /// </summary>
         public string ScreenReportBusiness(string name, DateTime? gxsj)
         {
-            DataRow template = dal.QueryTemplates(name).Rows.Cast<DataRow>()
-                .Where(p => gxsj == null || p["GXSJ"] == DBNull.Value || Convert.ToDateTime(p["GXSJ"]) <= gxsj.Value)
-                .OrderByDescending(p => p["GXSJ"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(p["GXSJ"]))
-                .FirstOrDefault();
+            List<SB_BBMBEntity> versions = bbmbDal.ScreenSB_BBMB(new SB_BBMBEntity { MODENAME = name }) ?? new List<SB_BBMBEntity>();
+            SB_BBMBEntity template = versions.Where(p => p.MODENAME == name && (gxsj == null || UpdateTime(p) <= gxsj.Value))
+                .OrderByDescending(UpdateTime).FirstOrDefault();
             if (template != null)
             {
-                return GenerateXML(name, Convert.ToString(template["ZJ"]));
+                TableControlEntity table = tableControlBLL.TableControlScreenTable(template.PZZLDM, template.MODENAME, template.BBH);
+                return table == null ? null : GenerateXML(name, OneTemplate(table, template.ZJ));
             }
-            DataTable templates = dal.QueryFunctionTemplates(name);
-            return templates.Rows.Count > 0 ? GenerateFormulaXML(templates) : null;
+            List<TableControlEntity> tables = tableControlBLL.ScreenTables(new SB_SBGNGLEntity { F_GNZJ = name, QYBZ = "1" });
+            return tables == null ? null : GenerateFormulaXML(tables);
         }
 
-        private string GenerateXML(string tableName, string bbmbZj)
+        private static DateTime UpdateTime(SB_BBMBEntity template)
+        {
+            DateTime time;
+            return DateTime.TryParse(template.GXSJ, out time) ? time : DateTime.MinValue;
+        }
+
+        /// <summary>同名同版本号的模板不止一个时，只留主键为 zj 的那个模板的配置</summary>
+        private static TableControlEntity OneTemplate(TableControlEntity table, string zj)
+        {
+            if (table.ListSB_BBMB.Count > 1)
+            {
+                table.ListSB_TBODY_STYLE = table.ListSB_TBODY_STYLE.Where(p => p.F_BBMB_ZJ == zj).ToList();
+                List<string> tbodies = table.ListSB_TBODY_STYLE.Select(p => p.ZJ).ToList();
+                table.ListSB_MERGECELLS = table.ListSB_MERGECELLS.Where(p => tbodies.Contains(p.F_TBODY_ZJ)).ToList();
+                table.ListSB_READNOLYCELL = table.ListSB_READNOLYCELL.Where(p => tbodies.Contains(p.F_TBODY_ZJ)).ToList();
+                table.ListSB_HEADANDFOOT_STYLE = table.ListSB_HEADANDFOOT_STYLE.Where(p => p.F_BBMB_ZJ == zj).ToList();
+                table.ListSB_MBB = table.ListSB_MBB.Where(p => p.F_BBMB_ZJ == zj).ToList();
+            }
+            return table;
+        }
+
+        /// <summary>模板 XML：表体样式（公式节点为空）、表头表尾样式、模板行，同 ReportHelper.GenerateXML</summary>
+        private static string GenerateXML(string tableName, TableControlEntity tab)
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?>" + Environment.NewLine);
             sb.Append("<" + tableName + "XML>" + Environment.NewLine);
 
             sb.Append("	<TbodyStyle>" + Environment.NewLine + "		<Row>" + Environment.NewLine);
-            DataTable tbody = dal.QueryParts("SB_TBODY_STYLE", "F_BBMB_ZJ", bbmbZj, null);
-            if (tbody.Rows.Count > 0)
+            if (tab.ListSB_TBODY_STYLE.Count > 0)
             {
-                DataRow style = tbody.Rows[0];
-                foreach (string column in TbodyColumns)
+                SB_TBODY_STYLEEntity style = tab.ListSB_TBODY_STYLE[0];
+                foreach (PropertyInfo item in style.GetType().GetProperties())
                 {
-                    sb.Append("			" + Cdata(column, Value(style, column)));
+                    if (item.Name != "ZJ" && item.Name != "BES")
+                    {
+                        sb.Append("			" + Cdata(item.Name, item.GetValue(style, null)));
+                    }
                 }
                 sb.Append("			" + Cdata("TableName", tableName));
-                string tbodyZj = Convert.ToString(style["ZJ"]);
-                DataTable merge = dal.QueryParts("SB_MERGECELLS", "F_TBODY_ZJ", tbodyZj, null);
-                if (merge.Rows.Count > 0)
+                if (tab.ListSB_MERGECELLS.Count > 0)
                 {
-                    sb.Append("			" + Cdata("MergeCells", string.Join("|", merge.Rows.Cast<DataRow>().Select(p => Value(p, "MergeCells")))));
+                    sb.Append("			" + Cdata("MergeCells", string.Join("|", tab.ListSB_MERGECELLS.Select(p => p.MergeCells))));
                 }
-                DataTable readOnly = dal.QueryParts("SB_READNOLYCELL", "F_TBODY_ZJ", tbodyZj, null);
-                if (readOnly.Rows.Count > 0)
+                if (tab.ListSB_READNOLYCELL.Count > 0)
                 {
-                    sb.Append("			" + Cdata("ReadOnlyCell", string.Join(":", readOnly.Rows.Cast<DataRow>().Select(p => Value(p, "ReadonlyCell")))));
+                    sb.Append("			" + Cdata("ReadOnlyCell", string.Join(":", tab.ListSB_READNOLYCELL.Select(p => p.ReadonlyCell))));
                 }
                 sb.Append(Cdata("Formula", ""));
             }
@@ -69,28 +88,33 @@ namespace Mibeto.KJPT.BLL
 
             int headerCount = 0;
             sb.Append("	<HeaderAndFooterStyle>" + Environment.NewLine);
-            foreach (DataRow row in dal.QueryParts("SB_HEADANDFOOT_STYLE", "F_BBMB_ZJ", bbmbZj, "SequenceNumber").Rows)
+            foreach (SB_HEADANDFOOT_STYLEEntity row in tab.ListSB_HEADANDFOOT_STYLE)
             {
                 sb.Append("		<Row>" + Environment.NewLine);
                 sb.Append("			" + Cdata("TableName", tableName));
-                foreach (string column in HeaderColumns)
+                foreach (PropertyInfo item in row.GetType().GetProperties())
                 {
-                    string value = Value(row, column);
-                    if (column == "ModelName" && Value(row, "SustainingControl") == "ComboBox")
+                    if (item.Name == "ZJ" || item.Name == "F_BBMB_ZJ" || item.Name == "BES")
+                    {
+                        continue;
+                    }
+                    object value = item.GetValue(row, null);
+                    if (row.SustainingControl == "ComboBox" && item.Name == "ModelName")
                     {
                         sb.Append("			" + Cdata("ModelName", value + "List"));
                     }
-                    else if (column == "DECIMALDIGITS")
+                    else if (item.Name == "DECIMALDIGITS")
                     {
-                        sb.Append("			" + (value == "" ? "<DecimalDigits></DecimalDigits>" + Environment.NewLine : Cdata("DecimalDigits", value)));
+                        sb.Append("			" + (value == null ? "<DecimalDigits></DecimalDigits>" + Environment.NewLine : Cdata("DecimalDigits", value)));
                     }
                     else
                     {
-                        sb.Append("			" + Cdata(column, value));
+                        sb.Append("			" + Cdata(item.Name, value));
                     }
                     // 表头所占的最大栏次（如 L12）决定模板行输出的列数
                     int count;
-                    if (value.Contains("L") && int.TryParse(value.Substring(1), out count) && count > headerCount)
+                    string text = value == null ? "" : value.ToString();
+                    if (text.Contains("L") && int.TryParse(text.Substring(1), out count) && count > headerCount)
                     {
                         headerCount = count;
                     }
@@ -100,14 +124,20 @@ namespace Mibeto.KJPT.BLL
             sb.Append("	</HeaderAndFooterStyle>" + Environment.NewLine);
 
             sb.Append("	<" + tableName + ">" + Environment.NewLine);
-            DataTable rows = dal.QueryParts("SB_MBB", "F_BBMB_ZJ", bbmbZj, "ID");
-            foreach (DataRow row in rows.Rows)
+            foreach (SB_MBBEntity template in tab.ListSB_MBB.OrderBy(p => p.ID))
             {
                 sb.Append("		<Row>" + Environment.NewLine);
-                sb.Append("			" + Cdata("ID", Value(row, "ID")));
-                for (int i = 1; i <= headerCount && rows.Columns.Contains("L" + i); i++)
+                foreach (PropertyInfo item in template.GetType().GetProperties())
                 {
-                    sb.Append("			" + Cdata("L" + i, Value(row, "L" + i)));
+                    int column;
+                    if (item.Name == "ID")
+                    {
+                        sb.Append("			" + Cdata("ID", item.GetValue(template, null)));
+                    }
+                    else if (item.Name.StartsWith("L") && int.TryParse(item.Name.Substring(1), out column) && column <= headerCount)
+                    {
+                        sb.Append("			" + Cdata(item.Name, item.GetValue(template, null)));
+                    }
                 }
                 sb.Append("		</Row>" + Environment.NewLine);
             }
@@ -116,35 +146,36 @@ namespace Mibeto.KJPT.BLL
             return sb.ToString();
         }
 
-        private string GenerateFormulaXML(DataTable templates)
+        /// <summary>各模板的公式及其单元格，同 ReportHelper.GenerateFormulaXML</summary>
+        private static string GenerateFormulaXML(List<TableControlEntity> tables)
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("<FormulaList>" + Environment.NewLine);
-            foreach (DataRow template in templates.Rows)
+            foreach (TableControlEntity item in tables)
             {
-                foreach (DataRow formula in dal.QueryParts("SB_FORMULA", "F_BBMB_ZJ", Convert.ToString(template["ZJ"]), null).Rows)
+                foreach (SB_FORMULAEntity formula in item.ListSB_FORMULA)
                 {
                     sb.Append("<Formula>" + Environment.NewLine);
-                    sb.Append("<Category>" + Value(formula, "Category") + "</Category>" + Environment.NewLine);
-                    sb.Append("<Cell ToolTip=\"" + Value(formula, "ToolTip") + "\">" + Environment.NewLine);
-                    sb.Append("<Row>" + Value(formula, "Row") + "</Row>" + Environment.NewLine);
-                    sb.Append("<Column>" + Value(formula, "Column") + "</Column>" + Environment.NewLine);
-                    AppendIfSet(sb, "DecimalDigits", Value(formula, "DecimalDigits"));
-                    AppendIfSet(sb, "Location", Value(formula, "LOCATION"));
-                    AppendIfSet(sb, "HiddenAttributeName", Value(formula, "HIDDENATTRIBUTENAME"));
-                    sb.Append("<UserControlName>" + Value(formula, "UserControlName") + "</UserControlName>" + Environment.NewLine);
+                    sb.Append("<Category>" + formula.Category + "</Category>" + Environment.NewLine);
+                    sb.Append("<Cell ToolTip=\"" + formula.ToolTip + "\">" + Environment.NewLine);
+                    sb.Append("<Row>" + formula.Row + "</Row>" + Environment.NewLine);
+                    sb.Append("<Column>" + formula.Column + "</Column>" + Environment.NewLine);
+                    AppendIfSet(sb, "DecimalDigits", formula.DecimalDigits);
+                    AppendIfSet(sb, "Location", formula.LOCATION);
+                    AppendIfSet(sb, "HiddenAttributeName", formula.HIDDENATTRIBUTENAME);
+                    sb.Append("<UserControlName>" + formula.UserControlName + "</UserControlName>" + Environment.NewLine);
                     sb.Append("</Cell>" + Environment.NewLine);
-                    foreach (DataRow cell in dal.QueryParts("SB_FORMULACELL", "F_FORMULA_ZJ", Convert.ToString(formula["ZJ"]), "ID").Rows)
+                    foreach (SB_FORMULACELLEntity cell in item.ListSB_FORMULACELL.Where(p => p.F_FORMULA_ZJ == formula.ZJ).OrderBy(p => p.ID))
                     {
                         sb.Append("<Cell>" + Environment.NewLine);
-                        sb.Append("<Row>" + Value(cell, "Row") + "</Row>" + Environment.NewLine);
-                        sb.Append("<Column>" + Value(cell, "Column") + "</Column>" + Environment.NewLine);
-                        sb.Append("<UserControlName>" + Value(cell, "UserControlName") + "</UserControlName>" + Environment.NewLine);
-                        AppendIfSet(sb, "HiddenAttributeName", Value(cell, "HiddenAttributeName"));
-                        AppendIfSet(sb, "Location", Value(cell, "LOCATION"));
+                        sb.Append("<Row>" + cell.Row + "</Row>" + Environment.NewLine);
+                        sb.Append("<Column>" + cell.Column + "</Column>" + Environment.NewLine);
+                        sb.Append("<UserControlName>" + cell.UserControlName + "</UserControlName>" + Environment.NewLine);
+                        AppendIfSet(sb, "HiddenAttributeName", cell.HiddenAttributeName);
+                        AppendIfSet(sb, "Location", cell.LOCATION);
                         sb.Append("</Cell>" + Environment.NewLine);
                     }
-                    sb.Append("<MathematicalFormula>" + Value(formula, "MathematicalFormula") + "</MathematicalFormula>" + Environment.NewLine);
+                    sb.Append("<MathematicalFormula>" + formula.MathematicalFormula + "</MathematicalFormula>" + Environment.NewLine);
                     sb.Append("</Formula>" + Environment.NewLine);
                 }
             }
@@ -152,14 +183,9 @@ namespace Mibeto.KJPT.BLL
             return sb.ToString();
         }
 
-        private static string Value(DataRow row, string column)
+        private static string Cdata(string name, object value)
         {
-            return row.Table.Columns.Contains(column) ? Convert.ToString(row[column]) : "";
-        }
-
-        private static string Cdata(string name, string value)
-        {
-            return "<" + name + "><![CDATA[" + value + "]]></" + name + ">" + Environment.NewLine;
+            return "<" + name + "><![CDATA[" + (value == null ? "" : value.ToString()) + "]]></" + name + ">" + Environment.NewLine;
         }
 
         private static void AppendIfSet(StringBuilder sb, string name, string value)
