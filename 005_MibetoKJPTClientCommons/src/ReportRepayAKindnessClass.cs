@@ -53,8 +53,6 @@ namespace Mibeto.KJPT.Client.Commons
 
                 DateTime SelectDate = Convert.ToDateTime(dp.SelectedDate);
 
-                // The static copy must be set before the checks run, because CheckIsSubmitedS
-                // reads the static field rather than its parameter.
                 ReportRepayAKindnessClass.ListCWBBSumbited = ListCWBBSumbited;//当前纳税人的报表上报信息
 
                 DateTime servertime = Common.GetServerDataTime();
@@ -385,12 +383,11 @@ namespace Mibeto.KJPT.Client.Commons
         /// <param name="dtstarttime"></param>
         /// <param name="dtendtime"></param>
         /// <returns></returns>
-        private static bool CheckIsSubmitedS(List<UC_JRQYCWGYXXFKEntity> ListJRQYSumbited, DateTime dtstarttime, DateTime dtendtime)
+        internal static bool CheckIsSubmitedS(List<UC_JRQYCWGYXXFKEntity> ListJRQYSumbited, DateTime dtstarttime, DateTime dtendtime)
         {
-            // The static list is searched and the parameter is ignored.
-            if (ListCWBBSumbited != null)
+            if (ListJRQYSumbited != null)
             {
-                foreach (var item in ListCWBBSumbited)
+                foreach (var item in ListJRQYSumbited)
                 {
                     //上期是月报 要查询开始月份和结束月份相同的
                     if (!("ZL1001045".Equals(item.CWBBLBDM)) && !("ZL1005001".Equals(item.CWBBLBDM)))

@@ -13,12 +13,12 @@ namespace Mibeto.KJPT.Client.Commons
         /// 无子节点
         /// </summary>
         NotHasChild,
-        // The names the client's modules use for these values.
-        FrontNode,
-        Normal,
-        Nullcolumnstheabove,
-        Listcolumnsthatexist,
-        No,
-        Yes,
+        // The names the client's modules use for these values: the row's wrapper node, and its columns.
+        FrontNode = HasChild,
+        Normal = NotHasChild,
+        Nullcolumnstheabove = HasChild,
+        Listcolumnsthatexist = NotHasChild,
+        No = HasChild,
+        Yes = NotHasChild,
     }
 }

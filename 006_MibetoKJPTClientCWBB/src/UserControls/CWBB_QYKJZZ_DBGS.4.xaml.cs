@@ -111,7 +111,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 // already has a CZWDBH argument. On the server path it is sent with the report
                 // inside the same save entity, so it is only written separately when stored
                 // locally or when there is no number yet.
-                if (!(iStorageLocation == (int)Common.StorageLocation.Server
+                if (!(iStorageLocation == 3
                     && !string.IsNullOrEmpty(CZWDBH)))
                 {
                     Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity newSbsbjlbEntity = new Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity();

@@ -1,17 +1,18 @@
 using System.Windows.Controls;
+using Mibeto.KJPT.Client.Commons;
 
 namespace Mibeto.KJPT.Client.JRQY.UserControls
 {
     public partial class UCFinancialApplyManage : UserControl
     {
         /// <summary>
-        /// 由打开本报表的菜单节点确定财务报表类别代码（CommonFinanceHelper.GetCwbblb_DM）。
-        /// 这些节点都是正常申报入口，更正申报经“更正”按钮进入，所以返回 false。
+        /// 由打开本报表的菜单节点（控件名）确定财务报表类别代码（Common.PZZLDM），
+        /// 节点是申报更正入口（Common.SBGZ）时为更正申报。
         /// </summary>
         private bool IsUpdateMode()
         {
-            CWBBLB_DM = CommonFinanceHelper.GetCwbblb_DM();
-            return false;
+            CWBBLB_DM = Common.PZZLDM(this.Name);
+            return Common.SBGZ(this.Name);
         }
     }
 }
