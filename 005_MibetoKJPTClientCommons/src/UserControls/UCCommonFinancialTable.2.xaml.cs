@@ -16,7 +16,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using SB_CWBB_GY_4LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_4LEntity;
-using SB_SBJLBEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_SBJLBEntity;
+using SB_SBJLBEntity = Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity;
 using UserManagementEntity = Mibeto.KJPT.Client.Server.CWBBService.UserManagementEntity;
 
 namespace Mibeto.KJPT.Client.Commons.UserControls

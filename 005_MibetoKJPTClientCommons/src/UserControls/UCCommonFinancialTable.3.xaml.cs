@@ -686,7 +686,7 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
 
 
 
-        private void ReportLoading(List<MibetoService.TableControlEntity> ListInPutTable)
+        private void ReportLoading(List<MibetoService.TableControlEntity> ListInPutTable = null)
         {
             try
             {

@@ -199,7 +199,7 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
 
                     // Mode 3 is the zero-filing path. The final false is also passed to
                     // ReportSubmit below, in place of the true that the Verify button passes.
-                    bool blnIsHJOrBJFH = ReportVerificationClass.ReportVerification(3, _PZZLDM, _CZWDBH, this.Name, dtSSKSRQ, dtSSJSRQ, dicLondingReports, out _TBZT,false);
+                    bool blnIsHJOrBJFH = ReportVerificationClass.ReportVerification(3, _PZZLDM, _CZWDBH, this.Name, dtSSKSRQ, dtSSJSRQ, dicLondingReports, ref _TBZT,false);
                     bool blnIsSubmitted = false;
                     if (blnIsHJOrBJFH)
                     {
@@ -333,7 +333,7 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
                                     // The filing type and period come from the selected company's
                                     // status entry. The indexers throw if there is no entry for
                                     // this company or type.
-                                    _PZZLDM = ReportInitClass.SetPZZLDM(Name);
+                                    _PZZLDM = ReportInitClass.SetPZZLDM(Name, null);
                                     dtSSKSRQ = Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][_PZZLDM].SBSSQQ);
                                     dtSSJSRQ = Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][_PZZLDM].SBSSQZ);
 
@@ -362,7 +362,7 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
                                 UpdateNormalReport(null);
                                 break;
                             case ReportOpenStaus.UpdateFinanceReport:
-                                _PZZLDM = ReportInitClass.SetPZZLDM(Name);
+                                _PZZLDM = ReportInitClass.SetPZZLDM(Name, null);
                                 dtSSKSRQ = Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][_PZZLDM].SBSSQQ);
                                 dtSSJSRQ = Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][_PZZLDM].SBSSQZ);
                                 // The correction mode passes "02" to the external check, where the
@@ -617,7 +617,7 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
 
                 // The verification also writes the resulting status to _TBZT through its out
                 // parameter. On failure, that value is what the else branch shows.
-                if (ReportVerificationClass.ReportVerification(App.dStorageLocation["Mibeto.KJPT.Client.Commons.UserControls.UCCommonFinancialTable"], _PZZLDM, _CZWDBH, Name, dtSSKSRQ, dtSSJSRQ, dicLondingReports, out _TBZT, true))
+                if (ReportVerificationClass.ReportVerification(App.dStorageLocation["Mibeto.KJPT.Client.Commons.UserControls.UCCommonFinancialTable"], _PZZLDM, _CZWDBH, Name, dtSSKSRQ, dtSSJSRQ, dicLondingReports, ref _TBZT, true))
                 {
                     // A status of "2" means verified, which is what enables submitting.
                     _TBZT = "2";
