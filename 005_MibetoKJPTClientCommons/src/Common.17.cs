@@ -292,7 +292,7 @@ namespace Mibeto.KJPT.Client.Commons
                 throw ex;
             }
         }
-        private static string GetSBgyxxInformation(string djxh, string zsxmdm, string StartTime, string EndTime)
+        internal static string GetSBgyxxInformation(string djxh, string zsxmdm, string StartTime, string EndTime)
         {
             try
             {

@@ -1,7 +1,7 @@
 namespace Mibeto.KJPT.Client.Server.MibetoService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="MibetoService.IMibetoService")]
-    public interface IMibetoService {
+    public partial interface IMibetoService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IMibetoService/InsertSB_SDSNBA105100", ReplyAction="http://tempuri.org/IMibetoService/InsertSB_SDSNBA105100Response")]
         [System.ServiceModel.FaultContractAttribute(typeof(ErrorEntity), Action="http://tempuri.org/IMibetoService/InsertSB_SDSNBA105100ErrorEntityFault", Name="ErrorEntity", Namespace="http://schemas.datacontract.org/2004/07/Mibeto.KJPT.Entity")]
