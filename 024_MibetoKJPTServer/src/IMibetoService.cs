@@ -12,7 +12,7 @@ namespace Mibeto.KJPT.Server
     /// proxy sends. DeleteFinancialEnterprisesReport(userEntity, CZWDBH) stays off: an operation name may stand once.
     /// </summary>
     [ServiceContract]
-    public interface IMibetoService
+    public partial interface IMibetoService
     {
         [OperationContract, FaultContract(typeof(ErrorEntity))]
         SB_XFS_TLZBMX2Entity QuerySB_XFS_TLZBMX2ByGUID(UserManagementEntity userEntity, string queryGUID);
