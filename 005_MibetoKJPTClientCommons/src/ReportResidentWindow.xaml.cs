@@ -589,7 +589,7 @@ namespace Mibeto.KJPT.Client.Commons
                     // back to checked.
                     if (cbxChecked.IsChecked == true)//选中
                     {
-                        CellValueChangeClass.DistinguishCountry(MBZJ, WZ, (bool)cbxChecked.IsChecked, dicLondingReports);
+                        CellValueChangeClass.DistinguishCountry(MBZJ, WZ, (bool)cbxChecked.IsChecked, dicLondingReports, ReportComboxData);
                     }
                 }
 
