@@ -7,7 +7,7 @@ using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 
 namespace Mibeto.KJPT.Client.Commons
 {
-    public static  class ReportRepayAKindnessClass
+    public static partial class ReportRepayAKindnessClass
     {
 
         /// <summary>
@@ -383,7 +383,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <param name="dtstarttime"></param>
         /// <param name="dtendtime"></param>
         /// <returns></returns>
-        internal static bool CheckIsSubmitedS(List<UC_JRQYCWGYXXFKEntity> ListJRQYSumbited, DateTime dtstarttime, DateTime dtendtime)
+        private static bool CheckIsSubmitedS(List<UC_JRQYCWGYXXFKEntity> ListJRQYSumbited, DateTime dtstarttime, DateTime dtendtime)
         {
             if (ListJRQYSumbited != null)
             {
