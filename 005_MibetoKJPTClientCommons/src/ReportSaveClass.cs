@@ -550,7 +550,7 @@ namespace Mibeto.KJPT.Client.Commons
                 SB_SBJLBEntity.SBLBDM = PZZLDM;
                 SB_SBJLBEntity.SSSQQ = StartTime;
                 SB_SBJLBEntity.SSSQZ = EndTime;
-                SB_SBJLBEntity.SBZT = "1";
+                SB_SBJLBEntity.SBZT = 1;
                 SB_SBJLBEntity.BCR = App.loginResultEntity.YHGLGUID;
                 SB_SBJLBEntity.BCSJ = Common.GetServerDataTime();
                 switch (YearSaveStatus)
@@ -2062,7 +2062,7 @@ namespace Mibeto.KJPT.Client.Commons
                 SB_SBJLBEntity.SBLBDM = PZZLDM;
                 SB_SBJLBEntity.SSSQQ = StartTime;
                 SB_SBJLBEntity.SSSQZ = EndTime;
-                SB_SBJLBEntity.SBZT = "1";
+                SB_SBJLBEntity.SBZT = 1;
                 SB_SBJLBEntity.BCR = App.loginResultEntity.YHGLGUID;
                 SB_SBJLBEntity.BCSJ = dtime;
                 switch (YearSaveStatus)

@@ -643,7 +643,7 @@ namespace Mibeto.KJPT.Client.Commons
                     SBLBDM = PZZLDM,
                     SSSQQ = StartTime,
                     SSSQZ = EndTime,
-                    SBZT = "2",
+                    SBZT = 2,
                     BCR = App.loginResultEntity.YHGLGUID,
                     BCSJ = Common.GetServerDataTime()
                 };

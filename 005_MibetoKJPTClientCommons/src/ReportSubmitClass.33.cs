@@ -44,7 +44,7 @@ namespace Mibeto.KJPT.Client.Commons
             {
                 string tbbd = "";
                 //获取企业基本信息表
-                QYJCXXB qyjcxx = Common.GetCompanyInformation(App.SelectedQYXX.QYSH);
+                US_QYXXEntity qyjcxx = Common.GetCompanyInformation(App.SelectedQYXX.QYSH);
                 // The dictionary indexer throws KeyNotFoundException if the form-list grid is
                 // missing, so the caller must load that grid as well as "A000000" and
                 // "A000000_300".

@@ -371,8 +371,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 // fzjgdjxh rather than aborting the whole document.
                                 if (item.L1 != null)
                                 {
-                                    string swjg_dm = "";
-                                    dtSource = Common.GetCompanyInformation(item.L1, ref swjg_dm);
+                                    dtSource = Common.GetCompanyInformation(item.L1);
                                 }
                                 if (dtSource != null)
                                     ssr.Append("<fzjgdjxh>" + dtSource.QYBZZD_1 + "</fzjgdjxh>" + Environment.NewLine);
