@@ -352,7 +352,7 @@ namespace Mibeto.KJPT.Client.Commons
                 // QYBZZD_1 is passed for both of the first two arguments.
                 if (Common.sessionId == "")
                 {
-                    Common.StampTaxSubordinatePeriod(App.SelectedQYXX.QYBZZD_1, App.SelectedQYXX.QYBZZD_1, "http://203.0.113.10:18099/YhsSSSQ1");
+                    Common.StampTaxSubordinatePeriod(App.SelectedQYXX.QYBZZD_1, App.SelectedQYXX.QYBZZD_1, Common.StampTaxServiceUrl("YhsSSSQ1"));
                 }
                 // The grid is looked up by its display name, which must match an ITEMNANE gathered
                 // in ReportJointSubmitXML exactly. If no such report was submitted, the indexer

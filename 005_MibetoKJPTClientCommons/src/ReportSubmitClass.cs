@@ -370,7 +370,7 @@ namespace Mibeto.KJPT.Client.Commons
                             }
                             string pXML = ReportJointSubmitXML(GNZJ, dicReports, PZZLDM, StartTime, EndTime, type, CZWDBH);
 
-                            string resultStr = ReportSumbitXML(pXML, GNZJ, type, PZZLDM, dicReports, StartTime, EndTime, isShowMessageBox, "http://203.0.113.10:18099/YhsSubmit3");
+                            string resultStr = ReportSumbitXML(pXML, GNZJ, type, PZZLDM, dicReports, StartTime, EndTime, isShowMessageBox, Common.StampTaxServiceUrl("YhsSubmit3"));
                             if (!ReportSubitedXML(resultStr, type, PZZLDM, dicReports, StartTime, EndTime, GNZJ, isShowMessageBox))
                             {
                                 result = false;
