@@ -12,7 +12,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         /// <param name="SSKSRQ">所属期起</param>
         /// <param name="SSJSRQ">所属期止</param>
-        /// <param name="listSBJL">该报表的申报记录；为 null 时按当前企业与报表名称查询本系统的申报记录（SB_SBJLB）</param>
+        /// <param name="listSBJL">该报表的申报记录；为 null 时按当前企业与报表名称查询本系统的申报记录（SB_SBJLB），没有报表名称或申报状态中没有该名称的报表时不检查</param>
         /// <param name="reportName">报表名称（申报状态中的 CWBBLB_MC）</param>
         public static bool ReportInitCheckLastIsSumbited(DateTime SSKSRQ, DateTime SSJSRQ, List<SB_SBJLBEntity> listSBJL, string reportName)
         {
@@ -27,7 +27,7 @@ namespace Mibeto.KJPT.Client.Commons
             if (listSBJL == null)
             {
                 string PZZLDM = null;
-                if (App.EnterpriseReportStatusList != null && App.SelectedQYXX != null && App.EnterpriseReportStatusList.ContainsKey(App.SelectedQYXX.QYSH))
+                if (!string.IsNullOrEmpty(reportName) && App.EnterpriseReportStatusList != null && App.SelectedQYXX != null && App.EnterpriseReportStatusList.ContainsKey(App.SelectedQYXX.QYSH))
                 {
                     PZZLDM = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH].Where(p => p.Value.CWBBLB_MC == reportName).Select(p => p.Key).FirstOrDefault();
                 }
