@@ -598,11 +598,17 @@ namespace Mibeto.KJPT.Client.Commons
                 // exist.
                 string ReporteName = GetReportName(ReportKey);
                 SetReportHead(sheet, ColumnNums, ReporteName, ReportKey);//设置表头
+                if (sheet.PhysicalNumberOfRows == 0)
+                {
+                    // 没有专用表头行的报表用申报状态、所属期间、纳税人的通用表头
+                    SetReportHead(sheet, ReporteName, ColumnNums);
+                }
                 ReportHeadOutPut(sheet, ColumnNums, ReportKey, Report, null);
                 ReportBodyOutPut(sheet, ColumnNums, ReportKey, Report, null);
                 ReportFooterOutPut(sheet, ColumnNums, Report);
                 SheetSetColumnWidth(sheet, ReporteName);
                 SheetAddMergedRegion(sheet, ReporteName);
+                sheetPostProcessing(sheet, ReporteName);
                 SetPrint(sheet, ColumnNums);
             }
             catch (Exception ex)

@@ -36,11 +36,13 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// 表体输出：报表控件的每一行（已删除的除外）的 L1 到 L(ColumnNums) 接在 sheet 现有行之后
+        /// 表体输出：报表控件的每一行（已删除的除外）各列的值（GetSheetCellValue，一般为 L1 到 L(ColumnNums)）接在 sheet 现有行之后，
+        /// 再按报表、sheet 设样式（SetReportBodyStyle、SetSheetReportBodyStyle）
         /// </summary>
         /// <param name="Option">调用处都传 null</param>
         private static void ReportBodyOutPut(ISheet sheet, int ColumnNums, string ReportKey, ReportDataGrid<SB_MBBEntity> Report, object Option)
         {
+            int bodyRow = 0;
             foreach (SB_MBBEntity item in Report.DataSource)
             {
                 if (item.BES == BaseEntity.BaseEntityState.DELETE)
@@ -51,10 +53,11 @@ namespace Mibeto.KJPT.Client.Commons
                 SheetCreatRow(sheet, row, 1, ColumnNums);
                 for (int c = 0; c < ColumnNums; c++)
                 {
-                    object value = typeof(SB_MBBEntity).GetProperty("L" + (c + 1)).GetValue(item, null);
-                    SheetCreatCell(sheet, row, c, value == null ? "" : value.ToString());
+                    SheetCreatCell(sheet, row, c, GetSheetCellValue(sheet, c, bodyRow, ReportKey, item));
                     SetReportBodyStyle(sheet, row, c);
+                    SetSheetReportBodyStyle(sheet, row, c);
                 }
+                bodyRow++;
             }
         }
 
