@@ -257,8 +257,8 @@ namespace Mibeto.KJPT.Client.Commons
         public static string SheetName(IWorkbook workbook, string ReportKey, string suffix)
         {
             string name = ReportKey.Trim();
-            string fullName = GetReportName(ReportKey);
-            if (fullName != null && fullName.StartsWith(name + " "))
+            string fullName = (GetReportName(ReportKey) ?? "").Trim();
+            if (fullName.StartsWith(name + " "))
             {
                 name = fullName;
             }
