@@ -337,45 +337,45 @@ namespace Mibeto.KJPT.Client.Commons
             object result;
             try
             {
-                // The switch is keyed by PZZLDM, not GNZJ. GNZJ matters only for BDA0610611, where
-                // it sets the whitelist flag.
+                // The switch is keyed by PZZLDM, not GNZJ. For BDA0610611 both GNZJ branches load the same
+                // base data: no version of GetReportBaseData_ZSSSmall takes the whitelist flag the call named.
                 switch (PZZLDM)
                 {
                     case "BDA0611039": //财政票据
                         // The dates are passed as "yyyy-MM-dd" strings with the month and day
                         // zero-padded. The time of day is dropped.
-                        ReportDataBase = GetReportBaseData_KDQJYHZNSQY(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"));
+                        ReportDataBase = GetReportBaseData_KDQJYHZNSQY(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
                         break;
                     case "BDA0610780": //其他附加税
-                        ReportDataBase = GetReportBaseData_FJMZXSB(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"));
+                        ReportDataBase = GetReportBaseData_FJMZXSB(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
                         break;
                     case "BDA0610809": //房产印花税票花销情况登记表
-                        ReportDataBase = GetReportBaseData_FQDQDZ(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"));
+                        ReportDataBase = GetReportBaseData_FQDQDZ(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
                         break;
                     case "BDA0610058": //券商所得税
-                        ReportDataBase = GetReportBaseData_QSSDS(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"));
+                        ReportDataBase = GetReportBaseData_QSSDS(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
                         break;
                     case "BDA0610738":
                         // This form ignores StartTime and EndTime. It reads the stored filing
                         // period for the enterprise, which is looked up by QYSH instead of
                         // QYBZZD_1. It throws if that enterprise or form has no entry.
-                        ReportDataBase = GetConsumptionTaxBaseData(__id: App.SelectedQYXX.QYSH, startTime: Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQQ), endTime: Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQZ), DalareaPickerType: MibetoConstumptionTaxType.UCProductOil);
+                        ReportDataBase = GetConsumptionTaxBaseData(App.SelectedQYXX.QYSH, Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQQ), Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQZ), MibetoConstumptionTaxType.UCProductOil);
                         break;
                     case "ZL1001001"://印花税按季度申报
                     case "NZL1001001":
-                        ReportDataBase = GetReportBaseData_YBQY(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"));
+                        ReportDataBase = GetReportBaseData_YBQY(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
                         break;
                     case "BDA0611033":
-                        ReportDataBase = GetReportBaseData_SDSJBA(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"), Istemp: null, BBMBZJ: null);
+                        ReportDataBase = GetReportBaseData_SDSJBA(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
                         break;
                     case "BDA0611038":
                     case "NBDA0611038":
                         //企业所得税月（季）申报附表B,B表(B101表)
-                        ReportDataBase = GetReportBaseData_SDS_B(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"));
+                        ReportDataBase = GetReportBaseData_SDS_B(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
                         break;
                     case "BDA0610678":
                         //自定义伸缩表
-                        ReportDataBase = GetReportBaseData_SFTYSBB(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"));
+                        ReportDataBase = GetReportBaseData_SFTYSBB(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
 
                         break;
                     case "BDA0610611":
@@ -383,35 +383,35 @@ namespace Mibeto.KJPT.Client.Commons
                         //自定义伸缩表
                         if (GNZJ == "S58619e36924a425b9eb88db54d2aaf8")
                         {
-                            ReportDataBase = GetReportBaseData_ZSSSmall(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"), IsWhiteList: true, Istemp: null, BBMBZJ: null);
+                            ReportDataBase = GetReportBaseData_ZSSSmall(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
 
                         }
                         else
                         {
-                            ReportDataBase = GetReportBaseData_ZSSSmall(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"), IsWhiteList: false, Istemp: null, BBMBZJ: null);
+                            ReportDataBase = GetReportBaseData_ZSSSmall(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
                         }
                         break;
 
                     case "BDA0610606":
                         //增值税小规模纳税人
-                        ReportDataBase = GetVATReportBaseData_ZZS(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"), is_ys: false, is_hy: null);
+                        ReportDataBase = GetVATReportBaseData_ZZS(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
                         break;
                     case "BDA0610776":
                     case "NBDA0610776":
                         //甘肃省企业所得税汇总纳税分支机构分配表
-                        ReportDataBase = GetReportBaseData_FJMQYHDZSjdhnd(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"));
+                        ReportDataBase = GetReportBaseData_FJMQYHDZSjdhnd(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
                         break;
                     case "BDA0610766":
                         //甘肃省企业预缴所得税月（季）度纳税申报表
-                        ReportDataBase = GetReportBaseData_FJMQYJSSBnd(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"));
+                        ReportDataBase = GetReportBaseData_FJMQYJSSBnd(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
                         break;
                     case "BDA0610081":
                         //应付投融资款-甘肃省企业所得税月（季）度预缴纳税申报表（A类）(A100000)
-                        ReportDataBase = GetReportBaseData_YYTRQ(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"));
+                        ReportDataBase = GetReportBaseData_YYTRQ(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
                         break;
                     case "BDA0610777":
                         //企业所得税汇总纳税分支机构应纳所得税额分配表
-                        ReportDataBase = GetReportBaseData_JSSBJB(__id: App.SelectedQYXX.QYBZZD_1, StartTime: StartTime.ToString("yyyy-MM-dd"), EndTime: EndTime.ToString("yyyy-MM-dd"));
+                        ReportDataBase = GetReportBaseData_JSSBJB(App.SelectedQYXX.QYBZZD_1, StartTime.ToString("yyyy-MM-dd"), EndTime.ToString("yyyy-MM-dd"));
                         break;
                     case "BDA0610794":
                         #region 广东省印花税纳税申报表
@@ -427,7 +427,7 @@ namespace Mibeto.KJPT.Client.Commons
                     case "SmallFPSJ":
                         // Unlike the other branches, this one passes the DateTime values directly
                         // rather than as formatted strings.
-                        ReportDataBase = GetReportBaseData.GetVATYBSBReportBaseData(__id: App.SelectedQYXX.QYBZZD_1,startTime: StartTime, endTime: EndTime, Istemp: null, BBMBZJ: "small");
+                        ReportDataBase = GetReportBaseData.GetVATYBSBReportBaseData(App.SelectedQYXX.QYBZZD_1, StartTime, EndTime, null, "small");
                         break;
                     default:
                         // An unknown form gets null, which means no prefilled data.

@@ -1184,49 +1184,49 @@ namespace Mibeto.KJPT.Client.Commons
                                 }
                                 //赋值
                                 msg =
-                                    hbdataGrid.SetFooterCellValue(hbjsb_ul.ToString(), "5", "0");
+                                    hbdataGrid.SetFooterCellValue(hbjsb_ul.ToString(), "5", "0", true, true);
                                 if (!string.IsNullOrEmpty(msg))
                                 {
                                     listChecks.Add(msg);
                                 }
                                 msg =
-                                    hbdataGrid.SetFooterCellValue(jsjc_ul.ToString(), "6", "0");
+                                    hbdataGrid.SetFooterCellValue(jsjc_ul.ToString(), "6", "0", true, true);
                                 if (!string.IsNullOrEmpty(msg))
                                 {
                                     listChecks.Add(msg);
                                 }
                                 msg =
-                                    hbdataGrid.SetFooterCellValue(gyjz_ul.ToString(), "7", "0");
+                                    hbdataGrid.SetFooterCellValue(gyjz_ul.ToString(), "7", "0", true, true);
                                 if (!string.IsNullOrEmpty(msg))
                                 {
                                     listChecks.Add(msg);
                                 }
                                 msg =
-                                    hbdataGrid.SetFooterCellValue(zrsd_ul.ToString(), "9", "0");
+                                    hbdataGrid.SetFooterCellValue(zrsd_ul.ToString(), "9", "0", true, true);
                                 if (!string.IsNullOrEmpty(msg))
                                 {
                                     listChecks.Add(msg);
                                 }
                                 msg =
-                                    hbdataGrid.SetFooterCellValue(zrsdhsy_ul.ToString(), "10", "0");
+                                    hbdataGrid.SetFooterCellValue(zrsdhsy_ul.ToString(), "10", "0", true, true);
                                 if (!string.IsNullOrEmpty(msg))
                                 {
                                     listChecks.Add(msg);
                                 }
                                 msg =
-                                    hbdataGrid.SetFooterCellValue(snzrsd_ul.ToString(), "13", "0");
+                                    hbdataGrid.SetFooterCellValue(snzrsd_ul.ToString(), "13", "0", true, true);
                                 if (!string.IsNullOrEmpty(msg))
                                 {
                                     listChecks.Add(msg);
                                 }
                                 msg =
-                                    hbdataGrid.SetFooterCellValue(bndyzztjjc_ul.ToString(), "18", "0");
+                                    hbdataGrid.SetFooterCellValue(bndyzztjjc_ul.ToString(), "18", "0", true, true);
                                 if (!string.IsNullOrEmpty(msg))
                                 {
                                     listChecks.Add(msg);
                                 }
                                 msg =
-                                    hbdataGrid.SetFooterCellValue(bndyzztjjce_ul.ToString(), "19", "0");
+                                    hbdataGrid.SetFooterCellValue(bndyzztjjce_ul.ToString(), "19", "0", true, true);
                                 if (!string.IsNullOrEmpty(msg))
                                 {
                                     listChecks.Add(msg);

@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using System.Reflection;
+using System.Xml;
+using Mibeto.KJPT.Client.Commons;
+using Mibeto.KJPT.Client.Server.MibetoService;
+using Xunit;
+
+namespace Mibeto.KJPT.Tests
+{
+    /// <summary>
+    /// The financial-statement summary parsers read a filed statement back into its template by the line
+    /// numbers the matching submission gave each row.
+    /// </summary>
+    public class CommonsStatementSummaryTests
+    {
+        private static void Parse(string parser, object xml, List<SB_MBBEntity> rows, string name)
+        {
+            typeof(ReportSummaryInformationsClass).GetMethod(parser, BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { xml, rows, name });
+        }
+
+        private static XmlDocument Doc(string text)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(text);
+            return doc;
+        }
+
+        [Fact]
+        public void SecuritiesCashFlowLinesSkipTheFirstRowAndTheUnreportedIds()
+        {
+            List<SB_MBBEntity> rows = new List<SB_MBBEntity>();
+            for (int id = 16; id <= 20; id++) rows.Add(new SB_MBBEntity { ID = id });
+            // rows: 16 (not filed), 17 -> line 1, 18 (not filed, no number), 19 -> line 2, 20 -> line 3
+            Parse("AnalysisXML_ZQGS", Doc("<taxML><xjllb><xjllbzqgsGrid>"
+                + "<xjllbzqgsGridlb><ewbhxh>1</ewbhxh><bqje>5</bqje><sqje>6</sqje></xjllbzqgsGridlb>"
+                + "<xjllbzqgsGridlb><ewbhxh>2</ewbhxh><bqje>7</bqje></xjllbzqgsGridlb>"
+                + "</xjllbzqgsGrid></xjllb></taxML>"), rows, "现金流量表");
+
+            Assert.Null(rows[0].L2);
+            Assert.Equal("5", rows[1].L2);
+            Assert.Equal("6", rows[1].L3);
+            Assert.Null(rows[2].L2);
+            Assert.Equal("7", rows[3].L2);
+            Assert.Null(rows[3].L3);
+        }
+
+        [Fact]
+        public void GuaranteeBalanceSheetLinesGoToTheHalfThatCarriesTheirNumber()
+        {
+            List<SB_MBBEntity> rows = new List<SB_MBBEntity>
+            {
+                new SB_MBBEntity { L2 = "1", L6 = "30" },
+                new SB_MBBEntity { L2 = "2", L6 = "31", L8 = "──" },
+            };
+            Parse("AnalysisXML_DBGS", Doc("<taxML><zcfzbVO><dbqykjhsbfZcfzbGrid>"
+                + "<dbqykjhsbfZcfzbGridlb><ewbhxh>31</ewbhxh><ncs>8</ncs><nms>9</nms></dbqykjhsbfZcfzbGridlb>"
+                + "<dbqykjhsbfZcfzbGridlb><ewbhxh>1</ewbhxh><ncs>3</ncs><nms>4</nms></dbqykjhsbfZcfzbGridlb>"
+                + "</dbqykjhsbfZcfzbGrid></zcfzbVO></taxML>"), rows, "资产负债表");
+
+            Assert.Equal("3", rows[0].L3);
+            Assert.Equal("4", rows[0].L4);
+            Assert.Null(rows[0].L7);
+            Assert.Equal("8", rows[1].L7);
+            Assert.Equal("──", rows[1].L8);   // a dash marks a cell that takes no amount
+        }
+
+        [Fact]
+        public void SurveyDesignBalanceSheetNumbersTheRightColumnAfterTheLeftAndNamesTheCapitalLines()
+        {
+            List<SB_MBBEntity> rows = new List<SB_MBBEntity>
+            {
+                new SB_MBBEntity { L2 = "1", L6 = "3" },
+                new SB_MBBEntity { L2 = "2" },
+                new SB_MBBEntity { L2 = "4．个人资本", L5 = "3．法人资本" },
+            };
+            XmlDocument doc = Doc("<KcsjqykjzdZcfzbGrid>"
+                + "<KcsjqykjzdZcfzbGridlb><ewbhxh>4</ewbhxh><ncs>40</ncs><qms>41</qms></KcsjqykjzdZcfzbGridlb>"
+                + "<KcsjqykjzdZcfzbGridlb><ewbhxh>5</ewbhxh><qms>50</qms></KcsjqykjzdZcfzbGridlb>"
+                + "<KcsjqykjzdZcfzbGridlb><ewbhxh>6</ewbhxh><qms>60</qms></KcsjqykjzdZcfzbGridlb>"
+                + "</KcsjqykjzdZcfzbGrid>");
+            Parse("PraseInKCSJQYKJZDCWBBBSYXXCJ", doc.DocumentElement, rows, "资产负债表");
+
+            // left column: lines 1-3 (the capital row's L2 is not empty); right column: line 4;
+            // then 3．法人资本 (line 5) before 4．个人资本 (line 6)
+            Assert.Equal("40", rows[0].L7);
+            Assert.Equal("41", rows[0].L8);
+            Assert.Equal("50", rows[2].L7);
+            Assert.Equal("60", rows[2].L4);
+        }
+    }
+}
