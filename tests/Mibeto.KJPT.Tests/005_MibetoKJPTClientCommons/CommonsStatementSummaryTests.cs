@@ -88,5 +88,23 @@ namespace Mibeto.KJPT.Tests
             Assert.Equal("50", rows[2].L7);
             Assert.Equal("60", rows[2].L4);
         }
+            [Fact]
+        public void AnnualReturnFormChoiceTicksTheTablesTheBasicInformationListsAsFilled()
+        {
+            XmlDocument doc = Doc("<ndsdsA2017sbmx><sbbQysds2014NdATbbd/>"
+                + "<A000000><qyjcxxbForm><tbbdqk>A000000,A100000,A105000</tbbdqk></qyjcxxbForm></A000000></ndsdsA2017sbmx>");
+            List<SB_MBBEntity> rows = new List<SB_MBBEntity>
+            {
+                new SB_MBBEntity { L1 = "A105000" },
+                new SB_MBBEntity { L1 = "A105010" },
+            };
+            ReportSummaryInformationsClass.AnalysisXML_SDSND(doc.DocumentElement.FirstChild, rows, "企业所得税年度纳税申报表填报表单", null, null, null, false);
+
+            // the 2017 form carries a "not filed" column beside the "filed" one
+            Assert.Equal("☑", rows[0].L3);
+            Assert.Equal("☐", rows[0].L4);
+            Assert.Equal("☐", rows[1].L3);
+            Assert.Equal("☑", rows[1].L4);
+        }
     }
 }
