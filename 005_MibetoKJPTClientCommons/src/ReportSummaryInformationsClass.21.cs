@@ -15,7 +15,8 @@ namespace Mibeto.KJPT.Client.Commons
         /// 填报表单（sbbQysds2014NdATbbd）按基础信息表 tbbdqk 所列的表勾选各行；
         /// 基础信息表 A000000 按 GetNEWA000000 报送 qyjcxxb2018Form、qyzygdjfhqkGrid 的取值格写回“A000000”“A000000_300”，
         /// 2017 版 qyjcxxbForm 按 WriteDemoDatabase 回填的格写回“A000000 ”“A000000_101”“A000000_110”。
-        /// 勾选格：issbgz（填到申报表本身）为“True”/“False”，否则为“☑”/“☐”。其余各节的节点名无处可查，模板保持原样
+        /// 其余各表按 GetSubmitXML_SDSNBA_MX 报送的行（mxGrid 的 ewbhxh 行号与 L1～L38 列）写回。
+        /// 勾选格：issbgz（填到申报表本身）为“True”/“False”，否则为“☑”/“☐”
         /// </summary>
         public static void AnalysisXML_SDSND(XmlNode xd, List<SB_MBBEntity> listTemplate, string name, UC_JRQYCWGYXXFKEntity curEntity,
             Dictionary<string, Dictionary<object, object>> dic, string zj, bool issbgz)
@@ -45,6 +46,32 @@ namespace Mibeto.KJPT.Client.Commons
                         AnalysisXML_SDSND_A000000_2017(form2017, listTemplate, name, issbgz);
                     }
                     break;
+                default:
+                    AnalysisXML_SDSND_MX(Child(xd, "mxGrid"), listTemplate);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 各表的申报明细（GetSubmitXML_SDSNBA_MX 报送的 mxGrid）：ewbhxh 为第几行（从 1 起），行内名为 L1～L38 的节点写入同名列；
+        /// 没有这一行的行号略过
+        /// </summary>
+        private static void AnalysisXML_SDSND_MX(XmlNode grid, List<SB_MBBEntity> listTemplate)
+        {
+            if (grid == null) return;
+            foreach (XmlNode line in grid.ChildNodes)
+            {
+                XmlNode ewbhxh = line.NodeType == XmlNodeType.Element ? Child(line, "ewbhxh") : null;
+                int row;
+                if (ewbhxh == null || !int.TryParse(ewbhxh.InnerText.Trim(), out row) || row < 1 || row > listTemplate.Count) continue;
+                foreach (XmlNode cell in line.ChildNodes)
+                {
+                    int column;
+                    if (cell.NodeType == XmlNodeType.Element && cell.Name.StartsWith("L") && int.TryParse(cell.Name.Substring(1), out column) && column >= 1 && column <= 38)
+                    {
+                        typeof(SB_MBBEntity).GetProperty(cell.Name).SetValue(listTemplate[row - 1], cell.InnerText, null);
+                    }
+                }
             }
         }
 

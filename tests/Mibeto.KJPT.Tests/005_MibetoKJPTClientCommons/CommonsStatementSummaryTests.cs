@@ -106,5 +106,20 @@ namespace Mibeto.KJPT.Tests
             Assert.Equal("☐", rows[1].L3);
             Assert.Equal("☑", rows[1].L4);
         }
+            [Fact]
+        public void AnnualReturnTablesTakeEachSubmittedLineIntoTheRowItNumbers()
+        {
+            XmlDocument doc = Doc("<A105000><mxGrid>"
+                + "<mxGridlb><ewbhxh>2</ewbhxh><hdm>x</hdm><L3>5.00</L3><L4>6.00</L4></mxGridlb>"
+                + "<mxGridlb><ewbhxh>9</ewbhxh><L3>7.00</L3></mxGridlb>"
+                + "</mxGrid></A105000>");
+            List<SB_MBBEntity> rows = new List<SB_MBBEntity> { new SB_MBBEntity(), new SB_MBBEntity { L1 = "一、收入类调整项目" } };
+            ReportSummaryInformationsClass.AnalysisXML_SDSND(doc.DocumentElement, rows, "A105000", null, null, null, false);
+
+            Assert.Null(rows[0].L3);
+            Assert.Equal("一、收入类调整项目", rows[1].L1);
+            Assert.Equal("5.00", rows[1].L3);
+            Assert.Equal("6.00", rows[1].L4);
+        }
     }
 }
