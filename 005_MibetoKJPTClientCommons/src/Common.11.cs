@@ -302,10 +302,11 @@ namespace Mibeto.KJPT.Client.Commons
         /// <param name="ds_djxh">地税登记序号</param>
         /// <param name="gs_djxh">国税登记序号</param>
         /// <param name="Url">初始控件加载Url</param>
-        public static EnterpriseReportStatusEntity StampTaxSubordinatePeriod(string ds_djxh, string gs_djxh,string Url= "http://203.0.113.10:18099/YhsSSSQ1")
+        public static EnterpriseReportStatusEntity StampTaxSubordinatePeriod(string ds_djxh, string gs_djxh,string Url= null)
         {
             try
             {
+                Url = Url ?? StampTaxServiceUrl("YhsSSSQ1");
                 //1.获取Sessionid
                 if (string.IsNullOrEmpty(sessionId) || sessionId == "")
                 {
@@ -333,10 +334,11 @@ namespace Mibeto.KJPT.Client.Commons
         /// <param name="ds_djxh">地税登记序号</param>
         /// <param name="gs_djxh">国税登记序号</param>
         /// <param name="Url">初始控件加载Url</param>
-        public static object StampTaxDataBase(string ds_djxh, string gs_djxh, string nsrqxdm, string Url= "http://203.0.113.10:18099/YhsSave2",bool IsLoadAgain=true)
+        public static object StampTaxDataBase(string ds_djxh, string gs_djxh, string nsrqxdm, string Url= null,bool IsLoadAgain=true)
         {
             try
             {
+                Url = Url ?? StampTaxServiceUrl("YhsSave2");
                 Dictionary<string, List<object[]>> dic = new Dictionary<string, List<object[]>>();
                 if (string.IsNullOrWhiteSpace(Url))
                 {
@@ -345,7 +347,7 @@ namespace Mibeto.KJPT.Client.Commons
                 //1.获取Sessionid
                 if (string.IsNullOrEmpty(sessionId) || sessionId == "")
                 {
-                    StampTaxSubordinatePeriod(ds_djxh, gs_djxh, "http://203.0.113.10:18099/YhsSSSQ1");
+                    StampTaxSubordinatePeriod(ds_djxh, gs_djxh, StampTaxServiceUrl("YhsSSSQ1"));
                 }
                 string startPrice = "{ \"UserId\": \"" + sessionId + "\",\"Parameter\": { \"initData\": {\"sssqZ\": \"\", \"sssqQ\": \"\", \"nsrqxdm\": \""+nsrqxdm+"\"  }}}";
                 CSharpDevelopmentTool.ResultEntity httpResult = CSharpDevelopmentTool.PostBase.PostUrlT<CSharpDevelopmentTool.ResultEntity>(startPrice, Url, null, "application/json", true);
@@ -520,7 +522,7 @@ namespace Mibeto.KJPT.Client.Commons
                 else if (IsLoadAgain && httpResult.msg != null && httpResult.msg.Contains("cookie为空"))
                 {
                     sessionId = string.Empty;
-                    StampTaxSubordinatePeriod(ds_djxh, gs_djxh, "http://203.0.113.10:18099/YhsSSSQ1");
+                    StampTaxSubordinatePeriod(ds_djxh, gs_djxh, StampTaxServiceUrl("YhsSSSQ1"));
                     return StampTaxDataBase(ds_djxh, gs_djxh, nsrqxdm, Url, false);
                 }
                 else {

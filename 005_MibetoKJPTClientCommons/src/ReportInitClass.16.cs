@@ -421,7 +421,7 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                         // The period type comes from the stored status entry, which Reportspecial
                         // may have replaced on first load.
-                        ReportDataBase = Common.StampTaxDataBase(App.SelectedQYXX.QYBZZD_1, App.SelectedQYXX.QYBZZD_1, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].NSQX_DM, "http://203.0.113.10:18099/YhsSave2", true);
+                        ReportDataBase = Common.StampTaxDataBase(App.SelectedQYXX.QYBZZD_1, App.SelectedQYXX.QYBZZD_1, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].NSQX_DM, Common.StampTaxServiceUrl("YhsSave2"), true);
                         #endregion
                         break;
                     case "SmallFPSJ":

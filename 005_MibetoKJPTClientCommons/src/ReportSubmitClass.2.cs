@@ -181,8 +181,9 @@ namespace Mibeto.KJPT.Client.Commons
         /// <param name="Url"></param>
         /// <returns></returns>
         public static string ReportSumbitXML(string strXML,string GNZJ,  int type, string PZZLDM, Dictionary<string, Dictionary<Object, Object>> dicReports,
-            DateTime StartTime, DateTime EndTime,bool isShowMessageBox, string Url= "http://203.0.113.10:18099/YhsSubmit3")
+            DateTime StartTime, DateTime EndTime,bool isShowMessageBox, string Url= null)
         {
+            Url = Url ?? Common.StampTaxServiceUrl("YhsSubmit3");
             // Picks the submit service from GNZJ. For several forms, UC's status decides between
             // the correction service and the normal service. The return value is the raw reply, or
             // "101" from the helpers below.

@@ -155,7 +155,7 @@ namespace Mibeto.KJPT.Client.Commons
             {
                 // The stamp-tax call reads its endpoint from DoServerSID. It must be set here
                 // before ReportYHSToxmlDocumer runs.
-                DoServerSID = "http://203.0.113.10:18099/SbPrint";
+                DoServerSID = Common.StampTaxServiceUrl("SbPrint");
                 ReportYHSToxmlDocumer(curEntity);
             }
             catch (Exception ex)
@@ -336,7 +336,7 @@ namespace Mibeto.KJPT.Client.Commons
                 // is then reused as UserId, as the sessionId cookie and as DZSWJ_TGC.
                 if (Common.sessionId == null || Common.sessionId == "")
                 {
-                    Common.StampTaxSubordinatePeriod(App.SelectedQYXX.QYBZZD_1, App.SelectedQYXX.QYBZZD_1, "http://203.0.113.10:18099/YhsSSSQ1");
+                    Common.StampTaxSubordinatePeriod(App.SelectedQYXX.QYBZZD_1, App.SelectedQYXX.QYBZZD_1, Common.StampTaxServiceUrl("YhsSSSQ1"));
                 }
                 // The JSON body is built by hand. ysqxxid takes CWBBXH, and gdslxDm and ywbm are
                 // fixed for stamp-tax filings.
