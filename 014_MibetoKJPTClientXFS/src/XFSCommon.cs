@@ -905,32 +905,6 @@ namespace Mibeto.KJPT.Client.XFS
         }
         #endregion
 
-        #region 导入Excel
-        /// <summary>
-        /// 消费税各表的导入Excel：同 ReportInPutClass.ReportInPut 对这些表的树节点的做法——选文件、读出各页，
-        /// 读到页时交给该表的导入（ReportInPutXFSQT、ReportInPutXFSYL、ReportInPutXFS_JYPF 等）；
-        /// 读入出错时提示导入的报表与模板不一致。返回是否导入了
-        /// </summary>
-        public static bool ReportInPut(Action<Dictionary<string, NPOI.SS.UserModel.ISheet>, object> import, object report)
-        {
-            try
-            {
-                Dictionary<string, NPOI.SS.UserModel.ISheet> sheets = ReportInPutClass.ReportReadExcel();
-                if (sheets == null || sheets.Count == 0)
-                {
-                    return false;
-                }
-                import(sheets, report);
-                return true;
-            }
-            catch (Exception)
-            {
-                Common.ShowErrorMesssgeBoxMibeto("尊敬的纳税人:" + System.Environment.NewLine + "您导入的报表与模板不一致，请确认导入的报表格式是否正确。");
-                return false;
-            }
-        }
-        #endregion
-
         #region 导出到excel
         public static void GetXFSExcel(NPOI.HSSF.UserModel.HSSFWorkbook hssfWorkbook,
             NPOI.XSSF.UserModel.XSSFWorkbook xssfworkbook, NPOI.SS.UserModel.ISheet sheet,

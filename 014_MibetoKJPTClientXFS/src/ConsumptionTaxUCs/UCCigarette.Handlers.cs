@@ -408,10 +408,13 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         {
                             return;
                         }
-                        if (!XFSCommon.ReportInPut(ReportInPutClass.ReportInPutXFS_JYPF, dicReport))
+                        // ReportInPut reads this node's workbook from the path it is given
+                        Microsoft.Win32.OpenFileDialog ofd = new Microsoft.Win32.OpenFileDialog() { Filter = "Excel|*.xls;*.xlsx" };
+                        if (ofd.ShowDialog() != true)
                         {
                             return;
                         }
+                        ReportInPutClass.ReportInPut(this.Name, dicReport, ofd.FileName);
                         rdgCigaretteZBMX1.RepeatComputationalFormulaGLBB();
                         rdgCigaretteZBMX2.RepeatComputationalFormulaGLBB();
                         _TBZT = "0";

@@ -42,11 +42,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         Process.Start(AppDomain.CurrentDomain.BaseDirectory + "FillingExplanation\\ConsumptionTax\\其他应税消费品消费税纳税申报表.DOC");//打开文件
                         break;
                     case "导入Excel":
-                        // ReportInPut's import for this form's tree node (ReportInPutXFSQT).
-                        if (!XFSCommon.ReportInPut(ReportInPutClass.ReportInPutXFSQT, this.dicReport))
-                        {
-                            break;
-                        }
+                        ReportInPutClass.ReportInPut(this.Name, this.dicReport, "");
                         // The detail grid is imported only when it already has rows, so an empty
                         // grid keeps no imported detail data.
                         if (rdgOtherJMSBMX != null && rdgOtherJMSBMX.DataSource.Count > 0)

@@ -299,11 +299,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         System.Diagnostics.Process.Start(AppDomain.CurrentDomain.BaseDirectory + "FillingExplanation\\ConsumptionTax\\烟类消费税纳税申报表.DOC");
                         break;
                     case "导入Excel":
-                        // ReportInPut's import for this form's tree node (ReportInPutXFSYL).
-                        if (!XFSCommon.ReportInPut(ReportInPutClass.ReportInPutXFSYL, this.dicReport))
-                        {
-                            break;
-                        }
+                        ReportInPutClass.ReportInPut(this.Name, this.dicReport, "");
                         if (rdgSmokeJMSBMX != null && rdgSmokeJMSBMX.DataSource.Count > 0)
                         {
                             ReportInPutClass.reportDataGrid_InPut(rdgSmokeJMSBMX, dZSPMXX);
