@@ -1,47 +1,117 @@
 using System;
+using System.Collections.Generic;
+using System.Xml;
 using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.Client.Server.MibetoService;
 
 namespace Mibeto.KJPT.Client.Commons
 {
     public static partial class Common
     {
-        // The CA device and signing service these checks talk to are not available here, so each one
-        // refuses: no key is found, no signature is accepted, and the callers treat that as a failure.
+        // The CA device is asked through the same CFCA control (CryptoAgent) that SelectCertificate,
+        // SubjectCN() and SN() use; where the control is not installed or no certificate is chosen, the
+        // checks answer so. The signature checks go to the tax gateway (doServiceForNew).
 
-        /// <summary>总局CA设备是否已插入：设备服务不可用，视为未插入。</summary>
+        /// <summary>总局CA设备是否已插入：CA控件已安装且选得签名证书（不限证书服务提供者）。</summary>
         public static bool CheckKey()
         {
-            return false; // the CA device service is not available
+            try
+            {
+                if (!CheckZjCADriver())
+                {
+                    return false;
+                }
+                if (CryptoAgent == null)
+                {
+                    ZjCAOCX();
+                }
+                return CryptoAgent != null && CryptoAgent.SelectSignCert("", "", "", "");
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
-        /// <summary>检查USB-Key中电子证书主题与当前登录是否一致：设备服务不可用，检查不通过。</summary>
+        /// <summary>
+        /// 检查USB-Key中电子证书主题与当前登录是否一致：签名报文并验签（SignMsgPKCS7），再比对证书的纳税人识别号（SN）与所选企业。
+        /// </summary>
         public static UsingCAEntity CheckKey(string strXML, string dzbzdszldm)
         {
-            return new UsingCAEntity { IsSussces = false, StrErrorMessgae = "请插入总局CA设备！" }; // the CA device service is not available
+            UsingCAEntity cAEntity = SignMsgPKCS7(strXML, dzbzdszldm);
+            if (!cAEntity.IsSussces)
+            {
+                return cAEntity;
+            }
+            if (App.SelectedQYXX.QYSH != SN())
+            {
+                cAEntity.IsSussces = false;
+                cAEntity.StrErrorMessgae = "尊敬的纳税人：" + Environment.NewLine +
+                                           "　　 您的CA签名验证失败，产生的原因可能有当前CA不是本企业CA或CA未正确插入，请确认CA正确插入后进行申报。";
+            }
+            else if (string.IsNullOrEmpty(cAEntity.Content))
+            {
+                cAEntity.IsSussces = false;
+                cAEntity.StrErrorMessgae = "尊敬的纳税人：" + Environment.NewLine + "　　请输入证书密码，再进行提交。";
+            }
+            return cAEntity;
         }
 
-        /// <summary>该税务机关提交时是否须CA签名：签名服务不可用，抛出异常由调用方作为失败处理。</summary>
+        /// <summary>
+        /// 该服务（SID）提交时是否须用CA设备签名：参数管理中按SID配置（同 CheckSID、CheckSIDIsTurned），
+        /// 有启用的配置为 "Y"，否则为 "N"。
+        /// </summary>
         public static string SingeDataDev(string sid)
         {
-            throw new InvalidOperationException("CA签名服务不可用"); // the signing service is not available
+            US_CSGLEntity csglQuery = new US_CSGLEntity();
+            csglQuery.ZJ_CSLJGL = "CSLX0000000000000000000SIDQMSB00";
+            csglQuery.QYBZ = 1;
+            csglQuery.SCBM = sid;
+            List<US_CSGLEntity> csglList = ServerConfigManager.ScreenUS_CSGLNotLogin(csglQuery);
+            return csglList != null && csglList.Count > 0 ? "Y" : "N";
         }
 
-        /// <summary>中金CA签名验签：签名服务不可用，抛出异常由调用方作为失败处理。</summary>
+        /// <summary>中金CA签名验签：把签名、原文（Base64）和资质代码经网关送验签服务，返回其应答（requestId、code、message、body）。</summary>
         public static string CFCASignDataing(string signData, string data, string dzbzdszldm)
         {
-            throw new InvalidOperationException("CA签名服务不可用"); // the signing service is not available
+            return CASignDataing("WSSB.NSRXX.CFCAQMYZ", signData, data, dzbzdszldm);
         }
 
-        /// <summary>四川CA签名验签：签名服务不可用，抛出异常由调用方作为失败处理。</summary>
+        /// <summary>四川CA签名验签：同 CFCASignDataing，送四川CA的验签服务。</summary>
         public static string SCCASignDataing(string signData, string data, string dzbzdszldm)
         {
-            throw new InvalidOperationException("CA签名服务不可用"); // the signing service is not available
+            return CASignDataing("WSSB.NSRXX.SCCAQMYZ", signData, data, dzbzdszldm);
         }
 
-        /// <summary>企业资质特征是否有准予退税的截止日期标识：标识的来源不可用，抛出异常由调用方作为失败处理。</summary>
-        public static bool IsZzrqqytz(Server.MibetoService.US_QYXXEntity QYXX)
+        private static string CASignDataing(string sid, string signData, string data, string dzbzdszldm)
         {
-            throw new InvalidOperationException("企业资质特征不可用"); // the qualification-flag service is not available
+            string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
+                             "<taxML comment=\"签名验证请求报文\" sid=\"" + sid + "\">" +
+                             "   <business>" +
+                             "       <signData>" + signData + "</signData>" +
+                             "       <data>" + data + "</data>" +
+                             "       <dzbzdszldm>" + dzbzdszldm + "</dzbzdszldm>" +
+                             "   </business>" +
+                             "</taxML>";
+            return doServiceForNew(sid, request, "Y");
+        }
+
+        /// <summary>
+        /// 企业资质特征是否有准予退税的截止日期标识：税务系统模块信息（WSSB.NSRXX.NSRXTMKXX，IsZzrq 所取的同一列表）中有模块 01。
+        /// </summary>
+        public static bool IsZzrqqytz(US_QYXXEntity QYXX)
+        {
+            string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>"
+                             + "<taxML comment=\"请求报文\">"
+                             + "   <business>"
+                             + "        <nsrsbh>" + QYXX.QYSH + "</nsrsbh>"
+                             + "   </business>"
+                             + "</taxML>";
+            XmlDocument document = new XmlDocument();
+            document.LoadXml(doServiceForNew("WSSB.NSRXX.NSRXTMKXX", request));
+            XmlNode returnCode = document.SelectSingleNode("taxML/business/returnCode");
+            return returnCode != null && returnCode.InnerText == "100"
+                   && document.SelectSingleNode("taxML/business/returnData/*[mkdm='01']") != null;
         }
     }
 }
