@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Windows;
 using System.Windows.Controls;
+using FabTab;
 
 namespace Mibeto.KJPT.Client.Commons
 {
@@ -87,14 +89,33 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// 跳转缴款：直接打开缴款管理（同 DeclarationAndCutPaymentMessage 选“缴款”时；缴款界面自己按企业查询应缴款信息，不使用所属期和征收项目代码）
+        /// 跳转缴款：同 ClickConfirmWindow 的“缴款”——在 owner 所在的页签控件（不在页签中时为 Common.tabControl）里，
+        /// 已有《缴款管理》页签则按所属期和征收项目重新查询并选中它，否则新开一个并查询（AddDeductionRequestAndInquire）
         /// </summary>
         public static void SkipCutPayment(UserControl owner, DateTime SSKSRQ, DateTime SSJSRQ, string ZSXM_DM)
         {
-            if (tabControl != null)
+            DependencyObject parent = owner;
+            while (parent != null && !(parent is FabTabControl))
             {
-                OpenNodeFunc(tabControl, "缴款管理", typeof(DeductionRequestAndInquire).FullName, "DeductionRequestAndInquire", null);
+                parent = LogicalTreeHelper.GetParent(parent);
             }
+            FabTabControl fabTabControl = (parent as FabTabControl) ?? tabControl;
+            if (fabTabControl == null)
+            {
+                return;
+            }
+            foreach (object obj in fabTabControl.Items)
+            {
+                FabTabItem fabTabItem = obj as FabTabItem;
+                DeductionRequestAndInquire deductionRequestAndInquire = fabTabItem == null ? null : fabTabItem.Content as DeductionRequestAndInquire;
+                if (deductionRequestAndInquire != null)
+                {
+                    deductionRequestAndInquire.InqureYKPXX(SSKSRQ, SSJSRQ, App.SelectedQYXX.QYSH, ZSXM_DM);
+                    fabTabControl.SelectedItem = fabTabItem;
+                    return;
+                }
+            }
+            AddDeductionRequestAndInquire(fabTabControl, SSKSRQ, SSJSRQ, ZSXM_DM);
         }
     }
 }
