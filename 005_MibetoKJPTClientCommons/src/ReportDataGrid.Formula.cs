@@ -54,27 +54,35 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// 个别单元格的长度（默认取列设置）
+        /// 个别单元格的长度：报表窗口载入的单元格个别设置（ReportInitClass.dicChangeReportControl，SCBM 为单元格名）的 BY3，
+        /// 没有时取列设置
         /// </summary>
         private int? ChangeReportMaxLenth(int? maxLength, string cellName)
         {
-            return maxLength;
+            Server.MibetoService.US_CSGLEntity cell;
+            return ReportInitClass.dicChangeReportControl.TryGetValue(cellName, out cell) && cell.BY3 != null ? cell.BY3 : maxLength;
         }
 
         /// <summary>
-        /// 个别单元格的格式（默认取列设置，空为 Text）
+        /// 个别单元格的格式：单元格个别设置的 BY1，没有时取列设置，空为 Text
         /// </summary>
         private string ChangeReportTextFormatting(string textFormatting, string cellName)
         {
+            Server.MibetoService.US_CSGLEntity cell;
+            if (ReportInitClass.dicChangeReportControl.TryGetValue(cellName, out cell) && !string.IsNullOrEmpty(cell.BY1))
+            {
+                return cell.BY1;
+            }
             return string.IsNullOrEmpty(textFormatting) ? "Text" : textFormatting;
         }
 
         /// <summary>
-        /// 个别单元格的对齐（默认取列设置）
+        /// 个别单元格的对齐（Left、Right、Center）：单元格个别设置的 BY2，没有时取列设置
         /// </summary>
         private string ChangeReportLocation(string cellName, string alignment)
         {
-            return alignment;
+            Server.MibetoService.US_CSGLEntity cell;
+            return ReportInitClass.dicChangeReportControl.TryGetValue(cellName, out cell) && !string.IsNullOrEmpty(cell.BY2) ? cell.BY2 : alignment;
         }
 
         /// <summary>
