@@ -65,7 +65,8 @@ namespace Mibeto.KJPT.BLL
 
         /// <summary>
         /// 输入的密码与用户的密码（US_MMB.MM）相符：MM 存的是密码的 MD5，32位小写十六进制，
-        /// 与客户端 Function.GetStringMD5Code 算法相同（空密码为空串）
+        /// 与客户端 Function.GetStringMD5Code 算法相同（空密码为空串）；没有输入密码的登录方式（CA、扫码）
+        /// 由客户端送来账号的 MM 本身
         /// </summary>
         public static bool IsPassword(UserManagementEntity user, string password)
         {
@@ -82,7 +83,7 @@ namespace Mibeto.KJPT.BLL
                 }
                 md5 = sb.ToString();
             }
-            return user.MM == md5;
+            return user.MM == md5 || (md5 != "" && user.MM == password);
         }
 
         /// <summary>

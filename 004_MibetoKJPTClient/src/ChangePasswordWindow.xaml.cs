@@ -83,7 +83,7 @@ namespace Mibeto.KJPT.Client
                     return;
                 }
                 
-                ServerConfigManager.UpdateUserPasswordByUser(new UserPasswordEntity() { MM = pbNewPassword1.Password, F_YHZJ = Commons.App.loginResultEntity.userEntity.Guid, QYBZ = 1 });
+                ServerConfigManager.UpdateUserPasswordByUser(new UserPasswordEntity() { MM = Function.GetStringMD5Code(pbNewPassword1.Password), F_YHZJ = Commons.App.loginResultEntity.userEntity.Guid, QYBZ = 1 });
             }
             catch (Exception err)
             {

@@ -487,13 +487,14 @@ namespace Mibeto.KJPT.Client
                     {
 
                         SB_USERPASSWORDWRONGEntity entityeditupdate = new SB_USERPASSWORDWRONGEntity();
+                        entityeditupdate.NSRSBH = UserID;
                         entityeditupdate.COUNTWRONG = (Convert.ToInt32(entity.COUNTWRONG) + 1).ToString();
                         entityeditupdate.LASTTIME = Common.GetServerDataTime().ToString();
                         ServerConfigManager.UpdateSB_USERPASSWORDWRONGByNSRSBH(entityeditupdate);
                     }
                     else
                     {
-                        ServerConfigManager.UpdateSB_USERPASSWORDWRONGByNSRSBH(new SB_USERPASSWORDWRONGEntity() { COUNTWRONG = "1", STARTTIME = Common.GetServerDataTime().ToString(), LASTTIME = Common.GetServerDataTime().ToString() });
+                        ServerConfigManager.UpdateSB_USERPASSWORDWRONGByNSRSBH(new SB_USERPASSWORDWRONGEntity() { NSRSBH = UserID, COUNTWRONG = "1", STARTTIME = Common.GetServerDataTime().ToString(), LASTTIME = Common.GetServerDataTime().ToString() });
                     }
                 }
             }

@@ -31,7 +31,7 @@ namespace Mibeto.KJPT.Client.Commons
 
         /// <summary>
         /// 受理平台按登记序号修改登录密码（WSSB.NSRXX.XGMM：djxh、ymm 原密码、xmm 新密码）：平台返回 "100" 后，
-        /// 同步修改本系统中当前登录账号（Common.UserID）的密码并返回 "100"；否则返回平台的提示文字。
+        /// 同步修改本系统中当前登录账号（Common.UserID）的密码（存其MD5，同密码修改界面）并返回 "100"；否则返回平台的提示文字。
         /// </summary>
         public static string UserUpdatePassword(string djxh, string oldPassword, string newPassword)
         {
@@ -51,7 +51,7 @@ namespace Mibeto.KJPT.Client.Commons
             }
             using (Server.MibetoService.MibetoServiceClient client = Common.GenerateMibetoServiceClient())
             {
-                client.UpdatePassword(Common.UserID, newPassword);
+                client.UpdatePassword(Common.UserID, Function.GetStringMD5Code(newPassword));
             }
             return returnCode;
         }

@@ -14,7 +14,8 @@ namespace Mibeto.KJPT.Tests
 
             Assert.True(LoginBLL.IsPassword(user, "scgs88888"));
             Assert.False(LoginBLL.IsPassword(user, "88888"));
-            Assert.False(LoginBLL.IsPassword(user, user.MM));
+            // the CA and scan-code logins, which have no typed password, send the account's MM (WaitWindow)
+            Assert.True(LoginBLL.IsPassword(user, user.MM));
             Assert.False(LoginBLL.IsPassword(user, ""));
         }
     }
