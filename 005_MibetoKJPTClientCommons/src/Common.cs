@@ -139,7 +139,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 主界面 Header菜单按钮导航 UC_INCOMTAX_YEAR
         /// </summary>
-        public const string CONS_UC_INCOMTAX_YEAR_B = "Mibeto.KJPT.Client.UserControls.UCCorporateIncomeTaxNB";
+        public const string CONS_UC_INCOMTAX_YEAR_B = "Mibeto.KJPT.Client.SDSJB.UserControls.UCIncomeTaxB";
         /// <summary>
         /// 报表临时保存中……
         /// </summary>

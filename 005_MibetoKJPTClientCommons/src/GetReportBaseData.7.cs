@@ -2505,32 +2505,32 @@ namespace Mibeto.KJPT.Client.Commons
                                         }
                                     case "wgqyzwcld":
                                         {
-                                            YWBIFLWYW.WGQYMC = xmlnode.InnerText;
+                                            YWBIFLWYW.CLD = xmlnode.InnerText;
                                             break;
                                         }
                                     case "wgqywwmc":
                                         {
-                                            YWBIFLWYW.WGQYMC = xmlnode.InnerText;
+                                            YWBIFLWYW.WGQYMC_WW = xmlnode.InnerText;
                                             break;
                                         }
                                     case "wgqywwcld":
                                         {
-                                            YWBIFLWYW.WGQYMC = xmlnode.InnerText;
+                                            YWBIFLWYW.CLD_WW = xmlnode.InnerText;
                                             break;
                                         }
                                     case "szgnssbh":
                                         {
-                                            YWBIFLWYW.WGQYMC = xmlnode.InnerText;
+                                            YWBIFLWYW.SZGNSRSBH = xmlnode.InnerText;
                                             break;
                                         }
                                     case "zyywlx":
                                         {
-                                            YWBIFLWYW.WGQYMC = xmlnode.InnerText;
+                                            YWBIFLWYW.ZYYWLX = xmlnode.InnerText;
                                             break;
                                         }
                                     case "bgrcgbl":
                                         {
-                                            YWBIFLWYW.WGQYMC = xmlnode.InnerText;
+                                            YWBIFLWYW.BGRCGBL = xmlnode.InnerText;
                                             break;
                                         }
                                     default:

@@ -5,7 +5,7 @@ namespace Mibeto.KJPT.Client.Commons
     /// <summary>
     /// 报表公用方法：申报（报送）前的确认提示信息
     /// </summary>
-    public static class ReportCommon
+    public static partial class ReportCommon
     {
         /// <summary>
         /// 申报前提示：本期应缴税额（金额按调用方传入的文字显示），点击“是”提交本次申报

@@ -728,9 +728,9 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
 
                         if (!String.IsNullOrEmpty(JMQYCGWGQYXXBGB_MX4EntryList[i].BCZGFLX))
                         {
-                            // All three type fields here are set from the dicGFLX lookup of the
-                            // stored code, so an unknown code throws.
-                            entity.BCZGFLXKey = dicGFLX[JMQYCGWGQYXXBGB_MX4EntryList[i].BCZGFLX];
+                            // The key keeps the stored code, as on the other tables; the value and
+                            // the shown text come from the dicGFLX lookup, so an unknown code throws.
+                            entity.BCZGFLXKey = JMQYCGWGQYXXBGB_MX4EntryList[i].BCZGFLX;
                             entity.BCZGFLXValue = dicGFLX[JMQYCGWGQYXXBGB_MX4EntryList[i].BCZGFLX];
                             entity.BCZGFLX = dicGFLX[JMQYCGWGQYXXBGB_MX4EntryList[i].BCZGFLX];
                         }
