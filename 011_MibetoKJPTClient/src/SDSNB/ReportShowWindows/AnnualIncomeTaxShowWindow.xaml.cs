@@ -20,21 +20,21 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
         private string FDDBR;
 
         /// <summary>
-        /// SSKSRQ and SSJSRQ are DateTime values, so they are never null. An unassigned one holds
-        /// DateTime.MinValue rather than showing as missing, and the same holds for the underscore
-        /// pair.
+        /// reportStartDate and reportEndDate are DateTime values, so they are never null. An
+        /// unassigned one holds DateTime.MinValue rather than showing as missing, and the same holds
+        /// for the period pair.
         /// </summary>
-        private System.DateTime SSKSRQ;
+        private System.DateTime reportStartDate;
 
-        private System.DateTime SSJSRQ;
+        private System.DateTime reportEndDate;
 
         /// <summary>
-        /// _SSKSRQ and _SSJSRQ differ from SSKSRQ and SSJSRQ only by the underscore, and they are
-        /// separate storage. Assigning one pair leaves the other pair unchanged.
+        /// The tax period read from ListSKXX. It is separate storage from the report pair above;
+        /// assigning one pair leaves the other pair unchanged.
         /// </summary>
-        private System.DateTime _SSKSRQ;
+        private System.DateTime periodStartDate;
 
-        private System.DateTime _SSJSRQ;
+        private System.DateTime periodEndDate;
 
         /// <summary>
         /// Same key rules as dTemplate, with one string value per key. Null until assigned.
@@ -181,7 +181,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
         /// </summary>
         private Mibeto.KJPT.Client.Commons.ReportDataGrid<Mibeto.KJPT.ClientEntity.AnnualIncomeEntity> mdgM_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB;
 
-        private Mibeto.KJPT.Client.Commons.ReportDataGrid<Mibeto.KJPT.ClientEntity.AnnualIncomeEntity> mdgM_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB2;
+        private Mibeto.KJPT.Client.Commons.ReportDataGrid<Mibeto.KJPT.ClientEntity.AnnualIncomeEntity> annualIncomeGrid;
 
         private Mibeto.KJPT.Client.Commons.ReportDataGrid<Mibeto.KJPT.ClientEntity.M_SB_SDSNBAHZNSYBAYHXXQDEntity> mdgM_SB_SDSNBAHZNSYBAYHXXQD;
 
