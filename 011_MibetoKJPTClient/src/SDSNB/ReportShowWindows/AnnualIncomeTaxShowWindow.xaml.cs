@@ -47,9 +47,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
         private bool IsLoadingOver;
 
         /// <summary>
-        /// Null until assigned, like the other string fields here.
+        /// 填报状态："0" 为页面加载后数据修改过。Null until assigned, like the other string fields here.
         /// </summary>
-        private string _TBZT;
+        private string taxReportStatus;
 
         /// <summary>
         /// Each ReportDataGrid field below is closed over the entity class for one form's rows. It
