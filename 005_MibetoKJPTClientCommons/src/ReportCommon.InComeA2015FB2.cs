@@ -18,7 +18,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         public static NewMessageEntity CheckInComeA2015FB2(ReportDataGrid<QuarterlyReportA2015FB2Entity> rdgFB2, List<QYSDS_A_FB2_YJD_JCSJEntity> listLastFB2)
         {
-            return CheckInComeA2015FB2(rdgFB2.DataSource, listLastFB2);
+            return CheckInComeA2015FB2Rows(rdgFB2.DataSource, listLastFB2);
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         public static NewMessageEntity CheckInComeA2015FB2(ReportDataGrid<QuarterlyReportA2015FB2Entity> rdgFB2, List<QYSDS_A_FB2_YJD_JCSJEntity> listLastFB2, bool IsFirtTimeApply)
         {
-            return CheckInComeA2015FB2(rdgFB2.DataSource, listLastFB2, IsFirtTimeApply);
+            return CheckInComeA2015FB2Rows(rdgFB2.DataSource, listLastFB2, IsFirtTimeApply);
         }
 
         /// <summary>
@@ -35,10 +35,13 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         public static NewMessageEntity VerificationFormForInComeA2015FB2(ReportDataGrid<QuarterlyReportA2015FB2Entity> rdgFB2)
         {
-            return VerificationFormForInComeA2015FB2(rdgFB2.DataSource);
+            return VerificationFormForInComeA2015FB2Rows(rdgFB2.DataSource);
         }
 
-        public static NewMessageEntity CheckInComeA2015FB2(List<QuarterlyReportA2015FB2Entity> listFB2, List<QYSDS_A_FB2_YJD_JCSJEntity> listLastFB2)
+        /// <summary>
+        /// 附表二各行（表格的数据源）的校验，规则见上；表格的同名方法交给这里（另取名：规则不必装入表格控件即可运行）
+        /// </summary>
+        public static NewMessageEntity CheckInComeA2015FB2Rows(List<QuarterlyReportA2015FB2Entity> listFB2, List<QYSDS_A_FB2_YJD_JCSJEntity> listLastFB2)
         {
             if (listLastFB2 != null)
             {
@@ -62,7 +65,7 @@ namespace Mibeto.KJPT.Client.Commons
             return new NewMessageEntity() { XXDM = "0" };
         }
 
-        public static NewMessageEntity CheckInComeA2015FB2(List<QuarterlyReportA2015FB2Entity> listFB2, List<QYSDS_A_FB2_YJD_JCSJEntity> listLastFB2, bool IsFirtTimeApply)
+        public static NewMessageEntity CheckInComeA2015FB2Rows(List<QuarterlyReportA2015FB2Entity> listFB2, List<QYSDS_A_FB2_YJD_JCSJEntity> listLastFB2, bool IsFirtTimeApply)
         {
             if (IsFirtTimeApply)
             {
@@ -88,7 +91,7 @@ namespace Mibeto.KJPT.Client.Commons
             return new NewMessageEntity() { XXDM = "0" };
         }
 
-        public static NewMessageEntity VerificationFormForInComeA2015FB2(List<QuarterlyReportA2015FB2Entity> listFB2)
+        public static NewMessageEntity VerificationFormForInComeA2015FB2Rows(List<QuarterlyReportA2015FB2Entity> listFB2)
         {
             for (int i = 0; i < listFB2.Count; i++)
             {
