@@ -813,7 +813,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA000000MX2Entity> A000000MX2 = ReportHelper.GetTemplate<M_SB_SDSNBA000000MX2Entity>("M_SB_SDSNBA000000MX2", dTemplate["M_SB_SDSNBA000000MX2"].MBNR);
 			if (Form000000Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA000000MX1Entity> A000000MX1List = new UC_SB_SDSNBA000000MX1BLL().ScreenUC_SB_SDSNBA000000MX1(new UC_SB_SDSNBA000000MX1Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA000000MX1Entity> A000000MX1List = LoadRows(() => new UC_SB_SDSNBA000000MX1BLL().ScreenUC_SB_SDSNBA000000MX1(new UC_SB_SDSNBA000000MX1Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA000000MX1(new SB_SDSNBA000000MX1Entity() { CZWDBH = declarationNo }));
 				if (A000000MX1List != null)
 				{
 					// Stored rows are sorted by `CZWDXH` and then matched to template rows by
@@ -868,7 +868,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 					}
 				}
 
-				List<UC_SB_SDSNBA000000MX2Entity> A000000MX2List = new UC_SB_SDSNBA000000MX2BLL().ScreenUC_SB_SDSNBA000000MX2(new UC_SB_SDSNBA000000MX2Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA000000MX2Entity> A000000MX2List = LoadRows(() => new UC_SB_SDSNBA000000MX2BLL().ScreenUC_SB_SDSNBA000000MX2(new UC_SB_SDSNBA000000MX2Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA000000MX2(new SB_SDSNBA000000MX2Entity() { CZWDBH = declarationNo }));
 
 				if (A000000MX2List != null)
 				{
@@ -928,7 +928,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			if (Form100000Radio.IsChecked == true)
 			{
 
-				List<UC_SB_SDSNBA100000Entity> A100000List = new UC_SB_SDSNBA100000BLL().ScreenUC_SB_SDSNBA100000(new UC_SB_SDSNBA100000Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA100000Entity> A100000List = LoadRows(() => new UC_SB_SDSNBA100000BLL().ScreenUC_SB_SDSNBA100000(new UC_SB_SDSNBA100000Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA100000(new SB_SDSNBA100000Entity() { CZWDBH = declarationNo }));
 				if (A100000List != null)
 				{
 
@@ -964,7 +964,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA101010Entity> A101010 = ReportHelper.GetTemplate<M_SB_SDSNBA101010Entity>("M_SB_SDSNBA101010", dTemplate["M_SB_SDSNBA101010"].MBNR);
 			if (Form101010Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA101010Entity> A101010List = new UC_SB_SDSNBA101010BLL().ScreenUC_SB_SDSNBA101010(new UC_SB_SDSNBA101010Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA101010Entity> A101010List = LoadRows(() => new UC_SB_SDSNBA101010BLL().ScreenUC_SB_SDSNBA101010(new UC_SB_SDSNBA101010Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA101010(new SB_SDSNBA101010Entity() { CZWDBH = declarationNo }));
 				if (A101010List != null)
 				{
 					for (int i = 0; i < A101010List.Count; i++)
@@ -992,7 +992,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA101020Entity> A101020 = ReportHelper.GetTemplate<M_SB_SDSNBA101020Entity>("M_SB_SDSNBA101020", dTemplate["M_SB_SDSNBA101020"].MBNR);
 			if (Form101020Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA101020Entity> A101020List = new UC_SB_SDSNBA101020BLL().ScreenUC_SB_SDSNBA101020(new UC_SB_SDSNBA101020Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA101020Entity> A101020List = LoadRows(() => new UC_SB_SDSNBA101020BLL().ScreenUC_SB_SDSNBA101020(new UC_SB_SDSNBA101020Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA101020(new SB_SDSNBA101020Entity() { CZWDBH = declarationNo }));
 				if (A101020List != null)
 				{
 					for (int i = 0; i < A101020List.Count; i++)
@@ -1019,7 +1019,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA102010Entity> A102010 = ReportHelper.GetTemplate<M_SB_SDSNBA102010Entity>("M_SB_SDSNBA102010", dTemplate["M_SB_SDSNBA102010"].MBNR);
 			if (Form102010Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA102010Entity> A102010List = new UC_SB_SDSNBA102010BLL().ScreenUC_SB_SDSNBA102010(new UC_SB_SDSNBA102010Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA102010Entity> A102010List = LoadRows(() => new UC_SB_SDSNBA102010BLL().ScreenUC_SB_SDSNBA102010(new UC_SB_SDSNBA102010Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA102010(new SB_SDSNBA102010Entity() { CZWDBH = declarationNo }));
 				if (A102010List != null)
 				{
 					for (int i = 0; i < A102010List.Count; i++)
@@ -1047,7 +1047,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA102020Entity> A102020 = ReportHelper.GetTemplate<M_SB_SDSNBA102020Entity>("M_SB_SDSNBA102020", dTemplate["M_SB_SDSNBA102020"].MBNR);
 			if (Form102020Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA102020Entity> A102020List = new UC_SB_SDSNBA102020BLL().ScreenUC_SB_SDSNBA102020(new UC_SB_SDSNBA102020Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA102020Entity> A102020List = LoadRows(() => new UC_SB_SDSNBA102020BLL().ScreenUC_SB_SDSNBA102020(new UC_SB_SDSNBA102020Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA102020(new SB_SDSNBA102020Entity() { CZWDBH = declarationNo }));
 				if (A102020List != null)
 				{
 					for (int i = 0; i < A102020List.Count; i++)
@@ -1074,7 +1074,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA103000Entity> A103000 = ReportHelper.GetTemplate<M_SB_SDSNBA103000Entity>("M_SB_SDSNBA103000", dTemplate["M_SB_SDSNBA103000"].MBNR);
 			if (Form103000Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA103000Entity> A103000List = new UC_SB_SDSNBA103000BLL().ScreenUC_SB_SDSNBA103000(new UC_SB_SDSNBA103000Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA103000Entity> A103000List = LoadRows(() => new UC_SB_SDSNBA103000BLL().ScreenUC_SB_SDSNBA103000(new UC_SB_SDSNBA103000Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA103000(new SB_SDSNBA103000Entity() { CZWDBH = declarationNo }));
 				if (A103000List != null)
 				{
 					for (int i = 0; i < A103000List.Count; i++)
@@ -1102,7 +1102,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA104000Entity> A104000 = ReportHelper.GetTemplate<M_SB_SDSNBA104000Entity>("M_SB_SDSNBA104000", dTemplate["M_SB_SDSNBA104000"].MBNR);
 			if (Form104000Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA104000Entity> A104000List = new UC_SB_SDSNBA104000BLL().ScreenUC_SB_SDSNBA104000(new UC_SB_SDSNBA104000Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA104000Entity> A104000List = LoadRows(() => new UC_SB_SDSNBA104000BLL().ScreenUC_SB_SDSNBA104000(new UC_SB_SDSNBA104000Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA104000(new SB_SDSNBA104000Entity() { CZWDBH = declarationNo }));
 				if (A104000List != null)
 				{
 					for (int i = 0; i < A104000List.Count; i++)
@@ -1149,7 +1149,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA105000Entity> A105000 = ReportHelper.GetTemplate<M_SB_SDSNBA105000Entity>("M_SB_SDSNBA105000", dTemplate["M_SB_SDSNBA105000"].MBNR);
 			if (Form105000Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA105000Entity> A105000List = new UC_SB_SDSNBA105000BLL().ScreenUC_SB_SDSNBA105000(new UC_SB_SDSNBA105000Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA105000Entity> A105000List = LoadRows(() => new UC_SB_SDSNBA105000BLL().ScreenUC_SB_SDSNBA105000(new UC_SB_SDSNBA105000Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105000(new SB_SDSNBA105000Entity() { CZWDBH = declarationNo }));
 				if (A105000List != null)
 				{
 					for (int i = 0; i < A105000List.Count; i++)
@@ -1188,7 +1188,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA105010Entity> A105010 = ReportHelper.GetTemplate<M_SB_SDSNBA105010Entity>("M_SB_SDSNBA105010", dTemplate["M_SB_SDSNBA105010"].MBNR);
 			if (Form105010Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA105010Entity> A105010List = new UC_SB_SDSNBA105010BLL().ScreenUC_SB_SDSNBA105010(new UC_SB_SDSNBA105010Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA105010Entity> A105010List = LoadRows(() => new UC_SB_SDSNBA105010BLL().ScreenUC_SB_SDSNBA105010(new UC_SB_SDSNBA105010Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105010(new SB_SDSNBA105010Entity() { CZWDBH = declarationNo }));
 				if (A105010List != null)
 				{
 					for (int i = 0; i < A105010List.Count; i++)
@@ -1219,7 +1219,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA105020Entity> A105020 = ReportHelper.GetTemplate<M_SB_SDSNBA105020Entity>("M_SB_SDSNBA105020", dTemplate["M_SB_SDSNBA105020"].MBNR);
 			if (Form105020Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA105020Entity> A105020List = new UC_SB_SDSNBA105020BLL().ScreenUC_SB_SDSNBA105020(new UC_SB_SDSNBA105020Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA105020Entity> A105020List = LoadRows(() => new UC_SB_SDSNBA105020BLL().ScreenUC_SB_SDSNBA105020(new UC_SB_SDSNBA105020Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105020(new SB_SDSNBA105020Entity() { CZWDBH = declarationNo }));
 				if (A105020List != null)
 				{
 					for (int i = 0; i < A105020List.Count; i++)
@@ -1266,7 +1266,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA105030Entity> A105030 = ReportHelper.GetTemplate<M_SB_SDSNBA105030Entity>("M_SB_SDSNBA105030", dTemplate["M_SB_SDSNBA105030"].MBNR);
 			if (Form105030Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA105030Entity> A105030List = new UC_SB_SDSNBA105030BLL().ScreenUC_SB_SDSNBA105030(new UC_SB_SDSNBA105030Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA105030Entity> A105030List = LoadRows(() => new UC_SB_SDSNBA105030BLL().ScreenUC_SB_SDSNBA105030(new UC_SB_SDSNBA105030Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105030(new SB_SDSNBA105030Entity() { CZWDBH = declarationNo }));
 				if (A105030List != null)
 				{
 					for (int i = 0; i < A105030List.Count; i++)
@@ -1333,7 +1333,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA105040Entity> A105040 = ReportHelper.GetTemplate<M_SB_SDSNBA105040Entity>("M_SB_SDSNBA105040", dTemplate["M_SB_SDSNBA105040"].MBNR);
 			if (Form105040Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA105040Entity> A105040List = new UC_SB_SDSNBA105040BLL().ScreenUC_SB_SDSNBA105040(new UC_SB_SDSNBA105040Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA105040Entity> A105040List = LoadRows(() => new UC_SB_SDSNBA105040BLL().ScreenUC_SB_SDSNBA105040(new UC_SB_SDSNBA105040Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105040(new SB_SDSNBA105040Entity() { CZWDBH = declarationNo }));
 				if (A105040List != null)
 				{
 					for (int i = 0; i < A105040List.Count; i++)
@@ -1411,7 +1411,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA105050Entity> A105050 = ReportHelper.GetTemplate<M_SB_SDSNBA105050Entity>("M_SB_SDSNBA105050", dTemplate["M_SB_SDSNBA105050"].MBNR);
 			if (Form105050Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA105050Entity> A105050List = new UC_SB_SDSNBA105050BLL().ScreenUC_SB_SDSNBA105050(new UC_SB_SDSNBA105050Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA105050Entity> A105050List = LoadRows(() => new UC_SB_SDSNBA105050BLL().ScreenUC_SB_SDSNBA105050(new UC_SB_SDSNBA105050Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105050(new SB_SDSNBA105050Entity() { CZWDBH = declarationNo }));
 				if (A105050List != null)
 				{
 					for (int i = 0; i < A105050List.Count; i++)
@@ -1458,7 +1458,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA105060Entity> A105060 = ReportHelper.GetTemplate<M_SB_SDSNBA105060Entity>("M_SB_SDSNBA105060", dTemplate["M_SB_SDSNBA105060"].MBNR);
 			if (Form105060Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA105060Entity> A105060List = new UC_SB_SDSNBA105060BLL().ScreenUC_SB_SDSNBA105060(new UC_SB_SDSNBA105060Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA105060Entity> A105060List = LoadRows(() => new UC_SB_SDSNBA105060BLL().ScreenUC_SB_SDSNBA105060(new UC_SB_SDSNBA105060Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105060(new SB_SDSNBA105060Entity() { CZWDBH = declarationNo }));
 				if (A105060List != null)
 				{
 					for (int i = 0; i < A105060List.Count; i++)
@@ -1483,7 +1483,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<UC_SB_SDSNBA105070Entity> A105070List = null;
 			if (Form105070Radio.IsChecked == true)
 			{
-				A105070List = new UC_SB_SDSNBA105070BLL().ScreenUC_SB_SDSNBA105070(new UC_SB_SDSNBA105070Entity() { CZWDBH = declarationNo });
+				A105070List = LoadRows(() => new UC_SB_SDSNBA105070BLL().ScreenUC_SB_SDSNBA105070(new UC_SB_SDSNBA105070Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105070(new SB_SDSNBA105070Entity() { CZWDBH = declarationNo }));
 				if (A105070List != null)
 				{
                     // This schedule has a variable number of rows. The template is padded with
@@ -1550,7 +1550,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA105070MXEntity> A105070MX = ReportHelper.GetTemplate<M_SB_SDSNBA105070MXEntity>("M_SB_SDSNBA105070MX", dTemplate["M_SB_SDSNBA105070MX"].MBNR);
 			if (Form105070Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA105070MXEntity> A105070MXList = new UC_SB_SDSNBA105070MXBLL().ScreenUC_SB_SDSNBA105070MX(new UC_SB_SDSNBA105070MXEntity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA105070MXEntity> A105070MXList = LoadRows(() => new UC_SB_SDSNBA105070MXBLL().ScreenUC_SB_SDSNBA105070MX(new UC_SB_SDSNBA105070MXEntity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105070MX(new SB_SDSNBA105070MXEntity() { CZWDBH = declarationNo }));
 				if (A105070MXList != null)
 				{
 					for (int i = 0; i < A105070MXList.Count; i++)
@@ -1598,7 +1598,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA105080Entity> A105080 = ReportHelper.GetTemplate<M_SB_SDSNBA105080Entity>("M_SB_SDSNBA105080", dTemplate["M_SB_SDSNBA105080"].MBNR);
 			if (Form105080Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA105080Entity> A105080List = new UC_SB_SDSNBA105080BLL().ScreenUC_SB_SDSNBA105080(new UC_SB_SDSNBA105080Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA105080Entity> A105080List = LoadRows(() => new UC_SB_SDSNBA105080BLL().ScreenUC_SB_SDSNBA105080(new UC_SB_SDSNBA105080Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105080(new SB_SDSNBA105080Entity() { CZWDBH = declarationNo }));
 				if (A105080List != null)
 				{
 					for (int i = 0; i < A105080List.Count; i++)
@@ -1666,7 +1666,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<ClientEntity.M_SB_2016SDSNBA105081Entity> A105081 = ReportHelper.GetTemplate<ClientEntity.M_SB_2016SDSNBA105081Entity>("M_SB_2016SDSNBA105081", dTemplate["M_SB_2016SDSNBA105081"].MBNR);
 			if (Form105081Radio.IsChecked == true)
 			{
-				List<ClientEntity.UC_SB_2016SDSNBA105081Entity> A105081List = new UC_SB_2016SDSNBA105081BLL().ScreenUC_SB_2016SDSNBA105081(new ClientEntity.UC_SB_2016SDSNBA105081Entity() { CZWDBH = declarationNo });
+				List<ClientEntity.UC_SB_2016SDSNBA105081Entity> A105081List = LoadRows(() => new UC_SB_2016SDSNBA105081BLL().ScreenUC_SB_2016SDSNBA105081(new ClientEntity.UC_SB_2016SDSNBA105081Entity() { CZWDBH = declarationNo }), () => ScreenSB_2016SDSNBA105081(new SB_2016SDSNBA105081Entity() { CZWDBH = declarationNo }));
 				if (A105081List != null)
 				{
 					for (int i = 0; i < A105081List.Count; i++)
@@ -1768,7 +1768,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA105090Entity> A105090 = ReportHelper.GetTemplate<M_SB_SDSNBA105090Entity>("M_SB_SDSNBA105090", dTemplate["M_SB_SDSNBA105090"].MBNR);
 			if (Form105090Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA105090Entity> A105090List = new UC_SB_SDSNBA105090BLL().ScreenUC_SB_SDSNBA105090(new UC_SB_SDSNBA105090Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA105090Entity> A105090List = LoadRows(() => new UC_SB_SDSNBA105090BLL().ScreenUC_SB_SDSNBA105090(new UC_SB_SDSNBA105090Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105090(new SB_SDSNBA105090Entity() { CZWDBH = declarationNo }));
 				if (A105090List != null)
 				{
 					for (int i = 0; i < A105090List.Count; i++)
@@ -1813,7 +1813,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			if (Form105091Radio.IsChecked == true)
 			{
                 
-				A105091MX1List = new UC_SB_SDSNBA105091MX1BLL().ScreenUC_SB_SDSNBA105091MX1(new UC_SB_SDSNBA105091MX1Entity() { CZWDBH = declarationNo });
+				A105091MX1List = LoadRows(() => new UC_SB_SDSNBA105091MX1BLL().ScreenUC_SB_SDSNBA105091MX1(new UC_SB_SDSNBA105091MX1Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105091MX1(new SB_SDSNBA105091MX1Entity() { CZWDBH = declarationNo }));
 				if (A105091MX1List != null)
 				{
                     // Each of MX1 to MX4 is padded with blank rows to the stored row count before
@@ -1857,7 +1857,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 						A105091MX1[i].BES = ClientEntity.BaseEntity.BaseEntityState.Updated;
 					}
 				}
-				A105091MX2List = new UC_SB_SDSNBA105091MX2BLL().ScreenUC_SB_SDSNBA105091MX2(new UC_SB_SDSNBA105091MX2Entity() { CZWDBH = declarationNo });
+				A105091MX2List = LoadRows(() => new UC_SB_SDSNBA105091MX2BLL().ScreenUC_SB_SDSNBA105091MX2(new UC_SB_SDSNBA105091MX2Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105091MX2(new SB_SDSNBA105091MX2Entity() { CZWDBH = declarationNo }));
 				if (A105091MX2List != null)
 				{
                     while(A105091MX2.Count < A105091MX2List.Count){
@@ -1899,7 +1899,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 						A105091MX2[i].BES = ClientEntity.BaseEntity.BaseEntityState.Updated;
 					}
 				}
-				A105091MX3List = new UC_SB_SDSNBA105091MX3BLL().ScreenUC_SB_SDSNBA105091MX3(new UC_SB_SDSNBA105091MX3Entity() { CZWDBH = declarationNo });
+				A105091MX3List = LoadRows(() => new UC_SB_SDSNBA105091MX3BLL().ScreenUC_SB_SDSNBA105091MX3(new UC_SB_SDSNBA105091MX3Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105091MX3(new SB_SDSNBA105091MX3Entity() { CZWDBH = declarationNo }));
 				if (A105091MX3List != null)
 				{
                     while(A105091MX3.Count < A105091MX3List.Count){
@@ -1941,7 +1941,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 						A105091MX3[i].BES = ClientEntity.BaseEntity.BaseEntityState.Updated;
 					}
 				}
-				A105091MX4List = new UC_SB_SDSNBA105091MX4BLL().ScreenUC_SB_SDSNBA105091MX4(new UC_SB_SDSNBA105091MX4Entity() { CZWDBH = declarationNo });
+				A105091MX4List = LoadRows(() => new UC_SB_SDSNBA105091MX4BLL().ScreenUC_SB_SDSNBA105091MX4(new UC_SB_SDSNBA105091MX4Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105091MX4(new SB_SDSNBA105091MX4Entity() { CZWDBH = declarationNo }));
 				if (A105091MX4List != null)
 				{
                     while(A105091MX4.Count < A105091MX4List.Count){
@@ -1983,7 +1983,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 						A105091MX4[i].BES = ClientEntity.BaseEntity.BaseEntityState.Updated;
 					}
 				}
-				A105091MX5List = new UC_SB_SDSNBA105091MX5BLL().ScreenUC_SB_SDSNBA105091MX5(new UC_SB_SDSNBA105091MX5Entity() { CZWDBH = declarationNo });
+				A105091MX5List = LoadRows(() => new UC_SB_SDSNBA105091MX5BLL().ScreenUC_SB_SDSNBA105091MX5(new UC_SB_SDSNBA105091MX5Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105091MX5(new SB_SDSNBA105091MX5Entity() { CZWDBH = declarationNo }));
 				// MX5 is not padded, so its stored row count must not exceed the template's rows.
 				if (A105091MX5List != null)
 				{
@@ -2087,7 +2087,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA105100Entity> A105100 = ReportHelper.GetTemplate<M_SB_SDSNBA105100Entity>("M_SB_SDSNBA105100", dTemplate["M_SB_SDSNBA105100"].MBNR);
 			if (Form105100Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA105100Entity> A105100List = new UC_SB_SDSNBA105100BLL().ScreenUC_SB_SDSNBA105100(new UC_SB_SDSNBA105100Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA105100Entity> A105100List = LoadRows(() => new UC_SB_SDSNBA105100BLL().ScreenUC_SB_SDSNBA105100(new UC_SB_SDSNBA105100Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105100(new SB_SDSNBA105100Entity() { CZWDBH = declarationNo }));
 				if (A105100List != null)
 				{
 					for (int i = 0; i < A105100List.Count; i++)
@@ -2134,7 +2134,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA105110Entity> A105110 = ReportHelper.GetTemplate<M_SB_SDSNBA105110Entity>("M_SB_SDSNBA105110", dTemplate["M_SB_SDSNBA105110"].MBNR);
 			if (Form105110Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA105110Entity> A105110List = new UC_SB_SDSNBA105110BLL().ScreenUC_SB_SDSNBA105110(new UC_SB_SDSNBA105110Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA105110Entity> A105110List = LoadRows(() => new UC_SB_SDSNBA105110BLL().ScreenUC_SB_SDSNBA105110(new UC_SB_SDSNBA105110Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105110(new SB_SDSNBA105110Entity() { CZWDBH = declarationNo }));
 				if (A105110List != null)
 				{
 					for (int i = 0; i < A105110List.Count; i++)
@@ -2157,7 +2157,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA105120Entity> A105120 = ReportHelper.GetTemplate<M_SB_SDSNBA105120Entity>("M_SB_SDSNBA105120", dTemplate["M_SB_SDSNBA105120"].MBNR);
 			if (Form105120Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA105120Entity> A105120List = new UC_SB_SDSNBA105120BLL().ScreenUC_SB_SDSNBA105120(new UC_SB_SDSNBA105120Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA105120Entity> A105120List = LoadRows(() => new UC_SB_SDSNBA105120BLL().ScreenUC_SB_SDSNBA105120(new UC_SB_SDSNBA105120Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA105120(new SB_SDSNBA105120Entity() { CZWDBH = declarationNo }));
 				if (A105120List != null)
 				{
 					for (int i = 0; i < A105120List.Count; i++)
@@ -2189,7 +2189,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA106000Entity> A106000 = ReportHelper.GetTemplate<M_SB_SDSNBA106000Entity>("M_SB_SDSNBA106000", dTemplate["M_SB_SDSNBA106000"].MBNR);
 			if (Form106000Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA106000Entity> A106000List = new UC_SB_SDSNBA106000BLL().ScreenUC_SB_SDSNBA106000(new UC_SB_SDSNBA106000Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA106000Entity> A106000List = LoadRows(() => new UC_SB_SDSNBA106000BLL().ScreenUC_SB_SDSNBA106000(new UC_SB_SDSNBA106000Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA106000(new SB_SDSNBA106000Entity() { CZWDBH = declarationNo }));
 				if (A106000List != null)
 				{
 					for (int i = 0; i < A106000List.Count; i++)
@@ -2261,7 +2261,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA107010Entity> A107010 = ReportHelper.GetTemplate<M_SB_SDSNBA107010Entity>("M_SB_SDSNBA107010", dTemplate["M_SB_SDSNBA107010"].MBNR);
 			if (Form107010Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA107010Entity> A107010List = new UC_SB_SDSNBA107010BLL().ScreenUC_SB_SDSNBA107010(new UC_SB_SDSNBA107010Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA107010Entity> A107010List = LoadRows(() => new UC_SB_SDSNBA107010BLL().ScreenUC_SB_SDSNBA107010(new UC_SB_SDSNBA107010Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA107010(new SB_SDSNBA107010Entity() { CZWDBH = declarationNo }));
 				if (A107010List != null)
 				{
 					for (int i = 0; i < A107010List.Count; i++)
@@ -2289,7 +2289,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<UC_SB_SDSNBA107011Entity> A107011List = null;
 			if (Form107011Radio.IsChecked == true)
 			{
-				A107011List = new UC_SB_SDSNBA107011BLL().ScreenUC_SB_SDSNBA107011(new UC_SB_SDSNBA107011Entity() { CZWDBH = declarationNo });
+				A107011List = LoadRows(() => new UC_SB_SDSNBA107011BLL().ScreenUC_SB_SDSNBA107011(new UC_SB_SDSNBA107011Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA107011(new SB_SDSNBA107011Entity() { CZWDBH = declarationNo }));
 				if (A107011List != null)
 				{
                     // The number of investment rows varies, so the template is padded to match the
@@ -2384,7 +2384,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<UC_SB_SDSNBA107012Entity> A107012List = null;
 			if (Form107012Radio.IsChecked == true)
 			{
-				A107012List = new UC_SB_SDSNBA107012BLL().ScreenUC_SB_SDSNBA107012(new UC_SB_SDSNBA107012Entity() { CZWDBH = declarationNo });
+				A107012List = LoadRows(() => new UC_SB_SDSNBA107012BLL().ScreenUC_SB_SDSNBA107012(new UC_SB_SDSNBA107012Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA107012(new SB_SDSNBA107012Entity() { CZWDBH = declarationNo }));
 				if (A107012List != null)
 				{
                     // Variable-length schedule, padded the same way as the one above.
@@ -2453,7 +2453,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA107013Entity> A107013 = ReportHelper.GetTemplate<M_SB_SDSNBA107013Entity>("M_SB_SDSNBA107013", dTemplate["M_SB_SDSNBA107013"].MBNR);
 			if (Form107013Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA107013Entity> A107013List = new UC_SB_SDSNBA107013BLL().ScreenUC_SB_SDSNBA107013(new UC_SB_SDSNBA107013Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA107013Entity> A107013List = LoadRows(() => new UC_SB_SDSNBA107013BLL().ScreenUC_SB_SDSNBA107013(new UC_SB_SDSNBA107013Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA107013(new SB_SDSNBA107013Entity() { CZWDBH = declarationNo }));
 				if (A107013List != null)
 				{
 					for (int i = 0; i < A107013List.Count; i++)
@@ -2477,7 +2477,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<UC_SB_SDSNBA107014Entity> A107014List = null;
 			if (Form107014Radio.IsChecked == true)
 			{
-				A107014List = new UC_SB_SDSNBA107014BLL().ScreenUC_SB_SDSNBA107014(new UC_SB_SDSNBA107014Entity() { CZWDBH = declarationNo });
+				A107014List = LoadRows(() => new UC_SB_SDSNBA107014BLL().ScreenUC_SB_SDSNBA107014(new UC_SB_SDSNBA107014Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA107014(new SB_SDSNBA107014Entity() { CZWDBH = declarationNo }));
 				if (A107014List != null)
 				{
 					// Variable-length schedule, padded the same way. Here `CZWDXH` also overwrites
@@ -2592,7 +2592,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA107020Entity> A107020 = ReportHelper.GetTemplate<M_SB_SDSNBA107020Entity>("M_SB_SDSNBA107020", dTemplate["M_SB_SDSNBA107020"].MBNR);
 			if (Form107020Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA107020Entity> A107020List = new UC_SB_SDSNBA107020BLL().ScreenUC_SB_SDSNBA107020(new UC_SB_SDSNBA107020Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA107020Entity> A107020List = LoadRows(() => new UC_SB_SDSNBA107020BLL().ScreenUC_SB_SDSNBA107020(new UC_SB_SDSNBA107020Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA107020(new SB_SDSNBA107020Entity() { CZWDBH = declarationNo }));
 				if (A107020List != null)
 				{
 					for (int i = 0; i < A107020List.Count; i++)
@@ -2640,7 +2640,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<ClientEntity.M_SB_2016SDSNBA107030Entity> A107030 = ReportHelper.GetTemplate<ClientEntity.M_SB_2016SDSNBA107030Entity>("M_SB_2016SDSNBA107030", dTemplate["M_SB_2016SDSNBA107030"].MBNR);
 			if (Form107030Radio.IsChecked == true)
 			{
-				List<ClientEntity.UC_SB_SDSNBA107030Entity> A107030List = new UC_SB_SDSNBA107030BLL().ScreenUC_SB_SDSNBA107030(new UC_SB_SDSNBA107030Entity() { CZWDBH = declarationNo });
+				List<ClientEntity.UC_SB_SDSNBA107030Entity> A107030List = LoadRows(() => new UC_SB_SDSNBA107030BLL().ScreenUC_SB_SDSNBA107030(new UC_SB_SDSNBA107030Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA107030(new SB_SDSNBA107030Entity() { CZWDBH = declarationNo }));
 				if (A107030List != null)
 				{
 					for (int i = 0; i < A107030List.Count; i++)
@@ -2663,7 +2663,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<ClientEntity.M_SB_2016SDSNBA107040Entity> A107040 = ReportHelper.GetTemplate<ClientEntity.M_SB_2016SDSNBA107040Entity>("M_SB_2016SDSNBA107040", dTemplate["M_SB_2016SDSNBA107040"].MBNR);
 			if (Form107040Radio.IsChecked == true)
 			{
-				List<ClientEntity.UC_SB_SDSNBA107040Entity> A107040List = new UC_SB_SDSNBA107040BLL().ScreenUC_SB_SDSNBA107040(new UC_SB_SDSNBA107040Entity() { CZWDBH = declarationNo });
+				List<ClientEntity.UC_SB_SDSNBA107040Entity> A107040List = LoadRows(() => new UC_SB_SDSNBA107040BLL().ScreenUC_SB_SDSNBA107040(new UC_SB_SDSNBA107040Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA107040(new SB_SDSNBA107040Entity() { CZWDBH = declarationNo }));
 				if (A107040List != null)
 				{
 					for (int i = 0; i < A107040List.Count; i++)
@@ -2690,7 +2690,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA107041Entity> A107041 = ReportHelper.GetTemplate<M_SB_SDSNBA107041Entity>("M_SB_SDSNBA107041", dTemplate["M_SB_SDSNBA107041"].MBNR);
 			if (Form107041Radio.IsChecked == true)
 			{
-				List<ClientEntity.UC_SB_SDSNBA107041MXEntity> A107041List = new UC_SB_SDSNBA107041MXBLL().ScreenUC_SB_SDSNBA107041MX(new UC_SB_SDSNBA107041MXEntity() { CZWDBH = declarationNo });
+				List<ClientEntity.UC_SB_SDSNBA107041MXEntity> A107041List = LoadRows(() => new UC_SB_SDSNBA107041MXBLL().ScreenUC_SB_SDSNBA107041MX(new UC_SB_SDSNBA107041MXEntity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA107041MX(new SB_SDSNBA107041MXEntity() { CZWDBH = declarationNo }));
 				if (A107041List != null)
 				{
 					for (int i = 0; i < A107041List.Count; i++)
@@ -2716,7 +2716,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA107042Entity> A107042 = ReportHelper.GetTemplate<M_SB_SDSNBA107042Entity>("M_SB_SDSNBA107042", dTemplate["M_SB_SDSNBA107042"].MBNR);
 			if (Form107042Radio.IsChecked == true)
 			{
-				List<ClientEntity.UC_SB_SDSNBA107042MXEntity> A107042List = new UC_SB_SDSNBA107042MXBLL().ScreenUC_SB_SDSNBA107042MX(new UC_SB_SDSNBA107042MXEntity() { CZWDBH = declarationNo });
+				List<ClientEntity.UC_SB_SDSNBA107042MXEntity> A107042List = LoadRows(() => new UC_SB_SDSNBA107042MXBLL().ScreenUC_SB_SDSNBA107042MX(new UC_SB_SDSNBA107042MXEntity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA107042MX(new SB_SDSNBA107042MXEntity() { CZWDBH = declarationNo }));
 				if (A107042List != null)
 				{
 					for (int i = 0; i < A107042List.Count; i++)
@@ -2740,7 +2740,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA107050Entity> A107050 = ReportHelper.GetTemplate<M_SB_SDSNBA107050Entity>("M_SB_SDSNBA107050", dTemplate["M_SB_SDSNBA107050"].MBNR);
 			if (Form107050Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA107050Entity> A107050List = new UC_SB_SDSNBA107050BLL().ScreenUC_SB_SDSNBA107050(new UC_SB_SDSNBA107050Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA107050Entity> A107050List = LoadRows(() => new UC_SB_SDSNBA107050BLL().ScreenUC_SB_SDSNBA107050(new UC_SB_SDSNBA107050Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA107050(new SB_SDSNBA107050Entity() { CZWDBH = declarationNo }));
 				if (A107050List != null)
 				{
 					for (int i = 0; i < A107050List.Count; i++)
@@ -2822,7 +2822,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<UC_SB_SDSNBA108010Entity> A108010List = null;
 			if (Form108010Radio.IsChecked == true)
 			{
-				A108010List = new UC_SB_SDSNBA108010BLL().ScreenUC_SB_SDSNBA108010(new UC_SB_SDSNBA108010Entity() { CZWDBH = declarationNo });
+				A108010List = LoadRows(() => new UC_SB_SDSNBA108010BLL().ScreenUC_SB_SDSNBA108010(new UC_SB_SDSNBA108010Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA108010(new SB_SDSNBA108010Entity() { CZWDBH = declarationNo }));
 				if (A108010List != null)
 				{
                     // Foreign-income rows vary by country, so the template is padded to the stored
@@ -2929,7 +2929,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<UC_SB_SDSNBA108020Entity> A108020List = null;
 			if (Form108020Radio.IsChecked == true)
 			{
-				A108020List = new UC_SB_SDSNBA108020BLL().ScreenUC_SB_SDSNBA108020(new UC_SB_SDSNBA108020Entity() { CZWDBH = declarationNo });
+				A108020List = LoadRows(() => new UC_SB_SDSNBA108020BLL().ScreenUC_SB_SDSNBA108020(new UC_SB_SDSNBA108020Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA108020(new SB_SDSNBA108020Entity() { CZWDBH = declarationNo }));
 				if (A108020List != null)
 				{
                     while(A108020.Count< A108020List.Count){
@@ -3035,7 +3035,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<UC_SB_SDSNBA108030Entity> A108030List = null;
 			if (Form108030Radio.IsChecked == true)
 			{
-				A108030List = new UC_SB_SDSNBA108030BLL().ScreenUC_SB_SDSNBA108030(new UC_SB_SDSNBA108030Entity() { CZWDBH = declarationNo });
+				A108030List = LoadRows(() => new UC_SB_SDSNBA108030BLL().ScreenUC_SB_SDSNBA108030(new UC_SB_SDSNBA108030Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA108030(new SB_SDSNBA108030Entity() { CZWDBH = declarationNo }));
 				if (A108030List != null)
 				{
 					while (A108030.Count < A108030List.Count)
@@ -3145,7 +3145,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<UC_SB_SDSNBA108000Entity> A108000List = null;
 			if (Form108000Radio.IsChecked == true)
 			{
-				A108000List = new UC_SB_SDSNBA108000BLL().ScreenUC_SB_SDSNBA108000(new UC_SB_SDSNBA108000Entity() { CZWDBH = declarationNo });
+				A108000List = LoadRows(() => new UC_SB_SDSNBA108000BLL().ScreenUC_SB_SDSNBA108000(new UC_SB_SDSNBA108000Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA108000(new SB_SDSNBA108000Entity() { CZWDBH = declarationNo }));
 				if (A108000List != null)
 				{
                     while(A108000.Count<A108000List.Count){
@@ -3251,7 +3251,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<M_SB_SDSNBA109000Entity> A109000 = ReportHelper.GetTemplate<M_SB_SDSNBA109000Entity>("M_SB_SDSNBA109000", dTemplate["M_SB_SDSNBA109000"].MBNR);
 			if (Form109000Radio.IsChecked == true)
 			{
-				List<UC_SB_SDSNBA109000Entity> A109000List = new UC_SB_SDSNBA109000BLL().ScreenUC_SB_SDSNBA109000(new UC_SB_SDSNBA109000Entity() { CZWDBH = declarationNo });
+				List<UC_SB_SDSNBA109000Entity> A109000List = LoadRows(() => new UC_SB_SDSNBA109000BLL().ScreenUC_SB_SDSNBA109000(new UC_SB_SDSNBA109000Entity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA109000(new SB_SDSNBA109000Entity() { CZWDBH = declarationNo }));
 				if (A109000List != null)
 				{
 					for (int i = 0; i < A109000List.Count; i++)
@@ -3277,7 +3277,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			List<UC_SB_SDSNBA109010MXEntity> UC_SB_SDSNBA109010MXList = null;
 			if (Form109010Radio.IsChecked == true)
 			{
-				UC_SB_SDSNBA109010BTList = new UC_SB_SDSNBA109010BTBLL().ScreenUC_SB_SDSNBA109010BT(new UC_SB_SDSNBA109010BTEntity() { CZWDBH = declarationNo });
+				UC_SB_SDSNBA109010BTList = LoadRows(() => new UC_SB_SDSNBA109010BTBLL().ScreenUC_SB_SDSNBA109010BT(new UC_SB_SDSNBA109010BTEntity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA109010BT(new SB_SDSNBA109010BTEntity() { CZWDBH = declarationNo }));
 				// Header rows of 109010 are matched to the template by position with no padding,
 				// so they must not outnumber the template rows.
 				if (UC_SB_SDSNBA109010BTList != null)
@@ -3311,7 +3311,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 						A109010MX1[i].BES = ClientEntity.BaseEntity.BaseEntityState.Updated;
 					}
 				}
-				UC_SB_SDSNBA109010MXList = new UC_SB_SDSNBA109010MXBLL().ScreenUC_SB_SDSNBA109010MX(new UC_SB_SDSNBA109010MXEntity() { CZWDBH = declarationNo });
+				UC_SB_SDSNBA109010MXList = LoadRows(() => new UC_SB_SDSNBA109010MXBLL().ScreenUC_SB_SDSNBA109010MX(new UC_SB_SDSNBA109010MXEntity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBA109010MX(new SB_SDSNBA109010MXEntity() { CZWDBH = declarationNo }));
 				if (UC_SB_SDSNBA109010MXList != null)
 				{
                     // Branch rows vary in number, so the template is padded before filling.
@@ -3382,7 +3382,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 
 				// One stored table holds both parts of the schedule. `BY1` = "1" selects the rows
 				// of the first grid, and "2" the rows of the second.
-				List<UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity>A109040List = new UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBBLL().ScreenUC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB(new UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity() { CZWDBH = declarationNo,BY1="1" });
+				List<UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity>A109040List = LoadRows(() => new UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBBLL().ScreenUC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB(new UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity() { CZWDBH = declarationNo,BY1="1" }), () => ScreenSB_SDSNBA_YFXMKJKCYJKFFYQKGJB(new SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity() { CZWDBH = declarationNo,BY1="1" }));
 
 				if (A109040List != null)
 				{
@@ -3407,7 +3407,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 						A109040[i].BES = ClientEntity.BaseEntity.BaseEntityState.Updated;
 					}
 				}
-				List<UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity> A109040_2List = new UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBBLL().ScreenUC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB(new UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity() { CZWDBH = declarationNo,BY1="2"});
+				List<UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity> A109040_2List = LoadRows(() => new UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBBLL().ScreenUC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB(new UC_SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity() { CZWDBH = declarationNo,BY1="2"}), () => ScreenSB_SDSNBA_YFXMKJKCYJKFFYQKGJB(new SB_SDSNBA_YFXMKJKCYJKFFYQKGJBEntity() { CZWDBH = declarationNo,BY1="2"}));
 				// The second grid's template rows are dropped, so it holds exactly the stored rows
 				// and nothing more. The first grid keeps its template rows.
 				A109040_2.Clear();
@@ -3444,7 +3444,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			reportDictionary.Add("M_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB2", A109040R2);
 			#endregion
 
-			List<UC_SB_SDSNBAHZNSYBAYHXXQDBTEntity> ListUC_SB_SDSNBAHZNSYBAYHXXQDBT = new UC_SB_SDSNBAHZNSYBAYHXXQDBTBLL().ScreenUC_SB_SDSNBAHZNSYBAYHXXQDBT(new UC_SB_SDSNBAHZNSYBAYHXXQDBTEntity() { CZWDBH = declarationNo });
+			List<UC_SB_SDSNBAHZNSYBAYHXXQDBTEntity> ListUC_SB_SDSNBAHZNSYBAYHXXQDBT = LoadRows(() => new UC_SB_SDSNBAHZNSYBAYHXXQDBTBLL().ScreenUC_SB_SDSNBAHZNSYBAYHXXQDBT(new UC_SB_SDSNBAHZNSYBAYHXXQDBTEntity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBAHZNSYBAYHXXQDBT(new SB_SDSNBAHZNSYBAYHXXQDBTEntity() { CZWDBH = declarationNo }));
 			// Only the first record is read. A non-null but empty list throws
 			// `ArgumentOutOfRangeException` at `[0]`.
 			if (ListUC_SB_SDSNBAHZNSYBAYHXXQDBT != null)
@@ -3454,7 +3454,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 				txtjbr.Text = ListUC_SB_SDSNBAHZNSYBAYHXXQDBT[0].JBR;
 				txtzjglxdh.Text = ListUC_SB_SDSNBAHZNSYBAYHXXQDBT[0].LXDH;
 			}
-			List<UC_SB_SDSNBAHZNSYBAYHXXQDEntity> ListUC_SB_SDSNBAHZNSYBAYHXXQD = new UC_SB_SDSNBAHZNSYBAYHXXQDBLL().ScreenUC_SB_SDSNBAHZNSYBAYHXXQD(new UC_SB_SDSNBAHZNSYBAYHXXQDEntity() { CZWDBH = declarationNo });
+			List<UC_SB_SDSNBAHZNSYBAYHXXQDEntity> ListUC_SB_SDSNBAHZNSYBAYHXXQD = LoadRows(() => new UC_SB_SDSNBAHZNSYBAYHXXQDBLL().ScreenUC_SB_SDSNBAHZNSYBAYHXXQD(new UC_SB_SDSNBAHZNSYBAYHXXQDEntity() { CZWDBH = declarationNo }), () => ScreenSB_SDSNBAHZNSYBAYHXXQD(new SB_SDSNBAHZNSYBAYHXXQDEntity() { CZWDBH = declarationNo }));
 			List<M_SB_SDSNBAHZNSYBAYHXXQDEntity> M_SB_SDSNBAHZNSYBAYHXXQD = ReportHelper.GetTemplate<M_SB_SDSNBAHZNSYBAYHXXQDEntity>("M_SB_SDSNBAHZNSYBAYHXXQD", dTemplate["M_SB_SDSNBAHZNSYBAYHXXQD"].MBNR);
 			// Rows are padded to the stored count. `Updated` is set on every stored row,
 			// regardless of the filing radios.
@@ -3549,10 +3549,13 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			}
 
 
-            List<Mibeto.KJPT.ClientEntity.UC_SB_SDSNBA_CZ_ZCHZ_GXEntity> SB_SDSNBA_CZ_ZCHZ_GX_List = new Mibeto.KJPT.ClientBLL.UC_SB_SDSNBA_CZ_ZCHZ_GXBLL().ScreenUC_SB_SDSNBA_CZ_ZCHZ_GX(new Mibeto.KJPT.ClientEntity.UC_SB_SDSNBA_CZ_ZCHZ_GXEntity()
+            List<Mibeto.KJPT.ClientEntity.UC_SB_SDSNBA_CZ_ZCHZ_GXEntity> SB_SDSNBA_CZ_ZCHZ_GX_List = LoadRows(() => new Mibeto.KJPT.ClientBLL.UC_SB_SDSNBA_CZ_ZCHZ_GXBLL().ScreenUC_SB_SDSNBA_CZ_ZCHZ_GX(new Mibeto.KJPT.ClientEntity.UC_SB_SDSNBA_CZ_ZCHZ_GXEntity()
             {
                 CZWDBH = declarationNo
-            });
+            }), () => ScreenSB_SDSNBA_CZ_ZCHZ_GX(new SB_SDSNBA_CZ_ZCHZ_GXEntity()
+            {
+                CZWDBH = declarationNo
+            }));
             // The template is padded to the stored row count before filling.
             List<Mibeto.KJPT.ClientEntity.M_SB_SDSNBA_CZ_ZCHZ_GXEntity> SB_SDSNBA_CZ_ZCHZ_GX = ReportHelper.GetTemplate<Mibeto.KJPT.ClientEntity.M_SB_SDSNBA_CZ_ZCHZ_GXEntity>("M_SB_SDSNBA_CZ_ZCHZ_GX", dTemplate["M_SB_SDSNBA_CZ_ZCHZ_GX"].MBNR);
             if (SB_SDSNBA_CZ_ZCHZ_GX_List != null)
@@ -3629,11 +3632,15 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             reportDictionary.Add("M_SB_SDSNBA_CZ_ZCHZ_GX", SB_SDSNBA_CZ_ZCHZ_GX_R);
 
 
-            List<Mibeto.KJPT.ClientEntity.UC_SB_SDSNBA_CZ_ZCHZ_KJCLEntity> SB_SDSNBA_CZ_ZCHZ_KJCL_List = new Mibeto.KJPT.ClientBLL.UC_SB_SDSNBA_CZ_ZCHZ_KJCLBLL().ScreenUC_SB_SDSNBA_CZ_ZCHZ_KJCL(new Mibeto.KJPT.ClientEntity.UC_SB_SDSNBA_CZ_ZCHZ_KJCLEntity()
+            List<Mibeto.KJPT.ClientEntity.UC_SB_SDSNBA_CZ_ZCHZ_KJCLEntity> SB_SDSNBA_CZ_ZCHZ_KJCL_List = LoadRows(() => new Mibeto.KJPT.ClientBLL.UC_SB_SDSNBA_CZ_ZCHZ_KJCLBLL().ScreenUC_SB_SDSNBA_CZ_ZCHZ_KJCL(new Mibeto.KJPT.ClientEntity.UC_SB_SDSNBA_CZ_ZCHZ_KJCLEntity()
             {
                 CZWDBH = declarationNo,
                 GDMC = "'0','1'"
-            });
+            }), () => ScreenSB_SDSNBA_CZ_ZCHZ_KJCL(new SB_SDSNBA_CZ_ZCHZ_KJCLEntity()
+            {
+                CZWDBH = declarationNo,
+                GDMC = "'0','1'"
+            }));
             List<Mibeto.KJPT.ClientEntity.M_SB_SDSNBA_CZ_ZCHZ_HCFEntity> SB_SDSNBA_CZ_ZCHZ_KJCL_HCF = ReportHelper.GetTemplate<Mibeto.KJPT.ClientEntity.M_SB_SDSNBA_CZ_ZCHZ_HCFEntity>("M_SB_SDSNBA_CZ_ZCHZ_HCF", dTemplate["M_SB_SDSNBA_CZ_ZCHZ_HCF"].MBNR);
             if (SB_SDSNBA_CZ_ZCHZ_KJCL_List != null)
             {
@@ -3682,11 +3689,15 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             }
             reportDictionary.Add("M_SB_SDSNBA_CZ_ZCHZ_HCF", SB_SDSNBA_CZ_ZCHZ_KJCL_HCF_R);
 
-            List<Mibeto.KJPT.ClientEntity.UC_SB_SDSNBA_CZ_ZCHZ_KJCLEntity> SB_SDSNBA_CZ_ZCHZ_KJCL_List2 = new Mibeto.KJPT.ClientBLL.UC_SB_SDSNBA_CZ_ZCHZ_KJCLBLL().ScreenUC_SB_SDSNBA_CZ_ZCHZ_KJCL(new Mibeto.KJPT.ClientEntity.UC_SB_SDSNBA_CZ_ZCHZ_KJCLEntity()
+            List<Mibeto.KJPT.ClientEntity.UC_SB_SDSNBA_CZ_ZCHZ_KJCLEntity> SB_SDSNBA_CZ_ZCHZ_KJCL_List2 = LoadRows(() => new Mibeto.KJPT.ClientBLL.UC_SB_SDSNBA_CZ_ZCHZ_KJCLBLL().ScreenUC_SB_SDSNBA_CZ_ZCHZ_KJCL(new Mibeto.KJPT.ClientEntity.UC_SB_SDSNBA_CZ_ZCHZ_KJCLEntity()
             {
                 CZWDBH = declarationNo,
                 GDMC = "'2','3'"
-            });
+            }), () => ScreenSB_SDSNBA_CZ_ZCHZ_KJCL(new SB_SDSNBA_CZ_ZCHZ_KJCLEntity()
+            {
+                CZWDBH = declarationNo,
+                GDMC = "'2','3'"
+            }));
             List<Mibeto.KJPT.ClientEntity.M_SB_SDSNBA_CZ_ZCHZ_HRFEntity> SB_SDSNBA_CZ_ZCHZ_KJCL_HRF = ReportHelper.GetTemplate<Mibeto.KJPT.ClientEntity.M_SB_SDSNBA_CZ_ZCHZ_HRFEntity>("M_SB_SDSNBA_CZ_ZCHZ_HRF", dTemplate["M_SB_SDSNBA_CZ_ZCHZ_HRF"].MBNR);
             if (SB_SDSNBA_CZ_ZCHZ_KJCL_List2 != null)
             {
@@ -3743,7 +3754,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			{
 				List<M_CYSKWGQYDZGJMGDCGXXEntity> M_CYSKWGQYDZGJMGDCGXX = ReportHelper.GetTemplate<M_CYSKWGQYDZGJMGDCGXXEntity>("M_CYSKWGQYDZGJMGDCGXX", dTemplate["M_CYSKWGQYDZGJMGDCGXX"].MBNR);
 				List<M_SKWGLRFPEntity> M_SKWGLRFP = ReportHelper.GetTemplate<M_SKWGLRFPEntity>("M_SKWGLRFP", dTemplate["M_SKWGLRFP"].MBNR);
-				List<UC_SB_SKWGQYXXBGB_BTEntity> UC_SB_SKWGQYXXBGB_BTList = new UC_SB_SKWGQYXXBGB_BTBLL().ScreenUC_SB_SKWGQYXXBGB_BT(new UC_SB_SKWGQYXXBGB_BTEntity() { CZWDBH = declarationNo });
+				List<UC_SB_SKWGQYXXBGB_BTEntity> UC_SB_SKWGQYXXBGB_BTList = LoadRows(() => new UC_SB_SKWGQYXXBGB_BTBLL().ScreenUC_SB_SKWGQYXXBGB_BT(new UC_SB_SKWGQYXXBGB_BTEntity() { CZWDBH = declarationNo }), () => ScreenSB_SKWGQYXXBGB_BT(new SB_SKWGQYXXBGB_BTEntity() { CZWDBH = declarationNo }));
 				if (UC_SB_SKWGQYXXBGB_BTList != null)
 				{
 					// Only the first stored header row is used, and an empty non-null list throws.
@@ -3839,7 +3850,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 						((TextBox)ControlledSettlementMethodBox).Text = UC_SB_SKWGQYXXBGB_BTList[0].LWQKSJSF;
 					}
 				}
-				List<UC_SB_CYSKWGQYDZGJMGDCGXXEntity> UC_SB_CYSKWGQYDZGJMGDCGXXList = new UC_SB_CYSKWGQYDZGJMGDCGXXBLL().ScreenUC_SB_CYSKWGQYDZGJMGDCGXX(new UC_SB_CYSKWGQYDZGJMGDCGXXEntity() { CZWDBH = declarationNo });
+				List<UC_SB_CYSKWGQYDZGJMGDCGXXEntity> UC_SB_CYSKWGQYDZGJMGDCGXXList = LoadRows(() => new UC_SB_CYSKWGQYDZGJMGDCGXXBLL().ScreenUC_SB_CYSKWGQYDZGJMGDCGXX(new UC_SB_CYSKWGQYDZGJMGDCGXXEntity() { CZWDBH = declarationNo }), () => ScreenSB_CYSKWGQYDZGJMGDCGXX(new SB_CYSKWGQYDZGJMGDCGXXEntity() { CZWDBH = declarationNo }));
 				if (UC_SB_CYSKWGQYDZGJMGDCGXXList != null)
 				{
 					// Stored rows fill template rows by position with no padding, so they must not
@@ -3901,7 +3912,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 						M_CYSKWGQYDZGJMGDCGXX[i].BES = ClientEntity.BaseEntity.BaseEntityState.Updated;
 					}
 				}
-				List<UC_SB_SKWGLRFPEntity> UC_SB_SKWGLRFPList = new UC_SB_SKWGLRFPBLL().ScreenUC_SB_SKWGLRFP(new UC_SB_SKWGLRFPEntity() { CZWDBH = declarationNo });
+				List<UC_SB_SKWGLRFPEntity> UC_SB_SKWGLRFPList = LoadRows(() => new UC_SB_SKWGLRFPBLL().ScreenUC_SB_SKWGLRFP(new UC_SB_SKWGLRFPEntity() { CZWDBH = declarationNo }), () => ScreenSB_SKWGLRFP(new SB_SKWGLRFPEntity() { CZWDBH = declarationNo }));
 				if (UC_SB_SKWGLRFPList != null)
 				{
 					for (int i = 0; i < UC_SB_SKWGLRFPList.Count; i++)
