@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace Mibeto.KJPT.Client.Commons
 {
     /// <summary>
-    /// 报表表格：按单列隐藏/显示、设定单列列宽，增值税报表查看窗口用
+    /// 报表表格：按单列隐藏/显示、设定单列列宽、单个格子隐藏/显示，增值税报表用
     /// </summary>
     public partial class ReportDataGrid<T> : UserControl
     {
@@ -28,6 +28,16 @@ namespace Mibeto.KJPT.Client.Commons
             this.GridDataGrid.ColumnDefinitions[columnNumber].Width = new GridLength(width);
             if (IsFooterDisplay)
                 this.GridDataFooter.ColumnDefinitions[columnNumber].Width = new GridLength(width);
+        }
+
+        /// <summary>
+        /// 表体单元格显示或隐藏（格子与其中的控件一起）
+        /// </summary>
+        public void SetCellVisibility(string columnNumber, string rowNumber, Visibility visibility)
+        {
+            Border bd = FindBodyBorder(columnNumber, rowNumber);
+            if (bd != null)
+                bd.Visibility = visibility;
         }
     }
 }

@@ -17,37 +17,37 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private System.Nullable<short> CZWDXHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L1Field;
+        private System.Nullable<decimal> L1Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L10Field;
+        private System.Nullable<decimal> L10Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L11Field;
+        private System.Nullable<decimal> L11Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L2Field;
+        private System.Nullable<decimal> L2Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L3Field;
+        private System.Nullable<decimal> L3Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L4Field;
+        private System.Nullable<decimal> L4Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L5Field;
+        private System.Nullable<decimal> L5Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L6Field;
+        private System.Nullable<decimal> L6Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L7Field;
+        private System.Nullable<decimal> L7Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L8Field;
+        private System.Nullable<decimal> L8Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L9Field;
+        private System.Nullable<decimal> L9Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ZJField;
@@ -92,12 +92,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L1 {
+        public System.Nullable<decimal> L1 {
             get {
                 return this.L1Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L1Field, value) != true)) {
+                if ((this.L1Field.Equals(value) != true)) {
                     this.L1Field = value;
                     this.RaisePropertyChanged("L1");
                 }
@@ -105,12 +105,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L10 {
+        public System.Nullable<decimal> L10 {
             get {
                 return this.L10Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L10Field, value) != true)) {
+                if ((this.L10Field.Equals(value) != true)) {
                     this.L10Field = value;
                     this.RaisePropertyChanged("L10");
                 }
@@ -118,12 +118,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L11 {
+        public System.Nullable<decimal> L11 {
             get {
                 return this.L11Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L11Field, value) != true)) {
+                if ((this.L11Field.Equals(value) != true)) {
                     this.L11Field = value;
                     this.RaisePropertyChanged("L11");
                 }
@@ -131,12 +131,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L2 {
+        public System.Nullable<decimal> L2 {
             get {
                 return this.L2Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L2Field, value) != true)) {
+                if ((this.L2Field.Equals(value) != true)) {
                     this.L2Field = value;
                     this.RaisePropertyChanged("L2");
                 }
@@ -144,12 +144,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L3 {
+        public System.Nullable<decimal> L3 {
             get {
                 return this.L3Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L3Field, value) != true)) {
+                if ((this.L3Field.Equals(value) != true)) {
                     this.L3Field = value;
                     this.RaisePropertyChanged("L3");
                 }
@@ -157,12 +157,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L4 {
+        public System.Nullable<decimal> L4 {
             get {
                 return this.L4Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L4Field, value) != true)) {
+                if ((this.L4Field.Equals(value) != true)) {
                     this.L4Field = value;
                     this.RaisePropertyChanged("L4");
                 }
@@ -170,12 +170,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L5 {
+        public System.Nullable<decimal> L5 {
             get {
                 return this.L5Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L5Field, value) != true)) {
+                if ((this.L5Field.Equals(value) != true)) {
                     this.L5Field = value;
                     this.RaisePropertyChanged("L5");
                 }
@@ -183,12 +183,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L6 {
+        public System.Nullable<decimal> L6 {
             get {
                 return this.L6Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L6Field, value) != true)) {
+                if ((this.L6Field.Equals(value) != true)) {
                     this.L6Field = value;
                     this.RaisePropertyChanged("L6");
                 }
@@ -196,12 +196,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L7 {
+        public System.Nullable<decimal> L7 {
             get {
                 return this.L7Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L7Field, value) != true)) {
+                if ((this.L7Field.Equals(value) != true)) {
                     this.L7Field = value;
                     this.RaisePropertyChanged("L7");
                 }
@@ -209,12 +209,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L8 {
+        public System.Nullable<decimal> L8 {
             get {
                 return this.L8Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L8Field, value) != true)) {
+                if ((this.L8Field.Equals(value) != true)) {
                     this.L8Field = value;
                     this.RaisePropertyChanged("L8");
                 }
@@ -222,12 +222,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L9 {
+        public System.Nullable<decimal> L9 {
             get {
                 return this.L9Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L9Field, value) != true)) {
+                if ((this.L9Field.Equals(value) != true)) {
                     this.L9Field = value;
                     this.RaisePropertyChanged("L9");
                 }

@@ -20,28 +20,28 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string HYNCPMCField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L1Field;
+        private System.Nullable<decimal> L1Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L2Field;
+        private System.Nullable<decimal> L2Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L3Field;
+        private System.Nullable<decimal> L3Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L4Field;
+        private System.Nullable<decimal> L4Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L5Field;
+        private System.Nullable<decimal> L5Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L6Field;
+        private System.Nullable<decimal> L6Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L7Field;
+        private System.Nullable<decimal> L7Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string L8Field;
+        private System.Nullable<decimal> L8Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ZJField;
@@ -99,12 +99,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L1 {
+        public System.Nullable<decimal> L1 {
             get {
                 return this.L1Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L1Field, value) != true)) {
+                if ((this.L1Field.Equals(value) != true)) {
                     this.L1Field = value;
                     this.RaisePropertyChanged("L1");
                 }
@@ -112,12 +112,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L2 {
+        public System.Nullable<decimal> L2 {
             get {
                 return this.L2Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L2Field, value) != true)) {
+                if ((this.L2Field.Equals(value) != true)) {
                     this.L2Field = value;
                     this.RaisePropertyChanged("L2");
                 }
@@ -125,12 +125,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L3 {
+        public System.Nullable<decimal> L3 {
             get {
                 return this.L3Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L3Field, value) != true)) {
+                if ((this.L3Field.Equals(value) != true)) {
                     this.L3Field = value;
                     this.RaisePropertyChanged("L3");
                 }
@@ -138,12 +138,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L4 {
+        public System.Nullable<decimal> L4 {
             get {
                 return this.L4Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L4Field, value) != true)) {
+                if ((this.L4Field.Equals(value) != true)) {
                     this.L4Field = value;
                     this.RaisePropertyChanged("L4");
                 }
@@ -151,12 +151,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L5 {
+        public System.Nullable<decimal> L5 {
             get {
                 return this.L5Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L5Field, value) != true)) {
+                if ((this.L5Field.Equals(value) != true)) {
                     this.L5Field = value;
                     this.RaisePropertyChanged("L5");
                 }
@@ -164,12 +164,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L6 {
+        public System.Nullable<decimal> L6 {
             get {
                 return this.L6Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L6Field, value) != true)) {
+                if ((this.L6Field.Equals(value) != true)) {
                     this.L6Field = value;
                     this.RaisePropertyChanged("L6");
                 }
@@ -177,12 +177,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L7 {
+        public System.Nullable<decimal> L7 {
             get {
                 return this.L7Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L7Field, value) != true)) {
+                if ((this.L7Field.Equals(value) != true)) {
                     this.L7Field = value;
                     this.RaisePropertyChanged("L7");
                 }
@@ -190,12 +190,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string L8 {
+        public System.Nullable<decimal> L8 {
             get {
                 return this.L8Field;
             }
             set {
-                if ((object.ReferenceEquals(this.L8Field, value) != true)) {
+                if ((this.L8Field.Equals(value) != true)) {
                     this.L8Field = value;
                     this.RaisePropertyChanged("L8");
                 }

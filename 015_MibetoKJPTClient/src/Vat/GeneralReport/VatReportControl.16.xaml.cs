@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.ZZS.PrintWindow;
 using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.Client.Commons.PrintWindow;
 
 namespace Mibeto.KJPT.Client.Vat.GeneralReport
 {

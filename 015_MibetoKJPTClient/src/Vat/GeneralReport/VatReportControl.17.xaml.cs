@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Controls;
+using Mibeto.KJPT.Client.Commons.PrintWindow;
 
 namespace Mibeto.KJPT.Client.Vat.GeneralReport
 {

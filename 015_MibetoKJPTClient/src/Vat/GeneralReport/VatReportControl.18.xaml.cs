@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
 using dsPrintVAT = Mibeto.KJPT.Client.ZZS.PrintWindow.dsPrintVAT;
+using Mibeto.KJPT.Client.Commons.PrintWindow;
 
 
 namespace Mibeto.KJPT.Client.Vat.GeneralReport

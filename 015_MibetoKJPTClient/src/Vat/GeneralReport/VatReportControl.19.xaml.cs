@@ -14,6 +14,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Cell = Mibeto.KJPT.ClientEntity.CellEntity;
 using DataTable = System.Data.DataTable;
+using Mibeto.KJPT.Client.Commons.PrintWindow;
 
 namespace Mibeto.KJPT.Client.Vat.GeneralReport
 {

@@ -240,7 +240,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                 {
                     this.Dispatcher.Invoke((Action)delegate()
                     {
-                        Common.ExecuteDataWriteBack(Mibeto.KJPT.Client.Commons.UserLoginInfo.Username, "网上申报>纳税申报>一般纳税人增值税>常规申报-打开", Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYSH, "false", vatReportBaseDataEntity.returnMessage);
+                        Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>一般纳税人增值税>常规申报-打开", Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYSH, "false", vatReportBaseDataEntity.returnMessage);
                         // The base-data message takes priority. The ZZS message is shown only when
                         // the base data succeeded and the ZZS load did not. The write-back above
                         // always records the base-data message.

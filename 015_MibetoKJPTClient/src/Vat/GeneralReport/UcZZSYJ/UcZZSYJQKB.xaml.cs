@@ -1503,7 +1503,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcZZSYJ
                 // or any unknown value saves locally. A value of 2 saves only on the server. A
                 // value of 3 saves on the server first and then locally under the server's key,
                 // and it skips the local save if the server returned nothing.
-                switch (App.dStorageLocation["Mibeto.KJPT.Client.UserControls.VATDeclareInAdvanceUCs.VATDeclareInAdvance"])
+                switch (App.dStorageLocation["Mibeto.KJPT.Client.ZZS.UCZZS.UcZZSYJ.UcZZSYJQKB"])
                 {
                     case 1:
                         CZWDBH = SaveVATReportToAccess(null);
@@ -1560,7 +1560,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcZZSYJ
         {
             try
             {
-                int? storageLocation = App.dStorageLocation["Mibeto.KJPT.Client.UserControls.VATDeclareInAdvanceUCs.VATDeclareInAdvance"];
+                int? storageLocation = App.dStorageLocation["Mibeto.KJPT.Client.ZZS.UCZZS.UcZZSYJ.UcZZSYJQKB"];
                 UC_SB_SBZBEntity uc_sb_sbzbEntity = new UC_SB_SBZBEntity();
                 uc_sb_sbzbEntity.ZJ = Common.GetApplyKey(App.SelectedQYXX.QYSH, str_ZZS_PZZLDM, Convert.ToDateTime(tbSSJSSJ.Text), 3);
                 uc_sb_sbzbEntity.SBBLB = str_ZZS_PZZLDM;
