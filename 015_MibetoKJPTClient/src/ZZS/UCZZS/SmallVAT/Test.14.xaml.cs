@@ -268,7 +268,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
 
                     //删除从表list数据
-                    ServerConfigManager.DeleteSB_SMALL_ZZSSBTESTJMSBMXB_JSXMCZWDBH(OperatorSiteCode);
+                    ServerConfigManager.DeleteSB_SMALL_ZZSSBTESTJMSBMXB_JSXMCZWDBH(OperationNodeCode);
                     // The grid is emptied first so that row index i in the loop below lines up
                     // with the i-th item added.
                     ExemptionDeductionGrid.DataSource.Clear();
@@ -288,13 +288,13 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
 
                     //删除从表list数据
-                    ServerConfigManager.DeleteSB_SMALL_ZZSSBJMSBMXB_MSXMMX1CZWDBH(OperatorSiteCode);
+                    ServerConfigManager.DeleteSB_SMALL_ZZSSBJMSBMXB_MSXMMX1CZWDBH(OperationNodeCode);
                     // The exemption grid is cleared for the same reason, so its row indexes start
                     // from 0.
                     ExemptionDetail1Grid.DataSource.Clear();
                     ExemptionDetail1Grid.Refresh();
                     //删除从表list数据
-                    ServerConfigManager.DeleteSB_SMALL_ZZSSBJMSBMXB_MSXMMX2CZWDBH(OperatorSiteCode);
+                    ServerConfigManager.DeleteSB_SMALL_ZZSSBJMSBMXB_MSXMMX2CZWDBH(OperationNodeCode);
                     for (int i = 0; i < ExemptionDetail2Grid.DataSource.Count; i++)
                     {
                         // The 合计 row is blanked so it no longer shows the earlier totals before

@@ -74,7 +74,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
         {
             SmallReportBaseDataEntity smallReportBaseDataEntity =
             GetReportBaseData.GetSmallReportBaseData(App.SelectedQYXX.QYBZZD_1, TaxPeriodStart, TaxPeriodEnd, vatBasicData, IsUpdateReport
-                , CommonInfo, out ReturnDictionaryYSBMX);
+                , CommonInfo, ref ReturnDictionaryYSBMX);
             smallReportBaseLSBC = smallReportBaseDataEntity;
             // Only returnCode "100" continues with the load; any other code shows returnMessage as
             // a warning, logs a failure and closes the tab.

@@ -28,7 +28,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 TaxPeriodStart = Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][VoucherTypeCode].SBSSQQ);
                 TaxPeriodEnd = Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][VoucherTypeCode].SBSSQZ);
                 vatBasicData = new VATBasicDataEntity();
-                SmallReportBaseDataEntity smallReportBaseDataEntity = GetReportBaseData.GetSmallReportBaseData(App.SelectedQYXX.QYBZZD_1, TaxPeriodStart, TaxPeriodEnd, vatBasicData, false, null, out ReturnDictionaryYSBMX);
+                SmallReportBaseDataEntity smallReportBaseDataEntity = GetReportBaseData.GetSmallReportBaseData(App.SelectedQYXX.QYBZZD_1, TaxPeriodStart, TaxPeriodEnd, vatBasicData, false, null, ref ReturnDictionaryYSBMX);
                 smallReportBaseLSBC = smallReportBaseDataEntity;
                 // Only return code "100" counts as success. Any other code shows returnMessage as
                 // a warning, records a failed statistic and closes the tab.
