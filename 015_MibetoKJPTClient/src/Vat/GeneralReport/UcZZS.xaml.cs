@@ -58,7 +58,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport//pc端增值税正式申报企业
         VATBasicDataEntity vatBasicData;//增值税申报需要的基础信息
         bool isValue;
         List<KHYHXXEntity> listKHYH;//开户银行集合
-        List<ZZSHZNSFJZGEntity> listZZSHZNSFJZG;
+        List<SummaryTaxBranchEntity> listZZSHZNSFJZG;
         List<VATYGJMXB> dicYSXMDM;
         List<VATYGZSFMXB> dicVATYGZSFMXB;
         string YGZQYBZ = string.Empty;

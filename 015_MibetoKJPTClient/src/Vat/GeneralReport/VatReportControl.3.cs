@@ -153,8 +153,9 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
         {
             string QYSH = App.SelectedQYXX.QYSH;
 
-            // Loading runs on a thread-pool thread so the server query does not block the UI.
-            ThreadPool.QueueUserWorkItem((p) =>
+            // Loading runs on the UI thread, since it fills the controls; the caller already
+            // shows the loading window.
+            Dispatcher.Invoke(new Action(() =>
             {
                 vatBasicData = new VATBasicDataEntity();
 
@@ -285,7 +286,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         Common.CloseTabItemByUserControl(this);
                     }));
                 }
-            });
+            }));
         }
 
 

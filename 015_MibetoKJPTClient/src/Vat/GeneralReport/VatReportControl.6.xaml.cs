@@ -182,7 +182,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
         /// <param name="isCheckNul"></param>
         /// <param name="isFillZero"></param>
         /// <returns></returns>
-        public string GetApplyRowForCommonF1(string tempValue, string rowName, bool isCheckNul, bool isFillZero)
+        public string GetApplyRowForCommonF1(string tempValue, string rowName, bool isCheckNul = false, bool isFillZero = false)
         {
             // tempValue must not be null, because Equals is called on it before the blank check.
             // The two placeholder marks, "— —" and "*", become an empty element. Blank or

@@ -578,7 +578,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                     {
                         // Writes the cell's current value back with both trailing flags set to
                         // true, unlike the false/false write used for the empty case.
-                        Object ZB0_5_0 = exemptionDetailGrid.GetCellValue("5", "0", false);
+                        string ZB0_5_0 = exemptionDetailGrid.GetCellValue("5", "0", false);
                         exemptionDetailGrid.SetCellValue(ZB0_5_0, "5", "0", true, true);
                     }
                     else

@@ -162,9 +162,9 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 string QYSH = App.SelectedQYXX.QYSH;
                 this.Dispatcher.Invoke(new Action(() =>
                 {
-                    // This calls the overload that takes a flag. It runs synchronously on the UI
-                    // thread after the period dates are parsed.
-                    ReportLoading(false);
+                    // The correction loader runs synchronously on the UI thread after the period
+                    // dates are parsed.
+                    GetIfNoBasicDataReportAndShowReport();
                 }));
             }
             catch (Exception ex)
