@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientDAL;
@@ -46,6 +47,20 @@ namespace Mibeto.KJPT.ClientBLL
             try
             {
                 return dal.DeleteUC_SB_YBNSR_ZZSSBTLJSJJNSSBB(deleteGUID);
+            }catch(Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 筛选方法
+        /// </summary>
+        public List<UC_SB_YBNSR_ZZSSBTLJSJJNSSBBEntity> ScreenUC_SB_YBNSR_ZZSSBTLJSJJNSSBB(UC_SB_YBNSR_ZZSSBTLJSJJNSSBBEntity entity)
+        {
+            try
+            {
+                return dal.ScreenUC_SB_YBNSR_ZZSSBTLJSJJNSSBB(entity);
             }catch(Exception ex)
             {
                 throw ex;

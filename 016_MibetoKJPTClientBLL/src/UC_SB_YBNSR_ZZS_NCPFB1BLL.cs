@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientDAL;
@@ -46,6 +47,20 @@ namespace Mibeto.KJPT.ClientBLL
             try
             {
                 return dal.DeleteUC_SB_YBNSR_ZZS_NCPFB1(deleteGUID);
+            }catch(Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 筛选方法
+        /// </summary>
+        public List<UC_SB_YBNSR_ZZS_NCPFB1Entity> ScreenUC_SB_YBNSR_ZZS_NCPFB1(UC_SB_YBNSR_ZZS_NCPFB1Entity entity)
+        {
+            try
+            {
+                return dal.ScreenUC_SB_YBNSR_ZZS_NCPFB1(entity);
             }catch(Exception ex)
             {
                 throw ex;
