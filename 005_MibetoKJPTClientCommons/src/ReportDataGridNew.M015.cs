@@ -23,12 +23,11 @@ namespace Mibeto.KJPT.Client.Commons
             return GetCellValue(columnNumber, rowNumber, false);
         }
 
-        /// <summary>
-        /// 把表体单元格设为只读
-        /// </summary>
-        public void SetCellIsReadOnly(string columnNumber, string rowNumber)
+        public void SetCellBackground(string columnNumber, string rowNumber, System.Windows.Media.Color color)
         {
-            SetCellIsReadOnly(columnNumber, rowNumber, true);
+            Border bd = FindBodyBorder(columnNumber, rowNumber);
+            if (bd != null)
+                bd.Background = new System.Windows.Media.SolidColorBrush(color);
         }
 
         public void SetCellTooltip(string columnNumber, string rowNumber, string tooltip)

@@ -687,7 +687,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         }
                         else
                         {
-                            this.rdgVATYGZSFFXCSMXB.SetCellIsReadOnly("8", row.ToString());
+                            this.rdgVATYGZSFFXCSMXB.SetCellIsReadOnly("8", row.ToString(), false);
                             this.rdgVATYGZSFFXCSMXB.SetCellTooltip("8", row.ToString(), "");
                         }
 
@@ -704,8 +704,8 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         }
                         else
                         {
-                            this.rdgVATYGZSFFXCSMXB.SetCellIsReadOnly("12", row.ToString());
-                            this.rdgVATYGZSFFXCSMXB.SetCellIsReadOnly("13", row.ToString());
+                            this.rdgVATYGZSFFXCSMXB.SetCellIsReadOnly("12", row.ToString(), false);
+                            this.rdgVATYGZSFFXCSMXB.SetCellIsReadOnly("13", row.ToString(), false);
                             this.rdgVATYGZSFFXCSMXB.SetCellTooltip("12", row.ToString(), "");
                             this.rdgVATYGZSFFXCSMXB.SetCellTooltip("13", row.ToString(), "");
                         }

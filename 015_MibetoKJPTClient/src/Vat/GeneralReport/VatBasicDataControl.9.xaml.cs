@@ -308,7 +308,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
         private static Grid AddReportTab(Panel host, out Grid tab)
         {
-            // Every report tab starts collapsed. ShowVisibleReportTabs later reveals only the
+            // Every report tab starts collapsed. SetTableVisibility later reveals only the
             // sheets this return needs, so a sheet that is never listed stays hidden.
             tab = new Grid { Visibility = Visibility.Collapsed };
             Grid body = new Grid();
@@ -610,7 +610,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
         #endregion
 
         #region 显示需要填写的报表
-        private void ShowVisibleReportTabs()
+        private void SetTableVisibility()
         {
             try
             {
