@@ -394,18 +394,23 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
         }
 
         /// <summary>
-        /// 把表格放到面板的第 rowNumber 行（面板行数不够时补行），挂上单元格事件并在本控件中注册其名称
+        /// 把表格放到面板的第 rowNumber 行（面板行数不够时补行），挂上单元格事件并在本控件中注册其名称；
+        /// 批量申报（ISFristSubmit）不显示，各表由 GetTabControl 另行放置并注册，这里只挂事件
         /// </summary>
         private void SetReportPanel<T>(Grid panel, int rowNumber, ReportDataGrid<T> reportDataGrid)
         {
             try
             {
-                while (panel.RowDefinitions.Count <= rowNumber)
+                if (!ISFristSubmit)
                 {
-                    panel.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+                    while (panel.RowDefinitions.Count <= rowNumber)
+                    {
+                        panel.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+                    }
+                    Grid.SetRow(reportDataGrid, rowNumber);
+                    panel.Children.Add(reportDataGrid);
+                    this.RegisterName(reportDataGrid.Name, reportDataGrid);
                 }
-                Grid.SetRow(reportDataGrid, rowNumber);
-                panel.Children.Add(reportDataGrid);
                 if (reportDataGrid.Name == "VATJSMSSBBMX1")
                 {
                     reportDataGrid.CellMouseDoubleClick += new ReportDataGrid<T>.CellMouseDoubleClickHandler(VATDerateTaxCutItemClick);
@@ -423,7 +428,6 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 reportDataGrid.CellValueChange += new ReportDataGrid<T>.CellValueChangeHandler(CellValueChange);
                 reportDataGrid.DataBindingFinish += new ReportDataGrid<T>.DataBindingFinishHandler(DataBindingFinish);
                 reportDataGrid.FormTheInitialization = false;
-                this.RegisterName(reportDataGrid.Name, reportDataGrid);
             }
             catch (Exception ex)
             {
