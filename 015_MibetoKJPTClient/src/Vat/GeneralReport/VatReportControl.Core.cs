@@ -299,10 +299,10 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 rdgVATSchedule4 = reportDictionary["VATSchedule4_201604"] as ReportDataGrid<VATSchedule4Entity>;
                 SetReportPanel(gAttachedTable4, 1, rdgVATSchedule4);
                 rdgVATFB5 = reportDictionary["VATFB5"] as ReportDataGrid<VATFB5Entity>;
-                SetReportPanel(gAttachedTable5, 1, rdgVATFB5);
+                SetReportPanel(gAttachedTable5, 2, rdgVATFB5);
 
                 rdgVATFixedAssets = reportDictionary["VATFixedAssets"] as ReportDataGrid<VATFixedAssetsEntity>;
-                SetReportPanel(gVATFixedAssets, 1, rdgVATFixedAssets);
+                SetReportPanel(gVATFixedAssets, 2, rdgVATFixedAssets);
 
                 rdgVATTaxableDeduction_MX1 = reportDictionary["VATTaxableDeduction_MX1"] as ReportDataGrid<VATTaxableDeduction_MX1Entity>;
                 SetReportPanel(gVATTaxableDeduction, 1, rdgVATTaxableDeduction_MX1);
