@@ -214,7 +214,7 @@ namespace ReportSummaryInformations.UserControls
                             // the first record carries no save time.
                             DateTime bcsj = cuRsbjlbeentitylist[0].BCSJ.Value;
                             TimeSpan ts1 = sbsj - bcsj;
-                            if (ts1.Hours <= 2)
+                            if (ts1.TotalHours <= 2)
                             {
                                 Common.ShowMesssgeBoxMibeto("尊敬纳税人：由于税务系统已申报报表数据存在数据延迟，您可能无法实时查询打印报表，建议您申报成功后，次日查询打印报表。");
                             }

@@ -236,6 +236,8 @@ namespace ReportSummaryInformations.UserControls
 
                 if (string.IsNullOrEmpty(strCompanyTaxNumber))
                 {
+                    loadwindow.Close();
+                    this.ButtonQuery.IsEnabled = true;
                     Common.ShowErrorMesssgeBoxMibeto("您的企业税号获取失败！");
                     return;
                 }
@@ -243,6 +245,8 @@ namespace ReportSummaryInformations.UserControls
                 // service call.
                 if (strCompanyTaxNumber.Length < UCSBGZ.CompanyTaxNumberLenthMin)
                 {
+                    loadwindow.Close();
+                    this.ButtonQuery.IsEnabled = true;
                     Common.ShowErrorMesssgeBoxMibeto("企业税号的最小长度为" + UCSBGZ.CompanyTaxNumberLenthMin + "位，请检查后重新输入");
                     return;
                 }
@@ -255,6 +259,8 @@ namespace ReportSummaryInformations.UserControls
                 }
                 else
                 {
+                    loadwindow.Close();
+                    this.ButtonQuery.IsEnabled = true;
                     Common.ShowErrorMesssgeBoxMibeto("请选择征收项目名称！");
                     return;
                 }
