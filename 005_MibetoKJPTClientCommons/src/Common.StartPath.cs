@@ -117,14 +117,8 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         public static bool OnlineDeclarationAndControl(string SSQQ, string SSQZ)
         {
-            string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + Environment.NewLine +
-                             "<taxML>" + Environment.NewLine +
-                             "<business comment=\"纳税人逾期申报查询\"  sid=\"WSSB.NSRXX.NSRYQSBCX\"> " + Environment.NewLine +
-                             "<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine +
-                             "</business>" + Environment.NewLine +
-                             "</taxML>";
             string message;
-            OnlineDeclaration = OverduePeriods.Listed(doServiceForNew("WSSB.NSRXX.NSRYQSBCX", request), SSQQ, SSQZ, out message);
+            OnlineDeclaration = OverduePeriods.Listed(UserControls.OverdueDeclare.GetFeedbackXML(), SSQQ, SSQZ, out message);
             if (!OnlineDeclaration)
             {
                 ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, message);

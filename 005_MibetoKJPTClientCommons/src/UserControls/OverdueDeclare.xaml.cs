@@ -186,7 +186,7 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
         /// 获取到报文信息
         /// </summary>
         /// <returns>返回值：报文消息</returns>
-        private string GetFeedbackXML()
+        internal static string GetFeedbackXML()
         {
             string strReturn = "";
             strReturn +="<?xml version=\"1.0\" encoding=\"UTF-8\"?>"+ System.Environment.NewLine;
