@@ -21,10 +21,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         public static ResultEntity FinancialDeclaredSummaryInfo(string djxh, string startTime, string endTime, List<FinancialDeclaredSummaryInfoEntity> list)
         {
-            string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><taxML comment=\"批量查询财务报表历史申报概要信息请求报文\"><business>" +
-                "<sssq_q>" + Common.ConvertToStringForJS(Convert.ToDateTime(startTime)) + "</sssq_q><sssq_z>" + Common.ConvertToStringForJS(Convert.ToDateTime(endTime)) + "</sssq_z>" +
-                "<qyshs><djxh>" + djxh + "</djxh></qyshs></business></taxML>";
-            return ReadSummaryRecords(Common.doServiceForNew("YZSFWPT.NSRXX.PLCXCWBBLSSB", request), 2, list);
+            return ReadSummaryRecords(FinancialReportDetailReply(djxh, Convert.ToDateTime(startTime), Convert.ToDateTime(endTime)), 2, list);
         }
 
         /// <summary>

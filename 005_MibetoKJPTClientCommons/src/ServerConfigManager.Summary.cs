@@ -46,12 +46,9 @@ namespace Mibeto.KJPT.Client.Commons
         public static List<UC_JRQYCWGYXXFKEntity> FinancialReportDetail(string djxh, DateTime startTime, DateTime endTime)
         {
             List<UC_JRQYCWGYXXFKEntity> list = new List<UC_JRQYCWGYXXFKEntity>();
-            string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><taxML comment=\"批量查询财务报表历史申报概要信息请求报文\"><business>" +
-                "<sssq_q>" + Common.ConvertToStringForJS(startTime) + "</sssq_q><sssq_z>" + Common.ConvertToStringForJS(endTime) + "</sssq_z>" +
-                "<qyshs><djxh>" + djxh + "</djxh></qyshs></business></taxML>";
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            doc.LoadXml(Common.doServiceForNew("YZSFWPT.NSRXX.PLCXCWBBLSSB", request));
+            doc.LoadXml(FinancialReportDetailReply(djxh, startTime, endTime));
             XmlNode returnData = doc.SelectSingleNode("taxML/business/returnData");
             if (doc.SelectSingleNode("taxML/business/returnCode").InnerText != "100" || returnData == null)
             {
@@ -83,6 +80,17 @@ namespace Mibeto.KJPT.Client.Commons
                 }
             }
             return list;
+        }
+
+        /// <summary>
+        /// 一户的财务报表历史申报概要信息查询（YZSFWPT.NSRXX.PLCXCWBBLSSB）的应答
+        /// </summary>
+        private static string FinancialReportDetailReply(string djxh, DateTime startTime, DateTime endTime)
+        {
+            string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><taxML comment=\"批量查询财务报表历史申报概要信息请求报文\"><business>" +
+                "<sssq_q>" + Common.ConvertToStringForJS(startTime) + "</sssq_q><sssq_z>" + Common.ConvertToStringForJS(endTime) + "</sssq_z>" +
+                "<qyshs><djxh>" + djxh + "</djxh></qyshs></business></taxML>";
+            return Common.doServiceForNew("YZSFWPT.NSRXX.PLCXCWBBLSSB", request);
         }
     }
 }
