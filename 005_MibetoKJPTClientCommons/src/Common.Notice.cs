@@ -19,17 +19,26 @@ namespace Mibeto.KJPT.Client.Commons
                 return true;
             }
             SB_XXGLEntity notice = notices[0];
-            string text = string.IsNullOrEmpty(notice.XXSM) ? notice.ZSXX : notice.ZSXX + System.Environment.NewLine + notice.XXSM;
-            if (string.IsNullOrEmpty(notice.BY1) && string.IsNullOrEmpty(notice.BY2))
+            ShowPublishedMessage(notice.SSGN, notice.ZSXX, notice.XXSM, notice.BY1, notice.BY2);
+            return notice.XXDJ != 5;
+        }
+
+        /// <summary>
+        /// Shows a published notice or message: its text with the link after it, and the two button
+        /// texts when it has any (one OK button when it has none).
+        /// </summary>
+        private static void ShowPublishedMessage(string title, string text, string link, string yesText, string noText)
+        {
+            string message = string.IsNullOrEmpty(link) ? text : text + System.Environment.NewLine + link;
+            if (string.IsNullOrEmpty(yesText) && string.IsNullOrEmpty(noText))
             {
-                ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, text, notice.SSGN);
+                ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, message, title);
             }
             else
             {
-                ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, text, notice.SSGN, MibetoMessageButtonType.YesNo,
-                    new ButtonMessage { yesMessage = notice.BY1, noMessage = notice.BY2 });
+                ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, message, title, MibetoMessageButtonType.YesNo,
+                    new ButtonMessage { yesMessage = yesText, noMessage = noText });
             }
-            return notice.XXDJ != 5;
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using Mibeto.KJPT.ClientEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {
@@ -10,7 +9,7 @@ namespace Mibeto.KJPT.Client.Commons
     {
         /// <summary>
         /// 显示登录用户收到的、发布在该位置（US_XXFBGL.XXXYWZ：功能节点或按钮的主键，登录为 ""，库中存为空）的
-        /// 有效消息：标题 XXBT，内容 XXNR（有链接时附 XXLJ），按钮文字 LEFTBUTTONMESSAGE/RIGHTBUTTONMESSAGE；
+        /// 有效消息（同 Notice 显示通知）：标题 XXBT，内容 XXNR（有链接时附 XXLJ），按钮文字 LEFTBUTTONMESSAGE/RIGHTBUTTONMESSAGE；
         /// 有消息要求中断当前操作（SFZDDQCZ 为 1）时返回 true，调用方就此停止。
         /// </summary>
         public static bool ShowMessage(string position)
@@ -18,16 +17,7 @@ namespace Mibeto.KJPT.Client.Commons
             bool stop = false;
             foreach (US_XXFBGLEntity message in MessagesAt(UserAcceptMessage, position, DateTime.Now))
             {
-                string text = string.IsNullOrEmpty(message.XXLJ) ? message.XXNR : message.XXNR + Environment.NewLine + message.XXLJ;
-                if (string.IsNullOrEmpty(message.LEFTBUTTONMESSAGE) && string.IsNullOrEmpty(message.RIGHTBUTTONMESSAGE))
-                {
-                    ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, text, message.XXBT);
-                }
-                else
-                {
-                    ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, text, message.XXBT, MibetoMessageButtonType.YesNo,
-                        new ButtonMessage { yesMessage = message.LEFTBUTTONMESSAGE, noMessage = message.RIGHTBUTTONMESSAGE });
-                }
+                ShowPublishedMessage(message.XXBT, message.XXNR, message.XXLJ, message.LEFTBUTTONMESSAGE, message.RIGHTBUTTONMESSAGE);
                 if (message.SFZDDQCZ == 1)
                 {
                     stop = true;
