@@ -88,7 +88,8 @@ namespace Mibeto.KJPT.Tests
             Assert.Equal("50", rows[2].L7);
             Assert.Equal("60", rows[2].L4);
         }
-            [Fact]
+
+        [Fact]
         public void AnnualReturnFormChoiceTicksTheTablesTheBasicInformationListsAsFilled()
         {
             XmlDocument doc = Doc("<ndsdsA2017sbmx><sbbQysds2014NdATbbd/>"
@@ -106,7 +107,8 @@ namespace Mibeto.KJPT.Tests
             Assert.Equal("☐", rows[1].L3);
             Assert.Equal("☑", rows[1].L4);
         }
-            [Fact]
+
+        [Fact]
         public void AnnualReturnTablesTakeEachSubmittedLineIntoTheRowItNumbers()
         {
             XmlDocument doc = Doc("<A105000><mxGrid>"
