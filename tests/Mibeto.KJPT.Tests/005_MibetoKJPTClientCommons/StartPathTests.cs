@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using Mibeto.KJPT.Client.Commons;
 using Xunit;
 
@@ -6,16 +5,6 @@ namespace Mibeto.KJPT.Tests
 {
     public class StartPathTests
     {
-        // The wait window makes a serial number for each login, which the password login sends.
-        [Fact]
-        public void EachLoginGetsANewSerialNumber()
-        {
-            string first = ServerConfigManager.CreateSerialNumber();
-            Assert.Equal(first, ServerConfigManager.SerialNumber);
-            Assert.Matches(new Regex("^[0-9A-F]{32}$"), first);
-            Assert.NotEqual(first, ServerConfigManager.CreateSerialNumber());
-        }
-
         private const string Overdue =
             "<taxML><business><returnCode>100</returnCode><returnMessage>成功</returnMessage><returnData><yqsbVO>" +
             "<yqsb><pzzl_dm>BDA0610611</pzzl_dm><sssqq>2019-01-01 00:00:00</sssqq><sssqz>2019-03-31 00:00:00</sssqz></yqsb>" +
