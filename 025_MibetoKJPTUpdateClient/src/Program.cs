@@ -22,8 +22,8 @@ namespace Mibeto.KJPT.UpdateClient
                 UC_SJKBBGLBLL sjkbbglBLL = new UC_SJKBBGLBLL();
                 List<UC_RJBBGLEntity> listRJBBGL = rjbbglBLL.ScreenUC_RJBBGL(new UC_RJBBGLEntity() { QYBZ = 1 });
                 List<UC_SJKBBGLEntity> listSJKBBGL = sjkbbglBLL.ScreenUC_SJKBBGL(new UC_SJKBBGLEntity() { QYBZ = 1 });
-                UC_RJBBGLEntity software = listRJBBGL == null || listRJBBGL.Count == 0 ? null : listRJBBGL[0];
-                UC_SJKBBGLEntity database = listSJKBBGL == null || listSJKBBGL.Count == 0 ? null : listSJKBBGL[0];
+                UC_RJBBGLEntity software = listRJBBGL == null ? null : listRJBBGL[0];
+                UC_SJKBBGLEntity database = listSJKBBGL == null ? null : listSJKBBGL[0];
                 long? softwareVersion = software == null ? null : software.BBH;
                 long? databaseVersion = database == null ? null : database.BBH;
                 Console.WriteLine("本地软件版本 " + softwareVersion + "，数据库版本 " + databaseVersion);
