@@ -79,9 +79,7 @@ namespace CUPUpdateService
                         ZJ_BBGL = XMkey + "\\" + serverVersion,
                         BBH = serverVersion.ToString(),
                         KHDWJLJ = clientPath,
-                        QYBZ = 1,
-                        CJSJ = File.GetCreationTime(file),
-                        GXSJ = File.GetLastWriteTime(file)
+                        QYBZ = 1
                     });
                 }
                 updateData.listWJGLMX = listWJGL.ToArray();
@@ -165,7 +163,7 @@ namespace CUPUpdateService
         /// <summary>
         /// A file's MD5 as the product writes it: 32 upper-case hex digits.
         /// </summary>
-        public static string GetMD5(string file)
+        private static string GetMD5(string file)
         {
             using (FileStream stream = File.OpenRead(file))
             using (MD5 md5 = MD5.Create())
