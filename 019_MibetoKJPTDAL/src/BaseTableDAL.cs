@@ -192,7 +192,7 @@ namespace Mibeto.KJPT.DAL
             return type == typeof(DateTime) || type == typeof(DateTime?);
         }
 
-        private static List<T> NullIfEmpty(List<T> result)
+        protected static List<T> NullIfEmpty(List<T> result)
         {
             return result.Count > 0 ? result : null;
         }

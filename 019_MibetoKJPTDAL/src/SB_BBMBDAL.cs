@@ -73,8 +73,7 @@ namespace Mibeto.KJPT.DAL
                 sqlStr += " and BBH = ?";
                 sqlParas.Add(new OleDbParameter("BBH", BBH));
             }
-            List<SB_BBMBEntity> result = ExecuteQuery<SB_BBMBEntity>(sqlStr, sqlParas, CommandType.Text, entityMap);
-            return result.Count > 0 ? result : null;
+            return NullIfEmpty(ExecuteQuery<SB_BBMBEntity>(sqlStr, sqlParas, CommandType.Text, entityMap));
         }
 
         /// <summary>

@@ -110,8 +110,7 @@ namespace Mibeto.KJPT.DAL
                 sqlStr += " and sbjlb.SBZT = ?";
                 sqlParas.Add(new OleDbParameter("SBZT", entity.SBZT));
             }
-            List<SB_YBNSR_ZZSGJBEntity> result = ExecuteQuery<SB_YBNSR_ZZSGJBEntity>(sqlStr, sqlParas, CommandType.Text, entityMap);
-            return result.Count > 0 ? result : null;
+            return NullIfEmpty(ExecuteQuery<SB_YBNSR_ZZSGJBEntity>(sqlStr, sqlParas, CommandType.Text, entityMap));
         }
 
         private static void AddEqual(ref string sqlStr, List<OleDbParameter> sqlParas, string column, string value)

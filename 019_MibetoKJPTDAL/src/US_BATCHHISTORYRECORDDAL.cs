@@ -120,8 +120,7 @@ namespace Mibeto.KJPT.DAL
                 sqlStr += " and BYZD4 = ?";
                 sqlParas.Add(new OleDbParameter("BYZD4", OrangeUserID));
             }
-            List<US_BatchHistoryRecordEntity> result = ExecuteQuery<US_BatchHistoryRecordEntity>(sqlStr, sqlParas, CommandType.Text, entityMap);
-            return result.Count > 0 ? result : null;
+            return NullIfEmpty(ExecuteQuery<US_BatchHistoryRecordEntity>(sqlStr, sqlParas, CommandType.Text, entityMap));
         }
     }
 }
