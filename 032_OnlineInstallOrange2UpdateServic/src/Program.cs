@@ -9,12 +9,12 @@ namespace OnlineInstallOrange2
     /// 在线安装入口：参数为安装目录。没有本地版本，也没有本地文件，
     /// 向升级服务取得全新安装需要的软件包文件清单，逐个下载到安装目录。
     /// </summary>
-    public class Program
+    class Program
     {
         /// <summary>
         /// 安装的项目：客户端版本检查所用的项目（Commons 的 Common.strSBGXXm）
         /// </summary>
-        public const string XMkey = "SCSBA1B14EF54CAD8FD29309E59A239A";
+        private const string XMkey = "SCSBA1B14EF54CAD8FD29309E59A239A";
 
         static int Main(string[] args)
         {
