@@ -95,12 +95,12 @@ namespace Mibeto.KJPT.Client.Commons
         public static ReportDataGridNew<T> GenerateFormNew<T>(string templateName
             , string userControlName
             , string strXML,
-            bool ReportIsReadOnly)
+            bool IsReadOnly)
         {
             try
             {
                 TbodyStyleAndFormulaEntity tbodyStyleAndFormula = GetTbodyStyleAndFormula(templateName, strXML);
-                ReportDataGridNew<T> dg = new ReportDataGridNew<T>(tbodyStyleAndFormula, ReportIsReadOnly, userControlName);
+                ReportDataGridNew<T> dg = new ReportDataGridNew<T>(tbodyStyleAndFormula, IsReadOnly, userControlName);
 
                 dLoadingReports.Add(userControlName, dg);
 

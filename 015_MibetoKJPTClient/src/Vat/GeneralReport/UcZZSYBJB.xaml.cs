@@ -35,7 +35,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 Dictionary<string, object> dReports = new Dictionary<string, object>();
 
                 #region VATScheduleMaster_201604
-                ReportDataGridNew<VATScheduleMasterEntity> vATScheduleMaster_201604 = ReportHelper.GenerateFormNew<VATScheduleMasterEntity>("VATScheduleMaster_201604", "VATScheduleMaster_201604", dTemplate["VATScheduleMaster_201604"].MBNR, IsReadOnly);
+                ReportDataGridNew<VATScheduleMasterEntity> vATScheduleMaster_201604 = ReportHelper.GenerateFormNew<VATScheduleMasterEntity>("VATScheduleMaster_201604", "VATScheduleMaster_201604", dTemplate["VATScheduleMaster_201604"].MBNR, IsReadOnly: IsReadOnly);
                 // The merge runs from column 1, row 0 to column 2, row 1, so one block covers 2 x
                 // 2 = 4 cells. The trailing false is passed the same way at every merge site in
                 // this method.
@@ -51,7 +51,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 // The template key carries a version suffix but the returned key does not. Callers
                 // must look up "VATSchedule1", not "VATSchedule1_201707".
                 ReportDataGridNew<VATSchedule1Entity> vATSchedule1 = ReportHelper.GenerateFormNew<VATSchedule1Entity>("VATSchedule1_201707", "VATSchedule1",
-                    dTemplate["VATSchedule1_201707"].MBNR, IsReadOnly);
+                    dTemplate["VATSchedule1_201707"].MBNR, IsReadOnly: IsReadOnly);
                 // The merge runs from column 1, row 0 to column 5, row 2, so one block covers 5
                 // columns x 3 rows = 15 cells.
                 vATSchedule1.MergeCells(new GridPointEntity { ColumnPoint = 1, RowPoint = 0 },
@@ -61,7 +61,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                 #region VATSchedule2_MX1
 
-                ReportDataGridNew<VATSchedule2_MX1Entity> vATSchedule2_MX1 = ReportHelper.GenerateFormNew<VATSchedule2_MX1Entity>("VATSchedule2_MX1_201707", "VATSchedule2MX1", dTemplate["VATSchedule2_MX1_201707"].MBNR, IsReadOnly);
+                ReportDataGridNew<VATSchedule2_MX1Entity> vATSchedule2_MX1 = ReportHelper.GenerateFormNew<VATSchedule2_MX1Entity>("VATSchedule2_MX1_201707", "VATSchedule2MX1", dTemplate["VATSchedule2_MX1_201707"].MBNR, IsReadOnly: IsReadOnly);
 
                 // Unlike Schedule1, this form keeps the versioned template name as its key in the
                 // result.
@@ -69,38 +69,38 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 #endregion
 
                 #region VATSchedule2_MX2
-                ReportDataGridNew<VATSchedule2_MX2Entity> vATSchedule2_MX2 = ReportHelper.GenerateFormNew<VATSchedule2_MX2Entity>("VATSchedule2_MX2_201604", "VATSchedule2MX2", dTemplate["VATSchedule2_MX2_201604"].MBNR, IsReadOnly);
+                ReportDataGridNew<VATSchedule2_MX2Entity> vATSchedule2_MX2 = ReportHelper.GenerateFormNew<VATSchedule2_MX2Entity>("VATSchedule2_MX2_201604", "VATSchedule2MX2", dTemplate["VATSchedule2_MX2_201604"].MBNR, IsReadOnly: IsReadOnly);
                 dReports.Add("VATSchedule2_MX2_201604", vATSchedule2_MX2);
                 #endregion
 
                 #region VATSchedule2_MX3
-                ReportDataGridNew<VATSchedule2_MX3Entity> vATSchedule2_MX3 = ReportHelper.GenerateFormNew<VATSchedule2_MX3Entity>("VATSchedule2_MX3_201604", "VATSchedule2MX3", dTemplate["VATSchedule2_MX3_201604"].MBNR, IsReadOnly);
+                ReportDataGridNew<VATSchedule2_MX3Entity> vATSchedule2_MX3 = ReportHelper.GenerateFormNew<VATSchedule2_MX3Entity>("VATSchedule2_MX3_201604", "VATSchedule2MX3", dTemplate["VATSchedule2_MX3_201604"].MBNR, IsReadOnly: IsReadOnly);
                 dReports.Add("VATSchedule2_MX3_201604", vATSchedule2_MX3);
                 #endregion
 
                 #region VATSchedule2_MX4
-                ReportDataGridNew<VATSchedule2_MX4Entity> vATSchedule2_MX4 = ReportHelper.GenerateFormNew<VATSchedule2_MX4Entity>("VATSchedule2_MX4_201604", "VATSchedule2MX4", dTemplate["VATSchedule2_MX4_201604"].MBNR, IsReadOnly);
+                ReportDataGridNew<VATSchedule2_MX4Entity> vATSchedule2_MX4 = ReportHelper.GenerateFormNew<VATSchedule2_MX4Entity>("VATSchedule2_MX4_201604", "VATSchedule2MX4", dTemplate["VATSchedule2_MX4_201604"].MBNR, IsReadOnly: IsReadOnly);
                 dReports.Add("VATSchedule2_MX4_201604", vATSchedule2_MX4);
                 #endregion
 
                 #region VATSchedule3
-                ReportDataGridNew<VATSchedule3Entity> vATSchedule3 = ReportHelper.GenerateFormNew<VATSchedule3Entity>("VATSchedule3_201604", "VATSchedule3_201604", dTemplate["VATSchedule3_201604"].MBNR, IsReadOnly);
+                ReportDataGridNew<VATSchedule3Entity> vATSchedule3 = ReportHelper.GenerateFormNew<VATSchedule3Entity>("VATSchedule3_201604", "VATSchedule3_201604", dTemplate["VATSchedule3_201604"].MBNR, IsReadOnly: IsReadOnly);
                 dReports.Add("VATSchedule3_201604", vATSchedule3);
                 #endregion
 
                 #region VATSchedule4
-                ReportDataGridNew<VATSchedule4Entity> vATSchedule4 = ReportHelper.GenerateFormNew<VATSchedule4Entity>("VATSchedule4_201604", "VATSchedule4_201604", dTemplate["VATSchedule4_201604"].MBNR, IsReadOnly);
+                ReportDataGridNew<VATSchedule4Entity> vATSchedule4 = ReportHelper.GenerateFormNew<VATSchedule4Entity>("VATSchedule4_201604", "VATSchedule4_201604", dTemplate["VATSchedule4_201604"].MBNR, IsReadOnly: IsReadOnly);
                 dReports.Add("VATSchedule4_201604", vATSchedule4);
                 #endregion
 
                 #region VATFixedAssets
-                ReportDataGridNew<VATFixedAssetsEntity> vATFixedAssets = ReportHelper.GenerateFormNew<VATFixedAssetsEntity>("VATFixedAssets", "VATFixedAssets", dTemplate["VATFixedAssets"].MBNR, IsReadOnly);
+                ReportDataGridNew<VATFixedAssetsEntity> vATFixedAssets = ReportHelper.GenerateFormNew<VATFixedAssetsEntity>("VATFixedAssets", "VATFixedAssets", dTemplate["VATFixedAssets"].MBNR, IsReadOnly: IsReadOnly);
                 dReports.Add("VATFixedAssets", vATFixedAssets);
                 #endregion
 
                 #region VATTaxableDeduction_MX1
                 ReportDataGridNew<VATTaxableDeduction_MX1Entity> vATTaxableDeduction_MX1 = ReportHelper.GenerateFormNew<VATTaxableDeduction_MX1Entity>("VATTaxableDeduction_MX1",
-                    "VATTaxableDeductionMX1", dTemplate["VATTaxableDeduction_MX1"].MBNR, IsReadOnly);
+                    "VATTaxableDeductionMX1", dTemplate["VATTaxableDeduction_MX1"].MBNR, IsReadOnly: IsReadOnly);
                 // The merge runs from column 1, row 0 to column 4, row 1, so one block covers 4 x
                 // 2 = 8 cells.
                 vATTaxableDeduction_MX1.MergeCells(new GridPointEntity { ColumnPoint = 1, RowPoint = 0 },
@@ -121,7 +121,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                 #region VATTaxableDeduction_MX2
                 ReportDataGridNew<VATTaxableDeduction_MX2Entity> vATTaxableDeduction_MX2 = ReportHelper.GenerateFormNew<VATTaxableDeduction_MX2Entity>("VATTaxableDeduction_MX2",
-                    "VATTaxableDeductionMX2", dTemplate["VATTaxableDeduction_MX2"].MBNR, IsReadOnly);
+                    "VATTaxableDeductionMX2", dTemplate["VATTaxableDeduction_MX2"].MBNR, IsReadOnly: IsReadOnly);
                 // A list-style schedule starts with no rows. Clearing the data source and then
                 // rebinding it makes the grid show that empty list rather than the rows the
                 // template created.
@@ -132,14 +132,14 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                 #region VATTaxableDeduction_MX3
                 ReportDataGridNew<VATTaxableDeduction_MX3Entity> vATTaxableDeduction_MX3 = ReportHelper.GenerateFormNew<VATTaxableDeduction_MX3Entity>("VATTaxableDeduction_MX3",
-                    "VATTaxableDeductionMX3", dTemplate["VATTaxableDeduction_MX3"].MBNR, IsReadOnly);
+                    "VATTaxableDeductionMX3", dTemplate["VATTaxableDeduction_MX3"].MBNR, IsReadOnly: IsReadOnly);
 
                 dReports.Add("VATTaxableDeduction_MX3", vATTaxableDeduction_MX3);
                 #endregion
 
                 #region VATTransportInvoiceDeduction
                 ReportDataGridNew<VATTransportInvoiceDeductionEntity> vATTransportInvoiceDeduction = ReportHelper.GenerateFormNew<VATTransportInvoiceDeductionEntity>("VATTransportInvoiceDeduction",
-                    "VATTransportInvoiceDeduction", dTemplate["VATTransportInvoiceDeduction"].MBNR, IsReadOnly);
+                    "VATTransportInvoiceDeduction", dTemplate["VATTransportInvoiceDeduction"].MBNR, IsReadOnly: IsReadOnly);
                 // Same empty start as the other list-style schedules: clear first, then rebind so
                 // the grid reflects the cleared list.
                 vATTransportInvoiceDeduction.DataSource.Clear();
@@ -149,7 +149,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                 #region VATTheCustomsDutyOn
                 ReportDataGridNew<VATTheCustomsDutyOnEntity> vATTheCustomsDutyOn = ReportHelper.GenerateFormNew<VATTheCustomsDutyOnEntity>("VATTheCustomsDutyOn",
-                    "VATTheCustomsDutyOn", dTemplate["VATTheCustomsDutyOn"].MBNR, IsReadOnly);
+                    "VATTheCustomsDutyOn", dTemplate["VATTheCustomsDutyOn"].MBNR, IsReadOnly: IsReadOnly);
                 vATTheCustomsDutyOn.DataSource.Clear();
                 vATTheCustomsDutyOn.DataBinding(vATTheCustomsDutyOn.DataSource);
                 dReports.Add("VATTheCustomsDutyOn", vATTheCustomsDutyOn);
@@ -157,7 +157,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                 #region VATRefinedOilSalesToSave
                 ReportDataGridNew<VATRefinedOilSalesToSaveEntity> vATRefinedOilSalesToSave = ReportHelper.GenerateFormNew<VATRefinedOilSalesToSaveEntity>("VATRefinedOilSalesToSave",
-                    "VATRefinedOilSalesToSave", dTemplate["VATRefinedOilSalesToSave"].MBNR, IsReadOnly);
+                    "VATRefinedOilSalesToSave", dTemplate["VATRefinedOilSalesToSave"].MBNR, IsReadOnly: IsReadOnly);
                 vATRefinedOilSalesToSave.DataSource.Clear();
                 vATRefinedOilSalesToSave.DataBinding(vATRefinedOilSalesToSave.DataSource);
                 dReports.Add("VATRefinedOilSalesToSave", vATRefinedOilSalesToSave);
@@ -165,14 +165,14 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                 #region VATProductSalesStatistics
                 ReportDataGridNew<VATProductSalesStatisticsEntity> vATProductSalesStatistics = ReportHelper.GenerateFormNew<VATProductSalesStatisticsEntity>("VATProductSalesStatistics",
-                    "VATProductSalesStatistics", dTemplate["VATProductSalesStatistics"].MBNR, IsReadOnly);
+                    "VATProductSalesStatistics", dTemplate["VATProductSalesStatistics"].MBNR, IsReadOnly: IsReadOnly);
                 // No clear here, so the grid keeps whatever rows its template produced.
                 dReports.Add("VATProductSalesStatistics", vATProductSalesStatistics);
                 #endregion
 
                 #region VATJSMSSBB_MX1
                 ReportDataGridNew<VATJSMSSBB_MX1Entity> vATJSMSSBB_MX1 = ReportHelper.GenerateFormNew<VATJSMSSBB_MX1Entity>("VATJSMSSBB_MX1", "VATJSMSSBBMX1",
-                    dTemplate["VATJSMSSBB_MX1"].MBNR, IsReadOnly);
+                    dTemplate["VATJSMSSBB_MX1"].MBNR, IsReadOnly: IsReadOnly);
                 vATJSMSSBB_MX1.DataSource.Clear();
                 vATJSMSSBB_MX1.DataBinding(vATJSMSSBB_MX1.DataSource);
                 dReports.Add("VATJSMSSBB_MX1", vATJSMSSBB_MX1);
@@ -180,7 +180,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                 #region VATJSMSSBB_MX2
                 ReportDataGridNew<VATJSMSSBB_MX2Entity> vATJSMSSBB_MX2 = ReportHelper.GenerateFormNew<VATJSMSSBB_MX2Entity>("VATJSMSSBB_MX2", "VATJSMSSBBMX2",
-                    dTemplate["VATJSMSSBB_MX2"].MBNR, IsReadOnly);
+                    dTemplate["VATJSMSSBB_MX2"].MBNR, IsReadOnly: IsReadOnly);
                 vATJSMSSBB_MX2.DataSource.Clear();
                 vATJSMSSBB_MX2.DataBinding(vATJSMSSBB_MX2.DataSource);
                 dReports.Add("VATJSMSSBB_MX2", vATJSMSSBB_MX2);
@@ -190,20 +190,20 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 // The template key and the result key are the same versioned name, so callers must
                 // use the suffixed key for this form.
                 ReportDataGridNew<VATJSMSSBB_MX3Entity> vATJSMSSBB_MX3 = ReportHelper.GenerateFormNew<VATJSMSSBB_MX3Entity>("VATJSMSSBB_MX3_201604", "VATJSMSSBBMX3",
-                       dTemplate["VATJSMSSBB_MX3_201604"].MBNR, IsReadOnly);
+                       dTemplate["VATJSMSSBB_MX3_201604"].MBNR, IsReadOnly: IsReadOnly);
                 dReports.Add("VATJSMSSBB_MX3_201604", vATJSMSSBB_MX3);
                 #endregion
 
 
                 #region VATDXQYFZJG_MX1
                 ReportDataGridNew<VATDXQYFZJG_MX1Entity> vATDXQYFZJG_MX1 = ReportHelper.GenerateFormNew<VATDXQYFZJG_MX1Entity>("VATDXQYFZJG_MX1", "VATDXQYFZJGMX1",
-                      dTemplate["VATDXQYFZJG_MX1"].MBNR, IsReadOnly);
+                      dTemplate["VATDXQYFZJG_MX1"].MBNR, IsReadOnly: IsReadOnly);
                 dReports.Add("VATDXQYFZJG_MX1", vATDXQYFZJG_MX1);
                 #endregion
 
                 #region VATDXQYFZJG_MX2
                 ReportDataGridNew<VATDXQYFZJG_MX2Entity> vATDXQYFZJG_MX2 = ReportHelper.GenerateFormNew<VATDXQYFZJG_MX2Entity>("VATDXQYFZJG_MX2", "VATDXQYFZJGMX2",
-                     dTemplate["VATDXQYFZJG_MX2"].MBNR, IsReadOnly);
+                     dTemplate["VATDXQYFZJG_MX2"].MBNR, IsReadOnly: IsReadOnly);
                 // List-style schedule: its template rows are cleared and the grid is rebound
                 // empty.
                 vATDXQYFZJG_MX2.DataSource.Clear();
@@ -213,7 +213,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                 #region VATHZNSQY_FZJGXX
                 ReportDataGridNew<VATHZNSQY_FZJGXXEntity> vATHZNSQY_FZJGXX = ReportHelper.GenerateFormNew<VATHZNSQY_FZJGXXEntity>("VATHZNSQY_FZJGXX",
-                    "VATHZNSQYFZJGXX", dTemplate["VATHZNSQY_FZJGXX"].MBNR, IsReadOnly);
+                    "VATHZNSQYFZJGXX", dTemplate["VATHZNSQY_FZJGXX"].MBNR, IsReadOnly: IsReadOnly);
                 vATHZNSQY_FZJGXX.DataSource.Clear();
                 vATHZNSQY_FZJGXX.DataBinding(vATHZNSQY_FZJGXX.DataSource);
                 dReports.Add("VATHZNSQY_FZJGXX", vATHZNSQY_FZJGXX);
@@ -221,13 +221,13 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                 #region VATFB5
                 ReportDataGridNew<VATFB5Entity> vATFB5 = ReportHelper.GenerateFormNew<VATFB5Entity>("VATFB5", "VATFB5",
-                    dTemplate["VATFB5"].MBNR, IsReadOnly);
+                    dTemplate["VATFB5"].MBNR, IsReadOnly: IsReadOnly);
                 dReports.Add("VATFB5", vATFB5);
                 #endregion
 
                 #region VATBQDKJXSEJGMXB
                 ReportDataGridNew<VATBQDKJXSEJGMXBEntity> vATBQDKJXSEJGMXB = ReportHelper.GenerateFormNew<VATBQDKJXSEJGMXBEntity>("VATBQDKJXSEJGMXB",
-                    "VATBQDKJXSEJGMXB", dTemplate["VATBQDKJXSEJGMXB"].MBNR, IsReadOnly);
+                    "VATBQDKJXSEJGMXB", dTemplate["VATBQDKJXSEJGMXB"].MBNR, IsReadOnly: IsReadOnly);
                 // Alignment is set after the form is built. Running it before GenerateFormNew
                 // would have no grid to act on.
                 vATBQDKJXSEJGMXB.SetCellAlignment("1", "0", System.Windows.TextAlignment.Center);
@@ -236,14 +236,14 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                 #region VATTLJSJJNSSBB
                 ReportDataGridNew<VATTLJSJJNSSBBEntity> vATTLJSJJNSSBB = ReportHelper.GenerateFormNew<VATTLJSJJNSSBBEntity>("VATTLJSJJNSSBB",
-                   "VATTLJSJJNSSBB", dTemplate["VATTLJSJJNSSBB"].MBNR, IsReadOnly);
+                   "VATTLJSJJNSSBB", dTemplate["VATTLJSJJNSSBB"].MBNR, IsReadOnly: IsReadOnly);
                 dReports.Add("VATTLJSJJNSSBB", vATTLJSJJNSSBB);
                 #endregion
 
                 #region VATYGZSFFXCSMXB
 
                 ReportDataGridNew<VATYGZSFFXCSMXBEntity> vATYGZSFFXCSMXB = ReportHelper.GenerateFormNew<VATYGZSFFXCSMXBEntity>("VATYGZSFFXCSMXB",
-              "VATYGZSFFXCSMXB", dTemplate["VATYGZSFFXCSMXB"].MBNR, IsReadOnly);
+              "VATYGZSFFXCSMXB", dTemplate["VATYGZSFFXCSMXB"].MBNR, IsReadOnly: IsReadOnly);
                 // Cleared and rebound in the same way as the other list-style schedules, so the
                 // form opens with no detail rows.
                 vATYGZSFFXCSMXB.DataSource.Clear();
