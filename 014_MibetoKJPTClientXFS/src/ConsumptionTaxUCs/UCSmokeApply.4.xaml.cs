@@ -1,4 +1,5 @@
 using Mibeto.KJPT.Client.Commons;
+using Mibeto.KJPT.Client.Commons.UserControls;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientBLL;
