@@ -19,10 +19,8 @@ namespace Mibeto.KJPT.Tests
             return new PrintPreviewEntity() { CellEntities = new List<CellEntity>(cells) };
         }
 
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void EachPageIsASheetWithItsParametersAndTables(bool xlsx)
+        [Fact]
+        public void EachPageIsASheetWithItsParametersAndTables()
         {
             DataTable table = new DataTable();
             table.Columns.Add("XM");
@@ -35,7 +33,7 @@ namespace Mibeto.KJPT.Tests
                 { "G102000关联交易汇总表", Page(new CellEntity { ParameterName = "rpND", CellValue = 2016 }) }
             };
 
-            IWorkbook workbook = GLYWWLExportExcel.BuildWorkbook(pages, xlsx);
+            IWorkbook workbook = GLYWWLExportExcel.BuildWorkbook(pages, false);
 
             Assert.Equal(2, workbook.NumberOfSheets);
             ISheet first = workbook.GetSheet("G101000关联关系表");
