@@ -26,36 +26,36 @@ namespace Mibeto.KJPT.Entity
 
         /// <summary>
         /// 基类实体的状态。The state travels by member name, so the members are those the service
-        /// and its clients name; each one is a value of its own.
+        /// and its clients name; the spellings of one meaning share one value, so a save's switch meets each.
         /// </summary>
         public enum BaseEntityState
         {
             Unchanged = 0,
-            UnChanged = 1,
+            UnChanged = 0,
             Add = 2,
-            Added = 3,
-            Adding = 4,
-            Insert = 5,
-            New = 6,
-            NEW = 7,
-            CreateState = 8,
+            Added = 2,
+            Adding = 2,
+            Insert = 2,
+            New = 2,
+            NEW = 2,
+            CreateState = 2,
             Update = 9,
-            UpdateState = 10,
-            Modify = 11,
-            Modified = 12,
-            MODIFIED = 13,
-            UpdateFromDataBase = 14,
+            UpdateState = 9,
+            Modify = 9,
+            Modified = 9,
+            MODIFIED = 9,
+            UpdateFromDataBase = 9,
             Delete = 15,
-            Deleted = 16,
-            DELETE = 17,
-            DELETED = 18,
-            Remove = 19,
-            P_Delete = 20,
+            Deleted = 15,
+            DELETE = 15,
+            DELETED = 15,
+            Remove = 15,
+            P_Delete = 15,
             None = 21,
-            Original = 22,
-            BES_Add = 23,
+            Original = 0,
+            BES_Add = 2,
             Ignore = 24,
-            Updated = 25,
+            Updated = 9,
         }
     }
 }

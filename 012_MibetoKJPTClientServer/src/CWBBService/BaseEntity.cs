@@ -56,79 +56,79 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
             Unchanged = 0,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            UnChanged = 1,
+            UnChanged = 0,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             Add = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Added = 3,
+            Added = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Adding = 4,
+            Adding = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Insert = 5,
+            Insert = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            New = 6,
+            New = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            NEW = 7,
+            NEW = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            CreateState = 8,
+            CreateState = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             Update = 9,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            UpdateState = 10,
+            UpdateState = 9,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Modify = 11,
+            Modify = 9,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Modified = 12,
+            Modified = 9,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            MODIFIED = 13,
+            MODIFIED = 9,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            UpdateFromDataBase = 14,
+            UpdateFromDataBase = 9,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             Delete = 15,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Deleted = 16,
+            Deleted = 15,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            DELETE = 17,
+            DELETE = 15,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            DELETED = 18,
+            DELETED = 15,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Remove = 19,
+            Remove = 15,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            P_Delete = 20,
+            P_Delete = 15,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             None = 21,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Original = 22,
+            Original = 0,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            BES_Add = 23,
+            BES_Add = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             Ignore = 24,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Updated = 25,
+            Updated = 9,
             
             // 调用方另用的写法，不上线（无 EnumMember）：同义于上面的值
             ADDED = Added, INSERTABLE = Insert, BESInit = Unchanged, EditStatus = Update, UPDATABLE = Update, 写 = Update,

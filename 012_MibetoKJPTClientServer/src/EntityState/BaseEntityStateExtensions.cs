@@ -5,7 +5,8 @@ namespace Mibeto.KJPT
 {
     /// <summary>
     /// Copies a client row's state onto a service row by meaning: proxyRow.BES = clientRow.BES.ToProxyState();
-    /// The service saves only Insert, Update and Delete rows; every other client state is sent as Unchanged.
+    /// The service spells each of Insert, Update and Delete several ways, all of one value, and saves only those rows;
+    /// every other client state is sent as Unchanged.
     /// </summary>
     public static class BaseEntityStateExtensions
     {
