@@ -13,7 +13,6 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity;
 using BaseEntityState = Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState;
-using ServerBaseEntityState = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity.BaseEntityState;
 
 namespace Mibeto.KJPT.InsideUCs.JCXXManager
 {
@@ -163,7 +162,7 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                     serverMX1.Tooltip = mx1.Tooltip;
                     serverMX1.GSSM = mx1.GSSM;
                     serverMX1.BZ = mx1.BZ;
-                    serverMX1.BES = (ServerBaseEntityState)Enum.Parse(typeof(ServerBaseEntityState), mx1.BES.ToString());
+                    serverMX1.BES = mx1.BES.ToProxyState();
                     saveMX1List.Add(serverMX1);
                 }
                 List<US_FormulaXML_MX2Entity> saveMX2List = new List<US_FormulaXML_MX2Entity>();
@@ -180,7 +179,7 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                     serverMX2.Location = mx2.Location;
                     serverMX2.DecimalDigits = mx2.DecimalDigits;
                     serverMX2.BZ = mx2.BZ;
-                    serverMX2.BES = (ServerBaseEntityState)Enum.Parse(typeof(ServerBaseEntityState), mx2.BES.ToString());
+                    serverMX2.BES = mx2.BES.ToProxyState();
                     saveMX2List.Add(serverMX2);
                 }
                 // Deleted rows are still sent so the service can remove them. The BES reset
