@@ -3254,6 +3254,26 @@ namespace Mibeto.KJPT.BLL
                 }
                 #endregion
 
+                #region SB_YBNSR_ZZS_NCPFB1-5 (农产品附表)
+
+                SB_YBNSR_ZZS_NCPFB1BLL sB_YBNSR_ZZS_NCPFB1BLL = new SB_YBNSR_ZZS_NCPFB1BLL(baseDalEntity);
+                SaveRowsAsFB5(listReport.listSB_YBNSR_ZZS_NCPFB1Entity, () => sB_YBNSR_ZZS_NCPFB1BLL.ScreenSB_YBNSR_ZZS_NCPFB1(new SB_YBNSR_ZZS_NCPFB1Entity { CZWDBH = listReport.sb_ybnsr_zzssbbtEntity.F_SQZB_ZJ }), item => item.ZJ,
+                    sB_YBNSR_ZZS_NCPFB1BLL.InsertSB_YBNSR_ZZS_NCPFB1, sB_YBNSR_ZZS_NCPFB1BLL.UpdateSB_YBNSR_ZZS_NCPFB1, sB_YBNSR_ZZS_NCPFB1BLL.DeleteSB_YBNSR_ZZS_NCPFB1);
+                SB_YBNSR_ZZS_NCPFB2BLL sB_YBNSR_ZZS_NCPFB2BLL = new SB_YBNSR_ZZS_NCPFB2BLL(baseDalEntity);
+                SaveRowsAsFB5(listReport.listSB_YBNSR_ZZS_NCPFB2Entity, () => sB_YBNSR_ZZS_NCPFB2BLL.ScreenSB_YBNSR_ZZS_NCPFB2(new SB_YBNSR_ZZS_NCPFB2Entity { CZWDBH = listReport.sb_ybnsr_zzssbbtEntity.F_SQZB_ZJ }), item => item.ZJ,
+                    sB_YBNSR_ZZS_NCPFB2BLL.InsertSB_YBNSR_ZZS_NCPFB2, sB_YBNSR_ZZS_NCPFB2BLL.UpdateSB_YBNSR_ZZS_NCPFB2, sB_YBNSR_ZZS_NCPFB2BLL.DeleteSB_YBNSR_ZZS_NCPFB2);
+                SB_YBNSR_ZZS_NCPFB3BLL sB_YBNSR_ZZS_NCPFB3BLL = new SB_YBNSR_ZZS_NCPFB3BLL(baseDalEntity);
+                SaveRowsAsFB5(listReport.listSB_YBNSR_ZZS_NCPFB3Entity, () => sB_YBNSR_ZZS_NCPFB3BLL.ScreenSB_YBNSR_ZZS_NCPFB3(new SB_YBNSR_ZZS_NCPFB3Entity { CZWDBH = listReport.sb_ybnsr_zzssbbtEntity.F_SQZB_ZJ }), item => item.ZJ,
+                    sB_YBNSR_ZZS_NCPFB3BLL.InsertSB_YBNSR_ZZS_NCPFB3, sB_YBNSR_ZZS_NCPFB3BLL.UpdateSB_YBNSR_ZZS_NCPFB3, sB_YBNSR_ZZS_NCPFB3BLL.DeleteSB_YBNSR_ZZS_NCPFB3);
+                SB_YBNSR_ZZS_NCPFB4BLL sB_YBNSR_ZZS_NCPFB4BLL = new SB_YBNSR_ZZS_NCPFB4BLL(baseDalEntity);
+                SaveRowsAsFB5(listReport.listSB_YBNSR_ZZS_NCPFB4Entity, () => sB_YBNSR_ZZS_NCPFB4BLL.ScreenSB_YBNSR_ZZS_NCPFB4(new SB_YBNSR_ZZS_NCPFB4Entity { CZWDBH = listReport.sb_ybnsr_zzssbbtEntity.F_SQZB_ZJ }), item => item.ZJ,
+                    sB_YBNSR_ZZS_NCPFB4BLL.InsertSB_YBNSR_ZZS_NCPFB4, sB_YBNSR_ZZS_NCPFB4BLL.UpdateSB_YBNSR_ZZS_NCPFB4, sB_YBNSR_ZZS_NCPFB4BLL.DeleteSB_YBNSR_ZZS_NCPFB4);
+                SB_YBNSR_ZZS_NCPFB5BLL sB_YBNSR_ZZS_NCPFB5BLL = new SB_YBNSR_ZZS_NCPFB5BLL(baseDalEntity);
+                SaveRowsAsFB5(listReport.listSB_YBNSR_ZZS_NCPFB5Entity, () => sB_YBNSR_ZZS_NCPFB5BLL.ScreenSB_YBNSR_ZZS_NCPFB5(new SB_YBNSR_ZZS_NCPFB5Entity { CZWDBH = listReport.sb_ybnsr_zzssbbtEntity.F_SQZB_ZJ }), item => item.ZJ,
+                    sB_YBNSR_ZZS_NCPFB5BLL.InsertSB_YBNSR_ZZS_NCPFB5, sB_YBNSR_ZZS_NCPFB5BLL.UpdateSB_YBNSR_ZZS_NCPFB5, sB_YBNSR_ZZS_NCPFB5BLL.DeleteSB_YBNSR_ZZS_NCPFB5);
+
+                #endregion
+
                 // The commit comes only after every schedule has been written, so a failure in any
                 // one schedule keeps the whole return out of the database.
                 Commit(tansaction);
@@ -3275,6 +3295,50 @@ namespace Mibeto.KJPT.BLL
             {
                 // The connection is closed on both the success path and the failure path.
                 CloseConnection(conn);
+            }
+        }
+
+        /// <summary>
+        /// 按 SB_YBNSR_ZZSSBFB5 的保存规则保存一张附表的行：该申报在表中尚无行时插入未删除的行，
+        /// 否则按行状态修改或新增（已存的行修改）、删除，Ignore 的行写回。
+        /// </summary>
+        private static void SaveRowsAsFB5<T>(List<T> rows, Func<List<T>> screen, Func<T, string> zj, Func<T, int> insert, Func<T, int> update, Func<string, int> delete) where T : BaseEntity
+        {
+            if (rows == null)
+            {
+                return;
+            }
+            List<T> stored = screen();
+            foreach (T row in rows)
+            {
+                if (stored == null || stored.Count == 0)
+                {
+                    if (row.BES != BaseEntity.BaseEntityState.Delete)
+                    {
+                        insert(row);//新添加的数据又删除的不做操作跳过
+                    }
+                    continue;
+                }
+                switch (row.BES)
+                {
+                    case BaseEntity.BaseEntityState.Modify:
+                    case BaseEntity.BaseEntityState.Add:
+                        if (stored.Any(item => zj(item) == zj(row)))
+                        {
+                            update(row);
+                        }
+                        else
+                        {
+                            insert(row);
+                        }
+                        break;
+                    case BaseEntity.BaseEntityState.Delete:
+                        delete(zj(row));
+                        break;
+                    case BaseEntity.BaseEntityState.Ignore:
+                        update(row);
+                        break;
+                }
             }
         }
 

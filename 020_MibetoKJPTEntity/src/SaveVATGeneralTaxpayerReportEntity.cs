@@ -73,6 +73,12 @@ namespace Mibeto.KJPT.Entity
         /// </summary>
         private SB_YBNSR_ZZS_DLQY_CDD_BTEntity _SB_YBNSR_ZZS_DLQY_CDD_BT;
         private List<SB_YBNSR_ZZS_HZNS_ZJGXXEntity> _ListSB_YBNSR_ZZS_HZNS_ZJGXXEntity;
+        private List<SB_YBNSR_ZZS_NCPFB1Entity> _listSB_YBNSR_ZZS_NCPFB1Entity;
+        private List<SB_YBNSR_ZZS_NCPFB2Entity> _listSB_YBNSR_ZZS_NCPFB2Entity;
+        private List<SB_YBNSR_ZZS_NCPFB3Entity> _listSB_YBNSR_ZZS_NCPFB3Entity;
+        private List<SB_YBNSR_ZZS_NCPFB4Entity> _listSB_YBNSR_ZZS_NCPFB4Entity;
+        private List<SB_YBNSR_ZZS_NCPFB5Entity> _listSB_YBNSR_ZZS_NCPFB5Entity;
+        private List<SB_YBNSR_ZZSGJBEntity> _ListSB_YBNSR_ZZS_FPGJ;
         #endregion
 
         #region 公共属性
@@ -447,6 +453,51 @@ namespace Mibeto.KJPT.Entity
         {
             get { return _ListSB_YBNSR_ZZS_HZNS_ZJGXXEntity; }
             set { _ListSB_YBNSR_ZZS_HZNS_ZJGXXEntity = value; }
+        }
+
+        [DataMember]
+        public List<SB_YBNSR_ZZS_NCPFB1Entity> listSB_YBNSR_ZZS_NCPFB1Entity
+        {
+            get { return _listSB_YBNSR_ZZS_NCPFB1Entity; }
+            set { _listSB_YBNSR_ZZS_NCPFB1Entity = value; }
+        }
+
+        [DataMember]
+        public List<SB_YBNSR_ZZS_NCPFB2Entity> listSB_YBNSR_ZZS_NCPFB2Entity
+        {
+            get { return _listSB_YBNSR_ZZS_NCPFB2Entity; }
+            set { _listSB_YBNSR_ZZS_NCPFB2Entity = value; }
+        }
+
+        [DataMember]
+        public List<SB_YBNSR_ZZS_NCPFB3Entity> listSB_YBNSR_ZZS_NCPFB3Entity
+        {
+            get { return _listSB_YBNSR_ZZS_NCPFB3Entity; }
+            set { _listSB_YBNSR_ZZS_NCPFB3Entity = value; }
+        }
+
+        [DataMember]
+        public List<SB_YBNSR_ZZS_NCPFB4Entity> listSB_YBNSR_ZZS_NCPFB4Entity
+        {
+            get { return _listSB_YBNSR_ZZS_NCPFB4Entity; }
+            set { _listSB_YBNSR_ZZS_NCPFB4Entity = value; }
+        }
+
+        [DataMember]
+        public List<SB_YBNSR_ZZS_NCPFB5Entity> listSB_YBNSR_ZZS_NCPFB5Entity
+        {
+            get { return _listSB_YBNSR_ZZS_NCPFB5Entity; }
+            set { _listSB_YBNSR_ZZS_NCPFB5Entity = value; }
+        }
+
+        /// <summary>
+        /// 发票归集（代理有此成员；客户端保存申报时不填，SaveVATGeneralTaxpayerReport 不保存它）
+        /// </summary>
+        [DataMember]
+        public List<SB_YBNSR_ZZSGJBEntity> ListSB_YBNSR_ZZS_FPGJ
+        {
+            get { return _ListSB_YBNSR_ZZS_FPGJ; }
+            set { _ListSB_YBNSR_ZZS_FPGJ = value; }
         }
         #endregion
     }
