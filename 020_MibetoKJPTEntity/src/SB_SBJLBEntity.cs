@@ -180,6 +180,7 @@ namespace Mibeto.KJPT.Entity
             set { _ZJ = value; RaisePropertyChanged("ZJ"); }
         }
         private string _BCRMC;
+        [DataMember]
         public string BCRMC
         {
             get { return _BCRMC; }
