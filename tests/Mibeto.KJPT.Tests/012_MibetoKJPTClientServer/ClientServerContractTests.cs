@@ -2,26 +2,12 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
-using System.ServiceModel.Description;
 using Xunit;
 
 namespace Mibeto.KJPT.Tests
 {
     public class ClientServerContractTests
     {
-        // A contract whose operations repeat a name (or carry an unusable signature) fails to load
-        // here, before any channel is opened.
-        [Theory]
-        [InlineData(typeof(Mibeto.KJPT.Client.Server.MibetoService.IMibetoService))]
-        [InlineData(typeof(Mibeto.KJPT.Client.Server.CWBBService.ICWBBService))]
-        [InlineData(typeof(Mibeto.KJPT.Client.Server.GLYWWLNBService.IGLYWWLNBService))]
-        public void ClientContractLoadsWithOneOperationPerMethod(Type contractType)
-        {
-            ContractDescription contract = ContractDescription.GetContract(contractType);
-            Assert.Equal(contractType.GetMethods().Length, contract.Operations.Count);
-            Assert.Equal(contract.Operations.Count, contract.Operations.Select(o => o.Name).Distinct().Count());
-        }
-
         // Every data contract must still serialize once its members carry their wire names: two
         // members on one wire name, in a class or along its bases, make the serializer refuse it.
         [Fact]

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.ServiceModel.Description;
+using System.Xml;
+using System.Xml.Schema;
 using Xunit;
 
 namespace Mibeto.KJPT.Tests
@@ -12,7 +16,11 @@ namespace Mibeto.KJPT.Tests
         // the same operations on both sides; MibetoService and CWBBService hold more), and meets it on
         // the wire: the same action, reply action and parameter names (a renamed parameter arrives as
         // null), and parameters and results under the same data contract names and namespaces (a
-        // contract under another namespace arrives empty).
+        // contract under another namespace arrives empty). Each contract loads with one operation per
+        // method (WCF refuses repeated operation names before it hosts a service). Every data contract
+        // the operations carry has on the server each data member the proxy has (one the server lacks
+        // is dropped on the way in and never filled on the way back), and each enum the same member
+        // names and values on both sides.
         [Theory]
         [InlineData(typeof(Mibeto.KJPT.Server.IMibetoService), typeof(Mibeto.KJPT.Client.Server.MibetoService.IMibetoService), false)]
         [InlineData(typeof(Mibeto.KJPT.Server.ICWBBService), typeof(Mibeto.KJPT.Client.Server.CWBBService.ICWBBService), false)]
@@ -22,6 +30,8 @@ namespace Mibeto.KJPT.Tests
         {
             var server = ContractDescription.GetContract(serverContract).Operations.ToDictionary(o => o.Name);
             var client = ContractDescription.GetContract(clientContract).Operations.ToDictionary(o => o.Name);
+            Assert.Equal(serverContract.GetMethods().Length, server.Count);
+            Assert.Equal(clientContract.GetMethods().Length, client.Count);
             Assert.Empty(client.Keys.Except(server.Keys));
             if (sameOperations)
                 Assert.Empty(server.Keys.Except(client.Keys));
@@ -36,7 +46,60 @@ namespace Mibeto.KJPT.Tests
                 MessagePartDescription sReturn = s.Messages[1].Body.ReturnValue, cReturn = c.Messages[1].Body.ReturnValue;
                 if (cReturn != null && cReturn.Type != typeof(void))
                     Assert.Equal(exporter.GetSchemaTypeName(cReturn.Type), exporter.GetSchemaTypeName(sReturn.Type));
+                foreach (MessagePartDescription part in c.Messages.SelectMany(m => m.Body.Parts.Concat(new[] { m.Body.ReturnValue })))
+                    if (part != null && part.Type != typeof(void))
+                        exporter.Export(part.Type);
             }
+            var carried = new HashSet<XmlQualifiedName>(exporter.Schemas.Schemas().Cast<XmlSchema>()
+                .SelectMany(x => x.Items.OfType<XmlSchemaType>().Select(t => new XmlQualifiedName(t.Name, x.TargetNamespace))));
+            var serverTypes = typeof(Mibeto.KJPT.Entity.BaseEntity).Assembly.GetTypes().Concat(serverContract.Assembly.GetTypes())
+                .Where(IsContract).ToLookup(t => exporter.GetSchemaTypeName(t));
+            foreach (Type type in clientContract.Assembly.GetTypes().Where(t => t.Namespace == clientContract.Namespace && IsContract(t) && carried.Contains(exporter.GetSchemaTypeName(t))))
+            {
+                Type serverType = serverTypes[exporter.GetSchemaTypeName(type)].Single();
+                string missing = string.Join(" ", WireMembers(type).Except(WireMembers(serverType)));
+                Assert.True(missing.Length == 0, type.FullName + " lacks on the server: " + missing);
+                if (type.IsEnum)
+                    Assert.Equal(WireMembers(serverType), WireMembers(type));
+            }
+        }
+
+        // A row's state goes from the client's row (its own enum) through the proxy to the server's
+        // save methods, each of which switches on its own spelling (Added, New, Modify, Deleted...):
+        // the spellings that are one state on the client are one state on the server, and two states
+        // on the client are two there.
+        [Fact]
+        public void EachRowStateSpellingIsOneStateOnBothSides()
+        {
+            Type clientState = typeof(Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState), serverState = typeof(Mibeto.KJPT.Entity.BaseEntity.BaseEntityState);
+            var states = Enum.GetNames(serverState).Intersect(Enum.GetNames(clientState))
+                .Select(n => Tuple.Create(Convert.ToInt64(Enum.Parse(clientState, n)), Convert.ToInt64(Enum.Parse(serverState, n)))).Distinct().ToList();
+            Assert.Equal(states.Count, states.Select(s => s.Item1).Distinct().Count());
+            Assert.Equal(states.Count, states.Select(s => s.Item2).Distinct().Count());
+        }
+
+        private static bool IsContract(Type type)
+        {
+            return (type.IsPublic || type.IsNestedPublic) && (type.IsEnum || type.IsDefined(typeof(DataContractAttribute), false));
+        }
+
+        // The names a contract puts on the wire: an enum's members with their values, a class's data
+        // members along its bases.
+        private static IEnumerable<string> WireMembers(Type type)
+        {
+            if (type.IsEnum)
+                return type.GetFields(BindingFlags.Public | BindingFlags.Static)
+                    .Where(f => !type.IsDefined(typeof(DataContractAttribute), false) || f.IsDefined(typeof(EnumMemberAttribute), false))
+                    .Select(f => f.Name + "=" + Convert.ToInt64(f.GetValue(null))).OrderBy(m => m, StringComparer.Ordinal);
+            var members = new List<string>();
+            for (Type t = type; t != null; t = t.BaseType)
+                foreach (MemberInfo m in t.GetMembers(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                {
+                    DataMemberAttribute a = (DataMemberAttribute)Attribute.GetCustomAttribute(m, typeof(DataMemberAttribute));
+                    if (a != null)
+                        members.Add(a.Name ?? m.Name);
+                }
+            return members;
         }
     }
 }

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
-using System.ServiceModel.Description;
 using System.Threading;
 using Mibeto.KJPT.Server;
 using Xunit;
@@ -103,19 +102,6 @@ namespace Mibeto.KJPT.Tests
             Assert.Null(result.UpdateCommands);
         }
 
-        // WCF refuses a contract whose operation names repeat, before it hosts the service.
-        [Theory]
-        [InlineData(typeof(IMibetoService))]
-        [InlineData(typeof(ICWBBService))]
-        [InlineData(typeof(IGLYWWLNBService))]
-        [InlineData(typeof(IUpdateService))]
-        public void ServerContractLoadsWithOneOperationPerMethod(Type contractType)
-        {
-            ContractDescription contract = ContractDescription.GetContract(contractType);
-            Assert.Equal(contractType.GetMethods().Length, contract.Operations.Count);
-            Assert.Equal(contract.Operations.Count, contract.Operations.Select(o => o.Name).Distinct().Count());
-        }
-
         [Fact]
         public void ServerEntityIsReadBackAsTheClientProxyClass()
         {
@@ -133,7 +119,7 @@ namespace Mibeto.KJPT.Tests
 
                 Assert.Equal("u01", proxy.DLID);
                 Assert.Equal(user.CJSJ, proxy.CJSJ);
-                Assert.Equal("Modify", proxy.BES.ToString());
+                Assert.Equal(Mibeto.KJPT.Client.Server.MibetoService.BaseEntity.BaseEntityState.Modify, proxy.BES);
             }
         }
     }
