@@ -76,8 +76,9 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// 填报表单：L1 为表的编号，A000000 下 tbbdqk（逗号分隔的所填报表）列出的行勾 L3；
-        /// 2017 版（qyjcxxbForm）的表单另有“不填报”一列 L4，与 L3 相反。tbbdqk 不含逗号时不动（与申报概要对 A107050 的处理一致）
+        /// 填报表单：L1 为表的编号，A000000 下 tbbdqk 列出的行勾 L3；tbbdqk 为报送时所填报表的编号，
+        /// Gettbbd 以“|”连接、JointSBBWXML 报送前换成逗号，两种都读。
+        /// 2017 版（qyjcxxbForm）的表单另有“不填报”一列 L4，与 L3 相反。tbbdqk 为空时不动
         /// </summary>
         private static void AnalysisXML_SDSND_TBBD(XmlNode xd, List<SB_MBBEntity> listTemplate, bool issbgz)
         {
@@ -87,8 +88,8 @@ namespace Mibeto.KJPT.Client.Commons
             bool is2017 = form == null;
             if (is2017) form = Child(a000000, "qyjcxxbForm");
             XmlNode tbbdqk = form == null ? null : Child(form, "tbbdqk");
-            if (tbbdqk == null || !tbbdqk.InnerText.Contains(",")) return;
-            string[] filled = tbbdqk.InnerText.Split(',');
+            if (tbbdqk == null || string.IsNullOrWhiteSpace(tbbdqk.InnerText)) return;
+            string[] filled = tbbdqk.InnerText.Split(',', '|');
             foreach (SB_MBBEntity row in listTemplate.Where(p => !string.IsNullOrWhiteSpace(p.L1)))
             {
                 bool chosen = filled.Contains(row.L1.Trim());
