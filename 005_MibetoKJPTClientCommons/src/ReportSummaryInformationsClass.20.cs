@@ -117,8 +117,9 @@ namespace Mibeto.KJPT.Client.Commons
 
         #region 金融控股集团公司
         /// <summary>
-        /// 金融控股集团公司财务报表：七张表与金融资产管理公司的同名表格式相同（两者的报送拼接行、列节点一致），
-        /// 由报文网格名找到表名后按 PraseInJRZCGLGSLJRQYCWBBBSYXXCJ 解析
+        /// 金融控股集团公司财务报表：基本情况表以外各表与金融资产管理公司的同名表格式相同（两者的报送拼接行、列节点一致），
+        /// 由报文网格名找到表名后按 PraseInJRZCGLGSLJRQYCWBBBSYXXCJ 解析；基本情况表按本表的拼接读：
+        /// 左栏 L2 有值的行依次编号（sl 为 L3），接着右栏每一行编号（sl 为 L6）
         /// </summary>
         private static void PraseInJRKGJTGSLJRQYCWBBBSYXXCJ(XmlNode xd, List<SB_MBBEntity> listTemplate, string name)
         {
@@ -127,7 +128,11 @@ namespace Mibeto.KJPT.Client.Commons
                 case "jrkgjtzcfzdxxGrid": name = "资产负债表"; break;
                 case "jrkgjtlrbxxGrid": name = "利润表"; break;
                 case "jrkgjtqybxxGrid": name = "所有者权益变动表"; break;
-                case "jrkgjtjbqkbxxGrid": name = "基本情况表"; break;
+                case "jrkgjtjbqkbxxGrid":
+                    var lines = new Dictionary<string, KeyValuePair<SB_MBBEntity, string[]>>();
+                    NumberLines(lines, listTemplate, NumberLines(lines, listTemplate.Where(p => !string.IsNullOrEmpty(p.L2)), 1, "sl:L3"), "sl:L6");
+                    ReadGridLines(xd, lines);
+                    return;
                 case "jrkgjtsjjsbfjnqkbxxGrid": name = "税金及社会保险费用缴纳情况表"; break;
                 case "jrkgjtywjglfyyywszmxbbxxGrid": name = "业务及管理费与营业外收支明细表"; break;
                 case "jrkgjtzcjzzbmxbxxGrid": name = "资产减值准备（呆账准备）明细表"; break;
