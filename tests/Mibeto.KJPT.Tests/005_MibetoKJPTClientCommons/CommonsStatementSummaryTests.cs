@@ -90,10 +90,36 @@ namespace Mibeto.KJPT.Tests
         }
 
         [Fact]
+        public void FinancialHoldingGroupBasicFactsNumberTheRightHalfOfEveryRowAfterTheLeftLines()
+        {
+            List<SB_MBBEntity> rows = new List<SB_MBBEntity>
+            {
+                new SB_MBBEntity { L2 = "1", L5 = "3" },
+                new SB_MBBEntity { L2 = "2" },
+                new SB_MBBEntity { L5 = "4" },
+            };
+            // the builder numbers the rows with L2 (sl from L3), then the right half of every row (sl from L6)
+            XmlDocument doc = Doc("<jrkgjtjbqkbxxGrid>"
+                + "<jrkgjtjbqkbxxGridlb><ewbhxh>1</ewbhxh><sl>10</sl></jrkgjtjbqkbxxGridlb>"
+                + "<jrkgjtjbqkbxxGridlb><ewbhxh>2</ewbhxh><sl>20</sl></jrkgjtjbqkbxxGridlb>"
+                + "<jrkgjtjbqkbxxGridlb><ewbhxh>3</ewbhxh><sl>30</sl></jrkgjtjbqkbxxGridlb>"
+                + "<jrkgjtjbqkbxxGridlb><ewbhxh>4</ewbhxh><sl></sl></jrkgjtjbqkbxxGridlb>"
+                + "<jrkgjtjbqkbxxGridlb><ewbhxh>5</ewbhxh><sl>50</sl></jrkgjtjbqkbxxGridlb>"
+                + "</jrkgjtjbqkbxxGrid>");
+            Parse("PraseInJRKGJTGSLJRQYCWBBBSYXXCJ", doc.DocumentElement, rows, "基本情况表");
+
+            Assert.Equal("10", rows[0].L3);
+            Assert.Equal("20", rows[1].L3);
+            Assert.Equal("30", rows[0].L6);
+            Assert.Equal("50", rows[2].L6);
+        }
+
+        [Fact]
         public void AnnualReturnFormChoiceTicksTheTablesTheBasicInformationListsAsFilled()
         {
+            // the list as the filing's Gettbbd joins it
             XmlDocument doc = Doc("<ndsdsA2017sbmx><sbbQysds2014NdATbbd/>"
-                + "<A000000><qyjcxxbForm><tbbdqk>A000000,A100000,A105000</tbbdqk></qyjcxxbForm></A000000></ndsdsA2017sbmx>");
+                + "<A000000><qyjcxxbForm><tbbdqk>A000000|A100000|A105000</tbbdqk></qyjcxxbForm></A000000></ndsdsA2017sbmx>");
             List<SB_MBBEntity> rows = new List<SB_MBBEntity>
             {
                 new SB_MBBEntity { L1 = "A105000" },
