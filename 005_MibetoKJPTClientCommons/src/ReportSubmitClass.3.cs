@@ -526,7 +526,7 @@ namespace Mibeto.KJPT.Client.Commons
                         // Submission goes ahead only when this check returns true; a false result
                         // ends the method with false and no dialog, loading window or service
                         // call.
-                        if (Common.ReportInitCheckLastIsSumbitedNEW(StartTime, EndTime, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].CWBBLB_MC, ISsbgzCWBB) == true)
+                        if (Common.ReportInitCheckLastIsSumbitedNEW(StartTime, EndTime, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].CWBBLB_MC, ISsbgzCWBB, PZZLDM) == true)
                         {
                             if (isShowMessageBox)
                             {

@@ -360,7 +360,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         // The server submission runs only when the previous period's filing checks
                         // out for this report category; otherwise the result is false.
-                        if (Common.ReportInitCheckLastIsSumbitedNEW(StartTime, EndTime, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].CWBBLB_MC, false))
+                        if (Common.ReportInitCheckLastIsSumbitedNEW(StartTime, EndTime, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].CWBBLB_MC, false, PZZLDM))
                         {
                             if (isShowMessageBox)
                             {

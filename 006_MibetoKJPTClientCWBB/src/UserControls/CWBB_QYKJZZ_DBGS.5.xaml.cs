@@ -221,7 +221,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         ldwindow.Show();
                         // Runs inside the same try as the loading window, so a failure here is
                         // shown to the user but loading continues.
-                        Common.ReportInitCheckLastIsSumbited(dtSSQQ, dtSSQZ, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][CWBBLBDM].CWBBLB_MC);
+                        Common.ReportInitCheckLastIsSumbited(dtSSQQ, dtSSQZ, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][CWBBLBDM].CWBBLB_MC, CWBBLBDM);
                     }
                     catch (Exception ex)
                     {

@@ -169,7 +169,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                             ldwindow.Topmost = true;
                             ldwindow.Show();
 
-                            Common.ReportInitCheckLastIsSumbited(dtSSKSRQ, dtSSJSRQ, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][CWBBLBDM].CWBBLB_MC);
+                            Common.ReportInitCheckLastIsSumbited(dtSSKSRQ, dtSSJSRQ, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][CWBBLBDM].CWBBLB_MC, CWBBLBDM);
 
                         }
                         catch (Exception ex)

@@ -433,7 +433,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         ldwindow.Show();
                         ///提示用户上期是否申报
 
-                        Common.Common.ReportInitCheckLastIsSumbited(dtSSKSRQ, dtSSJSRQ, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][CWBBLBDM].CWBBLB_MC);
+                        Common.Common.ReportInitCheckLastIsSumbited(dtSSKSRQ, dtSSJSRQ, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][CWBBLBDM].CWBBLB_MC, CWBBLBDM);
                     }
                     catch (Exception ex)
                     {

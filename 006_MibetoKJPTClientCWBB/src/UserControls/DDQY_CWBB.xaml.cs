@@ -40,7 +40,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         // on screen while the check for the last submitted period runs; an
                         // exception here is shown to the user and does not stop the rest of the
                         // load.
-                        Common.ReportInitCheckLastIsSumbited(dtSSKSRQ, dtSSJSRQ, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][CWBBLBDM].CWBBLB_MC);
+                        Common.ReportInitCheckLastIsSumbited(dtSSKSRQ, dtSSJSRQ, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][CWBBLBDM].CWBBLB_MC, CWBBLBDM);
                     }
                     catch (Exception ex)
                     {

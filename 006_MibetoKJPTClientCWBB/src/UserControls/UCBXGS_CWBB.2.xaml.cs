@@ -350,7 +350,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 
                                         //==========初始化检查，检查最后一次提交是否成功，且所属期止等于最后一次提交的所属期止
                         Common.ReportInitCheckLastIsSumbited(dtSSKSRQ, dtSSJSRQ, null,
-                            App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][CWBBLBDM].CWBBLB_MC);
+                            App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][CWBBLBDM].CWBBLB_MC, CWBBLBDM);
                     }
                     catch (Exception ex)
                     {
