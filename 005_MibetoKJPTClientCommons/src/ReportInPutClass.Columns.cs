@@ -1,6 +1,7 @@
 using Mibeto.KJPT.Client.Server.MibetoService;
 using NPOI.SS.UserModel;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Mibeto.KJPT.Client.Commons
 {
@@ -94,8 +95,7 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// 通用报表按报表名读：sheet 第 5 行起（表格第 0 行为栏目行），第 c 列对应 L(c+1)，只读格不写
-        /// （同 ReportInPutKCSJ 的表头五行）
+        /// 通用报表按报表名读：与 ReportOutPut 导出的 sheet 相同，表头五行、表格的栏目行之后是表格第 0 行，第 c 列对应 L(c+1)，只读格不写
         /// </summary>
         private static void ReportReadItem(Dictionary<string, ReportDataGrid<SB_MBBEntity>> sbbReport, string ItemName, ISheet Sheet, params int[] LNumbers)
         {
@@ -104,7 +104,20 @@ namespace Mibeto.KJPT.Client.Commons
                 return;
             }
             Dictionary<int, string> dicCols = ColumnsOfL(LNumbers);
-            ReportReadColumns<SB_MBBEntity>(sbbReport[ItemName], Sheet, 5, dicCols, ModeColumns(dicCols));
+            ReportReadColumns<SB_MBBEntity>(sbbReport[ItemName], Sheet, 5 + ReportTitleRows(sbbReport[ItemName]), dicCols, ModeColumns(dicCols));
+        }
+
+        /// <summary>
+        /// 表格的栏目行数：导出（ReportOutPutClass.ReportHeadOutPut）逐行写出列头，直到一行的各列（至多 50 列）都没有列头
+        /// </summary>
+        private static int ReportTitleRows(ReportDataGrid<SB_MBBEntity> Report)
+        {
+            int rows = 0;
+            while (Enumerable.Range(1, 50).Any(c => Report.GetTitleValue(c, rows, true) != null))
+            {
+                rows++;
+            }
+            return rows;
         }
 
         /// <summary>

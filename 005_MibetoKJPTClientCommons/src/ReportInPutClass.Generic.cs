@@ -36,7 +36,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 ReportReadItem(sbbReport, "现金流量表", isheet.Value, 1, 2, 3, 4);
                                 break;
                             case "所有者权益变动表":
-                                ReportReadItem(sbbReport, "所有者权益变动表", isheet.Value, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16);
+                                ReportReadItem(sbbReport, "所有者权益变动表", isheet.Value, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21);
                                 break;
                         }
                     }
