@@ -6,7 +6,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 
 
-namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
+namespace Mibeto.KJPT.Client.Vat.GeneralReport.SmallVAT
 {
     public partial class Test : UserControl
     {

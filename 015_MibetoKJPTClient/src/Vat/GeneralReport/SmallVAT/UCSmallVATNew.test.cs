@@ -9,7 +9,7 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.ZZS.PrintWindow;
 
-namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
+namespace Mibeto.KJPT.Client.Vat.GeneralReport.SmallVAT
 {
     /// <summary>
     /// 小规模纳税区-增值税纳税申报

@@ -9,12 +9,12 @@ using Mibeto.KJPT.ClientEntity;
 using System.Windows.Markup;
 
 
-namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
+namespace Mibeto.KJPT.Client.Vat.GeneralReport.SmallVAT
 {
     /// <summary>
     /// UCSmallVATtestNew.xaml 的交互逻辑
     /// </summary>
-    public partial class UCSmallVATtestNew : UserControl
+    public partial class UCSmallVATtestNew : UserControl, IComponentConnector, IStyleConnector
     {
         /// <summary>
         /// 申报导入

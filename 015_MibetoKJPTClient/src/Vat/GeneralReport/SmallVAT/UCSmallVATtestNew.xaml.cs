@@ -5,8 +5,10 @@ using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using FMConst = Mibeto.KJPT.ClientEntity.FMConst;
+using FMsgCodeEntity = Mibeto.KJPT.ClientEntity.FMsgCodeEntity;
 
-namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
+namespace Mibeto.KJPT.Client.Vat.GeneralReport.SmallVAT
 {
     /// <summary>
     /// 小规模纳税人申报新进度

@@ -3,12 +3,24 @@ using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Commons;
+using Mibeto.KJPT.ClientEntity.ProtocolProperty;
+using Mibeto.KJPT.Client.Server.UCClient;
 using System.Windows.Threading;
 using Mibeto.KJPT.Client.Server;
 using BaseEntityState = Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState;
+using Mibeto.KJPT.ClientEntity.ProtocolProperty.VATReturnNoPublicProperty.VATVetSelfPublicPro.ReferencePropeties;
+using Mibeto.KJPT.ClientEntity.ProtocolProperty.VATReturnNoPublicProperty.VATReferencePublic;
+using Mibeto.KJPT.ClientEntity.ProtocolProperty.DaiKJBasePro;
+using Mibeto.KJPT.ClientEntity.ProtocolProperty.VATReturnNoPublicProperty.VATVetSelfPublicPro;
+using Mibeto.KJPT.ClientEntity.ProtocolProperty.VATReturnPublicProperty.BasicInformationForSheets;
+using Mibeto.KJPT.Client.Commons.MODEPAGE.COMMON;
+using Mibeto.KJPT.ClientEntity.ProtocolProperty.AccountingStandardsPro;
+using Mibeto.KJPT.ClientEntity.ProtocolProperty.VATReturnPublicProperty.BasicInformationForSheets.NewBasicInformation;
 using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.Client.ZZS.Commons;
 
 using FabTab.Controls;
+using Mibeto.KJPT.ClientEntity.ProtocolProperty.VATReturnNoPublicProperty.VATVetSelfRiduition;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using Mibeto.KJPT.Client.Server.MibetoSourceService;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.HSSF.UserModel;
@@ -12,10 +13,11 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Server;
 using System.Web.Script.Serialization;
+using Mibeto.KJPT.Interface.WebService;
 using Mibeto.KJPT;
 using NPOI.HPSF;
 using NPOI.POIFS.FileSystem;
-using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
+using Mibeto.KJPT.Client.Server.MibetoZZSService;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

@@ -13,7 +13,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT {
     
     
     
-    public partial class Test : System.Windows.Controls.UserControl {
+    public partial class Test : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector {
         
         private void GetYSHW() {
             

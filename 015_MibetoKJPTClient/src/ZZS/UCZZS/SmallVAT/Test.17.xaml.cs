@@ -10,11 +10,12 @@ using NPOI.HSSF.Util;
 using NPOI.HSSF.Record;
 using NPOI.HSSF.UserModel;
 using Mibeto.KJPT.Client.Commons;
+using Mibeto.KJPT.ClientBLL.Bll;
 using Mibeto.KJPT.ClientEntity;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {
-    public partial class Test : System.Windows.Controls.UserControl
+    public partial class Test : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
     {
         private void ShowTabItemManage(int iShowFlag)
         {

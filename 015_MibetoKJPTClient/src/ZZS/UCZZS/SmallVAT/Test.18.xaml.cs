@@ -4,10 +4,14 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
-using static Mibeto.KJPT.Client.ZZS.CommonHelp.CommonSmallHelper;
+using Mibeto.KJPT.Client.Commons.ReportFile;
+using Mibeto.KJPT.Client.Commons.OcxControl;
+using Mibeto.KJPT.Client.ZZS.CommonHelp.CommonSmallHelper;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.ZZS.CommonHelp;
+using Mibeto.KJPT.Client.ZZS.CommonHelp.CommonUploadHelper;
+using Mibeto.KJPT.Client.ZZS.CommonHelp.CommonIncomeHelper;
 
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT

@@ -3,7 +3,10 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
+using Mibeto.KJPT.Client.Commons.Methodology;
+using Mibeto.KJPT.Client.Commons.SecurrityLib;
 using Mibeto.KJPT.Client.Server;
+using Mibeto.KJPT.ClientBLL.Sbnssb;
 using Mibeto.KJPT.ClientEntity;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT

@@ -21,6 +21,9 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 using System.Windows.Interop;
 using System.Windows.Media.TextFormatting;
+using Mibeto.KJPT.Client.Server.OfflineServer;
+using Mibeto.KJPT.Client.BLL;
+using Mibeto.KJPT.Client.ZZS.CommonHelp.Model;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

@@ -13,7 +13,6 @@ using Mibeto.KJPT.ClientBLL;
 using Microsoft.Expression.Drawing;
 using Mibeto.KJPT.Client.ZZS.CommonHelp;
 using System.Web.Script.Serialization;
-using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {
@@ -163,9 +162,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 SetReportPanel(gM_SMALL_ZZSSBFB, 3, reportClass.rdgM_SMALL_ZZSSBTESTFB1_KC5);//MSMALLZZSSBTESTFB1MX3
                 SetReportPanel(gM_SMALL_ZZSSBFB, 4, reportClass.rdgM_SMALL_ZZSSBTESTFB1_JS5);//MSMALLZZSSBTESTFB1MX4
 
-                SetReportPanel(gM_SMALL_ZZSSBJMSMX, 1, reportClass.rdgM_SMALL_ZZSSBTESTJMSBMXB_JSXM);//MSMALLZZSSBTESTJMSBMXBJSXM
-                SetReportPanel(gM_SMALL_ZZSSBJMSMX, 2, reportClass.rdgM_SMALL_ZZSSBJMSBMXB_MSXMMX1);//MSMALLZZSSBTESTJMSBMXBMSXMMX1
-                SetReportPanel(gM_SMALL_ZZSSBJMSMX, 3, reportClass.rdgM_SMALL_ZZSSBJMSBMXB_MSXMMX2);
+                SetReportPanel(gM_SMALL_ZZSSBJMSMX, 1, reportClass.ExemptionItemGrid);//MSMALLZZSSBTESTJMSBMXBJSXM
+                SetReportPanel(gM_SMALL_ZZSSBJMSMX, 2, reportClass.ExemptionDetailGrid1);//MSMALLZZSSBTESTJMSBMXBMSXMMX1
+                SetReportPanel(gM_SMALL_ZZSSBJMSMX, 3, reportClass.ExemptionDetailGrid2);
                 //止年申报时期减免设置赋值
                 if (pageStatus == 1)
                 {

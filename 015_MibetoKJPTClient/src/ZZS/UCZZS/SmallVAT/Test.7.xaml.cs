@@ -11,7 +11,6 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
     using System.Windows.Controls;
     using System.Windows.Media.Animation;
     using FabTab;
-    using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
     public partial class Test : UserControl
     {

@@ -2,23 +2,32 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Mibeto.KJPT.ClientBLL.UcContainerService;
 using Mibeto.KJPT.ClientEntity;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using Mibeto.KJPT.Client.Commons;
+using Mibeto.KJPT.ClientEntity.FJSB;
+using Mibeto.KJPT.Client.ZZS.SBZZSHZB;
 using System.Windows.Threading;
+using Mibeto.KJPT.ClientBLL.FJSBService;
+using Mibeto.KJPT.Client.ZZS.SBZZSHZB.SmallScale;
+using Mibeto.KJPT.Client.Commons.Converters;
+using Mibeto.KJPT.Client.Server.MenuExport;
+using Mibeto.KJPT.Client.Server.DBService;
+using Mibeto.KJPT.Client.Server.Services;
 using System.ServiceModel;
+using Mibeto.KJPT.Client.Server.ZZSSBService;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using System.Windows.Markup;
-using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {
     /// <summary>
     /// UCSmallVATtestNew.xaml 的交互逻辑
     /// </summary>
-    public partial class UCSmallVATtestNew : UserControl
+    public partial class UCSmallVATtestNew : UserControl, IComponentConnector, IStyleConnector
     {
         /// <summary>
         /// Builds every grid of the return for the current ApplyKey and returns them keyed by table

@@ -10,13 +10,15 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT {
     using System.Windows.Controls.Primitives;
     using Mibeto.KJPT;
     using Mibeto.KJPT.Client.Commons;
+    using Mibeto.KJPT.ClientBLL.BLL.ZZS;
     using Mibeto.KJPT.ClientEntity;
     using Mibeto.KJPT.Client.Server;
     using Mibeto.KJPT.Client.Server.MibetoService;
+    using Client.Server.CWBBService;
     /// <summary>
     /// UCSmallVATtest
     /// </summary>
-    public partial class UCSmallVATtestNew : System.Windows.Controls.UserControl
+    public partial class UCSmallVATtestNew : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
     {
         /// <summary>
         /// 报表数据源转换为dictionary数据集合(生成Excel、保存数据)

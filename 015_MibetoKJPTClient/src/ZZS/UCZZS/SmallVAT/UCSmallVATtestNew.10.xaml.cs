@@ -4,12 +4,16 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Mibeto.KJPT.Client.Commons;
+using Mibeto.KJPT.Client.Commons.DataWrite;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using Mibeto.KJPT.ClientBLL;
+using Mibeto.KJPT.Client.ZZS.localhost;
 using Mibeto.KJPT.Client.Server.CWBBService;
 using Mibeto.KJPT.Client.Server.MibetoService;
+using Mibeto.KJPT.Client.Server.MibetoSoap;
 using Mibeto.KJPT.Client.Vat.GeneralReport;
+using Mibeto.KJPT.ClientEntity.ReturnDataEntity;
 using System.Windows.Threading;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT

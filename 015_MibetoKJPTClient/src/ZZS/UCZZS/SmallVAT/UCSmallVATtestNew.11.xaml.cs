@@ -8,7 +8,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT {
     /// <summary>
     /// UCSmallVATtestNew
     /// </summary>
-    public partial class UCSmallVATtestNew : System.Windows.Controls.UserControl {
+    public partial class UCSmallVATtestNew : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector {
         
         /// <summary>
         /// Builds one report grid per template key and returns them keyed by that key. Every key

@@ -16,6 +16,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
     public partial class UCSmallVATtestNew
     {
         private string ApplyKey = string.Empty;
+        private int pageStatus;
 
         /// <summary>
         /// Builds every report grid of the saved return identified by ApplyKey, keyed by template

@@ -5,6 +5,7 @@ using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Commons;
 using System.Windows;
+using Mibeto.KJPT.Client.Server.Logger;
 using Mibeto.KJPT.Client.Server.CWBBService;
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

@@ -8,8 +8,6 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server.CWBBService;
-using SB_CWBB_GY_15LEntity = Mibeto.KJPT.Client.Server.CWBBService.SB_CWBB_GY_15LEntity;
-using SB_SBJLBEntity = Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

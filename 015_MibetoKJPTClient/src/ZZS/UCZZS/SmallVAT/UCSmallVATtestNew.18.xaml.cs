@@ -2,6 +2,7 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.ZZS;
 using Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT;
 using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.ClientBLL.Session;
 using FabTab.Region;
 using System;
 using System.Collections.Generic;

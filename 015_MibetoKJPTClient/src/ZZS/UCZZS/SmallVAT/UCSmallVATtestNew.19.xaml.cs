@@ -9,7 +9,6 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using System.Data.OleDb;
 using NPOI.HSSF.UserModel;
-using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

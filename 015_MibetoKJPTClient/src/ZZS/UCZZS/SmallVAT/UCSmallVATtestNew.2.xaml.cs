@@ -20,7 +20,6 @@ using Mibeto.KJPT.ClientEntity.GeneralEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using System.Windows.Threading;
 using Mibeto.KJPT.Client.Server.CWBBService;
-using SB_SBJLBEntity = Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

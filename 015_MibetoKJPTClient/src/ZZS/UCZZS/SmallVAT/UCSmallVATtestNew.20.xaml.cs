@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {
-	public partial class UCSmallVATtestNew : UserControl
+	public partial class UCSmallVATtestNew : UserControl, IComponentConnector, IStyleConnector
 	{
 		private void GetYSHW()
 		{

@@ -7,6 +7,8 @@ using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.ClientBLL;
 using System.Windows.Resources;
+using Mibeto.KJPT.Print;
+using Mibeto.KJPT.Client.Commons.Poi.Excel;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {

@@ -11,7 +11,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
     /// <summary>
     /// 小规模纳税人按照实际经营标准
     /// </summary>
-    public partial class UCSmallVATtestNew : UserControl
+    public partial class UCSmallVATtestNew : UserControl, IComponentConnector, IStyleConnector
     {
         #region 进项发票
 

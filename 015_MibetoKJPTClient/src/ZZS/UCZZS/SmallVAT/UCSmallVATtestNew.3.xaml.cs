@@ -8,10 +8,10 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server.CWBBService;
+using Mibeto.KJPT.Client.Server.ZZSService;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Microsoft.Win32;
-using BaseEntity = Mibeto.KJPT.ClientEntity.BaseEntity;
 using Application = System.Windows.Application;
 using MessageBox = System.Windows.MessageBox;
 

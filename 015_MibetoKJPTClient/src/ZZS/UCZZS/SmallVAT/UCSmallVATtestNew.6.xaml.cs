@@ -6,6 +6,7 @@ using System.Windows.Documents;
 using System.Xml;
 using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.ClientEntity.WorkSpace;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 

@@ -6,7 +6,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using Mibeto.KJPT.Client;
+using Mibeto.KJPT.Client.ZZS.ZZSHZ;
 using Mibeto.KJPT.ClientBLL;
+using Mibeto.KJPT.ClientEntity.SmallVAT;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Commons;
 using System.Windows.Controls.Primitives;
@@ -16,13 +18,14 @@ using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
 using Mibeto.KJPT.Client.Server;
 using FabTab.Controls;
+using Mibeto.KJPT.Client.Commons.CommonZZS;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 {
     /// <summary>
     /// UCSmallVATtestNew 申报
     /// </summary>
-    public partial class UCSmallVATtestNew : UserControl
+    public partial class UCSmallVATtestNew : UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
     {
         //jointsubmitXML
         private string JointSubmitXML()

@@ -8,7 +8,7 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using Mibeto.KJPT.Client.Server.MibetoService;
-using static Mibeto.KJPT.ClientEntity.BaseEntity;
+using Mibeto.KJPT.ClientEntity.BaseEntity;
 using System.ServiceModel.Channels;
 
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT

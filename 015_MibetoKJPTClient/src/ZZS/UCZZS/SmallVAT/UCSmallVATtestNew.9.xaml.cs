@@ -9,7 +9,6 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using Mibeto.KJPT.Client.Server;
-using BaseEntity = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity;
 namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
 {

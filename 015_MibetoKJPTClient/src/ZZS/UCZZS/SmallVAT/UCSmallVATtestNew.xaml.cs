@@ -77,6 +77,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
         private DateTime PeriodEndDate;
         private DateTime FilingDate;
         private string TaxCategoryCode = "BDA0610611";
+        private string ApplyKey;
 
         private VATBasicDataEntity vatBasicData;
         private EnterpriseReportStatusEntity varReportStatus;
