@@ -113,7 +113,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                 if (SZLBDM != "11")
                     listZSXM.Add("服务");
                 SetItems(cbZSXM, listZSXM, listInvoices[0].ZSXM);
-                SetItems(cbJSFS, new List<string> { "一般计税", "简易计税" }, listInvoices[0].JSFS);
+                SetItems(cbJSFS, new List<string> { "一般计税", "简易计税" }, listInvoices[0].JSFS == "简易计税方法计税" ? "简易计税" : listInvoices[0].JSFS);
                 SetItems(cbSFJZJT, new List<string> { "是", "否" }, listInvoices[0].SFJZJT);
             }
             ISSUCCES = true;
@@ -158,8 +158,10 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     else
                     {
                         item.ZSXM = cbZSXM.SelectedItem.ToString();
+                        // 申报表读取归集时，普通发票的简易计税记为“简易计税方法计税”，专用发票与机动车发票为“简易计税”
                         if (cbJSFS.SelectedItem != null)
-                            item.JSFS = cbJSFS.SelectedItem.ToString();
+                            item.JSFS = cbJSFS.SelectedItem.ToString() == "简易计税" && item.FPLB != "增值税专用发票" && item.FPLB != "机动车统一发票"
+                                ? "简易计税方法计税" : cbJSFS.SelectedItem.ToString();
                         item.SFJZJT = cbSFJZJT.SelectedItem.ToString();
                     }
                     item.IsChecked = true;

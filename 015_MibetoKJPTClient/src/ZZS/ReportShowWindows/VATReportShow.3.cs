@@ -60,10 +60,33 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                 string returnCode = Convert.ToString(doc.SelectSingleNode("taxML/business/returnCode").InnerText);
                 Dictionary<string, object> dic = new Dictionary<string, object>();
                 VAT_FLAG vatFlag = new VAT_FLAG();
+                // A reply in the layout the filing sends (VatReportControl.JointSubmitXML:
+                // zzssyyybnsr_zb, zzssyyybnsr01_bqxsqkmxb and the reform sheets) is read by those
+                // names into the 201604 templates; a reply without zzssyyybnsr_zb is read in the
+                // older layout below.
+                if (returnCode.Equals("100") && isYGZ && doc.GetElementsByTagName("zzssyyybnsr_zb").Count > 0)
+                {
+                    Dictionary<string, UC_SB_BBMBEntity> filedBBMB = new UC_SB_VATBBMBBLL().ScreenUC_SB_BBMB(new UC_SB_BBMBEntity() { MBLB = "VATGeneralTaxpayer" }).ToDictionary(p => p.MBMC);
+                    Dictionary<string, object> templates = new Dictionary<string, object>();
+                    templates.Add("VATScheduleMaster_201604", ReportHelper.GetTemplate<VATScheduleMasterEntity>("VATScheduleMaster_201604", filedBBMB["VATScheduleMaster_201604"].MBNR));
+                    templates.Add("VATSchedule1_201604", ReportHelper.GetTemplate<VATSchedule1Entity>("VATSchedule1_201604", filedBBMB["VATSchedule1_201604"].MBNR));
+                    templates.Add("VATSchedule2_MX1_201604", ReportHelper.GetTemplate<VATSchedule2_MX1Entity>("VATSchedule2_MX1_201604", filedBBMB["VATSchedule2_MX1_201604"].MBNR));
+                    templates.Add("VATSchedule2_MX2_201604", ReportHelper.GetTemplate<VATSchedule2_MX2Entity>("VATSchedule2_MX2_201604", filedBBMB["VATSchedule2_MX2_201604"].MBNR));
+                    templates.Add("VATSchedule2_MX3_201604", ReportHelper.GetTemplate<VATSchedule2_MX3Entity>("VATSchedule2_MX3_201604", filedBBMB["VATSchedule2_MX3_201604"].MBNR));
+                    templates.Add("VATSchedule2_MX4_201604", ReportHelper.GetTemplate<VATSchedule2_MX4Entity>("VATSchedule2_MX4_201604", filedBBMB["VATSchedule2_MX4_201604"].MBNR));
+                    templates.Add("VATSchedule3_201604", ReportHelper.GetTemplate<VATSchedule3Entity>("VATSchedule3_201604", filedBBMB["VATSchedule3_201604"].MBNR));
+                    templates.Add("VATSchedule4_201604", ReportHelper.GetTemplate<VATSchedule4Entity>("VATSchedule4_201604", filedBBMB["VATSchedule4_201604"].MBNR));
+                    templates.Add("VATFB5", ReportHelper.GetTemplate<VATFB5Entity>("VATFB5", filedBBMB["VATFB5"].MBNR));
+                    templates.Add("VATBQDKJXSEJGMXB", ReportHelper.GetTemplate<VATBQDKJXSEJGMXBEntity>("VATBQDKJXSEJGMXB", filedBBMB["VATBQDKJXSEJGMXB"].MBNR));
+                    templates.Add("VATTLJSJJNSSBB", ReportHelper.GetTemplate<VATTLJSJJNSSBBEntity>("VATTLJSJJNSSBB", filedBBMB["VATTLJSJJNSSBB"].MBNR));
+                    templates.Add("VATYGZSFFXCSMXB", ReportHelper.GetTemplate<VATYGZSFFXCSMXBEntity>("VATYGZSFFXCSMXB", filedBBMB["VATYGZSFFXCSMXB"].MBNR));
+                    ReadFiledReturn(doc, templates, dic);
+                    dic.Add("vat_flag", vatFlag);
+                }
                 // Only returnCode "100" fills the schedules. On any other code the message is
                 // shown, and the method still builds the header and barcode and opens the report
                 // window. In that case dic holds only TableHeader and Ewmxx.
-                if (returnCode.Equals("100"))
+                else if (returnCode.Equals("100"))
                 {
                     #region 申报表表名
                     UC_SB_VATBBMBBLL bbmbBLL = new UC_SB_VATBBMBBLL();
