@@ -49,10 +49,13 @@ namespace Mibeto.KJPT.Client.AssetReport
         #region --设置控件需要只读
 
         /// <summary>
-        /// 设置单元格只读：报表显示后，对各表逐一设置（与增删行时的设置相同）
+        /// 设置单元格只读：报表显示后，对各表逐一设置（与增删行时的设置相同），并执行 2017、2018 报表的单元格状态
+        /// （选择列只读、合计格按明细是否填全只读；编辑时的规则对各年度报表都一样，两者都执行）
         /// </summary>
         private void SetCellReadOnly()
         {
+            SetCellReadOnly_2017();
+            SetCellReadOnly_2018();
             SetCellIsReadOnlyG110000();
             SetCellIsReadOnlyG107000_1();
             SetCellIsReadOnlyG107000_2();
