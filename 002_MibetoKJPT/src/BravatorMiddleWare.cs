@@ -59,7 +59,8 @@ namespace Mibeto.KJPT
         /// </summary>
         CustomizeOrangeData,
         /// <summary>
-        /// Messages that callers name but that SendMessageToTax has no case for: they are ignored.
+        /// Messages that callers name but that SendMessageToTax has no case for: they go to the
+        /// client's receiver (ClientReceiver).
         /// </summary>
         CloseTaxSystem, ConfirmPayment, ConsumptionTaxNewCorriedOut, DataReresh, ErrorMessage,
         Information, JumpTab, MSG_PopMSgBox, Message, MessageBox, Message_ChooseTaxManager,
@@ -117,8 +118,8 @@ namespace Mibeto.KJPT
         public static bool SendMessageToTax(MibetoTaxMessage taxMessage, params object[] parObjects)
         {
             // Each message type maps to a fixed window message number and target window. Types
-            // without a case, such as CustomizeOrangeData, are ignored, and the method still
-            // returns true.
+            // without a case, such as CustomizeOrangeData, go to the client's receiver, and the
+            // method still returns true.
             switch (taxMessage)
             {
                 case MibetoTaxMessage.OpenFunctionNode:
@@ -173,6 +174,9 @@ namespace Mibeto.KJPT
                     catch (Exception)
                     {
                     }
+                    break;
+                default:
+                    if (ClientReceiver != null) ClientReceiver(taxMessage, parObjects);
                     break;
             }
             return true;
@@ -352,6 +356,12 @@ namespace Mibeto.KJPT
         /// </summary>
         public static IntPtr TaxDeclare = default(IntPtr);
         public static IntPtr MainWindow = default(IntPtr);
+        /// <summary>
+        /// The client's own receiver of the message types no window takes (its message boxes,
+        /// opening a function node); the client sets it at its start. While it is null those
+        /// messages are dropped.
+        /// </summary>
+        public static Action<MibetoTaxMessage, object[]> ClientReceiver;
 
         #endregion
 

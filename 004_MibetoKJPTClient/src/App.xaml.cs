@@ -146,6 +146,8 @@ namespace Mibeto.KJPT.Client
             {
                 Common.QZDLSH = Common.aesDecrypt(e.Args[0].ToString().Replace("myprotocol://", "").Replace("/", ""),"YOUR_AES_KEY_16B");
             }
+            // The module screens' prompts and node jumps reach the client's message boxes and tabs.
+            BravatorMiddleWare.ClientReceiver = Common.ReceiveTaxMessage;
             base.OnStartup(e);
         }
 
