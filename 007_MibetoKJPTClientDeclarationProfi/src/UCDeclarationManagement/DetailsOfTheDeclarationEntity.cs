@@ -6,7 +6,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls.UCDeclarationManage
     /// <summary>
     /// 申报明细表的一行：一户企业各税种的申报、缴款状态
     /// </summary>
-    public class DetailsOfTheDeclarationEntity
+    public class DetailsOfTheDeclarationEntity : BaseEntity
     {
         public DetailsOfTheDeclarationEntity()
         {
@@ -21,8 +21,9 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls.UCDeclarationManage
         public string QYMC { get; set; }
         /// <summary>登记序号</summary>
         public string djxh { get; set; }
-        /// <summary>是否勾选</summary>
-        public bool? IsCheck { get; set; }
+        private bool? _IsCheck;
+        /// <summary>是否勾选（全选改写时通知勾选列）</summary>
+        public bool? IsCheck { get { return _IsCheck; } set { _IsCheck = value; RaisePropertyChanged("IsCheck"); } }
         /// <summary>是否可勾选（有未申报或未缴款项）</summary>
         public bool IsEnable { get; set; }
         /// <summary>该户的申报状态记录</summary>

@@ -1673,7 +1673,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls.UCDeclarationManage
                     {
                         RegisterName("CheckAll", chk);
                     }
-                    List<DetailsOfTheDeclarationEntity> list = ReportDataGrid.ItemsSource as List<DetailsOfTheDeclarationEntity>;
+                    List<DetailsOfTheDeclarationEntity> list = ReportDataGrid.Items.OfType<DetailsOfTheDeclarationEntity>().ToList();
                     if (list != null)
                     {
                         list = list.Where(p => p.IsEnable).ToList();
@@ -1777,7 +1777,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls.UCDeclarationManage
         {
             try
             {
-                List<DetailsOfTheDeclarationEntity> ListDetailsOfTheDeclarationTemp = ReportDataGrid.ItemsSource as List<DetailsOfTheDeclarationEntity>;
+                List<DetailsOfTheDeclarationEntity> ListDetailsOfTheDeclarationTemp = ReportDataGrid.Items.OfType<DetailsOfTheDeclarationEntity>().ToList();
                 if (ListDetailsOfTheDeclarationTemp == null || ListDetailsOfTheDeclarationTemp.Count == 0)
                 {
                     BravatorMiddleWare.SendMessageToTax(MibetoTaxMessage.WindowAlert, "无可以进行扣款的数据！", "错误");
