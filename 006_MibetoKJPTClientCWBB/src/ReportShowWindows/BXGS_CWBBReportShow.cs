@@ -749,8 +749,8 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
                     }
 
                     // The filed-statement flags travel to the show window inside the same
-                    // dictionary, under the key XFS_FLAG.
-                    dic.Add("xfs_flag".ToUpper(), cwbb_flag);
+                    // dictionary, under the key xfs_flag that the window reads.
+                    dic.Add("xfs_flag", cwbb_flag);
 
                     //***********************************end 总账科目信息，财务报表信息，报表类型 ***********************************
 
