@@ -27,6 +27,11 @@ namespace Mibeto.KJPT.Client.JRQY
                 tagLoadlingWindow.Close();
                 if (dicReport.ContainsKey("returnCode") && dicReport["returnCode"].Equals("100"))
                 {
+                    // The parser keeps each table as a finished grid; the window reads the rows.
+                    HandRows<CombinedFinancialStatementZCFZBEntity>(dicReport, "CombinedFinancialStatementZCFZB");
+                    HandRows<CombinedFinancialStatementLRBEntity>(dicReport, "CombinedFinancialStatementLRB");
+                    HandRows<CombinedFinancialStatementXJLLBEntity>(dicReport, "CombinedFinancialStatementXJLLB");
+                    HandRows<CombinedFinancialStatementSYZQYBDBEntity>(dicReport, "CombinedFinancialStatementSYZQYBDB");
                     HBCWBBShowWindow window = new HBCWBBShowWindow(dicReport, null, Convert.ToDateTime(curEntity.SBRQ),
                         Convert.ToDateTime(curEntity.SSSQZ), Convert.ToDateTime(curEntity.SSSQQ));
                     window.Show();
@@ -41,6 +46,15 @@ namespace Mibeto.KJPT.Client.JRQY
                 tagLoadlingWindow.Close();
                 Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
+        }
+
+        /// <summary>
+        /// Replaces the grid the parser stored under key with its rows (DataSource).
+        /// </summary>
+        private static void HandRows<T>(Dictionary<string, object> dicReport, string key)
+        {
+            ReportDataGrid<T> grid = dicReport.ContainsKey(key) ? dicReport[key] as ReportDataGrid<T> : null;
+            if (grid != null) dicReport[key] = grid.DataSource;
         }
     }
 }
