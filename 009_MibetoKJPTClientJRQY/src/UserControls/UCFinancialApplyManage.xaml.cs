@@ -320,10 +320,13 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
         /// fills the rest. The name scope is set first because every Register call below needs it.
         /// The content row of the yearly small-enterprise cash-flow grid is registered separately
         /// because RowDefinition is not a FrameworkElement and so cannot go through Register.
+        /// As the annual screen's view: the CWBBBaseEntity resource holds the report date that
+        /// every date picker shows (BBRQ), and the buttons and menu entries carry their handlers.
         /// </summary>
         private void InitializeComponent()
         {
             NameScope.SetNameScope(this, new NameScope());
+            Resources.Add("CWBBBaseEntity", new CWBBBaseEntity());
 
             Grid root = new Grid();
             root.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
@@ -352,8 +355,31 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
             toolBar.Children.Add(btnPrint);
             toolBar.Children.Add(btnMenu);
             toolBar.Children.Add(btnGoodInterface);
+            btnSave.Click += btnSave_Click;
+            btnVerification.Click += btnVerification_Click;
+            btnSubmit.Click += btnSubmit_Click;
+            btnReset.Click += btnReset_Click;
+            btnRepayAKindness.Click += btnRepayAKindness_Click;
+            btnOutPut.Click += btnOutPut_Click;
+            btnMenu.Click += btnMenu_Click;
 
             lbPullDownMenu = Register(new ListBox(), "lbPullDownMenu");
+            // each menu entry: its image and its label, as the menu handlers read them
+            FrameworkElementFactory menuItem = new FrameworkElementFactory(typeof(StackPanel));
+            menuItem.SetValue(StackPanel.OrientationProperty, Orientation.Horizontal);
+            menuItem.SetValue(Panel.BackgroundProperty, Brushes.White);
+            menuItem.AddHandler(MouseMoveEvent, new System.Windows.Input.MouseEventHandler(MenuItem_MouseMove));
+            menuItem.AddHandler(MouseLeaveEvent, new System.Windows.Input.MouseEventHandler(MenuItem_MouseLeave));
+            menuItem.AddHandler(MouseLeftButtonUpEvent, new System.Windows.Input.MouseButtonEventHandler(PullDownMenu_MouseLeftButtonUp));
+            FrameworkElementFactory menuImage = new FrameworkElementFactory(typeof(System.Windows.Controls.Image));
+            menuImage.SetValue(HeightProperty, 24.0);
+            menuImage.SetValue(WidthProperty, 24.0);
+            menuImage.SetBinding(System.Windows.Controls.Image.SourceProperty, new System.Windows.Data.Binding("imgPath"));
+            FrameworkElementFactory menuLabel = new FrameworkElementFactory(typeof(Label));
+            menuLabel.SetBinding(ContentProperty, new System.Windows.Data.Binding("menuName"));
+            menuItem.AppendChild(menuImage);
+            menuItem.AppendChild(menuLabel);
+            lbPullDownMenu.ItemTemplate = new DataTemplate { VisualTree = menuItem };
             ppMenu = Register(new Popup { PlacementTarget = btnMenu, Placement = PlacementMode.Bottom, StaysOpen = false, Child = lbPullDownMenu }, "ppMenu");
             toolBar.Children.Add(ppMenu);
 
@@ -427,6 +453,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
             ssqz = Register(new Label(), "lbSSQZ" + index);
             lrrq = Register(new Label(), "lb" + suffix + "_LRRQ");
             bbrq = Register(new DatePicker(), "dp" + suffix + "_BBRQ");
+            bbrq.SetBinding(DatePicker.SelectedDateProperty, new System.Windows.Data.Binding("BBRQ") { Source = Resources["CWBBBaseEntity"], Mode = System.Windows.Data.BindingMode.TwoWay });
+            bbrq.SelectedDateChanged += dpBBRQ_SelectedDateChanged;
+            bbrq.PreviewMouseDown += dpBBRQ_PreviewMouseDown;
             bzdw = Register(new Label(), "lb" + suffix + "_BZDW");
             headerPanel.Children.Add(ssqz);
             headerPanel.Children.Add(lrrq);
