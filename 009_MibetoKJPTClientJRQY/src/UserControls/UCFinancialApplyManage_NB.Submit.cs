@@ -11,12 +11,51 @@ using Mibeto.KJPT.ClientEntity;
 namespace Mibeto.KJPT.Client.JRQY.UserControls
 {
     /// <summary>
-    /// UCFinancialApplyManage_NB：申报、报表日期可用状态、本地保存。
+    /// UCFinancialApplyManage_NB：申报、报表日期可用状态、本地保存、导出Excel。
     /// 与月季报 UCFinancialApplyManage 的同名方法相同；申报报文由本控件的 JointSubmitXML 组织，
     /// 按统一申报服务 HXZG.CWBB.CWBBYDSB 报送。
     /// </summary>
     public partial class UCFinancialApplyManage_NB : UserControl
     {
+        #region 保存与申报报文所用的名称
+        // The local save and the filing's XML (NB.9, NB.16) name this screen's fields so.
+        private DateTime periodStartDate { get { return SSKSRQ; } set { SSKSRQ = value; } }
+        private DateTime periodEndDate { get { return SSJSRQ; } set { SSJSRQ = value; } }
+        private DateTime reportDate { get { return TBRQ; } set { TBRQ = value; } }
+        private string reportTypeCode { get { return CWBBLB_DM; } set { CWBBLB_DM = value; } }
+        private string applyKeyOverride { get { return _CZWDBH; } set { _CZWDBH = value; } }
+        private string reportStatus { get { return _TBZT; } set { _TBZT = value; } }
+
+        /// <summary>
+        /// 保存金融企业财务报表到服务器（与月季报同名方法相同）
+        /// </summary>
+        private string SaveFinancialEnterprisesReport(SaveFinancialEnterprisesReportEntity listReport, bool IsFirstSave)
+        {
+            return CommonFinanceHelper.SaveFinancialEnterprisesReport(listReport, IsFirstSave, CWBBLB_DM);
+        }
+        #endregion
+
+        /// <summary>
+        /// 导出Excel（文件名带所属期，如“财务报表（2015年01月01日至2015年12月31日）”）
+        /// </summary>
+        private void btnOutPut_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                string savePath = Common.ExcelGetSavePath("财务报表（" + SSKSRQ.ToString("yyyy年MM月dd日") + "至" + SSJSRQ.ToString("yyyy年MM月dd日") + "）");
+                // An empty path means the user cancelled the dialog, and nothing is exported.
+                if (!string.IsNullOrEmpty(savePath))
+                {
+                    ExportExcel(savePath);
+                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Info, "导出Excel成功。", "温馨提示", MibetoMessageButtonType.OK, new ButtonMessage() { okMessage = "知道了" });
+                }
+            }
+            catch (Exception ex)
+            {
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
+            }
+        }
+
         private void Submit()
         {
             try
@@ -84,30 +123,12 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });
-                            switch (SSJSRQ.Month - SSKSRQ.Month)
+                            // As the 2005 annual statement marks its node: a filed year up to one
+                            // before the server's; the annual status key is "N" + category.
+                            if (BaseEntity.BBRQ.AddYears(1).Year >= serverDate.Year)
                             {
-                                case 0:
-                                    if (BaseEntity.BBRQ.AddMonths(1) >= serverDate)
-                                    {
-                                        TabItem tabItem = Parent as TabItem;
-                                        TabControl parent1 = tabItem.Parent as TabControl;
-                                        Grid pargrid = parent1.Parent as Grid;
-                                        TreeView tv = pargrid.FindName("GuideTreeView") as TreeView;
-                                        Common.SetTreeNodeTextByID(tv, Name, "已申报", CWBBLB_DM);
-                                    }
-                                    break;
-                                case 2:
-                                    if (BaseEntity.BBRQ.AddMonths(3) >= serverDate)
-                                    {
-                                        TabItem tabItem = Parent as TabItem;
-                                        TabControl parent1 = tabItem.Parent as TabControl;
-                                        Grid pargrid = parent1.Parent as Grid;
-                                        TreeView tv = pargrid.FindName("GuideTreeView") as TreeView;
-                                        Common.SetTreeNodeTextByID(tv, Name, "已申报", CWBBLB_DM);
-                                    }
-                                    break;
-                                default:
-                                    break;
+                                TreeView tv = (((Parent as TabItem).Parent as TabControl).Parent as Grid).FindName("GuideTreeView") as TreeView;
+                                Common.SetTreeNodeTextByID(tv, Name, "已申报", "N" + CWBBLB_DM);
                             }
 
                             Common.ShowMesssgeBoxMibeto(MibetoMessageType.Info, "申报成功。");
