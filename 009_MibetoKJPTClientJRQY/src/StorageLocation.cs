@@ -9,4 +9,14 @@ namespace Mibeto.KJPT.Client.JRQY
         remoteDB = 2,
         OracleServer = 3
     }
+
+    /// <summary>
+    /// 同上三种存储位置的常量，供按 App.dStorageLocation 的 int? 取值分支时使用
+    /// </summary>
+    public static class EStorageLocation
+    {
+        public const int StorageInLocal = 1;
+        public const int StorageOnService = 2;
+        public const int StorageinBoth = 3;
+    }
 }

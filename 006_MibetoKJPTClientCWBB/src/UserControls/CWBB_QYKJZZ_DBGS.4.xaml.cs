@@ -19,7 +19,15 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
     public partial class CWBB_QYKJZZ_DBGS : UserControl
     {
         #region 保存数据逻辑
-        private string SaveReportToAccess(string CZWDBH = null)
+        /// <summary>
+        /// Local save with no server document number yet.
+        /// </summary>
+        private string SaveReportToAccess()
+        {
+            return SaveReportToAccess(null);
+        }
+
+        private string SaveReportToAccess(string CZWDBH)
         {
             try
             {
@@ -111,7 +119,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 // already has a CZWDBH argument. On the server path it is sent with the report
                 // inside the same save entity, so it is only written separately when stored
                 // locally or when there is no number yet.
-                if (!(iStorageLocation == 3
+                if (!(iStorageLocation == (int)Mibeto.KJPT.ClientEntity.Common.StorageLocation.remoteDBAndLocalDB
                     && !string.IsNullOrEmpty(CZWDBH)))
                 {
                     Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity newSbsbjlbEntity = new Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity();

@@ -38,12 +38,12 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 switch (App.dStorageLocation[
                     typeof (UCFinancialApplyManage).FullName])
                 {
-                    case (int)StorageLocation.localDB:
+                    case EStorageLocation.StorageInLocal:
                         // Local-only storage passes null because there is no server-issued number
                         // yet.
                         result = this.SaveReportToAccess(null);
                         break;
-                    case (int)StorageLocation.remoteDB:
+                    case EStorageLocation.StorageOnService:
                         result = this.SaveReportToOracle();
                         break;
                     // In the "both" case the server save runs first, and the local save runs only
@@ -51,7 +51,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     // SaveReportToAccess, so the local copy is keyed the same way. If the server
                     // save returns null or empty, the local save is skipped and the method returns
                     // null.
-                    case (int)StorageLocation.OracleServer:
+                    case EStorageLocation.StorageinBoth:
                         result = this.SaveReportToOracle();
                         if (string.IsNullOrEmpty(result))
                         {

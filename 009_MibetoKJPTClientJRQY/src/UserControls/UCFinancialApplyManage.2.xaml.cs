@@ -36,7 +36,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 
                 // IsUpdateReport has to be set before drawing and saving, because the rest of the
                 // sequence depends on whether this is a correction.
-                IsUpdateReport = IsUpdateMode();
+                IsUpdateReport = UpdateModeczwdbh();
                 // The period end (SBSSQZ) and start (SBSSQQ) come from the status entry keyed by
                 // enterprise tax number, then by report category. The same entry supplies SBZTBM.
                 SSJSRQ = Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][CWBBLB_DM].SBSSQZ);

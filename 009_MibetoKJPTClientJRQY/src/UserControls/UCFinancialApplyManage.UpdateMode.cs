@@ -14,5 +14,13 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
             CWBBLB_DM = Common.PZZLDM(this.Name);
             return Common.SBGZ(this.Name);
         }
+
+        /// <summary>
+        /// The name the automatic filing (ReportLoadingWorkerHT_DoWork) gives the same decision.
+        /// </summary>
+        private bool UpdateModeczwdbh()
+        {
+            return IsUpdateMode();
+        }
     }
 }

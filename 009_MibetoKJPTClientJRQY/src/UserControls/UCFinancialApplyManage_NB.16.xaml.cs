@@ -27,7 +27,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
     public partial class UCFinancialApplyManage_NB : UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
     {
        /// <summary>
-       /// Builds the taxML filing for the statement set chosen by CWBBLB_DM. It passes the
+       /// Builds the taxML filing for the statement set chosen by reportTypeCode. It passes the
        /// document with its routing codes to JointSubmitXMLHeadAndEnd and returns the builder's
        /// text. Each case reads only the grids of its own industry. Any exception inside a case is
        /// caught and thrown again.
@@ -35,14 +35,14 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
        private string JointSubmitXML()
         {
            // The end date is taken from the CWBBBaseEntity resource when one is present. Without
-           // it, SSJSRQ keeps whatever value it already had. This has to happen before
+           // it, periodEndDate keeps whatever value it already had. This has to happen before
            // GetBSXQ and before any date is written into the sections below.
            CWBBBaseEntity CWBBBase = this.Resources["CWBBBaseEntity"] as CWBBBaseEntity;
             if (CWBBBase != null)
-                SSJSRQ = CWBBBase.BBRQ;
+                periodEndDate = CWBBBase.BBRQ;
             // Called with the final start and end dates; its return value is not used here.
-            Common.GetBSXQ(SSKSRQ, SSJSRQ);
-            switch (CWBBLB_DM)
+            Common.GetBSXQ(periodStartDate, periodEndDate);
+            switch (reportTypeCode)
             {
                 case "ZL1001003":
                     try
@@ -59,9 +59,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         SB_TXMLFile.Append("<nsrxxForm1>");
                         SB_TXMLFile.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>");
                         SB_TXMLFile.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>");
-                        SB_TXMLFile.Append("<bsrq>" + TBRQ.ToString("yyyy-MM-dd") + "</bsrq>");
-                        SB_TXMLFile.Append("<skssqq>" + SSKSRQ.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
-                        SB_TXMLFile.Append("<skssqz>" + SSJSRQ.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
+                        SB_TXMLFile.Append("<bsrq>" + reportDate.ToString("yyyy-MM-dd") + "</bsrq>");
+                        SB_TXMLFile.Append("<skssqq>" + periodStartDate.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
+                        SB_TXMLFile.Append("<skssqz>" + periodEndDate.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                         SB_TXMLFile.Append("</nsrxxForm1>");
                         SB_TXMLFile.Append("<syxqyzcfzbGrid>");
                         foreach (SmallEnterprisesZCFZBEntity k in rdgSmallEnterprisesZCFZB.DataSource)
@@ -88,9 +88,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         SB_TXMLFile.Append("<nsrxxForm4>");
                         SB_TXMLFile.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>");
                         SB_TXMLFile.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>");
-                        SB_TXMLFile.Append("<bsrq>" + TBRQ.ToString("yyyy-MM-dd") + "</bsrq>");
-                        SB_TXMLFile.Append("<skssqq>" + SSKSRQ.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
-                        SB_TXMLFile.Append("<skssqz>" + SSJSRQ.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
+                        SB_TXMLFile.Append("<bsrq>" + reportDate.ToString("yyyy-MM-dd") + "</bsrq>");
+                        SB_TXMLFile.Append("<skssqq>" + periodStartDate.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
+                        SB_TXMLFile.Append("<skssqz>" + periodEndDate.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                         SB_TXMLFile.Append("</nsrxxForm4>");
                         SB_TXMLFile.Append("<syxqylrbnbGrid>");
                         // Every income-statement row is written, with no filter on empty rows and
@@ -112,9 +112,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         SB_TXMLFile.Append("<nsrxxForm5>");
                         SB_TXMLFile.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>");
                         SB_TXMLFile.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>");
-                        SB_TXMLFile.Append("<bsrq>" + TBRQ.ToString("yyyy-MM-dd") + "</bsrq>");
-                        SB_TXMLFile.Append("<skssqq>" + SSKSRQ.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
-                        SB_TXMLFile.Append("<skssqz>" + SSJSRQ.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
+                        SB_TXMLFile.Append("<bsrq>" + reportDate.ToString("yyyy-MM-dd") + "</bsrq>");
+                        SB_TXMLFile.Append("<skssqq>" + periodStartDate.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
+                        SB_TXMLFile.Append("<skssqz>" + periodEndDate.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                         SB_TXMLFile.Append("</nsrxxForm5>");
                         SB_TXMLFile.Append("<xqyxjllbnGrid>");
                         foreach (SmallEnterprisesXJLLBYBEntity k in rdgSmallEnterprisesXJLLB_YB.DataSource)
@@ -179,9 +179,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         SB_TXMLFile.Append("<nsrxxForm1>" + Environment.NewLine);
                         SB_TXMLFile.Append(" <nsrsbh>"+App.SelectedQYXX.QYSH+"</nsrsbh>" + Environment.NewLine); 
                         SB_TXMLFile.Append("<nsrmc>" +App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine); 
-                        SB_TXMLFile.Append("<zcfzbr>" + TBRQ.ToString("yyyy-MM-dd") + "</zcfzbr>" + Environment.NewLine); 
-                        SB_TXMLFile.Append("<skssqq>" + SSKSRQ.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine); 
-                        SB_TXMLFile.Append("<skssqz>" + SSJSRQ.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine); 
+                        SB_TXMLFile.Append("<zcfzbr>" + reportDate.ToString("yyyy-MM-dd") + "</zcfzbr>" + Environment.NewLine); 
+                        SB_TXMLFile.Append("<skssqq>" + periodStartDate.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine); 
+                        SB_TXMLFile.Append("<skssqz>" + periodEndDate.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine); 
                         SB_TXMLFile.Append("</nsrxxForm1>" + Environment.NewLine);
                         SB_TXMLFile.Append("<ybqyzcfzbzbGrid>" + Environment.NewLine);
                         // Starts at index 1 and stops before the last row, so the first and last
@@ -254,9 +254,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         SB_TXMLFile.Append("<nsrxxForm2>" + Environment.NewLine);
                         SB_TXMLFile.Append(" <nsrsbh>"+App.SelectedQYXX.QYSH+"</nsrsbh>" + Environment.NewLine); 
                         SB_TXMLFile.Append("<nsrmc>" +App.SelectedQYXX.QYMC+ "</nsrmc>" + Environment.NewLine); 
-                        SB_TXMLFile.Append("<bsrq>" + TBRQ.ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine); 
-                        SB_TXMLFile.Append("<skssqq>" + SSKSRQ.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine); 
-                        SB_TXMLFile.Append("<skssqz>" + SSJSRQ.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine); 
+                        SB_TXMLFile.Append("<bsrq>" + reportDate.ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine); 
+                        SB_TXMLFile.Append("<skssqq>" + periodStartDate.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine); 
+                        SB_TXMLFile.Append("<skssqz>" + periodEndDate.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine); 
                         SB_TXMLFile.Append("</nsrxxForm2>" + Environment.NewLine);
                         SB_TXMLFile.Append("<ybqylrbGrid>" + Environment.NewLine);
                         // Rows are written in grid order, not in line-number order, so the
@@ -302,9 +302,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         SB_TXMLFile.Append("<nsrxxForm3>");
                         SB_TXMLFile.Append("<nsrsbh>"+App.SelectedQYXX.QYSH+"</nsrsbh>"); 
                         SB_TXMLFile.Append("<nsrmc>"+App.SelectedQYXX.QYMC+"</nsrmc>"); 
-                        SB_TXMLFile.Append("<bsrq>"+TBRQ.ToString("yyyy-MM-dd")+"</bsrq>");
-                        SB_TXMLFile.Append("<skssqq>"+SSKSRQ.ToString("yyyy-MM-dd")+"</skssqq>");
-                        SB_TXMLFile.Append("<skssqz>"+SSJSRQ.ToString("yyyy-MM-dd")+"</skssqz>"); 
+                        SB_TXMLFile.Append("<bsrq>"+reportDate.ToString("yyyy-MM-dd")+"</bsrq>");
+                        SB_TXMLFile.Append("<skssqq>"+periodStartDate.ToString("yyyy-MM-dd")+"</skssqq>");
+                        SB_TXMLFile.Append("<skssqz>"+periodEndDate.ToString("yyyy-MM-dd")+"</skssqz>"); 
                         SB_TXMLFile.Append("</nsrxxForm3>");
                         SB_TXMLFile.Append("<ybqyxjllbGrid>");
                         // Only rows with a Field value are written, and Field is used as the line
@@ -328,9 +328,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         SB_TXMLFile.Append("<nsrxxForm4>");
                         SB_TXMLFile.Append("<nsrsbh>"+App.SelectedQYXX.QYSH+"</nsrsbh>");
                         SB_TXMLFile.Append("<nsrmc>"+App.SelectedQYXX.QYMC+"</nsrmc>");
-                        SB_TXMLFile.Append("<bsrq>"+TBRQ.ToString("yyyy-MM-dd")+"</bsrq>");
-                        SB_TXMLFile.Append("<skssqq>"+SSKSRQ.ToString("yyyy-MM-dd")+"</skssqq>");
-                        SB_TXMLFile.Append("<skssqz>" + SSJSRQ.ToString("yyyy-MM-dd") + "</skssqz>");
+                        SB_TXMLFile.Append("<bsrq>"+reportDate.ToString("yyyy-MM-dd")+"</bsrq>");
+                        SB_TXMLFile.Append("<skssqq>"+periodStartDate.ToString("yyyy-MM-dd")+"</skssqq>");
+                        SB_TXMLFile.Append("<skssqz>" + periodEndDate.ToString("yyyy-MM-dd") + "</skssqz>");
                         SB_TXMLFile.Append("</nsrxxForm4>");
                         SB_TXMLFile.Append("<ybqysyzqybdbGrid>");
                         // Every equity-change row is written, with no filter, and each row carries
@@ -1254,7 +1254,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         throw ex;
                     }
             }
-            // Reached only for a CWBBLB_DM that none of the cases handles, in which case the
+            // Reached only for a reportTypeCode that none of the cases handles, in which case the
             // caller gets null instead of a document.
             return null;
         }

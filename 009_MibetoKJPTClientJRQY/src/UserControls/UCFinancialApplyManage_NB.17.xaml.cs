@@ -1,4 +1,5 @@
 using Mibeto.KJPT.Client.Commons;
+using Mibeto.KJPT.ClientEntity.Common;
 using Mibeto.KJPT.Client.JRQY.Windows;
 using Mibeto.KJPT.Client.Server;
 using Microsoft.Expression.Drawing.Shapes;

@@ -32,40 +32,40 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 // from that end date.
                 if (this.Resources["CWBBBaseEntity"] is CWBBBaseEntity cwbbBase)
                 {
-                    this.SSJSRQ = cwbbBase.BBRQ;
+                    this.periodEndDate = cwbbBase.BBRQ;
                 }
 
                 // The main row carries only a key and the report type code. The key is built from
                 // the selected enterprise's QYSH, the report type and both period dates, so
                 // changing any of these gives a different key input.
                 SB_SBZBEntity sb_sbzb = new SB_SBZBEntity();
-                sb_sbzb.ZJ = Commons.Common.GetApplyKey(Commons.App.SelectedQYXX.QYSH, this.CWBBLB_DM, this.SSKSRQ, this.SSJSRQ);
-                sb_sbzb.SBBLB = this.CWBBLB_DM;
+                sb_sbzb.ZJ = Commons.Common.GetApplyKey(Commons.App.SelectedQYXX.QYSH, this.reportTypeCode, this.periodStartDate, this.periodEndDate);
+                sb_sbzb.SBBLB = this.reportTypeCode;
                 SB_JRQYCWBBBTEntity sb_jrqycwbb_bt = new SB_JRQYCWBBBTEntity();
                 sb_jrqycwbb_bt.CZWDBH = sb_sbzb.ZJ;
                 // With no override, the header's F_SQZB_ZJ equals the main row's key. With an
                 // override, the header links to the override key while CZWDBH still holds the main
                 // row's key.
-                if (string.IsNullOrEmpty(this._CZWDBH))
+                if (string.IsNullOrEmpty(this.applyKeyOverride))
                 {
                     sb_jrqycwbb_bt.F_SQZB_ZJ = sb_sbzb.ZJ;
                 }
                 else
                 {
-                    sb_jrqycwbb_bt.F_SQZB_ZJ = this._CZWDBH;
+                    sb_jrqycwbb_bt.F_SQZB_ZJ = this.applyKeyOverride;
                 }
 
                 sb_jrqycwbb_bt.QYSH = Commons.App.SelectedQYXX.QYSH;
                 sb_jrqycwbb_bt.QYMC = Commons.App.SelectedQYXX.QYMC;
-                sb_jrqycwbb_bt.SSKSRQ = this.SSKSRQ;
-                sb_jrqycwbb_bt.SSJSRQ = this.SSJSRQ;
-                sb_jrqycwbb_bt.TBRQ = this.TBRQ;
+                sb_jrqycwbb_bt.SSKSRQ = this.periodStartDate;
+                sb_jrqycwbb_bt.SSJSRQ = this.periodEndDate;
+                sb_jrqycwbb_bt.TBRQ = this.reportDate;
                 sb_jrqycwbb_bt.GXR = Commons.App.loginResultEntity.userEntity.Guid;
                 // Server time is fetched here and again for BCSJ, so the two stamps come from
                 // separate calls and need not match.
                 sb_jrqycwbb_bt.GXSJ = Commons.Common.GetServerDataTime();
-                sb_jrqycwbb_bt.TBZT = this._TBZT;               
-                sb_jrqycwbb_bt.TBZT = this._TBZT;
+                sb_jrqycwbb_bt.TBZT = this.reportStatus;               
+                sb_jrqycwbb_bt.TBZT = this.reportStatus;
                 //20150114新增
                 if (string.IsNullOrWhiteSpace(sb_jrqycwbb_bt.TBZT))
                 {
@@ -84,10 +84,10 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 sb_sbjlb.NSRSBH = Commons.App.SelectedQYXX.QYSH;
                 sb_sbjlb.NSRMC = Commons.App.SelectedQYXX.QYMC;
                 // The report type code fills both PZZLDM and SBLBDM.
-                sb_sbjlb.PZZLDM = this.CWBBLB_DM;
-                sb_sbjlb.SBLBDM = this.CWBBLB_DM;
-                sb_sbjlb.SSSQQ = this.SSKSRQ;
-                sb_sbjlb.SSSQZ = this.SSJSRQ;
+                sb_sbjlb.PZZLDM = this.reportTypeCode;
+                sb_sbjlb.SBLBDM = this.reportTypeCode;
+                sb_sbjlb.SSSQQ = this.periodStartDate;
+                sb_sbjlb.SSSQZ = this.periodEndDate;
                 // The record status is fixed at 1 whatever TBZT holds.
                 sb_sbjlb.SBZT = 1;
                 // The saver here comes from YHGLGUID, while the header's GXR above comes from
@@ -312,12 +312,12 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 }
 
                 // The flag passed on is true only when no override key is set.
-                if (string.IsNullOrEmpty(_CZWDBH))
+                if (string.IsNullOrEmpty(applyKeyOverride))
                 {
-                    return CommonFinanceHelper.SaveFinancialEnterprisesReport(param, true, CWBBLB_DM);
+                    return SaveFinancialEnterprisesReport(param, true);
                 }
 
-                return CommonFinanceHelper.SaveFinancialEnterprisesReport(param, false, CWBBLB_DM);
+                return SaveFinancialEnterprisesReport(param, false);
             }
             catch (Exception ex)
             {

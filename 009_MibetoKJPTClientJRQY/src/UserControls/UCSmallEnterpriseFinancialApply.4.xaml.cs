@@ -167,7 +167,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 // In combined remote-and-local mode, the id returned by the remote save is reused.
                 // This keeps the same parent key for the report in both stores. With no remote id,
                 // the id is chosen as in the other modes.
-                if (storageLocationType != null && storageLocationType == (int)StorageLocation.OracleServer)
+                if (storageLocationType != null && storageLocationType == (int)Mibeto.KJPT.ClientEntity.Common.StorageLocation.remoteDBAndLocalDB)
                 {
                     if (!string.IsNullOrEmpty(oracleCZWDBH))
                     {
@@ -258,7 +258,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 // The filing record is written here only when the remote save did not already send
                 // it. That is any mode other than combined storage, or combined storage where no
                 // remote id was passed in. This avoids recording the same filing twice.
-                if (!(storageLocationType != null && storageLocationType == (int)StorageLocation.OracleServer && !string.IsNullOrEmpty(oracleCZWDBH)))
+                if (!(storageLocationType != null && storageLocationType == (int)Mibeto.KJPT.ClientEntity.Common.StorageLocation.remoteDBAndLocalDB && !string.IsNullOrEmpty(oracleCZWDBH)))
                 {
                     SB_SBJLBEntity sbjlb = new SB_SBJLBEntity();
                     sbjlb.ZJ = UC_cen.F_SQZB_ZJ;
@@ -312,16 +312,16 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 // only.
                 switch (storageLocationType)
                 {
-                    case (int)StorageLocation.localDB:
+                    case (int)Mibeto.KJPT.ClientEntity.Common.StorageLocation.localDB:
                         result = SaveReportToAccess(null);
                         break;
-                    case (int)StorageLocation.remoteDB:
+                    case (int)Mibeto.KJPT.ClientEntity.Common.StorageLocation.remoteDB:
                         result = SaveReportToOracle();
                         break;
                     // The remote save runs first, and its returned id is passed on to the local
                     // save. If the remote save returns null or empty, the local save is skipped
                     // and the whole save reports failure.
-                    case (int)StorageLocation.OracleServer:
+                    case (int)Mibeto.KJPT.ClientEntity.Common.StorageLocation.remoteDBAndLocalDB:
                         result = SaveReportToOracle();
                         if (!string.IsNullOrEmpty(result))
                         {
