@@ -289,8 +289,33 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         // an exception from Process.Start, which the catch displays.
                         System.Diagnostics.Process.Start(AppDomain.CurrentDomain.BaseDirectory + @"FillingExplanation\AnnualIncomeTax\" + "企业年度关联业务往来报告表.DOC");
                         break;
+                    case "打印报表":
+                        PrintLoading();
+                        break;
+                    case "导出Excel":
+                        btnOutPut_Click(sender, e);
+                        break;
                     default:
                         break;
+                }
+            }
+            catch (Exception ex) { Common.ShowSystemErrorMesssgeBoxMibeto(ex); }
+        }
+
+        /// <summary>
+        /// 导出Excel（同 004 中较早一版的“导出Excel”菜单）：文件名带所属期止，取消选择路径时不导出
+        /// </summary>
+        private void btnOutPut_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                string sbssqq = periodStartDate.ToString("yyyy年MM月dd日");
+                string sbssqz = periodEndDate.ToString("yyyy年MM月dd日");
+                string SavePath = Common.ExcelGetSavePath("中华人民共和国企业年度关联业务往来报告表（截止" + sbssqz + "）");
+                if (SavePath != null)
+                {
+                    ExportExcel(SavePath, sbssqq, sbssqz);
+                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, "导出Excel成功。", "温馨提示", MibetoMessageButtonType.OK, new ButtonMessage() { okMessage = "知道了" });
                 }
             }
             catch (Exception ex) { Common.ShowSystemErrorMesssgeBoxMibeto(ex); }

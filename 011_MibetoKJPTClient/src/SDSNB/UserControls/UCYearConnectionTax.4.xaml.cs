@@ -162,11 +162,13 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
         {
             try
             {
-                // Clearing first keeps the two menu entries from being added twice when
+                // Clearing first keeps the menu entries from being added twice when
                 // initialization runs again.
                 menuList.Clear();
                 menuList.Add(new DataGridMenuEntity() { imgPath = "/Images/iDataGrid/iGuideMenu.png", menuName = "报税向导" });
                 menuList.Add(new DataGridMenuEntity() { imgPath = "/Images/iDataGrid/iFillingExplanation.png", menuName = "填写说明" });
+                menuList.Add(new DataGridMenuEntity() { imgPath = "/Images/iDataGrid/iPrint.png", menuName = "打印报表" });
+                menuList.Add(new DataGridMenuEntity() { imgPath = "/Images/iDataGrid/iPrint.png", menuName = "导出Excel" });
                 lbPullDownMenu.ItemsSource = menuList; // 绑定下拉菜单列表
 
                 // 加载日期
