@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Xml;
 using Mibeto.KJPT.Client.Commons;
@@ -15,7 +16,8 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
         /// <summary>
         /// 企业所得税年度纳税申报表（A类）已申报明细，在 AnnualIncomeTaxShowWindow 中展示。
         /// 明细的各表与填报界面报送的相同（UCAnnualIncomeTaxs.JointSubmitXML、Commons 的 GetSubmitXML_SDSNBA_MX）：
-        /// 元素名为表名（一张表的第二张起的明细表为 表名_1、表名_2……），表内 mxGrid 的每条 mxGridlb 为一行
+        /// 元素名为表名（一张表的第二张起的明细表为 表名_1、表名_2……），表内 mxGrid 的每条 mxGridlb 为一行；
+        /// 基础信息表为填报界面报送的基本信息部分（UCAnnualIncomeTaxs.BuildDeclarationXml）：纳税人基本信息、股东、对外投资
         /// </summary>
         public void SDS_NB_A_Has_been_declared_detail(string strSBUUID, string ZSXMMC, string qysh, UC_GYXXEntity curEntity)
         {
@@ -65,7 +67,8 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     "A108030", "A109000", "A109010", "YFXMKJKCYJKFFYQKGJB", "HZNSQYFZJGYBAYHSXQD" };
                 foreach (string code in codes)
                 {
-                    XmlNode table = FindTable(returnData, code);
+                    //基础信息表按填报界面报送的纳税人基本信息（sbQysdsczzsndsb2014NsrjbxxVO）取
+                    XmlNode table = FindTable(returnData, code == "A000000" ? "sbQysdsczzsndsb2014NsrjbxxVO" : code);
                     if (code.StartsWith("A"))
                     {
                         listTBBD.Add(new SDSNBASBTBBD { BDBH = code, SFXZ = table != null ? "Y" : "N" });
@@ -79,9 +82,8 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     switch (code)
                     {
                         case "A000000":
-                            dic.Add("M_SB_SDSNBA000000MX1", ReadTable<M_SB_SDSNBA000000MX1Entity>(table, "M_SB_SDSNBA000000MX1", dictionaryBBMB));
-                            dic.Add("M_SB_SDSNBA000000MX2", ReadTable<M_SB_SDSNBA000000MX2Entity>(FindTable(returnData, "A000000_1"), "M_SB_SDSNBA000000MX2", dictionaryBBMB));
-                            dic.Add("JCXXBBT", ReadHead<SDSNBAQYJCXXBBT>(table));
+                            ReadA000000MX(FindTable(returnData, "qyzygdGrid"), FindTable(returnData, "dwtzGrid"), dictionaryBBMB, dic);
+                            dic.Add("JCXXBBT", ReadJbxx(table));
                             break;
                         case "A105070":
                             dic.Add("M_SB_SDSNBA105070", ReadTable<M_SB_SDSNBA105070Entity>(table, "M_SB_SDSNBA105070", dictionaryBBMB));
@@ -226,6 +228,155 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 }
             }
             return rows;
+        }
+
+        /// <summary>
+        /// 基础信息表的股东（qyzygdGrid 的各 qyzygdGridlb）与对外投资（dwtzGrid 的各 dwtzGridlb）依次写入模板的行，
+        /// 国家（地区）、经济性质、证件种类的名称按填报界面载入时的取法（UCAnnualIncomeTaxs 的 A000000 明细）
+        /// </summary>
+        private void ReadA000000MX(XmlNode shareholders, XmlNode investments, Dictionary<string, UC_SB_BBMBEntity> templates, Dictionary<string, object> dic)
+        {
+            Dictionary<string, string> countries = Common.GJDQDMMC();
+            Dictionary<string, string> natures = new Dictionary<string, string>();
+            List<UC_CSGLEntity> parameters = new UC_CSGLBLL().ScreenUC_CSGL(new UC_CSGLEntity { ZJ_CSLJGL = "283SFFS9272353415039532839248403" });
+            foreach (UC_CSGLEntity parameter in parameters ?? new List<UC_CSGLEntity>())
+            {
+                if (parameter.XYLB == "CY_SB_JJLXDMB" && parameter.SCZT == "1" && parameter.MXDM != null && !natures.ContainsKey(parameter.MXDM))
+                {
+                    natures.Add(parameter.MXDM, parameter.SCMC);
+                }
+            }
+            List<M_SB_SDSNBA000000MX1Entity> mx1 = ReportHelper.GetTemplate<M_SB_SDSNBA000000MX1Entity>("M_SB_SDSNBA000000MX1", templates["M_SB_SDSNBA000000MX1"].MBNR);
+            int i = 0;
+            foreach (XmlNode line in shareholders == null ? new List<XmlNode>() : shareholders.ChildNodes.Cast<XmlNode>().Where(p => p.NodeType == XmlNodeType.Element).ToList())
+            {
+                if (i == mx1.Count)
+                {
+                    mx1.Add(new M_SB_SDSNBA000000MX1Entity());
+                }
+                M_SB_SDSNBA000000MX1Entity row = mx1[i++];
+                row.GDMC = Text(line, "gdmc");
+                row.ZJZLKey = Text(line, "sfzjzlDm");
+                row.ZJZLValue = row.ZJZLKey != null && row.ZJZLList.ContainsKey(row.ZJZLKey) ? row.ZJZLList[row.ZJZLKey] : "";
+                row.ZJHM = Text(line, "zjhm");
+                row.JJXZDM = Text(line, "jjxz");
+                row.JJXZ = row.JJXZDM != null && natures.ContainsKey(row.JJXZDM) ? natures[row.JJXZDM] : "";
+                row.TZBL = Text(line, "tzbl");
+                row.GJZCDDM = Text(line, "gjdqDm");
+                row.GJZCD = row.GJZCDDM != null && countries.ContainsKey(row.GJZCDDM) ? countries[row.GJZCDDM] : "";
+            }
+            List<M_SB_SDSNBA000000MX2Entity> mx2 = ReportHelper.GetTemplate<M_SB_SDSNBA000000MX2Entity>("M_SB_SDSNBA000000MX2", templates["M_SB_SDSNBA000000MX2"].MBNR);
+            i = 0;
+            foreach (XmlNode line in investments == null ? new List<XmlNode>() : investments.ChildNodes.Cast<XmlNode>().Where(p => p.NodeType == XmlNodeType.Element).ToList())
+            {
+                if (i == mx2.Count)
+                {
+                    mx2.Add(new M_SB_SDSNBA000000MX2Entity());
+                }
+                M_SB_SDSNBA000000MX2Entity row = mx2[i++];
+                row.BTZZMC = Text(line, "btznsrmc");
+                row.NSRSBH = Text(line, "nsrsbh");
+                row.JJXZDM = Text(line, "jjxz");
+                row.JJXZ = row.JJXZDM != null && natures.ContainsKey(row.JJXZDM) ? natures[row.JJXZDM] : "";
+                row.TZBL = Text(line, "tzbl");
+                row.TZJE = Text(line, "tzje");
+                row.ZCDZ = Text(line, "zcdz");
+            }
+            dic.Add("M_SB_SDSNBA000000MX1", mx1);
+            dic.Add("M_SB_SDSNBA000000MX2", mx2);
+        }
+
+        /// <summary>
+        /// 元素 name 的文本；没有该元素时为 null
+        /// </summary>
+        private static string Text(XmlNode node, string name)
+        {
+            XmlNode child = node.SelectSingleNode(name);
+            return child == null ? null : child.InnerText;
+        }
+
+        /// <summary>
+        /// 基础信息表的表头：填报界面报送的纳税人基本信息（UCAnnualIncomeTaxs.BuildDeclarationXml）换成查看窗口所用的代码：
+        /// 申报类型 11 正常、21 补充（窗口的 3）；汇总纳税企业 1、2，3 为否（窗口的 0）；记账本位币、坏账损失核算方法的 Y/N 为窗口的 1/0、0/1；
+        /// 会计准则或制度为窗口的一个代码（企业会计准则 0～4 为 51～55，小企业会计准则 20，企业会计制度 10，事业单位 0～5 为 41～46，
+        /// 民间非营利组织 60，村集体 70，农民专业合作社 80，其他 99）；固定资产折旧方法各为其代码；
+        /// 存货计价方法 0～7（填报界面的先进先出、移动加权、月末一次加权、个别计价、零售价、标准成本、计划成本、其他）为窗口的 1、3、2、5、7、6、8、9
+        /// </summary>
+        internal static SDSNBAQYJCXXBBT ReadJbxx(XmlNode vo)
+        {
+            SDSNBAQYJCXXBBT head = new SDSNBAQYJCXXBBT();
+            if (vo == null)
+            {
+                return head;
+            }
+            head.sblxDm = Text(vo, "sbsxDm1") == "21" ? "3" : Text(vo, "sbsxDm1");
+            head.kjzgmc = Text(vo, "kjzgmc");
+            head.hzNsqylxDm = Text(vo, "hznsqy") == "3" ? "0" : Text(vo, "hznsqy");
+            head.zczb = Text(vo, "zczb");
+            head.hymxDm = Text(vo, "sshyDm");
+            head.cyrs = Text(vo, "cyrs");
+            head.zcze = Text(vo, "zcze");
+            head.jwzzkgJmqyBz = Text(vo, "jwzzkgjmqy");
+            head.csgjfxzJzhyBz = Text(vo, "csgjfxzhjzhy");
+            head.zcjwgljyBz = Text(vo, "czjwgljy");
+            head.ssgslx = Text(vo, "ssgs");
+            head.kjdacfd = Text(vo, "kjdacfd");
+            head.kjhsrjMc = Text(vo, "kjhsrjmc");
+            head.jzbwblx = Text(vo, "kjjzbb") == "Y" ? "1" : Text(vo, "kjjzbb") == "N" ? "0" : null;
+            head.kjzcgjbhBz = Text(vo, "kjzchgjsffsbh");
+            head.hzsshsffDm = Text(vo, "hzsshsff") == "Y" ? "0" : Text(vo, "hzsshsff") == "N" ? "1" : null;
+            head.sdsjsffDm = Text(vo, "sdsjsff");
+            int code;
+            if (int.TryParse(Text(vo, "qykjzz"), out code))
+            {
+                head.sykjzdzeDm = (51 + code).ToString();
+            }
+            else if (Text(vo, "xqykjzz") == "Y")
+            {
+                head.sykjzdzeDm = "20";
+            }
+            else if (Text(vo, "qykjzd") == "Y")
+            {
+                head.sykjzdzeDm = "10";
+            }
+            else if (int.TryParse(Text(vo, "sydwkjzz"), out code))
+            {
+                head.sykjzdzeDm = (41 + code).ToString();
+            }
+            else if (Text(vo, "mjfylzzkjzd") == "Y")
+            {
+                head.sykjzdzeDm = "60";
+            }
+            else if (Text(vo, "cjtjjzzkjzd") == "Y")
+            {
+                head.sykjzdzeDm = "70";
+            }
+            else if (Text(vo, "nmzyhzscwkjzd") == "Y")
+            {
+                head.sykjzdzeDm = "80";
+            }
+            else if (Text(vo, "kjzdqt") == "Y")
+            {
+                head.sykjzdzeDm = "99";
+            }
+            string[] depreciation = (Text(vo, "gdzczjff") ?? "").Split('@');
+            head.gdzczjffNXPJF = depreciation.Contains("11") ? "11" : null;
+            head.gdzczjffGZLF = depreciation.Contains("12") ? "12" : null;
+            head.gdzczjffSBYEDJF = depreciation.Contains("21") ? "21" : null;
+            head.gdzczjffNSZHF = depreciation.Contains("22") ? "22" : null;
+            head.gdzczjffQT = depreciation.Contains("90") ? "90" : null;
+            switch (Text(vo, "chcbjjff"))
+            {
+                case "0": head.chcbjjffXJXCF = "1"; break;
+                case "1": head.chcbjjffYDJQPJF = "3"; break;
+                case "2": head.chcbjjffYMYCJQPJF = "2"; break;
+                case "3": head.chcbjjffGBJJF = "5"; break;
+                case "4": head.chcbjjffLSJF = "7"; break;
+                case "5": head.chcbjjffMLLF = "6"; break;
+                case "6": head.chcbjjffJFCBF = "8"; break;
+                case "7": head.chcbjjffQT = "9"; break;
+            }
+            return head;
         }
 
         /// <summary>
