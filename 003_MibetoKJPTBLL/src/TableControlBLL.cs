@@ -75,11 +75,7 @@ namespace Mibeto.KJPT.BLL
                         continue;
                     }
                     TableControlEntity table = ReadTable(new List<SB_BBMBEntity> { bbmb });
-                    short id;
-                    if (short.TryParse(bbmb.BBXH, out id))
-                    {
-                        table.ID = id;
-                    }
+                    table.ID = bbmb.BBXH;
                     table.gnzj = item.F_GNZJ;
                     table.gxsj = item.GXSJ;
                     result.Add(table);

@@ -111,13 +111,13 @@ namespace Mibeto.KJPT.BLL
 
                         _usermanageentity = new UserManagementEntity();
                         _usermanageentity.Guid = System.Guid.NewGuid().ToString("N").ToUpper();
-                        _usermanageentity.YHLX = "0";
+                        _usermanageentity.YHLX = 0;
                         _usermanageentity.USERFLAG = 0;
                         // The tax code doubles as phone, login id, display name and email, which
                         // is how the later loops and the delete methods find this account again by
                         // DLID.
                         _usermanageentity.DH = _qyxx.QYSH;
-                        _usermanageentity.DLCS = "0";
+                        _usermanageentity.DLCS = 0;
                         _usermanageentity.QYBZ = 0;
                         _usermanageentity.GXR = GXR;
                         _usermanageentity.CJR = GXR;
@@ -350,10 +350,10 @@ namespace Mibeto.KJPT.BLL
                     _qyjsgxglbll.InsertUS_QYJSGXGL_S(_qyjsgxglentity, basedalEntity);
                     _usermanageentity = new UserManagementEntity();
                     _usermanageentity.Guid = System.Guid.NewGuid().ToString("N").ToUpper();
-                    _usermanageentity.YHLX = "0";
+                    _usermanageentity.YHLX = 0;
                     _usermanageentity.USERFLAG = 0;
                     _usermanageentity.DH = _qyxx.QYSH;
-                    _usermanageentity.DLCS = "0";
+                    _usermanageentity.DLCS = 0;
                     _usermanageentity.QYBZ = 0;
                     _usermanageentity.GXR = GXR;
                     _usermanageentity.CJR = GXR;
@@ -479,10 +479,10 @@ namespace Mibeto.KJPT.BLL
 
                         _usermanageentity = new UserManagementEntity();
                         _usermanageentity.Guid = System.Guid.NewGuid().ToString("N").ToUpper();
-                        _usermanageentity.YHLX = "0";
+                        _usermanageentity.YHLX = 0;
                         _usermanageentity.USERFLAG = 0;
                         _usermanageentity.DH = _qyxx.QYSH;
-                        _usermanageentity.DLCS = "0";
+                        _usermanageentity.DLCS = 0;
                         _usermanageentity.QYBZ = 0;
                         _usermanageentity.GXR = GXR;
                         _usermanageentity.CJR = GXR;
@@ -617,10 +617,10 @@ namespace Mibeto.KJPT.BLL
                     _qyjsgxglbll.InsertUS_QYJSGXGL_S(_qyjsgxglentity, basedalEntity);
                     _usermanageentity = new UserManagementEntity();
                     _usermanageentity.Guid = System.Guid.NewGuid().ToString("N").ToUpper();
-                    _usermanageentity.YHLX = "0";
+                    _usermanageentity.YHLX = 0;
                     _usermanageentity.USERFLAG = 0;
                     _usermanageentity.DH = _qyxx.QYSH;
-                    _usermanageentity.DLCS = "0";
+                    _usermanageentity.DLCS = 0;
                     _usermanageentity.QYBZ = 0;
                     _usermanageentity.GXR = GXR;
                     _usermanageentity.CJR = GXR;

@@ -162,11 +162,11 @@ namespace Mibeto.KJPT.BLL
                 Entity.CJR = Entity.Guid;
                 Entity.GXR = Entity.Guid;
                 Entity.CJSJ = System.DateTime.Now;
-                Entity.DLCS = "0";
+                Entity.DLCS = 0;
                 Entity.GXSJ = System.DateTime.Now;
                 Entity.QYBZ = 0;
                 Entity.USERFLAG = 0;
-                Entity.YHLX = "0";
+                Entity.YHLX = 0;
                 dal.InsertUserManagement(Entity);
                 return Entity.Guid;
             }

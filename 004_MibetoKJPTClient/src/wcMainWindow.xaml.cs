@@ -666,7 +666,7 @@ namespace Mibeto.KJPT.Client {
             try {
                 switch (lb.Content.ToString()) {
                     case "企业注册":
-                        if (Commons.App.loginResultEntity.userEntity.YHLX != "0") {
+                        if (Commons.App.loginResultEntity.userEntity.YHLX != 0) {
                             Common.ShowMesssgeBoxMibeto("非企业申报用户无法使用该功能！");
                             return;
                         }
@@ -1095,7 +1095,7 @@ namespace Mibeto.KJPT.Client {
                     List<US_GNGLEntity> GuidMeun = listFunction.Where(p => p.DJ == DJ).ToList();
                     if (GuidMeun != null && GuidMeun.Count > 0) {
                         GuidMeun = GuidMeun.OrderBy(p => p.JDPX).ToList();
-                        int index = GuidMeun.FindIndex(p => p.MRGN == "1");
+                        int index = GuidMeun.FindIndex(p => p.MRGN == 1);
                         if (index > 0) {
                             showDefaultButton = index;
                         }
@@ -1114,7 +1114,7 @@ namespace Mibeto.KJPT.Client {
         public void InitMainUserControls(string selectedQYZJ, int showDefaultButton) {
             List<US_GNGLEntity> listFunction = Commons.App.loginResultEntity.functionList
                  .Where(p =>
-                     p.ZJ_QYXX == selectedQYZJ || (p.MRGN == "1") ||
+                     p.ZJ_QYXX == selectedQYZJ || (p.MRGN == 1) ||
                      string.IsNullOrEmpty(p.ZJ_QYXX)).ToList();
             List<MainConfigEntity> TheMainConfig = new List<MainConfigEntity>();
             foreach (US_GNGLEntity function in listFunction) {
@@ -1122,12 +1122,12 @@ namespace Mibeto.KJPT.Client {
                 mc.ID = function.ZJ;
                 mc.JDMC = function.JDMC;
                 mc.FJDZJ = function.F_FJDZJ;
-                mc.JDPX = Convert.ToInt16(function.JDPX);
+                mc.JDPX = function.JDPX;
                 mc.JDLX = function.JDLX;
                 mc.JDSX = function.JDSX;
                 mc.PZZLDM = function.REMARK;
                 mc.StorageLocation = Convert.ToInt32(function.BCWZ_QYJSGXGL);
-                mc.MRGN = Convert.ToInt16(function.MRGN);
+                mc.MRGN = function.MRGN;
                 TheMainConfig.Add(mc);
             }
             AppConfigManager.TheMainConfig = TheMainConfig;

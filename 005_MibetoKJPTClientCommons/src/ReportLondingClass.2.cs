@@ -86,7 +86,7 @@ namespace Mibeto.KJPT.Client.Commons
                     case "0":
                         // Only 13-column templates get dynamic titles; other templates return
                         // without any lookup.
-                        if (bbmb.Colunms == "13")
+                        if (bbmb.Colunms == 13)
                         {
                             List<UC_SB_GY_13LEntity> list = new UC_SB_GY_13LBLL().ScreenUC_SB_GY_13L(new UC_SB_GY_13LEntity()
                             {
@@ -113,7 +113,7 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                         break;
                     case "1":
-                        if (bbmb.Colunms == "13")
+                        if (bbmb.Colunms == 13)
                         {
                             // A new, empty UserManagementEntity is passed to the server call.
                             Mibeto.KJPT.Client.Server.CWBBService.UserManagementEntity ums = new Mibeto.KJPT.Client.Server.CWBBService.UserManagementEntity();

@@ -151,7 +151,7 @@ namespace Mibeto.KJPT.Client.Commons
                     case "b8197bbccf7941928368e33bd4a6689a":
                         // This must run before the Colunms switch below, or the template would go
                         // to the loader for its stored column count.
-                        bbmb.Colunms = "12";
+                        bbmb.Colunms = 12;
                         break;
                     default:
                         break;
@@ -192,7 +192,7 @@ namespace Mibeto.KJPT.Client.Commons
                         // Only column counts from 2 to 30 have a loader. Any other count,
                         // including 0 or 1, falls through to default and leaves the rows as they
                         // were.
-                        switch (Convert.ToInt32(bbmb.Colunms))
+                        switch (bbmb.Colunms)
                         {
                             case 2:
                                 Access_GY_2L(ListReport, bbmb, CZWDBH, null); //2栏
@@ -335,7 +335,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                     // The local database branch takes no file name, unlike the Access_GY_ calls.
                     case "1":
-                        switch (Convert.ToInt32(bbmb.Colunms))
+                        switch (bbmb.Colunms)
                         {
                             case 2:
                                 Oracle_GY_2L(ListReport, bbmb, CZWDBH); //2栏
@@ -489,7 +489,7 @@ namespace Mibeto.KJPT.Client.Commons
                         // loads and lookups read the same store.
                         string dbfile = "HistroyRecord.db";
 
-                        switch (Convert.ToInt32(bbmb.Colunms))
+                        switch (bbmb.Colunms)
                         {
                             case 2:
                                 //2栏

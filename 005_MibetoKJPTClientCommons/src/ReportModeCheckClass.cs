@@ -140,7 +140,7 @@ namespace Mibeto.KJPT.Client.Commons
                             TableControlEntity = ServerConfigManager.TableControlScreenTable(listsb_bbmb[0].PZZLDM, listsb_bbmb[0].MODENAME, null);
                             // The ID is taken from the first BBMB row's BBXH. Later code sorts by
                             // this ID.
-                            TableControlEntity.ID = Convert.ToInt16(listsb_bbmb[0].BBXH);
+                            TableControlEntity.ID = listsb_bbmb[0].BBXH;
                             ListTable.Add(TableControlEntity);
                         }
                     }
@@ -184,7 +184,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                 if (TableControlEntitys.ListSB_BBMB != null && TableControlEntitys.ListSB_BBMB.Count() != 0)
                 {
-                    UC_TableControlEntity.ID = Convert.ToInt16(TableControlEntitys.ListSB_BBMB[0].BBXH);
+                    UC_TableControlEntity.ID = TableControlEntitys.ListSB_BBMB[0].BBXH;
 
                     foreach (SB_BBMBEntity item in TableControlEntitys.ListSB_BBMB)
                     {

@@ -229,12 +229,12 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 报表列数：模板的列数（Colunms），没有时取表格各行有值的最大 L 列
         /// </summary>
-        private static int ReportColumnNums(string Colunms, ReportDataGrid<SB_MBBEntity> Report)
+        private static int ReportColumnNums(short? Colunms, ReportDataGrid<SB_MBBEntity> Report)
         {
             int ColumnNums;
-            if (int.TryParse(Colunms, out ColumnNums) && ColumnNums > 0)
+            if (Colunms > 0)
             {
-                return ColumnNums;
+                return Colunms.Value;
             }
             ColumnNums = 1;
             foreach (SB_MBBEntity item in Report.DataSource)

@@ -244,7 +244,7 @@ namespace Mibeto.KJPT.Client.Commons
                             // count. Ids without a special case fall to the generic Print_nL for
                             // that count. A column count outside 3 to 21 matches no case, and that
                             // form is silently left out.
-                            switch (Convert.ToInt32(table.Colunms))
+                            switch (table.Colunms)
                             {
                                 //三列
                                 case 3:

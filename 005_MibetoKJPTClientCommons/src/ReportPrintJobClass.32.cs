@@ -391,7 +391,7 @@ namespace Mibeto.KJPT.Client.Commons
                     // The entry whose column count is 7 supplies the template and the data grid.
                     // If several entries match, the last one wins. If none match, bbmb stays null
                     // and the next line throws.
-                    if (cbbmb.Colunms == "7" && cbbmb.Colunms != null)
+                    if (cbbmb.Colunms == 7 && cbbmb.Colunms != null)
                     {
                         bbmb = detailEntity.Key as SB_BBMBEntity;
                         rdg = detailEntity.Value as ReportDataGrid<SB_MBBEntity>;
@@ -472,7 +472,7 @@ namespace Mibeto.KJPT.Client.Commons
                     // The entry whose column count is 12 supplies the template and the data grid.
                     // If several match, the last one wins. If none match, bbmb stays null and the
                     // path lookup below fails.
-                    if (cbbmb.Colunms == "12" && cbbmb.Colunms != null)
+                    if (cbbmb.Colunms == 12 && cbbmb.Colunms != null)
                     {
                         bbmb = detailEntity.Key as SB_BBMBEntity;
                         rdg = detailEntity.Value as ReportDataGrid<SB_MBBEntity>;

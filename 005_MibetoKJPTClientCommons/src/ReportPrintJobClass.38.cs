@@ -346,7 +346,7 @@ namespace Mibeto.KJPT.Client.Commons
                         // comes back without a data source for this template.
                         if (bbmb.Colunms != null)
                         {
-                            switch (Convert.ToInt32(bbmb.Colunms))
+                            switch (bbmb.Colunms)
                             {
                                 case 3:
                                     listData.Add(new CellEntity { ParameterName = "Report_3L", CellValue = ds.Tables[0], CellDataType = DataType.DATATABLE });

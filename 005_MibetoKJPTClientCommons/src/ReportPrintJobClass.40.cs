@@ -326,7 +326,7 @@ namespace Mibeto.KJPT.Client.Commons
                     default:
                         // The fallback depends only on Colunms. Templates with the same column
                         // count and no dedicated case always print with the same generic layout.
-                        switch (Convert.ToInt32(bbmb.Colunms))
+                        switch (bbmb.Colunms)
                         {
                             // The file name is built from the count, so a count of n maps to
                             // Report_nL.rdlc. For example, a 7-column template with no dedicated

@@ -1214,7 +1214,7 @@ namespace Mibeto.KJPT.Client.Commons
                         for (int i = 0; i < data.Count - 1; i++)
                         {
                             // bbmb.Colunms sets how many columns per row must be non-empty.
-                            for (int j = 0; j < Convert.ToInt32(bbmb.Colunms); j++)
+                            for (int j = 0; j < bbmb.Colunms; j++)
                             {
                                 var cv = rdg.GetCellValue(j.ToString(), i.ToString(), false);
                                 if (string.IsNullOrEmpty(cv))

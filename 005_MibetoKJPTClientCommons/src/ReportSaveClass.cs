@@ -393,7 +393,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 // save.
                                 if (bbmb.ZJ == "b8197bbccf7941928368e33bd4a6689a")
                                 {
-                                    bbmb.Colunms = "12";
+                                    bbmb.Colunms = 12;
                                 }
                                 break;
                             case "BDA0610611":
@@ -436,7 +436,7 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                         // Column counts from 2 to 30 pick the matching row table. Any other count
                         // saves no data rows, and only the extra header step below runs.
-                        switch (Convert.ToInt32(bbmb.Colunms))
+                        switch (bbmb.Colunms)
                         {
                             case 2:
                                 Access_GY_2L(CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
@@ -528,7 +528,7 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                         // Runs for every grid. It adds a row only for the 13-column header grid,
                         // and for everything else it does nothing.
-                        Access_GY(Convert.ToInt16(bbmb.Colunms), CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
+                        Access_GY(bbmb.Colunms, CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
                         // Restores the unhashed number before the next grid.
                         CZWDBH = tempCZWDBH;
                     }
@@ -2099,7 +2099,7 @@ namespace Mibeto.KJPT.Client.Commons
                             case "BDA0610794":
                                 if (bbmb.ZJ == "b8197bbccf7941928368e33bd4a6689a")
                                 {
-                                    bbmb.Colunms = "12";
+                                    bbmb.Colunms = 12;
                                 }
                                 break;
                             case "BDA0610611":
@@ -2139,7 +2139,7 @@ namespace Mibeto.KJPT.Client.Commons
                             default:
                                 break;
                         }
-                        switch (Convert.ToInt32(bbmb.Colunms))
+                        switch (bbmb.Colunms)
                         {
                             case 2:
                                 Oracle_GY_2L(CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
@@ -2229,7 +2229,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 Oracle_GY_30L(CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
                                 break;
                         }
-                        Oracle_GY(Convert.ToInt16(bbmb.Colunms), CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
+                        Oracle_GY(bbmb.Colunms, CZWDBH, bbmb.MODENAME, GNZj, rdg, entity);
                         // Restores the unhashed number so the next grid uses the base key.
                         CZWDBH = tempCZWDBH;
                     }

@@ -25,16 +25,16 @@ namespace Mibeto.KJPT.Entity
             get { return _BBMC; }
             set { _BBMC = value; RaisePropertyChanged("BBMC"); }
         }
-        private string _BBXH;
+        private short? _BBXH;
         [DataMember]
-        public string BBXH
+        public short? BBXH
         {
             get { return _BBXH; }
             set { _BBXH = value; RaisePropertyChanged("BBXH"); }
         }
-        private string _Colunms;
+        private short? _Colunms;
         [DataMember]
-        public string Colunms
+        public short? Colunms
         {
             get { return _Colunms; }
             set { _Colunms = value; RaisePropertyChanged("Colunms"); }

@@ -67,9 +67,9 @@ namespace Mibeto.KJPT.Entity
             get { return _GGNBZ; }
             set { _GGNBZ = value; RaisePropertyChanged("GGNBZ"); }
         }
-        private string _GNBZ;
+        private short? _GNBZ;
         [DataMember]
-        public string GNBZ
+        public short? GNBZ
         {
             get { return _GNBZ; }
             set { _GNBZ = value; RaisePropertyChanged("GNBZ"); }
@@ -109,9 +109,9 @@ namespace Mibeto.KJPT.Entity
             get { return _JDMC; }
             set { _JDMC = value; RaisePropertyChanged("JDMC"); }
         }
-        private string _JDPX;
+        private short? _JDPX;
         [DataMember]
-        public string JDPX
+        public short? JDPX
         {
             get { return _JDPX; }
             set { _JDPX = value; RaisePropertyChanged("JDPX"); }
@@ -137,9 +137,9 @@ namespace Mibeto.KJPT.Entity
             get { return _JSMS; }
             set { _JSMS = value; RaisePropertyChanged("JSMS"); }
         }
-        private string _MRGN;
+        private short? _MRGN;
         [DataMember]
-        public string MRGN
+        public short? MRGN
         {
             get { return _MRGN; }
             set { _MRGN = value; RaisePropertyChanged("MRGN"); }

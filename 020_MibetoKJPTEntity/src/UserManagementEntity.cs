@@ -53,9 +53,9 @@ namespace Mibeto.KJPT.Entity
             get { return _DH; }
             set { _DH = value; RaisePropertyChanged("DH"); }
         }
-        private string _DLCS;
+        private int? _DLCS;
         [DataMember]
-        public string DLCS
+        public int? DLCS
         {
             get { return _DLCS; }
             set { _DLCS = value; RaisePropertyChanged("DLCS"); }
@@ -165,9 +165,9 @@ namespace Mibeto.KJPT.Entity
             get { return _UUSERFLAG; }
             set { _UUSERFLAG = value; RaisePropertyChanged("UUSERFLAG"); }
         }
-        private string _YHLX;
+        private short? _YHLX;
         [DataMember]
-        public string YHLX
+        public short? YHLX
         {
             get { return _YHLX; }
             set { _YHLX = value; RaisePropertyChanged("YHLX"); }

@@ -172,7 +172,7 @@ namespace Mibeto.KJPT.InsideUCs
                     {
                         // Throws on an empty or non-numeric count. The catch below reports it, and
                         // nothing is sent.
-                        userYHGL.DLCS = int.Parse(txtDLCS.Text.Trim()).ToString();
+                        userYHGL.DLCS = int.Parse(txtDLCS.Text.Trim());
                     }
                     if (userYHGL.DH != txtDH.Text.Trim())
                     {
@@ -198,9 +198,9 @@ namespace Mibeto.KJPT.InsideUCs
                     {
                         userYHGL.QYBZ = Convert.ToInt16(cmbQYBZ.SelectedValue);
                     }
-                    if (userYHGL.YHLX != Convert.ToInt16(cmbYHLX.SelectedValue).ToString())
+                    if (userYHGL.YHLX != Convert.ToInt16(cmbYHLX.SelectedValue))
                     {
-                        userYHGL.YHLX = Convert.ToInt16(cmbYHLX.SelectedValue).ToString();
+                        userYHGL.YHLX = Convert.ToInt16(cmbYHLX.SelectedValue);
                     }
                     if (userYHGL.USERFLAG != Convert.ToInt16(cmbUSERFLAG.SelectedValue))
                     {
@@ -241,7 +241,7 @@ namespace Mibeto.KJPT.InsideUCs
                 entity.GXR = App.loginResultEntity.userEntity.Guid;
                 entity.CJR = App.loginResultEntity.userEntity.Guid;
                 // A new account always starts with a login count of zero.
-                entity.DLCS = Convert.ToInt32("0").ToString();
+                entity.DLCS = Convert.ToInt32("0");
                 entity.DLID = txtDLID.Text.Trim();
                 entity.DLMC = txtDLMC.Text.Trim();
                 entity.DZYX = txtDZYX.Text.Trim();
@@ -249,7 +249,7 @@ namespace Mibeto.KJPT.InsideUCs
                 entity.BZ = txtBZ.Text.Trim();
                 entity.CJSJ = Common.GetServerDataTime();
                 entity.GXSJ = Common.GetServerDataTime();
-                entity.YHLX = Convert.ToInt16(cmbYHLX.SelectedValue).ToString();
+                entity.YHLX = Convert.ToInt16(cmbYHLX.SelectedValue);
                 entity.QYBZ = Convert.ToInt16(cmbQYBZ.SelectedValue);
                 entity.USERFLAG = Convert.ToInt16(cmbUSERFLAG.SelectedValue);
 

@@ -190,7 +190,7 @@ namespace Mibeto.KJPT.InsideUCs
                     US_GNGL.REMARK = txtREMARK.Text.Trim();
                     US_GNGL.JDLX = cmbJDLX.SelectedValue.ToString();
                     US_GNGL.QYBZ = Convert.ToInt16(cmbQYBZ.SelectedValue);
-                    US_GNGL.GNBZ = Convert.ToInt16(cmbGNBZ.SelectedValue).ToString();
+                    US_GNGL.GNBZ = Convert.ToInt16(cmbGNBZ.SelectedValue);
                     US_GNGL.GXR = App.loginResultEntity.userEntity.Guid;
                     US_GNGL.CJR = App.loginResultEntity.userEntity.Guid;
                     // The server clock is used, not the client clock, so audit times agree across
@@ -206,7 +206,7 @@ namespace Mibeto.KJPT.InsideUCs
                         int nRootCount = listGNGL.Count(q => q.F_FJDZJ == null || q.F_FJDZJ == "");
                         US_GNGL.F_FJDZJ = null;
                         US_GNGL.DJ = Convert.ToInt16(1);
-                        US_GNGL.JDPX = Convert.ToInt16(nRootCount + 1).ToString();//根目录下的数量
+                        US_GNGL.JDPX = Convert.ToInt16(nRootCount + 1);//根目录下的数量
                     }
                     else
                     {
@@ -216,7 +216,7 @@ namespace Mibeto.KJPT.InsideUCs
                         int nJDCount = listGNGL.Count(q => q.F_FJDZJ == us_GNGL.ZJ);
                         US_GNGL.F_FJDZJ = us_GNGL.ZJ;
                         US_GNGL.DJ = Convert.ToInt16(us_GNGL.DJ + 1);
-                        US_GNGL.JDPX = Convert.ToInt16(nJDCount + 1).ToString();//本级目录下的数量
+                        US_GNGL.JDPX = Convert.ToInt16(nJDCount + 1);//本级目录下的数量
                     }
                     // If the user declines, nothing is sent and the dialog stays open for more
                     // edits.
@@ -256,9 +256,9 @@ namespace Mibeto.KJPT.InsideUCs
                         us_GNGL.DJ = Convert.ToInt16(queryRoot.DJ + 1);
                     }
                     //节点排序
-                    if (us_GNGL.JDPX != Convert.ToInt16(txtJDPX.Text.Trim()).ToString())
+                    if (us_GNGL.JDPX != Convert.ToInt16(txtJDPX.Text.Trim()))
                     {
-                        us_GNGL.JDPX = Convert.ToInt16(txtJDPX.Text.Trim()).ToString();
+                        us_GNGL.JDPX = Convert.ToInt16(txtJDPX.Text.Trim());
                     }
                     //界面属性
                     if (us_GNGL.JDSX != txtJDSX.Text.Trim()) 
@@ -283,7 +283,7 @@ namespace Mibeto.KJPT.InsideUCs
                     //功能标志
                     if (us_GNGL.GGNBZ != cmbGNBZ.Text.Trim())
                     {
-                        us_GNGL.GNBZ = Convert.ToInt16(cmbGNBZ.SelectedValue).ToString();
+                        us_GNGL.GNBZ = Convert.ToInt16(cmbGNBZ.SelectedValue);
                     }
                     // The updater and update time are stamped on every save, even if no field
                     // changed.

@@ -17,10 +17,10 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string BBMCField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string BBXHField;
+        private System.Nullable<short> BBXHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string ColunmsField;
+        private System.Nullable<short> ColunmsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string F_GNZJField;
@@ -94,12 +94,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string BBXH {
+        public System.Nullable<short> BBXH {
             get {
                 return this.BBXHField;
             }
             set {
-                if ((object.ReferenceEquals(this.BBXHField, value) != true)) {
+                if ((this.BBXHField.Equals(value) != true)) {
                     this.BBXHField = value;
                     this.RaisePropertyChanged("BBXH");
                 }
@@ -107,12 +107,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string Colunms {
+        public System.Nullable<short> Colunms {
             get {
                 return this.ColunmsField;
             }
             set {
-                if ((object.ReferenceEquals(this.ColunmsField, value) != true)) {
+                if ((this.ColunmsField.Equals(value) != true)) {
                     this.ColunmsField = value;
                     this.RaisePropertyChanged("Colunms");
                 }

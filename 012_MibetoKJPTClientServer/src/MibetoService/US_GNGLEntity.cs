@@ -32,7 +32,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string GGNBZField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string GNBZField;
+        private System.Nullable<short> GNBZField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string GXRField;
@@ -50,7 +50,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string JDMCField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string JDPXField;
+        private System.Nullable<short> JDPXField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string JDSXField;
@@ -62,7 +62,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string JSMSField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string MRGNField;
+        private System.Nullable<short> MRGNField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ParentIDField;
@@ -187,12 +187,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string GNBZ {
+        public System.Nullable<short> GNBZ {
             get {
                 return this.GNBZField;
             }
             set {
-                if ((object.ReferenceEquals(this.GNBZField, value) != true)) {
+                if ((this.GNBZField.Equals(value) != true)) {
                     this.GNBZField = value;
                     this.RaisePropertyChanged("GNBZ");
                 }
@@ -265,12 +265,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string JDPX {
+        public System.Nullable<short> JDPX {
             get {
                 return this.JDPXField;
             }
             set {
-                if ((object.ReferenceEquals(this.JDPXField, value) != true)) {
+                if ((this.JDPXField.Equals(value) != true)) {
                     this.JDPXField = value;
                     this.RaisePropertyChanged("JDPX");
                 }
@@ -317,12 +317,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string MRGN {
+        public System.Nullable<short> MRGN {
             get {
                 return this.MRGNField;
             }
             set {
-                if ((object.ReferenceEquals(this.MRGNField, value) != true)) {
+                if ((this.MRGNField.Equals(value) != true)) {
                     this.MRGNField = value;
                     this.RaisePropertyChanged("MRGN");
                 }

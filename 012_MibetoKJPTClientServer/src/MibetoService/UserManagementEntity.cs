@@ -26,7 +26,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string DHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string DLCSField;
+        private System.Nullable<int> DLCSField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string DLIDField;
@@ -74,7 +74,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string UUSERFLAGField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string YHLXField;
+        private System.Nullable<short> YHLXField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string YHLXXField;
@@ -161,12 +161,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string DLCS {
+        public System.Nullable<int> DLCS {
             get {
                 return this.DLCSField;
             }
             set {
-                if ((object.ReferenceEquals(this.DLCSField, value) != true)) {
+                if ((this.DLCSField.Equals(value) != true)) {
                     this.DLCSField = value;
                     this.RaisePropertyChanged("DLCS");
                 }
@@ -369,12 +369,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string YHLX {
+        public System.Nullable<short> YHLX {
             get {
                 return this.YHLXField;
             }
             set {
-                if ((object.ReferenceEquals(this.YHLXField, value) != true)) {
+                if ((this.YHLXField.Equals(value) != true)) {
                     this.YHLXField = value;
                     this.RaisePropertyChanged("YHLX");
                 }

@@ -169,7 +169,7 @@ namespace Mibeto.KJPT.InsideUCs.RoleManagerWindows
                 treeEntity.ParentID = item.F_FJDZJ;
                 // A function with GNBZ equal to 2 starts ticked whatever the role holds; a role
                 // link can add a tick but never removes one.
-                if (item.GNBZ == "2")
+                if (item.GNBZ == 2)
                 {
                     treeEntity.TreeNodeCheckBox.IsChecked = true;
                 }

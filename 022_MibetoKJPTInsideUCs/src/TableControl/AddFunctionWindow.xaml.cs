@@ -52,8 +52,8 @@ namespace Mibeto.KJPT.InsideUCs.TableControl
                 ENtity.F_FJDZJ = type.SelectedValue.ToString();
                 ENtity.DJ = 5;
                 ENtity.QYBZ = 1;
-                ENtity.GNBZ = "0";
-                ENtity.JDPX = "0";
+                ENtity.GNBZ = 0;
+                ENtity.JDPX = 0;
                 ENtity.JDLX = "4";
                 // Stamps the login id and local machine time. The user window uses the user Guid
                 // and server time instead.

@@ -79,7 +79,7 @@ namespace Mibeto.KJPT.InsideUCs.TableControl
                 // Fields are written into the caller's entity before the update call, so a failed
                 // update leaves that entity already changed.
                 _SB_BBMB.BBH = this.tbBBH.Text;
-                _SB_BBMB.BBXH = short.Parse(this.tbBBXH.Text).ToString();
+                _SB_BBMB.BBXH = short.Parse(this.tbBBXH.Text);
                 _SB_BBMB.ID = short.Parse(this.tbBNXH.Text);
                 _SB_BBMB.PZZLDM = this.tbPZZDM.Text;
                 _SB_BBMB.PZZLMC = this.cbPZZLMC.Text;

@@ -891,7 +891,7 @@ namespace Mibeto.KJPT.InsideUCs.TableControl
                 // A blank tbCols or tbprojectCols passes the checks above, but short.Parse then
                 // throws. The catch shows the message, and column edits already made on Table
                 // remain.
-                Table.ListSB_BBMB[0].Colunms = short.Parse(tbCols.Text).ToString();
+                Table.ListSB_BBMB[0].Colunms = short.Parse(tbCols.Text);
                 Table.ListSB_TBODY_STYLE[0].ProjectColumns = short.Parse(tbprojectCols.Text);
                 // IsChecked.ToString() gives "True" or "False". The comparison with "False" below
                 // depends on that spelling.

@@ -189,7 +189,7 @@ namespace Mibeto.KJPT.InsideUCs.UserManagementWindows
                     tf.TreeNodeImagePath = "/Mibeto.KJPT.Client;component/Images/MainWindow/tree_opentb.gif";
                     
                     // Root nodes with GNBZ equal to 2 start ticked.
-                    if (us_GNGL.GNBZ == "2" && us_GNGL.GNBZ != null)
+                    if (us_GNGL.GNBZ == 2 && us_GNGL.GNBZ != null)
                     {
                         tf.TreeNodeCheckBox.IsChecked = true;
                     }

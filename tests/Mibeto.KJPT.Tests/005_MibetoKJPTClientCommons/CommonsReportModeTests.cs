@@ -13,7 +13,7 @@ namespace Mibeto.KJPT.Tests
         {
             TableControlEntity template = new TableControlEntity
             {
-                ListSB_BBMB = new[] { new SB_BBMBEntity { BBXH = "7", MODENAME = "S26ce2749d044680b327d206bea84b90", Colunms = "12" } },
+                ListSB_BBMB = new[] { new SB_BBMBEntity { BBXH = 7, MODENAME = "S26ce2749d044680b327d206bea84b90", Colunms = 12 } },
                 ListSB_MBB = new[] { new SB_MBBEntity { ZJ = "row-1", L1 = "项目", L2 = null } },
             };
             TableControlEntity noTemplateRows = new TableControlEntity { ListSB_MBB = new[] { new SB_MBBEntity { ZJ = "lost" } } };

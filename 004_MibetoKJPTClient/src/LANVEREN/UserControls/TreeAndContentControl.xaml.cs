@@ -962,11 +962,11 @@ namespace LANVEREN.UserControls
                 mainBtn.ID = MAUCE.ZJ;
                 mainBtn.JDMC = MAUCE.JDMC;
                 mainBtn.FJDZJ = MAUCE.F_FJDZJ;
-                mainBtn.JDPX = Convert.ToInt16(MAUCE.JDPX);
+                mainBtn.JDPX = MAUCE.JDPX;
                 mainBtn.JDLX = MAUCE.JDLX;
                 mainBtn.JDSX = MAUCE.JDSX;
                 mainBtn.StorageLocation = Convert.ToInt32(MAUCE.BCWZ_QYJSGXGL);
-                mainBtn.MRGN = Convert.ToInt16(MAUCE.MRGN);
+                mainBtn.MRGN = MAUCE.MRGN;
                 mainBtn.PZZLDM = MAUCE.REMARK;
                 theMainConfigEntityList.Add(mainBtn);
             }
