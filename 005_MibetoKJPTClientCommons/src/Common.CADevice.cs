@@ -33,6 +33,18 @@ namespace Mibeto.KJPT.Client.Commons
             }
         }
 
+        /// <summary>CA证书中的企业名称（证书主题的CN）。</summary>
+        public static string CAQymc()
+        {
+            return SubjectCN();
+        }
+
+        /// <summary>CA证书中的企业税号（网上认证纳税人识别号）。</summary>
+        public static string CAQysh()
+        {
+            return SN();
+        }
+
         /// <summary>
         /// 检查USB-Key中电子证书主题与当前登录是否一致：签名报文并验签（SignMsgPKCS7），再比对证书的纳税人识别号（SN）与所选企业。
         /// </summary>

@@ -11,15 +11,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         public static bool UserLoginSLPT(string qysh, string password, string signData, bool isCA, string serialNumber)
         {
-            string request = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
-                             "<taxML comment=\"登录请求报文\" sid=\"WSSB.NSRXX.LOGIN\">" +
-                             "   <business>" +
-                             "       <userid>" + qysh + "</userid>" +
-                             "       <password>" + password + "</password>" +
-                             "       <sfcadl>" + (isCA ? "Y" : "N") + "</sfcadl>" +
-                             "       <casnm>" + serialNumber + "</casnm>" +
-                             "   </business>" +
-                             "</taxML>";
+            string request = LoginRequest(qysh, password, isCA, serialNumber);
             string returnMessage;
             if (PlatformReturnCode(Common.doServiceForNews("WSSB.NSRXX.LOGIN", request, signData, isCA), out returnMessage) == "100")
             {
@@ -27,6 +19,22 @@ namespace Mibeto.KJPT.Client.Commons
             }
             Common.ShowMesssgeBoxMibeto(returnMessage);
             return false;
+        }
+
+        /// <summary>
+        /// 受理平台登录请求报文（WSSB.NSRXX.LOGIN）：CA登录时由CA设备对它签名，UserLoginSLPT 发送同一报文。
+        /// </summary>
+        public static string LoginRequest(string qysh, string password, bool isCA, string serialNumber)
+        {
+            return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
+                   "<taxML comment=\"登录请求报文\" sid=\"WSSB.NSRXX.LOGIN\">" +
+                   "   <business>" +
+                   "       <userid>" + qysh + "</userid>" +
+                   "       <password>" + password + "</password>" +
+                   "       <sfcadl>" + (isCA ? "Y" : "N") + "</sfcadl>" +
+                   "       <casnm>" + serialNumber + "</casnm>" +
+                   "   </business>" +
+                   "</taxML>";
         }
 
         /// <summary>

@@ -32,8 +32,8 @@ namespace Mibeto.KJPT.Client.GeneralWindow
             // present and clear when it is removed.
             if (Common.CheckKey())
             {
-                TaxName.Text = Common.SubjectCN();
-                TaxNum.Text = Common.SN();
+                TaxName.Text = Common.CAQymc();
+                TaxNum.Text = Common.CAQysh();
             }
             else
             {
@@ -57,6 +57,16 @@ namespace Mibeto.KJPT.Client.GeneralWindow
                     // The timer is stopped first so a tick cannot rewrite the fields while the
                     // login goes ahead.
                     timer.Stop();
+
+                    // The login request is signed with the device and the platform checks it, as the
+                    // CA login windows of Commons do; without a signature or the platform's pass the
+                    // window stays open.
+                    string signData = Common.SignMsgPKCS7Login(ServerConfigManager.LoginRequest(TaxNum.Text, string.Empty, true, TaxNum.Text));
+                    if (string.IsNullOrEmpty(signData) || !ServerConfigManager.UserLoginSLPT(TaxNum.Text, string.Empty, signData, true, TaxNum.Text))
+                    {
+                        timer.Start();
+                        return;
+                    }
 
                     string CallCode = String.Empty;//校验码
                     // Each attempt gets a fresh 32-character hex code, which is passed to both the
