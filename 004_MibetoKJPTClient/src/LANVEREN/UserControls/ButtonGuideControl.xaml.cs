@@ -35,8 +35,15 @@ namespace LANVEREN.UserControls
         public void AddGuideButton(GuideButtonConfigEntity GBC)
         {
             Button button = new Button();
-            button.Width = GBC.ButtonWidth;
-            button.Height = GBC.ButtonHeight;
+            // A size the configuration leaves at 0 stays unset, so the button takes its content's size.
+            if (GBC.ButtonWidth > 0)
+            {
+                button.Width = GBC.ButtonWidth;
+            }
+            if (GBC.ButtonHeight > 0)
+            {
+                button.Height = GBC.ButtonHeight;
+            }
             button.ToolTip = GBC.JDMC;
             button.Margin = new Thickness(4);
             if (!string.IsNullOrEmpty(GBC.ImagePathForNormal))
