@@ -953,6 +953,12 @@ namespace Mibeto.KJPT.Client.Commons
                 }
                 else
                 {
+                    if (SB_BBDR == null)
+                    {
+                        // 无报表记录（登录时逐户检查）：只为该企业记日志
+                        WriteCallbackMesageLog(entity.QYSH, entity.QYMC + ",999," + returnMessage);
+                        return false;
+                    }
                     CallbackMesage(SB_BBDR, "999", returnMessage);
                     return false;
                 }
