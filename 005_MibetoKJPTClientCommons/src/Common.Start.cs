@@ -17,12 +17,16 @@ namespace Mibeto.KJPT.Client.Commons
 
         /// <summary>
         /// 记录登录用户各功能的保存位置（BCWZ_QYJSGXGL：1 本地，2 服务器，3 先服务器后本地），
-        /// 按功能节点的 Action（JDSX 中）记入 App.dStorageLocation，同一 Action 先到者为准。
+        /// 按功能节点的 Action（JDSX 中，无 JDSX 的节点略过）记入 App.dStorageLocation，同一 Action 先到者为准。
         /// </summary>
         public static void StorageLocation(List<US_GNGLEntity> functions)
         {
             foreach (US_GNGLEntity function in functions)
             {
+                if (function.JDSX == null || function.JDSX == "")
+                {
+                    continue;
+                }
                 foreach (var item in AppConfigManager.ResolveString(function.JDSX))
                 {
                     if (item.Name == "Action" && !string.IsNullOrEmpty(item.Value) && !item.Value.ToUpper().Equals("NULL")
