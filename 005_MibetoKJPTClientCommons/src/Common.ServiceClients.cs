@@ -57,7 +57,8 @@ namespace Mibeto.KJPT.Client.Commons
 
         /// <summary>
         /// Points the client endpoints of the program's config whose contract is contractName (or
-        /// ends in "." + contractName) at address, and reloads the section.
+        /// ends in "." + contractName), or whose endpoint name is contractName (the network rows name
+        /// the gateways' endpoints: wssbJSHttpPort, mibetoServicePort), at address, and reloads the section.
         /// </summary>
         public static void SetWCFAddressToAppConfig(string address, string contractName)
         {
@@ -82,7 +83,7 @@ namespace Mibeto.KJPT.Client.Commons
             }
             foreach (ChannelEndpointElement endpoint in client.Endpoints)
             {
-                if (endpoint.Contract == contractName || endpoint.Contract.EndsWith("." + contractName))
+                if (endpoint.Contract == contractName || endpoint.Contract.EndsWith("." + contractName) || endpoint.Name == contractName)
                 {
                     endpoint.Address = new Uri(address.Trim());
                 }
