@@ -20,7 +20,7 @@ namespace Mibeto.KJPT.Client.Commons
         public static string ReportSummaryInforErrorMessage = "";
 
         /// <summary>
-        /// Stays null until code elsewhere assigns it, so readers must allow for null.
+        /// The local address, set by UserLogin_2017 at the login; null before it, so readers must allow for null.
         /// </summary>
         public static string loginIP = null;
 
