@@ -48,10 +48,11 @@ namespace Mibeto.KJPT.Client
             }
 
             // Hashes the client libraries and passes the joined "name|HASH;" string to
-            // ServerConfigManager.RecordMd5 through reflection. A missing Commons library throws
-            // here and stops startup.
+            // ServerConfigManager.RecordMd5 through reflection, in the Commons the program binds by
+            // name (a copy loaded from its file would keep DicMD5 of its own). A missing Commons
+            // library throws here and stops startup.
             string key= GetFileMD5(GetFile());
-            Assembly ass = Assembly.LoadFile(AppDomain.CurrentDomain.BaseDirectory + "Mibeto.KJPT.Client.Commons.dll");
+            Assembly ass = Assembly.Load("Mibeto.KJPT.Client.Commons");
             Type serverconfigManagerType = ass.GetType("Mibeto.KJPT.Client.Commons.ServerConfigManager");
             object serverConfigManager = ass.CreateInstance("Mibeto.KJPT.Client.Commons.ServerConfigManager");
             serverconfigManagerType.GetMethod("RecordMd5", new Type[] { System.Type.GetType("System.String") }).Invoke(serverConfigManager, new object[] { key });
