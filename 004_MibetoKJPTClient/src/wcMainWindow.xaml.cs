@@ -1038,7 +1038,7 @@ namespace Mibeto.KJPT.Client {
                 if (Commons.App.loginResultEntity != null && Commons.App.loginResultEntity.functionList != null) {
                     List<US_GNGLEntity> listFunction = Commons.App.loginResultEntity.functionList.ToList();
                     //最大层级
-                    Int16? maxDJ = (Int16?)listFunction.Max(p => p.DJ);
+                    Int16? maxDJ = listFunction.Max(p => p.DJ);
                     //明细树之节点集合
                     List<US_GNGLEntity> thisDJNodeList;
                     //启用明细树之集合
@@ -1126,7 +1126,7 @@ namespace Mibeto.KJPT.Client {
                 mc.JDLX = function.JDLX;
                 mc.JDSX = function.JDSX;
                 mc.PZZLDM = function.REMARK;
-                mc.StorageLocation = Convert.ToInt32(function.BCWZ_QYJSGXGL);
+                mc.StorageLocation = function.BCWZ_QYJSGXGL;
                 mc.MRGN = function.MRGN;
                 TheMainConfig.Add(mc);
             }

@@ -32,7 +32,7 @@ namespace Mibeto.KJPT.Client.Commons
                     if (item.Name == "Action" && !string.IsNullOrEmpty(item.Value) && !item.Value.ToUpper().Equals("NULL")
                         && !App.dStorageLocation.ContainsKey(item.Value))
                     {
-                        App.dStorageLocation.Add(item.Value, string.IsNullOrEmpty(function.BCWZ_QYJSGXGL) ? (int?)null : Convert.ToInt32(function.BCWZ_QYJSGXGL));
+                        App.dStorageLocation.Add(item.Value, function.BCWZ_QYJSGXGL);
                     }
                 }
             }

@@ -11,9 +11,9 @@ namespace Mibeto.KJPT.Entity
     [DataContract]
     public class US_GNGLEntity : BaseEntity
     {
-        private string _BCWZ_QYJSGXGL;
+        private int? _BCWZ_QYJSGXGL;
         [DataMember]
-        public string BCWZ_QYJSGXGL
+        public int? BCWZ_QYJSGXGL
         {
             get { return _BCWZ_QYJSGXGL; }
             set { _BCWZ_QYJSGXGL = value; RaisePropertyChanged("BCWZ_QYJSGXGL"); }
@@ -32,9 +32,9 @@ namespace Mibeto.KJPT.Entity
             get { return _CJSJ; }
             set { _CJSJ = value; RaisePropertyChanged("CJSJ"); }
         }
-        private decimal? _DJ;
+        private short? _DJ;
         [DataMember]
-        public decimal? DJ
+        public short? DJ
         {
             get { return _DJ; }
             set { _DJ = value; RaisePropertyChanged("DJ"); }
@@ -158,9 +158,9 @@ namespace Mibeto.KJPT.Entity
             get { return _QQYBZ; }
             set { _QQYBZ = value; RaisePropertyChanged("QQYBZ"); }
         }
-        private short? _QYBZ;
+        private int? _QYBZ;
         [DataMember]
-        public short? QYBZ
+        public int? QYBZ
         {
             get { return _QYBZ; }
             set { _QYBZ = value; RaisePropertyChanged("QYBZ"); }

@@ -189,7 +189,7 @@ namespace Mibeto.KJPT.InsideUCs
                     US_GNGL.JDSX = txtJDSX.Text.Trim();
                     US_GNGL.REMARK = txtREMARK.Text.Trim();
                     US_GNGL.JDLX = cmbJDLX.SelectedValue.ToString();
-                    US_GNGL.QYBZ = Convert.ToInt16(cmbQYBZ.SelectedValue);
+                    US_GNGL.QYBZ = Convert.ToInt32(cmbQYBZ.SelectedValue);
                     US_GNGL.GNBZ = Convert.ToInt16(cmbGNBZ.SelectedValue);
                     US_GNGL.GXR = App.loginResultEntity.userEntity.Guid;
                     US_GNGL.CJR = App.loginResultEntity.userEntity.Guid;
@@ -278,7 +278,7 @@ namespace Mibeto.KJPT.InsideUCs
                     //启用标志
                     if (us_GNGL.QQYBZ != cmbQYBZ.Text.Trim())
                     {
-                        us_GNGL.QYBZ = Convert.ToInt16(cmbQYBZ.SelectedValue);
+                        us_GNGL.QYBZ = Convert.ToInt32(cmbQYBZ.SelectedValue);
                     }
                     //功能标志
                     if (us_GNGL.GGNBZ != cmbGNBZ.Text.Trim())

@@ -8,7 +8,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     public class US_GNGLEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string BCWZ_QYJSGXGLField;
+        private System.Nullable<int> BCWZ_QYJSGXGLField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string CJRField;
@@ -17,7 +17,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private System.Nullable<System.DateTime> CJSJField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Nullable<decimal> DJField;
+        private System.Nullable<short> DJField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string FJDMCField;
@@ -71,7 +71,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string QQYBZField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Nullable<short> QYBZField;
+        private System.Nullable<int> QYBZField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string REMARKField;
@@ -83,12 +83,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJ_QYXXField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string BCWZ_QYJSGXGL {
+        public System.Nullable<int> BCWZ_QYJSGXGL {
             get {
                 return this.BCWZ_QYJSGXGLField;
             }
             set {
-                if ((object.ReferenceEquals(this.BCWZ_QYJSGXGLField, value) != true)) {
+                if ((this.BCWZ_QYJSGXGLField.Equals(value) != true)) {
                     this.BCWZ_QYJSGXGLField = value;
                     this.RaisePropertyChanged("BCWZ_QYJSGXGL");
                 }
@@ -122,7 +122,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Nullable<decimal> DJ {
+        public System.Nullable<short> DJ {
             get {
                 return this.DJField;
             }
@@ -356,7 +356,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Nullable<short> QYBZ {
+        public System.Nullable<int> QYBZ {
             get {
                 return this.QYBZField;
             }

@@ -965,7 +965,7 @@ namespace LANVEREN.UserControls
                 mainBtn.JDPX = MAUCE.JDPX;
                 mainBtn.JDLX = MAUCE.JDLX;
                 mainBtn.JDSX = MAUCE.JDSX;
-                mainBtn.StorageLocation = Convert.ToInt32(MAUCE.BCWZ_QYJSGXGL);
+                mainBtn.StorageLocation = MAUCE.BCWZ_QYJSGXGL;
                 mainBtn.MRGN = MAUCE.MRGN;
                 mainBtn.PZZLDM = MAUCE.REMARK;
                 theMainConfigEntityList.Add(mainBtn);
