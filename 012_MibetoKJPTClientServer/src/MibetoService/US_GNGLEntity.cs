@@ -8,7 +8,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     public class US_GNGLEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string BCWZ_QYJSGXGLField;
+        private System.Nullable<int> BCWZ_QYJSGXGLField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string CJRField;
@@ -17,7 +17,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private System.Nullable<System.DateTime> CJSJField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Nullable<decimal> DJField;
+        private System.Nullable<short> DJField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string FJDMCField;
@@ -32,7 +32,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string GGNBZField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string GNBZField;
+        private System.Nullable<short> GNBZField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string GXRField;
@@ -50,7 +50,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string JDMCField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string JDPXField;
+        private System.Nullable<short> JDPXField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string JDSXField;
@@ -62,7 +62,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string JSMSField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string MRGNField;
+        private System.Nullable<short> MRGNField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ParentIDField;
@@ -71,7 +71,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string QQYBZField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Nullable<short> QYBZField;
+        private System.Nullable<int> QYBZField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string REMARKField;
@@ -83,12 +83,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         private string ZJ_QYXXField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string BCWZ_QYJSGXGL {
+        public System.Nullable<int> BCWZ_QYJSGXGL {
             get {
                 return this.BCWZ_QYJSGXGLField;
             }
             set {
-                if ((object.ReferenceEquals(this.BCWZ_QYJSGXGLField, value) != true)) {
+                if ((this.BCWZ_QYJSGXGLField.Equals(value) != true)) {
                     this.BCWZ_QYJSGXGLField = value;
                     this.RaisePropertyChanged("BCWZ_QYJSGXGL");
                 }
@@ -122,7 +122,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Nullable<decimal> DJ {
+        public System.Nullable<short> DJ {
             get {
                 return this.DJField;
             }
@@ -187,12 +187,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string GNBZ {
+        public System.Nullable<short> GNBZ {
             get {
                 return this.GNBZField;
             }
             set {
-                if ((object.ReferenceEquals(this.GNBZField, value) != true)) {
+                if ((this.GNBZField.Equals(value) != true)) {
                     this.GNBZField = value;
                     this.RaisePropertyChanged("GNBZ");
                 }
@@ -265,12 +265,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string JDPX {
+        public System.Nullable<short> JDPX {
             get {
                 return this.JDPXField;
             }
             set {
-                if ((object.ReferenceEquals(this.JDPXField, value) != true)) {
+                if ((this.JDPXField.Equals(value) != true)) {
                     this.JDPXField = value;
                     this.RaisePropertyChanged("JDPX");
                 }
@@ -317,12 +317,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string MRGN {
+        public System.Nullable<short> MRGN {
             get {
                 return this.MRGNField;
             }
             set {
-                if ((object.ReferenceEquals(this.MRGNField, value) != true)) {
+                if ((this.MRGNField.Equals(value) != true)) {
                     this.MRGNField = value;
                     this.RaisePropertyChanged("MRGN");
                 }
@@ -356,7 +356,7 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Nullable<short> QYBZ {
+        public System.Nullable<int> QYBZ {
             get {
                 return this.QYBZField;
             }
