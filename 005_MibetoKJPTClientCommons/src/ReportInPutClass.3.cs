@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientDAL;
+using Mibeto.KJPT.ClientEntity.Common;
 using Mibeto.KJPT.Client.Server.MibetoService;
 using NPOI.HPSF;
 using NPOI.HSSF.UserModel;

@@ -263,7 +263,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 				{
 					// This status lookup uses the bare CWBBLB_DM key, unlike the "N"-prefixed key
 					// used in reset and reload.
-					if (!Common.ReportInitCheckLastIsSumbited(this.SSKSRQ, this.SSJSRQ, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][CWBBLB_DM].CWBBLB_MC))
+					if (!Common.ReportInitCheckLastIsSumbited(this.SSKSRQ, this.SSJSRQ, null, App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][CWBBLB_DM].CWBBLB_MC, CWBBLB_DM))
 					{
 						return;
 					}

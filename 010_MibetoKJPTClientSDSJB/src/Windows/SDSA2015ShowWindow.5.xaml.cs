@@ -8,6 +8,7 @@ using SNM = System.Net.Mail;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
+using Mibeto.KJPT.ClientEntity.Common;
 
 using System.Windows.Interop;
 using NPOI.SS.Util;

@@ -2,6 +2,7 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.Client.Server;
 using Mibeto.KJPT.Client.XFS.PrintWindow;
 using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.ClientEntity.Common;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

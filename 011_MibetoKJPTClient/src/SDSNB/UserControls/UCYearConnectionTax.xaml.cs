@@ -12,6 +12,7 @@ using Microsoft.Win32;
 using System.IO;
 using System.Windows.Markup;
 using Mibeto.KJPT.ClientEntity;
+using Mibeto.KJPT.ClientEntity.Common;
 using System.Data.OleDb;
 
 namespace Mibeto.KJPT.Client.SDSNB.UserControls
