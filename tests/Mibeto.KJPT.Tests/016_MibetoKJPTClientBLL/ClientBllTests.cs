@@ -3,38 +3,29 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientBLL;
+using Mibeto.KJPT.ClientDAL;
 using Mibeto.KJPT.ClientEntity;
 using Xunit;
+using SB_BBMBEntity = Mibeto.KJPT.Client.Server.MibetoService.SB_BBMBEntity;
+using SB_MBBEntity = Mibeto.KJPT.Client.Server.MibetoService.SB_MBBEntity;
 
 namespace Mibeto.KJPT.Tests
 {
     /// <summary>
-    /// Saves a GY financial statement into a local SQLite file through UC_CWBBSaveReportBLL, in a
-    /// domain based on the test folder so that SQLite finds its native library beside it.
+    /// Saves a GY financial statement through UC_CWBBSaveReportBLL and loads it back through
+    /// ReportLondingClass, in a domain whose base folder (a temp folder) is the program's folder and
+    /// holds copies of the SbData.db and HistroyRecord.db that the build puts beside the client.
     /// </summary>
     public class GYStatementFile : MarshalByRefObject
     {
-        private string dbName;
-
-        public void Create(string name)
-        {
-            dbName = name;
-            using (SQLiteConnection conn = new SQLiteConnection("data source=" + AppDomain.CurrentDomain.BaseDirectory + dbName))
-            {
-                conn.Open();
-                new SQLiteCommand("create table [UC_SB_GY_SBZB]([BZ] text,[SBBLB] text,[ZJ] text)", conn).ExecuteNonQuery();
-                new SQLiteCommand("create table [UC_SB_GY_BT]([CZWDBH] text,[F_SQZB_ZJ] text,[GXR] text,[GXSJ] text,[QYMC] text,[QYSH] text,[SSJSRQ] text,[SSKSRQ] text,[TBRQ] text,[TBZT] text)", conn).ExecuteNonQuery();
-                new SQLiteCommand("create table [UC_SB_GY_2L]([CZWDBH] text,[CZWDXH] integer,[F_GNZJ] text,[L1] text,[L2] text,[MBMC] text,[ZJ] text)", conn).ExecuteNonQuery();
-            }
-        }
-
         private static UC_SB_GY_2LEntity Row(string zj, int xh, string l1, BaseEntity.BaseEntityState state)
         {
             return new UC_SB_GY_2LEntity { ZJ = zj, CZWDBH = "R1", CZWDXH = xh, MBMC = "M", L1 = l1, BES = state };
         }
 
-        public string Save(bool firstSave, string[] rows, bool withMissingTable)
+        public string Save(string dbName, bool firstSave, string[] rows, bool withEmptyRow)
         {
             UCGYSaveFinancialStatementEntity report = new UCGYSaveFinancialStatementEntity
             {
@@ -43,17 +34,37 @@ namespace Mibeto.KJPT.Tests
                 // each row: ZJ|L1|state
                 listUC_SB_GY_2L = rows.Select((r, i) => Row(r.Split('|')[0], i + 1, r.Split('|')[1], (BaseEntity.BaseEntityState)Enum.Parse(typeof(BaseEntity.BaseEntityState), r.Split('|')[2]))).ToList(),
             };
-            if (withMissingTable)
+            if (withEmptyRow)
             {
-                report.listUC_SB_GY_3L = new List<UC_SB_GY_3LEntity> { new UC_SB_GY_3LEntity { ZJ = "x", CZWDBH = "R1", BES = BaseEntity.BaseEntityState.Insert } };
+                report.listUC_SB_GY_3L = new List<UC_SB_GY_3LEntity> { new UC_SB_GY_3LEntity { BES = BaseEntity.BaseEntityState.Insert } };
             }
             return new UC_CWBBSaveReportBLL().GYSaveFinancialStatementReport(report, firstSave, dbName);
+        }
+
+        /// <summary>
+        /// Loads report R1's two-column grid as ReportLondingClass.ReportLonding does (its Common is out of
+        /// Mono's reach): LondingFrom "0" with no file (SbData.db), "2" from HistroyRecord.db.
+        /// </summary>
+        public string[] Load(string dbname)
+        {
+            List<SB_MBBEntity> grid = new List<SB_MBBEntity>();
+            ReportLondingClass.Access_GY_2L(grid, new SB_BBMBEntity { Colunms = "2", MODENAME = "M" }, "R1", dbname);
+            return grid.Select(r => r.ZJ + "|" + r.L1).ToArray();
+        }
+
+        /// <summary>Records a history copy of report R1 and lists its copies, as SaveReportHistory and ReportloadingHistroyWindow do.</summary>
+        public string[] Record(string lsh)
+        {
+            UC_BCLSJLBLL bll = new UC_BCLSJLBLL();
+            ((SqlLiteSbDBDAL)bll.dal).SetSqlLiteConnString("HistroyRecord.db");
+            bll.InsertUC_BCLSJL(new UC_BCLSJLEntity { ZJ = Guid.NewGuid().ToString("N"), LSH = lsh, GXSJ = new DateTime(2020, 5, 1, 8, 30, 0), CZWDBH = "R1" });
+            return bll.ScreenUC_BCLSJL(new UC_BCLSJLEntity { CZWDBH = "R1" }).Select(h => h.LSH + "|" + h.GXSJ.ToString("yyyy-MM-dd HH:mm")).ToArray();
         }
 
         public string[] Table(string table, string columns)
         {
             List<string> rows = new List<string>();
-            using (SQLiteConnection conn = new SQLiteConnection("data source=" + AppDomain.CurrentDomain.BaseDirectory + dbName))
+            using (SQLiteConnection conn = new SQLiteConnection("data source=" + AppDomain.CurrentDomain.BaseDirectory + "SbData.db"))
             {
                 conn.Open();
                 using (SQLiteDataReader reader = new SQLiteCommand("select " + columns + " from [" + table + "] order by 1", conn).ExecuteReader())
@@ -70,76 +81,66 @@ namespace Mibeto.KJPT.Tests
 
     public class ClientBllTests : IDisposable
     {
-        private readonly string folder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-        private readonly List<string> files = new List<string>();
-        private AppDomain domain;
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "gysave" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        private readonly AppDomain domain;
+        private readonly GYStatementFile file;
 
-        private GYStatementFile Create(string dbName)
+        public ClientBllTests()
         {
-            if (domain == null)
-            {
-                domain = AppDomain.CreateDomain("gysave", null, new AppDomainSetup { ApplicationBase = folder });
-            }
-            GYStatementFile file = (GYStatementFile)domain.CreateInstanceFromAndUnwrap(folder + typeof(GYStatementFile).Assembly.GetName().Name + ".dll", typeof(GYStatementFile).FullName);
-            files.Add(dbName);
-            file.Create(dbName);
-            return file;
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(bin, "SbData.db"), dir + "SbData.db");
+            File.Copy(Path.Combine(bin, "HistroyRecord.db"), dir + "HistroyRecord.db");
+            domain = AppDomain.CreateDomain("gysave", null, new AppDomainSetup { ApplicationBase = dir });
+            file = (GYStatementFile)domain.CreateInstanceFromAndUnwrap(Path.Combine(bin, "Mibeto.KJPT.Tests.dll"), typeof(GYStatementFile).FullName);
         }
 
         public void Dispose()
         {
-            if (domain != null)
-            {
-                AppDomain.Unload(domain);
-            }
-            foreach (string f in files)
-            {
-                File.Delete(folder + f);
-            }
+            AppDomain.Unload(domain);
+            try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
         [Fact]
         public void AGYStatementIsSavedInOneTransactionAndRowStatesDecideTheWrites()
         {
-            GYStatementFile file = Create("gysave_" + Guid.NewGuid().ToString("N") + ".db");
-            Assert.Equal("S1", file.Save(true, new[] { "a|first|Insert", "b|second|Insert" }, false));
+            Assert.Equal("S1", file.Save(null, true, new[] { "a|first|Insert", "b|second|Insert" }, false));
             Assert.Equal(new[] { "S1|CWBB" }, file.Table("UC_SB_GY_SBZB", "ZJ,SBBLB"));
             Assert.Equal(new[] { "R1|示例单位" }, file.Table("UC_SB_GY_BT", "CZWDBH,QYMC"));
             Assert.Equal(new[] { "a|1|first", "b|2|second" }, file.Table("UC_SB_GY_2L", "ZJ,CZWDXH,L1"));
 
             // a later save: a new-looking row that exists is updated, Delete removes, UnChange is left
-            file.Save(false, new[] { "a|changed|Insert", "b|ignored|UnChange", "c|third|Modify" }, false);
-            Assert.Equal(new[] { "a|changed", "b|second", "c|third" }, file.Table("UC_SB_GY_2L", "ZJ,L1"));
-            file.Save(false, new[] { "b||Delete" }, false);
+            file.Save(null, false, new[] { "a|changed|Insert", "b|ignored|UnChange", "c|third|Modify" }, false);
+            Assert.Equal(new[] { "a|changed", "b|second", "c|third" }, file.Load(null));
+            file.Save(null, false, new[] { "b||Delete" }, false);
             Assert.Equal(new[] { "a", "c" }, file.Table("UC_SB_GY_2L", "ZJ"));
         }
 
         [Fact]
         public void AFailedSaveRollsBackEverythingItWrote()
         {
-            GYStatementFile file = Create("gysave_" + Guid.NewGuid().ToString("N") + ".db");
-            // the file has no UC_SB_GY_3L table, so the 3L row fails after the head and the 2L rows
-            Assert.ThrowsAny<Exception>(() => file.Save(true, new[] { "a|first|Insert" }, true));
+            // a 3L row with no values makes an insert without columns, which fails after the head and the 2L rows
+            Assert.ThrowsAny<Exception>(() => file.Save(null, true, new[] { "a|first|Insert" }, true));
             Assert.Empty(file.Table("UC_SB_GY_SBZB", "ZJ"));
             Assert.Empty(file.Table("UC_SB_GY_BT", "CZWDBH"));
             Assert.Empty(file.Table("UC_SB_GY_2L", "ZJ"));
         }
 
         [Fact]
-        public void TheHistoryRecordFileKeepsRowsMarkedForDelete()
+        public void TheHistoryCopiesKeepRowsMarkedForDelete()
         {
-            GYStatementFile file = Create("HistroyRecord.db");
-            file.Save(true, new[] { "a|first|Insert" }, false);
-            file.Save(false, new[] { "a||Delete" }, false);
-            Assert.Equal(new[] { "a" }, file.Table("UC_SB_GY_2L", "ZJ"));
+            file.Save("HistroyRecord.db", true, new[] { "a|first|Insert" }, false);
+            file.Save("HistroyRecord.db", false, new[] { "a||Delete" }, false);
+            Assert.Equal(new[] { "a|first" }, file.Load("HistroyRecord.db"));
+            Assert.Empty(file.Table("UC_SB_GY_2L", "ZJ"));
+            Assert.Equal(new[] { "L1|2020-05-01 08:30" }, file.Record("L1"));
         }
 
         [Fact]
         public void RowStatesSpelledAnotherWayAreSavedAsTheStateTheyName()
         {
-            GYStatementFile file = Create("gysave_" + Guid.NewGuid().ToString("N") + ".db");
-            file.Save(true, new[] { "a|first|ADD", "b|second|New" }, false);
-            file.Save(false, new[] { "a|ignored|NoChange", "b||Deleted" }, false);
+            file.Save(null, true, new[] { "a|first|ADD", "b|second|New" }, false);
+            file.Save(null, false, new[] { "a|ignored|NoChange", "b||Deleted" }, false);
             Assert.Equal(new[] { "a|first" }, file.Table("UC_SB_GY_2L", "ZJ,L1"));
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using Mibeto.KJPT.ClientDAL;
@@ -19,12 +18,8 @@ namespace Mibeto.KJPT.Tests
 
         public void Open(string dbName)
         {
-            using (SQLiteConnection conn = new SQLiteConnection("data source=" + AppDomain.CurrentDomain.BaseDirectory + dbName))
-            {
-                conn.Open();
-                string columns = string.Join(",", new[] { "CZWDBH", "F_GNZJ", "MBMC", "ZJ" }.Concat(Enumerable.Range(1, 17).Select(i => "L" + i)).Select(c => "[" + c + "] text"));
-                new SQLiteCommand("create table [UC_SB_GY_17L](" + columns + ",[CZWDXH] integer)", conn).ExecuteNonQuery();
-            }
+            // a copy of the SbData.db the build puts beside the client
+            File.Copy(AppDomain.CurrentDomain.BaseDirectory + "SbData.db", AppDomain.CurrentDomain.BaseDirectory + dbName);
             // as ReportLondingClass points a GY report's DAL at a local file
             dal = new UC_SB_GY_17LDAL();
             dal.SetSqlLiteConnString(dbName);
