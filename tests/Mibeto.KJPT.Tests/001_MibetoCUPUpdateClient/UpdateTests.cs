@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
@@ -7,21 +8,88 @@ using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.ServiceModel;
-using OnlineInstallOrange2.UpdateService;
+using System.ServiceModel.Configuration;
 using Xunit;
 
 namespace Mibeto.KJPT.Tests
 {
     /// <summary>
-    /// Runs the updater in its own AppDomain, whose base folder (a temp folder) is the program's folder
-    /// and holds the shipped DAL\CUP.db, against the replacement update service started as a program of
-    /// its own over a release folder (in the same process, Mono's HTTP listener made SQLite report the
-    /// database locked). The updater reaches it through a binding given in code: under Mono, WCF fails
-    /// to look endpoints up by configuration in a process that has loaded WPF assemblies.
+    /// The replacement CUP update service, started as a program of its own over a release folder at a
+    /// free port of this machine (in the test's process, Mono's HTTP listener made SQLite report the
+    /// database locked), and the programs that ask it, run as a user runs them: from a folder of their
+    /// own, with their own config, whose update service endpoint is moved to this service.
     /// </summary>
+    public sealed class CupUpdateService : IDisposable
+    {
+        public const string Project = "SCSBA1B14EF54CAD8FD29309E59A239A";
+        public static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+        public readonly string Address;
+        private readonly Process host;
+
+        public CupUpdateService(string release)
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            Address = "http://localhost:" + ((IPEndPoint)free.LocalEndpoint).Port + "/CUP/UpdateService.svc";
+            free.Stop();
+            host = Start(Path.Combine(Bin, "CUPUpdateService.exe"), "\"" + release + "\" " + Address);
+            host.StandardOutput.ReadLine(); // it names its address once it listens
+        }
+
+        private static Process Start(string program, string arguments)
+        {
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            ProcessStartInfo start = new ProcessStartInfo(mono ? "mono" : program, (mono ? "\"" + program + "\" " : "") + arguments) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetDirectoryName(program) };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            return Process.Start(start);
+        }
+
+        /// <summary>A program's config of the test folder with the update service's address moved here.</summary>
+        public string Config(string config)
+        {
+            return File.ReadAllText(Path.Combine(Bin, config)).Replace("http://localhost:8080/CUP/UpdateService.svc", Address);
+        }
+
+        /// <summary>
+        /// Copies the program, its config and the files it needs from the test folder into folder, runs it
+        /// there and answers its exit code and output.
+        /// </summary>
+        public string Run(string folder, string arguments, string exe, params string[] files)
+        {
+            foreach (string file in files.Concat(new[] { exe }))
+            {
+                File.Copy(Path.Combine(Bin, file), Path.Combine(folder, file), true);
+            }
+            File.WriteAllText(Path.Combine(folder, exe + ".config"), Config(exe + ".config"));
+            using (Process program = Start(Path.Combine(folder, exe), arguments))
+            {
+                string output = program.StandardOutput.ReadToEnd();
+                program.WaitForExit();
+                return program.ExitCode + " " + output;
+            }
+        }
+
+        /// <summary>
+        /// The largest array that the binding of a program's update service endpoint reads: Mono reads
+        /// past the reader quotas, the .NET Framework refuses what exceeds them.
+        /// </summary>
+        public static int ArrayQuota(string exe)
+        {
+            ServiceModelSectionGroup model = ServiceModelSectionGroup.GetSectionGroup(ConfigurationManager.OpenExeConfiguration(Path.Combine(Bin, exe)));
+            BasicHttpBinding binding = new BasicHttpBinding();
+            model.Bindings.BasicHttpBinding.Bindings[model.Client.Endpoints[0].BindingConfiguration].ApplyConfiguration(binding);
+            return binding.ReaderQuotas.MaxArrayLength;
+        }
+
+        public void Dispose()
+        {
+            host.Kill();
+            host.Dispose();
+        }
+    }
+
     public class CupUpdaterTests : IDisposable
     {
-        private const string Project = "SCSBA1B14EF54CAD8FD29309E59A239A";
         private readonly string dir = Path.Combine(Path.GetTempPath(), "CupUpdaterTests_" + Guid.NewGuid().ToString("N"));
 
         public void Dispose()
@@ -32,61 +100,39 @@ namespace Mibeto.KJPT.Tests
         [Fact]
         public void TheUpdaterFetchesTheChangedFilesThenRecordsThemAndTheNewVersion()
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            string program = Path.Combine(dir, "program") + Path.DirectorySeparatorChar;
+            string program = Path.Combine(dir, "program");
             string release = Path.Combine(dir, "release");
-            Directory.CreateDirectory(program + "DAL");
-            // the same path text as SQLiteHelper's, so it names the same file on every system
-            File.Copy(Path.Combine(bin, "DAL", "CUP.db"), program + @"DAL\CUP.db");
-            Directory.CreateDirectory(Path.Combine(release, Project, "Modules"));
-            File.WriteAllText(Path.Combine(release, Project, "version"), "2");
+            Directory.CreateDirectory(Path.Combine(program, "DAL"));
+            File.Copy(Path.Combine(CupUpdateService.Bin, "DAL", "CUP.db"), Path.Combine(program, "DAL", "CUP.db"));
+            Directory.CreateDirectory(Path.Combine(release, CupUpdateService.Project, "Modules"));
+            File.WriteAllText(Path.Combine(release, CupUpdateService.Project, "version"), "2");
             byte[] module = Enumerable.Range(0, 120000).Select(i => (byte)(i * 13)).ToArray();
-            File.WriteAllBytes(Path.Combine(release, Project, "Modules", "m.dll"), module);
+            File.WriteAllBytes(Path.Combine(release, CupUpdateService.Project, "Modules", "m.dll"), module);
 
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string address = "http://localhost:" + ((IPEndPoint)free.LocalEndpoint).Port + "/CUP/UpdateService.svc";
-            free.Stop();
-            string service = Path.Combine(bin, "CUPUpdateService.exe");
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            ProcessStartInfo start = new ProcessStartInfo(mono ? "mono" : service, (mono ? "\"" + service + "\" " : "") + "\"" + release + "\" " + address) { UseShellExecute = false, RedirectStandardOutput = true };
-            using (Process host = Process.Start(start))
+            // the module comes in three pieces of up to 51200 bytes
+            Assert.True(CupUpdateService.ArrayQuota("Mibeto.CUP.UpdateClient.exe") >= 51200);
+            using (CupUpdateService service = new CupUpdateService(release))
             {
-                try
-                {
-                    host.StandardOutput.ReadLine(); // it names its address once it listens
-                    AppDomain domain = AppDomain.CreateDomain("cupupdater", null, new AppDomainSetup { ApplicationBase = program });
-                    CupUpdaterRunner runner = (CupUpdaterRunner)domain.CreateInstanceFromAndUnwrap(Path.Combine(bin, "Mibeto.KJPT.Tests.dll"), typeof(CupUpdaterRunner).FullName);
+                string[] files = { "Mibeto.UpdateClient.dll", "OnlineInstallOrange2.exe", "System.Data.SQLite.dll", "SQLite.Interop.dll" };
+                string run = service.Run(program, "", "Mibeto.CUP.UpdateClient.exe", files);
+                Assert.True(run.StartsWith("0 "), run);
+                AppDomain domain = AppDomain.CreateDomain("cupdb", null, new AppDomainSetup { ApplicationBase = program + Path.DirectorySeparatorChar });
+                CupDbReader db = (CupDbReader)domain.CreateInstanceFromAndUnwrap(Path.Combine(CupUpdateService.Bin, "Mibeto.KJPT.Tests.dll"), typeof(CupDbReader).FullName);
+                Assert.Equal(module, File.ReadAllBytes(Path.Combine(program, "Modules", "m.dll")));
+                Assert.Equal("2", db.Query("select BBH from UC_RJBBGL where QYBZ = '1'"));
+                Assert.Equal(CupUpdateService.Project + @"\Modules\m.dll", db.Query("select ZJ from UC_WLWJMX where MD5 = '" + BitConverter.ToString(MD5.Create().ComputeHash(module)).Replace("-", "") + "'"));
+                Assert.Equal(@"Modules\m.dll", db.Query("select KHDWJLJ from UC_RJBBMX where BBH = '2'"));
 
-                    Assert.Equal(0, runner.Update(address));
-                    Assert.Equal(module, File.ReadAllBytes(program + "Modules" + Path.DirectorySeparatorChar + "m.dll"));
-                    Assert.Equal("2", runner.Query("select BBH from UC_RJBBGL where QYBZ = '1'"));
-                    Assert.Equal(Project + @"\Modules\m.dll", runner.Query("select ZJ from UC_WLWJMX where MD5 = '" + BitConverter.ToString(MD5.Create().ComputeHash(module)).Replace("-", "") + "'"));
-                    Assert.Equal(@"Modules\m.dll", runner.Query("select KHDWJLJ from UC_RJBBMX where BBH = '2'"));
-
-                    // the same version again: nothing more to fetch or record
-                    Assert.Equal(0, runner.Update(address));
-                    Assert.Equal("1", runner.Query("select count(*) from UC_RJBBMX"));
-                }
-                finally
-                {
-                    host.Kill();
-                }
+                // the same version again: nothing more to fetch or record
+                Assert.StartsWith("0 ", service.Run(program, "", "Mibeto.CUP.UpdateClient.exe", files));
+                Assert.Equal("1", db.Query("select count(*) from UC_RJBBMX"));
             }
         }
     }
 
-    /// <summary>Runs the updater and reads its CUP.db, inside the test's AppDomain.</summary>
-    public class CupUpdaterRunner : MarshalByRefObject
+    /// <summary>Reads the program's DAL\CUP.db, inside an AppDomain whose base folder is the program's folder.</summary>
+    public class CupDbReader : MarshalByRefObject
     {
-        public int Update(string address)
-        {
-            using (UpdateServiceClient client = new UpdateServiceClient(new BasicHttpBinding() { MaxReceivedMessageSize = int.MaxValue }, new EndpointAddress(address)))
-            {
-                return Mibeto.CUP.UpdateClient.Program.Update(client);
-            }
-        }
-
         public string Query(string sql)
         {
             using (SQLiteConnection conn = new SQLiteConnection(@"Data Source=" + AppDomain.CurrentDomain.BaseDirectory + @"DAL\CUP.db"))
