@@ -6,7 +6,6 @@ using Mibeto.KJPT.Client.Commons;
 using Mibeto.KJPT.ClientEntity;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
 
 namespace Mibeto.KJPT.Client.GLYWWL
@@ -31,7 +30,7 @@ namespace Mibeto.KJPT.Client.GLYWWL
         }
 
         /// <summary>
-        /// 按打印的各页写出工作簿：每页一个工作表（页名作表名，重名时加“(2)”等，不超过 31 字），
+        /// 按打印的各页写出工作簿：每页一个工作表（页名作表名，取名同报表导出的 ReportOutPutClass.SheetName），
         /// 第 1 行起为该页的参数（名称、值）与数据表（列名一行，其后逐行数据），第 0 行留给申报状态
         /// </summary>
         /// <param name="pages">打印的各页</param>
@@ -41,14 +40,7 @@ namespace Mibeto.KJPT.Client.GLYWWL
             IWorkbook workbook = xlsx ? (IWorkbook)new XSSFWorkbook() : new HSSFWorkbook();
             foreach (KeyValuePair<string, PrintPreviewEntity> page in pages)
             {
-                string safeName = WorkbookUtil.CreateSafeSheetName(page.Key);
-                string sheetName = safeName;
-                for (int i = 2; workbook.GetSheet(sheetName) != null; i++)
-                {
-                    string suffix = "(" + i + ")";
-                    sheetName = safeName.Substring(0, Math.Min(safeName.Length, 31 - suffix.Length)) + suffix;
-                }
-                ISheet sheet = workbook.CreateSheet(sheetName);
+                ISheet sheet = workbook.CreateSheet(ReportOutPutClass.SheetName(workbook, page.Key, ""));
                 int row = 1;
                 foreach (CellEntity cell in page.Value.CellEntities ?? new List<CellEntity>())
                 {

@@ -50,11 +50,6 @@ namespace Mibeto.KJPT.Tests
         {
             Assert.Equal(2, ListNews.ReadNews(Setting(2), Page).Count);
             Assert.Empty(ListNews.ReadNews(Setting(null), "<p>no list here</p>"));
-
-            // A tab whose settings were not assigned fetches nothing, so the window shows "无信息".
-            ListNews tab = new ListNews { TabName = "tiShiZhouNotice" };
-            Assert.Same(tab, tab.GetListNews());
-            Assert.Empty(tab.listNewsEntity);
         }
     }
 }

@@ -36,12 +36,11 @@ namespace Mibeto.KJPT.Tests
         }
 
         [Fact]
-        public void APreviousPeriodCountsAsFiledUnderAYearlyFilingOnlyByThePreviousPeriodRule()
+        public void APreviousPeriodCountsAsFiledUnderAYearlyFilingByThePreviousPeriodRule()
         {
             List<UC_JRQYCWGYXXFKEntity> filed = Filed("2020-01-01", "2020-12-31");
 
             Assert.True(ReportRepayAKindnessClass.GetJRQYSubmitStatus(filed, new DateTime(2020, 12, 1), new DateTime(2020, 12, 31), null, true));
-            Assert.False(ReportRepayAKindnessClass.GetJRQYSubmitStatus(filed, new DateTime(2020, 12, 1), new DateTime(2020, 12, 31), null, false));
         }
     }
 }

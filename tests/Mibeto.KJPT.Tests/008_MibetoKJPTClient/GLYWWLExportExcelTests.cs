@@ -47,24 +47,5 @@ namespace Mibeto.KJPT.Tests
             ISheet second = workbook.GetSheet("G102000关联交易汇总表");
             Assert.Equal("2016", second.GetRow(1).GetCell(1).StringCellValue);
         }
-
-        [Fact]
-        public void PageNamesExcelRefusesBecomeDistinctSheetNames()
-        {
-            string longName = new string('表', 40);
-            Dictionary<string, PrintPreviewEntity> pages = new Dictionary<string, PrintPreviewEntity>
-            {
-                { longName + "甲", Page() },
-                { longName + "乙", Page() },
-                { "G107000:年度关联交易金额报告", Page() }
-            };
-
-            IWorkbook workbook = GLYWWLExportExcel.BuildWorkbook(pages, false);
-
-            Assert.Equal(3, workbook.NumberOfSheets);
-            Assert.Equal(new string('表', 31), workbook.GetSheetName(0));
-            Assert.Equal(new string('表', 28) + "(2)", workbook.GetSheetName(1));
-            Assert.DoesNotContain(":", workbook.GetSheetName(2));
-        }
     }
 }

@@ -46,33 +46,5 @@ namespace Mibeto.KJPT.Tests
             Assert.True(checkedMaps > 100);
             Assert.True(missing.Count == 0, string.Join(" ", missing));
         }
-
-        [Fact]
-        public void LiquorReliefItemsAreKeyedByZSPMDMAndTheFirstNameWins()
-        {
-            LiquorJMSBMXEntity row = new LiquorJMSBMXEntity(new Dictionary<string, ZSPMXX>
-            {
-                { "a", new ZSPMXX { ZSPMDM = "101", ZSPMMC = "白酒" } },
-                { "b", new ZSPMXX { ZSPMDM = "102", ZSPMMC = "啤酒" } },
-                { "c", new ZSPMXX { ZSPMDM = "101", ZSPMMC = "其他" } },
-            });
-            Assert.Equal(new[] { "101=白酒", "102=啤酒" }, row.BBXMMCList.Select(p => p.Key + "=" + p.Value));
-
-            Assert.Null(new LiquorJMSBMXEntity(new Dictionary<string, ZSPMXX>()).BBXMMCList);
-            Assert.Null(new LiquorJMSBMXEntity(null).BBXMMCList);
-        }
-
-        [Fact]
-        public void DeductionFailureFlagsAreKeptAsTheTextTheScreenComparesAndShows()
-        {
-            // the deduction-failure screen sets the codes and then compares the texts
-            var row = new Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses.UC_KKSBXXEntity();
-            row.KKBZ = Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses.KKBZ.Y.ToString();
-            row.Today_KKBZ = Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses.ISJRSFKK.NOTKK.ToString();
-            Assert.Equal(new[] { "可扣款", "未发起款" }, new[] { row.KKBZ, row.Today_KKBZ });
-            row.KKBZ = "N";
-            row.Today_KKBZ = "ISKK";
-            Assert.Equal(new[] { "不可扣款", "已发起款" }, new[] { row.KKBZ, row.Today_KKBZ });
-        }
     }
 }

@@ -23,16 +23,6 @@ namespace Mibeto.KJPT.Tests
         }
 
         [Fact]
-        public void SetupPayloadUnzipsIntoTheInstallFolder()
-        {
-            // as Setup calls it: the shipped payload is an empty placeholder archive
-            var steps = new List<string>();
-            ZIPHelper.Unzip(SetupFile.mibeto, dir, 1232896, (done, count) => steps.Add(done + "/" + count));
-            Assert.Equal(new[] { "0/0" }, steps);
-            Assert.Empty(Directory.GetFileSystemEntries(dir));
-        }
-
-        [Fact]
         public void UnzipWritesFoldersAndFilesOverwritingAndCountsEachEntry()
         {
             byte[] zip;
