@@ -102,8 +102,9 @@ namespace Mibeto.KJPT.Tests
         {
             string program = Path.Combine(dir, "program");
             string release = Path.Combine(dir, "release");
+            string cup = Path.Combine(program, "DAL", "CUP.db");
             Directory.CreateDirectory(Path.Combine(program, "DAL"));
-            File.Copy(Path.Combine(CupUpdateService.Bin, "DAL", "CUP.db"), Path.Combine(program, "DAL", "CUP.db"));
+            File.Copy(Path.Combine(CupUpdateService.Bin, "DAL", "CUP.db"), cup);
             Directory.CreateDirectory(Path.Combine(release, CupUpdateService.Project, "Modules"));
             File.WriteAllText(Path.Combine(release, CupUpdateService.Project, "version"), "2");
             byte[] module = Enumerable.Range(0, 120000).Select(i => (byte)(i * 13)).ToArray();
@@ -116,26 +117,27 @@ namespace Mibeto.KJPT.Tests
                 string[] files = { "Mibeto.UpdateClient.dll", "OnlineInstallOrange2.exe", "System.Data.SQLite.dll", "SQLite.Interop.dll" };
                 string run = service.Run(program, "", "Mibeto.CUP.UpdateClient.exe", files);
                 Assert.True(run.StartsWith("0 "), run);
-                AppDomain domain = AppDomain.CreateDomain("cupdb", null, new AppDomainSetup { ApplicationBase = program + Path.DirectorySeparatorChar });
+                // SQLite finds its native library beside it in a domain based on the test folder without shadow copies
+                AppDomain domain = AppDomain.CreateDomain("cupdb", null, new AppDomainSetup { ApplicationBase = CupUpdateService.Bin });
                 CupDbReader db = (CupDbReader)domain.CreateInstanceFromAndUnwrap(Path.Combine(CupUpdateService.Bin, "Mibeto.KJPT.Tests.dll"), typeof(CupDbReader).FullName);
                 Assert.Equal(module, File.ReadAllBytes(Path.Combine(program, "Modules", "m.dll")));
-                Assert.Equal("2", db.Query("select BBH from UC_RJBBGL where QYBZ = '1'"));
-                Assert.Equal(CupUpdateService.Project + @"\Modules\m.dll", db.Query("select ZJ from UC_WLWJMX where MD5 = '" + BitConverter.ToString(MD5.Create().ComputeHash(module)).Replace("-", "") + "'"));
-                Assert.Equal(@"Modules\m.dll", db.Query("select KHDWJLJ from UC_RJBBMX where BBH = '2'"));
+                Assert.Equal("2", db.Query(cup, "select BBH from UC_RJBBGL where QYBZ = '1'"));
+                Assert.Equal(CupUpdateService.Project + @"\Modules\m.dll", db.Query(cup, "select ZJ from UC_WLWJMX where MD5 = '" + BitConverter.ToString(MD5.Create().ComputeHash(module)).Replace("-", "") + "'"));
+                Assert.Equal(@"Modules\m.dll", db.Query(cup, "select KHDWJLJ from UC_RJBBMX where BBH = '2'"));
 
                 // the same version again: nothing more to fetch or record
                 Assert.StartsWith("0 ", service.Run(program, "", "Mibeto.CUP.UpdateClient.exe", files));
-                Assert.Equal("1", db.Query("select count(*) from UC_RJBBMX"));
+                Assert.Equal("1", db.Query(cup, "select count(*) from UC_RJBBMX"));
             }
         }
     }
 
-    /// <summary>Reads the program's DAL\CUP.db, inside an AppDomain whose base folder is the program's folder.</summary>
+    /// <summary>Reads the program's CUP.db, inside the test's AppDomain.</summary>
     public class CupDbReader : MarshalByRefObject
     {
-        public string Query(string sql)
+        public string Query(string db, string sql)
         {
-            using (SQLiteConnection conn = new SQLiteConnection(@"Data Source=" + AppDomain.CurrentDomain.BaseDirectory + @"DAL\CUP.db"))
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + db))
             {
                 conn.Open();
                 using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Reflection;
 using Xunit;
 
 namespace Mibeto.KJPT.Tests
@@ -29,6 +30,10 @@ namespace Mibeto.KJPT.Tests
             service = new CupUpdateService(dir + "release");
             File.WriteAllText(dir + "Mibeto.KJPT.Client.exe.config", service.Config("Mibeto.KJPT.Client.exe.config"));
             AppDomain domain = AppDomain.CreateDomain("cup", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = dir + "Mibeto.KJPT.Client.exe.config" });
+            // Mono's WCF looks the configured contract up in the domain's assemblies in load order, reading
+            // the types of each; the library goes first, before this assembly and what other domains resolved
+            // through it (the entities, whose WPF types do not load under Mono)
+            domain.Load(AssemblyName.GetAssemblyName(Path.Combine(CupUpdateService.Bin, "Mibeto.UpdateClient.dll")));
             // loaded from the test folder, so the code and the SQLite library come from there too
             Runner = (UpdateClientRunner)domain.CreateInstanceFromAndUnwrap(Path.Combine(CupUpdateService.Bin, "Mibeto.KJPT.Tests.dll"), typeof(UpdateClientRunner).FullName);
         }
