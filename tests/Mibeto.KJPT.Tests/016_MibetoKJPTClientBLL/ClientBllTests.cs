@@ -48,7 +48,7 @@ namespace Mibeto.KJPT.Tests
         public string[] Load(string dbname)
         {
             List<SB_MBBEntity> grid = new List<SB_MBBEntity>();
-            ReportLondingClass.Access_GY_2L(grid, new SB_BBMBEntity { Colunms = "2", MODENAME = "M" }, "R1", dbname);
+            ReportLondingClass.Access_GY_2L(grid, new SB_BBMBEntity { Colunms = 2, MODENAME = "M" }, "R1", dbname);
             return grid.Select(r => r.ZJ + "|" + r.L1).ToArray();
         }
 
