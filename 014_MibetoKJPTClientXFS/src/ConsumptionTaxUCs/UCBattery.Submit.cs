@@ -168,22 +168,9 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     _TBZT = "3";
                     ChangeButtonStatus(_TBZT);
                     Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>消费税>提交", App.SelectedQYXX.QYSH, "true");
-                    ServerConfigManager.UpdateSB_SBJLB(new SB_SBJLBEntity()
-                    {
-                        ZJ = _CZWDBH,
-                        CZWDBH = _CZWDBH,
-                        F_SBZB_ZJ = Common.GetApplyKey(App.SelectedQYXX.QYSH, PZZLDM, SSJSRQ),
-                        NSRDZDAH = App.SelectedQYXX.QYBZZD_1,
-                        NSRSBH = App.SelectedQYXX.QYSH,
-                        NSRMC = App.SelectedQYXX.QYMC,
-                        PZZLDM = "293",
-                        SBLBDM = "007",
-                        SSSQQ = SSKSRQ,
-                        SSSQZ = SSJSRQ,
-                        SBZT = 2,
-                        BCR = App.loginResultEntity.YHGLGUID,
-                        BCSJ = Common.GetServerDataTime()
-                    });
+                    SB_SBJLBEntity sbjlb = NewSBJLB(_CZWDBH, Common.GetApplyKey(App.SelectedQYXX.QYSH, PZZLDM, SSJSRQ));
+                    sbjlb.SBZT = 2;
+                    ServerConfigManager.UpdateSB_SBJLB(sbjlb);
                     TreeView tv = (((this.Parent as TabItem).Parent as TabControl).Parent as Grid).FindName("GuideTreeView") as TreeView;
                     Common.SetTreeNodeTextByID(tv, "A9D4C3DD5CA848C7AB1A6B9F9A96FE5B", "已申报", PZZLDM);
                     gBatteryZB.IsEnabled = false;
