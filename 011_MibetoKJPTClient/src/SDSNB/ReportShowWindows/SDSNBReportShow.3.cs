@@ -302,7 +302,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
         /// 民间非营利组织 60，村集体 70，农民专业合作社 80，其他 99）；固定资产折旧方法各为其代码；
         /// 存货计价方法 0～7（填报界面的先进先出、移动加权、月末一次加权、个别计价、零售价、标准成本、计划成本、其他）为窗口的 1、3、2、5、7、6、8、9
         /// </summary>
-        internal static SDSNBAQYJCXXBBT ReadJbxx(XmlNode vo)
+        private static SDSNBAQYJCXXBBT ReadJbxx(XmlNode vo)
         {
             SDSNBAQYJCXXBBT head = new SDSNBAQYJCXXBBT();
             if (vo == null)
