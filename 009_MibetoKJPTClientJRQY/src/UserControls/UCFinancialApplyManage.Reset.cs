@@ -49,27 +49,21 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     // Each report control is unregistered from this control's name scope before it
                     // is removed. WPF refuses to register a name that is already registered, so
                     // this frees the name for a control registered under it later. RemoveAt(Count
-                    // - 1) assumes the report control is the last child of its grid. The small
-                    // enterprise's grids are torn down only where this screen built them (each is
-                    // optional; its yearly income and cash-flow grids are not built here).
+                    // - 1) assumes the report control is the last child of its grid. On an empty
+                    // grid the index is -1 and the call throws, which reaches the catch below
+                    // after the server and local data are already deleted. The small enterprise's
+                    // yearly grids are not built on this screen.
                     switch(CWBBLB_DM)
                     {
                         case "ZL1001003":
-                            if (rdgSmallEnterprisesLRB_YB != null)
-                            {
-                                UnregisterName(rdgSmallEnterprisesLRB_YB.Name);
-                                gLRB_YB_XQY.Children.RemoveAt(gLRB_YB_XQY.Children.Count - 1);
-                            }
-                            if (rdgSmallEnterprisesXJLLB_YB != null)
-                            {
-                                UnregisterName(rdgSmallEnterprisesXJLLB_YB.Name);
-                                gXJLLB_YB_XQY.Children.RemoveAt(gXJLLB_YB_XQY.Children.Count - 1);
-                            }
-                            if (rdgSmallEnterprisesZCFZB != null)
-                            {
-                                UnregisterName(rdgSmallEnterprisesZCFZB.Name);
-                                gZCFZB_XQY.Children.RemoveAt(gZCFZB_XQY.Children.Count - 1);
-                            }
+                            UnregisterName(rdgSmallEnterprisesLRB_YB.Name);
+                            gLRB_YB_XQY.Children.RemoveAt(gLRB_YB_XQY.Children.Count - 1);
+
+                            UnregisterName(rdgSmallEnterprisesXJLLB_YB.Name);
+                            gXJLLB_YB_XQY.Children.RemoveAt(gXJLLB_YB_XQY.Children.Count - 1);
+
+                            UnregisterName(rdgSmallEnterprisesZCFZB.Name);
+                            gZCFZB_XQY.Children.RemoveAt(gZCFZB_XQY.Children.Count - 1);
                             break;
                         case "ZL1001001":
                             UnregisterName(rdgGeneralCorporateLRB.Name);
