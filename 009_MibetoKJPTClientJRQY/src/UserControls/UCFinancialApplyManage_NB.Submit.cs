@@ -19,12 +19,12 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
     {
         #region 保存与申报报文所用的名称
         // The local save and the filing's XML (NB.9, NB.16) name this screen's fields so.
-        private DateTime periodStartDate { get { return SSKSRQ; } set { SSKSRQ = value; } }
+        private DateTime periodStartDate { get { return SSKSRQ; } }
         private DateTime periodEndDate { get { return SSJSRQ; } set { SSJSRQ = value; } }
-        private DateTime reportDate { get { return TBRQ; } set { TBRQ = value; } }
-        private string reportTypeCode { get { return CWBBLB_DM; } set { CWBBLB_DM = value; } }
-        private string applyKeyOverride { get { return _CZWDBH; } set { _CZWDBH = value; } }
-        private string reportStatus { get { return _TBZT; } set { _TBZT = value; } }
+        private DateTime reportDate { get { return TBRQ; } }
+        private string reportTypeCode { get { return CWBBLB_DM; } }
+        private string applyKeyOverride { get { return _CZWDBH; } }
+        private string reportStatus { get { return _TBZT; } }
 
         /// <summary>
         /// 保存金融企业财务报表到服务器（与月季报同名方法相同）
