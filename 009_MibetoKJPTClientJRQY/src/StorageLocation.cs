@@ -1,17 +1,15 @@
 namespace Mibeto.KJPT.Client.JRQY
 {
     /// <summary>
-    /// 报表存储位置（App.dStorageLocation 的取值）：1 本地，2 服务器，3 先服务器后本地
+    /// 报表存储位置（App.dStorageLocation 的取值）：3 先服务器后本地
     /// </summary>
     public enum StorageLocation
     {
-        localDB = 1,
-        remoteDB = 2,
         OracleServer = 3
     }
 
     /// <summary>
-    /// 同上三种存储位置的常量，供按 App.dStorageLocation 的 int? 取值分支时使用
+    /// 报表存储位置（App.dStorageLocation 的取值）的常量：1 本地，2 服务器，3 先服务器后本地，供按 int? 取值分支时使用
     /// </summary>
     public static class EStorageLocation
     {
