@@ -24,7 +24,8 @@ namespace Mibeto.KJPT.Tests
         {
             Directory.CreateDirectory(dir + "DAL");
             Directory.CreateDirectory(dir + "release" + Path.DirectorySeparatorChar + CupUpdateService.Project);
-            File.Copy(Path.Combine(CupUpdateService.Bin, "DAL", "CUP.db"), dir + "DAL" + Path.DirectorySeparatorChar + "CUP.db");
+            // the same path text as SQLiteHelper's, so it names the same file on every system
+            File.Copy(Path.Combine(CupUpdateService.Bin, "DAL", "CUP.db"), dir + @"DAL\CUP.db");
             File.WriteAllText(dir + "release" + Path.DirectorySeparatorChar + CupUpdateService.Project + Path.DirectorySeparatorChar + "version", "2");
             File.WriteAllText(dir + "release" + Path.DirectorySeparatorChar + "US_CSGL.txt", "ZJ_CSLXGL\tSCSJ\tSCBYSJ\nCSLX0000000000000000000UPSCSB001\t2.1\thttp://localhost/setup.exe\n");
             service = new CupUpdateService(dir + "release");
