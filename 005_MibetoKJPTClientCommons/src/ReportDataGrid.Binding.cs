@@ -252,7 +252,7 @@ namespace Mibeto.KJPT.Client.Commons
 
         private static bool IsDeleted(object bes)
         {
-            return bes != null && bes.ToString() == "Delete";
+            return bes != null && bes.Equals(Enum.Parse(bes.GetType(), "Delete"));
         }
 
         /// <summary>
