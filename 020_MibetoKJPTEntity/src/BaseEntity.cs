@@ -52,7 +52,7 @@ namespace Mibeto.KJPT.Entity
             Remove = 15,
             P_Delete = 15,
             None = 21,
-            Original = 0,
+            Original = 22,
             BES_Add = 2,
             Ignore = 24,
             Updated = 9,

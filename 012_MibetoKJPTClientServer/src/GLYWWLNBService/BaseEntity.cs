@@ -119,7 +119,7 @@ namespace Mibeto.KJPT.Client.Server.GLYWWLNBService {
             None = 21,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Original = 0,
+            Original = 22,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             BES_Add = 2,
