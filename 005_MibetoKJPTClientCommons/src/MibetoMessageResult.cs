@@ -13,7 +13,8 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// 是
         /// </summary>
-        YES,
+        // No box shows both 确定 and 是, so a caller may test its box's first button by either name.
+        YES = OK,
 
         /// <summary>
         /// 否
@@ -30,11 +31,11 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         Close,
         // The names the client's modules use for these values.
-        Ok = OK,
-        MibetoOK = OK,
-        MibetoMessageResultOk = OK,
+        Ok = YES,
+        MibetoOK = YES,
+        MibetoMessageResultOk = YES,
         Suess = OK,
-        确认 = OK,
+        确认 = YES,
         Yes = YES,
         yes = YES,
         That = YES,
@@ -46,9 +47,9 @@ namespace Mibeto.KJPT.Client.Commons
         no = NO,
         N = NO,
         否 = NO,
-        Cancel = CANCEL,
-        Cancle = CANCEL,
-        取消 = CANCEL,
+        Cancel = NO,
+        Cancle = NO,
+        取消 = NO,
         None = -1,
     }
 }

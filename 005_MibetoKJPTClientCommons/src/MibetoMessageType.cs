@@ -118,7 +118,7 @@ namespace Mibeto.KJPT.Client.Commons
         warnning = WarringMessage,
         Warn = WarringMessage,
         WARN = WarringMessage,
-        Waring = WarringMessage,
+        Waring = ConfirmMessage,
         Wraning = WarringMessage,
         Alert = WarringMessage,
         ALERT = WarringMessage,
