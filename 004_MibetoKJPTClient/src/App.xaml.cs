@@ -149,6 +149,11 @@ namespace Mibeto.KJPT.Client
             }
             // The module screens' prompts and node jumps reach the client's message boxes and tabs.
             BravatorMiddleWare.ClientReceiver = Common.ReceiveTaxMessage;
+            // The modules' confirmations (batch 0-filing and payment, their summaries) ask the user:
+            // the Yes/No box with the given title and captions answers whether 是 was chosen.
+            Common.ShowMsgBox += (content, title, yesText, noText) =>
+                Common.ShowMesssgeBoxMibeto(MibetoMessageType.ConfirmMessage, content, title, MibetoMessageButtonType.YesAndNO,
+                    new ButtonMessage { yesMessage = yesText, noMessage = noText }) == MibetoMessageResult.YES;
             base.OnStartup(e);
         }
 
