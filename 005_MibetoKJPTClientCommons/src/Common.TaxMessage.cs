@@ -11,8 +11,9 @@ namespace Mibeto.KJPT.Client.Commons
         /// BravatorMiddleWare.ClientReceiver at the program's start), run on the UI thread: the
         /// prompts (text, title) show in the client's message box, an error box when the title is
         /// "错误"; JumpTab, WindowWebBrower, OpenUCNSSBZC (registration number, function node) and
-        /// NavigationMessage (function node) open the node. The other types report to a host
-        /// window and are left alone.
+        /// NavigationMessage, Message_NetHallReportaion, Message_NetHallGoToInternetHallPage
+        /// (function node) open the node. The other types report to a host window and are left
+        /// alone.
         /// </summary>
         public static void ReceiveTaxMessage(MibetoTaxMessage taxMessage, object[] parObjects)
         {
@@ -46,6 +47,8 @@ namespace Mibeto.KJPT.Client.Commons
                         OpenFunctionNode(Convert.ToString(parObjects[0]), Convert.ToString(parObjects[1]));
                         break;
                     case MibetoTaxMessage.NavigationMessage:
+                    case MibetoTaxMessage.Message_NetHallReportaion:
+                    case MibetoTaxMessage.Message_NetHallGoToInternetHallPage:
                         OpenFunctionNode(null, Convert.ToString(parObjects[0]));
                         break;
                 }

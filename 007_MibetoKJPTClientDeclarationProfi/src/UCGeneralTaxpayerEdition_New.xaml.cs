@@ -652,7 +652,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                         else
                         {
                             BravatorMiddleWare.SendMessageToTax(MibetoTaxMessage.Message_NetHallReportaion,
-                                new object[] { "S63625f420ad940feae73db0476f8f2e " });
+                                new object[] { "S63625f420ad940feae73db0476f8f2e" });
                             Common.ExecuteDataWriteBack("数据统计", "网上申报>申报概况>点击>立即申报>会员>地税-成功", App.SelectedQYXX.QYSH, "true", this.Name);
                         }
                     }
