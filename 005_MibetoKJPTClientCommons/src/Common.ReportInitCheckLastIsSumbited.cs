@@ -8,7 +8,7 @@ namespace Mibeto.KJPT.Client.Commons
     public static partial class Common
     {
         /// <summary>
-        /// 初始化检查（提示用户上期是否申报）：上期（所属期止为本期所属期起的前一天）在本系统有申报记录，而最后一次提交未申报成功时，
+        /// 初始化检查（提示用户上期是否申报）：上期（所属期止为本期所属期起的前一天，所属期起为本期所属期起减去本期的月数，见 ReportRepayAKindnessClass.LastSumbitForLastPeriod）在本系统有申报记录，而最后一次提交未申报成功时，
         /// 提示上期未申报并返回 false；上期没有申报记录时不检查
         /// </summary>
         /// <param name="SSKSRQ">所属期起</param>
@@ -22,10 +22,14 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// 报送前检查，同 ReportInitCheckLastIsSumbited；更正申报（isCorrection）时改查本期：该所属期须已申报成功，否则提示并返回 false
+        /// 报送前检查，同 ReportInitCheckLastIsSumbited；更正申报（isCorrection）时不检查：可否更正已由 CWBBProcedureHandle 按税局的已申报清单判定
         /// </summary>
         public static bool ReportInitCheckLastIsSumbitedNEW(DateTime SSKSRQ, DateTime SSJSRQ, List<SB_SBJLBEntity> listSBJL, string reportName, bool isCorrection, string PZZLDM = null)
         {
+            if (isCorrection)
+            {
+                return true;
+            }
             if (listSBJL == null)
             {
                 if (PZZLDM == null && !string.IsNullOrEmpty(reportName) && App.EnterpriseReportStatusList != null && App.SelectedQYXX != null && App.EnterpriseReportStatusList.ContainsKey(App.SelectedQYXX.QYSH))
@@ -38,44 +42,13 @@ namespace Mibeto.KJPT.Client.Commons
                 }
                 listSBJL = ServerConfigManager.ScreenSB_SBJLB(new SB_SBJLBEntity { NSRSBH = App.SelectedQYXX.QYSH, PZZLDM = PZZLDM });
             }
-            if (isCorrection)
-            {
-                if (!IsLastSumbitedForPeriod(listSBJL, SSJSRQ))
-                {
-                    ShowMesssgeBoxMibeto(reportName + "：所属期" + SSKSRQ.ToString("yyyy-MM-dd") + "至" + SSJSRQ.ToString("yyyy-MM-dd") + "尚未申报成功，不能更正");
-                    return false;
-                }
-                return true;
-            }
-            SB_SBJLBEntity last = LastSumbitForPeriod(listSBJL, SSKSRQ.AddDays(-1));
+            SB_SBJLBEntity last = ReportRepayAKindnessClass.LastSumbitForLastPeriod(listSBJL, SSKSRQ, SSJSRQ);
             if (last != null && last.SBZT != 2)
             {
                 ShowMesssgeBoxMibeto(reportName + "：上期（所属期止" + SSKSRQ.AddDays(-1).ToString("yyyy-MM-dd") + "）尚未申报成功");
                 return false;
             }
             return true;
-        }
-
-        /// <summary>
-        /// 申报记录中所属期止为 SSJSRQ 的最后一次提交（保存时间最晚）是否申报成功（SBZT 为 2）
-        /// </summary>
-        public static bool IsLastSumbitedForPeriod(List<SB_SBJLBEntity> listSBJL, DateTime SSJSRQ)
-        {
-            SB_SBJLBEntity last = LastSumbitForPeriod(listSBJL, SSJSRQ);
-            return last != null && last.SBZT == 2;
-        }
-
-        /// <summary>
-        /// 申报记录中所属期止为 SSJSRQ 的最后一次提交（保存时间最晚）；没有时为 null
-        /// </summary>
-        public static SB_SBJLBEntity LastSumbitForPeriod(List<SB_SBJLBEntity> listSBJL, DateTime SSJSRQ)
-        {
-            if (listSBJL == null)
-            {
-                return null;
-            }
-            return listSBJL.Where(p => p.SSSQZ != null && p.SSSQZ.Value.Date == SSJSRQ.Date)
-                           .OrderBy(p => p.BCSJ ?? DateTime.MinValue).LastOrDefault();
         }
     }
 }

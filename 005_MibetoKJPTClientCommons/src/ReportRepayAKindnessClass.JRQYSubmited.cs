@@ -1,11 +1,29 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
+using SB_SBJLBEntity = Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity;
 
 namespace Mibeto.KJPT.Client.Commons
 {
     public static partial class ReportRepayAKindnessClass
     {
+        /// <summary>
+        /// 申报记录中上期的最后一次提交（保存时间最晚）；没有时为 null。上期：所属期止为本期所属期起的前一天，
+        /// 所属期起为本期所属期起减去本期的月数（同一凭证种类的月报与年报所属期止相同，按所属期起区分）
+        /// </summary>
+        public static SB_SBJLBEntity LastSumbitForLastPeriod(List<SB_SBJLBEntity> listSBJL, DateTime SSKSRQ, DateTime SSJSRQ)
+        {
+            if (listSBJL == null)
+            {
+                return null;
+            }
+            DateTime next = SSJSRQ.AddDays(1);
+            DateTime lastStart = SSKSRQ.AddMonths(SSKSRQ.Year * 12 + SSKSRQ.Month - next.Year * 12 - next.Month);
+            return listSBJL.Where(p => p.SSSQQ != null && p.SSSQQ.Value.Date == lastStart.Date && p.SSSQZ != null && p.SSSQZ.Value.Date == SSKSRQ.AddDays(-1).Date)
+                           .OrderBy(p => p.BCSJ ?? DateTime.MinValue).LastOrDefault();
+        }
+
         /// <summary>
         /// 查找按月申报的记录：所属期为一个月，且落在 dtstarttime 所在月及其前 intMonths - 1 个月到 dtendtime 之间
         /// （季报时传季末月与 3，即本季度内的月报）；附注（ZL1001045、ZL1005001）不算。没有则返回 null。

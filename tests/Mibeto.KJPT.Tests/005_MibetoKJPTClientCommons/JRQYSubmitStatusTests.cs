@@ -42,5 +42,19 @@ namespace Mibeto.KJPT.Tests
 
             Assert.True(ReportRepayAKindnessClass.GetJRQYSubmitStatus(filed, new DateTime(2020, 12, 1), new DateTime(2020, 12, 31), null, true));
         }
+
+        [Fact]
+        public void AMonthAndAYearEndingTheSameDayAreNotEachOthersPreviousPeriod()
+        {
+            // one voucher code: December filed, the year's annual saved after it and not filed
+            List<SB_SBJLBEntity> records = new List<SB_SBJLBEntity>
+            {
+                new SB_SBJLBEntity { SSSQQ = new DateTime(2020, 12, 1), SSSQZ = new DateTime(2020, 12, 31), SBZT = 2, BCSJ = new DateTime(2021, 1, 1) },
+                new SB_SBJLBEntity { SSSQQ = new DateTime(2020, 1, 1), SSSQZ = new DateTime(2020, 12, 31), SBZT = 1, BCSJ = new DateTime(2021, 1, 2) },
+            };
+
+            Assert.Equal(records[0], ReportRepayAKindnessClass.LastSumbitForLastPeriod(records, new DateTime(2021, 1, 1), new DateTime(2021, 1, 31)));
+            Assert.Equal(records[1], ReportRepayAKindnessClass.LastSumbitForLastPeriod(records, new DateTime(2021, 1, 1), new DateTime(2021, 12, 31)));
+        }
     }
 }
