@@ -236,13 +236,13 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// 按“代码, 列”对的取值勾选：所列各列先不勾，值所含的代码（多选以“：”分隔）对应的列再勾上；
+        /// 按“代码, 列”对的取值勾选：所列各列先不勾，值所含的代码（多选以“：”分隔，报送时已换为“,”）对应的列再勾上；
         /// 值为空时各列不动
         /// </summary>
         private static void Choose(SB_MBBEntity row, string value, bool issbgz, params string[] codeAndColumn)
         {
             if (string.IsNullOrEmpty(value)) return;
-            string[] chosen = value.Split('：');
+            string[] chosen = value.Split('：', ',');
             for (int i = 0; i + 1 < codeAndColumn.Length; i += 2)
             {
                 typeof(SB_MBBEntity).GetProperty(codeAndColumn[i + 1]).SetValue(row, Tick(chosen.Contains(codeAndColumn[i]), issbgz), null);

@@ -135,6 +135,18 @@ namespace Mibeto.KJPT.Tests
         }
 
         [Fact]
+        public void BasicInformationTicksBothChoicesOfAValueTheFilingJoinedWithAComma()
+        {
+            // the basic information's row 10 (jcdlscxmlx) as the A000000 reader chooses it; the filing sends "0：1" as "0,1"
+            SB_MBBEntity row = new SB_MBBEntity();
+            typeof(ReportSummaryInformationsClass).GetMethod("Choose", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { row, "0,1", true, new[] { "0", "L7", "1", "L9" } });
+
+            Assert.Equal("True", row.L7);
+            Assert.Equal("True", row.L9);
+        }
+
+        [Fact]
         public void AnnualReturnTablesTakeEachSubmittedLineIntoTheRowItNumbers()
         {
             XmlDocument doc = Doc("<A105000><mxGrid>"
