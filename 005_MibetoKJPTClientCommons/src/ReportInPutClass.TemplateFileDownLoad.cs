@@ -29,6 +29,12 @@ namespace Mibeto.KJPT.Client.Commons
             { "ZL1001039", @"FinanceReports\金融企业财务报表（担保类）.xls" },
             { "ZL1001045", @"FinanceReports\合并财务报表导出模板1.xls" },
             { "BDA0610606", @"2016Report\增值税一般纳税人导出模板.xls" },
+            { "BDA0610090", @"ConsumptionTaxReport\消费税烟类导出模板.xls" },
+            { "BDA0610091", @"ConsumptionTaxReport\消费税小汽车导出模板.xls" },
+            { "BDA0610735", @"ConsumptionTaxReport\消费税涂料导出模板.xls" },
+            { "BDA0610732", @"ConsumptionTaxReport\消费税电池导出模板.xls" },
+            { "293002", @"ConsumptionTaxReport\消费税酒类导出模板.xls" },
+            { "BDA0610017", @"2015Report\卷烟批发环节消费税纳税申报表_2015导出模版.xls" },
         };
 
         /// <summary>

@@ -39,6 +39,25 @@ namespace Mibeto.KJPT.Tests
         }
 
         [Fact]
+        public void ConsumptionTaxTemplateDownloadGivesTheWorkbookEachScreenExportsInto()
+        {
+            // the codes the 014 screens hand to TemplateFileDownLoad, and the workbook each screen's export opens
+            Dictionary<string, string> screens = new Dictionary<string, string>
+            {
+                { "BDA0610091", @"ConsumptionTaxReport\消费税小汽车导出模板.xls" },
+                { "BDA0610735", @"ConsumptionTaxReport\消费税涂料导出模板.xls" },
+                { "BDA0610090", @"ConsumptionTaxReport\消费税烟类导出模板.xls" },
+                { "BDA0610732", @"ConsumptionTaxReport\消费税电池导出模板.xls" },
+                { "293002", @"ConsumptionTaxReport\消费税酒类导出模板.xls" },
+                { "BDA0610017", @"2015Report\卷烟批发环节消费税纳税申报表_2015导出模版.xls" },
+            };
+            foreach (KeyValuePair<string, string> screen in screens)
+            {
+                Assert.Equal(screen.Value, ReportInPutClass.GetTemplateFile(screen.Key));
+            }
+        }
+
+        [Fact]
         public void ImportedCodeTextIsMatchedByCodeThenByNameAndJoinedAsThePickerWritesIt()
         {
             Dictionary<string, string> dicCode = new Dictionary<string, string>
