@@ -27,35 +27,36 @@ namespace Mibeto.KJPT.Entity
         /// <summary>
         /// 基类实体的状态。The state travels by member name, so the members are those the service
         /// and its clients name; the spellings of one meaning share one value, so a save's switch meets each.
+        /// Add, Delete and Update have the client's numbers (1, 2, 3), which its callers cast into service rows.
         /// </summary>
         public enum BaseEntityState
         {
             Unchanged = 0,
             UnChanged = 0,
-            Add = 2,
-            Added = 2,
-            Adding = 2,
-            Insert = 2,
-            New = 2,
-            NEW = 2,
-            CreateState = 2,
-            Update = 9,
-            UpdateState = 9,
-            Modify = 9,
-            Modified = 9,
-            MODIFIED = 9,
-            UpdateFromDataBase = 9,
-            Delete = 15,
-            Deleted = 15,
-            DELETE = 15,
-            DELETED = 15,
-            Remove = 15,
-            P_Delete = 15,
+            Add = 1,
+            Added = 1,
+            Adding = 1,
+            Insert = 1,
+            New = 1,
+            NEW = 1,
+            CreateState = 1,
+            Update = 3,
+            UpdateState = 3,
+            Modify = 3,
+            Modified = 3,
+            MODIFIED = 3,
+            UpdateFromDataBase = 3,
+            Delete = 2,
+            Deleted = 2,
+            DELETE = 2,
+            DELETED = 2,
+            Remove = 2,
+            P_Delete = 2,
             None = 21,
             Original = 22,
-            BES_Add = 2,
+            BES_Add = 1,
             Ignore = 24,
-            Updated = 9,
+            Updated = 3,
         }
     }
 }

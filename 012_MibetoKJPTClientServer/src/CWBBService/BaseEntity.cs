@@ -59,61 +59,61 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
             UnChanged = 0,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Add = 2,
+            Add = 1,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Added = 2,
+            Added = 1,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Adding = 2,
+            Adding = 1,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Insert = 2,
+            Insert = 1,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            New = 2,
+            New = 1,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            NEW = 2,
+            NEW = 1,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            CreateState = 2,
+            CreateState = 1,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Update = 9,
+            Update = 3,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            UpdateState = 9,
+            UpdateState = 3,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Modify = 9,
+            Modify = 3,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Modified = 9,
+            Modified = 3,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            MODIFIED = 9,
+            MODIFIED = 3,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            UpdateFromDataBase = 9,
+            UpdateFromDataBase = 3,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Delete = 15,
+            Delete = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Deleted = 15,
+            Deleted = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            DELETE = 15,
+            DELETE = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            DELETED = 15,
+            DELETED = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Remove = 15,
+            Remove = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            P_Delete = 15,
+            P_Delete = 2,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             None = 21,
@@ -122,13 +122,13 @@ namespace Mibeto.KJPT.Client.Server.CWBBService {
             Original = 22,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            BES_Add = 2,
+            BES_Add = 1,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             Ignore = 24,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            Updated = 9,
+            Updated = 3,
             
             // 调用方另用的写法，不上线（无 EnumMember）：同义于上面的值
             ADDED = Added, INSERTABLE = Insert, BESInit = Unchanged, EditStatus = Update, UPDATABLE = Update, 写 = Update,
