@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
@@ -52,8 +53,7 @@ namespace Mibeto.KJPT.Tests
             }
             var carried = new HashSet<XmlQualifiedName>(exporter.Schemas.Schemas().Cast<XmlSchema>()
                 .SelectMany(x => x.Items.OfType<XmlSchemaType>().Select(t => new XmlQualifiedName(t.Name, x.TargetNamespace))));
-            var serverTypes = typeof(Mibeto.KJPT.Entity.BaseEntity).Assembly.GetTypes().Concat(serverContract.Assembly.GetTypes())
-                .Where(IsContract).ToLookup(t => exporter.GetSchemaTypeName(t));
+            var serverTypes = Contracts(exporter, typeof(Mibeto.KJPT.Entity.BaseEntity), serverContract);
             foreach (Type type in clientContract.Assembly.GetTypes().Where(t => t.Namespace == clientContract.Namespace && IsContract(t) && carried.Contains(exporter.GetSchemaTypeName(t))))
             {
                 Type serverType = serverTypes[exporter.GetSchemaTypeName(type)].Single();
@@ -68,7 +68,8 @@ namespace Mibeto.KJPT.Tests
         // save methods, each of which switches on its own spelling (Added, New, Modify, Deleted...):
         // the spellings that are one state on the client are one state on the server, and two states
         // on the client are two there. Original alone stays a state of its own on the wire (a proxy row
-        // marked as loaded from a stored return, which a filing tells from an untouched row).
+        // marked as loaded from a stored return, which a filing tells from an untouched row). Insert,
+        // Delete and Update have the client's numbers, which callers cast into service rows.
         [Fact]
         public void EachRowStateSpellingIsOneStateOnBothSides()
         {
@@ -77,6 +78,60 @@ namespace Mibeto.KJPT.Tests
                 .Select(n => Tuple.Create(Convert.ToInt64(Enum.Parse(clientState, n)), Convert.ToInt64(Enum.Parse(serverState, n)))).Distinct().ToList();
             Assert.Equal(states.Count, states.Select(s => s.Item1).Distinct().Count());
             Assert.Equal(states.Count, states.Select(s => s.Item2).Distinct().Count());
+            foreach (string n in new[] { "Insert", "Delete", "Update" })
+                Assert.Equal(Convert.ToInt64(Enum.Parse(clientState, n)), Convert.ToInt64(Enum.Parse(serverState, n)));
+        }
+
+        // A value member that a client contract and the server contract of the same name both carry has
+        // one type on both sides: a number sent as text sorts "10" before "2", and text the client
+        // sends where the server reads a number does not arrive.
+        [Fact]
+        public void ClientMembersCarryTheServerEntitiesTypes()
+        {
+            Func<Type, Dictionary<string, string>> values = t => t.GetProperties()
+                .Select(p => new { Member = p.GetCustomAttributes(typeof(DataMemberAttribute), true).Cast<DataMemberAttribute>().FirstOrDefault(), p.Name, Type = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType })
+                .Where(m => m.Member != null && (m.Type.IsPrimitive || m.Type == typeof(string) || m.Type == typeof(decimal) || m.Type == typeof(DateTime)))
+                .GroupBy(m => m.Member.Name ?? m.Name).ToDictionary(g => g.Key, g => g.First().Type.Name);
+            XsdDataContractExporter exporter = new XsdDataContractExporter();
+            var server = Contracts(exporter, typeof(Mibeto.KJPT.Entity.BaseEntity), typeof(Mibeto.KJPT.Server.IMibetoService));
+            var differing = from c in Contracts(exporter, typeof(Mibeto.KJPT.Client.Server.MibetoService.IMibetoService)).SelectMany(g => g)
+                            from s in server[exporter.GetSchemaTypeName(c)]
+                            let sv = values(s)
+                            from m in values(c)
+                            where sv.ContainsKey(m.Key) && sv[m.Key] != m.Value
+                            select c.FullName + "." + m.Key + ": " + m.Value + " / " + sv[m.Key];
+            Assert.Empty(differing);
+        }
+
+        // A proxy row is read by the server as its entity of the same contract name, and the server's is
+        // read back as the proxy class, values kept; a state spelled another way (not on the wire) goes
+        // out under the service's own name for it.
+        [Fact]
+        public void ARowCrossesToTheServerAndBackUnderItsContractName()
+        {
+            var row = new Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity { DLID = "u01", CJSJ = new DateTime(2016, 5, 4, 3, 2, 1), BES = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity.BaseEntityState.DELETAE };
+            var server = Pass<Mibeto.KJPT.Entity.UserManagementEntity>(row);
+            Assert.Equal(Mibeto.KJPT.Entity.BaseEntity.BaseEntityState.Deleted, server.BES);
+            var back = Pass<Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity>(server);
+            Assert.Equal("u01", back.DLID);
+            Assert.Equal(row.CJSJ, back.CJSJ);
+            Assert.Equal(Mibeto.KJPT.Client.Server.MibetoService.BaseEntity.BaseEntityState.Delete, back.BES);
+        }
+
+        private static T Pass<T>(object row)
+        {
+            using (var stream = new MemoryStream())
+            {
+                new DataContractSerializer(row.GetType()).WriteObject(stream, row);
+                stream.Position = 0;
+                return (T)new DataContractSerializer(typeof(T)).ReadObject(stream);
+            }
+        }
+
+        // The data contracts of the assemblies holding the given types, by their names on the wire.
+        private static ILookup<XmlQualifiedName, Type> Contracts(XsdDataContractExporter exporter, params Type[] inAssemblies)
+        {
+            return inAssemblies.SelectMany(a => a.Assembly.GetTypes()).Where(IsContract).ToLookup(t => exporter.GetSchemaTypeName(t));
         }
 
         private static bool IsContract(Type type)

@@ -101,26 +101,5 @@ namespace Mibeto.KJPT.Tests
             Assert.Null(result.UpdateFiles);
             Assert.Null(result.UpdateCommands);
         }
-
-        [Fact]
-        public void ServerEntityIsReadBackAsTheClientProxyClass()
-        {
-            Mibeto.KJPT.Entity.UserManagementEntity user = new Mibeto.KJPT.Entity.UserManagementEntity();
-            user.DLID = "u01";
-            user.CJSJ = new DateTime(2016, 5, 4, 3, 2, 1);
-            user.BES = Mibeto.KJPT.Entity.BaseEntity.BaseEntityState.Modify;
-
-            using (MemoryStream stream = new MemoryStream())
-            {
-                new DataContractSerializer(user.GetType()).WriteObject(stream, user);
-                stream.Position = 0;
-                var proxy = (Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity)
-                    new DataContractSerializer(typeof(Mibeto.KJPT.Client.Server.MibetoService.UserManagementEntity)).ReadObject(stream);
-
-                Assert.Equal("u01", proxy.DLID);
-                Assert.Equal(user.CJSJ, proxy.CJSJ);
-                Assert.Equal(Mibeto.KJPT.Client.Server.MibetoService.BaseEntity.BaseEntityState.Modify, proxy.BES);
-            }
-        }
     }
 }
