@@ -31,7 +31,7 @@ namespace Mibeto.KJPT.Tests
             Assert.Equal("11", head.gdzczjffNXPJF);
             Assert.Equal("21", head.gdzczjffSBYEDJF);
             Assert.Null(head.gdzczjffGZLF);
-            Assert.Equal("7", head.chcbjjffLSJF);
+            Assert.Equal("6", head.chcbjjffMLLF);
             Assert.Equal("0", head.hzsshsffDm);
         }
     }

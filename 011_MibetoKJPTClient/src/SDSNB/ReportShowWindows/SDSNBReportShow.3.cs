@@ -300,7 +300,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
         /// 申报类型 11 正常、21 补充（窗口的 3）；汇总纳税企业 1、2，3 为否（窗口的 0）；记账本位币、坏账损失核算方法的 Y/N 为窗口的 1/0、0/1；
         /// 会计准则或制度为窗口的一个代码（企业会计准则 0～4 为 51～55，小企业会计准则 20，企业会计制度 10，事业单位 0～5 为 41～46，
         /// 民间非营利组织 60，村集体 70，农民专业合作社 80，其他 99）；固定资产折旧方法各为其代码；
-        /// 存货计价方法 0～7（填报界面的先进先出、移动加权、月末一次加权、个别计价、零售价、标准成本、计划成本、其他）为窗口的 1、3、2、5、7、6、8、9
+        /// 存货计价方法 0～7（填报界面的先进先出、移动加权、月末一次加权、个别计价、毛利率法、零售价法、计划成本、其他）为窗口的 1、3、2、5、6、7、8、9
         /// </summary>
         private static SDSNBAQYJCXXBBT ReadJbxx(XmlNode vo)
         {
@@ -371,8 +371,8 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 case "1": head.chcbjjffYDJQPJF = "3"; break;
                 case "2": head.chcbjjffYMYCJQPJF = "2"; break;
                 case "3": head.chcbjjffGBJJF = "5"; break;
-                case "4": head.chcbjjffLSJF = "7"; break;
-                case "5": head.chcbjjffMLLF = "6"; break;
+                case "4": head.chcbjjffMLLF = "6"; break;
+                case "5": head.chcbjjffLSJF = "7"; break;
                 case "6": head.chcbjjffJFCBF = "8"; break;
                 case "7": head.chcbjjffQT = "9"; break;
             }
