@@ -15,6 +15,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
         public UCBattery()
         {
             InitializeComponent();
+            lbPullDownMenu.ItemsSource = menuList;
             BackgroundWorker ReportLoadingWorker = new BackgroundWorker();
             ReportLoadingWorker.DoWork += ReportLoadingWorker_DoWork;
             ReportLoadingWorker.RunWorkerCompleted += ReportLoadingWorker_RunWorkerCompleted;

@@ -23,6 +23,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
         private string PZZLDM = "BDA0610732";
         private string JMSBMXModelName = "BatteryJMSBMX";
         private Dictionary<string, ZSPMXX> dZSPMXX = new Dictionary<string, ZSPMXX>();
+        private Dictionary<string, object> dicReport;
         private LoadlingWindow ldwindow;
     }
 }

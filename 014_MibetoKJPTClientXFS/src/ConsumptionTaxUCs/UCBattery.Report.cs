@@ -223,6 +223,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 }
             }
             Common.SetJMMXBCJORCL(rdgBatteryJMSBMX, Common.GetPublicXFSEntity(rdgBatteryJMSBMX, rdgBatteryZB, TypeOfXFS.Battery));
+            dicReport = reportDictionary;
         }
 
         /// <summary>

@@ -417,6 +417,18 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                             Common.ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, "导出Excel成功。", "温馨提示", MibetoMessageButtonType.OK, new ButtonMessage { okMessage = "知道了" });
                         }
                         break;
+                    case "数据导入":
+                        // ReportInPut tells of a successful import itself for this form.
+                        ReportInPutClass.ReportInPut(this.Name, this.dicReport, "");
+                        if (rdgLiquorJMSBMX != null && rdgLiquorJMSBMX.DataSource.Count > 0)
+                        {
+                            ReportInPutClass.reportDataGrid_InPut(rdgLiquorJMSBMX, dZSPMXX);
+                        }
+                        this.rdgLiquorZB.RepeatComputationalFormulaGLBB();
+                        break;
+                    case "模板下载":
+                        ReportInPutClass.TemplateFileDownLoad(this.PZZLDM);
+                        break;
                 }
             }
             catch (Exception ex)
