@@ -725,20 +725,32 @@ namespace Mibeto.KJPT.Client.AssetReport
             switch (reportCode)
             {
                 case "G114010":
+                case "G114011":
                 case "G114020":
+                case "G114021":
                 case "G114030":
+                case "G114031":
                     // For example, "G114010" gives "G114010MainRadio".
                     return reportCode + "MainRadio";
-                case "G114011":
-                case "G114021":
-                case "G114031":
-                    // For example, "G114011" gives "G114011TB".
-                    return reportCode + "TB";
                 default:
                     // The leading "G" is dropped, so for example "G102000" gives
                     // "Report102000Toggle".
                     return "Report" + reportCode.Substring(1) + "Toggle";
             }
+        }
+
+        /// <summary>
+        /// 根据填报清单选择按钮的控件名称取得报表编号（不填报按钮返回 null）
+        /// </summary>
+        private static string GetReportCode(string toggleName)
+        {
+            // The reverse of GetReportToggleName: "Report102000Toggle" gives "G102000" and
+            // "G114010MainRadio" gives "G114010". The "do not fill" buttons (BTB, BranchRadio) give null.
+            if (toggleName.IndexOf("BTB") != -1 || toggleName.IndexOf("BranchRadio") != -1)
+            {
+                return null;
+            }
+            return toggleName.StartsWith("Report") ? "G" + toggleName.Substring(6, 6) : toggleName.Substring(0, 7);
         }
         #endregion
 

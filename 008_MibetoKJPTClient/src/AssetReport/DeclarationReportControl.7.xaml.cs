@@ -45,11 +45,9 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                         foreach (var gitem in grd.Children)
                         {
-                            // Radio buttons whose Name contains "BTB" are left out and add no
-                            // character. Only the remaining buttons get a position. The match is
-                            // case-sensitive and can sit anywhere in the name, and a button with
-                            // no Name set has an empty name, so it is kept.
-                            if (gitem is RadioButton && (gitem as RadioButton).Name.IndexOf("BTB") == -1)
+                            // The "do not fill" buttons (BTB, BranchRadio) are left out and add no
+                            // character, so each form gets one position from its "fill" button.
+                            if (gitem is RadioButton && GetReportCode((gitem as RadioButton).Name) != null)
                             {
                                 RadioButton rb = gitem as RadioButton;
                                 // A checked button adds "1" and an unchecked button adds "0". For

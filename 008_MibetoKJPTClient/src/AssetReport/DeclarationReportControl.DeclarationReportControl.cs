@@ -584,24 +584,20 @@ namespace Mibeto.KJPT.Client.AssetReport
                         {
                             foreach (var itemGrid in (((itemTopBorder as Border).Child as Grid)).Children)
                             {
-                                // Radio buttons whose name contains "BTB" are left out of the
-                                // snapshot. Only the remaining buttons in each Border's Grid are
-                                // recorded as Y or N.
-                                if (itemGrid is RadioButton && (itemGrid as RadioButton).Name.IndexOf("BTB") == -1)
+                                // The "do not fill" buttons (BTB, BranchRadio) are left out of the
+                                // snapshot. Each form's "fill" button is recorded as Y or N.
+                                if (itemGrid is RadioButton && GetReportCode((itemGrid as RadioButton).Name) != null)
                                 {
                                     RadioButton radioButton = itemGrid as RadioButton;
                                     if (radioButton.IsChecked == true)
                                     {
-                                        // Only the first seven characters of the radio button name
-                                        // are kept as the key, so buttons that share those seven
-                                        // characters map to one entry, and the last one visited
-                                        // wins. Names shorter than seven characters would throw
-                                        // here.
-                                        dicOldChecked[radioButton.Name.Substring(0, 7)] = "Y";
+                                        // The key is the form's code, as UnCheckedReport compares it
+                                        // (Report102000Toggle gives G102000).
+                                        dicOldChecked[GetReportCode(radioButton.Name)] = "Y";
                                     }
                                     else
                                     {
-                                        dicOldChecked[radioButton.Name.Substring(0, 7)] = "N";
+                                        dicOldChecked[GetReportCode(radioButton.Name)] = "N";
                                     }
                                 }
                             }
@@ -629,16 +625,16 @@ namespace Mibeto.KJPT.Client.AssetReport
                         {
                             foreach (var itemGrid in (((itemTopBorder as Border).Child as Grid)).Children)
                             {
-                                if (itemGrid is RadioButton && (itemGrid as RadioButton).Name.IndexOf("BTB") == -1)
+                                if (itemGrid is RadioButton && GetReportCode((itemGrid as RadioButton).Name) != null)
                                 {
                                     RadioButton radioButton = itemGrid as RadioButton;
                                     if (radioButton.IsChecked == true)
                                     {
-                                        dicNewChecked[radioButton.Name.Substring(0, 7)] = "Y";
+                                        dicNewChecked[GetReportCode(radioButton.Name)] = "Y";
                                     }
                                     else
                                     {
-                                        dicNewChecked[radioButton.Name.Substring(0, 7)] = "N";
+                                        dicNewChecked[GetReportCode(radioButton.Name)] = "N";
                                     }
                                 }
                             }
