@@ -67,5 +67,98 @@ namespace Mibeto.KJPT.Tests
             Assert.False(dic.ContainsKey("VATTLJSJJNSSBB"));
             Assert.False(dic.ContainsKey("VATSchedule3_201604"));
         }
+
+        [Fact]
+        public void FiledReturnReadsTheOtherSheetsTheFilingSends()
+        {
+            var templates = new Dictionary<string, object>
+            {
+                { "VATScheduleMaster_201604", new List<VATScheduleMasterEntity>() },
+                { "VATSchedule1_201604", new List<VATSchedule1Entity>() },
+                { "VATSchedule2_MX1_201604", new List<VATSchedule2_MX1Entity>() },
+                { "VATSchedule2_MX2_201604", new List<VATSchedule2_MX2Entity>() },
+                { "VATSchedule2_MX3_201604", new List<VATSchedule2_MX3Entity>() },
+                { "VATSchedule2_MX4_201604", new List<VATSchedule2_MX4Entity>() },
+                { "VATSchedule3_201604", new List<VATSchedule3Entity>() },
+                { "VATSchedule4_201604", new List<VATSchedule4Entity>() },
+                { "VATFB5", new List<VATFB5Entity>() },
+                { "VATBQDKJXSEJGMXB", new List<VATBQDKJXSEJGMXBEntity>() },
+                { "VATTLJSJJNSSBB", new List<VATTLJSJJNSSBBEntity>() },
+                { "VATFixedAssets", new List<VATFixedAssetsEntity> { new VATFixedAssetsEntity(), new VATFixedAssetsEntity { InputTaxTotal = "— —" } } },
+                { "VATTransportInvoiceDeduction", new List<VATTransportInvoiceDeductionEntity> { new VATTransportInvoiceDeductionEntity() } },
+                { "VATRefinedOilSalesToSave", new List<VATRefinedOilSalesToSaveEntity>() },
+                { "VATJSMSSBB_MX1", new List<VATJSMSSBB_MX1Entity>() },
+                { "VATJSMSSBB_MX2", new List<VATJSMSSBB_MX2Entity>() },
+                { "VATJSMSSBB_MX3_201604", new List<VATJSMSSBB_MX3_MBEntity> { new VATJSMSSBB_MX3_MBEntity { XM = "合　　计" }, new VATJSMSSBB_MX3_MBEntity { XM = "出口免税" } } },
+                { "VATDXQYFZJG_MX1", new List<VATDXQYFZJG_MX1Entity> { new VATDXQYFZJG_MX1Entity { ID = 1 }, new VATDXQYFZJG_MX1Entity { ID = 2 } } },
+                { "VATDXQYFZJG_MX2", new List<VATDXQYFZJG_MX2Entity>() },
+                { "VATHZNSQY_FZJGXX", new List<VATHZNSQY_FZJGXXEntity>() },
+                { "VATYZQY_XXCDD_MX1", Enumerable.Range(0, 10).Select(i => new VATYZQY_XXCDD_MX1Entity()).ToList() },
+                { "VATYZQY_XXCDD_MX2", new List<VATYZQY_XXCDD_MX2Entity>() },
+            };
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<taxML><business><returnData><zzssyyybnsr_zb><zbGrid /></zzssyyybnsr_zb>"
+                + "<zzsybnsrsb_gdzcjxsedkqkb><gdzcjxsedkqkbformVO><hgjkzzszyjksJxselj>9</hgjkzzszyjksJxselj><hgjkzzszyjksJxse>8</hgjkzzszyjksJxse><zzszyfpJxse>7</zzszyfpJxse></gdzcjxsedkqkbformVO></zzsybnsrsb_gdzcjxsedkqkb>"
+                + "<zzssyyybnsr_zzsysfpdkqd><dkqdGrid><dkqdGridlbVO><ewbhxh>1</ewbhxh><fphm>N1</fphm><jsdkdjxse>6</jsdkdjxse></dkqdGridlbVO></dkqdGrid></zzssyyybnsr_zzsysfpdkqd>"
+                + "<zzssyyybnsr_cpygxcqkmxb><cpygxcqkmxbGrid><cpygxcqkmxbGridlbVO><ewbhxh>1</ewbhxh><qmkcDcje>5</qmkcDcje><ypxh>A20</ypxh></cpygxcqkmxbGridlbVO></cpygxcqkmxbGrid></zzssyyybnsr_cpygxcqkmxb>"
+                + "<zzsjmssbmxb><zzsjmssbmxbjsxmGrid><zzsjmssbmxbjsxmGridlbVO><ewbhxh>1</ewbhxh><hmc>合计</hmc><qcye>4</qcye></zzsjmssbmxbjsxmGridlbVO>"
+                + "<zzsjmssbmxbjsxmGridlbVO><ewbhxh>2</ewbhxh><hmc>0001129914</hmc><qcye>4</qcye></zzsjmssbmxbjsxmGridlbVO></zzsjmssbmxbjsxmGrid>"
+                + "<zzsjmssbmxbmsxmGrid><zzsjmssbmxbmsxmGridlbVO><ewbhxh>1</ewbhxh><hmc>合　　计</hmc><mse>3</mse></zzsjmssbmxbmsxmGridlbVO>"
+                + "<zzsjmssbmxbmsxmGridlbVO><ewbhxh>4</ewbhxh><hmc>0001011608</hmc><mse>3</mse></zzsjmssbmxbmsxmGridlbVO></zzsjmssbmxbmsxmGrid></zzsjmssbmxb>"
+                + "<zzsybnsrsb_dxqyfzjgzzshznsxxcdd><dxyjnzzsqkGrid><dxyjnzzsqkGridlbVO><ewbhxh>2</ewbhxh><xse>20</xse></dxyjnzzsqkGridlbVO></dxyjnzzsqkGrid>"
+                + "<qdjxseqkGrid><qdjxseGridlbVO><ewbhxh>1</ewbhxh><jxse>2</jxse></qdjxseGridlbVO></qdjxseqkGrid></zzsybnsrsb_dxqyfzjgzzshznsxxcdd>"
+                + "<zzssyyybnsr_hznsqyzzsfpb><hznsqyzzsfpbGrid><hznsqyzzsfpbGridlbVO><fzjgmc>B</fzjgmc><fzjgysfwjzjtfpse>1</fzjgysfwjzjtfpse></hznsqyzzsfpbGridlbVO></hznsqyzzsfpbGrid>"
+                + "<hznsqyzzsfpbForm><zjgnsrmc>H</zjgnsrmc><zjggdfpbl>0.5</zjggdfpbl></hznsqyzzsfpbForm></zzssyyybnsr_hznsqyzzsfpb>"
+                + "<zzsybnsrsb_yzqyfzjgzzshznsxxcdd><zzsybnsrsb_yjnzzsqkForm><dbsdwllywcjjrqdsrje>11</dbsdwllywcjjrqdsrje><ypxsXse>12</ypxsXse><qtyzfwDlsdwllywBz>R</qtyzfwDlsdwllywBz></zzsybnsrsb_yjnzzsqkForm>"
+                + "<zzsybnsrsb_qdjxseqkGrid><zzsybnsrsb_qdjxseqkGridlb><ewbhxh>1</ewbhxh><rzhjhyf>201805</rzhjhyf></zzsybnsrsb_qdjxseqkGridlb></zzsybnsrsb_qdjxseqkGrid></zzsybnsrsb_yzqyfzjgzzshznsxxcdd>"
+                + "</returnData></business></taxML>");
+            var dic = new Dictionary<string, object>();
+
+            new VATReportShow().ReadFiledReturn(doc, templates, dic);
+
+            // 固定资产：第一行专用发票、第二行海关缴款书，模板的“— —”格不写
+            List<VATFixedAssetsEntity> gdzc = (List<VATFixedAssetsEntity>)dic["VATFixedAssets"];
+            Assert.Equal(new[] { "7", "8" }, gdzc.Select(r => r.InputTax));
+            Assert.Equal("— —", gdzc[1].InputTaxTotal);
+            // 行由纳税人增删的表：每个报送的行为一行，模板行不用
+            Assert.Equal("6", ((List<VATTransportInvoiceDeductionEntity>)dic["VATTransportInvoiceDeduction"]).Single().InputTax);
+            Assert.Equal("A20", ((List<VATRefinedOilSalesToSaveEntity>)dic["VATRefinedOilSalesToSave"]).Single().ProductTypeKey);
+            // 减免税：合计行不作纳税人的行，免税第 1～3 行按名称回到模板行
+            Assert.Equal("0001129914", ((List<VATJSMSSBB_MX1Entity>)dic["VATJSMSSBB_MX1"]).Single().JSXZDM);
+            Assert.Equal("0001011608", ((List<VATJSMSSBB_MX2Entity>)dic["VATJSMSSBB_MX2"]).Single().MSXZDM);
+            Assert.Equal(new[] { "3", null }, ((List<VATJSMSSBB_MX3_MBEntity>)dic["VATJSMSSBB_MX3_201604"]).Select(r => r.MSE));
+            // 传递单：预缴情况按 ewbhxh 回到模板行，清单每行一行（ewbhxh 为行号）
+            Assert.Equal(new[] { null, "20" }, ((List<VATDXQYFZJG_MX1Entity>)dic["VATDXQYFZJG_MX1"]).Select(r => r.XSE));
+            Assert.Equal(1, ((List<VATDXQYFZJG_MX2Entity>)dic["VATDXQYFZJG_MX2"]).Single().ID);
+            List<VATYZQY_XXCDD_MX1Entity> yzqy = (List<VATYZQY_XXCDD_MX1Entity>)dic["VATYZQY_XXCDD_MX1"];
+            Assert.Equal("12", yzqy[1].XSE);
+            Assert.Equal("R", yzqy[7].BZ);
+            Assert.Equal("11", yzqy[9].XSE);
+            Assert.Equal("201805", ((List<VATYZQY_XXCDD_MX2Entity>)dic["VATYZQY_XXCDD_MX2"]).Single().RZYF);
+            // 分配表：总机构在 Form，分支机构每行一行
+            Assert.Equal("0.5", ((UC_SB_YBNSR_ZZSHZNSQY_ZJGXXEntity)dic["UC_SB_YBNSR_ZZSHZNSQY_ZJGXX"]).ZJGNSRFPBLZ);
+            Assert.Equal("1", ((List<VATHZNSQY_FZJGXXEntity>)dic["VATHZNSQY_FZJGXX"]).Single().YSFW_JXJTFPSE);
+        }
+
+        [Fact]
+        public void FiledSmallReturnIsReadByEwblxhAndItemNamesOrLeftToTheOlderLayout()
+        {
+            List<M_SMALL_ZZSSBTESTZBEntity> zb = Enumerable.Range(0, 24).Select(i => new M_SMALL_ZZSSBTESTZBEntity { BQHWJLW = "", BNBDCHWXZC = i == 8 ? "— —" : "" }).ToList();
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<taxML><business><returnData><zzssyyxgmnsr><zzsxgmGrid>"
+                + "<zzsxgmGridlb><ewblxh>1</ewblxh><lmc>本期数货物及劳务</lmc><yzzzsbhsxse>100</yzzzsbhsxse><bqybtse>3</bqybtse></zzsxgmGridlb>"
+                + "<zzsxgmGridlb><ewblxh>4</ewblxh><msxse>7</msxse><bqybtse>9</bqybtse></zzsxgmGridlb>"
+                + "</zzsxgmGrid></zzssyyxgmnsr></returnData></business></taxML>");
+            XmlDocument older = new XmlDocument();
+            older.LoadXml("<taxML><business><returnData><zb><lc1><bqyshw>100</bqyshw></lc1></zb></returnData></business></taxML>");
+
+            Assert.True(new VATReportShow().ReadFiledSmallReturn(doc, zb));
+            Assert.False(new VATReportShow().ReadFiledSmallReturn(older, zb));
+
+            Assert.Equal("100", zb[0].BQHWJLW);
+            Assert.Equal("3", zb[23].BQHWJLW);
+            Assert.Equal("9", zb[23].BNBDCHWXZC);
+            Assert.Equal("— —", zb[8].BNBDCHWXZC);
+        }
     }
 }

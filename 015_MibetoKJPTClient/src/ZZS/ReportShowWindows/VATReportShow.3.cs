@@ -61,9 +61,9 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                 Dictionary<string, object> dic = new Dictionary<string, object>();
                 VAT_FLAG vatFlag = new VAT_FLAG();
                 // A reply in the layout the filing sends (VatReportControl.JointSubmitXML:
-                // zzssyyybnsr_zb, zzssyyybnsr01_bqxsqkmxb and the reform sheets) is read by those
-                // names into the 201604 templates; a reply without zzssyyybnsr_zb is read in the
-                // older layout below.
+                // zzssyyybnsr_zb, zzssyyybnsr01_bqxsqkmxb and the other sheets it files) is read by
+                // those names into the 201604 templates; a reply without zzssyyybnsr_zb is read in
+                // the older layout below.
                 if (returnCode.Equals("100") && isYGZ && doc.GetElementsByTagName("zzssyyybnsr_zb").Count > 0)
                 {
                     Dictionary<string, UC_SB_BBMBEntity> filedBBMB = new UC_SB_VATBBMBBLL().ScreenUC_SB_BBMB(new UC_SB_BBMBEntity() { MBLB = "VATGeneralTaxpayer" }).ToDictionary(p => p.MBMC);
@@ -80,6 +80,17 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     templates.Add("VATBQDKJXSEJGMXB", ReportHelper.GetTemplate<VATBQDKJXSEJGMXBEntity>("VATBQDKJXSEJGMXB", filedBBMB["VATBQDKJXSEJGMXB"].MBNR));
                     templates.Add("VATTLJSJJNSSBB", ReportHelper.GetTemplate<VATTLJSJJNSSBBEntity>("VATTLJSJJNSSBB", filedBBMB["VATTLJSJJNSSBB"].MBNR));
                     templates.Add("VATYGZSFFXCSMXB", ReportHelper.GetTemplate<VATYGZSFFXCSMXBEntity>("VATYGZSFFXCSMXB", filedBBMB["VATYGZSFFXCSMXB"].MBNR));
+                    templates.Add("VATFixedAssets", ReportHelper.GetTemplate<VATFixedAssetsEntity>("VATFixedAssets", filedBBMB["VATFixedAssets"].MBNR));
+                    templates.Add("VATTransportInvoiceDeduction", ReportHelper.GetTemplate<VATTransportInvoiceDeductionEntity>("VATTransportInvoiceDeduction", filedBBMB["VATTransportInvoiceDeduction"].MBNR));
+                    templates.Add("VATRefinedOilSalesToSave", ReportHelper.GetTemplate<VATRefinedOilSalesToSaveEntity>("VATRefinedOilSalesToSave", filedBBMB["VATRefinedOilSalesToSave"].MBNR));
+                    templates.Add("VATJSMSSBB_MX1", ReportHelper.GetTemplate<VATJSMSSBB_MX1Entity>("VATJSMSSBB_MX1", filedBBMB["VATJSMSSBB_MX1"].MBNR));
+                    templates.Add("VATJSMSSBB_MX2", ReportHelper.GetTemplate<VATJSMSSBB_MX2Entity>("VATJSMSSBB_MX2", filedBBMB["VATJSMSSBB_MX2"].MBNR));
+                    templates.Add("VATJSMSSBB_MX3_201604", ReportHelper.GetTemplate<VATJSMSSBB_MX3_MBEntity>("VATJSMSSBB_MX3_201604", filedBBMB["VATJSMSSBB_MX3_201604"].MBNR));
+                    templates.Add("VATDXQYFZJG_MX1", ReportHelper.GetTemplate<VATDXQYFZJG_MX1Entity>("VATDXQYFZJG_MX1", filedBBMB["VATDXQYFZJG_MX1"].MBNR));
+                    templates.Add("VATDXQYFZJG_MX2", ReportHelper.GetTemplate<VATDXQYFZJG_MX2Entity>("VATDXQYFZJG_MX2", filedBBMB["VATDXQYFZJG_MX2"].MBNR));
+                    templates.Add("VATHZNSQY_FZJGXX", ReportHelper.GetTemplate<VATHZNSQY_FZJGXXEntity>("VATHZNSQY_FZJGXX", filedBBMB["VATHZNSQY_FZJGXX"].MBNR));
+                    templates.Add("VATYZQY_XXCDD_MX1", ReportHelper.GetTemplate<VATYZQY_XXCDD_MX1Entity>("VATYZQY_XXCDD_MX1", filedBBMB["VATYZQY_XXCDD_MX1"].MBNR));
+                    templates.Add("VATYZQY_XXCDD_MX2", ReportHelper.GetTemplate<VATYZQY_XXCDD_MX2Entity>("VATYZQY_XXCDD_MX2", filedBBMB["VATYZQY_XXCDD_MX2"].MBNR));
                     ReadFiledReturn(doc, templates, dic);
                     dic.Add("vat_flag", vatFlag);
                 }

@@ -22,6 +22,38 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
         };
 
         /// <summary>
+        /// 小规模纳税人主表 zzsxgmGridlb 各节点，按申报报送（UCSmallVATtest.JointSubmitXML）的顺序：第 n 个为主表第 n 行
+        /// </summary>
+        private static readonly string[] zzsxgmGridItems =
+        {
+            "yzzzsbhsxse", "swjgdkdzzszyfpbhsxse", "skqjkjdptfpbhsxse", "xsczbdcbhsxse", "swjgdkdzzszyfpbhsxse1", "skqjkjdptfpbhsxse2",
+            "xssygdysgdzcbhsxse", "skqjkjdptfpbhsxse1", "msxse", "xwqymsxse", "wdqzdxse", "qtmsxse", "ckmsxse", "skqjkjdptfpxse1", "hdxse",
+            "bqynse", "hdynse", "bqynsejze", "bqmse", "xwqymse", "wdqzdmse", "ynsehj", "bqyjse1", "bqybtse"
+        };
+
+        /// <summary>
+        /// 已申报的小规模纳税人主表按申报时报送的版式（zzssyyxgmnsr/zzsxgmGrid）读回：ewblxh 1～4 依次为本期数货物及劳务、
+        /// 服务不动产和无形资产，本年累计货物及劳务、服务不动产和无形资产；答复中没有 zzsxgmGrid 时答 false（按旧版式读）
+        /// </summary>
+        public bool ReadFiledSmallReturn(XmlDocument doc, List<M_SMALL_ZZSSBTESTZBEntity> zb)
+        {
+            XmlElement grid = FiledSheet(doc, "zzsxgmGrid");
+            if (grid == null)
+                return false;
+            foreach (XmlNode line in grid.GetElementsByTagName("zzsxgmGridlb"))
+            {
+                string column = new[] { "BQHWJLW", "BQBDCHWXZC", "BNHWJLW", "BNBDCHWXZC" }.ElementAtOrDefault(Convert.ToInt32(line["ewblxh"].InnerText) - 1);
+                foreach (XmlNode item in line.ChildNodes)
+                {
+                    int row = Array.IndexOf(zzsxgmGridItems, item.Name);
+                    if (column != null && row >= 0 && row < zb.Count)
+                        SetFiledCell(zb[row], column, item.InnerText);
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
         /// 已申报明细按申报时报送的版式（zzssyyybnsr_zb、zzssyyybnsr01_bqxsqkmxb … 及营改增各表）读回：
         /// templates 按 VATYGZWindow 的键给出各表的模板行，读到的值写入模板中可填的格（isSetValue），
         /// 主表与附列资料一、二总放入 dic，其余各表报送了才放入 dic（VATYGZWindow 据此显示其页签）
@@ -72,21 +104,94 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                 dic.Add("VATTLJSJJNSSBB", templates["VATTLJSJJNSSBB"]);
 
             // 营改增税负分析测算明细表：行由纳税人增删，每个报送的行为一行（模板行不用）
-            XmlNodeList sffx = doc.GetElementsByTagName("zzssyyybnsr_ygzsffxcsmxb");
-            if (sffx.Count > 0)
+            XmlElement sheet = FiledSheet(doc, "zzssyyybnsr_ygzsffxcsmxb");
+            if (sheet != null)
+                dic.Add("VATYGZSFFXCSMXB", ReadFiledLines(sheet, "ygzsffxcsmxbGridlbVO", 1, templates["VATYGZSFFXCSMXB"] as List<VATYGZSFFXCSMXBEntity>,
+                    "ewbhxh=ID", "ysxmdmjmc=YSXMDM", "zzsslhzsl=ZZSSLHZSL", "yyssl=YYSSL", "zzsbhsxse=ZZS_BHSXSE", "zzsxxynse=ZZS_XXSE",
+                    "zzsjshj=ZZS_JSHJ", "zzsbqsjkcje=ZZS_FWBDC", "zzskchhsxse=ZZS_KCH_HSXSE", "zzskchxxynse=ZZS_KCH_XXSE", "zzsynse=ZZS_ZZSYNSE",
+                    "yysqcye=YYS_QCYE", "yysbqfse=YYS_BQFSE", "yysbqykcje=YYS_BQYKCJE", "yysbqsjkcje=YYS_BQSJKCJE", "yysqmye=YYS_BQYE",
+                    "yysysyye=YYS_YSYYE", "yysynse=YYS_YYSYNSE"));
+
+            // 固定资产进项税额抵扣情况表：第一行增值税专用发票，第二行海关进口增值税专用缴款书
+            sheet = FiledSheet(doc, "zzsybnsrsb_gdzcjxsedkqkb");
+            if (sheet != null)
             {
-                List<VATYGZSFFXCSMXBEntity> rows = templates["VATYGZSFFXCSMXB"] as List<VATYGZSFFXCSMXBEntity>;
-                rows.Clear();
-                foreach (XmlNode line in ((XmlElement)sffx[0]).GetElementsByTagName("ygzsffxcsmxbGridlbVO"))
-                {
-                    VATYGZSFFXCSMXBEntity row = new VATYGZSFFXCSMXBEntity() { ID = Convert.ToInt32(line["ewbhxh"].InnerText) };
-                    SetFiledCells(row, line, "ysxmdmjmc=YSXMDM", "zzsslhzsl=ZZSSLHZSL", "yyssl=YYSSL", "zzsbhsxse=ZZS_BHSXSE", "zzsxxynse=ZZS_XXSE",
-                        "zzsjshj=ZZS_JSHJ", "zzsbqsjkcje=ZZS_FWBDC", "zzskchhsxse=ZZS_KCH_HSXSE", "zzskchxxynse=ZZS_KCH_XXSE", "zzsynse=ZZS_ZZSYNSE",
-                        "yysqcye=YYS_QCYE", "yysbqfse=YYS_BQFSE", "yysbqykcje=YYS_BQYKCJE", "yysbqsjkcje=YYS_BQSJKCJE", "yysqmye=YYS_BQYE",
-                        "yysysyye=YYS_YSYYE", "yysynse=YYS_YYSYNSE");
-                    rows.Add(row);
-                }
-                dic.Add("VATYGZSFFXCSMXB", rows);
+                List<VATFixedAssetsEntity> gdzc = templates["VATFixedAssets"] as List<VATFixedAssetsEntity>;
+                SetFiledCells(gdzc[0], sheet["gdzcjxsedkqkbformVO"], "zzszyfpJxse=InputTax", "zzszyfpJxselj=InputTaxTotal");
+                SetFiledCells(gdzc[1], sheet["gdzcjxsedkqkbformVO"], "hgjkzzszyjksJxse=InputTax", "hgjkzzszyjksJxselj=InputTaxTotal");
+                dic.Add("VATFixedAssets", gdzc);
+            }
+            sheet = FiledSheet(doc, "zzssyyybnsr_zzsysfpdkqd");
+            if (sheet != null)
+                dic.Add("VATTransportInvoiceDeduction", ReadFiledLines(sheet, "dkqdGridlbVO", 1, templates["VATTransportInvoiceDeduction"] as List<VATTransportInvoiceDeductionEntity>,
+                    "fpzlDm=InvoicesValue", "fphm=InvoiceNumber", "kprq=InvoiceDate", "ysdwMc=TransportUnitName", "ysdwNsrsbh=TaxpayerNumberTransportUnits",
+                    "ysdwZgdfswjmc=NameOfLocalTaxationBureau", "ysdwZgdfswjDm=LocalTaxationBureau", "yfje=FreightAmount", "jsdkYfje=OffsetTheFreightAmount", "jsdkdjxse=InputTax"));
+            sheet = FiledSheet(doc, "zzssyyybnsr_cpygxcqkmxb");
+            if (sheet != null)
+                dic.Add("VATRefinedOilSalesToSave", ReadFiledLines(sheet, "cpygxcqkmxbGridlbVO", 1, templates["VATRefinedOilSalesToSave"] as List<VATRefinedOilSalesToSaveEntity>,
+                    "ypxh=ProductTypeKey", "ypxh=ProductTypeValue", "qckcZgsl=CQKCZGSL", "qckcDcsl=CQKCDCSL", "qckcZgje=CQKCZGJE", "qckcDcje=CQKCDCJE",
+                    "bqrkZgsl=BQRKZGSL", "bqrkDcsl=BQRKDCSL", "bqrkZgje=BQRKZGJE", "bqrkDcje=BQRKDCJE", "bqckYsbfsl=BQCKYSBFSL", "bqckYsbfje=BQCKYSBFLE",
+                    "bqckFysbfZysl=BQCKFYSBFZGSL", "bqckFysbfDcsl=BQCKFYSBFDCSL", "bqckFysbfZyje=BQCKFYSBFZGJE", "bqckFysbfDcje=BQCKFYSBFDCJE",
+                    "qmkcZgsl=QMKCZGSL", "qmkcDcsl=QMKCDCSL", "qmkcZgje=QMKCZGJE", "qmkcDcje=QMKCDCJE"));
+
+            // 减免税申报明细表：减税项目第 2 行起、免税项目第 4 行起是纳税人的行（hmc 为减免性质代码，报送时不带名称），
+            // 免税项目第 1～3 行（合计、出口免税、跨境服务）按项目名称回到模板行
+            sheet = FiledSheet(doc, "zzsjmssbmxb");
+            if (sheet != null)
+            {
+                dic.Add("VATJSMSSBB_MX1", ReadFiledLines(sheet, "zzsjmssbmxbjsxmGridlbVO", 2, templates["VATJSMSSBB_MX1"] as List<VATJSMSSBB_MX1Entity>,
+                    "hmc=JSXZDM", "hmc=JSXZMC", "qcye=QCYE", "bqfse=BQFSE", "bqydjse=BQYDJSE", "bqsjdjse=BQSJDJSE", "qmye=QMYE"));
+                dic.Add("VATJSMSSBB_MX2", ReadFiledLines(sheet, "zzsjmssbmxbmsxmGridlbVO", 4, templates["VATJSMSSBB_MX2"] as List<VATJSMSSBB_MX2Entity>,
+                    "hmc=MSXZDM", "hmc=MSXZMC", "mzzzsxmxse=MZXSE", "bqsjkcje=SJKCJE", "kchmsxse=KCHMSXSE", "msxsedyjxse=JXSE", "mse=MSE"));
+                ReadFiledRows(doc, "zzsjmssbmxb", "zzsjmssbmxbmsxmGridlbVO", "hmc", templates["VATJSMSSBB_MX3_201604"] as List<VATJSMSSBB_MX3_MBEntity>, p => p.XM,
+                    "mzzzsxmxse=MZXSE", "bqsjkcje=SJKCJE", "kchmsxse=KCHMSXSE", "msxsedyjxse=JXSE", "mse=MSE");
+                dic.Add("VATJSMSSBB_MX3_201604", templates["VATJSMSSBB_MX3_201604"]);
+            }
+
+            // 电信企业分支机构传递单：预缴情况按 ewbhxh 回到模板行，清单进项每个报送的行为一行
+            sheet = FiledSheet(doc, "zzsybnsrsb_dxqyfzjgzzshznsxxcdd");
+            if (sheet != null)
+            {
+                ReadFiledRows(doc, "zzsybnsrsb_dxqyfzjgzzshznsxxcdd", "dxyjnzzsqkGridlbVO", "ewbhxh", templates["VATDXQYFZJG_MX1"] as List<VATDXQYFZJG_MX1Entity>, p => p.ID.ToString(),
+                    "xse=XSE", "yskje=YSK", "yzl=YZL", "yjse1=YJSE", "cbxse=CBXSE", "sysl=SYSL", "cbse=CBSE", "bz=BZ");
+                dic.Add("VATDXQYFZJG_MX1", templates["VATDXQYFZJG_MX1"]);
+                dic.Add("VATDXQYFZJG_MX2", ReadFiledLines(sheet, "qdjxseGridlbVO", 1, templates["VATDXQYFZJG_MX2"] as List<VATDXQYFZJG_MX2Entity>,
+                    "ewbhxh=ID", "pzzlDm1=PZZL", "je=JE", "jxse=JXSE", "rzhjhyf=RZJHYF", "sksbjjsfwf=SKSBJSFWF", "bz=BZ"));
+            }
+
+            // 汇总纳税企业增值税分配表：总机构的栏目在 hznsqyzzsfpbForm，每个分支机构一行
+            sheet = FiledSheet(doc, "zzssyyybnsr_hznsqyzzsfpb");
+            if (sheet != null)
+            {
+                UC_SB_YBNSR_ZZSHZNSQY_ZJGXXEntity zjg = new UC_SB_YBNSR_ZZSHZNSQY_ZJGXXEntity();
+                SetFiledCells(zjg, sheet["hznsqyzzsfpbForm"], "zjgnsrmc=NSRMC", "fddbrxm=FDDBRMC", "yydz=YYDZ", "khyh=KHYH", "yhzh=YHZH", "lxdh=LXDH",
+                    "zjgnsrsbh=NSRSBH", "zjggdfpbl=ZJGNSRFPBLZ", "ybtse=YBTSE", "zfjgxsehj=XSEHJ", "zjgybhwjlwxssr=YBHWLW_XSSR", "zjgybhwjlwjzjtxssr=YBHWLW_JZJTXSSR",
+                    "zjgysfwxssr=YSFW_XSSR", "zjgysfwjzjtxssr=YSFW_JZJTXSSR", "zjgybhwjlwfpbl=YBHWLW_FPBL", "zjgybhwjlwjzjtfpbl=YBHWLW_JZJTFPBL",
+                    "zjgysfwfpbl=YSFW_FPBL", "zjgysfwjzjtfpbl=YSFW_JZJTFPBL", "zjgybhwjlwfpse=YBHWLW_FPSE", "zjgybhwjlwjzjtfpse=YBHWLW_JZJTFPSE",
+                    "zjgysfwfpse=YSFW_FPSE", "zjgysfwjzjtfpse=YSFW_JZJTFPSE");
+                dic.Add("UC_SB_YBNSR_ZZSHZNSQY_ZJGXX", zjg);
+                dic.Add("VATHZNSQY_FZJGXX", ReadFiledLines(sheet, "hznsqyzzsfpbGridlbVO", 1, templates["VATHZNSQY_FZJGXX"] as List<VATHZNSQY_FZJGXXEntity>,
+                    "fzjgnsrsbh=NSRSBH", "fzjgmc=NSRMC", "fzjgybhwjlwxssr=YBHWLW_XSSR", "fzjgybhwjlwjzjtxssr=YBHWLW_JZJTXSSR", "fzjgysfwxssr=YSFW_XSSR",
+                    "fzjgysfwjzjtxssr=YSFW_JXJTXSSR", "fzjgybhwjlwfpbl=YBHWLW_FPBL", "fzjgybhwjlwjzjtfpbl=YBHWLW_JZJTFPBL", "fzjgysfwfpbl=YSFW_FPBL",
+                    "fzjgysfwjzjtfpbl=YSFW_JXJTFPBL", "fzjgybhwjlwfpse=YBHWLW_FPSE", "fzjgybhwjlwjzjtfpse=YBHWLW_JZJTFPSE", "fzjgysfwfpse=YSFW_FPSE",
+                    "fzjgysfwjzjtfpse=YSFW_JXJTFPSE"));
+            }
+
+            // 邮政企业分支机构传递单：各业务的栏目以业务名为前缀（ypxsXse…），写入模板的第 1、2、4～7 行，第 9 行为代办速递物流业务的收入
+            sheet = FiledSheet(doc, "zzsybnsrsb_yzqyfzjgzzshznsxxcdd");
+            if (sheet != null)
+            {
+                List<VATYZQY_XXCDD_MX1Entity> yjn = templates["VATYZQY_XXCDD_MX1"] as List<VATYZQY_XXCDD_MX1Entity>;
+                XmlElement form = sheet["zzsybnsrsb_yjnzzsqkForm"];
+                string[] items = { null, "ypxs", "qt", null, "yzpbfw", "yztsfw", "qtyzfwDljrbxyw", "qtyzfwDlsdwllyw" };
+                for (int i = 0; i < items.Length && i < yjn.Count; i++)
+                    if (items[i] != null)
+                        SetFiledCells(yjn[i], form, new[] { "Bz=BZ", "Ydk=YDK", "Xse=XSE", "Yzl=YZL", "Yjse=YJSE", "Cbxse=CBXSE", "Sysl=SYSL", "Cbse=CBSE" }.Select(m => items[i] + m).ToArray());
+                if (yjn.Count > 9)
+                    SetFiledCells(yjn[9], form, "dbsdwllywcjjrqdsrje=XSE");
+                dic.Add("VATYZQY_XXCDD_MX1", yjn);
+                dic.Add("VATYZQY_XXCDD_MX2", ReadFiledLines(sheet, "zzsybnsrsb_qdjxseqkGridlb", 1, templates["VATYZQY_XXCDD_MX2"] as List<VATYZQY_XXCDD_MX2Entity>,
+                    "ewbhxh=ID", "pzzlDm1=PZZL", "je=JE", "jxse=JXSE", "rzhjhyf=RZYF", "bz=BZ"));
             }
         }
 
@@ -144,8 +249,36 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
         {
             PropertyInfo p = row.GetType().GetProperty(property);
             string cell = p.GetValue(row, null) as string;
-            if (cell == null || isSetValue(cell))
+            if (p.PropertyType != typeof(string))
+                p.SetValue(row, Convert.ChangeType(value, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType), null);
+            else if (cell == null || isSetValue(cell))
                 p.SetValue(row, value, null);
+        }
+
+        /// <summary>
+        /// 报送的一张表，没有报送时为 null
+        /// </summary>
+        private static XmlElement FiledSheet(XmlDocument doc, string sheet)
+        {
+            XmlNodeList sheets = doc.GetElementsByTagName(sheet);
+            return sheets.Count == 0 ? null : (XmlElement)sheets[0];
+        }
+
+        /// <summary>
+        /// 行由纳税人增删的表：sheet 下每个 rowTag 行（ewbhxh 不小于 first 的）为一个新行，模板行不用
+        /// </summary>
+        private List<T> ReadFiledLines<T>(XmlElement sheet, string rowTag, int first, List<T> rows, params string[] map) where T : new()
+        {
+            rows.Clear();
+            foreach (XmlNode line in sheet.GetElementsByTagName(rowTag))
+            {
+                if (first > 1 && (line["ewbhxh"] == null || Convert.ToInt32(line["ewbhxh"].InnerText) < first))
+                    continue;
+                T row = new T();
+                SetFiledCells(row, line, map);
+                rows.Add(row);
+            }
+            return rows;
         }
     }
 }
