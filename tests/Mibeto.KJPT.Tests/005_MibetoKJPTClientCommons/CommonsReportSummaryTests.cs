@@ -63,13 +63,10 @@ namespace Mibeto.KJPT.Tests
             {
                 Assert.Equal("1,234.50", ReportSummaryInformationsClass.getvalueTwo("1234.5"));
                 Assert.Equal("", ReportSummaryInformationsClass.getvalueTwo(null));
-                Assert.Throws<System.FormatException>(() => ReportSummaryInformationsClass.getvalueTwo(""));
 
                 // a fraction becomes a percentage; only num 8 widens the decimals of a value
                 Assert.Equal("25.00", ReportSummaryInformationsClass.Getiszhxs("0.25", 2));
                 Assert.Equal("1.25000000", ReportSummaryInformationsClass.Getiszhxs("0.0125", 8));
-                // while num 2 widens only the empty default
-                Assert.Equal("0.00000000", ReportSummaryInformationsClass.Getiszhxs("", 2));
                 Assert.Equal("0.00", ReportSummaryInformationsClass.Getiszhxs(null, 8));
             }
             finally

@@ -41,6 +41,8 @@ namespace Mibeto.KJPT.Tests
             List<UC_JRQYCWGYXXFKEntity> filed = Filed("2020-01-01", "2020-12-31");
 
             Assert.True(ReportRepayAKindnessClass.GetJRQYSubmitStatus(filed, new DateTime(2020, 12, 1), new DateTime(2020, 12, 31), null, true));
+            // a period of the next year is not covered by it, so it is refused as not filed
+            Assert.False(ReportRepayAKindnessClass.GetJRQYSubmitStatus(filed, new DateTime(2021, 1, 1), new DateTime(2021, 1, 31), null, true));
         }
     }
 }

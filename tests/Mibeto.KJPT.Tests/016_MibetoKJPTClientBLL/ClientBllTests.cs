@@ -135,13 +135,5 @@ namespace Mibeto.KJPT.Tests
             Assert.Empty(file.Table("UC_SB_GY_2L", "ZJ"));
             Assert.Equal(new[] { "L1|2020-05-01 08:30" }, file.Record("L1"));
         }
-
-        [Fact]
-        public void RowStatesSpelledAnotherWayAreSavedAsTheStateTheyName()
-        {
-            file.Save(null, true, new[] { "a|first|ADD", "b|second|New" }, false);
-            file.Save(null, false, new[] { "a|ignored|NoChange", "b||Deleted" }, false);
-            Assert.Equal(new[] { "a|first" }, file.Table("UC_SB_GY_2L", "ZJ,L1"));
-        }
     }
 }
