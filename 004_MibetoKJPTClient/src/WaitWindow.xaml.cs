@@ -478,7 +478,7 @@ namespace Mibeto.KJPT.Client
                 SB_USERPASSWORDWRONGEntity entity = ServerConfigManager.QuerySB_USERPASSWORDWRONGByHSRSBH(UserID);
                 if (entity == null)
                 {
-                    ServerConfigManager.InsertSB_USERPASSWORDWRONG(new SB_USERPASSWORDWRONGEntity() { ZJ = Guid.NewGuid().ToString("N").ToUpper(), NSRSBH = UserID, COUNTWRONG = "1", STARTTIME = Common.GetServerDataTime().ToString(), LASTTIME = Common.GetServerDataTime().ToString() });
+                    ServerConfigManager.InsertSB_USERPASSWORDWRONG(new SB_USERPASSWORDWRONGEntity() { ZJ = Guid.NewGuid().ToString("N").ToUpper(), NSRSBH = UserID, COUNTWRONG = 1, STARTTIME = Common.GetServerDataTime(), LASTTIME = Common.GetServerDataTime() });
                 }
                 else
                 {
@@ -487,14 +487,13 @@ namespace Mibeto.KJPT.Client
                     {
 
                         SB_USERPASSWORDWRONGEntity entityeditupdate = new SB_USERPASSWORDWRONGEntity();
-                        entityeditupdate.NSRSBH = UserID;
-                        entityeditupdate.COUNTWRONG = (Convert.ToInt32(entity.COUNTWRONG) + 1).ToString();
-                        entityeditupdate.LASTTIME = Common.GetServerDataTime().ToString();
+                        entityeditupdate.COUNTWRONG = entity.COUNTWRONG + 1;
+                        entityeditupdate.LASTTIME = Common.GetServerDataTime();
                         ServerConfigManager.UpdateSB_USERPASSWORDWRONGByNSRSBH(entityeditupdate);
                     }
                     else
                     {
-                        ServerConfigManager.UpdateSB_USERPASSWORDWRONGByNSRSBH(new SB_USERPASSWORDWRONGEntity() { NSRSBH = UserID, COUNTWRONG = "1", STARTTIME = Common.GetServerDataTime().ToString(), LASTTIME = Common.GetServerDataTime().ToString() });
+                        ServerConfigManager.UpdateSB_USERPASSWORDWRONGByNSRSBH(new SB_USERPASSWORDWRONGEntity() { COUNTWRONG = 1, STARTTIME = Common.GetServerDataTime(), LASTTIME = Common.GetServerDataTime() });
                     }
                 }
             }
@@ -542,7 +541,7 @@ namespace Mibeto.KJPT.Client
             SB_USERPASSWORDWRONGEntity entity = ServerConfigManager.QuerySB_USERPASSWORDWRONGByHSRSBH(UserID);
             if (entity != null)
             {
-                if (Convert.ToInt32(entity.COUNTWRONG) > 3 && entity.COUNTWRONG != null)
+                if (entity.COUNTWRONG > 3 && entity.COUNTWRONG != null)
                 {
                     DateTime LASTTIME = Convert.ToDateTime(entity.LASTTIME);
                     if ((Common.GetServerDataTime() - LASTTIME).TotalMinutes < 30)

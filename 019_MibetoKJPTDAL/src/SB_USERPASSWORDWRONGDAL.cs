@@ -43,19 +43,19 @@ namespace Mibeto.KJPT.DAL
         {
             List<OleDbParameter> sqlParas = new List<OleDbParameter>();
             List<string> sets = new List<string>();
-            if (!string.IsNullOrEmpty(entity.COUNTWRONG))
+            if (entity.COUNTWRONG != null)
             {
                 sets.Add("COUNTWRONG = ?");
                 sqlParas.Add(new OleDbParameter("COUNTWRONG", entity.COUNTWRONG));
             }
-            if (!string.IsNullOrEmpty(entity.STARTTIME))
+            if (entity.STARTTIME != null)
             {
-                sets.Add("STARTTIME = ?");
+                sets.Add("STARTTIME = to_date(?, 'yyyy-mm-dd hh24:mi:ss')");
                 sqlParas.Add(new OleDbParameter("STARTTIME", entity.STARTTIME));
             }
-            if (!string.IsNullOrEmpty(entity.LASTTIME))
+            if (entity.LASTTIME != null)
             {
-                sets.Add("LASTTIME = ?");
+                sets.Add("LASTTIME = to_date(?, 'yyyy-mm-dd hh24:mi:ss')");
                 sqlParas.Add(new OleDbParameter("LASTTIME", entity.LASTTIME));
             }
             if (sets.Count == 0)

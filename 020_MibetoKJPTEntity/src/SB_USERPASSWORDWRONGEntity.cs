@@ -11,16 +11,16 @@ namespace Mibeto.KJPT.Entity
     [DataContract]
     public class SB_USERPASSWORDWRONGEntity : BaseEntity
     {
-        private string _COUNTWRONG;
+        private decimal? _COUNTWRONG;
         [DataMember]
-        public string COUNTWRONG
+        public decimal? COUNTWRONG
         {
             get { return _COUNTWRONG; }
             set { _COUNTWRONG = value; RaisePropertyChanged("COUNTWRONG"); }
         }
-        private string _LASTTIME;
+        private DateTime? _LASTTIME;
         [DataMember]
-        public string LASTTIME
+        public DateTime? LASTTIME
         {
             get { return _LASTTIME; }
             set { _LASTTIME = value; RaisePropertyChanged("LASTTIME"); }
@@ -32,9 +32,9 @@ namespace Mibeto.KJPT.Entity
             get { return _NSRSBH; }
             set { _NSRSBH = value; RaisePropertyChanged("NSRSBH"); }
         }
-        private string _STARTTIME;
+        private DateTime? _STARTTIME;
         [DataMember]
-        public string STARTTIME
+        public DateTime? STARTTIME
         {
             get { return _STARTTIME; }
             set { _STARTTIME = value; RaisePropertyChanged("STARTTIME"); }

@@ -8,27 +8,27 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
     public class SB_USERPASSWORDWRONGEntity : BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string COUNTWRONGField;
+        private System.Nullable<decimal> COUNTWRONGField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string LASTTIMEField;
+        private System.Nullable<System.DateTime> LASTTIMEField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string NSRSBHField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string STARTTIMEField;
+        private System.Nullable<System.DateTime> STARTTIMEField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string ZJField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string COUNTWRONG {
+        public System.Nullable<decimal> COUNTWRONG {
             get {
                 return this.COUNTWRONGField;
             }
             set {
-                if ((object.ReferenceEquals(this.COUNTWRONGField, value) != true)) {
+                if ((this.COUNTWRONGField.Equals(value) != true)) {
                     this.COUNTWRONGField = value;
                     this.RaisePropertyChanged("COUNTWRONG");
                 }
@@ -36,12 +36,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string LASTTIME {
+        public System.Nullable<System.DateTime> LASTTIME {
             get {
                 return this.LASTTIMEField;
             }
             set {
-                if ((object.ReferenceEquals(this.LASTTIMEField, value) != true)) {
+                if ((this.LASTTIMEField.Equals(value) != true)) {
                     this.LASTTIMEField = value;
                     this.RaisePropertyChanged("LASTTIME");
                 }
@@ -62,12 +62,12 @@ namespace Mibeto.KJPT.Client.Server.MibetoService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string STARTTIME {
+        public System.Nullable<System.DateTime> STARTTIME {
             get {
                 return this.STARTTIMEField;
             }
             set {
-                if ((object.ReferenceEquals(this.STARTTIMEField, value) != true)) {
+                if ((this.STARTTIMEField.Equals(value) != true)) {
                     this.STARTTIMEField = value;
                     this.RaisePropertyChanged("STARTTIME");
                 }

@@ -18,9 +18,9 @@ namespace Mibeto.KJPT.Tests
         // null), and parameters and results under the same data contract names and namespaces (a
         // contract under another namespace arrives empty). Each contract loads with one operation per
         // method (WCF refuses repeated operation names before it hosts a service). Every data contract
-        // the operations carry has on the server each data member the proxy has (one the server lacks
-        // is dropped on the way in and never filled on the way back), and each enum the same member
-        // names and values on both sides.
+        // the operations carry has on the server each data member the proxy has, of the same schema
+        // type (one the server lacks is dropped on the way in and never filled on the way back; one of
+        // another type can fail the message), and each enum the same member names and values on both sides.
         [Theory]
         [InlineData(typeof(Mibeto.KJPT.Server.IMibetoService), typeof(Mibeto.KJPT.Client.Server.MibetoService.IMibetoService), false)]
         [InlineData(typeof(Mibeto.KJPT.Server.ICWBBService), typeof(Mibeto.KJPT.Client.Server.CWBBService.ICWBBService), false)]
@@ -85,7 +85,7 @@ namespace Mibeto.KJPT.Tests
         }
 
         // The names a contract puts on the wire: an enum's members with their values, a class's data
-        // members along its bases.
+        // members along its bases with their schema types.
         private static IEnumerable<string> WireMembers(Type type)
         {
             if (type.IsEnum)
@@ -98,7 +98,7 @@ namespace Mibeto.KJPT.Tests
                 {
                     DataMemberAttribute a = (DataMemberAttribute)Attribute.GetCustomAttribute(m, typeof(DataMemberAttribute));
                     if (a != null)
-                        members.Add(a.Name ?? m.Name);
+                        members.Add((a.Name ?? m.Name) + ":" + new XsdDataContractExporter().GetSchemaTypeName(m is PropertyInfo ? ((PropertyInfo)m).PropertyType : ((FieldInfo)m).FieldType));
                 }
             return members;
         }
