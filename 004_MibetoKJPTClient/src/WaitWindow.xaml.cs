@@ -624,8 +624,8 @@ namespace Mibeto.KJPT.Client
                 }
 
 
-                string datasss = Common.AESEncrypt(strQYSH, "AES_KEY_PLACEHOLDER");
-                string datasfff = Common.AESEncrypt(StrMM, "AES_KEY_PLACEHOLDER");
+                string datasss = Common.AESEncrypt(strQYSH, Common.GetAppSettingsConfig("DefaultUserAESKey"));
+                string datasfff = Common.AESEncrypt(StrMM, Common.GetAppSettingsConfig("DefaultUserAESKey"));
 
 
 

@@ -1,4 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
 using Mibeto.KJPT.Client;
 using Mibeto.KJPT.ClientEntity;
 using Xunit;
@@ -50,6 +55,19 @@ namespace Mibeto.KJPT.Tests
         {
             Assert.Equal(2, ListNews.ReadNews(Setting(2), Page).Count);
             Assert.Empty(ListNews.ReadNews(Setting(null), "<p>no list here</p>"));
+        }
+
+        // Every login ends in WaitWindow.WirteRegOSSP, which encrypts with the client config's DefaultUserAESKey
+        // through Common.AESEncrypt (RijndaelManaged, the key's UTF-8 bytes): a key of another length fails the login.
+        [Fact]
+        public void TheRememberedLoginsKeyHasALengthTheEncryptionTakes()
+        {
+            ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mibeto.KJPT.Client.exe.config") };
+            string key = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None).AppSettings.Settings["DefaultUserAESKey"].Value;
+            using (RijndaelManaged rijndael = new RijndaelManaged())
+            {
+                Assert.True(rijndael.ValidKeySize(Encoding.UTF8.GetByteCount(key) * 8));
+            }
         }
     }
 }
