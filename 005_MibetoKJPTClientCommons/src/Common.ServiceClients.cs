@@ -62,19 +62,35 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         public static void SetWCFAddressToAppConfig(string address, string contractName)
         {
-            SetWCFAddress(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None), address, contractName);
+            ServiceAddressConfig.SetWCFAddress(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None), address, contractName);
         }
 
         /// <summary>
-        /// The same for the updater's config (Mibeto.CUP.UpdateClient.exe.config beside the program).
+        /// The same for the config of the updater that talks to the main server's UpdateService
+        /// (ServiceAddressConfig.SetWCFAddressToUpdateAppConfig).
         /// </summary>
         public static void SetWCFAddressToUpdateAppConfig(string address, string contractName)
         {
-            ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.BaseDirectory + "Mibeto.CUP.UpdateClient.exe.config" };
+            ServiceAddressConfig.SetWCFAddressToUpdateAppConfig(address, contractName);
+        }
+    }
+
+    /// <summary>
+    /// The network switch's config edits, in a class that holds no WPF member (Common's fields do).
+    /// </summary>
+    public static class ServiceAddressConfig
+    {
+        /// <summary>
+        /// Moves the endpoints of Mibeto.KJPT.UpdateClient.exe.config beside the program, the updater of the
+        /// main server's UpdateService; the CUP updater's config (another service) is left alone.
+        /// </summary>
+        public static void SetWCFAddressToUpdateAppConfig(string address, string contractName)
+        {
+            ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.BaseDirectory + "Mibeto.KJPT.UpdateClient.exe.config" };
             SetWCFAddress(ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None), address, contractName);
         }
 
-        private static void SetWCFAddress(Configuration config, string address, string contractName)
+        public static void SetWCFAddress(Configuration config, string address, string contractName)
         {
             ClientSection client = (ClientSection)config.GetSection("system.serviceModel/client");
             if (client == null)
