@@ -11,11 +11,12 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// 登录（记录登录IP（本机地址，记入 loginIP）、电脑系统版本）：密码登录与CA登录同样调用服务端的 UserLogin_2017；CA登录时 psd 为该账号在本系统中的密码。
+        /// 登录（记录登录IP（本机地址，记入 loginIP）、电脑系统版本（记入 CZXT，使用记录带上它们））：密码登录与CA登录同样调用服务端的 UserLogin_2017；CA登录时 psd 为该账号在本系统中的密码。
         /// </summary>
         public static Server.MibetoService.LoginResultEntity UserLogin_2017(string name, string psd, bool isCalogin, string serialNumber, string DNXTBB)
         {
             loginIP = Common.GetLocalIp();
+            CZXT = DNXTBB;
             using (Server.MibetoService.MibetoServiceClient client = Common.GenerateMibetoServiceClient())
             {
                 return client.UserLogin_2017(name, psd, loginIP, DNXTBB);

@@ -33,7 +33,7 @@ namespace Mibeto.KJPT.Client.Commons
         public static Dictionary<string, List<Server.MibetoService.TableControlEntity>> dicMode = new Dictionary<string, List<Server.MibetoService.TableControlEntity>>();
 
         /// <summary>
-        /// Stays null until assigned, and is shared by every caller in the process.
+        /// The computer's system version, set by UserLogin_2017 at the login; null before it.
         /// </summary>
         public static string CZXT;
         /// <summary>
