@@ -60,11 +60,13 @@ namespace LANVEREN.UserControls
             GuideButtonConfigEntity GBCDefault = null;
             foreach (string GroupName in TheGroupNames)
             {
-                ButtonGuideControl BGC = new ButtonGuideControl();
+                ButtonGuideControl BGC = null;
                 this.Dispatcher.Invoke(new Action(() =>
                {
                    try
                    {
+                       // WPF controls belong to the thread that makes them: this one is made on the UI thread.
+                       BGC = new ButtonGuideControl();
                        BGC.GuideButtonClicked += BGC_GuideButtonClicked;
                    }
                    catch (Exception ex)
@@ -103,12 +105,12 @@ namespace LANVEREN.UserControls
                        }));
                     }
                 }
-                TabItem Ti = new TabItem();
-                Ti.Header = GroupName;
                 this.Dispatcher.Invoke(new Action(() =>
                 {
                     try
                     {
+                        TabItem Ti = new TabItem();
+                        Ti.Header = GroupName;
                         BGC.HorizontalAlignment = HorizontalAlignment.Stretch;
                         BGC.VerticalAlignment = VerticalAlignment.Stretch;
                         Ti.Content = BGC;
