@@ -21,7 +21,8 @@ namespace Mibeto.KJPT.Tests
         // method (WCF refuses repeated operation names before it hosts a service). Every data contract
         // the operations carry has on the server each data member the proxy has, of the same schema
         // type (one the server lacks is dropped on the way in and never filled on the way back; one of
-        // another type can fail the message), and each enum the same member names and values on both sides.
+        // another type can fail the message, and a number sent as text sorts "10" before "2"), and each
+        // enum the same member names and values on both sides.
         [Theory]
         [InlineData(typeof(Mibeto.KJPT.Server.IMibetoService), typeof(Mibeto.KJPT.Client.Server.MibetoService.IMibetoService), false)]
         [InlineData(typeof(Mibeto.KJPT.Server.ICWBBService), typeof(Mibeto.KJPT.Client.Server.CWBBService.ICWBBService), false)]
@@ -80,27 +81,6 @@ namespace Mibeto.KJPT.Tests
             Assert.Equal(states.Count, states.Select(s => s.Item2).Distinct().Count());
             foreach (string n in new[] { "Insert", "Delete", "Update" })
                 Assert.Equal(Convert.ToInt64(Enum.Parse(clientState, n)), Convert.ToInt64(Enum.Parse(serverState, n)));
-        }
-
-        // A value member that a client contract and the server contract of the same name both carry has
-        // one type on both sides: a number sent as text sorts "10" before "2", and text the client
-        // sends where the server reads a number does not arrive.
-        [Fact]
-        public void ClientMembersCarryTheServerEntitiesTypes()
-        {
-            Func<Type, Dictionary<string, string>> values = t => t.GetProperties()
-                .Select(p => new { Member = p.GetCustomAttributes(typeof(DataMemberAttribute), true).Cast<DataMemberAttribute>().FirstOrDefault(), p.Name, Type = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType })
-                .Where(m => m.Member != null && (m.Type.IsPrimitive || m.Type == typeof(string) || m.Type == typeof(decimal) || m.Type == typeof(DateTime)))
-                .GroupBy(m => m.Member.Name ?? m.Name).ToDictionary(g => g.Key, g => g.First().Type.Name);
-            XsdDataContractExporter exporter = new XsdDataContractExporter();
-            var server = Contracts(exporter, typeof(Mibeto.KJPT.Entity.BaseEntity), typeof(Mibeto.KJPT.Server.IMibetoService));
-            var differing = from c in Contracts(exporter, typeof(Mibeto.KJPT.Client.Server.MibetoService.IMibetoService)).SelectMany(g => g)
-                            from s in server[exporter.GetSchemaTypeName(c)]
-                            let sv = values(s)
-                            from m in values(c)
-                            where sv.ContainsKey(m.Key) && sv[m.Key] != m.Value
-                            select c.FullName + "." + m.Key + ": " + m.Value + " / " + sv[m.Key];
-            Assert.Empty(differing);
         }
 
         // A proxy row is read by the server as its entity of the same contract name, and the server's is

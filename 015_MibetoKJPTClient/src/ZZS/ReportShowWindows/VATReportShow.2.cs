@@ -298,13 +298,14 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                         // fills the next row in document order, so the reply must not have more
                         // such children than the template has rows.
                         int forSEJS = 0;
-                        // Cleared first so the flag reads null whenever the reply holds the main
-                        // form in neither layout. A reply in the layout the filing sends
-                        // (zzsxgmGrid) is read by ewblxh and item names; zb is the older layout.
+                        // Cleared first so the flag reads null whenever zb is absent from the
+                        // reply.
                         SmallvatFlag.ZBBZ = null;
+                        // A reply in the layout the filing sends (zzsxgmGrid, without zb) is read by
+                        // ewblxh and item names; zb is the older layout.
                         if (ReadFiledSmallReturn(doc, SmallMZ))
                             SmallvatFlag.ZBBZ = "1";
-                        else if (zbmx != null)
+                        if (zbmx != null)
                         {
                             SmallvatFlag.ZBBZ = "1";
                             foreach (XmlNode xn in zbmx.ChildNodes)
