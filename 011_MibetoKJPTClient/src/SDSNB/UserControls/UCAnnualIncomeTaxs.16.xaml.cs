@@ -3839,7 +3839,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 					}
 					if (UC_SB_SKWGQYXXBGB_BTList[0].LWSKWGQYHDSD == "1")
 					{
-						EquityTransferYesRadio.IsChecked = true;
+						EquityTransferNoRadio.IsChecked = true;
 					}
 					if (UC_SB_SKWGQYXXBGB_BTList[0].BZ != null)
 					{
