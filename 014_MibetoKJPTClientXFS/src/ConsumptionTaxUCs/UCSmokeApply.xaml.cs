@@ -388,8 +388,9 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 // changes rather than initial loading.
                 reportDataGrid.FormTheInitialization = false;
 
-                // RegisterName throws if the name is already registered in this scope, so each
-                // grid can be placed only once per control instance.
+                // The name goes into the control's own name scope (InitializeComponent sets it), so
+                // each opening of the form starts afresh; RegisterName throws if the name is already
+                // there, so each grid can be placed only once per control instance.
                 this.RegisterName(reportDataGrid.Name, reportDataGrid);
             }
             catch (Exception ex)
