@@ -243,13 +243,13 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
 			gTitle = new Grid();
 			gTitle.MouseLeftButtonUp += new MouseButtonEventHandler(gTitle_MouseDoubleDown);
 			StackPanel titleButtons = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
-			Button btnMinWindow = new Button();
+			Button btnMinWindow = new Button { Content = "—" };
 			btnMinWindow.Click += new RoutedEventHandler(MinWindow_Click);
 			titleButtons.Children.Add(btnMinWindow);
-			btnMaxNormalWindow = new Button();
+			btnMaxNormalWindow = new Button { Content = "□" };
 			btnMaxNormalWindow.Click += new RoutedEventHandler(MaxOrNormalWindow_Click);
 			titleButtons.Children.Add(btnMaxNormalWindow);
-			Button btnCloseWindow = new Button();
+			Button btnCloseWindow = new Button { Content = "×" };
 			btnCloseWindow.Click += new RoutedEventHandler(CloseWindow_Click);
 			titleButtons.Children.Add(btnCloseWindow);
 			gTitle.Children.Add(titleButtons);
@@ -264,10 +264,10 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
 
 			gButton = new Grid();
 			StackPanel reportButtons = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
-			btnPrint = new Button();
+			btnPrint = new Button { Content = "打印" };
 			btnPrint.Click += new RoutedEventHandler(btnPrint_Click);
 			reportButtons.Children.Add(btnPrint);
-			btnExcel = new Button();
+			btnExcel = new Button { Content = "导出Excel" };
 			btnExcel.Click += new RoutedEventHandler(btnExcel_Click);
 			reportButtons.Children.Add(btnExcel);
 			gButton.Children.Add(reportButtons);
@@ -280,67 +280,85 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
 			Grid.SetRow(gTable, 1);
 			gReport.Children.Add(gTable);
 
-			tiLiquorZB = NewSheet(gLiquorZB = new Grid(), lbLiquor_ZB_NSRMC = new Label(), lbLiquor_ZB_SKSSQ = new Label(), lbLiquor_ZB_NSRSBH = new Label(), lbLiquor_ZB_TBRQ = new Label());
-			tiLiquorFB1 = NewSheet(gLiquorFB1 = new Grid(), lbLiquor_FB1_NSRMC = new Label(), lbLiquor_FB1_SKSSQ = new Label(), lbLiquor_FB1_NSRSBH = new Label(), lbLiquor_FB1_TBRQ = new Label());
-			tiLiquorFB2 = NewSheet(gLiquorFB2 = new Grid(), lbLiquor_FB2_NSRMC = new Label(), lbLiquor_FB2_SKSSQ = new Label(), lbLiquor_FB2_NSRSBH = new Label(), lbLiquor_FB2_TBRQ = new Label());
-			tiLiquorFB3 = NewSheet(gLiquorFB3 = new Grid(), lbLiquor_FB3_NSRMC = new Label(), lbLiquor_FB3_SKSSQ = new Label(), lbLiquor_FB3_NSRSBH = new Label(), lbLiquor_FB3_TBRQ = new Label());
-			tiLiquorFB4 = NewSheet(gLiquorFB4 = new Grid(), lbLiquor_FB4_NSRMC = new Label(), lbLiquor_FB4_SKSSQ = new Label(), lbLiquor_FB4_NSRSBH = new Label(), lbLiquor_FB4_TBRQ = new Label());
+			tiLiquorZB = NewSheet("消费税纳税申报表", SheetCaptions, gLiquorZB = new Grid(), lbLiquor_ZB_NSRMC = new Label(), lbLiquor_ZB_SKSSQ = new Label(), lbLiquor_ZB_NSRSBH = new Label(), lbLiquor_ZB_TBRQ = new Label());
+			tiLiquorFB1 = NewSheet("本期准予抵减税额计算表", SheetCaptions, gLiquorFB1 = new Grid(), lbLiquor_FB1_NSRMC = new Label(), lbLiquor_FB1_SKSSQ = new Label(), lbLiquor_FB1_NSRSBH = new Label(), lbLiquor_FB1_TBRQ = new Label());
+			tiLiquorFB2 = NewSheet("本期代收代缴税款计算表", SheetCaptions, gLiquorFB2 = new Grid(), lbLiquor_FB2_NSRMC = new Label(), lbLiquor_FB2_SKSSQ = new Label(), lbLiquor_FB2_NSRSBH = new Label(), lbLiquor_FB2_TBRQ = new Label());
+			tiLiquorFB3 = NewSheet("生产经营情况表", SheetCaptions, gLiquorFB3 = new Grid(), lbLiquor_FB3_NSRMC = new Label(), lbLiquor_FB3_SKSSQ = new Label(), lbLiquor_FB3_NSRSBH = new Label(), lbLiquor_FB3_TBRQ = new Label());
+			tiLiquorFB4 = NewSheet("已核定最低计税价格白酒清单", SheetCaptions, gLiquorFB4 = new Grid(), lbLiquor_FB4_NSRMC = new Label(), lbLiquor_FB4_SKSSQ = new Label(), lbLiquor_FB4_NSRSBH = new Label(), lbLiquor_FB4_TBRQ = new Label());
 
-			tiXQCZB = NewSheet(gXQCZB = new Grid(), lbXQC_ZB_NSRMC = new Label(), lbXQC_ZB_SKSSQ = new Label(), lbXQC_ZB_NSRSBH = new Label(), lbXQC_ZB_TBRQ = new Label());
-			tiXQCFB1 = NewSheet(gXQCFB1 = new Grid(), lbXQC_FB1_NSRMC = new Label(), lbXQC_FB1_SKSSQ = new Label(), lbXQC_FB1_NSRSBH = new Label(), lbXQC_FB1_TBRQ = new Label());
-			tiXQCFB2 = NewSheet(gXQCFB2 = new Grid(), lbXQC_FB2_NSRMC = new Label(), lbXQC_FB2_SKSSQ = new Label(), lbXQC_FB2_NSRSBH = new Label(), lbXQC_FB2_TBRQ = new Label());
+			tiXQCZB = NewSheet("小汽车消费税纳税申报表", SheetCaptions, gXQCZB = new Grid(), lbXQC_ZB_NSRMC = new Label(), lbXQC_ZB_SKSSQ = new Label(), lbXQC_ZB_NSRSBH = new Label(), lbXQC_ZB_TBRQ = new Label());
+			tiXQCFB1 = NewSheet("本期代收代缴税额计算表", SheetCaptions, gXQCFB1 = new Grid(), lbXQC_FB1_NSRMC = new Label(), lbXQC_FB1_SKSSQ = new Label(), lbXQC_FB1_NSRSBH = new Label(), lbXQC_FB1_TBRQ = new Label());
+			tiXQCFB2 = NewSheet("生产经营情况表", SheetCaptions, gXQCFB2 = new Grid(), lbXQC_FB2_NSRMC = new Label(), lbXQC_FB2_SKSSQ = new Label(), lbXQC_FB2_NSRSBH = new Label(), lbXQC_FB2_TBRQ = new Label());
 
-			tiQTZB = NewSheet(gQTZB = new Grid(), lbQT_ZB_TBRQ = new Label(), lbQT_ZB_SKSSQ = new Label(), lbQT_ZB_NSRSBH = new Label(), lbQT_ZB_NSRMC = new Label());
-			tiQTFB1 = NewSheet(gQTFB1 = new Grid(), lbQT_FB1_TBRQ = new Label(), lbQT_FB1_SKSSQ = new Label(), lbQT_FB1_NSRSBH = new Label(), lbQT_FB1_NSRMC = new Label(), lbQT_FB1_DW = new Label());
-			tiQTFB2 = NewSheet(gQTFB2 = new Grid(), lbQT_FB2_TBRQ = new Label(), lbQT_FB2_SKSSQ = new Label(), lbQT_FB2_NSRSBH = new Label(), lbQT_FB2_NSRMC = new Label());
-			tiQTFB3 = NewSheet(gQTFB3 = new Grid(), lbQT_FB3_TBRQ = new Label(), lbQT_FB3_SKSSQ = new Label(), lbQT_FB3_NSRSBH = new Label(), lbQT_FB3_NSRMC = new Label(), lbQT_FB3_DW = new Label());
-			tiQTFB4 = NewSheet(gQTFB4 = new Grid(), lbQT_FB4_TBRQ = new Label(), lbQT_FB4_SKSSQ = new Label(), lbQT_FB4_NSRSBH = new Label(), lbQT_FB4_NSRMC = new Label(), lbQT_FB4_DW = new Label());
+			tiQTZB = NewSheet("消费税纳税申报表", QTSheetCaptions, gQTZB = new Grid(), lbQT_ZB_TBRQ = new Label(), lbQT_ZB_SKSSQ = new Label(), lbQT_ZB_NSRSBH = new Label(), lbQT_ZB_NSRMC = new Label());
+			tiQTFB1 = NewSheet("本期准予扣除税额计算表", QTSheetCaptions, gQTFB1 = new Grid(), lbQT_FB1_TBRQ = new Label(), lbQT_FB1_SKSSQ = new Label(), lbQT_FB1_NSRSBH = new Label(), lbQT_FB1_NSRMC = new Label(), lbQT_FB1_DW = new Label());
+			tiQTFB2 = NewSheet("本期代收代缴税额计算表", QTSheetCaptions, gQTFB2 = new Grid(), lbQT_FB2_TBRQ = new Label(), lbQT_FB2_SKSSQ = new Label(), lbQT_FB2_NSRSBH = new Label(), lbQT_FB2_NSRMC = new Label());
+			tiQTFB3 = NewSheet("准予扣除消费税凭证明细表", QTSheetCaptions, gQTFB3 = new Grid(), lbQT_FB3_TBRQ = new Label(), lbQT_FB3_SKSSQ = new Label(), lbQT_FB3_NSRSBH = new Label(), lbQT_FB3_NSRMC = new Label(), lbQT_FB3_DW = new Label());
+			tiQTFB4 = NewSheet("生产经营情况表", QTSheetCaptions, gQTFB4 = new Grid(), lbQT_FB4_TBRQ = new Label(), lbQT_FB4_SKSSQ = new Label(), lbQT_FB4_NSRSBH = new Label(), lbQT_FB4_NSRMC = new Label(), lbQT_FB4_DW = new Label());
 
-			tiJYZB = NewSheet(gJYZB = new Grid(), lbJY_ZB_NSRMC = new Label(), lbJY_ZB_SKSSQ = new Label(), lbJY_ZB_SRSBH = new Label(), lbJY_ZB_TBRQ = new Label());
-			tiJYFB1 = NewSheet(gJYFB1 = new Grid(), lbJY_FB1_NSRMC = new Label(), lbJY_FB1_SKSSQ = new Label(), lbJY_FB1_NSRSBH = new Label(), lbJY_FB1_TBRQ = new Label());
+			tiJYZB = NewSheet("卷烟批发环节消费税纳税申报表", SheetCaptions, gJYZB = new Grid(), lbJY_ZB_NSRMC = new Label(), lbJY_ZB_SKSSQ = new Label(), lbJY_ZB_SRSBH = new Label(), lbJY_ZB_TBRQ = new Label());
+			tiJYFB1 = NewSheet("卷烟批发企业月份销售明细清单", SheetCaptions, gJYFB1 = new Grid(), lbJY_FB1_NSRMC = new Label(), lbJY_FB1_SKSSQ = new Label(), lbJY_FB1_NSRSBH = new Label(), lbJY_FB1_TBRQ = new Label());
 
-			tiProductOilZB = NewSheet(gProductOilZB = new Grid(), lbProductOil_ZB_NSRMC = new Label(), lbProductOil_ZB_SKSSQ = new Label(), lbProductOil_ZB_NSRSBH = new Label(), lbProductOil_ZB_TBRQ = new Label());
-			tiProductOilFB1 = NewSheet(gProductOilFB1 = new Grid(), lbProductOil_FB1_NSRMC = new Label(), lbProductOil_FB1_SKSSQ = new Label(), lbProductOil_FB1_NSRSBH = new Label(), lbProductOil_FB1_TBRQ = new Label());
-			tiProductOilFB2 = NewSheet(gProductOilFB2 = new Grid(), lbProductOil_FB2_NSRMC = new Label(), lbProductOil_FB2_SKSSQ = new Label(), lbProductOil_FB2_NSRSBH = new Label(), lbProductOil_FB2_TBRQ = new Label(), lbProductOil_FB2_JLDW = new Label());
-			tiProductOilFB3 = NewSheet(gProductOilFB3 = new Grid(), lbProductOil_FB3_NSRMC = new Label(), lbProductOil_FB3_SKSSQ = new Label(), lbProductOil_FB3_NSRSBH = new Label(), lbProductOil_FB3_TBRQ = new Label());
+			tiProductOilZB = NewSheet("消费税纳税申报表", SheetCaptions, gProductOilZB = new Grid(), lbProductOil_ZB_NSRMC = new Label(), lbProductOil_ZB_SKSSQ = new Label(), lbProductOil_ZB_NSRSBH = new Label(), lbProductOil_ZB_TBRQ = new Label());
+			tiProductOilFB1 = NewSheet("本期准予扣除税额计算表", SheetCaptions, gProductOilFB1 = new Grid(), lbProductOil_FB1_NSRMC = new Label(), lbProductOil_FB1_SKSSQ = new Label(), lbProductOil_FB1_NSRSBH = new Label(), lbProductOil_FB1_TBRQ = new Label());
+			tiProductOilFB2 = NewSheet("本期减（免）税额计算表", SheetCaptions, gProductOilFB2 = new Grid(), lbProductOil_FB2_NSRMC = new Label(), lbProductOil_FB2_SKSSQ = new Label(), lbProductOil_FB2_NSRSBH = new Label(), lbProductOil_FB2_TBRQ = new Label(), lbProductOil_FB2_JLDW = new Label());
+			tiProductOilFB3 = NewSheet("代收代缴税款报告表", SheetCaptions, gProductOilFB3 = new Grid(), lbProductOil_FB3_NSRMC = new Label(), lbProductOil_FB3_SKSSQ = new Label(), lbProductOil_FB3_NSRSBH = new Label(), lbProductOil_FB3_TBRQ = new Label());
 
-			tiSedanSmokeZB = NewSheet(gSedanSmokeZB = new Grid(), lbSedanSmoke_ZB_NSRMC = new Label(), lbSedanSmoke_ZB_SKSSQ = new Label(), lbSedanSmoke_ZB_NSRSBH = new Label(), lbSedanSmoke_ZB_TBRQ = new Label());
-			tiSedanSmokeFB1 = NewSheet(gSedanSmokeFB1 = new Grid(), lbSedanSmoke_FB1_NSRMC = new Label(), lbSedanSmoke_FB1_SKSSQ = new Label(), lbSedanSmoke_FB1_NSRSBH = new Label(), lbSedanSmoke_FB1_TBRQ = new Label());
-			tiSedanSmokeFB2 = NewSheet(gSedanSmokeFB2 = new Grid(), lbSedanSmoke_FB2_NSRMC = new Label(), lbSedanSmoke_FB2_SKSSQ = new Label(), lbSedanSmoke_FB2_NSRSBH = new Label(), lbSedanSmoke_FB2_TBRQ = new Label());
-			tiSedanSmokeFB3 = NewSheet(gSedanSmokeFB3 = new Grid(), lbSedanSmoke_FB3_NSRMC = new Label(), lbSedanSmoke_FB3_SKSSQ = new Label(), lbSedanSmoke_FB3_NSRSBH = new Label(), lbSedanSmoke_FB3_TBRQ = new Label());
+			tiSedanSmokeZB = NewSheet("消费税纳税申报表(烟类)", SheetCaptions, gSedanSmokeZB = new Grid(), lbSedanSmoke_ZB_NSRMC = new Label(), lbSedanSmoke_ZB_SKSSQ = new Label(), lbSedanSmoke_ZB_NSRSBH = new Label(), lbSedanSmoke_ZB_TBRQ = new Label());
+			tiSedanSmokeFB1 = NewSheet("烟类附表1本期准予扣除税额计算表", SheetCaptions, gSedanSmokeFB1 = new Grid(), lbSedanSmoke_FB1_NSRMC = new Label(), lbSedanSmoke_FB1_SKSSQ = new Label(), lbSedanSmoke_FB1_NSRSBH = new Label(), lbSedanSmoke_FB1_TBRQ = new Label());
+			tiSedanSmokeFB2 = NewSheet("烟类附表2本期代收代缴税款计算表", SheetCaptions, gSedanSmokeFB2 = new Grid(), lbSedanSmoke_FB2_NSRMC = new Label(), lbSedanSmoke_FB2_SKSSQ = new Label(), lbSedanSmoke_FB2_NSRSBH = new Label(), lbSedanSmoke_FB2_TBRQ = new Label());
+			tiSedanSmokeFB3 = NewSheet("烟类附表3 卷烟生产企业年度销售明细表", SheetCaptions, gSedanSmokeFB3 = new Grid(), lbSedanSmoke_FB3_NSRMC = new Label(), lbSedanSmoke_FB3_SKSSQ = new Label(), lbSedanSmoke_FB3_NSRSBH = new Label(), lbSedanSmoke_FB3_TBRQ = new Label());
 
-			tiBatteryZB = NewSheet(gBatteryZB = new Grid(), lbBattery_ZB_NSRMC = new Label(), lbBattery_ZB_SKSSQ = new Label(), lbBattery_ZB_NSRSBH = new Label(), lbBattery_ZB_TBRQ = new Label());
-			tiBatteryFB1 = NewSheet(gBatteryFB1 = new Grid(), lbBattery_FB1_NSRMC = new Label(), lbBattery_FB1_SKSSQ = new Label(), lbBattery_FB1_NSRSBH = new Label(), lbBattery_FB1_TBRQ = new Label());
-			tiBatteryFB2 = NewSheet(gBatteryFB2 = new Grid(), lbBattery_FB2_NSRMC = new Label(), lbBattery_FB2_SKSSQ = new Label(), lbBattery_FB2_NSRSBH = new Label(), lbBattery_FB2_TBRQ = new Label());
+			tiBatteryZB = NewSheet("电池消费税纳税申报表", SheetCaptions, gBatteryZB = new Grid(), lbBattery_ZB_NSRMC = new Label(), lbBattery_ZB_SKSSQ = new Label(), lbBattery_ZB_NSRSBH = new Label(), lbBattery_ZB_TBRQ = new Label());
+			tiBatteryFB1 = NewSheet("本期减（免）税额计算表（适用于电池消费税纳税人）", SheetCaptions, gBatteryFB1 = new Grid(), lbBattery_FB1_NSRMC = new Label(), lbBattery_FB1_SKSSQ = new Label(), lbBattery_FB1_NSRSBH = new Label(), lbBattery_FB1_TBRQ = new Label());
+			tiBatteryFB2 = NewSheet("本期代收代缴税额计算表", SheetCaptions, gBatteryFB2 = new Grid(), lbBattery_FB2_NSRMC = new Label(), lbBattery_FB2_SKSSQ = new Label(), lbBattery_FB2_NSRSBH = new Label(), lbBattery_FB2_TBRQ = new Label());
 
-			tiPaintZB = NewSheet(gPaintZB = new Grid(), lbPaint_ZB_NSRMC = new Label(), lbPaint_ZB_SKSSQ = new Label(), lbPaint_ZB_NSRSBH = new Label(), lbPaint_ZB_TBRQ = new Label());
-			tiPaintFB1 = NewSheet(gPaintFB1 = new Grid(), lbPaint_FB1_NSRMC = new Label(), lbPaint_FB1_SKSSQ = new Label(), lbPaint_FB1_NSRSBH = new Label(), lbPaint_FB1_TBRQ = new Label());
-			tiPaintFB2 = NewSheet(gPaintFB2 = new Grid(), lbPaint_FB2_NSRMC = new Label(), lbPaint_FB2_SKSSQ = new Label(), lbPaint_FB2_NSRSBH = new Label(), lbPaint_FB2_TBRQ = new Label());
+			tiPaintZB = NewSheet("涂料消费税纳税申报表", SheetCaptions, gPaintZB = new Grid(), lbPaint_ZB_NSRMC = new Label(), lbPaint_ZB_SKSSQ = new Label(), lbPaint_ZB_NSRSBH = new Label(), lbPaint_ZB_TBRQ = new Label());
+			tiPaintFB1 = NewSheet("本期减（免）税额计算表（涂料类）", SheetCaptions, gPaintFB1 = new Grid(), lbPaint_FB1_NSRMC = new Label(), lbPaint_FB1_SKSSQ = new Label(), lbPaint_FB1_NSRSBH = new Label(), lbPaint_FB1_TBRQ = new Label());
+			tiPaintFB2 = NewSheet("本期代收代缴税额计算表（涂料类）", SheetCaptions, gPaintFB2 = new Grid(), lbPaint_FB2_NSRMC = new Label(), lbPaint_FB2_SKSSQ = new Label(), lbPaint_FB2_NSRSBH = new Label(), lbPaint_FB2_TBRQ = new Label());
 
-			tiBQJMSEMXB = NewSheet(gBQJMSEMXB = new Grid(), lbBQJMSEMXB_NSRMC = new Label(), lbBQJMSEMXB_SKSSQ = new Label(), lbBQJMSEMXB_NSRSBH = new Label(), BQJMSEMXB_TBRQ = new Label());
+			tiBQJMSEMXB = NewSheet("本期减（免）税额明细表", SheetCaptions, gBQJMSEMXB = new Grid(), lbBQJMSEMXB_NSRMC = new Label(), lbBQJMSEMXB_SKSSQ = new Label(), lbBQJMSEMXB_NSRSBH = new Label(), BQJMSEMXB_TBRQ = new Label());
 
 			this.Content = root;
 		}
 
 		/// <summary>
+		/// 表头说明：依次对应各页签的名称、所属期、识别号、填表日期标签
+		/// </summary>
+		private static readonly string[] SheetCaptions = { "纳税人名称（公章）:", "税款所属期：", "纳税人识别号:", "填表日期：" };
+
+		/// <summary>
+		/// 其他应税消费品页签的表头说明（其标签按填表日期、所属期、识别号、名称的顺序传入）
+		/// </summary>
+		private static readonly string[] QTSheetCaptions = { "填表日期：", "税款所属期：", "纳税人识别号:", "纳税人名称（公章）:" };
+
+		/// <summary>
 		/// 创建一个申报表页签：表格区域及其表头信息标签
 		/// </summary>
-		private TabItem NewSheet(Grid sheetGrid, params Label[] headerLabels)
+		private TabItem NewSheet(string title, string[] captions, Grid sheetGrid, params Label[] headerLabels)
 		{
+			// Row 0 holds the header; ShowReport places the report grids in rows 1 and 2.
+			sheetGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+			sheetGrid.RowDefinitions.Add(new RowDefinition());
+			sheetGrid.RowDefinitions.Add(new RowDefinition());
 			// Header labels sit in one horizontal row at the top of the sheet grid, left to right
-			// in argument order. The argument order of each call therefore sets the on-screen
-			// order.
+			// in argument order, each after its caption; a label past the captions (a unit) has none.
 			StackPanel header = new StackPanel { Orientation = Orientation.Horizontal, VerticalAlignment = VerticalAlignment.Top };
-			foreach (Label label in headerLabels)
+			for (int i = 0; i < headerLabels.Length; i++)
 			{
+				if (i < captions.Length)
+				{
+					header.Children.Add(new Label { Content = captions[i] });
+				}
 				// A WPF element can have only one parent, so passing a label that is already
 				// placed elsewhere throws here.
-				header.Children.Add(label);
+				header.Children.Add(headerLabels[i]);
 			}
 			// With no labels, the empty header row is still added.
+			Grid.SetRow(header, 0);
 			sheetGrid.Children.Add(header);
-			// sheetGrid becomes the tab content, so it must not already have a parent either.
-			TabItem sheet = new TabItem { Content = sheetGrid };
+			// sheetGrid becomes the content of the tab's ScrollViewer, so it must not already have a parent either.
+			TabItem sheet = new TabItem { Header = title, Content = new ScrollViewer { Content = sheetGrid, HorizontalScrollBarVisibility = ScrollBarVisibility.Auto, VerticalScrollBarVisibility = ScrollBarVisibility.Auto } };
 			// Tabs appear in the order NewSheet is called, so reordering the calls reorders the
 			// tabs.
 			tabShowInfo.Items.Add(sheet);

@@ -67,6 +67,8 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
 
                 #region 卷烟批发（本期样式的模板名带 1506）
                 bool layout1506 = dicReportData.ContainsKey("CigaretteZBMX11506");
+                // 页签名同该样式导出所填的表名
+                tiJYZB.Header = layout1506 ? "卷烟批发环节消费税纳税申报表" : "卷烟消费税纳税申报表（商业批发）";
                 mdgCigaretteZBMX1 = ShowReport<CigaretteZBMX1Entity>(layout1506 ? "CigaretteZBMX11506" : "CigaretteZBMX1", gJYZB, 1);
                 mdgCigaretteZBMX2 = ShowReport<CigaretteZBMX2Entity>(layout1506 ? "CigaretteZBMX21506" : "CigaretteZBMX2", gJYZB, 2);
                 mdgCigaretteFB1 = ShowReport<CigaretteFB1Entity>("CigaretteFB1", gJYFB1, 1);
