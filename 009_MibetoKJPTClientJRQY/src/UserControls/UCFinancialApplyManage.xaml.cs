@@ -339,7 +339,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
             babtnVerificationAndSubmit = Register(new BlockArrow { Width = 20, Height = 12, Fill = Brushes.Gray }, "babtnVerificationAndSubmit");
             btnSubmit = Register(new Button { Content = "申报" }, "btnSubmit");
             btnReset = Register(new Button { Content = "重置" }, "btnReset");
-            btnRepayAKindness = Register(new Button { Content = "更正" }, "btnRepayAKindness");
+            btnRepayAKindness = Register(new Button { Content = "补报" }, "btnRepayAKindness");
             btnOutPut = Register(new Button { Content = "导出" }, "btnOutPut");
             btnPrint = Register(new Button { Content = "打印" }, "btnPrint");
             btnMenu = Register(new Button { Content = "更多" }, "btnMenu");
@@ -362,6 +362,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
             btnRepayAKindness.Click += btnRepayAKindness_Click;
             btnOutPut.Click += btnOutPut_Click;
             btnMenu.Click += btnMenu_Click;
+            // btnPrint and btnGoodInterface get no Click: no version of this screen holds a print or
+            // interface handler (the older copy of this screen prints from its menu through a
+            // PrintLoading that no file defines).
 
             lbPullDownMenu = Register(new ListBox(), "lbPullDownMenu");
             // each menu entry: its image and its label, as the menu handlers read them
@@ -437,6 +440,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
         /// Tabs appear in the order this is called, so tcFinancialEnterprises must exist first. Row
         /// 0 is the header, sized to content. Row 1 fills the remaining space and is left empty
         /// here for the report grid.
+        /// The grid is the content of a ScrollViewer that is the tab's content, the chain the
+        /// report grid's formula code walks up (grid, ScrollViewer, TabItem, TabControl).
         /// </summary>
         private TabItem CreateReportTab(string tabName, string header, string gridName, string suffix, int index,
             out Grid grid, out Label ssqz, out Label lrrq, out DatePicker bbrq, out Label bzdw)
@@ -464,7 +469,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
             Grid.SetRow(headerPanel, 0);
             grid.Children.Add(headerPanel);
 
-            TabItem tab = Register(new TabItem { Header = header, Content = grid }, tabName);
+            TabItem tab = Register(new TabItem { Header = header, Content = new ScrollViewer { HorizontalScrollBarVisibility = ScrollBarVisibility.Auto, VerticalScrollBarVisibility = ScrollBarVisibility.Auto, Content = grid } }, tabName);
             tcFinancialEnterprises.Items.Add(tab);
             return tab;
         }

@@ -107,6 +107,7 @@ namespace Mibeto.KJPT.Client.JRQY.Windows
         public void InitializeComponent()
         {
             this.Loaded += new RoutedEventHandler(Window_Loaded);
+            this.Title = "财务报表查看";
 
             Grid root = new Grid();
             root.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
@@ -114,6 +115,7 @@ namespace Mibeto.KJPT.Client.JRQY.Windows
 
             gTitle = new Grid();
             gTitle.MouseLeftButtonUp += new MouseButtonEventHandler(gTitle_MouseDoubleDown);
+            gTitle.Children.Add(new TextBlock { Text = this.Title, VerticalAlignment = VerticalAlignment.Center });
             StackPanel titleButtons = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
             Button btnMinWindow = new Button { Content = "—" };
             btnMinWindow.Click += new RoutedEventHandler(MinWindow_Click);
@@ -148,53 +150,62 @@ namespace Mibeto.KJPT.Client.JRQY.Windows
             gReport.Children.Add(tcFinancialEnterprises);
             root.Children.Add(gReport);
 
-            tiZCFZB_BXL = AddReportTab(gZCFZB_BXL = new Grid(), lbZCFZB_BXL_BZDW = new Label(), lbZCFZB_BXL_LRRQ = new Label());
-            tiLRB_BXL = AddReportTab(gLRB_BXL = new Grid(), lbLRB_BXL_BZDW = new Label(), lbLRB_BXL_LRRQ = new Label());
-            tiXJLLB_BXL = AddReportTab(gXJLLB_BXL = new Grid(), lbXJLLB_BXL_BZDW = new Label(), lbXJLLB_BXL_LRRQ = new Label());
-            tiSYZQYBDB_BXL = AddReportTab(gSYZQYBDB_BXL = new Grid(), lbSYZQYBDB_BXL_BZDW = new Label(), lbSYZQYBDB_BXL_LRRQ = new Label());
+            tiZCFZB_BXL = AddReportTab("资产负债表", gZCFZB_BXL = new Grid(), "编制单位：", lbZCFZB_BXL_BZDW = new Label(), "填报日期：", lbZCFZB_BXL_LRRQ = new Label());
+            tiLRB_BXL = AddReportTab("利润表", gLRB_BXL = new Grid(), "编制单位：", lbLRB_BXL_BZDW = new Label(), "填报日期：", lbLRB_BXL_LRRQ = new Label());
+            tiXJLLB_BXL = AddReportTab("现金流量表", gXJLLB_BXL = new Grid(), "编制单位：", lbXJLLB_BXL_BZDW = new Label(), "填报日期：", lbXJLLB_BXL_LRRQ = new Label());
+            tiSYZQYBDB_BXL = AddReportTab("所有者权益变动表", gSYZQYBDB_BXL = new Grid(), "编制单位：", lbSYZQYBDB_BXL_BZDW = new Label(), "填报日期：", lbSYZQYBDB_BXL_LRRQ = new Label());
 
-            tiZCFZB_DBL = AddReportTab(gZCFZB_DBL = new Grid(), lbZCFZB_DBL_BZDW = new Label(), lbZCFZB_DBL_LRRQ = new Label());
-            tiLRJLRFPB_DBL = AddReportTab(gLRJLRFPB_DBL = new Grid(), lbLRB_DBL_BZDW = new Label(), lbLRB_DBL_LRRQ = new Label());
-            tiSYZQYZJBDB_DBL = AddReportTab(gSYZQYZJBDB_DBL = new Grid(), lbSYZQYZJBDB_DBL_BZDW = new Label(), lbSYZQYZJBDB_DBL_LRRQ = new Label());
+            tiZCFZB_DBL = AddReportTab("资产负债表", gZCFZB_DBL = new Grid(), "编制单位：", lbZCFZB_DBL_BZDW = new Label(), "填报日期：", lbZCFZB_DBL_LRRQ = new Label());
+            tiLRJLRFPB_DBL = AddReportTab("利润及利润分配表", gLRJLRFPB_DBL = new Grid(), "编制单位：", lbLRB_DBL_BZDW = new Label(), "填报日期：", lbLRB_DBL_LRRQ = new Label());
+            tiSYZQYZJBDB_DBL = AddReportTab("所有者权益增减变动表", gSYZQYZJBDB_DBL = new Grid(), "编制单位：", lbSYZQYZJBDB_DBL_BZDW = new Label(), "填报日期：", lbSYZQYZJBDB_DBL_LRRQ = new Label());
 
-            tiZCFZB_YHL = AddReportTab(gZCFZB_YHL = new Grid(), lbZCFZB_YHL_BZDW = new Label(), lbZCFZB_YHL_LRRQ = new Label());
-            tiLRB_YHL = AddReportTab(gLRB_YHL = new Grid(), lbLRB_YHL_BZDW = new Label(), lbLRB_YHL_LRRQ = new Label());
-            tiXJLLB_YHL = AddReportTab(gXJLLB_YHL = new Grid(), lbXJLLB_YHL_BZDW = new Label(), lbXJLLB_YHL_LRRQ = new Label());
-            tiSRZQYBDB_YHL = AddReportTab(gSYZQYBDB_YHL = new Grid(), lbSYZQYBDB_YHL_BZDW = new Label(), lbSYZQYBDB_YHL_LRRQ = new Label());
+            tiZCFZB_YHL = AddReportTab("资产负债表", gZCFZB_YHL = new Grid(), "编制单位：", lbZCFZB_YHL_BZDW = new Label(), "填报日期：", lbZCFZB_YHL_LRRQ = new Label());
+            tiLRB_YHL = AddReportTab("利润表", gLRB_YHL = new Grid(), "编制单位：", lbLRB_YHL_BZDW = new Label(), "填报日期：", lbLRB_YHL_LRRQ = new Label());
+            tiXJLLB_YHL = AddReportTab("现金流量表", gXJLLB_YHL = new Grid(), "编制单位：", lbXJLLB_YHL_BZDW = new Label(), "填报日期：", lbXJLLB_YHL_LRRQ = new Label());
+            tiSRZQYBDB_YHL = AddReportTab("所有者权益变动表", gSYZQYBDB_YHL = new Grid(), "编制单位：", lbSYZQYBDB_YHL_BZDW = new Label(), "填报日期：", lbSYZQYBDB_YHL_LRRQ = new Label());
 
-            tiZCFZB_ZQL = AddReportTab(gZCFZB_ZQL = new Grid(), lbZCFZB_ZQL_BZDW = new Label(), lbZCFZB_ZQL_LRRQ = new Label());
-            tiLRB_ZQL = AddReportTab(gLRB_ZQL = new Grid(), lbLRB_ZQL_BZDW = new Label(), lbLRB_ZQL_LRRQ = new Label());
-            tiXJLLB_ZQL = AddReportTab(gXJLLB_ZQL = new Grid(), lbXJLLB_ZQL_BZDW = new Label(), lbXJLLB_ZQL_LRRQ = new Label());
-            tiSYZQYBDB_ZQL = AddReportTab(gSYZQYBDB_ZQL = new Grid(), lbSYZQYBDB_ZQL_BZDW = new Label(), lbSYZQYBDB_ZQL_LRRQ = new Label());
+            tiZCFZB_ZQL = AddReportTab("资产负债表", gZCFZB_ZQL = new Grid(), "编制单位：", lbZCFZB_ZQL_BZDW = new Label(), "填报日期：", lbZCFZB_ZQL_LRRQ = new Label());
+            tiLRB_ZQL = AddReportTab("利润表", gLRB_ZQL = new Grid(), "编制单位：", lbLRB_ZQL_BZDW = new Label(), "填报日期：", lbLRB_ZQL_LRRQ = new Label());
+            tiXJLLB_ZQL = AddReportTab("现金流量表", gXJLLB_ZQL = new Grid(), "编制单位：", lbXJLLB_ZQL_BZDW = new Label(), "填报日期：", lbXJLLB_ZQL_LRRQ = new Label());
+            tiSYZQYBDB_ZQL = AddReportTab("所有者权益变动表", gSYZQYBDB_ZQL = new Grid(), "编制单位：", lbSYZQYBDB_ZQL_BZDW = new Label(), "填报日期：", lbSYZQYBDB_ZQL_LRRQ = new Label());
 
-            tiZCFZB_YBQY = AddReportTab(gZCFZB_YBQY = new Grid(), lbZCFZB_YBQY_LRRQ = new Label(), lbZCFZB_YBQY_BZDW = new Label());
-            tiLRB_YBQY = AddReportTab(gLRB_YBQY = new Grid(), lbLRB_YBQY_LRRQ = new Label(), lbLRB_YBQY_BZDW = new Label());
-            tiXJLLB_YBQY = AddReportTab(gXJLLB_YBQY = new Grid(), lbXJLLB_YBQY_LRRQ = new Label(), lbXJLLB_YBQY_BZDW = new Label());
-            tiSYZQYBDB_YBQY = AddReportTab(gSYZQYBDB_YBQY = new Grid(), lbSYZQYBDB_YBQY_LRRQ = new Label(), lbSYZQYBDB_YBQY_BZDW = new Label());
+            tiZCFZB_YBQY = AddReportTab("资产负债表", gZCFZB_YBQY = new Grid(), "填报日期：", lbZCFZB_YBQY_LRRQ = new Label(), "编制单位：", lbZCFZB_YBQY_BZDW = new Label());
+            tiLRB_YBQY = AddReportTab("利润表", gLRB_YBQY = new Grid(), "填报日期：", lbLRB_YBQY_LRRQ = new Label(), "编制单位：", lbLRB_YBQY_BZDW = new Label());
+            tiXJLLB_YBQY = AddReportTab("现金流量表", gXJLLB_YBQY = new Grid(), "填报日期：", lbXJLLB_YBQY_LRRQ = new Label(), "编制单位：", lbXJLLB_YBQY_BZDW = new Label());
+            tiSYZQYBDB_YBQY = AddReportTab("所有者权益变动表", gSYZQYBDB_YBQY = new Grid(), "填报日期：", lbSYZQYBDB_YBQY_LRRQ = new Label(), "编制单位：", lbSYZQYBDB_YBQY_BZDW = new Label());
 
-            tiZCFZB_XQY = AddReportTab(gZCFZB_XQY = new Grid(), lbZCFZB_XQY_LRRQ = new Label(), lbZCFZB_XQY_BBRQ = new Label(), lbZCFZB_XQY_BBRQNY = new Label(), lbZCFZB_XQY_BZDW = new Label());
-            tiLRB_YB_XQY = AddReportTab(gLRB_YB_XQY = new Grid(), lbLRB_YB_XQY_LRRQ = new Label(), lbLRB_YB_XQY_BBRQ = new Label(), lbLRB_YB_XQY_BBRQNY = new Label(), lbLRB_YB_XQY_BZDW = new Label());
-            tiLRB_NB_XQY = AddReportTab(gLRB_NB_XQY = new Grid(), lbLRB_NB_XQY_BBRQ = new Label(), lbLRB_NB_XQY_BZDW = new Label());
-            tiXJLLB_YB_XQY = AddReportTab(gXJLLB_YB_XQY = new Grid(), lbXJLLB_YB_XQY_LRRQ = new Label(), lbXJLLB_YB_XQY_BBRQ = new Label(), lbXJLLB_YB_XQY_BBRQNY = new Label(), lbXJLLB_YB_XQY_BZDW = new Label());
-            tiXJLLB_NB_XQY = AddReportTab(gXJLLB_NB_XQY = new Grid(), lbXJLLB_NB_XQY_BBRQ = new Label(), lbXJLLB_NB_XQY_BZDW = new Label());
+            tiZCFZB_XQY = AddReportTab("资产负债表", gZCFZB_XQY = new Grid(), "填报日期：", lbZCFZB_XQY_LRRQ = new Label(), "报表日期：", lbZCFZB_XQY_BBRQ = new Label(), lbZCFZB_XQY_BBRQNY = new Label(), "编制单位：", lbZCFZB_XQY_BZDW = new Label());
+            tiLRB_YB_XQY = AddReportTab("利润表", gLRB_YB_XQY = new Grid(), "填报日期：", lbLRB_YB_XQY_LRRQ = new Label(), "报表日期：", lbLRB_YB_XQY_BBRQ = new Label(), lbLRB_YB_XQY_BBRQNY = new Label(), "编制单位：", lbLRB_YB_XQY_BZDW = new Label());
+            tiLRB_NB_XQY = AddReportTab("利润表（年报）", gLRB_NB_XQY = new Grid(), "报表日期：", lbLRB_NB_XQY_BBRQ = new Label(), "编制单位：", lbLRB_NB_XQY_BZDW = new Label());
+            tiXJLLB_YB_XQY = AddReportTab("现金流量表", gXJLLB_YB_XQY = new Grid(), "填报日期：", lbXJLLB_YB_XQY_LRRQ = new Label(), "报表日期：", lbXJLLB_YB_XQY_BBRQ = new Label(), lbXJLLB_YB_XQY_BBRQNY = new Label(), "编制单位：", lbXJLLB_YB_XQY_BZDW = new Label());
+            tiXJLLB_NB_XQY = AddReportTab("现金流量表（年报）", gXJLLB_NB_XQY = new Grid(), "报表日期：", lbXJLLB_NB_XQY_BBRQ = new Label(), "编制单位：", lbXJLLB_NB_XQY_BZDW = new Label());
 
-            tiDQTZDPL_XQYFZ = AddReportTab(gDQTZDPL_XQYFZ = new Grid(), lbDQTZDPL_XQYFZ_LRRQ = new Label(), lbDQTZDPL_XQYFZ_LRRQNY = new Label(), lbDQTZDPL_XQYFZ_BBRQ = new Label(), lbDQTZDPL_XQYFZ_BZDW = new Label());
-            tiYSZKAZLJGPL_XQYFZ = AddReportTab(gYSZKAZLJGPL_XQYFZ = new Grid(), lbYSZKAZLJGPL_XQYFZ_LRRQ = new Label(), lbYSZKAZLJGPL_XQYFZ_LRRQNY = new Label(), lbYSZKAZLJGPL_XQYFZ_BBRQ = new Label(), lbYSZKAZLJGPL_XQYFZ_BZDW = new Label());
-            tiCHPL_XQYFZ = AddReportTab(gCHPL_XQYFZ = new Grid(), lbCHPL_XQYFZ_LRRQ = new Label(), lbCHPL_XQYFZ_LRRQNY = new Label(), lbCHPL_XQYFZ_BBRQ = new Label(), lbCHPL_XQYFZ_BZDW = new Label());
-            tiGDZCPL_XQYFZ = AddReportTab(gGDZCPL_XQYFZ = new Grid(), lbGDZCPL_XQYFZ_LRRQ = new Label(), lbGDZCPL_XQYFZ_LRRQNY = new Label(), lbGDZCPL_XQYFZ_BBRQ = new Label(), lbGDZCPL_XQYFZ_BZDW = new Label());
-            tiYFZGXCMXB_XQYFZ = AddReportTab(gYFZGXCMXB_XQYFZ = new Grid(), lbYFZGXCMXB_XQYFZ_LRRQ = new Label(), lbYFZGXCMXB_XQYFZ_LRRQNY = new Label(), lbYFZGXCMXB_XQYFZ_BBRQ = new Label(), lbYFZGXCMXB_XQYFZ_BZDW = new Label());
-            tiYJSFMXB_XQYFZ = AddReportTab(gYJSFMXB_XQYFZ = new Grid(), lbYJSFMXB_XQYFZ_LRRQ = new Label(), lbYJSFMXB_XQYFZ_LRRQNY = new Label(), lbYJSFMXB_XQYFZ_BBRQ = new Label(), lbYJSFMXB_XQYFZ_BZDW = new Label());
-            tiLRFPB_XQYFZ = AddReportTab(gLRFPB_XQYFZ = new Grid(), lbLRFPB_XQYFZ_LRRQ = new Label(), lbLRFPB_XQYFZ_LRRQNY = new Label(), lbLRFPB_XQYFZ_BBRQ = new Label(), lbLRFPB_XQYFZ_BZDW = new Label());
+            tiDQTZDPL_XQYFZ = AddReportTab("短期投资披露", gDQTZDPL_XQYFZ = new Grid(), "填报日期：", lbDQTZDPL_XQYFZ_LRRQ = new Label(), lbDQTZDPL_XQYFZ_LRRQNY = new Label(), "报表日期：", lbDQTZDPL_XQYFZ_BBRQ = new Label(), "编制单位：", lbDQTZDPL_XQYFZ_BZDW = new Label());
+            tiYSZKAZLJGPL_XQYFZ = AddReportTab("应收账款按账龄结构披露", gYSZKAZLJGPL_XQYFZ = new Grid(), "填报日期：", lbYSZKAZLJGPL_XQYFZ_LRRQ = new Label(), lbYSZKAZLJGPL_XQYFZ_LRRQNY = new Label(), "报表日期：", lbYSZKAZLJGPL_XQYFZ_BBRQ = new Label(), "编制单位：", lbYSZKAZLJGPL_XQYFZ_BZDW = new Label());
+            tiCHPL_XQYFZ = AddReportTab("存货披露", gCHPL_XQYFZ = new Grid(), "填报日期：", lbCHPL_XQYFZ_LRRQ = new Label(), lbCHPL_XQYFZ_LRRQNY = new Label(), "报表日期：", lbCHPL_XQYFZ_BBRQ = new Label(), "编制单位：", lbCHPL_XQYFZ_BZDW = new Label());
+            tiGDZCPL_XQYFZ = AddReportTab("固定资产披露", gGDZCPL_XQYFZ = new Grid(), "填报日期：", lbGDZCPL_XQYFZ_LRRQ = new Label(), lbGDZCPL_XQYFZ_LRRQNY = new Label(), "报表日期：", lbGDZCPL_XQYFZ_BBRQ = new Label(), "编制单位：", lbGDZCPL_XQYFZ_BZDW = new Label());
+            tiYFZGXCMXB_XQYFZ = AddReportTab("应付职工薪酬明细表", gYFZGXCMXB_XQYFZ = new Grid(), "填报日期：", lbYFZGXCMXB_XQYFZ_LRRQ = new Label(), lbYFZGXCMXB_XQYFZ_LRRQNY = new Label(), "报表日期：", lbYFZGXCMXB_XQYFZ_BBRQ = new Label(), "编制单位：", lbYFZGXCMXB_XQYFZ_BZDW = new Label());
+            tiYJSFMXB_XQYFZ = AddReportTab("应交税费明细表", gYJSFMXB_XQYFZ = new Grid(), "填报日期：", lbYJSFMXB_XQYFZ_LRRQ = new Label(), lbYJSFMXB_XQYFZ_LRRQNY = new Label(), "报表日期：", lbYJSFMXB_XQYFZ_BBRQ = new Label(), "编制单位：", lbYJSFMXB_XQYFZ_BZDW = new Label());
+            tiLRFPB_XQYFZ = AddReportTab("利润分配表", gLRFPB_XQYFZ = new Grid(), "填报日期：", lbLRFPB_XQYFZ_LRRQ = new Label(), lbLRFPB_XQYFZ_LRRQNY = new Label(), "报表日期：", lbLRFPB_XQYFZ_BBRQ = new Label(), "编制单位：", lbLRFPB_XQYFZ_BZDW = new Label());
 
-            tiZCFZB_CWBB2005 = AddReportTab(gZCFZB_CWBB2005 = new Grid(), lbZCFZB_CWBB2005_LRRQ = new Label(), lbZCFZB_CWBB2005_LRRQNY = new Label(), lbZCFZB_CWBB2005_BBRQ = new Label(), lbZCFZB_CWBB2005_BBRQQZ = new Label(), lbZCFZB_CWBB2005_BZDW = new Label());
-            tiSYB_CWBB2005 = AddReportTab(gSYB_CWBB2005 = new Grid(), lbSYB_CWBB2005_LRRQ = new Label(), lbSYB_CWBB2005_LRRQNY = new Label(), lbSYB_CWBB2005_BBRQ = new Label(), lbSYB_CWBB2005_BBRQQZ = new Label(), lbSYB_CWBB2005_BZDW = new Label());
-            tiXJLLB_CWBB2005 = AddReportTab(gXJLLB_CWBB2005 = new Grid(), lbXJLLB_CWBB2005_LRRQ = new Label(), lbXJLLB_CWBB2005_LRRQNY = new Label(), lbXJLLB_CWBB2005_BBRQ = new Label(), lbXJLLB_CWBB2005_BBRQQZ = new Label(), lbXJLLB_CWBB2005_BZDW = new Label());
-            tiSYZQYB_CWBB2005 = AddReportTab(gSYZQYB_CWBB2005 = new Grid(), lbSYZQYB_CWBB2005_LRRQ = new Label(), lbSYZQYB_CWBB2005_SKSSQ = new Label());
+            tiZCFZB_CWBB2005 = AddReportTab("资产负债表", gZCFZB_CWBB2005 = new Grid(), "填报日期：", lbZCFZB_CWBB2005_LRRQ = new Label(), lbZCFZB_CWBB2005_LRRQNY = new Label(), "报表日期：", lbZCFZB_CWBB2005_BBRQ = new Label(), "所属期：", lbZCFZB_CWBB2005_BBRQQZ = new Label(), "编制单位：", lbZCFZB_CWBB2005_BZDW = new Label());
+            tiSYB_CWBB2005 = AddReportTab("利润表", gSYB_CWBB2005 = new Grid(), "填报日期：", lbSYB_CWBB2005_LRRQ = new Label(), lbSYB_CWBB2005_LRRQNY = new Label(), "报表日期：", lbSYB_CWBB2005_BBRQ = new Label(), "所属期：", lbSYB_CWBB2005_BBRQQZ = new Label(), "编制单位：", lbSYB_CWBB2005_BZDW = new Label());
+            tiXJLLB_CWBB2005 = AddReportTab("现金流量表", gXJLLB_CWBB2005 = new Grid(), "填报日期：", lbXJLLB_CWBB2005_LRRQ = new Label(), lbXJLLB_CWBB2005_LRRQNY = new Label(), "报表日期：", lbXJLLB_CWBB2005_BBRQ = new Label(), "所属期：", lbXJLLB_CWBB2005_BBRQQZ = new Label(), "编制单位：", lbXJLLB_CWBB2005_BZDW = new Label());
+            tiSYZQYB_CWBB2005 = AddReportTab("所有者权益（或股东权益）增减变动表", gSYZQYB_CWBB2005 = new Grid(), "填报日期：", lbSYZQYB_CWBB2005_LRRQ = new Label(), "所属期：", lbSYZQYB_CWBB2005_SKSSQ = new Label());
 
-            tiZCFZB_SYDW = AddReportTab(gFinancialStatementZCFZB = new Grid(), lbSSQZ1 = new Label(), lbZCFZB_LRRQ = new Label(), lbZCFZB_BZDW = new Label());
-            tiSRZC_YBW_SYDW = AddReportTab(gFinancialStatementSRZC_YB = new Grid(), lbSSQZ2 = new Label(), lbSRZC_YB_LRRQ = new Label(), lbSRZC_YB_BZDW = new Label());
-            tiSRZC_YBW_SYDWNB = AddReportTab(gFinancialStatementSRZC_NB = new Grid(), lbSSQZ3 = new Label(), lbSRZC_NB_LRRQ = new Label(), lbSRZC_NB_BZDW = new Label());
-            tiCZBZSRZCB_SYDW = AddReportTab(gFinancialStatementCZBZSRZCB = new Grid(), lbSSQZ4 = new Label(), lbCZBZSRZCB_LRRQ = new Label(), lbCZBZSRZCB_BZDW = new Label());
+            tiZCFZB_SYDW = AddReportTab("资产负债表", gFinancialStatementZCFZB = new Grid(), "所属期：", lbSSQZ1 = new Label(), "填报日期：", lbZCFZB_LRRQ = new Label(), "编制单位：", lbZCFZB_BZDW = new Label());
+            tiSRZC_YBW_SYDW = AddReportTab("收入支出_月报", gFinancialStatementSRZC_YB = new Grid(), "所属期：", lbSSQZ2 = new Label(), "填报日期：", lbSRZC_YB_LRRQ = new Label(), "编制单位：", lbSRZC_YB_BZDW = new Label());
+            tiSRZC_YBW_SYDWNB = AddReportTab("收入支出_年报", gFinancialStatementSRZC_NB = new Grid(), "所属期：", lbSSQZ3 = new Label(), "填报日期：", lbSRZC_NB_LRRQ = new Label(), "编制单位：", lbSRZC_NB_BZDW = new Label());
+            tiCZBZSRZCB_SYDW = AddReportTab("财政补助收入支出表", gFinancialStatementCZBZSRZCB = new Grid(), "所属期：", lbSSQZ4 = new Label(), "填报日期：", lbCZBZSRZCB_LRRQ = new Label(), "编制单位：", lbCZBZSRZCB_BZDW = new Label());
+            // The 事业单位 reports go to row 4 of their panels (SetReportPanel(..., 4, ...)), so
+            // these panels get three empty rows between the header and the report.
+            foreach (Grid grid in new Grid[] { gFinancialStatementZCFZB, gFinancialStatementSRZC_YB, gFinancialStatementSRZC_NB, gFinancialStatementCZBZSRZCB })
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    grid.RowDefinitions.Insert(1, new RowDefinition { Height = GridLength.Auto });
+                }
+            }
 
             this.Content = root;
         }
@@ -202,10 +213,11 @@ namespace Mibeto.KJPT.Client.JRQY.Windows
         /// <summary>
         /// 添加报表页签
         /// </summary>
+        /// <param name="title">页签标题</param>
         /// <param name="grid">报表表格</param>
-        /// <param name="labels">表头标签</param>
+        /// <param name="labels">表头：文字（标签说明）与标签</param>
         /// <returns>页签</returns>
-        private TabItem AddReportTab(Grid grid, params Label[] labels)
+        private TabItem AddReportTab(string title, Grid grid, params object[] labels)
         {
             // Row 0 sizes to the header labels. Row 1 takes the remaining height for the report
             // body.
@@ -214,13 +226,16 @@ namespace Mibeto.KJPT.Client.JRQY.Windows
             StackPanel header = new StackPanel { Orientation = Orientation.Horizontal };
             // Labels are added left to right in the order the caller passes them. The YBQY and XQY
             // tabs pass LRRQ before BZDW, while the BXL, DBL, YHL and ZQL tabs pass BZDW first.
-            foreach (Label label in labels)
+            // A string is the caption of the label after it.
+            foreach (object label in labels)
             {
-                header.Children.Add(label);
+                header.Children.Add(label as Label ?? new Label { Content = label });
             }
             // The header is given no row, so it falls into row 0 by default.
             grid.Children.Add(header);
-            TabItem item = new TabItem { Content = grid };
+            // The grid is the content of a ScrollViewer that is the tab's content, the chain the
+            // report grid's code walks up (grid, ScrollViewer, TabItem, TabControl).
+            TabItem item = new TabItem { Header = title, Content = new ScrollViewer { HorizontalScrollBarVisibility = ScrollBarVisibility.Auto, VerticalScrollBarVisibility = ScrollBarVisibility.Auto, Content = grid } };
             // tcFinancialEnterprises must already exist here. InitializeComponent creates it
             // before the first AddReportTab call; calling this earlier throws a
             // NullReferenceException.
