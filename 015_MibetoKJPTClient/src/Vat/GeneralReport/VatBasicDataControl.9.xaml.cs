@@ -20,7 +20,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
         internal Button btnSave;
         internal Button btnOK;
         internal Button btnReset;
-        internal Grid tiVATScheduleMaster;
+        internal TabItem tiVATScheduleMaster;
         internal Grid gVATScheduleMaster;
         internal TextBox PeriodStartBox;
         internal TextBox PeriodEndBox;
@@ -34,43 +34,43 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
         internal TextBox tbDJZCLX;
         internal TextBox tbZCDZ;
         internal TextBox tbSCDZ;
-        internal Grid tiAttachedTable1;
+        internal TabItem tiAttachedTable1;
         internal Grid gAttachedTable1;
         internal Label lbFB1_QYMC;
         internal Label lbFB1SM;
-        internal Grid tiAttachedTable2;
+        internal TabItem tiAttachedTable2;
         internal Grid gAttachedTable2;
         internal Label lbFB2_QYMC;
-        internal Grid tiAttachedTable3;
+        internal TabItem tiAttachedTable3;
         internal Grid gAttachedTable3;
         internal Label lbFB3_QYMC;
-        internal Grid tiAttachedTable4;
+        internal TabItem tiAttachedTable4;
         internal Grid gAttachedTable4;
         internal Label lbFB4_QYMC;
-        internal Grid tiAttachedTable5;
+        internal TabItem tiAttachedTable5;
         internal Grid gAttachedTable5;
         internal Label lbSKSSQ;
         internal Label lbFB5_QYMC;
-        internal Grid tiVATFixedAssets;
+        internal TabItem tiVATFixedAssets;
         internal Grid gVATFixedAssets;
         internal Label lbFB;
         internal Label lbtbrq;
-        internal Grid tiVATBQDKJXSEJGMXB;
+        internal TabItem tiVATBQDKJXSEJGMXB;
         internal Grid gVATBQDKJXSEJGMXB;
         internal TextBlock tbVATBQDKJXSEJGMXB_SSKSSJ;
         internal TextBlock tbVATBQDKJXSEJGMXB_SSJSSJ;
         internal Label lbVATBQDKJXSEJGMXB_NSRMC;
-        internal Grid tiVATDerateItem;
+        internal TabItem tiVATDerateItem;
         internal Grid gdVATDerateItem;
         internal TextBlock tbSSSJ_Q;
         internal TextBlock tbSSSJ_Z;
         internal TextBlock tbJMMXNSRMC;
-        internal Grid tiVATYGZSFFXCSMXB;
+        internal TabItem tiVATYGZSFFXCSMXB;
         internal Grid gVATYGZSFFXCSMXB;
         internal TextBlock tbVATYGZSFFXCSMXB_SSKSSJ;
         internal TextBlock tbVATYGZSFFXCSMXB_SSJSSJ;
         internal Label lbVATYGZSFFXCSMXB_NSRMC;
-        internal Grid tiVATHZNSQYFPB;
+        internal TabItem tiVATHZNSQYFPB;
         internal Grid gVATHZNSQYFPB;
         internal Label LableZJG_NSRMC;
         internal TextBox txtZJG_NSRMC;
@@ -114,23 +114,23 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
         internal TextBox txtZJG_YSFW_JZJTFPBL;
         internal Label Lable_ZJGYSFWJZJTFPSE;
         internal DecimalBox txtZJG_YSFW_JZJTFPSE;
-        internal Grid tiVATDXQYFZJGHZNSXX;
+        internal TabItem tiVATDXQYFZJGHZNSXX;
         internal Grid gVATDXQYFZJGHZNSXX;
         internal TextBox txtFZJGMC;
         internal TextBox txtNSRSBH;
-        internal Grid tiVATTaxableDeduction;
+        internal TabItem tiVATTaxableDeduction;
         internal Grid gVATTaxableDeduction;
-        internal Grid tiVATTransportInvoiceDeduction;
+        internal TabItem tiVATTransportInvoiceDeduction;
         internal Grid gVATTransportInvoiceDeduction;
         internal Label lbYSFPDK_QYMC;
-        internal Grid tiVATTheCustomsDutyOn;
+        internal TabItem tiVATTheCustomsDutyOn;
         internal Grid gVATTheCustomsDutyOn;
-        internal Grid tiVATRefinedOilSalesToSave;
+        internal TabItem tiVATRefinedOilSalesToSave;
         internal Grid gVATRefinedOilSalesToSave;
-        internal Grid tiVATProductSalesStatistics;
+        internal TabItem tiVATProductSalesStatistics;
         internal Grid gVATProductSalesStatistics;
         internal Label lbBFCPXSTJ_QYMC;
-        internal Grid tiVATTLJSJJNSSBB;
+        internal TabItem tiVATTLJSJJNSSBB;
         internal Grid gVATTLJSJJNSSBB;
         internal TextBlock tbVATTLJSJJNSSBB_SSKSSJ;
         internal TextBlock tbVATTLJSJJNSSBB_SSJSSJ;
@@ -139,184 +139,186 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
         public void InitializeComponent()
         {
+            // 控件在代码中生成，没有 XAML 根所带的名称范围：SetReportPanel 的 RegisterName 与表格的 FindName 都用本控件自己的
+            NameScope.SetNameScope(this, new NameScope());
             gridMain = new Grid();
             gridMain.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             gridMain.RowDefinitions.Add(new RowDefinition());
             Content = gridMain;
 
             StackPanel toolBar = new StackPanel { Orientation = Orientation.Horizontal };
-            btnSave = new Button();
+            btnSave = new Button { Content = "保存" };
             btnSave.Click += btnSave_Click;
             toolBar.Children.Add(btnSave);
-            btnOK = new Button();
+            btnOK = new Button { Content = "确定" };
             btnOK.Click += btnOK_Click;
             toolBar.Children.Add(btnOK);
-            btnReset = new Button();
+            btnReset = new Button { Content = "重置" };
             btnReset.Click += btnReset_Click;
             toolBar.Children.Add(btnReset);
             gridMain.Children.Add(toolBar);
 
-            StackPanel reportPanel = new StackPanel();
-            ScrollViewer reportScroll = new ScrollViewer { Content = reportPanel, VerticalScrollBarVisibility = ScrollBarVisibility.Auto };
-            Grid.SetRow(reportScroll, 1);
-            gridMain.Children.Add(reportScroll);
+            TabControl reportTabs = new TabControl();
+            Grid.SetRow(reportTabs, 1);
+            gridMain.Children.Add(reportTabs);
 
             //主表
-            gVATScheduleMaster = AddReportTab(reportPanel, out tiVATScheduleMaster);
-            PeriodStartBox = AddRow(gVATScheduleMaster, new TextBox());
-            PeriodEndBox = AddRow(gVATScheduleMaster, new TextBox());
-            FilingDateBox = AddRow(gVATScheduleMaster, new TextBox());
-            tbSH = AddRow(gVATScheduleMaster, new TextBox());
-            tbNSRXM = AddRow(gVATScheduleMaster, new TextBox());
-            tbFRDBXM = AddRow(gVATScheduleMaster, new TextBox());
-            tbDHHM = AddRow(gVATScheduleMaster, new TextBox());
-            tbKHYHZH = AddRow(gVATScheduleMaster, new TextBox());
-            tbHY = AddRow(gVATScheduleMaster, new TextBox());
-            tbDJZCLX = AddRow(gVATScheduleMaster, new TextBox());
-            tbZCDZ = AddRow(gVATScheduleMaster, new TextBox());
-            tbSCDZ = AddRow(gVATScheduleMaster, new TextBox());
+            gVATScheduleMaster = AddReportTab(reportTabs, "主表", out tiVATScheduleMaster);
+            PeriodStartBox = AddPair(gVATScheduleMaster, new Label { Content = "税款所属时间：自" }, new TextBox());
+            PeriodEndBox = AddPair(gVATScheduleMaster, new Label { Content = "至" }, new TextBox());
+            FilingDateBox = AddPair(gVATScheduleMaster, new Label { Content = "填表日期：" }, new TextBox());
+            tbSH = AddPair(gVATScheduleMaster, new Label { Content = "纳税人识别号：" }, new TextBox());
+            tbNSRXM = AddPair(gVATScheduleMaster, new Label { Content = "纳税人名称：" }, new TextBox());
+            tbFRDBXM = AddPair(gVATScheduleMaster, new Label { Content = "法定代表人姓名：" }, new TextBox());
+            tbDHHM = AddPair(gVATScheduleMaster, new Label { Content = "电话号码：" }, new TextBox());
+            tbKHYHZH = AddPair(gVATScheduleMaster, new Label { Content = "开户银行及账号：" }, new TextBox());
+            tbHY = AddPair(gVATScheduleMaster, new Label { Content = "所属行业：" }, new TextBox());
+            tbDJZCLX = AddPair(gVATScheduleMaster, new Label { Content = "登记注册类型：" }, new TextBox());
+            tbZCDZ = AddPair(gVATScheduleMaster, new Label { Content = "注册地址：" }, new TextBox());
+            tbSCDZ = AddPair(gVATScheduleMaster, new Label { Content = "生产经营地址：" }, new TextBox());
 
             //附表一至附表五
-            gAttachedTable1 = AddReportTab(reportPanel, out tiAttachedTable1);
-            lbFB1_QYMC = AddRow(gAttachedTable1, new Label());
-            lbFB1SM = AddRow(gAttachedTable1, new Label());
+            gAttachedTable1 = AddReportTab(reportTabs, "附列资料（一）", out tiAttachedTable1);
+            lbFB1_QYMC = AddHeader(gAttachedTable1, new Label());
+            lbFB1SM = AddHeader(gAttachedTable1, new Label());
 
-            gAttachedTable2 = AddReportTab(reportPanel, out tiAttachedTable2);
-            lbFB2_QYMC = AddRow(gAttachedTable2, new Label());
+            gAttachedTable2 = AddReportTab(reportTabs, "附列资料（二）", out tiAttachedTable2);
+            lbFB2_QYMC = AddHeader(gAttachedTable2, new Label());
 
-            gAttachedTable3 = AddReportTab(reportPanel, out tiAttachedTable3);
-            lbFB3_QYMC = AddRow(gAttachedTable3, new Label());
+            gAttachedTable3 = AddReportTab(reportTabs, "附列资料（三）", out tiAttachedTable3);
+            lbFB3_QYMC = AddHeader(gAttachedTable3, new Label());
 
-            gAttachedTable4 = AddReportTab(reportPanel, out tiAttachedTable4);
-            lbFB4_QYMC = AddRow(gAttachedTable4, new Label());
+            gAttachedTable4 = AddReportTab(reportTabs, "附列资料（四）", out tiAttachedTable4);
+            lbFB4_QYMC = AddHeader(gAttachedTable4, new Label());
 
-            gAttachedTable5 = AddReportTab(reportPanel, out tiAttachedTable5);
-            lbSKSSQ = AddRow(gAttachedTable5, new Label());
-            lbFB5_QYMC = AddRow(gAttachedTable5, new Label());
+            gAttachedTable5 = AddReportTab(reportTabs, "附列资料（五）", out tiAttachedTable5);
+            lbSKSSQ = AddHeader(gAttachedTable5, new Label());
+            lbFB5_QYMC = AddHeader(gAttachedTable5, new Label());
 
             //固定资产
-            gVATFixedAssets = AddReportTab(reportPanel, out tiVATFixedAssets);
-            lbFB = AddRow(gVATFixedAssets, new Label());
-            lbtbrq = AddRow(gVATFixedAssets, new Label());
+            gVATFixedAssets = AddReportTab(reportTabs, "固定资产进项税额抵扣情况表", out tiVATFixedAssets);
+            lbFB = AddHeader(gVATFixedAssets, new Label());
+            lbtbrq = AddHeader(gVATFixedAssets, new Label());
 
             //本期抵扣进项税额结构明细表
-            gVATBQDKJXSEJGMXB = AddReportTab(reportPanel, out tiVATBQDKJXSEJGMXB);
-            tbVATBQDKJXSEJGMXB_SSKSSJ = AddRow(gVATBQDKJXSEJGMXB, new TextBlock());
-            tbVATBQDKJXSEJGMXB_SSJSSJ = AddRow(gVATBQDKJXSEJGMXB, new TextBlock());
-            lbVATBQDKJXSEJGMXB_NSRMC = AddRow(gVATBQDKJXSEJGMXB, new Label());
+            gVATBQDKJXSEJGMXB = AddReportTab(reportTabs, "本期抵扣进项税额结构明细表", out tiVATBQDKJXSEJGMXB);
+            tbVATBQDKJXSEJGMXB_SSKSSJ = AddPair(gVATBQDKJXSEJGMXB, new Label { Content = "税款所属时间：" }, new TextBlock());
+            tbVATBQDKJXSEJGMXB_SSJSSJ = AddPair(gVATBQDKJXSEJGMXB, new Label { Content = "至" }, new TextBlock());
+            lbVATBQDKJXSEJGMXB_NSRMC = AddPair(gVATBQDKJXSEJGMXB, new Label { Content = "纳税人名称：" }, new Label());
 
             //减免税明细
-            gdVATDerateItem = AddReportTab(reportPanel, out tiVATDerateItem);
-            tbSSSJ_Q = AddRow(gdVATDerateItem, new TextBlock());
-            tbSSSJ_Z = AddRow(gdVATDerateItem, new TextBlock());
-            tbJMMXNSRMC = AddRow(gdVATDerateItem, new TextBlock());
+            gdVATDerateItem = AddReportTab(reportTabs, "减免税申报明细表", out tiVATDerateItem);
+            tbSSSJ_Q = AddPair(gdVATDerateItem, new Label { Content = "税款所属时间：" }, new TextBlock());
+            tbSSSJ_Z = AddPair(gdVATDerateItem, new Label { Content = "至" }, new TextBlock());
+            tbJMMXNSRMC = AddPair(gdVATDerateItem, new Label { Content = "纳税人名称：" }, new TextBlock());
 
             //营改增税负分析测算明细表
-            gVATYGZSFFXCSMXB = AddReportTab(reportPanel, out tiVATYGZSFFXCSMXB);
-            tbVATYGZSFFXCSMXB_SSKSSJ = AddRow(gVATYGZSFFXCSMXB, new TextBlock());
-            tbVATYGZSFFXCSMXB_SSJSSJ = AddRow(gVATYGZSFFXCSMXB, new TextBlock());
-            lbVATYGZSFFXCSMXB_NSRMC = AddRow(gVATYGZSFFXCSMXB, new Label());
+            gVATYGZSFFXCSMXB = AddReportTab(reportTabs, "营改增税负分析测算明细表", out tiVATYGZSFFXCSMXB);
+            tbVATYGZSFFXCSMXB_SSKSSJ = AddPair(gVATYGZSFFXCSMXB, new Label { Content = "税款所属时间：" }, new TextBlock());
+            tbVATYGZSFFXCSMXB_SSJSSJ = AddPair(gVATYGZSFFXCSMXB, new Label { Content = "至" }, new TextBlock());
+            lbVATYGZSFFXCSMXB_NSRMC = AddPair(gVATYGZSFFXCSMXB, new Label { Content = "纳税人名称：" }, new Label());
 
             //汇总纳税企业分配表
-            gVATHZNSQYFPB = AddReportTab(reportPanel, out tiVATHZNSQYFPB);
-            LableZJG_NSRMC = new Label();
+            gVATHZNSQYFPB = AddReportTab(reportTabs, "汇总纳税企业增值税分配表", out tiVATHZNSQYFPB);
+            LableZJG_NSRMC = new Label { Content = "总机构名称：" };
             txtZJG_NSRMC = AddPair(gVATHZNSQYFPB, LableZJG_NSRMC, new TextBox());
-            LableZJG_YYDZ = new Label();
+            LableZJG_YYDZ = new Label { Content = "营业地址：" };
             txtZJG_YYDZ = AddPair(gVATHZNSQYFPB, LableZJG_YYDZ, new TextBox());
-            LableZJG_LXDH = new Label();
+            LableZJG_LXDH = new Label { Content = "联系电话：" };
             txtZJG_LXDH = AddPair(gVATHZNSQYFPB, LableZJG_LXDH, new NumBox());
-            Lable_FDDBR = new Label();
+            Lable_FDDBR = new Label { Content = "法定代表人：" };
             txtZJG_FDDBRMC = AddPair(gVATHZNSQYFPB, Lable_FDDBR, new TextBox());
-            Lable_KHYH = new Label();
+            Lable_KHYH = new Label { Content = "开户银行：" };
             cmbKHYH = AddPair(gVATHZNSQYFPB, Lable_KHYH, new ComboBox());
             cmbKHYH.SelectionChanged += cmbKHYH_SelectionChanged;
-            Lable_YHZH = new Label();
+            Lable_YHZH = new Label { Content = "银行账号：" };
             txtZJG_YHZH = AddPair(gVATHZNSQYFPB, Lable_YHZH, new NumBox());
-            Lable_ZJGNSRSBH = new Label();
+            Lable_ZJGNSRSBH = new Label { Content = "总机构纳税人识别号：" };
             txtZJG_NSRSBH = AddPair(gVATHZNSQYFPB, Lable_ZJGNSRSBH, new TextBox());
-            Lable_YBTSE = new Label();
+            Lable_YBTSE = new Label { Content = "总机构应补（退）税额：" };
             txtZJG_YBTSE = AddPair(gVATHZNSQYFPB, Lable_YBTSE, new DecimalBox());
             txtZJG_YBTSE.LostFocus += Text_LostFocus;
-            Lable_ZJGXSEHJ = new Label();
+            Lable_ZJGXSEHJ = new Label { Content = "总机构销售额合计：" };
             txtZJG_XSEHJ = AddPair(gVATHZNSQYFPB, Lable_ZJGXSEHJ, new TextBox());
-            Lable_ZJGYBHWJLWXSSR = new Label();
+            Lable_ZJGYBHWJLWXSSR = new Label { Content = "一般货物及劳务销售收入：" };
             txtZJG_YBHWLW_XSSR = AddPair(gVATHZNSQYFPB, Lable_ZJGYBHWJLWXSSR, new DecimalBox());
             txtZJG_YBHWLW_XSSR.TextChanged += Text_TextChanged;
             txtZJG_YBHWLW_XSSR.LostFocus += Text_LostFocus;
-            Lable_ZJGYBHWJLWBL = new Label();
+            Lable_ZJGYBHWJLWBL = new Label { Content = "一般货物及劳务分配比例：" };
             txtZJG_YBHWLW_FPBL = AddPair(gVATHZNSQYFPB, Lable_ZJGYBHWJLWBL, new TextBox());
-            Lable_ZJGYBHWJLWFPSE = new Label();
+            Lable_ZJGYBHWJLWFPSE = new Label { Content = "一般货物及劳务分配税额：" };
             txtZJG_YBHWLW_FPSE = AddPair(gVATHZNSQYFPB, Lable_ZJGYBHWJLWFPSE, new DecimalBox());
             txtZJG_YBHWLW_FPSE.LostFocus += Text_LostFocus;
-            Lable_ZJGYBHWJLWJZJTXSSR = new Label();
+            Lable_ZJGYBHWJLWJZJTXSSR = new Label { Content = "一般货物及劳务即征即退销售收入：" };
             txtZJG_YBHWLW_JZJTXSSR = AddPair(gVATHZNSQYFPB, Lable_ZJGYBHWJLWJZJTXSSR, new DecimalBox());
             txtZJG_YBHWLW_JZJTXSSR.TextChanged += Text_TextChanged;
             txtZJG_YBHWLW_JZJTXSSR.LostFocus += Text_LostFocus;
-            Lable_zjgybhwjlwjzjtfpbl = new Label();
+            Lable_zjgybhwjlwjzjtfpbl = new Label { Content = "一般货物及劳务即征即退分配比例：" };
             txtZJG_YBHWLW_JZJTFPBL = AddPair(gVATHZNSQYFPB, Lable_zjgybhwjlwjzjtfpbl, new TextBox());
-            Lable_zjgybhwjlwjzjtfpse = new Label();
+            Lable_zjgybhwjlwjzjtfpse = new Label { Content = "一般货物及劳务即征即退分配税额：" };
             txtZJG_YBHWLW_JZJTFPSE = AddPair(gVATHZNSQYFPB, Lable_zjgybhwjlwjzjtfpse, new DecimalBox());
             txtZJG_YBHWLW_JZJTFPSE.LostFocus += Text_LostFocus;
-            Lable_ZJGYSFWXSSR = new Label();
+            Lable_ZJGYSFWXSSR = new Label { Content = "应税服务销售收入：" };
             txtZJG_YSFW_XSSR = AddPair(gVATHZNSQYFPB, Lable_ZJGYSFWXSSR, new DecimalBox());
             txtZJG_YSFW_XSSR.TextChanged += Text_TextChanged;
             txtZJG_YSFW_XSSR.LostFocus += Text_LostFocus;
-            Lable_ZJGYSFWFPBL = new Label();
+            Lable_ZJGYSFWFPBL = new Label { Content = "应税服务分配比例：" };
             txtZJG_YSFW_FPBL = AddPair(gVATHZNSQYFPB, Lable_ZJGYSFWFPBL, new TextBox());
-            Lable_ZJGYSFWFPSE = new Label();
+            Lable_ZJGYSFWFPSE = new Label { Content = "应税服务分配税额：" };
             txtZJG_YSFW_FPSE = AddPair(gVATHZNSQYFPB, Lable_ZJGYSFWFPSE, new DecimalBox());
             txtZJG_YSFW_FPSE.LostFocus += Text_LostFocus;
-            Lable_ZJGYSFWJZJTXSSR = new Label();
+            Lable_ZJGYSFWJZJTXSSR = new Label { Content = "应税服务即征即退销售收入：" };
             txtZJG_YSFW_JZJTXSSR = AddPair(gVATHZNSQYFPB, Lable_ZJGYSFWJZJTXSSR, new DecimalBox());
             txtZJG_YSFW_JZJTXSSR.TextChanged += Text_TextChanged;
             txtZJG_YSFW_JZJTXSSR.LostFocus += Text_LostFocus;
-            Lable_ZJGYSFWJZJTFPBL = new Label();
+            Lable_ZJGYSFWJZJTFPBL = new Label { Content = "应税服务即征即退分配比例：" };
             txtZJG_YSFW_JZJTFPBL = AddPair(gVATHZNSQYFPB, Lable_ZJGYSFWJZJTFPBL, new TextBox());
-            Lable_ZJGYSFWJZJTFPSE = new Label();
+            Lable_ZJGYSFWJZJTFPSE = new Label { Content = "应税服务即征即退分配税额：" };
             txtZJG_YSFW_JZJTFPSE = AddPair(gVATHZNSQYFPB, Lable_ZJGYSFWJZJTFPSE, new DecimalBox());
             txtZJG_YSFW_JZJTFPSE.LostFocus += Text_LostFocus;
 
             //电信企业分支机构汇总纳税信息
-            gVATDXQYFZJGHZNSXX = AddReportTab(reportPanel, out tiVATDXQYFZJGHZNSXX);
-            txtFZJGMC = AddRow(gVATDXQYFZJGHZNSXX, new TextBox());
-            txtNSRSBH = AddRow(gVATDXQYFZJGHZNSXX, new TextBox());
+            gVATDXQYFZJGHZNSXX = AddReportTab(reportTabs, "电信企业分支机构增值税汇总纳税信息传递单", out tiVATDXQYFZJGHZNSXX);
+            txtFZJGMC = AddPair(gVATDXQYFZJGHZNSXX, new Label { Content = "分支机构名称：" }, new TextBox());
+            txtNSRSBH = AddPair(gVATDXQYFZJGHZNSXX, new Label { Content = "纳税人识别号：" }, new TextBox());
 
             //应税服务扣除项目
-            gVATTaxableDeduction = AddReportTab(reportPanel, out tiVATTaxableDeduction);
+            gVATTaxableDeduction = AddReportTab(reportTabs, "应税服务扣除项目清单", out tiVATTaxableDeduction);
 
             //运输发票抵扣
-            gVATTransportInvoiceDeduction = AddReportTab(reportPanel, out tiVATTransportInvoiceDeduction);
-            lbYSFPDK_QYMC = AddRow(gVATTransportInvoiceDeduction, new Label());
+            gVATTransportInvoiceDeduction = AddReportTab(reportTabs, "运输发票抵扣清单", out tiVATTransportInvoiceDeduction);
+            lbYSFPDK_QYMC = AddHeader(gVATTransportInvoiceDeduction, new Label());
 
             //海关完税凭证
-            gVATTheCustomsDutyOn = AddReportTab(reportPanel, out tiVATTheCustomsDutyOn);
+            gVATTheCustomsDutyOn = AddReportTab(reportTabs, "海关进口增值税专用缴款书抵扣清单", out tiVATTheCustomsDutyOn);
 
             //成品油购销存
-            gVATRefinedOilSalesToSave = AddReportTab(reportPanel, out tiVATRefinedOilSalesToSave);
+            gVATRefinedOilSalesToSave = AddReportTab(reportTabs, "成品油购销存情况明细表", out tiVATRefinedOilSalesToSave);
 
             //部分产品销售统计
-            gVATProductSalesStatistics = AddReportTab(reportPanel, out tiVATProductSalesStatistics);
-            lbBFCPXSTJ_QYMC = AddRow(gVATProductSalesStatistics, new Label());
+            gVATProductSalesStatistics = AddReportTab(reportTabs, "部分产品销售统计表", out tiVATProductSalesStatistics);
+            lbBFCPXSTJ_QYMC = AddHeader(gVATProductSalesStatistics, new Label());
 
             //铁路建设基金纳税申报表
-            gVATTLJSJJNSSBB = AddReportTab(reportPanel, out tiVATTLJSJJNSSBB);
-            tbVATTLJSJJNSSBB_SSKSSJ = AddRow(gVATTLJSJJNSSBB, new TextBlock());
-            tbVATTLJSJJNSSBB_SSJSSJ = AddRow(gVATTLJSJJNSSBB, new TextBlock());
-            tbVATTLJSJJNSSBB_NSRXM = AddRow(gVATTLJSJJNSSBB, new TextBlock());
-            tbVATTLJSJJNSSBB_TBSJ = AddRow(gVATTLJSJJNSSBB, new TextBlock());
+            gVATTLJSJJNSSBB = AddReportTab(reportTabs, "铁路建设基金纳税申报表", out tiVATTLJSJJNSSBB);
+            tbVATTLJSJJNSSBB_SSKSSJ = AddPair(gVATTLJSJJNSSBB, new Label { Content = "税款所属时间：" }, new TextBlock());
+            tbVATTLJSJJNSSBB_SSJSSJ = AddPair(gVATTLJSJJNSSBB, new Label { Content = "至" }, new TextBlock());
+            tbVATTLJSJJNSSBB_NSRXM = AddPair(gVATTLJSJJNSSBB, new Label { Content = "纳税人名称：" }, new TextBlock());
+            tbVATTLJSJJNSSBB_TBSJ = AddPair(gVATTLJSJJNSSBB, new Label { Content = "填表日期：" }, new TextBlock());
         }
 
-        private static Grid AddReportTab(Panel host, out Grid tab)
+        private static Grid AddReportTab(TabControl host, string header, out TabItem tab)
         {
             // Every report tab starts collapsed. SetTableVisibility later reveals only the
             // sheets this return needs, so a sheet that is never listed stays hidden.
-            tab = new Grid { Visibility = Visibility.Collapsed };
+            tab = new TabItem { Header = header, Visibility = Visibility.Collapsed };
             Grid body = new Grid();
-            tab.Children.Add(body);
-            host.Children.Add(tab);
-            // The inner body grid is returned, not the outer tab. Rows are therefore added to the
-            // body, and the outer grid, passed back through the out parameter, is the one whose
-            // visibility is switched.
+            // Row 0 of the body is the sheet's header block (AddPair, AddHeader); SetReportPanel
+            // puts the report grids in the rows after it. The body is the content of a
+            // ScrollViewer that is the tab's content, the chain the grids' formula code walks up.
+            AddRow(body, new Grid());
+            tab.Content = new ScrollViewer { Content = body, HorizontalScrollBarVisibility = ScrollBarVisibility.Auto, VerticalScrollBarVisibility = ScrollBarVisibility.Auto };
+            host.Items.Add(tab);
             return body;
         }
 
@@ -330,8 +332,17 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
             return element;
         }
 
+        private static T AddHeader<T>(Grid grid, T element) where T : UIElement
+        {
+            // An element that carries its own text takes a whole row of the sheet's header block.
+            Grid.SetColumnSpan(element, 2);
+            return AddRow((Grid)grid.Children[0], element);
+        }
+
         private static T AddPair<T>(Grid grid, Label label, T input) where T : UIElement
         {
+            // A caption and its field go into the sheet's header block in row 0.
+            grid = (Grid)grid.Children[0];
             // The two columns are created on the first pair only. Later calls reuse them, so
             // labels stay in column 0 and inputs in column 1.
             if (grid.ColumnDefinitions.Count == 0)
