@@ -828,7 +828,7 @@ namespace Mibeto.KJPT.Client
                     string returnData1 = enc1.GetString(data1);
 
                     OrangeEntity entityRespond1 = Common.Deserialize<OrangeEntity>(returnData1);
-                    if (entityRespond1 != null && entityRespond1.code == "100" && entityRespond1.data.memberType == "03" && Common.ShowMesssgeBoxMibeto(MibetoMessageType.问号, "是否更新橘子客户端").ToString() == "YES")
+                    if (entityRespond1 != null && entityRespond1.code == "100" && entityRespond1.data.memberType == "03" && Common.ShowMesssgeBoxMibeto(MibetoMessageType.问号, "是否更新橘子客户端") == MibetoMessageResult.YES)
                     {
                         Common.DownloadOrange();
                     }

@@ -70,8 +70,9 @@ namespace Mibeto.KJPT.Client.Commons
         Custom = YesAndNO,
         CustomButton = YesAndNO,
         是否 = YesAndNO,
-        OkCancel = YesNOCancel,
-        OKCancel = YesNOCancel,
-        OKAndCancel = YesNOCancel,
+        // Their callers ask 是/否 (button captions, or a 否 in the text) and stop on NO.
+        OkCancel = YesAndNO,
+        OKCancel = YesAndNO,
+        OKAndCancel = YesAndNO,
     }
 }

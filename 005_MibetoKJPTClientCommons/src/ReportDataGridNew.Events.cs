@@ -308,7 +308,7 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// 记录有 BES 属性且不是新增（New）时标记为已修改（Modified）；按状态值比较（同义的写法同值），客户端实体和服务代理实体都适用
+        /// 记录有 BES 属性且不是新增（New）、不是已删除（Delete，删除行之后的公式计算仍写到该行）时标记为已修改（Modified）；按状态值比较（同义的写法同值），客户端实体和服务代理实体都适用
         /// </summary>
         private static void MarkModified(object tag)
         {
@@ -318,7 +318,7 @@ namespace Mibeto.KJPT.Client.Commons
             if (p == null || !p.PropertyType.IsEnum || !Enum.IsDefined(p.PropertyType, "Modified"))
                 return;
             object bes = p.GetValue(tag, null);
-            if (bes == null || !bes.Equals(Enum.Parse(p.PropertyType, "New")))
+            if (bes == null || !(bes.Equals(Enum.Parse(p.PropertyType, "New")) || bes.Equals(Enum.Parse(p.PropertyType, "Delete"))))
             {
                 p.SetValue(tag, Enum.Parse(p.PropertyType, "Modified"), null);
             }

@@ -144,10 +144,10 @@ namespace Mibeto.KJPT.Client.Commons
                         ReportHelper.IsChangeOn = false;
                         //赋给TextBox的Tag里面的属性值
                         PropertyInfo pro = tb.Tag.GetType().GetProperty("BES");
-                        // Records in state ADD or ADDWAIT keep their state and any other record
-                        // becomes MODIFY. The Tag must expose a BES property of type
-                        // BaseEntityState.
-                        if ((BaseEntity.BaseEntityState)pro.GetValue(tb.Tag, null) != BaseEntity.BaseEntityState.ADD && (BaseEntity.BaseEntityState)pro.GetValue(tb.Tag, null) != BaseEntity.BaseEntityState.ADDWAIT)
+                        // Records in state ADD or ADDWAIT keep their state, as does a row that DeleteRow
+                        // marked Delete before these formulas ran; any other record becomes MODIFY. The
+                        // Tag must expose a BES property of type BaseEntityState.
+                        if ((BaseEntity.BaseEntityState)pro.GetValue(tb.Tag, null) != BaseEntity.BaseEntityState.ADD && (BaseEntity.BaseEntityState)pro.GetValue(tb.Tag, null) != BaseEntity.BaseEntityState.ADDWAIT && (BaseEntity.BaseEntityState)pro.GetValue(tb.Tag, null) != BaseEntity.BaseEntityState.Delete)
                         {
                             pro.SetValue(tb.Tag, BaseEntity.BaseEntityState.MODIFY, null);
                         }
@@ -196,7 +196,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         //赋给TextBlock的Tag里面的属性值
                         PropertyInfo pro = tbkNumName.Tag.GetType().GetProperty("BES");
-                        if ((BaseEntity.BaseEntityState)pro.GetValue(tbkNumName.Tag, null) != BaseEntity.BaseEntityState.ADD && (BaseEntity.BaseEntityState)pro.GetValue(tbkNumName.Tag, null) != BaseEntity.BaseEntityState.ADDWAIT)
+                        if ((BaseEntity.BaseEntityState)pro.GetValue(tbkNumName.Tag, null) != BaseEntity.BaseEntityState.ADD && (BaseEntity.BaseEntityState)pro.GetValue(tbkNumName.Tag, null) != BaseEntity.BaseEntityState.ADDWAIT && (BaseEntity.BaseEntityState)pro.GetValue(tbkNumName.Tag, null) != BaseEntity.BaseEntityState.Delete)
                         {
                             pro.SetValue(tbkNumName.Tag, BaseEntity.BaseEntityState.MODIFY, null);
                         }

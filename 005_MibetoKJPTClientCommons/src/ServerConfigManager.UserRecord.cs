@@ -15,6 +15,7 @@ namespace Mibeto.KJPT.Client.Commons
             try
             {
                 Server.MibetoService.SB_YHSYJLEntity entity = new Server.MibetoService.SB_YHSYJLEntity();
+                entity.ZJ = Guid.NewGuid().ToString("N").ToUpper();
                 entity.SYGN = SYGN;
                 entity.DYJG = DYJG;
                 entity.DYXT = DYXT;

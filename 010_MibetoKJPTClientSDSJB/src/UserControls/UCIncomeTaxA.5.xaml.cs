@@ -172,7 +172,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
         {
             try
             {
-                if (Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, "一键0申报是将您本期《企业所得税月（季）度预缴纳税申报表》进行空表申报，若本期填写了数据，数据将会清零。" +
+                if (Common.ShowMesssgeBoxMibeto(MibetoMessageType.Question, "一键0申报是将您本期《企业所得税月（季）度预缴纳税申报表》进行空表申报，若本期填写了数据，数据将会清零。" +
                     "您是否进行一键0申报？点击“是”进行一键0申报，点击“否”取消一键0申报。") == MibetoMessageResult.No) return;
 
                 //重置报表

@@ -194,8 +194,8 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                 StackPanel sp = sender as StackPanel;
 
                 sp.Background = new SolidColorBrush(ReportHelper.ToColor("#FFFFAF03"));
-                // The menu item layout is assumed to be a StackPanel with the image at index 0 and
-                // the label at index 1; any other layout throws, and the catch reports it.
+                // The menu row that InitializeComponent builds holds the image (imgPath) at index 0
+                // and the label (menuName) at index 1.
                 Label lb = (sp.Children[1] as Label);
                 Image im = (sp.Children[0] as Image);
                 if (im != null && lb != null)

@@ -120,9 +120,14 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
             menuItem.AddHandler(UIElement.MouseMoveEvent, new MouseEventHandler(MenuItem_MouseMove));
             menuItem.AddHandler(UIElement.MouseLeaveEvent, new MouseEventHandler(MenuItem_MouseLeave));
             menuItem.AddHandler(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventHandler(PullDownMenu_MouseLeftButtonUp));
-            FrameworkElementFactory menuText = new FrameworkElementFactory(typeof(TextBlock));
-            menuText.SetBinding(TextBlock.TextProperty, new Binding());
-            menuItem.AppendChild(menuText);
+            FrameworkElementFactory menuImage = new FrameworkElementFactory(typeof(Image));
+            menuImage.SetValue(Image.HeightProperty, 24.0);
+            menuImage.SetValue(Image.WidthProperty, 24.0);
+            menuImage.SetBinding(Image.SourceProperty, new Binding("imgPath"));
+            FrameworkElementFactory menuLabel = new FrameworkElementFactory(typeof(Label));
+            menuLabel.SetBinding(Label.ContentProperty, new Binding("menuName"));
+            menuItem.AppendChild(menuImage);
+            menuItem.AppendChild(menuLabel);
             lbPullDownMenu.ItemTemplate = new DataTemplate() { VisualTree = menuItem };
 
             ppMenu = new Popup();

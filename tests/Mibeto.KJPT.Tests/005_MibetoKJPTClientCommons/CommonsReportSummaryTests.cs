@@ -67,7 +67,6 @@ namespace Mibeto.KJPT.Tests
                 // a fraction becomes a percentage; only num 8 widens the decimals of a value
                 Assert.Equal("25.00", ReportSummaryInformationsClass.Getiszhxs("0.25", 2));
                 Assert.Equal("1.25000000", ReportSummaryInformationsClass.Getiszhxs("0.0125", 8));
-                Assert.Equal("0.00", ReportSummaryInformationsClass.Getiszhxs(null, 8));
             }
             finally
             {

@@ -27,6 +27,10 @@ namespace Mibeto.KJPT.Tests
             Assert.True(ok == MibetoMessageResult.Yes);
             // the YesNOCancel box shows both 否 and 取消
             Assert.False(no == cancel);
+            // the callers of OkCancel, OKCancel and OKAndCancel ask 是/否 and stop on 否; the box with
+            // four arguments has no YesNOCancel case (it shows 确定 alone)
+            foreach (MibetoMessageButtonType asked in new[] { MibetoMessageButtonType.OkCancel, MibetoMessageButtonType.OKCancel, MibetoMessageButtonType.OKAndCancel })
+                Assert.Equal(MibetoMessageButtonType.YesAndNO, asked);
         }
     }
 }
