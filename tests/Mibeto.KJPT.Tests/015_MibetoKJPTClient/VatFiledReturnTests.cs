@@ -160,5 +160,127 @@ namespace Mibeto.KJPT.Tests
             Assert.Equal("9", zb[23].BNBDCHWXZC);
             Assert.Equal("— —", zb[8].BNBDCHWXZC);
         }
+
+        [Fact]
+        public void FiledSmallReturnReadsItsDeductionScheduleAndReliefRows()
+        {
+            var fb1 = new List<M_SMALL_ZZSSBTESTFB1MX1Entity> { new M_SMALL_ZZSSBTESTFB1MX1Entity() };
+            var fb2 = new List<M_SMALL_ZZSSBTESTFB1MX2Entity> { new M_SMALL_ZZSSBTESTFB1MX2Entity() };
+            var fb3 = new List<M_SMALL_ZZSSBTESTFB1MX3Entity> { new M_SMALL_ZZSSBTESTFB1MX3Entity() };
+            var fb4 = new List<M_SMALL_ZZSSBTESTFB1MX4Entity> { new M_SMALL_ZZSSBTESTFB1MX4Entity() };
+            var jsxm = new List<M_SMALL_ZZSSBTESTJMSBMXB_JSXMEntity>();
+            var msxm = new List<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1Entity>();
+            var totals = new[] { "合计", "出口免税", "跨境服务" }.Select(x => new M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2Entity { XM = x, MSE = "" }).ToList();
+            // UCSmallVATtest.JointSubmitXML：附列资料各栏直接在 flzlForm 下，减免税的合计行为第 1 行
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<taxML><business><returnData><zzssyyxgmnsrySbSbbdxxVO><zzssyyxgmnsr><zzsxgmGrid /></zzssyyxgmnsr>"
+                + "<zzsxgmflzl><flzlForm><qcye>1</qcye><bqfse>2</bqfse><bqkce>3</bqkce><qmye>4</qmye><ysfwxsqbhssr>103</ysfwxsqbhssr><ysfwxshsxse>100</ysfwxshsxse><ysfwxsbhsxse>97</ysfwxsbhsxse>"
+                + "<qcye5>5</qcye5><bqfse5>6</bqfse5><bqkce5>7</bqkce5><qmye5>8</qmye5><ysfwxsqbhssr5>205</ysfwxsqbhssr5><ysfwxshsxse5>200</ysfwxshsxse5><ysfwxsbhsxse5>190</ysfwxsbhsxse5></flzlForm></zzsxgmflzl>"
+                + "<zzsjmssbmxb><zzsjmssbmxbjsxmGrid><zzsjmssbmxbjsxmGridlbVO><ewbhxh>1</ewbhxh><hmc>合计</hmc><qcye>9</qcye></zzsjmssbmxbjsxmGridlbVO>"
+                + "<zzsjmssbmxbjsxmGridlbVO><ewbhxh>2</ewbhxh><hmc>0001129914</hmc><qcye>9</qcye><bqsjdjse>2</bqsjdjse></zzsjmssbmxbjsxmGridlbVO></zzsjmssbmxbjsxmGrid>"
+                + "<zzsjmssbmxbmsxmGrid><zzsjmssbmxbmsxmGridlbVO><ewbhxh>1</ewbhxh><hmc>合计</hmc><mse>12</mse></zzsjmssbmxbmsxmGridlbVO>"
+                + "<zzsjmssbmxbmsxmGridlbVO><ewbhxh>2</ewbhxh><hmc>出口免税</hmc><mzzzsxmxse>30</mzzzsxmxse></zzsjmssbmxbmsxmGridlbVO>"
+                + "<zzsjmssbmxbmsxmGridlbVO><ewbhxh>3</ewbhxh><hmc>跨境服务</hmc><mse>0</mse></zzsjmssbmxbmsxmGridlbVO>"
+                + "<zzsjmssbmxbmsxmGridlbVO><ewbhxh>4</ewbhxh><hmc>0001045308</hmc><msxsedyjxse>1</msxsedyjxse><mse>12</mse></zzsjmssbmxbmsxmGridlbVO></zzsjmssbmxbmsxmGrid></zzsjmssbmxb>"
+                + "</zzssyyxgmnsrySbSbbdxxVO></returnData></business></taxML>");
+            var show = new VATReportShow();
+
+            Assert.True(show.ReadFiledSmallSchedules(doc, fb1, fb2, fb3, fb4));
+            Assert.True(show.ReadFiledSmallReductions(doc, jsxm));
+            Assert.True(show.ReadFiledSmallExemptions(doc, msxm, totals));
+
+            // 3% 各栏写入 fb1、fb2，带 5 的写入 fb3、fb4
+            Assert.Equal(new[] { "1", "2", "3", "4" }, new[] { fb1[0].QCYE, fb1[0].BQFSE, fb1[0].BQKCE, fb1[0].QMYE });
+            Assert.Equal(new[] { "103", "100", "97" }, new[] { fb2[0].QBHSSR, fb2[0].HSXSE, fb2[0].BHSXSE });
+            Assert.Equal(new[] { "5", "8" }, new[] { fb3[0].QCYE, fb3[0].QMYE });
+            Assert.Equal(new[] { "205", "190" }, new[] { fb4[0].QBHSSR, fb4[0].BHSXSE });
+            // 减税：合计行不作纳税人的行；免税：第 1～3 行回到模板行，第 4 行起为纳税人的行
+            Assert.Equal("0001129914", jsxm.Single().JSXZDM);
+            Assert.Equal(new[] { "2", "2" }, new[] { jsxm[0].LC, jsxm[0].BQSJDJSE });
+            Assert.Equal(new[] { "0001045308", "4", "1" }, new[] { msxm.Single().MSXZDM, msxm[0].LC, msxm[0].JXSE });
+            Assert.Equal(new[] { "12", "", "0" }, totals.Select(r => r.MSE));
+            Assert.Equal("30", totals[1].MZXSE);
+            Assert.False(show.ReadFiledSmallSchedules(new XmlDocument { InnerXml = "<taxML><business><returnData><fb1 /></returnData></business></taxML>" }, fb1, fb2, fb3, fb4));
+        }
+
+        [Fact]
+        public void FiledReturnReadsTheTransferSlipsAndFarmProduceSchedules()
+        {
+            var templates = new Dictionary<string, object>
+            {
+                { "VATScheduleMaster_201604", new List<VATScheduleMasterEntity>() },
+                { "VATSchedule1_201604", new List<VATSchedule1Entity>() },
+                { "VATSchedule2_MX1_201604", new List<VATSchedule2_MX1Entity>() },
+                { "VATSchedule2_MX2_201604", new List<VATSchedule2_MX2Entity>() },
+                { "VATSchedule2_MX3_201604", new List<VATSchedule2_MX3Entity>() },
+                { "VATSchedule2_MX4_201604", new List<VATSchedule2_MX4Entity>() },
+                { "VATSchedule3_201604", new List<VATSchedule3Entity>() },
+                { "VATSchedule4_201604", new List<VATSchedule4Entity>() },
+                { "VATFB5", new List<VATFB5Entity>() },
+                { "VATBQDKJXSEJGMXB", new List<VATBQDKJXSEJGMXBEntity>() },
+                { "VATTLJSJJNSSBB", new List<VATTLJSJJNSSBBEntity>() },
+                { "VATHZTYCDD_MX1", new List<VATHZTYCDD_MX1Entity> { new VATHZTYCDD_MX1Entity() } },
+                { "VATHZTYCDD_MX2", new List<VATHZTYCDD_MX2Entity>() },
+                { "VATTLQY_XXCDD_MX1", new List<VATTLQY_XXCDD_MX1Entity> { new VATTLQY_XXCDD_MX1Entity(), new VATTLQY_XXCDD_MX1Entity { SL = "— —" } } },
+                { "VATTLQY_XXCDD_MX2", new List<VATTLQY_XXCDD_MX2Entity>() },
+                { "VATHKQY_XXCDD_MX1", new List<VATHKQY_XXCDD_MX1Entity> { new VATHKQY_XXCDD_MX1Entity { ZSXM = "国内运输" }, new VATHKQY_XXCDD_MX1Entity { ZSXM = "国际运输" } } },
+                { "VATHKQY_XXCDD_MX2", new List<VATHKQY_XXCDD_MX2Entity>() },
+                { "VATDLQY_CDD_MX1", new List<VATDLQY_CDD_MX1Entity>() },
+                { "VATDLQY_CDD_MX2", new List<VATDLQY_CDD_MX2Entity>() },
+                { "VATDLQY_CDD_MX3", new List<VATDLQY_CDD_MX3Entity> { new VATDLQY_CDD_MX3Entity() } },
+                { "ListM_SB_YBNSR_ZZS_NCPFB1", Enumerable.Range(0, 4).Select(i => new M_SB_YBNSR_ZZS_NCPFB1Entity()).ToList() },
+                { "ListM_SB_YBNSR_ZZS_NCPFB2", new List<M_SB_YBNSR_ZZS_NCPFB2Entity> { new M_SB_YBNSR_ZZS_NCPFB2Entity() } },
+                { "ListM_SB_YBNSR_ZZS_NCPFB4", new List<M_SB_YBNSR_ZZS_NCPFB4Entity>() },
+            };
+            // VatReportControl.JointSubmitXML 报送的各表（元素名、行与栏照其原样）
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<taxML><business><returnData><zzssyyybnsr_zb><zbGrid /></zzssyyybnsr_zb>"
+                + "<zzssyyybnsr_hznsqytycdd><hznsqytycddxxGrid><hznsqytycddxxGridlbVO><ewbhxh>1</ewbhxh><yjsk>5</yjsk><ysxssr>50</ysxssr><ysxmmc>运输</ysxmmc><ysxmDm>1</ysxmDm></hznsqytycddxxGridlbVO></hznsqytycddxxGrid>"
+                + "<hznsqytycddjxGrid><hznsqytycddjxGridlbVO><ewbhxh>1</ewbhxh><qtJxsezc>3</qtJxsezc><bqsjkce>4</bqsjkce></hznsqytycddjxGridlbVO></hznsqytycddjxGrid>"
+                + "<hznsqytycddForm><fddbrxm>F</fddbrxm><zgswjgshyj>2</zgswjgshyj></hznsqytycddForm></zzssyyybnsr_hznsqytycdd>"
+                + "<zzsybnsrsb_tlysqyfzjgzzshznsxxcdd><yjnzzsqkGrid><yjnzzskGridlb><wlfzfwSl>0.06</wlfzfwSl><wlfzfwXse>20</wlfzfwXse><jtysfwSl>0.09</jtysfwSl><jtysfwXse>10</jtysfwXse></yjnzzskGridlb></yjnzzsqkGrid>"
+                + "<qdjxseqkGrid><qdjxseqkGridlb><fpdmjhmhjkshm>F1</fpdmjhmhjkshm><rzhjhyf>201805</rzhjhyf><jxse>6</jxse></qdjxseqkGridlb></qdjxseqkGrid></zzsybnsrsb_tlysqyfzjgzzshznsxxcdd>"
+                + "<hqysqyfzjgcdd><yjnzzsqkGrid><yjnzzsqkGridlbVO><zsxm>国内</zsxm><xse>7</xse><bz></bz></yjnzzsqkGridlbVO><yjnzzsqkGridlbVO><zsxm>国际</zsxm><yjse1>8</yjse1></yjnzzsqkGridlbVO></yjnzzsqkGrid>"
+                + "<qdjxseqkGrid><qdjxseqkGridlbVO><fzjgmc>1</fzjgmc><fpdmjhmhjkshm>H1</fpdmjhmhjkshm><je>9</je></qdjxseqkGridlbVO></qdjxseqkGrid></hqysqyfzjgcdd>"
+                + "<dlqyzzsxxsehjxsecdd><xxGrid><xxGridlbVO><ewbhxh>1</ewbhxh><xsdl>100</xsdl><dj2>0.5</dj2><deslhyzl>2</deslhyzl></xxGridlbVO></xxGrid>"
+                + "<jxGrid><jxGridlbVO><ewbhxh>2</ewbhxh><zrjxse>3</zrjxse></jxGridlbVO></jxGrid>"
+                + "<skzsForm><qylxDm>2</qylxDm><slsdljt>G</slsdljt><xsdl>3</xsdl><bqyjzzs1>11</bqyjzzs1><bnljjnzzs>44</bnljjnzzs></skzsForm></dlqyzzsxxsehjxsecdd>"
+                + "<zzsybnsrsb_ncphdkczzsjxsejsb><ncphdkczzsjxsejsbGrid><ncphdkczzsjxsejsbGridlbVO><scjyBz>S</scjyBz><scjyJxse>4</scjyJxse><schwTrccfJxse>1</schwTrccfJxse></ncphdkczzsjxsejsbGridlbVO></ncphdkczzsjxsejsbGrid></zzsybnsrsb_ncphdkczzsjxsejsb>"
+                + "<zzssyyybnsr_hqysqyfzjgcdd><trccfhdncpzzsjxseGrid><trccfhdncpzzsjxseGridlbVO><ewbhxh>1</ewbhxh><cpmc1>15200000</cpmc1><hdddhsl>2</hdddhsl><kcl>0.1300</kcl><dqyxdkncpjxse>13</dqyxdkncpjxse></trccfhdncpzzsjxseGridlbVO></trccfhdncpzzsjxseGrid></zzssyyybnsr_hqysqyfzjgcdd>"
+                + "<zzssyyybnsr_gjncpzjxshdncpzzsjxsejsb><gjncpzjxshdncpzzsjxseGrid><gjncpzjxshdncpzzsjxseGridlbVO><xh>1</xh><cpmc1>0</cpmc1><ncppjgmdj>5</ncppjgmdj><dqyxdkncpjxse>6</dqyxdkncpjxse></gjncpzjxshdncpzzsjxseGridlbVO></gjncpzjxshdncpzzsjxseGrid></zzssyyybnsr_gjncpzjxshdncpzzsjxsejsb>"
+                + "</returnData></business></taxML>");
+            var dic = new Dictionary<string, object>();
+
+            new VATReportShow().ReadFiledReturn(doc, templates, dic);
+
+            // 通用传递单：每个报送的行为一行
+            VATHZTYCDD_MX1Entity ty = ((List<VATHZTYCDD_MX1Entity>)dic["VATHZTYCDD_MX1"]).Single();
+            Assert.Equal(new[] { "5", "50", "运输" }, new[] { ty.YJSK, ty.YSXSSR, ty.YSXM });
+            Assert.Equal(new[] { "3", "4" }, ((List<VATHZTYCDD_MX2Entity>)dic["VATHZTYCDD_MX2"]).Select(r => r.QT).Concat(((List<VATHZTYCDD_MX2Entity>)dic["VATHZTYCDD_MX2"]).Select(r => r.BQSJDKE)));
+            // 铁路：jtysfw… 回到第 1 行、wlfzfw… 回到第 2 行，模板的“— —”格不写；清单每行一行
+            List<VATTLQY_XXCDD_MX1Entity> tl = (List<VATTLQY_XXCDD_MX1Entity>)dic["VATTLQY_XXCDD_MX1"];
+            Assert.Equal(new[] { "10", "20" }, tl.Select(r => r.XSE));
+            Assert.Equal(new[] { "0.09", "— —" }, tl.Select(r => r.SL));
+            Assert.Equal("201805", ((List<VATTLQY_XXCDD_MX2Entity>)dic["VATTLQY_XXCDD_MX2"]).Single().RZJHYF);
+            // 航空：预缴各行按报送的顺序回到模板行；清单每行一行
+            List<VATHKQY_XXCDD_MX1Entity> hk = (List<VATHKQY_XXCDD_MX1Entity>)dic["VATHKQY_XXCDD_MX1"];
+            Assert.Equal(new[] { "7", null }, hk.Select(r => r.XSE));
+            Assert.Equal(new[] { "国内运输", "8" }, new[] { hk[0].ZSXM, hk[1].YJSK });
+            Assert.Equal("H1", ((List<VATHKQY_XXCDD_MX2Entity>)dic["VATHKQY_XXCDD_MX2"]).Single().FPDM);
+            // 电力：销项、进项每行一行，skzsForm 的税款写入明细三，企业类型代码给出名称
+            Assert.Equal(new[] { "100", "0.5", "2" }, ((List<VATDLQY_CDD_MX1Entity>)dic["VATDLQY_CDD_MX1"]).Select(r => new[] { r.XSDL, r.DJ, r.DESLFYZL }).Single());
+            Assert.Equal("3", ((List<VATDLQY_CDD_MX2Entity>)dic["VATDLQY_CDD_MX2"]).Single().ZR);
+            Assert.Equal(new[] { "11", "44" }, ((List<VATDLQY_CDD_MX3Entity>)dic["VATDLQY_CDD_MX3"]).Select(r => new[] { r.BQYJZZSHBCSK, r.BNLJJNZZS }).Single());
+            Assert.Equal(new[] { "发电企业", "G" }, new[] { dic["QYLXMC"], dic["Slsdljt"] });
+            // 农产品附表一：四组栏目回到第 1～4 行；附表二、四：每行一行，代码回到 …Key，显示的名称按下拉列表取回
+            List<M_SB_YBNSR_ZZS_NCPFB1Entity> ncp1 = (List<M_SB_YBNSR_ZZS_NCPFB1Entity>)dic["ListM_SB_YBNSR_ZZS_NCPFB1"];
+            Assert.Equal(new[] { "1", null, null, "4" }, ncp1.Select(r => r.JXSE));
+            Assert.Equal("S", ncp1[3].BZ);
+            M_SB_YBNSR_ZZS_NCPFB2Entity ncp2 = ((List<M_SB_YBNSR_ZZS_NCPFB2Entity>)dic["ListM_SB_YBNSR_ZZS_NCPFB2"]).Single();
+            Assert.Equal(new[] { "15200000", "酒", "0.1300", "13%", "2", "13" }, new[] { ncp2.CPMCKey, ncp2.CPMCValue, ncp2.L8Key, ncp2.L8Value, ncp2.L1, ncp2.L9 });
+            M_SB_YBNSR_ZZS_NCPFB4Entity ncp4 = ((List<M_SB_YBNSR_ZZS_NCPFB4Entity>)dic["ListM_SB_YBNSR_ZZS_NCPFB4"]).Single();
+            Assert.Equal(new[] { "0", "5", "6" }, new[] { ncp4.CPMCValue, ncp4.L9, ncp4.L11 });
+            Assert.False(dic.ContainsKey("ListM_SB_YBNSR_ZZS_NCPFB3"));
+        }
     }
 }

@@ -362,8 +362,8 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     List<M_SMALL_ZZSSBTESTFB1MX4Entity> fb4;
                     {
                         // All four appendix templates are loaded, but they are added to the result
-                        // only when fb1 exists. Without fb1, these keys are absent from the
-                        // dictionary.
+                        // only when fb1 (or, in the layout the filing sends, flzlForm) exists.
+                        // Without either, these keys are absent from the dictionary.
                         fb1 = ReportHelper.GetTemplate<M_SMALL_ZZSSBTESTFB1MX1Entity>
                             ("M_SMALL_ZZSSBTESTFB1MX1", SmallMBDic["M_SMALL_ZZSSBTESTFB1MX1"].MBNR);
                         fb2 = ReportHelper.GetTemplate<M_SMALL_ZZSSBTESTFB1MX2Entity>
@@ -373,6 +373,16 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                         fb4 = ReportHelper.GetTemplate<M_SMALL_ZZSSBTESTFB1MX4Entity>
                             ("M_SMALL_ZZSSBTESTFB1MX4", SmallMBDic["M_SMALL_ZZSSBTESTFB1MX4"].MBNR);
                         XmlNode fb1mx = doc.SelectSingleNode("taxML/business/returnData/fb1");
+                        // A reply in the layout the filing sends holds these tables in
+                        // zzsxgmflzl/flzlForm and is read by those names; fb1 is the older layout.
+                        if (ReadFiledSmallSchedules(doc, fb1, fb2, fb3, fb4))
+                        {
+                            SmallvatFlag.FB1BZ = "1";
+                            YZQY_XXCDD_MX1.Add("M_SMALL_ZZSSBTESTFB1MX1", fb1);
+                            YZQY_XXCDD_MX1.Add("M_SMALL_ZZSSBTESTFB1MX2", fb2);
+                            YZQY_XXCDD_MX1.Add("M_SMALL_ZZSSBTESTFB1MX3", fb3);
+                            YZQY_XXCDD_MX1.Add("M_SMALL_ZZSSBTESTFB1MX4", fb4);
+                        }
                         if (fb1mx != null)
                         {
                             SmallvatFlag.FB1BZ = "1";
@@ -455,6 +465,10 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             ReportHelper.GetTemplate<M_SMALL_ZZSSBTESTJMSBMXB_JSXMEntity>
                             ("M_SMALL_ZZSSBTESTJMSBMXB_JSXM", SmallMBDic["M_SMALL_ZZSSBTESTJMSBMXB_JSXM"].MBNR);
                         lifb5.Clear();
+                        // A reply in the layout the filing sends holds the reduction rows in
+                        // zzsjmssbmxb and is read by those names; fb5/JSMX is the older layout.
+                        if (ReadFiledSmallReductions(doc, lifb5))
+                            SmallvatFlag.JSXM = "1";
                         XmlNode JSXM1 = doc.SelectSingleNode("taxML/business/returnData/fb5");
                         XmlNodeList jsxm = doc.SelectNodes("taxML/business/returnData/fb5/JSMX");
                         // Only the first JSMX node is read. Its element children are the
@@ -539,7 +553,11 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                         Entity3.Clear();
                         Entity4 = ReportHelper.GetTemplate<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2Entity>
                             ("M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2", SmallMBDic["M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2"].MBNR);
-                        // If MSMX is absent, both exemption lists are still added: the first
+                        // A reply in the layout the filing sends holds the exemption rows in
+                        // zzsjmssbmxb and is read by those names; fb5/MSMX is the older layout.
+                        if (ReadFiledSmallExemptions(doc, Entity3, Entity4))
+                            SmallvatFlag.MSXM = "1";
+                        // If neither is there, both exemption lists are still added: the first
                         // empty, the second as the template left it.
                         XmlNode MSXM1 = doc.SelectSingleNode("taxML/business/returnData/fb5/MSMX");
                         if (MSXM1 != null)

@@ -91,6 +91,20 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     templates.Add("VATHZNSQY_FZJGXX", ReportHelper.GetTemplate<VATHZNSQY_FZJGXXEntity>("VATHZNSQY_FZJGXX", filedBBMB["VATHZNSQY_FZJGXX"].MBNR));
                     templates.Add("VATYZQY_XXCDD_MX1", ReportHelper.GetTemplate<VATYZQY_XXCDD_MX1Entity>("VATYZQY_XXCDD_MX1", filedBBMB["VATYZQY_XXCDD_MX1"].MBNR));
                     templates.Add("VATYZQY_XXCDD_MX2", ReportHelper.GetTemplate<VATYZQY_XXCDD_MX2Entity>("VATYZQY_XXCDD_MX2", filedBBMB["VATYZQY_XXCDD_MX2"].MBNR));
+                    templates.Add("VATHZTYCDD_MX1", ReportHelper.GetTemplate<VATHZTYCDD_MX1Entity>("VATHZTYCDD_MX1", filedBBMB["VATHZTYCDD_MX1"].MBNR));
+                    templates.Add("VATHZTYCDD_MX2", ReportHelper.GetTemplate<VATHZTYCDD_MX2Entity>("VATHZTYCDD_MX2", filedBBMB["VATHZTYCDD_MX2"].MBNR));
+                    templates.Add("VATTLQY_XXCDD_MX1", ReportHelper.GetTemplate<VATTLQY_XXCDD_MX1Entity>("VATTLQY_XXCDD_MX1", filedBBMB["VATTLQY_XXCDD_MX1"].MBNR));
+                    templates.Add("VATTLQY_XXCDD_MX2", ReportHelper.GetTemplate<VATTLQY_XXCDD_MX2Entity>("VATTLQY_XXCDD_MX2", filedBBMB["VATTLQY_XXCDD_MX2"].MBNR));
+                    templates.Add("VATHKQY_XXCDD_MX1", ReportHelper.GetTemplate<VATHKQY_XXCDD_MX1Entity>("VATHKQY_XXCDD_MX1", filedBBMB["VATHKQY_XXCDD_MX1"].MBNR));
+                    templates.Add("VATHKQY_XXCDD_MX2", ReportHelper.GetTemplate<VATHKQY_XXCDD_MX2Entity>("VATHKQY_XXCDD_MX2", filedBBMB["VATHKQY_XXCDD_MX2"].MBNR));
+                    templates.Add("VATDLQY_CDD_MX1", ReportHelper.GetTemplate<VATDLQY_CDD_MX1Entity>("VATDLQY_CDD_MX1", filedBBMB["VATDLQY_CDD_MX1"].MBNR));
+                    templates.Add("VATDLQY_CDD_MX2", ReportHelper.GetTemplate<VATDLQY_CDD_MX2Entity>("VATDLQY_CDD_MX2", filedBBMB["VATDLQY_CDD_MX2"].MBNR));
+                    templates.Add("VATDLQY_CDD_MX3", ReportHelper.GetTemplate<VATDLQY_CDD_MX3Entity>("VATDLQY_CDD_MX3", filedBBMB["VATDLQY_CDD_MX3"].MBNR));
+                    templates.Add("ListM_SB_YBNSR_ZZS_NCPFB1", ReportHelper.GetTemplate<M_SB_YBNSR_ZZS_NCPFB1Entity>("M_YBNSR_ZZS_NCPFB1", filedBBMB["M_YBNSR_ZZS_NCPFB1"].MBNR));
+                    templates.Add("ListM_SB_YBNSR_ZZS_NCPFB2", ReportHelper.GetTemplate<M_SB_YBNSR_ZZS_NCPFB2Entity>("M_YBNSR_ZZS_NCPFB2", filedBBMB["M_YBNSR_ZZS_NCPFB2"].MBNR));
+                    templates.Add("ListM_SB_YBNSR_ZZS_NCPFB3", ReportHelper.GetTemplate<M_SB_YBNSR_ZZS_NCPFB3Entity>("M_YBNSR_ZZS_NCPFB3", filedBBMB["M_YBNSR_ZZS_NCPFB3"].MBNR));
+                    templates.Add("ListM_SB_YBNSR_ZZS_NCPFB4", ReportHelper.GetTemplate<M_SB_YBNSR_ZZS_NCPFB4Entity>("M_YBNSR_ZZS_NCPFB4", filedBBMB["M_YBNSR_ZZS_NCPFB4"].MBNR));
+                    templates.Add("ListM_SB_YBNSR_ZZS_NCPFB5", ReportHelper.GetTemplate<M_SB_YBNSR_ZZS_NCPFB5Entity>("M_YBNSR_ZZS_NCPFB5", filedBBMB["M_YBNSR_ZZS_NCPFB5"].MBNR));
                     ReadFiledReturn(doc, templates, dic);
                     dic.Add("vat_flag", vatFlag);
                 }

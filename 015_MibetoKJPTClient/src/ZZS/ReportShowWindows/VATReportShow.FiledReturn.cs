@@ -54,6 +54,53 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
         }
 
         /// <summary>
+        /// 已申报的小规模纳税人附列资料按申报时报送的版式（zzsxgmflzl/flzlForm，各栏不分行）读回四张表的第一行：
+        /// 3% 的扣除项目、计税销售额写入 fb1、fb2，名称带 5 的写入 fb3、fb4；答复中没有 flzlForm 时答 false
+        /// </summary>
+        public bool ReadFiledSmallSchedules(XmlDocument doc, List<M_SMALL_ZZSSBTESTFB1MX1Entity> fb1, List<M_SMALL_ZZSSBTESTFB1MX2Entity> fb2,
+            List<M_SMALL_ZZSSBTESTFB1MX3Entity> fb3, List<M_SMALL_ZZSSBTESTFB1MX4Entity> fb4)
+        {
+            XmlElement form = FiledSheet(doc, "flzlForm");
+            if (form == null)
+                return false;
+            SetFiledCells(fb1[0], form, "qcye=QCYE", "bqfse=BQFSE", "bqkce=BQKCE", "qmye=QMYE");
+            SetFiledCells(fb2[0], form, "ysfwxsqbhssr=QBHSSR", "ysfwxshsxse=HSXSE", "ysfwxsbhsxse=BHSXSE");
+            SetFiledCells(fb3[0], form, "qcye5=QCYE", "bqfse5=BQFSE", "bqkce5=BQKCE", "qmye5=QMYE");
+            SetFiledCells(fb4[0], form, "ysfwxsqbhssr5=QBHSSR", "ysfwxshsxse5=HSXSE", "ysfwxsbhsxse5=BHSXSE");
+            return true;
+        }
+
+        /// <summary>
+        /// 已申报的小规模纳税人减税项目按申报时报送的版式（zzsjmssbmxb/zzsjmssbmxbjsxmGrid）读回：第 2 行起（第 1 行为合计）
+        /// 每行一行，hmc 为减免性质代码（报送时不带名称）；答复中没有减税项目时答 false
+        /// </summary>
+        public bool ReadFiledSmallReductions(XmlDocument doc, List<M_SMALL_ZZSSBTESTJMSBMXB_JSXMEntity> rows)
+        {
+            XmlElement grid = FiledSheet(doc, "zzsjmssbmxbjsxmGrid");
+            if (grid == null)
+                return false;
+            ReadFiledLines(grid, "zzsjmssbmxbjsxmGridlbVO", 2, rows,
+                "ewbhxh=LC", "hmc=JSXZDM", "qcye=QCYE", "bqfse=BQFSE", "bqydjse=BQYDJSE", "bqsjdjse=BQSJDJSE", "qmye=QMYE");
+            return true;
+        }
+
+        /// <summary>
+        /// 已申报的小规模纳税人免税项目按申报时报送的版式（zzsjmssbmxb/zzsjmssbmxbmsxmGrid）读回：第 1～3 行回到 totals 的
+        /// 第 ewbhxh 个模板行（hmc 为项目名称），第 4 行起每行一行写入 rows（hmc 为减免性质代码）；答复中没有免税项目时答 false
+        /// </summary>
+        public bool ReadFiledSmallExemptions(XmlDocument doc, List<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1Entity> rows, List<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2Entity> totals)
+        {
+            XmlElement grid = FiledSheet(doc, "zzsjmssbmxbmsxmGrid");
+            if (grid == null)
+                return false;
+            ReadFiledLines(grid, "zzsjmssbmxbmsxmGridlbVO", 4, rows,
+                "ewbhxh=LC", "hmc=MSXZDM", "mzzzsxmxse=MZXSE", "bqsjkcje=SJKCJE", "kchmsxse=KCHMSXSE", "msxsedyjxse=JXSE", "mse=MSE");
+            ReadFiledRows(doc, "zzsjmssbmxbmsxmGrid", "zzsjmssbmxbmsxmGridlbVO", "ewbhxh", totals, p => (totals.IndexOf(p) + 1).ToString(),
+                "ewbhxh=LC", "hmc=XM", "mzzzsxmxse=MZXSE", "bqsjkcje=SJKCJE", "kchmsxse=KCHMSXSE", "msxsedyjxse=JXSE", "mse=MSE");
+            return true;
+        }
+
+        /// <summary>
         /// 已申报明细按申报时报送的版式（zzssyyybnsr_zb、zzssyyybnsr01_bqxsqkmxb … 及营改增各表）读回：
         /// templates 按 VATYGZWindow 的键给出各表的模板行，读到的值写入模板中可填的格（isSetValue），
         /// 主表与附列资料一、二总放入 dic，其余各表报送了才放入 dic（VATYGZWindow 据此显示其页签）
@@ -193,6 +240,92 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                 dic.Add("VATYZQY_XXCDD_MX2", ReadFiledLines(sheet, "zzsybnsrsb_qdjxseqkGridlb", 1, templates["VATYZQY_XXCDD_MX2"] as List<VATYZQY_XXCDD_MX2Entity>,
                     "ewbhxh=ID", "pzzlDm1=PZZL", "je=JE", "jxse=JXSE", "rzhjhyf=RZYF", "bz=BZ"));
             }
+
+            // 汇总纳税企业通用传递单：预缴情况、进项各行每个报送的行为一行
+            sheet = FiledSheet(doc, "zzssyyybnsr_hznsqytycdd");
+            if (sheet != null)
+            {
+                dic.Add("VATHZTYCDD_MX1", ReadFiledLines(sheet, "hznsqytycddxxGridlbVO", 1, templates["VATHZTYCDD_MX1"] as List<VATHZTYCDD_MX1Entity>,
+                    "ewbhxh=ID", "yjsk=YJSK", "fpsk=FPSK", "ynse=YNSE", "yzl=YZL", "ysxssr=YSXSSR", "ysxmmc=YSXM"));
+                dic.Add("VATHZTYCDD_MX2", ReadFiledLines(sheet, "hznsqytycddjxGridlbVO", 1, templates["VATHZTYCDD_MX2"] as List<VATHZTYCDD_MX2Entity>,
+                    "ewbhxh=ID", "bqfsjx=BQFSJX", "mshwyJxsezc=MSHWY", "fzcssJxsezc=FZCSS", "qtJxsezc=QT", "xjJxsezc=XJ", "bqsjkce=BQSJDKE"));
+            }
+
+            // 铁路运输企业分支机构传递单：预缴情况的一行中 jtysfw…、wlfzfw… 两组栏目写入模板的第 1、2 行，清单进项每个报送的行为一行
+            sheet = FiledSheet(doc, "zzsybnsrsb_tlysqyfzjgzzshznsxxcdd");
+            if (sheet != null)
+            {
+                List<VATTLQY_XXCDD_MX1Entity> yjn = templates["VATTLQY_XXCDD_MX1"] as List<VATTLQY_XXCDD_MX1Entity>;
+                XmlNode line = sheet.GetElementsByTagName("yjnzzskGridlb")[0];
+                string[] items = { "jtysfw", "wlfzfw" };
+                for (int i = 0; i < items.Length && i < yjn.Count; i++)
+                    SetFiledCells(yjn[i], line, new[] { "Tljsjj=TLJSJJ", "Cbse=CBSE", "Sl=SL", "Cbxse=CBXSE", "Yjse=YJSE", "Yzl=YZL", "Xse=XSE" }.Select(m => items[i] + m).ToArray());
+                dic.Add("VATTLQY_XXCDD_MX1", yjn);
+                dic.Add("VATTLQY_XXCDD_MX2", ReadFiledLines(sheet, "qdjxseqkGridlb", 1, templates["VATTLQY_XXCDD_MX2"] as List<VATTLQY_XXCDD_MX2Entity>,
+                    "fpdmjhmhjkshm=FPDM", "je=JE", "rzhjhyf=RZJHYF", "jxse=JXSE", "bz=BZ"));
+            }
+
+            // 航空运输企业分支机构传递单：预缴情况按报送的顺序写入模板各行（申报时每个模板行都报送），清单进项每个报送的行为一行
+            sheet = FiledSheet(doc, "hqysqyfzjgcdd");
+            if (sheet != null)
+            {
+                List<VATHKQY_XXCDD_MX1Entity> yjn = templates["VATHKQY_XXCDD_MX1"] as List<VATHKQY_XXCDD_MX1Entity>;
+                XmlNodeList lines = sheet.GetElementsByTagName("yjnzzsqkGridlbVO");
+                for (int i = 0; i < lines.Count && i < yjn.Count; i++)
+                    SetFiledCells(yjn[i], lines[i], "xse=XSE", "yzl=YZL", "yjse1=YJSK", "bjse=BJSE", "bz=BZ");
+                dic.Add("VATHKQY_XXCDD_MX1", yjn);
+                dic.Add("VATHKQY_XXCDD_MX2", ReadFiledLines(sheet, "qdjxseqkGridlbVO", 1, templates["VATHKQY_XXCDD_MX2"] as List<VATHKQY_XXCDD_MX2Entity>,
+                    "fpdmjhmhjkshm=FPDM", "je=JE", "jxse=JXSE", "rzhjhyf=RZJHYF", "bz=BZ"));
+            }
+
+            // 电力企业传递单：销项、进项每个报送的行为一行，skzsForm 的税款写入明细三的第一行；企业类型按代码给出名称
+            // （1 供电企业、2 发电企业，同 GetReportBaseData 读上期申报数据），所属电力集团照录
+            sheet = FiledSheet(doc, "dlqyzzsxxsehjxsecdd");
+            if (sheet != null)
+            {
+                dic.Add("VATDLQY_CDD_MX1", ReadFiledLines(sheet, "xxGridlbVO", 1, templates["VATDLQY_CDD_MX1"] as List<VATDLQY_CDD_MX1Entity>,
+                    "ewbhxh=ID", "xsdl=XSDL", "dj2=DJ", "sdsr=SDSR", "bzsdjwfy=BZSDJWFY", "ysjwfy=YSJWFY", "deslhyzl=DESLFYZL"));
+                dic.Add("VATDLQY_CDD_MX2", ReadFiledLines(sheet, "jxGridlbVO", 1, templates["VATDLQY_CDD_MX2"] as List<VATDLQY_CDD_MX2Entity>,
+                    "ewbhxh=ID", "bqfsjx=BQFSJX", "mshwyjxse=MSHWY", "fzcssjxse=FZCSS", "zrjxse=ZR", "bqsjdkjxse=BQSJDKJX"));
+                List<VATDLQY_CDD_MX3Entity> skzs = templates["VATDLQY_CDD_MX3"] as List<VATDLQY_CDD_MX3Entity>;
+                XmlElement form = sheet["skzsForm"];
+                SetFiledCells(skzs[0], form, "bqyjzzs1=BQYJZZSHBCSK", "bqyjzzs=BQYJZZS", "bqqjzzs=BQQJZZS", "bnljjnzzs=BNLJJNZZS");
+                dic.Add("VATDLQY_CDD_MX3", skzs);
+                dic.Add("QYLXMC", form["qylxDm"].InnerText == "1" ? "供电企业" : form["qylxDm"].InnerText == "2" ? "发电企业" : "");
+                dic.Add("Slsdljt", form["slsdljt"].InnerText);
+            }
+
+            // 农产品核定扣除附表一：一行中 schwTrccf…、schwCbf…、zjxs…、scjy… 四组栏目写入模板的第 1～4 行
+            sheet = FiledSheet(doc, "zzsybnsrsb_ncphdkczzsjxsejsb");
+            if (sheet != null)
+            {
+                List<M_SB_YBNSR_ZZS_NCPFB1Entity> ncp = templates["ListM_SB_YBNSR_ZZS_NCPFB1"] as List<M_SB_YBNSR_ZZS_NCPFB1Entity>;
+                XmlNode line = sheet.GetElementsByTagName("ncphdkczzsjxsejsbGridlbVO")[0];
+                string[] items = { "schwTrccf", "schwCbf", "zjxs", "scjy" };
+                for (int i = 0; i < items.Length && i < ncp.Count; i++)
+                    SetFiledCells(ncp[i], line, items[i] + "Bz=BZ", items[i] + "Jxse=JXSE");
+                dic.Add("ListM_SB_YBNSR_ZZS_NCPFB1", ncp);
+            }
+            // 农产品核定扣除附表二～五：每个报送的行为一行；cpmc1、kcl 是下拉框选中的代码，显示的名称按该行的下拉列表取回
+            sheet = FiledSheet(doc, "zzssyyybnsr_hqysqyfzjgcdd");
+            if (sheet != null)
+                dic.Add("ListM_SB_YBNSR_ZZS_NCPFB2", SetFiledChoices(ReadFiledLines(sheet, "trccfhdncpzzsjxseGridlbVO", 1, templates["ListM_SB_YBNSR_ZZS_NCPFB2"] as List<M_SB_YBNSR_ZZS_NCPFB2Entity>,
+                    "ewbhxh=ID", "cpmc1=CPMCKey", "hyncpmc=HYNCPMC", "hdddhsl=L1", "qckcncpsl=L2", "qcpjmj=L3", "dqgjncpsl=L4", "dqmj=L5", "pjgmdj=L6",
+                    "dqxshwsl=L7", "kcl=L8Key", "dqyxdkncpjxse=L9"), "CPMC", "L8"));
+            sheet = FiledSheet(doc, "zzsybnsrsb_cbfhdccpzzsjxsejsb");
+            if (sheet != null)
+                dic.Add("ListM_SB_YBNSR_ZZS_NCPFB3", SetFiledChoices(ReadFiledLines(sheet, "zzsybnsrsb_cbfhdccpzzsjxsejsbbwGridlbVO", 1, templates["ListM_SB_YBNSR_ZZS_NCPFB3"] as List<M_SB_YBNSR_ZZS_NCPFB3Entity>,
+                    "xh=ID", "cpmc1=CPMCKey", "kcl=L1Key", "dqzyywcb=L2", "ncphyl=L3", "dqyxdkncpjxse=L4"), "CPMC", "L1"));
+            sheet = FiledSheet(doc, "zzssyyybnsr_gjncpzjxshdncpzzsjxsejsb");
+            if (sheet != null)
+                dic.Add("ListM_SB_YBNSR_ZZS_NCPFB4", SetFiledChoices(ReadFiledLines(sheet, "gjncpzjxshdncpzzsjxseGridlbVO", 1, templates["ListM_SB_YBNSR_ZZS_NCPFB4"] as List<M_SB_YBNSR_ZZS_NCPFB4Entity>,
+                    "xh=ID", "cpmc1=CPMCKey", "dqxsncpsl=L1", "shsl1=L2", "ncpgjsl=L3", "shl=L4", "qckcncpsl=L5", "qcpjmj=L6", "dqgjncpsl=L7", "dqmj=L8",
+                    "ncppjgmdj=L9", "kcl=L10Key", "dqyxdkncpjxse=L11"), "CPMC", "L10"));
+            sheet = FiledSheet(doc, "zzssyyybnsr_gjncpyyscjyqbgchwsthdncpzzsjxsejsb");
+            if (sheet != null)
+                dic.Add("ListM_SB_YBNSR_ZZS_NCPFB5", SetFiledChoices(ReadFiledLines(sheet, "gjncpyyscjyqbgchwsthdncpzzsjxsejsbGridlbVO", 1, templates["ListM_SB_YBNSR_ZZS_NCPFB5"] as List<M_SB_YBNSR_ZZS_NCPFB5Entity>,
+                    "ewbhxh=ID", "cpmc1=CPMCKey", "hyncpmc=HYNCPMC", "dqhyncpsl=L1", "qckcncpsl=L2", "qcpjmj=L3", "dqgjncpsl=L4", "dqmj=L5", "ncppjgmdj=L6",
+                    "kcl=L7Key", "dqyxdkncpjxse=L8"), "CPMC", "L7"));
         }
 
         /// <summary>
@@ -262,6 +395,23 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
         {
             XmlNodeList sheets = doc.GetElementsByTagName(sheet);
             return sheets.Count == 0 ? null : (XmlElement)sheets[0];
+        }
+
+        /// <summary>
+        /// 下拉框的栏目（names 中的 X）：报送的是 XKey（选中项的代码），只读表格显示 XValue，取该行 XList 中此代码的名称，
+        /// 列表中没有的代码照录
+        /// </summary>
+        private static List<T> SetFiledChoices<T>(List<T> rows, params string[] names)
+        {
+            foreach (T row in rows)
+                foreach (string name in names)
+                {
+                    string key = row.GetType().GetProperty(name + "Key").GetValue(row, null) as string;
+                    Dictionary<string, string> list = row.GetType().GetProperty(name + "List").GetValue(row, null) as Dictionary<string, string>;
+                    if (!string.IsNullOrEmpty(key))
+                        row.GetType().GetProperty(name + "Value").SetValue(row, list.ContainsKey(key) ? list[key] : key, null);
+                }
+            return rows;
         }
 
         /// <summary>
