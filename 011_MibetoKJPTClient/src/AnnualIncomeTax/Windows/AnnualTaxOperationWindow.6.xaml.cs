@@ -172,9 +172,8 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
         {
             try
             {
-                // AddTab gives each tab grid row 0 for the fields and row 1 for the remaining
-                // height, so rowNumber 1 is the row that stretches. WPF clamps a row index past
-                // the last row to the last row.
+                // AddTab gives each tab grid the rows its grids are placed in; row 0 holds the
+                // tab's fields.
                 Grid.SetRow(reportDataGrid, rowNumber);
                 panel.Children.Add(reportDataGrid);
                 reportDataGrid.CellValueChange += CellValueChange;
@@ -215,18 +214,18 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
             gTitle = new Grid();
             gTitle.MouseLeftButtonUp += gTitle_MouseDoubleDown;
             StackPanel titleButtons = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
-            btnMaxNormalWindow = AddTo(titleButtons, new Button());
+            btnMaxNormalWindow = AddTo(titleButtons, new Button { Content = "□" });
             btnMaxNormalWindow.Click += MaxOrNormalWindow_Click;
-            Button btnCloseWindow = AddTo(titleButtons, new Button());
+            Button btnCloseWindow = AddTo(titleButtons, new Button { Content = "×" });
             btnCloseWindow.Click += CloseWindow_Click;
             gTitle.Children.Add(titleButtons);
             Grid.SetRow(gTitle, 0);
             root.Children.Add(gTitle);
 
             StackPanel toolBar = new StackPanel { Orientation = Orientation.Horizontal };
-            btnSaveReport = AddTo(toolBar, new Button());
+            btnSaveReport = AddTo(toolBar, new Button { Content = "保存" });
             btnSaveReport.Click += btnSaveReport_Click;
-            btnCancle = AddTo(toolBar, new Button());
+            btnCancle = AddTo(toolBar, new Button { Content = "取消" });
             btnCancle.Click += btnCancle_Click;
             lbPullDownMenu = new ListBox();
             ppMenu = AddTo(toolBar, new Popup { Child = lbPullDownMenu });
@@ -255,75 +254,84 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
         /// </summary>
         private void BuildOverviewTab()
         {
-            tiM_SB_SDSNBA_TSCLBGB = new TabItem();
+            tiM_SB_SDSNBA_TSCLBGB = new TabItem { Header = "特殊处理报告表" };
             gM_SB_SDSNBA_TSCLBGB = new Grid();
-            StackPanel fields = AddTab(tiM_SB_SDSNBA_TSCLBGB, gM_SB_SDSNBA_TSCLBGB);
+            StackPanel fields = AddTab(tiM_SB_SDSNBA_TSCLBGB, gM_SB_SDSNBA_TSCLBGB, 1);
 
             gdCZJYLX = AddTo(fields, new Grid());
             StackPanel typeFields = new StackPanel();
             gdCZJYLX.Children.Add(typeFields);
 
             StackPanel row = AddRow(typeFields);
+            AddTo(row, new TextBlock { Text = "纳税人名称：" });
             txtNSRMC = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "纳税人识别号：" });
             txtNSRSBH = AddTextBox(row);
             row = AddRow(typeFields);
+            AddTo(row, new TextBlock { Text = "单位地址：" });
             txtDWDZ = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "财务负责人：" });
             txtCWFZR = AddTextBox(row);
             row = AddRow(typeFields);
+            AddTo(row, new TextBlock { Text = "主管税务机关：" });
             txtZGSWJG = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "联系电话：" });
             txtLXDH = AddTextBox(row);
             row = AddRow(typeFields);
+            AddTo(row, new TextBlock { Text = "重组日：" });
             txtCZR = AddTo(row, new DatePicker());
+            AddTo(row, new TextBlock { Text = "重组业务开始年度：" });
             txtCZ_KSND = AddYearBox(row);
+            AddTo(row, new TextBlock { Text = "重组业务完成年度：" });
             txtCZ_WCND = AddYearBox(row);
 
             row = AddRow(typeFields);
-            cbFLXSGB = AddTo(row, new CheckBox());
+            cbFLXSGB = AddTo(row, new CheckBox { Content = "法律形式改变" });
 
             row = AddRow(typeFields);
-            CbDebtRestructuring = AddTo(row, new CheckBox());
+            CbDebtRestructuring = AddTo(row, new CheckBox { Content = "债务重组" });
             // Click fires on user clicks but not when IsChecked is set in code, so loading saved
             // data into this box does not run cbZWCZ_Click.
             CbDebtRestructuring.Click += cbZWCZ_Click;
             // AddRadio hooks Checked, which unlike Click also fires when IsChecked is set in code.
-            rb_ZWR = AddRadio(row);
-            rb_ZQR = AddRadio(row);
+            rb_ZWR = AddRadio(row, "债务人");
+            rb_ZQR = AddRadio(row, "债权人");
 
             row = AddRow(typeFields);
-            CbEquityAcquisition = AddTo(row, new CheckBox());
-            rb_SGF = AddRadio(row);
-            rb_ZRF = AddRadio(row);
-            rb_BSGQY = AddRadio(row);
+            CbEquityAcquisition = AddTo(row, new CheckBox { Content = "股权收购" });
+            rb_SGF = AddRadio(row, "收购方");
+            rb_ZRF = AddRadio(row, "转让方");
+            rb_BSGQY = AddRadio(row, "被收购企业");
 
             row = AddRow(typeFields);
-            CbAssetAcquisition = AddTo(row, new CheckBox());
-            RB_ZCSG_SGF = AddRadio(row);
-            RB_ZCSG_ZRF = AddRadio(row);
+            CbAssetAcquisition = AddTo(row, new CheckBox { Content = "资产收购" });
+            RB_ZCSG_SGF = AddRadio(row, "收购方");
+            RB_ZCSG_ZRF = AddRadio(row, "转让方");
 
             row = AddRow(typeFields);
-            CbMerger = AddTo(row, new CheckBox());
-            RB_HBQY = AddRadio(row);
-            RB_BHBQY = AddRadio(row);
-            RB_BHBGD = AddRadio(row);
+            CbMerger = AddTo(row, new CheckBox { Content = "合并" });
+            RB_HBQY = AddRadio(row, "合并企业");
+            RB_BHBQY = AddRadio(row, "被合并企业");
+            RB_BHBGD = AddRadio(row, "被合并企业股东");
 
             row = AddRow(typeFields);
-            CbDivision = AddTo(row, new CheckBox());
-            RB_FLQY = AddRadio(row);
-            RB_FL_BHBQY = AddRadio(row);
-            RB_BFLQYGD = AddRadio(row);
+            CbDivision = AddTo(row, new CheckBox { Content = "分立" });
+            RB_FLQY = AddRadio(row, "分立企业");
+            RB_FL_BHBQY = AddRadio(row, "被分立企业");
+            RB_BFLQYGD = AddRadio(row, "被分立企业股东");
 
             row = AddRow(typeFields);
-            CK_TSXSWCLTJ_1 = AddTo(row, new CheckBox());
+            CK_TSXSWCLTJ_1 = AddTo(row, new CheckBox { Content = "特殊性税务处理条件一" });
             row = AddRow(typeFields);
-            CK_TSXSWCLTJ_2 = AddTo(row, new CheckBox());
+            CK_TSXSWCLTJ_2 = AddTo(row, new CheckBox { Content = "特殊性税务处理条件二，比例：" });
             TXT_TSXSWCLTJ_1 = AddTextBox(row);
             row = AddRow(typeFields);
-            CK_TSXSWCLTJ_3 = AddTo(row, new CheckBox());
+            CK_TSXSWCLTJ_3 = AddTo(row, new CheckBox { Content = "特殊性税务处理条件三" });
             row = AddRow(typeFields);
-            CK_TSXSWCLTJ_4 = AddTo(row, new CheckBox());
+            CK_TSXSWCLTJ_4 = AddTo(row, new CheckBox { Content = "特殊性税务处理条件四，比例：" });
             TXT_TSXSWCLTJ_2 = AddTextBox(row);
             row = AddRow(typeFields);
-            CK_TSXSWCLTJ_5 = AddTo(row, new CheckBox());
+            CK_TSXSWCLTJ_5 = AddTo(row, new CheckBox { Content = "特殊性税务处理条件五" });
         }
 
         /// <summary>
@@ -331,55 +339,77 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
         /// </summary>
         private void BuildDebtRestructuringTab()
         {
-            tiM_SB_SDSNBA_ZWCZ = new TabItem();
+            tiM_SB_SDSNBA_ZWCZ = new TabItem { Header = "债务重组" };
             gM_SB_SDSNBA_ZWCZ = new Grid();
-            StackPanel fields = AddTab(tiM_SB_SDSNBA_ZWCZ, gM_SB_SDSNBA_ZWCZ);
+            StackPanel fields = AddTab(tiM_SB_SDSNBA_ZWCZ, gM_SB_SDSNBA_ZWCZ, 7);
 
             StackPanel row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "申报企业名称：" });
             txtZWNSRSBMC = AddTo(row, new TextBlock());
             row = AddRow(fields);
-            cbCZSD = AddTo(row, new CheckBox());
-            cbZZG = AddTo(row, new CheckBox());
+            AddTo(row, new TextBlock { Text = "债务重组方式：" });
+            cbCZSD = AddTo(row, new CheckBox { Content = "重组所得超过应纳税所得额50%" });
+            cbZZG = AddTo(row, new CheckBox { Content = "债转股" });
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "账面价值：" });
             txtZWCZ_ZMJZ = AddAmountBlock(row);
         }
 
         private void BuildEquityAcquisitionTab()
         {
-            tiM_SB_SDSNBA_GQSG = new TabItem();
+            tiM_SB_SDSNBA_GQSG = new TabItem { Header = "股权收购" };
             gM_SB_SDSNBA_GQSG = new Grid();
-            StackPanel fields = AddTab(tiM_SB_SDSNBA_GQSG, gM_SB_SDSNBA_GQSG);
+            StackPanel fields = AddTab(tiM_SB_SDSNBA_GQSG, gM_SB_SDSNBA_GQSG, 9);
 
             StackPanel row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "申报企业名称：" });
             txtGQSBMC = AddTo(row, new TextBlock());
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "被收购企业纳税人识别号：" });
             txtBSGQYSBH = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "被收购企业名称：" });
             txtBSGQYMC = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "被收购企业所属税务机关：" });
             txtBSGQYSSSWJGMC = AddTextBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "股权收购方纳税人识别号：" });
             txtGQSGFNSRSBH = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "股权收购方名称：" });
             txtGQSGFMC = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "股权收购方所属主管税务机关：" });
             txtGQSGFSSZGSWJGMC = AddTextBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "收购股权比例：" });
             txt_GQSGFGQBL = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "支付总额比例：" });
             txt_GQSGFZEBL = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "生效日：" });
             txt_SXR = AddTo(row, new DatePicker());
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "股权支付额：" });
             txt_GQZFE = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "非股权支付额：" });
             txt_FGQZFE = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "支付总额：" });
             txt_GQSGZFZE = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "变更登记日：" });
             txt_BGDJR = AddTo(row, new DatePicker());
             // rb_yes_Zr/rb_no_zr and rb_yes/rb_no sit in separate rows, so they are two
             // independent yes/no choices rather than one group of four.
             row = AddRow(fields);
-            rb_yes_Zr = AddTo(row, new RadioButton());
-            rb_no_zr = AddTo(row, new RadioButton());
+            AddTo(row, new TextBlock { Text = "是否关联企业：" });
+            rb_yes_Zr = AddTo(row, new RadioButton { Content = "是" });
+            rb_no_zr = AddTo(row, new RadioButton { Content = "否" });
             row = AddRow(fields);
-            rb_yes = AddTo(row, new RadioButton());
-            rb_no = AddTo(row, new RadioButton());
+            AddTo(row, new TextBlock { Text = "是否关联企业：" });
+            rb_yes = AddTo(row, new RadioButton { Content = "是" });
+            rb_no = AddTo(row, new RadioButton { Content = "否" });
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "资产转让所得或损失：" });
             txt_ZCZRSDHSS = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "公允价值：" });
             txt_gyjz = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "计税基础：" });
             txt_jsjc = AddAmountBox(row);
         }
 
@@ -389,42 +419,60 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
         /// </summary>
         private void BuildAssetAcquisitionTab()
         {
-            tiM_SB_SDSNBA_ZCSG = new TabItem();
+            tiM_SB_SDSNBA_ZCSG = new TabItem { Header = "资产收购" };
             gM_SB_SDSNBA_ZCSG = new Grid();
-            StackPanel fields = AddTab(tiM_SB_SDSNBA_ZCSG, gM_SB_SDSNBA_ZCSG);
+            StackPanel fields = AddTab(tiM_SB_SDSNBA_ZCSG, gM_SB_SDSNBA_ZCSG, 9);
 
             StackPanel row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "申报企业名称：" });
             txtZCSGSBQYMC = AddTo(row, new TextBlock());
+            AddTo(row, new TextBlock { Text = "申报企业名称：" });
             TXTQYSBMC = AddTextBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "资产转让方纳税人识别号：" });
             txtZCZRFNSRSBH = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "资产转让方名称：" });
             TXTZCZRFMC = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "资产转让方所属税务机关：" });
             txtZCZRFSSSWJGQC = AddTextBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "转让方全部资产净值：" });
             txt_ZCZRFQBJZ = AddAmountBox(row);
             // This box and txt_ZCZRFGYJZ share one handler, so it runs after an edit to either.
             txt_ZCZRFQBJZ.TextChanged += txt_ZCZRFGYJZ_TextChanged;
+            AddTo(row, new TextBlock { Text = "转让方资产公允价值：" });
             txt_ZCZRFGYJZ = AddAmountBox(row);
             txt_ZCZRFGYJZ.TextChanged += txt_ZCZRFGYJZ_TextChanged;
+            AddTo(row, new TextBlock { Text = "资产占比：" });
             txt_ZCZB = AddAmountBlock(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "资产受让方纳税人识别号：" });
             txt_ZCSRFSH = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "资产受让方所属税务机关：" });
             txt_ZCSRFSWJG = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "支付占比：" });
             txt_ZFZB = AddAmountBlock(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "支付总额：" });
             txt_ZCSGZFZE = AddAmountBox(row);
             // txt_ZCSGZFZE and txtGQZFE both raise txtGQZFE_TextChanged.
             txt_ZCSGZFZE.TextChanged += txtGQZFE_TextChanged;
+            AddTo(row, new TextBlock { Text = "资产受让方名称：" });
             txtZCSRFMC = AddTextBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "股权支付额：" });
             txtGQZFE = AddAmountBox(row);
             txtGQZFE.TextChanged += txtGQZFE_TextChanged;
+            AddTo(row, new TextBlock { Text = "非股权支付额：" });
             txt_FGQZFE1 = AddAmountBox(row);
             row = AddRow(fields);
-            rbSFJC_YES = AddTo(row, new RadioButton());
-            rbSFJC_NO = AddTo(row, new RadioButton());
+            AddTo(row, new TextBlock { Text = "是否存在资产收购：" });
+            rbSFJC_YES = AddTo(row, new RadioButton { Content = "是" });
+            rbSFJC_NO = AddTo(row, new RadioButton { Content = "否" });
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "已弥补亏损年限：" });
             txt_YHYZXNX = AddYearBox(row);
+            AddTo(row, new TextBlock { Text = "剩余年限：" });
             txt_YHSYNX = AddYearBox(row);
         }
 
@@ -434,57 +482,82 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
         /// </summary>
         private void BuildMergerTab()
         {
-            tiM_SB_SDSNBA_QYHB = new TabItem();
+            tiM_SB_SDSNBA_QYHB = new TabItem { Header = "企业合并" };
             gM_SB_SDSNBA_QYHB = new Grid();
-            StackPanel fields = AddTab(tiM_SB_SDSNBA_QYHB, gM_SB_SDSNBA_QYHB);
+            StackPanel fields = AddTab(tiM_SB_SDSNBA_QYHB, gM_SB_SDSNBA_QYHB, 7);
 
             StackPanel row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "申报企业名称：" });
             txt_HBYSBQYMC = AddTo(row, new TextBlock());
+            AddTo(row, new TextBlock { Text = "申报企业名称：" });
             txtSBQYMC_QYHB = AddTextBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "合并企业纳税人识别号：" });
             txtHBQYNSRSBH = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "合并企业名称：" });
             txtHBQYMC = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "合并企业所属主管税务机关：" });
             txHBSSZGSWJGMC = AddTextBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "合并交易支付总额：" });
             txt_HBJYZFZE1 = AddAmountBlock(row);
+            AddTo(row, new TextBlock { Text = "支付总额比例：" });
             txt_ZFZEBL1 = AddAmountBlock(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "股权支付额（公允价值）：" });
             txt_GQZFE_GY1 = AddAmountBox(row);
             // txt_GQZFE_GY1 and txt_FGQZFE_GY share this handler, so it runs on an edit to either.
             txt_GQZFE_GY1.TextChanged += txt_GQZFE_GY1_TextChanged;
+            AddTo(row, new TextBlock { Text = "股权支付额（计税基础）：" });
             txt_GQZFE_JS = AddAmountBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "非股权支付额（公允价值）：" });
             txt_FGQZFE_GY = AddAmountBox(row);
             txt_FGQZFE_GY.TextChanged += txt_GQZFE_GY1_TextChanged;
+            AddTo(row, new TextBlock { Text = "非股权支付额（计税基础）：" });
             txt_FGQZFE_JS = AddAmountBox(row);
             row = AddRow(fields);
-            rb_yes_hb = AddTo(row, new RadioButton());
+            AddTo(row, new TextBlock { Text = "是否同一控制下合并：" });
+            rb_yes_hb = AddTo(row, new RadioButton { Content = "是" });
             // Click handlers fire only on user action; setting these radio buttons in code does
             // not run them.
             rb_yes_hb.Click += rb_yes_hb_Click;
-            rb_no_hb = AddTo(row, new RadioButton());
+            rb_no_hb = AddTo(row, new RadioButton { Content = "否" });
             rb_no_hb.Click += rb_no_hb_Click;
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "转让所得或损失：" });
             txt_ZRSDHSS = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "弥补亏损限额：" });
             txt_MBDKSE = AddAmountBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "净资产公允价值：" });
             txt_JZCGYJZ = AddAmountBox(row);
             // txt_JZCGYJZ and txt_GZLL share this handler, so it runs on an edit to either.
             txt_JZCGYJZ.TextChanged += txt_JZCGYJZ_TextChanged;
+            AddTo(row, new TextBlock { Text = "国债利率：" });
             txt_GZLL = AddAmountBox(row);
             txt_GZLL.TextChanged += txt_JZCGYJZ_TextChanged;
+            AddTo(row, new TextBlock { Text = "可抵消额：" });
             txt_KSDXE = AddAmountBlock(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "被合并资产原计税基础：" });
             txt_BHBZCYJSJC = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "合并资产计税基础：" });
             txt_HBZCYJSJC = AddAmountBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "未确认的资产损失：" });
             txt_WQRDZCSS = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "分期确认的收入：" });
             txt_FQQRDSR = AddAmountBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "被合并负债原计税基础：" });
             txt_BHBFZYJSJC = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "合并负债计税基础：" });
             txt_HBFZJSJC = AddAmountBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "开始年限：" });
             txt_KSNX = AddYearBox(row);
+            AddTo(row, new TextBlock { Text = "结束年限：" });
             txt_JSNX = AddYearBox(row);
         }
 
@@ -494,39 +567,51 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
         /// </summary>
         private void BuildDivisionTab()
         {
-            tiM_SB_SDSNBA_QYFL = new TabItem();
+            tiM_SB_SDSNBA_QYFL = new TabItem { Header = "企业分立" };
             gM_SB_SDSNBA_QYFL = new Grid();
-            StackPanel fields = AddTab(tiM_SB_SDSNBA_QYFL, gM_SB_SDSNBA_QYFL);
+            StackPanel fields = AddTab(tiM_SB_SDSNBA_QYFL, gM_SB_SDSNBA_QYFL, 8);
 
             StackPanel row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "申报企业名称：" });
             txt_QYFLSBQYMC = AddTo(row, new TextBlock());
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "纳税人识别号：" });
             txt_HBQYSH = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "所属税务机关：" });
             txt_HBQYSWJG = AddTextBox(row);
+            AddTo(row, new TextBlock { Text = "企业名称：" });
             txt_HBQYMC = AddTextBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "交易支付总额：" });
             txt_HBJYZFZE = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "支付总额比例：" });
             txt_ZFZEBL = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "股权支付额（公允价值）：" });
             txt_GQZFE_GY = AddAmountBox(row);
             row = AddRow(fields);
+            AddTo(row, new TextBlock { Text = "交易支付总额：" });
             txt_HBJYZFZE2 = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "支付总额比例：" });
             txt_ZFZEBL2 = AddAmountBox(row);
+            AddTo(row, new TextBlock { Text = "股权支付额（公允价值）：" });
             txt_GQZFE_GY2 = AddAmountBox(row);
         }
 
         /// <summary>
-        /// Adds a tab whose grid has an auto-height row 0 for the returned field panel and a star
-        /// row 1 that takes the rest of the height. The tab is appended to the tab control at once,
-        /// so call order sets tab order.
+        /// Adds a tab whose grid, inside a ScrollViewer, has rowCount auto-height rows: row 0 for
+        /// the returned field panel, the others for the report grids SetReportPanel places. The
+        /// tab is appended to the tab control at once, so call order sets tab order.
         /// </summary>
-        private StackPanel AddTab(TabItem tabItem, Grid grid)
+        private StackPanel AddTab(TabItem tabItem, Grid grid, int rowCount)
         {
-            grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
-            grid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
+            for (int i = 0; i < rowCount; i++)
+            {
+                grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+            }
             StackPanel fields = new StackPanel();
             Grid.SetRow(fields, 0);
             grid.Children.Add(fields);
-            tabItem.Content = grid;
+            tabItem.Content = new ScrollViewer { HorizontalScrollBarVisibility = ScrollBarVisibility.Auto, VerticalScrollBarVisibility = ScrollBarVisibility.Auto, Content = grid };
             tcConsumptionTaxLiquor.Items.Add(tabItem);
             return fields;
         }
@@ -596,9 +681,9 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
         /// Every radio button on the overview tab routes Checked to the one shared handler
         /// rb_Radio_Checked.
         /// </summary>
-        private RadioButton AddRadio(Panel parent)
+        private RadioButton AddRadio(Panel parent, string content)
         {
-            RadioButton radioButton = AddTo(parent, new RadioButton());
+            RadioButton radioButton = AddTo(parent, new RadioButton { Content = content });
             radioButton.Checked += rb_Radio_Checked;
             return radioButton;
         }

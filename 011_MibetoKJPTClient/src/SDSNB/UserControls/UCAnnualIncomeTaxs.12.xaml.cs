@@ -245,12 +245,12 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     if (this.EnterpriseInfoTab.Visibility == System.Windows.Visibility.Visible)
                     {
                         shareholderGrid = reportDictionary["M_CYSKWGQYDZGJMGDCGXX"] as ReportDataGrid<M_CYSKWGQYDZGJMGDCGXXEntity>;
-                        // FormGrid also holds other content, so the slot numbers 11 and 17 must
-                        // match its layout.
-                        this.SetReportPanel<M_CYSKWGQYDZGJMGDCGXXEntity>(FormGrid, 11, shareholderGrid);
+                        // The tab's own panel also holds its fields, so the slot numbers 11 and 17
+                        // must match its layout.
+                        this.SetReportPanel<M_CYSKWGQYDZGJMGDCGXXEntity>(gSKWGQYXXBGB, 11, shareholderGrid);
 
                         profitGrid = reportDictionary["M_SKWGLRFP"] as ReportDataGrid<M_SKWGLRFPEntity>;
-                        this.SetReportPanel<M_SKWGLRFPEntity>(FormGrid, 17, profitGrid);
+                        this.SetReportPanel<M_SKWGLRFPEntity>(gSKWGQYXXBGB, 17, profitGrid);
                     }
 
                     // This grid goes into slot 2 of its host. Slot 1 there is left to other

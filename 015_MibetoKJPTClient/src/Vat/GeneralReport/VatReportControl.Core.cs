@@ -122,13 +122,13 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 txtdlyydz.Text = qyxx.LXDZ;
                 txtdlkhyhjmc.Text = qyxx.KHYHMC + "（" + qyxx.YHZH + "）";
                 txtdldhhm.Text = qyxx.LXDH;
-                // 企业类型代码 1 发电企业、2 供电企业（保存时取选中值，读取时按代码减一选中）
+                // 企业类型代码 1 供电企业、2 发电企业，同 GetReportBaseData 读取的 qylxDm（保存时取选中值，读取时按代码减一选中）
                 EnterpriseTypeComboBox.DisplayMemberPath = "Value";
                 EnterpriseTypeComboBox.SelectedValuePath = "Key";
                 EnterpriseTypeComboBox.ItemsSource = new List<KeyValuePair<string, string>>
                 {
-                    new KeyValuePair<string, string>("1", "发电企业"),
-                    new KeyValuePair<string, string>("2", "供电企业")
+                    new KeyValuePair<string, string>("1", "供电企业"),
+                    new KeyValuePair<string, string>("2", "发电企业")
                 };
 
                 // 汇总纳税企业分配表：总机构信息与开户银行
