@@ -150,15 +150,13 @@ namespace Mibeto.KJPT.Client.Commons
                         //关系到可加可减行求行汇总时的加载
                         if (this.Parent is Grid)
                         {
-                            // This walks the fixed chain Grid, ScrollViewer, Grid, StackPanel.
-                            // Every child of the StackPanel must be a Grid whose first child is a
-                            // ScrollViewer holding a Grid, or the casts fail.
-                            StackPanel stackPanel = ((
-                                (
-                                 (this.Parent as Grid).Parent as ScrollViewer).Parent as Grid).Parent as StackPanel);
-                            foreach (Grid outPanel in stackPanel.Children)
+                            // This walks the chain Grid, ScrollViewer, TabItem, TabControl, as the view lays
+                            // its sheets out. Every tab of the TabControl must hold a ScrollViewer holding a
+                            // Grid, or the casts fail.
+                            TabControl tabControl = (((this.Parent as Grid).Parent as ScrollViewer).Parent as TabItem).Parent as TabControl;
+                            foreach (TabItem outPanel in tabControl.Items)
                             {
-                                Grid panel = ((outPanel.Children[0] as ScrollViewer).Content as Grid);
+                                Grid panel = ((outPanel.Content as ScrollViewer).Content as Grid);
                                 for (int i = 0; i < panel.Children.Count; i++)
                                 {
                                     // Only the first other UserControl in each panel is updated,

@@ -213,7 +213,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
             Grid.SetRow(bdNB, 2);
             gInComTaxReportB.Children.Add(bdNB);
 
-            tiInComTaxReportB.Content = gInComTaxReportB;
+            tiInComTaxReportB.Content = new ScrollViewer { HorizontalScrollBarVisibility = ScrollBarVisibility.Auto, VerticalScrollBarVisibility = ScrollBarVisibility.Auto, Content = gInComTaxReportB };
             tabControl.Items.Add(tiInComTaxReportB);
             Grid.SetRow(tabControl, 1);
             root.Children.Add(tabControl);
