@@ -2021,6 +2021,12 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 // 研发项目可加计扣除研究开发费用情况归集表（明细与小额填报两张表）、汇总纳税企业分支机构已备案优惠事项清单：同上，有申报数据的才展示
                 if (SDSNBA_BZ.YFXMKJKCYJKFFYQKGJB != null)
                 {
+                    // 表单页的填报/不填报两格，同上面各表的一对格：有申报数据的为填报
+                    txtYFXMKJJKCYJKFFYQKSJBTB.Text = "☑";
+                    txtYFXMKJJKCYJKFFYQKSJBTB.FontSize = 18;
+                    txtYFXMKJJKCYJKFFYQKSJBBTB.Text = "□";
+                    txtYFXMKJJKCYJKFFYQKSJBBTB.FontSize = 24;
+                    txtYFXMKJJKCYJKFFYQKSJBBTB.Margin = new Thickness(0, -6, 0, 0);
                     mdgM_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB = ReportHelper.GenerateForm<AnnualIncomeEntity>("M_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB", "M_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB", dicCommon["M_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB"].MBNR, dicReportData["M_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB"] as List<AnnualIncomeEntity>, true);
                     reportDictionary.Add("M_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB", mdgM_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB);
                     annualIncomeGrid = ReportHelper.GenerateForm<AnnualIncomeEntity>("M_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB2", "M_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB2", dicCommon["M_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB2"].MBNR, dicReportData["M_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB2"] as List<AnnualIncomeEntity>, true);
@@ -2029,12 +2035,33 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     SetReportPanel(gM_SB_SDSNB_YFXMKJKCYJKFFYQKGJB, 1, mdgM_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB);
                     SetReportPanel(gM_SB_SDSNB_YFXMKJKCYJKFFYQKGJB, 2, annualIncomeGrid);
                 }
+                else
+                {
+                    txtYFXMKJJKCYJKFFYQKSJBTB.Text = "□";
+                    txtYFXMKJJKCYJKFFYQKSJBTB.FontSize = 24;
+                    txtYFXMKJJKCYJKFFYQKSJBTB.Margin = new Thickness(0, -6, 0, 0);
+                    txtYFXMKJJKCYJKFFYQKSJBBTB.Text = "☑";
+                    txtYFXMKJJKCYJKFFYQKSJBBTB.FontSize = 18;
+                }
                 if (SDSNBA_BZ.HZNSQYFZJGYBAYHSXQD != null)
                 {
+                    txtHZNSQYFZJGYBAYHSXQDTB.Text = "☑";
+                    txtHZNSQYFZJGYBAYHSXQDTB.FontSize = 18;
+                    txtHZNSQYFZJGYBAYHSXQDBTB.Text = "□";
+                    txtHZNSQYFZJGYBAYHSXQDBTB.FontSize = 24;
+                    txtHZNSQYFZJGYBAYHSXQDBTB.Margin = new Thickness(0, -6, 0, 0);
                     mdgM_SB_SDSNBAHZNSYBAYHXXQD = ReportHelper.GenerateForm<M_SB_SDSNBAHZNSYBAYHXXQDEntity>("M_SB_SDSNBAHZNSYBAYHXXQD", "M_SB_SDSNBAHZNSYBAYHXXQD", dicCommon["M_SB_SDSNBAHZNSYBAYHXXQD"].MBNR, dicReportData["M_SB_SDSNBAHZNSYBAYHXXQD"] as List<M_SB_SDSNBAHZNSYBAYHXXQDEntity>, true);
                     reportDictionary.Add("M_SB_SDSNBAHZNSYBAYHXXQD", mdgM_SB_SDSNBAHZNSYBAYHXXQD);
                     tiM_SB_SDSNBAHZNSYBAYHXXQD.Visibility = Visibility.Visible;
                     SetReportPanel(gM_SB_SDSNBAHZNSYBAYHXXQD, 1, mdgM_SB_SDSNBAHZNSYBAYHXXQD);
+                }
+                else
+                {
+                    txtHZNSQYFZJGYBAYHSXQDTB.Text = "□";
+                    txtHZNSQYFZJGYBAYHSXQDTB.FontSize = 24;
+                    txtHZNSQYFZJGYBAYHSXQDTB.Margin = new Thickness(0, -6, 0, 0);
+                    txtHZNSQYFZJGYBAYHSXQDBTB.Text = "☑";
+                    txtHZNSQYFZJGYBAYHSXQDBTB.FontSize = 18;
                 }
             }
             catch (Exception ex)

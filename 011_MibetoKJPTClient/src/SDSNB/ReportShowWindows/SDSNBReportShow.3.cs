@@ -135,6 +135,12 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                             break;
                     }
                 }
+                //表单末三项同 004 的表单：非货币性资产投资递延纳税调整明细表、居民企业资产（股权）划转特殊性税务处理申报表、企业重组所得税特殊性税务处理报告表
+                //（导出 ExportExcelSDSNB 写到倒数第四项为止，即 A109010；打印的表单只列其字典中的表）。
+                //申报（UCAnnualIncomeTaxs.JointSBBWXML）不带这三张表，明细中没有，记为不填报；YWCZ 随打印重组各表所看的 bz.YWCZ
+                listTBBD.Add(new SDSNBASBTBBD { BDBH = "FHBZC", SFXZ = "N" });
+                listTBBD.Add(new SDSNBASBTBBD { BDBH = "JMZC", SFXZ = "N" });
+                listTBBD.Add(new SDSNBASBTBBD { BDBH = "YWCZ", SFXZ = bz.YWCZ != null ? "Y" : "N" });
                 if (!dic.ContainsKey("JCXXBBT"))
                 {
                     dic.Add("JCXXBBT", new SDSNBAQYJCXXBBT());
