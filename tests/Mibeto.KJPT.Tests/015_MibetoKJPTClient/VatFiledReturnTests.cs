@@ -194,6 +194,7 @@ namespace Mibeto.KJPT.Tests
             Assert.Equal(new[] { "103", "100", "97" }, new[] { fb2[0].QBHSSR, fb2[0].HSXSE, fb2[0].BHSXSE });
             Assert.Equal(new[] { "5", "8" }, new[] { fb3[0].QCYE, fb3[0].QMYE });
             Assert.Equal(new[] { "205", "190" }, new[] { fb4[0].QBHSSR, fb4[0].BHSXSE });
+            Assert.Equal(new[] { "3", "7" }, new[] { fb2[0].BQKCE, fb4[0].BQKCE });
             // 减税：合计行不作纳税人的行；免税：第 1～3 行回到模板行，第 4 行起为纳税人的行
             Assert.Equal("0001129914", jsxm.Single().JSXZDM);
             Assert.Equal(new[] { "2", "2" }, new[] { jsxm[0].LC, jsxm[0].BQSJDJSE });

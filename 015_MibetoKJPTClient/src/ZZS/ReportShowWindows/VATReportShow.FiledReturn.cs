@@ -56,6 +56,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
         /// <summary>
         /// 已申报的小规模纳税人附列资料按申报时报送的版式（zzsxgmflzl/flzlForm，各栏不分行）读回四张表的第一行：
         /// 3% 的扣除项目、计税销售额写入 fb1、fb2，名称带 5 的写入 fb3、fb4；答复中没有 flzlForm 时答 false
+        /// （计税销售额的本期扣除额不单独报送，与扣除项目的本期扣除额 bqkce、bqkce5 同值，按其读回）
         /// </summary>
         public bool ReadFiledSmallSchedules(XmlDocument doc, List<M_SMALL_ZZSSBTESTFB1MX1Entity> fb1, List<M_SMALL_ZZSSBTESTFB1MX2Entity> fb2,
             List<M_SMALL_ZZSSBTESTFB1MX3Entity> fb3, List<M_SMALL_ZZSSBTESTFB1MX4Entity> fb4)
@@ -64,9 +65,9 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
             if (form == null)
                 return false;
             SetFiledCells(fb1[0], form, "qcye=QCYE", "bqfse=BQFSE", "bqkce=BQKCE", "qmye=QMYE");
-            SetFiledCells(fb2[0], form, "ysfwxsqbhssr=QBHSSR", "ysfwxshsxse=HSXSE", "ysfwxsbhsxse=BHSXSE");
+            SetFiledCells(fb2[0], form, "ysfwxsqbhssr=QBHSSR", "bqkce=BQKCE", "ysfwxshsxse=HSXSE", "ysfwxsbhsxse=BHSXSE");
             SetFiledCells(fb3[0], form, "qcye5=QCYE", "bqfse5=BQFSE", "bqkce5=BQKCE", "qmye5=QMYE");
-            SetFiledCells(fb4[0], form, "ysfwxsqbhssr5=QBHSSR", "ysfwxshsxse5=HSXSE", "ysfwxsbhsxse5=BHSXSE");
+            SetFiledCells(fb4[0], form, "ysfwxsqbhssr5=QBHSSR", "bqkce5=BQKCE", "ysfwxshsxse5=HSXSE", "ysfwxsbhsxse5=BHSXSE");
             return true;
         }
 
