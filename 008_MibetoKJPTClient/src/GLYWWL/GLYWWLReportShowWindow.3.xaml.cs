@@ -45,6 +45,78 @@ namespace Mibeto.KJPT.Client.GLYWWL
                 this.rdgG000000_400.DataBinding(this.rdgG000000_400.DataSource);
                 this.SetReportPanel<M_SB_GN2016_QYGDXXEntity>(this.gG000000Master, 3, this.rdgG000000_400);
 
+                // The cover's boxes and marks take the jbxxForm values GLYWWLReportShow stores under
+                // "G000000", paired as DeclarationReportControl.ReportLoadingFromAccess pairs them
+                // on the entry screen, so FillReportBG000000 prints them from the boxes.
+                UC_SB_GN2016BTEntity coverEntity = reportDictionary["G000000"] as UC_SB_GN2016BTEntity;
+                this.txtG000000NSRMC.Text = coverEntity.NSRMC101;
+                this.txtG000000NSRSBH.Text = coverEntity.NSRSBH102;
+                this.txtG000000ZCDZGJDQ.Text = coverEntity.SSHYMXDM103;
+                this.txtG000000ZCDZSF.Text = coverEntity.CYRS104;
+                this.txtG000000ZCDZDJS.Text = coverEntity.ZCZE105;
+                this.txtG000000JYDZGJDQ.Text = coverEntity.JWZZKGJMQY106;
+                this.txtG000000JYDZSF.Text = coverEntity.CSGJFXZHJZHY107;
+                this.txtG000000JYDZDJS.Text = coverEntity.JWGLJY108;
+                this.txtG000000JYFW.Text = coverEntity.SSGS109;
+                this.txtG000000ZGGSJG.Text = coverEntity.SYDKJZZHKJZD201;
+                this.txtG000000ZGDSJG.Text = coverEntity.KJDACFD202;
+                this.txtG000000ZCZBBZ.Text = coverEntity.KJHSRJ203;
+                this.txtG000000ZCZBJE.Text = coverEntity.JZBWB204;
+                this.txtG000000TZZEBZ.Text = coverEntity.KJZCHGJSFSSBH205;
+                this.txtG000000TZZEJE.Text = coverEntity.GDZCZJFF206;
+                this.txtG000000DJZCLX.Text = coverEntity.CHCBJSFF207;
+                this.txtG000000SSHY.Text = coverEntity.HZSSHSFF208;
+                this.txtG000000FDDBR.Text = coverEntity.QYSH;
+                this.txtG000000SSGPDM.Text = coverEntity.GXJSQYZSBH;
+                this.txtG000000SSJYS.Text = coverEntity.GXJSQYZSQDSJ;
+                this.txtG000000JZBWB.Text = coverEntity.CPFWSYGDDFW;
+                this.txtG000000QYJTZZKGQYMC.Text = coverEntity.SDYHJDWFWGXW;
+                this.txtG000000QYJTKGSZD.Text = coverEntity.SFFSTPSXW;
+                // The reply carries each yes/no answer as the filing sends it
+                // (DeclarationReportControl.JointSubmitXML): "1" is 是, "0" is 否, empty ticks neither.
+                this.TickCoverPair(coverEntity.SDSKJHSFF209, this.G000000DLFRS, this.G000000DLFRF);
+                this.TickCoverPair(coverEntity.QYMC, this.G000000DLHSS, this.G000000DLHSF);
+                this.TickCoverPair(coverEntity.SSJZRQ, this.G000000SSGSS, this.G000000SSGSF);
+                this.TickCoverPair(coverEntity.SFFSZDAQZLSG, this.G000000QYJTZZKGQYS, this.G000000QYJTZZKGQYF);
+                this.TickCoverPair(coverEntity.QYCLRQ, this.G000000BZDBSQYS, this.G000000BZDBSQYF);
+                this.TickCoverPair(coverEntity.RJQYRDZSBH, this.G000000ZXYYDJAPS, this.G000000ZXYYDJAPF);
+                this.TickCoverPair(coverEntity.RJCPDJZSBH, this.G000000QDHZXXYS, this.G000000QDHZXXYF);
+                // Accounting standard codes "1" to "16" tick the options in the entry screen's
+                // order and "17" ticks 担保 (db), as ReportLoadingFromAccess reads them.
+                TextBlock[] standardMarks = { this.ybqy, this.yh, this.zq, this.bx, this.xqyhjzz, this.qyhjzd, this.sydwhjzd, this.kxsydwhjzd, this.yyhjzd, this.gdxxhjzd, this.zxxxhjzd, this.cpjghjzd, this.mjfylzzhjzd, this.cjtjjzzhjzd, this.nmzyhzs, this.qt, this.db };
+                int standardCode;
+                if (int.TryParse(coverEntity.SSKSSJ, out standardCode) && standardCode >= 1 && standardCode <= standardMarks.Length)
+                {
+                    this.TickCoverMark(standardMarks[standardCode - 1]);
+                }
+                // The 同期资料 codes are read as G100000's ZBTQZL below reads the same element: a
+                // comma list (0 主体, 1 本地, 2 特殊事项, 3 无) for filings after 2018-04-11, one code
+                // (1 主体, 2 本地, 3 特殊事项, 0 无) before.
+                if (!string.IsNullOrEmpty(coverEntity.RJQYZSQDRQ))
+                {
+                    TextBlock[] documentMarks = { this.G000000ZTWD, this.G000000BDWD, this.G000000TSSXWD, this.G000000wu };
+                    if (Convert.ToDateTime(this.DeclarationDate) > Convert.ToDateTime("2018-04-11"))
+                    {
+                        foreach (string item in coverEntity.RJQYZSQDRQ.Split(','))
+                        {
+                            int documentCode;
+                            if (int.TryParse(item, out documentCode) && documentCode >= 0 && documentCode <= 3)
+                            {
+                                this.TickCoverMark(documentMarks[documentCode]);
+                            }
+                        }
+                    }
+                    else
+                    {
+                        TextBlock[] olderDocumentMarks = { this.G000000wu, this.G000000ZTWD, this.G000000BDWD, this.G000000TSSXWD };
+                        int documentCode;
+                        if (int.TryParse(coverEntity.RJQYZSQDRQ, out documentCode) && documentCode >= 0 && documentCode <= 3)
+                        {
+                            this.TickCoverMark(olderDocumentMarks[documentCode]);
+                        }
+                    }
+                }
+
                 // The summary grid is placed exactly as it came from the dictionary. Unlike the
                 // cover tables, its add/delete setting and its binding are left untouched.
                 this.rdgG100000_100 = reportDictionary["M_GN2016_GLHZMX"] as ReportDataGrid<M_SB_GN2016_GLHZMXEntity>;
@@ -554,6 +626,26 @@ namespace Mibeto.KJPT.Client.GLYWWL
             {
                 throw ex;
             }
+        }
+
+        /// <summary>
+        /// 封面是/否一对：“1”勾是，其他非空值勾否，空值都不勾。
+        /// </summary>
+        private void TickCoverPair(string value, TextBlock yesMark, TextBlock noMark)
+        {
+            if (!string.IsNullOrEmpty(value))
+            {
+                this.TickCoverMark(value == "1" ? yesMark : noMark);
+            }
+        }
+
+        /// <summary>
+        /// 勾选封面上的一个□，字号与其他已勾选的标记相同。
+        /// </summary>
+        private void TickCoverMark(TextBlock mark)
+        {
+            mark.Text = "☑";
+            mark.FontSize = 18;
         }
     }
 }

@@ -371,6 +371,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         this.UnregisterName(this.rdgM_SB_SDSNBAHZNSYBAYHXXQD.Name);
                         this.gM_SB_SDSNBAHZNSYBAYHXXQD.Children.RemoveAt(gM_SB_SDSNBAHZNSYBAYHXXQD.Children.Count - 1);//删除网格
                     }
+                    // 受控外国企业 grids: removed only where placed, as the zero filing removes them.
+                    RemoveReportGrid(shareholderGrid, gSKWGQYXXBGB);
+                    RemoveReportGrid(profitGrid, gSKWGQYXXBGB);
 
                 }
 

@@ -71,6 +71,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 RemoveReportGrid(rdgM_SB_SDSNBA_YFXMKJKCYJKFFYQKGJB, gM_SB_SDSNB_YFXMKJKCYJKFFYQKGJB);
                 RemoveReportGrid(DevelopmentExpenseGrid, gM_SB_SDSNB_YFXMKJKCYJKFFYQKGJB);
                 RemoveReportGrid(rdgM_SB_SDSNBAHZNSYBAYHXXQD, gM_SB_SDSNBAHZNSYBAYHXXQD);
+                RemoveReportGrid(shareholderGrid, gSKWGQYXXBGB);
+                RemoveReportGrid(profitGrid, gSKWGQYXXBGB);
                 isHeaderAddNeeded = true;
                 Dictionary<string, object> reportDictionary = ReportLoadingFromNull(false, dTemplate, new Dictionary<string, object>());
                 List<string> fmList = new List<string>();
