@@ -521,6 +521,8 @@ namespace Mibeto.KJPT.Client.GLYWWL
                     // own panel. Their dictionary keys differ.
                     this.rdgG113010 = reportDictionary["M_GN2016_CWZKGB"] as ReportDataGrid<M_SB_GN2016_CWZKGBEntity>;
                     this.SetReportPanel<M_SB_GN2016_CWZKGBEntity>(this.gG113010Master, 1, this.rdgG113010);
+                    // The reply's bz is the form's 回复说明, which the print reads from this box.
+                    this.txtG113010_HFSM.Text = this._DataDir["G113010bz"].ToString();
                 }
 
                 if (flagForGLYWWL.G113020 == "Y")
@@ -534,6 +536,8 @@ namespace Mibeto.KJPT.Client.GLYWWL
 
                     this.rdgG113020 = reportDictionary["M_GN2016_CWZKHB"] as ReportDataGrid<M_SB_GN2016_CWZKHBEntity>;
                     this.SetReportPanel<M_SB_GN2016_CWZKHBEntity>(this.gG113020Master, 1, this.rdgG113020);
+                    // The reply's bz is the form's 回复说明, which the print reads from this box.
+                    this.txtG113020_HFSM.Text = this._DataDir["G113020bz"].ToString();
                 }
 
                 if (flagForGLYWWL.G114010 == "Y")
