@@ -633,7 +633,7 @@ namespace Mibeto.KJPT.Client.GLYWWL
         }
 
         /// <summary>
-        /// 封面是/否一对：“1”勾是，其他非空值勾否，空值都不勾。
+        /// Ticks one of a cover yes/no pair: "1" ticks yes, any other non-empty value ticks no, empty ticks neither.
         /// </summary>
         private void TickCoverPair(string value, TextBlock yesMark, TextBlock noMark)
         {
@@ -644,7 +644,7 @@ namespace Mibeto.KJPT.Client.GLYWWL
         }
 
         /// <summary>
-        /// 勾选封面上的一个□，字号与其他已勾选的标记相同。
+        /// Ticks one cover box, at the size the other ticked marks use.
         /// </summary>
         private void TickCoverMark(TextBlock mark)
         {
