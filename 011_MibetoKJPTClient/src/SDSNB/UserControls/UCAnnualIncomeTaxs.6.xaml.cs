@@ -122,7 +122,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 }
                 #endregion
                 //初始化Entity
-                annualIncomeTaxBaseDataEntity = null;
+                annualIncomeTaxBaseDataEntity = GetReportBaseData.GetAnnualIncomeTaxBaseData_A000000(App.SelectedQYXX.QYSH, Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][voucherTypeCode].SBSSQQ), Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][voucherTypeCode].SBSSQZ));
                 //加载报表模板
                 UC_SB_SDSNBBBMBBLL querytemplate = new UC_SB_SDSNBBBMBBLL();
                 List<UC_SB_BBMBEntity> listTemplate = querytemplate.ScreenUC_SB_BBMB(new UC_SB_BBMBEntity { MBLB = "AnnualIncomeTax" });
@@ -172,9 +172,6 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         //打出报表年月日
                         TaxPeriodLabel.Content = taxPeriodStart.ToString("yyyy年MM月dd日") + "至" + taxPeriodEnd.ToString("yyyy年MM月dd日");
                         string xs = App.SelectedQYXX.QYSH;
-                        // annualIncomeTaxBaseDataEntity was set to null above and is dereferenced
-                        // here without a check. The later null test on the same field only guards
-                        // the NSRJBXX lookup.
                         enterpriseTypeCode = annualIncomeTaxBaseDataEntity.QYLX;
                         TaxpayerNameText.Text= App.SelectedQYXX.QYMC;
 
