@@ -81,9 +81,10 @@ namespace Mibeto.KJPT.Client.GLYWWL
                 this.TickCoverPair(coverEntity.QYCLRQ, this.G000000BZDBSQYS, this.G000000BZDBSQYF);
                 this.TickCoverPair(coverEntity.RJQYRDZSBH, this.G000000ZXYYDJAPS, this.G000000ZXYYDJAPF);
                 this.TickCoverPair(coverEntity.RJCPDJZSBH, this.G000000QDHZXXYS, this.G000000QDHZXXYF);
-                // The reply's sykjzdzeDm is the bureau's code, read as the annual return's filed cover (201)
-                // reads it: each code ticks the box of the same name, in the form's order (51-55 一般企业 to
-                // 担保, 20 小企业, 10 企业会计制度, 41-46 事业单位 to 彩票机构, 60, 70, 80, 99 其他); others none.
+                // The reply's sykjzdzeDm is the bureau's code, read as the annual return's filed
+                // cover (201) reads it: each code ticks the box of the same name, in the form's order
+                // (51-55 一般企业 to 担保, 20 小企业, 10 企业会计制度, 41-46 事业单位 to 彩票机构,
+                // 60, 70, 80, 99 其他); any other code ticks none.
                 string[] standardCodes = { "51", "52", "53", "54", "55", "20", "10", "41", "42", "43", "44", "45", "46", "60", "70", "80", "99" };
                 TextBlock[] standardMarks = { this.ybqy, this.yh, this.zq, this.bx, this.db, this.xqyhjzz, this.qyhjzd, this.sydwhjzd, this.kxsydwhjzd, this.yyhjzd, this.gdxxhjzd, this.zxxxhjzd, this.cpjghjzd, this.mjfylzzhjzd, this.cjtjjzzhjzd, this.nmzyhzs, this.qt };
                 int standardIndex = Array.IndexOf(standardCodes, coverEntity.SSKSSJ);
