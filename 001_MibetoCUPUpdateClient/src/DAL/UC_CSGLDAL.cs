@@ -42,10 +42,9 @@ namespace Mibeto.CUP.UpdateClient.DAL
                 sqlCmd = "select * from [UC_CSGL] where [ZJ_CSGL] = ?";
                 // A null key is searched as an empty string.
                 DataSet ds = SQLiteHelper.ExecuteDataset(sqlCmd, queryGUID ?? string.Empty);
-                // An empty result still yields one table, so this check does not catch a missing
-                // row. With no match the method returns a new entity with default values rather
-                // than null.
-                if (ds.Tables == null || ds.Tables.Count == 0 || ds.Tables[0].Rows == null) return null;
+                // An empty result still yields one table, so the row count is checked as well.
+                // With no match the method returns null.
+                if (ds.Tables == null || ds.Tables.Count == 0 || ds.Tables[0].Rows == null || ds.Tables[0].Rows.Count == 0) return null;
 
                 UC_CSGLEntity entity = new UC_CSGLEntity();
                 foreach (DataRow row in ds.Tables[0].Rows)
