@@ -37,9 +37,9 @@ namespace Mibeto.CUP.UpdateClient.DAL
                 sqlCmd = "select * from [UC_RJBBGL] where [ZJ] = ?";
                 // A null key is searched as an empty string.
                 DataSet ds = SQLiteHelper.ExecuteDataset(sqlCmd, queryGUID ?? string.Empty);
-                // With no matching row this returns a new entity with default values, not null.
+                // With no matching row this returns null.
                 // With several matching rows it returns the last one read.
-                if (ds.Tables == null || ds.Tables.Count == 0 || ds.Tables[0].Rows == null) return null;
+                if (ds.Tables == null || ds.Tables.Count == 0 || ds.Tables[0].Rows == null || ds.Tables[0].Rows.Count == 0) return null;
 
                 UC_RJBBGLEntity entity = new UC_RJBBGLEntity();
                 foreach (DataRow row in ds.Tables[0].Rows)
@@ -258,7 +258,7 @@ namespace Mibeto.CUP.UpdateClient.DAL
                     parameters.Add(entity.BBH.ToString());
                 }
                 else{
-                    sqlQuery = sqlQuery + "[BBH] = '" + DBNull.Value + "',";
+                    sqlQuery = sqlQuery + "[BBH] = NULL,";
                 }
                 if (entity.GXSJ != null)
                 {
@@ -267,7 +267,7 @@ namespace Mibeto.CUP.UpdateClient.DAL
                 }
                 else
                 {
-                    sqlQuery = sqlQuery + "[GXSJ] = '" + DBNull.Value + "',";
+                    sqlQuery = sqlQuery + "[GXSJ] = NULL,";
                 }
                 if (entity.QYBZ != null)
                 {
