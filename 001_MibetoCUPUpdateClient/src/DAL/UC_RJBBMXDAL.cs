@@ -150,7 +150,7 @@ namespace Mibeto.CUP.UpdateClient.DAL
 
                 if (!string.IsNullOrEmpty(entity.BBH))
                 {
-                    selectSql += " and BBH = '%" + EscapeSql(entity.BBH) + "%' ";
+                    selectSql += " and BBH like '%" + EscapeSql(entity.BBH) + "%' ";
                 }
 
                 if (!string.IsNullOrEmpty(entity.CJR))
@@ -337,9 +337,8 @@ namespace Mibeto.CUP.UpdateClient.DAL
                 }
                 else
                 {
-                    // DBNull.Value concatenates as an empty string, so an empty field stores ''
-                    // rather than SQL NULL.
-                    updateSql += "[BBH] = '" + DBNull.Value + "',";
+                    // An empty field is stored as SQL NULL, as insert leaves it.
+                    updateSql += "[BBH] = NULL,";
                 }
                 if (!string.IsNullOrEmpty(entity.ZJ_BBGL))
                 {
@@ -347,7 +346,7 @@ namespace Mibeto.CUP.UpdateClient.DAL
                 }
                 else
                 {
-                    updateSql += "[ZJ_BBGL] ='" + DBNull.Value + "',";
+                    updateSql += "[ZJ_BBGL] = NULL,";
                 }
                 if (!string.IsNullOrEmpty(entity.ZJ_WJGL))
                 {
@@ -355,7 +354,7 @@ namespace Mibeto.CUP.UpdateClient.DAL
                 }
                 else
                 {
-                    updateSql += "[ZJ_WJGL] = '" + DBNull.Value + "',";
+                    updateSql += "[ZJ_WJGL] = NULL,";
                 }
                 if (!string.IsNullOrEmpty(entity.GXR))
                 {
@@ -367,7 +366,7 @@ namespace Mibeto.CUP.UpdateClient.DAL
                 }
                 else
                 {
-                    updateSql += "[GXSJ] = '" + DBNull.Value + "',";
+                    updateSql += "[GXSJ] = NULL,";
                 }
                 if (entity.QYBZ != null)
                 {
@@ -377,7 +376,7 @@ namespace Mibeto.CUP.UpdateClient.DAL
                 }
                 else
                 {
-                    updateSql += "[QYBZ] = '" + DBNull.Value + "',";
+                    updateSql += "[QYBZ] = NULL,";
                 }
 
                 // At least BBH is always added, so a trailing comma always exists for this to
