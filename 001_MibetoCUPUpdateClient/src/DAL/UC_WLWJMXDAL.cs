@@ -129,9 +129,7 @@ namespace Mibeto.CUP.UpdateClient.DAL
 
                 if (!string.IsNullOrEmpty(entity.ZJ_SSXMGL))
                 {
-                    // ZJ_SSXMGL uses "=" with the % characters inside the literal, so it matches
-                    // only a stored value that literally contains those characters.
-                    selectSql += " and ZJ_SSXMGL = '%" + EscapeSql(entity.ZJ_SSXMGL) + "%' ";
+                    selectSql += " and ZJ_SSXMGL like '%" + EscapeSql(entity.ZJ_SSXMGL) + "%' ";
                 }
 
                 if (!string.IsNullOrEmpty(entity.MD5))
@@ -139,10 +137,11 @@ namespace Mibeto.CUP.UpdateClient.DAL
                     selectSql += " and MD5 like  '%" + EscapeSql(entity.MD5) + "%' ";
                 }
 
-                // WJMC is only null-checked, so an empty string still adds a condition.
+                // WJMC is only null-checked, so an empty string adds LIKE '%%', which matches
+                // every non-null name.
                 if (entity.WJMC != null)
                 {
-                    selectSql += " and WJMC=  '%" + EscapeSql(entity.WJMC) + "%' ";
+                    selectSql += " and WJMC like  '%" + EscapeSql(entity.WJMC) + "%' ";
                 }
 
                 if (entity.QYBZ != null)
