@@ -162,7 +162,10 @@ namespace Mibeto.KJPT.BLL
                 {
                     List<UpdateFile> templist = list.Where(c => c.FileID == item.FileID).ToList();
                     templist = templist.OrderBy(c => c.FileVersion).ToList();
-                    newlist.Add(templist.Last());
+                    if (!newlist.Any(c => c.FileID == item.FileID))
+                    {
+                        newlist.Add(templist.Last());
+                    }
                 }
                 return newlist;
             }
