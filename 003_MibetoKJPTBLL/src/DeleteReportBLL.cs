@@ -1313,7 +1313,7 @@ namespace Mibeto.KJPT.BLL
                     new SB_SBJLBBLL(baseEntity).DeleteSB_SBJLB(czwdbh);
 
                     // 海关完税凭证抵扣清单表头
-                    new SB_YBNSR_ZZSSBBTBLL(baseEntity).DeleteSB_YBNSR_ZZSSBBT(SBZBZJ);
+                    new SB_YBNSR_ZZSHGWSPZDKQD_BTBLL(baseEntity).DeleteSB_YBNSR_ZZSHGWSPZDKQD_BT(SBZBZJ);
 
                     // 海关完税凭证抵扣清单表
                     new SB_YBNSR_ZZSHGWSPZDKQDBLL(baseEntity).DeleteSB_YBNSR_ZZSHGWSPZDKQDByCZWDBH(czwdbh);

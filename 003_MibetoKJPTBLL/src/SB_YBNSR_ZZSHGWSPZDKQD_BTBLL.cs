@@ -81,5 +81,25 @@ namespace Mibeto.KJPT.BLL
                 throw e;
             }
         }
+
+        /// <summary>
+        /// 删除SB_YBNSR_ZZSHGWSPZDKQD_BT表的某条记录
+        /// </summary>
+        /// <param name="deleteGUID"></param>
+        public int DeleteSB_YBNSR_ZZSHGWSPZDKQD_BT(string deleteGUID)
+        {
+            try
+            {
+                if (this.baseDALEntity != null)
+                {
+                    dal.SetDALConfig(this.baseDALEntity);
+                }
+                return dal.DeleteSB_YBNSR_ZZSHGWSPZDKQD_BT(deleteGUID);
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
     }
 }

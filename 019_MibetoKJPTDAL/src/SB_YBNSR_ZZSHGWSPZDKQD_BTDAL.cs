@@ -46,5 +46,13 @@ namespace Mibeto.KJPT.DAL
         {
             return UpdateRow(entity);
         }
+
+        /// <summary>
+        /// 根据GUID删除表SB_YBNSR_ZZSHGWSPZDKQD_BT中一条记录
+        /// </summary>
+        public int DeleteSB_YBNSR_ZZSHGWSPZDKQD_BT(string deleteGUID)
+        {
+            return DeleteRows(KeyColumn, deleteGUID);
+        }
     }
 }
