@@ -85,6 +85,10 @@ namespace Mibeto.KJPT.BLL
                 }
                 else
                 {
+                    // The unit record is expected to exist from an earlier first save.
+                    SB_SBZBBLL sb_sbzbDal = new SB_SBZBBLL(tmp);
+                    sb_sbzbDal.UpdateSB_SBZB(listReport.SB_SBZBEntity);
+
                     // No lookup is made here. The filing record is expected to exist from an
                     // earlier first save.
                     SB_SBJLBBLL sb_sbjlbDal = new SB_SBJLBBLL(tmp);
