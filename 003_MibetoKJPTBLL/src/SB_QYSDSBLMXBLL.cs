@@ -212,6 +212,7 @@ namespace Mibeto.KJPT.BLL
                 BLL.SB_SBZBBLL sb_sbzbbll = new SB_SBZBBLL(objData);
                 BLL.SB_QYSDSBLBTBLL sb_qysdsblbtbll = new SB_QYSDSBLBTBLL(objData);
                 BLL.SB_SBJLBBLL sb_sbjlbbll = new SB_SBJLBBLL(objData);
+                BLL.SB_QYSDSBLMXBLL sb_qysdsblmxbll = new SB_QYSDSBLMXBLL(objData);
                 // On a first save each of the three tables is looked up by key and then updated or
                 // inserted, so saving the same return twice does not add duplicate rows.
                 if (IsFirstSave)
@@ -270,22 +271,22 @@ namespace Mibeto.KJPT.BLL
                         {
                             case Mibeto.KJPT.Entity.BaseEntity.BaseEntityState.Add:
                                 //明细
-                                Mibeto.KJPT.Entity.SB_QYSDSBLMXEntity model_SB_QYSDSBLMXEntity = QuerySB_QYSDSBLMXByGUID(model.ZJ);
+                                Mibeto.KJPT.Entity.SB_QYSDSBLMXEntity model_SB_QYSDSBLMXEntity = sb_qysdsblmxbll.QuerySB_QYSDSBLMXByGUID(model.ZJ);
                                 if (null != model_SB_QYSDSBLMXEntity)
                                 {
-                                    UpdateSB_QYSDSBLMX(model);
+                                    sb_qysdsblmxbll.UpdateSB_QYSDSBLMX(model);
                                 }
                                 else
                                 {
-                                    InsertSB_QYSDSBLMX(model);
+                                    sb_qysdsblmxbll.InsertSB_QYSDSBLMX(model);
                                 }
 
                                 break;
                             case Mibeto.KJPT.Entity.BaseEntity.BaseEntityState.Delete:
-                                this.DeleteSB_QYSDSBLMX(model.ZJ);
+                                sb_qysdsblmxbll.DeleteSB_QYSDSBLMX(model.ZJ);
                                 break;
                             case Mibeto.KJPT.Entity.BaseEntity.BaseEntityState.Update:
-                                this.UpdateSB_QYSDSBLMX(model);
+                                sb_qysdsblmxbll.UpdateSB_QYSDSBLMX(model);
                                 break;
                         }
                     }
@@ -347,7 +348,9 @@ namespace Mibeto.KJPT.BLL
                     //主表
                     new SB_QYSDSBLBTBLL(objData).DeleteSB_QYSDSBLBT(SBZBZJ);
                     //明细
-                    dal.DeleteSB_QYSDSBLMXByCZWDBH(CZWDBH);
+                    DAL.SB_QYSDSBLMXDAL mxdal = new DAL.SB_QYSDSBLMXDAL();
+                    mxdal.SetDALConfig(objData);
+                    mxdal.DeleteSB_QYSDSBLMXByCZWDBH(CZWDBH);
 
                 }
                 else
