@@ -202,6 +202,7 @@ namespace Mibeto.KJPT.BLL
         /// <returns>申请主表主键</returns>
         public string SaveConsumptionTaxCigarette(SaveConsumptionTaxCigaretteEntity listReport, bool IsFirstSave)
         {
+            BaseDalEntity savedDALEntity = baseDALEntity;
             try
             {
                 conn = OpenConnection(conn);
@@ -315,6 +316,8 @@ namespace Mibeto.KJPT.BLL
             {
                 // The connection is closed on both success and failure.
                 CloseConnection(conn);
+                baseDALEntity = savedDALEntity;
+                dal = new SB_XFS_JYZBMX1DAL();
             }
         }
 
