@@ -19,7 +19,7 @@ namespace Mibeto.KJPT.BLL
         private BaseDalEntity baseDALEntity = null;
         /// <summary>
         /// The single-table methods below use this DAL; after a whole-report save, baseDALEntity
-        /// still holds the save's connection and transaction.
+        /// and this DAL are restored to their state before the save.
         /// </summary>
         private SB_XFS_YLZBDAL dal = new SB_XFS_YLZBDAL();
 
@@ -181,6 +181,7 @@ namespace Mibeto.KJPT.BLL
         /// <returns></returns>
         public string SaveConsumptionTaxReportForSmoke(SaveConsumptionTaxSmokeEntity listReport, bool IsFirstSave)
         {
+            BaseDalEntity previousDALEntity = this.baseDALEntity;
             try
             {
                 // The connection and transaction opened here are shared by every service below, so
@@ -362,6 +363,8 @@ namespace Mibeto.KJPT.BLL
                 // Runs on success and on failure, so the connection is never left open by this
                 // method.
                 CloseConnection(conn);
+                this.baseDALEntity = previousDALEntity;
+                dal = new SB_XFS_YLZBDAL();
             }
         }
 
@@ -426,9 +429,8 @@ namespace Mibeto.KJPT.BLL
                     SB_SBJLBBLL SB_SBJLBBll = new SB_SBJLBBLL(DALEntity);
                     SB_SBJLBBll.DeleteSB_SBJLB(CZWDBH);
 
-                    // Runs through this instance's DAL, which takes the transaction only if
-                    // baseDALEntity was set by an earlier save.
-                    this.DeleteSB_XFS_YLZBByCZWDBH(CZWDBH);
+                    // Runs through a service bound to this delete's transaction.
+                    new SB_XFS_YLZBBLL(DALEntity).DeleteSB_XFS_YLZBByCZWDBH(CZWDBH);
 
                     SB_XFS_YLFB1BLL SB_XFS_YLFB1Bll = new SB_XFS_YLFB1BLL(DALEntity);
                     SB_XFS_YLFB1Bll.DeleteSB_XFS_YLFB1ByCZWDBH(CZWDBH);
