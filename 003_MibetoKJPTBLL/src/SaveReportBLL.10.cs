@@ -305,7 +305,7 @@ namespace Mibeto.KJPT.BLL
                 SB_SMALL_ZZSSBTESTFB1MX1BLL sB_SMALL_ZZSSBTESTFB1MX1BLL;
                 if (listSB_SMALL_ZZSSBTESTFB1_KC3 != null)
                 {
-                    sB_SMALL_ZZSSBTESTFB1MX1BLL = new SB_SMALL_ZZSSBTESTFB1MX1BLL();
+                    sB_SMALL_ZZSSBTESTFB1MX1BLL = new SB_SMALL_ZZSSBTESTFB1MX1BLL(baseDal);
                     foreach (SB_SMALL_ZZSSBTESTFB1MX1Entity sb_small_zzssbtestfb1kc3 in listSB_SMALL_ZZSSBTESTFB1_KC3)
                     {
                         switch (sb_small_zzssbtestfb1kc3.BES)
@@ -327,7 +327,7 @@ namespace Mibeto.KJPT.BLL
                 SB_SMALL_ZZSSBTESTFB1MX2BLL sB_SMALL_ZZSSBTESTFB1MX2BLL;
                 if (listSB_SMALL_ZZSSBTESTFB1_JS3 != null)
                 {
-                    sB_SMALL_ZZSSBTESTFB1MX2BLL = new SB_SMALL_ZZSSBTESTFB1MX2BLL();
+                    sB_SMALL_ZZSSBTESTFB1MX2BLL = new SB_SMALL_ZZSSBTESTFB1MX2BLL(baseDal);
                     foreach (SB_SMALL_ZZSSBTESTFB1MX2Entity sb_small_zzssbtestfb1js3 in listSB_SMALL_ZZSSBTESTFB1_JS3)
                     {
                         switch (sb_small_zzssbtestfb1js3.BES)
@@ -349,7 +349,7 @@ namespace Mibeto.KJPT.BLL
                 SB_SMALL_ZZSSBTESTFB1MX3BLL sB_SMALL_ZZSSBTESTFB1MX3BLL;
                 if (listSB_SMALL_ZZSSBTESTFB1_KC5 != null)
                 {
-                    sB_SMALL_ZZSSBTESTFB1MX3BLL = new SB_SMALL_ZZSSBTESTFB1MX3BLL();
+                    sB_SMALL_ZZSSBTESTFB1MX3BLL = new SB_SMALL_ZZSSBTESTFB1MX3BLL(baseDal);
                     foreach (SB_SMALL_ZZSSBTESTFB1MX3Entity sb_small_zzssbtestfb1kc5 in listSB_SMALL_ZZSSBTESTFB1_KC5)
                     {
                         switch (sb_small_zzssbtestfb1kc5.BES)
@@ -371,7 +371,7 @@ namespace Mibeto.KJPT.BLL
                 SB_SMALL_ZZSSBTESTFB1MX4BLL sB_SMALL_ZZSSBTESTFB1MX4BLL;
                 if (listSB_SMALL_ZZSSBTESTFB1_JS5 != null)
                 {
-                    sB_SMALL_ZZSSBTESTFB1MX4BLL = new SB_SMALL_ZZSSBTESTFB1MX4BLL();
+                    sB_SMALL_ZZSSBTESTFB1MX4BLL = new SB_SMALL_ZZSSBTESTFB1MX4BLL(baseDal);
                     foreach (SB_SMALL_ZZSSBTESTFB1MX4Entity sb_small_zzssbtestfb1js5 in listSB_SMALL_ZZSSBTESTFB1_JS5)
                     {
                         switch (sb_small_zzssbtestfb1js5.BES)
@@ -394,7 +394,7 @@ namespace Mibeto.KJPT.BLL
                 SB_SMALL_ZZSSBTESTJMSBMXB_JSXMBLL sB_SMALL_ZZSSBTESTJMSBMXB_JSXMBLL;
                 if (listSB_SMALL_ZZSSBTESTJMSBMXB_JSXM != null)
                 {
-                    sB_SMALL_ZZSSBTESTJMSBMXB_JSXMBLL = new SB_SMALL_ZZSSBTESTJMSBMXB_JSXMBLL();
+                    sB_SMALL_ZZSSBTESTJMSBMXB_JSXMBLL = new SB_SMALL_ZZSSBTESTJMSBMXB_JSXMBLL(baseDal);
                     foreach (SB_SMALL_ZZSSBTESTJMSBMXB_JSXMEntity sb_small_zzssbtestjmsbmxb_jsxm in listSB_SMALL_ZZSSBTESTJMSBMXB_JSXM)
                     {
                         switch (sb_small_zzssbtestjmsbmxb_jsxm.BES)
@@ -416,7 +416,7 @@ namespace Mibeto.KJPT.BLL
                 SB_SMALL_ZZSSBJMSBMXB_MSXMMX1BLL sB_SMALL_ZZSSBJMSBMXB_MSXMMX1BLL;
                 if (listSB_SMALL_ZZSSBJMSBMXB_MSXMMX1 != null)
                 {
-                    sB_SMALL_ZZSSBJMSBMXB_MSXMMX1BLL = new SB_SMALL_ZZSSBJMSBMXB_MSXMMX1BLL();
+                    sB_SMALL_ZZSSBJMSBMXB_MSXMMX1BLL = new SB_SMALL_ZZSSBJMSBMXB_MSXMMX1BLL(baseDal);
                     foreach (SB_SMALL_ZZSSBJMSBMXB_MSXMMX1Entity sb_small_zzssbjmsbmxb_msxmmx1 in listSB_SMALL_ZZSSBJMSBMXB_MSXMMX1)
                     {
                         switch (sb_small_zzssbjmsbmxb_msxmmx1.BES)
@@ -438,7 +438,7 @@ namespace Mibeto.KJPT.BLL
                 SB_SMALL_ZZSSBJMSBMXB_MSXMMX2BLL sB_SMALL_ZZSSBJMSBMXB_MSXMMX2BLL;
                 if (listSB_SMALL_ZZSSBJMSBMXB_MSXMMX2 != null)
                 {
-                    sB_SMALL_ZZSSBJMSBMXB_MSXMMX2BLL = new SB_SMALL_ZZSSBJMSBMXB_MSXMMX2BLL();
+                    sB_SMALL_ZZSSBJMSBMXB_MSXMMX2BLL = new SB_SMALL_ZZSSBJMSBMXB_MSXMMX2BLL(baseDal);
                     foreach (SB_SMALL_ZZSSBJMSBMXB_MSXMMX2Entity sb_small_zzssbjmsbmxb_msxmmx2 in listSB_SMALL_ZZSSBJMSBMXB_MSXMMX2)
                     {
                         switch (sb_small_zzssbjmsbmxb_msxmmx2.BES)
