@@ -181,7 +181,7 @@ namespace Mibeto.KJPT.BLL
 
 
                 #region 附件说明
-                var bll_sbgn2016_fjsm = new SB_GN2016_FJSMBLL();//先删除已经保存过未审核的附件数据
+                var bll_sbgn2016_fjsm = new SB_GN2016_FJSMBLL(reportEntity);//先删除已经保存过未审核的附件数据
                 // Attachments are replaced as a whole set: every stored attachment row for this
                 // document number goes first, then the submitted list is inserted. This line reads
                 // sb_sbjlbEntity.CZWDBH, so a null submission record throws here. The exception is
