@@ -1396,7 +1396,7 @@ namespace Mibeto.KJPT.BLL
 
                                     List<SB_YBNSR_BFCPXSTJBEntity> SB_YBNSR_BFCPXSTJBSelectedList2 = SB_YBNSR_BFCPXSTJBList.Where(item => item.ZJ == sb_ybnsr_bfcpxstjbEntity.ZJ).ToList();
 
-                                    if (SB_YBNSR_BFCPXSTJBSelectedList2 != null)
+                                    if (SB_YBNSR_BFCPXSTJBSelectedList2 != null && SB_YBNSR_BFCPXSTJBSelectedList2.Count != 0)
                                     {
                                         sB_YBNSR_BFCPXSTJBBLL.UpdateSB_YBNSR_BFCPXSTJB(sb_ybnsr_bfcpxstjbEntity);
                                     }
