@@ -65,7 +65,7 @@ namespace Mibeto.KJPT.BLL
                 // commit.
                 if (list_SBYBNSR_ZzssbZzsyjskb != null)
                 {
-                    SB_YBNSR_ZZSSBZZSYJSKBBLL sb_Ybnsr_Zzssbzzsyjskbbll = new SB_YBNSR_ZZSSBZZSYJSKBBLL();
+                    SB_YBNSR_ZZSSBZZSYJSKBBLL sb_Ybnsr_Zzssbzzsyjskbbll = new SB_YBNSR_ZZSSBZZSYJSKBBLL(baseDalEntity);
                     foreach(SB_YBNSR_ZZSSBZZSYJSKBEntity SBYBNSR_ZzssbZzsyjskb in list_SBYBNSR_ZzssbZzsyjskb)
                     {
                         // Only New, Deleted and Modified rows are written. Rows in any other state
