@@ -1887,8 +1887,8 @@ namespace Mibeto.KJPT.BLL
                 // The stored restructuring rows for this document are cleared first. The lists
                 // that follow are then plain inserts with no edit-state check, so every save
                 // writes them again in full. The document number is read from the filing record,
-                // so sb_sbjlbEntity must be set when this line runs.
-                DelQYCZ(sB_SDSNBA_CZ_CLBGBLL, listReport.sb_sbjlbEntity.CZWDBH);
+                // or from the header when no filing record is sent.
+                DelQYCZ(sB_SDSNBA_CZ_CLBGBLL, listReport.sb_sbjlbEntity != null ? listReport.sb_sbjlbEntity.CZWDBH : listReport.sb_sdsnbabtEntity.CZWDBH);
                 var listSB_SDSNBA_CZ_CLBG = listReport.listSB_SDSNBA_CZ_CLBG;
                 if (listSB_SDSNBA_CZ_CLBG != null)
                 {
@@ -2361,7 +2361,7 @@ namespace Mibeto.KJPT.BLL
 
                 SB_SDSNBAHZNSYBAYHXXQDBTBLL sB_SDSNBAHZNSYBAYHXXQDBTBLL = new SB_SDSNBAHZNSYBAYHXXQDBTBLL(baseDalEntity);
                 List<SB_SDSNBAHZNSYBAYHXXQDBTEntity> listSB_SDSNBAHZNSYBAYHXXQDBT = listReport.listSB_SDSNBAHZNSYBAYHXXQDBT;
-                if (listSB_SDSNBAHZNSYBAYHXXQDBT != null)
+                if (listSB_SDSNBAHZNSYBAYHXXQDBT != null && listSB_SDSNBAHZNSYBAYHXXQDBT.Count > 0)
                 {
                     // Only the first entry of this list is saved. Any further entries are ignored.
                     var SB_SDSNBAHZNSYBAYHXXQDBTEntity = listSB_SDSNBAHZNSYBAYHXXQDBT[0];
@@ -2369,12 +2369,15 @@ namespace Mibeto.KJPT.BLL
                     // single header row of this kind. It is inserted when none is stored and
                     // updated otherwise.
                     List<SB_SDSNBAHZNSYBAYHXXQDBTEntity> sB_SDSNBAHZNSYBAYHXXQDBTEntitys = sB_SDSNBAHZNSYBAYHXXQDBTBLL.ScreenSB_SDSNBAHZNSYBAYHXXQDBT(new SB_SDSNBAHZNSYBAYHXXQDBTEntity() { CZWDBH = SB_SDSNBAHZNSYBAYHXXQDBTEntity.CZWDBH });
-                    // Unlike the other upserts, no stored key is copied onto the incoming row
-                    // before the update, so the update relies on the key the caller sent.
+                    // As in the other upserts, the stored key is copied onto the incoming row
+                    // before the update, so the update hits the stored row.
                     if (sB_SDSNBAHZNSYBAYHXXQDBTEntitys == null || sB_SDSNBAHZNSYBAYHXXQDBTEntitys.Count == 0)
                         sB_SDSNBAHZNSYBAYHXXQDBTBLL.InsertSB_SDSNBAHZNSYBAYHXXQDBT(listSB_SDSNBAHZNSYBAYHXXQDBT[0]);
                     else
+                    {
+                        SB_SDSNBAHZNSYBAYHXXQDBTEntity.ZJ = sB_SDSNBAHZNSYBAYHXXQDBTEntitys[0].ZJ;
                         sB_SDSNBAHZNSYBAYHXXQDBTBLL.UpdateSB_SDSNBAHZNSYBAYHXXQDBT(listSB_SDSNBAHZNSYBAYHXXQDBT[0]);
+                    }
                 }
 
                 var listSB_SDSNBAHZNSYBAYHXXQD = listReport.listSB_SDSNBAHZNSYBAYHXXQD;
