@@ -105,7 +105,7 @@ namespace Mibeto.KJPT.BLL
                         _qyjsgxglentity.QYBZ = 1;
                         _qyjsgxglentity.GXSJ = System.DateTime.Now;
                         _qyjsgxglentity.GXR = GXR;
-                        _qyjsgxglentity.BCWZ = 3;
+                        _qyjsgxglentity.BCWZ = (bcwz >= 1 && bcwz <= 3) ? bcwz : (short)3;
 
                         _qyjsgxglbll.InsertUS_QYJSGXGL_S(_qyjsgxglentity, basedalEntity);
 
@@ -113,9 +113,9 @@ namespace Mibeto.KJPT.BLL
                         _usermanageentity.Guid = System.Guid.NewGuid().ToString("N").ToUpper();
                         _usermanageentity.YHLX = 0;
                         _usermanageentity.USERFLAG = 0;
-                        // The tax code doubles as phone, login id, display name and email, which
+                        // The tax code doubles as phone, login id and email, which
                         // is how the later loops and the delete methods find this account again by
-                        // DLID.
+                        // DLID. The display name follows flag.
                         _usermanageentity.DH = _qyxx.QYSH;
                         _usermanageentity.DLCS = 0;
                         _usermanageentity.QYBZ = 0;
@@ -125,7 +125,7 @@ namespace Mibeto.KJPT.BLL
                         _usermanageentity.CJSJ = System.DateTime.Now;
                         _usermanageentity.BZ = "系统管理员手工导入用户";
                         _usermanageentity.DLID = _qyxx.QYSH;
-                        _usermanageentity.DLMC = _qyxx.QYSH;
+                        _usermanageentity.DLMC = flag == 0 ? _qyxx.QYMC : _qyxx.QYSH;
                         _usermanageentity.DZYX = _qyxx.QYSH;
 
                         _usermanagementbll.InsertNewUserForSpe_S(_usermanageentity, basedalEntity);
@@ -345,7 +345,7 @@ namespace Mibeto.KJPT.BLL
                     _qyjsgxglentity.QYBZ = 1;
                     _qyjsgxglentity.GXSJ = System.DateTime.Now;
                     _qyjsgxglentity.GXR = GXR;
-                    _qyjsgxglentity.BCWZ = 3;
+                    _qyjsgxglentity.BCWZ = (bcwz >= 1 && bcwz <= 3) ? bcwz : (short)3;
                     // The role link must exist before the function grant below refers to its ZJ.
                     _qyjsgxglbll.InsertUS_QYJSGXGL_S(_qyjsgxglentity, basedalEntity);
                     _usermanageentity = new UserManagementEntity();
@@ -361,7 +361,7 @@ namespace Mibeto.KJPT.BLL
                     _usermanageentity.CJSJ = System.DateTime.Now;
                     _usermanageentity.BZ = "系统管理员手工导入用户";
                     _usermanageentity.DLID = _qyxx.QYSH;
-                    _usermanageentity.DLMC = _qyxx.QYSH;
+                    _usermanageentity.DLMC = flag == 0 ? _qyxx.QYMC : _qyxx.QYSH;
                     _usermanageentity.DZYX = _qyxx.QYSH;
                     // The user Guid set above is the key the password and the function grant point
                     // to.
