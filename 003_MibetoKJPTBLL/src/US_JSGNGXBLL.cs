@@ -134,13 +134,15 @@ namespace Mibeto.KJPT.BLL
                     IsOpenConnection = false
                 };
 
+                US_JSGNGXDAL batchDal = new US_JSGNGXDAL();
+
                 //删除
                 foreach (var item in delList)
                 {
                     // Set before each call so every delete runs on the shared connection and
                     // transaction instead of one of the DAL's own.
-                    dal.SetDALConfig(paramEntity);
-                    dal.DeleteUS_JSGNGX(item.ZJ);
+                    batchDal.SetDALConfig(paramEntity);
+                    batchDal.DeleteUS_JSGNGX(item.ZJ);
                 }
 
                 //插入
@@ -148,8 +150,8 @@ namespace Mibeto.KJPT.BLL
                 {
                     // Inserts run only after all deletes, so a record deleted and inserted again
                     // with the same key does not clash.
-                    dal.SetDALConfig(paramEntity);
-                    dal.InsertUS_JSGNGX(item);
+                    batchDal.SetDALConfig(paramEntity);
+                    batchDal.InsertUS_JSGNGX(item);
                 }
 
                 //提交事务
