@@ -424,9 +424,9 @@ namespace Mibeto.KJPT.BLL
                                 US_JSGLEntity jsEntity = jsBll.QueryUS_JSGLByGUID(qyjsgx.F_JSZJ);
                                 if (jsEntity != null)
                                 {
-                                    // Here the role is skipped when QYBZ is 1, the opposite of the
-                                    // other checks.
-                                    if (jsEntity.QYBZ == 1)
+                                    // Here the role is skipped when QYBZ is 0, like the other
+                                    // checks.
+                                    if (jsEntity.QYBZ == 0)
                                     {
                                         continue;
                                     }
