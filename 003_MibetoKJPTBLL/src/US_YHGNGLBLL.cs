@@ -149,6 +149,9 @@ namespace Mibeto.KJPT.BLL
                     IsOpenConnection = false
                 };
                 US_QYJSGXGLDAL dal1 = new US_QYJSGXGLDAL();
+                dal1.SetDALConfig(Entity);
+                US_YHGNGLDAL dal2 = new US_YHGNGLDAL();
+                dal2.SetDALConfig(Entity);
 
                 // A null delZJ_QYJSGX skips the role-link delete and counts as success (state 1),
                 // so only the user row is deleted.
@@ -161,7 +164,7 @@ namespace Mibeto.KJPT.BLL
                 // Any other count leaves deleteYHGNState at 0, which leads to a rollback.
                 if (deleteQYJSGXState == 1)
                 {
-                    deleteYHGNState = dal.DeleteUS_YHGNGL(delZJ_YHGNGL);
+                    deleteYHGNState = dal2.DeleteUS_YHGNGL(delZJ_YHGNGL);
                 }
 
                 // The commit needs exactly one deleted user row. A count of 0, or for example 2,
