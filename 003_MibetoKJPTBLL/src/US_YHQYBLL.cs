@@ -178,6 +178,7 @@ namespace Mibeto.KJPT.BLL
                 // IsOpenConnection is false so the DAL uses this already-open connection and
                 // transaction. This local variable hides the field of the same name.
                 BaseDalEntity baseDALEntity = new BaseDalEntity() { Conn = _conn, Tansaction = _tansaction, IsOpenConnection = false };
+                US_YHQYDAL dal = new US_YHQYDAL();
                 foreach (US_YHQYEntity model in insrtList)
                 {
                     dal.SetDALConfig(baseDALEntity);
@@ -226,6 +227,7 @@ namespace Mibeto.KJPT.BLL
             {
                 int state = 0;
                 BaseDalEntity baseDALEntity = new BaseDalEntity() { Conn = _conn, Tansaction = _tansaction, IsOpenConnection = false };
+                US_YHQYDAL dal = new US_YHQYDAL();
                 foreach (US_YHQYEntity model in deleteList)
                 {
                     dal.SetDALConfig(baseDALEntity);
