@@ -110,10 +110,11 @@ namespace Mibeto.KJPT.BLL
                 entUP.GXSJ = Convert.ToDateTime(Entity.CJSJ);
                 entUP.MM = "e4bcfcb3287f8365b09f367eda452c79";
                 entUP.QYBZ = 0;
-                resultCountYHGL = dal.InsertUserManagement(Entity);
+                resultCountYHGL = InsertUserManagement(Entity, dalEnttity);
                 if (resultCountYHGL == 1)
                 {
                     UserPasswordDAL dalUP = new UserPasswordDAL();
+                    dalUP.SetDALConfig(dalEnttity);
                     resultCountPassword = dalUP.InsertUserPassword(entUP);
                 }
                 if (resultCountPassword == 1)
@@ -298,10 +299,11 @@ namespace Mibeto.KJPT.BLL
                 BaseDalEntity dalEnttity = new BaseDalEntity() { Conn = _conn, Tansaction = _tansaction, IsOpenConnection = false };
                 int resultCountYHGL = 0;
                 int resultCountPassword = 0;
-                resultCountYHGL = dal.DeleteUserManagement(DeleteGUID);
+                resultCountYHGL = DeleteUserManagement_S(DeleteGUID, dalEnttity);
                 if (resultCountYHGL == 1)
                 {
                     UserPasswordDAL dalUP = new UserPasswordDAL();
+                    dalUP.SetDALConfig(dalEnttity);
                     resultCountPassword = dalUP.DeleteUserPasswordByYHZJ(DeleteGUID);
                 }
                 if (resultCountPassword == 1)
