@@ -247,7 +247,7 @@ namespace Mibeto.KJPT.BLL
                 result = null;
             }
             if (result == null) return false;
-            if (result.Count > 1) return false;
+            if (result.Count != 1) return false;
             if (result[0].MM == password) return true;
             return false;
         }
