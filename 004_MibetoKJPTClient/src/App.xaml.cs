@@ -117,7 +117,7 @@ namespace Mibeto.KJPT.Client
             // Any failure, including a file that cannot be opened, returns null.
             try
             {
-                FileStream file = new FileStream(filePath, FileMode.Open);
+                FileStream file = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 MD5 md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(file);
                 file.Close();
