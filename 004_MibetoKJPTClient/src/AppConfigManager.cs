@@ -337,7 +337,7 @@ namespace Mibeto.KJPT.Client
             foreach (string str in zArray)
             {
 
-                string[] zFinalArry = str.Split(new char[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] zFinalArry = str.Split(new char[] { '=' }, 2, StringSplitOptions.None);
 
                 ResolveResultEntity zEntity = new ResolveResultEntity();
 
