@@ -49,19 +49,19 @@ namespace Mibeto.KJPT.Client
                         // skipped instead of throwing; the tables are handled independently, so
                         // their order carries no meaning.
                         if (SaveAITReport.listSB_SDSNBA_CZ_GQSG_GQSG != null)
-                            SaveAITReport.listSB_SDSNBA_CZ_GQSG_GQSG.Where(p => p.F_CLBG_ZJ == ZWCZZJ).ToList().Clear();
+                            SaveAITReport.listSB_SDSNBA_CZ_GQSG_GQSG = SaveAITReport.listSB_SDSNBA_CZ_GQSG_GQSG.Where(p => p.F_CLBG_ZJ != ZWCZZJ).ToArray();
 
                         if (SaveAITReport.listSB_SDSNBA_CZ_GQSG_GQZC != null)
-                            SaveAITReport.listSB_SDSNBA_CZ_GQSG_GQZC.Where(p => p.F_CLBG_ZJ == ZWCZZJ).ToList().Clear();
+                            SaveAITReport.listSB_SDSNBA_CZ_GQSG_GQZC = SaveAITReport.listSB_SDSNBA_CZ_GQSG_GQZC.Where(p => p.F_CLBG_ZJ != ZWCZZJ).ToArray();
 
                         if (SaveAITReport.listSB_SDSNBA_CZ_GQSG_XMMX != null)
-                            SaveAITReport.listSB_SDSNBA_CZ_GQSG_XMMX.Where(p => p.F_CLBG_ZJ == ZWCZZJ).ToList().Clear();
+                            SaveAITReport.listSB_SDSNBA_CZ_GQSG_XMMX = SaveAITReport.listSB_SDSNBA_CZ_GQSG_XMMX.Where(p => p.F_CLBG_ZJ != ZWCZZJ).ToArray();
 
                         if (SaveAITReport.listSSB_SDSNBA_CZ_GQSG_ZR != null)
-                            SaveAITReport.listSSB_SDSNBA_CZ_GQSG_ZR.Where(p => p.F_CLBG_ZJ == ZWCZZJ).ToList().Clear();
+                            SaveAITReport.listSSB_SDSNBA_CZ_GQSG_ZR = SaveAITReport.listSSB_SDSNBA_CZ_GQSG_ZR.Where(p => p.F_CLBG_ZJ != ZWCZZJ).ToArray();
 
                         if (SaveAITReport.listSB_SDSNBA_CZ_GQSG_BT != null)
-                            SaveAITReport.listSB_SDSNBA_CZ_GQSG_BT.Where(p => p.F_CLBG_ZJ == ZWCZZJ).ToList().Clear();
+                            SaveAITReport.listSB_SDSNBA_CZ_GQSG_BT = SaveAITReport.listSB_SDSNBA_CZ_GQSG_BT.Where(p => p.F_CLBG_ZJ != ZWCZZJ).ToArray();
                         break;
 
                     case DSFLX.HB:
