@@ -42,7 +42,7 @@ namespace Mibeto.KJPT.Client
         //Sys_Menu.Menu_Name = 'UC_INCOMTAX_YEAR_B'
         public const string CONS_UC_INCOMTAX_YEAR_B = "Mibeto.KJPT.Client.UserControls.UCCorporateIncomeTaxNB";
 
-        public const int WS_CAPTION = 0x000C0000;
+        public const int WS_CAPTION = 0x00C00000;
         public const int WS_EX_LAYERED = 0x80000;
         public const int LWA_ALPHA = 0x2;
         public const int LWA_COLORKEY = 0x1;
