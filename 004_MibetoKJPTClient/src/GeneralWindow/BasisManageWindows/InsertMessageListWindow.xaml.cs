@@ -85,9 +85,10 @@ namespace Mibeto.KJPT.Client.GeneralWindow.BasisManageWindows
                     {
                         NPOI.SS.UserModel.ISheet sheet = xWorkBook.GetSheetAt(iIndex);
                         DataTable table = new DataTable();
-                        // Rows are fetched by index up to the physical row count. Rows that come
+                        Array.Clear(coloumname, 0, coloumname.Length);
+                        // Rows are fetched by index up to the last row index. Rows that come
                         // back null are skipped, not added as blank rows.
-                        for (int rowIndex = 0; rowIndex < sheet.PhysicalNumberOfRows; rowIndex++)
+                        for (int rowIndex = 0; rowIndex <= sheet.LastRowNum; rowIndex++)
                         {
                             // The counter starts one below 65 so that the first column is named
                             // "A", the second "B", and so on; users type these letters into the
@@ -172,7 +173,8 @@ namespace Mibeto.KJPT.Client.GeneralWindow.BasisManageWindows
                     {
                         NPOI.SS.UserModel.ISheet sheet = hWorkbook.GetSheetAt(iIndex);
                         DataTable table = new DataTable();
-                        for (int rowIndex = 0; rowIndex < sheet.PhysicalNumberOfRows; rowIndex++)
+                        Array.Clear(coloumname, 0, coloumname.Length);
+                        for (int rowIndex = 0; rowIndex <= sheet.LastRowNum; rowIndex++)
                         {
                             int tempIndex = 64;
                             NPOI.SS.UserModel.IRow row = sheet.GetRow(rowIndex);
