@@ -92,7 +92,8 @@ namespace Mibeto.KJPT.Client.GeneralWindow
 
         private void Window_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            this.DragMove();
+            if (e.ChangedButton == MouseButton.Left)
+                this.DragMove();
         }
 
         private void btnClose_Click(object sender, RoutedEventArgs e)
