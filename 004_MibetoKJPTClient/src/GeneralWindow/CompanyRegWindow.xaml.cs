@@ -214,7 +214,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
                 if (companyRegViewModel.QYSH.Length >= 13)
                 {
                     companyRegViewModel.IsServerHavingCompanyInfomation = false;
-                    companyRegViewModel.IsServerHavingCompanyInfomation = false;
+                    companyRegViewModel.IsSLPTHavingCompanyInfomation = false;
 
                     // The server is asked first, and the tax platform only when the server has no
                     // row for the trimmed tax number. Only the first server row is used.
