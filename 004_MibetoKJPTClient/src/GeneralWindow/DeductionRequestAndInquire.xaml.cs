@@ -430,8 +430,8 @@ namespace Mibeto.KJPT.Client.GeneralWindow
                     if (selitem != null)
                     {
                         CompanyTaxNumber = TextBoxTaxNumber.Text.Trim();
-                        dStartTime = deStartTime.Text.Trim();
-                        dEndTime = deEndTime.Text.Trim();
+                        dStartTime = deStartTime.SelectedDate.Value.ToString("yyyy-MM-dd");
+                        dEndTime = deEndTime.SelectedDate.Value.ToString("yyyy-MM-dd");
                         // Stored in a field because ReduceMoney reads it on the worker thread.
                         selEntity = DeductionDataGrid.SelectedItem as UC_YKPXXEntity;
                         ReduceMoneyWorker.RunWorkerAsync();
@@ -618,7 +618,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
             }
             catch (Exception exc)
             {
-                throw exc;
+                Common.ShowSystemErrorMesssgeBoxMibeto(exc);
             }
         }
         #endregion
