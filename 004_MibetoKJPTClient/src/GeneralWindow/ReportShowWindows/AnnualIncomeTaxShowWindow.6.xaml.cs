@@ -241,17 +241,18 @@ namespace Mibeto.KJPT.Client.GeneralWindow.ReportShowWindows
 
                 dsAnnualIncomeTax.A109000DataTableDataTable tableA109000 = new dsAnnualIncomeTax.A109000DataTableDataTable();
 
-                // The XM text is rewritten on the grid's own entities, not on a copy, so the
-                // shorter indent also stays in the source list.
+                // The XM text is rewritten on a local copy, not on the grid's own entities, so
+                // the source list keeps its original indent.
                 for (int k = 0; k < tableM_SB_SDSNBA109000.Count; k++)
                 {
                     //处理空格数量
-                    if (tableM_SB_SDSNBA109000[k].XM.IndexOf("             ") >= 0)
-                        tableM_SB_SDSNBA109000[k].XM = tableM_SB_SDSNBA109000[k].XM.Replace("             ", "         ");
-                    else if (tableM_SB_SDSNBA109000[k].XM.IndexOf("       ") >= 0)
-                        tableM_SB_SDSNBA109000[k].XM = tableM_SB_SDSNBA109000[k].XM.Replace("       ", "   ");
-                    else if (tableM_SB_SDSNBA109000[k].XM.IndexOf("     ") >= 0)
-                        tableM_SB_SDSNBA109000[k].XM = tableM_SB_SDSNBA109000[k].XM.Replace("     ", "   ");
+                    string xm = tableM_SB_SDSNBA109000[k].XM;
+                    if (xm.IndexOf("             ") >= 0)
+                        xm = xm.Replace("             ", "         ");
+                    else if (xm.IndexOf("       ") >= 0)
+                        xm = xm.Replace("       ", "   ");
+                    else if (xm.IndexOf("     ") >= 0)
+                        xm = xm.Replace("     ", "   ");
                     // Only the first matching width is replaced, and the widest is tested first
                     // because a 13-space run also contains 7 and 5. For example, 13 spaces become
                     // 9, 7 become 3, and 5 become 3. Replace changes every run of that width in
@@ -259,7 +260,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow.ReportShowWindows
                     DataRow dr = tableA109000.NewRow();
 
                     dr["HC"] = tableM_SB_SDSNBA109000[k].HC;
-                    dr["XM"] = tableM_SB_SDSNBA109000[k].XM;
+                    dr["XM"] = xm;
                     dr["JE"] = tableM_SB_SDSNBA109000[k].JE;
 
                     tableA109000.Rows.Add(dr);
