@@ -606,9 +606,9 @@ namespace Mibeto.KJPT.Client.GeneralWindow.ReportShowWindows
                 CellEntity cellBQZYKCHJ = new CellEntity();
                 cellBQZYKCHJ.ParameterName = "rpBQZYKCHJ";
                 cellBQZYKCHJ.CellDataType = DataType.String;
-                // Takes HJ from the last grid row. The grid needs at least one row, or the index
-                // is -1 and the call throws.
-                cellBQZYKCHJ.CellValue = mdgProductOilFB1.DataSource[mdgProductOilFB1.DataSource.Count - 1].HJ;
+                // Takes HJ from the last grid row. With an empty grid the value is left unset.
+                if (mdgProductOilFB1.DataSource.Count > 0)
+                    cellBQZYKCHJ.CellValue = mdgProductOilFB1.DataSource[mdgProductOilFB1.DataSource.Count - 1].HJ;
                 cellEntities.Add(cellBQZYKCHJ);
 
                 // This key must differ from every other form's key, or Add throws.
