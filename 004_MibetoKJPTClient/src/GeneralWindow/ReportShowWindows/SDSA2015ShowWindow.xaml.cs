@@ -1173,7 +1173,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow.ReportShowWindows
                         case 9:
                             QuarterlyReportA2015FB2Entity temp10 = new QuarterlyReportA2015FB2Entity();
 
-                            for (int i = 5; i < 21; i++)
+                            for (int i = 5; i <= 21; i++)
                             {
                                 double value1 = double.Parse(mdgQuarterlyReportA2015FB2Entity.GetCellValue(i.ToString(), indexRowNO.ToString(), false));
                                 double value2 = double.Parse(mdgQuarterlyReportA2015FB2Entity.GetCellValue(i.ToString(), (indexRowNO + 1).ToString(), false));
@@ -1640,7 +1640,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow.ReportShowWindows
                 }
                 if (tiQuarterlyReportA2015FB2.Visibility == System.Windows.Visibility.Visible)
                 {
-                    if (t < 0)
+                    if (t < 0 || xssfworkbook != null)
                     {
                         if (tiQuarterlyReportA2015FB2.Visibility == System.Windows.Visibility.Visible)
                         {
@@ -1745,6 +1745,11 @@ namespace Mibeto.KJPT.Client.GeneralWindow.ReportShowWindows
                     // 格式模版 supplies the row heights, styles and fixed captions that are copied in
                     // as each block grows.
                     fjSheet = hssfWorkbook.GetSheet("格式模版");
+                }
+                if (xssfworkbook != null)
+                {
+                    sheet = xssfworkbook.GetSheet("居民企业参股外国企业信息报告表");
+                    fjSheet = xssfworkbook.GetSheet("格式模版");
                 }
                 if (tiM_SB_JMQYCGWGQYXXBGB.Visibility == System.Windows.Visibility.Visible)
                 {
