@@ -41,17 +41,17 @@ namespace Mibeto.KJPT.Client.GeneralWindow.ReportShowWindows
                 // tables empty.
                 for (int i = 0; i < dataSource.Count; i++)
                 {
-                    // The label is assigned to the DataSource entity itself before any report row
-                    // is built. The BBXMMC read further down in this pass is therefore the
-                    // overwritten value, not the one the entity arrived with.
+                    // The label is kept in a local for the report rows. The DataSource entity
+                    // itself is left as it is.
+                    string bbxmmc;
                     if (i < 8)
                     {
-                        dataSource[i].BBXMMC = "使用权";
+                        bbxmmc = "使用权";
                     }
                     else
                     {
                         // Every index from 8 upward gets this label, including 13, 14 and 15.
-                        dataSource[i].BBXMMC = "所有权";
+                        bbxmmc = "所有权";
                     }
 
                     // First block under the use-right label. Index 7 also carries that label but
@@ -59,7 +59,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow.ReportShowWindows
                     if (i < 6)
                     {
                         DataRow dr = List_5_SYQDataTable.NewRow();
-                        dr["BBXMMC"] = dataSource[i].BBXMMC;
+                        dr["BBXMMC"] = bbxmmc;
                         dr["BBXMMC1"] = dataSource[i].BBXMMC1;
                         dr["SRZJYJE"] = dataSource[i].SRZJYJE;
                         dr["SRJWGLJYJE"] = dataSource[i].SRJWGLJYJE;
@@ -116,7 +116,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow.ReportShowWindows
                     if (i > 7 && i < 13)
                     {
                         DataRow dr = List_5_YYQDataTable.NewRow();
-                        dr["BBXMMC"] = dataSource[i].BBXMMC;
+                        dr["BBXMMC"] = bbxmmc;
                         dr["BBXMMC1"] = dataSource[i].BBXMMC1;
                         dr["SRZJYJE"] = dataSource[i].SRZJYJE;
                         dr["SRJWGLJYJE"] = dataSource[i].SRJWGLJYJE;
@@ -166,8 +166,8 @@ namespace Mibeto.KJPT.Client.GeneralWindow.ReportShowWindows
                         List_5_14HDataTable.Rows.Add(dr);
                     }
 
-                    // Index 15 is the closing row of the table. Its BBXMMC was already replaced in
-                    // this pass because 15 is at least 8.
+                    // Index 15 is the closing row of the table. Its BBXMMC is taken from the
+                    // entity as it arrived.
                     if (i == 15)
                     {
                         DataRow dr = List_5HJDataTable.NewRow();
