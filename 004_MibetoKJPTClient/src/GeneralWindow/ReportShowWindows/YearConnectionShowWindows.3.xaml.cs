@@ -71,6 +71,10 @@ namespace Mibeto.KJPT.Client.GeneralWindow.ReportShowWindows
                 }
                 for (int i = 0; i < m_sb_ndglywwl008gfxxEntity.Count; i++)
                 {
+                    QZSJ = "--";
+                    QZSJ_Z = "--";
+                    QZSJ_Q = "--";
+                    QZSJ_Q2 = "--";
                     if (m_sb_ndglywwl008gfxxEntity[i].GWGFQZSJ_Q != "")
                     {
                         // The "/" in a custom .NET format string is the current culture's date
