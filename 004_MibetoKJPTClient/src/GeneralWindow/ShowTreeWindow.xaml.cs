@@ -569,11 +569,11 @@ namespace Mibeto.KJPT.Client.GeneralWindow
                 List<TreeNodeEntity> LIstIndex;
                 // Names are matched case-sensitively as typed. Codes are tried in upper and lower
                 // case, so "ab" finds codes containing "AB" or "ab" but not "Ab".
-                LIstIndex = ListTreeNode.Where(p => p.TreeNodeName.IndexOf(strSearchContent) != -1).ToList();
+                LIstIndex = ListTreeNode.Where(p => p.TreeNodeName != null && p.TreeNodeName.IndexOf(strSearchContent) != -1).ToList();
                 AddSearchTreeNode(LIstIndex, ListSearchTreeNode);
-                LIstIndex = ListTreeNode.Where(p => p.TreeNodeCode.IndexOf(strSearchContent.ToUpper()) != -1).ToList();
+                LIstIndex = ListTreeNode.Where(p => p.TreeNodeCode != null && p.TreeNodeCode.IndexOf(strSearchContent.ToUpper()) != -1).ToList();
                 AddSearchTreeNode(LIstIndex, ListSearchTreeNode);
-                LIstIndex = ListTreeNode.Where(p => p.TreeNodeCode.IndexOf(strSearchContent.ToLower()) != -1).ToList();
+                LIstIndex = ListTreeNode.Where(p => p.TreeNodeCode != null && p.TreeNodeCode.IndexOf(strSearchContent.ToLower()) != -1).ToList();
                 AddSearchTreeNode(LIstIndex, ListSearchTreeNode);
                 // Checked bottom nodes that already have a checkbox are always added, so the
                 // current selection stays visible in search results.
@@ -1077,9 +1077,9 @@ namespace Mibeto.KJPT.Client.GeneralWindow
             try
             {
 
-                // Leading and trailing spaces are removed as they are typed, so the box never
+                // Leading spaces are removed as they are typed, so the box never
                 // holds them.
-                WmSearch.Text = WmSearch.Text.Trim();
+                WmSearch.Text = WmSearch.Text.TrimStart();
             }
             catch (Exception ex)
             {
