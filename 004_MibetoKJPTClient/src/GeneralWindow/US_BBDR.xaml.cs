@@ -50,7 +50,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
                 {
                     if ((string.IsNullOrWhiteSpace(dt.Rows[j + dtRow][2].ToString()) 
                         || dt.Rows[j + dtRow][2].Equals("——")) && !(dataEntity[j].SBDKFS != null)) { }
-                    else if (Convert.ToDouble(dt.Rows[j + dtRow][2]) != Convert.ToDouble(dataEntity[j].SBDKFS)) listRowCol.Add((j + dtRow) + ":" + 2);
+                    else if (string.IsNullOrWhiteSpace(dt.Rows[j + dtRow][2].ToString()) || dt.Rows[j + dtRow][2].Equals("——") || Convert.ToDouble(dt.Rows[j + dtRow][2]) != Convert.ToDouble(dataEntity[j].SBDKFS)) listRowCol.Add((j + dtRow) + ":" + 2);
 
                     if ((string.IsNullOrWhiteSpace(dt.Rows[j + dtRow][3].ToString())
                         || dt.Rows[j + dtRow][3].Equals("——")) && !(dataEntity[j].SBDKXS != null)) { }
@@ -63,7 +63,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
                 //附表二明细二
                 dtRow += (dataEntity.Count + 2);
                 // The as-cast yields null if the query returns another list type, and the Count
-                // below then throws into the catch, so the method returns null.
+                // below then throws, so the method throws to its caller.
                 var dataEntity1 = QueryDataTable("增值税附表二明细二", czwdbh) as List<SB_YBNSR_ZZSSBFB202Entity>;
                 for (int j = 0; j < dataEntity1.Count; j++)
                 {
@@ -87,7 +87,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
 
                     if ((string.IsNullOrWhiteSpace(dt.Rows[j + dtRow][4].ToString())
                         || dt.Rows[j + dtRow][4].Equals("——")) && !(dataEntity2[j].DDDKSE != null)) { }
-                    else if (Convert.ToDouble(dt.Rows[j + dtRow][4]) != Convert.ToDouble(dataEntity2[j].DDDKSE.ToString())) listRowCol.Add((j + dtRow) + ":" + 4);
+                    else if (Convert.ToDouble(dt.Rows[j + dtRow][4]) != Convert.ToDouble(dataEntity2[j].DDDKSE)) listRowCol.Add((j + dtRow) + ":" + 4);
 
 
                 }
@@ -106,11 +106,11 @@ namespace Mibeto.KJPT.Client.GeneralWindow
 
                     if ((string.IsNullOrWhiteSpace(dt.Rows[j + dtRow][4].ToString())
                         || dt.Rows[j + dtRow][4].Equals("——")) && !(dataEntity3[j].QTJXSE != null)) { }
-                    else if (Convert.ToDouble(dt.Rows[j + dtRow][4]) != Convert.ToDouble(dataEntity3[j].QTJXSE.ToString())) listRowCol.Add((j + dtRow) + ":" + 4);
+                    else if (Convert.ToDouble(dt.Rows[j + dtRow][4]) != Convert.ToDouble(dataEntity3[j].QTJXSE)) listRowCol.Add((j + dtRow) + ":" + 4);
                 }
 
-                // The result is null both when everything matches and when any step throws, so
-                // callers cannot tell a clean match from a failure by the return value alone.
+                // The result is null when everything matches; any failing step throws to the
+                // caller instead of returning a value.
                 if (listRowCol.Count > 0)
                 {
                     dict.Add("增值税纳税申报表附列资料（二）", listRowCol);
@@ -120,9 +120,9 @@ namespace Mibeto.KJPT.Client.GeneralWindow
             }
             catch (Exception ex)
             {
-                // The exception is discarded, and an out-of-range row, a non-numeric cell or a
+                // The exception is passed on, and an out-of-range row, a non-numeric cell or a
                 // null list all end here the same way.
-                return null;
+                throw;
             }
         }
 
@@ -181,7 +181,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
             }
             catch (Exception ex)
             {
-                return null;
+                throw;
             }
         }
 
@@ -236,7 +236,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
             }
             catch (Exception ex)
             {
-                return null;
+                throw;
             }
         }
 
@@ -294,7 +294,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
             }
             catch (Exception ex)
             {
-                return null;
+                throw;
             }
         }
 
