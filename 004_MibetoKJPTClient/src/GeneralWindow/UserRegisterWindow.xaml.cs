@@ -65,7 +65,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
                 }
                 if (!string.IsNullOrEmpty(TaxCode.Text.Trim()))
                 {
-                    if (TaxCode.Text.Trim().ToString() != m_YZMXLH.ToString())
+                    if (m_YZMXLH == 0 || TaxCode.Text.Trim().ToString() != m_YZMXLH.ToString())
                     {
                         Common.ShowErrorMesssgeBoxMibeto("短信验证码错误，请正确填写！");
                         return;
