@@ -2735,7 +2735,7 @@ namespace Mibeto.KJPT.Client
                                                     nsrjbxx.skssqz = childProcess.InnerText;
                                                     break;
                                                 case "fddbr":
-                                                    nsrjbxx.skssqz = childProcess.InnerText;
+                                                    nsrjbxx.fddbr = childProcess.InnerText;
                                                     break;
                                                 case "kjzgmc":
                                                     nsrjbxx.kjzgmc = childProcess.InnerText;
