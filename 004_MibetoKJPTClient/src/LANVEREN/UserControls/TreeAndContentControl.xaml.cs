@@ -657,6 +657,7 @@ namespace LANVEREN.UserControls
                     {
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.提示, "尊敬的纳税人，" + Environment.NewLine + " 您没有进行财务制度备案，请先进行备案。");
                         Common.WebNethallLogin("6DE7332E650C4BEF96864A6332A13107");
+                        return false;
                     }
                 }
                 // Correction filings and this node skip all status checks below.
