@@ -266,8 +266,8 @@ namespace Mibeto.KJPT.Client
                     foreach (GeneralCorporateXJLLBEntity general in listGeneralCorporateXJLLBEntity)
                     {
                         // RowNumber starts at 1, so only grid rows 1 through 38 go into
-                        // FE_XJLLB_YBQY_1. With 45 grid rows, 38 are copied and rows 39 to 45 are
-                        // not copied by this loop. RowNumber still counts every row so that the
+                        // FE_XJLLB_YBQY_1. With 45 grid rows, 38 are copied there and rows 39 to 45
+                        // go into FE_XJLLB_YBQY_2. RowNumber still counts every row so that the
                         // cutoff follows grid position.
                         if (RowNumber < 39)
                         {
@@ -278,15 +278,30 @@ namespace Mibeto.KJPT.Client
                             drFE_XJLLB_YBQY_1["Data2"] = general.SNJE;
                             dtFE_XJLLB_YBQY_1.Rows.Add(drFE_XJLLB_YBQY_1);
                         }
+                        else
+                        {
+                            DataRow drFE_XJLLB_YBQY_2 = dtFE_XJLLB_YBQY_2.NewRow();
+                            drFE_XJLLB_YBQY_2["Program1"] = general.Project;
+                            drFE_XJLLB_YBQY_2["Row1"] = general.Field;
+                            drFE_XJLLB_YBQY_2["Data1"] = general.BQJE;
+                            drFE_XJLLB_YBQY_2["Data2"] = general.SNJE;
+                            dtFE_XJLLB_YBQY_2.Rows.Add(drFE_XJLLB_YBQY_2);
+                        }
                         RowNumber++;
                     }
-                    // Only FE_XJLLB_YBQY_1 is handed to the report as a cell, under the parameter
-                    // name FE_XJLLB_YBQY_1.
+                    // Both tables are handed to the report as cells, under the parameter names
+                    // FE_XJLLB_YBQY_1 and FE_XJLLB_YBQY_2.
                     listCellEntity.Add(new CellEntity()
                     {
                         CellValue = dtFE_XJLLB_YBQY_1,
                         CellDataType = DataType.DataTable,
                         ParameterName = "FE_XJLLB_YBQY_1"
+                    });
+                    listCellEntity.Add(new CellEntity()
+                    {
+                        CellValue = dtFE_XJLLB_YBQY_2,
+                        CellDataType = DataType.DataTable,
+                        ParameterName = "FE_XJLLB_YBQY_2"
                     });
                 }
                 listReport.Add("现金流量表（一般企业）", new PrintPreviewEntity()
