@@ -215,13 +215,13 @@ namespace Mibeto.KJPT.Client
                             QuarterlyReportA2015FB2Entity tempMxA = new QuarterlyReportA2015FB2Entity();
 
                             // Builds one combined row from the grid row at this position and the
-                            // next one, adding them column by column over columns 5 to 20. Because
+                            // next one, adding them column by column over columns 5 to 21. Because
                             // of this, position 10 is never printed on its own and falls to the
                             // default branch. Both cells are parsed before the switch, so columns
                             // 5 to 7 must also hold numbers even though they print as "*". An
                             // empty or non-numeric cell throws FormatException and aborts the
                             // whole report.
-                            for (int itemMx = 5; itemMx < 21; itemMx++)
+                            for (int itemMx = 5; itemMx <= 21; itemMx++)
                             {
                                 //研发仪器、设备 本期 计算
                                 double BQZJE = double.Parse(rdgQuarterlyReportA2015FB2.GetCellValue(itemMx.ToString(), py.ToString(), false));
