@@ -71,6 +71,7 @@ namespace Mibeto.KJPT.Client
                 if (srcHead == null)
                 {
                     Common.ShowErrorMesssgeBoxMibeto("所得税A季报主表明细解析错误！");
+                    loadwindow.Close();
                     return;
                 }
                 int i = 1;
