@@ -90,6 +90,7 @@ namespace Mibeto.KJPT.Client
                         // window through dpReportInfo under "whsy".
                         whsy.SBB = "1";
                     }
+                    if (node != null)
                     foreach (XmlNode nodeJK in node.ChildNodes)
                     {
                         if (nodeJK.NodeType == XmlNodeType.Element)
@@ -202,6 +203,10 @@ namespace Mibeto.KJPT.Client
                     GeneralWindow.ReportShowWindows.CulturalShowWindow rsw = new GeneralWindow.ReportShowWindows.CulturalShowWindow(dpAll, dpReportInfo, 0);
                     rsw.Topmost = true;
                     rsw.ShowDialog();
+                }
+                else
+                {
+                    loadingWin.Close();
                 }
             }
             catch (Exception ex)
