@@ -59,8 +59,8 @@ namespace Mibeto.KJPT.Client
                 // behind the modal return window.
                 winloading.Close();
                
-                // Only a reply code of "100" fills the return's rows; any other code still opens
-                // the window, with just the header and the whsy entry.
+                // Only a reply code of "100" fills the return's rows; any other code shows the
+                // returned message and no window opens.
                 if (strReturnCodeDetail.Equals("100"))
                 {
                     #region 2016年2月24日 获取报表模板
@@ -136,6 +136,11 @@ namespace Mibeto.KJPT.Client
                     dicboxlistTables.Add("WHSYJSFDKDJBGB", listboxtemplate);
 
                     #endregion
+                }
+                else
+                {
+                    MessageBox.Show(strReturnMessageDetail);
+                    return;
                 }
 
 
