@@ -42,6 +42,7 @@ namespace Mibeto.KJPT.Client
                 Mibeto.KJPT.Client.GeneralWindow.PrintWindow.dsAnnualIncomeTax.A101020DataTableDataTable A101020DataTable = new Mibeto.KJPT.Client.GeneralWindow.PrintWindow.dsAnnualIncomeTax.A101020DataTableDataTable();
                 for (int indexD = 0; indexD < M_SB_SDSNBA101020Datas.Count; indexD++)
                 {
+                    string originalXM = M_SB_SDSNBA101020Datas[indexD].XM;
                     // Space runs are tested longest first, and only the first branch that matches
                     // is applied. A 14-space run also contains the 13, 12, 11 and 5-space runs, so
                     // testing a shorter run first would catch deeper labels too. Replace rewrites
@@ -49,9 +50,9 @@ namespace Mibeto.KJPT.Client
                     // becomes 9 + 1 = 10 spaces.
                     if (M_SB_SDSNBA101020Datas[indexD].XM.IndexOf("              ") >= 0)
                     {
-                        // The 14-space run becomes 9 spaces. The result is written back to the
-                        // grid's own item, so a later call starts from the already shortened
-                        // label.
+                        // The 14-space run becomes 9 spaces. The grid's own item holds the
+                        // result only until the row is filled, then its original label is
+                        // restored.
                         M_SB_SDSNBA101020Datas[indexD].XM = M_SB_SDSNBA101020Datas[indexD].XM.Replace("              ", "         ");
                     }
                     else if (M_SB_SDSNBA101020Datas[indexD].XM.IndexOf("             ") >= 0)
@@ -81,6 +82,7 @@ namespace Mibeto.KJPT.Client
                     System.Data.DataRow row = A101020DataTable.NewRow();
                     row["HC"] = M_SB_SDSNBA101020Datas[indexD].HC;
                     row["XM"] = M_SB_SDSNBA101020Datas[indexD].XM;
+                    M_SB_SDSNBA101020Datas[indexD].XM = originalXM;
                     row["JE"] = M_SB_SDSNBA101020Datas[indexD].JE;
                     A101020DataTable.Rows.Add(row);
                 }
