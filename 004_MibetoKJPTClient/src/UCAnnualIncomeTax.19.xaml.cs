@@ -47,7 +47,7 @@ namespace Mibeto.KJPT.Client
                 // Only main rows not marked Deleted are printed. ToList always returns a List, so
                 // the cast never yields null.
                 List<M_SB_SDSNBA105070Entity> listCellrdgM_SB_SDSNBA105070 = (this.rdgM_SB_SDSNBA105070.DataSource.Where(q => q.BES != Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Deleted).ToList() as List<Mibeto.KJPT.ClientEntity.M_SB_SDSNBA105070Entity>);
-                List<M_SB_SDSNBA105070MXEntity> listCellrdgM_SB_SDSNBA105070MX = this.rdgM_SB_SDSNBA105070MX.DataSource;
+                List<M_SB_SDSNBA105070MXEntity> listCellrdgM_SB_SDSNBA105070MX = this.rdgM_SB_SDSNBA105070MX.DataSource.Where(q => q.BES != Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Deleted).ToList();
                 dsAnnualIncomeTax.A105070DataTableDataTable dsA105070 = new dsAnnualIncomeTax.A105070DataTableDataTable();
                 dsAnnualIncomeTax.A105070MXDataTableDataTable dsA105070MX = new dsAnnualIncomeTax.A105070MXDataTableDataTable();
 
