@@ -392,8 +392,9 @@ namespace Mibeto.KJPT.Client
                         if (ReturnvalueDic != null)
                         {
                             // The loop leaves strRet and the GJDQDM field holding the last entry's
-                            // value and key. GJDQDM is a member, not a local, so it keeps its
-                            // previous value when the dictionary is empty.
+                            // value and key. GJDQDM is a member, not a local, so it is reset first
+                            // and stays null when the dictionary is empty.
+                            GJDQDM = null;
                             foreach (var item in ReturnvalueDic)
                             {
                                 strRet = item.Value;
@@ -534,13 +535,14 @@ namespace Mibeto.KJPT.Client
                                 }
 
                             }
-                            // Joining needs at least one returned key in "01" to "08". Keys
-                            // outside that range add a code but no letter, so the letter list can
-                            // be shorter than the code list. With an empty dictionary, or only
-                            // unknown keys, StrGLGXLXDM is still null here and Substring throws,
-                            // which ends in the error box in the catch below.
-                            StrGLGXLXDM = StrGLGXLXDM.Substring(0, StrGLGXLXDM.Length - 1);
-                            strGLLXDM = strGLLXDM.Substring(0, strGLLXDM.Length - 1);
+                            // Keys outside "01" to "08" add a code but no letter, so the letter
+                            // list can be shorter than the code list. With an empty dictionary, or
+                            // only unknown keys, StrGLGXLXDM is still null here and is left null,
+                            // which clears the cell.
+                            if (StrGLGXLXDM != null)
+                                StrGLGXLXDM = StrGLGXLXDM.Substring(0, StrGLGXLXDM.Length - 1);
+                            if (strGLLXDM != null)
+                                strGLLXDM = strGLLXDM.Substring(0, strGLLXDM.Length - 1);
                             string strby = strDataGridName;
                             switch (strby)
                             {
