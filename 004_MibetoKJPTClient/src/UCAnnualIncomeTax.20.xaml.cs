@@ -44,8 +44,8 @@ namespace Mibeto.KJPT.Client
                 //往东表格填充数据行
                 System.Data.DataRow dr = listData.NewRow();
                 dr["QYMC"] = ""; //企业名称
-                dr["ZWRMC"] = item.ZWRSBH;//债务人
-                dr["ZWRNSRSBH"] = item.ZWRMC; //纳税人识别号
+                dr["ZWRMC"] = item.ZWRMC;//债务人
+                dr["ZWRNSRSBH"] = item.ZWRSBH; //纳税人识别号
                 dr["ZWRSSSWJG"] = item.ZWRSSZGSWJG;//所属主管税务机关
                 listData.Rows.Add(dr);
             }
@@ -70,8 +70,8 @@ namespace Mibeto.KJPT.Client
             {
                 //往东表格填充数据行
                 DataRow dr = listData1.NewRow();
-                dr["ZQRMC"] = item.ZWRSBH; //债权人
-                dr["ZQRNSRSBH"] = item.ZWRMC; //纳税人识别号
+                dr["ZQRMC"] = item.ZWRMC; //债权人
+                dr["ZQRNSRSBH"] = item.ZWRSBH; //纳税人识别号
                 dr["ZQRSSSWJG"] = item.ZWRSSZGSWJG;//所属主管税务机关
                 listData1.Rows.Add(dr);
             }
