@@ -1382,13 +1382,13 @@ namespace Mibeto.KJPT.Client
                     //CZZMD
                     if (CZQY.SaveNBSDS.listSB_SDSNBA_CZ_CLBG != null)
                     {
-                        // Every restructuring row is stamped with _NEWCZWDBH before its list is
+                        // Every restructuring row is stamped with the header's CZWDBH before its list is
                         // attached. The loop writes into the objects held by CZQY.SaveNBSDS, and
                         // the same list reference is then put on the request. The stamp is
                         // therefore visible in CZQY as well as in what is sent.
                         for (int i_czzmd = 0; i_czzmd < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_CLBG.Count(); i_czzmd++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_CLBG[i_czzmd].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_CLBG[i_czzmd].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_CLBG = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_CLBG;
                     }
@@ -1397,7 +1397,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czzwcz = 0; i_czzwcz < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_BT.Count(); i_czzwcz++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_BT[i_czzwcz].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_BT[i_czzwcz].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_ZWCZ_BT = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_BT;
                     }
@@ -1406,7 +1406,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czzwhfcxmd = 0; i_czzwhfcxmd < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_MX.Count(); i_czzwhfcxmd++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_MX[i_czzwhfcxmd].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_MX[i_czzwhfcxmd].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                          saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_ZWCZ_MX = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_MX;
                     }
@@ -1415,7 +1415,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czzwczwq = 0; i_czzwczwq < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_WQ.Count(); i_czzwczwq++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_WQ[i_czzwczwq].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_WQ[i_czzwczwq].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_ZWCZ_WQ = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_WQ;
                     }
@@ -1424,7 +1424,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czzwczyq = 0; i_czzwczyq < CZQY.SaveNBSDS.listM_SB_SDSNBA_CZ_ZWCZ_ZQ.Count(); i_czzwczyq++)
                         {
-                            CZQY.SaveNBSDS.listM_SB_SDSNBA_CZ_ZWCZ_ZQ[i_czzwczyq].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listM_SB_SDSNBA_CZ_ZWCZ_ZQ[i_czzwczyq].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listM_SB_SDSNBA_CZ_ZWCZ_ZQ = CZQY.SaveNBSDS.listM_SB_SDSNBA_CZ_ZWCZ_ZQ;
                     }
@@ -1434,7 +1434,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czgqsgbt = 0; i_czgqsgbt < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT.Count(); i_czgqsgbt++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT[i_czgqsgbt].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT[i_czgqsgbt].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_GQSG_BT = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT;
                     }
@@ -1443,7 +1443,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czgqsggqsg = 0; i_czgqsggqsg < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQSG.Count(); i_czgqsggqsg++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQSG[i_czgqsggqsg].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQSG[i_czgqsggqsg].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_GQSG_GQSG = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQSG;
                     }
@@ -1452,7 +1452,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czgqsggqsg1 = 0; i_czgqsggqsg1 < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQSG1.Count(); i_czgqsggqsg1++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQSG1[i_czgqsggqsg1].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQSG1[i_czgqsggqsg1].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_GQSG_GQSG1 = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQSG1;
                     }
@@ -1461,7 +1461,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czgqsggqzc = 0; i_czgqsggqzc < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQZC.Count(); i_czgqsggqzc++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQZC[i_czgqsggqzc].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQZC[i_czgqsggqzc].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_GQSG_GQZC = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_GQZC;
                     }
@@ -1470,7 +1470,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czgqsgxmmx = 0; i_czgqsgxmmx < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_XMMX.Count(); i_czgqsgxmmx++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_XMMX[i_czgqsgxmmx].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_XMMX[i_czgqsgxmmx].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_GQSG_XMMX = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_XMMX;
                     }
@@ -1479,7 +1479,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czgqsgzr = 0; i_czgqsgzr < CZQY.SaveNBSDS.listSSB_SDSNBA_CZ_GQSG_ZR.Count(); i_czgqsgzr++)
                         {
-                            CZQY.SaveNBSDS.listSSB_SDSNBA_CZ_GQSG_ZR[i_czgqsgzr].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSSB_SDSNBA_CZ_GQSG_ZR[i_czgqsgzr].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSSB_SDSNBA_CZ_GQSG_ZR = CZQY.SaveNBSDS.listSSB_SDSNBA_CZ_GQSG_ZR;
                     }
@@ -1488,7 +1488,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czzcsgxm = 0; i_czzcsgxm < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_XM.Count(); i_czzcsgxm++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_XM[i_czzcsgxm].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_XM[i_czzcsgxm].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_ZCSG_XM = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_XM;
                     }
@@ -1497,7 +1497,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czzcsgzr = 0; i_czzcsgzr < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_ZR.Count(); i_czzcsgzr++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_ZR[i_czzcsgzr].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_ZR[i_czzcsgzr].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_ZCSG_ZR = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_ZR;
                     }
@@ -1507,7 +1507,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czzcsgbt = 0; i_czzcsgbt < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_BT.Count(); i_czzcsgbt++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_BT[i_czzcsgbt].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_BT[i_czzcsgbt].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_ZCSG_BT = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_BT;
                     }
@@ -1517,7 +1517,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czzcsgmx = 0; i_czzcsgmx < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_MX.Count(); i_czzcsgmx++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_MX[i_czzcsgmx].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_MX[i_czzcsgmx].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_ZCSG_MX = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_MX;
                     }
@@ -1526,7 +1526,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czzcsgsr = 0; i_czzcsgsr < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_SR.Count(); i_czzcsgsr++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_SR[i_czzcsgsr].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_SR[i_czzcsgsr].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_ZCSG_SR= CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_SR;
                     }
@@ -1535,7 +1535,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czzcsgsr1 = 0; i_czzcsgsr1 < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_SR1.Count(); i_czzcsgsr1++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_SR1[i_czzcsgsr1].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_SR1[i_czzcsgsr1].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_ZCSG_SR1 = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_SR1;
                     }
@@ -1545,7 +1545,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czqyhbbt = 0; i_czqyhbbt < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_BT.Count(); i_czqyhbbt++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_BT[i_czqyhbbt].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_BT[i_czqyhbbt].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_QYHB_BT = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_BT;
                     }
@@ -1554,7 +1554,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czqyhbgdxx = 0; i_czqyhbgdxx < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_GDXX.Count(); i_czqyhbgdxx++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_GDXX[i_czqyhbgdxx].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_GDXX[i_czqyhbgdxx].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_QYHB_GDXX = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_GDXX;
                     }
@@ -1563,7 +1563,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czqyhbgqzc = 0; i_czqyhbgqzc < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_GQZC.Count(); i_czqyhbgqzc++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_GQZC[i_czqyhbgqzc].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_GQZC[i_czqyhbgqzc].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_QYHB_GQZC = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_GQZC;
                     }
@@ -1572,7 +1572,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czqyhbqyxx = 0; i_czqyhbqyxx < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_QYXX.Count(); i_czqyhbqyxx++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_QYXX[i_czqyhbqyxx].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_QYXX[i_czqyhbqyxx].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_QYHB_QYXX = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYHB_QYXX;
                     }
@@ -1582,7 +1582,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czqyflbt = 0; i_czqyflbt < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT.Count(); i_czqyflbt++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT[i_czqyflbt].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT[i_czqyflbt].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_QYFL_BT = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT;
                     }
@@ -1591,7 +1591,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czqyflbfl = 0; i_czqyflbfl < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BFL.Count(); i_czqyflbfl++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BFL[i_czqyflbfl].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BFL[i_czqyflbfl].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_QYFL_BFL = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BFL;
                     }
@@ -1600,7 +1600,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czqyflflxx = 0; i_czqyflflxx < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_FLXX.Count(); i_czqyflflxx++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_FLXX[i_czqyflflxx].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_FLXX[i_czqyflflxx].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_QYFL_FLXX = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_FLXX;
                     }
@@ -1609,7 +1609,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czqyflgdxx = 0; i_czqyflgdxx < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_GDXX.Count(); i_czqyflgdxx++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_GDXX[i_czqyflgdxx].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_GDXX[i_czqyflgdxx].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_QYFL_GDXX = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_GDXX;
                     }
@@ -1618,7 +1618,7 @@ namespace Mibeto.KJPT.Client
                     {
                         for (int i_czqyflqyxx = 0; i_czqyflqyxx < CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_QYXX.Count(); i_czqyflqyxx++)
                         {
-                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_QYXX[i_czqyflqyxx].CZWDBH = _NEWCZWDBH;
+                            CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_QYXX[i_czqyflqyxx].CZWDBH = sb_sdsnbabtEntity.CZWDBH;
                         }
                         saveAnnualIncomeTaxReportEntity.listSB_SDSNBA_CZ_QYFL_QYXX = CZQY.SaveNBSDS.listSB_SDSNBA_CZ_QYFL_QYXX;
                     }
