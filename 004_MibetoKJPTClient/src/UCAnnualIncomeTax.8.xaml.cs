@@ -164,8 +164,8 @@ namespace Mibeto.KJPT.Client
 
                 #region 返回信息处理
                 // If the response carries no returnCode element, this default stands and the
-                // filing is handled as accepted.
-                string strReturnCode = "100";
+                // filing is handled as not accepted.
+                string strReturnCode = null;
                 string strReturnMessage = null;
                 //处理返回码
                 XmlDocument xmlReturnDoc = new XmlDocument();
@@ -194,7 +194,7 @@ namespace Mibeto.KJPT.Client
 
                 // Only "100" counts as accepted. Any other code keeps the forms editable and shows
                 // the returned message.
-                if (strReturnCode.Equals("100"))
+                if ("100".Equals(strReturnCode))
                 {
                     //-------------更改任务封面申报状态为已申报 -------------
                     _TBZT = "3";
@@ -281,7 +281,7 @@ namespace Mibeto.KJPT.Client
                     ChangeButtonStatus(_TBZT);
                     // The returned message separates its entries with "|". Each entry goes on its
                     // own line.
-                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.ErrorMessage, strReturnMessage.Replace("|", Environment.NewLine));
+                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.ErrorMessage, (strReturnMessage ?? string.Empty).Replace("|", Environment.NewLine));
                 }
 
 
