@@ -37,7 +37,7 @@ namespace Mibeto.KJPT.Client
                 sb.Append(@"<syyhljbqkbxxGridlb></syyhljbqkbxxGridlb>" + Environment.NewLine);
                 sb.Append(@"<NsrxxFormVO>" + Environment.NewLine);  //纳税人信息
                 sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The filing date is the local clock at build time, so a document built just
                 // before midnight and sent after it carries the earlier day.
                 sb.Append("<bsrq>" + DateTime.Now.ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
@@ -79,7 +79,7 @@ namespace Mibeto.KJPT.Client
                 // values always match.
                 sbNew.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
                 sbNew.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sbNew.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sbNew.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 sbNew.Append("<zlbsdlDm>" + zlbsdlDm + "</zlbsdlDm>" + Environment.NewLine);
                 sbNew.Append("<zlbsxlDm>" + zlbsxlDm + "</zlbsxlDm>" + Environment.NewLine);
                 sbNew.Append(@"<zllx>1</zllx>" + Environment.NewLine);
