@@ -79,37 +79,37 @@ namespace Mibeto.KJPT.Client
                             // and reaches the catch below.
                             foreach (SmallEnterprisesZCFZBEntity bizEntity in rdgSmallEnterprisesZCFZB.DataSource)
                             {
-                                // Every row not flagged INSERT becomes UPDATE, including rows that
-                                // were not edited. Rows still flagged INSERT keep that flag.
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                // Every row flagged INSERT becomes UPDATE once saved. Rows in any
+                                // other state keep their flag.
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (SmallEnterprisesLRBYBEntity bizEntity in rdgSmallEnterprisesLRB_YB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (SmallEnterprisesLRBNBEntity bizEntity in rdgSmallEnterprisesLRB_NB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (SmallEnterprisesXJLLBYBEntity bizEntity in rdgSmallEnterprisesXJLLB_YB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (SmallEnterprisesXJLLBNBEntity bizEntity in rdgSmallEnterprisesXJLLB_NB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
@@ -118,28 +118,28 @@ namespace Mibeto.KJPT.Client
                         case "ZL1001001":
                             foreach (GeneralCorporateZCFZBEntity bizEntity in rdgGeneralCorporateZCFZB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (GeneralCorporateLRBEntity bizEntity in rdgGeneralCorporateLRB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (GeneralCorporateXJLLBEntity bizEntity in rdgGeneralCorporateXJLLB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (GeneralCorporateSYZQYBDBEntity bizEntity in rdgGeneralCorporateSYZQYBDB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
@@ -148,28 +148,28 @@ namespace Mibeto.KJPT.Client
                         case "ZL1001036":
                             foreach (BankLRBEntity bizEntity in rdgBankLRB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (BankSYZQYBDBEntity bizEntity in rdgBankSYZQYBDB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (BankXJLLBEntity bizEntity in rdgBankXJLLB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (BankZCFZBEntity bizEntity in rdgBankZCFZB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
@@ -178,28 +178,28 @@ namespace Mibeto.KJPT.Client
                         case "ZL1001038":
                             foreach (InsuranceLRBEntity bizEntity in rdgInsuranceLRB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (InsuranceSYZQYBDBEntity bizEntity in rdgInsuranceSYZQYBDB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (InsuranceXJLLBEntity bizEntity in rdgInsuranceXJLLB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (InsuranceZCFZBEntity bizEntity in rdgInsuranceZCFZB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
@@ -208,28 +208,28 @@ namespace Mibeto.KJPT.Client
                         case "ZL1001037":
                             foreach (SecurityLRBEntity bizEntity in rdgSecurityLRB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (SecuritySYZQYBDBEntity bizEntity in rdgSecuritySYZQYBDB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (SecurityXJLLBEntity bizEntity in rdgSecurityXJLLB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (SecurityZCFZBEntity bizEntity in rdgSecurityZCFZB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
@@ -240,21 +240,21 @@ namespace Mibeto.KJPT.Client
                         case "ZL1001039":
                             foreach (GuaranteeLRJLRFPBEntity bizEntity in rdgGuaranteeLRJLRFPB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (GuaranteeSYZQYZJBDBEntity bizEntity in rdgGuaranteeSYZQYZJBDB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
                             }
                             foreach (GuaranteeZCFZBEntity bizEntity in rdgGuaranteeZCFZB.DataSource)
                             {
-                                if (bizEntity.BES != BaseEntity.BaseEntityState.INSERT)
+                                if (bizEntity.BES == BaseEntity.BaseEntityState.INSERT)
                                 {
                                     bizEntity.BES = BaseEntity.BaseEntityState.UPDATE;
                                 }
