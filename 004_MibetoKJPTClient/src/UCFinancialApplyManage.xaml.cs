@@ -142,6 +142,10 @@ namespace Mibeto.KJPT.Client
             {
                 // Runs after the worker finishes, whether or not the work threw.
                 ldwindow.Close();
+                if (e.Error != null)
+                {
+                    Common.ShowSystemErrorMesssgeBoxMibeto(e.Error);
+                }
 
             }
             catch (Exception ex)
