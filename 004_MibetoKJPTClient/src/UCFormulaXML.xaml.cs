@@ -15,6 +15,7 @@ using Mibeto.KJPT.ClientBLL;
 using Mibeto.KJPT.ClientEntity;
 using System.Xml;
 using System.IO;
+using System.Security;
 
 namespace Mibeto.KJPT.Client
 {
@@ -316,9 +317,9 @@ namespace Mibeto.KJPT.Client
                         // The server delete runs first, so if it throws, the local list and grid
                         // are left as they were.
                         this.DeleteFormulaXMLByZBZJ(itemZB.ZJ);
-                        // The row is removed before the grid is rebound, because rebinding resets
-                        // SelectedIndex.
-                        listZB.RemoveAt(this.dgFormulaName.SelectedIndex);
+                        // The row is removed by reference, because SelectedIndex is an index into
+                        // the grid's possibly sorted view.
+                        listZB.Remove(itemZB);
 
                         this.dgFormulaName.ItemsSource = null;
                         this.dgFormulaName.ItemsSource = listZB;
@@ -528,16 +529,20 @@ namespace Mibeto.KJPT.Client
             try
             {
                 // Rows are marked, not removed: the row and its cells are set to Deleted so the
-                // next save sends the deletions. e.Handled is left false, so the DataGrid's own
-                // Delete handling still runs afterwards.
+                // next save sends the deletions. e.Handled is set unless a cell's text box has
+                // focus, so the DataGrid does not remove the rows from listMX1 itself.
                 if (e.Key == Key.Delete)
                 {
+                    e.Handled = !(e.OriginalSource is TextBox);
                     for (int i = 0; i < this.dgFormulaAttribute.SelectedItems.Count; i++)
                     {
                         if ((this.dgFormulaAttribute.SelectedItems[i] as UC_FormulaXML_MX1Entity).ZJ
                             .Equals(UC_FormulaXML_MX2Entity.formulaMX1ZJ))
                         {
-                            listMX2.Clear();
+                            if (this.dgCellAttribute.ItemsSource != null)
+                            {
+                                UpdateListMX2(this.dgCellAttribute.ItemsSource as List<UC_FormulaXML_MX2Entity>);
+                            }
                             this.dgCellAttribute.ItemsSource = null;
                         }
                         (this.dgFormulaAttribute.SelectedItems[i] as UC_FormulaXML_MX1Entity).BES = BaseEntity.BaseEntityState.Deleted;
@@ -671,6 +676,8 @@ namespace Mibeto.KJPT.Client
                         // Imported rows are added to what is already loaded; they do not replace
                         // it.
                         this.ImportFormulaData(formulaXML);
+                        this.dgFormulaAttribute.ItemsSource = null;
+                        this.dgFormulaAttribute.ItemsSource = listMX1;
 
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, "将公式XML文件导入为数据成功。", "提示");
                     }
@@ -1102,6 +1109,21 @@ namespace Mibeto.KJPT.Client
             }
         }
         /// <summary>
+        /// Keeps comment text well formed by separating adjacent dashes and a trailing dash.
+        /// </summary>
+        private static string EscapeComment(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return text;
+            }
+            while (text.Contains("--"))
+            {
+                text = text.Replace("--", "- -");
+            }
+            return text.EndsWith("-") ? text + " " : text;
+        }
+        /// <summary>
         /// 生成XML字符串
         /// </summary>
         /// <returns></returns>
@@ -1130,9 +1152,9 @@ namespace Mibeto.KJPT.Client
                 {
                     // GSSM travels as a comment before each Formula, and ImportFormulaData starts
                     // a new formula row at each such comment.
-                    strFormula.Append("\t<!--" + itemMX1.GSSM + "-->" + Environment.NewLine);
+                    strFormula.Append("\t<!--" + EscapeComment(itemMX1.GSSM) + "-->" + Environment.NewLine);
                     strFormula.Append("\t<Formula>" + Environment.NewLine);
-                    strFormula.Append("\t\t<Category>" + itemMX1.Category +
+                    strFormula.Append("\t\t<Category>" + SecurityElement.Escape(itemMX1.Category) +
                                  "</Category>" + Environment.NewLine);
 
                     List<UC_FormulaXML_MX2Entity> listMX2Save = listMX2.Where(
@@ -1145,7 +1167,7 @@ namespace Mibeto.KJPT.Client
                         // no cells does not write it at all.
                         if (i == 0)
                         {
-                            strFormula.Append("\t\t<Cell ToolTip=\"" + itemMX1.Tooltip +
+                            strFormula.Append("\t\t<Cell ToolTip=\"" + SecurityElement.Escape(itemMX1.Tooltip) +
                                              "\">" + Environment.NewLine);
                         }
                         else
@@ -1156,18 +1178,18 @@ namespace Mibeto.KJPT.Client
                         if (!string.IsNullOrEmpty(listMX2Save[i].BZ))
                         {
                             strFormula.Append("\t\t\t<!--" +
-                                         listMX2Save[i].BZ +
+                                         EscapeComment(listMX2Save[i].BZ) +
                                          "-->" + Environment.NewLine);
                         }
-                        strFormula.Append("\t\t\t<Row>" + listMX2Save[i].Row +
+                        strFormula.Append("\t\t\t<Row>" + SecurityElement.Escape(listMX2Save[i].Row) +
                                      "</Row>" + Environment.NewLine);
-                        strFormula.Append("\t\t\t<Column>" + listMX2Save[i].Column +
+                        strFormula.Append("\t\t\t<Column>" + SecurityElement.Escape(listMX2Save[i].Column) +
                                          "</Column>" + Environment.NewLine);
-                        strFormula.Append("\t\t\t<UserControlName>" + listMX2Save[i].UserControlName +
+                        strFormula.Append("\t\t\t<UserControlName>" + SecurityElement.Escape(listMX2Save[i].UserControlName) +
                                          "</UserControlName>" + Environment.NewLine);
                         if (!string.IsNullOrEmpty(listMX2Save[i].HiddenAttributeName))
                         {
-                            strFormula.Append("\t\t\t<HiddenAttributeName>" + listMX2Save[i].HiddenAttributeName +
+                            strFormula.Append("\t\t\t<HiddenAttributeName>" + SecurityElement.Escape(listMX2Save[i].HiddenAttributeName) +
                                      "</HiddenAttributeName>" + Environment.NewLine);
                         }
 
@@ -1176,17 +1198,17 @@ namespace Mibeto.KJPT.Client
                         if (!string.IsNullOrEmpty(listMX2Save[i].Location) &&
                                 !listMX2Save[i].Location.Equals("Body"))
                         {
-                            strFormula.Append("\t\t\t<Location>" + listMX2Save[i].Location +
+                            strFormula.Append("\t\t\t<Location>" + SecurityElement.Escape(listMX2Save[i].Location) +
                                          "</Location>" + Environment.NewLine);
                         }
                         if (!string.IsNullOrEmpty(listMX2Save[i].DecimalDigits))
                         {
-                            strFormula.Append("\t\t\t<DecimalDigits>" + listMX2Save[i].DecimalDigits +
+                            strFormula.Append("\t\t\t<DecimalDigits>" + SecurityElement.Escape(listMX2Save[i].DecimalDigits) +
                                          "</DecimalDigits>" + Environment.NewLine);
                         }
                         strFormula.Append("\t\t</Cell>" + Environment.NewLine);
                     }
-                    strFormula.Append("\t\t<MathematicalFormula>" + itemMX1.MathematicalFormula +
+                    strFormula.Append("\t\t<MathematicalFormula>" + SecurityElement.Escape(itemMX1.MathematicalFormula) +
                                  "</MathematicalFormula>" + Environment.NewLine);
                     strFormula.Append("\t</Formula>" + Environment.NewLine);
                 }
