@@ -251,7 +251,9 @@ namespace Mibeto.KJPT.Client {
                 foreach (string NewDirectory in Directory.GetFileSystemEntries(path)) {
                     if (File.Exists(NewDirectory)) {
                         //文件
-                        int i = NewDirectory.IndexOf(txtVersion.Text);
+                        string chosenRoot = txtUpdateDirectory.Text.TrimEnd('\\');
+                        int i = chosenRoot.EndsWith(txtVersion.Text) ? chosenRoot.Length - txtVersion.Text.Length : NewDirectory.IndexOf(txtVersion.Text, chosenRoot.Length);
+                        if (i == -1) i = NewDirectory.IndexOf(txtVersion.Text);
                         FileInfo file = new FileInfo(NewDirectory);
 
                         US_RJBBMX2Entity US_RJBBMX2 = new US_RJBBMX2Entity();
