@@ -378,7 +378,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                                 sLXSDH = "PJ220";
                                 break;
                             case 4:
-                                xml.Append("<zspmDm>101020203</zspmDm>" + Environment.NewLine);
+                                xml.Append("<zspmDm>101020205</zspmDm>" + Environment.NewLine);
                                 xml.Append("<desl>240</desl>" + Environment.NewLine);
                                 xml.Append("<dedw>0211</dedw>" + Environment.NewLine);
                                 xml.Append("<blsl>0</blsl>" + Environment.NewLine);
