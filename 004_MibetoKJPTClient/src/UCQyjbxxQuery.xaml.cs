@@ -210,14 +210,14 @@ namespace Mibeto.KJPT.Client
                                 entity.QYSH = listUSQYXX[i].QYSH;
                                 List<US_QYXXEntity> tempList = ScreenUS_QYXX(entity);
 
-                                if (tempList != null)
+                                if (tempList != null && tempList.Count != 0)
                                 {
-                                    // A non-null result must hold at least one entry; only the
-                                    // first is read. Its ZJ keys the role-relation lookup.
+                                    // Only the first entry of a non-empty result is read. Its ZJ
+                                    // keys the role-relation lookup.
                                     temp.QYMC = tempList[0].QYMC;
                                     tempentity.F_QYZJ = tempList[0].ZJ;
                                     listUSQYJSGXGL = ScreenUS_QYJSGXGL(tempentity);
-                                    if (listUSQYJSGXGL != null)
+                                    if (listUSQYJSGXGL != null && listUSQYJSGXGL.Count != 0)
                                     {
                                         // Only the first relation's code and validity period are
                                         // shown.
@@ -233,8 +233,8 @@ namespace Mibeto.KJPT.Client
                                         return;
                                     }
 
-                                    // An enterprise whose lookup returns null is skipped without a
-                                    // message.
+                                    // An enterprise whose lookup returns null or nothing is skipped
+                                    // without a message.
                                     list.Add(temp);
                                 }
                             }
