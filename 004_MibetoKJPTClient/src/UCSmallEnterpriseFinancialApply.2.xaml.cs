@@ -145,7 +145,7 @@ namespace Mibeto.KJPT.Client
             {
                 // A null entry is treated like any mode other than 3, so the Access key is chosen
                 // locally.
-                int? dStorageLocationType = App.dStorageLocation["Mibeto.KJPT.Client.UCSmallEnterpriseFinancialApply"];
+                int? dStorageLocationType = App.dStorageLocation["Mibeto.KJPT.Client.UCFinancialApplyManage"];
                 
                 CWBBBaseEntity tmpCWBBBase = this.Resources["CWBBBaseEntity"] as CWBBBaseEntity;
                 if (tmpCWBBBase != null)
@@ -320,51 +320,51 @@ namespace Mibeto.KJPT.Client
                         case "07":
                             foreach (NotionsDQTZDPLEntity tmp in this.rdgNotionsDQTZDPL.DataSource)
                             {
-                                // After a successful save, every row not in NewState is set to
-                                // Modified. Rows still in NewState keep that state.
-                                if (tmp.BES != BaseEntity.BaseEntityState.NewState)
+                                // After a successful save, every row is set to Modified, so rows
+                                // inserted by this save are updated on the next one.
+                                if (tmp.BES != BaseEntity.BaseEntityState.Modified)
                                 {
                                     tmp.BES = BaseEntity.BaseEntityState.Modified;
                                 }
                             }
                             foreach (NotionsYSZKAZLJGPLEntity tmp in this.rdgNotionsYSZKAZLJGPL.DataSource)
                             {
-                                if (tmp.BES != BaseEntity.BaseEntityState.NewState)
+                                if (tmp.BES != BaseEntity.BaseEntityState.Modified)
                                 {
                                     tmp.BES = BaseEntity.BaseEntityState.Modified;
                                 }
                             }
                             foreach (NotionsCHPLEntity tmp in this.rdgNotionsCHPL.DataSource)
                             {
-                                if (tmp.BES != BaseEntity.BaseEntityState.NewState)
+                                if (tmp.BES != BaseEntity.BaseEntityState.Modified)
                                 {
                                     tmp.BES = BaseEntity.BaseEntityState.Modified;
                                 }
                             }
                             foreach (NotionsGDZCPLEntity tmp in this.rdgNotionsGDZCPL.DataSource)
                             {
-                                if (tmp.BES != BaseEntity.BaseEntityState.NewState)
+                                if (tmp.BES != BaseEntity.BaseEntityState.Modified)
                                 {
                                     tmp.BES = BaseEntity.BaseEntityState.Modified;
                                 }
                             }
                             foreach (NotionsYFZGXCMXBEntity tmp in this.rdgNotionsYFZGXCMXB.DataSource)
                             {
-                                if (tmp.BES != BaseEntity.BaseEntityState.NewState)
+                                if (tmp.BES != BaseEntity.BaseEntityState.Modified)
                                 {
                                     tmp.BES = BaseEntity.BaseEntityState.Modified;
                                 }
                             }
                             foreach (NotionsYJSFMXBEntity tmp in this.rdgNotionsYJSFMXB.DataSource)
                             {
-                                if (tmp.BES != BaseEntity.BaseEntityState.NewState)
+                                if (tmp.BES != BaseEntity.BaseEntityState.Modified)
                                 {
                                     tmp.BES = BaseEntity.BaseEntityState.Modified;
                                 }
                             }
                             foreach (NotionsLRFPBEntity tmp in this.rdgNotionsLRFPB.DataSource)
                             {
-                                if (tmp.BES != BaseEntity.BaseEntityState.NewState)
+                                if (tmp.BES != BaseEntity.BaseEntityState.Modified)
                                 {
                                     tmp.BES = BaseEntity.BaseEntityState.Modified;
                                 }
