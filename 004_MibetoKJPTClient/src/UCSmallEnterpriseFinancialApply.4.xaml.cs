@@ -608,10 +608,12 @@ namespace Mibeto.KJPT.Client
                     {
                         // Reached when the confirmation is not answered YES. State "2" restores
                         // the buttons with save and verify shown as done.
-                        ldwindow.Close();
+                        if (ldwindow != null)
+                            ldwindow.Close();
                         _TBZT = "2";
                         ChangeButtonStatus(_TBZT);
-                        Common.ShowMesssgeBoxMibeto(MibetoMessageType.ErrorMessage, disMessage.Replace("|", Environment.NewLine));
+                        if (!string.IsNullOrEmpty(disMessage))
+                            Common.ShowMesssgeBoxMibeto(MibetoMessageType.ErrorMessage, disMessage.Replace("|", Environment.NewLine));
                     }
                 }
             }
