@@ -66,9 +66,9 @@ namespace Mibeto.KJPT.Client
                     uc_sb_ndglywwlbtEntity.CZWDBH = this._CZWDBH;
                 }
                 if (this.lbNSRMC.Content != null)
-                    uc_sb_ndglywwlbtEntity.QYSBBH = this.lbNSRMC.Content.ToString();
+                    uc_sb_ndglywwlbtEntity.QYSBMC = this.lbNSRMC.Content.ToString();
                 if (this.lbNSRSBH.Content != null)
-                    uc_sb_ndglywwlbtEntity.QYSBMC = this.lbNSRSBH.Content.ToString();
+                    uc_sb_ndglywwlbtEntity.QYSBBH = this.lbNSRSBH.Content.ToString();
                 // The period and fill-in dates use a fixed 24-hour text format. The GXSJ values
                 // below use the default DateTime.ToString() instead.
                 uc_sb_ndglywwlbtEntity.SKQSRQ = SSKSRQ.ToString("yyyy-MM-dd HH:mm:ss");
