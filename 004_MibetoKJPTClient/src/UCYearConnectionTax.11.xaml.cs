@@ -137,7 +137,7 @@ namespace Mibeto.KJPT.Client
                 int int15 = 0;
                 foreach (var data in rdgM_SB_NDGLYWWL002MX.DataSource)
                 {
-                    if (int15 == rdgM_SB_NDGLYWWL002MX.DataSource.Count)
+                    if (int15 == rdgM_SB_NDGLYWWL002MX.DataSource.Count - 1)
                     {
                         strXMLData.Append("<hj>" + Environment.NewLine);
                         strXMLData.Append(Common.GetApplyRowForCommon(rdgM_SB_NDGLYWWL002MX.GetCellValue("2", "11"), "jyzje", true));
@@ -344,7 +344,7 @@ namespace Mibeto.KJPT.Client
                 }
                 if (rdgM_SB_NDGLYWWL004MX5.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Delete).Count() > 0)
                 {
-                    foreach (var data in rdgM_SB_NDGLYWWL004MX5.DataSource)
+                    foreach (var data in rdgM_SB_NDGLYWWL004MX5.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Delete))
                     {
                         strXMLData.Append("<jwfglxx>" + Environment.NewLine);
                         strXMLData.Append(Common.GetApplyRowForCommon(data.FJWGLFFMC, "jwglfmc", true));
@@ -403,7 +403,7 @@ namespace Mibeto.KJPT.Client
                         {
                             strXMLData.Append("</syq>" + Environment.NewLine);
                             strXMLData.Append("<suoyq>" + Environment.NewLine);
-                            int16 = 0;
+                            int16 = -1;
                             int17++;
                         }
                         else if (int16 == 7 && int17 == 1)
