@@ -502,16 +502,17 @@ namespace Mibeto.KJPT.Client
                         }
 
                         //清空数据并删除行
-                        foreach (M_SB_NDGLYWWL009QZEntity item in this.rdgM_SB_NDGLYWWL009QZ.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Create))
+                        foreach (M_SB_NDGLYWWL009QZEntity item in this.rdgM_SB_NDGLYWWL009QZ.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Create).ToList())
                         {
                             // Rows in the Create state are skipped. Every other row has its values
-                            // cleared, and then one row is removed from the grid.
+                            // cleared, and then that row is removed from the grid. DeleteRow takes
+                            // the row's place among the rows shown, which leaves out deleted rows.
                             item.BNDXJWZFKXJE = null;
                             item.XJWGLQYZFKXJE = null;
                             item.YKJQYSDSJE = null;
                             item.SFXSSSXDYH = false;
 
-                            this.rdgM_SB_NDGLYWWL009QZ.DeleteRow(0);
+                            this.rdgM_SB_NDGLYWWL009QZ.DeleteRow(this.rdgM_SB_NDGLYWWL009QZ.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Delete).ToList().IndexOf(item));
                         }
                     }
 
