@@ -57,7 +57,7 @@ namespace Mibeto.KJPT.Client
                     {
                         entity.FDDBR = item.FDDBR;
                     }
-                    if (!string.IsNullOrEmpty(item.GJDQDM) && !item.GJDQDM.Equals("— —") && !item.GJDQDM.Equals("*"))
+                    if (!string.IsNullOrEmpty(item.GJDQ) && !item.GJDQ.Equals("— —") && !item.GJDQ.Equals("*"))
                     {
                         // Country names become codes by taking the first Initdic entry whose value
                         // contains the cell text. If the values are strings, Contains matches any
