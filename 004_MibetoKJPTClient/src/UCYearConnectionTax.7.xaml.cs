@@ -277,9 +277,9 @@ namespace Mibeto.KJPT.Client
                 ReportDataGrid<M_SB_NDGLYWWL003MX1Entity> FsoChartSB_NDGLYWWL003MX1 = ReportHelper.GenerateForm<M_SB_NDGLYWWL003MX1Entity>("M_SB_NDGLYWWL003MX1", "MSBNDGLYWWL003MX1", dTemplate["M_SB_NDGLYWWL003MX1"].MBNR, mSB_NDGLYWWL003MX2, IsReadOnly);
                 LoadingReports.Add("M_SB_NDGLYWWL003MX1", FsoChartSB_NDGLYWWL003MX1);
 
-                MibetoService.SB_NDGLYWWL003MX2Entity mSB_NDGLYWWL003MX2 = new MibetoService.SB_NDGLYWWL003MX2Entity();
-                mSB_NDGLYWWL003MX2.CZWDBH = _CZWDBH;
-                List<MibetoService.SB_NDGLYWWL003MX2Entity> dSB_NDGLYWWL003MX2 = ScreenSB_NDGLYWWL003MX2(mSB_NDGLYWWL003MX2);
+                MibetoService.SB_NDGLYWWL003MX2Entity qSB_NDGLYWWL003MX2 = new MibetoService.SB_NDGLYWWL003MX2Entity();
+                qSB_NDGLYWWL003MX2.CZWDBH = _CZWDBH;
+                List<MibetoService.SB_NDGLYWWL003MX2Entity> dSB_NDGLYWWL003MX2 = ScreenSB_NDGLYWWL003MX2(qSB_NDGLYWWL003MX2);
                 // This table grows: blank rows are appended so that every filed row has a slot.
                 List<M_SB_NDGLYWWL003MX2Entity> mSB_NDGLYWWL003MX3 = ReportHelper.GetTemplate<M_SB_NDGLYWWL003MX2Entity>("M_SB_NDGLYWWL003MX2", dTemplate["M_SB_NDGLYWWL003MX2"].MBNR);
                 if (dSB_NDGLYWWL003MX2 != null)
@@ -317,9 +317,9 @@ namespace Mibeto.KJPT.Client
                 ReportDataGrid<M_SB_NDGLYWWL003MX2Entity> FsoChartSB_NDGLYWWL003MX2 = ReportHelper.GenerateForm<M_SB_NDGLYWWL003MX2Entity>("M_SB_NDGLYWWL003MX2", "MSBNDGLYWWL003MX2", dTemplate["M_SB_NDGLYWWL003MX2"].MBNR, mSB_NDGLYWWL003MX3, IsReadOnly);
                 LoadingReports.Add("M_SB_NDGLYWWL003MX2", FsoChartSB_NDGLYWWL003MX2);
 
-                MibetoService.SB_NDGLYWWL003MX3Entity mSB_NDGLYWWL003MX3 = new MibetoService.SB_NDGLYWWL003MX3Entity();
-                mSB_NDGLYWWL003MX3.CZWDBH = _CZWDBH;
-                List<MibetoService.SB_NDGLYWWL003MX3Entity> dSB_NDGLYWWL003MX3 = ScreenSB_NDGLYWWL003MX3(mSB_NDGLYWWL003MX3);
+                MibetoService.SB_NDGLYWWL003MX3Entity qSB_NDGLYWWL003MX3 = new MibetoService.SB_NDGLYWWL003MX3Entity();
+                qSB_NDGLYWWL003MX3.CZWDBH = _CZWDBH;
+                List<MibetoService.SB_NDGLYWWL003MX3Entity> dSB_NDGLYWWL003MX3 = ScreenSB_NDGLYWWL003MX3(qSB_NDGLYWWL003MX3);
                 // This table grows, and a null result clears the grid below.
                 List<M_SB_NDGLYWWL003MX3Entity> mSB_NDGLYWWL003MX4 = ReportHelper.GetTemplate<M_SB_NDGLYWWL003MX3Entity>("M_SB_NDGLYWWL003MX3", dTemplate["M_SB_NDGLYWWL003MX3"].MBNR);
                 if (dSB_NDGLYWWL003MX3 != null)
@@ -375,9 +375,9 @@ namespace Mibeto.KJPT.Client
                 }
                 LoadingReports.Add("M_SB_NDGLYWWL003MX3", FsoChartSB_NDGLYWWL003MX3);
 
-                MibetoService.SB_NDGLYWWL003MX4Entity mSB_NDGLYWWL003MX4 = new MibetoService.SB_NDGLYWWL003MX4Entity();
-                mSB_NDGLYWWL003MX4.CZWDBH = _CZWDBH;
-                List<MibetoService.SB_NDGLYWWL003MX4Entity> dSB_NDGLYWWL003MX4 = ScreenSB_NDGLYWWL003MX4(mSB_NDGLYWWL003MX4);
+                MibetoService.SB_NDGLYWWL003MX4Entity qSB_NDGLYWWL003MX4 = new MibetoService.SB_NDGLYWWL003MX4Entity();
+                qSB_NDGLYWWL003MX4.CZWDBH = _CZWDBH;
+                List<MibetoService.SB_NDGLYWWL003MX4Entity> dSB_NDGLYWWL003MX4 = ScreenSB_NDGLYWWL003MX4(qSB_NDGLYWWL003MX4);
                 // This table grows, like 003MX3.
                 List<M_SB_NDGLYWWL003MX4Entity> mSB_NDGLYWWL003MX5 = ReportHelper.GetTemplate<M_SB_NDGLYWWL003MX4Entity>("M_SB_NDGLYWWL003MX4", dTemplate["M_SB_NDGLYWWL003MX4"].MBNR);
                 if (dSB_NDGLYWWL003MX4 != null)
@@ -424,9 +424,9 @@ namespace Mibeto.KJPT.Client
                 }
                 LoadingReports.Add("M_SB_NDGLYWWL003MX4", FsoChartSB_NDGLYWWL003MX4);
 
-                MibetoService.SB_NDGLYWWL003MX5Entity mSB_NDGLYWWL003MX5 = new MibetoService.SB_NDGLYWWL003MX5Entity();
-                mSB_NDGLYWWL003MX5.CZWDBH = _CZWDBH;
-                List<MibetoService.SB_NDGLYWWL003MX5Entity> dSB_NDGLYWWL003MX5 = ScreenSB_NDGLYWWL003MX5(mSB_NDGLYWWL003MX5);
+                MibetoService.SB_NDGLYWWL003MX5Entity qSB_NDGLYWWL003MX5 = new MibetoService.SB_NDGLYWWL003MX5Entity();
+                qSB_NDGLYWWL003MX5.CZWDBH = _CZWDBH;
+                List<MibetoService.SB_NDGLYWWL003MX5Entity> dSB_NDGLYWWL003MX5 = ScreenSB_NDGLYWWL003MX5(qSB_NDGLYWWL003MX5);
                 // This table grows, and a null result clears the grid below.
                 List<M_SB_NDGLYWWL003MX5Entity> mSB_NDGLYWWL003MX6 = ReportHelper.GetTemplate<M_SB_NDGLYWWL003MX5Entity>("M_SB_NDGLYWWL003MX5", dTemplate["M_SB_NDGLYWWL003MX5"].MBNR);
                 if (dSB_NDGLYWWL003MX5 != null)
@@ -473,9 +473,9 @@ namespace Mibeto.KJPT.Client
                 }
                 LoadingReports.Add("M_SB_NDGLYWWL003MX5", FsoChartSB_NDGLYWWL003MX5);
 
-                MibetoService.SB_NDGLYWWL003MX6Entity mSB_NDGLYWWL003MX6 = new MibetoService.SB_NDGLYWWL003MX6Entity();
-                mSB_NDGLYWWL003MX6.CZWDBH = _CZWDBH;
-                List<MibetoService.SB_NDGLYWWL003MX6Entity> dSB_NDGLYWWL003MX6 = ScreenSB_NDGLYWWL003MX6(mSB_NDGLYWWL003MX6);
+                MibetoService.SB_NDGLYWWL003MX6Entity qSB_NDGLYWWL003MX6 = new MibetoService.SB_NDGLYWWL003MX6Entity();
+                qSB_NDGLYWWL003MX6.CZWDBH = _CZWDBH;
+                List<MibetoService.SB_NDGLYWWL003MX6Entity> dSB_NDGLYWWL003MX6 = ScreenSB_NDGLYWWL003MX6(qSB_NDGLYWWL003MX6);
                 // This table grows. Like 003MX4, it carries FJWGLFFMC.
                 List<M_SB_NDGLYWWL003MX6Entity> mSB_NDGLYWWL003MX7 = ReportHelper.GetTemplate<M_SB_NDGLYWWL003MX6Entity>("M_SB_NDGLYWWL003MX6", dTemplate["M_SB_NDGLYWWL003MX6"].MBNR);
                 if (dSB_NDGLYWWL003MX6 != null)
@@ -558,9 +558,9 @@ namespace Mibeto.KJPT.Client
                 ReportDataGrid<M_SB_NDGLYWWL004MX1Entity> FsoChartSB_NDGLYWWL004MX1 = ReportHelper.GenerateForm<M_SB_NDGLYWWL004MX1Entity>("M_SB_NDGLYWWL004MX1", "MSBNDGLYWWL004MX1", dTemplate["M_SB_NDGLYWWL004MX1"].MBNR, mSB_NDGLYWWL004MX2, IsReadOnly);
                 LoadingReports.Add("M_SB_NDGLYWWL004MX1", FsoChartSB_NDGLYWWL004MX1);
 
-                MibetoService.SB_NDGLYWWL004MX2Entity mSB_NDGLYWWL004MX2 = new MibetoService.SB_NDGLYWWL004MX2Entity();
-                mSB_NDGLYWWL004MX2.CZWDBH = _CZWDBH;
-                List<MibetoService.SB_NDGLYWWL004MX2Entity> dSB_NDGLYWWL004MX2 = ScreenSB_NDGLYWWL004MX2(mSB_NDGLYWWL004MX2);
+                MibetoService.SB_NDGLYWWL004MX2Entity qSB_NDGLYWWL004MX2 = new MibetoService.SB_NDGLYWWL004MX2Entity();
+                qSB_NDGLYWWL004MX2.CZWDBH = _CZWDBH;
+                List<MibetoService.SB_NDGLYWWL004MX2Entity> dSB_NDGLYWWL004MX2 = ScreenSB_NDGLYWWL004MX2(qSB_NDGLYWWL004MX2);
                 // This table grows, and a null result clears the grid below.
                 List<M_SB_NDGLYWWL004MX2Entity> mSB_NDGLYWWL004MX3 = ReportHelper.GetTemplate<M_SB_NDGLYWWL004MX2Entity>("M_SB_NDGLYWWL004MX2", dTemplate["M_SB_NDGLYWWL004MX2"].MBNR);
                 if (dSB_NDGLYWWL004MX2 != null)
@@ -606,9 +606,9 @@ namespace Mibeto.KJPT.Client
                 }
                 LoadingReports.Add("M_SB_NDGLYWWL004MX2", FsoChartSB_NDGLYWWL004MX2);
 
-                MibetoService.SB_NDGLYWWL004MX3Entity mSB_NDGLYWWL004MX3 = new MibetoService.SB_NDGLYWWL004MX3Entity();
-                mSB_NDGLYWWL004MX3.CZWDBH = _CZWDBH;
-                List<MibetoService.SB_NDGLYWWL004MX3Entity> dSB_NDGLYWWL004MX3 = ScreenSB_NDGLYWWL004MX3(mSB_NDGLYWWL004MX3);
+                MibetoService.SB_NDGLYWWL004MX3Entity qSB_NDGLYWWL004MX3 = new MibetoService.SB_NDGLYWWL004MX3Entity();
+                qSB_NDGLYWWL004MX3.CZWDBH = _CZWDBH;
+                List<MibetoService.SB_NDGLYWWL004MX3Entity> dSB_NDGLYWWL004MX3 = ScreenSB_NDGLYWWL004MX3(qSB_NDGLYWWL004MX3);
                 // This table grows. It carries FJWGLFFMC, like 003MX4.
                 List<M_SB_NDGLYWWL004MX3Entity> mSB_NDGLYWWL004MX4 = ReportHelper.GetTemplate<M_SB_NDGLYWWL004MX3Entity>("M_SB_NDGLYWWL004MX3", dTemplate["M_SB_NDGLYWWL004MX3"].MBNR);
                 if (dSB_NDGLYWWL004MX3 != null)
@@ -654,9 +654,9 @@ namespace Mibeto.KJPT.Client
                 }
                 LoadingReports.Add("M_SB_NDGLYWWL004MX3", FsoChartSB_NDGLYWWL004MX3);
 
-                MibetoService.SB_NDGLYWWL004MX4Entity mSB_NDGLYWWL004MX4 = new MibetoService.SB_NDGLYWWL004MX4Entity();
-                mSB_NDGLYWWL004MX4.CZWDBH = _CZWDBH;
-                List<MibetoService.SB_NDGLYWWL004MX4Entity> dSB_NDGLYWWL004MX4 = ScreenSB_NDGLYWWL004MX4(mSB_NDGLYWWL004MX4);
+                MibetoService.SB_NDGLYWWL004MX4Entity qSB_NDGLYWWL004MX4 = new MibetoService.SB_NDGLYWWL004MX4Entity();
+                qSB_NDGLYWWL004MX4.CZWDBH = _CZWDBH;
+                List<MibetoService.SB_NDGLYWWL004MX4Entity> dSB_NDGLYWWL004MX4 = ScreenSB_NDGLYWWL004MX4(qSB_NDGLYWWL004MX4);
                 // This table grows, and a null result clears the grid below.
                 List<M_SB_NDGLYWWL004MX4Entity> mSB_NDGLYWWL004MX5 = ReportHelper.GetTemplate<M_SB_NDGLYWWL004MX4Entity>("M_SB_NDGLYWWL004MX4", dTemplate["M_SB_NDGLYWWL004MX4"].MBNR);
                 if (dSB_NDGLYWWL004MX4 != null)
@@ -702,9 +702,9 @@ namespace Mibeto.KJPT.Client
                 }
                 LoadingReports.Add("M_SB_NDGLYWWL004MX4", FsoChartSB_NDGLYWWL004MX4);
 
-                MibetoService.SB_NDGLYWWL004MX5Entity mSB_NDGLYWWL004MX5 = new MibetoService.SB_NDGLYWWL004MX5Entity();
-                mSB_NDGLYWWL004MX5.CZWDBH = _CZWDBH;
-                List<MibetoService.SB_NDGLYWWL004MX5Entity> dSB_NDGLYWWL004MX5 = ScreenSB_NDGLYWWL004MX5(mSB_NDGLYWWL004MX5);
+                MibetoService.SB_NDGLYWWL004MX5Entity qSB_NDGLYWWL004MX5 = new MibetoService.SB_NDGLYWWL004MX5Entity();
+                qSB_NDGLYWWL004MX5.CZWDBH = _CZWDBH;
+                List<MibetoService.SB_NDGLYWWL004MX5Entity> dSB_NDGLYWWL004MX5 = ScreenSB_NDGLYWWL004MX5(qSB_NDGLYWWL004MX5);
                 // This table grows. It carries FJWGLFFMC.
                 List<M_SB_NDGLYWWL004MX5Entity> mSB_NDGLYWWL004MX6 = ReportHelper.GetTemplate<M_SB_NDGLYWWL004MX5Entity>("M_SB_NDGLYWWL004MX5", dTemplate["M_SB_NDGLYWWL004MX5"].MBNR);
                 if (dSB_NDGLYWWL004MX5 != null)
