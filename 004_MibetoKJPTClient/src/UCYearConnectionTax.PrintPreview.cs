@@ -191,14 +191,14 @@ namespace Mibeto.KJPT.Client
                 {
                     string _Q = "--";
                     string _Z = "--";
-                    // Only null is tested here; whatever else is present goes straight to
+                    // A null or empty value leaves "--" in place; any other text goes straight to
                     // Convert.ToDateTime.
-                    if (listEntityMX3[i].RZQZSJ_Q != null)
+                    if (listEntityMX3[i].RZQZSJ_Q != "" && listEntityMX3[i].RZQZSJ_Q != null)
                     {
                         _Q = Convert.ToDateTime(listEntityMX3[i].RZQZSJ_Q).ToString("yyyy/MM/dd");
                     }
 
-                    if (listEntityMX3[i].RZQZSJ_Z != null)
+                    if (listEntityMX3[i].RZQZSJ_Z != "" && listEntityMX3[i].RZQZSJ_Z != null)
                     {
                         _Z = Convert.ToDateTime(listEntityMX3[i].RZQZSJ_Z).ToString("yyyy/MM/dd");
                     }
