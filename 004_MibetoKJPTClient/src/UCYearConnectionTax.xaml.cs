@@ -131,6 +131,7 @@ namespace Mibeto.KJPT.Client
                 // DoWork runs off the UI thread, so every control access is sent through
                 // Dispatcher.Invoke. Invoke blocks until the UI work ends, so the template fetch
                 // below starts only after the loading window is shown.
+                bool tabClosed = false;
                 this.Dispatcher.Invoke(new Action(() =>
                 {
                     try
@@ -147,6 +148,8 @@ namespace Mibeto.KJPT.Client
                         {
                             Common.ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, "　　请先成功申报《企业所得税A类（年报）》之后再填写《企业年度关联业务往来报告表》。", "温馨提示", MibetoMessageButtonType.OK, new ButtonMessage { okMessage = "知道了" });
                             Common.CloseTabItemByUserControl(this);
+                            tabClosed = true;
+                            return;
                         }
 
                         ldwindow = new LoadlingWindow("正在提取您在国税系统的基础数据，请稍候……");
@@ -158,6 +161,9 @@ namespace Mibeto.KJPT.Client
                         Common.ShowSystemErrorMesssgeBoxMibeto(excepiton);
                     }
                 }));
+
+                if (tabClosed)
+                    return;
 
                 // 获取报表模板。
                 List<UC_SB_BBMBEntity> UC_SB_BBMBs = new UC_SB_BBMBBLL().ScreenUC_SB_BBMB(new UC_SB_BBMBEntity { MBLB = "YearConnectionBussiness" });
@@ -257,7 +263,7 @@ namespace Mibeto.KJPT.Client
                 // This runs on the UI thread after DoWork in every outcome. It re-enables the
                 // button and closes the loading window that DoWork leaves open.
                 btnOK.IsEnabled = true;
-                ldwindow.Close();
+                if (ldwindow != null) ldwindow.Close();
             }
             catch (Exception     ex)
             {
