@@ -94,7 +94,7 @@ namespace Mibeto.KJPT.Client.UserControls.AnnualIncomeTaxUCs
                 // are no saved rows for this record, the grid is left empty rather than showing
                 // template rows. Every grid built with Clear and Add below behaves the same way.
                 rdgM_SB_SDSNBA_CZ_ZWCZ_ZW.DataSource.Clear();
-                if (SaveNBSDS.listM_SB_SDSNBA_CZ_ZWCZ_ZQ != null)
+                if (SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_WQ != null)
                 {
                     var list = SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_WQ.Where(p => p.F_CLBG_ZJ == _strCurKey)
                         .ToList();
@@ -646,6 +646,7 @@ namespace Mibeto.KJPT.Client.UserControls.AnnualIncomeTaxUCs
                    "M_SB_SDSNBA_CZ_QYFL_FLXX",
                    "M_SB_SDSNBA_CZ_QYFL_FLXX",
                    dTemplate["M_SB_SDSNBA_CZ_QYFL_FLXX"].MBNR, false);
+                rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_QYFL_FLXX != null)
                 {
                     var list = SaveNBSDS.listSB_SDSNBA_CZ_QYFL_FLXX.Where(p => p.F_CLBG_ZJ == _strCurKey)
@@ -654,22 +655,24 @@ namespace Mibeto.KJPT.Client.UserControls.AnnualIncomeTaxUCs
                     {
                         M_SB_SDSNBA_CZ_QYFL_FLXXEntity model = new M_SB_SDSNBA_CZ_QYFL_FLXXEntity();
                         model.ZJ = list[i].ZJ;
+                        model.ID = i;
                         model.BES = Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.New;
                         model.NSRSBH = list[i].NSRSBH;
                         if (list[i].JSJCZC.HasValue)
                         {
-                            rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource[i].JSJCZC = list[i].JSJCZC.Value.ToString();
+                            model.JSJCZC = list[i].JSJCZC.Value.ToString();
                         }
                         model.QYMC = list[i].QYMC;
                         if (list[i].JSJCFZ.HasValue)
                         {
-                            rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource[i].JSJCFZ = list[i].JSJCFZ.Value.ToString();
+                            model.JSJCFZ = list[i].JSJCFZ.Value.ToString();
                         }
-                        rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource[i].NSRSBH = list[i].NSRSBH;
-                        rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource[i].QYMC = list[i].QYMC;
+                        model.NSRSBH = list[i].NSRSBH;
+                        model.QYMC = list[i].QYMC;
                         rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource.Add(model);
                     }
                 }
+                rdgM_SB_SDSNBA_CZ_QYFL_FLXX.Refresh();
                 this.SetReportPanel<M_SB_SDSNBA_CZ_QYFL_FLXXEntity>(
                         gM_SB_SDSNBA_QYFL,
                         6,
