@@ -134,7 +134,8 @@ namespace Mibeto.KJPT.Client.UserControls.FinancialUCs
                 // throws NullReferenceException, which the catch reports. The dates are parsed
                 // from the pickers' displayed text.
                 returnRef = ServerConfigManager.FinancialReportDetail(App.SelectedQYXX.QYBZZD_1, Convert.ToDateTime(this.deStartTime.Text), Convert.ToDateTime(this.deEndTime.Text));
-                // When the service returns nothing, the grid keeps the previous query's rows.
+                // The grid is emptied first, so a query that returns nothing shows no rows.
+                this.DeductionDataGrid.ItemsSource = null;
                 if (returnRef != null && returnRef.Count > 0)
                 {
                     this.DeductionDataGrid.ItemsSource = null;
@@ -1098,9 +1099,10 @@ namespace Mibeto.KJPT.Client.UserControls.FinancialUCs
             }
             //获取利润与利润分配表的数据
             Dictionary<string, LRJLRFPB> _LRJLRFPB = new Dictionary<string, LRJLRFPB>();
-            // The lrbjlrfpb node must be present for this loop. Its path uses /body, so body must
+            // The loop runs only when the lrbjlrfpb node is present. Its path uses /body, so body must
             // be a direct child of cwbb2013JrqyDbl; the later paths use //body, which matches at
             // any depth.
+            if (curNode1 != null)
             foreach (System.Xml.XmlNode childNode in curNode1.ChildNodes)
             {
                 // Only lrbjlrfpb_tbxx children are rows; any other child element is ignored.
@@ -1163,7 +1165,8 @@ namespace Mibeto.KJPT.Client.UserControls.FinancialUCs
             }
             //获取所有者权益增减变动表的数据
             Dictionary<string, SYZQYBDB_DBL> _SYZQYBDB_DBL = new Dictionary<string, SYZQYBDB_DBL>();
-            // The syzqyzjbdb node must be present for this loop.
+            // The loop runs only when the syzqyzjbdb node is present.
+            if (curNode1 != null)
             foreach (System.Xml.XmlNode childNode in curNode1.ChildNodes)
             {
                 // Only syzqyzjbdb_tbxx children are rows.
