@@ -145,7 +145,7 @@ namespace Mibeto.KJPT.Client.UserControls.InComeTax
                     }
 
                     //app.config内部录入单位设置控制方式
-                    if (IsFZJG && IsKDQSSZYQY)
+                    if (IsFZJG && IsKDQSSZYQY && ListFPBMX1.Count > 0)
                     {
                         this.txtQYSDS_FZJGSDSFPB_2014_NSRMC.Text = ListFPBMX1[0].ZJGMC;
                     }
