@@ -870,10 +870,10 @@ namespace Mibeto.KJPT.Client.UserControls.InComeTax
                         // 被处置股份类型
                         if (!string.IsNullOrEmpty(UC_SB_JMQYCGWGQYXXBGB_MX4_List[i].BCZGFLX))
                         {
-                            // Any non-empty BCZGFLX must be a key of dicGFLX, and all three fields
-                            // are filled with the looked-up text. An unknown code throws
-                            // KeyNotFoundException and ends the whole load.
-                            JMQYCGWGQYXXBGB_MX4_Entity.BCZGFLXKey = dicGFLX[UC_SB_JMQYCGWGQYXXBGB_MX4_List[i].BCZGFLX];
+                            // Any non-empty BCZGFLX must be a key of dicGFLX. BCZGFLXKey keeps the
+                            // saved code, and the other two fields take the looked-up text. An
+                            // unknown code throws KeyNotFoundException and ends the whole load.
+                            JMQYCGWGQYXXBGB_MX4_Entity.BCZGFLXKey = UC_SB_JMQYCGWGQYXXBGB_MX4_List[i].BCZGFLX;
                             JMQYCGWGQYXXBGB_MX4_Entity.BCZGFLXValue = dicGFLX[UC_SB_JMQYCGWGQYXXBGB_MX4_List[i].BCZGFLX];
                             JMQYCGWGQYXXBGB_MX4_Entity.BCZGFLX = dicGFLX[UC_SB_JMQYCGWGQYXXBGB_MX4_List[i].BCZGFLX];
                         }
