@@ -87,6 +87,7 @@ namespace Mibeto.KJPT.Client.UserControls.InComeTax
                         // "0.00" skips the prompt.
                         if (!string.IsNullOrEmpty(SJJE) && !SJJE.Equals("0.00"))
                         {
+                            ldwindow.Close();
                             NewMessageEntity messageShow = Common.Common.NewMessageShow("11024051", new object[] { SJJE });//提示缴纳所得税款
                             // Choosing cancel returns before the declaration notice, but the
                             // return stays marked as filed and the forms stay locked.
