@@ -117,7 +117,7 @@ namespace Mibeto.KJPT.Client.UserControls
                             One.HYMX_MC = v.HYMX_MC;
                             One.SYKJZDDM = v.SYKJZDDM;
                             One.SYKJZDMC = v.SYKJZDMC;
-                            One.QYKYSJ = Convert.ToDateTime(v.QYKYSJ).ToString("yyyy-MM-dd hh:mm:ss");
+                            One.QYKYSJ = Convert.ToDateTime(v.QYKYSJ).ToString("yyyy-MM-dd HH:mm:ss");
                         }
                         returndate.Add(One);
                     }
