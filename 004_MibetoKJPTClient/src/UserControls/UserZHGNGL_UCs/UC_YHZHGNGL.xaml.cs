@@ -451,7 +451,10 @@ namespace Mibeto.KJPT.Client.UserControls.UserZHGNGL_UCs
                     //企业角色信息排序
                     List<US_QYJSGXGLEntity> listQY_JSXX = new List<US_QYJSGXGLEntity>();
 
-                    listQY_JSXX = listQYJSGX.OrderBy(q => q.F_JSMC).ThenBy(p => p.YXKSSJ).ToList();
+                    if (listQYJSGX != null)
+                    {
+                        listQY_JSXX = listQYJSGX.OrderBy(q => q.F_JSMC).ThenBy(p => p.YXKSSJ).ToList();
+                    }
 
                     dataGrid_QYJSXX.ItemsSource = null;
                     dataGrid_QYJSXX.ItemsSource = listQY_JSXX;
