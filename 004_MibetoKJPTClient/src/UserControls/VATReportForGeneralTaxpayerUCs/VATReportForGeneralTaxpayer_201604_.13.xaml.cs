@@ -802,7 +802,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                 if (this.tiVATDXQYFZJGHZNSXX.Visibility == Visibility.Visible)
                 {
                     sheet.GetRow(1).GetCell(0, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("分支机构名称（盖章）：" + txtFZJGMC.Text);
-                    sheet.GetRow(1).GetCell(5, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("税款所属期：2016年3月");
+                    sheet.GetRow(1).GetCell(5, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("税款所属期：" + this.tbSSKSSJ.Text + " 至 " + this.tbSSJSSJ.Text);
                     sheet.GetRow(2).GetCell(0, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("纳税人识别号：" + txtNSRSBH.Text);
 
                     // This first list uses fixed rows from 5 and does not filter Deleted rows. The
