@@ -24,7 +24,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
         {
             try
             {
-                int? int_YSCZLJ = App.dStorageLocation["Mibeto.KJPT.Client.VATReportForGeneralTaxpayer"];
+                int? int_YSCZLJ = App.dStorageLocation["Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs.VATReportForGeneralTaxpayer_201604_"];
                 UC_SB_SBZBEntity uc_sb_sbzbEntity = new UC_SB_SBZBEntity();
                 // tbSSJSSJ must hold a parseable date here. The empty-text checks further down do
                 // not guard this conversion, so an empty or bad value throws before anything is
@@ -303,7 +303,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                 ldwindow.Show();
                 string CZWDBH = null;
                 // The mode is read under this control's full type name. SaveVATReportToAccess
-                // reads its own mode under a separate key to decide whether to reuse the server
+                // reads its mode under the same key to decide whether to reuse the server
                 // number.
                 int? int_YSCZLJ = App.dStorageLocation["Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs.VATReportForGeneralTaxpayer_201604_"];
                 // A null storage mode falls to default, which saves locally just like mode 1.
