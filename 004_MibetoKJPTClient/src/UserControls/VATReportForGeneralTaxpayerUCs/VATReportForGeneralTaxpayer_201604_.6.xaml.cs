@@ -1215,7 +1215,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                         if (bqxmssejgmxData[i].JE.HasValue)
                             VATBQDKJXSEJGMXBList[i].JE = Convert.ToDecimal(bqxmssejgmxData[i].JE).ToString();
                         if (bqxmssejgmxData[i].SE.HasValue)
-                            VATBQDKJXSEJGMXBList[i].JE = Convert.ToDecimal(bqxmssejgmxData[i].SE).ToString();
+                            VATBQDKJXSEJGMXBList[i].SE = Convert.ToDecimal(bqxmssejgmxData[i].SE).ToString();
 
                         VATBQDKJXSEJGMXBList[i].BES = BaseEntity.BaseEntityState.Update;
                     }
