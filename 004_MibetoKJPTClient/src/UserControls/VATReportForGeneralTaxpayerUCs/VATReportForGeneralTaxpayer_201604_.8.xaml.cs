@@ -851,9 +851,11 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                 // also shown through SetCellValue. This is the only display write on this path.
                 ReportDataGrid<VATSchedule1Entity> vatSchedule1Grid = reportDictionary["VATSchedule1"] as ReportDataGrid<VATSchedule1Entity>;
                 vatSchedule1Grid.DataSource[(int)VATSchedule1.BYSJSYHDJDE_JBQJEJSE_BQSR].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;//FB1LC13YZL税率栏次13
-                vatSchedule1Grid.SetCellValue(Math.Round((Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100), 2).ToString(), "4", ((int)VATSchedule1.BYSJSYHDJDE_JBQJEJSE_BQSR).ToString(), false, false);
+                if (!string.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
+                    vatSchedule1Grid.SetCellValue(Math.Round((Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100), 2).ToString(), "4", ((int)VATSchedule1.BYSJSYHDJDE_JBQJEJSE_BQSR).ToString(), false, false);
                 vatSchedule1Grid.DataSource[(int)VATSchedule1.BYSJSYHDJDE_JBQJEJSE_ZPXSSR].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;
-                vatSchedule1Grid.SetCellValue(Math.Round((Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100), 2).ToString(), "4", ((int)VATSchedule1.BYSJSYHDJDE_JBQJEJSE_ZPXSSR).ToString(), false, false);
+                if (!string.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
+                    vatSchedule1Grid.SetCellValue(Math.Round((Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100), 2).ToString(), "4", ((int)VATSchedule1.BYSJSYHDJDE_JBQJEJSE_ZPXSSR).ToString(), false, false);
                 reportDictionary["VATSchedule1"] = vatSchedule1Grid;
                 #endregion
                 #region 附表2
