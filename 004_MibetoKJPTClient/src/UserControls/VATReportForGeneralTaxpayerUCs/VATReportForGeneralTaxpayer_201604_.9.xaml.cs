@@ -1228,12 +1228,12 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
 
                     foreach (VATFixedAssetsEntity VIE in rdgVATFixedAssets.DataSource)
                     {
-                        if (!string.IsNullOrEmpty(VIE.InputTax))
+                        if (VIE.InputTax != null && !string.IsNullOrEmpty(VIE.InputTax.Trim()) && !VIE.InputTax.Equals("— —"))
                         {
                             TotalJXSE += Convert.ToDouble(VIE.InputTax);
                         }
 
-                        if (!string.IsNullOrEmpty(VIE.InputTaxTotal))
+                        if (VIE.InputTaxTotal != null && !string.IsNullOrEmpty(VIE.InputTaxTotal.Trim()) && !VIE.InputTaxTotal.Equals("— —"))
                         {
                             TotalJXSELJ += Convert.ToDouble(VIE.InputTaxTotal);
                         }
