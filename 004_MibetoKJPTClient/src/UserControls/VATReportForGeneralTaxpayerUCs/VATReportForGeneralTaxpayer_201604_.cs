@@ -33,7 +33,8 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
             // straight from the view's text boxes, grids and tab visibility. Because it reads
             // TextBox.Text and Visibility, it must run on the UI thread. A date or number cell
             // that does not parse throws, and no partial string is returned. Values are inserted
-            // as typed, apart from the final comma removal.
+            // as typed, apart from XML escaping of the main header's taxpayer name and the final
+            // comma removal.
             var sbXML = new StringBuilder();
 
             try
@@ -55,7 +56,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                 sbXML.Append("\t\t<!-- 表头信息 -->" + Environment.NewLine);
                 sbXML.Append("\t\t<SB_NSSBB_BTXX>" + Environment.NewLine);
                 sbXML.Append("\t\t\t<SB_NSSBB_NSRSBH>" + this.tbSH.Text + "</SB_NSSBB_NSRSBH>" + Environment.NewLine);
-                sbXML.Append("\t\t\t<SB_NSSBB_NSRMC>" + this.tbNSRXM.Text + "</SB_NSSBB_NSRMC>" + Environment.NewLine);
+                sbXML.Append("\t\t\t<SB_NSSBB_NSRMC>" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "</SB_NSSBB_NSRMC>" + Environment.NewLine);
                 sbXML.Append("\t\t\t<SB_NSSBB_DJXH>" + App.SelectedQYXX.QYBZZD_1 + "</SB_NSSBB_DJXH>" + Environment.NewLine);
                 // SBRQ and TBRQ both come from tbTBSJ, and the period start and end from tbSSKSSJ
                 // and tbSSJSSJ. Each Convert.ToDateTime call parses with the current culture and
@@ -1200,12 +1201,12 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                 double CurrentBalance = 0;
                 foreach (var item in this.rdgVATFixedAssets.DataSource)
                 {
-                    if (!string.IsNullOrEmpty(item.InputTax))
+                    if (item.InputTax != null && !string.IsNullOrEmpty(item.InputTax.Trim()) && !item.InputTax.Equals("— —"))
                     {
                         EndingBalance += Convert.ToDouble(item.InputTax);
                     }
 
-                    if (!string.IsNullOrEmpty(item.InputTaxTotal))
+                    if (item.InputTaxTotal != null && !string.IsNullOrEmpty(item.InputTaxTotal.Trim()) && !item.InputTaxTotal.Equals("— —"))
                     {
                         CurrentBalance += Convert.ToDouble(item.InputTaxTotal);
                     }
@@ -1423,7 +1424,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                     sbXML.Append("\t\t<SCHEMA NAME=\"HGWSPZ\" CHSNAME=\"海关完税凭证抵扣清单\" SSSQ=\"" + Convert.ToDateTime(this.tbSSKSSJ.Text).ToString("yyyyMM") + "\" CRC=\"HGWSPZDKL" + Convert.ToDateTime(this.tbSSKSSJ.Text).ToString("yyyyMM") + "_" + App.SelectedQYXX.QYSH + "_CRC.xml\">" + Environment.NewLine);
                     // SWSBH and CJRDM both come from QYSH and CJRMC from QYMC, all on the selected
                     // company record. NSRMC takes the name text box instead.
-                    sbXML.Append("\t\t\t<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + this.tbNSRXM.Text + "\" SBRQ=\"" + Convert.ToDateTime(this.tbTBSJ.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + this.rdgVATTheCustomsDutyOn.DataSource.Count.ToString() + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + App.SelectedQYXX.QYMC + "\">" + Environment.NewLine);
+                    sbXML.Append("\t\t\t<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + this.tbNSRXM.Text + "\" SBRQ=\"" + Convert.ToDateTime(this.tbTBSJ.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + this.rdgVATTheCustomsDutyOn.DataSource.Where(p => p.BES != Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Delete).Count().ToString() + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + App.SelectedQYXX.QYMC + "\">" + Environment.NewLine);
                     sbXML.Append("\t\t\t\t<Records>" + Environment.NewLine);
                     for (int i = 0; i < this.rdgVATTheCustomsDutyOn.DataSource.Count; i++)
                     {
@@ -1516,7 +1517,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                     // Unlike the customs schema, SSSQ here goes through ConvertToStringForJS on
                     // the full start date instead of yyyyMM, and CRC is written empty.
                     sbXML.Append("\t\t<SCHEMA NAME=\"YSFPDKL\" CHSNAME=\"增值税运输发票抵扣清单\" SSSQ=\"" + Common.ConvertToStringForJS(Convert.ToDateTime(this.tbSSKSSJ.Text)) + "\" CRC = \"\">" + Environment.NewLine);
-                    sbXML.Append("\t\t\t<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + this.tbNSRXM.Text + "\" SBRQ=\"" + Convert.ToDateTime(this.tbTBSJ.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + this.rdgVATTransportInvoiceDeduction.DataSource.Count.ToString() + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + App.SelectedQYXX.QYMC + "\">" + Environment.NewLine);
+                    sbXML.Append("\t\t\t<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + this.tbNSRXM.Text + "\" SBRQ=\"" + Convert.ToDateTime(this.tbTBSJ.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + this.rdgVATTransportInvoiceDeduction.DataSource.Where(p => p.BES != Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Delete).Count().ToString() + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + App.SelectedQYXX.QYMC + "\">" + Environment.NewLine);
                     sbXML.Append("\t\t\t\t<Records>" + Environment.NewLine);
                     for (int i = 0; i < this.rdgVATTransportInvoiceDeduction.DataSource.Count; i++)
                     {
@@ -1941,6 +1942,10 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                     {
                         for (int i = 0; i < this.rdgVATDXQYFZJG_MX2.DataSource.Count(); i++)
                         {
+                            if (this.rdgVATDXQYFZJG_MX2.DataSource[i].BES == Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Delete)
+                            {
+                                continue;
+                            }
                             sbXML.Append("<qdjxseGridlbVO>" + Environment.NewLine);
                             sbXML.Append(Common.GetApplyRowForCommon((this.rdgVATDXQYFZJG_MX2.DataSource[i].ID.ToString()), "ewbhxh", true, true));
                             sbXML.Append(Common.GetApplyRowForCommon(this.rdgVATDXQYFZJG_MX2.DataSource[i].RZJHYF, "rzhjhyf", true, true));
@@ -1977,6 +1982,10 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                     {
                         for (int i = 0; i < this.rdgVATHZNSQY_FZJGXX.DataSource.Count(); i++)
                         {
+                            if (this.rdgVATHZNSQY_FZJGXX.DataSource[i].BES == Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Delete)
+                            {
+                                continue;
+                            }
                             sbXML.Append("<hznsqyzzsfpbGridlbVO>" + Environment.NewLine);
                             sbXML.Append(Common.GetApplyRowForCommon(this.rdgVATHZNSQY_FZJGXX.DataSource[i].NSRSBH, "fzjgnsrsbh", true, true));
                             sbXML.Append(Common.GetApplyRowForCommon(this.rdgVATHZNSQY_FZJGXX.DataSource[i].NSRMC, "fzjgmc", true, true));
