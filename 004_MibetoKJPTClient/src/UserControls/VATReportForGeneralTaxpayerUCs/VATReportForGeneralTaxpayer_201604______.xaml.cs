@@ -68,10 +68,9 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs {
                                     System.Diagnostics.Process.Start(path);
                                 }
                                 else {
-                                    // Calls itself with the same arguments, so the template fetch
-                                    // and record query repeat until the server returns a record
-                                    // for this declare number; the user sees nothing meanwhile.
-                                    GenerateReceipt(receiptCategory, companiesDeclareNumber);
+                                    // No record has been returned for this declare number yet, so
+                                    // the user is told and no receipt is produced.
+                                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, "没有获取到对应的回执记录。");
                                 }
                             }
                             else {
@@ -96,7 +95,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs {
                                     System.Diagnostics.Process.Start(path);
                                 }
                                 else {
-                                    GenerateReceipt(receiptCategory, companiesDeclareNumber);
+                                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, "没有获取到对应的回执记录。");
                                 }
                             }
                             else {
@@ -121,7 +120,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs {
                                     System.Diagnostics.Process.Start(path);
                                 }
                                 else {
-                                    GenerateReceipt(receiptCategory, companiesDeclareNumber);
+                                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, "没有获取到对应的回执记录。");
                                 }
                             }
                             else {
@@ -146,7 +145,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs {
                                     System.Diagnostics.Process.Start(path);
                                 }
                                 else {
-                                    GenerateReceipt(receiptCategory, companiesDeclareNumber);
+                                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, "没有获取到对应的回执记录。");
                                 }
                             }
                             else {
