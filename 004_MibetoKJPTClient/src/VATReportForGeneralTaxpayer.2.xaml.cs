@@ -69,7 +69,7 @@ namespace Mibeto.KJPT.Client
                                 }
                                 else
                                 {
-                                    GenerateReceipt("SLCGHZ", companiesDeclareNumber);
+                                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, "没有获取到对应的回执单数据。");
                                 }
                             }
                             else
@@ -110,7 +110,7 @@ namespace Mibeto.KJPT.Client
                                 }
                                 else
                                 {
-                                    GenerateReceipt("SBCLCGHZ", companiesDeclareNumber);
+                                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, "没有获取到对应的回执单数据。");
                                 }
                             }
                             else
@@ -149,7 +149,7 @@ namespace Mibeto.KJPT.Client
                                 }
                                 else
                                 {
-                                    GenerateReceipt("SBZFCGHZ", companiesDeclareNumber);
+                                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, "没有获取到对应的回执单数据。");
                                 }
                             }
                             else
@@ -188,7 +188,7 @@ namespace Mibeto.KJPT.Client
                                 }
                                 else
                                 {
-                                    GenerateReceipt("KKCGHZ", companiesDeclareNumber);
+                                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.InformationMessage, "没有获取到对应的回执单数据。");
                                 }
                             }
                             else
