@@ -752,9 +752,12 @@ namespace Mibeto.KJPT.Client
                     // rounds to even. The full mode uses 6 places and away-from-zero. For example,
                     // 0.07 * 100 = 7.000000000000001 still shows as "7". The same value is written
                     // to rows 12 and 13.
-                    rdg1.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2)).ToString(), "4", "12", false, false);
                     rdg1.DataSource[13].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;
-                    rdg1.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2)).ToString(), "4", "13", false, false);
+                    if (!string.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
+                    {
+                        rdg1.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2)).ToString(), "4", "12", false, false);
+                        rdg1.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2)).ToString(), "4", "13", false, false);
+                    }
                     reportDictionary["VATSchedule1"] = rdg1;
                     #endregion
 
