@@ -1200,15 +1200,15 @@ namespace Mibeto.KJPT.Client {
                 double inputTaxDouble = 0.00;
                 double inputTaxTotalDouble = 0.00;
                 // This loop reads the same grid a second time, straight from the row objects. A
-                // cell written as 0.00 above because it was blank or the placeholder is handled
-                // here by the looser test instead.
+                // cell written as 0.00 above because it was blank or the placeholder is skipped
+                // here by the same test.
                 foreach (Mibeto.KJPT.ClientEntity.VATFixedAssetsEntity fixedAssets in rdgVATFixedAssets.DataSource)
                 {
-                    if (!string.IsNullOrEmpty(fixedAssets.InputTax))
+                    if (fixedAssets.InputTax != null && !string.IsNullOrEmpty(fixedAssets.InputTax.Trim()) && !fixedAssets.InputTax.Equals("— —"))
                     {
                         inputTaxDouble = inputTaxDouble + Convert.ToDouble(fixedAssets.InputTax);
                     }
-                    if (!string.IsNullOrEmpty(fixedAssets.InputTaxTotal))
+                    if (fixedAssets.InputTaxTotal != null && !string.IsNullOrEmpty(fixedAssets.InputTaxTotal.Trim()) && !fixedAssets.InputTaxTotal.Equals("— —"))
                     {
                         inputTaxTotalDouble = inputTaxTotalDouble + Convert.ToDouble(fixedAssets.InputTaxTotal);
                     }
