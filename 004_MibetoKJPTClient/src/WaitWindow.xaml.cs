@@ -482,7 +482,7 @@ namespace Mibeto.KJPT.Client
                 }
                 else
                 {
-                    int LastTime = Convert.ToInt32(Convert.ToDateTime(entity.LASTTIME).ToString("yyyyMMddHHssmm"));
+                    long LastTime = Convert.ToInt64(Common.GetServerDataTime().ToString("yyyyMMddHHssmm")) - Convert.ToInt64(Convert.ToDateTime(entity.LASTTIME).ToString("yyyyMMddHHssmm"));
                     if (LastTime < 60000)
                     {
 
