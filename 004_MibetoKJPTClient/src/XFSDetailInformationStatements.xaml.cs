@@ -218,6 +218,7 @@ namespace Mibeto.KJPT.Client
                                                     if (!SBRQdictionary.ContainsKey(node1.InnerText))
                                                         continue;
                                                     i = (SBRQdictionary[node1.InnerText]) - 1;
+                                                    speCode = node1.InnerText;
                                                     break;
                                                 case "desl":
                                                     list_LiquorZB[i].DZSL = node1.InnerText;
@@ -1022,7 +1023,7 @@ namespace Mibeto.KJPT.Client
                                     break;
                                 case "101021000":
 
-                                    list_one_SedanCarFB1[0].ZQXSYKC = xFS_XQC_FB1Dictionary[key1].STJGSL;
+                                    list_one_SedanCarFB1[0].ZQXSYKC = xFS_XQC_FB1Dictionary[key1].BLSL;
                                     list_one_SedanCarFB1[1].ZQXSYKC = xFS_XQC_FB1Dictionary[key1].STJGSL;
                                     list_one_SedanCarFB1[2].ZQXSYKC = xFS_XQC_FB1Dictionary[key1].TLCPXSJG;
                                     list_one_SedanCarFB1[3].ZQXSYKC = xFS_XQC_FB1Dictionary[key1].CLCB;
@@ -3956,6 +3957,7 @@ namespace Mibeto.KJPT.Client
                 else
                 {
                     // The message is shown for any code other than "100", and no report is opened.
+                    window.Close();
                     Common.ShowMesssgeBoxMibeto(returnMessage);
                 }
             }
