@@ -65,7 +65,7 @@ namespace Mibeto.KJPT.Client
                 {
                     SB_BBLB = SB_BBLB
                 });
-                if (lstTableItemName.Count > 0)
+                if (lstTableItemName != null && lstTableItemName.Count > 0)
                 {
                     // The section text of all rows is joined into one string for GetGuideMenu.
                     // Appending to null yields the first value unchanged.
