@@ -314,10 +314,18 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         return;
                     }
-                    // ReduceMoney only writes msg on the entity and does not change ISKK or
-                    // KKButton. The totals below are recomputed from the field list, so they
-                    // change only if that list was changed elsewhere.
-                    ReduceMoney(DeductionDataGrid.SelectedItem as UC_YKPXXEntity);
+                    // ReduceMoney only writes msg on the entity. On success the row is marked paid
+                    // and its pay button switched off here, then the grid is rebound so it shows
+                    // the new values. The totals below are recomputed from the field list.
+                    UC_YKPXXEntity kkItem = DeductionDataGrid.SelectedItem as UC_YKPXXEntity;
+                    if (ReduceMoney(kkItem))
+                    {
+                        kkItem.ISKK = CategoryCl.No;
+                        kkItem.KKButton = false;
+                    }
+                    var gridSource = DeductionDataGrid.ItemsSource;
+                    DeductionDataGrid.ItemsSource = null;
+                    DeductionDataGrid.ItemsSource = gridSource;
                     // This uses the field listYKPXX filled by the main query, the same list the
                     // grid shows after InqureYKPXX_Click.
                     double totalse = listYKPXX.Select(v => (Convert.ToDouble(v.SE))).ToList().Sum();
@@ -663,9 +671,9 @@ namespace Mibeto.KJPT.Client.Commons
                         {
                             if (child.NodeType == XmlNodeType.Element)
                             {
-                                // ybdbz is declared outside this loop and is only overwritten when
-                                // a child carries Ybdxx/ybdBz. A child without that node therefore
-                                // reuses the flag of the child before it.
+                                // ybdbz is declared outside this loop, so it is cleared for each
+                                // child and only set when that child carries Ybdxx/ybdBz.
+                                ybdbz = "";
                                 if (child.SelectSingleNode("Ybdxx/ybdBz") != null)
                                 {
                                     ybdbz = child.SelectSingleNode("Ybdxx/ybdBz").InnerText;
