@@ -198,6 +198,9 @@ namespace Mibeto.KJPT.Client.Commons
             switch (type)
             {
                 case 0://月报
+                    m_SSQQ_up = m_SSQQ.AddMonths(-1);
+                    m_SSQZ_up = m_SSQQ.AddDays(-1);
+                    break;
                 case 1://季报
                     // For a quarter starting 2020-04-01, this gives a previous period from
                     // 2020-01-01 to 2020-03-31. The end is always the day before the current
