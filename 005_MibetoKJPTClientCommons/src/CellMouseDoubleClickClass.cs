@@ -896,7 +896,7 @@ namespace Mibeto.KJPT.Client.Commons
                         {
                             rdg2.SetCellValue(null, "1", hang, false, false);
                             rdg2.SetCellValue(null, "2", hang, false, false);
-                            rdg2.DataSource[int.Parse(hang)].L1Key = "";
+                            rdg2.DataSource[int.Parse(hang)].L1 = "";
                             rdg2.DataSource[int.Parse(hang)].L2 = "";
                         }
                         ReportInitClass.SetCellValue(rdg2, null);
@@ -1400,12 +1400,12 @@ namespace Mibeto.KJPT.Client.Commons
                                 if (dic.Count > 0)
                                 {
                                     rdgForF233.SetCellValue(dic.First().Value, lie, hang, false, false);
-                                    rdgForF233.DataSource[int.Parse(hang)].L1Key = dic.First().Key;
+                                    rdgForF233.DataSource[int.Parse(hang)].L3Key = dic.First().Key;
                                 }
                                 else
                                 {
                                     rdgForF233.SetCellValue(null, lie, hang, false, false);
-                                    rdgForF233.DataSource[int.Parse(hang)].L1Key = "";
+                                    rdgForF233.DataSource[int.Parse(hang)].L3Key = "";
                                 }
                             }
                         }
