@@ -100,10 +100,10 @@ namespace Mibeto.KJPT.Client.Commons
                                         }
                                         else
                                         {
-                                            // This blanks row 7, while the case 130 branch writes
-                                            // row 7. Each direction's own row is blanked when its
+                                            // This blanks row 6, the row this direction writes.
+                                            // Each direction's own row is blanked when its
                                             // code is absent.
-                                            rdgA107040.SetCellValue("", "7", "7", true, true);
+                                            rdgA107040.SetCellValue("", "7", "6", true, true);
                                         }
                                         //spcl3d系统有重大损失,对原系统的升级
                                         if (dicA107042123.ToString().Contains("10801") || dicA107042123.ToString().Contains("10802"))
