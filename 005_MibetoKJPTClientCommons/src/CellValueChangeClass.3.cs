@@ -394,10 +394,10 @@ namespace Mibeto.KJPT.Client.Commons
                 //修改L30的固定内容
                 if (row.Equals("7"))
                 {
-                    if (colum == "4" || colum == "6")
+                    if (colum == "4" || colum == "6" || colum == "9")
                     {
                         // Row 7 code is 1 for column 4, 2 for column 6 and 0 otherwise. Ticking
-                        // column 9 changes nothing here.
+                        // column 9 clears columns 4 and 6, so the code becomes 0.
                         if (rdg.DataSource[7].L4 == "True")
                         {
                             rdg.DataSource[Convert.ToInt32(row)].L30 = "1";
@@ -1011,9 +1011,9 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     rdgA200000_2 = reportList["A200000_6"];
                 }
-                // rdgA200000_2 stays null when A200000_6 is absent, so this read requires that
-                // grid to be present.
-                if (rdgA200000_2.DataSource[0].L31 == "1")
+                // rdgA200000_2 stays null when A200000_6 is absent, and then nothing is
+                // calculated.
+                if (rdgA200000_2 != null && rdgA200000_2.DataSource[0].L31 == "1")
                 {
                     if (rdgA2020002.DataSource.Count > 0)
                     {
@@ -1077,8 +1077,8 @@ namespace Mibeto.KJPT.Client.Commons
                                     // difference. For example, three rows of 1/3 on 100 each give
                                     // 33.33, and the last row becomes 100 − 66.66 = 33.34, so the
                                     // amounts add up to the revenue.
-                                    SB_MBBEntity sB_MBBEntity = rdgA2020002.DataSource.FindLast(p => !string.IsNullOrEmpty(p.L6) && p.L6 != "0.0000000000");
-                                    double tempTPTotal = rdgA2020002.DataSource.Sum(p => string.IsNullOrEmpty(p.L7) ? 0 : double.Parse(p.L7.Replace(",", "")));
+                                    SB_MBBEntity sB_MBBEntity = rdgA2020002.DataSource.FindLast(p => p.BES != BaseEntity.BaseEntityState.REMOVED && !string.IsNullOrEmpty(p.L6) && p.L6 != "0.0000000000");
+                                    double tempTPTotal = rdgA2020002.DataSource.Sum(p => p.BES == BaseEntity.BaseEntityState.REMOVED || string.IsNullOrEmpty(p.L7) ? 0 : double.Parse(p.L7.Replace(",", "")));
                                     if (sB_MBBEntity != null && !string.IsNullOrEmpty(sB_MBBEntity.L7))
                                     {
                                         tempTPTotal = tempTPTotal - double.Parse(sB_MBBEntity.L7.Replace(",", ""));
