@@ -44,7 +44,7 @@ namespace Mibeto.KJPT.Client.Commons
                     // This check runs only for filed code "101" with a non-empty industry code in
                     // HYMXDM. The check above skips "101" and this one requires it, so a click
                     // shows at most one warning.
-                    if (ReportInitClass.qykjzd.Equals("101") && (!(string.IsNullOrEmpty(ReportInitClass.HYMXDM))))
+                    if ("101".Equals(ReportInitClass.qykjzd) && (!(string.IsNullOrEmpty(ReportInitClass.HYMXDM))))
                     {
                         // Column 3 takes industry codes outside the "66", "67" and "68" prefixes
                         // that are not "7296". It also takes exactly "66", "6631", "6632" and
@@ -102,7 +102,7 @@ namespace Mibeto.KJPT.Client.Commons
                     }
                     // As for column 3, this runs only for filed code "101". An empty HYMXDM skips
                     // it.
-                    if (ReportInitClass.qykjzd.Equals("101") && (!(string.IsNullOrEmpty(ReportInitClass.HYMXDM))))
+                    if ("101".Equals(ReportInitClass.qykjzd) && (!(string.IsNullOrEmpty(ReportInitClass.HYMXDM))))
                     {
                         // Column 4 is the complement of column 3's "66" rule. It accepts only
                         // codes with prefix "66" other than "66", "6631", "6632" and "6633".
@@ -146,7 +146,7 @@ namespace Mibeto.KJPT.Client.Commons
                     // Column 5 accepts filed code "53", or filed code "101" with an industry code
                     // whose prefix is "67". With "101" and an empty HYMXDM, nothing is checked and
                     // no warning appears.
-                    if (ReportInitClass.qykjzd.Equals("101") && (!(string.IsNullOrEmpty(ReportInitClass.HYMXDM))) && !Common.strGetSubstring(ReportInitClass.HYMXDM, 0, 2).Equals("67"))
+                    if ("101".Equals(ReportInitClass.qykjzd) && (!(string.IsNullOrEmpty(ReportInitClass.HYMXDM))) && !Common.strGetSubstring(ReportInitClass.HYMXDM, 0, 2).Equals("67"))
                     {
                         Common.ShowMesssgeBoxMibeto("您选择的会计信息同“财务会计制度备案”信息不一致，请及时通过财务会计制度备案功能进行修改");
                     }
@@ -180,7 +180,7 @@ namespace Mibeto.KJPT.Client.Commons
                     }
                     // Column 6 follows the same rule as column 5, with filed code "54" and
                     // industry prefix "68".
-                    if (ReportInitClass.qykjzd.Equals("101") && (!(string.IsNullOrEmpty(ReportInitClass.HYMXDM))) && !Common.strGetSubstring(ReportInitClass.HYMXDM, 0, 2).Equals("68"))
+                    if ("101".Equals(ReportInitClass.qykjzd) && (!(string.IsNullOrEmpty(ReportInitClass.HYMXDM))) && !Common.strGetSubstring(ReportInitClass.HYMXDM, 0, 2).Equals("68"))
                     {
                         Common.ShowMesssgeBoxMibeto("您选择的会计信息同“财务会计制度备案”信息不一致，请及时通过财务会计制度备案功能进行修改");
                     }
@@ -215,7 +215,7 @@ namespace Mibeto.KJPT.Client.Commons
                     // Column 7 needs the whole industry code to equal "7296". A longer code that
                     // starts with "7296" still warns, because this compares the full string, not a
                     // prefix.
-                    if (ReportInitClass.qykjzd.Equals("101") && (!(string.IsNullOrEmpty(ReportInitClass.HYMXDM))) && !ReportInitClass.HYMXDM.Equals("7296"))
+                    if ("101".Equals(ReportInitClass.qykjzd) && (!(string.IsNullOrEmpty(ReportInitClass.HYMXDM))) && !ReportInitClass.HYMXDM.Equals("7296"))
                     {
                         Common.ShowMesssgeBoxMibeto("您选择的会计信息同“财务会计制度备案”信息不一致，请及时通过财务会计制度备案功能进行修改");
                     }
