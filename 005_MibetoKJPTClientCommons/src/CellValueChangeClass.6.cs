@@ -337,10 +337,9 @@ namespace Mibeto.KJPT.Client.Commons
                             {
                                 rdg.SetComboxSelectDictionaryChange((int.Parse(colum) + 1).ToString(), row, null);
                                 rdg.SetComboxSelectDictionaryChange((int.Parse(colum) + 2).ToString(), row, null);
-                                // An unknown key also clears L4 and L5. This always writes to data
-                                // row 2, whatever the edited row is.
-                                rdg.DataSource[2].L4 = "";
-                                rdg.DataSource[2].L5 = "";
+                                // An unknown key also clears L4 and L5 of the edited row.
+                                rdg.DataSource[int.Parse(row)].L4 = "";
+                                rdg.DataSource[int.Parse(row)].L5 = "";
                             }
                             break;
                         //是否对应经济分类
@@ -352,7 +351,7 @@ namespace Mibeto.KJPT.Client.Commons
                             else
                             {
                                 rdg.SetComboxSelectDictionaryChange((int.Parse(colum) + 1).ToString(), row, null);
-                                rdg.DataSource[2].L5 = "";
+                                rdg.DataSource[int.Parse(row)].L5 = "";
                             }
                             break;
                         default: return;
