@@ -95,6 +95,7 @@ namespace Mibeto.KJPT.Client.Commons
                         reportDataGridA107042Mx2.SetCellValue("", "5", "22", true, true);
                         //清除第10行 获利年度开始年
                         reportDataGridA107042Mx1.SetCellValue("", "3", "0", true, true);
+                        return;
                     }
                 }
                 else
