@@ -63,9 +63,9 @@ namespace Mibeto.KJPT.Client.Commons {
             if (listA108030 != null) {
                 for (int i = 0; i < listA108030.Count; i++) {
                     if (!string.IsNullOrEmpty(listA108030[i].L1)) {
-                        // A108030 rows are matched on L13 against the L14 of rows already taken.
+                        // A108030 rows are matched on L13 against the L13 of rows already taken.
                         // A108020 and A108010 rows below are matched on L1 instead.
-                        SB_MBBEntity mbb = listSource.Find(p => p.L14 == listA108030[i].L13);
+                        SB_MBBEntity mbb = listSource.Find(p => p.L13 == listA108030[i].L13);
 
                         if (mbb == null) {
 
@@ -97,9 +97,9 @@ namespace Mibeto.KJPT.Client.Commons {
             A108000List1 = A108000.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Delete).OrderBy(o => o.ID).ToList();
 
             if (listA108020 != null) {
-                // This loop starts at RowIndex, not 0. If A108030 already added 3 rows, the first
-                // 3 rows of A108020 are never looked at here.
-                for (int i = RowIndex; i < listA108020.Count; i++) {
+                // This loop starts at 0, so every row of A108020 is looked at here; rows already
+                // taken are skipped by the L1 match.
+                for (int i = 0; i < listA108020.Count; i++) {
                     if (!string.IsNullOrEmpty(listA108020[i].L1)) {
 
                         SB_MBBEntity mbb = listSource.Find(p => p.L1 == listA108020[i].L1);
@@ -136,9 +136,8 @@ namespace Mibeto.KJPT.Client.Commons {
             A108000List1 = A108000.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Delete).OrderBy(o => o.ID).ToList();
 
             if (listA108010 != null) {
-                // This also starts at RowIndex, which now counts the rows added from both A108030
-                // and A108020.
-                for (int i = RowIndex; i < listA108010.Count; i++) {
+                // This also starts at 0; rows already taken are skipped by the L1 match.
+                for (int i = 0; i < listA108010.Count; i++) {
                     if (!string.IsNullOrEmpty(listA108010[i].L1)) {
 
                         SB_MBBEntity mbb = listSource.Find(p => p.L1 == listA108010[i].L1);
@@ -417,9 +416,9 @@ namespace Mibeto.KJPT.Client.Commons {
                                 // example, 1234.5 and 1000 give "1,000.00". The group separator in
                                 // this text is why amounts are parsed with commas removed.
                                 newL12Value = A108000Lowest_RY10 > temp_PJ10 ? temp_PJ10.ToString("N2") : A108000Lowest_RY10.ToString("N2");
-                                // Every pass writes row 0, so the value left there is the minimum
-                                // taken from the last row.
-                                data108000List[0].L12 = newL12Value;//只赋值第一行的总金额
+                                // Every pass writes its own row, so each row holds its own
+                                // minimum.
+                                data108000List[i].L12 = newL12Value;//按顺序赋值每一行的金额
                             }
                         }
                     }
