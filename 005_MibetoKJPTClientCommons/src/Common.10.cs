@@ -258,10 +258,15 @@ namespace Mibeto.KJPT.Client.Commons
                                 ydb.SSSQZ = ykpxx.SSSQZ;
                                 ydb.YZFSRQ = ykpxx.YZFSRQ;
                                 ydb.SE = ykpxx.SE;
-                                ydb.YSKMDM = "已缴款";
-                                // The second assignment overwrites the first, so YSKMDM always
-                                // ends as "未缴款".
-                                ydb.YSKMDM = "未缴款";
+                                // Rows marked as deducted show as paid, all others as unpaid.
+                                if (ykpxx.ISKK == CategoryCl.YIkChar)
+                                {
+                                    ydb.YSKMDM = "已缴款";
+                                }
+                                else
+                                {
+                                    ydb.YSKMDM = "未缴款";
+                                }
 
                                 ydb.ZSXH = ykpxx.ZSXH;
                                 ydb.YZPZXH = ykpxx.YZPZXH;
@@ -550,9 +555,10 @@ namespace Mibeto.KJPT.Client.Commons
                         // result stops the loop and is returned.
                         List<UC_YKPXXEntity> _lstDB = lstDB.Where(p => DateTime.Parse(dStartTime).ToString("yyyyMM") == DateTime.Parse(p.SSSQQ).ToString("yyyyMM")
                         && DateTime.Parse(dEndTime).ToString("yyyyMM") == DateTime.Parse(p.SSSQZ).ToString("yyyyMM")
+                        && p.ISKK != CategoryCl.YIkChar
                         ).ToList();
 
-                        if (_lstDB != null || _lstDB.Count > 0)
+                        if (_lstDB != null && _lstDB.Count > 0)
                         {
                             foreach (var item in _lstDB)
                             {
@@ -562,10 +568,11 @@ namespace Mibeto.KJPT.Client.Commons
                                     return Common.ValueToJSon(result);
                                 }
                             }
+                            return Common.ValueToJSon(result);
                         }
                     }
-                    // This is reached even after every deduction succeeded, so a full success is
-                    // also reported as 901 "无扣款数据".
+                    // This is reached only when no payable item matched, and is reported as 901
+                    // "无扣款数据".
                     result.ResultCode = "901";
                     result.ResultMessage = "无扣款数据";
                 }
@@ -588,14 +595,16 @@ namespace Mibeto.KJPT.Client.Commons
                     if (lstDB != null && lstDB.Count > 0)
                     {
                         // This overload narrows the deduction to one item, identified by both zsxh
-                        // and yzpzxh. ZSXH or YZPZXH being null on any row throws.
+                        // and yzpzxh. Deducted rows (which carry no zsxh) are left out first;
+                        // ZSXH or YZPZXH being null on any other row throws.
                         List<UC_YKPXXEntity> _lstDB = lstDB.Where(p => DateTime.Parse(dStartTime).ToString("yyyyMM") == DateTime.Parse(p.SSSQQ).ToString("yyyyMM")
                             && DateTime.Parse(dEndTime).ToString("yyyyMM") == DateTime.Parse(p.SSSQZ).ToString("yyyyMM")
+                            && p.ISKK != CategoryCl.YIkChar
                             && p.ZSXH.Equals(zsxh)
                             && p.YZPZXH.Equals(yzpzxh)
                             ).ToList();
 
-                        if (_lstDB != null || _lstDB.Count > 0)
+                        if (_lstDB != null && _lstDB.Count > 0)
                         {
                             foreach (var item in _lstDB)
                             {
@@ -605,6 +614,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     return Common.ValueToJSon(result);
                                 }
                             }
+                            return Common.ValueToJSon(result);
                         }
                     }
                     result.ResultCode = "901";
