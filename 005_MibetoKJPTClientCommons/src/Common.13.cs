@@ -629,10 +629,10 @@ namespace Mibeto.KJPT.Client.Commons
                         {
                             select = myKey.CreateSubKey(@"Software\MIBETO");
                         }
-                        RegistryKey selectOSSP = myKey.OpenSubKey(@"Software\MIBETO\OSSP", true);
+                        RegistryKey selectOSSP = myKey.OpenSubKey(@"Software\MIBETO\CUP\SCSBA1B14EF54CAD8FD29309E59A239A", true);
                         if (selectOSSP == null)
                         {
-                            selectOSSP = myKey.CreateSubKey(@"Software\MIBETO\OSSP");
+                            selectOSSP = myKey.CreateSubKey(@"Software\MIBETO\CUP\SCSBA1B14EF54CAD8FD29309E59A239A");
                         }
                         selectOSSP.SetValue("UpdateTProVer", regKey);
                     }
