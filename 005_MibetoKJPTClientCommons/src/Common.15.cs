@@ -33,15 +33,17 @@ namespace Mibeto.KJPT.Client.Commons
             // 1 companies, because the check below is Count > Num, not >= Num.
             List<US_QYXXEntity> listTemp = new List<US_QYXXEntity>();
             int loadNum = 0;
+            bool skipping = !string.IsNullOrWhiteSpace(LoadPoint);
             foreach (var item in list)
             {
-                // LoadPoint is set when a group fails (see GetCompanyStatusbyList). While it is
-                // non-null, full groups are collected and dropped without being sent. It is
-                // cleared when the loop reaches that company, so sending resumes from the group
-                // holding it.
+                // LoadPoint is set when a group fails (see GetCompanyStatusbyList). While a point
+                // left by an earlier load is pending, full groups are collected and dropped without
+                // being sent. It is cleared when the loop reaches that company, so sending resumes
+                // from the group holding it.
                 if (item.QYSH == LoadPoint)//上次加载停在该户，本次从该户开始加载
                 {
                     LoadPoint = null;
+                    skipping = false;
                 }
                 listTemp.Add(item);
                 // The index is keyed by QYBZZD_1. A later company with the same key replaces the
@@ -60,7 +62,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         // Groups met before the resume point are skipped. They are still cleared
                         // below and progress is still reported.
-                        if (string.IsNullOrWhiteSpace(LoadPoint))
+                        if (!skipping)
                         {
                             GetCompanyStatusbyList(listTemp);
                         }
@@ -339,9 +341,9 @@ namespace Mibeto.KJPT.Client.Commons
             }
             catch (Exception ex)
             {
-                // The first company of the failed group is recorded as the resume point. The outer
-                // loop then skips groups until it reaches it again, and the exception is rethrown
-                // to that loop.
+                // The first company of the failed group is recorded as the resume point. A later
+                // load then skips groups until it reaches it again, and the exception is rethrown
+                // to the outer loop.
                 LoadPoint = listTemp[0].QYSH;
                 throw ex;
             }
@@ -501,11 +503,14 @@ namespace Mibeto.KJPT.Client.Commons
             _BatchDataStaus = BatchDataStaus.Loading;
             // Sorting happens before the group loads, so groups and progress follow pinyin order.
             list = CompanylistOrderByPinYin(list);
-            dicCompanylistStatus.Clear();
             dicCompanylistPayment.Clear();
             dicCompanylistPaymentFail.Clear();
-            diclistGYXXSBGZ.Clear();
-            diclistStatusSBZF.Clear();
+            if (_BatchDataStausLoadError != BatchDataStaus.LoadPayMentError)
+            {
+                dicCompanylistStatus.Clear();
+                diclistGYXXSBGZ.Clear();
+                diclistStatusSBZF.Clear();
+            }
             // The loading window is shown on the calling thread, and the background thread then
             // reports progress to it.
             loadInit = new ReportLoadingWindow("正在获取申报数据，请稍后...");
