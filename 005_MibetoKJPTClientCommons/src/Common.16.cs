@@ -469,9 +469,9 @@ namespace Mibeto.KJPT.Client.Commons
                             {
                                 YearMouth = i + "" + j;
                             }
-                            // A key is found here on the first matching month, which sets the flag
-                            // and breaks out of both loops. The query below then runs.
-                            if (dicInfo.ContainsKey(YearMouth))
+                            // The first month missing from the cache sets the flag and breaks out
+                            // of both loops. The query below then runs.
+                            if (!dicInfo.ContainsKey(YearMouth))
                             {
                                 isHaveDate = false;
                                 break;
@@ -491,7 +491,7 @@ namespace Mibeto.KJPT.Client.Commons
                             {
                                 YearMouth = i + "" + j;
                             }
-                            if (dicInfo.ContainsKey(YearMouth))
+                            if (!dicInfo.ContainsKey(YearMouth))
                             {
                                 isHaveDate = false;
                                 break;
