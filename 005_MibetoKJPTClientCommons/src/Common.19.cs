@@ -47,10 +47,10 @@ namespace Mibeto.KJPT.Client.Commons
                     if (sykjzdzeDm == "101")
                     {
                         string hylxbm = App.SelectedQYXX.HYLXBM;
-                        // Only the last two digits of the industry code pick the standard here.
+                        // Only the leading two digits of the industry code pick the standard here.
                         // HYLXBM must be non-null and at least two characters long, or Substring
                         // throws.
-                        string hylxbm66 = (hylxbm).Substring(hylxbm.Length - 2, 2);
+                        string hylxbm66 = (hylxbm).Substring(0, 2);
                         // A code that is exactly "66" fails this test and falls through to the
                         // "110" default below.
                         if (hylxbm66 == "66" && hylxbm != "66" && hylxbm != "6631" && hylxbm != "6632" && hylxbm != "6633")
