@@ -368,14 +368,14 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// Always returns true; the real work is the side effect on DSYHSZJL for form "BDA0610678",
+        /// Always returns true; the real work is the side effect on DSYHSZJL for form "BDA0610794",
         /// keyed by period type code. The first entity per period type is kept.
         /// </summary>
         public static bool ISNeedAddStatus(EnterpriseReportStatusEntity curEntity)
         {
             try
             {
-                if (curEntity.PZZL_DM == "BDA0610678")
+                if (curEntity.PZZL_DM == "BDA0610794")
                 {
                     switch (curEntity.NSQX_DM)
                     {
