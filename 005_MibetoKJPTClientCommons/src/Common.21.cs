@@ -296,10 +296,10 @@ namespace Mibeto.KJPT.Client.Commons
                         List<US_GNGLEntity> funee = App.loginResultEntity.functionList.Where(p => p.ZJ == "F71AFE80700F1D68E040012121003022").ToList();
                         if (funee != null && funee.Count > 0)
                         {
-                            // This appends the status to the shared function list's label in
-                            // place. Each call adds another "(...)" suffix to the same entry,
-                            // because nothing strips the earlier one.
-                            funee[0].JDMC = funee[0].JDMC + "(" + result["BDA0610611"].SBZT_MC + ")";
+                            // This sets the status on the shared function list's label in place.
+                            // The "(...)" of an earlier query is replaced, as SetTreeNodeTextByID does.
+                            int status = funee[0].JDMC.IndexOf('(');
+                            funee[0].JDMC = (status > 0 ? funee[0].JDMC.Substring(0, status) : funee[0].JDMC) + "(" + result["BDA0610611"].SBZT_MC + ")";
                         }
                     }
 
@@ -584,10 +584,10 @@ namespace Mibeto.KJPT.Client.Commons
                             // Only entries with both a form type and a jump link are returned.
                             if (netity != null && !string.IsNullOrWhiteSpace(netity.PZZL_DM) && !string.IsNullOrWhiteSpace(netity.url))
                             {
-                                // Entries are keyed by tax item name rather than form type. Two
-                                // returned entries with the same ZSXM_MC make Add throw
-                                // ArgumentException.
-                                result.Add(netity.ZSXM_MC, netity);
+                                // Entries are keyed by tax item name rather than form type. The
+                                // first entry per ZSXM_MC wins, and later ones are ignored.
+                                if (!result.ContainsKey(netity.ZSXM_MC))
+                                    result.Add(netity.ZSXM_MC, netity);
                             }
                         }
 
