@@ -219,31 +219,26 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         dicNetWork.Add(i, ListNetWork[i]);
                     }
-                    // Only runs while more than one entry remains, so a list of one entry is never
-                    // tried here. Keys are 0..Count-1 but r.Next(0, 10) draws 0 to 9, so entries
-                    // at index 10 or above are never picked, and a drawn key that was already
-                    // removed just loops again.
-                    while (dicNetWork != null && dicNetWork.Count > 1)
+                    // Runs while any entry remains; each draw picks one of the keys still left.
+                    while (dicNetWork != null && dicNetWork.Count != 0)
                     {
                         Random r = new Random();
 
                         //返回指定范围内的随机数
-                        int indexNum = r.Next(0, 10);
+                        int indexNum = dicNetWork.Keys.ElementAt(r.Next(dicNetWork.Count));
 
                         if (dicNetWork.ContainsKey(indexNum))
                         {
                             UC_CSLXGLEntity dicTempNetWork = dicNetWork[indexNum];
-                            // An entry already marked active ("1") is never removed, so if the
-                            // only keys left are active ones the loop keeps drawing forever.
+                            // An entry already marked active ("1") is not tried, only removed.
                             if (!dicTempNetWork.QYBZ.Equals("1"))
                             {
                                 IsOpenSuccess = SetNetworkConnection(dicTempNetWork.ZJ_CSLJGL, ListNetWork);
                                 if (IsOpenSuccess) break;
-
-                                // A failed candidate is dropped from the pool so it is not drawn
-                                // again.
-                                dicNetWork.Remove(indexNum);
                             }
+                            // A failed or active candidate is dropped from the pool so it is not
+                            // drawn again.
+                            dicNetWork.Remove(indexNum);
                         }
                     }
                 }
