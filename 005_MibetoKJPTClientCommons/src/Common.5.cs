@@ -178,7 +178,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <returns></returns>
         public static Dictionary<string, string> DicGJZY()
         {
-            dSYML.Clear();
+            Dictionary<string, string> dSYML = new Dictionary<string, string>();
             dSYML.Add("201", "集成电路硅单晶片生长加工设备");
             dSYML.Add("202", "集成电路晶圆芯片生产设备");
             dSYML.Add("203", "集成电路封装测试设备");
