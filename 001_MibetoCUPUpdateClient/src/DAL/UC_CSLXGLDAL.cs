@@ -39,9 +39,9 @@ namespace Mibeto.CUP.UpdateClient.DAL
                 sqlCmd = "select * from [UC_CSLXGL] where [ZJ_CSLJGL] = ?";
                 // A null key is searched as an empty string.
                 DataSet ds = SQLiteHelper.ExecuteDataset(sqlCmd, queryGUID ?? string.Empty);
-                // With no matching row this returns a new entity with default values, not null.
+                // With no matching row this returns null.
                 // With several matching rows it returns the last one read.
-                if (ds.Tables == null || ds.Tables.Count == 0 || ds.Tables[0].Rows == null) return null;
+                if (ds.Tables == null || ds.Tables.Count == 0 || ds.Tables[0].Rows == null || ds.Tables[0].Rows.Count == 0) return null;
 
                 UC_CSLXGLEntity entity = new UC_CSLXGLEntity();
                 foreach (DataRow row in ds.Tables[0].Rows)

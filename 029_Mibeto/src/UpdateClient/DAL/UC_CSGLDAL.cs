@@ -50,9 +50,8 @@ namespace Mibeto.UpdateClient.DAL
 				
                 DataSet dataSet = SQLiteHelper.ExecuteDataset(sql);
 				
-                // A query with no table returns null, but zero matching rows still return an empty
-                // entity.
-                if (dataSet.Tables == null || dataSet.Tables.Count == 0 || dataSet.Tables[0].Rows == null) return null;
+                // A query with no table or no matching row returns null.
+                if (dataSet.Tables == null || dataSet.Tables.Count == 0 || dataSet.Tables[0].Rows == null || dataSet.Tables[0].Rows.Count == 0) return null;
                 UC_CSGLEntity UC_CSGLEntity = new UC_CSGLEntity();
                 foreach (DataRow row in dataSet.Tables[0].Rows)
                 {
