@@ -104,6 +104,8 @@ namespace Mibeto.KJPT.BLL
                 conn = OpenConnection(conn);
                 tansaction = BeginTransaction(conn, tansaction);
                 BaseDalEntity tmp = new BaseDalEntity { Conn = conn, Tansaction = tansaction, IsOpenConnection = false };
+                SB_FORMULADAL dal = new SB_FORMULADAL();
+                SB_FORMULACELLDAL cellDal = new SB_FORMULACELLDAL();
                 dal.SetDALConfig(tmp);
                 cellDal.SetDALConfig(tmp);
                 cellDal.DeleteSB_FORMULACELLByF_FORMULA_ZJ(deleteGUID);
@@ -139,6 +141,8 @@ namespace Mibeto.KJPT.BLL
                 conn = OpenConnection(conn);
                 tansaction = BeginTransaction(conn, tansaction);
                 BaseDalEntity tmp = new BaseDalEntity { Conn = conn, Tansaction = tansaction, IsOpenConnection = false };
+                SB_FORMULADAL dal = new SB_FORMULADAL();
+                SB_FORMULACELLDAL cellDal = new SB_FORMULACELLDAL();
                 dal.SetDALConfig(tmp);
                 cellDal.SetDALConfig(tmp);
                 int result;

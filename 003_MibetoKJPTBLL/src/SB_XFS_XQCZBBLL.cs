@@ -178,6 +178,7 @@ namespace Mibeto.KJPT.BLL
         /// </summary>
         public string SaveConsumptionTaxReportForLittleCar(SaveConsumptionTaxLittleCarEntity listReport, bool IsFirstSave)
         {
+            BaseDalEntity previousDALEntity = this.baseDALEntity;
             try
             {
 
@@ -336,6 +337,8 @@ namespace Mibeto.KJPT.BLL
             finally
             { 
                 CloseConnection(conn); 
+                this.baseDALEntity = previousDALEntity;
+                dal = new Mibeto.KJPT.DAL.SB_XFS_XQCZBDAL();
             }
         }
 
@@ -345,6 +348,7 @@ namespace Mibeto.KJPT.BLL
         /// </summary>
         public bool DeleteConsumptionTaxReportForLittleCar(string SBZBZJ)
         {
+            BaseDalEntity previousDALEntity = this.baseDALEntity;
             // Returns false and changes nothing when no SB_XFS_BT row has the key SBZBZJ.
             // Otherwise it deletes every table of the return in one transaction.
             try
@@ -414,6 +418,8 @@ namespace Mibeto.KJPT.BLL
             finally
             { 
                 CloseConnection(conn);
+                this.baseDALEntity = previousDALEntity;
+                dal = new Mibeto.KJPT.DAL.SB_XFS_XQCZBDAL();
             }
         }
 

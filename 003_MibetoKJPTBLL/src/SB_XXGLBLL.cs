@@ -105,6 +105,7 @@ namespace Mibeto.KJPT.BLL
             {
                 conn = OpenConnection(conn);
                 tansaction = BeginTransaction(conn, tansaction);
+                SB_XXGLDAL dal = new SB_XXGLDAL();
                 dal.SetDALConfig(new BaseDalEntity { Conn = conn, Tansaction = tansaction, IsOpenConnection = false });
                 foreach (SB_XXGLEntity item in delList)
                 {

@@ -162,6 +162,7 @@ namespace Mibeto.KJPT.BLL
             {
                 conn = OpenConnection(conn);
                 tansaction = BeginTransaction(conn, tansaction);
+                SB_YBNSR_ZZSGJBDAL dal = new SB_YBNSR_ZZSGJBDAL();
                 dal.SetDALConfig(new BaseDalEntity { Conn = conn, Tansaction = tansaction, IsOpenConnection = false });
                 int count = 0;
                 if (Listentity != null)

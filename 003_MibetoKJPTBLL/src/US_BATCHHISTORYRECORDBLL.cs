@@ -101,6 +101,7 @@ namespace Mibeto.KJPT.BLL
             {
                 conn = OpenConnection(conn);
                 tansaction = BeginTransaction(conn, tansaction);
+                US_BATCHHISTORYRECORDDAL dal = new US_BATCHHISTORYRECORDDAL();
                 dal.SetDALConfig(new BaseDalEntity { Conn = conn, Tansaction = tansaction, IsOpenConnection = false });
                 if (list != null)
                 {

@@ -88,6 +88,7 @@ namespace Mibeto.KJPT.BLL
             {
                 conn = OpenConnection(conn);
                 tansaction = BeginTransaction(conn, tansaction);
+                US_GNGLDAL dal = new US_GNGLDAL();
                 dal.SetDALConfig(new BaseDalEntity { Conn = conn, Tansaction = tansaction, IsOpenConnection = false });
                 foreach (US_GNGLEntity item in delList)
                 {
