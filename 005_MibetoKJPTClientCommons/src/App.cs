@@ -601,14 +601,15 @@ namespace Mibeto.KJPT.Client.Commons
             System.Collections.Generic.List<Mibeto.KJPT.ClientEntity.GeneralEntity.ResolveResultEntity> ool = new System.Collections.Generic.List<Mibeto.KJPT.ClientEntity.GeneralEntity.ResolveResultEntity>();
             foreach (string ss in SplitString)
             {
-                string[] tt = ss.Split(new char[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] tt = ss.Split(new char[] { '=' }, 2, StringSplitOptions.None);
                 Mibeto.KJPT.ClientEntity.GeneralEntity.ResolveResultEntity p = new Mibeto.KJPT.ClientEntity.GeneralEntity.ResolveResultEntity();
                 p.Name = tt[0];
                 // Pairs look like "Name=Value" and are separated by ';', so a literal ';' inside a
                 // value is written as '#' and restored here. Example: "WebLink=p@1#q@2" gives Name
                 // "WebLink" and Value "p;q@2" here, then "p=1;q=2" once the WebLink branch swaps
-                // '@' for '='. A pair with no '=' or an empty value has no tt[1] and throws
-                // IndexOutOfRangeException, and text after a second '=' is dropped.
+                // '@' for '='. A pair with no '=' has no tt[1] and throws
+                // IndexOutOfRangeException; an empty value gives "", and text after a second '='
+                // stays in the value.
                 p.Value = tt[1].Replace("#",";");
                 ool.Add(p);
             }

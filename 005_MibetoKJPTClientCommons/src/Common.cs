@@ -108,7 +108,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <summary>
         /// Window 窗体样式属性 WS_CAPTION
         /// </summary>
-        public const int WS_CAPTION = 0xC0000;
+        public const int WS_CAPTION = 0x00C00000;
         /// <summary>
         ///Window Style分层窗口 524288 (0x00080000L)
         /// </summary>

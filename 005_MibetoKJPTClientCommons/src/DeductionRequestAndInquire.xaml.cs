@@ -621,11 +621,10 @@ namespace Mibeto.KJPT.Client.Commons
                         else
                         {
                             CompanyTaxNumber = TextBoxTaxNumber.Text.Trim();
-                            // Unlike the query click handler, these take the pickers' display text
-                            // instead of yyyy-MM-dd. The refresh queries below send this text
-                            // as-is.
-                            dStartTime = deStartTime.Text.Trim();
-                            dEndTime = deEndTime.Text.Trim();
+                            // Like the query click handler, the refresh queries below send the
+                            // picked dates as yyyy-MM-dd; an empty picker sends "".
+                            dStartTime = deStartTime.SelectedDate.HasValue ? deStartTime.SelectedDate.Value.ToString("yyyy-MM-dd") : "";
+                            dEndTime = deEndTime.SelectedDate.HasValue ? deEndTime.SelectedDate.Value.ToString("yyyy-MM-dd") : "";
                             // ReduceMoney runs synchronously on the UI thread here. Its
                             // Dispatcher.Invoke calls execute at once, and the screen waits for
                             // the server reply.

@@ -821,13 +821,15 @@ namespace Mibeto.KJPT.Client.Commons
                                     report_fb1.DataSource[12].L31 = "0.03";
                                     report_fb1.DataSource[13].L31 = "0.03";
                                     report_fb1.DataSource[14].L4 = data.FB1LC13YZL;
-                                    // Unlike the first path, there is no empty check here, so
-                                    // empty rate text throws. Rounding is to 2 places with
-                                    // Math.Round's default to-even mode. For example, "0.03" shows
-                                    // as 3. L4 also keeps the raw rate for rows 14 and 15.
-                                    report_fb1.SetCellValue((Math.Round(Convert.ToDouble(data.FB1LC13YZL) * 100, 2)).ToString(), "4", "14", false, false);
+                                    // As in the first path, empty rate text leaves the cells
+                                    // unset. Rounding is to 2 places with Math.Round's default
+                                    // to-even mode. For example, "0.03" shows as 3. L4 also keeps
+                                    // the raw rate for rows 14 and 15.
+                                    if (!string.IsNullOrEmpty(data.FB1LC13YZL))
+                                        report_fb1.SetCellValue((Math.Round(Convert.ToDouble(data.FB1LC13YZL) * 100, 2)).ToString(), "4", "14", false, false);
                                     report_fb1.DataSource[15].L4 = data.FB1LC13YZL;
-                                    report_fb1.SetCellValue((Math.Round(Convert.ToDouble(data.FB1LC13YZL) * 100, 2)).ToString(), "4", "15", false, false);
+                                    if (!string.IsNullOrEmpty(data.FB1LC13YZL))
+                                        report_fb1.SetCellValue((Math.Round(Convert.ToDouble(data.FB1LC13YZL) * 100, 2)).ToString(), "4", "15", false, false);
                                     #endregion
 
                                     #region 附表二

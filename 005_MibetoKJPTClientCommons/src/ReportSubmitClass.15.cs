@@ -1243,6 +1243,10 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         for (int i = 0; i < modelqdjxseqk.DataSource.Count(); i++)
                         {
+                            if (modelqdjxseqk.DataSource[i].BES == BaseEntity.BaseEntityState.Deleted)
+                            {
+                                continue;
+                            }
                             sb.Append("<qdjxseGridlbVO>" + Environment.NewLine);
                             sb.Append(Common.GetApplyRowForCommon(modelqdjxseqk.DataSource[i].ID.ToString(), "ewbhxh", true, true));
                             if (!string.IsNullOrEmpty(modelqdjxseqk.DataSource[i].L5))
@@ -1283,6 +1287,10 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         for (int i = 0; i < modelhznsqyzzsfpb1.DataSource.Count(); i++)
                         {
+                            if (modelhznsqyzzsfpb1.DataSource[i].BES == BaseEntity.BaseEntityState.Deleted)
+                            {
+                                continue;
+                            }
                             sb.Append("<hznsqyzzsfpbGridlbVO>" + Environment.NewLine);
                             sb.Append(Common.GetApplyRowForCommon((modelhznsqyzzsfpb1.DataSource[i].L1), "fzjgnsrsbh", true, true));
                             sb.Append(Common.GetApplyRowForCommon((modelhznsqyzzsfpb1.DataSource[i].L2), "fzjgmc", true, true));

@@ -696,15 +696,15 @@ namespace Mibeto.KJPT.Client.Commons
         /// <param name="ListSearchTreeNode"></param>
         private void GetSearchList(string strSearchContent, List<TreeNodeEntity> ListSearchTreeNode)
         {
-            // IndexOf(string) here is case- and culture-sensitive, and TreeNodeName and
-            // TreeNodeCode must not be null. Checked leaves that have had a checkbox are always
+            // IndexOf(string) here is case- and culture-sensitive; a null TreeNodeName or
+            // TreeNodeCode just does not match. Checked leaves that have had a checkbox are always
             // included, so current choices stay visible while filtering. Pinyin matches only nodes
             // the pinyin timer has already reached.
             try
             {
                 //获取到检索节点：名称、编码或拼音匹配的节点，以及已选中的末级节点
-                List<TreeNodeEntity> ListSearch = ListTreeNode.Where(p => p.TreeNodeName.IndexOf(strSearchContent) != -1 ||
-                    p.TreeNodeCode.IndexOf(strSearchContent) != -1 ||
+                List<TreeNodeEntity> ListSearch = ListTreeNode.Where(p => (p.TreeNodeName != null && p.TreeNodeName.IndexOf(strSearchContent) != -1) ||
+                    (p.TreeNodeCode != null && p.TreeNodeCode.IndexOf(strSearchContent) != -1) ||
                     (p.IsCheckTreeNode == true && p.obj != null && p.IsBottomNode == true) || (p.NamePingYin != null && p.NamePingYin.IndexOf(strSearchContent) != -1)).ToList();
                 //将上步获取的检索节点存入ListSearchTreeNode
                 AddSearchTreeNode(ListSearch, ListSearchTreeNode);
@@ -1335,9 +1335,9 @@ namespace Mibeto.KJPT.Client.Commons
         {
             try
             {
-                // Text is trimmed as typed, so the text compared in t_Elapsed is the text that
-                // gets searched.
-                WmSearch.Text = WmSearch.Text.Trim();
+                // Leading spaces are removed as typed; t_Elapsed trims the text it compares and
+                // searches, so spaces inside or at the end of a term stay while typing.
+                WmSearch.Text = WmSearch.Text.TrimStart();
             }
             catch (Exception)
             {
