@@ -1317,6 +1317,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
             }
             Dictionary<string, LRJLRFPB> dSYDWLRB = new Dictionary<string, LRJLRFPB>();
 
+            if (xdSYDWLRB != null)
             foreach (XmlNode item in xdSYDWLRB.ChildNodes)
             {
                 if (item.NodeType == XmlNodeType.Element && item.Name.Equals("lrbjlrfpb_tbxx"))
@@ -1381,7 +1382,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                 Common.ShowErrorMesssgeBoxMibeto("没有所有者权益变动表【担保类】的详细信息");
             }
 
-            if (xdSYDWLRB.ChildNodes.Count > 0)
+            if (xdSYDWLRB != null && xdSYDWLRB.ChildNodes.Count > 0)
             {
                 Dictionary<string, SYZQYBDB_DBL> dList = new Dictionary<string, SYZQYBDB_DBL>();
                 foreach (XmlNode item in xdSYDWLRB.ChildNodes)
