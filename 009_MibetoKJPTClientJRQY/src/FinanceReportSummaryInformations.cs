@@ -1687,8 +1687,7 @@ namespace Mibeto.KJPT.Client.JRQY
                 // This path uses "/body", so body must be a direct child here. The other two
                 // sections use "//body".
                 XmlNode nodeXMLAS = xd_DBL.SelectSingleNode("taxML/business/returnData/cwbb2013JrqyDbl/body/cwbb2013JrqyDblxx/lrbjlrfpb");
-                // The message only informs the user. A null node then throws at the ChildNodes
-                // access below, so the section effectively requires the node to be present.
+                // The message only informs the user; a missing node leaves the table unfilled.
                 if (nodeXMLAS == null)
                 {
                     Common.ShowErrorMesssgeBoxMibeto("没有所有者权益（或股东权益）增减变动表【担保类】的详细信息");
@@ -1696,7 +1695,7 @@ namespace Mibeto.KJPT.Client.JRQY
                 // Rows are keyed by lrbjlrfpb_tblc, and the last duplicate wins. A row without a
                 // line number has a null key, and ContainsKey(null) throws.
                 Dictionary<string, LRJLRFPB> dLRJLRFPB = new Dictionary<string, LRJLRFPB>();
-                if (nodeXMLAS.ChildNodes.Count > 0)
+                if (nodeXMLAS != null && nodeXMLAS.ChildNodes.Count > 0)
                 {
                     foreach (var item in nodeXMLAS.ChildNodes)
                     {
@@ -1765,14 +1764,13 @@ namespace Mibeto.KJPT.Client.JRQY
 
                 #region 所有者权益变动表
 
-                // The same null-then-dereference pattern applies: a missing node still throws
-                // after the message.
+                // The same applies: a missing node leaves the table unfilled after the message.
                 nodeXMLAS = xd_DBL.SelectSingleNode("taxML/business/returnData/cwbb2013JrqyDbl//body/cwbb2013JrqyDblxx/syzqyzjbdb");
                 if (nodeXMLAS == null)
                 {
                     Common.ShowErrorMesssgeBoxMibeto("没有所有者权益变动表【担保类】的详细信息");
                 }
-                if (nodeXMLAS.ChildNodes.Count > 0)
+                if (nodeXMLAS != null && nodeXMLAS.ChildNodes.Count > 0)
                 {
                     Dictionary<string, SYZQYBDB_DBL> ls_SYZQYBDB = new Dictionary<string, SYZQYBDB_DBL>();
                     foreach (var item in nodeXMLAS.ChildNodes)

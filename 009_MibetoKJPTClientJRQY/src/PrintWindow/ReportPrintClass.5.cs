@@ -464,8 +464,8 @@ namespace Mibeto.KJPT.Client.JRQY.PrintWindow
                     int intRow = 1;
                     foreach (GeneralCorporateXJLLBEntity xjllbEntity in dtGridData)
                     {
-                        // Only the first 38 grid rows are printed. For example, a 50-row grid puts
-                        // rows 1–38 into dt1 and drops rows 39–50.
+                        // The first 38 grid rows go into dt1 and the rest into dt2. For example, a
+                        // 50-row grid puts rows 1–38 into dt1 and rows 39–50 into dt2.
                         if (intRow < 39)
                         {
                             DataRow r = dt1.NewRow();
@@ -477,14 +477,29 @@ namespace Mibeto.KJPT.Client.JRQY.PrintWindow
                             r["Data2"] = (object)xjllbEntity.SNJE;
                             dt1.Rows.Add(r);
                         }
+                        else
+                        {
+                            DataRow r = dt2.NewRow();
+                            r["Program1"] = (object)xjllbEntity.Project;
+                            r["Row1"] = (object)xjllbEntity.Field;
+                            r["Data1"] = (object)xjllbEntity.BQJE;
+                            r["Data2"] = (object)xjllbEntity.SNJE;
+                            dt2.Rows.Add(r);
+                        }
                         intRow++;
                     }
-                    // Only dt1 is handed to the report. dt2 is never filled or registered.
+                    // Both tables are handed to the report, as FE_XJLLB_YBQY_1 and FE_XJLLB_YBQY_2.
                     ce.Add(new CellEntity()
                     {
                         CellValue = dt1,
                         CellDataType = DataType.DataTable,
                         ParameterName = "FE_XJLLB_YBQY_1"
+                    });
+                    ce.Add(new CellEntity()
+                    {
+                        CellValue = dt2,
+                        CellDataType = DataType.DataTable,
+                        ParameterName = "FE_XJLLB_YBQY_2"
                     });
                 }
 

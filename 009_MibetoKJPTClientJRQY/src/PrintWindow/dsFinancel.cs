@@ -91,6 +91,8 @@ namespace Mibeto.KJPT.Client.JRQY.PrintWindow
             public FE_XJLLB_YBQY_2DataTable()
                 : base("FE_XJLLB_YBQY_2")
             {
+                foreach (string column in new[] { "Program1", "Row1", "Data1", "Data2" })
+                    this.Columns.Add(column);
             }
         }
         public class FE_ZCFZBTableDataTable : System.Data.DataTable

@@ -29,7 +29,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls {
                 sb.Append("<syyhljbqkbxxGridlb></syyhljbqkbxxGridlb>" + Environment.NewLine);
                 sb.Append("<NsrxxFormVO>" + Environment.NewLine);
                 sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // bsrq is the local date at the moment the message is built, while skssqq and
                 // skssqz come from the selected filing period. With "yyyy-MM-dd", month and day
                 // are zero-padded, so a date always renders as ten characters.
@@ -73,7 +73,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls {
                 // registration values are always identical.
                 sbNew.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
                 sbNew.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sbNew.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sbNew.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 sbNew.Append("<zlbsdlDm>" + zlbsdlDm + "</zlbsdlDm>" + Environment.NewLine);
                 sbNew.Append("<zlbsxlDm>" + zlbsxlDm + "</zlbsxlDm>" + Environment.NewLine);
                 // zllx is always 1 in this envelope, whatever the arguments.
@@ -136,7 +136,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls {
                 sbNew.Append("<zlbsuuid></zlbsuuid>" + Environment.NewLine);
                 sbNew.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
                 sbNew.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sbNew.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sbNew.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 sbNew.Append("<zlbsdlDm>" + entity.zlbsdlDm + "</zlbsdlDm>" + Environment.NewLine);
                 sbNew.Append("<zlbsxlDm>" + entity.zlbsxlDm + "</zlbsxlDm>" + Environment.NewLine);
                 sbNew.Append("<zllx>1</zllx>" + Environment.NewLine);

@@ -81,10 +81,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 foreach (SmallEnterprisesZCFZBEntity entity in this.rdgSmallEnterprisesZCFZB.DataSource)
                                 {
-                                    // Rows still marked New keep that state. Every other state,
-                                    // including rows that were never edited, becomes Update after
-                                    // a save.
-                                    if (entity.BES != BaseEntity.BaseEntityState.New)
+                                    // Rows marked New become Update once saved. Rows in any
+                                    // other state keep their flag.
+                                    if (entity.BES == BaseEntity.BaseEntityState.New)
                                     {
                                         entity.BES = BaseEntity.BaseEntityState.Update;
                                     }
@@ -94,7 +93,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 foreach (SmallEnterprisesLRBYBEntity entity in this.rdgSmallEnterprisesLRB_YB.DataSource)
                                 {
-                                    if (entity.BES != BaseEntity.BaseEntityState.New)
+                                    if (entity.BES == BaseEntity.BaseEntityState.New)
                                     {
                                         entity.BES = BaseEntity.BaseEntityState.Update;
                                     }
@@ -104,7 +103,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 foreach (SmallEnterprisesLRBNBEntity entity in this.rdgSmallEnterprisesLRB_NB.DataSource)
                                 {
-                                    if (entity.BES != BaseEntity.BaseEntityState.New)
+                                    if (entity.BES == BaseEntity.BaseEntityState.New)
                                     {
                                         entity.BES = BaseEntity.BaseEntityState.Update;
                                     }
@@ -114,7 +113,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 foreach (SmallEnterprisesXJLLBYBEntity entity in this.rdgSmallEnterprisesXJLLB_YB.DataSource)
                                 {
-                                    if (entity.BES != BaseEntity.BaseEntityState.New)
+                                    if (entity.BES == BaseEntity.BaseEntityState.New)
                                     {
                                         entity.BES = BaseEntity.BaseEntityState.Update;
                                     }
@@ -124,7 +123,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 foreach (SmallEnterprisesXJLLBNBEntity entity in this.rdgSmallEnterprisesXJLLB_NB.DataSource)
                                 {
-                                    if (entity.BES != BaseEntity.BaseEntityState.New)
+                                    if (entity.BES == BaseEntity.BaseEntityState.New)
                                     {
                                         entity.BES = BaseEntity.BaseEntityState.Update;
                                     }
@@ -138,28 +137,28 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 
                             foreach (GeneralCorporateZCFZBEntity entity in this.rdgGeneralCorporateZCFZB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (GeneralCorporateLRBEntity entity in this.rdgGeneralCorporateLRB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (GeneralCorporateXJLLBEntity entity in this.rdgGeneralCorporateXJLLB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (GeneralCorporateSYZQYBDB_NBEntity entity in this.rdgGeneralCorporateSYZQYBDBNB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
@@ -171,28 +170,28 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         case "ZL1001036":
                             foreach (BankLRBEntity entity in this.rdgBankLRB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (BankSYZQYBDBEntity entity in this.rdgBankSYZQYBDB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (BankXJLLBEntity entity in this.rdgBankXJLLB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (BankZCFZBEntity entity in this.rdgBankZCFZB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
@@ -203,28 +202,28 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         case "ZL1001038":
                             foreach (InsuranceLRBEntity entity in this.rdgInsuranceLRB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (InsuranceSYZQYBDBEntity entity in this.rdgInsuranceSYZQYBDB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (InsuranceXJLLBEntity entity in this.rdgInsuranceXJLLB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (InsuranceZCFZBEntity entity in this.rdgInsuranceZCFZB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
@@ -234,28 +233,28 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         case "ZL1001037":
                             foreach (SecurityLRBEntity entity in this.rdgSecurityLRB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (SecuritySYZQYBDBEntity entity in this.rdgSecuritySYZQYBDB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (SecurityXJLLBEntity entity in this.rdgSecurityXJLLB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (SecurityZCFZBEntity entity in this.rdgSecurityZCFZB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
@@ -266,21 +265,21 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         case "ZL1001039":
                             foreach (GuaranteeLRJLRFPBEntity entity in this.rdgGuaranteeLRJLRFPB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (GuaranteeSYZQYZJBDBEntity entity in this.rdgGuaranteeSYZQYZJBDB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
                             }
                             foreach (GuaranteeZCFZBEntity entity in this.rdgGuaranteeZCFZB.DataSource)
                             {
-                                if (entity.BES != BaseEntity.BaseEntityState.New)
+                                if (entity.BES == BaseEntity.BaseEntityState.New)
                                 {
                                     entity.BES = BaseEntity.BaseEntityState.Update;
                                 }
