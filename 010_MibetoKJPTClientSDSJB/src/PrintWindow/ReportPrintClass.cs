@@ -1031,12 +1031,11 @@ namespace Mibeto.KJPT.Client.SDSJB.PrintWindow
                         case 9:
                             {
                                 QuarterlyReportA2015FB2Entity sumModel = new QuarterlyReportA2015FB2Entity();
-                                // The loop sums grid columns 5 to 20 of rows 9 and 10, which are
-                                // the two parts of the small-profit row. Case 21 is never reached
-                                // because j stops at 20. Columns 5 to 7 print "*". Each cell must
-                                // parse as a double, or double.Parse throws. N formats with two
-                                // decimals and group separators.
-                                for (int j = 5; j < 21; j++)
+                                // The loop sums grid columns 5 to 21 of rows 9 and 10, which are
+                                // the two parts of the small-profit row. Columns 5 to 7 print
+                                // "*". Each cell must parse as a double, or double.Parse throws. N
+                                // formats with two decimals and group separators.
+                                for (int j = 5; j <= 21; j++)
                                 {
                                     double x = double.Parse(rdgQuarterlyReportA2015FB2.GetCellValue(j.ToString(), n.ToString(), false));
                                     double y = double.Parse(rdgQuarterlyReportA2015FB2.GetCellValue(j.ToString(), (n + 1).ToString(), false));

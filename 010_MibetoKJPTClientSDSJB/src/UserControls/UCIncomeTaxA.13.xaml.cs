@@ -130,6 +130,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                         var value = this.rdgIncomeTaxA_ZB.DataSource[15].LJJE;
                         if (!string.IsNullOrEmpty(value) && !value.Equals("0.00"))
                         {
+                            ldwindow.Close();
                             var mes = Common.NewMessageShow("11024051", new object[] { value });
                             if (Common.ShowNewMesssgeBoxMibeto(MibetoMessageType.Information, mes.XXNR, "提示", MibetoMessageButtonType.YesNo, new ButtonMessage() { yesMessage = "确定", noMessage = "取消" }, mes.XXBM) == MibetoMessageResult.No)
                             {

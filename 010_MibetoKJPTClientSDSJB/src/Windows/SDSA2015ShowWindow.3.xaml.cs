@@ -351,13 +351,13 @@ namespace Mibeto.KJPT.Client.SDSJB.Windows
                             tempRow2["BQZJE_KJZJE"] = item.HJBQZJEKJZJE; tempRow2["BQZJE_ZCZJE"] = item.HJBQZJEZCZJE; tempRow2["BQZJE_SSJSZJE"] = item.HJBQZJESSJSZJE; tempRow2["BQZJE_NATZE"] = item.HJBQZJENSTZE; tempRow2["BQZJE_JSZJYHTJE"] = item.HJBQZJEJSZJYHTJE;
                             tempRow2["LJZJE_KJZJE"] = item.HJLJZJEKJZJE; tempRow2["LJZJE_ZCZJE"] = item.HJLJZJEZCZJE; tempRow2["LJZJE_SSJSZJE"] = item.HJLJZJESSJSZJE; tempRow2["LJZJE_NSTZE"] = item.HJLJZJENSTZE; tempRow2["LJEJE_JSZJYHTJE"] = item.HJLJZJEJSZJTJE;
                             break;
-                        // Line 11 is not copied from one grid row. For each grid row from 5 to 20,
-                        // it adds the cell in column i (9) to the cell in column i+1 (10), then
+                        // Line 11 is not copied from one grid row. For each grid column from 5 to
+                        // 21, it adds the cell in row i (9) to the cell in row i+1 (10), then
                         // formats the sum with "N". For example, 1200.5 + 300 gives "1,500.50"
                         // with the current culture's separators.
                         case 9:
                             QuarterlyReportA2015FB2Entity temp = new QuarterlyReportA2015FB2Entity();
-                            for (int itemcount = 5; itemcount < 21; itemcount++)
+                            for (int itemcount = 5; itemcount <= 21; itemcount++)
                             {
                                 // double.Parse throws if either cell is empty or not numeric, and
                                 // that failure ends the whole preview build.

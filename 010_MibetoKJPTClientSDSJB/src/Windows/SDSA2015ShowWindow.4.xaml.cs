@@ -307,7 +307,7 @@ namespace Mibeto.KJPT.Client.SDSJB.Windows
                     // Detail rows start at sheet row 7 in both layouts.
                     int fp = 7;
                     // 输出单季，单季统计，及不跨越季度，单季输出
-                    if (SBRQ.CompareTo(Convert.ToDateTime("2015-12-04")) < 0)
+                    if (SBRQ.CompareTo(Convert.ToDateTime("2015-12-04")) < 0 || xssfWorkBook != null)
                     {
                         // Inside this branch the tab is already known to be visible, so the fill
                         // loop is the path that runs.
