@@ -692,6 +692,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 #region 纳税服务 6 企业分立 qyfl QYFL
                 rdgM_SB_SDSNBA_CZ_QYFL_FLXX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYFL_FLXXEntity>("M_SB_SDSNBA_CZ_QYFL_FLXX", "M_SB_SDSNBA_CZ_QYFL_FLXX", dTemplate["M_SB_SDSNBA_CZ_QYFL_FLXX"].MBNR, false);//创建报表控件
                 #region 初始化
+                rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_QYFL_FLXX != null)
                 {
                     var arraySB_SDSNBA_CZ_QYFL_FLXX = (from p in SaveNBSDS.listSB_SDSNBA_CZ_QYFL_FLXX
@@ -703,23 +704,23 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                         {
                             M_SB_SDSNBA_CZ_QYFL_FLXXEntity SB_SDSNBA_CZ_QYFL_FLXX = new M_SB_SDSNBA_CZ_QYFL_FLXXEntity();
                             SB_SDSNBA_CZ_QYFL_FLXX.ZJ = arraySB_SDSNBA_CZ_QYFL_FLXX[i].ZJ;
+                            SB_SDSNBA_CZ_QYFL_FLXX.ID = i;
                             SB_SDSNBA_CZ_QYFL_FLXX.BES = ClientEntity.BaseEntity.BaseEntityState.New;
                             SB_SDSNBA_CZ_QYFL_FLXX.NSRSBH = arraySB_SDSNBA_CZ_QYFL_FLXX[i].NSRSBH;
                             if (arraySB_SDSNBA_CZ_QYFL_FLXX[i].JSJCZC.HasValue)
                             {
-                                rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource[i].JSJCZC = arraySB_SDSNBA_CZ_QYFL_FLXX[i].JSJCZC.Value.ToString();
+                                SB_SDSNBA_CZ_QYFL_FLXX.JSJCZC = arraySB_SDSNBA_CZ_QYFL_FLXX[i].JSJCZC.Value.ToString();
                             }
                             SB_SDSNBA_CZ_QYFL_FLXX.QYMC = arraySB_SDSNBA_CZ_QYFL_FLXX[i].QYMC;
                             if (arraySB_SDSNBA_CZ_QYFL_FLXX[i].JSJCFZ.HasValue)
                             {
-                                rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource[i].JSJCFZ = arraySB_SDSNBA_CZ_QYFL_FLXX[i].JSJCFZ.Value.ToString();
+                                SB_SDSNBA_CZ_QYFL_FLXX.JSJCFZ = arraySB_SDSNBA_CZ_QYFL_FLXX[i].JSJCFZ.Value.ToString();
                             }
-                            rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource[i].NSRSBH = arraySB_SDSNBA_CZ_QYFL_FLXX[i].NSRSBH;
-                            rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource[i].QYMC = arraySB_SDSNBA_CZ_QYFL_FLXX[i].QYMC;
                             rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource.Add(SB_SDSNBA_CZ_QYFL_FLXX);
                         }
                     }
                 }
+                rdgM_SB_SDSNBA_CZ_QYFL_FLXX.Refresh();
                 #endregion
                 SetReportPanel<M_SB_SDSNBA_CZ_QYFL_FLXXEntity>(gM_SB_SDSNBA_QYFL, 6, rdgM_SB_SDSNBA_CZ_QYFL_FLXX); //将报表控件放到节点上
                 #endregion

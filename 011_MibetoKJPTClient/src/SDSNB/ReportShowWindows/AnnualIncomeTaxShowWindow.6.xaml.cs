@@ -124,23 +124,23 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     // The longest run of spaces is tested first because a 13-space run also
                     // contains the 7- and 5-space runs. Only one branch applies per item, so a
                     // 13-space indent becomes 9 spaces and is not shortened again.
-                    if (temp[i].XM.IndexOf("             ") >= 0)
+                    string xm = temp[i].XM;
+                    if (xm.IndexOf("             ") >= 0)
                     {
-                        // This assigns to the entity's XM itself, not only to the DataRow copied
-                        // from it below.
-                        temp[i].XM = temp[i].XM.Replace("             ", "         ");
+                        // This assigns to a local copy, so the entity's XM keeps its indent.
+                        xm = xm.Replace("             ", "         ");
                     }
-                    else if (temp[i].XM.IndexOf("       ") >= 0)
+                    else if (xm.IndexOf("       ") >= 0)
                     {
-                        temp[i].XM = temp[i].XM.Replace("       ", "   ");
+                        xm = xm.Replace("       ", "   ");
                     }
-                    else if (temp[i].XM.IndexOf("     ") >= 0)
+                    else if (xm.IndexOf("     ") >= 0)
                     {
-                        temp[i].XM = temp[i].XM.Replace("     ", "   ");
+                        xm = xm.Replace("     ", "   ");
                     }
                     DataRow dataRow = tempA109000DataTable.NewRow();
                     dataRow["HC"] = temp[i].HC;
-                    dataRow["XM"] = temp[i].XM;
+                    dataRow["XM"] = xm;
                     dataRow["JE"] = temp[i].JE;
 
                     tempA109000DataTable.Rows.Add(dataRow);
@@ -293,8 +293,8 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 // QYMC is written empty on every row, so the report never shows a value from data
                 // in this column.
                 row["QYMC"] = "";
-                row["ZWRMC"] = entity.ZWRSBH;
-                row["ZWRNSRSBH"] = entity.ZWRMC;
+                row["ZWRMC"] = entity.ZWRMC;
+                row["ZWRNSRSBH"] = entity.ZWRSBH;
                 row["ZWRSSSWJG"] = entity.ZWRSSZGSWJG;
                 ListDataTable.Rows.Add(row);
             }
@@ -318,8 +318,8 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
             foreach (SB_SDSNBA_CZ_ZWCZ_WQEntity entity in SB_SDSNBA_CZ_ZWCZ_WQEntitys1)
             {
                 DataRow row = ListDataTable1.NewRow();
-                row["ZQRMC"] = entity.ZWRSBH;
-                row["ZQRNSRSBH"] = entity.ZWRMC;
+                row["ZQRMC"] = entity.ZWRMC;
+                row["ZQRNSRSBH"] = entity.ZWRSBH;
                 row["ZQRSSSWJG"] = entity.ZWRSSZGSWJG;
                 ListDataTable1.Rows.Add(row);
             }

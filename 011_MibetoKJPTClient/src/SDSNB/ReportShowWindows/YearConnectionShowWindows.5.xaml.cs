@@ -49,23 +49,23 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 // the tables for rows 13, 14 and 15 get no rows.
                 for (i = 0; i < list.Count; i++)
                 {
-                    // This writes the label back onto the grid's own entities, not only onto the
-                    // report rows. Indices 0–7 get "使用权" and every later index, including the
-                    // total row at 15, gets "所有权".
+                    // The label is kept in a local for the report rows; the grid's own entities
+                    // are left as they are. Indices 0–7 get "使用权" and later indices "所有权".
+                    string bbxmmc;
                     if (i < 8)
                     {
-                        list[i].BBXMMC = "使用权";
+                        bbxmmc = "使用权";
                     }
                     else
                     {
-                        list[i].BBXMMC = "所有权";
+                        bbxmmc = "所有权";
                     }
                     // The first detail block copies both label columns. The later single-row
                     // tables copy only the columns their table shape uses.
                     if (i < 6)
                     {
                         DataRow row = dt.NewRow();
-                        row["BBXMMC"] =list[i].BBXMMC;
+                        row["BBXMMC"] = bbxmmc;
                         row["BBXMMC1"] = list[i].BBXMMC1;
                         row["SRZJYJE"] = list[i].SRZJYJE;
                         row["SRJWGLJYJE"] = list[i].SRJWGLJYJE;
@@ -118,7 +118,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     if ((i > 7) && (i < 13))
                     {
                         DataRow row = dt2.NewRow();
-                        row["BBXMMC"] = list[i].BBXMMC;
+                        row["BBXMMC"] = bbxmmc;
                         row["BBXMMC1"] = list[i].BBXMMC1;
                         row["SRZJYJE"] = list[i].SRZJYJE;
                         row["SRJWGLJYJE"] = list[i].SRJWGLJYJE;
@@ -164,8 +164,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                         row["CRJNFGLJYJE"] = list[i].CRJNFGLJYJE;
                         dt5.Rows.Add(row);
                     }
-                    // The BBXMMC copied here is the value set at the top of this pass, which is
-                    // "所有权" for index 15.
+                    // The BBXMMC copied here is the entity's own, as it arrived.
                     if (i==15)
                     {
                         DataRow row = dt3.NewRow();

@@ -59,10 +59,12 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
             }
             for (int i = 0; i < ListGFXX.Count; i++)
             {
-                // The four date strings are declared outside the loop and only overwritten when
-                // the entity value is non-empty, so a row with a blank date prints the previous
-                // row's date, or "--" if no earlier row had one. For example, rows with start
-                // dates "2020-01-01" and "" both print "2020/01/01至--" when no end dates are set.
+                // The four date strings are reset to "--" for each row and only overwritten when
+                // the entity value is non-empty, so a row with a blank date prints "--".
+                GWGFQZSJ_Q = "--";
+                GWGFQZSJ_Z = "--";
+                QYGFQZSJ_Q = "--";
+                QYGFQZSJ_Z = "--";
                 if (ListGFXX[i].GWGFQZSJ_Q != "")
                 {
                     // Convert.ToDateTime throws FormatException on a non-empty string it cannot

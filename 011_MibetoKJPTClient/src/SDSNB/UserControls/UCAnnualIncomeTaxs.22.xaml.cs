@@ -26,9 +26,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 string SubmitXML = "";
                 SubmitXML = JointSBBWXML();
                 string returnMessage = Common.doServiceForNew("HXZG.SDS.NDSDSAZJGSB", SubmitXML, "Y");
-                // The default is "100". A response with no returnCode element is therefore handled
-                // as a successful filing.
-                string returnCode = "100";
+                // There is no default code. A response with no returnCode element is therefore
+                // handled as a failed filing.
+                string returnCode = null;
                 string errormessage = null;
 
                 XmlDocument xmlDoc = new XmlDocument();
@@ -54,7 +54,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 }
                 // reportStatus becomes "3" on success and "2" on failure. ChangeButtonStatus uses
                 // this value to set up the buttons.
-                if (returnCode.Equals("100"))
+                if ("100".Equals(returnCode))
                 {
                     reportStatus = "3";
                     ChangeButtonStatus(reportStatus);
@@ -171,10 +171,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     ChangeButtonStatus(reportStatus);
 
                     //申报失败的，发送错误
-                    Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表年报>提交", App.SelectedQYXX.QYSH, "false", errormessage.Replace("|", Environment.NewLine));
+                    Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表年报>提交", App.SelectedQYXX.QYSH, "false", (errormessage ?? string.Empty).Replace("|", Environment.NewLine));
 
                     // Segments of the server message separated by "|" are shown one per line.
-                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, errormessage.Replace("|", Environment.NewLine));
+                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, (errormessage ?? string.Empty).Replace("|", Environment.NewLine));
                 }
             }
             catch (Exception ex)

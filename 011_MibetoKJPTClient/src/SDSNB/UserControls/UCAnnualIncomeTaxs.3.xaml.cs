@@ -356,9 +356,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                             // If more than one entry comes back, the last one enumerated wins,
                             // both for the shown name and for countryRegionCode. countryRegionCode
-                            // is a field, so a run that returns nothing leaves its earlier value
-                            // in place. That earlier value is then written into GJDQDM for this
-                            // row.
+                            // is a field, so it is reset first and a cleared pick writes null
+                            // into GJDQDM for this row.
+                            countryRegionCode = null;
                             foreach (KeyValuePair<string, string> readInfo1 in dicre)
                             {
                                 GJDQ = readInfo1.Value;
@@ -494,12 +494,13 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                             }
                             //去除最后一个，
-                            GLGXLXMC = GLGXLXMC.Substring(0, GLGXLXMC.Length - 1);
-                            // If the dictionary is empty, both strings are still null, and
-                            // Substring throws NullReferenceException into the catch. The same
-                            // happens when no key is in "01" to "08", since GLGXLXMC then stays
-                            // null.
-                            GLGXLXDM = GLGXLXDM.Substring(0, GLGXLXDM.Length - 1);
+                            if (GLGXLXMC != null)
+                                GLGXLXMC = GLGXLXMC.Substring(0, GLGXLXMC.Length - 1);
+                            // If the dictionary is empty, both strings are still null and are
+                            // left null, which clears the cell. GLGXLXMC also stays null when no
+                            // key is in "01" to "08".
+                            if (GLGXLXDM != null)
+                                GLGXLXDM = GLGXLXDM.Substring(0, GLGXLXDM.Length - 1);
                             switch (iscollection)
                             {
                                 case "MSBNDGLYWWL001":

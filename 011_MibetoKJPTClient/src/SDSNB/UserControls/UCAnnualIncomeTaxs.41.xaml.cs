@@ -27,8 +27,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             {
                 // A new list is built on each call, so each report entry owns its own cell list.
                 List<CellEntity> cellEntities = new List<CellEntity>();
-                // This is the grid's own list, not a copy. The XM values changed below are written
-                // back into the grid items, so the shortened text remains after this call.
+                // This is the grid's own list, not a copy. Each XM value changed below is put
+                // back into its grid item once its row is filled, so the grid keeps its labels.
                 List<M_SB_SDSNBA101020Entity> listData = rdgM_SB_SDSNBA101020.DataSource;
 
                 #region 会计利润总额计算表
@@ -37,6 +37,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 // added.
                 for (int i = 0; i < listData.Count; i++)
                 {
+                    string originalXM = listData[i].XM;
                     #region XM 相关处理
                     // The tests run from the longest run of spaces to the shortest. A long run
                     // also contains every shorter one, so checking a short run first would pick
@@ -74,6 +75,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     // name throws ArgumentException.
                     objRow["HC"] = listData[i].HC;
                     objRow["XM"] = listData[i].XM;
+                    listData[i].XM = originalXM;
                     objRow["JE"] = listData[i].JE;
                     A101020DataTable.Rows.Add(objRow);
                 }
@@ -117,7 +119,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             try
             {
                 List<CellEntity> cellEntities = new List<CellEntity>();
-                // This list is mutated in place, as in the A101020 method.
+                // This list is mutated in place, and unlike A101020 its labels are not put back.
                 List<M_SB_SDSNBA102010Entity> listData = rdgM_SB_SDSNBA102010.DataSource;
 
                 #region 纳税调整项目明细表（一） 收入

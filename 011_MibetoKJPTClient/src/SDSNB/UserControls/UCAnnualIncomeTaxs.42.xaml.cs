@@ -25,9 +25,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 // Rows marked for removal in the grid are left out, so the line numbers below
                 // count only the rows that remain.
                 List<M_SB_SDSNBA105070Entity> thisDate = rdgM_SB_SDSNBA105070.DataSource.Where(q => q.BES != Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Remove).ToList();
-                // This cast throws InvalidCastException if the detail grid's DataSource is not a
-                // List of M_SB_SDSNBA105070MXEntity.
-                List<M_SB_SDSNBA105070MXEntity> thisDate1 = (List<M_SB_SDSNBA105070MXEntity>)this.Form105070Grid.DataSource;
+                // Detail rows marked for removal are left out as well.
+                List<M_SB_SDSNBA105070MXEntity> thisDate1 = this.Form105070Grid.DataSource.Where(q => q.BES != Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Remove).ToList();
                 dsAnnualIncomeTax.A105070DataTableDataTable rpADataTable = new dsAnnualIncomeTax.A105070DataTableDataTable();
                 dsAnnualIncomeTax.A105070MXDataTableDataTable rpADataTable1 = new dsAnnualIncomeTax.A105070MXDataTableDataTable();
                 // With no main rows, one placeholder row numbered 1 is printed instead. Amounts

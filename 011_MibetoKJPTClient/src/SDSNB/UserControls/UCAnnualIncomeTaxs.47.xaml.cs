@@ -46,8 +46,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             {
                 DataRow dr = data.NewRow();
                 dr["QYMC"] = "";
-                dr["ZWRMC"] = item.ZWRSBH;
-                dr["ZWRNSRSBH"] = item.ZWRMC;
+                dr["ZWRMC"] = item.ZWRMC;
+                dr["ZWRNSRSBH"] = item.ZWRSBH;
                 dr["ZWRSSSWJG"] = item.ZWRSSZGSWJG;
                 data.Rows.Add(dr);
             }
@@ -77,8 +77,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             foreach (var item in zqr)
             {
                 DataRow dr = data1.NewRow();
-                dr["ZQRMC"] = item.ZWRSBH;
-                dr["ZQRNSRSBH"] = item.ZWRMC;
+                dr["ZQRMC"] = item.ZWRMC;
+                dr["ZQRNSRSBH"] = item.ZWRSBH;
                 dr["ZQRSSSWJG"] = item.ZWRSSZGSWJG;
                 data1.Rows.Add(dr);
             }

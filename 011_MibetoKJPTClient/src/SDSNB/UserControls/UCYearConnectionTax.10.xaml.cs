@@ -237,9 +237,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                 foreach (M_SB_NDGLYWWL002MXEntity itemKEntity in ReportGrid002Detail.DataSource)
                 {
-                    // idxFb2 only counts rows already written, so it is always less than the row
-                    // count while the loop is running.
-                    if (idxFb2 == ReportGrid002Detail.DataSource.Count)
+                    // idxFb2 counts rows already written, so it reaches the last row's index on
+                    // the last row, which is written as the hj total.
+                    if (idxFb2 == ReportGrid002Detail.DataSource.Count - 1)
                     {
                         stbProjectXML.Append("<hj>" + System.Environment.NewLine);
                         //经营总金额
@@ -538,11 +538,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         stbProjectXML.Append("</jwglxx>" + System.Environment.NewLine);
                     }
                 }
-                // The row check filters out deleted rows, but the loop below walks
-                // LaborGridMx5.DataSource as it stands.
+                // Deleted rows are left out, as in the other sections.
                 if (LaborGridMx5.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Delete).Count() > 0)
                 {
-                    foreach (M_SB_NDGLYWWL004MX5Entity itemEntity in LaborGridMx5.DataSource)
+                    foreach (M_SB_NDGLYWWL004MX5Entity itemEntity in LaborGridMx5.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Delete))
                     {
                         stbProjectXML.Append("<jwfglxx>" + System.Environment.NewLine);
 
@@ -624,15 +623,15 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                         stbProjectXML.Append("</" + ckjList[_idxSYQ] + ">" + System.Environment.NewLine);
 
-                        // When the first block ends on hj, the index is set to 0 and then
-                        // incremented to 1 below. Every row after that is written under the name
-                        // one place further along ckjList.
+                        // When the first block ends on hj, the index is set to -1 so that the
+                        // += 1 below brings it back to 0, and the suoyq block starts again at the
+                        // first name, as in fb6.
                         if (_idxSYQ == 7 && _idxQZSYQ == 0)
                         {
                             stbProjectXML.Append("</syq>" + System.Environment.NewLine);
                             stbProjectXML.Append("<suoyq>" + System.Environment.NewLine);
 
-                            _idxSYQ = 0;
+                            _idxSYQ = -1;
                             _idxQZSYQ += 1;
                         }
                         else if (_idxSYQ == 7 && _idxQZSYQ == 1)

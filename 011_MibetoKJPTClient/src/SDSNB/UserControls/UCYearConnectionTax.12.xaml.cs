@@ -391,7 +391,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls {
                         if (returndic != null) {
                             // Only the last entry returned by the picker is kept as the cell text
                             // and as CountryRegionCode, so this column expects a single country
-                            // pick.
+                            // pick. CountryRegionCode is a field, so a cleared pick resets it.
+                            CountryRegionCode = null;
                             foreach (var item in returndic) {
                                 returnstr = item.Value;
                                 CountryRegionCode = item.Key;
@@ -513,10 +514,13 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls {
                             // Drops the trailing ";" from the letter list and the code list, so
                             // codes "01" and "03" give the display "A;C" and the stored value
                             // "01;03".
-                            displaygllx = displaygllx.Substring(0, (displaygllx.Length)-1);
+                            // A cleared pick leaves both lists null, which clears the cell.
+                            if (displaygllx != null)
+                                displaygllx = displaygllx.Substring(0, (displaygllx.Length)-1);
                             // The code list is trimmed the same way as the display list, so both
                             // keep the same number of entries in the same order.
-                            gllxdm = gllxdm.Substring(0, (gllxdm.Length) - 1);
+                            if (gllxdm != null)
+                                gllxdm = gllxdm.Substring(0, (gllxdm.Length) - 1);
                             switch (brdgname) {
                                 case "MSBNDGLYWWL001":
                                     this.ReportGrid001.SetHiddenAttributeValue(returndic, bcolindex, "dicXZGLLX");

@@ -168,14 +168,14 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                 for (int i = 0; i < listM_SB_NDGLYWWL005Entity.Count; i++)
                 {
-                    // The label is written back onto the grid's own entity, not only onto the
-                    // printed row, so the grid data is changed as a side effect. Rows 0 to 7 get
-                    // one label and rows from 8 on get the other. Only the dt1 and dt3 rows and
-                    // the row at index 15 copy this label to the report.
+                    // The label is kept in a local for the printed rows; the grid's own entity
+                    // is left as it is. Rows 0 to 7 get one label and rows from 8 on get the
+                    // other. Only the dt1 and dt3 rows copy this label to the report.
+                    string bbxmmc;
                     if (i < 8)
-                        listM_SB_NDGLYWWL005Entity[i].BBXMMC = "使用权";
+                        bbxmmc = "使用权";
                     else
-                        listM_SB_NDGLYWWL005Entity[i].BBXMMC = "所有权";
+                        bbxmmc = "所有权";
 
                     // The layout is fixed by position. Rows 0-5 go to dt1, 6 to dt2, 7 to dt7,
                     // 8-12 to dt3, 13 to dt4, 14 to dt5 and 15 to dt6. A row at index 16 or above
@@ -185,7 +185,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     if (i < 6)
                     {
                         DataRow dr = dt1.NewRow();
-                        dr["BBXMMC"] = listM_SB_NDGLYWWL005Entity[i].BBXMMC;
+                        dr["BBXMMC"] = bbxmmc;
                         dr["BBXMMC1"] = listM_SB_NDGLYWWL005Entity[i].BBXMMC1;
                         dr["SRZJYJE"] = listM_SB_NDGLYWWL005Entity[i].SRZJYJE;
                         dr["SRJWGLJYJE"] = listM_SB_NDGLYWWL005Entity[i].SRJWGLJYJE;
@@ -239,7 +239,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     if (7 < i && i < 13)
                     {
                         DataRow dr = dt3.NewRow();
-                        dr["BBXMMC"] = listM_SB_NDGLYWWL005Entity[i].BBXMMC;
+                        dr["BBXMMC"] = bbxmmc;
                         dr["BBXMMC1"] = listM_SB_NDGLYWWL005Entity[i].BBXMMC1;
                         dr["SRZJYJE"] = listM_SB_NDGLYWWL005Entity[i].SRZJYJE;
                         dr["SRJWGLJYJE"] = listM_SB_NDGLYWWL005Entity[i].SRJWGLJYJE;
@@ -288,8 +288,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         dt5.Rows.Add(dr);
                     }
 
-                    // Row 15 is the last one printed. It copies BBXMMC, which the loop above has
-                    // already set to the second-group label.
+                    // Row 15 is the last one printed. It copies the entity's own BBXMMC.
                     if (i == 15)
                     {
                         DataRow dr = dt6.NewRow();

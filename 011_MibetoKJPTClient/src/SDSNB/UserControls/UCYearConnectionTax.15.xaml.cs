@@ -186,10 +186,11 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 {
                     string RQQZSJ_Q = "--";
                     string RQQZSJ_Z = "--";
-                    // Only null is checked here. A set value is parsed and printed as yyyy/MM/dd.
-                    if (activityList3[i].RZQZSJ_Q != null)
+                    // Both null and empty leave "--" in place. A set value is parsed and printed
+                    // as yyyy/MM/dd.
+                    if ((activityList3[i].RZQZSJ_Q != "") && (activityList3[i].RZQZSJ_Q != null))
                     { RQQZSJ_Q = Convert.ToDateTime(activityList3[i].RZQZSJ_Q).ToString("yyyy/MM/dd"); }
-                    if (activityList3[i].RZQZSJ_Z != null)
+                    if ((activityList3[i].RZQZSJ_Z != "") && (activityList3[i].RZQZSJ_Z != null))
                     { RQQZSJ_Z = Convert.ToDateTime(activityList3[i].RZQZSJ_Z).ToString("yyyy/MM/dd"); }
 
                     DataRow dr = List_7MX3DataTable.NewRow();

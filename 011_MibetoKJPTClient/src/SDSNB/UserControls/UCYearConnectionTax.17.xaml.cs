@@ -371,7 +371,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     }
                     if (!string.IsNullOrEmpty(M_SB_NDGLYWWL003MX4Entity.PriceFunctionValue) && !M_SB_NDGLYWWL003MX4Entity.PriceFunctionValue.Equals("— —") && !M_SB_NDGLYWWL003MX4Entity.PriceFunctionValue.Equals("*") && !M_SB_NDGLYWWL003MX4Entity.PriceFunctionValue.Equals("— —"))
                     {
-                        SB_NDGLYWWL003MX4Entity.DJFF =null;
+                        SB_NDGLYWWL003MX4Entity.DJFF = Convert.ToInt16(M_SB_NDGLYWWL003MX4Entity.PriceFunctionKey);
                     }
                     SB_NDGLYWWL003MX4Entity.BES = M_SB_NDGLYWWL003MX4Entity.BES.ToProxyState();
                     SB_NDGLYWWL003MX4EntityList.Add(SB_NDGLYWWL003MX4Entity);
@@ -455,7 +455,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     }
                     if (!string.IsNullOrEmpty(M_SB_NDGLYWWL003MX6Entity.PriceFunctionValue) && !M_SB_NDGLYWWL003MX6Entity.PriceFunctionValue.Equals("— —") && !M_SB_NDGLYWWL003MX6Entity.PriceFunctionValue.Equals("*"))
                     {
-                        SB_NDGLYWWL003MX6Entity.DJFF =null;
+                        SB_NDGLYWWL003MX6Entity.DJFF = Convert.ToInt16(M_SB_NDGLYWWL003MX6Entity.PriceFunctionKey);
                     }
                     SB_NDGLYWWL003MX6Entity.BES = M_SB_NDGLYWWL003MX6Entity.BES.ToProxyState();
                     SB_NDGLYWWL003MX6EntityList.Add(SB_NDGLYWWL003MX6Entity);

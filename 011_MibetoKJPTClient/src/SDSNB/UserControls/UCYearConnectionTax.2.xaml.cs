@@ -27,6 +27,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
         {
             try
             {
+                bool tabClosed = false;
                 Dispatcher.Invoke(new Action(() =>
                 {
                     try
@@ -42,9 +43,11 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         if (usGngl.Count == 0 || usGngl[0].JDMC.IndexOf("(已申报)") == -1)
                         {
                             Common.ShowMesssgeBoxMibeto(MibetoMessageType.Infomation, "　　请先成功申报《企业所得税A类（年报）》之后再填写《企业年度关联业务往来报告表》。", "温馨提示", MibetoMessageButtonType.OK, new ButtonMessage() { okMessage = "知道了" });
-                            // Closing the tab does not return from this method, so the loading
-                            // window and the report drawing below still run after this message.
+                            // Once the tab is closed, the loading window and the report drawing
+                            // below are skipped.
                             Common.CloseTabItemByUserControl(this);
+                            tabClosed = true;
+                            return;
                         }
 
                         ldwindow = new LoadlingWindow("正在提取您在税务系统的基础数据，请稍候……");
@@ -56,6 +59,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         Common.ShowSystemErrorMesssgeBoxMibeto(ex);
                     }
                 }));
+
+                if (tabClosed)
+                    return;
 
                 // Templates are looked up by category. A null result leaves the dictionary empty
                 // rather than failing, and DrawReport receives that empty dictionary.
@@ -149,7 +155,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
         }
         /// <summary>
         /// Runs on the UI thread after DoWork, including after the DoWork catch has already closed
-        /// the window. The null check below covers only the exception path.
+        /// the window. ldwindow is null when the tab was closed before loading began.
         /// </summary>
         private void ReportLoadingWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -164,7 +170,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 // Save/OK is re-enabled only here or in the error paths, so the user cannot act
                 // while loading is in progress.
                 btnOK.IsEnabled = true;
-                ldwindow.Close();
+                if (ldwindow != null) ldwindow.Close();
             }
             catch (Exception ex)
             {

@@ -35,7 +35,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         uc_SB_NDGLYWWL001Entity.DZ = i.DZ;
                     if (!string.IsNullOrEmpty(i.FDDBR) && !i.FDDBR.Equals("— —") && !i.FDDBR.Equals("*"))
                         uc_SB_NDGLYWWL001Entity.FDDBR = i.FDDBR;
-                    if (!string.IsNullOrEmpty(i.GJDQDM) && !i.GJDQDM.Equals("— —") && !i.GJDQDM.Equals("*"))
+                    if (!string.IsNullOrEmpty(i.GJDQ) && !i.GJDQ.Equals("— —") && !i.GJDQ.Equals("*"))
                     {
                         //将国家地区转换成代码
                         var enums = from d in Initdic

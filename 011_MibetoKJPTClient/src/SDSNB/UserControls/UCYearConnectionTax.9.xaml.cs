@@ -62,9 +62,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 // Labels that have no content leave the field unset rather than storing an empty
                 // string.
                 if (LabelTaxpayerName.Content != null)
-                    ucEe_NDGLYWWLBTEntity.QYSBBH = LabelTaxpayerName.Content.ToString();
+                    ucEe_NDGLYWWLBTEntity.QYSBMC = LabelTaxpayerName.Content.ToString();
                 if (LabelTaxpayerId.Content != null)
-                    ucEe_NDGLYWWLBTEntity.QYSBMC = LabelTaxpayerId.Content.ToString();
+                    ucEe_NDGLYWWLBTEntity.QYSBBH = LabelTaxpayerId.Content.ToString();
                 // Period and fill dates are stored as text in 24-hour form, for example
                 // "2023-12-31 00:00:00".
                 ucEe_NDGLYWWLBTEntity.SKQSRQ = periodStartDate.ToString("yyyy-MM-dd HH:mm:ss");
