@@ -65,8 +65,8 @@ namespace Mibeto.KJPT.Client.WHSYJSF.ReportShowWindows
                 string returnMessage1 = Convert.ToString(xmldoc1.SelectSingleNode("taxML/business/returnMessage").InnerText);
                 //返回CODE
                 string returnCode1 = Convert.ToString(xmldoc1.SelectSingleNode("taxML/business/returnCode").InnerText);
-                // Only return code "100" builds and shows the report; any other code returns
-                // without a message while the loading window stays open.
+                // Only return code "100" builds and shows the report; any other code closes the
+                // loading window and returns without a message.
                 if (returnCode1.Equals("100"))
                 {
                     //根据税费种类获取报表模板
@@ -227,6 +227,10 @@ namespace Mibeto.KJPT.Client.WHSYJSF.ReportShowWindows
                     window.ShowDialog();
 
                 }
+                else
+                {
+                    loading1.Close();
+                }
                 #endregion
             }
             catch (Exception ex)
@@ -270,8 +274,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.ReportShowWindows
                 // The loading window is closed here and again before the dialog opens; both paths
                 // go through that second close.
                 loading1.Close();
-                // When the code is not "100", the header and flags are still added and the window
-                // opens without the WHSYJSFDKDJBGB table.
+                // When the code is not "100", the returned message is shown and no window opens.
                 if (returnCode1.Equals("100"))
                 {
                     //根据税费种类获取报表模板
@@ -338,6 +341,11 @@ namespace Mibeto.KJPT.Client.WHSYJSF.ReportShowWindows
                             }
                     }
                     dictHeaderEntities.Add("WHSYJSFDKDJBGB", rateEntities);       //文化事业申报报表
+                }
+                else
+                {
+                    Common.ShowErrorMesssgeBoxMibeto(returnMessage1);
+                    return;
                 }
 
 
