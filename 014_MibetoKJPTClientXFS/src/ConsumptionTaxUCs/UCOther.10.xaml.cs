@@ -46,7 +46,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 // null throws NullReferenceException before any output is returned.
                 builder.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
                 builder.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
-                builder.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                builder.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // tbrq uses yyyyMMdd, while the period bounds rqQ and rqZ below use yyyy-MM-dd.
                 // Each element keeps its own format.
                 builder.Append("<tbrq>" + this.TBRQ.ToString("yyyyMMdd") + "</tbrq>" + Environment.NewLine);
@@ -845,7 +845,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                                 // In this section the name tag is spelled ysxfpmc, all lower case,
                                 // unlike ysxfpMc elsewhere. The tag goes out exactly as written
                                 // here.
-                                builder.Append("<ysxfpmc>" + entity.ProjectValue + "</ysxfpmc>" + Environment.NewLine);
+                                builder.Append("<ysxfpmc>" + System.Security.SecurityElement.Escape(entity.ProjectValue) + "</ysxfpmc>" + Environment.NewLine);
                             }
                             else
                             {
@@ -856,7 +856,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                             // get 0.
                             if (!string.IsNullOrEmpty(entity.PZZL) && !entity.PZZL.Equals("— —"))
                             {
-                                builder.Append("<pzzlDm>" + entity.PZZL + "</pzzlDm>" + Environment.NewLine);
+                                builder.Append("<pzzlDm>" + System.Security.SecurityElement.Escape(entity.PZZL) + "</pzzlDm>" + Environment.NewLine);
                             }
                             else
                             {
@@ -864,7 +864,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                             }
                             if (!string.IsNullOrEmpty(entity.PZZL) && !entity.PZZL.Equals("— —"))
                             {
-                                builder.Append("<pzlbMc>" + entity.PZZL + "</pzlbMc>" + Environment.NewLine);
+                                builder.Append("<pzlbMc>" + System.Security.SecurityElement.Escape(entity.PZZL) + "</pzlbMc>" + Environment.NewLine);
                             }
                             else
                             {
@@ -872,7 +872,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                             }
                             if (!string.IsNullOrEmpty(entity.PZHM) && !entity.PZHM.Equals("— —"))
                             {
-                                builder.Append("<pzhm>" + entity.PZHM + "</pzhm>" + Environment.NewLine);
+                                builder.Append("<pzhm>" + System.Security.SecurityElement.Escape(entity.PZHM) + "</pzhm>" + Environment.NewLine);
                             }
                             else
                             {
@@ -1106,7 +1106,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                             builder.Append("<zspmDm>101020702</zspmDm>" + Environment.NewLine);
                             builder.Append("<desl>0</desl>" + Environment.NewLine);
                             builder.Append("<ysxfpMc>斜交胎</ysxfpMc>" + Environment.NewLine);
-                            builder.Append("<blsl>0.3</blsl>" + Environment.NewLine);
+                            builder.Append("<blsl>0.03</blsl>" + Environment.NewLine);
                             key = "XJT";
                             break;
 
@@ -1119,7 +1119,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                             builder.Append("<zspmDm>101020703</zspmDm>" + Environment.NewLine);
                             builder.Append("<desl>0</desl>" + Environment.NewLine);
                             builder.Append("<ysxfpMc>内胎</ysxfpMc>" + Environment.NewLine);
-                            builder.Append("<blsl>0.3</blsl>" + Environment.NewLine);
+                            builder.Append("<blsl>0.03</blsl>" + Environment.NewLine);
                             key = "NT";
                             break;
 

@@ -81,9 +81,10 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                 CellEntity cellBQZYKCHJ = new CellEntity();
                 cellBQZYKCHJ.ParameterName = "rpBQZYKCHJ";
                 cellBQZYKCHJ.CellDataType = DataType.String;
-                // Reads HJ of the last grid row as the total. The grid must have at least one row,
-                // or this index is -1 and throws.
-                cellBQZYKCHJ.CellValue = mdgProductOilFB1.DataSource[mdgProductOilFB1.DataSource.Count - 1].HJ;
+                // Reads HJ of the last grid row as the total. With an empty grid the value is left
+                // unset.
+                if (mdgProductOilFB1.DataSource.Count > 0)
+                    cellBQZYKCHJ.CellValue = mdgProductOilFB1.DataSource[mdgProductOilFB1.DataSource.Count - 1].HJ;
 
                 // The table parameter name must match the dataset name in PR_CPY_B1.rdlc, or the
                 // report gets no rows.
