@@ -512,14 +512,15 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                     //四、附列资料（二）更正
                     ReportDataGrid<VATSchedule1Entity> dgrdVATSchedule1Entity = reportDictionary["VATSchedule1"] as ReportDataGrid<VATSchedule1Entity>;
-                    // Unlike the new-filing path, this has no empty check. A null rate converts to
-                    // 0, while an empty string throws a FormatException. Rounding is to 2 places
-                    // with the default to-even rule, so for example 0.03 gives 3 and 0.12345 gives
-                    // 12.34.
+                    // As in the new-filing path, a null or empty rate leaves the cells unset.
+                    // Rounding is to 2 places with the default to-even rule, so for example 0.03
+                    // gives 3 and 0.12345 gives 12.34.
                     dgrdVATSchedule1Entity.DataSource[14].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;
-                    dgrdVATSchedule1Entity.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2)).ToString(), "4", "14", false, false);
+                    if (!string.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
+                        dgrdVATSchedule1Entity.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2)).ToString(), "4", "14", false, false);
                     dgrdVATSchedule1Entity.DataSource[15].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;
-                    dgrdVATSchedule1Entity.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2)).ToString(), "4", "15", false, false);
+                    if (!string.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
+                        dgrdVATSchedule1Entity.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2)).ToString(), "4", "15", false, false);
                     reportDictionary["VATSchedule1"] = dgrdVATSchedule1Entity;
 
                     //(一)《增值税及附加税费申报表附列资料(二)--服务、不动产和无形资产扣除项目明细》五、附列资料（二）明细表

@@ -602,13 +602,14 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                     var reportDataVATSchedule1 = reportDictionary["VATSchedule1"] as ReportDataGridNew<VATSchedule1Entity>;
                     reportDataVATSchedule1.DataSource[13].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;
-                    // Unlike the first branch, there is no empty-string guard here, and rounding
-                    // uses 2 decimals with Math.Round's default midpoint-to-even rule. An empty
-                    // rate throws FormatException, while a null rate converts to 0 and writes "0".
+                    // As in the first branch, a null or empty rate leaves the cells unset. Rounding
+                    // uses 2 decimals with Math.Round's default midpoint-to-even rule.
                     // "0.13" gives 13.
-                    reportDataVATSchedule1.SetCellValue(Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2).ToString(), "4", "13", false, false);
+                    if (!String.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
+                        reportDataVATSchedule1.SetCellValue(Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2).ToString(), "4", "13", false, false);
                     reportDataVATSchedule1.DataSource[14].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;
-                    reportDataVATSchedule1.SetCellValue(Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2).ToString(), "4", "14", false, false);
+                    if (!String.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
+                        reportDataVATSchedule1.SetCellValue(Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2).ToString(), "4", "14", false, false);
                     reportDictionary["VATSchedule1"] = reportDataVATSchedule1;
 
                     var reportDataVATSchedule2_MX1 = reportDictionary["VATSchedule2_MX1_201707"] as ReportDataGridNew<VATSchedule2_MX1Entity>;

@@ -121,8 +121,9 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
 				#region 生成zzs申报主表文件
 				// The main return is assembled as raw text, not through an XML writer. Values
-				// taken from text boxes and grids are inserted without escaping, so a character
-				// such as "<" or "&" in a name or address ends up in the XML unchanged.
+				// taken from text boxes and grids are inserted without escaping, apart from the
+				// header's taxpayer name, so a character such as "<" or "&" in an address ends up
+				// in the XML unchanged.
 				StringBuilder sbZzsFile = new StringBuilder();
 				sbZzsFile.Append("<?xml version=\"1.0\" encoding=\"GBK\"?>" + Environment.NewLine);
 				sbZzsFile.Append("<DZSBB>" + Environment.NewLine);
@@ -133,7 +134,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 				// control file and the deduction lists take them from App.SelectedQYXX, so the two
 				// sources can differ if a box was edited.
 				sbZzsFile.Append("			<SB_NSSBB_NSRSBH>" + this.tbSH.Text + "</SB_NSSBB_NSRSBH>" + Environment.NewLine);
-				sbZzsFile.Append("			<SB_NSSBB_NSRMC>" + this.tbNSRXM.Text + "</SB_NSSBB_NSRMC>" + Environment.NewLine);
+				sbZzsFile.Append("			<SB_NSSBB_NSRMC>" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "</SB_NSSBB_NSRMC>" + Environment.NewLine);
 				// The filing date fills both SBRQ and TBRQ, so the two always carry the same
 				// yyyyMMdd value.
 				sbZzsFile.Append("			<SB_NSSBB_SBRQ>" + Convert.ToDateTime(this.FilingDateTextBox.Text).ToString("yyyyMMdd") + "</SB_NSSBB_SBRQ>" + Environment.NewLine);
@@ -1209,9 +1210,9 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 				Double xs = 0, zj = 0;
 				foreach (Mibeto.KJPT.ClientEntity.VATFixedAssetsEntity entity in rdgVATFixedAssets.DataSource)
 				{
-					if (!string.IsNullOrEmpty(entity.InputTax))
+					if (entity.InputTax != null && !string.IsNullOrEmpty(entity.InputTax.Trim()) && !entity.InputTax.Equals("— —"))
 						xs += Convert.ToDouble(entity.InputTax);
-					if (!string.IsNullOrEmpty(entity.InputTaxTotal))
+					if (entity.InputTaxTotal != null && !string.IsNullOrEmpty(entity.InputTaxTotal.Trim()) && !entity.InputTaxTotal.Equals("— —"))
 						zj += Convert.ToDouble(entity.InputTaxTotal);
 				}
 				// The sums are written with the default double ToString, so 100.50 plus 20 appears

@@ -448,10 +448,9 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                                 }
                                 else
                                 {
-                                    // With no matching row, the whole lookup is repeated with the
-                                    // same arguments, template fetch included. No counter limits
-                                    // the repetition.
-                                    GenerateReceipt("SLCGHZ", companiesDeclareNumber);
+                                    // With no matching row yet, the user is told and no receipt
+                                    // is produced.
+                                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, "没有获取到对应的回执记录。");
                                 }
                             }
                             else
@@ -493,9 +492,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                                 }
                                 else
                                 {
-                                    // Repeats the lookup with the same arguments when no row
-                                    // matches.
-                                    GenerateReceipt("SBCLCGHZ", companiesDeclareNumber);
+                                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, "没有获取到对应的回执记录。");
                                 }
                             }
                             else
@@ -534,9 +531,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                                 }
                                 else
                                 {
-                                    // Repeats the lookup with the same arguments when no row
-                                    // matches.
-                                    GenerateReceipt("SBZFCGHZ", companiesDeclareNumber);
+                                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, "没有获取到对应的回执记录。");
                                 }
                             }
                             else
@@ -575,9 +570,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                                 }
                                 else
                                 {
-                                    // Repeats the lookup with the same arguments when no row
-                                    // matches.
-                                    GenerateReceipt("KKCGHZ", companiesDeclareNumber);
+                                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, "没有获取到对应的回执记录。");
                                 }
                             }
                             else

@@ -793,7 +793,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 if (this.tiVATDXQYFZJGHZNSXX.Visibility == Visibility.Visible)
                 {
                     sheet.GetRow(1).GetCell(0, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("分支机构名称（盖章）：" + txtFZJGMC.Text);
-                    sheet.GetRow(1).GetCell(5, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("税款所属期：2016年3月");
+                    sheet.GetRow(1).GetCell(5, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("税款所属期：" + PeriodStartTextBox.Text + " 至 " + PeriodEndTextBox.Text);
                     sheet.GetRow(2).GetCell(0, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("纳税人识别号：" + txtNSRSBH.Text);
 
                     // This first list uses fixed rows from 5 and does not filter Deleted rows. The

@@ -951,10 +951,13 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("</dxyjnzzsqkGrid>" + System.Environment.NewLine);
 
                     xml.Append("<qdjxseqkGrid>" + System.Environment.NewLine);
-                    // Rows are emitted only if at least one row is not marked for deletion. Once
-                    // that holds, the loop writes every row, including any marked for deletion.
+                    // Rows are emitted only if at least one row is not marked for deletion, and
+                    // rows marked for deletion are skipped.
                     if (rdgVATDXQYFZJG_MX2.DataSource.Where(p => p.BES != Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Delete).Count() > 0) {
                         for (int i = 0; i < rdgVATDXQYFZJG_MX2.DataSource.Count(); i++) {
+                            if (rdgVATDXQYFZJG_MX2.DataSource[i].BES == BaseEntity.BaseEntityState.Delete) {
+                                continue;
+                            }
                             xml.Append("<qdjxseGridlbVO>" + System.Environment.NewLine);
 
                             xml.Append(Common.GetApplyRowForCommon(rdgVATDXQYFZJG_MX2.DataSource[i].ID.ToString(), "ewbhxh"));
@@ -987,9 +990,12 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("</sbbhead>" + System.Environment.NewLine);
                     xml.Append("<hznsqyzzsfpbGrid>" + System.Environment.NewLine);
                     // The same check applies here: at least one row not marked for deletion
-                    // enables the grid, and the loop then writes all rows.
+                    // enables the grid, and the loop then skips rows marked for deletion.
                     if (rdgVATHZNSQY_FZJGXX.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Delete).Count() > 0) {
                         for (int i = 0; i < rdgVATHZNSQY_FZJGXX.DataSource.Count; i++) {
+                            if (rdgVATHZNSQY_FZJGXX.DataSource[i].BES == BaseEntity.BaseEntityState.Delete) {
+                                continue;
+                            }
                             xml.Append("<hznsqyzzsfpbGridlbVO>" + System.Environment.NewLine);
                             xml.Append(Common.GetApplyRowForCommon(rdgVATHZNSQY_FZJGXX.DataSource[i].NSRSBH, "fzjgnsrsbh"));
                             xml.Append(Common.GetApplyRowForCommon(rdgVATHZNSQY_FZJGXX.DataSource[i].NSRMC, "fzjgmc"));
@@ -1726,9 +1732,9 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     // SSSQ and into the CRC file name. For example, a period starting 2020-03-01
                     // gives SSSQ "202003".
                     xml.Append("		<SCHEMA NAME=\"HGWSPZ\" CHSNAME=\"海关完税凭证抵扣清单\" SSSQ=\"" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyyMM") + "\" CRC=\"HGWSPZDKL" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyyMM") + "_" + App.SelectedQYXX.QYSH + "_CRC.xml\">" + System.Environment.NewLine);
-                    // RECORDCOUNT is the full row count, including rows marked for deletion, while
-                    // the loop below writes only the remaining rows.
-                    xml.Append("			<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + tbNSRXM.Text + "\" SBRQ=\"" + Convert.ToDateTime(FilingDateTextBox.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + rdgVATTheCustomsDutyOn.DataSource.Count + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + App.SelectedQYXX.QYMC + "\">" + System.Environment.NewLine);
+                    // RECORDCOUNT counts the rows not marked for deletion, which are the rows the
+                    // loop below writes.
+                    xml.Append("			<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + tbNSRXM.Text + "\" SBRQ=\"" + Convert.ToDateTime(FilingDateTextBox.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + rdgVATTheCustomsDutyOn.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Delete).Count() + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + App.SelectedQYXX.QYMC + "\">" + System.Environment.NewLine);
                     xml.Append("				<Records>" + System.Environment.NewLine);
                     for (int i = 0; i < rdgVATTheCustomsDutyOn.DataSource.Count; i++) {
                         if (rdgVATTheCustomsDutyOn.DataSource[i].BES != BaseEntity.BaseEntityState.Delete) {

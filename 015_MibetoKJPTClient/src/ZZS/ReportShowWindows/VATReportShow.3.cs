@@ -512,7 +512,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     XmlNode VATSchedule4Node = doc.SelectSingleNode("taxML/business/returnData/FB4");
                     if (VATSchedule4Node != null)
                     {
-                        vatFlag.FB4BZ = null;
+                        vatFlag.FB4BZ = "1";
                         foreach (XmlNode cNode in VATSchedule4Node.ChildNodes)
                         {
                             if (cNode.SelectSingleNode("fblc").InnerText != "")
@@ -545,7 +545,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     XmlNode VATFixedAssetsNode = doc.SelectSingleNode("taxML/business/returnData/GDZCB/LCXX");
                     if (VATFixedAssetsNode != null)
                     {
-                        vatFlag.GDZCBBZ = null;
+                        vatFlag.GDZCBBZ = "1";
                         if (isSetValue(VATFixedAssetsList[0].InputTax))
                             VATFixedAssetsList[0].InputTax = VATFixedAssetsNode.SelectSingleNode("lc1_dqsbdkgdzcjxse").InnerText;
                         if (isSetValue(VATFixedAssetsList[0].InputTaxTotal))
@@ -1326,11 +1326,10 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                         foreach (var item in VATDXQYFZJG_MX1List)
                         {
                             // Template rows are matched to reply rows by ID, not by position.
-                            // First throws InvalidOperationException when a template ID has no
-                            // reply row, so every template row needs one. Reply rows whose IDs are
-                            // not in the template are ignored, and among duplicate IDs the first
-                            // reply row wins.
-                            var ext = VATDXQYFZJG_MX1List_Ext.First(q => q.ID == item.ID);
+                            // A template row whose ID has no reply row keeps its template values.
+                            // Reply rows whose IDs are not in the template are ignored, and among
+                            // duplicate IDs the first reply row wins.
+                            var ext = VATDXQYFZJG_MX1List_Ext.FirstOrDefault(q => q.ID == item.ID);
                             if (ext != null)
                             {
                                 // XSE and BZ are always overwritten. The other cells are

@@ -991,9 +991,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     if (tiVATDXQYFZJGHZNSXX.Visibility == System.Windows.Visibility.Visible)
                     {
                         sheet.GetRow(2).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("分支机构名称（盖章）：" + BranchNameBox.Text);
-                        // The tax period text is written as a fixed literal, not taken from the
-                        // period boxes.
-                        sheet.GetRow(2).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("税款所属期：2016年3月");
+                        sheet.GetRow(2).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("税款所属期：" + TaxPeriodStartBlock.Text + " 至 " + TaxPeriodEndBlock.Text);
                         sheet.GetRow(3).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("纳税人识别号：" + TaxpayerIdBox.Text);
                         int startIndex = 6;
                         // The first detail list has fixed template rows starting at 6.

@@ -897,7 +897,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     if (tiVATDXQYFZJGHZNSXX.Visibility == Visibility.Visible)
                     {
                         worksheet.GetRow(1).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("分支机构名称（盖章）：" + txtFZJGMC.Text);
-                        worksheet.GetRow(1).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("税款所属期：2016年3月");
+                        worksheet.GetRow(1).GetCell(5, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("税款所属期：" + tbSSKSSJ.Text + " 至 " + tbSSJSSJ.Text);
                         worksheet.GetRow(2).GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue("纳税人识别号：" + txtNSRSBH.Text);
 
                         for (i = 0; i < mdgVATDXQYFZJG_MX1.DataSource.Count; i++)
