@@ -153,14 +153,14 @@ namespace Mibeto.KJPT.InsideUCs
                                 // overwritten for each company tied to the user.
                                 condition.QYSH = userCompanies[index].QYSH;
                                 List<US_QYXXEntity> companies = ScreenUS_QYXX(condition);
-                                if (companies != null)
+                                if (companies != null && companies.Count != 0)
                                 {
                                     // Only the first match for a tax number and the first relation
                                     // record are shown.
                                     detail.QYMC = companies[0].QYMC;
                                     relationCondition.F_QYZJ = companies[0].ZJ;
                                     relations = ScreenUS_QYJSGXGL(relationCondition);
-                                    if (relations != null)
+                                    if (relations != null && relations.Count != 0)
                                     {
                                         detail.RZM = relations[0].RZMM;
                                         detail.YXSJQ = relations[0].YXKSSJ.ToString();

@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
@@ -432,12 +433,15 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                     for (int i = 0; i < dgFormulaAttribute.SelectedItems.Count; i++)
                     {
                         UC_FormulaXML_MX1Entity selected = dgFormulaAttribute.SelectedItems[i] as UC_FormulaXML_MX1Entity;
-                        // Deleting the formula whose cells are shown empties the whole of listMX2,
-                        // not just that formula's cells. This clearing runs before the related
-                        // cells are marked Deleted.
+                        // Deleting the formula whose cells are shown merges that grid's cells back
+                        // into listMX2 before the grid is emptied, so they are marked Deleted
+                        // below and the other formulas' cells are kept.
                         if (selected.ZJ.Equals(UC_FormulaXML_MX2Entity.formulaMX1ZJ))
                         {
-                            listMX2.Clear();
+                            if (dgCellAttribute.ItemsSource != null)
+                            {
+                                UpdateListMX2(dgCellAttribute.ItemsSource as List<UC_FormulaXML_MX2Entity>);
+                            }
                             dgCellAttribute.ItemsSource = null;
                         }
                         selected.BES = BaseEntityState.Deleted;
@@ -542,6 +546,8 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                     // Imported formulas and cells are appended with no BES set here, so whether
                     // Save inserts them depends on the entities' default state.
                     ImportFormulaData(xml);
+                    dgFormulaAttribute.ItemsSource = null;
+                    dgFormulaAttribute.ItemsSource = listMX1;
                     Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "将公式XML文件导入为数据成功。", "提示");
                 }
             }
@@ -885,6 +891,22 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
             }
         }
 
+        /// <summary>
+        /// Keeps comment text well formed by separating adjacent dashes and a trailing dash.
+        /// </summary>
+        private static string EscapeComment(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return text;
+            }
+            while (text.Contains("--"))
+            {
+                text = text.Replace("--", "- -");
+            }
+            return text.EndsWith("-") ? text + " " : text;
+        }
+
         private string GenerateXMLStr()
         {
             // Merges the grid now showing cells back into listMX2 first, so the output reflects
@@ -901,9 +923,9 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
             List<UC_FormulaXML_MX1Entity> activeMX1List = listMX1.Where(p => p.BES != BaseEntityState.Deleted).ToList();
             foreach (UC_FormulaXML_MX1Entity itemMX1 in activeMX1List)
             {
-                builder.Append("\t<!--" + itemMX1.GSSM + "-->" + Environment.NewLine);
+                builder.Append("\t<!--" + EscapeComment(itemMX1.GSSM) + "-->" + Environment.NewLine);
                 builder.Append("\t<Formula>" + Environment.NewLine);
-                builder.Append("\t\t<Category>" + itemMX1.Category + "</Category>" + Environment.NewLine);
+                builder.Append("\t\t<Category>" + SecurityElement.Escape(itemMX1.Category) + "</Category>" + Environment.NewLine);
                 List<UC_FormulaXML_MX2Entity> cells = listMX2
                     .Where(p => !string.IsNullOrEmpty(p.F_MX1) && p.F_MX1.Equals(itemMX1.ZJ) && p.BES != BaseEntityState.Deleted)
                     .OrderBy(p => p.XH)
@@ -912,10 +934,9 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                 {
                     if (i == 0)
                     {
-                        // Values are concatenated without escaping, so a GSSM, Tooltip or cell
-                        // value containing '<', '&', '"' or "--" produces XML that
-                        // ImportFormulaData cannot load back.
-                        builder.Append("\t\t<Cell ToolTip=\"" + itemMX1.Tooltip + "\">" + Environment.NewLine);
+                        // Values are escaped, and comments have their "--" separated, so the
+                        // XML loads back through ImportFormulaData.
+                        builder.Append("\t\t<Cell ToolTip=\"" + SecurityElement.Escape(itemMX1.Tooltip) + "\">" + Environment.NewLine);
                     }
                     else
                     {
@@ -923,28 +944,28 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                     }
                     if (!string.IsNullOrEmpty(cells[i].BZ))
                     {
-                        builder.Append("\t\t\t<!--" + cells[i].BZ + "-->" + Environment.NewLine);
+                        builder.Append("\t\t\t<!--" + EscapeComment(cells[i].BZ) + "-->" + Environment.NewLine);
                     }
-                    builder.Append("\t\t\t<Row>" + cells[i].Row + "</Row>" + Environment.NewLine);
-                    builder.Append("\t\t\t<Column>" + cells[i].Column + "</Column>" + Environment.NewLine);
-                    builder.Append("\t\t\t<UserControlName>" + cells[i].UserControlName + "</UserControlName>" + Environment.NewLine);
+                    builder.Append("\t\t\t<Row>" + SecurityElement.Escape(cells[i].Row) + "</Row>" + Environment.NewLine);
+                    builder.Append("\t\t\t<Column>" + SecurityElement.Escape(cells[i].Column) + "</Column>" + Environment.NewLine);
+                    builder.Append("\t\t\t<UserControlName>" + SecurityElement.Escape(cells[i].UserControlName) + "</UserControlName>" + Environment.NewLine);
                     if (!string.IsNullOrEmpty(cells[i].HiddenAttributeName))
                     {
-                        builder.Append("\t\t\t<HiddenAttributeName>" + cells[i].HiddenAttributeName + "</HiddenAttributeName>" + Environment.NewLine);
+                        builder.Append("\t\t\t<HiddenAttributeName>" + SecurityElement.Escape(cells[i].HiddenAttributeName) + "</HiddenAttributeName>" + Environment.NewLine);
                     }
                     // "Body" is treated as the default location and is never written. On import,
                     // an absent Location element leaves mx2.Location unset rather than "Body".
                     if (!string.IsNullOrEmpty(cells[i].Location) && !cells[i].Location.Equals("Body"))
                     {
-                        builder.Append("\t\t\t<Location>" + cells[i].Location + "</Location>" + Environment.NewLine);
+                        builder.Append("\t\t\t<Location>" + SecurityElement.Escape(cells[i].Location) + "</Location>" + Environment.NewLine);
                     }
                     if (!string.IsNullOrEmpty(cells[i].DecimalDigits))
                     {
-                        builder.Append("\t\t\t<DecimalDigits>" + cells[i].DecimalDigits + "</DecimalDigits>" + Environment.NewLine);
+                        builder.Append("\t\t\t<DecimalDigits>" + SecurityElement.Escape(cells[i].DecimalDigits) + "</DecimalDigits>" + Environment.NewLine);
                     }
                     builder.Append("\t\t</Cell>" + Environment.NewLine);
                 }
-                builder.Append("\t\t<MathematicalFormula>" + itemMX1.MathematicalFormula + "</MathematicalFormula>" + Environment.NewLine);
+                builder.Append("\t\t<MathematicalFormula>" + SecurityElement.Escape(itemMX1.MathematicalFormula) + "</MathematicalFormula>" + Environment.NewLine);
                 builder.Append("\t</Formula>" + Environment.NewLine);
             }
             builder.Append("</FormulaList>" + Environment.NewLine);

@@ -506,7 +506,10 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                         }
                     }
 
-                    listQYJSL = listQYJS.OrderBy(q => q.F_JSMC).ThenBy(p => p.YXKSSJ).ToList();
+                    if (listQYJS != null)
+                    {
+                        listQYJSL = listQYJS.OrderBy(q => q.F_JSMC).ThenBy(p => p.YXKSSJ).ToList();
+                    }
 
                     dataGrid_QYJSXX.ItemsSource = null;
 

@@ -130,9 +130,8 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             qcxx.HYMX_MC = temp.HYMX_MC;
                             qcxx.SYKJZDDM = temp.SYKJZDDM;
                             qcxx.SYKJZDMC = temp.SYKJZDMC;
-                            // "hh" is the 12-hour clock with no AM/PM marker, so 13:00 and 01:00
-                            // look the same. A null QYKYSJ becomes DateTime.MinValue.
-                            qcxx.QYKYSJ = Convert.ToDateTime(temp.QYKYSJ).ToString("yyyy-MM-dd hh:mm:ss");
+                            // A null QYKYSJ becomes DateTime.MinValue.
+                            qcxx.QYKYSJ = Convert.ToDateTime(temp.QYKYSJ).ToString("yyyy-MM-dd HH:mm:ss");
                         }
                         returndate.Add(qcxx);
                     }

@@ -731,7 +731,11 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
                 {
                     if (File.Exists(str))
                     {
-                        int indexVersion = str.IndexOf(txtVersion.Text);
+                        // The version text is looked for at the end of the chosen folder, or
+                        // else below it, so a parent folder holding the same digits is skipped.
+                        string chosenRoot = txtUpdateDirectory.Text.TrimEnd('\\');
+                        int indexVersion = chosenRoot.EndsWith(txtVersion.Text) ? chosenRoot.Length - txtVersion.Text.Length : str.IndexOf(txtVersion.Text, chosenRoot.Length);
+                        if (indexVersion == -1) indexVersion = str.IndexOf(txtVersion.Text);
                         FileInfo fileInfo = new FileInfo(str);
                         US_RJBBMX2Entity us_rjbbmx2 = new US_RJBBMX2Entity();
                         us_rjbbmx2.ZJ = System.Guid.NewGuid().ToString("N").ToUpper();

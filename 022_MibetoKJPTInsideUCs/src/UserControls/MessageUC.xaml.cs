@@ -82,7 +82,8 @@ namespace Mibeto.KJPT.InsideUCs.UserControls
                     {
                         ISheet sheet = xssfworkbook.GetSheetAt(i);
                         DataTable dataTable = new DataTable();
-                        for (int rowIndex = 0; rowIndex < sheet.PhysicalNumberOfRows; rowIndex++)
+                        Array.Clear(sttt, 0, sttt.Length);
+                        for (int rowIndex = 0; rowIndex <= sheet.LastRowNum; rowIndex++)
                         {
                             // Column names are made from character codes starting at 'A' (65).
                             // Codes 91 to 96 are punctuation, so the 27th column is "[". Anything
@@ -93,8 +94,7 @@ namespace Mibeto.KJPT.InsideUCs.UserControls
                             if (row != null)
                             {
                                 // Only the first physical row decides the columns. Cells in later
-                                // rows beyond that width stay unnamed, or reuse names left in sttt
-                                // by an earlier sheet.
+                                // rows beyond that width stay unnamed.
                                 if (rowIndex == 0)
                                 {
                                     for (int cellIndex = 0; cellIndex < row.LastCellNum; cellIndex++)
@@ -166,7 +166,8 @@ namespace Mibeto.KJPT.InsideUCs.UserControls
                     {
                         ISheet sheet = hssfworkbook.GetSheetAt(i);
                         DataTable dataTable = new DataTable();
-                        for (int rowIndex = 0; rowIndex < sheet.PhysicalNumberOfRows; rowIndex++)
+                        Array.Clear(sttt, 0, sttt.Length);
+                        for (int rowIndex = 0; rowIndex <= sheet.LastRowNum; rowIndex++)
                         {
                             int assii = 64;
                             IRow row = sheet.GetRow(rowIndex);

@@ -103,8 +103,8 @@ namespace Mibeto.KJPT.InsideUCs.GeneralWindow.BasisManageWindows
                         //获取sheet表
                         NPOI.SS.UserModel.ISheet sheet = xssfworkbook.GetSheetAt(sheetCount);
                         DataTable dt = new DataTable();
-
-                        for (int i = 0; i < sheet.PhysicalNumberOfRows; i++)
+                        Array.Clear(columnNames, 0, columnNames.Length);
+                        for (int i = 0; i <= sheet.LastRowNum; i++)
                         {
                             // Columns get letter names, starting at 64 + 1 = 'A', so the user can
                             // type "C" into a column box to pick the third column. Names run up to
@@ -210,8 +210,8 @@ namespace Mibeto.KJPT.InsideUCs.GeneralWindow.BasisManageWindows
                         //获取sheet表
                         NPOI.SS.UserModel.ISheet sheet = hssfworkbook.GetSheetAt(sheetCount);
                         DataTable dt = new DataTable();
-
-                        for (int i = 0; i < sheet.PhysicalNumberOfRows; i++)
+                        Array.Clear(columnNames, 0, columnNames.Length);
+                        for (int i = 0; i <= sheet.LastRowNum; i++)
                         {
                             int asciiNumber = 64;
                             //获取第i行
