@@ -1665,7 +1665,7 @@ namespace ReportSummaryInformations.UserControls
 
             Dictionary<String, LRJLRFPB> dic_LRJLRFPBXX = new Dictionary<String, LRJLRFPB>();
 
-            if (xmlNodeLRJLRFPBXX.ChildNodes.Count > 0)
+            if (xmlNodeLRJLRFPBXX != null && xmlNodeLRJLRFPBXX.ChildNodes.Count > 0)
             {
                 foreach (XmlNode nodes in xmlNodeLRJLRFPBXX.ChildNodes)
                 {
@@ -1729,7 +1729,7 @@ namespace ReportSummaryInformations.UserControls
                 Common.ShowErrorMesssgeBoxMibeto("没有所有者权益变动表【担保类】的详细信息");
             }
 
-            if (xmlNodeSYZQYZJBDBXX.ChildNodes.Count > 0)
+            if (xmlNodeSYZQYZJBDBXX != null && xmlNodeSYZQYZJBDBXX.ChildNodes.Count > 0)
             {
                 Dictionary<String, SYZQYBDB_DBL> dic_SYZQYZJBDBXX = new Dictionary<String, SYZQYBDB_DBL>();
 
