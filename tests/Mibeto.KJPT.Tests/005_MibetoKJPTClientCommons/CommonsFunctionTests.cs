@@ -12,5 +12,14 @@ namespace Mibeto.KJPT.Tests
             Assert.Equal("", Function.GetStringMD5Code(""));
             Assert.Equal("", Function.GetStringMD5Code(null));
         }
+
+        // A node's settings may leave a value empty, as the start's Action check allows for.
+        [Fact]
+        public void NodeSettingsReadAnEmptyValueAsEmpty()
+        {
+            var settings = AppConfigManager.ResolveString("Action=;Name=x");
+            Assert.Equal("", settings[0].Value);
+            Assert.Equal("x", settings[1].Value);
+        }
     }
 }
