@@ -826,10 +826,14 @@ namespace Mibeto.KJPT.Client.Commons
                                     // to-even mode. For example, "0.03" shows as 3. L4 also keeps
                                     // the raw rate for rows 14 and 15.
                                     if (!string.IsNullOrEmpty(data.FB1LC13YZL))
+                                    {
                                         report_fb1.SetCellValue((Math.Round(Convert.ToDouble(data.FB1LC13YZL) * 100, 2)).ToString(), "4", "14", false, false);
+                                    }
                                     report_fb1.DataSource[15].L4 = data.FB1LC13YZL;
                                     if (!string.IsNullOrEmpty(data.FB1LC13YZL))
+                                    {
                                         report_fb1.SetCellValue((Math.Round(Convert.ToDouble(data.FB1LC13YZL) * 100, 2)).ToString(), "4", "15", false, false);
+                                    }
                                     #endregion
 
                                     #region 附表二

@@ -1318,38 +1318,40 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
             Dictionary<string, LRJLRFPB> dSYDWLRB = new Dictionary<string, LRJLRFPB>();
 
             if (xdSYDWLRB != null)
-            foreach (XmlNode item in xdSYDWLRB.ChildNodes)
             {
-                if (item.NodeType == XmlNodeType.Element && item.Name.Equals("lrbjlrfpb_tbxx"))
+                foreach (XmlNode item in xdSYDWLRB.ChildNodes)
                 {
-                    LRJLRFPB temp = new LRJLRFPB();
-                    string BH = null;
-                    foreach (XmlNode xr in item.ChildNodes)
+                    if (item.NodeType == XmlNodeType.Element && item.Name.Equals("lrbjlrfpb_tbxx"))
                     {
-                        if (xr.NodeType == XmlNodeType.Element)
+                        LRJLRFPB temp = new LRJLRFPB();
+                        string BH = null;
+                        foreach (XmlNode xr in item.ChildNodes)
                         {
-                            switch (xr.Name)
+                            if (xr.NodeType == XmlNodeType.Element)
                             {
-                                case "lrbjlrfpb_tblc":
-                                    BH = xr.InnerText;
-                                    break;
-                                case "lrbjlrfpb_sns":
-                                    temp.SNS = xr.InnerText;
-                                    break;
-                                case "lrbjlrfpb_bns":
-                                    temp.BNS = xr.InnerText;
-                                    break;
+                                switch (xr.Name)
+                                {
+                                    case "lrbjlrfpb_tblc":
+                                        BH = xr.InnerText;
+                                        break;
+                                    case "lrbjlrfpb_sns":
+                                        temp.SNS = xr.InnerText;
+                                        break;
+                                    case "lrbjlrfpb_bns":
+                                        temp.BNS = xr.InnerText;
+                                        break;
+                                }
                             }
                         }
-                    }
 
-                    if (!dSYDWLRB.ContainsKey(BH))
-                    {
-                        dSYDWLRB.Add(BH, temp);
-                    }
-                    else
-                    {
-                        dSYDWLRB[BH] = temp;
+                        if (!dSYDWLRB.ContainsKey(BH))
+                        {
+                            dSYDWLRB.Add(BH, temp);
+                        }
+                        else
+                        {
+                            dSYDWLRB[BH] = temp;
+                        }
                     }
                 }
             }

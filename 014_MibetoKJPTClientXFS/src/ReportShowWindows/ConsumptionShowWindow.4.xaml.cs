@@ -84,7 +84,9 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                 // Reads HJ of the last grid row as the total. With an empty grid the value is left
                 // unset.
                 if (mdgProductOilFB1.DataSource.Count > 0)
+                {
                     cellBQZYKCHJ.CellValue = mdgProductOilFB1.DataSource[mdgProductOilFB1.DataSource.Count - 1].HJ;
+                }
 
                 // The table parameter name must match the dataset name in PR_CPY_B1.rdlc, or the
                 // report gets no rows.

@@ -495,12 +495,16 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                             }
                             //去除最后一个，
                             if (GLGXLXMC != null)
+                            {
                                 GLGXLXMC = GLGXLXMC.Substring(0, GLGXLXMC.Length - 1);
+                            }
                             // If the dictionary is empty, both strings are still null and are
                             // left null, which clears the cell. GLGXLXMC also stays null when no
                             // key is in "01" to "08".
                             if (GLGXLXDM != null)
+                            {
                                 GLGXLXDM = GLGXLXDM.Substring(0, GLGXLXDM.Length - 1);
+                            }
                             switch (iscollection)
                             {
                                 case "MSBNDGLYWWL001":

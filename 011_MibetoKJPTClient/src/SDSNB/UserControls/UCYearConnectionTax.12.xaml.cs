@@ -516,11 +516,15 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls {
                             // "01;03".
                             // A cleared pick leaves both lists null, which clears the cell.
                             if (displaygllx != null)
+                            {
                                 displaygllx = displaygllx.Substring(0, (displaygllx.Length)-1);
+                            }
                             // The code list is trimmed the same way as the display list, so both
                             // keep the same number of entries in the same order.
                             if (gllxdm != null)
+                            {
                                 gllxdm = gllxdm.Substring(0, (gllxdm.Length) - 1);
+                            }
                             switch (brdgname) {
                                 case "MSBNDGLYWWL001":
                                     this.ReportGrid001.SetHiddenAttributeValue(returndic, bcolindex, "dicXZGLLX");

@@ -61,7 +61,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 }));
 
                 if (tabClosed)
+                {
                     return;
+                }
 
                 // Templates are looked up by category. A null result leaves the dictionary empty
                 // rather than failing, and DrawReport receives that empty dictionary.

@@ -517,10 +517,14 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                     // gives 3 and 0.12345 gives 12.34.
                     dgrdVATSchedule1Entity.DataSource[14].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;
                     if (!string.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
+                    {
                         dgrdVATSchedule1Entity.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2)).ToString(), "4", "14", false, false);
+                    }
                     dgrdVATSchedule1Entity.DataSource[15].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;
                     if (!string.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
+                    {
                         dgrdVATSchedule1Entity.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2)).ToString(), "4", "15", false, false);
+                    }
                     reportDictionary["VATSchedule1"] = dgrdVATSchedule1Entity;
 
                     //(一)《增值税及附加税费申报表附列资料(二)--服务、不动产和无形资产扣除项目明细》五、附列资料（二）明细表

@@ -606,10 +606,14 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                     // uses 2 decimals with Math.Round's default midpoint-to-even rule.
                     // "0.13" gives 13.
                     if (!String.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
+                    {
                         reportDataVATSchedule1.SetCellValue(Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2).ToString(), "4", "13", false, false);
+                    }
                     reportDataVATSchedule1.DataSource[14].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;
                     if (!String.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
+                    {
                         reportDataVATSchedule1.SetCellValue(Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2).ToString(), "4", "14", false, false);
+                    }
                     reportDictionary["VATSchedule1"] = reportDataVATSchedule1;
 
                     var reportDataVATSchedule2_MX1 = reportDictionary["VATSchedule2_MX1_201707"] as ReportDataGridNew<VATSchedule2_MX1Entity>;
