@@ -107,10 +107,10 @@ namespace Mibeto.KJPT.Client.Commons
                 int offset = change[0].Offset;
                 if (change[0].AddedLength > 0)
                 {
-                    double num = 0;
+                    decimal num = 0;
                     // The default parse style accepts group separators, so formatted text such as
                     // "1,234.50" stays editable.
-                    if (!Double.TryParse(tb.Text, out num))
+                    if (!decimal.TryParse(tb.Text, out num))
                     {
                         tb.Text = tb.Text.Remove(offset, change[0].AddedLength);
                         tb.Select(offset, 0);
