@@ -99,7 +99,7 @@ namespace Mibeto.KJPT.Client.Commons
         {
             try
             {
-                if ((bool)e.Result)
+                if ((bool)e.Result && !IsClose)
                 {
                     Process p1;
                     foreach (string strexe in listEXE)
@@ -131,6 +131,10 @@ namespace Mibeto.KJPT.Client.Commons
                 }
                 foreach (US_RJBBMX2Entity d in ListDownLoaddata)
                 {
+                    if (IsClose)
+                    {
+                        return;
+                    }
                     this.Dispatcher.Invoke(new Action(() => { txtUpdateNow.Text = "正在下载：" + d.BBWJM; }));
                     this.Dispatcher.Invoke(new Action(() => { txtBFB.Text = "0%"; }));
                     this.Dispatcher.Invoke(new Action(() => { pbUpdate.Value = 0d; }));
@@ -182,6 +186,10 @@ namespace Mibeto.KJPT.Client.Commons
                         while (true)
                         {
 
+                            if (IsClose)
+                            {
+                                return;
+                            }
                             string strBFB = Math.Round(double.Parse(index.ToString()) / FileSize * 100, 2).ToString() + "%";
 
                             this.Dispatcher.Invoke(new Action(() => { txtBFB.Text = strBFB; }));
@@ -236,12 +244,11 @@ namespace Mibeto.KJPT.Client.Commons
                 }
                 else//文件Copy
                 {
-                    clientPath = strDownLoadFile;
                     if (isZIP == 1)
                     {//压缩文件进行解压到指定目录
-                        ZIPHelper.Extract(UploadFile, clientPath, 4096);
+                        ZIPHelper.Extract(UploadFile, strDownLoadFile, 4096);
                     }
-                    else
+                    else if (!string.IsNullOrEmpty(clientPath))
                     {//文件Copy
                         if (!Directory.Exists(clientPath))
                         {
@@ -249,8 +256,8 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                         File.Copy(UploadFile, clientPath + fileName, true);
                     }
-                    //清除下载文件
-                    if (File.Exists(UploadFile))
+                    //清除下载文件; a plain file without a target folder stays where it was downloaded
+                    if ((isZIP == 1 || !string.IsNullOrEmpty(clientPath)) && File.Exists(UploadFile))
                     {
                         File.Delete(UploadFile);
                     }
