@@ -70,7 +70,7 @@ namespace Mibeto.KJPT.Client.Commons
             }
             catch(Exception ex)
             {
-                throw ex;
+                Common.ShowMesssgeBoxMibeto(ex.Message);
             }
         }
 
@@ -87,7 +87,7 @@ namespace Mibeto.KJPT.Client.Commons
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowMesssgeBoxMibeto(ex.Message);
             }
         }
 
@@ -103,7 +103,7 @@ namespace Mibeto.KJPT.Client.Commons
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowMesssgeBoxMibeto(ex.Message);
             }
         }
     }
