@@ -58,7 +58,7 @@ namespace Mibeto.KJPT.Client.Commons
             {
                 // FileMode.Open throws for a missing file. Any failure surfaces as a plain
                 // Exception with a fixed message and without the original exception attached.
-                System.IO.FileStream file = new System.IO.FileStream(filePath, FileMode.Open);
+                System.IO.FileStream file = new System.IO.FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(file);
                 file.Close();
