@@ -316,7 +316,7 @@ namespace Mibeto.KJPT.Client.Commons
                         // present and the condition below holds; otherwise it stays null, and
                         // callers must check it before use.
                         XmlNode JmsMx = doc.SelectSingleNode("taxML/business/returnData/ZzsJmsMx");
-                        XmlNode sccjbz = doc.SelectSingleNode("taxML/business/returnData/ZzsJmsMx");
+                        XmlNode sccjbz = doc.SelectSingleNode("taxML/business/returnData/ZzsJmsMx/sccjbz");
                         if (JmsMx != null && sccjbz != null && sccjbz.InnerText != "Y")
                         {
                             result.returnData.listVATZZSJMMXB = new List<VATZZSJMMXB>();
