@@ -88,8 +88,8 @@ namespace Mibeto.KJPT.Client.Commons
                         {
                             resentity.returnData.dkfpseHj = dkfpseHj.InnerText;
                         }
-                        // One instance of each row type is created before the loop. Every matching
-                        // node adds that same instance to its list.
+                        // Each matching node gets a new instance of its row type, which is added
+                        // to its list.
                         PTFPReportData xml = new PTFPReportData();
                         DKFPReportData xml1 = new DKFPReportData();
                         //返回数据节点内容处理
@@ -100,9 +100,10 @@ namespace Mibeto.KJPT.Client.Commons
                             // names are ignored.
                             if (xnReturnData.Name == "ptfp")
                             {
-                                // Fields are read from the direct children of returnData, matched
+                                xml = new PTFPReportData();
+                                // Fields are read from the direct children of the row node, matched
                                 // by element name.
-                                foreach (XmlNode item in xnreturndatas.ChildNodes)
+                                foreach (XmlNode item in xnReturnData.ChildNodes)
                                 {
                                     // Text, whitespace and comment nodes are skipped, so only
                                     // elements can set a field.
@@ -141,7 +142,8 @@ namespace Mibeto.KJPT.Client.Commons
                             // Agency-issued rows read the same fields as ordinary rows, plus bssj.
                             if (xnReturnData.Name == "dkfp")
                             {
-                                foreach (XmlNode item in xnreturndatas.ChildNodes)
+                                xml1 = new DKFPReportData();
+                                foreach (XmlNode item in xnReturnData.ChildNodes)
                                 {
                                     if (item.NodeType == XmlNodeType.Element)
                                     {
