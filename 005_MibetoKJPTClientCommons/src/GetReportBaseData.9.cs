@@ -30,8 +30,8 @@ namespace Mibeto.KJPT.Client.Commons
 <taxML comment=""年度所得税A初始化纳税人信息请求报文"">
 <business>
 <djxh>" + App.SelectedQYXX.QYBZZD_1 + @"</djxh>
-<sssq_q>" + beginTaxReportingPeriod.ToString("2016-01-01") + @"</sssq_q>
-<sssq_z>" + endTaxReportingPeriod.ToString("2016-12-31") + @"</sssq_z>
+<sssq_q>" + beginTaxReportingPeriod.ToString("yyyy-MM-dd") + @"</sssq_q>
+<sssq_z>" + endTaxReportingPeriod.ToString("yyyy-MM-dd") + @"</sssq_z>
 </business>
 </taxML>";
                 #endregion
