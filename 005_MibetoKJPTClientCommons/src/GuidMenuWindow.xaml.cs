@@ -48,7 +48,7 @@ namespace Mibeto.KJPT.Client.Commons
                 this.ShowInTaskbar = false;              
 
                 List<SB_BBTXXDEntity> listSB_BBTXXDEntity = ScreenSB_BBTXXD(new SB_BBTXXDEntity { SB_BBLB = SB_BBLB });
-                if (listSB_BBTXXDEntity.Count > 0)
+                if (listSB_BBTXXDEntity != null && listSB_BBTXXDEntity.Count > 0)
                 {
                     // The SB_XDTM fragments of all rows are joined inside one <Guide> root, so the
                     // whole text has a single root element and is parsed in one call.
