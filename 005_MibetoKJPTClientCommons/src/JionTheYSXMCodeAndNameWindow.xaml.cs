@@ -104,7 +104,7 @@ namespace Mibeto.KJPT.Client.Commons
         {
             try
             {
-                var varSelected = dgChoiceValue.SelectedItem as UC_CSGLEntity;
+                var varSelected = (sender as CheckBox).DataContext as UC_CSGLEntity;
                 if (varSelected != null)
                 {
                     CheckBox cb = sender as CheckBox;
@@ -182,10 +182,11 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// Also keeps the clicked value rather than restoring ChoiceValue.
+        /// Like × and Escape, restores ChoiceValue rather than keeping the clicked value.
         /// </summary>
         private void Cancle_Click(object sender, RoutedEventArgs e)
         {
+            ReturnValue = ChoiceValue;
             Close();
         }
     }
