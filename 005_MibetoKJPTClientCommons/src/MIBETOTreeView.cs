@@ -124,7 +124,10 @@ namespace Mibeto.KJPT.Client.Commons
                 StackPanel sp = new StackPanel();
                 sp.Orientation = System.Windows.Controls.Orientation.Horizontal;
                 Image imagePath = new Image();
-                imagePath.Source = new BitmapImage(new Uri((myTNCE as TreeNodeConfigEntity).TreeNodeImagePath, UriKind.RelativeOrAbsolute));
+                if (!string.IsNullOrEmpty(myTNCE.TreeNodeImagePath))
+                {
+                    imagePath.Source = new BitmapImage(new Uri((myTNCE as TreeNodeConfigEntity).TreeNodeImagePath, UriKind.RelativeOrAbsolute));
+                }
                 TextBlock tb = new TextBlock();
                 tb.Text = defualBlack + (myTNCE as TreeNodeConfigEntity).TreeNodeText;
                 sp.Children.Add(imagePath);
