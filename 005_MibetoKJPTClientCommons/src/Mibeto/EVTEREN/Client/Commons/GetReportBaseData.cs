@@ -176,9 +176,10 @@ namespace Mibeto.KJPT.Client.Commons
                                             zspmxx.DESL = node4.InnerText;
                                             if (!string.IsNullOrEmpty(zspmxx.DESL))
                                             {
-                                                // Same normalisation as the rate above, e.g. "240"
-                                                // becomes "240.00". An empty value becomes "0.00".
-                                                zspmxx.DESL = double.Parse(zspmxx.DESL).ToString("N2");
+                                                // At least two decimals with group separators; small
+                                                // rates keep their places, e.g. "240" becomes "240.00"
+                                                // and "0.003" stays "0.003". An empty value becomes "0.00".
+                                                zspmxx.DESL = double.Parse(zspmxx.DESL).ToString("#,##0.00####");
                                             }
                                             else
                                             {
@@ -321,7 +322,7 @@ namespace Mibeto.KJPT.Client.Commons
             try
             {
                 AnnualIncomeTaxBaseDataEntity entity = new AnnualIncomeTaxBaseDataEntity();
-                string requestXml = "<?xml version=\"1.0\" encoding=\"GBK\"?><taxML comment=\"年度所得税A总机构金三初始化申报表信息\"><business><djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh><sssq_q>" + beginTaxReportingPeriod.ToString("2016-01-01") + "</sssq_q><sssq_z>" + endTaxReportingPeriod.ToString("2016-12-31") + "</sssq_z></business></taxML>";
+                string requestXml = "<?xml version=\"1.0\" encoding=\"GBK\"?><taxML comment=\"年度所得税A总机构金三初始化申报表信息\"><business><djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh><sssq_q>" + beginTaxReportingPeriod.ToString("yyyy-MM-dd") + "</sssq_q><sssq_z>" + endTaxReportingPeriod.ToString("yyyy-MM-dd") + "</sssq_z></business></taxML>";
                 // This call passes an extra "Y" argument that the consumption-tax requests do not.
                 string formXml = Common.doServiceForNew("HXZG.SDS.NDSDSAZJGINITSBBSJGETGT3", requestXml, "Y");
                 XmlDocument document = new XmlDocument();
