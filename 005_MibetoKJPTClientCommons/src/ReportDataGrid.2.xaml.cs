@@ -247,12 +247,13 @@ namespace Mibeto.KJPT.Client.Commons
         {
             try
             {
+                equation.IsCalculate = true;
                 //判断公式中是否该公式的代入值需要recompute
                 foreach (CellAttributeEntity cell in equation.CellAttributes)
                 {
                     // Inputs that are themselves results of uncalculated equations are evaluated
-                    // first, depth-first. Formulas must not refer to each other in a cycle:
-                    // IsCalculate is set only at the end, so a cycle would recurse without end.
+                    // first, depth-first. IsCalculate is set before this, so formulas that refer
+                    // to each other in a cycle do not recurse without end.
                     if (dEquation.ContainsKey(cell.GetCellAttributeName()) && !dEquation[cell.GetCellAttributeName()].IsCalculate)
                     {
                         FormulaComputing(dEquation[cell.GetCellAttributeName()], ref dEquation, ref cells);
@@ -301,7 +302,7 @@ namespace Mibeto.KJPT.Client.Commons
                         {
                             if (roundKeyNumber == 5)
                             {
-                                result = Math.Round(computed + 0.005, (2), MidpointRounding.AwayFromZero).ToString("N3");
+                                result = Math.Round(computed + Math.Sign(computed) * 0.005, (2), MidpointRounding.AwayFromZero).ToString("N3");
                             }
                             else
                             {
@@ -317,7 +318,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 // DecimalDigits 2 it is 0.005, so 2.345 becomes 2.35 before
                                 // rounding; with 0 it is 0.5. DecimalDigits must be 0 to 15 or
                                 // Math.Round throws.
-                                double rounded = Math.Round(computed + Convert.ToDouble("0." + "5".PadLeft(Convert.ToInt32(equation.DecimalDigits) + 1, '0')), Convert.ToInt32(equation.DecimalDigits), MidpointRounding.AwayFromZero);
+                                double rounded = Math.Round(computed + Math.Sign(computed) * Convert.ToDouble("0." + "5".PadLeft(Convert.ToInt32(equation.DecimalDigits) + 1, '0')), Convert.ToInt32(equation.DecimalDigits), MidpointRounding.AwayFromZero);
                                 // Shows one more decimal than was kept, with group separators.
                                 // With 2 digits the format is "N3", so 1234.5 shows as "1,234.500"
                                 // where the culture uses those separators.
