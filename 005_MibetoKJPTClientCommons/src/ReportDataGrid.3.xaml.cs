@@ -411,11 +411,13 @@ namespace Mibeto.KJPT.Client.Commons
             try
             {
                 // The text is read as up to eight hex digits in AARRGGBB order. "#FF00FFFF" gives
-                // A 255, R 0, G 255, B 255. Six digits such as "00ffff" leave A at 0. More than
-                // eight digits overflow int and throw.
+                // A 255, R 0, G 255, B 255. Six digits such as "00ffff" are read as RRGGBB with A
+                // at 255. More than eight digits overflow int and throw.
                 if (ColorName.StartsWith("#"))
                     ColorName = ColorName.Replace("#", string.Empty);
                 int v = int.Parse(ColorName, System.Globalization.NumberStyles.HexNumber);
+                if (ColorName.Length == 6)
+                    v |= unchecked((int)0xFF000000);
                 return new System.Windows.Media.Color()
                 {
                     A = Convert.ToByte((v >> 24) & 255),
