@@ -129,6 +129,7 @@ namespace Mibeto.KJPT.Client.Commons
                 // go on.
                 if (Listsbgyjy == null || Listsbgyjy.Count == 0) return null;
                 string RetMessage = null;
+                bool IsConfirmed = false;
                 foreach (var item in Listsbgyjy)
                 {
                     RetMessage = VerificationForm(item, IsShowMessage);
@@ -161,6 +162,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     return false;
                                 case "1":
                                     bool Ispass = false;
+                                    if (RetMessage == null) continue;
                                     // With ';' the message is a list of segments of the form
                                     // "text@yes/no[/after]" or "text@flag_true". Every non-blank
                                     // segment must contain '@', or c[1] throws.
@@ -217,10 +219,10 @@ namespace Mibeto.KJPT.Client.Commons
                                             }
                                         }
                                         if (Ispass) continue;
-                                        // Reaching the end without a "_true" segment returns true
-                                        // at once, so the remaining rules in the list are not
-                                        // evaluated.
-                                        return true;
+                                        // Reaching the end without a "_true" segment also moves
+                                        // on to the later rules, and the check ends with true.
+                                        IsConfirmed = true;
+                                        continue;
                                     }
                                     else
                                     {
@@ -233,9 +235,10 @@ namespace Mibeto.KJPT.Client.Commons
                                             },
                                             item.XXBM) == MibetoMessageResult.YES)
                                         {
-                                            // Yes ends the whole check with true and later rules
-                                            // are not run. Cancel falls through to false.
-                                            return true;
+                                            // Yes moves on to the later rules and the check ends
+                                            // with true. Cancel falls through to false.
+                                            IsConfirmed = true;
+                                            continue;
                                         }
                                     }
                                     return false;
@@ -247,6 +250,7 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                     }
                 }
+                if (IsConfirmed) return true;
                 // "100" is the pass code used by every check in this class.
                 return "100";
             }
