@@ -63,11 +63,18 @@ namespace Mibeto.KJPT.Client.Commons
                         if (!string.IsNullOrEmpty(Others.RowNamebyColumn))
                         {
                             ListCell[0].ColumnNumber = Others.RowNamebyColumn;
-                            // Index 0 is replaced, not added, so param must already hold at least
-                            // one entry here (value1, value2 or a formula value), or this throws.
+                            // Index 0 is replaced when param already holds an entry (value1,
+                            // value2 or a formula value); otherwise the cell value is added.
                             // It also changes the caller's first cell in place: its ColumnNumber
                             // becomes RowNamebyColumn.
-                            param[0] = GetVerificationCellValue(ListCell[0]);
+                            if (param.Count > 0)
+                            {
+                                param[0] = GetVerificationCellValue(ListCell[0]);
+                            }
+                            else
+                            {
+                                param.Add(GetVerificationCellValue(ListCell[0]));
+                            }
                         }
 
                         if (param != null && param.Count() > 0)
