@@ -158,6 +158,7 @@ namespace Mibeto.KJPT.Client.Commons
             }
             catch (Exception ex)
             {
+                ReportHelper.IsChangeOn = true;
                 throw ex;
             }
         }
@@ -304,6 +305,7 @@ namespace Mibeto.KJPT.Client.Commons
             }
             catch (Exception ex)
             {
+                ReportHelper.IsChangeOn = true;
                 throw ex;
             }
         }
@@ -927,6 +929,7 @@ namespace Mibeto.KJPT.Client.Commons
             }
             catch (Exception ex)
             {
+                ReportHelper.IsChangeOn = true;
                 throw ex;
             }
         }
