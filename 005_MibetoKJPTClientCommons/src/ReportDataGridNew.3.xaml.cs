@@ -349,8 +349,11 @@ namespace Mibeto.KJPT.Client.Commons
                         GridDataFooter.ColumnDefinitions.Add(fColumnDefinition);
                         TextBlock txtBlock = new TextBlock();
                         // The footer text is sized from the header column already added at index
-                        // `columns`, so it follows that column's width, less 4.
-                        txtBlock.Width = GridDataTitle.ColumnDefinitions[columns].Width.Value - 4;
+                        // `columns`, so for a fixed-width column it follows that width, less 4.
+                        if (GridDataTitle.ColumnDefinitions[columns].Width.IsAbsolute)
+                        {
+                            txtBlock.Width = GridDataTitle.ColumnDefinitions[columns].Width.Value - 4;
+                        }
                         txtBlock.VerticalAlignment = VerticalAlignment.Center;
                         // Footer names always use row 0, because the footer has a single row.
                         txtBlock.Name = "TextBlockFooter_" + model.StartPoint.ColumnPoint.ToString() + "_0_" + this.Name;
