@@ -10,6 +10,7 @@ namespace Mibeto.KJPT.Client.Commons
     {
         public ReportDataGridNew()
         {
+            InitializeComponent();
         }
     }
 }
