@@ -28,7 +28,7 @@ namespace Mibeto.KJPT.Client.Commons
         {
             try
             {
-
+                equation.IsCalculate = true;
                 foreach (CellAttributeEntity atts in equation.CellAttributes)
                 {
 
@@ -77,10 +77,10 @@ namespace Mibeto.KJPT.Client.Commons
                         {
                             if (iDouble == 5)
                             {
-                                // When GetRoundKeyNumber returns 5, 0.005 is added before rounding
+                                // When GetRoundKeyNumber returns 5, 0.005 is added away from zero before rounding
                                 // to two places. For example, 1.234 becomes 1.239, which rounds to
                                 // 1.24 and is shown with "N3" as "1.240".
-                                returnString = Math.Round((dd + 0.005), 2, MidpointRounding.AwayFromZero).ToString("N3");
+                                returnString = Math.Round((dd + Math.Sign(dd) * 0.005), 2, MidpointRounding.AwayFromZero).ToString("N3");
                             }
                             else
                             {
@@ -93,9 +93,9 @@ namespace Mibeto.KJPT.Client.Commons
                             {
                                 // The offset is half a unit one place past the kept digits. For
                                 // example, DecimalDigits 2 gives "5".PadLeft(3,'0') = "005", so
-                                // 0.005 is added, and DecimalDigits 0 gives 0.5. The result is
+                                // 0.005 is added away from zero, and DecimalDigits 0 gives 0.5. The result is
                                 // shown with one more decimal than it was rounded to.
-                                returnString = Math.Round(dd + Convert.ToDouble("0." + "5".PadLeft(Convert.ToInt32(equation.DecimalDigits) + 1, '0')), Convert.ToInt32(equation.DecimalDigits), MidpointRounding.AwayFromZero).ToString("N" + (equation.DecimalDigits + 1));
+                                returnString = Math.Round(dd + Math.Sign(dd) * Convert.ToDouble("0." + "5".PadLeft(Convert.ToInt32(equation.DecimalDigits) + 1, '0')), Convert.ToInt32(equation.DecimalDigits), MidpointRounding.AwayFromZero).ToString("N" + (equation.DecimalDigits + 1));
                             }
                             else
                             {
