@@ -549,11 +549,11 @@ namespace Mibeto.KJPT.Client.Commons
                                                     continue;
                                                 case 38://A108020 ↓
                                                     continue;
-                                                // Sheet row 29 is not read. Instead grid row 29 (not
-                                                // 29 − 2) is always ticked, so it cannot be switched
+                                                // Sheet row 29 is not read. Instead its grid row 27
+                                                // (29 − 2) is always ticked, so it cannot be switched
                                                 // off from the workbook.
                                                 case 29://A000000
-                                                    ird00000021.DataSource[29].L3 = "True";
+                                                    ird00000021.DataSource[irdzxb].L3 = "True";
                                                     continue;
                                             }
                                             sCellValue = SheetGetCellValue(child.Value, ird001, 2);
