@@ -140,15 +140,13 @@ namespace Mibeto.KJPT.Client.Commons
                                 var c479 = SheetGetCellValue(keyValue.Value, 38, 4);
                                 if (Double.TryParse(c479, out db))
                                 {
-                                    // Math.Round already removes the fraction, so "N2" only adds
-                                    // ".00", e.g. 12.5 rounds to 12 (banker's rounding) and shows
-                                    // as "12.00".
-                                    reportData.DataSource[4].L2 = Math.Round(db).ToString("N2");
+                                    // "N2" keeps two decimal places, e.g. 12.5 shows as "12.50".
+                                    reportData.DataSource[4].L2 = db.ToString("N2");
                                 }
                                 var k479 = SheetGetCellValue(keyValue.Value, 38, 11);
                                 if (Double.TryParse(k479, out db))
                                 {
-                                    reportData.DataSource[4].L5 = Math.Round(db).ToString("N2");
+                                    reportData.DataSource[4].L5 = db.ToString("N2");
                                 }
                                 var lz = SheetGetCellValue(keyValue.Value, 39, 4);
                                 switch (lz)
