@@ -123,9 +123,8 @@ namespace Mibeto.KJPT.Client.Commons
                     int j = i;
                     foreach (KeyValuePair<int, string> kv in dicEndReadModeFlag)
                     {
-                        // This also stops counting when sheet row j is missing, even though the
-                        // cells are read from the current row.
-                        var rField = Sheet.GetRow(j);
+                        // All marker cells are read from the current row.
+                        var rField = Sheet.GetRow(i);
                         if (null == rField)
                         {
                             break;
