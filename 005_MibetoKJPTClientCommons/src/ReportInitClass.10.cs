@@ -70,7 +70,8 @@ namespace Mibeto.KJPT.Client.Commons
                         {
                             gridA200000_5 = dic["A200000_6"];
                         }
-                        gridMain.DataSource[0].L38 = dataNew.QYSDS_A_YJD2018_JCSJ.jdftfzjgFlag;
+                        if (dataNew.QYSDS_A_YJD2018_JCSJ != null)
+                            gridMain.DataSource[0].L38 = dataNew.QYSDS_A_YJD2018_JCSJ.jdftfzjgFlag;
                         if (dataNew.listQYSDSA_2018_ZB != null)
                         {
                             // Row 8's L1 is read as a 1-based position in listQYSDSA_2018_ZB. For
@@ -116,8 +117,8 @@ namespace Mibeto.KJPT.Client.Commons
                         gridRLQY_A200000_5.DataSource[1].L5 = App.SelectedQYXX.QYSH;
                         // Fixed, biological and intangible assets are read from elements 0, 3 and
                         // 6, so this list needs at least 7 items once it is non-empty. The Count >
-                        // 0 check alone does not guarantee that.
-                        if (dataNew.listQYSDSA_2015_GDZC != null && dataNew.listQYSDSA_2015_GDZC.Count > 0)
+                        // 6 check guarantees that.
+                        if (dataNew.listQYSDSA_2015_GDZC != null && dataNew.listQYSDSA_2015_GDZC.Count > 6)
                         {
                             gridA201020.DataSource[1].L38 = dataNew.listQYSDSA_2015_GDZC[0].hjyz;//固定资产一般企业加速折旧额
                             gridA201020.DataSource[2].L38 = dataNew.listQYSDSA_2015_GDZC[3].hjyz;//生物资产一般企业加速折旧额
@@ -359,7 +360,7 @@ namespace Mibeto.KJPT.Client.Commons
                         // This runs after the 2015 block, so whenever both lists are present the
                         // 2018 figures overwrite L34 to L38 of rows 1 to 3. Elements 1 to 3 are
                         // used here, so element 0 is skipped and the list needs at least 4 items.
-                        if (dataNew.listQYSDSA_2018_GDZC != null && dataNew.listQYSDSA_2018_GDZC.Count > 0)
+                        if (dataNew.listQYSDSA_2018_GDZC != null && dataNew.listQYSDSA_2018_GDZC.Count > 3)
                         {
                             gridA201020.DataSource[1].L38 = dataNew.listQYSDSA_2018_GDZC[1].zcyz;//固定资产一般企业加速折旧额
                             gridA201020.DataSource[2].L38 = dataNew.listQYSDSA_2018_GDZC[2].zcyz;//生物资产一般企业加速折旧额
