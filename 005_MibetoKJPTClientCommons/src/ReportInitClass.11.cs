@@ -276,7 +276,7 @@ namespace Mibeto.KJPT.Client.Commons
                                         syzqybdb.SetCellValue(item[10].ToString(), "20", (H).ToString(), true, true);
                                         syzqybdb.SetCellValue(item[11].ToString(), "21", (H).ToString(), true, true);
                                     }
-                                    else if (H <= 14)
+                                    else if ((H > 12) && (H <= 14))
                                     {
                                         syzqybdb.SetCellValue(item[2].ToString(), "12", (H - 13 + 7).ToString(), true, true);
                                         syzqybdb.SetCellValue(item[3].ToString(), "13", (H - 13 + 7).ToString(), true, true);
@@ -289,7 +289,7 @@ namespace Mibeto.KJPT.Client.Commons
                                         syzqybdb.SetCellValue(item[10].ToString(), "20", (H - 13 + 7).ToString(), true, true);
                                         syzqybdb.SetCellValue(item[11].ToString(), "21", (H - 13 + 7).ToString(), true, true);
                                     }
-                                    else if (H <= 26)
+                                    else if ((H > 14) && (H <= 26))
                                     {
                                         syzqybdb.SetCellValue(item[2].ToString(), "12", (H - 15 + 10).ToString(), true, true);
                                         syzqybdb.SetCellValue(item[3].ToString(), "13", (H - 15 + 10).ToString(), true, true);
@@ -652,7 +652,7 @@ namespace Mibeto.KJPT.Client.Commons
                                             }
                                             break;
                                         case 2:
-                                            if (endDate.Month == 2)
+                                            if (endDate.Month == 3)
                                             {
                                                 SetTableItemVisibility("Sb255954d6e046f5ac696819700a6325", Visibility.Visible, dicReports);
                                             }
