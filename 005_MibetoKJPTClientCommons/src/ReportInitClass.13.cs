@@ -627,10 +627,10 @@ namespace Mibeto.KJPT.Client.Commons
                             ReportDataGrid<SB_MBBEntity> rdg_CWSJZCL = list_SDSANB["财务数据（资产类）"];
                             // The "200" test on the basic-information code mirrors the one that
                             // sets L30 = "2" above. This adjustment is skipped when the code
-                            // contains "200". The lookup uses the "基础信息" key directly, without a
-                            // ContainsKey check.
-                            if (!list_SDSANB["基础信息"].DataSource[2].L2.Contains("200") && //不是小企业
-                            list_SDSANB.ContainsKey("A105000 "))
+                            // contains "200". A missing "基础信息" form or empty code is treated as
+                            // not containing "200".
+                            if (list_SDSANB.ContainsKey("A105000 ") &&
+                            !(list_SDSANB.ContainsKey("基础信息") && (list_SDSANB["基础信息"].DataSource[2].L2 ?? "").Contains("200"))) //不是小企业
                             {
                                 //A105000纳税调整项目明细表赋值
                                 ReportDataGrid<SB_MBBEntity> rdg_A105000 = list_SDSANB["A105000 "];
