@@ -91,11 +91,11 @@ namespace Mibeto.KJPT.Client.Commons
                         // For all other codes it is cleared.
                         if (!str208.Equals("500") && !str208.Equals("600") && !string.IsNullOrEmpty(rdgA107042.DataSource[24].L5))
                         { rdgA107042.SetCellValue("", "5", "24", true, true); }//安置残疾人员本年实际安置人数
-                        // Both branches clear rows 18 and 19 whenever they hold a value. Row 20 is
-                        // reset to zero together with row 19.
-                        if (str208 == "230")
+                        // Rows 18 and 19 are cleared when they hold a value, unless the code is 230,
+                        // 313 or 323. Row 20 is reset to zero together with row 19.
+                        if (str208 == "230" || str208 == "313" || str208 == "323")
                         {
-                            if (!(str208 == "313" || str208 == "323"))             
+                            if (!(str208 == "230" || str208 == "313" || str208 == "323"))             
                             {
                                 if (!string.IsNullOrEmpty(rdgA107042.DataSource[18].L5)) 
                                 { rdgA107042.SetCellValue("", "5", "18", true, true); }
