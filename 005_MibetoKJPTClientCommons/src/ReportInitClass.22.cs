@@ -301,7 +301,7 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                         VATZZSJMMXB jmMx;
                         XmlNode zzsJmsMx = xmlDocSon.SelectSingleNode("taxML/business/returnData/ZzsJmsMx");
-                        XmlNode sccjbz = xmlDocSon.SelectSingleNode("taxML/business/returnData/ZzsJmsMx");
+                        XmlNode sccjbz = xmlDocSon.SelectSingleNode("taxML/business/returnData/ZzsJmsMx/sccjbz");
                         if (zzsJmsMx != null && sccjbz != null && sccjbz.InnerText != "Y")
                         {
                             retreportFormData.returnData.listVATZZSJMMXB = new List<VATZZSJMMXB>();
