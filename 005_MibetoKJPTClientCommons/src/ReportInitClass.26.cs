@@ -198,13 +198,13 @@ namespace Mibeto.KJPT.Client.Commons
                                             zSPMXX.BLSL = "0.00";
                                         }
                                         break;
-                                    // The fixed-quantity rate goes through the same normalization,
-                                    // e.g. "0.003" becomes "0.00" because N2 rounds to two places.
+                                    // The fixed-quantity rate keeps at least two decimals with grouping,
+                                    // and small rates keep their extra places, e.g. "0.003" stays "0.003".
                                     case "desl":
                                         zSPMXX.DESL = subNode.InnerText;
                                         if (!string.IsNullOrEmpty(zSPMXX.DESL))
                                         {
-                                            zSPMXX.DESL = double.Parse(zSPMXX.DESL).ToString("N2");
+                                            zSPMXX.DESL = double.Parse(zSPMXX.DESL).ToString("#,##0.00####");
                                         }
                                         else
                                         {
