@@ -643,7 +643,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 {
                                     if (CellValueChangeClass.dicSelectDictionaryChange.ContainsKey(SB_MBBEntity.L4.Split('|')[0]))
                                     {
-                                        ReportCombox("L4List", CellValueChangeClass.dicSelectDictionaryChange[SB_MBBEntity.L4.Split('|')[0]], SB_MBBEntity);
+                                        ReportCombox("L5List", CellValueChangeClass.dicSelectDictionaryChange[SB_MBBEntity.L4.Split('|')[0]], SB_MBBEntity);
                                     }
                                 }
                             }
@@ -665,7 +665,7 @@ namespace Mibeto.KJPT.Client.Commons
                             if (!string.IsNullOrEmpty(L2Entity.L6))
                             {
                                 ReportCombox("L6List", GetSelectDictionaryChange(L2Entity.L6), L2Entity);
-                                if (!string.IsNullOrEmpty(L2Entity.L6))
+                                if (!string.IsNullOrEmpty(_3Entity.L6))
                                 {
                                     ReportCombox("L6List", GetSelectDictionaryChange(_3Entity.L6), _3Entity);
                                 }
