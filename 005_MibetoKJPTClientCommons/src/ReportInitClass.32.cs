@@ -1401,7 +1401,7 @@ namespace Mibeto.KJPT.Client.Commons
                                                                                         case "ewbhxl":
                                                                                             LRB.ewbhxl = xn2.InnerText;
                                                                                             break;
-                                                                                        case "cwbbLRB":
+                                                                                        case "xmmc":
                                                                                             LRB.xmmc = xn2.InnerText;
                                                                                             break;
                                                                                         case "fblc":
@@ -1440,7 +1440,7 @@ namespace Mibeto.KJPT.Client.Commons
                                                                                         case "ewbhxl":
                                                                                             XJLLB.ewbhxl = xn2.InnerText;
                                                                                             break;
-                                                                                        case "cwbbLRB":
+                                                                                        case "xmmc":
                                                                                             XJLLB.xmmc = xn2.InnerText;
                                                                                             break;
                                                                                         case "fblc":
@@ -1477,7 +1477,7 @@ namespace Mibeto.KJPT.Client.Commons
                                                                                         case "ewbhxl":
                                                                                             cwbbSYZQYBD.ewbhxl = xn2.InnerText;
                                                                                             break;
-                                                                                        case "cwbbLRB":
+                                                                                        case "xmmc":
                                                                                             cwbbSYZQYBD.xmmc = xn2.InnerText;
                                                                                             break;
                                                                                         case "fblc":
