@@ -95,7 +95,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                                 if (annualIncomeTaxBaseDataEntity.NSRJBXX.ContainsKey("qyjcxxbForm"))
                                 {
-                                    NSRJBXX qyjcxxbForm = annualIncomeTaxBaseDataEntity.NSRJBXX["a000000"];
+                                    NSRJBXX qyjcxxbForm = annualIncomeTaxBaseDataEntity.NSRJBXX["qyjcxxbForm"];
                                     // hznsqy decides which single row of the summary-payment block
                                     // gets its L2 tick. Values outside the listed codes tick
                                     // nothing.
@@ -1130,7 +1130,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 double bndyzztjjce_ul = 0;
 
                                 //列循环
-                                for (int i = 0; i < hbdataGrid.DataSource.Count; i++)
+                                for (int i = 0; i < hbdataGrid.DataSource.Count && i < annualIncomeTaxBaseDataEntity.FHB.Count; i++)
                                 {
                                     //被投资企业的信息
                                     msg = hbdataGrid.SetCellValue(annualIncomeTaxBaseDataEntity.FHB[i].L3, "3", i.ToString());
