@@ -216,7 +216,7 @@ namespace Mibeto.KJPT.Client.Commons
                 }
                 // This check runs whatever the status. For any code other than "405", the detail
                 // grid is emptied.
-                if (sdsjdndData.zsfsDm != "405")
+                if (sdsjdndData != null && sdsjdndData.zsfsDm != "405")
                 {
                     qtsdzsmx.DataSource.Clear();
                     qtsdzsmx.Refresh();
