@@ -617,9 +617,12 @@ namespace Mibeto.KJPT.Client.Commons
                 }
                 // The average headcount, the average assets and the count are written for every
                 // fill state and period, unlike the period-end figures above.
-                dgMbbFB2.DataSource[1].L30 = data.QYSDSB_2018_JCSJ.cyrsPjsLjs;
-                dgMbbFB2.DataSource[1].L31 = data.QYSDSB_2018_JCSJ.zczePjsLjs;
-                dgMbbFB2.DataSource[1].L32 = data.QYSDSB_2018_JCSJ.ysbJds;
+                if (data != null && data.QYSDSB_2018_JCSJ != null)
+                {
+                    dgMbbFB2.DataSource[1].L30 = data.QYSDSB_2018_JCSJ.cyrsPjsLjs;
+                    dgMbbFB2.DataSource[1].L31 = data.QYSDSB_2018_JCSJ.zczePjsLjs;
+                    dgMbbFB2.DataSource[1].L32 = data.QYSDSB_2018_JCSJ.ysbJds;
+                }
 
                 dgMbbFB1.RepeatComputationalFormula();
             }
