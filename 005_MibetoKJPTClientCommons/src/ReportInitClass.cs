@@ -75,9 +75,9 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                         else
                         {
-                            // When ReportDataBase is null, this ToString call throws
-                            // NullReferenceException rather than setting a message.
-                            returnMessage = ReportDataBase.ToString();
+                            // When ReportDataBase is null, a fixed message is used
+                            // instead of its ToString text.
+                            returnMessage = ReportDataBase != null ? ReportDataBase.ToString() : "未获取到报表数据";
                             reBool = false;
                         }
                         break;
