@@ -202,10 +202,9 @@ namespace Mibeto.KJPT.Client.Commons
                     int row = (Convert.ToInt16(list[i].CZWDXH) - 1);
                     ListReport[row].ID = list[i].CZWDXH;
                     ListReport[row].ZJ = list[i].ZJ;
-                    // The current value is read from position i, the record's place in the sorted
-                    // list, while the result is written to row.
-                    ListReport[row].L1 = SetValue(ListReport[i].L1, list[i].L1);
-                    ListReport[row].L2 = SetValue(ListReport[i].L2, list[i].L2);
+                    // The current value is read from the same row that the result is written to.
+                    ListReport[row].L1 = SetValue(ListReport[row].L1, list[i].L1);
+                    ListReport[row].L2 = SetValue(ListReport[row].L2, list[i].L2);
                     // Marking the row Update tells the save step to write it back.
                     ListReport[row].BES = BaseEntity.BaseEntityState.Update;
 
@@ -268,9 +267,9 @@ namespace Mibeto.KJPT.Client.Commons
                     int row = (Convert.ToInt16(list[i].CZWDXH) - 1);
                     ListReport[row].ID = list[i].CZWDXH;
                     ListReport[row].ZJ = list[i].ZJ;
-                    ListReport[row].L1 = SetValue(ListReport[i].L1, list[i].L1);
-                    ListReport[row].L2 = SetValue(ListReport[i].L2, list[i].L2);
-                    ListReport[row].L3 = SetValue(ListReport[i].L3, list[i].L3);
+                    ListReport[row].L1 = SetValue(ListReport[row].L1, list[i].L1);
+                    ListReport[row].L2 = SetValue(ListReport[row].L2, list[i].L2);
+                    ListReport[row].L3 = SetValue(ListReport[row].L3, list[i].L3);
                     ListReport[row].BES = BaseEntity.BaseEntityState.Update;
 
                 }
@@ -324,10 +323,10 @@ namespace Mibeto.KJPT.Client.Commons
                     int row = (Convert.ToInt16(list[i].CZWDXH) - 1);
                     ListReport[row].ZJ = list[i].ZJ;
                     ListReport[row].ID = list[i].CZWDXH;
-                    ListReport[row].L1 = SetValue(ListReport[i].L1, list[i].L1);
-                    ListReport[row].L2 = SetValue(ListReport[i].L2, list[i].L2);
-                    ListReport[row].L3 = SetValue(ListReport[i].L3, list[i].L3);
-                    ListReport[row].L4 = SetValue(ListReport[i].L4, list[i].L4);
+                    ListReport[row].L1 = SetValue(ListReport[row].L1, list[i].L1);
+                    ListReport[row].L2 = SetValue(ListReport[row].L2, list[i].L2);
+                    ListReport[row].L3 = SetValue(ListReport[row].L3, list[i].L3);
+                    ListReport[row].L4 = SetValue(ListReport[row].L4, list[i].L4);
                     ListReport[row].BES = BaseEntity.BaseEntityState.Update;
                 }
                 if (!dicReadData.ContainsKey(CZWDBH))
@@ -373,11 +372,11 @@ namespace Mibeto.KJPT.Client.Commons
                     int row = (Convert.ToInt16(list[i].CZWDXH) - 1);
                     ListReport[row].ZJ = list[i].ZJ;
                     ListReport[row].ID = list[i].CZWDXH;
-                    ListReport[row].L1 = SetValue(ListReport[i].L1, list[i].L1);
-                    ListReport[row].L2 = SetValue(ListReport[i].L2, list[i].L2);
-                    ListReport[row].L3 = SetValue(ListReport[i].L3, list[i].L3);
-                    ListReport[row].L4 = SetValue(ListReport[i].L4, list[i].L4);
-                    ListReport[row].L5 = SetValue(ListReport[i].L5, list[i].L5);
+                    ListReport[row].L1 = SetValue(ListReport[row].L1, list[i].L1);
+                    ListReport[row].L2 = SetValue(ListReport[row].L2, list[i].L2);
+                    ListReport[row].L3 = SetValue(ListReport[row].L3, list[i].L3);
+                    ListReport[row].L4 = SetValue(ListReport[row].L4, list[i].L4);
+                    ListReport[row].L5 = SetValue(ListReport[row].L5, list[i].L5);
                     ListReport[row].BES = BaseEntity.BaseEntityState.Update;
 
                 }
@@ -423,12 +422,12 @@ namespace Mibeto.KJPT.Client.Commons
                     int row = (Convert.ToInt16(list[i].CZWDXH) - 1);
                     ListReport[row].ZJ = list[i].ZJ;
                     ListReport[row].ID = list[i].CZWDXH;
-                    ListReport[row].L1 = SetValue(ListReport[i].L1, list[i].L1);
-                    ListReport[row].L2 = SetValue(ListReport[i].L2, list[i].L2);
-                    ListReport[row].L3 = SetValue(ListReport[i].L3, list[i].L3);
-                    ListReport[row].L4 = SetValue(ListReport[i].L4, list[i].L4);
-                    ListReport[row].L5 = SetValue(ListReport[i].L5, list[i].L5);
-                    ListReport[row].L6 = SetValue(ListReport[i].L6, list[i].L6);
+                    ListReport[row].L1 = SetValue(ListReport[row].L1, list[i].L1);
+                    ListReport[row].L2 = SetValue(ListReport[row].L2, list[i].L2);
+                    ListReport[row].L3 = SetValue(ListReport[row].L3, list[i].L3);
+                    ListReport[row].L4 = SetValue(ListReport[row].L4, list[i].L4);
+                    ListReport[row].L5 = SetValue(ListReport[row].L5, list[i].L5);
+                    ListReport[row].L6 = SetValue(ListReport[row].L6, list[i].L6);
                     ListReport[row].BES = BaseEntity.BaseEntityState.Update;
 
                 }
@@ -474,13 +473,13 @@ namespace Mibeto.KJPT.Client.Commons
                     int row = (Convert.ToInt16(list[i].CZWDXH) - 1);
                     ListReport[row].ZJ = list[i].ZJ;
                     ListReport[row].ID = list[i].CZWDXH;
-                    ListReport[row].L1 = SetValue(ListReport[i].L1, list[i].L1);
-                    ListReport[row].L2 = SetValue(ListReport[i].L2, list[i].L2);
-                    ListReport[row].L3 = SetValue(ListReport[i].L3, list[i].L3);
-                    ListReport[row].L4 = SetValue(ListReport[i].L4, list[i].L4);
-                    ListReport[row].L5 = SetValue(ListReport[i].L5, list[i].L5);
-                    ListReport[row].L6 = SetValue(ListReport[i].L6, list[i].L6);
-                    ListReport[row].L7 = SetValue(ListReport[i].L7, list[i].L7);
+                    ListReport[row].L1 = SetValue(ListReport[row].L1, list[i].L1);
+                    ListReport[row].L2 = SetValue(ListReport[row].L2, list[i].L2);
+                    ListReport[row].L3 = SetValue(ListReport[row].L3, list[i].L3);
+                    ListReport[row].L4 = SetValue(ListReport[row].L4, list[i].L4);
+                    ListReport[row].L5 = SetValue(ListReport[row].L5, list[i].L5);
+                    ListReport[row].L6 = SetValue(ListReport[row].L6, list[i].L6);
+                    ListReport[row].L7 = SetValue(ListReport[row].L7, list[i].L7);
                     ListReport[row].BES = BaseEntity.BaseEntityState.Update;
 
                 }
@@ -526,14 +525,14 @@ namespace Mibeto.KJPT.Client.Commons
                     int row = (Convert.ToInt16(list[i].CZWDXH) - 1);
                     ListReport[row].ZJ = list[i].ZJ;
                     ListReport[row].ID = list[i].CZWDXH;
-                    ListReport[row].L1 = SetValue(ListReport[i].L1, list[i].L1);
-                    ListReport[row].L2 = SetValue(ListReport[i].L2, list[i].L2);
-                    ListReport[row].L3 = SetValue(ListReport[i].L3, list[i].L3);
-                    ListReport[row].L4 = SetValue(ListReport[i].L4, list[i].L4);
-                    ListReport[row].L5 = SetValue(ListReport[i].L5, list[i].L5);
-                    ListReport[row].L6 = SetValue(ListReport[i].L6, list[i].L6);
-                    ListReport[row].L7 = SetValue(ListReport[i].L7, list[i].L7);
-                    ListReport[row].L8 = SetValue(ListReport[i].L8, list[i].L8);
+                    ListReport[row].L1 = SetValue(ListReport[row].L1, list[i].L1);
+                    ListReport[row].L2 = SetValue(ListReport[row].L2, list[i].L2);
+                    ListReport[row].L3 = SetValue(ListReport[row].L3, list[i].L3);
+                    ListReport[row].L4 = SetValue(ListReport[row].L4, list[i].L4);
+                    ListReport[row].L5 = SetValue(ListReport[row].L5, list[i].L5);
+                    ListReport[row].L6 = SetValue(ListReport[row].L6, list[i].L6);
+                    ListReport[row].L7 = SetValue(ListReport[row].L7, list[i].L7);
+                    ListReport[row].L8 = SetValue(ListReport[row].L8, list[i].L8);
                     ListReport[row].BES = BaseEntity.BaseEntityState.Update;
 
                 }
