@@ -54,36 +54,36 @@ namespace Mibeto.KJPT.Client.Commons
                     int index = Convert.ToInt16(entitys[i].CZWDXH) - 1;
                     ListReport[index].ID = entitys[i].CZWDXH;
                     ListReport[index].ZJ = entitys[i].ZJ;
-                    ListReport[index].L1 = SetValue(ListReport[i].L1, entitys[i].L1);
-                    ListReport[index].L2 = SetValue(ListReport[i].L2, entitys[i].L2);
-                    ListReport[index].L3 = SetValue(ListReport[i].L3, entitys[i].L3);
-                    ListReport[index].L4 = SetValue(ListReport[i].L4, entitys[i].L4);
-                    ListReport[index].L5 = SetValue(ListReport[i].L5, entitys[i].L5);
-                    ListReport[index].L6 = SetValue(ListReport[i].L6, entitys[i].L6);
-                    ListReport[index].L7 = SetValue(ListReport[i].L7, entitys[i].L7);
-                    ListReport[index].L8 = SetValue(ListReport[i].L8, entitys[i].L8);
-                    ListReport[index].L9 = SetValue(ListReport[i].L9, entitys[i].L9);
-                    ListReport[index].L10 = SetValue(ListReport[i].L10, entitys[i].L10);
-                    ListReport[index].L11 = SetValue(ListReport[i].L11, entitys[i].L11);
-                    ListReport[index].L12 = SetValue(ListReport[i].L12, entitys[i].L12);
-                    ListReport[index].L13 = SetValue(ListReport[i].L13, entitys[i].L13);
-                    ListReport[index].L14 = SetValue(ListReport[i].L14, entitys[i].L14);
-                    ListReport[index].L15 = SetValue(ListReport[i].L15, entitys[i].L15);
-                    ListReport[index].L16 = SetValue(ListReport[i].L16, entitys[i].L16);
-                    ListReport[index].L17 = SetValue(ListReport[i].L17, entitys[i].L17);
-                    ListReport[index].L18 = SetValue(ListReport[i].L18, entitys[i].L18);
-                    ListReport[index].L19 = SetValue(ListReport[i].L19, entitys[i].L19);
-                    ListReport[index].L20 = SetValue(ListReport[i].L20, entitys[i].L20);
-                    ListReport[index].L21 = SetValue(ListReport[i].L21, entitys[i].L21);
-                    ListReport[index].L22 = SetValue(ListReport[i].L22, entitys[i].L22);
-                    ListReport[index].L23 = SetValue(ListReport[i].L23, entitys[i].L23);
-                    ListReport[index].L24 = SetValue(ListReport[i].L24, entitys[i].L24);
-                    ListReport[index].L25 = SetValue(ListReport[i].L25, entitys[i].L25);
-                    ListReport[index].L26 = SetValue(ListReport[i].L26, entitys[i].L26);
-                    ListReport[index].L27 = SetValue(ListReport[i].L27, entitys[i].L27);
-                    ListReport[index].L28 = SetValue(ListReport[i].L28, entitys[i].L28);
-                    ListReport[index].L29 = SetValue(ListReport[i].L29, entitys[i].L29);
-                    ListReport[index].L30 = SetValue(ListReport[i].L30, entitys[i].L30);
+                    ListReport[index].L1 = SetValue(ListReport[index].L1, entitys[i].L1);
+                    ListReport[index].L2 = SetValue(ListReport[index].L2, entitys[i].L2);
+                    ListReport[index].L3 = SetValue(ListReport[index].L3, entitys[i].L3);
+                    ListReport[index].L4 = SetValue(ListReport[index].L4, entitys[i].L4);
+                    ListReport[index].L5 = SetValue(ListReport[index].L5, entitys[i].L5);
+                    ListReport[index].L6 = SetValue(ListReport[index].L6, entitys[i].L6);
+                    ListReport[index].L7 = SetValue(ListReport[index].L7, entitys[i].L7);
+                    ListReport[index].L8 = SetValue(ListReport[index].L8, entitys[i].L8);
+                    ListReport[index].L9 = SetValue(ListReport[index].L9, entitys[i].L9);
+                    ListReport[index].L10 = SetValue(ListReport[index].L10, entitys[i].L10);
+                    ListReport[index].L11 = SetValue(ListReport[index].L11, entitys[i].L11);
+                    ListReport[index].L12 = SetValue(ListReport[index].L12, entitys[i].L12);
+                    ListReport[index].L13 = SetValue(ListReport[index].L13, entitys[i].L13);
+                    ListReport[index].L14 = SetValue(ListReport[index].L14, entitys[i].L14);
+                    ListReport[index].L15 = SetValue(ListReport[index].L15, entitys[i].L15);
+                    ListReport[index].L16 = SetValue(ListReport[index].L16, entitys[i].L16);
+                    ListReport[index].L17 = SetValue(ListReport[index].L17, entitys[i].L17);
+                    ListReport[index].L18 = SetValue(ListReport[index].L18, entitys[i].L18);
+                    ListReport[index].L19 = SetValue(ListReport[index].L19, entitys[i].L19);
+                    ListReport[index].L20 = SetValue(ListReport[index].L20, entitys[i].L20);
+                    ListReport[index].L21 = SetValue(ListReport[index].L21, entitys[i].L21);
+                    ListReport[index].L22 = SetValue(ListReport[index].L22, entitys[i].L22);
+                    ListReport[index].L23 = SetValue(ListReport[index].L23, entitys[i].L23);
+                    ListReport[index].L24 = SetValue(ListReport[index].L24, entitys[i].L24);
+                    ListReport[index].L25 = SetValue(ListReport[index].L25, entitys[i].L25);
+                    ListReport[index].L26 = SetValue(ListReport[index].L26, entitys[i].L26);
+                    ListReport[index].L27 = SetValue(ListReport[index].L27, entitys[i].L27);
+                    ListReport[index].L28 = SetValue(ListReport[index].L28, entitys[i].L28);
+                    ListReport[index].L29 = SetValue(ListReport[index].L29, entitys[i].L29);
+                    ListReport[index].L30 = SetValue(ListReport[index].L30, entitys[i].L30);
                     ListReport[index].BES = BaseEntity.BaseEntityState.EditStatus;
                 }
                 // The flag marks this CZWDBH as already loaded. It is set only when the query
@@ -117,8 +117,8 @@ namespace Mibeto.KJPT.Client.Commons
                     int index = Convert.ToInt16(entitys[i].CZWDXH) - 1;
                     ListReport[index].ZJ = entitys[i].ZJ;
                     ListReport[index].ID = entitys[i].CZWDXH;
-                    ListReport[index].L1 = SetValue(ListReport[i].L1, entitys[i].L1);
-                    ListReport[index].L2 = SetValue(ListReport[i].L2, entitys[i].L2);
+                    ListReport[index].L1 = SetValue(ListReport[index].L1, entitys[i].L1);
+                    ListReport[index].L2 = SetValue(ListReport[index].L2, entitys[i].L2);
                     ListReport[index].BES = BaseEntity.BaseEntityState.EditStatus;
                 }
                 if (!dicReadData.ContainsKey(CZWDBH))
@@ -147,9 +147,9 @@ namespace Mibeto.KJPT.Client.Commons
                     int index = Convert.ToInt16(entitys[i].CZWDXH) - 1;
                     ListReport[index].ZJ = entitys[i].ZJ;
                     ListReport[index].ID = entitys[i].CZWDXH;
-                    ListReport[index].L1 = SetValue(ListReport[i].L1, entitys[i].L1);
-                    ListReport[index].L2 = SetValue(ListReport[i].L2, entitys[i].L2);
-                    ListReport[index].L3 = SetValue(ListReport[i].L3, entitys[i].L3);
+                    ListReport[index].L1 = SetValue(ListReport[index].L1, entitys[i].L1);
+                    ListReport[index].L2 = SetValue(ListReport[index].L2, entitys[i].L2);
+                    ListReport[index].L3 = SetValue(ListReport[index].L3, entitys[i].L3);
                     ListReport[index].BES = BaseEntity.BaseEntityState.EditStatus;
                 }
                 if (!dicReadData.ContainsKey(CZWDBH))
@@ -232,10 +232,10 @@ namespace Mibeto.KJPT.Client.Commons
                     int index = Convert.ToInt16(entitys[i].CZWDXH) - 1;
                     ListReport[index].ZJ = entitys[i].ZJ;
                     ListReport[index].ID = entitys[i].CZWDXH;
-                    ListReport[index].L1 = SetValue(ListReport[i].L1, entitys[i].L1);
-                    ListReport[index].L2 = SetValue(ListReport[i].L2, entitys[i].L2);
-                    ListReport[index].L3 = SetValue(ListReport[i].L3, entitys[i].L3);
-                    ListReport[index].L4 = SetValue(ListReport[i].L4, entitys[i].L4);
+                    ListReport[index].L1 = SetValue(ListReport[index].L1, entitys[i].L1);
+                    ListReport[index].L2 = SetValue(ListReport[index].L2, entitys[i].L2);
+                    ListReport[index].L3 = SetValue(ListReport[index].L3, entitys[i].L3);
+                    ListReport[index].L4 = SetValue(ListReport[index].L4, entitys[i].L4);
                     ListReport[index].BES = BaseEntity.BaseEntityState.EditStatus;
                 }
                 if (!dicReadData.ContainsKey(CZWDBH))
@@ -316,7 +316,7 @@ namespace Mibeto.KJPT.Client.Commons
                         // For any other count, the query is repeated with the template name as a
                         // filter. The rows are then filled in sorted order by position, not by
                         // CZWDXH.
-                        entitys = ServerConfigManager.ScreenSB_CWBB_GY_4L(userManagement, new SB_CWBB_GY_4LEntity() { CZWDBH = CZWDBH, MBMC = bbmb.MODENAME });
+                        entitys = ServerConfigManager.ScreenSB_CWBB_GY_4L(userManagement, new SB_CWBB_GY_4LEntity() { CZWDBH = CZWDBH, MBMC = bbmb.MODENAME }) ?? new List<SB_CWBB_GY_4LEntity>();
                         ReportAddRow(entitys.Count, ListReport);
                         entitys = entitys.OrderBy(p => p.CZWDXH).ToList();
                         for (int i = 0; i < entitys.Count; i++)
@@ -356,11 +356,11 @@ namespace Mibeto.KJPT.Client.Commons
                     int index = Convert.ToInt16(entitys[i].CZWDXH) - 1;
                     ListReport[index].ZJ = entitys[i].ZJ;
                     ListReport[index].ID = entitys[i].CZWDXH;
-                    ListReport[index].L1 = SetValue(ListReport[i].L1, entitys[i].L1);
-                    ListReport[index].L2 = SetValue(ListReport[i].L2, entitys[i].L2);
-                    ListReport[index].L3 = SetValue(ListReport[i].L3, entitys[i].L3);
-                    ListReport[index].L4 = SetValue(ListReport[i].L4, entitys[i].L4);
-                    ListReport[index].L5 = SetValue(ListReport[i].L5, entitys[i].L5);
+                    ListReport[index].L1 = SetValue(ListReport[index].L1, entitys[i].L1);
+                    ListReport[index].L2 = SetValue(ListReport[index].L2, entitys[i].L2);
+                    ListReport[index].L3 = SetValue(ListReport[index].L3, entitys[i].L3);
+                    ListReport[index].L4 = SetValue(ListReport[index].L4, entitys[i].L4);
+                    ListReport[index].L5 = SetValue(ListReport[index].L5, entitys[i].L5);
                     ListReport[index].BES = BaseEntity.BaseEntityState.EditStatus;
                 }
                 if (!dicReadData.ContainsKey(CZWDBH))
@@ -388,12 +388,12 @@ namespace Mibeto.KJPT.Client.Commons
                     int index = Convert.ToInt16(entitys[i].CZWDXH) - 1;
                     ListReport[index].ZJ = entitys[i].ZJ;
                     ListReport[index].ID = entitys[i].CZWDXH;
-                    ListReport[index].L1 = SetValue(ListReport[i].L1, entitys[i].L1);
-                    ListReport[index].L2 = SetValue(ListReport[i].L2, entitys[i].L2);
-                    ListReport[index].L3 = SetValue(ListReport[i].L3, entitys[i].L3);
-                    ListReport[index].L4 = SetValue(ListReport[i].L4, entitys[i].L4);
-                    ListReport[index].L5 = SetValue(ListReport[i].L5, entitys[i].L5);
-                    ListReport[index].L6 = SetValue(ListReport[i].L6, entitys[i].L6);
+                    ListReport[index].L1 = SetValue(ListReport[index].L1, entitys[i].L1);
+                    ListReport[index].L2 = SetValue(ListReport[index].L2, entitys[i].L2);
+                    ListReport[index].L3 = SetValue(ListReport[index].L3, entitys[i].L3);
+                    ListReport[index].L4 = SetValue(ListReport[index].L4, entitys[i].L4);
+                    ListReport[index].L5 = SetValue(ListReport[index].L5, entitys[i].L5);
+                    ListReport[index].L6 = SetValue(ListReport[index].L6, entitys[i].L6);
                     ListReport[index].BES = BaseEntity.BaseEntityState.EditStatus;
                 }
                 if (!dicReadData.ContainsKey(CZWDBH))
