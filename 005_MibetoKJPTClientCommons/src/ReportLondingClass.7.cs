@@ -59,20 +59,19 @@ namespace Mibeto.KJPT.Client.Commons
                     // here.
                     if (WDXH > ListReport.Count - 1)
                         WDXH = i;
-                    // The row is written at the sequence-number position. The earlier value handed
-                    // to SetValue is read from the loop position i, and the two are the same row
-                    // only when the sorted numbers run 1, 2, 3 without gaps.
+                    // The row is written at the sequence-number position, and the earlier value
+                    // handed to SetValue is read from that same row.
                     ListReport[WDXH].ZJ = enlist[i].ZJ;
                     // ID keeps the raw sequence number, or null when there is none, so the row can
                     // be matched back to its stored record.
                     ListReport[WDXH].ID = enlist[i].CZWDXH == null ? (int?)null : (int)enlist[i].CZWDXH.Value;
-                    ListReport[WDXH].L1 = SetValue(ListReport[i].L1, enlist[i].L1);
-                    ListReport[WDXH].L2 = SetValue(ListReport[i].L2, enlist[i].L2);
-                    ListReport[WDXH].L3 = SetValue(ListReport[i].L3, enlist[i].L3);
-                    ListReport[WDXH].L4 = SetValue(ListReport[i].L4, enlist[i].L4);
-                    ListReport[WDXH].L5 = SetValue(ListReport[i].L5, enlist[i].L5);
-                    ListReport[WDXH].L6 = SetValue(ListReport[i].L6, enlist[i].L6);
-                    ListReport[WDXH].L7 = SetValue(ListReport[i].L7, enlist[i].L7);
+                    ListReport[WDXH].L1 = SetValue(ListReport[WDXH].L1, enlist[i].L1);
+                    ListReport[WDXH].L2 = SetValue(ListReport[WDXH].L2, enlist[i].L2);
+                    ListReport[WDXH].L3 = SetValue(ListReport[WDXH].L3, enlist[i].L3);
+                    ListReport[WDXH].L4 = SetValue(ListReport[WDXH].L4, enlist[i].L4);
+                    ListReport[WDXH].L5 = SetValue(ListReport[WDXH].L5, enlist[i].L5);
+                    ListReport[WDXH].L6 = SetValue(ListReport[WDXH].L6, enlist[i].L6);
+                    ListReport[WDXH].L7 = SetValue(ListReport[WDXH].L7, enlist[i].L7);
                     // Marking the row Update means a later save treats it as an existing record
                     // rather than a new one.
                     ListReport[WDXH].BES = BaseEntity.BaseEntityState.Update;
@@ -111,14 +110,14 @@ namespace Mibeto.KJPT.Client.Commons
                     int WDXH = Convert.ToInt16(enlist[i].CZWDXH) - 1;
                     ListReport[WDXH].ZJ = enlist[i].ZJ;
                     ListReport[WDXH].ID = enlist[i].CZWDXH == null ? (int?)null : (int)enlist[i].CZWDXH.Value;
-                    ListReport[WDXH].L1 = SetValue(ListReport[i].L1, enlist[i].L1);
-                    ListReport[WDXH].L2 = SetValue(ListReport[i].L2, enlist[i].L2);
-                    ListReport[WDXH].L3 = SetValue(ListReport[i].L3, enlist[i].L3);
-                    ListReport[WDXH].L4 = SetValue(ListReport[i].L4, enlist[i].L4);
-                    ListReport[WDXH].L5 = SetValue(ListReport[i].L5, enlist[i].L5);
-                    ListReport[WDXH].L6 = SetValue(ListReport[i].L6, enlist[i].L6);
-                    ListReport[WDXH].L7 = SetValue(ListReport[i].L7, enlist[i].L7);
-                    ListReport[WDXH].L8 = SetValue(ListReport[i].L8, enlist[i].L8);
+                    ListReport[WDXH].L1 = SetValue(ListReport[WDXH].L1, enlist[i].L1);
+                    ListReport[WDXH].L2 = SetValue(ListReport[WDXH].L2, enlist[i].L2);
+                    ListReport[WDXH].L3 = SetValue(ListReport[WDXH].L3, enlist[i].L3);
+                    ListReport[WDXH].L4 = SetValue(ListReport[WDXH].L4, enlist[i].L4);
+                    ListReport[WDXH].L5 = SetValue(ListReport[WDXH].L5, enlist[i].L5);
+                    ListReport[WDXH].L6 = SetValue(ListReport[WDXH].L6, enlist[i].L6);
+                    ListReport[WDXH].L7 = SetValue(ListReport[WDXH].L7, enlist[i].L7);
+                    ListReport[WDXH].L8 = SetValue(ListReport[WDXH].L8, enlist[i].L8);
                     // Marks the row as changed for the save path.
                     ListReport[WDXH].BES = BaseEntity.BaseEntityState.Update;
                 }
@@ -154,15 +153,15 @@ namespace Mibeto.KJPT.Client.Commons
                     int WDXH = Convert.ToInt16(enlist[i].CZWDXH) - 1;
                     ListReport[WDXH].ZJ = enlist[i].ZJ;
                     ListReport[WDXH].ID = enlist[i].CZWDXH == null ? (int?)null : (int)enlist[i].CZWDXH.Value;
-                    ListReport[WDXH].L1 = SetValue(ListReport[i].L1, enlist[i].L1);
-                    ListReport[WDXH].L2 = SetValue(ListReport[i].L2, enlist[i].L2);
-                    ListReport[WDXH].L3 = SetValue(ListReport[i].L3, enlist[i].L3);
-                    ListReport[WDXH].L4 = SetValue(ListReport[i].L4, enlist[i].L4);
-                    ListReport[WDXH].L5 = SetValue(ListReport[i].L5, enlist[i].L5);
-                    ListReport[WDXH].L6 = SetValue(ListReport[i].L6, enlist[i].L6);
-                    ListReport[WDXH].L7 = SetValue(ListReport[i].L7, enlist[i].L7);
-                    ListReport[WDXH].L8 = SetValue(ListReport[i].L8, enlist[i].L8);
-                    ListReport[WDXH].L9 = SetValue(ListReport[i].L9, enlist[i].L9);
+                    ListReport[WDXH].L1 = SetValue(ListReport[WDXH].L1, enlist[i].L1);
+                    ListReport[WDXH].L2 = SetValue(ListReport[WDXH].L2, enlist[i].L2);
+                    ListReport[WDXH].L3 = SetValue(ListReport[WDXH].L3, enlist[i].L3);
+                    ListReport[WDXH].L4 = SetValue(ListReport[WDXH].L4, enlist[i].L4);
+                    ListReport[WDXH].L5 = SetValue(ListReport[WDXH].L5, enlist[i].L5);
+                    ListReport[WDXH].L6 = SetValue(ListReport[WDXH].L6, enlist[i].L6);
+                    ListReport[WDXH].L7 = SetValue(ListReport[WDXH].L7, enlist[i].L7);
+                    ListReport[WDXH].L8 = SetValue(ListReport[WDXH].L8, enlist[i].L8);
+                    ListReport[WDXH].L9 = SetValue(ListReport[WDXH].L9, enlist[i].L9);
                     ListReport[WDXH].BES = BaseEntity.BaseEntityState.Update;
                 }
                 // Records the report as read once per report number.
@@ -197,16 +196,16 @@ namespace Mibeto.KJPT.Client.Commons
                     int WDXH = Convert.ToInt16(enlist[i].CZWDXH) - 1;
                     ListReport[WDXH].ZJ = enlist[i].ZJ;
                     ListReport[WDXH].ID = enlist[i].CZWDXH == null ? (int?)null : (int)enlist[i].CZWDXH.Value;
-                    ListReport[WDXH].L1 = SetValue(ListReport[i].L1, enlist[i].L1);
-                    ListReport[WDXH].L2 = SetValue(ListReport[i].L2, enlist[i].L2);
-                    ListReport[WDXH].L3 = SetValue(ListReport[i].L3, enlist[i].L3);
-                    ListReport[WDXH].L4 = SetValue(ListReport[i].L4, enlist[i].L4);
-                    ListReport[WDXH].L5 = SetValue(ListReport[i].L5, enlist[i].L5);
-                    ListReport[WDXH].L6 = SetValue(ListReport[i].L6, enlist[i].L6);
-                    ListReport[WDXH].L7 = SetValue(ListReport[i].L7, enlist[i].L7);
-                    ListReport[WDXH].L8 = SetValue(ListReport[i].L8, enlist[i].L8);
-                    ListReport[WDXH].L9 = SetValue(ListReport[i].L9, enlist[i].L9);
-                    ListReport[WDXH].L10 = SetValue(ListReport[i].L10, enlist[i].L10);
+                    ListReport[WDXH].L1 = SetValue(ListReport[WDXH].L1, enlist[i].L1);
+                    ListReport[WDXH].L2 = SetValue(ListReport[WDXH].L2, enlist[i].L2);
+                    ListReport[WDXH].L3 = SetValue(ListReport[WDXH].L3, enlist[i].L3);
+                    ListReport[WDXH].L4 = SetValue(ListReport[WDXH].L4, enlist[i].L4);
+                    ListReport[WDXH].L5 = SetValue(ListReport[WDXH].L5, enlist[i].L5);
+                    ListReport[WDXH].L6 = SetValue(ListReport[WDXH].L6, enlist[i].L6);
+                    ListReport[WDXH].L7 = SetValue(ListReport[WDXH].L7, enlist[i].L7);
+                    ListReport[WDXH].L8 = SetValue(ListReport[WDXH].L8, enlist[i].L8);
+                    ListReport[WDXH].L9 = SetValue(ListReport[WDXH].L9, enlist[i].L9);
+                    ListReport[WDXH].L10 = SetValue(ListReport[WDXH].L10, enlist[i].L10);
                     ListReport[WDXH].BES = BaseEntity.BaseEntityState.Update;
                 }
                 // Records the report as read once per report number.
@@ -240,17 +239,17 @@ namespace Mibeto.KJPT.Client.Commons
                     int WDXH = Convert.ToInt16(enlist[i].CZWDXH) - 1;
                     ListReport[WDXH].ZJ = enlist[i].ZJ;
                     ListReport[WDXH].ID = enlist[i].CZWDXH == null ? (int?)null : (int)enlist[i].CZWDXH.Value;
-                    ListReport[WDXH].L1 = SetValue(ListReport[i].L1, enlist[i].L1);
-                    ListReport[WDXH].L2 = SetValue(ListReport[i].L2, enlist[i].L2);
-                    ListReport[WDXH].L3 = SetValue(ListReport[i].L3, enlist[i].L3);
-                    ListReport[WDXH].L4 = SetValue(ListReport[i].L4, enlist[i].L4);
-                    ListReport[WDXH].L5 = SetValue(ListReport[i].L5, enlist[i].L5);
-                    ListReport[WDXH].L6 = SetValue(ListReport[i].L6, enlist[i].L6);
-                    ListReport[WDXH].L7 = SetValue(ListReport[i].L7, enlist[i].L7);
-                    ListReport[WDXH].L8 = SetValue(ListReport[i].L8, enlist[i].L8);
-                    ListReport[WDXH].L9 = SetValue(ListReport[i].L9, enlist[i].L9);
-                    ListReport[WDXH].L10 = SetValue(ListReport[i].L10, enlist[i].L10);
-                    ListReport[WDXH].L11 = SetValue(ListReport[i].L11, enlist[i].L11);
+                    ListReport[WDXH].L1 = SetValue(ListReport[WDXH].L1, enlist[i].L1);
+                    ListReport[WDXH].L2 = SetValue(ListReport[WDXH].L2, enlist[i].L2);
+                    ListReport[WDXH].L3 = SetValue(ListReport[WDXH].L3, enlist[i].L3);
+                    ListReport[WDXH].L4 = SetValue(ListReport[WDXH].L4, enlist[i].L4);
+                    ListReport[WDXH].L5 = SetValue(ListReport[WDXH].L5, enlist[i].L5);
+                    ListReport[WDXH].L6 = SetValue(ListReport[WDXH].L6, enlist[i].L6);
+                    ListReport[WDXH].L7 = SetValue(ListReport[WDXH].L7, enlist[i].L7);
+                    ListReport[WDXH].L8 = SetValue(ListReport[WDXH].L8, enlist[i].L8);
+                    ListReport[WDXH].L9 = SetValue(ListReport[WDXH].L9, enlist[i].L9);
+                    ListReport[WDXH].L10 = SetValue(ListReport[WDXH].L10, enlist[i].L10);
+                    ListReport[WDXH].L11 = SetValue(ListReport[WDXH].L11, enlist[i].L11);
                     ListReport[WDXH].BES = BaseEntity.BaseEntityState.Update;
                 }
                 // Records the report as read once per report number.
@@ -286,18 +285,18 @@ namespace Mibeto.KJPT.Client.Commons
                     int WDXH = Convert.ToInt16(enlist[i].CZWDXH) - 1;
                     ListReport[WDXH].ZJ = enlist[i].ZJ;
                     ListReport[WDXH].ID = enlist[i].CZWDXH == null ? (int?)null : (int)enlist[i].CZWDXH.Value;
-                    ListReport[WDXH].L1 = SetValue(ListReport[i].L1, enlist[i].L1);
-                    ListReport[WDXH].L2 = SetValue(ListReport[i].L2, enlist[i].L2);
-                    ListReport[WDXH].L3 = SetValue(ListReport[i].L3, enlist[i].L3);
-                    ListReport[WDXH].L4 = SetValue(ListReport[i].L4, enlist[i].L4);
-                    ListReport[WDXH].L5 = SetValue(ListReport[i].L5, enlist[i].L5);
-                    ListReport[WDXH].L6 = SetValue(ListReport[i].L6, enlist[i].L6);
-                    ListReport[WDXH].L7 = SetValue(ListReport[i].L7, enlist[i].L7);
-                    ListReport[WDXH].L8 = SetValue(ListReport[i].L8, enlist[i].L8);
-                    ListReport[WDXH].L9 = SetValue(ListReport[i].L9, enlist[i].L9);
-                    ListReport[WDXH].L10 = SetValue(ListReport[i].L10, enlist[i].L10);
-                    ListReport[WDXH].L11 = SetValue(ListReport[i].L11, enlist[i].L11);
-                    ListReport[WDXH].L12 = SetValue(ListReport[i].L12, enlist[i].L12);
+                    ListReport[WDXH].L1 = SetValue(ListReport[WDXH].L1, enlist[i].L1);
+                    ListReport[WDXH].L2 = SetValue(ListReport[WDXH].L2, enlist[i].L2);
+                    ListReport[WDXH].L3 = SetValue(ListReport[WDXH].L3, enlist[i].L3);
+                    ListReport[WDXH].L4 = SetValue(ListReport[WDXH].L4, enlist[i].L4);
+                    ListReport[WDXH].L5 = SetValue(ListReport[WDXH].L5, enlist[i].L5);
+                    ListReport[WDXH].L6 = SetValue(ListReport[WDXH].L6, enlist[i].L6);
+                    ListReport[WDXH].L7 = SetValue(ListReport[WDXH].L7, enlist[i].L7);
+                    ListReport[WDXH].L8 = SetValue(ListReport[WDXH].L8, enlist[i].L8);
+                    ListReport[WDXH].L9 = SetValue(ListReport[WDXH].L9, enlist[i].L9);
+                    ListReport[WDXH].L10 = SetValue(ListReport[WDXH].L10, enlist[i].L10);
+                    ListReport[WDXH].L11 = SetValue(ListReport[WDXH].L11, enlist[i].L11);
+                    ListReport[WDXH].L12 = SetValue(ListReport[WDXH].L12, enlist[i].L12);
                     ListReport[WDXH].BES = BaseEntity.BaseEntityState.Update;
                 }
                 // Records the report as read once per report number.
@@ -331,19 +330,19 @@ namespace Mibeto.KJPT.Client.Commons
                     int WDXH = Convert.ToInt16(enlist[i].CZWDXH) - 1;
                     ListReport[WDXH].ZJ = enlist[i].ZJ;
                     ListReport[WDXH].ID = enlist[i].CZWDXH == null ? (int?)null : (int)enlist[i].CZWDXH.Value;
-                    ListReport[WDXH].L1 = SetValue(ListReport[i].L1, enlist[i].L1);
-                    ListReport[WDXH].L2 = SetValue(ListReport[i].L2, enlist[i].L2);
-                    ListReport[WDXH].L3 = SetValue(ListReport[i].L3, enlist[i].L3);
-                    ListReport[WDXH].L4 = SetValue(ListReport[i].L4, enlist[i].L4);
-                    ListReport[WDXH].L5 = SetValue(ListReport[i].L5, enlist[i].L5);
-                    ListReport[WDXH].L6 = SetValue(ListReport[i].L6, enlist[i].L6);
-                    ListReport[WDXH].L7 = SetValue(ListReport[i].L7, enlist[i].L7);
-                    ListReport[WDXH].L8 = SetValue(ListReport[i].L8, enlist[i].L8);
-                    ListReport[WDXH].L9 = SetValue(ListReport[i].L9, enlist[i].L9);
-                    ListReport[WDXH].L10 = SetValue(ListReport[i].L10, enlist[i].L10);
-                    ListReport[WDXH].L11 = SetValue(ListReport[i].L11, enlist[i].L11);
-                    ListReport[WDXH].L12 = SetValue(ListReport[i].L12, enlist[i].L12);
-                    ListReport[WDXH].L13 = SetValue(ListReport[i].L13, enlist[i].L13);
+                    ListReport[WDXH].L1 = SetValue(ListReport[WDXH].L1, enlist[i].L1);
+                    ListReport[WDXH].L2 = SetValue(ListReport[WDXH].L2, enlist[i].L2);
+                    ListReport[WDXH].L3 = SetValue(ListReport[WDXH].L3, enlist[i].L3);
+                    ListReport[WDXH].L4 = SetValue(ListReport[WDXH].L4, enlist[i].L4);
+                    ListReport[WDXH].L5 = SetValue(ListReport[WDXH].L5, enlist[i].L5);
+                    ListReport[WDXH].L6 = SetValue(ListReport[WDXH].L6, enlist[i].L6);
+                    ListReport[WDXH].L7 = SetValue(ListReport[WDXH].L7, enlist[i].L7);
+                    ListReport[WDXH].L8 = SetValue(ListReport[WDXH].L8, enlist[i].L8);
+                    ListReport[WDXH].L9 = SetValue(ListReport[WDXH].L9, enlist[i].L9);
+                    ListReport[WDXH].L10 = SetValue(ListReport[WDXH].L10, enlist[i].L10);
+                    ListReport[WDXH].L11 = SetValue(ListReport[WDXH].L11, enlist[i].L11);
+                    ListReport[WDXH].L12 = SetValue(ListReport[WDXH].L12, enlist[i].L12);
+                    ListReport[WDXH].L13 = SetValue(ListReport[WDXH].L13, enlist[i].L13);
                     ListReport[WDXH].BES = BaseEntity.BaseEntityState.Update;
                 }
                 // Records the report as read once per report number.
@@ -359,8 +358,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// </summary>
         public static void Oracle_GY_14L(List<SB_MBBEntity> ListReport, SB_BBMBEntity bbmb, string CZWDBH)
         {          
-             // Loads the saved 14-column figures. Unlike the other loaders, this one adds no rows
-             // first, so ListReport must already hold a row for every sequence number returned.
+             // Loads the saved 14-column figures with the same steps as the 8-column loader.
              UserManagementEntity entity = new UserManagementEntity();
              SB_CWBB_GY_14LEntity model = new SB_CWBB_GY_14LEntity();
              model.CZWDBH = CZWDBH;
@@ -369,6 +367,7 @@ namespace Mibeto.KJPT.Client.Commons
             List<SB_CWBB_GY_14LEntity> enlist = ServerConfigManager.ScreenSB_CWBB_GY_14L(entity, model);       
             if (enlist != null)
             {
+                ReportAddRow(enlist.Count, ListReport);
                 // Rows are sorted by sequence number before placement.
                 enlist = enlist.OrderBy(p =>   p.CZWDXH).ToList();
                 for (int i = 0; i < enlist.Count; i++)
@@ -378,20 +377,20 @@ namespace Mibeto.KJPT.Client.Commons
                     int WDXH = Convert.ToInt16(enlist[i].CZWDXH) - 1;
                     ListReport[WDXH].ZJ = enlist[i].ZJ;
                     ListReport[WDXH].ID = enlist[i].CZWDXH == null ? (int?)null : (int)enlist[i].CZWDXH.Value;
-                    ListReport[WDXH].L1 = SetValue(ListReport[i].L1, enlist[i].L1);
-                    ListReport[WDXH].L2 = SetValue(ListReport[i].L2, enlist[i].L2);
-                    ListReport[WDXH].L3 = SetValue(ListReport[i].L3, enlist[i].L3);
-                    ListReport[WDXH].L4 = SetValue(ListReport[i].L4, enlist[i].L4);
-                    ListReport[WDXH].L5 = SetValue(ListReport[i].L5, enlist[i].L5);
-                    ListReport[WDXH].L6 = SetValue(ListReport[i].L6, enlist[i].L6);
-                    ListReport[WDXH].L7 = SetValue(ListReport[i].L7, enlist[i].L7);
-                    ListReport[WDXH].L8 = SetValue(ListReport[i].L8, enlist[i].L8);
-                    ListReport[WDXH].L9 = SetValue(ListReport[i].L9, enlist[i].L9);
-                    ListReport[WDXH].L10 = SetValue(ListReport[i].L10, enlist[i].L10);
-                    ListReport[WDXH].L11 = SetValue(ListReport[i].L11, enlist[i].L11);
-                    ListReport[WDXH].L12 = SetValue(ListReport[i].L12, enlist[i].L12);
-                    ListReport[WDXH].L13 = SetValue(ListReport[i].L13, enlist[i].L13);
-                    ListReport[WDXH].L14 = SetValue(ListReport[i].L14, enlist[i].L14);
+                    ListReport[WDXH].L1 = SetValue(ListReport[WDXH].L1, enlist[i].L1);
+                    ListReport[WDXH].L2 = SetValue(ListReport[WDXH].L2, enlist[i].L2);
+                    ListReport[WDXH].L3 = SetValue(ListReport[WDXH].L3, enlist[i].L3);
+                    ListReport[WDXH].L4 = SetValue(ListReport[WDXH].L4, enlist[i].L4);
+                    ListReport[WDXH].L5 = SetValue(ListReport[WDXH].L5, enlist[i].L5);
+                    ListReport[WDXH].L6 = SetValue(ListReport[WDXH].L6, enlist[i].L6);
+                    ListReport[WDXH].L7 = SetValue(ListReport[WDXH].L7, enlist[i].L7);
+                    ListReport[WDXH].L8 = SetValue(ListReport[WDXH].L8, enlist[i].L8);
+                    ListReport[WDXH].L9 = SetValue(ListReport[WDXH].L9, enlist[i].L9);
+                    ListReport[WDXH].L10 = SetValue(ListReport[WDXH].L10, enlist[i].L10);
+                    ListReport[WDXH].L11 = SetValue(ListReport[WDXH].L11, enlist[i].L11);
+                    ListReport[WDXH].L12 = SetValue(ListReport[WDXH].L12, enlist[i].L12);
+                    ListReport[WDXH].L13 = SetValue(ListReport[WDXH].L13, enlist[i].L13);
+                    ListReport[WDXH].L14 = SetValue(ListReport[WDXH].L14, enlist[i].L14);
                     // Marks the row as changed for the save path.
                     ListReport[WDXH].BES = BaseEntity.BaseEntityState.Update;
                 }
