@@ -518,9 +518,12 @@ namespace Mibeto.KJPT.Client.Commons
                 if (ListTable.ListUC_SB_READNOLYCELL != null)
                 {
                     UC_SB_READNOLYCELLBLL UC_SB_READNOLYCELLBLL_ = new UC_SB_READNOLYCELLBLL();
-                    // Read-only cells are cleared by the first body style's ZJ, so
-                    // ListUC_SB_TBODY_STYLE must be non-empty whenever this list is non-null.
-                    UC_SB_READNOLYCELLBLL_.DeleteUC_SB_READNOLYCELLByF_TBODY_ZJ(ListTable.ListUC_SB_TBODY_STYLE[0].ZJ);
+                    // Read-only cells are cleared by the first body style's ZJ, when a body
+                    // style exists.
+                    if (ListTable.ListUC_SB_TBODY_STYLE != null && ListTable.ListUC_SB_TBODY_STYLE.Count > 0)
+                    {
+                        UC_SB_READNOLYCELLBLL_.DeleteUC_SB_READNOLYCELLByF_TBODY_ZJ(ListTable.ListUC_SB_TBODY_STYLE[0].ZJ);
+                    }
                     foreach (UC_SB_READNOLYCELLEntity item in ListTable.ListUC_SB_READNOLYCELL)
                     {
                         UC_SB_READNOLYCELLBLL_.InsertUC_SB_READNOLYCELL(item);
@@ -1019,7 +1022,7 @@ namespace Mibeto.KJPT.Client.Commons
                         {
                             ListTableAccess = ReportModeInit(GNZJ, listsbgngl);
                         }
-                        else
+                        else if (ListTableAccess != null)
                         {
                             List<UC_TableControlEntity> ListTableAccess_Temp = ListTableAccess.Where(p => p.ListUC_SB_BBMB[0].ITEMNANE.Contains("企业所得税年度纳税申报表填报表单")).ToList();
 
@@ -1051,7 +1054,7 @@ namespace Mibeto.KJPT.Client.Commons
                             // the next call reads from the database instead.
                             Listsbgn.Clear();
                         }
-                        List<UC_TableControlEntity> ListTableAccess_Temps = ListTableAccess.Where(p => !p.ListUC_SB_BBMB[0].ITEMNANE.Contains("A000000")
+                        List<UC_TableControlEntity> ListTableAccess_Temps = ListTableAccess == null ? null : ListTableAccess.Where(p => !p.ListUC_SB_BBMB[0].ITEMNANE.Contains("A000000")
                             &&!p.ListUC_SB_BBMB[0].ITEMNANE.Contains("企业所得税年度纳税申报表填报表单")).ToList();
                         if (ListTableAccess_Temps == null || ListTableAccess_Temps.Count == 0)
                         {
@@ -1088,7 +1091,7 @@ namespace Mibeto.KJPT.Client.Commons
                 }
 
                 //更新后是否能查到数据
-                List<UC_TableControlEntity> ListTableAccess_Temps = ListTableAccess.Where(p => !p.ListUC_SB_BBMB[0].ITEMNANE.Contains("A000000")
+                List<UC_TableControlEntity> ListTableAccess_Temps = ListTableAccess == null ? null : ListTableAccess.Where(p => !p.ListUC_SB_BBMB[0].ITEMNANE.Contains("A000000")
                  && !p.ListUC_SB_BBMB[0].ITEMNANE.Contains("企业所得税年度纳税申报表填报表单")).ToList();
                 if (ListTableAccess_Temps == null || ListTableAccess_Temps.Count == 0)
                 {
