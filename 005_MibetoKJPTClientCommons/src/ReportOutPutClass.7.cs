@@ -34,12 +34,13 @@ namespace Mibeto.KJPT.Client.Commons
                 // periods and dates come from App.EnterpriseReportStatusList, looked up by the
                 // taxpayer ID and then by PrintPZZLDM. Otherwise they come from the record's
                 // SSSQQ, SSSQZ and SBRQ.
+                // hasStatus tells whether the status list holds an entry for the selected
+                // taxpayer. Every status lookup below is guarded by it.
+                bool hasStatus = App.EnterpriseReportStatusList != null && App.SelectedQYXX != null && App.SelectedQYXX.QYSH != null && App.EnterpriseReportStatusList.ContainsKey(App.SelectedQYXX.QYSH);
                 if (_curEntity == null)
                 {
-                    // Only this status lookup checks ContainsKey. The later period lookups index
-                    // the same dictionary with the same two keys and no guard, so they need that
-                    // entry to exist when _curEntity is null.
-                    if (App.EnterpriseReportStatusList != null && App.SelectedQYXX != null&&App.EnterpriseReportStatusList.ContainsKey(App.SelectedQYXX.QYSH))
+                    // Without that entry the later period lookups are skipped as well.
+                    if (hasStatus)
                     {
                         //取出页签的申报状态
                         sheet.GetRow(0).GetCell(0).SetCellValue(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBZT_MC);
@@ -164,7 +165,14 @@ namespace Mibeto.KJPT.Client.Commons
                                     // Convert.ToDateTime returns DateTime.MinValue for a null
                                     // string, so a missing period value prints as year 0001 rather
                                     // than throwing.
-                                    sheet.GetRow(4).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
+                                    if (hasStatus)
+                                    {
+                                        sheet.GetRow(4).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
+                                    }
+                                    else
+                                    {
+                                        sheet.GetRow(4).GetCell(0).SetCellValue("税款所属期间：");
+                                    }
                                     sheet.GetRow(4).GetCell(3).SetCellValue("填表日期:" + Common.GetServerDataTime().ToString("yyyy年MM月dd日"));
                                 }
                                 else
@@ -209,11 +217,11 @@ namespace Mibeto.KJPT.Client.Commons
                                 {
                                     t = 4;
                                 }
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     sheet.GetRow(3).GetCell(0).SetCellValue("税款所属期间：" +Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日")+"至"+ Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
                                 }
-                                else
+                                else if (_curEntity != null)
                                 {
                                     sheet.GetRow(3).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(_curEntity.SSSQQ).ToString("yyyy年MM月dd日")+"至"+ Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy年MM月dd日"));
                                 }
@@ -255,10 +263,10 @@ namespace Mibeto.KJPT.Client.Commons
                                 {
                                     j = 4;
                                 }
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     sheet.GetRow(2).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
-                                }else
+                                }else if (_curEntity != null)
                                 {
                                     sheet.GetRow(2).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(_curEntity.SSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy年MM月dd日"));
                                 }
@@ -315,14 +323,14 @@ namespace Mibeto.KJPT.Client.Commons
                                 sheet.GetRow(3).GetCell(i).CellStyle = CreateSheetCellStyle(HorizontalAlignment.Right, false, false, 9);
                                 break;
                             case "增值税运输发票抵扣清单":
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     // The transport-invoice list puts all header fields on row 2:
                                     // ID at column 0, name at 4, period at 7 and unit at 10.
                                     sheet.GetRow(2).GetCell(7).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
 
                                 }
-                                else
+                                else if (_curEntity != null)
                                 {
                                     sheet.GetRow(2).GetCell(7).SetCellValue("税款所属期间：" + Convert.ToDateTime(_curEntity.SSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy年MM月dd日"));
                                 }
@@ -335,14 +343,14 @@ namespace Mibeto.KJPT.Client.Commons
                                 sheet.GetRow(2).GetCell(10).CellStyle = CreateSheetCellStyle(HorizontalAlignment.Right, false, false, 9);
                                 break;
                             case "成品油购销存情况明细表":
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     // The refined-oil sheet is wide, so the period sits at column
                                     // 8 and the unit ("吨、元", tonnes and yuan) at column 18.
                                     sheet.GetRow(2).GetCell(8).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
 
                                 }
-                                else
+                                else if (_curEntity != null)
                                 {
                                     sheet.GetRow(2).GetCell(8).SetCellValue("税款所属期间：" + Convert.ToDateTime(_curEntity.SSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy年MM月dd日"));
                                 }
@@ -353,14 +361,14 @@ namespace Mibeto.KJPT.Client.Commons
                                 sheet.GetRow(2).GetCell(18).CellStyle = CreateSheetCellStyle(HorizontalAlignment.Right, false, false, 9);
                                 break;
                             case "部分产品销售统计表":
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     sheet.GetRow(2).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
                                     // Row 4 carries both the fill date (column 0) and the amount
                                     // unit (column 3). The ID in row 3 column 3 is right-aligned.
                                     sheet.GetRow(4).GetCell(0).SetCellValue("填表日期：" + nowDateTime);
                                 }
-                                else
+                                else if (_curEntity != null)
                                 {
                                     sheet.GetRow(2).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(_curEntity.SSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy年MM月dd日"));
                                     sheet.GetRow(4).GetCell(0).SetCellValue("填表日期：" + DateTime.Parse(_curEntity.SBRQ).ToString("yyyy年MM月dd日"));
@@ -389,12 +397,12 @@ namespace Mibeto.KJPT.Client.Commons
 
                                     x = 6;
                                 }
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     // These transfer forms show only year and month of the period
                                     // start, e.g. "2019年03月". The period end is not shown.
                                     sheet.GetRow(2).GetCell(x).SetCellValue("税款所属期：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月"));
-                                }else
+                                }else if (_curEntity != null)
                                 {
                                     sheet.GetRow(2).GetCell(x).SetCellValue("税款所属期："+Convert.ToDateTime(_curEntity.SSSQQ).ToString("yyyy年MM月"));
                                 }
@@ -410,12 +418,12 @@ namespace Mibeto.KJPT.Client.Commons
                                 // The railway fund form puts the period and fill date in column 1,
                                 // next to the ID and name in column 0. The unit is in row 3 column
                                 // 2.
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     sheet.GetRow(2).GetCell(1).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
                                     sheet.GetRow(3).GetCell(1).SetCellValue("填表日期：" + nowDateTime);
                                 }
-                                else
+                                else if (_curEntity != null)
                                 {
                                     sheet.GetRow(2).GetCell(1).SetCellValue("税款所属期间：" + Convert.ToDateTime(_curEntity.SSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy年MM月dd日"));
                                     sheet.GetRow(3).GetCell(1).SetCellValue("填表日期：" + DateTime.Parse(_curEntity.SBRQ).ToString("yyyy年MM月dd日"));
@@ -443,11 +451,11 @@ namespace Mibeto.KJPT.Client.Commons
 
                                     l = 4;
                                 }
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     sheet.GetRow(3).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
                                 }
-                                else
+                                else if (_curEntity != null)
                                 {
                                     sheet.GetRow(3).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(_curEntity.SSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy年MM月dd日"));
                                 }
@@ -462,11 +470,11 @@ namespace Mibeto.KJPT.Client.Commons
                             case "农产品核定扣除增值税进项税额计算表（汇总表）":
                                 // This summary sheet has no amount-unit cell. Period, ID and name
                                 // are stacked centred in rows 2 to 4.
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     sheet.GetRow(2).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
                                 }
-                                else
+                                else if (_curEntity != null)
                                 {
                                     sheet.GetRow(2).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(_curEntity.SSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy年MM月dd日"));
                                 }
@@ -480,11 +488,11 @@ namespace Mibeto.KJPT.Client.Commons
                                 // In the agricultural-product calculation sheets, row 2 holds
                                 // name, ID and period left to right. Only the ID and period
                                 // columns differ between the three templates.
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     sheet.GetRow(2).GetCell(9).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
                                 }
-                                else
+                                else if (_curEntity != null)
                                 {
                                     sheet.GetRow(2).GetCell(9).SetCellValue("税款所属期间：" + Convert.ToDateTime(_curEntity.SSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy年MM月dd日"));
                                 }
@@ -495,11 +503,11 @@ namespace Mibeto.KJPT.Client.Commons
                                 sheet.GetRow(2).GetCell(9).CellStyle = CreateSheetCellStyle(HorizontalAlignment.Right, false, false, 9);
                                 break;
                             case "购进农产品直接销售核定农产品增值税进项税额计算表":
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     sheet.GetRow(2).GetCell(9).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
                                 }
-                                else
+                                else if (_curEntity != null)
                                 {
                                     sheet.GetRow(2).GetCell(9).SetCellValue("税款所属期间：" + Convert.ToDateTime(_curEntity.SSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy年MM月dd日"));
                                 }
@@ -510,11 +518,11 @@ namespace Mibeto.KJPT.Client.Commons
                                 sheet.GetRow(2).GetCell(9).CellStyle = CreateSheetCellStyle(HorizontalAlignment.Right, false, false, 9);
                                 break;
                             case "购进农产品用于生产经营且不构成货物实体核定农产品":
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     sheet.GetRow(2).GetCell(7).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
                                 }
-                                else
+                                else if (_curEntity != null)
                                 {
                                     sheet.GetRow(2).GetCell(7).SetCellValue("税款所属期间：" + Convert.ToDateTime(_curEntity.SSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy年MM月dd日"));
                                 }
@@ -537,11 +545,11 @@ namespace Mibeto.KJPT.Client.Commons
                             // the ID at column 0 and the unit at column 3.
                             case "中华人民共和国非居民企业所得税年度纳税申报表（适用于据实申报企业）":
                                 #region 非居民企业所得税年度纳税申报表
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     sheet.GetRow(3).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
                                 }
-                                else
+                                else if (_curEntity != null)
                                 {
                                     sheet.GetRow(3).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(_curEntity.SSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy年MM月dd日"));
                                 }
@@ -564,7 +572,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 sheet.GetRow(3).Height = 20 * 18;
                                 sheet.GetRow(3).GetCell(0).CellStyle = CreateSheetCellStyle(HorizontalAlignment.Center, false, false, 9);
                                 //判断一下当前的是不是老数据
-                                if (_curEntity == null)
+                                if (_curEntity == null && hasStatus)
                                 {
                                     sheet.GetRow(4).GetCell(0).SetCellValue("本报告期自" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日")
                                                                                          + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日") +
@@ -572,7 +580,7 @@ namespace Mibeto.KJPT.Client.Commons
                                                                                Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy-MM-dd") + " to " +
                                                                                Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy-MM-dd"));
                                 }
-                                else
+                                else if (_curEntity != null)
                                 {
                                     sheet.GetRow(4).GetCell(0).SetCellValue("本报告期自" +Convert.ToDateTime( _curEntity.SSSQQ).ToString("yyyy年MM月dd日")+"至"+Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy年MM月dd日")
                                                                             +"            For the Report Year from "+Convert.ToDateTime( _curEntity.SSSQQ).ToString("yyyy-MM-dd")+" to "+Convert.ToDateTime(_curEntity.SSSQZ).ToString("yyyy-MM-dd"));
@@ -591,10 +599,9 @@ namespace Mibeto.KJPT.Client.Commons
                         switch (ReportName)
                         {
                             case "原油天然气增值税纳税申报表":
-                                // Only the list is checked here; SelectedQYXX and the dictionary
-                                // entry are dereferenced without a check. When the list is null,
-                                // the labels are written with empty values.
-                                if (App.EnterpriseReportStatusList != null)
+                                // Without a status entry for the taxpayer, the labels are written
+                                // with empty values.
+                                if (hasStatus)
                                 {
                                     sheet.GetRow(2).GetCell(0).SetCellValue("纳税人识别号：" + App.SelectedQYXX.QYSH);
                                     sheet.GetRow(2).GetCell(0).CellStyle = CreateSheetCellStyle(HorizontalAlignment.Left, false, false, 9);
@@ -721,7 +728,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                                 if (_curEntity == null)
                                 {
-                                    if (App.EnterpriseReportStatusList != null)
+                                    if (hasStatus)
                                     {
                                         sheet.GetRow(2).GetCell(0).SetCellValue("纳税人识别号：" + App.SelectedQYXX.QYSH);
                                         sheet.GetRow(3).GetCell(0).SetCellValue("税款所属期：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日")
@@ -731,7 +738,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     else
                                     {
                                         sheet.GetRow(2).GetCell(0).SetCellValue("纳税人识别号：");
-                                        // With no status list, both ends of the period show the
+                                        // With no status entry, both ends of the period show the
                                         // server's current date.
                                         sheet.GetRow(3).GetCell(0).SetCellValue("税款所属期：" + Common.GetServerDataTime().ToString("yyyy年MM月dd日") + "至" + Common.GetServerDataTime().ToString("yyyy年MM月dd日"));
                                         nowDateTime = !string.IsNullOrEmpty(nowDateTime) ? nowDateTime : Common.GetServerDataTime().ToString("yyyy年MM月dd日");
@@ -775,7 +782,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                                 if (_curEntity == null)
                                 {
-                                    if (App.EnterpriseReportStatusList != null)
+                                    if (hasStatus)
                                     {
                                         sheet.GetRow(3).GetCell(0).SetCellValue("税款所属期间：" +  Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日")
                                                                                          + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
@@ -784,7 +791,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     }
                                     else
                                     {
-                                        // With no status list, the period is shown as today to
+                                        // With no status entry, the period is shown as today to
                                         // today and the ID and name are left blank.
                                         sheet.GetRow(3).GetCell(0).SetCellValue("税款所属期间：" + Common.GetServerDataTime().ToString("yyyy年MM月dd日") + "至" + Common.GetServerDataTime().ToString("yyyy年MM月dd日"));
                                         sheet.GetRow(4).GetCell(0).SetCellValue("纳税人识别号（统一社会信用代码）：");
@@ -826,7 +833,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 
                                 if (_curEntity == null)
                                 {
-                                    if (App.EnterpriseReportStatusList != null)
+                                    if (hasStatus)
                                     {
                                         sheet.GetRow(3).GetCell(0).SetCellValue("税款所属期间：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日")
                                                                                          + "至" +  Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日"));
