@@ -199,7 +199,7 @@ namespace Mibeto.KJPT.Client.Commons
                     }
                 }
                 // L4 to L7 map onto the four columns of the detail table, in order.
-                for (int i = 16; i < rdg.DataSource.Count - 3; i++)
+                for (int i = 15; i < rdg.DataSource.Count - 3; i++)
                 {
                     if (int.Parse(rdg.DataSource[i].L1) < 30 && int.Parse(rdg.DataSource[i].L1) > 14)
                     {
