@@ -181,9 +181,8 @@ namespace Mibeto.KJPT.Client.Commons
                 lstCell.Add(new CellEntity { ParameterName = "ReportParameter68", CellDataType = DataType.TypeString, CellValue = (b23.DataSource[1].L4.Contains("☑") || b23.DataSource[1].L4 == "True") ? "True" : "False" });
                 lstCell.Add(new CellEntity { ParameterName = "ReportParameter69", CellDataType = DataType.TypeString, CellValue = (b23.DataSource[1].L6.Contains("☑") || b23.DataSource[1].L6 == "True") ? "True" : "False" });
                 lstCell.Add(new CellEntity { ParameterName = "ReportParameter70", CellDataType = DataType.TypeString, CellValue = (b23.DataSource[1].L7.Contains("☑") || b23.DataSource[1].L7 == "True") ? "True" : "False" });
-                // This reads the same cell as ReportParameter68, row 1 column L4, so both
-                // parameters always carry the same value.
-                lstCell.Add(new CellEntity { ParameterName = "ReportParameter71", CellDataType = DataType.TypeString, CellValue = (b23.DataSource[1].L4.Contains("☑") || b23.DataSource[1].L4 == "True") ? "True" : "False" });
+                // This reads row 2 column L3, the first checkbox of the third row.
+                lstCell.Add(new CellEntity { ParameterName = "ReportParameter71", CellDataType = DataType.TypeString, CellValue = (b23.DataSource[2].L3.Contains("☑") || b23.DataSource[2].L3 == "True") ? "True" : "False" });
                 lstCell.Add(new CellEntity { ParameterName = "ReportParameter72", CellDataType = DataType.TypeString, CellValue = (b23.DataSource[2].L4.Contains("☑") || b23.DataSource[2].L4 == "True") ? "True" : "False" });
                 lstCell.Add(new CellEntity { ParameterName = "ReportParameter73", CellDataType = DataType.TypeString, CellValue = (b23.DataSource[2].L6.Contains("☑") || b23.DataSource[2].L6 == "True") ? "True" : "False" });
                 // Detail rows from b24 are written into rptData first. The footer row below is
