@@ -151,12 +151,16 @@ namespace Mibeto.KJPT.Client.Commons
                                 // DateTime.Parse throws on an empty or malformed string.
                                 if (_curEntity == null)
                                 {
-                                    // This lookup is not null-checked here, though the
-                                    // cell-building code below does check
-                                    // App.EnterpriseReportStatusList for null. A null list or a
-                                    // missing QYSH or PZZLDM key throws here, before that check is
-                                    // reached.
-                                    startDate = DateTime.Parse(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ);
+                                    // With no status entry for this enterprise and filing type,
+                                    // the server's current date is used, as in the cover cells below.
+                                    if (App.EnterpriseReportStatusList != null && App.EnterpriseReportStatusList.ContainsKey(App.SelectedQYXX.QYSH) && App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH].ContainsKey(PrintPZZLDM))
+                                    {
+                                        startDate = DateTime.Parse(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ);
+                                    }
+                                    else
+                                    {
+                                        startDate = Common.GetServerDataTime();
+                                    }
                                 }
                                 else
                                 {
@@ -181,11 +185,11 @@ namespace Mibeto.KJPT.Client.Commons
                                 dicRdlc.Add("封面", PrintCommon.GetRdlc(rdlcPath));
                                 List<CellEntity> cells = new List<CellEntity>();
                                 // The cover shows three different states. With no entity, it shows
-                                // the status name from the list. With no list, it shows "未申报" and
-                                // blank taxpayer fields. With an entity, it shows "已申报".
+                                // the status name from the list. With no status entry, it shows
+                                // "未申报" and blank taxpayer fields. With an entity, it shows "已申报".
                                 if (_curEntity == null)
                                 {
-                                    if (App.EnterpriseReportStatusList != null)
+                                    if (App.EnterpriseReportStatusList != null && App.EnterpriseReportStatusList.ContainsKey(App.SelectedQYXX.QYSH) && App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH].ContainsKey(PrintPZZLDM))
                                     {
                                         // The period text is the start and end dates in
                                         // yyyy年MM月dd日 form joined by " 至 ". For example,
@@ -204,7 +208,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     }
                                     else
                                     {
-                                        // With no status list, both ends of the period are the
+                                        // With no status entry, both ends of the period are the
                                         // server's current date, fetched in two separate calls.
                                         // Near midnight, the two calls can return different days.
                                         cells.Add(new CellEntity()
