@@ -105,9 +105,8 @@ namespace Mibeto.KJPT.Client.Commons
                 // failing.
                 if (reportbody1 != null && reportbody1.DataSource.Count > 0)
                 {
-                    // The upper bound stops one short of Count, so the last row of the parties
-                    // grid is never copied; with a single row the table stays empty.
-                    for (int i = 0; i < reportbody1.DataSource.Count - 1; i++)
+                    // Every row of the parties grid is copied into the table.
+                    for (int i = 0; i < reportbody1.DataSource.Count; i++)
                     {
                         DataRow dr = dtResult.NewRow();
                         dr["L1"] = reportbody1.DataSource[i].L1;
