@@ -202,6 +202,7 @@ namespace Mibeto.KJPT.Client.Commons
                     Report_5LRow["L3"] = bb_Datas1[i].L3;
                     Report_5LRow["L4"] = bb_Datas1[i].L4;
                     Report_5LRow["L5"] = bb_Datas1[i].L5;
+                    Report_5LDataTable.Rows.Add(Report_5LRow); //添加数据行
                 }
                 // The totals row takes its values from the grid's footer cells for columns 2 to 5,
                 // with the arguments "0" and false as given. They are not summed from the rows in
