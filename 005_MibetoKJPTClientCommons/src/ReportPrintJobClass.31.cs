@@ -321,7 +321,7 @@ namespace Mibeto.KJPT.Client.Commons
 
             #region 相加为合计的列
             newZZSR["L1"] = "合计";
-            // Footer keys "1" to "11" fill table L2 to L12.
+            // Footer keys "1" to "12" fill table L2 to L13.
             newZZSR["L2"] = rdg.GetFooterCellValue("1", "0", false);
             newZZSR["L3"] = rdg.GetFooterCellValue("2", "0", false);
             newZZSR["L4"] = rdg.GetFooterCellValue("3", "0", false);
@@ -333,6 +333,7 @@ namespace Mibeto.KJPT.Client.Commons
             newZZSR["L10"] = rdg.GetFooterCellValue("9", "0", false);
             newZZSR["L11"] = rdg.GetFooterCellValue("10", "0", false);
             newZZSR["L12"] = rdg.GetFooterCellValue("11", "0", false);
+            newZZSR["L13"] = rdg.GetFooterCellValue("12", "0", false);
             #endregion
             // The totals row is added last and appears even when no data rows exist.
             dt.Rows.Add(newZZSR);
