@@ -204,6 +204,7 @@ namespace Mibeto.KJPT.Client.Commons
                 dr["L9"] = notDeleteList[i].L8;
                 dr["L10"] = notDeleteList[i].L9;
                 dr["L11"] = notDeleteList[i].L10;
+                dtValue.Rows.Add(dr);
             }
 
             //合计
