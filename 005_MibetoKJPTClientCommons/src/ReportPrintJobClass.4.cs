@@ -57,7 +57,7 @@ namespace Mibeto.KJPT.Client.Commons
                     }
 
                     //获得当前表的状态
-                    if (App.SelectedQYXX.QYSH == null)
+                    if (App.SelectedQYXX.QYSH == null || App.EnterpriseReportStatusList == null)
                     {
                         list.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = "未申报" });
                     }
@@ -396,7 +396,7 @@ namespace Mibeto.KJPT.Client.Commons
                         firstlist.Add(new CellEntity() { ParameterName = "ReportName", CellDataType = DataType.String, CellValue = GetReportName(bbmb) });
                         // Here the test is on the taxpayer ID rather than on _curEntity, so a
                         // loaded filed record does not change the status shown.
-                        if (App.SelectedQYXX.QYSH == null)
+                        if (App.SelectedQYXX.QYSH == null || App.EnterpriseReportStatusList == null)
                         {
                             firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = "未申报" });
                         }
@@ -412,11 +412,11 @@ namespace Mibeto.KJPT.Client.Commons
                     return null;
                 case "329f8869fa8048118fba6c65fcbb431d":
                     {
-                        // Liquidation header. With no taxpayer ID, the period prints as today to
-                        // today, with both ends taken from server time.
+                        // Liquidation header. With no taxpayer ID or no status table, the period
+                        // prints as today to today, with both ends taken from server time.
                         if (_curEntity == null)
                         {
-                            if (App.SelectedQYXX.QYSH == null)
+                            if (App.SelectedQYXX.QYSH == null || App.EnterpriseReportStatusList == null)
                             {
                                 firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = "未申报" });
                                 // GetServerDataTime is called twice here, so the two dates can
@@ -449,10 +449,16 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         if (_curEntity == null)
                         {
-                            // There is no null check on the status table in this case, unlike most
-                            // others.
-                            firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBZT_MC });
-                            firstlist.Add(new CellEntity() { ParameterName = "ReportParameter1", CellDataType = DataType.String, CellValue = "税款所属期:" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日") });
+                            // Without a status table, only the unfiled status is printed.
+                            if (App.EnterpriseReportStatusList != null)
+                            {
+                                firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBZT_MC });
+                                firstlist.Add(new CellEntity() { ParameterName = "ReportParameter1", CellDataType = DataType.String, CellValue = "税款所属期:" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日") });
+                            }
+                            else
+                            {
+                                firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = "未申报" });
+                            }
                         }
                         else
                         {
@@ -525,8 +531,15 @@ namespace Mibeto.KJPT.Client.Commons
                         string[] reportnames = reportName.Split(' ');
                         if (_curEntity == null)
                         {
-                            firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBZT_MC });
-                            firstlist.Add(new CellEntity() { ParameterName = "ReportParameter1", CellDataType = DataType.String, CellValue = "税款所属期：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日") });
+                            if (App.EnterpriseReportStatusList != null)
+                            {
+                                firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBZT_MC });
+                                firstlist.Add(new CellEntity() { ParameterName = "ReportParameter1", CellDataType = DataType.String, CellValue = "税款所属期：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日") });
+                            }
+                            else
+                            {
+                                firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = "未申报" });
+                            }
                             firstlist.Add(new CellEntity() { ParameterName = "ReportParameter4", CellDataType = DataType.String, CellValue = "填表日期:" + Common.GetServerDataTime().ToString("yyyy年MM月dd日") });
                         }
                         else
@@ -550,8 +563,15 @@ namespace Mibeto.KJPT.Client.Commons
                         string[] reportnames = reportName.Split(' ');
                         if (_curEntity == null)
                         {
-                            firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBZT_MC });
-                            firstlist.Add(new CellEntity() { ParameterName = "ReportParameter2", CellDataType = DataType.String, CellValue = "税款所属期：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日") });
+                            if (App.EnterpriseReportStatusList != null)
+                            {
+                                firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBZT_MC });
+                                firstlist.Add(new CellEntity() { ParameterName = "ReportParameter2", CellDataType = DataType.String, CellValue = "税款所属期：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日") });
+                            }
+                            else
+                            {
+                                firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = "未申报" });
+                            }
                             firstlist.Add(new CellEntity() { ParameterName = "ReportParameter3", CellDataType = DataType.String, CellValue = "填表日期:" + Common.GetServerDataTime().ToString("yyyy年MM月dd日") });
                         }
                         else
@@ -572,8 +592,15 @@ namespace Mibeto.KJPT.Client.Commons
                         string[] reportnames = reportName.Split(' ');
                         if (_curEntity == null)
                         {
-                            firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBZT_MC });
-                            firstlist.Add(new CellEntity() { ParameterName = "ReportParameter1", CellDataType = DataType.String, CellValue = "税款所属期：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日") });
+                            if (App.EnterpriseReportStatusList != null)
+                            {
+                                firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBZT_MC });
+                                firstlist.Add(new CellEntity() { ParameterName = "ReportParameter1", CellDataType = DataType.String, CellValue = "税款所属期：" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQQ).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBSSQZ).ToString("yyyy年MM月dd日") });
+                            }
+                            else
+                            {
+                                firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = "未申报" });
+                            }
                         }
                         else
                         {
@@ -678,15 +705,15 @@ namespace Mibeto.KJPT.Client.Commons
                         firstlist.Add(new CellEntity() { ParameterName = "ReportParameter6", CellDataType = DataType.String, CellValue = "数量单位:台" });
                         return firstlist;
                     }
-                // With no taxpayer ID, the period is today to today and the name and ID labels are
-                // printed empty.
+                // With no taxpayer ID or no status table, the period is today to today and the name
+                // and ID labels are printed empty.
                 case "f6a9085672444de98de31935d1afb143":
                     {
                         string reportName = GetReportName(bbmb);
                         string[] reportnames = reportName.Split(' ');
                         if (_curEntity == null)
                         {
-                            if (App.SelectedQYXX.QYSH == null)
+                            if (App.SelectedQYXX.QYSH == null || App.EnterpriseReportStatusList == null)
                             {
                                 firstlist.Add(new CellEntity() { ParameterName = "SBZT", CellDataType = DataType.String, CellValue = "未申报" });
                                 firstlist.Add(new CellEntity() { ParameterName = "ReportParameter3", CellDataType = DataType.String, CellValue = "所属时期：" + Common.GetServerDataTime().ToString("yyyy年MM月dd日") + "至" + Common.GetServerDataTime().ToString("yyyy年MM月dd日") });
