@@ -1334,11 +1334,11 @@ namespace Mibeto.KJPT.Client.Commons
                                 dr["L1"] = rdg.DataSource[33].L1;
                                 // Row 33 folds the two checkbox columns and the rate into one text
                                 // cell. A check shows as "■" when the cell is "True" or contains
-                                // "☑", and as "□" otherwise. An empty L5 prints as "0.00". L3 and
-                                // L4 must be non-null here, or Equals throws.
+                                // "☑", and as "□" otherwise. An empty L5 prints as "0.00". A null
+                                // L3 or L4 shows as unchecked.
                                 dr["L2"] = rdg.DataSource[33].L2
-                                    + (rdg.DataSource[33].L3.Equals("True") || rdg.DataSource[33].L3.Contains("☑") ? "■免征" : "□免征")
-                                    + (rdg.DataSource[33].L4.Equals("True") || rdg.DataSource[33].L4.Contains("☑") ? "■减征:减征幅度" : "□减征:减征幅度")
+                                    + ("True".Equals(rdg.DataSource[33].L3) || (rdg.DataSource[33].L3 ?? "").Contains("☑") ? "■免征" : "□免征")
+                                    + ("True".Equals(rdg.DataSource[33].L4) || (rdg.DataSource[33].L4 ?? "").Contains("☑") ? "■减征:减征幅度" : "□减征:减征幅度")
                                     + (string.IsNullOrEmpty(rdg.DataSource[33].L5) ? "0.00" : rdg.DataSource[33].L5)
                                     + rdg.DataSource[33].L6;
                                 dr["L3"] = rdg.DataSource[33].L7;
