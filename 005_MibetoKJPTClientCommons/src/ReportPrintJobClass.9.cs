@@ -184,7 +184,7 @@ namespace Mibeto.KJPT.Client.Commons
         {
             string rdlcPath = getReportPrintSourcePath(bbmb);
 
-            if (!dReportStream.ContainsKey(bbmb.ITEMNANE))
+            if (!dReportStream.ContainsKey(bbmb.ITEMNANE == "A108000_1" ? "A108000" : bbmb.ITEMNANE))
             {
                 // "A108000_1" shares the stream and preview key "A108000", so both variants end up
                 // as one preview entry.
