@@ -773,10 +773,10 @@ namespace Mibeto.KJPT.Client.Commons
                     sbmb.L2 = "";
                     sbmb.L6 = "";
                 }
-                // Column 3 and column 4 of row 3 are unchecked together, resetting the yes/no pair
+                // Column 3 and column 4 of row 4 are unchecked together, resetting the yes/no pair
                 // that also controls the read-only ratio cells.
-                ReportDataGrid5.SetCellValue("False", "3", "3", false, false);
-                ReportDataGrid5.SetCellValue("False", "4", "3", false, false);
+                ReportDataGrid5.SetCellValue("False", "3", "4", false, false);
+                ReportDataGrid5.SetCellValue("False", "4", "4", false, false);
             }
             // 清除数据 重组当事方股东信息
             ReportDataGrid<SB_MBBEntity> ReportDataGrid4 = ReportInitClass.ReportDataGridByReportName(dicReports, "Sf04d97eaac54442869425803a68d93f");
@@ -1263,8 +1263,17 @@ namespace Mibeto.KJPT.Client.Commons
                             {
                                 // Only the years are compared. An end date in the same year as the
                                 // start passes even if it falls earlier in that year.
-                                // DateTime.Parse throws on a malformed date.
-                                if (DateTime.Parse(ReportDG1.DataSource[3].L6).Year < DateTime.Parse(ReportDG1.DataSource[3].L4).Year)
+                                // A malformed start or end date is reported like a missing one.
+                                DateTime dtStart, dtEnd;
+                                if (!DateTime.TryParse(ReportDG1.DataSource[3].L4, out dtStart))
+                                {
+                                    return Common.NewMessageShow("11080002");
+                                }
+                                if (!DateTime.TryParse(ReportDG1.DataSource[3].L6, out dtEnd))
+                                {
+                                    return Common.NewMessageShow("11080003");
+                                }
+                                if (dtEnd.Year < dtStart.Year)
                                 {
                                     return Common.NewMessageShow("11080004");
                                 }
@@ -2266,7 +2275,7 @@ namespace Mibeto.KJPT.Client.Commons
         {
             // The working set is cleared even when a cached set is returned, so dicLondingReports
             // is then empty and the caller must use the return value.
-            dicLondingReports.Clear();
+            dicLondingReports = new Dictionary<string, Dictionary<object, object>>();
             if (dicRecombineLondingReports.ContainsKey(CZWDBH))
             {
                 return dicRecombineLondingReports[CZWDBH];
@@ -2298,7 +2307,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 // All templates with the same BBXH are built together, in ID
                                 // order. ID order matters because tables with ID above 4 are the
                                 // type-specific ones.
-                                List<TableControlEntity> temp = ListRecombineCompanyMode.Where(p => p.ListSB_BBMB[0].BBXH == Table.ListSB_BBMB[0].BBXH).ToList();
+                                List<TableControlEntity> temp = ListRecombineCompanyMode.Where(p => p.ListSB_BBMB != null && p.ListSB_BBMB.Count() != 0 && p.ListSB_BBMB[0].BBXH == Table.ListSB_BBMB[0].BBXH).ToList();
                                 temp = temp.OrderBy(p => p.ListSB_BBMB[0].ID).ToList();
                                 ReportDataGridInit(temp, CZWDBH, strFormualXML, LoadingFrom);
                             }
