@@ -822,9 +822,9 @@ namespace Mibeto.KJPT.Client.Commons
                         }
 
                         //交易类型
-                        if (rdg2.DataSource[0].L2.ToLower().Equals("true") && rdg1 != null && rdg1.DataSource != null && rdg1.DataSource.Count > 0)
+                        if ((rdg2.DataSource[0].L2 ?? "").ToLower().Equals("true") && rdg1 != null && rdg1.DataSource != null && rdg1.DataSource.Count > 0)
                         {
-                            if (!rdg1.DataSource[0].L3.ToLower().Equals("true") && !rdg1.DataSource[0].L4.ToLower().Equals("true"))
+                            if (!(rdg1.DataSource[0].L3 ?? "").ToLower().Equals("true") && !(rdg1.DataSource[0].L4 ?? "").ToLower().Equals("true"))
                             {
                                 entity = Common.NewMessageShow("19011006");
                                 entity.XXNR = string.Format(entity.XXNR, "“划出方或划入方”");
@@ -841,7 +841,7 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                         int j = 1;
                         //股东持股情况
-                        if (rdg2.DataSource[0].L3.ToLower().Equals("true") && rdg4 != null && rdg4.DataSource != null && rdg4.DataSource.Count > 0)
+                        if ((rdg2.DataSource[0].L3 ?? "").ToLower().Equals("true") && rdg4 != null && rdg4.DataSource != null && rdg4.DataSource.Count > 0)
                         {
                             for (int i = 0; i < rdg4.DataSource.Count; i++)
                             {
@@ -961,9 +961,9 @@ namespace Mibeto.KJPT.Client.Commons
                                     j++;
                                 }
                             }
-                            // Debit and credit totals must be exactly equal as doubles, so sums of
-                            // fractional amounts can differ in their last bits.
-                            if (d2 != d1)
+                            // Debit and credit totals are compared as decimals, so differences in the
+                            // last bits of summed fractional amounts do not count.
+                            if ((decimal)d2 != (decimal)d1)
                             {
                                 entity = Common.NewMessageShow("19011009");
                                 entity.XXNR = string.Format(entity.XXNR, "“会计处理（划出方）”");
@@ -974,7 +974,7 @@ namespace Mibeto.KJPT.Client.Commons
                             // The credit L4 total is compared with the amount in L6 of the grid
                             // keyed e5ea55d1…, row 0. That grid is read here without a null check.
                             double.TryParse(rdg3.DataSource[0].L6, out d);
-                            if (d3 != d)
+                            if ((decimal)d3 != (decimal)d)
                             {
                                 entity = Common.NewMessageShow("19011010");
                                 entity.XXNR = string.Format(entity.XXNR, "“会计处理（划出方）”", "“贷”");
@@ -1022,7 +1022,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     j++;
                                 }
                             }
-                            if (d2 != d1)
+                            if ((decimal)d2 != (decimal)d1)
                             {
                                 entity = Common.NewMessageShow("19011009");
                                 entity.XXNR = string.Format(entity.XXNR, "“会计处理（划入方）”");
@@ -1031,7 +1031,7 @@ namespace Mibeto.KJPT.Client.Commons
                             }
                             double d = 0;
                             double.TryParse(rdg3.DataSource[0].L6, out d);
-                            if (d3 != d)
+                            if ((decimal)d3 != (decimal)d)
                             {
                                 entity = Common.NewMessageShow("19011010");
                                 entity.XXNR = string.Format(entity.XXNR, "“会计处理（划入方）”", "“借”");
@@ -1194,10 +1194,10 @@ namespace Mibeto.KJPT.Client.Commons
                         entity.L1 = rdg.DataSource[3].L2;
                         entity.L2 = rdg.DataSource[4].L5;
                         entity.L3 = rdg.DataSource[5].L2;
-                        // A null L2 in the condition grid throws here. The comparison is
+                        // A missing condition grid or an empty L2 gives 实质控制. The comparison is
                         // case-sensitive against "True" as the checkbox stores it, and any other
                         // value gives 实质控制.
-                        entity.L4 = rdg1.DataSource[0].L2.Equals("True") ? "持股比例" : "实质控制";
+                        entity.L4 = rdg1 != null && "True".Equals(rdg1.DataSource[0].L2) ? "持股比例" : "实质控制";
                     }
                     break;
             }
@@ -1226,10 +1226,11 @@ namespace Mibeto.KJPT.Client.Commons
         /// <returns></returns>
         public static Dictionary<string, Dictionary<object, object>> GetReport(string CZWDBH, string _LondingFrom, string GNZJ)
         {
-            // The save cache is cleared on every call, even when a cached set is returned below.
+            // A new save dictionary is started on every call, even when a cached set is returned
+            // below, so a set cached earlier keeps its contents.
             // The returned dictionary and dicSaveReports are then different objects, so callers
             // must use the return value and not the field.
-            dicSaveReports.Clear();
+            dicSaveReports = new Dictionary<string, Dictionary<object, object>>();
             //判断报表中是否已有此报表
             if (dicLondingReports.ContainsKey(CZWDBH))
             {
