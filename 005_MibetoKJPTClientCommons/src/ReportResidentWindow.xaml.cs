@@ -746,7 +746,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 continue;
                             }
                             //显示报表数据时根据BBXH顺序显示
-                            var newTable = ReportResidentClass.ListCompanyMode.Where(p => p.ListSB_BBMB[0].BBXH == Table.ListSB_BBMB[0].BBXH).ToList();
+                            var newTable = ReportResidentClass.ListCompanyMode.Where(p => p.ListSB_BBMB != null && p.ListSB_BBMB.Count() > 0 && p.ListSB_BBMB[0].BBXH == Table.ListSB_BBMB[0].BBXH).ToList();
                             newTable = newTable.OrderBy(p => p.ListSB_BBMB[0].ID).ToList();
 
                             //报表DataGird初始化
@@ -1092,8 +1092,8 @@ namespace Mibeto.KJPT.Client.Commons
                                     {
                                         inow6 = 0;
                                         // When the grid holds more child nodes than ListReport has
-                                        // entries, one blank entry is appended before filling.
-                                        if (ListReport.Count < _node01.ChildNodes.Count)
+                                        // entries, blank entries are appended before filling.
+                                        while (ListReport.Count < _node01.ChildNodes.Count)
                                         {
                                             ListReport.Add(new SB_MBBEntity());
                                         }
@@ -1161,10 +1161,10 @@ namespace Mibeto.KJPT.Client.Commons
                                     if (_node01.Name == "kjclhcfGrid")
                                     {
                                         inow9 = 0;
-                                        // As in the shareholder grid, one blank entry is appended
-                                        // when the grid has more child nodes than ListReport has
+                                        // As in the shareholder grid, blank entries are appended
+                                        // while the grid has more child nodes than ListReport has
                                         // entries.
-                                        if (ListReport.Count < _node01.ChildNodes.Count)
+                                        while (ListReport.Count < _node01.ChildNodes.Count)
                                         {
                                             ListReport.Add(new SB_MBBEntity());
                                         }
@@ -1228,7 +1228,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     if (_node01.Name == "kjclhrfGrid")
                                     {
                                         inow9 = 0;
-                                        if (ListReport.Count < _node01.ChildNodes.Count)
+                                        while (ListReport.Count < _node01.ChildNodes.Count)
                                         {
                                             ListReport.Add(new SB_MBBEntity());
                                         }
