@@ -78,8 +78,8 @@ namespace Mibeto.KJPT.Client.Commons
                 //<sbrq>2017-01-15</sbrq>
                 //</qyqssdsNsrxxForm>
                 strXML.Append("<qyqssdsNsrxxForm>" + Environment.NewLine);
-                strXML.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                strXML.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                strXML.Append("<nsrsbh>" + XmlText(App.SelectedQYXX.QYSH) + "</nsrsbh>" + Environment.NewLine);
+                strXML.Append("<nsrmc>" + XmlText(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The period bounds are written as yyyy-MM-dd, so any time part of StartTime or
                 // EndTime is dropped.
                 strXML.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
@@ -174,7 +174,7 @@ namespace Mibeto.KJPT.Client.Commons
                     // The row title comes from column 0 of the title area, while the amounts below
                     // come from data columns "0" to "31". The tag order must follow the column
                     // order, because each tag is bound to a column by its key.
-                    strXML.Append("<lmc>" + dicReports["资产处置损益明细表"].GetTitleValue(i + 3, 0, false) + "</lmc>" + Environment.NewLine);
+                    strXML.Append("<lmc>" + XmlText(dicReports["资产处置损益明细表"].GetTitleValue(i + 3, 0, false)) + "</lmc>" + Environment.NewLine);
                     strXML.Append("<hbzj>" + dicReports["资产处置损益明细表"].GetCellValue((i + 3).ToString(), "0", false) + "</hbzj>" + Environment.NewLine);
                     strXML.Append("<dqtz>" + dicReports["资产处置损益明细表"].GetCellValue((i + 3).ToString(), "1", false) + "</dqtz>" + Environment.NewLine);
                     strXML.Append("<jyxjrzc>" + dicReports["资产处置损益明细表"].GetCellValue((i + 3).ToString(), "2", false) + "</jyxjrzc>" + Environment.NewLine);
@@ -224,7 +224,7 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     strXML.Append("<fzqcsymxbxxGridlb>" + Environment.NewLine);
                     strXML.Append("<ewblxh>" + (i + 1) + "</ewblxh>" + Environment.NewLine);
-                    strXML.Append("<lmc>" + dicReports["负债清偿损益明细表"].GetTitleValue(i + 3, 0, false)  + "</lmc>" + Environment.NewLine);
+                    strXML.Append("<lmc>" + XmlText(dicReports["负债清偿损益明细表"].GetTitleValue(i + 3, 0, false))  + "</lmc>" + Environment.NewLine);
                     strXML.Append("<dqjk>"+dicReports["负债清偿损益明细表"].GetCellValue((i + 3).ToString(), "0", false)  + "</dqjk>" + Environment.NewLine);
                     strXML.Append("<jyxjrfz>" + dicReports["负债清偿损益明细表"].GetCellValue((i + 3).ToString(), "1", false) + "</jyxjrfz>" + Environment.NewLine);
                     strXML.Append("<yfpj>" + dicReports["负债清偿损益明细表"].GetCellValue((i + 3).ToString(), "2", false) + "</yfpj>" + Environment.NewLine);
@@ -320,11 +320,11 @@ namespace Mibeto.KJPT.Client.Commons
                         strXML.Append("<ewbhxh>" + fpIndex + "</ewbhxh>" + Environment.NewLine);
                         // L1 to L5 are passed through as the grid holds them: name, share ratio,
                         // investment, distributed amount and the adjusted amount.
-                        strXML.Append("<gdmc>" + row.L1 + "</gdmc>" + Environment.NewLine);
-                        strXML.Append("<cyqsqyqyxtzbl>" + row.L2 + "</cyqsqyqyxtzbl>" + Environment.NewLine);
-                        strXML.Append("<tze>" + row.L3 + "</tze>" + Environment.NewLine);
-                        strXML.Append("<fpccje>" + row.L4 + "</fpccje>" + Environment.NewLine);
-                        strXML.Append("<fpccjeQrwgxje>" + row.L5 + "</fpccjeQrwgxje>" + Environment.NewLine);
+                        strXML.Append("<gdmc>" + XmlText(row.L1) + "</gdmc>" + Environment.NewLine);
+                        strXML.Append("<cyqsqyqyxtzbl>" + XmlText(row.L2) + "</cyqsqyqyxtzbl>" + Environment.NewLine);
+                        strXML.Append("<tze>" + XmlText(row.L3) + "</tze>" + Environment.NewLine);
+                        strXML.Append("<fpccje>" + XmlText(row.L4) + "</fpccje>" + Environment.NewLine);
+                        strXML.Append("<fpccjeQrwgxje>" + XmlText(row.L5) + "</fpccjeQrwgxje>" + Environment.NewLine);
                         strXML.Append("</syccfpGridlb>" + Environment.NewLine);
                         fpIndex++;
                     }
@@ -358,5 +358,10 @@ namespace Mibeto.KJPT.Client.Commons
             }
         }
         #endregion
+
+        private static string XmlText(object value)
+        {
+            return value == null ? "" : System.Security.SecurityElement.Escape(value.ToString());
+        }
     }
 }
