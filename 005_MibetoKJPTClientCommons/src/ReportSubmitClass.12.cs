@@ -35,8 +35,8 @@ namespace Mibeto.KJPT.Client.Commons
                 // All values in this message come from the "主表" grid. Row and column positions
                 // such as row 5, L4 are tied to that grid's layout, so moving a row shifts every
                 // element read from it.
-                _sb.Append("<nsrZqjmgnssbh>" + dicReports["主表"].DataSource[5].L4 + "</nsrZqjmgnssbh>" + Environment.NewLine);
-                _sb.Append("<nsrZzgjnzwmc>" + dicReports["主表"].DataSource[5].L8 + "</nsrZzgjnzwmc>" + Environment.NewLine);
+                _sb.Append("<nsrZqjmgnssbh>" + System.Security.SecurityElement.Escape(dicReports["主表"].DataSource[5].L4) + "</nsrZqjmgnssbh>" + Environment.NewLine);
+                _sb.Append("<nsrZzgjnzwmc>" + System.Security.SecurityElement.Escape(dicReports["主表"].DataSource[5].L8) + "</nsrZzgjnzwmc>" + Environment.NewLine);
                 var dt = dicReports["主表"];
                 // The cell holds "code|name". Only the text before the first "|" is sent, so
                 // "A01|Name" becomes "A01". An empty cell produces an empty element.
@@ -44,15 +44,15 @@ namespace Mibeto.KJPT.Client.Commons
                     _sb.Append("<nsrJmghdqmcjdm>" + dt.DataSource[6].L4.Substring(0, dt.DataSource[6].L4.IndexOf("|")) + "</nsrJmghdqmcjdm> " + Environment.NewLine);
                 else
                     _sb.Append("<nsrJmghdqmcjdm></nsrJmghdqmcjdm>" + Environment.NewLine);
-                _sb.Append("<nsrZzgjnywmc>" + dicReports["主表"].DataSource[6].L8 + "</nsrZzgjnywmc>" + Environment.NewLine);
-                _sb.Append("<nsrZqjmgzwmc>" + dicReports["主表"].DataSource[7].L5 + "</nsrZqjmgzwmc>" + Environment.NewLine);
-                _sb.Append("<nsrZqjmgzwdz>" + dicReports["主表"].DataSource[7].L8 + "</nsrZqjmgzwdz>" + Environment.NewLine);
-                _sb.Append("<nsrZqjmgywmc>" + dicReports["主表"].DataSource[8].L5 + "</nsrZqjmgywmc>" + Environment.NewLine);
-                _sb.Append("<nsrZqjmgywdz>" + dicReports["主表"].DataSource[8].L8 + "</nsrZqjmgywdz>" + Environment.NewLine);
+                _sb.Append("<nsrZzgjnywmc>" + System.Security.SecurityElement.Escape(dicReports["主表"].DataSource[6].L8) + "</nsrZzgjnywmc>" + Environment.NewLine);
+                _sb.Append("<nsrZqjmgzwmc>" + System.Security.SecurityElement.Escape(dicReports["主表"].DataSource[7].L5) + "</nsrZqjmgzwmc>" + Environment.NewLine);
+                _sb.Append("<nsrZqjmgzwdz>" + System.Security.SecurityElement.Escape(dicReports["主表"].DataSource[7].L8) + "</nsrZqjmgzwdz>" + Environment.NewLine);
+                _sb.Append("<nsrZqjmgywmc>" + System.Security.SecurityElement.Escape(dicReports["主表"].DataSource[8].L5) + "</nsrZqjmgywmc>" + Environment.NewLine);
+                _sb.Append("<nsrZqjmgywdz>" + System.Security.SecurityElement.Escape(dicReports["主表"].DataSource[8].L8) + "</nsrZqjmgywdz>" + Environment.NewLine);
                 _sb.Append("<qysdssdlxDm1>" + Getjx(dicReports["主表"].DataSource[9].L5) + "</qysdssdlxDm1>" + Environment.NewLine);
                 _sb.Append("<nsrBcsbsdqdrq>" + dicReports["主表"].DataSource[9].L8 + "</nsrBcsbsdqdrq>" + Environment.NewLine);
-                _sb.Append("<nsrHtmc>" + dicReports["主表"].DataSource[10].L5 + "</nsrHtmc>" + Environment.NewLine);
-                _sb.Append("<nsrHtbh>" + dicReports["主表"].DataSource[10].L8 + "</nsrHtbh>" + Environment.NewLine);
+                _sb.Append("<nsrHtmc>" + System.Security.SecurityElement.Escape(dicReports["主表"].DataSource[10].L5) + "</nsrHtmc>" + Environment.NewLine);
+                _sb.Append("<nsrHtbh>" + System.Security.SecurityElement.Escape(dicReports["主表"].DataSource[10].L8) + "</nsrHtbh>" + Environment.NewLine);
                 // The currency cell uses the same "code|name" form, and only the code before "|"
                 // goes into nsrBz.
                 if (!string.IsNullOrEmpty(dt.DataSource[11].L8))
@@ -68,7 +68,7 @@ namespace Mibeto.KJPT.Client.Commons
                 _sb.Append("<nsrSyssxdtk>" + dicReports["主表"].GetCombox("8", "13").SelectedValue + "</nsrSyssxdtk>" + Environment.NewLine);
                 string isqtxddy = dt.DataSource[14].L5 == "是" ? "Y" : (dt.DataSource[14].L5 == "否" ? "N" : "");
                 _sb.Append("<nsrSfxsqtlxddy>" + isqtxddy + "</nsrSfxsqtlxddy>" + Environment.NewLine);
-                _sb.Append("<nsrQtlxdmc>" + dt.DataSource[14].L8 + "</nsrQtlxdmc>" + Environment.NewLine);
+                _sb.Append("<nsrQtlxdmc>" + System.Security.SecurityElement.Escape(dt.DataSource[14].L8) + "</nsrQtlxdmc>" + Environment.NewLine);
                 string isgnsxwy = dt.DataSource[15].L5 == "是" ? "Y" : (dt.DataSource[15].L5 == "否" ? "N" : "");
                 _sb.Append("<nsrSfxsgnsfyy>" + isgnsxwy + "</nsrSfxsgnsfyy>" + Environment.NewLine);
                 _sb.Append("<nsrGnsfyhxm>" + dicReports["主表"].GetCombox("8", "15").SelectedValue + "</nsrGnsfyhxm>" + Environment.NewLine);
@@ -233,7 +233,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                 _sb.Append("<nsrxxForm>" + Environment.NewLine);
                 _sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                _sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                _sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The filing date comes from the server clock rather than the local machine. The
                 // same call supplies tbrq1 and slrq.
                 _sb.Append("<sbrq1>" + Common.GetServerDataTime().ToString("yyyy-MM-dd") + "</sbrq1>" + Environment.NewLine);
