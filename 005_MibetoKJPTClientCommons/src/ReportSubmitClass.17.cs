@@ -80,10 +80,9 @@ namespace Mibeto.KJPT.Client.Commons
                 // acceptance date below makes a second call, so the two dates can differ if the
                 // calls fall either side of midnight.
                 stbXML.Append("	<sbrq1>" + Common.GetServerDataTime().ToString("yyyy-MM-dd") + "</sbrq1>" + Environment.NewLine);//申报日期 
-                // Company values are appended without XML escaping, so a name containing "&" or
-                // "<" produces malformed XML.
-                stbXML.Append("	<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);			//税务登记证
-                stbXML.Append("	<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);		        //企业名称
+                // Company tax number and name are XML-escaped before they are appended.
+                stbXML.Append("	<nsrsbh>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYSH) + "</nsrsbh>" + Environment.NewLine);			//税务登记证
+                stbXML.Append("	<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);		        //企业名称
                 // Period bounds are formatted as yyyy-MM-dd, so any time-of-day part is dropped.
                 stbXML.Append("	<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);//缴税起日
                 stbXML.Append("	<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);	//缴税止日
