@@ -31,7 +31,7 @@ namespace Mibeto.KJPT.Client.Commons
                 sbNew.Append("                     \t<xfssb4>                   " + Environment.NewLine);
                 sbNew.Append("			<sbbhead>                              " + Environment.NewLine);
                 sbNew.Append("				<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>                  " + Environment.NewLine);
-                sbNew.Append("				<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>                    " + Environment.NewLine);
+                sbNew.Append("				<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>                    " + Environment.NewLine);
                 sbNew.Append("				<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>            " + Environment.NewLine);
                 sbNew.Append("				<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>            " + Environment.NewLine);
                 sbNew.Append("				<sbsxDm1>11</sbsxDm1>              " + Environment.NewLine);
@@ -200,14 +200,14 @@ namespace Mibeto.KJPT.Client.Commons
                         sbNew.Append(" 					<zspmDm>" + zspmDm + "</zspmDm>                           " + Environment.NewLine);
 
                         sbNew.Append(" 					<sjtbSj></sjtbSj>                           " + Environment.NewLine);
-                        // Names and taxpayer IDs are concatenated without XML escaping, so a '&'
-                        // or '<' in the cell text would produce malformed XML.
-                        sbNew.Append(" 					<wtfnsrmc>" + cpytx.L1 + "</wtfnsrmc>                       " + Environment.NewLine);
+                        // The entrusting party's name is XML-escaped, so a '&' or '<' in its cell
+                        // text does not produce malformed XML.
+                        sbNew.Append(" 					<wtfnsrmc>" + System.Security.SecurityElement.Escape(cpytx.L1) + "</wtfnsrmc>                       " + Environment.NewLine);
                         sbNew.Append(" 					<uuid></uuid>                               " + Environment.NewLine);
                         sbNew.Append(" 					<lrrDm></lrrDm>                             " + Environment.NewLine);
                         sbNew.Append(" 					<wtfdjxh></wtfdjxh>                         " + Environment.NewLine);
                         sbNew.Append(" 					<sjgsdq></sjgsdq>                           " + Environment.NewLine);
-                        sbNew.Append(" 					<ysxfpmc>" + cpytx.L3 + "</ysxfpmc>                         " + Environment.NewLine);
+                        sbNew.Append(" 					<ysxfpmc>" + System.Security.SecurityElement.Escape(cpytx.L3) + "</ysxfpmc>                         " + Environment.NewLine);
                         sbNew.Append(" 				</dsdjskqkGridlb>                               " + Environment.NewLine);
                     }
                 }
@@ -238,7 +238,7 @@ namespace Mibeto.KJPT.Client.Commons
                         sbNew.Append(" 					<ssjkshm>" + cpytx.L3 + "</ssjkshm>                         " + Environment.NewLine);
                         sbNew.Append(" 					<sbuuid></sbuuid>                           " + Environment.NewLine);
                         sbNew.Append(" 					<sjtbSj></sjtbSj>                           " + Environment.NewLine);
-                        sbNew.Append(" 					<stfkjywrmc>" + cpytx.L1 + "</stfkjywrmc>                   " + Environment.NewLine);
+                        sbNew.Append(" 					<stfkjywrmc>" + System.Security.SecurityElement.Escape(cpytx.L1) + "</stfkjywrmc>                   " + Environment.NewLine);
                         sbNew.Append(" 					<pzxh></pzxh>                               " + Environment.NewLine);
 
                         if (cpytx.L6Key != null && cpytx.L6Key.Contains("|"))
@@ -252,7 +252,7 @@ namespace Mibeto.KJPT.Client.Commons
                         sbNew.Append(" 					<sjgsdq></sjgsdq>                           " + Environment.NewLine);
                         sbNew.Append(" 					<stfkjywrsbh>" + cpytx.L2 + "</stfkjywrsbh>                 " + Environment.NewLine);
                         sbNew.Append(Common.GetApplyRowForCommon(cpytx.L8, "wtjgshsl", true, true));
-                        sbNew.Append(" 					<ysxfpmc>" + cpytx.L5 + "</ysxfpmc>                         " + Environment.NewLine);
+                        sbNew.Append(" 					<ysxfpmc>" + System.Security.SecurityElement.Escape(cpytx.L5) + "</ysxfpmc>                         " + Environment.NewLine);
                         sbNew.Append(" 					<stfdjxh></stfdjxh>                         " + Environment.NewLine);
                         sbNew.Append(" 				</StfdkdjskqkGridlb>                            " + Environment.NewLine);
                     }
@@ -293,7 +293,7 @@ namespace Mibeto.KJPT.Client.Commons
                         sbNew.Append(" 					<uuid></uuid>                               " + Environment.NewLine);
                         sbNew.Append(" 					<sjgsdq></sjgsdq>                           " + Environment.NewLine);
                         sbNew.Append(Common.GetApplyRowForCommon(cpytx.L7, "bqwtjgshyylxscsl", true, true));
-                        sbNew.Append(" 					<ysxfpmc>" + cpytx.L1 + "</ysxfpmc>                         " + Environment.NewLine);
+                        sbNew.Append(" 					<ysxfpmc>" + System.Security.SecurityElement.Escape(cpytx.L1) + "</ysxfpmc>                         " + Environment.NewLine);
                         sbNew.Append(" 				</WtjghsdysxfplyqkGridlb>                       " + Environment.NewLine);
                     }
                 }
