@@ -254,9 +254,11 @@ namespace Mibeto.KJPT.Client.Commons
                 xml.Append("</taxML>" + Environment.NewLine);
 
                 //拼接上下部
+                // Values go into the body unescaped, so an ampersand is escaped twice here: once
+                // for the body and once for the envelope the body travels in as text.
                 JointSubmitXMLHeadAndEndEntity xmlmodel = new JointSubmitXMLHeadAndEndEntity()
                 {
-                    XML = xml.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                    XML = xml.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     zlsl = 4,
                     zlbsdlDm = "ZL1001",
                     zlbsxlDm = "ZL1001020",
@@ -435,9 +437,11 @@ namespace Mibeto.KJPT.Client.Commons
                 xml.Append("</taxML>" + Environment.NewLine);
 
                 //拼接上下部
+                // Values go into the body unescaped, so an ampersand is escaped twice here: once
+                // for the body and once for the envelope the body travels in as text.
                 JointSubmitXMLHeadAndEndEntity xmlmodel = new JointSubmitXMLHeadAndEndEntity()
                 {
-                    XML = xml.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                    XML = xml.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     zlsl = 4,
                     zlbsdlDm = "ZL1001",
                     zlbsxlDm = "ZL1001021",
