@@ -68,11 +68,11 @@ namespace Mibeto.KJPT.Client.Commons
                 else
                 {
                     // For these two return codes, the message box appears only when
-                    // isShowMessageBox is false. Either way the method returns "101".
+                    // isShowMessageBox is true. Either way the method returns "101".
                     if (returnCode.Equals("101013") || returnCode.Equals("101024"))
                     {
                         string returnMessage = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
-                        if (!isShowMessageBox)
+                        if (isShowMessageBox)
                             Common.ShowErrorMesssgeBoxMibeto(returnMessage);
 
                         //返回特殊码
@@ -321,22 +321,22 @@ namespace Mibeto.KJPT.Client.Commons
                     string returnCodeTwo = docTwo.SelectSingleNode("taxML/business/returnCode").InnerText;
                     if (returnCodeTwo.Equals("100"))
                     {
-                        string returnMessageTwo = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                        string returnMessageTwo = docTwo.SelectSingleNode("taxML/business/returnMessage").InnerText;
                     }
                     else
                     {
-                        string returnMessageTwo = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                        string returnMessageTwo = docTwo.SelectSingleNode("taxML/business/returnMessage").InnerText;
                     }
-                    // From here on, the code and message come from doc, the first reply. docTwo is
-                    // read only for its return code.
-                    returnCode = doc.SelectSingleNode("taxML/business/returnCode").InnerText;
+                    // From here on, the code and message come from docTwo, the second reply.
+                    returnCode = docTwo.SelectSingleNode("taxML/business/returnCode").InnerText;
                     returnMessage = "";
                     if (returnCode.Equals("100"))
                     {
-                        returnMessage = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                        returnMessage = docTwo.SelectSingleNode("taxML/business/returnMessage").InnerText;
                     }
                     else if (returnCode.Equals("101016"))
                     {
+                        returnMessage = docTwo.SelectSingleNode("taxML/business/returnMessage").InnerText;
                         if (returnMessage.Contains("第16行"))
                         {
                             returnMessage = returnMessage.Replace("第16行", "第18行");
@@ -362,19 +362,19 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         // In this branch the reply must contain an exception node; otherwise the
                         // InnerText read throws.
-                        string returnCodeException = doc.SelectSingleNode("taxML/business/exception").InnerText;
+                        string returnCodeException = docTwo.SelectSingleNode("taxML/business/exception").InnerText;
                         if (!string.IsNullOrWhiteSpace(returnCodeException))
                         {
                             returnMessage += returnCodeException;
                         }
-                        string returnCodeMessage = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                        string returnCodeMessage = docTwo.SelectSingleNode("taxML/business/returnMessage").InnerText;
                         if (!string.IsNullOrWhiteSpace(returnCodeMessage))
                         {
                             returnMessage = returnMessage + Environment.NewLine + returnCodeMessage;
                         }
                         if (!string.IsNullOrWhiteSpace(returnMessage))
                         {
-                            if (!isShowMessageBox)
+                            if (isShowMessageBox)
                                 Common.ShowErrorMesssgeBoxMibeto(returnMessage);
                             // "101" tells ReportSubitedXML to report failure without parsing.
                             return "101";
