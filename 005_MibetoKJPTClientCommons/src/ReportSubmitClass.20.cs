@@ -4,6 +4,7 @@ using Mibeto.KJPT.Client.Server.MibetoService;
 using MibetoService = Mibeto.KJPT.Client.Server.MibetoService;
 using System;
 using System.Collections.Generic;
+using System.Security;
 using System.Text;
 
 namespace Mibeto.KJPT.Client.Commons
@@ -33,8 +34,8 @@ namespace Mibeto.KJPT.Client.Commons
                 stringBuilder.Append("<zcfzb>");
                 stringBuilder.Append("<nsrxxForm>");
                 stringBuilder.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>");
-                stringBuilder.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>");
-                stringBuilder.Append("<bsrq>" + Common.GetServerDataTime() + "</bsrq>" + Environment.NewLine);
+                stringBuilder.Append("<nsrmc>" + SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>");
+                stringBuilder.Append("<bsrq>" + Common.GetServerDataTime().ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                 // The period comes from the status entry for the selected company's tax number and
                 // this pzzldm. Both keys must already exist, and SBSSQQ and SBSSQZ must parse as
                 // dates.
@@ -181,7 +182,7 @@ namespace Mibeto.KJPT.Client.Commons
                 // This also strips commas from the company name and any other text in the body.
                 jointSubmitXMLHeadAndEndEntity = new JointSubmitXMLHeadAndEndEntity()
                 {
-                    XML = stringBuilder.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                    XML = stringBuilder.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     zlsl = 4,
                     zlbsdlDm = "ZL1001",
                     zlbsxlDm = "ZL1001018",
@@ -228,8 +229,8 @@ namespace Mibeto.KJPT.Client.Commons
                 stringBuilder.Append("<zcfzb>" + Environment.NewLine);
                 stringBuilder.Append("<nsrxxForm>" + Environment.NewLine);
                 stringBuilder.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                stringBuilder.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
-                stringBuilder.Append("<bsrq>" + Common.GetServerDataTime() + "</bsrq>" + Environment.NewLine);
+                stringBuilder.Append("<nsrmc>" + SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
+                stringBuilder.Append("<bsrq>" + Common.GetServerDataTime().ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                 stringBuilder.Append("<skssqq>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][pzzldm].SBSSQQ).ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                 stringBuilder.Append("<skssqz>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][pzzldm].SBSSQZ).ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                 // bbssq is always sent empty in this layout, although the bank and guarantee
@@ -251,10 +252,10 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         stringBuilder.Append("<zcfzbzqgsGridlb>" + Environment.NewLine);
                         stringBuilder.Append("<ewbhxh>" + irow + "</ewbhxh>" + Environment.NewLine);
-                        stringBuilder.Append("<zcxmmc>" + data.L1.Trim() + "</zcxmmc>" + Environment.NewLine);
+                        stringBuilder.Append("<zcxmmc>" + SecurityElement.Escape(data.L1.Trim()) + "</zcxmmc>" + Environment.NewLine);
                         stringBuilder.Append("<qmyeZc>" + data.L2 + "</qmyeZc>" + Environment.NewLine);
                         stringBuilder.Append("<ncyeZc>" + data.L3 + "</ncyeZc>" + Environment.NewLine);
-                        stringBuilder.Append("<qyxmmc>" + data.L4.Trim() + "</qyxmmc>" + Environment.NewLine);
+                        stringBuilder.Append("<qyxmmc>" + SecurityElement.Escape(data.L4.Trim()) + "</qyxmmc>" + Environment.NewLine);
                         stringBuilder.Append("<qmyeQy>" + data.L5 + "</qmyeQy>" + Environment.NewLine);
                         stringBuilder.Append("<ncyeQy>" + data.L6 + "</ncyeQy>" + Environment.NewLine);
                         stringBuilder.Append("</zcfzbzqgsGridlb>" + Environment.NewLine);
@@ -266,7 +267,7 @@ namespace Mibeto.KJPT.Client.Commons
                         stringBuilder.Append("<zcxmmc></zcxmmc>" + Environment.NewLine);
                         stringBuilder.Append("<qmyeZc></qmyeZc>" + Environment.NewLine);
                         stringBuilder.Append("<ncyeZc></ncyeZc>" + Environment.NewLine);
-                        stringBuilder.Append("<qyxmmc>" + data.L4.Trim() + "</qyxmmc>" + Environment.NewLine);
+                        stringBuilder.Append("<qyxmmc>" + SecurityElement.Escape(data.L4.Trim()) + "</qyxmmc>" + Environment.NewLine);
                         stringBuilder.Append("<qmyeQy>" + data.L5 + "</qmyeQy>" + Environment.NewLine);
                         stringBuilder.Append("<ncyeQy>" + data.L6 + "</ncyeQy>" + Environment.NewLine);
                         stringBuilder.Append("</zcfzbzqgsGridlb>" + Environment.NewLine);
@@ -283,7 +284,7 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     stringBuilder.Append("<lrbzqgsGridlb>" + Environment.NewLine);
                     stringBuilder.Append("<ewbhxh>" + data.ID + "</ewbhxh>" + Environment.NewLine);
-                    stringBuilder.Append("<xmmc>" + data.L1.Trim() + "</xmmc>" + Environment.NewLine);
+                    stringBuilder.Append("<xmmc>" + SecurityElement.Escape(data.L1.Trim()) + "</xmmc>" + Environment.NewLine);
                     stringBuilder.Append("<bqje>" + data.L2 + "</bqje>" + Environment.NewLine);
                     stringBuilder.Append("<sqje>" + data.L3 + "</sqje>" + Environment.NewLine);
                     stringBuilder.Append("</lrbzqgsGridlb>" + Environment.NewLine);
@@ -309,7 +310,7 @@ namespace Mibeto.KJPT.Client.Commons
                         }
                         stringBuilder.Append("<xjllbzqgsGridlb>" + Environment.NewLine);
                         stringBuilder.Append("<ewbhxh>" + irow + "</ewbhxh>" + Environment.NewLine);
-                        stringBuilder.Append("<xmmc>" + data.L1.Trim() + "</xmmc>" + Environment.NewLine);
+                        stringBuilder.Append("<xmmc>" + SecurityElement.Escape(data.L1.Trim()) + "</xmmc>" + Environment.NewLine);
                         stringBuilder.Append("<bqje>" + data.L2 + "</bqje>" + Environment.NewLine);
                         stringBuilder.Append("<sqje>" + data.L3 + "</sqje>" + Environment.NewLine);
                         stringBuilder.Append("</xjllbzqgsGridlb>" + Environment.NewLine);
@@ -326,7 +327,7 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     stringBuilder.Append("<qybzqgsGridlb>" + Environment.NewLine);
                     stringBuilder.Append("<ewbhxh>" + data.ID + "</ewbhxh>" + Environment.NewLine);
-                    stringBuilder.Append("<xmmc>" + data.L1.Trim() + "</xmmc>" + Environment.NewLine);
+                    stringBuilder.Append("<xmmc>" + SecurityElement.Escape(data.L1.Trim()) + "</xmmc>" + Environment.NewLine);
                     stringBuilder.Append("<bnsszbhgb>" + data.L2 + "</bnsszbhgb>" + Environment.NewLine);
                     stringBuilder.Append("<bnzbgj>" + data.L3 + "</bnzbgj>" + Environment.NewLine);
                     stringBuilder.Append("<bnjkcg>" + data.L4 + "</bnjkcg>" + Environment.NewLine);
@@ -354,7 +355,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                 jointSubmitXMLHeadAndEndEntity = new JointSubmitXMLHeadAndEndEntity()
                 {
-                    XML = stringBuilder.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                    XML = stringBuilder.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     zlsl = 4,
                     zlbsdlDm = "ZL1001",
                     zlbsxlDm = "ZL1001019",
@@ -396,8 +397,8 @@ namespace Mibeto.KJPT.Client.Commons
                 stringBuilder.Append("<zcfzbVO>");
                 stringBuilder.Append("<nsrxxForm>");
                 stringBuilder.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                stringBuilder.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
-                stringBuilder.Append("<bsrq>" + Common.GetServerDataTime() + "</bsrq>" + Environment.NewLine);
+                stringBuilder.Append("<nsrmc>" + SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
+                stringBuilder.Append("<bsrq>" + Common.GetServerDataTime().ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                 stringBuilder.Append("<skssqq>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][pzzldm].SBSSQQ).ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                 stringBuilder.Append("<skssqz>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][pzzldm].SBSSQZ).ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                 stringBuilder.Append("<bbssq>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][pzzldm].SBSSQQ).ToString("yyyyMM") + "</bbssq>");
@@ -418,7 +419,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         stringBuilder.Append("<dbqykjhsbfZcfzbGridlb>");
                         stringBuilder.Append("<ewbhxh>" + data.L2 + "</ewbhxh> ");
-                        stringBuilder.Append("<xmmc>" + data.L1 + "</xmmc> ");
+                        stringBuilder.Append("<xmmc>" + SecurityElement.Escape(data.L1) + "</xmmc> ");
                         stringBuilder.Append("<ncs>" + data.L3 + "</ncs>");
                         stringBuilder.Append("<nms>" + data.L4 + "</nms>");
                         stringBuilder.Append("</dbqykjhsbfZcfzbGridlb>");
@@ -427,7 +428,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         stringBuilder.Append("<dbqykjhsbfZcfzbGridlb>");
                         stringBuilder.Append("<ewbhxh>" + data.L6 + "</ewbhxh> ");
-                        stringBuilder.Append("<xmmc>" + data.L5 + "</xmmc> ");
+                        stringBuilder.Append("<xmmc>" + SecurityElement.Escape(data.L5) + "</xmmc> ");
                         stringBuilder.Append("<ncs>" + data.L7 + "</ncs>");
                         stringBuilder.Append("<nms>" + data.L8 + "</nms>");
                         stringBuilder.Append("</dbqykjhsbfZcfzbGridlb>");
@@ -447,7 +448,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         stringBuilder.Append("<dbqykjhsbfLrjlrfpbGridlb>");
                         stringBuilder.Append("<ewbhxh>" + data.L2 + "</ewbhxh> ");
-                        stringBuilder.Append("<xmmc>" + data.L1 + "</xmmc> ");
+                        stringBuilder.Append("<xmmc>" + SecurityElement.Escape(data.L1) + "</xmmc> ");
                         stringBuilder.Append("<sns>" + data.L3 + "</sns>");
                         stringBuilder.Append("<bns>" + data.L4 + "</bns>");
                         stringBuilder.Append("</dbqykjhsbfLrjlrfpbGridlb>");
@@ -456,7 +457,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         stringBuilder.Append("<dbqykjhsbfLrjlrfpbGridlb>");
                         stringBuilder.Append("<ewbhxh>" + data.L6 + "</ewbhxh> ");
-                        stringBuilder.Append("<xmmc>" + data.L5 + "</xmmc> ");
+                        stringBuilder.Append("<xmmc>" + SecurityElement.Escape(data.L5) + "</xmmc> ");
                         stringBuilder.Append("<sns>" + data.L7 + "</sns>");
                         stringBuilder.Append("<bns>" + data.L8 + "</bns>");
                         stringBuilder.Append("</dbqykjhsbfLrjlrfpbGridlb>");
@@ -476,7 +477,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         stringBuilder.Append("<dbqykjhsbfSyzqybdbGridlb>");
                         stringBuilder.Append("<ewbhxh>" + data.L2 + "</ewbhxh> ");
-                        stringBuilder.Append("<xmmc>" + data.L1 + "</xmmc> ");
+                        stringBuilder.Append("<xmmc>" + SecurityElement.Escape(data.L1) + "</xmmc> ");
                         stringBuilder.Append("<je>" + data.L3 + "</je>");
                         stringBuilder.Append("</dbqykjhsbfSyzqybdbGridlb>");
                     }
@@ -484,7 +485,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         stringBuilder.Append("<dbqykjhsbfSyzqybdbGridlb>");
                         stringBuilder.Append("<ewbhxh>" + data.L5 + "</ewbhxh> ");
-                        stringBuilder.Append("<xmmc>" + data.L4 + "</xmmc> ");
+                        stringBuilder.Append("<xmmc>" + SecurityElement.Escape(data.L4) + "</xmmc> ");
                         stringBuilder.Append("<je>" + data.L6 + "</je>");
                         stringBuilder.Append("</dbqykjhsbfSyzqybdbGridlb>");
                     }
@@ -501,7 +502,7 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     stringBuilder.Append("<dbqykjhsbfZcfzbbwxmGridlb>");
                     stringBuilder.Append("<ewbhxh>" + data.ID + "</ewbhxh> ");
-                    stringBuilder.Append("<xmmc>" + data.L1 + "</xmmc> ");
+                    stringBuilder.Append("<xmmc>" + SecurityElement.Escape(data.L1) + "</xmmc> ");
                     stringBuilder.Append("<bqqms>" + data.L2 + "</bqqms>");
                     stringBuilder.Append("<sqqms>" + data.L3 + "</sqqms>");
                     stringBuilder.Append("</dbqykjhsbfZcfzbbwxmGridlb>");
@@ -513,7 +514,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                 jointSubmitXMLHeadAndEndEntity = new JointSubmitXMLHeadAndEndEntity()
                 {
-                    XML = stringBuilder.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                    XML = stringBuilder.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     zlsl = 4,
                     zlbsdlDm = "ZL1001",
                     zlbsxlDm = "ZL1001022",
