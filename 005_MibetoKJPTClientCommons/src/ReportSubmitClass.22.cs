@@ -296,7 +296,7 @@ namespace Mibeto.KJPT.Client.Commons
             // envelope built by the header/footer call. Every comma is stripped here, including
             // commas inside item names and thousands separators in amounts, so "1,234.50" is sent
             // as "1234.50".
-            model.XML = result.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
+            model.XML = result.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
             model.xmlCode = "TaxMLbw_jrkgjtgslcwbbywbw_V1.0.xsd";
             model.ywbwname = "gov.gt3.vo.sbzs.sb.sb215.Jrkgjtgslcwbbywbw";
             model.zlbsdlDm = "ZL1001";
