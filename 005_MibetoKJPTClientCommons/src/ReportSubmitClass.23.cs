@@ -105,7 +105,7 @@ namespace Mibeto.KJPT.Client.Commons
                 var lbxhm = 1; //录表序号
                 //格式XML
                 stb.Append("<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + Environment.NewLine);
-                stb.Append("<taxML xsi:type=\"jrzcglgslcwbbywbw\" bbh=\"String\" xmlbh=\"String\" xmlmc=\"String\" xsi:schemaLocation=\"http://www.chinatax.gov.cn/dataspec/ TaxMLbw_jrzcgslcwbb_V1.0.xsd\" xmlns=\"http://www.chinatax.gov.cn/dataspec/\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">" + Environment.NewLine);
+                stb.Append("<taxML xsi:type=\"jrzcglgslcwbbywbw\" bbh=\"String\" xmlbh=\"String\" xmlmc=\"String\" xsi:schemaLocation=\"http://www.chinatax.gov.cn/dataspec/ TaxMLbw_jrzcglgslcwbb_V1.0.xsd\" xmlns=\"http://www.chinatax.gov.cn/dataspec/\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">" + Environment.NewLine);
 
                 //资产负债表
                 stb.Append("<jrzcglzcfzbVO>" + Environment.NewLine);
@@ -407,8 +407,9 @@ namespace Mibeto.KJPT.Client.Commons
                 // Escaping every angle bracket turns the whole document into text, so it can
                 // travel inside the outer envelope as one value. Removing every comma also strips
                 // thousands separators from amounts, for example "1,234.50" becomes "1234.50". Any
-                // comma inside a project name or taxpayer name is lost too.
-                XMLHeadAndEndObj.XML = stb.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
+                // comma inside a project name or taxpayer name is lost too. Values go in unescaped,
+                // so an ampersand is escaped twice: once for the body and once for the envelope.
+                XMLHeadAndEndObj.XML = stb.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
                 // This schema name is checked on receipt, so it should match the schemaLocation
                 // declared in the root element.
                 XMLHeadAndEndObj.xmlCode = "TaxMLbw_jrzcglgslcwbb_V1.0.xsd"; //xml模版名称
