@@ -4,6 +4,7 @@ using Mibeto.KJPT.ClientEntity.GeneralEntity.MyClasses;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Windows;
 
@@ -83,7 +84,7 @@ namespace Mibeto.KJPT.Client.Commons
                 strBuilder.Append("<zcfzbVO>" + Environment.NewLine);
                 strBuilder.Append("\t<nsrxxForm>" + Environment.NewLine);    //纳税人信息开始
                 strBuilder.Append("\t\t<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                strBuilder.Append("\t\t<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                strBuilder.Append("\t\t<nsrmc>" + SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 strBuilder.Append("\t\t<bsrq>" + jsrq.ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                 strBuilder.Append("\t\t<skssqq>" + ksrq.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                 strBuilder.Append("\t\t<skssqz>" + jsrq.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
@@ -108,7 +109,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                     strBuilder.Append("\t\t<KcsjqykjzdZcfzbGridlb>" + Environment.NewLine);
                     strBuilder.Append("\t\t\t<ewbhxh>" + count + "</ewbhxh>" + Environment.NewLine);
-                    strBuilder.Append("\t\t\t<xmmc>" + item.L1 + "</xmmc>" + Environment.NewLine);
+                    strBuilder.Append("\t\t\t<xmmc>" + SecurityElement.Escape(item.L1) + "</xmmc>" + Environment.NewLine);
                     strBuilder.Append("\t\t\t<ncs>" + item.L3 + "</ncs>" + Environment.NewLine);
                     strBuilder.Append("\t\t\t<qms>" + item.L4 + "</qms>" + Environment.NewLine);
                     strBuilder.Append("\t\t</KcsjqykjzdZcfzbGridlb>" + Environment.NewLine);
@@ -129,7 +130,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                     strBuilder.Append("\t\t<KcsjqykjzdZcfzbGridlb>" + Environment.NewLine);
                     strBuilder.Append("\t\t\t<ewbhxh>" + count + "</ewbhxh>" + Environment.NewLine);
-                    strBuilder.Append("\t\t\t<xmmc>" + item.L5 + "</xmmc>" + Environment.NewLine);
+                    strBuilder.Append("\t\t\t<xmmc>" + SecurityElement.Escape(item.L5) + "</xmmc>" + Environment.NewLine);
                     strBuilder.Append("\t\t\t<ncs>" + item.L7 + "</ncs>" + Environment.NewLine);
                     strBuilder.Append("\t\t\t<qms>" + item.L8 + "</qms>" + Environment.NewLine);
                     strBuilder.Append("\t\t</KcsjqykjzdZcfzbGridlb>" + Environment.NewLine);
@@ -150,7 +151,7 @@ namespace Mibeto.KJPT.Client.Commons
                         {
                             strBuilder.Append("\t\t<KcsjqykjzdZcfzbGridlb>" + Environment.NewLine);
                             strBuilder.Append("\t\t\t<ewbhxh>" + count + "</ewbhxh>" + Environment.NewLine);
-                            strBuilder.Append("\t\t\t<xmmc>" + item.L2 + "</xmmc>" + Environment.NewLine);
+                            strBuilder.Append("\t\t\t<xmmc>" + SecurityElement.Escape(item.L2) + "</xmmc>" + Environment.NewLine);
                             strBuilder.Append("\t\t\t<ncs>" + item.L4 + "</ncs>" + Environment.NewLine);
                             strBuilder.Append("\t\t\t<qms>" + item.L4 + "</qms>" + Environment.NewLine);
                             strBuilder.Append("\t\t</KcsjqykjzdZcfzbGridlb>" + Environment.NewLine);
@@ -165,7 +166,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         strBuilder.Append("\t\t<KcsjqykjzdZcfzbGridlb>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<ewbhxh>" + count + "</ewbhxh>" + Environment.NewLine);
-                        strBuilder.Append("\t\t\t<xmmc>" + item.L5 + "</xmmc>" + Environment.NewLine);
+                        strBuilder.Append("\t\t\t<xmmc>" + SecurityElement.Escape(item.L5) + "</xmmc>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<ncs>" + item.L7 + "</ncs>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<qms>" + item.L7 + "</qms>" + Environment.NewLine);
                         strBuilder.Append("\t\t</KcsjqykjzdZcfzbGridlb>" + Environment.NewLine);
@@ -183,7 +184,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         strBuilder.Append("\t\t<KcsjqykjzdZcfzbGridlb>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<ewbhxh>" + count + "</ewbhxh>" + Environment.NewLine);
-                        strBuilder.Append("\t\t\t<xmmc>" + item.L2 + "</xmmc>" + Environment.NewLine);
+                        strBuilder.Append("\t\t\t<xmmc>" + SecurityElement.Escape(item.L2) + "</xmmc>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<ncs>" + item.L4 + "</ncs>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<qms>" + item.L4 + "</qms>" + Environment.NewLine);
                         strBuilder.Append("\t\t</KcsjqykjzdZcfzbGridlb>" + Environment.NewLine);
@@ -194,7 +195,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         strBuilder.Append("\t\t<KcsjqykjzdZcfzbGridlb>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<ewbhxh>" + count + "</ewbhxh>" + Environment.NewLine);
-                        strBuilder.Append("\t\t\t<xmmc>" + item.L5 + "</xmmc>" + Environment.NewLine);
+                        strBuilder.Append("\t\t\t<xmmc>" + SecurityElement.Escape(item.L5) + "</xmmc>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<ncs>" + item.L7 + "</ncs>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<qms>" + item.L7 + "</qms>" + Environment.NewLine);
                         strBuilder.Append("\t\t</KcsjqykjzdZcfzbGridlb>" + Environment.NewLine);
@@ -221,7 +222,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         strBuilder.Append("\t\t<KcsjqykjzdSybGridlb>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<ewbhxh>" + count + "</ewbhxh>" + Environment.NewLine);
-                        strBuilder.Append("\t\t\t<xmmc>" + syEntity.L1 + "</xmmc>" + Environment.NewLine);
+                        strBuilder.Append("\t\t\t<xmmc>" + SecurityElement.Escape(syEntity.L1) + "</xmmc>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<bys>" + syEntity.L3 + "</bys>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<bnljs>" + syEntity.L4 + "</bnljs>" + Environment.NewLine);
                         strBuilder.Append("\t\t</KcsjqykjzdSybGridlb>" + Environment.NewLine);
@@ -247,7 +248,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         strBuilder.Append("\t\t<KcsjqykjzdLrfpbGridlb>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<ewbhxh>" + count + "</ewbhxh>" + Environment.NewLine);
-                        strBuilder.Append("\t\t\t<xmmc>" + lyEntity.L1 + "</xmmc>" + Environment.NewLine);
+                        strBuilder.Append("\t\t\t<xmmc>" + SecurityElement.Escape(lyEntity.L1) + "</xmmc>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<bnsj>" + lyEntity.L3 + "</bnsj>" + Environment.NewLine);
                         strBuilder.Append("\t\t\t<snsj>" + lyEntity.L4 + "</snsj>" + Environment.NewLine);
                         strBuilder.Append("\t\t</KcsjqykjzdLrfpbGridlb>" + Environment.NewLine);
@@ -276,7 +277,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                     strBuilder.Append("\t\t<KcsjqykjzdCwzkbdbGridlb>" + Environment.NewLine);
                     strBuilder.Append("\t\t\t<ewbhxh>" + count + "</ewbhxh>" + Environment.NewLine);
-                    strBuilder.Append("\t\t\t<xmmc>" + lyEntity.L1 + "</xmmc>" + Environment.NewLine);
+                    strBuilder.Append("\t\t\t<xmmc>" + SecurityElement.Escape(lyEntity.L1) + "</xmmc>" + Environment.NewLine);
                     strBuilder.Append("\t\t\t<je>" + lyEntity.L3 + "</je>" + Environment.NewLine);
                     strBuilder.Append("\t\t</KcsjqykjzdCwzkbdbGridlb>" + Environment.NewLine);
                     count++;
@@ -291,7 +292,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                     strBuilder.Append("\t\t<KcsjqykjzdCwzkbdbGridlb>" + Environment.NewLine);
                     strBuilder.Append("\t\t\t<ewbhxh>" + count + "</ewbhxh>" + Environment.NewLine);
-                    strBuilder.Append("\t\t\t<xmmc>" + lyEntity.L4 + "</xmmc>" + Environment.NewLine);
+                    strBuilder.Append("\t\t\t<xmmc>" + SecurityElement.Escape(lyEntity.L4) + "</xmmc>" + Environment.NewLine);
                     strBuilder.Append("\t\t\t<je>" + lyEntity.L6 + "</je>" + Environment.NewLine);
                     strBuilder.Append("\t\t</KcsjqykjzdCwzkbdbGridlb>" + Environment.NewLine);
                     count++;
@@ -299,8 +300,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                 strBuilder.Append("\t</KcsjqykjzdCwzkbdbGrid>" + Environment.NewLine);
                 strBuilder.Append("</cwzkbdbVO>" + Environment.NewLine);
-                // Cell values and names are concatenated without XML escaping, so an & or < in a
-                // company name or cell value ends up in the message verbatim.
+                // Company and item names are XML-escaped; amounts are written as entered.
                 strBuilder.Append("</taxML>");
 
                 #endregion
@@ -314,7 +314,7 @@ namespace Mibeto.KJPT.Client.Commons
                 // submission envelope. Commas are removed from the full text, so thousands
                 // separators vanish: "1,234.50" becomes "1234.50". The removal also strips commas
                 // from names.
-                submitModel.XML = strBuilder.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
+                submitModel.XML = strBuilder.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
                 submitModel.xmlCode = "TaxMLbw_kcsjqykjzdcwbb_V1.0.xsd";
                 submitModel.ywbwname = "gov.gt3.vo.sbzs.sb.sb418.Kcsjqykjzdcwbbywbw";
                 submitModel.zlbsdlDm = "ZL1001";
