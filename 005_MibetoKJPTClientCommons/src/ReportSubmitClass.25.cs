@@ -106,7 +106,7 @@ namespace Mibeto.KJPT.Client.Commons
                 sbSubmit.Append("<jcylzcfzbVO>" + Environment.NewLine);
                 sbSubmit.Append("<nsrxxForm>" + Environment.NewLine);
                 sbSubmit.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);	//纳税人识别号
-                sbSubmit.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);	    //纳税人名称	
+                sbSubmit.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);	    //纳税人名称	
                 sbSubmit.Append("<bsrq>" + dtmSBRQ.ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);  //报送日期
                 sbSubmit.Append("<skssqq>" + dtmSBSZ.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine); //税款所属期起
                 sbSubmit.Append("<skssqz>" + dtmSBRQ.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);	//税款所属起止
@@ -124,7 +124,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         sbSubmit.Append("<jcylzcfzbGridlb>" + Environment.NewLine);
                         sbSubmit.Append("<ewbhxh>" + item.L2 + "</ewbhxh>" + Environment.NewLine);
-                        sbSubmit.Append("<xmmc>" + item.L1 + "</xmmc>" + Environment.NewLine);
+                        sbSubmit.Append("<xmmc>" + System.Security.SecurityElement.Escape(item.L1) + "</xmmc>" + Environment.NewLine);
                         sbSubmit.Append("<qmye>" + item.L3 + "</qmye>" + Environment.NewLine);
                         sbSubmit.Append("<ncye>" + item.L4 + "</ncye>" + Environment.NewLine);
                         sbSubmit.Append("</jcylzcfzbGridlb>" + Environment.NewLine);
@@ -136,7 +136,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         sbSubmit.Append("<jcylzcfzbGridlb>" + Environment.NewLine);
                         sbSubmit.Append("<ewbhxh>" + item.L6 + "</ewbhxh>" + Environment.NewLine);
-                        sbSubmit.Append("<xmmc>" + item.L5 + "</xmmc>" + Environment.NewLine);
+                        sbSubmit.Append("<xmmc>" + System.Security.SecurityElement.Escape(item.L5) + "</xmmc>" + Environment.NewLine);
                         sbSubmit.Append("<qmye>" + item.L7 + "</qmye>" + Environment.NewLine);
                         sbSubmit.Append("<ncye>" + item.L8 + "</ncye>" + Environment.NewLine);
                         sbSubmit.Append("</jcylzcfzbGridlb>" + Environment.NewLine);
@@ -154,7 +154,7 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     sbSubmit.Append("<jcylsrzczbGridlb>" + Environment.NewLine);
                     sbSubmit.Append("<ewbhxh>" + item.L2 + "</ewbhxh>" + Environment.NewLine);
-                    sbSubmit.Append("<xmmc>" + item.L1 + "</xmmc>" + Environment.NewLine);
+                    sbSubmit.Append("<xmmc>" + System.Security.SecurityElement.Escape(item.L1) + "</xmmc>" + Environment.NewLine);
                     sbSubmit.Append("<bys>" + item.L3 + "</bys>" + Environment.NewLine);
                     sbSubmit.Append("<bnljs>" + item.L4 + "</bnljs>" + Environment.NewLine);
                     sbSubmit.Append("</jcylsrzczbGridlb>" + Environment.NewLine);
@@ -173,7 +173,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         sbSubmit.Append("<jcylywszmxbGridlb>" + Environment.NewLine);
                         sbSubmit.Append("<ewbhxh>" + item.L2 + "</ewbhxh>" + Environment.NewLine);
-                        sbSubmit.Append("<xmmc>" + item.L1 + "</xmmc>" + Environment.NewLine);
+                        sbSubmit.Append("<xmmc>" + System.Security.SecurityElement.Escape(item.L1) + "</xmmc>" + Environment.NewLine);
                         sbSubmit.Append("<bys>" + item.L3 + "</bys>" + Environment.NewLine);
                         sbSubmit.Append("<bnljs>" + item.L4 + "</bnljs>" + Environment.NewLine);
                         sbSubmit.Append("</jcylywszmxbGridlb>" + Environment.NewLine);
@@ -185,7 +185,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         sbSubmit.Append("<jcylywszmxbGridlb>" + Environment.NewLine);
                         sbSubmit.Append("<ewbhxh>" + item.L6 + "</ewbhxh>" + Environment.NewLine);
-                        sbSubmit.Append("<xmmc>" + item.L5 + "</xmmc>" + Environment.NewLine);
+                        sbSubmit.Append("<xmmc>" + System.Security.SecurityElement.Escape(item.L5) + "</xmmc>" + Environment.NewLine);
                         sbSubmit.Append("<bys>" + item.L7 + "</bys>" + Environment.NewLine);
                         sbSubmit.Append("<bnljs>" + item.L8 + "</bnljs>" + Environment.NewLine);
                         sbSubmit.Append("</jcylywszmxbGridlb>" + Environment.NewLine);
@@ -204,11 +204,11 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     sbSubmit.Append("<jcylczbzszmxbGridlb>" + Environment.NewLine);
                     sbSubmit.Append("<ewbhxh>" + intEwbhxh + "</ewbhxh>" + Environment.NewLine);
-                    sbSubmit.Append("<xmmc>" + item.L1 + "</xmmc>" + Environment.NewLine);
+                    sbSubmit.Append("<xmmc>" + System.Security.SecurityElement.Escape(item.L1) + "</xmmc>" + Environment.NewLine);
                     sbSubmit.Append("<bys>" + item.L4 + "</bys>" + Environment.NewLine);
                     sbSubmit.Append("<ljs>" + item.L5 + "</ljs>" + Environment.NewLine);
-                    sbSubmit.Append("<yt>" + item.L2 + "</yt>" + Environment.NewLine);
-                    sbSubmit.Append("<xmzcbzsrmc>" + item.L3 + "</xmzcbzsrmc>" + Environment.NewLine);
+                    sbSubmit.Append("<yt>" + System.Security.SecurityElement.Escape(item.L2) + "</yt>" + Environment.NewLine);
+                    sbSubmit.Append("<xmzcbzsrmc>" + System.Security.SecurityElement.Escape(item.L3) + "</xmzcbzsrmc>" + Environment.NewLine);
                     sbSubmit.Append("<xmzcmc></xmzcmc>" + Environment.NewLine);
                     sbSubmit.Append("</jcylczbzszmxbGridlb>" + Environment.NewLine);
                     intEwbhxh++;
@@ -219,12 +219,12 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     sbSubmit.Append("<jcylczbzszmxbGridlb>" + Environment.NewLine);
                     sbSubmit.Append("<ewbhxh>" + intEwbhxh + "</ewbhxh>" + Environment.NewLine);
-                    sbSubmit.Append("<xmmc>" + item.L1 + "</xmmc>" + Environment.NewLine);
+                    sbSubmit.Append("<xmmc>" + System.Security.SecurityElement.Escape(item.L1) + "</xmmc>" + Environment.NewLine);
                     sbSubmit.Append("<bys>" + item.L4 + "</bys>" + Environment.NewLine);
                     sbSubmit.Append("<ljs>" + item.L5 + "</ljs>" + Environment.NewLine);
-                    sbSubmit.Append("<yt>" + item.L2 + "</yt>" + Environment.NewLine);
+                    sbSubmit.Append("<yt>" + System.Security.SecurityElement.Escape(item.L2) + "</yt>" + Environment.NewLine);
                     sbSubmit.Append("<xmzcbzsrmc></xmzcbzsrmc>" + Environment.NewLine);
-                    sbSubmit.Append("<xmzcmc>" + item.L3 + "</xmzcmc>" + Environment.NewLine);
+                    sbSubmit.Append("<xmzcmc>" + System.Security.SecurityElement.Escape(item.L3) + "</xmzcmc>" + Environment.NewLine);
                     sbSubmit.Append("</jcylczbzszmxbGridlb>" + Environment.NewLine);
                     intEwbhxh++;
                 }
@@ -241,7 +241,7 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     sbSubmit.Append("<jcyljzcbdbGridlb>" + Environment.NewLine);
                     sbSubmit.Append("<ewbhxh>" + intEwbhxh + "</ewbhxh>" + Environment.NewLine);
-                    sbSubmit.Append("<xmmc>" + item.L1 + "</xmmc>" + Environment.NewLine);
+                    sbSubmit.Append("<xmmc>" + System.Security.SecurityElement.Escape(item.L1) + "</xmmc>" + Environment.NewLine);
                     sbSubmit.Append("<hj>" + item.L2 + "</hj>" + Environment.NewLine);
                     sbSubmit.Append("<gdjjxj>" + item.L3 + "</gdjjxj>" + Environment.NewLine);
                     sbSubmit.Append("<gdzczy>" + item.L4 + "</gdzczy>" + Environment.NewLine);
