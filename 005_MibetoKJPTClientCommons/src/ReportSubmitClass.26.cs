@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO.Compression;
 using System.Linq;
+using System.Security;
 using System.ServiceModel;
 using System.Text;
 using System.Xml.XPath;
@@ -86,8 +87,8 @@ namespace Mibeto.KJPT.Client.Commons
 
                 }
 
-                // The XML is built by plain concatenation, so field values are written exactly as
-                // they are held, with no escaping.
+                // The XML is built by plain concatenation. Text field values are XML-escaped, and
+                // other values are written exactly as they are held.
                 StringBuilder xmlStr = new StringBuilder();
 
                 //所属当期起
@@ -106,7 +107,7 @@ namespace Mibeto.KJPT.Client.Commons
                 // The taxpayer ID also indexes EnterpriseReportStatusList above, so both the
                 // period dates and this header come from the selected enterprise.
                 xmlStr.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                xmlStr.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                xmlStr.Append("<nsrmc>" + SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The filing date is set to the end of the reporting period, not the current date.
                 xmlStr.Append("<bsrq>" + submitDateEnd.ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                 xmlStr.Append("<skssqq>" + submitDateStart.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
@@ -123,7 +124,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         xmlStr.Append("<jcylzcfzbGridlb>" + Environment.NewLine);
                         xmlStr.Append("<ewbhxh>" + item.L2 + "</ewbhxh>" + Environment.NewLine);
-                        xmlStr.Append("<xmmc>" + item.L1 + "</xmmc>" + Environment.NewLine);
+                        xmlStr.Append("<xmmc>" + SecurityElement.Escape(item.L1) + "</xmmc>" + Environment.NewLine);
                         xmlStr.Append("<qmye>" + item.L3 + "</qmye>" + Environment.NewLine);
                         xmlStr.Append("<ncye>" + item.L4 + "</ncye>" + Environment.NewLine);
                         xmlStr.Append("</jcylzcfzbGridlb>" + Environment.NewLine);
@@ -140,7 +141,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         xmlStr.Append("<jcylzcfzbGridlb>" + Environment.NewLine);
                         xmlStr.Append("<ewbhxh>" + item.L6 + "</ewbhxh>" + Environment.NewLine);
-                        xmlStr.Append("<xmmc>" + item.L5 + "</xmmc>" + Environment.NewLine);
+                        xmlStr.Append("<xmmc>" + SecurityElement.Escape(item.L5) + "</xmmc>" + Environment.NewLine);
                         xmlStr.Append("<qmye>" + item.L7 + "</qmye>" + Environment.NewLine);
                         xmlStr.Append("<ncye>" + item.L8 + "</ncye>" + Environment.NewLine);
                         xmlStr.Append("</jcylzcfzbGridlb>" + Environment.NewLine);
@@ -161,7 +162,7 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     xmlStr.Append("<jcylsrzczbGridlb>" + Environment.NewLine);
                     xmlStr.Append("<ewbhxh>" + item.L2 + "</ewbhxh>" + Environment.NewLine);
-                    xmlStr.Append("<xmmc>" + item.L1 + "</xmmc>" + Environment.NewLine);
+                    xmlStr.Append("<xmmc>" + SecurityElement.Escape(item.L1) + "</xmmc>" + Environment.NewLine);
                     xmlStr.Append("<bys>" + item.L3 + "</bys>" + Environment.NewLine);
                     xmlStr.Append("<bnljs>" + item.L4 + "</bnljs>" + Environment.NewLine);
                     xmlStr.Append("</jcylsrzczbGridlb>" + Environment.NewLine);
@@ -184,7 +185,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                         xmlStr.Append("<jcylywszmxbGridlb>" + Environment.NewLine);
                         xmlStr.Append("<ewbhxh>" + item.L2 + "</ewbhxh>" + Environment.NewLine);
-                        xmlStr.Append("<xmmc>" + item.L1 + "</xmmc>" + Environment.NewLine);
+                        xmlStr.Append("<xmmc>" + SecurityElement.Escape(item.L1) + "</xmmc>" + Environment.NewLine);
                         xmlStr.Append("<bys>" + item.L3 + "</bys>" + Environment.NewLine);
                         xmlStr.Append("<bnljs>" + item.L4 + "</bnljs>" + Environment.NewLine);
                         xmlStr.Append("</jcylywszmxbGridlb>" + Environment.NewLine);
@@ -197,7 +198,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         xmlStr.Append("<jcylywszmxbGridlb>" + Environment.NewLine);
                         xmlStr.Append("<ewbhxh>" + item.L6 + "</ewbhxh>" + Environment.NewLine);
-                        xmlStr.Append("<xmmc>" + item.L5 + "</xmmc>" + Environment.NewLine);
+                        xmlStr.Append("<xmmc>" + SecurityElement.Escape(item.L5) + "</xmmc>" + Environment.NewLine);
                         xmlStr.Append("<bys>" + item.L7 + "</bys>" + Environment.NewLine);
                         xmlStr.Append("<bnljs>" + item.L8 + "</bnljs>" + Environment.NewLine);
                         xmlStr.Append("</jcylywszmxbGridlb>" + Environment.NewLine);
@@ -217,13 +218,13 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     xmlStr.Append("<jcylczbzszmxbGridlb>" + Environment.NewLine);
                     xmlStr.Append("<ewbhxh>" + currentRow + "</ewbhxh>" + Environment.NewLine);
-                    xmlStr.Append("<xmmc>" + item.L1 + "</xmmc>" + Environment.NewLine);
+                    xmlStr.Append("<xmmc>" + SecurityElement.Escape(item.L1) + "</xmmc>" + Environment.NewLine);
                     xmlStr.Append("<bys>" + item.L4 + "</bys>" + Environment.NewLine);
                     xmlStr.Append("<ljs>" + item.L5 + "</ljs>" + Environment.NewLine);
-                    xmlStr.Append("<yt>" + item.L2 + "</yt>" + Environment.NewLine);
+                    xmlStr.Append("<yt>" + SecurityElement.Escape(item.L2) + "</yt>" + Environment.NewLine);
                     // Rows from this source fill xmzcbzsrmc and leave xmzcmc empty. The rows below
                     // do the reverse with L3.
-                    xmlStr.Append("<xmzcbzsrmc>" + item.L3 + "</xmzcbzsrmc>" + Environment.NewLine);
+                    xmlStr.Append("<xmzcbzsrmc>" + SecurityElement.Escape(item.L3) + "</xmzcbzsrmc>" + Environment.NewLine);
                     xmlStr.Append("<xmzcmc></xmzcmc>" + Environment.NewLine);
                     xmlStr.Append("</jcylczbzszmxbGridlb>" + Environment.NewLine);
                     currentRow++;
@@ -234,12 +235,12 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     xmlStr.Append("<jcylczbzszmxbGridlb>" + Environment.NewLine);
                     xmlStr.Append("<ewbhxh>" + currentRow + "</ewbhxh>" + Environment.NewLine);
-                    xmlStr.Append("<xmmc>" + item.L1 + "</xmmc>" + Environment.NewLine);
+                    xmlStr.Append("<xmmc>" + SecurityElement.Escape(item.L1) + "</xmmc>" + Environment.NewLine);
                     xmlStr.Append("<bys>" + item.L4 + "</bys>" + Environment.NewLine);
                     xmlStr.Append("<ljs>" + item.L5 + "</ljs>" + Environment.NewLine);
-                    xmlStr.Append("<yt>" + item.L2 + "</yt>" + Environment.NewLine);
+                    xmlStr.Append("<yt>" + SecurityElement.Escape(item.L2) + "</yt>" + Environment.NewLine);
                     xmlStr.Append("<xmzcbzsrmc></xmzcbzsrmc>" + Environment.NewLine);
-                    xmlStr.Append("<xmzcmc>" + item.L3 + "</xmzcmc>" + Environment.NewLine);
+                    xmlStr.Append("<xmzcmc>" + SecurityElement.Escape(item.L3) + "</xmzcmc>" + Environment.NewLine);
                     xmlStr.Append("</jcylczbzszmxbGridlb>" + Environment.NewLine);
                     currentRow++;
                 }
@@ -259,7 +260,7 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     xmlStr.Append("<jcyljzcbdbGridlb>" + Environment.NewLine);
                     xmlStr.Append("<ewbhxh>" + currentRow + "</ewbhxh>" + Environment.NewLine);
-                    xmlStr.Append("<xmmc>" + item.L1 + "</xmmc>" + Environment.NewLine);
+                    xmlStr.Append("<xmmc>" + SecurityElement.Escape(item.L1) + "</xmmc>" + Environment.NewLine);
                     xmlStr.Append("<hj>" + item.L2 + "</hj>" + Environment.NewLine);
                     xmlStr.Append("<gdjjxj>" + item.L3 + "</gdjjxj>" + Environment.NewLine);
                     xmlStr.Append("<gdzczy>" + item.L4 + "</gdzczy>" + Environment.NewLine);
