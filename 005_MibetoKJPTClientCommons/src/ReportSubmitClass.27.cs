@@ -97,9 +97,9 @@ namespace Mibeto.KJPT.Client.Commons
                 submitXml.Append("<taxML xsi:type=\"SBXzdwkjzdcwbbywbw\" bbh=\"String\" xmlbh=\"String\" xmlmc=\"String\" xsi:schemaLocation=\"http://www.chinatax.gov.cn/dataspec/TaxMLbw_xzdwkjzdcwbbywbw_V1.0.xsd\" xmlns=\"http://www.chinatax.gov.cn/dataspec/\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">" + Environment.NewLine);
                 submitXml.Append("<zcfzbVO>" + Environment.NewLine);
                 submitXml.Append("<nsrxxForm>" + Environment.NewLine);
-                // The taxpayer number and name are inserted as they are, with no XML escaping.
+                // The taxpayer number is inserted as it is; the name is XML-escaped.
                 submitXml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                submitXml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                submitXml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The filing date and the period end use the same value, and the report period
                 // uses the period start. Every section repeats this same header.
                 submitXml.Append("<bsrq>" + endDate.ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
@@ -157,7 +157,7 @@ namespace Mibeto.KJPT.Client.Commons
                     submitXml.Append("<srzcbybVO>" + Environment.NewLine);
                     submitXml.Append("<nsrxxForm>" + Environment.NewLine);
                     submitXml.Append("\t<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    submitXml.Append("\t<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    submitXml.Append("\t<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     submitXml.Append("\t<bsrq>" + endDate.ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                     submitXml.Append("\t<skssqq>" + beginDate.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     submitXml.Append("\t<skssqz>" + endDate.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
@@ -186,7 +186,7 @@ namespace Mibeto.KJPT.Client.Commons
                     submitXml.Append("<srzcbnbVO>" + Environment.NewLine);
                     submitXml.Append("<nsrxxForm>" + Environment.NewLine);
                     submitXml.Append("\t<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    submitXml.Append("\t<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    submitXml.Append("\t<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     submitXml.Append("\t<bsrq>" + endDate.ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                     submitXml.Append("\t<skssqq>" + beginDate.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     submitXml.Append("\t<skssqz>" + endDate.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
@@ -212,7 +212,7 @@ namespace Mibeto.KJPT.Client.Commons
                 submitXml.Append("<czbksrzcbVO>" + Environment.NewLine);
                 submitXml.Append("\t<nsrxxForm>" + Environment.NewLine);
                 submitXml.Append("\t<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                submitXml.Append("\t<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                submitXml.Append("\t<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 submitXml.Append("\t<bsrq>" + endDate.ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                 submitXml.Append("\t<skssqq>" + beginDate.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                 submitXml.Append("\t<skssqz>" + endDate.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
@@ -239,6 +239,7 @@ namespace Mibeto.KJPT.Client.Commons
                     // the order the loops run. The four grids share one Grid element.
                     submitXml.Append("\t\t\t<sxh>0</sxh>" + Environment.NewLine);
                     submitXml.Append("\t\t</xzdwkjzdczbksrzcbGridlb>" + System.Environment.NewLine);
+                    count++;
                 }
                 foreach (SB_MBBEntity item in CWCBBKCW)
                 {
@@ -262,6 +263,7 @@ namespace Mibeto.KJPT.Client.Commons
                         submitXml.Append("\t\t\t<nmczbkjy>" + item.L11 + "</nmczbkjy>" + Environment.NewLine);
                         submitXml.Append("\t\t\t<sxh>1</sxh>" + Environment.NewLine);
                         submitXml.Append("\t\t</xzdwkjzdczbksrzcbGridlb>" + System.Environment.NewLine);
+                        count++;
                     }
                 }
                 foreach (SB_MBBEntity item in CWCBBKDIANDI)
@@ -281,6 +283,7 @@ namespace Mibeto.KJPT.Client.Commons
                     submitXml.Append("\t\t\t<nmczbkjy>" + item.L11 + "</nmczbkjy>" + Environment.NewLine);
                     submitXml.Append("\t\t\t<sxh>2</sxh>" + Environment.NewLine);
                     submitXml.Append("\t\t</xzdwkjzdczbksrzcbGridlb>" + System.Environment.NewLine);
+                    count++;
                 }
                 // The last grid is skipped in the same way when its rows are marked deleted. After
                 // this loop all sections are closed.
@@ -303,6 +306,7 @@ namespace Mibeto.KJPT.Client.Commons
                         submitXml.Append("\t\t\t<nmczbkjy>" + item.L11 + "</nmczbkjy>" + Environment.NewLine);
                         submitXml.Append("\t\t\t<sxh>3</sxh>" + Environment.NewLine);
                         submitXml.Append("\t\t</xzdwkjzdczbksrzcbGridlb>" + System.Environment.NewLine);
+                        count++;
                     }
                 }//                     (hjc)所需上报的财务报表全部结束
 
