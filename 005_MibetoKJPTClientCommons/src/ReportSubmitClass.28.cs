@@ -40,9 +40,9 @@ namespace Mibeto.KJPT.Client.Commons
                 builder.Append("<nsrxxForm>");
                 builder.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>");
                 builder.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>");
-                // The server time is appended with its default ToString format. CPKJ_strXML
-                // formats the same field as yyyy-MM-dd.
-                builder.Append("<bsrq>" + Common.GetServerDataTime() + "</bsrq>");
+                // The server time is formatted as yyyy-MM-dd, the same format CPKJ_strXML
+                // uses for this field.
+                builder.Append("<bsrq>" + Common.GetServerDataTime().ToString("yyyy-MM-dd") + "</bsrq>");
                 // The period start and end are read from the status list on every use. A missing
                 // enterprise or pzzldm entry throws here, before any report rows are written.
                 builder.Append("<skssqq>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][pzzldm].SBSSQQ).ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
@@ -152,7 +152,7 @@ namespace Mibeto.KJPT.Client.Commons
                     builder.Append("<nsrxxForm>");
                     builder.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>");
                     builder.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>");
-                    builder.Append("<bsrq>" + Common.GetServerDataTime() + "</bsrq>");
+                    builder.Append("<bsrq>" + Common.GetServerDataTime().ToString("yyyy-MM-dd") + "</bsrq>");
                     builder.Append("<skssqq>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][pzzldm].SBSSQQ).ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     builder.Append("<skssqz>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][pzzldm].SBSSQZ).ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     builder.Append("<bbssq>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][pzzldm].SBSSQQ).ToString("yyyyMM") + "</bbssq>");
@@ -192,10 +192,11 @@ namespace Mibeto.KJPT.Client.Commons
                 // The entire body, including the XML declaration, is entity-escaped so it travels
                 // as text inside the envelope. Commas are removed so that grouped amounts like
                 // "1,234.50" become "1234.50". Commas inside names and item titles are removed as
-                // well.
+                // well. Values go in unescaped, so an ampersand is escaped twice: once for the body
+                // and once for the envelope.
                 jsme = new JointSubmitXMLHeadAndEndEntity()
                 {
-                    XML = builder.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                    XML = builder.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     zlsl = 3,
                     zlbsdlDm = "ZL1001",
                     zlbsxlDm = "ZL1001028",
@@ -249,7 +250,7 @@ namespace Mibeto.KJPT.Client.Commons
                 builder.Append("<skssqz>" + eDate.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                 builder.Append("<bbssq>" + sDate.ToString("yyyy-MM-dd") + "</bbssq>" + Environment.NewLine);
                 builder.Append("</NsrxxFormVO>" + Environment.NewLine);
-                builder.Append("<czbzsrzcGrid>" + Environment.NewLine);
+                builder.Append("<cpjgZcfzbGrid>" + Environment.NewLine);
                 //资产负债表数据
                 ReportDataGrid<SB_MBBEntity> gridReport = dicReports["资产负债表"];
                 // j counts every row so that the first row of the grid can be skipped. i numbers
@@ -277,7 +278,7 @@ namespace Mibeto.KJPT.Client.Commons
                     j++;
                 }
 
-                builder.Append("</czbzsrzcGrid>" + Environment.NewLine);
+                builder.Append("</cpjgZcfzbGrid>" + Environment.NewLine);
                 builder.Append("<slxxFormVO>" + Environment.NewLine);
                 builder.Append("<swrymc></swrymc>" + Environment.NewLine);//税务人员名称
                 builder.Append("<swjgmc></swjgmc>" + Environment.NewLine);//税务机关名称
@@ -330,7 +331,7 @@ namespace Mibeto.KJPT.Client.Commons
                 builder.Append("<bsrq>" + Common.GetServerDataTime().ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                 builder.Append("<skssqq>" + sDate.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                 builder.Append("<skssqz>" + eDate.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
-                builder.Append("<bbssq>" + sDate.ToString("yyyy - MM - dd") + "</bbssq>" + Environment.NewLine);
+                builder.Append("<bbssq>" + sDate.ToString("yyyy-MM-dd") + "</bbssq>" + Environment.NewLine);
                 builder.Append("</nsrxxForm>" + Environment.NewLine);
                 builder.Append("<cpjgCpzjfpmxGrid>" + Environment.NewLine);
                 ReportDataGrid<SB_MBBEntity> gridCPZJFPMX = dicReports["彩票资金分配明细表"];
@@ -372,7 +373,7 @@ namespace Mibeto.KJPT.Client.Commons
                     builder.Append("<bsrq>" + Common.GetServerDataTime().ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                     builder.Append("<skssqq>" + sDate.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     builder.Append("<skssqz>" + eDate.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
-                    builder.Append("<bbssq>" + sDate.ToString("yyyy - MM - dd") + "</bbssq>" + Environment.NewLine);
+                    builder.Append("<bbssq>" + sDate.ToString("yyyy-MM-dd") + "</bbssq>" + Environment.NewLine);
                     builder.Append("</NsrxxFormVO>" + Environment.NewLine);
                     builder.Append("<cpjgSrzcnbGrid>" + Environment.NewLine);
                     ReportDataGrid<SB_MBBEntity> gridSR = dicReports["收入支出表（年报）"];
@@ -401,7 +402,7 @@ namespace Mibeto.KJPT.Client.Commons
                     builder.Append("<bsrq>" + Common.GetServerDataTime().ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                     builder.Append("<skssqq>" + sDate.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     builder.Append("<skssqz>" + eDate.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
-                    builder.Append("<bbssq>" + sDate.ToString("yyyy - MM - dd") + "</bbssq>" + Environment.NewLine);
+                    builder.Append("<bbssq>" + sDate.ToString("yyyy-MM-dd") + "</bbssq>" + Environment.NewLine);
                     builder.Append("</NsrxxFormVO>" + Environment.NewLine);
                     builder.Append("<cpjgSrzcybGrid>" + Environment.NewLine);
                     ReportDataGrid<SB_MBBEntity> gridSR = dicReports["收入支出表（月报）"];
@@ -430,7 +431,7 @@ namespace Mibeto.KJPT.Client.Commons
                 builder.Append("<bsrq>" + Common.GetServerDataTime().ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                 builder.Append("<skssqq>" + sDate.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                 builder.Append("<skssqz>" + eDate.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
-                builder.Append("<bbssq>" + sDate.ToString("yyyy - MM - dd") + "</bbssq>" + Environment.NewLine);
+                builder.Append("<bbssq>" + sDate.ToString("yyyy-MM-dd") + "</bbssq>" + Environment.NewLine);
                 builder.Append("</NsrxxFormVO>" + Environment.NewLine);
                 builder.Append("<cpjgCzzhhbzjsrzcbGrid>" + Environment.NewLine);
                 ReportDataGrid<SB_MBBEntity> gridCZZHHDZJSRZC = dicReports["财政专户核拨资金收入支出表"];
@@ -454,10 +455,11 @@ namespace Mibeto.KJPT.Client.Commons
 
                 // This envelope uses its own set of codes and schema name, which are tied to the
                 // Cpjgkjzdcwbbywbw xsi:type above. SSKSRQ and SSJSRQ are the same dates that
-                // appear in the body.
+                // appear in the body. As above, an ampersand is escaped for the body and again for
+                // the envelope.
                 jsme = new JointSubmitXMLHeadAndEndEntity()
                 {
-                    XML = builder.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                    XML = builder.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     zlsl = 5,
                     zlbsdlDm = "ZL1001",
                     zlbsxlDm = "ZL1001042",
