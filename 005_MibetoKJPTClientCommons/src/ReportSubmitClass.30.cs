@@ -22,6 +22,10 @@ namespace Mibeto.KJPT.Client.Commons
 {
     public static partial class ReportSubmitClass
     {
+        private static string HYKJ_XmlText(object value)
+        {
+            return value == null ? null : System.Security.SecurityElement.Escape(value.ToString());
+        }
 
         /// <summary>
         /// 获取财务报表的联合XML文档
@@ -48,8 +52,8 @@ namespace Mibeto.KJPT.Client.Commons
                 strSubmitXML.Append(@"<nsrxxForm>" + Environment.NewLine);
                 // The taxpayer identity comes from the currently selected company, not from the
                 // reports. Changing the selection before the call changes the filer.
-                strSubmitXML.Append(@"<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                strSubmitXML.Append(@"<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                strSubmitXML.Append(@"<nsrsbh>" + HYKJ_XmlText(App.SelectedQYXX.QYSH) + "</nsrsbh>" + Environment.NewLine);
+                strSubmitXML.Append(@"<nsrmc>" + HYKJ_XmlText(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The filing date uses the server clock, so a wrong client clock cannot change it.
                 strSubmitXML.Append(@"<bsrq>" + Common.GetServerDataTime().ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                 strSubmitXML.Append(@"<skssqq>" + dtmStartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
@@ -78,7 +82,7 @@ namespace Mibeto.KJPT.Client.Commons
                     }
                     strSubmitXML.Append(@"<hykjzdysjtZcfzbGridlb>" + Environment.NewLine);
                     strSubmitXML.Append(@"<ewbhxh>" + j + "</ewbhxh>" + Environment.NewLine);
-                    strSubmitXML.Append(@"<xmmc>" + entity.L1 + "</xmmc>" + Environment.NewLine);
+                    strSubmitXML.Append(@"<xmmc>" + HYKJ_XmlText(entity.L1) + "</xmmc>" + Environment.NewLine);
                     strSubmitXML.Append(@"<ncs>" + entity.L3 + "</ncs>" + Environment.NewLine);
                     strSubmitXML.Append(@"<qms>" + entity.L4 + "</qms>" + Environment.NewLine);
                     strSubmitXML.Append(@"</hykjzdysjtZcfzbGridlb>" + Environment.NewLine);
@@ -107,7 +111,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         strSubmitXML.Append(@"<hykjzdysjtZcfzbGridlb>" + Environment.NewLine);
                         strSubmitXML.Append(@"<ewbhxh>" + j + "</ewbhxh>" + Environment.NewLine);
-                        strSubmitXML.Append(@"<xmmc>" + entity.L5 + "</xmmc>" + Environment.NewLine);
+                        strSubmitXML.Append(@"<xmmc>" + HYKJ_XmlText(entity.L5) + "</xmmc>" + Environment.NewLine);
                         strSubmitXML.Append(@"<ncs>" + entity.L7 + "</ncs>" + Environment.NewLine);
                         strSubmitXML.Append(@"<qms>" + entity.L8 + "</qms>" + Environment.NewLine);
                         strSubmitXML.Append(@"</hykjzdysjtZcfzbGridlb>" + Environment.NewLine);
@@ -133,7 +137,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         strSubmitXML.Append(@"<hykjzdysjtSybGridlb>" + Environment.NewLine);
                         strSubmitXML.Append(@"<ewbhxh>" + j + "</ewbhxh>" + Environment.NewLine);
-                        strSubmitXML.Append(@"<xmmc>" + entity.L1 + "</xmmc>" + Environment.NewLine);
+                        strSubmitXML.Append(@"<xmmc>" + HYKJ_XmlText(entity.L1) + "</xmmc>" + Environment.NewLine);
                         strSubmitXML.Append(@"<bys>" + entity.L3 + "</bys>" + Environment.NewLine);
                         strSubmitXML.Append(@"<bnljs>" + entity.L4 + "</bnljs>" + Environment.NewLine);
                         strSubmitXML.Append(@"</hykjzdysjtSybGridlb>" + Environment.NewLine);
@@ -150,7 +154,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         strSubmitXML.Append(@"<hykjzdysjtSybGridlb>" + Environment.NewLine);
                         strSubmitXML.Append(@"<ewbhxh>" + j + "</ewbhxh>" + Environment.NewLine);
-                        strSubmitXML.Append(@"<xmmc>" + entity.L1 + "</xmmc>" + Environment.NewLine);
+                        strSubmitXML.Append(@"<xmmc>" + HYKJ_XmlText(entity.L1) + "</xmmc>" + Environment.NewLine);
                         strSubmitXML.Append(@"<bys>" + entity.L3 + "</bys>" + Environment.NewLine);
                         strSubmitXML.Append(@"<bnljs>" + entity.L4 + "</bnljs>" + Environment.NewLine);
                         strSubmitXML.Append(@"</hykjzdysjtSybGridlb>" + Environment.NewLine);
@@ -186,7 +190,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         strSubmitXML.Append(@"<hykjzdysjtCwzkbdbGridlb>" + Environment.NewLine);
                         strSubmitXML.Append(@"<ewbhxh>" + j + "</ewbhxh>" + Environment.NewLine);
-                        strSubmitXML.Append(@"<xmmc>" + entity.L1 + "</xmmc>" + Environment.NewLine);
+                        strSubmitXML.Append(@"<xmmc>" + HYKJ_XmlText(entity.L1) + "</xmmc>" + Environment.NewLine);
                         strSubmitXML.Append(@"<je>" + entity.L3 + "</je>" + Environment.NewLine);
                         strSubmitXML.Append(@"</hykjzdysjtCwzkbdbGridlb>" + Environment.NewLine);
 
@@ -210,7 +214,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                     strSubmitXML.Append(@"<hykjzdysjtCwzkbdbGridlb>" + Environment.NewLine);
                     strSubmitXML.Append(@"<ewbhxh>" + j + "</ewbhxh>" + Environment.NewLine);
-                    strSubmitXML.Append(@"<xmmc>" + entity.L4 + "</xmmc>" + Environment.NewLine);
+                    strSubmitXML.Append(@"<xmmc>" + HYKJ_XmlText(entity.L4) + "</xmmc>" + Environment.NewLine);
                     strSubmitXML.Append(@"<je>" + entity.L6 + "</je>" + Environment.NewLine);
                     strSubmitXML.Append(@"</hykjzdysjtCwzkbdbGridlb>" + Environment.NewLine);
 
@@ -232,7 +236,7 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     strSubmitXML.Append(@"<hykjzdysjtLrfpbGridlb>" + Environment.NewLine);
                     strSubmitXML.Append(@"<ewbhxh>" + j + "</ewbhxh>" + Environment.NewLine);
-                    strSubmitXML.Append(@"<xmmc>" + entity.L1 + "</xmmc>" + Environment.NewLine);
+                    strSubmitXML.Append(@"<xmmc>" + HYKJ_XmlText(entity.L1) + "</xmmc>" + Environment.NewLine);
                     strSubmitXML.Append(@"<bys>" + entity.L3 + "</bys>" + Environment.NewLine);
                     strSubmitXML.Append(@"<bnljs>" + entity.L4 + "</bnljs>" + Environment.NewLine);
                     strSubmitXML.Append(@"</hykjzdysjtLrfpbGridlb>" + Environment.NewLine);
@@ -258,7 +262,7 @@ namespace Mibeto.KJPT.Client.Commons
                     // The key is written as a code element, separately from the display name that
                     // follows in L2.
                     strSubmitXML.Append(@"<ysjtqyxmlxDm>" + entity.L1Key + "</ysjtqyxmlxDm>" + Environment.NewLine);
-                    strSubmitXML.Append(@"<xmmc>" + entity.L2 + "</xmmc>" + Environment.NewLine);
+                    strSubmitXML.Append(@"<xmmc>" + HYKJ_XmlText(entity.L2) + "</xmmc>" + Environment.NewLine);
                     strSubmitXML.Append(@"<zyywsr>" + entity.L3 + "</zyywsr>" + Environment.NewLine);
                     strSubmitXML.Append(@"<zyywcb>" + entity.L4 + "</zyywcb>" + Environment.NewLine);
                     strSubmitXML.Append(@"<zyywfy>" + entity.L5 + "</zyywfy>" + Environment.NewLine);
@@ -278,7 +282,7 @@ namespace Mibeto.KJPT.Client.Commons
                 //获取明细报表申报xml文件
                 JointSubmitXMLHeadAndEndEntity Head_End_entity = new JointSubmitXMLHeadAndEndEntity
                 {
-                    XML = strSubmitXML.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                    XML = strSubmitXML.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     zlsl = 5,
                     zlbsdlDm = "ZL1001",
                     zlbsxlDm = "ZL1001010",
@@ -323,7 +327,7 @@ namespace Mibeto.KJPT.Client.Commons
                 strSubmitXML.Append(@"<sygtgshzcfzb>" + Environment.NewLine);
                 strSubmitXML.Append(@"<sygtgshnsrxxForm>" + Environment.NewLine);
                 strSubmitXML.Append(@"<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                strSubmitXML.Append(@"<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                strSubmitXML.Append(@"<nsrmc>" + HYKJ_XmlText(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 strSubmitXML.Append(@"<bsrq>" + Common.GetServerDataTime().ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
                 strSubmitXML.Append(@"<skssqq>" + dtmStartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                 strSubmitXML.Append(@"<skssqz>" + dtmEndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
@@ -345,9 +349,9 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         strSubmitXML.Append(@"<sygtgshzcfzbGridlb>" + Environment.NewLine);
                         strSubmitXML.Append(@"<ewbhxh>" + j + "</ewbhxh>" + Environment.NewLine);
-                        strSubmitXML.Append(@"<zcxmmc>" + entity.L1 + "</zcxmmc>" + Environment.NewLine);
+                        strSubmitXML.Append(@"<zcxmmc>" + HYKJ_XmlText(entity.L1) + "</zcxmmc>" + Environment.NewLine);
                         strSubmitXML.Append(@"<zcje1>" + entity.L2 + "</zcje1>" + Environment.NewLine);
-                        strSubmitXML.Append(@"<qyxmmc>" + entity.L3 + "</qyxmmc>" + Environment.NewLine);
+                        strSubmitXML.Append(@"<qyxmmc>" + HYKJ_XmlText(entity.L3) + "</qyxmmc>" + Environment.NewLine);
                         strSubmitXML.Append(@"<fzqyje>" + entity.L4 + "</fzqyje>" + Environment.NewLine);
                         strSubmitXML.Append(@"</sygtgshzcfzbGridlb>" + Environment.NewLine);
                         j++;
@@ -453,7 +457,7 @@ namespace Mibeto.KJPT.Client.Commons
                 //获取明细报表申报xml文件
                 JointSubmitXMLHeadAndEndEntity Head_End_entity = new JointSubmitXMLHeadAndEndEntity
                 {
-                    XML = strSubmitXML.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                    XML = strSubmitXML.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     zlsl = 3,
                     zlbsdlDm = "ZL1001",
                     zlbsxlDm = "ZL1001044",
