@@ -62,7 +62,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                 sb.Append("<qyjcxxbForm>" + Environment.NewLine);
                 sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 //20161121新增年报的时候在企业基础信息中把时间改为所属期起止
                 sb.Append("<skssqq>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][pzzldm].SBSSQQ).ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                 sb.Append("<skssqz>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][pzzldm].SBSSQZ).ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
@@ -166,7 +166,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zmcsgqtzyw>Y</zmcsgqtzyw>" + Environment.NewLine);
 
                 }
-                else if (listA000000.DataSource[6].L4 == "True")
+                else if (listA000000.DataSource[6].L4 == "False")
                 {
                     sb.Append("<zmcsgqtzyw>N</zmcsgqtzyw>" + Environment.NewLine);
                 }
@@ -500,7 +500,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 || !StrToNULLValue(grid4Data.DataSource[i].L6))
                             {
                                 sb.Append("<qyzygdjfhqkGridlbVo>" + Environment.NewLine);
-                                sb.Append("<gdmc>" + grid4Data.DataSource[i].L1 + "</gdmc>" + Environment.NewLine);
+                                sb.Append("<gdmc>" + System.Security.SecurityElement.Escape(grid4Data.DataSource[i].L1) + "</gdmc>" + Environment.NewLine);
                                 // "— —" is the grid's placeholder for a field that does not apply.
                                 // It is sent as an empty element instead of the literal dash text.
                                 if (grid4Data.DataSource[i].L2Key == "— —")
