@@ -64,7 +64,7 @@ namespace Mibeto.KJPT.Client.Commons
                 sb.Append("<A000000 xsi:type=\"A000000Nd2018Ywbd\" bbh=\"String\" xmlbh=\"String\" xmlmc=\"String\">" + Environment.NewLine);
                 sb.Append("<qyjcxxb2018Form>" + Environment.NewLine);
                 sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The tax period comes from the cached status entry for this taxpayer number and
                 // voucher type code (pzzldm), not from the StartTime/EndTime arguments. Both keys
                 // must already be present in that cache.
@@ -131,7 +131,7 @@ namespace Mibeto.KJPT.Client.Commons
                         sb.Append("<jsxjxfwqylxDm>" + getsubstring(listA000000.DataSource[9].L4,0,3) + "</jsxjxfwqylxDm>                        " + Environment.NewLine);
 	                }
                 }
-                var sffylzz = listA000000.DataSource[8].L9 == "True" ? "Y" : "";
+                var sffylzz = listA000000.DataSource[9].L9 == "True" ? "Y" : "";
                 sb.Append("<sffylzz>" + sffylzz +"</sffylzz>                                      " + Environment.NewLine);
                 if (listA000000.DataSource[10].L4 != null && listA000000.DataSource[10].L4 != "")
                 {
@@ -183,7 +183,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                 var fszcxbqqtzscjywsdnd = listA000000.DataSource[17].L4 == "True" ? "Y" : "";
                 sb.Append("<fszcxbqqtzscjywsdnd>" + fszcxbqqtzscjywsdnd + "</fszcxbqqtzscjywsdnd>              " + Environment.NewLine);
-                var zcxbqssfqkcnd = listA000000.DataSource[17].L4 == "True" ? "Y" : "";
+                var zcxbqssfqkcnd = listA000000.DataSource[17].L9 == "True" ? "Y" : "";
                 sb.Append("<zcxbqssfqkcnd>" + zcxbqssfqkcnd + "</zcxbqssfqkcnd>                          " + Environment.NewLine);
                 var fsfhbxzcdwtzdynssx = listA000000.DataSource[18].L4 == "True" ? "Y" : "";
                 sb.Append("<fsfhbxzcdwtzdynssx>" + fsfhbxzcdwtzdynssx + "</fsfhbxzcdwtzdynssx>                " + Environment.NewLine);
@@ -231,7 +231,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 {
                                     sb.Append("<qyzygdjfhqkGridlbVo>" + Environment.NewLine);
                                     sb.Append("<uuid></uuid>" + Environment.NewLine);
-                                    sb.Append("<gdmc>" + listA000000_300.DataSource[i].L1 + "</gdmc>" + Environment.NewLine);
+                                    sb.Append("<gdmc>" + System.Security.SecurityElement.Escape(listA000000_300.DataSource[i].L1) + "</gdmc>" + Environment.NewLine);
                                     // "— —" is the grid's placeholder for no value, and it is sent
                                     // as an empty element.
                                     if (listA000000_300.DataSource[i].L2Key == "— —")
