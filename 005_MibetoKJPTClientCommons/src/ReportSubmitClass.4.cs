@@ -386,7 +386,7 @@ namespace Mibeto.KJPT.Client.Commons
                     // Removes the comma left after the last appended row so the array closes
                     // cleanly. For example, two rows end as "...},{...}," and become "...},{...}"
                     // before " ]}}}" is added.
-                    tcRowData = tcRowData.Substring(0, tcRowData.Count() - 1);
+                    tcRowData = tcRowData.TrimEnd(',');
                 }
                 // Closes the saveData array and the yhsbw, Parameter and root objects, in that
                 // order.
