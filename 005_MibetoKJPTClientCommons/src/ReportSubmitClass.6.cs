@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security;
 using System.Text;
 using Mibeto.KJPT.Client.Server.MibetoService;
 
@@ -65,10 +66,10 @@ namespace Mibeto.KJPT.Client.Commons
 
                 sb.Append("<fjmqysdsndnssbbjsSbb2015>" + Environment.NewLine);
                 sb.Append("<sbheadVO>" + Environment.NewLine);
-                // Values are concatenated without XML escaping, so a name containing "&" or "<"
-                // produces a document that is not well-formed.
-                sb.Append("	<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sb.Append("	<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                // Text values are XML-escaped before concatenation, so a name containing "&" or "<"
+                // still produces a well-formed document.
+                sb.Append("	<nsrsbh>" + SecurityElement.Escape(App.SelectedQYXX.QYSH) + "</nsrsbh>" + Environment.NewLine);
+                sb.Append("	<nsrmc>" + SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 sb.Append("	<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                 sb.Append("	<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                 sb.Append("	<sbsxDm1>11</sbsxDm1>" + Environment.NewLine);
@@ -82,14 +83,14 @@ namespace Mibeto.KJPT.Client.Commons
                     if (entity.BES != BaseEntity.BaseEntityState.Delete)
                     {
                         sb.Append("<fjmqysdsjdnssbbsyyhdzsqy2015Gridlb>" + Environment.NewLine);
-                        sb.Append("<xmmc>" + entity.L1 + "</xmmc>" + Environment.NewLine);
+                        sb.Append("<xmmc>" + SecurityElement.Escape(entity.L1) + "</xmmc>" + Environment.NewLine);
                         // GetApplyRowForCommon produces the complete element for an amount column,
                         // including its newline, so no closing tag or NewLine is appended here as
                         // it is for the text fields.
                         sb.Append(Common.GetApplyRowForCommon(entity.L2, "asrzehdsre", true, true));
                         sb.Append(Common.GetApplyRowForCommon(entity.L3, "asrzehdhdlrl", true, true));
                         sb.Append(Common.GetApplyRowForCommon(entity.L4, "asrzehdynssde", true, true));
-                        sb.Append("<htzh>" + entity.L5 + "</htzh>" + Environment.NewLine);
+                        sb.Append("<htzh>" + SecurityElement.Escape(entity.L5) + "</htzh>" + Environment.NewLine);
                         sb.Append("<sfxxbgbuuid></sfxxbgbuuid>" + Environment.NewLine);
                         sb.Append("<htbh></htbh>" + Environment.NewLine);
                         sb.Append("<ssjmxzhzDm></ssjmxzhzDm>" + Environment.NewLine);
@@ -131,10 +132,10 @@ namespace Mibeto.KJPT.Client.Commons
                 sb.Append("<hyhlx>" + hyhlx + "</hyhlx>  " + Environment.NewLine);
 
                 //项目名称
-                sb.Append("<xmmc>" + b2.DataSource[0].L2 + "</xmmc>                                   " + Environment.NewLine);
+                sb.Append("<xmmc>" + SecurityElement.Escape(b2.DataSource[0].L2) + "</xmmc>                                   " + Environment.NewLine);
 
                 //项目编号
-                sb.Append("<xmbh>" + b2.DataSource[0].L4 + "</xmbh>                                   " + Environment.NewLine);
+                sb.Append("<xmbh>" + SecurityElement.Escape(b2.DataSource[0].L4) + "</xmbh>                                   " + Environment.NewLine);
 
                 //是否享受协定优惠
                 string sfxsxddy = b3.DataSource[0].L2 == "True" ? "1" : b3.DataSource[0].L8 == "True" ? "2" :
