@@ -54,10 +54,10 @@ namespace Mibeto.KJPT.Client.Commons
                 builder.Append("<fjmqysdsjdnssbbsyyjssbqy2015>" + Environment.NewLine);
 
                 builder.Append("	<headFrom>" + Environment.NewLine);
-                // Taxpayer values are concatenated without XML escaping. A name that contains & or
-                // < would produce a malformed document.
-                builder.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                builder.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                // Taxpayer values are XML-escaped before they are concatenated, so a name that
+                // contains & or < still yields a well-formed document.
+                builder.Append("<nsrsbh>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYSH) + "</nsrsbh>" + Environment.NewLine);
+                builder.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The tax period bounds are formatted as yyyy-MM-dd, the same format used for
                 // every date in this document.
                 builder.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
