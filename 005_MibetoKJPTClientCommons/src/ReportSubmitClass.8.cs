@@ -68,7 +68,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                     ssr.Append("<nsrxxForm>" + Environment.NewLine);
                     ssr.Append("\t<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    ssr.Append("\t<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    ssr.Append("\t<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     ssr.Append("\t<sbrq1>" + dtsbrq.ToString("yyyy-MM-dd") + "</sbrq1>" + Environment.NewLine);
                     ssr.Append("\t<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     ssr.Append("\t<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
@@ -344,7 +344,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         ssr.Append("<A202000Ywbd bbh=\"String\" xmlbh=\"String\" xmlmc=\"String\">" + Environment.NewLine);
                         ssr.Append("     \t<zjgxxForm>" + Environment.NewLine);
-                        ssr.Append("\t<zjgmc>" + App.SelectedQYXX.QYMC + "</zjgmc>" + Environment.NewLine);
+                        ssr.Append("\t<zjgmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</zjgmc>" + Environment.NewLine);
                         ssr.Append("\t<zjgnsrsbh>" + App.SelectedQYXX.QYSH + "</zjgnsrsbh>" + Environment.NewLine);
                         // The head-office summary reads four columns from row 0, unlike the other
                         // grids, which use L3 for their values.
@@ -388,7 +388,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     default: ssr.Append("<fzjglxlb>fzjg</fzjglxlb>" + Environment.NewLine); break;
                                 }
                                 ssr.Append("\t<fzjgnsrsbh>" + item.L1 + "</fzjgnsrsbh>" + Environment.NewLine);
-                                ssr.Append("\t<fzjgmc>" + item.L2 + "</fzjgmc>" + Environment.NewLine);
+                                ssr.Append("\t<fzjgmc>" + System.Security.SecurityElement.Escape(item.L2) + "</fzjgmc>" + Environment.NewLine);
                                 ssr.Append(Common.GetApplyRowForCommon(item.L3, "fzjgsrze", true, true));
                                 ssr.Append(Common.GetApplyRowForCommon(item.L4, "fzjggzze", true, true));
                                 ssr.Append(Common.GetApplyRowForCommon(item.L5, "fzjgzcze", true, true));
@@ -443,15 +443,15 @@ namespace Mibeto.KJPT.Client.Commons
                             ssr.Append("<cgwgqyxxbgbYwbd bbh=\"String\" xmlbh=\"String\" xmlmc=\"String\">" + Environment.NewLine);
                             ssr.Append("    <cgwgqyxxbgbVO>                                 " + Environment.NewLine);
                             ssr.Append("\t<wgqyxxForm>                                     " + Environment.NewLine);
-                            ssr.Append("\t\t<wgqyzwmc>" + reportDgA200010Ex1.DataSource[3].L2 + "</wgqyzwmc>" + Environment.NewLine);
-                            ssr.Append("\t\t<wgqyzwcld>" + reportDgA200010Ex1.DataSource[3].L5 + "</wgqyzwcld> " + Environment.NewLine);
+                            ssr.Append("\t\t<wgqyzwmc>" + System.Security.SecurityElement.Escape(reportDgA200010Ex1.DataSource[3].L2) + "</wgqyzwmc>" + Environment.NewLine);
+                            ssr.Append("\t\t<wgqyzwcld>" + System.Security.SecurityElement.Escape(reportDgA200010Ex1.DataSource[3].L5) + "</wgqyzwcld> " + Environment.NewLine);
                             // This element is appended with no line break, so it shares a line
                             // with the previous element. The XML content is unaffected.
-                            ssr.Append("<wgqywwmc>" + reportDgA200010Ex1.DataSource[4].L2 + "</wgqywwmc>");
-                            ssr.Append("\t\t<wgqywwcld>" + reportDgA200010Ex1.DataSource[4].L5 + "</wgqywwcld>" + Environment.NewLine);
-                            ssr.Append("\t\t<szgnssbh>" + reportDgA200010Ex1.DataSource[5].L2 + "</szgnssbh>" + Environment.NewLine);
-                            ssr.Append("\t\t<zyywlx>" + reportDgA200010Ex1.DataSource[5].L4 + "</zyywlx>" + Environment.NewLine);
-                            ssr.Append("\t\t<bgrcgbl>" + reportDgA200010Ex1.DataSource[5].L6 + "</bgrcgbl>" + Environment.NewLine);
+                            ssr.Append("<wgqywwmc>" + System.Security.SecurityElement.Escape(reportDgA200010Ex1.DataSource[4].L2) + "</wgqywwmc>");
+                            ssr.Append("\t\t<wgqywwcld>" + System.Security.SecurityElement.Escape(reportDgA200010Ex1.DataSource[4].L5) + "</wgqywwcld>" + Environment.NewLine);
+                            ssr.Append("\t\t<szgnssbh>" + System.Security.SecurityElement.Escape(reportDgA200010Ex1.DataSource[5].L2) + "</szgnssbh>" + Environment.NewLine);
+                            ssr.Append("\t\t<zyywlx>" + System.Security.SecurityElement.Escape(reportDgA200010Ex1.DataSource[5].L4) + "</zyywlx>" + Environment.NewLine);
+                            ssr.Append("\t\t<bgrcgbl>" + System.Security.SecurityElement.Escape(reportDgA200010Ex1.DataSource[5].L6) + "</bgrcgbl>" + Environment.NewLine);
                             ssr.Append("\t\t<mxxh></mxxh>                                " + Environment.NewLine);
                             ssr.Append("\t</wgqyxxForm>                                    " + Environment.NewLine);
                             ssr.Append("\t<gdxxGrid>                                       " + Environment.NewLine);
@@ -460,10 +460,10 @@ namespace Mibeto.KJPT.Client.Commons
                                 if (item.BES != SB_MBBEntity.BaseEntityState.Delete)
                                 {
                                     ssr.Append("\t\t<gdxxGridlb>                                 " + Environment.NewLine);
-                                    ssr.Append("\t\t\t<cggdzwmc>" + item.L1 + "</cggdzwmc>                    " + Environment.NewLine);
-                                    ssr.Append("\t\t\t<cggdwwmc>" + item.L2 + "</cggdwwmc>                    " + Environment.NewLine);
-                                    ssr.Append("\t\t\t<jzdhcldzw>" + item.L3 + "</jzdhcldzw>                  " + Environment.NewLine);
-                                    ssr.Append("\t\t\t<jzdhcldww>" + item.L4 + "</jzdhcldww>                  " + Environment.NewLine);
+                                    ssr.Append("\t\t\t<cggdzwmc>" + System.Security.SecurityElement.Escape(item.L1) + "</cggdzwmc>                    " + Environment.NewLine);
+                                    ssr.Append("\t\t\t<cggdwwmc>" + System.Security.SecurityElement.Escape(item.L2) + "</cggdwwmc>                    " + Environment.NewLine);
+                                    ssr.Append("\t\t\t<jzdhcldzw>" + System.Security.SecurityElement.Escape(item.L3) + "</jzdhcldzw>                  " + Environment.NewLine);
+                                    ssr.Append("\t\t\t<jzdhcldww>" + System.Security.SecurityElement.Escape(item.L4) + "</jzdhcldww>                  " + Environment.NewLine);
                                     // Columns ending in Key hold the code selected in a drop-down,
                                     // not the displayed text. The row ID is sent as the detail
                                     // sequence number, mxxh.
