@@ -108,8 +108,8 @@ namespace Mibeto.KJPT.Client.Commons
                 ReportDataGrid<SB_MBBEntity> gird = dicReports["原油天然气增值税纳税申报表"];
                 sb.Append("<yytrqzzssb>" + Environment.NewLine);
                 sb.Append("<sbbhead>" + Environment.NewLine);
-                sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sb.Append("<nsrsbh>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYSH) + "</nsrsbh>" + Environment.NewLine);
+                sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // Period dates use the fixed "yyyy-MM-dd" pattern, for example 2019-01-01.
                 sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                 sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
@@ -135,7 +135,7 @@ namespace Mibeto.KJPT.Client.Commons
                         sb.Append("<ewbhxh>" + (index + 1).ToString() + "</ewbhxh>" + Environment.NewLine);
                         if (!string.IsNullOrEmpty(SB_MBBData[index].L1))
                         {
-                            sb.Append("<yqtmc>" + SB_MBBData[index].L1 + "</yqtmc>" + Environment.NewLine);
+                            sb.Append("<yqtmc>" + System.Security.SecurityElement.Escape(SB_MBBData[index].L1) + "</yqtmc>" + Environment.NewLine);
                         }
                         else
                         {
@@ -376,7 +376,7 @@ namespace Mibeto.KJPT.Client.Commons
                 sb.Append("\t\t<qysdshdzsyjdndsb>" + Environment.NewLine);
                 sb.Append("\t\t\t<nsrxxFrom>" + Environment.NewLine);
                 sb.Append("\t\t\t\t<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sb.Append("\t\t\t\t<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sb.Append("\t\t\t\t<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 sb.Append("\t\t\t\t<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                 sb.Append("\t\t\t\t<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                 sb.Append("\t\t\t\t<sbsxDm1>11</sbsxDm1>" + Environment.NewLine);
