@@ -104,9 +104,9 @@ namespace Mibeto.KJPT.Client.Commons
                 builder.Append(@"<taxML xsi:type=""Jcylwsjgkjzdywbw"" bbh=""String"" xmlbh=""String"" xmlmc=""String"" xsi:schemaLocation=""http://www.chinatax.gov.cn/dataspec/TaxMLbw_jcylwsjgcwbbywbw_V1.0.xsd"" xmlns=""http://www.chinatax.gov.cn/dataspec/"" xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"">"+ Environment.NewLine);
                 builder.Append(@"<jcylzcfzbVO>" + Environment.NewLine);
                 builder.Append(@"<nsrxxForm>" + Environment.NewLine);
-                // Company names and item names are put in as they are, without XML escaping.
-                builder.Append(@"<nsrsbh>" + App.SelectedQYXX.QYSH + "" + @"</nsrsbh>" + Environment.NewLine);
-                builder.Append(@"<nsrmc>" + App.SelectedQYXX.QYMC + "" + @"</nsrmc>" + Environment.NewLine);
+                // Company names are XML-escaped; item names are put in as they are, without XML escaping.
+                builder.Append(@"<nsrsbh>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYSH) + "" + @"</nsrsbh>" + Environment.NewLine);
+                builder.Append(@"<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "" + @"</nsrmc>" + Environment.NewLine);
                 // The filing date (bsrq) is set to the period end, not the current date. bbssq
                 // takes the period start.
                 builder.Append(@"<bsrq>" + endTime.ToString("yyyy-MM-dd") + @"</bsrq>" + Environment.NewLine);
