@@ -165,10 +165,14 @@ namespace Mibeto.KJPT.Client.Commons
             try
             {
 
-                // HDZSFS is set from zsfsDm before any case runs, because B100000_3 reads it to
+                // HDZSFS is set from zsfsDm, when present, before any case runs, because B100000_3 reads it to
                 // decide which fields to fill; a section parsed earlier in a call sequence can
                 // therefore depend on this value persisting in static state.
-                HDZSFS = xd.SelectSingleNode("qysdsyddhndnssbbblFrom/zsfsDm").InnerText;
+                XmlNode zsfsNode = xd != null ? xd.SelectSingleNode("qysdsyddhndnssbbblFrom/zsfsDm") : null;
+                if (zsfsNode != null)
+                {
+                    HDZSFS = zsfsNode.InnerText;
+                }
                 switch (name)
                 {
                     case "B100000":
