@@ -376,6 +376,11 @@ namespace Mibeto.KJPT.Client.Commons
                                         // read again for each value of i.
                                         for (int i = 3; i < 7; i++)
                                         {
+                                            // Only the column named by the record's ewblxh ("1" is L3 to "4" is L6) is written.
+                                            if (node["ewblxh"] == null || node["ewblxh"].InnerText != (i - 2).ToString())
+                                            {
+                                                continue;
+                                            }
                                             foreach (XmlNode childNode in node.ChildNodes)
                                             {
                                                 if (childNode.NodeType == XmlNodeType.Element)
