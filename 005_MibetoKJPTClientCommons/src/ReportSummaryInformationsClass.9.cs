@@ -554,7 +554,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     listTemplate[tblc].L20 = lastyearWfplr;
                                     listTemplate[tblc].L21 = lastyearSyzqyhj;
                                 }
-                                else if (tblc>=7&&tblc<=14)
+                                else if (tblc>=13&&tblc<=14)
                                 {
                                     listTemplate[tblc-13+7].L2 = nowyearSszb;
                                     listTemplate[tblc-13+7].L3 = nowyearQtqygjyxg1;
