@@ -159,10 +159,10 @@ namespace Mibeto.KJPT.Client.Commons
                             {
 
                                 //筛选出张集合
-                                var liList = dicReportShow.Where(p => p.Key.ListSB_BBMB[0].BBXH == li.Key.ListSB_BBMB[0].BBXH).ToDictionary(p => p.Key, p => p.Value);
+                                var liList = dicReportShow.Where(p => p.Key.ListSB_BBMB != null && p.Key.ListSB_BBMB.Count() != 0 && p.Key.ListSB_BBMB[0].BBXH == li.Key.ListSB_BBMB[0].BBXH).ToDictionary(p => p.Key, p => p.Value);
                                 // The filter above reads ListSB_BBMB[0] of every entry, not only
-                                // this one. Any entry with a null or empty ListSB_BBMB makes it
-                                // throw, and the whole load stops in the catch.
+                                // this one. Entries with a null or empty ListSB_BBMB are
+                                // skipped before that read.
                                 if (liList != null && liList.Count > 0)
                                 {
                                     // Sorting by ID sets the top-to-bottom order in the tab. The
