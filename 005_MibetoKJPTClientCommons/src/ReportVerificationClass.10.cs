@@ -243,9 +243,9 @@ namespace Mibeto.KJPT.Client.Commons
                     var rpt101010 = dicReports["A101010 "];
                     var a12 = StrToDoubleTableValue(rpt101010.DataSource[18].L3);
                     var iFZET = "";
-                    // IndexOf(...) > 0 is true only when the text appears after the first
-                    // character. The check at the A102020 block uses < 0 instead.
-                    if (rptABH.GetCellValue("9", "15").IndexOf("债务重组") > 0)
+                    // IndexOf(...) >= 0 is true when the text appears anywhere in the cell. The
+                    // check at the A102020 block uses < 0 instead.
+                    if (rptABH.GetCellValue("9", "15").IndexOf("债务重组") >= 0)
                     {
                         iFZET = "True";
                     }
@@ -1616,7 +1616,7 @@ namespace Mibeto.KJPT.Client.Commons
                         string.IsNullOrWhiteSpace(rpt106000.DataSource.Find(p => p.ID == 5).L12)
                               ? 0
                               : double.Parse(rpt106000.DataSource.Find(p => p.ID == 5).L12);
-                    if ((havia106000FG <= 0) && (q8 == 0))
+                    if ((havia106000FG <= 0) && (q8 != 0))
                     {
                         if (q8 > Math.Abs(p8))
                         {
