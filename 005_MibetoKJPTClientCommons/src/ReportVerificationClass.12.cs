@@ -328,8 +328,8 @@ namespace Mibeto.KJPT.Client.Commons
                     // rdhjjfal is matched by substring. The order of these tests decides which
                     // rule fires: the public-institution standards force A103000 first, and the
                     // non-profit standard is checked only in the else branch. A null L4 here
-                    // throws.
-                    var rdhjjfal = jbxxReport2.DataSource[3].L4;
+                    // is treated as empty text.
+                    var rdhjjfal = jbxxReport2.DataSource[3].L4 ?? "";
                     if ((rdhjjfal.IndexOf("事业单位会计准则") >= 0) || (rdhjjfal.IndexOf("事业单位会计制度") >= 0) || (rdhjjfal.IndexOf("科学事业单位会计制度") >= 0) || (rdhjjfal.IndexOf("医院会计制度") >= 0) || (rdhjjfal.IndexOf("高等学校会计制度") >= 0) || (rdhjjfal.IndexOf("中小学校会计制度") >= 0) || (rdhjjfal.IndexOf("彩票机构会计制度") >= 0))
                     {
                         if (jbxxReport.DataSource[6].L3 != "True")
