@@ -45,12 +45,12 @@ namespace Mibeto.KJPT.Client.Commons
                     // two nulls.
                     if(report1.DataSource[report1.DataSource.Count - 1].L3!=report1.DataSource[report1.DataSource.Count - 1].L7)
                     {
-                        // A blank total on one side agrees only with exactly "0.00" on the other.
+                        // A blank total on one side agrees only with another blank or exactly "0.00" on the other.
                         // Any other mismatch, including two different non-blank values, fails with
                         // 11105819.
                         if (string.IsNullOrEmpty(report1.DataSource[report1.DataSource.Count - 1].L3))
                         {
-                            if (!report1.DataSource[report1.DataSource.Count - 1].L7.Equals("0.00"))
+                            if (!string.IsNullOrEmpty(report1.DataSource[report1.DataSource.Count - 1].L7) && !report1.DataSource[report1.DataSource.Count - 1].L7.Equals("0.00"))
                             {
                                 NewMessageEntity VerificationMessage;
                                 VerificationMessage = Common.NewMessageShow("11105819");
@@ -82,7 +82,7 @@ namespace Mibeto.KJPT.Client.Commons
                     {
                         if (string.IsNullOrEmpty(report1.DataSource[report1.DataSource.Count - 1].L4))
                         {
-                            if (!report1.DataSource[report1.DataSource.Count - 1].L8.Equals("0.00"))
+                            if (!string.IsNullOrEmpty(report1.DataSource[report1.DataSource.Count - 1].L8) && !report1.DataSource[report1.DataSource.Count - 1].L8.Equals("0.00"))
                             {
                                 NewMessageEntity VerificationMessage;
                                 VerificationMessage = Common.NewMessageShow("11105820");
