@@ -483,7 +483,7 @@ namespace Mibeto.KJPT.Client.Commons
                     }
                 }
                 // Different year: L3 is checked first, then L2, and each has its own code. Same
-                // year: only L3 is checked.
+                // year: only L2 is checked.
                 if (dicReports.ContainsKey("收入支出表（年报）"))
                 {
                     var srzcbRDG_N = dicReports["收入支出表（年报）"];
@@ -533,7 +533,7 @@ namespace Mibeto.KJPT.Client.Commons
                             }
                         }
                     }
-                    // Same year: L3 must still hold a value, and the message code differs from the
+                    // Same year: L2 must still hold a value, and the message code differs from the
                     // different-year case.
                     if (szsjzc != null)
                     {
@@ -542,7 +542,7 @@ namespace Mibeto.KJPT.Client.Commons
                             bFlag = true;
                             foreach (var item in srzcbRDG_N.DataSource)
                             {
-                                if (!string.IsNullOrEmpty(item.L3) && (!item.L3.Equals("0.00")))
+                                if (!string.IsNullOrEmpty(item.L2) && (!item.L2.Equals("0.00")))
                                 {
                                     bFlag = false;
                                     break;
