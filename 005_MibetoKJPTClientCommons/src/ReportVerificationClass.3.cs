@@ -891,6 +891,14 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     // The first value must exactly equal 15% of the second, rounded to 2 decimals.
                     // Example: a second value of 333.33 gives a target of 50.00.
+                    if (string.IsNullOrWhiteSpace(ListValue[0]))
+                    {
+                        ListValue[0] = "0";
+                    }
+                    if (string.IsNullOrWhiteSpace(ListValue[1]))
+                    {
+                        ListValue[1] = "0";
+                    }
                     limit = Math.Round(Convert.ToDouble(ListValue[1].Replace(",", "")) * 0.15, 2, MidpointRounding.AwayFromZero);
                     if (Convert.ToDouble(ListValue[0].Replace(",", "")) != limit)
                     {
