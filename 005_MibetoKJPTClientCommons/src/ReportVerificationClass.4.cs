@@ -70,7 +70,7 @@ namespace Mibeto.KJPT.Client.Commons
             // the final one is compared with 1.
             if (IsCellValueNull)
             {
-                if (Convert.ToDouble(CellValue.Replace(",", "")) != 1)
+                if (string.IsNullOrWhiteSpace(CellValue) || Convert.ToDouble(CellValue.Replace(",", "")) != 1)
                 {
                     IsSuccess = ReportVerificationMessageShow(entity.NR, entity.BM, "0");
                 }
@@ -119,6 +119,13 @@ namespace Mibeto.KJPT.Client.Commons
             // first, second, third, fourth. Any other count passes without a message.
             if (IsCellValueNull && CellValues.Count == 4)
             {
+                for (int i = 0; i < CellValues.Count; i++)
+                {
+                    if (string.IsNullOrWhiteSpace(CellValues[i]))
+                    {
+                        CellValues[i] = "0";
+                    }
+                }
                 double First = Convert.ToDouble(CellValues[0].Replace(",", ""));
                 double Second = Convert.ToDouble(CellValues[1].Replace(",", ""));
                 double Third = Convert.ToDouble(CellValues[2].Replace(",", ""));
