@@ -709,6 +709,8 @@ namespace Mibeto.KJPT.Client.Commons
                         // The last row of the grid is never read by this loop.
                         for (int i = 0; i < t1.Count - 1; i++)
                         {
+                            if (t1[i].BES == BaseEntity.BaseEntityState.Delete)
+                                continue;
                             // A row that is completely blank is skipped. A row that is partly
                             // filled must have all five fields L1, L2, L3, L4 and L6 filled, and
                             // is reported by its position in the grid (i + 1).
