@@ -47,7 +47,7 @@ namespace Mibeto.KJPT.Client.Commons
                             if (monthSpace == 11)
                             {
                                 // The order of the checks matters. The industry choice is checked
-                                // first, then a negative staff count, then an empty staff count,
+                                // first, then a staff count of zero or less, then an empty staff count,
                                 // then an empty asset total, then an asset total of zero or less.
                                 // The first one that fails decides the message.
                                 if ((gridB100000_3.GetCheckBox("6", "0").IsChecked != true)
@@ -59,7 +59,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     }
                                     return "当核定征收方式为“核定应税所得率（能核算收入总额的）”或“核定应税所得率（能核算成本费用总额的）”时，年度申报时,“国家限制或禁止行业”必选";
                                 }
-                                else if (!string.IsNullOrEmpty(gridB100000_3.DataSource[1].L3) && StrToDoubleTableValue(gridB100000_3.DataSource[1].L3) < 0)
+                                else if (!string.IsNullOrEmpty(gridB100000_3.DataSource[1].L3) && StrToDoubleTableValue(gridB100000_3.DataSource[1].L3) <= 0)
                                 {
                                     if (isShowMessageBox)
                                     {
@@ -109,7 +109,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 }
                                 return "当核定征收方式为“核定应纳所得税额”，报表所属期未第四季度季报或第12月月报时,“国家限制或禁止行业”必选";
                             }
-                            else if (!string.IsNullOrEmpty(gridB100000_3.DataSource[1].L3) && StrToDoubleTableValue(gridB100000_3.DataSource[1].L3) < 0)
+                            else if (!string.IsNullOrEmpty(gridB100000_3.DataSource[1].L3) && StrToDoubleTableValue(gridB100000_3.DataSource[1].L3) <= 0)
                             {
                                 if (isShowMessageBox)
                                 {
