@@ -375,11 +375,10 @@ namespace Mibeto.KJPT.Client.Commons
 
                             if (zspmdm != "")
                             {
-                                // This loop reads the MX3 table, so it relies on "本期委托加工情况报告表MX3"
-                                // being present. Without that table the lookup throws and the
-                                // catch returns false. Rows marked DELETED are not filtered out
+                                // This loop reads the MX3 table "本期委托加工情况报告表MX3".
+                                // Without that table no row matches. Rows marked DELETED are not filtered out
                                 // here, so they take part in the match and in the L7 sum.
-                                varProject = rdgWTJGMX3.DataSource.Where(p => p.L3 == zspmdm);
+                                varProject = rdgWTJGMX3 == null ? Enumerable.Empty<SB_MBBEntity>() : rdgWTJGMX3.DataSource.Where(p => p.L3 == zspmdm);
                                 // Where never returns null, so only the count matters. With no
                                 // matching row and a positive amount, the row fails. With an
                                 // amount of 0, the sum below stays 0 and equals it, so the row
@@ -413,7 +412,7 @@ namespace Mibeto.KJPT.Client.Commons
                                         dtotal = dtotal + jmse;
                                     }
                                 }
-                                if (dtotal != d_YSJDJSE)
+                                if (Math.Round(dtotal, 2) != Math.Round(d_YSJDJSE, 2))
                                 {
                                     NewMessageEntity entity = Common.NewMessageShow("11022116", d_YSJDJSE.ToString("N2"), dtotal.ToString("N2"), row.L1);
 
