@@ -88,9 +88,8 @@ namespace Mibeto.KJPT.Client.Commons
                             loading.Show();
                         }
                         // From this point the status is reported back as "1" through the ref
-                        // parameter, whatever it was on entry, so the check for "2" in the switch
-                        // below never matches.
-                        _TBZT = "1";
+                        // parameter, unless it was "2" on entry and the function key takes the
+                        // annual-return path, which skips verification for it.
                         
                         bool IsSaveIF = false;
                         string nbyear = GNZJ;
@@ -121,6 +120,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                                 if (_TBZT != "2")
                                 {
+                                    _TBZT = "1";
                                     // County and city function keys are mapped to the district
                                     // key, so verification runs with the district key.
                                     if (GNZJ == "S7044953f2e404733a2cc6ddc545b2e5" || GNZJ == "Sa8f6bdf3addf4c90bc41d35e4f42e8e" || GNZJ == "S2c8409fc23e74c608b9b0d6d12b781f")//如果是县市区表传进来的功能主键，需要转成区县表的功能主键
@@ -163,6 +163,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 }
                                 break;
                             default:
+                                _TBZT = "1";
                                 IsSaveIF = ReportVerification(GNZJ, EndTime, dicReports);
                                 break;
                         }
