@@ -72,7 +72,7 @@ namespace Mibeto.KJPT.Client.Commons
         {
             get
             {
-                return "获取数据失败";
+                return "否";
             }
         }
         /// <summary>
