@@ -59,11 +59,12 @@ namespace Mibeto.KJPT.Client.Commons
         {
             try
             {
-                this._m_certs = Common.FilterCerts();
-                if (_m_certs != null && _m_certs.Count > 0)
+                ArrayList certs = Common.FilterCerts();
+                if (certs != null && certs.Count > 0)
                 {
-                    if (!CheckSN(_m_certs))
+                    if (!CheckSN(certs))
                     {
+                        this._m_certs = new ArrayList(certs);
                         // Resetting to null before reassigning forces the combo to re-read the
                         // list, even when it is the same instance.
                         cacbo.ItemsSource = null;
