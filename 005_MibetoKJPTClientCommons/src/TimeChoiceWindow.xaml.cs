@@ -39,6 +39,10 @@ namespace Mibeto.KJPT.Client.Commons
             else
             {
                 this.KSSJ.Text = strTime;
+                if (!string.IsNullOrEmpty(strTime))
+                {
+                    this.dtKSSJ = DateTime.Parse(strTime);
+                }
             }
         }
 
@@ -123,9 +127,13 @@ namespace Mibeto.KJPT.Client.Commons
             {
                 // The × button also builds the result, but from the stored dates rather than the
                 // pickers, so picker changes since opening are not used. A date never parsed stays
-                // default(DateTime) and comes out as 0001-01-01.
+                // default(DateTime) and comes out as 0001-01-01, except that a start date given
+                // without an end date comes back alone.
                 strRetTime = this.dtKSSJ.ToString("yyyy-MM-dd");
-                strRetTime = strRetTime + "|" + this.dtJSSJ.ToString("yyyy-MM-dd");
+                if (this.dtKSSJ == default(DateTime) || this.dtJSSJ != default(DateTime))
+                {
+                    strRetTime = strRetTime + "|" + this.dtJSSJ.ToString("yyyy-MM-dd");
+                }
                 this.Close();
             }
             catch (Exception)
