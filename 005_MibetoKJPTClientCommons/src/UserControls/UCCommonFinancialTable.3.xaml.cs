@@ -160,8 +160,13 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
                             {
                                 if (ReportVerificationClass.SDSANB_Verification_ForBDandA00000on2019(this.Name, _PZZLDM, dicLondingReports, YearReportProcess))
                                 {
+                                    // Declining the confirmation leaves the step as it was and
+                                    // skips the save and reload below.
+                                    if (!ChioseButton())
+                                    {
+                                        return;
+                                    }
                                     YearReportProcess = YearReportProcessEnum.OpenAllReport;
-                                    ChioseButton();
                                     Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>企业所得税年度纳税申报表（A类，2017版）>确认选择", App.SelectedQYXX.QYSH, "true", this.Name);
                                 }
                             }
@@ -667,7 +672,7 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
                         if (!dicLondingReports.ContainsKey(Table.ListSB_BBMB[0].ZJ))
                         {
                             //使用序号
-                            var ListSB_BBMB = ListTable.Where(p => p.ListSB_BBMB[0].BBXH == Table.ListSB_BBMB[0].BBXH).ToList();
+                            var ListSB_BBMB = ListTable.Where(p => p.ListSB_BBMB != null && p.ListSB_BBMB.Count() != 0 && p.ListSB_BBMB[0].BBXH == Table.ListSB_BBMB[0].BBXH).ToList();
                             ListSB_BBMB = ListSB_BBMB.OrderBy(p => p.ListSB_BBMB[0].ID).ToList();
                             ReportDataGridInit(ListSB_BBMB);
                         }
