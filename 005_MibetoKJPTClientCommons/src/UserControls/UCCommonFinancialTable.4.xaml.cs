@@ -127,11 +127,10 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
                                 {
 
                                     // This gathers every entry that shares the first template's
-                                    // BBXH, so all tables of one report are passed together. It
-                                    // assumes every entry has a non-empty ListSB_BBMB. One with a
-                                    // null or empty list would throw here, even though the outer
-                                    // check skips such entries.
-                                    List<TableControlEntity> ListTable = ListTableAcces.Where(p => p.ListSB_BBMB[0].BBXH == Table.ListSB_BBMB[0].BBXH).ToList();
+                                    // BBXH, so all tables of one report are passed together.
+                                    // Entries with a null or empty ListSB_BBMB are skipped, as
+                                    // the outer check does.
+                                    List<TableControlEntity> ListTable = ListTableAcces.Where(p => p.ListSB_BBMB != null && p.ListSB_BBMB.Count() != 0 && p.ListSB_BBMB[0].BBXH == Table.ListSB_BBMB[0].BBXH).ToList();
                                     // Sorting by ID fixes the order the grouped tables are drawn
                                     // in, whatever order ListTableAcces arrived in.
                                     ListTable = ListTable.OrderBy(p => p.ListSB_BBMB[0].ID).ToList();
