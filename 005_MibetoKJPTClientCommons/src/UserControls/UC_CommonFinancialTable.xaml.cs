@@ -345,11 +345,9 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
                             break;
                         case "Sfe177555d61f43588c323876dffc1d5":
                             ReportDataGrid<SB_MBBEntity> gridYJZB = ReportInitClass.ReportDataGridByReportName(dicLondingReports, "S1edadc3f5b5474f93176fe43ea60c02");
-                            if (gridYJZB != null)
+                            if (gridYJZB != null && !string.IsNullOrWhiteSpace(gridYJZB.DataSource[0].L6))
                             {
-                                // Unlike the other branches, this value is parsed with no empty
-                                // check. An empty cell throws here, and the exception is caught in
-                                // the outer handler after the submission has already succeeded.
+                                // An empty cell leaves the amount at 0.
                                 ydj = Double.Parse(gridYJZB.DataSource[0].L6);
                             }
                             break;
@@ -359,21 +357,21 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
                             break;
                         case "Sd368afd428f847a89c6c4907057f490":
                             ReportDataGrid<SB_MBBEntity> gridJSZJ = ReportInitClass.ReportDataGridByReportName(dicLondingReports, "Se228f1484754c8783a3ef2fce2f562a");
-                            if (gridJSZJ != null)
+                            if (gridJSZJ != null && !string.IsNullOrWhiteSpace(gridJSZJ.DataSource[15].L4))
                             {
                                 ydj = Double.Parse(gridJSZJ.DataSource[15].L4);
                             }
                             break;
                         case "S51899a5144e040b484b8a0129b9b005":
                             ReportDataGrid<SB_MBBEntity> gridSBYFJJKC = ReportInitClass.ReportDataGridByReportName(dicLondingReports, "Sa392ef3550e472299cade5725a940ea");
-                            if (gridSBYFJJKC != null)
+                            if (gridSBYFJJKC != null && !string.IsNullOrWhiteSpace(gridSBYFJJKC.DataSource[29].L9))
                             {
                                 ydj = Double.Parse(gridSBYFJJKC.DataSource[29].L9);
                             }
                             break;
                         case "Se89bf4561f0d4566be7316ca0d08e7b":
                             ReportDataGrid<SB_MBBEntity> gridSYZC = ReportInitClass.ReportDataGridByReportName(dicLondingReports, "S6eaddbf911f43768312a530b03d8d62");
-                            if (gridSYZC != null)
+                            if (gridSYZC != null && !string.IsNullOrWhiteSpace(gridSYZC.DataSource[25].L9))
                             {
                                 ydj = Double.Parse(gridSYZC.DataSource[25].L9);
                             }
@@ -534,14 +532,20 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
                     }
 
 
-                    using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
+                    try
                     {
-                        // Data is deleted on the server first and then locally, under the same
-                        // key.
-                        client.GYDeleteFinancialStatementReport(App.loginResultEntity.userEntity, _CZWDBH);
-                        new UC_CWBBDeleteReportBLL().GYDeleteFinancialStatementReport(_CZWDBH);
+                        using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
+                        {
+                            // Data is deleted on the server first and then locally, under the same
+                            // key.
+                            client.GYDeleteFinancialStatementReport(App.loginResultEntity.userEntity, _CZWDBH);
+                            new UC_CWBBDeleteReportBLL().GYDeleteFinancialStatementReport(_CZWDBH);
+                        }
                     }
-                    _CZWDBH = FWD;
+                    finally
+                    {
+                        _CZWDBH = FWD;
+                    }
 
                     ChangeThisName();
                     ServerConfigManager.MibetoUserRecord("重置->" + App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][_PZZLDM].PZZL_MC, "数据重置成功");
