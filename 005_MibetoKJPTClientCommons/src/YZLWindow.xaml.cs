@@ -283,12 +283,16 @@ namespace Mibeto.KJPT.Client.Commons
         {
             try
             {
-                // The clicked row is taken from SelectedItem, not from the checkbox's own row.
-                SDSNBGLBEntity sdsnbglbEntity = this.dgChoiceValue.SelectedItem as SDSNBGLBEntity;
+                // The clicked row is taken from the checkbox's own row.
+                SDSNBGLBEntity sdsnbglbEntity = (sender as CheckBox).DataContext as SDSNBGLBEntity;
                 if (sdsnbglbEntity != null)
                 {
                     CheckBox chkObj = sender as CheckBox;
                     sdsnbglbEntity.IsChecked = chkObj.IsChecked.Value;
+                }
+                else
+                {
+                    return;
                 }
 
                 if (sdsnbglbEntity.IsChecked)
