@@ -337,13 +337,13 @@ namespace Mibeto.KJPT.Client.Commons
             try
             {
                 //添加一行重新赋值
-                if (this.ReportComboxData != null && deleteoradd == "Add")
+                if (deleteoradd == "Add")
                 {                  
                     ReportDataGrid<Mibeto.KJPT.Client.Server.MibetoService.SB_MBBEntity> reportControl =
         ReportInitClass.ReportDataGridByReportName(this.dicLondingReports, reportname);
                     SB_BBMBEntity template =
                         ReportInitClass.ReportTemplateByReportName(this.dicLondingReports, reportname);
-                    if (ReportComboxData.ContainsKey(reportname))
+                    if (ReportComboxData != null && ReportComboxData.ContainsKey(reportname))
                     {
                         ReportInitClass.ReportCombox(ReportComboxData[reportname], reportControl);
                     }
@@ -885,11 +885,10 @@ ReportRecombineClass.CellValueChange(_PZZLDM, this.Name, dicLondingReports, RowN
                                 if (!dicLondingReports.ContainsKey(Table.ListSB_BBMB[0].ZJ))
                                 {
 
-                                    // The Where reads ListSB_BBMB[0] of every table, so every
-                                    // table in the list needs at least one template. The check
-                                    // above only covers the current table.
+                                    // Tables with a null or empty ListSB_BBMB are skipped, as
+                                    // the check above does.
                                     List<TableControlEntity> ListTable = ReportRecombineClass.ListRecombineCompanyMode.Where(
-p => p.ListSB_BBMB[0].BBXH == Table.ListSB_BBMB[0].BBXH
+p => p.ListSB_BBMB != null && p.ListSB_BBMB.Count() != 0 && p.ListSB_BBMB[0].BBXH == Table.ListSB_BBMB[0].BBXH
 ).ToList();
                                     ListTable = ListTable.OrderBy(p => p.ListSB_BBMB[0].ID).ToList();
                                     this.ReportDataGridInit(ListTable);
