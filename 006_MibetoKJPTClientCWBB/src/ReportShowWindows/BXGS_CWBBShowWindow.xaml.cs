@@ -530,9 +530,8 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
 
                 Common.ExecuteDataWriteBack("数据统计", "网上申报>申报信息查询>已申报财务报表查询>已申报信息查询-查询-导出", App.SelectedQYXX.QYSH, "false", ex.Message);
 
-                // Export failures are recorded first and then rethrown to the caller, unlike
-                // print, which shows the error itself.
-                throw ex;
+                // Export failures are recorded first and then shown, as print does.
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
@@ -839,19 +838,31 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
 
 
 
-                listReport = FilltiZCFZB(listReport);
+                if (rdgBXGS_CWBB_ZCFZB != null)
+                {
+                    listReport = FilltiZCFZB(listReport);
+                }
 
 
 
-                listReport = FilltiLRB(listReport);
+                if (rdgBXGS_CWBB_LRB != null)
+                {
+                    listReport = FilltiLRB(listReport);
+                }
 
 
 
-                listReport = FilltiXJLLB(listReport);
+                if (rdgBXGS_CWBB_XJLLB != null)
+                {
+                    listReport = FilltiXJLLB(listReport);
+                }
 
 
 
-                listReport = FilltiSYZQYBDB(listReport);
+                if (rdgBXGS_CWBB_SYZQYBDB != null)
+                {
+                    listReport = FilltiSYZQYBDB(listReport);
+                }
 
 
 
