@@ -12,8 +12,9 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
     public partial class CWBBReportShow
     {
         /// <summary>
-        /// Static, so one instance is shared by every call. Its fields are never reset, so a filer
-        /// field missing from a reply keeps the value from an earlier reply.
+        /// Static, so one instance is shared by every call. Only ZQGS_CWBB_Has_been_detail and
+        /// BXZJGS_CWBB_Has_been_detail still write it, and they never return it; every parser that
+        /// returns filer details fills its own new instance on each call instead.
         /// </summary>
         private static MyClasses.CWBB_GY_SBXX SBXX = new MyClasses.CWBB_GY_SBXX();
 
@@ -29,6 +30,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
             string errorMessage = Convert.ToString(xdoc.SelectSingleNode("taxML/business/returnMessage").InnerText);
             string resultCode = Convert.ToString(xdoc.SelectSingleNode("taxML/business/returnCode").InnerText);
             Dictionary<string, object> dic = new Dictionary<string, object>();
+            MyClasses.CWBB_GY_SBXX SBXX = new MyClasses.CWBB_GY_SBXX();
             // Any return code other than "100" is treated as a failure. Only the service's message
             // is returned, with no templates, flags or filer details.
             if (!resultCode.Equals("100"))
@@ -81,7 +83,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
                                     {
                                         switch (item2.Name)
                                         {
-                                            // Filer identity fields are copied into the shared
+                                            // Filer identity fields are copied into this call's
                                             // SBXX only from the balance sheet's nsrxxForm block.
                                             // Other statements never update SBXX.
                                             case "nsrxxForm":
@@ -346,8 +348,8 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
             // Always added on success, so callers can tell which statements actually carried rows,
             // even when a template is present but empty.
             dic.Add("xfs_flag", hbFlag);
-            // This is the shared static instance, not a copy. A later call will overwrite the same
-            // object a caller already holds.
+            // This is a new instance for each call, so a later call does not change an object a
+            // caller already holds.
             dic.Add("SBXX", SBXX);
             return dic;
         }
