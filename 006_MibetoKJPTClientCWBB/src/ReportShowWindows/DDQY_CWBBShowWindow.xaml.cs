@@ -245,13 +245,25 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
             {
                 Dictionary<string, PrintPreviewEntity> listReport = new Dictionary<string, PrintPreviewEntity>();
                 //资产负债表
-                listReport = FilltiZCFZB(listReport);
+                if (rdgBXGS_CWBB_ZCFZB != null)
+                {
+                    listReport = FilltiZCFZB(listReport);
+                }
                 //利润表
-                listReport = FilltiLRB(listReport);
+                if (rdgBXGS_CWBB_LRB != null)
+                {
+                    listReport = FilltiLRB(listReport);
+                }
                 //现金流量表
-                listReport = FilltiXJLLB(listReport);
+                if (rdgBXGS_CWBB_XJLLB != null)
+                {
+                    listReport = FilltiXJLLB(listReport);
+                }
                 //所有者权益变动表
-                listReport = FilltiSYZQYBDB(listReport);
+                if (rdgBXGS_CWBB_SYZQYBDB != null)
+                {
+                    listReport = FilltiSYZQYBDB(listReport);
+                }
                 // Every printed report is stamped with the filed status, because this window only
                 // shows statements that have already been filed.
                 listReport = Common.PrintAddSBZT(listReport, "已申报");
@@ -666,7 +678,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
             {
                 //记录本地数据记录 ，给数据统计系统提供数据 2016030
                 Common.ExecuteDataWriteBack("数据统计", "网上申报>申报信息查询>已申报财务报表查询>已申报信息查询-查询-导出", App.SelectedQYXX.QYSH, "false", ex.Message);
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
