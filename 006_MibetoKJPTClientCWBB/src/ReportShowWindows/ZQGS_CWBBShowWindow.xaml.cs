@@ -638,14 +638,26 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
         {
             try
             {
-                // The four reports are added in a fixed order under their Chinese names.
+                // The reports that were loaded are added in a fixed order under their Chinese names.
                 // Dictionary.Add throws if a key repeats.
                 Dictionary<string, PrintPreviewEntity> listReport = new Dictionary<string, PrintPreviewEntity>();
 
-                listReport = FilltiZCFZB(listReport);
-                listReport = FilltiLRB(listReport);
-                listReport = FilltiXJLLB(listReport);
-                listReport = FilltiSYZQYBDB(listReport);
+                if (rdg_ZQGS_ZCFZB != null)
+                {
+                    listReport = FilltiZCFZB(listReport);
+                }
+                if (rdg_ZQGS_LRB != null)
+                {
+                    listReport = FilltiLRB(listReport);
+                }
+                if (rdg_ZQGS_XJLLB != null)
+                {
+                    listReport = FilltiXJLLB(listReport);
+                }
+                if (rdg_ZQGS_SYZQYBDB != null)
+                {
+                    listReport = FilltiSYZQYBDB(listReport);
+                }
 
                 string destStat = "已申报";
                 // The submission status "已申报" is attached to every print entry before the preview
@@ -695,9 +707,9 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
                 cellEntities.Add(Bsrq);
                 cellEntities.Add(Sssj);
 
-                // This loop starts at index 1, so the first balance-sheet data row is not copied
-                // into the print table. The other three print methods start at index 0.
-                for (int i = 1; i < dataSourceList.Count; i++)
+                // This loop starts at index 0, so every balance-sheet data row is copied
+                // into the print table, as in the other three print methods.
+                for (int i = 0; i < dataSourceList.Count; i++)
                 {
                     DataRow row = table.NewRow();
                     row["L1"] = dataSourceList[i].L1;
