@@ -371,10 +371,10 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
                 #endregion
 
                 #region 表二
-                // Only the month numbers are compared; the year is ignored. A gap of exactly 2,
-                // e.g. January to March (3 - 1 = 2), builds the monthly income grid. Every other
-                // gap builds the annual grid.
-                if (dtSSJSRQ.Month - dtSSKSRQ.Month == 2)
+                // Only the month numbers are compared; the year is ignored. A gap of exactly 11,
+                // e.g. January to December (12 - 1 = 11), builds the annual income grid. Every
+                // other gap builds the monthly grid.
+                if (dtSSJSRQ.Month - dtSSKSRQ.Month != 11)
                 {
                     TabItem_Ea_Zxxx_Srzcb_YB.Visibility = Visibility.Visible;
                     List<ZXXXKJ_SRZCB_YBEntity> listSRZCB_YB = reportDictionary["ZXXXKJ_SRZCB_YB"] as List<ZXXXKJ_SRZCB_YBEntity>;
