@@ -91,12 +91,11 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                             bool treeNodeUpdated = false;
                             // The tree node is marked as filed only when the report date falls in
                             // a window around the server month. Example: BBRQ in March, server in
-                            // May: 6 >= 5 and 5 >= 3, so the node changes. AddMonths(3).Month
-                            // wraps at year end (November plus 3 gives 2), so this window does not
-                            // carry over a January boundary.
-                            if (cwbbBase.BBRQ.AddMonths(3).Month >= serverDate.Month)
+                            // May: 6 >= 5 and 5 >= 3, so the node changes. Months are counted with
+                            // their years, so the window carries over a January boundary.
+                            if (cwbbBase.BBRQ.AddMonths(3).Year * 12 + cwbbBase.BBRQ.AddMonths(3).Month >= serverDate.Year * 12 + serverDate.Month)
                             {
-                                if (serverDate.Month >= cwbbBase.BBRQ.Month)
+                                if (serverDate.Year * 12 + serverDate.Month >= cwbbBase.BBRQ.Year * 12 + cwbbBase.BBRQ.Month)
                                 {
                                     // Assumes this control sits in a TabItem inside a TabControl
                                     // whose parent Grid holds GuideTreeView; any other hosting
@@ -140,12 +139,12 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 }
                 else
                 {
-                    // This branch is reached when the CWBBBaseEntity resource is missing; the
-                    // returnMessage read here is still the null it was set to at the start.
+                    // This branch is reached when the CWBBBaseEntity resource is missing; no
+                    // service message was read, so a fixed message is shown.
                     ldwindow.Close();
                     _TBZT = "2";
                     ChangeButtonStatus(_TBZT);
-                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, returnMessage.Replace("|", Environment.NewLine));
+                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, (returnMessage ?? "未获取到报表基础信息，无法提交！").Replace("|", Environment.NewLine));
                 }
             }
             catch (Exception ex)
@@ -315,8 +314,8 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
         #region 整合XML通讯文件
         /// <summary>
         /// Builds the inner XML with four parts: balance sheet, profit, equity changes and
-        /// off-balance items. Values are concatenated without XML escaping, so the text in the
-        /// grids becomes part of the markup as it stands.
+        /// off-balance items. Values are concatenated without XML escaping apart from ampersands,
+        /// so other text in the grids becomes part of the markup as it stands.
         /// </summary>
         private string JointSubmitXML()
         {
@@ -438,7 +437,8 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 #endregion
                 sb.Append("</taxML>" + Environment.NewLine);
                 //添加报税总局提供的报文头
-                JointSubmitXMLHeadAndEnd(sb.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), sb, 4, "ZL1001", "ZL1001022", "ZLA0610245");
+                string innerXML = sb.ToString().Replace("&", "&amp;");
+                JointSubmitXMLHeadAndEnd(innerXML.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), sb, 4, "ZL1001", "ZL1001022", "ZLA0610245");
                 // Commas are stripped from the finished envelope, including the company name and
                 // any comma in the grid values; the inner document already had its commas stripped
                 // before it was escaped.
@@ -470,7 +470,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sbNew.Append("<zlbsuuid></zlbsuuid>" + Environment.NewLine);
                 sbNew.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
                 sbNew.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sbNew.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sbNew.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 sbNew.Append("<zlbsdlDm>" + zlbsdlDm + "</zlbsdlDm>" + Environment.NewLine);
                 sbNew.Append("<zlbsxlDm>" + zlbsxlDm + "</zlbsxlDm>" + Environment.NewLine);
                 sbNew.Append("<zllx>1</zllx>" + Environment.NewLine);
