@@ -48,7 +48,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         hssfworkbook_97 = Common.ExcelOpen_97_2003(resultFile);
                         break;
                     case ".xlsx":
-                        resultFile = AppDomain.CurrentDomain.BaseDirectory + @"ExcelTemplate\FinanceReports\《（适用执行企业会计准则的担保公司）》.xls";
+                        resultFile = AppDomain.CurrentDomain.BaseDirectory + @"ExcelTemplate\FinanceReports\《（适用执行企业会计准则的担保公司）》.xlsx";
                         hssfworkbook_07 = Common.ExcelOpen_2007(resultFile);
                         break;
                 }
