@@ -240,7 +240,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     {
                         this.Dispatcher.Invoke(new Action(delegate
                         {
-                            ldwindow.Close();
+                            ldwindow.Hide();
                             Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "   当期数据未获取到基础数据，请手工填写所有数据！", "温馨提示", MibetoMessageButtonType.OKCancel, new ButtonMessage { okMessage = "知道了" });
                             Initialization();
                             Dictionary<string, object> reportDictionary = DrawReport(ref _TBZT, ref _CZWDBH, dtSSQQ, dtSSQZ, QYSH, dTemplate, SBZTBM);
@@ -338,6 +338,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     this.Dispatcher.Invoke(new Action(delegate
                     {
                         Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表月季报>打开", App.SelectedQYXX.QYSH, "false", this.Name);
+                        ldwindow.Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, financialBaseDataEntity.returnMessage);
                         Common.CloseTabItemByUserControl(this as UserControl);
                     }));
