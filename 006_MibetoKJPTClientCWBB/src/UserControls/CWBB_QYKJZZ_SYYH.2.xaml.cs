@@ -197,11 +197,12 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         return;
                     }
                     //基础数据错误
-                    if (!FinancialBaseData.returnCode.Equals("100"))
+                    if (FinancialBaseData != null && !FinancialBaseData.returnCode.Equals("100"))
                     {
                         this.Dispatcher.Invoke(new Action(() =>
                        {
                             Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表月季报>打开", App.SelectedQYXX.QYSH, "false", FinancialBaseData.returnMessage);
+                            ldwindow.Close();
                             Common.ShowMesssgeBoxMibeto(MibetoMessageType.error, FinancialBaseData.returnMessage);
                             Common.CloseTabItemByUserControl(this);
                         }));
