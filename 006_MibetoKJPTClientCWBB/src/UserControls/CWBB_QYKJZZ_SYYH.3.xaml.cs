@@ -90,11 +90,11 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     {
                         for (int i = 0; i < tempReportDataGrid01.DataSource.Count; i++)
                         {
-                            // Unlike the other three loops, this one does not skip rows with an
+                            // Like the other three loops, this one skips rows with an
                             // empty L1. A null L1 reaching ContainsKey on a Dictionary throws
-                            // ArgumentNullException, which is rethrown below and aborts the whole
+                            // ArgumentNullException, which would be rethrown below and abort the whole
                             // prefill.
-                            if (financialBaseDataEntity.SYYH_LRB.ContainsKey(tempReportDataGrid01.DataSource[i].L1))
+                            if (!string.IsNullOrEmpty(tempReportDataGrid01.DataSource[i].L1) && financialBaseDataEntity.SYYH_LRB.ContainsKey(tempReportDataGrid01.DataSource[i].L1))
                             {
                                 formulaCellName = tempReportDataGrid01.SetCellValue(financialBaseDataEntity.SYYH_LRB[tempReportDataGrid01.DataSource[i].L1].L2, "3", i + "");
                                 if (!string.IsNullOrEmpty(formulaCellName))
