@@ -41,7 +41,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 
                 // Period checks run only for periods ending on or after VATMinApplyTime, and never
                 // while an existing report is being updated.
-                if (dtSSJSRQ >= Common.VATMinApplyTime && !IsUpdateReport)
+                if (dtendtime >= Common.VATMinApplyTime && !IsUpdateReport)
                 {
                     if (monthDis == 0)
                     {
