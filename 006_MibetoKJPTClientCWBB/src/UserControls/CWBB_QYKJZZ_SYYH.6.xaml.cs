@@ -360,7 +360,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                             });
 
                             //更新树上的申报状态
-                            if (CWBBBaseEntity.BBRQ.AddMonths(3).Month >= serverDate.Month &&  serverDate.Month >= CWBBBaseEntity.BBRQ.Month)
+                            if (CWBBBaseEntity.BBRQ.AddMonths(3).Year * 12 + CWBBBaseEntity.BBRQ.AddMonths(3).Month >= serverDate.Year * 12 + serverDate.Month && serverDate.Year * 12 + serverDate.Month >= CWBBBaseEntity.BBRQ.Year * 12 + CWBBBaseEntity.BBRQ.Month)
                             {
                                 // The tree node is found by walking up the parents TabItem,
                                 // TabControl and Grid. This relies on the control being hosted in
@@ -408,10 +408,13 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 }
                 else
                 {
-                    this.ldwindow.Close();
+                    if (this.ldwindow != null && this.ldwindow.IsVisible)
+                    {
+                        this.ldwindow.Close();
+                    }
                     _TBZT = "2";
                     ChangeButtonStatus(_TBZT);
-                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, returnMessage.Replace("|", Environment.NewLine));
+                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, (returnMessage ?? "未获取到报表基础信息，无法提交！").Replace("|", Environment.NewLine));
                 }
             }
             catch (Exception e)
