@@ -176,7 +176,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 // request. sb is passed in as the output buffer, so the inner XML must be read out
                 // with ToString before the call clears sb. Commas are removed from the escaped
                 // copy so that thousands separators in amounts are dropped.
-                JointSubmitXMLHeadAndEnd(sb.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                JointSubmitXMLHeadAndEnd(sb.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     sb, 4, "ZL1001", "ZL1001018", "ZLA0610012");
 
 
@@ -216,7 +216,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 // written again inside SBCjbmxGridlb.
                 sbNew.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
                 sbNew.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sbNew.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sbNew.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 sbNew.Append("<zlbsdlDm>" + zlbsdlDm + "</zlbsdlDm>" + Environment.NewLine);
                 sbNew.Append("<zlbsxlDm>" + zlbsxlDm + "</zlbsxlDm>" + Environment.NewLine);
                 sbNew.Append("<zllx>1</zllx>" + Environment.NewLine);
