@@ -273,7 +273,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 Commons.Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表月季报>保存",
                     Commons.App.SelectedQYXX.QYSH, "false", ex.Message);
 
-                throw ex;
+                KJPT.Client.Commons.Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
