@@ -53,7 +53,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 // These checks run only for periods ending on or after VATMinApplyTime, and only
                 // when declaring, not correcting. Otherwise the chosen period is accepted as it
                 // is.
-                if (dtSSJSRQ >= Common.Common.VATMinApplyTime && IsUpdateReport == false)
+                if (dtendtime >= Common.Common.VATMinApplyTime && IsUpdateReport == false)
                 {
                     if (dateVatTax == 0)//按季申报 成功验证
                     {
@@ -540,6 +540,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     this.Dispatcher.Invoke(new Action(() =>
                         {
                             Mibeto.KJPT.Client.Commons.Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表月季报>打开", App.SelectedQYXX.QYSH, "false", financialBaseData.returnMessage);
+                            ldwindow.Close();
                             Mibeto.KJPT.Client.Commons.Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, financialBaseData.returnMessage);
                             Mibeto.KJPT.Client.Commons.Common.CloseTabItemByUserControl(this);
                         }));
