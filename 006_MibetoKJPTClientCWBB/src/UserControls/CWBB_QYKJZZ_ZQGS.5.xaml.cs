@@ -350,9 +350,9 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                             });
                             // The guide tree is marked as filed only while the server month lies
                             // from the report month to three months later, e.g. a March report
-                            // gives months 3 to 6.
-                            if ((report2.BBRQ.AddMonths(3).Month >= this.serverDate.Month)) {
-                                if ((this.serverDate.Month >= report2.BBRQ.Month)) {
+                            // gives months 3 to 6; months are counted with their years.
+                            if ((report2.BBRQ.AddMonths(3).Year * 12 + report2.BBRQ.AddMonths(3).Month >= this.serverDate.Year * 12 + this.serverDate.Month)) {
+                                if ((this.serverDate.Year * 12 + this.serverDate.Month >= report2.BBRQ.Year * 12 + report2.BBRQ.Month)) {
                                     // The parent chain expects this control inside a TabItem,
                                     // inside a TabControl, inside a Grid; any other layout makes a
                                     // cast yield null and throws.
@@ -381,10 +381,12 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                     }
                 }
                 else {
-                    this.ldwindow.Close();
+                    if ((this.ldwindow != null)) {
+                        this.ldwindow.Close();
+                    }
                     this._TBZT = "2";
                     this.ChangeButtonStatus(_TBZT);
-                    Mibeto.KJPT.Client.Commons.Common.ShowMesssgeBoxMibeto(Mibeto.KJPT.Client.Commons.MibetoMessageType.Error, returnMessage.Replace("|", System.Environment.NewLine));
+                    Mibeto.KJPT.Client.Commons.Common.ShowMesssgeBoxMibeto(Mibeto.KJPT.Client.Commons.MibetoMessageType.Error, (returnMessage ?? "未获取到报表基础信息，无法提交！").Replace("|", System.Environment.NewLine));
                 }
             }
             catch (System.Exception exc) {
@@ -408,8 +410,8 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                 resultString.Append("<taxML xsi:type=\"qykjzqgsywbw\" bbh=\"String\" xmlbh=\"String\" xmlmc=\"String\" xsi:schemaLocation=\"http://www.chinatax.gov.cn/dataspec/ TaxMLbw_qykjzqgsxxcj_V1.0.xsd\" xmlns=\"http://www.chinatax.gov.cn/dataspec/\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">" + System.Environment.NewLine);
                 resultString.Append("<zcfzb>" + System.Environment.NewLine);
                 resultString.Append("<nsrxxForm>" + System.Environment.NewLine);
-                resultString.Append("<nsrsbh>" + Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                resultString.Append("<nsrmc>" + Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                resultString.Append("<nsrsbh>" + System.Security.SecurityElement.Escape(Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYSH) + "</nsrsbh>" + System.Environment.NewLine);
+                resultString.Append("<nsrmc>" + System.Security.SecurityElement.Escape(Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                 resultString.Append("<bsrq>" + this.dtTBRQ.ToString("yyyy-MM-dd") + "</bsrq>" + System.Environment.NewLine);
                 resultString.Append("<skssqq>" + this.dtSSKSRQ.ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                 resultString.Append("<skssqz>" + this.dtSSJSRQ.ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
@@ -423,10 +425,10 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                     if ((i > 0)) {
                         resultString.Append("<zcfzbzqgsGridlb>" + System.Environment.NewLine);
                         resultString.Append("<ewbhxh>" + i + "</ewbhxh>" + System.Environment.NewLine);
-                        resultString.Append("<zcxmmc>" + balance.L1.Trim() + "</zcxmmc>" + System.Environment.NewLine);
+                        resultString.Append("<zcxmmc>" + System.Security.SecurityElement.Escape(balance.L1.Trim()) + "</zcxmmc>" + System.Environment.NewLine);
                         resultString.Append("<qmyeZc>" + balance.L2 + "</qmyeZc>" + System.Environment.NewLine);
                         resultString.Append("<ncyeZc>" + balance.L3 + "</ncyeZc>" + System.Environment.NewLine);
-                        resultString.Append("<qyxmmc>" + balance.L4.Trim() + "</qyxmmc>" + System.Environment.NewLine);
+                        resultString.Append("<qyxmmc>" + System.Security.SecurityElement.Escape(balance.L4.Trim()) + "</qyxmmc>" + System.Environment.NewLine);
                         resultString.Append("<qmyeQy>" + balance.L5 + "</qmyeQy>" + System.Environment.NewLine);
                         resultString.Append("<ncyeQy>" + balance.L6 + "</ncyeQy>" + System.Environment.NewLine);
                         resultString.Append("</zcfzbzqgsGridlb>" + System.Environment.NewLine);
@@ -441,7 +443,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                 foreach (Mibeto.KJPT.ClientEntity.FirmAccountantProfitEntity profit in this.firm_profit.DataSource) {
                     resultString.Append("<lrbzqgsGridlb>" + System.Environment.NewLine);
                     resultString.Append("<ewbhxh>" + profit.ID + "</ewbhxh>" + System.Environment.NewLine);
-                    resultString.Append("<xmmc>" + profit.L1.Trim() + "</xmmc>" + System.Environment.NewLine);
+                    resultString.Append("<xmmc>" + System.Security.SecurityElement.Escape(profit.L1.Trim()) + "</xmmc>" + System.Environment.NewLine);
                     resultString.Append("<bqje>" + profit.L2 + "</bqje>" + System.Environment.NewLine);
                     resultString.Append("<sqje>" + profit.L3 + "</sqje>" + System.Environment.NewLine);
                     resultString.Append("</lrbzqgsGridlb>" + System.Environment.NewLine);
@@ -463,7 +465,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                         }
                         resultString.Append("<xjllbzqgsGridlb>" + System.Environment.NewLine);
                         resultString.Append("<ewbhxh>" + i + "</ewbhxh>" + System.Environment.NewLine);
-                        resultString.Append("<xmmc>" + cfs.L1.Trim() + "</xmmc>" + System.Environment.NewLine);
+                        resultString.Append("<xmmc>" + System.Security.SecurityElement.Escape(cfs.L1.Trim()) + "</xmmc>" + System.Environment.NewLine);
                         resultString.Append("<bqje>" + cfs.L2 + "</bqje>" + System.Environment.NewLine);
                         resultString.Append("<sqje>" + cfs.L3 + "</sqje>" + System.Environment.NewLine);
                         resultString.Append("</xjllbzqgsGridlb>" + System.Environment.NewLine);
@@ -477,7 +479,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                 foreach (Mibeto.KJPT.ClientEntity.FirmAccountantSOCIEEntity SOCIE in this.firm_SOCIE.DataSource) {
                     resultString.Append("<qybzqgsGridlb>" + System.Environment.NewLine);
                     resultString.Append("<ewbhxh>" + SOCIE.ID + "</ewbhxh>" + System.Environment.NewLine);
-                    resultString.Append("<xmmc>" + SOCIE.L1.Trim() + "</xmmc>" + System.Environment.NewLine);
+                    resultString.Append("<xmmc>" + System.Security.SecurityElement.Escape(SOCIE.L1.Trim()) + "</xmmc>" + System.Environment.NewLine);
                     resultString.Append("<bnsszbhgb>" + SOCIE.L2 + "</bnsszbhgb>" + System.Environment.NewLine);
                     resultString.Append("<bnzbgj>" + SOCIE.L3 + "</bnzbgj>" + System.Environment.NewLine);
                     resultString.Append("<bnjkcg>" + SOCIE.L4 + "</bnjkcg>" + System.Environment.NewLine);
@@ -501,8 +503,8 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls {
                 resultString.Append("</qybzqgsGrid>" + System.Environment.NewLine);
                 resultString.Append("</syzqybdb>" + System.Environment.NewLine);
                 resultString.Append("</taxML>" + System.Environment.NewLine);
-                // The copy handed over has angle brackets turned into entities and commas removed.
-                JointSubmitXMLHeadAndEnd(resultString.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), resultString, 4, "ZL1001", "ZL1001019", "ZLA0610016");
+                // The copy handed over has ampersands and angle brackets turned into entities and commas removed.
+                JointSubmitXMLHeadAndEnd(resultString.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), resultString, 4, "ZL1001", "ZL1001019", "ZLA0610016");
                 // The returned text is read from the builder after that call, so anything the call
                 // wrote into it goes out too; commas are stripped, so "1,234.56" becomes
                 // "1234.56".
