@@ -532,17 +532,16 @@ namespace Mibeto.KJPT.Client.Commons
         /// <param name="sxdm">事项编码</param>
         public static void GovernmentPushAuthentication(string sxdm)
         {
-            // The XML is built by plain string concatenation, so the company fields (QYSH, QYMC,
-            // QYFRDB, SWJGBM, LXDH) go into the document exactly as stored on App.SelectedQYXX. A
-            // value holding a markup character changes the document's structure, and a null field
-            // becomes an empty element. App.SelectedQYXX must be set before this runs, or the
-            // first property access throws NullReferenceException.
+            // The XML is built by string concatenation. The company fields (QYSH, QYMC, QYFRDB,
+            // SWJGBM, LXDH) from App.SelectedQYXX are XML-escaped before they go into the document,
+            // and a null field becomes an empty element. App.SelectedQYXX must be set before this
+            // runs, or the first property access throws NullReferenceException.
             string strXml = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><taxML><business comment = \"四川政务推送认证保存\"><pretslsh></pretslsh><qddm>02</qddm><sxbm>" + sxdm
-                + "</sxbm><bjzt>91</bjzt><yhlx>2</yhlx><ztxz>3</ztxz><zjlx>01</zjlx><zjhm>" + App.SelectedQYXX.QYSH
-                + "</zjhm><qymc>" + App.SelectedQYXX.QYMC
-                + "</qymc><ryxm>" + App.SelectedQYXX.QYFRDB
-                + "</ryxm><swjgdm>" + App.SelectedQYXX.SWJGBM
-                + "</swjgdm><txdz></txdz><yzbm></yzbm><lxdh>" + App.SelectedQYXX.LXDH
+                + "</sxbm><bjzt>91</bjzt><yhlx>2</yhlx><ztxz>3</ztxz><zjlx>01</zjlx><zjhm>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYSH)
+                + "</zjhm><qymc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC)
+                + "</qymc><ryxm>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYFRDB)
+                + "</ryxm><swjgdm>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.SWJGBM)
+                + "</swjgdm><txdz></txdz><yzbm></yzbm><lxdh>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.LXDH)
                 + "</lxdh><dzyx></dzyx><fjsm></fjsm></business></taxML>";
             // The request is sent under the service name "WSSB.NSRXX.SCZWTSBC". This method
             // returns nothing, so the caller gets no result from doServiceForNew here.

@@ -1198,7 +1198,7 @@ namespace Mibeto.KJPT.Client.Commons
                                         // The saved value is a bank name, so it is matched on
                                         // KHYHMC and the first match's KHYHDM becomes the selected
                                         // key for column "4", row "1".
-                                        if (yhxx.Where(p => p.KHYHMC == l10value).ToList().Count > 0)
+                                        if (yhxx != null && yhxx.Where(p => p.KHYHMC == l10value).ToList().Count > 0)
                                         {
                                             report_hzstzzsfpb.SetComboxSelectKey("4", "1", yhxx.Where(p => p.KHYHMC == l10value).ToList()[0].KHYHDM);
                                         }

@@ -56,7 +56,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr_zb>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     // StartTime and EndTime give the tax period start and end, and every schedule
                     // header repeats them.
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
@@ -197,7 +197,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr01_bqxsqkmxb>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -300,7 +300,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr02_bqjxsemxb>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -500,7 +500,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr03_ysfwkcxmmx>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -577,7 +577,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr04_bqjxsemxb>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -642,7 +642,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr05_bdcfqdkjsb>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -714,7 +714,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzsybnsrsb_gdzcjxsedkqkb>" + Environment.NewLine);
                     sb.Append("<sbbheadVO>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbheadVO>" + Environment.NewLine);
@@ -765,7 +765,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr_zzsysfpdkqd>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -808,7 +808,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr_cpygxcqkmxb>" + Environment.NewLine);
                     sb.Append("<sbbheadVO>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbheadVO>" + Environment.NewLine);
@@ -860,7 +860,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr_bqdkjxsejgmxb>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -899,7 +899,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr_tljsjjnssbb>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -1215,7 +1215,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzsybnsrsb_dxqyfzjgzzshznsxxcdd>" + Environment.NewLine);
                     sb.Append("<sbbheadVO>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbheadVO>" + Environment.NewLine);
@@ -1278,7 +1278,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr_hznsqyzzsfpb>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -1318,9 +1318,9 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("</hznsqyzzsfpbGrid>" + Environment.NewLine);
                     sb.Append("<hznsqyzzsfpbForm>" + Environment.NewLine);
                     // The head-office form is read from fixed cells. Rows 0 to 7 must exist.
-                    sb.Append("<zjgnsrmc>" + modelhznsqyzzsfpb.DataSource[0].L2 + "</zjgnsrmc>" + Environment.NewLine);
-                    sb.Append("<fddbrxm>" + modelhznsqyzzsfpb.DataSource[0].L2 + "</fddbrxm>" + Environment.NewLine);
-                    sb.Append("<yydz>" + modelhznsqyzzsfpb.DataSource[0].L2 + "</yydz>" + Environment.NewLine);
+                    sb.Append("<zjgnsrmc>" + System.Security.SecurityElement.Escape(modelhznsqyzzsfpb.DataSource[0].L2) + "</zjgnsrmc>" + Environment.NewLine);
+                    sb.Append("<fddbrxm>" + modelhznsqyzzsfpb.DataSource[1].L2 + "</fddbrxm>" + Environment.NewLine);
+                    sb.Append("<yydz>" + modelhznsqyzzsfpb.DataSource[0].L4 + "</yydz>" + Environment.NewLine);
                     sb.Append("<khyh>" + modelhznsqyzzsfpb.DataSource[1].L4 + "</khyh>" + Environment.NewLine);
 
                     // The head-office fixed ratio comes from row 3 only when
@@ -1373,7 +1373,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr_ygzsffxcsmxb>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -1425,7 +1425,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzsybnsrsb_yzqyfzjgzzshznsxxcdd>" + Environment.NewLine);
                     sb.Append("<sbbheadVO>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbheadVO>" + Environment.NewLine);
@@ -1519,7 +1519,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr_hznsqytycdd>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -1595,7 +1595,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzsybnsrsb_tlysqyfzjgzzshznsxxcdd>" + Environment.NewLine);
                     sb.Append("<sbbheadVO>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbheadVO>" + Environment.NewLine);
@@ -1644,7 +1644,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<hqysqyfzjgcdd>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -1726,7 +1726,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<dlqyzzsxxsehjxsecdd>" + Environment.NewLine);
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -1813,7 +1813,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzsybnsrsb_ncphdkczzsjxsejsb>");
                     sb.Append("<sbbheadVO>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbheadVO>" + Environment.NewLine);
@@ -1845,7 +1845,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr_hqysqyfzjgcdd>");
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -1887,7 +1887,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzsybnsrsb_cbfhdccpzzsjxsejsb>");
                     sb.Append("<sbbheadVO>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbheadVO>" + Environment.NewLine);
@@ -1925,7 +1925,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr_gjncpzjxshdncpzzsjxsejsb>");
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
@@ -1965,7 +1965,7 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<zzssyyybnsr_gjncpyyscjyqbgchwsthdncpzzsjxsejsb>");
                     sb.Append("<sbbhead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sb.Append("<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine);
                     sb.Append("<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + Environment.NewLine);
                     sb.Append("</sbbhead>" + Environment.NewLine);
