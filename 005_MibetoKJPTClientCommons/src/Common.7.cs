@@ -312,7 +312,7 @@ namespace Mibeto.KJPT.Client.Commons
             string strXML = @"<taxML xmlns = ""http://www.chinatax.gov.cn/gt3nf"" xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance""><business>" +
                                                               "<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" +
                                                               "<scrdm>" + App.SelectedQYXX.QYSH + "</scrdm>" +
-                                                              "<scrmc>" + App.SelectedQYXX.QYMC + "</scrmc>" +
+                                                              "<scrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</scrmc>" +
                                                               "<zgswjgdm>" + App.SelectedQYXX.SWJGBM + "</zgswjgdm>" +
                                                               "<zgswjgmc>" + App.SelectedQYXX.SWJGMC + "</zgswjgmc>" +
                                                               "<scsj>" + GetServerDataTime().ToString("yyyy-MM-dd HH:mm:ss") + "</scsj>" +

@@ -355,14 +355,13 @@ namespace Mibeto.KJPT.Client.Commons
             Close();
         }
         /// <summary>
-        /// Acts on SelectedItem, not on the row that owns the clicked checkbox. If no row is
-        /// selected, the click changes nothing here.
+        /// Acts on the row that owns the clicked checkbox.
         /// </summary>
         private void cbCheck_Click(object sender, RoutedEventArgs e)
         {
             try
             {
-                var varSelected = dgChoiceValue.SelectedItem as SDSNBGLBEntity;
+                var varSelected = (sender as CheckBox).DataContext as SDSNBGLBEntity;
                 if (varSelected != null)
                 {
                     CheckBox cb = sender as CheckBox;

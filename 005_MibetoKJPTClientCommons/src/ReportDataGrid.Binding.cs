@@ -114,7 +114,7 @@ namespace Mibeto.KJPT.Client.Commons
                         GridDataFooter.ColumnDefinitions.Add(fColumnDefinition);
                         TextBlock txtBlock = new TextBlock
                         {
-                            Width = columnDefinition.Width.Value - 4,
+                            Width = columnDefinition.Width.IsAbsolute ? columnDefinition.Width.Value - 4 : double.NaN,
                             VerticalAlignment = VerticalAlignment.Center,
                             Name = "TextBlockFooter_" + columns + "_0_" + this.Name,
                             Tag = model.FooterText

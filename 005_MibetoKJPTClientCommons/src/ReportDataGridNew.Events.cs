@@ -600,7 +600,7 @@ namespace Mibeto.KJPT.Client.Commons
                 CellPropertiesEntity cp = GridDataTitle.ColumnDefinitions[columnIndex].Tag as CellPropertiesEntity;
                 // Here the limit is MaxLength nines, because the text already holds the final
                 // value after a delete. MaxLength 3 gives 999 and -999.
-                decimal MaxValue = Convert.ToDecimal(new String(new char[0]).PadLeft(Convert.ToInt32(cp.MaxLength), '9'));
+                decimal MaxValue = cp.MaxLength > 0 ? Convert.ToDecimal(new String(new char[0]).PadLeft(Convert.ToInt32(cp.MaxLength), '9')) : decimal.MaxValue;
                 decimal MinValue = MaxValue * (-1);
                 String CurrencySymbol = ci.NumberFormat.CurrencySymbol;  //货币符号
 
@@ -987,7 +987,7 @@ namespace Mibeto.KJPT.Client.Commons
                                     if (!string.IsNullOrEmpty(tb.Text.Trim())) {
                                         // If the value already present is outside the range, the
                                         // paste is refused before the clipboard is read.
-                                        if (Convert.ToDecimal(tb.Text.Trim()) < MinValue || Convert.ToDecimal(tb.Text.Trim()) > MaxValue) {
+                                        if (Convert.ToDecimal(tb.Text.Trim().Replace(",", "").Replace(CurrencySymbol, "")) < MinValue || Convert.ToDecimal(tb.Text.Trim().Replace(",", "").Replace(CurrencySymbol, "")) > MaxValue) {
                                             e.Handled = true;
                                             return;
                                         }
@@ -1190,11 +1190,11 @@ namespace Mibeto.KJPT.Client.Commons
                         if (Isdesc == false) {
 
                             if (IsNumerical(itemOne) && IsNumerical(itemTwo)) {
-                                if (!char.IsNumber(itemOne, 0)) {
+                                if (!char.IsNumber(itemOne, 0) && itemOne[0] != '-') {
                                     itemOne = itemOne.Substring(1, itemOne.Length - 1);
                                 }
 
-                                if (!char.IsNumber(itemTwo, 0)) {
+                                if (!char.IsNumber(itemTwo, 0) && itemTwo[0] != '-') {
                                     itemTwo = itemTwo.Substring(1, itemTwo.Length - 1);
                                 }
 
@@ -1223,11 +1223,11 @@ namespace Mibeto.KJPT.Client.Commons
                         } else {
                             //判断字符串是否是数值形式 进行数值比较
                             if (IsNumerical(itemOne) && IsNumerical(itemTwo)) {
-                                if (!char.IsNumber(itemOne, 0)) {
+                                if (!char.IsNumber(itemOne, 0) && itemOne[0] != '-') {
                                     itemOne = itemOne.Substring(1, itemOne.Length - 1);
                                 }
 
-                                if (!char.IsNumber(itemTwo, 0)) {
+                                if (!char.IsNumber(itemTwo, 0) && itemTwo[0] != '-') {
                                     itemTwo = itemTwo.Substring(1, itemTwo.Length - 1);
                                 }
 

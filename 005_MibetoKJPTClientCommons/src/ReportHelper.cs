@@ -305,6 +305,10 @@ namespace Mibeto.KJPT.Client.Commons
                     ColorName = ColorName.Replace("#", string.Empty);
                 }
                 int colorValue = int.Parse(ColorName, NumberStyles.HexNumber);
+                if (ColorName.Length == 6)
+                {
+                    colorValue |= unchecked((int)0xFF000000);
+                }
 
                 return new Color
                 {

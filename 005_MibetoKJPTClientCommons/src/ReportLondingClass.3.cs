@@ -58,15 +58,15 @@ namespace Mibeto.KJPT.Client.Commons
                     int j = Convert.ToInt16(listcol[i].CZWDXH) - 1;
                     ListReport[j].ZJ = listcol[i].ZJ;
                     ListReport[j].ID = listcol[i].CZWDXH;
-                    ListReport[j].L1 = SetValue(ListReport[i].L1, listcol[i].L1);
-                    ListReport[j].L2 = SetValue(ListReport[i].L2, listcol[i].L2);
-                    ListReport[j].L3 = SetValue(ListReport[i].L3, listcol[i].L3);
-                    ListReport[j].L4 = SetValue(ListReport[i].L4, listcol[i].L4);
-                    ListReport[j].L5 = SetValue(ListReport[i].L5, listcol[i].L5);
-                    ListReport[j].L6 = SetValue(ListReport[i].L6, listcol[i].L6);
-                    ListReport[j].L7 = SetValue(ListReport[i].L7, listcol[i].L7);
-                    ListReport[j].L8 = SetValue(ListReport[i].L8, listcol[i].L8);
-                    ListReport[j].L9 = SetValue(ListReport[i].L9, listcol[i].L9);
+                    ListReport[j].L1 = SetValue(ListReport[j].L1, listcol[i].L1);
+                    ListReport[j].L2 = SetValue(ListReport[j].L2, listcol[i].L2);
+                    ListReport[j].L3 = SetValue(ListReport[j].L3, listcol[i].L3);
+                    ListReport[j].L4 = SetValue(ListReport[j].L4, listcol[i].L4);
+                    ListReport[j].L5 = SetValue(ListReport[j].L5, listcol[i].L5);
+                    ListReport[j].L6 = SetValue(ListReport[j].L6, listcol[i].L6);
+                    ListReport[j].L7 = SetValue(ListReport[j].L7, listcol[i].L7);
+                    ListReport[j].L8 = SetValue(ListReport[j].L8, listcol[i].L8);
+                    ListReport[j].L9 = SetValue(ListReport[j].L9, listcol[i].L9);
                     // Marking the row Unchanged after filling it keeps freshly loaded values from
                     // counting as edits.
                     ListReport[j].BES = BaseEntity.BaseEntityState.Unchanged;
@@ -108,16 +108,16 @@ namespace Mibeto.KJPT.Client.Commons
                     int j = Convert.ToInt16(listcol[i].CZWDXH) - 1;
                     ListReport[j].ZJ = listcol[i].ZJ;
                     ListReport[j].ID = listcol[i].CZWDXH;
-                    ListReport[j].L1 = SetValue(ListReport[i].L1, listcol[i].L1);
-                    ListReport[j].L2 = SetValue(ListReport[i].L2, listcol[i].L2);
-                    ListReport[j].L3 = SetValue(ListReport[i].L3, listcol[i].L3);
-                    ListReport[j].L4 = SetValue(ListReport[i].L4, listcol[i].L4);
-                    ListReport[j].L5 = SetValue(ListReport[i].L5, listcol[i].L5);
-                    ListReport[j].L6 = SetValue(ListReport[i].L6, listcol[i].L6);
-                    ListReport[j].L7 = SetValue(ListReport[i].L7, listcol[i].L7);
-                    ListReport[j].L8 = SetValue(ListReport[i].L8, listcol[i].L8);
-                    ListReport[j].L9 = SetValue(ListReport[i].L9, listcol[i].L9);
-                    ListReport[j].L10 = SetValue(ListReport[i].L10, listcol[i].L10);
+                    ListReport[j].L1 = SetValue(ListReport[j].L1, listcol[i].L1);
+                    ListReport[j].L2 = SetValue(ListReport[j].L2, listcol[i].L2);
+                    ListReport[j].L3 = SetValue(ListReport[j].L3, listcol[i].L3);
+                    ListReport[j].L4 = SetValue(ListReport[j].L4, listcol[i].L4);
+                    ListReport[j].L5 = SetValue(ListReport[j].L5, listcol[i].L5);
+                    ListReport[j].L6 = SetValue(ListReport[j].L6, listcol[i].L6);
+                    ListReport[j].L7 = SetValue(ListReport[j].L7, listcol[i].L7);
+                    ListReport[j].L8 = SetValue(ListReport[j].L8, listcol[i].L8);
+                    ListReport[j].L9 = SetValue(ListReport[j].L9, listcol[i].L9);
+                    ListReport[j].L10 = SetValue(ListReport[j].L10, listcol[i].L10);
                     ListReport[j].BES = BaseEntity.BaseEntityState.Unchanged;
                 }
                 // Guarded so that reloading a document does not throw on a duplicate key.
@@ -156,17 +156,17 @@ namespace Mibeto.KJPT.Client.Commons
                     int j = Convert.ToInt16(listcol[i].CZWDXH) - 1;
                     ListReport[j].ZJ = listcol[i].ZJ;
                     ListReport[j].ID = listcol[i].CZWDXH;
-                    ListReport[j].L1 = SetValue(ListReport[i].L1, listcol[i].L1);
-                    ListReport[j].L2 = SetValue(ListReport[i].L2, listcol[i].L2);
-                    ListReport[j].L3 = SetValue(ListReport[i].L3, listcol[i].L3);
-                    ListReport[j].L4 = SetValue(ListReport[i].L4, listcol[i].L4);
-                    ListReport[j].L5 = SetValue(ListReport[i].L5, listcol[i].L5);
-                    ListReport[j].L6 = SetValue(ListReport[i].L6, listcol[i].L6);
-                    ListReport[j].L7 = SetValue(ListReport[i].L7, listcol[i].L7);
-                    ListReport[j].L8 = SetValue(ListReport[i].L8, listcol[i].L8);
-                    ListReport[j].L9 = SetValue(ListReport[i].L9, listcol[i].L9);
-                    ListReport[j].L10 = SetValue(ListReport[i].L10, listcol[i].L10);
-                    ListReport[j].L11 = SetValue(ListReport[i].L11, listcol[i].L11);
+                    ListReport[j].L1 = SetValue(ListReport[j].L1, listcol[i].L1);
+                    ListReport[j].L2 = SetValue(ListReport[j].L2, listcol[i].L2);
+                    ListReport[j].L3 = SetValue(ListReport[j].L3, listcol[i].L3);
+                    ListReport[j].L4 = SetValue(ListReport[j].L4, listcol[i].L4);
+                    ListReport[j].L5 = SetValue(ListReport[j].L5, listcol[i].L5);
+                    ListReport[j].L6 = SetValue(ListReport[j].L6, listcol[i].L6);
+                    ListReport[j].L7 = SetValue(ListReport[j].L7, listcol[i].L7);
+                    ListReport[j].L8 = SetValue(ListReport[j].L8, listcol[i].L8);
+                    ListReport[j].L9 = SetValue(ListReport[j].L9, listcol[i].L9);
+                    ListReport[j].L10 = SetValue(ListReport[j].L10, listcol[i].L10);
+                    ListReport[j].L11 = SetValue(ListReport[j].L11, listcol[i].L11);
                     ListReport[j].BES = BaseEntity.BaseEntityState.Unchanged;
                 }
                 // Guarded so that reloading a document does not throw on a duplicate key.
@@ -207,18 +207,18 @@ namespace Mibeto.KJPT.Client.Commons
                     int j = Convert.ToInt16(listcol[i].CZWDXH) - 1;
                     ListReport[j].ZJ = listcol[i].ZJ;
                     ListReport[j].ID = listcol[i].CZWDXH;
-                    ListReport[j].L1 = SetValue(ListReport[i].L1, listcol[i].L1);
-                    ListReport[j].L2 = SetValue(ListReport[i].L2, listcol[i].L2);
-                    ListReport[j].L3 = SetValue(ListReport[i].L3, listcol[i].L3);
-                    ListReport[j].L4 = SetValue(ListReport[i].L4, listcol[i].L4);
-                    ListReport[j].L5 = SetValue(ListReport[i].L5, listcol[i].L5);
-                    ListReport[j].L6 = SetValue(ListReport[i].L6, listcol[i].L6);
-                    ListReport[j].L7 = SetValue(ListReport[i].L7, listcol[i].L7);
-                    ListReport[j].L8 = SetValue(ListReport[i].L8, listcol[i].L8);
-                    ListReport[j].L9 = SetValue(ListReport[i].L9, listcol[i].L9);
-                    ListReport[j].L10 = SetValue(ListReport[i].L10, listcol[i].L10);
-                    ListReport[j].L11 = SetValue(ListReport[i].L11, listcol[i].L11);
-                    ListReport[j].L12 = SetValue(ListReport[i].L12, listcol[i].L12);
+                    ListReport[j].L1 = SetValue(ListReport[j].L1, listcol[i].L1);
+                    ListReport[j].L2 = SetValue(ListReport[j].L2, listcol[i].L2);
+                    ListReport[j].L3 = SetValue(ListReport[j].L3, listcol[i].L3);
+                    ListReport[j].L4 = SetValue(ListReport[j].L4, listcol[i].L4);
+                    ListReport[j].L5 = SetValue(ListReport[j].L5, listcol[i].L5);
+                    ListReport[j].L6 = SetValue(ListReport[j].L6, listcol[i].L6);
+                    ListReport[j].L7 = SetValue(ListReport[j].L7, listcol[i].L7);
+                    ListReport[j].L8 = SetValue(ListReport[j].L8, listcol[i].L8);
+                    ListReport[j].L9 = SetValue(ListReport[j].L9, listcol[i].L9);
+                    ListReport[j].L10 = SetValue(ListReport[j].L10, listcol[i].L10);
+                    ListReport[j].L11 = SetValue(ListReport[j].L11, listcol[i].L11);
+                    ListReport[j].L12 = SetValue(ListReport[j].L12, listcol[i].L12);
                     ListReport[j].BES = BaseEntity.BaseEntityState.Unchanged;
                 }
                 // Guarded so that reloading a document does not throw on a duplicate key.
@@ -256,19 +256,19 @@ namespace Mibeto.KJPT.Client.Commons
                     int j = Convert.ToInt16(listcol[i].CZWDXH) - 1;
                     ListReport[j].ZJ = listcol[i].ZJ;
                     ListReport[j].ID = listcol[i].CZWDXH;
-                    ListReport[j].L1 = SetValue(ListReport[i].L1, listcol[i].L1);
-                    ListReport[j].L2 = SetValue(ListReport[i].L2, listcol[i].L2);
-                    ListReport[j].L3 = SetValue(ListReport[i].L3, listcol[i].L3);
-                    ListReport[j].L4 = SetValue(ListReport[i].L4, listcol[i].L4);
-                    ListReport[j].L5 = SetValue(ListReport[i].L5, listcol[i].L5);
-                    ListReport[j].L6 = SetValue(ListReport[i].L6, listcol[i].L6);
-                    ListReport[j].L7 = SetValue(ListReport[i].L7, listcol[i].L7);
-                    ListReport[j].L8 = SetValue(ListReport[i].L8, listcol[i].L8);
-                    ListReport[j].L9 = SetValue(ListReport[i].L9, listcol[i].L9);
-                    ListReport[j].L10 = SetValue(ListReport[i].L10, listcol[i].L10);
-                    ListReport[j].L11 = SetValue(ListReport[i].L11, listcol[i].L11);
-                    ListReport[j].L12 = SetValue(ListReport[i].L12, listcol[i].L12);
-                    ListReport[j].L13 = SetValue(ListReport[i].L13, listcol[i].L13);
+                    ListReport[j].L1 = SetValue(ListReport[j].L1, listcol[i].L1);
+                    ListReport[j].L2 = SetValue(ListReport[j].L2, listcol[i].L2);
+                    ListReport[j].L3 = SetValue(ListReport[j].L3, listcol[i].L3);
+                    ListReport[j].L4 = SetValue(ListReport[j].L4, listcol[i].L4);
+                    ListReport[j].L5 = SetValue(ListReport[j].L5, listcol[i].L5);
+                    ListReport[j].L6 = SetValue(ListReport[j].L6, listcol[i].L6);
+                    ListReport[j].L7 = SetValue(ListReport[j].L7, listcol[i].L7);
+                    ListReport[j].L8 = SetValue(ListReport[j].L8, listcol[i].L8);
+                    ListReport[j].L9 = SetValue(ListReport[j].L9, listcol[i].L9);
+                    ListReport[j].L10 = SetValue(ListReport[j].L10, listcol[i].L10);
+                    ListReport[j].L11 = SetValue(ListReport[j].L11, listcol[i].L11);
+                    ListReport[j].L12 = SetValue(ListReport[j].L12, listcol[i].L12);
+                    ListReport[j].L13 = SetValue(ListReport[j].L13, listcol[i].L13);
                     ListReport[j].BES = BaseEntity.BaseEntityState.Unchanged;
                 }
                 // Guarded so that reloading a document does not throw on a duplicate key.
@@ -280,8 +280,8 @@ namespace Mibeto.KJPT.Client.Commons
         }
 
         /// <summary>
-        /// Same load for a 14-column sheet (L1 to L14). No rows are added, so the caller's list
-        /// must already cover every saved sequence number.
+        /// Same load for a 14-column sheet (L1 to L14). Rows are added for the saved count first,
+        /// as in the 12- and 13-column loads.
         /// </summary>
         public static void Access_GY_14L(List<SB_MBBEntity> ListReport, SB_BBMBEntity bbmb, string CZWDBH, string dbname = null)
         {
@@ -297,6 +297,7 @@ namespace Mibeto.KJPT.Client.Commons
             // A null result leaves the document unrecorded. An empty list records it.
             if (listcol != null)
             {
+                ReportAddRow(listcol.Count, ListReport);
                 listcol = listcol.OrderBy(p => p.CZWDXH).ToList();
                 for (int i = 0; i < listcol.Count; i++)
                 {
@@ -305,20 +306,20 @@ namespace Mibeto.KJPT.Client.Commons
                     int j = Convert.ToInt16(listcol[i].CZWDXH) - 1;
                     ListReport[j].ZJ = listcol[i].ZJ;
                     ListReport[j].ID = listcol[i].CZWDXH;
-                    ListReport[j].L1 = SetValue(ListReport[i].L1, listcol[i].L1);
-                    ListReport[j].L2 = SetValue(ListReport[i].L2, listcol[i].L2);
-                    ListReport[j].L3 = SetValue(ListReport[i].L3, listcol[i].L3);
-                    ListReport[j].L4 = SetValue(ListReport[i].L4, listcol[i].L4);
-                    ListReport[j].L5 = SetValue(ListReport[i].L5, listcol[i].L5);
-                    ListReport[j].L6 = SetValue(ListReport[i].L6, listcol[i].L6);
-                    ListReport[j].L7 = SetValue(ListReport[i].L7, listcol[i].L7);
-                    ListReport[j].L8 = SetValue(ListReport[i].L8, listcol[i].L8);
-                    ListReport[j].L9 = SetValue(ListReport[i].L9, listcol[i].L9);
-                    ListReport[j].L10 = SetValue(ListReport[i].L10, listcol[i].L10);
-                    ListReport[j].L11 = SetValue(ListReport[i].L11, listcol[i].L11);
-                    ListReport[j].L12 = SetValue(ListReport[i].L12, listcol[i].L12);
-                    ListReport[j].L13 = SetValue(ListReport[i].L13, listcol[i].L13);
-                    ListReport[j].L14 = SetValue(ListReport[i].L14, listcol[i].L14);
+                    ListReport[j].L1 = SetValue(ListReport[j].L1, listcol[i].L1);
+                    ListReport[j].L2 = SetValue(ListReport[j].L2, listcol[i].L2);
+                    ListReport[j].L3 = SetValue(ListReport[j].L3, listcol[i].L3);
+                    ListReport[j].L4 = SetValue(ListReport[j].L4, listcol[i].L4);
+                    ListReport[j].L5 = SetValue(ListReport[j].L5, listcol[i].L5);
+                    ListReport[j].L6 = SetValue(ListReport[j].L6, listcol[i].L6);
+                    ListReport[j].L7 = SetValue(ListReport[j].L7, listcol[i].L7);
+                    ListReport[j].L8 = SetValue(ListReport[j].L8, listcol[i].L8);
+                    ListReport[j].L9 = SetValue(ListReport[j].L9, listcol[i].L9);
+                    ListReport[j].L10 = SetValue(ListReport[j].L10, listcol[i].L10);
+                    ListReport[j].L11 = SetValue(ListReport[j].L11, listcol[i].L11);
+                    ListReport[j].L12 = SetValue(ListReport[j].L12, listcol[i].L12);
+                    ListReport[j].L13 = SetValue(ListReport[j].L13, listcol[i].L13);
+                    ListReport[j].L14 = SetValue(ListReport[j].L14, listcol[i].L14);
                     ListReport[j].BES = BaseEntity.BaseEntityState.Unchanged;
                 }
                 // Guarded so that reloading a document does not throw on a duplicate key.
@@ -354,21 +355,21 @@ namespace Mibeto.KJPT.Client.Commons
                     int j = Convert.ToInt16(listcol[i].CZWDXH) - 1;
                     ListReport[j].ZJ = listcol[i].ZJ;
                     ListReport[j].ID = listcol[i].CZWDXH;
-                    ListReport[j].L1 = SetValue(ListReport[i].L1, listcol[i].L1);
-                    ListReport[j].L2 = SetValue(ListReport[i].L2, listcol[i].L2);
-                    ListReport[j].L3 = SetValue(ListReport[i].L3, listcol[i].L3);
-                    ListReport[j].L4 = SetValue(ListReport[i].L4, listcol[i].L4);
-                    ListReport[j].L5 = SetValue(ListReport[i].L5, listcol[i].L5);
-                    ListReport[j].L6 = SetValue(ListReport[i].L6, listcol[i].L6);
-                    ListReport[j].L7 = SetValue(ListReport[i].L7, listcol[i].L7);
-                    ListReport[j].L8 = SetValue(ListReport[i].L8, listcol[i].L8);
-                    ListReport[j].L9 = SetValue(ListReport[i].L9, listcol[i].L9);
-                    ListReport[j].L10 = SetValue(ListReport[i].L10, listcol[i].L10);
-                    ListReport[j].L11 = SetValue(ListReport[i].L11, listcol[i].L11);
-                    ListReport[j].L12 = SetValue(ListReport[i].L12, listcol[i].L12);
-                    ListReport[j].L13 = SetValue(ListReport[i].L13, listcol[i].L13);
-                    ListReport[j].L14 = SetValue(ListReport[i].L14, listcol[i].L14);
-                    ListReport[j].L15 = SetValue(ListReport[i].L15, listcol[i].L15);
+                    ListReport[j].L1 = SetValue(ListReport[j].L1, listcol[i].L1);
+                    ListReport[j].L2 = SetValue(ListReport[j].L2, listcol[i].L2);
+                    ListReport[j].L3 = SetValue(ListReport[j].L3, listcol[i].L3);
+                    ListReport[j].L4 = SetValue(ListReport[j].L4, listcol[i].L4);
+                    ListReport[j].L5 = SetValue(ListReport[j].L5, listcol[i].L5);
+                    ListReport[j].L6 = SetValue(ListReport[j].L6, listcol[i].L6);
+                    ListReport[j].L7 = SetValue(ListReport[j].L7, listcol[i].L7);
+                    ListReport[j].L8 = SetValue(ListReport[j].L8, listcol[i].L8);
+                    ListReport[j].L9 = SetValue(ListReport[j].L9, listcol[i].L9);
+                    ListReport[j].L10 = SetValue(ListReport[j].L10, listcol[i].L10);
+                    ListReport[j].L11 = SetValue(ListReport[j].L11, listcol[i].L11);
+                    ListReport[j].L12 = SetValue(ListReport[j].L12, listcol[i].L12);
+                    ListReport[j].L13 = SetValue(ListReport[j].L13, listcol[i].L13);
+                    ListReport[j].L14 = SetValue(ListReport[j].L14, listcol[i].L14);
+                    ListReport[j].L15 = SetValue(ListReport[j].L15, listcol[i].L15);
                     ListReport[j].BES = BaseEntity.BaseEntityState.Unchanged;
                 }
                 // Guarded so that reloading a document does not throw on a duplicate key.
@@ -404,22 +405,22 @@ namespace Mibeto.KJPT.Client.Commons
                     int j = Convert.ToInt16(listcol[i].CZWDXH) - 1;
                     ListReport[j].ZJ = listcol[i].ZJ;
                     ListReport[j].ID = listcol[i].CZWDXH;
-                    ListReport[j].L1 = SetValue(ListReport[i].L1, listcol[i].L1);
-                    ListReport[j].L2 = SetValue(ListReport[i].L2, listcol[i].L2);
-                    ListReport[j].L3 = SetValue(ListReport[i].L3, listcol[i].L3);
-                    ListReport[j].L4 = SetValue(ListReport[i].L4, listcol[i].L4);
-                    ListReport[j].L5 = SetValue(ListReport[i].L5, listcol[i].L5);
-                    ListReport[j].L6 = SetValue(ListReport[i].L6, listcol[i].L6);
-                    ListReport[j].L7 = SetValue(ListReport[i].L7, listcol[i].L7);
-                    ListReport[j].L8 = SetValue(ListReport[i].L8, listcol[i].L8);
-                    ListReport[j].L9 = SetValue(ListReport[i].L9, listcol[i].L9);
-                    ListReport[j].L10 = SetValue(ListReport[i].L10, listcol[i].L10);
-                    ListReport[j].L11 = SetValue(ListReport[i].L11, listcol[i].L11);
-                    ListReport[j].L12 = SetValue(ListReport[i].L12, listcol[i].L12);
-                    ListReport[j].L13 = SetValue(ListReport[i].L13, listcol[i].L13);
-                    ListReport[j].L14 = SetValue(ListReport[i].L14, listcol[i].L14);
-                    ListReport[j].L15 = SetValue(ListReport[i].L15, listcol[i].L15);
-                    ListReport[j].L16 = SetValue(ListReport[i].L16, listcol[i].L16);
+                    ListReport[j].L1 = SetValue(ListReport[j].L1, listcol[i].L1);
+                    ListReport[j].L2 = SetValue(ListReport[j].L2, listcol[i].L2);
+                    ListReport[j].L3 = SetValue(ListReport[j].L3, listcol[i].L3);
+                    ListReport[j].L4 = SetValue(ListReport[j].L4, listcol[i].L4);
+                    ListReport[j].L5 = SetValue(ListReport[j].L5, listcol[i].L5);
+                    ListReport[j].L6 = SetValue(ListReport[j].L6, listcol[i].L6);
+                    ListReport[j].L7 = SetValue(ListReport[j].L7, listcol[i].L7);
+                    ListReport[j].L8 = SetValue(ListReport[j].L8, listcol[i].L8);
+                    ListReport[j].L9 = SetValue(ListReport[j].L9, listcol[i].L9);
+                    ListReport[j].L10 = SetValue(ListReport[j].L10, listcol[i].L10);
+                    ListReport[j].L11 = SetValue(ListReport[j].L11, listcol[i].L11);
+                    ListReport[j].L12 = SetValue(ListReport[j].L12, listcol[i].L12);
+                    ListReport[j].L13 = SetValue(ListReport[j].L13, listcol[i].L13);
+                    ListReport[j].L14 = SetValue(ListReport[j].L14, listcol[i].L14);
+                    ListReport[j].L15 = SetValue(ListReport[j].L15, listcol[i].L15);
+                    ListReport[j].L16 = SetValue(ListReport[j].L16, listcol[i].L16);
                     ListReport[j].BES = BaseEntity.BaseEntityState.Unchanged;
                 }
                 // Guarded so that reloading a document does not throw on a duplicate key.

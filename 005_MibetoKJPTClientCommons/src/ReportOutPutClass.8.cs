@@ -39,7 +39,7 @@ namespace Mibeto.KJPT.Client.Commons
                 // status list, keyed by the selected enterprise's QYSH and then by PrintPZZLDM.
                 if (_curEntity == null)
                 {
-                    if (App.EnterpriseReportStatusList != null)
+                    if (App.EnterpriseReportStatusList != null && App.SelectedQYXX != null && App.EnterpriseReportStatusList.ContainsKey(App.SelectedQYXX.QYSH))
                     {
                         SBZT_MC = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PrintPZZLDM].SBZT_MC;
                         // For this form the period start is today's server date, not the stored
@@ -61,7 +61,7 @@ namespace Mibeto.KJPT.Client.Commons
                     else
                     {
                         // Fixed placeholder values are used when the status list has not been
-                        // loaded.
+                        // loaded or holds no entry for the taxpayer.
                         SBZT_MC = "未申报";
                         SBSSQQ = "2018年06月14日";
                         SBSSQZ = "2018年06月14日";

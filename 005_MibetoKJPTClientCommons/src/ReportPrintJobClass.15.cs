@@ -161,8 +161,8 @@ namespace Mibeto.KJPT.Client.Commons
             // reduction rate and a suffix. An empty rate prints as "0.00", so the line never loses
             // that slot.
             newRow["L2"] = dicD.DataSource[0].L2 
-                + ((dicD.DataSource[0].L3.Equals("True") || dicD.DataSource[0].L3.Contains("☑")) ? "■免征" : "□免征")
-                + ((dicD.DataSource[0].L4.Equals("True") || dicD.DataSource[0].L4.Contains("☑")) ? "■减征:减征幅度" : "□减征:减征幅度")
+                + (("True".Equals(dicD.DataSource[0].L3) || (dicD.DataSource[0].L3 ?? "").Contains("☑")) ? "■免征" : "□免征")
+                + (("True".Equals(dicD.DataSource[0].L4) || (dicD.DataSource[0].L4 ?? "").Contains("☑")) ? "■减征:减征幅度" : "□减征:减征幅度")
                 + ((string.IsNullOrEmpty(dicD.DataSource[0].L5)) ?     "0.00" :     dicD.DataSource[0].L5) 
                 + dicD.DataSource[0].L6;
             newRow["L3"] = dicD.DataSource[0].L8;

@@ -90,10 +90,9 @@ namespace Mibeto.KJPT.Client.Commons
 
                 if (rdg1 != null && rdg1.DataSource.Count > 0)
                 {
-                    // The last grid row is left out of the table, so a grid with one row adds
-                    // nothing. The null and count check guards rdg1, but rdg0, rdg2, rdg3 and rdg4
-                    // are indexed below without any check.
-                    for (int i = 0; i < rdg1.DataSource.Count - 1; i++)
+                    // Every grid row is copied into the table. The null and count check guards
+                    // rdg1, but rdg0, rdg2, rdg3 and rdg4 are indexed below without any check.
+                    for (int i = 0; i < rdg1.DataSource.Count; i++)
                     {
                         DataRow row = dataTable.NewRow();
                         row["L1"] = rdg1.DataSource[i].L1;
@@ -238,14 +237,13 @@ namespace Mibeto.KJPT.Client.Commons
                 PrintWindow.ReportDataSet.RDLC_3LDataTable dataTable = new PrintWindow.ReportDataSet.RDLC_3LDataTable();
                 getShowReportPrintData(ref dataTable, bbmb.ZJ, rdg0);
                 DataRow row = dataTable.NewRow();
-                // rdg1 needs at least two rows. Its L3 and L4 must not be null, because Equals and
-                // Contains are called on them.
+                // rdg1 needs at least two rows. A null L3 or L4 prints as unchecked.
                 row["L1"] = rdg1.DataSource[0].L1;
                 // The tax-relief line is built as text: a filled square marks the ticked option
                 // and an empty square the other, and a blank reduction rate prints as "0.00". For
                 // example L2 "X", L3 "True", L4 "", L5 "", L6 "%" gives "X■免征□减征:减征幅度0.00%".
-                row["L2"] = rdg1.DataSource[0].L2 + ((rdg1.DataSource[0].L3.Equals("True") || rdg1.DataSource[0].L3.Contains("☑")) ? "■免征" : "□免征") +
-                    ((rdg1.DataSource[0].L4.Equals("True") || rdg1.DataSource[0].L4.Contains("☑")) ? "■减征:减征幅度" : "□减征:减征幅度") +
+                row["L2"] = rdg1.DataSource[0].L2 + (("True".Equals(rdg1.DataSource[0].L3) || (rdg1.DataSource[0].L3 ?? "").Contains("☑")) ? "■免征" : "□免征") +
+                    (("True".Equals(rdg1.DataSource[0].L4) || (rdg1.DataSource[0].L4 ?? "").Contains("☑")) ? "■减征:减征幅度" : "□减征:减征幅度") +
                    (string.IsNullOrEmpty( rdg1.DataSource[0].L5)?"0.00":rdg1.DataSource[0].L5) +
                     rdg1.DataSource[0].L6;
                 row["L3"] = rdg1.DataSource[0].L7;

@@ -63,10 +63,9 @@ namespace Mibeto.KJPT.Client.Commons
                 }
                 sbresult.Append("\t\t<qysdshdzsyjdndsb>" + System.Environment.NewLine);
                 sbresult.Append("\t\t\t<nsrxxFrom>" + System.Environment.NewLine);
-                // The taxpayer name and ID are concatenated unescaped. An '&' or '<' in the
-                // company name would break the XML.
+                // The company name is XML-escaped, so an '&' or '<' in it does not break the XML.
                 sbresult.Append("\t\t\t\t<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                sbresult.Append("\t\t\t\t<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                sbresult.Append("\t\t\t\t<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                 sbresult.Append("\t\t\t\t<skssqq>" + StartTime.ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                 sbresult.Append("\t\t\t\t<skssqz>" + EndTime.ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
                 sbresult.Append("\t\t\t\t<sbsxDm1>11</sbsxDm1>" + System.Environment.NewLine);

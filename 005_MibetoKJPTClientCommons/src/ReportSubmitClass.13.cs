@@ -23,7 +23,7 @@ namespace Mibeto.KJPT.Client.Commons
                 StringBuilder sbxmltxt = new StringBuilder();
 
                 // The XML is built as plain text in a fixed element order. Values are inserted as
-                // they are, with no XML escaping.
+                // they are, with no XML escaping, except the company name.
                 sbxmltxt.Append("<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + Environment.NewLine);
                 sbxmltxt.Append("<taxML xsi:type=\"HXZGSB01769Request\" bbh=\"String\" xmlbh=\"String\" xmlmc=\"String\"");
                 sbxmltxt.Append(" xsi:schemaLocation=\"http://www.chinatax.gov.cn/dataspec/ TaxMLBw_HXZG_SB_01769_Request_V1.0.xsd\"");
@@ -116,7 +116,7 @@ namespace Mibeto.KJPT.Client.Commons
                 sbxmltxt.Append("<sbbheadVO>" + Environment.NewLine);
                 sbxmltxt.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
                 sbxmltxt.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
-                sbxmltxt.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sbxmltxt.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The period start and end are formatted by Common.ConvertToStringForJS, not by
                 // the yyyy-MM-dd pattern used for the two dates from the server clock.
                 sbxmltxt.Append("<skssqq>" + Common.ConvertToStringForJS(StartTime) + "</skssqq>" + Environment.NewLine);

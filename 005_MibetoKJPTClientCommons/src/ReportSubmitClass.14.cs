@@ -49,10 +49,10 @@ namespace Mibeto.KJPT.Client.Commons
                 sb.Append(@"<zzssyyxgmnsr>" + Environment.NewLine);
 
                 sb.Append(@"<sbbhead>" + Environment.NewLine);
-                // The tax ID and name are concatenated as raw text. Any characters they contain go
-                // into the document as they are, except commas, which the final Replace strips.
+                // The tax ID is concatenated as raw text and the name is XML-escaped. Commas are
+                // stripped from both by the final Replace.
                 sb.Append(@"<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sb.Append(@"<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sb.Append(@"<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The tax period start and end come from the caller and are written as given. No
                 // check here ensures that StartTime precedes EndTime.
                 sb.Append(@"<skssqq>" + Common.ConvertToStringForJS(StartTime) + "</skssqq>" + Environment.NewLine);

@@ -36,10 +36,10 @@ namespace Mibeto.KJPT.Client.Commons
                 // so it must already be well-formed XML with its own line break.
                 String bssjd = Common.GetBSXQ(Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][pzzldm].SBSSQQ), Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][pzzldm].SBSSQQ));
                 tempXML.Append("<publicHead>" + Environment.NewLine);
-                // The taxpayer number and name are concatenated without XML escaping. A name
-                // containing '&' or '<' would make the document malformed.
+                // The taxpayer name is XML-escaped, so a name containing '&' or '<' does not make
+                // the document malformed.
                 tempXML.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                tempXML.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                tempXML.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The fill-in date comes from the server clock rather than the local machine. It
                 // is fetched again for sbrq further down, so the two dates can differ if the call
                 // runs across midnight.

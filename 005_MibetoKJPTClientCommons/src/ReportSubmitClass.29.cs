@@ -296,7 +296,8 @@ namespace Mibeto.KJPT.Client.Commons
                 #region 企业会计报表联合申报--拼接XML
                 JointSubmitXMLHeadAndEndEntity JointSubmitXMLHeadAndEndEntity = new JointSubmitXMLHeadAndEndEntity()
                 {
-                    XML = sbXML.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                    // An ampersand is escaped for the body and again for the envelope.
+                    XML = sbXML.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     zlsl = 4,
                     zlbsdlDm = "ZL1001",
                     zlbsxlDm = "ZL1001029",
@@ -441,7 +442,8 @@ namespace Mibeto.KJPT.Client.Commons
                 #region 企业会计报表联合申报--拼接XML
                 JointSubmitXMLHeadAndEndEntity JointSubmitXMLHeadAndEndEntity = new JointSubmitXMLHeadAndEndEntity()
                 {
-                    XML = sbXML.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                    // An ampersand is escaped for the body and again for the envelope.
+                    XML = sbXML.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     zlsl = 2,
                     zlbsdlDm = "ZL1001",
                     zlbsxlDm = "ZL1001043",
@@ -609,7 +611,8 @@ namespace Mibeto.KJPT.Client.Commons
                 #region 广东省国家统一制度 联合申报--拼接XML
                 JointSubmitXMLHeadAndEndEntity JointSubmitXMLHeadAndEndEntity = new JointSubmitXMLHeadAndEndEntity()
                 {
-                    XML = sbXML.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                    // An ampersand is escaped for the body and again for the envelope.
+                    XML = sbXML.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     zlsl = 3,
                     zlbsdlDm = "ZL1001",
                     zlbsxlDm = "ZL1001026",

@@ -53,7 +53,7 @@ namespace Mibeto.KJPT.Client.Commons
 					result.Append("            <fjmqysdsNdnssbb>" + Environment.NewLine + "");
 					result.Append(" <nsrxxForm>" + Environment.NewLine + "");
 					result.Append("	<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine + "");
-					result.Append("	<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine + "");
+					result.Append("	<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine + "");
 					// The tax period dates are passed in by the caller; only the date part is
 					// written.
 					result.Append("	<skssqq>" + (StartTime).ToString("yyyy-MM-dd") + "</skssqq>" + Environment.NewLine + "");
@@ -901,7 +901,7 @@ namespace Mibeto.KJPT.Client.Commons
 					result.Append("\t<bz>" + dataGridF180_01.DataSource[0].L2 + "</bz>" + Environment.NewLine + "");
 					result.Append("\t<tbrq>" + (NowTime).ToString("yyyy-MM-dd") + "</tbrq>" + Environment.NewLine + "");
 					result.Append("\t<tbrxm></tbrxm>" + Environment.NewLine + "");
-					result.Append("\t<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine + "");
+					result.Append("\t<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine + "");
 					result.Append("\t<cwfzrqz></cwfzrqz>" + Environment.NewLine + "");
 					result.Append("\t</qtxxForm>" + Environment.NewLine + "");
 					result.Append("\t<hsyqscssqzfqkbGrid>" + Environment.NewLine + "");

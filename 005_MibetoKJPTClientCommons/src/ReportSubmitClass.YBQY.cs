@@ -132,7 +132,8 @@ namespace Mibeto.KJPT.Client.Commons
 
                 ZB = Common.JointSubmitXMLHeadAndEnd(new JointSubmitXMLHeadAndEndEntity()
                 {
-                    XML = ZB.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                    // An ampersand is escaped for the body and again for the envelope.
+                    XML = ZB.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                     zlsl = 4,
                     zlbsdlDm = "ZL1001",
                     zlbsxlDm = "ZL1001001",

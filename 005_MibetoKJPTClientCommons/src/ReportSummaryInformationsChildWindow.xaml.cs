@@ -86,10 +86,9 @@ namespace Mibeto.KJPT.Client.Commons
                             if (!dicReportTemp.ContainsKey(item.Key.ListSB_BBMB[0].ZJ))
                             {
                                 Dictionary<TableControlEntity, ReportDataGrid<SB_MBBEntity>> dTemp = new Dictionary<TableControlEntity, ReportDataGrid<SB_MBBEntity>>();
-                                // This lambda reads ListSB_BBMB[0] for every entry in
-                                // dicReportShow, not just the current one, so every entry needs a
-                                // non-empty ListSB_BBMB or this throws.
-                                dTemp = dicReportShow.Where(p => p.Key.ListSB_BBMB[0].BBXH == item.Key.ListSB_BBMB[0].BBXH).ToDictionary(p => p.Key, p => p.Value);
+                                // Entries of dicReportShow with a null or empty ListSB_BBMB are
+                                // skipped, as the check above does.
+                                dTemp = dicReportShow.Where(p => p.Key.ListSB_BBMB != null && p.Key.ListSB_BBMB.Count() != 0 && p.Key.ListSB_BBMB[0].BBXH == item.Key.ListSB_BBMB[0].BBXH).ToDictionary(p => p.Key, p => p.Value);
                                 if (dTemp != null && dTemp.Count > 0)
                                 {
                                     // Sorted by ID, so rows follow ID order. Tab title and head
