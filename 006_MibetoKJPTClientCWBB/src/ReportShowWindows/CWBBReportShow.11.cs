@@ -28,6 +28,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
         {
             //用于显示正在处理中。。。
             LoadlingWindow lw = new LoadlingWindow();
+            MyClasses.CWBB_GY_SBXX SBXX = new MyClasses.CWBB_GY_SBXX();
             // The loading window is shown here and nothing in this method closes it, on success or
             // on failure; the caller sees it stay up unless closed elsewhere.
             lw.Show();
@@ -335,8 +336,8 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
                 // The flags are added after all statements, so a flag stays false for any
                 // statement missing from the reply.
                 ReturnDictionary.Add("xfs_flag", bbFlag);
-                // SBXX is a shared static field, so a reply without nsrxxForm returns the values
-                // left by an earlier call.
+                // SBXX is new for this call, so a reply without nsrxxForm returns empty filer
+                // fields.
                 ReturnDictionary.Add("SBXX", SBXX);
 
                 return ReturnDictionary;

@@ -24,6 +24,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
             // The loading window is shown for the whole parse. The finally block closes it on
             // every exit path, including exceptions.
             LoadlingWindow lw = new LoadlingWindow();
+            CWBB_GY_SBXX SBXX = new CWBB_GY_SBXX();
             try
             {
                 lw.Show();

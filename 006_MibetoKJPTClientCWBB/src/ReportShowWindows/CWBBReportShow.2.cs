@@ -19,6 +19,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
         public void YYKJ_CWBB_Has_been_declared_detail(string strSBUUID, string strPZZLDM,string qysh,string ZSXMMC, UC_JRQYCWGYXXFKEntity curEntity)
         {
             LoadlingWindow loadingWindow = new LoadlingWindow();
+            CWBB_GY_SBXX SBXX = new CWBB_GY_SBXX();
             try
             {
                 loadingWindow.Show();
@@ -422,8 +423,8 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
                             }
                         }
                     }
-                    // SBXX is a class member, so values from an earlier call remain for any
-                    // nsrxxForm fields that this reply leaves out.
+                    // SBXX is new for this call, so nsrxxForm fields that this reply leaves out
+                    // stay empty.
                     Results.Add("SBXX", SBXX);
                     #endregion
 

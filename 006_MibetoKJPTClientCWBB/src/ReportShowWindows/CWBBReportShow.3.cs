@@ -16,6 +16,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
         public void NMZY_CWBB_Has_been_declared_detail(string strSBUUID, string strPZZLDM, string qysh, string ZSXMMC, UC_JRQYCWGYXXFKEntity curEntity)
         {
             LoadlingWindow loadingWindow = new LoadlingWindow();
+            CWBB_GY_SBXX SBXX = new CWBB_GY_SBXX();
             try
             {
                 loadingWindow.Show();
@@ -77,9 +78,8 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
                                                 switch (nsrxxName)
                                                 {
                                                     case "nsrsbh":
-                                                        // SBXX is shared instance state. Fields missing from
-                                                        // this reply keep whatever value an earlier call
-                                                        // left in them.
+                                                        // SBXX is new for this call. Fields missing from
+                                                        // this reply stay empty.
                                                         SBXX.NSRSBH = nsrxx.InnerText;
                                                         break;
                                                     case "nsrmc":

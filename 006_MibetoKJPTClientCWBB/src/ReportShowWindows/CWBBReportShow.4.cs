@@ -20,6 +20,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
         public void DBGS_CWBB_Has_been_declared_detail(string strSBUUID, string strPZZLDM, string qysh, string ZSXMMC, UC_JRQYCWGYXXFKEntity curEntity)
         {
             LoadlingWindow win = new Client.Commons.LoadlingWindow();
+            CWBB_GY_SBXX SBXX = new CWBB_GY_SBXX();
             try
             {
 

@@ -15,6 +15,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
         public void BXZJGS_CWBB_Has_been_declared_detail(string strSBUUID, string strPZZLDM, string qysh, string ZSXMMC, UC_JRQYCWGYXXFKEntity curEntity)
         {
             LoadlingWindow tagLoadlingWindow = new LoadlingWindow();
+            CWBB_GY_SBXX SBXX = new CWBB_GY_SBXX();
             try
             {
                 tagLoadlingWindow.Show();
@@ -310,7 +311,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
                     }
                     #endregion
                     // SBXX is added whether or not nsrxxForm was present. Any field the reply
-                    // omits keeps whatever value SBXX already held.
+                    // omits stays empty, as SBXX is new for this call.
                     returnDic.Add("SBXX", SBXX);
                     // The loading window is closed before ShowDialog, because ShowDialog blocks
                     // until the report dialog is dismissed.

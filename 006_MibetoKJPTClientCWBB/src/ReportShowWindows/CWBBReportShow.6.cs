@@ -22,6 +22,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
         {
             // The loading window is created outside the try block so the catch can still close it.
             LoadlingWindow lw = new LoadlingWindow();
+            CWBB_GY_SBXX SBXX = new CWBB_GY_SBXX();
             try
             {
 
@@ -83,9 +84,8 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
                             {
                                 switch (childNode.Name)
                                 {
-                                    // Taxpayer header fields are written onto the shared SBXX
-                                    // member, replacing values left from an earlier call. Fields
-                                    // missing from the reply keep their earlier values.
+                                    // Taxpayer header fields are written onto this call's own
+                                    // SBXX. Fields missing from the reply stay empty.
                                     case "nsrxxForm":
                                         foreach (XmlNode xnd in childNode)
                                         {

@@ -24,6 +24,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
         {
             //显示等待
             LoadlingWindow loading = new LoadlingWindow();
+            CWBB_GY_SBXX SBXX = new CWBB_GY_SBXX();
             // Any exception is caught only so the wait window can be closed, and is then thrown
             // on. This covers a missing returnMessage or returnCode node, where InnerText is read
             // on null; a template name missing from dTemplate, which throws KeyNotFoundException;
@@ -349,7 +350,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
                         }
                     }
                     // SBXX is added on every success path, even when cwbbMjfylzz is absent. In
-                    // that case only the fields SBXX already held are shown.
+                    // that case its filer fields are empty.
                     ReturnDictionary.Add("SBXX", SBXX);//鍔犺浇鍒版槑缁嗚〃鍒楄〃                      
                     // The wait window is closed before ShowDialog so it does not stay open behind
                     // the modal viewer.

@@ -67,6 +67,7 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
         public void ZQGS_CWBB_Has_been_declared_detail(string strSBUUID, string strPZZLDM, string qysh, string ZSXMMC, UC_JRQYCWGYXXFKEntity curEntity)
         {
             LoadlingWindow ld = new LoadlingWindow();
+            CWBB_GY_SBXX SBXX = new CWBB_GY_SBXX();
             try
             {
                 ld.Show();
@@ -165,9 +166,8 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
                                                                         switch (ss.Name)
                                                                         {
                                                                             case "nsrsbh":
-                                                                                // SBXX is shared state of this class. Fields absent
-                                                                                // from nsrxxForm keep whatever value they held
-                                                                                // before this call.
+                                                                                // SBXX is new for this call. Fields absent from
+                                                                                // nsrxxForm stay empty.
                                                                                 SBXX.NSRSBH = ss.InnerText;
                                                                                 break;
                                                                             case "nsrmc":

@@ -489,9 +489,9 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 listCell.Add(Bsrq);
                 listCell.Add(Sssj);
 
-                // The loop starts at 1, so the first balance sheet row is left out of the printed
-                // table, although the export writes it.
-                for (int i = 1; i < listRow.Count; i++)
+                // The loop starts at 0, so every balance sheet row is printed, as the export
+                // writes it.
+                for (int i = 0; i < listRow.Count; i++)
                 {
                     // The typed table must define columns L1 to L6 by these names, or the indexer
                     // throws.
