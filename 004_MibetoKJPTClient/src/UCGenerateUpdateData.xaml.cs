@@ -310,7 +310,7 @@ namespace Mibeto.KJPT.Client {
             try {
                 // FileMode.Open throws if the file has vanished since the directory scan. The
                 // exception then aborts the whole generation.
-                FileStream file = new FileStream(fileName, FileMode.Open);
+                FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 System.Security.Cryptography.MD5 md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(file);
                 file.Close();

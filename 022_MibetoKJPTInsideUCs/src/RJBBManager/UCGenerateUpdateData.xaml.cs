@@ -798,7 +798,7 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
             {
                 // The stream is closed only after hashing succeeds. If ComputeHash throws, the
                 // handle stays open until collected.
-                FileStream file = new FileStream(fileName, FileMode.Open);
+                FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 MD5 md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(file);
                 file.Close();

@@ -322,7 +322,7 @@ namespace Mibeto.KJPT.InsideUCs.TableControl {
                                 // example, tables A and B with BBXH 1 and C with BBXH 2 give two
                                 // tabs. When B's turn comes, it is skipped because ReportLoaded
                                 // already holds it.
-                                var LL = from k in ListTable where k.ListSB_BBMB[0].BBXH == Table.ListSB_BBMB[0].BBXH select k;
+                                var LL = from k in ListTable where k.ListSB_BBMB != null && k.ListSB_BBMB.Count() != 0 && k.ListSB_BBMB[0].BBXH == Table.ListSB_BBMB[0].BBXH select k;
                                 List<TableControlEntity> ListX = LL.ToList();
                                 // Within a tab, tables are stacked by ascending template ID.
                                 ListX = ListX.OrderBy(p => p.ListSB_BBMB[0].ID).ToList();
