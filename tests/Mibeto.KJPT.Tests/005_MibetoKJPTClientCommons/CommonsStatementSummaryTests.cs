@@ -46,6 +46,21 @@ namespace Mibeto.KJPT.Tests
         }
 
         [Fact]
+        public void LiquidationDebtLinesGoToTheColumnTheirRecordNumbers()
+        {
+            List<SB_MBBEntity> rows = new List<SB_MBBEntity>();
+            for (int i = 0; i < 23; i++) rows.Add(new SB_MBBEntity());
+            Parse("AnalysisXML_QSQYSDS", Doc("<fzqcsymxb>"
+                + "<r><ewblxh>1</ewblxh><dqjk>10</dqjk></r>"
+                + "<r><ewblxh>2</ewblxh><dqjk>20</dqjk></r>"
+                + "</fzqcsymxb>"), rows, "负债清偿损益明细表");
+
+            Assert.Equal("10", rows[0].L3);
+            Assert.Equal("20", rows[0].L4);
+            Assert.Null(rows[0].L5);
+        }
+
+        [Fact]
         public void GuaranteeBalanceSheetLinesGoToTheHalfThatCarriesTheirNumber()
         {
             List<SB_MBBEntity> rows = new List<SB_MBBEntity>

@@ -25,14 +25,14 @@ namespace Mibeto.KJPT.Tests
             return new UC_SB_GY_2LEntity { ZJ = zj, CZWDBH = "R1", CZWDXH = xh, MBMC = "M", L1 = l1, BES = state };
         }
 
-        public string Save(string dbName, bool firstSave, string[] rows, bool withEmptyRow)
+        public string Save(string dbName, bool firstSave, string[] rows, bool withEmptyRow, int step = 1)
         {
             UCGYSaveFinancialStatementEntity report = new UCGYSaveFinancialStatementEntity
             {
                 UC_SB_GY_SBZBEntity = new UC_SB_GY_SBZBEntity { ZJ = "S1", SBBLB = "CWBB" },
                 UC_SB_GY_BT = new UC_SB_GY_BTEntity { CZWDBH = "R1", QYMC = "示例单位", TBZT = "0" },
                 // each row: ZJ|L1|state
-                listUC_SB_GY_2L = rows.Select((r, i) => Row(r.Split('|')[0], i + 1, r.Split('|')[1], (BaseEntity.BaseEntityState)Enum.Parse(typeof(BaseEntity.BaseEntityState), r.Split('|')[2]))).ToList(),
+                listUC_SB_GY_2L = rows.Select((r, i) => Row(r.Split('|')[0], i * step + 1, r.Split('|')[1], (BaseEntity.BaseEntityState)Enum.Parse(typeof(BaseEntity.BaseEntityState), r.Split('|')[2]))).ToList(),
             };
             if (withEmptyRow)
             {
@@ -45,9 +45,9 @@ namespace Mibeto.KJPT.Tests
         /// Loads report R1's two-column grid as ReportLondingClass.ReportLonding does (its Common is out of
         /// Mono's reach): LondingFrom "0" with no file (SbData.db), "2" from HistroyRecord.db.
         /// </summary>
-        public string[] Load(string dbname)
+        public string[] Load(string dbname, params string[] template)
         {
-            List<SB_MBBEntity> grid = new List<SB_MBBEntity>();
+            List<SB_MBBEntity> grid = template.Select(t => new SB_MBBEntity { L1 = t }).ToList();
             ReportLondingClass.Access_GY_2L(grid, new SB_BBMBEntity { Colunms = 2, MODENAME = "M" }, "R1", dbname);
             return grid.Select(r => r.ZJ + "|" + r.L1).ToArray();
         }
@@ -114,6 +114,14 @@ namespace Mibeto.KJPT.Tests
             Assert.Equal(new[] { "a|changed", "b|second", "c|third" }, file.Load(null));
             file.Save(null, false, new[] { "b||Delete" }, false);
             Assert.Equal(new[] { "a", "c" }, file.Table("UC_SB_GY_2L", "ZJ"));
+        }
+
+        [Fact]
+        public void ASavedLineIsLoadedOverTheTemplateRowItNumbers()
+        {
+            // lines 1 and 3 are saved; a tick goes in front of its own row's template text
+            file.Save(null, true, new[] { "a|True|Insert", "c|True|Insert" }, false, 2);
+            Assert.Equal(new[] { "a|True甲", "|乙", "c|True丙" }, file.Load(null, "甲", "乙", "丙"));
         }
 
         [Fact]
