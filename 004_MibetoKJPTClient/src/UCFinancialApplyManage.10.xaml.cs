@@ -76,11 +76,11 @@ namespace Mibeto.KJPT.Client
                     sbXMLDecl.Append("<cwbbxqysbxx>" + Environment.NewLine);
                     sbXMLDecl.Append("<head>" + Environment.NewLine);
                     sbXMLDecl.Append("<publicHead>" + Environment.NewLine);
-                    // Company fields go in as raw text. The comma strip at the end of the branch
-                    // also applies to them, so a comma in the company name does not reach the
-                    // output.
+                    // The company name is XML-escaped. The comma strip at the end of the branch
+                    // also applies to the company fields, so a comma in the company name does not
+                    // reach the output.
                     sbXMLDecl.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sbXMLDecl.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sbXMLDecl.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sbXMLDecl.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1/*区域编码*/ + "</djxh>" + Environment.NewLine);
                     // tbrq and bbsq are formatted with ConvertToStringForJS, while sbrq in
                     // headAffix uses an explicit yyyyMMdd pattern. The two date elements go
@@ -353,7 +353,7 @@ namespace Mibeto.KJPT.Client
                     sbXMLDecl2013.Append("<head>" + Environment.NewLine);
                     sbXMLDecl2013.Append("<publicHead>" + Environment.NewLine);
                     sbXMLDecl2013.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sbXMLDecl2013.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sbXMLDecl2013.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     sbXMLDecl2013.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
                     sbXMLDecl2013.Append("<tbrq>" + TBRQ.ConvertToStringForJS() + "</tbrq>" + Environment.NewLine);
                     sbXMLDecl2013.Append("<bbsq>" + SSJSRQ.ConvertToStringForJS() + "</bbsq>" + Environment.NewLine);
@@ -884,11 +884,12 @@ namespace Mibeto.KJPT.Client
                         string sXML = bankBuilder.ToString();
 
 
-                        // Only angle brackets are escaped, and commas are stripped in the same
-                        // pass. The two bracket replacements can run in either order, because
-                        // neither entity contains a bracket. The category code passed equals this
-                        // case's label.
-                        JointSubmitXMLHeadAndEnd(sXML.Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), bankBuilder, 1, "ZL1001", "ZL1001036", "ZLA0610095");
+                        // The header escapes the company name, so ampersands are escaped again
+                        // for the envelope before the angle brackets, and commas are stripped in
+                        // the same pass. The two bracket replacements can run in either order,
+                        // because neither entity contains a bracket. The category code passed
+                        // equals this case's label.
+                        JointSubmitXMLHeadAndEnd(sXML.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), bankBuilder, 1, "ZL1001", "ZL1001036", "ZLA0610095");
                         // The return value is the builder's content after JointSubmitXMLHeadAndEnd
                         // has received it, not sXML.
                         return bankBuilder.ToString();
@@ -1081,7 +1082,7 @@ namespace Mibeto.KJPT.Client
                         #endregion
                         // The handoff is the same as in the bank branch, with the escaped,
                         // comma-free text and this case's category code.
-                        JointSubmitXMLHeadAndEnd(insuranceBuilder.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), insuranceBuilder, 4, "ZL1001", "ZL1001038", "ZLA0610117");
+                        JointSubmitXMLHeadAndEnd(insuranceBuilder.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), insuranceBuilder, 4, "ZL1001", "ZL1001038", "ZLA0610117");
                         return insuranceBuilder.ToString();
                     }
                     catch (Exception ex)
@@ -1350,7 +1351,8 @@ namespace Mibeto.KJPT.Client
 
                         securityBuilder.Append("</taxML>" + Environment.NewLine);
 
-                        JointSubmitXMLHeadAndEnd(securityBuilder.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), securityBuilder, 4, "ZL1001", "ZL1001037", "ZLA0610107");
+                        // The header escapes the company name; '&' is escaped again for the envelope.
+                        JointSubmitXMLHeadAndEnd(securityBuilder.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), securityBuilder, 4, "ZL1001", "ZL1001037", "ZLA0610107");
                         return securityBuilder.ToString();
 
 
@@ -1550,8 +1552,9 @@ namespace Mibeto.KJPT.Client
                         sBuilder.Append("</taxML>" + Environment.NewLine);
 
                         // Only this branch trims the escaped text before handing it over. Leading
-                        // and trailing whitespace is removed after the brackets are escaped.
-                        JointSubmitXMLHeadAndEnd(sBuilder.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "").Trim(), sBuilder, 3, "ZL1001", "ZL1001039", "ZLA0610127");
+                        // and trailing whitespace is removed after the brackets are escaped. As in
+                        // the bank branch, '&' is escaped again for the envelope.
+                        JointSubmitXMLHeadAndEnd(sBuilder.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "").Trim(), sBuilder, 3, "ZL1001", "ZL1001039", "ZLA0610127");
                         return sBuilder.ToString();
                         #endregion
                     }

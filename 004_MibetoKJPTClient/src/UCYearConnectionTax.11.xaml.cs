@@ -34,7 +34,7 @@ namespace Mibeto.KJPT.Client
                 strXMLData.Append("<publicHead>" + Environment.NewLine);
                 strXMLData.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
                 strXMLData.Append(Common.GetApplyRowForCommon(App.SelectedQYXX.QYBZZD_1, "djxh", false));
-                strXMLData.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                strXMLData.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 strXMLData.Append("<tbrq>" + Common.GetServerDataTime().ToString("yyyyMMdd") + "</tbrq>" + Environment.NewLine);
                 strXMLData.Append("<sssq>" + Environment.NewLine);
                 strXMLData.Append("<rqQ>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQQ).ToString("yyyyMMdd") + "</rqQ>" + Environment.NewLine);
@@ -59,9 +59,9 @@ namespace Mibeto.KJPT.Client
                 strXMLData.Append("<body>" + Environment.NewLine);
                 strXMLData.Append("<fm>" + Environment.NewLine);
                 strXMLData.Append("<ssnd>" + Convert.ToDateTime(lbSSND.Content).ToString("yyyy") + "</ssnd>" + Environment.NewLine);
-                strXMLData.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                strXMLData.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 strXMLData.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                strXMLData.Append("<fddbr>" + App.SelectedQYXX.QYFRDB + "</fddbr>" + Environment.NewLine);
+                strXMLData.Append("<fddbr>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYFRDB) + "</fddbr>" + Environment.NewLine);
                 strXMLData.Append("<lxdh>" + App.SelectedQYXX.LXDH + "</lxdh>" + Environment.NewLine);
                 strXMLData.Append("<sbrq>" + lbSBRQ.Content + "</sbrq>" + Environment.NewLine);
                 strXMLData.Append("<zgswjgMc>" + App.SelectedQYXX.SWJGMC + "</zgswjgMc>" + Environment.NewLine);

@@ -234,6 +234,7 @@ namespace Mibeto.KJPT.Client
                 {
                     this.Dispatcher.Invoke(new Action(() =>
                     {
+                        ldwindow.Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.ErrorMessage, ucbd.returnMessage);
                         Common.CloseTabItemByUserControl(this);
                         return;
@@ -1474,7 +1475,7 @@ namespace Mibeto.KJPT.Client
                 sBuilder.Append("<head>" + Environment.NewLine);
                 sBuilder.Append("<publicHead>" + Environment.NewLine);
                 sBuilder.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sBuilder.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sBuilder.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // tbrq takes serverDate while slrq and sbrq take TBRQ. Initialization sets both
                 // from one server call, so they hold the same day.
                 sBuilder.Append("<tbrq>" + serverDate.ToString("yyyyMMdd") + "</tbrq>" + Environment.NewLine);

@@ -143,7 +143,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 

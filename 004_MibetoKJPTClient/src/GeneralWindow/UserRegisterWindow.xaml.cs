@@ -107,7 +107,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         private void btnRegister_Click(object sender, RoutedEventArgs e)
@@ -175,7 +175,7 @@ namespace Mibeto.KJPT.Client.GeneralWindow
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         private void Window_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)

@@ -229,14 +229,12 @@ namespace Mibeto.KJPT.Client.UserControls
             try
             {
                 UC_KKSBXXEntity selected = this.dataGrid_KKCX.SelectedItem as UC_KKSBXXEntity;
-                // Exceptions here are rethrown rather than shown in a message box as in the other
-                // handlers.
+                // Exceptions here are shown in a message box, as in the other handlers.
                 Common.ShowMesssgeBoxMibeto(selected.KKSBYY);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
-                throw;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         #endregion

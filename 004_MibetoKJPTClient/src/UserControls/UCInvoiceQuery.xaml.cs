@@ -122,9 +122,9 @@ namespace Mibeto.KJPT.Client.UserControls
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                throw;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 

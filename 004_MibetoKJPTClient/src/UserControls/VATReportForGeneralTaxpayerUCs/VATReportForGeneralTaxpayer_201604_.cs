@@ -33,8 +33,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
             // straight from the view's text boxes, grids and tab visibility. Because it reads
             // TextBox.Text and Visibility, it must run on the UI thread. A date or number cell
             // that does not parse throws, and no partial string is returned. Values are inserted
-            // as typed, apart from XML escaping of the main header's taxpayer name and the final
-            // comma removal.
+            // as typed, apart from XML escaping of the taxpayer names and the final comma removal.
             var sbXML = new StringBuilder();
 
             try
@@ -141,7 +140,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                 // it through ConvertToStringForJS.
                 sbXML.Append("\t\t\t<SB_FLZLY_SKSSQ>" + Convert.ToDateTime(this.tbSSKSSJ.Text).ToString("yyyyMM") + "</SB_FLZLY_SKSSQ>" + Environment.NewLine);
                 sbXML.Append("\t\t\t<SB_FLZLY_TBRQ>" + Convert.ToDateTime(this.tbTBSJ.Text).ToString("yyyy-MM-dd") + "</SB_FLZLY_TBRQ>" + Environment.NewLine);
-                sbXML.Append("\t\t\t<SB_FLZLY_NSRMC>" + this.tbNSRXM.Text + "</SB_FLZLY_NSRMC>" + Environment.NewLine);
+                sbXML.Append("\t\t\t<SB_FLZLY_NSRMC>" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "</SB_FLZLY_NSRMC>" + Environment.NewLine);
                 sbXML.Append("\t\t</SB_FLZLY_BTXX>" + Environment.NewLine);
 
                 sbXML.Append("\t\t<SB_FLZLY_MXXX>" + Environment.NewLine);
@@ -874,7 +873,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                 // Same header layout and date formats as schedule 1.
                 sbXML.Append("\t\t\t<SB_FLZLE_SKSSQ>" + Convert.ToDateTime(this.tbSSKSSJ.Text).ToString("yyyyMM") + "</SB_FLZLE_SKSSQ>" + Environment.NewLine);
                 sbXML.Append("\t\t\t<SB_FLZLE_TBRQ>" + Convert.ToDateTime(this.tbTBSJ.Text).ToString("yyyy-MM-dd") + "</SB_FLZLE_TBRQ>" + Environment.NewLine);
-                sbXML.Append("\t\t\t<SB_FLZLE_NSRMC>" + this.tbNSRXM.Text + "</SB_FLZLE_NSRMC>" + Environment.NewLine);
+                sbXML.Append("\t\t\t<SB_FLZLE_NSRMC>" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "</SB_FLZLE_NSRMC>" + Environment.NewLine);
                 sbXML.Append("\t\t</SB_FLZLE_BTXX>" + Environment.NewLine);
 
                 //附表2数据
@@ -1018,7 +1017,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                 // yyyy-MM-dd.
                 sbXML.Append("\t\t\t<SB_FLZLS_SKSSQ>" + Convert.ToDateTime(this.tbSSKSSJ.Text).ToString("yyyyMM") + "</SB_FLZLS_SKSSQ>" + Environment.NewLine);
                 sbXML.Append("\t\t\t<SB_FLZLS_TBRQ>" + Common.ConvertToStringForJS(Convert.ToDateTime(this.tbTBSJ.Text)) + "</SB_FLZLS_TBRQ>" + Environment.NewLine);
-                sbXML.Append("\t\t\t<SB_FLZLS_NSRMC>" + this.tbNSRXM.Text + "</SB_FLZLS_NSRMC>" + Environment.NewLine);
+                sbXML.Append("\t\t\t<SB_FLZLS_NSRMC>" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "</SB_FLZLS_NSRMC>" + Environment.NewLine);
                 sbXML.Append("\t\t</SB_FLZLS_BTXX>" + Environment.NewLine);
 
                 sbXML.Append("\t\t<SB_FLZLS_MXXX>" + Environment.NewLine);
@@ -1098,7 +1097,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                 sbXML.Append("\t\t<SB_FLZLS_BTXX>" + Environment.NewLine);
                 sbXML.Append("\t\t\t<SB_FLZLS_SKSSQ>" + Convert.ToDateTime(this.tbSSKSSJ.Text).ToString("yyyyMM") + "</SB_FLZLS_SKSSQ>" + Environment.NewLine);
                 sbXML.Append("\t\t\t<SB_FLZLS_TBRQ>" + Common.ConvertToStringForJS(Convert.ToDateTime(this.tbTBSJ.Text)) + "</SB_FLZLS_TBRQ>" + Environment.NewLine);
-                sbXML.Append("\t\t\t<SB_FLZLS_NSRMC>" + this.tbNSRXM.Text + "</SB_FLZLS_NSRMC>" + Environment.NewLine);
+                sbXML.Append("\t\t\t<SB_FLZLS_NSRMC>" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "</SB_FLZLS_NSRMC>" + Environment.NewLine);
                 sbXML.Append("\t\t</SB_FLZLS_BTXX>" + Environment.NewLine);
 
                 sbXML.Append("\t\t<SB_FLZL_SEDJQK_MXXX>" + Environment.NewLine);
@@ -1232,7 +1231,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                     sbXML.Append("\t<!-- 成品油购销存情况明细表 -->" + Environment.NewLine);
                     sbXML.Append("\t<SB_CPYGXCMX>" + Environment.NewLine);
                     sbXML.Append("\t\t<SB_CPYGXCMX_BTXX>" + Environment.NewLine);
-                    sbXML.Append("\t\t\t<SB_CPYGXCMX_NSRMC>" + this.tbNSRXM.Text + "</SB_CPYGXCMX_NSRMC>" + Environment.NewLine);
+                    sbXML.Append("\t\t\t<SB_CPYGXCMX_NSRMC>" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "</SB_CPYGXCMX_NSRMC>" + Environment.NewLine);
                     sbXML.Append("\t\t\t<SB_CPYGXCMX_SKSSQ>" + Convert.ToDateTime(this.tbSSKSSJ.Text).ToString("yyyyMM") + "</SB_CPYGXCMX_SKSSQ>" + Environment.NewLine);
                     sbXML.Append("\t\t</SB_CPYGXCMX_BTXX>" + Environment.NewLine);
                     sbXML.Append("\t\t<SB_CPYGXCMX_MXXX>" + Environment.NewLine);
@@ -1424,7 +1423,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                     sbXML.Append("\t\t<SCHEMA NAME=\"HGWSPZ\" CHSNAME=\"海关完税凭证抵扣清单\" SSSQ=\"" + Convert.ToDateTime(this.tbSSKSSJ.Text).ToString("yyyyMM") + "\" CRC=\"HGWSPZDKL" + Convert.ToDateTime(this.tbSSKSSJ.Text).ToString("yyyyMM") + "_" + App.SelectedQYXX.QYSH + "_CRC.xml\">" + Environment.NewLine);
                     // SWSBH and CJRDM both come from QYSH and CJRMC from QYMC, all on the selected
                     // company record. NSRMC takes the name text box instead.
-                    sbXML.Append("\t\t\t<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + this.tbNSRXM.Text + "\" SBRQ=\"" + Convert.ToDateTime(this.tbTBSJ.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + this.rdgVATTheCustomsDutyOn.DataSource.Where(p => p.BES != Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Delete).Count().ToString() + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + App.SelectedQYXX.QYMC + "\">" + Environment.NewLine);
+                    sbXML.Append("\t\t\t<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "\" SBRQ=\"" + Convert.ToDateTime(this.tbTBSJ.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + this.rdgVATTheCustomsDutyOn.DataSource.Where(p => p.BES != Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Delete).Count().ToString() + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "\">" + Environment.NewLine);
                     sbXML.Append("\t\t\t\t<Records>" + Environment.NewLine);
                     for (int i = 0; i < this.rdgVATTheCustomsDutyOn.DataSource.Count; i++)
                     {
@@ -1517,7 +1516,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                     // Unlike the customs schema, SSSQ here goes through ConvertToStringForJS on
                     // the full start date instead of yyyyMM, and CRC is written empty.
                     sbXML.Append("\t\t<SCHEMA NAME=\"YSFPDKL\" CHSNAME=\"增值税运输发票抵扣清单\" SSSQ=\"" + Common.ConvertToStringForJS(Convert.ToDateTime(this.tbSSKSSJ.Text)) + "\" CRC = \"\">" + Environment.NewLine);
-                    sbXML.Append("\t\t\t<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + this.tbNSRXM.Text + "\" SBRQ=\"" + Convert.ToDateTime(this.tbTBSJ.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + this.rdgVATTransportInvoiceDeduction.DataSource.Where(p => p.BES != Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Delete).Count().ToString() + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + App.SelectedQYXX.QYMC + "\">" + Environment.NewLine);
+                    sbXML.Append("\t\t\t<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "\" SBRQ=\"" + Convert.ToDateTime(this.tbTBSJ.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + this.rdgVATTransportInvoiceDeduction.DataSource.Where(p => p.BES != Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Delete).Count().ToString() + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "\">" + Environment.NewLine);
                     sbXML.Append("\t\t\t\t<Records>" + Environment.NewLine);
                     for (int i = 0; i < this.rdgVATTransportInvoiceDeduction.DataSource.Count; i++)
                     {
@@ -1910,7 +1909,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                     sbXML.Append("<zzsybnsrsb_dxqyfzjgzzshznsxxcdd>" + Environment.NewLine);
                     sbXML.Append("<sbbheadVO>" + Environment.NewLine);
                     sbXML.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                    sbXML.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sbXML.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     // The period bounds here come from dtSBSSQ_Q and dtSBSSQ_Z, not from the text
                     // boxes used by the main form header.
                     sbXML.Append("<skssqq>" + Common.ConvertToStringForJS(this.dtSBSSQ_Q) + "</skssqq>" + Environment.NewLine);
@@ -1971,7 +1970,7 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs
                     sbXML.Append("<zzssyyybnsr_hznsqyzzsfpb>" + Environment.NewLine);
                     sbXML.Append("<sbbhead>" + Environment.NewLine);
                     sbXML.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);   //纳税人识别号
-                    sbXML.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);             //纳税人名称
+                    sbXML.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);             //纳税人名称
                     sbXML.Append("<skssqq>" + Common.ConvertToStringForJS(this.dtSBSSQ_Q) + "</skssqq>" + Environment.NewLine);    //税款所属期起
                     sbXML.Append("<skssqz>" + Common.ConvertToStringForJS(this.dtSBSSQ_Z) + "</skssqz>" + Environment.NewLine);   //税款所属期止
                     sbXML.Append("</sbbhead>" + Environment.NewLine);
