@@ -118,7 +118,7 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
                             // server month is no later than the month after the period end.
                             // Otherwise only the cached status name is changed. For example, a
                             // period ending in March is compared with April.
-                            if (dtSSJSRQ.AddMonths(1).Month >= ServerTime.Month)
+                            if (dtSSJSRQ.AddMonths(1).Year * 12 + dtSSJSRQ.AddMonths(1).Month >= ServerTime.Year * 12 + ServerTime.Month)
                             {
                                 Common.SetTreeNodeTextByID(_TreeViewNav, Name, "已申报", _PZZLDM);
                             }
@@ -135,10 +135,10 @@ namespace Mibeto.KJPT.Client.Commons.UserControls
                             break;
                         case 2:
                             // For a quarterly return the window is three months after the period
-                            // end. A quarter ending in March is compared with June. Because
-                            // AddMonths(3).Month wraps past December, a fourth quarter compares
-                            // against March.
-                            if (dtSSJSRQ.AddMonths(3).Month >= ServerTime.Month)
+                            // end. A quarter ending in March is compared with June. Months are
+                            // counted with their years, so a fourth quarter compares against March
+                            // of the next year.
+                            if (dtSSJSRQ.AddMonths(3).Year * 12 + dtSSJSRQ.AddMonths(3).Month >= ServerTime.Year * 12 + ServerTime.Month)
                             {
                                 Common.SetTreeNodeTextByID(_TreeViewNav, Name, "已申报", _PZZLDM);
                             }
