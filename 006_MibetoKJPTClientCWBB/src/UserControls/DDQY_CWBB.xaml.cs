@@ -139,6 +139,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         this.Dispatcher.Invoke(new Action(delegate
                         {
                             Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表月季报>打开", App.SelectedQYXX.QYSH, "false", FBDE.returnMessage);
+                            ldwindow.Close();
                             Common.ShowMesssgeBoxMibeto(MibetoMessageType.错误框, FBDE.returnMessage);
 
                             // For any return code other than 100 or 103207, the error is shown and

@@ -387,6 +387,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     this.Dispatcher.Invoke(new Action(delegate //使用Invoke或BeginInvoke把加载界面另起一线程执行，否则加载界面上的动画会不显示或卡顿
                    {
                        Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表月季报>打开", App.SelectedQYXX.QYSH, "false", financialBaseDataEntity.returnMessage);
+                       ldwindow.Close();
                        Common.ShowMesssgeBoxMibeto(MibetoMessageType.HaveToWarning, financialBaseDataEntity.returnMessage);
                        Common.CloseTabItemByUserControl(this);
                    }), null);

@@ -348,11 +348,12 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                             });
                             // The guide tree node is marked as filed only while the server month
                             // lies between the BBRQ month and three months later. For example, a
-                            // BBRQ month of 4 gives months 4 to 7.
+                            // BBRQ month of 4 gives months 4 to 7. Months are counted with their
+                            // years, so the window carries over a January boundary.
                             DateTime bbrqDate = cwbbBaseEntity.BBRQ.AddMonths(3);
-                            if (bbrqDate.Month >= serverDate.Month)
+                            if (bbrqDate.Year * 12 + bbrqDate.Month >= serverDate.Year * 12 + serverDate.Month)
                             {
-                                if (serverDate.Month >= cwbbBaseEntity.BBRQ.Month)
+                                if (serverDate.Year * 12 + serverDate.Month >= cwbbBaseEntity.BBRQ.Year * 12 + cwbbBaseEntity.BBRQ.Month)
                                 {
                                     // This walks up a fixed chain of parents (TabItem, then
                                     // TabControl, then Grid). It depends on the control being

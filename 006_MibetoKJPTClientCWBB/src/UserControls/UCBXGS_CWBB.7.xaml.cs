@@ -511,7 +511,8 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 str.Append("</taxML>" + Environment.NewLine);
                 #endregion
                 // 验证报表
-                JointSubmitXMLHeadAndEnd(str.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), str, 4, "ZL1001", "ZL1001020", "ZLA0610020");
+                // An ampersand is escaped for the body and again for the envelope.
+                JointSubmitXMLHeadAndEnd(str.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), str, 4, "ZL1001", "ZL1001020", "ZLA0610020");
                 // The result is read from the builder after validation, so anything that call
                 // appends is included. Every comma is removed here as well, so an amount shown as
                 // 1,234.50 is filed as 1234.50.

@@ -12,7 +12,8 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 	{
 		/// <summary>
 		/// Rebuilds sbNew from scratch as a complete filing document. XML is placed as-is inside
-		/// cjbdxml, and the company and period values are placed directly between tags.
+		/// cjbdxml, the company name is XML-escaped and the period values are placed directly
+		/// between tags.
 		/// </summary>
 		private void JointSubmitXMLHeadAndEnd(string XML, System.Text.StringBuilder sbNew, int zlsl, string zlbsdlDm, string zlbsxlDm, string sBSZLDM)
 		{
@@ -28,7 +29,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 				sbNew.Append("<zlbsuuid></zlbsuuid>" + System.Environment.NewLine);
 				sbNew.Append("<djxh>" + Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYBZZD_1 + "</djxh>" + System.Environment.NewLine);
 				sbNew.Append("<nsrsbh>" + Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-				sbNew.Append("<nsrmc>" + Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+				sbNew.Append("<nsrmc>" + System.Security.SecurityElement.Escape(Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
 				sbNew.Append("<zlbsdlDm>" + zlbsdlDm + "</zlbsdlDm>" + System.Environment.NewLine);
 				sbNew.Append("<zlbsxlDm>" + zlbsxlDm + "</zlbsxlDm>" + System.Environment.NewLine);
 				sbNew.Append("<zllx>1</zllx>" + System.Environment.NewLine);

@@ -605,14 +605,14 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                                 BCSJ = Common.GetServerDataTime()
                             });//更新本地的申报记录状态为“申报”
                             // The tree label changes to "已申报" only when the server month falls
-                            // within three months after the report month, counting months without
-                            // years. Example: BBRQ in March gives AddMonths(3) in June, so server
-                            // months March to June update the label. For BBRQ in November,
-                            // AddMonths(3) lands in February, so no server month from November on
-                            // passes the first test.
-                            if (cbe.BBRQ.AddMonths(3).Month >= serverDate.Month)
+                            // within three months after the report month, counting months with
+                            // their years. Example: BBRQ in March gives AddMonths(3) in June, so
+                            // server months March to June update the label. For BBRQ in November,
+                            // AddMonths(3) lands in February of the next year, so server months
+                            // November to February pass.
+                            if (cbe.BBRQ.AddMonths(3).Year * 12 + cbe.BBRQ.AddMonths(3).Month >= serverDate.Year * 12 + serverDate.Month)
                             {
-                                if (serverDate.Month >= cbe.BBRQ.Month)
+                                if (serverDate.Year * 12 + serverDate.Month >= cbe.BBRQ.Year * 12 + cbe.BBRQ.Month)
                                 {
                                     // This walks three parents up to find the tree: TabItem, then
                                     // TabControl, then Grid. If the control is hosted any other

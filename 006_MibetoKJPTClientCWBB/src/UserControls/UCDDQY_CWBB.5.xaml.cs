@@ -142,8 +142,9 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 // The inner document is escaped (< and > become entities) so it can sit as text
                 // inside cjbdxml; commas are stripped from it, so thousands separators never reach
                 // the bureau. The builder is then cleared and refilled with the envelope, so sbNew
-                // holds the outer request after this call.
-                JointSubmitXMLHeadAndEnd(sbNew.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), sbNew, 3, "ZL1001", "ZL1001021", "ZLA0610270");
+                // holds the outer request after this call. An ampersand is escaped for the body and
+                // again for the envelope.
+                JointSubmitXMLHeadAndEnd(sbNew.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), sbNew, 3, "ZL1001", "ZL1001021", "ZLA0610270");
                 #endregion
 
 
@@ -178,7 +179,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sbNew.Append(@"<zlbsuuid></zlbsuuid>" + Environment.NewLine);
                 sbNew.Append(@"<djxh>" + App.SelectedQYXX.QYBZZD_1 + @"</djxh>" + Environment.NewLine);
                 sbNew.Append(@"<nsrsbh>" + App.SelectedQYXX.QYSH + @"</nsrsbh>" + Environment.NewLine);
-                sbNew.Append(@"<nsrmc>" + App.SelectedQYXX.QYMC + @"</nsrmc>" + Environment.NewLine);
+                sbNew.Append(@"<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + @"</nsrmc>" + Environment.NewLine);
                 sbNew.Append(@"<zlbsdlDm>" + zlbsdlDm + @"</zlbsdlDm>" + Environment.NewLine);
                 sbNew.Append(@"<zlbsxlDm>" + zlbsxlDm + @"</zlbsxlDm>" + Environment.NewLine);
                 sbNew.Append(@"<zllx>1</zllx>" + Environment.NewLine);

@@ -418,7 +418,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
             catch (Exception ex)
             {
                 Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表月季报>保存", App.SelectedQYXX.QYSH, "false", Name);
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
@@ -2252,11 +2252,11 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                                 BCR = App.loginResultEntity.YHGLGUID,
                                 BCSJ = Common.GetServerDataTime()
                             });
-                            // Only months are compared, not years. A report date in month 3 gives
+                            // Months are counted with their years. A report date in month 3 gives
                             // AddMonths(3).Month = 6, so the tree node is marked when the server
-                            // month is 3 to 6. For report months 10 to 12, AddMonths(3) wraps to
-                            // month 1 to 3 and this test can never hold.
-                            if (cwbb.BBRQ.AddMonths(3).Month >= serverDate.Month && serverDate.Month >= cwbb.BBRQ.Month)
+                            // month is 3 to 6 of that year; the window carries over a January
+                            // boundary.
+                            if (cwbb.BBRQ.AddMonths(3).Year * 12 + cwbb.BBRQ.AddMonths(3).Month >= serverDate.Year * 12 + serverDate.Month && serverDate.Year * 12 + serverDate.Month >= cwbb.BBRQ.Year * 12 + cwbb.BBRQ.Month)
                             {
                                 TreeView tvGuideMenu = (((Parent as TabItem).Parent as TabControl).Parent as Grid).FindName("GuideTreeView") as TreeView;
                                 Common.SetTreeNodeTextByID(tvGuideMenu, Name, "已申报", CWBBLBDM);
@@ -2494,8 +2494,9 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sb.Append("</taxML>" + System.Environment.NewLine);
                 //根元素end
 
+                // An ampersand is escaped for the body and again for the envelope.
                 JointSubmitXMLHeadAndEnd(sb.ToString()
-                    .Replace("<", "&lt;").Replace(">", "&gt;")
+                    .Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;")
                     .Replace(",", ""),
                     sb, zlsl, "ZL1001", "ZL1001023", "ZLA0610159");
                 // sb now holds the outer wrapper built by JointSubmitXMLHeadAndEnd, not the
@@ -2533,7 +2534,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sbNew.Append("<zlbsuuid></zlbsuuid>" + System.Environment.NewLine);
                 sbNew.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + System.Environment.NewLine);
                 sbNew.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                sbNew.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                sbNew.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                 sbNew.Append("<zlbsdlDm>" + zlbsdlDm + "</zlbsdlDm>" + System.Environment.NewLine);
                 sbNew.Append("<zlbsxlDm>" + zlbsxlDm + "</zlbsxlDm>" + System.Environment.NewLine);
                 sbNew.Append("<zllx>1</zllx>" + System.Environment.NewLine);

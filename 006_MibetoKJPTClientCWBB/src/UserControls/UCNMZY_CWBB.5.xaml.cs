@@ -663,10 +663,11 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                             // The guide tree node is marked as filed only when the server month
                             // falls between the report month and three months later. For example,
                             // with a report date in March, AddMonths(3) gives June, so server
-                            // months 3 to 6 qualify.
-                            if (baseReportEntity.BBRQ.AddMonths(3).Month >= serverDate.Month)
+                            // months 3 to 6 qualify. Months are counted with their years, so the
+                            // window carries over a January boundary.
+                            if (baseReportEntity.BBRQ.AddMonths(3).Year * 12 + baseReportEntity.BBRQ.AddMonths(3).Month >= serverDate.Year * 12 + serverDate.Month)
                             {
-                                if (serverDate.Month >= baseReportEntity.BBRQ.Month)
+                                if (serverDate.Year * 12 + serverDate.Month >= baseReportEntity.BBRQ.Year * 12 + baseReportEntity.BBRQ.Month)
                                 {
                                     // This assumes the control sits in a TabItem, inside a
                                     // TabControl, inside a Grid that holds an element named

@@ -270,11 +270,11 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sbXML.Append("</nyhzscyqybdbGrid>" + Environment.NewLine);
                 sbXML.Append("</nyhzscyqybdbVO>" + Environment.NewLine);
                 sbXML.Append("</taxML>" + Environment.NewLine);
-                // The finished form XML is escaped by replacing only "<" and ">" so it can sit as
-                // text inside the envelope's cjbdxml element; other XML characters are not
-                // escaped. Commas are also stripped, so thousands separators in amounts such as
+                // The finished form XML is escaped by replacing "&" (for the form and again for
+                // the envelope), "<" and ">" so it can sit as text inside the envelope's cjbdxml
+                // element. Commas are also stripped, so thousands separators in amounts such as
                 // "1,234.50" become "1234.50" before submission.
-                JointSubmitXMLHeadAndEnd(sbXML.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), sbXML, 3, "ZL1001", "ZL1001015", "ZLA0610156");
+                JointSubmitXMLHeadAndEnd(sbXML.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), sbXML, 3, "ZL1001", "ZL1001015", "ZLA0610156");
                 // The builder was cleared and refilled with the request envelope by the call
                 // above, so the returned string is the envelope and not the form XML built in this
                 // method. Commas are stripped here as well, which also affects any comma in the
@@ -306,7 +306,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sbNew.Append("<zlbsuuid></zlbsuuid>" + Environment.NewLine);
                 sbNew.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
                 sbNew.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sbNew.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sbNew.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 sbNew.Append("<zlbsdlDm>" + zlbsdlDm + "</zlbsdlDm>" + Environment.NewLine);
                 sbNew.Append("<zlbsxlDm>" + zlbsxlDm + "</zlbsxlDm>" + Environment.NewLine);
                 sbNew.Append("<zllx>1</zllx>" + Environment.NewLine);

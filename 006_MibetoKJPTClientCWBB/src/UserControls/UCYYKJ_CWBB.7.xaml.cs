@@ -686,10 +686,9 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 
                             // The tree node is marked as filed only if the server month lies
                             // between the report month and three months after it. For example, for
-                            // a March report the server month must be 3 to 6. AddMonths wraps
-                            // across the year, so for report months October to December the
-                            // wrapped month is smaller and this condition cannot hold.
-                            if (CwbbbsbClient.BBRQ.AddMonths(3).Month >= serverDate.Month && serverDate.Month >= CwbbbsbClient.BBRQ.Month)
+                            // a March report the server month must be 3 to 6. Months are counted
+                            // with their years, so the window carries over a January boundary.
+                            if (CwbbbsbClient.BBRQ.AddMonths(3).Year * 12 + CwbbbsbClient.BBRQ.AddMonths(3).Month >= serverDate.Year * 12 + serverDate.Month && serverDate.Year * 12 + serverDate.Month >= CwbbbsbClient.BBRQ.Year * 12 + CwbbbsbClient.BBRQ.Month)
                             {
                                 // This depends on the control sitting in a TabItem, inside a
                                 // TabControl, inside a Grid that contains "GuideTreeView". Any

@@ -35,8 +35,8 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 
                 // 表头begin
                 sb.Append("<nsrxxForm>" + Environment.NewLine);
-                // Taxpayer values are inserted without escaping. Any "<" in them is escaped later
-                // only as part of the whole string.
+                // Taxpayer values are inserted without escaping. Any "&" or "<" in them is escaped
+                // later only as part of the whole string.
                 sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
                 sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
                 // All dates use yyyy-MM-dd, the format the schema expects for its date fields.
@@ -407,8 +407,8 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 // The finished report is escaped for "<" and ">" and has every comma removed, then
                 // passed in as text to sit inside the cjbdxml element of the envelope. The same
                 // builder is then cleared and refilled, so after this call sb holds the envelope,
-                // not the report.
-                JointSubmitXMLHeadAndEnd(sb.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), sb, 5, "ZL1001", "ZL1001027", "ZLA0610241");
+                // not the report. An ampersand is escaped for the body and again for the envelope.
+                JointSubmitXMLHeadAndEnd(sb.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), sb, 5, "ZL1001", "ZL1001027", "ZLA0610241");
                 // Commas are stripped again because the envelope text added in the helper may
                 // contain them. Any comma in a name or amount is removed, so "1,234.50" is sent as
                 // "1234.50".
@@ -438,7 +438,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 // values always match.
                 sbNew.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
                 sbNew.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sbNew.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sbNew.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
 
                 sbNew.Append("<zlbsdlDm>" + zlbsdlDm + "</zlbsdlDm>" + Environment.NewLine);
                 sbNew.Append("<zlbsxlDm>" + zlbsxlDm + "</zlbsxlDm>" + Environment.NewLine);

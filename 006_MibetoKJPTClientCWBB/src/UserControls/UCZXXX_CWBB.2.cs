@@ -824,8 +824,9 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sb.Append("</taxML>" + Environment.NewLine);
                 // The first argument is an escaped copy of the body with commas removed. The same
                 // StringBuilder is passed as well, and the return value is read from it
-                // afterwards, so whatever that call leaves in sb is what gets sent.
-                JointSubmitXMLHeadAndEnd(sb.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), sb, 3, "ZL1001", "ZL1001025", "ZLA0610223");
+                // afterwards, so whatever that call leaves in sb is what gets sent. An ampersand is
+                // escaped for the body and again for the envelope.
+                JointSubmitXMLHeadAndEnd(sb.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), sb, 3, "ZL1001", "ZL1001025", "ZLA0610223");
                 // Commas are removed from the whole payload, so an amount shown as "1,234.00" is
                 // sent as "1234.00". A comma inside a name is dropped as well.
                 string Input = sb.ToString().Replace(",", "");

@@ -42,7 +42,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sbNew.Append(@"<zlbsuuid></zlbsuuid>" + System.Environment.NewLine);
                 sbNew.Append(@"<djxh>" + App.SelectedQYXX.QYBZZD_1 + @"</djxh>" + System.Environment.NewLine);//登记序号企业
                 sbNew.Append(@"<nsrsbh>" + App.SelectedQYXX.QYSH + @"</nsrsbh>" + System.Environment.NewLine);//企业税号
-                sbNew.Append(@"<nsrmc>" + App.SelectedQYXX.QYMC + @"</nsrmc>" + System.Environment.NewLine);//企业名称
+                sbNew.Append(@"<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + @"</nsrmc>" + System.Environment.NewLine);//企业名称
                 sbNew.Append(@"<zlbsdlDm>" + zlbsdlDm + @"</zlbsdlDm>" + System.Environment.NewLine);//征收项目
                 sbNew.Append(@"<zlbsxlDm>" + zlbsxlDm + @"</zlbsxlDm>" + System.Environment.NewLine);//征疏品目
                 sbNew.Append(@"<zllx>1</zllx>" + System.Environment.NewLine);

@@ -326,8 +326,8 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 			catch (Exception ex)
 			{
 				Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表月季报>保存", App.SelectedQYXX.QYSH, "false", ex.Message);
-				// The failure is logged, then rethrown to the caller.
-				throw ex;
+				// The failure is logged, then shown.
+				Common.ShowSystemErrorMesssgeBoxMibeto(ex);
 			}
 		}
 
