@@ -287,6 +287,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                     {
                         Mibeto.KJPT.Client.Commons.Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表年报>打开",
                                                                              App.SelectedQYXX.QYSH, "false", GLYWWLBaseData.returnMessage);
+                        ldwindow.Close();
                         Mibeto.KJPT.Client.Commons.Common.ShowMesssgeBoxMibeto(MibetoMessageType.错误, GLYWWLBaseData.returnMessage);
                         Mibeto.KJPT.Client.Commons.Common.CloseTabItemByUserControl(this);
                     }));

@@ -638,15 +638,12 @@ namespace Mibeto.KJPT.Client.AssetReport
         {
             try
             {
-                // Any exception from PrintLoading is rethrown out of this click handler. No
-                // message box is shown here, so the exception goes on to the WPF dispatcher.
+                // Any exception from PrintLoading is shown here, as btnOutPut_Click does.
                 PrintLoading();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // The bare throw keeps the original stack trace. This catch block does nothing
-                // besides rethrow.
-                throw;
+                Common.ShowErrorMesssgeBoxMibeto(ex.Message);
             }
             
         }
@@ -688,7 +685,7 @@ namespace Mibeto.KJPT.Client.AssetReport
             catch (Exception ex)
             {
                 // Only the exception's Message is shown. The exception is handled here and does
-                // not leave the click handler, unlike in btnPrint_Click.
+                // not leave the click handler, as in btnPrint_Click.
                 Common.ShowErrorMesssgeBoxMibeto(ex.Message);
             }
         }

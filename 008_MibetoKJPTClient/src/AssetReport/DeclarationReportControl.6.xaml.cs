@@ -71,7 +71,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                         if (!d)
                         {
                             strXml.Append("	<qygdxxGridlbVO>");
-                            strXml.Append("<gdmc>" + item.GDMC + "</gdmc>");
+                            strXml.Append("<gdmc>" + System.Security.SecurityElement.Escape(item.GDMC) + "</gdmc>");
                             // The code fields pass through GetCodes before output. The raw grid
                             // text is never sent for these.
                             String gdlx = GetCodes(item.GDLX);
@@ -103,7 +103,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                     }
                     strXml.Append("</qygdxxGrid>");
                     strXml.Append("<jbxxForm>");
-                    strXml.Append("	<nsrmc>" + TaxpayerNameBox.Text + "</nsrmc>");
+                    strXml.Append("	<nsrmc>" + System.Security.SecurityElement.Escape(TaxpayerNameBox.Text) + "</nsrmc>");
                     String zcdzgjdq = GetCodes(RegAddressCountryBox.Text);
                     strXml.Append("	<zcdgj>" + zcdzgjdq + "</zcdgj>");
                     String zcdzsf = GetCodes(RegAddressProvinceBox.Text);
@@ -119,9 +119,9 @@ namespace Mibeto.KJPT.Client.AssetReport
                     strXml.Append("	<jyddjs>" + jydzdzs + "</jyddjs>");
                     if (!String.IsNullOrEmpty(BusinessScopeBox.Text))
                     {
-                        // Only '<' and '>' are replaced here, so the business scope text cannot
+                        // '&', '<' and '>' are replaced here, so the business scope text cannot
                         // open a tag. For example, "a<b" becomes "a&lt;b".
-                        strXml.Append("	<jyfw>" + BusinessScopeBox.Text.Replace("<", "&lt;").Replace(">", "&gt;") + "</jyfw>");
+                        strXml.Append("	<jyfw>" + BusinessScopeBox.Text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</jyfw>");
                     }
                     else
                     {
@@ -233,7 +233,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                     strXml.Append("	<jzbwb>" + zzbwb + "</jzbwb>");
                     String sfqyjtzzkgqy = GroupControlledYesToggle.IsChecked == true ? "1" : (GroupControlledNoToggle.IsChecked == true ? "0" : "");
                     strXml.Append("	<sfqyjtzzkgqy>" + sfqyjtzzkgqy + "</sfqyjtzzkgqy>");
-                    strXml.Append("	<qyjtzzkgqymc>" + GroupControllerNameBox.Text + "</qyjtzzkgqymc>");
+                    strXml.Append("	<qyjtzzkgqymc>" + System.Security.SecurityElement.Escape(GroupControllerNameBox.Text) + "</qyjtzzkgqymc>");
                     String zzkgqyszgj = GetCodes(GroupControlChainBox.Text);
                     strXml.Append("	<zzkgqyszgj>" + zzkgqyszgj + "</zzkgqyszgj>");
                     String sfgbbsqy = GuaranteeYesToggle.IsChecked == true ? "1" : (GuaranteeNoToggle.IsChecked == true ? "0" : "");
@@ -318,19 +318,19 @@ namespace Mibeto.KJPT.Client.AssetReport
                         }
                         strXml.Append("<rzrqq>" + rzrqq + "</rzrqq>");
                         strXml.Append("<rzrqz>" + rzrqz + "</rzrqz>");
-                        strXml.Append("<wtfmc>" + item.WRFMC + "</wtfmc>");
+                        strXml.Append("<wtfmc>" + System.Security.SecurityElement.Escape(item.WRFMC) + "</wtfmc>");
                         strXml.Append("	</qygjglryxxGridlbVO>");
                     }
                     strXml.Append("</qygjglryxxGrid>");
                     strXml.Append("<nsrxxForm>");
                     strXml.Append("	<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>");
-                    strXml.Append("	<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>");
+                    strXml.Append("	<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>");
                     // The period start and end come from the report status entry keyed by the
                     // selected taxpayer ID and voucherTypeCode. That entry must exist before this
                     // runs.
                     strXml.Append("	<skssqq>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][voucherTypeCode].SBSSQQ).ToString("yyyy-MM-dd") + "</skssqq>");
                     strXml.Append("	<skssqz>" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][voucherTypeCode].SBSSQZ).ToString("yyyy-MM-dd") + "</skssqz>");
-                    strXml.Append("	<fddbr>" + App.SelectedQYXX.QYFRDB + "</fddbr>");
+                    strXml.Append("	<fddbr>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYFRDB) + "</fddbr>");
                     strXml.Append("	<kjzgmc>1234</kjzgmc>");
                     // The filing date and the fill-in date are both the local date at the moment
                     // the XML is built.
@@ -456,7 +456,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                     foreach (var item in glgxbGridEntity)
                     {
                         strXml.Append("	<glgxbGridlbVO>");
-                        strXml.Append("<glfmc>" + item.GLFMC + "</glfmc>");
+                        strXml.Append("<glfmc>" + System.Security.SecurityElement.Escape(item.GLFMC) + "</glfmc>");
                         String glflx = GetCodes(item.GLFLX);
                         strXml.Append("<gdglflxDm>" + glflx + "</gdglflxDm>");
                         String gjdq = GetCodes(item.GJDQ);
@@ -537,7 +537,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                                 // Only the text after the first '|' is kept. For example, "A|B"
                                 // gives "B". With no '|', IndexOf returns -1, so the whole name is
                                 // sent.
-                                strXml.Append("<glfmc>" + item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1) + "</glfmc>");
+                                strXml.Append("<glfmc>" + System.Security.SecurityElement.Escape(item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1)) + "</glfmc>");
                             }
                             else
                             {
@@ -607,7 +607,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                         {
                             if (!String.IsNullOrEmpty(item.GLFMC))
                             {
-                                strXml.Append("<glfmc>" + item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1) + "</glfmc>");
+                                strXml.Append("<glfmc>" + System.Security.SecurityElement.Escape(item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1)) + "</glfmc>");
                             }
                             else
                             {
@@ -674,7 +674,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                         {
                             if (!String.IsNullOrEmpty(item.GLFMC))
                             {
-                                strXml.Append("<glfmc>" + item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1) + "</glfmc>");
+                                strXml.Append("<glfmc>" + System.Security.SecurityElement.Escape(item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1)) + "</glfmc>");
                             }
                             else
                             {
@@ -741,7 +741,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                         {
                             if (!String.IsNullOrEmpty(item.GLFMC))
                             {
-                                strXml.Append("<glfmc>" + item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1) + "</glfmc>");
+                                strXml.Append("<glfmc>" + System.Security.SecurityElement.Escape(item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1)) + "</glfmc>");
                             }
                             else
                             {
@@ -807,7 +807,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                         {
                             if (!String.IsNullOrEmpty(item.GLFMC))
                             {
-                                strXml.Append("<glfmc>" + item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1) + "</glfmc>");
+                                strXml.Append("<glfmc>" + System.Security.SecurityElement.Escape(item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1)) + "</glfmc>");
                             }
                             else
                             {
@@ -844,7 +844,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                         strXml.Append("<gljylx>" + item.GLJYLX + "</gljylx>");
                         if (!String.IsNullOrEmpty(item.GLFMC))
                         {
-                            strXml.Append("<glfmc>" + item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1) + "</glfmc>");
+                            strXml.Append("<glfmc>" + System.Security.SecurityElement.Escape(item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1)) + "</glfmc>");
                         }
                         else
                         {
@@ -870,7 +870,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                         strXml.Append("<gljylx>" + item.GLJYLX + "</gljylx>");
                         if (!String.IsNullOrEmpty(item.GLFMC))
                         {
-                            strXml.Append("<glfmc>" + item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1) + "</glfmc>");
+                            strXml.Append("<glfmc>" + System.Security.SecurityElement.Escape(item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1)) + "</glfmc>");
                         }
                         else
                         {
@@ -931,7 +931,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                         {
                             if (!String.IsNullOrEmpty(item.GLFMC))
                             {
-                                strXml.Append("<glfmc>" + item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1) + "</glfmc>");
+                                strXml.Append("<glfmc>" + System.Security.SecurityElement.Escape(item.GLFMC.Substring(item.GLFMC.IndexOf("|") + 1)) + "</glfmc>");
                             }
                             else
                             {
@@ -987,7 +987,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                         {
                             strXml.Append("	<qwwgdqkGridlbVO>");
                             // The shareholder name here goes through GetCodes, unlike the G000000
-                            // shareholder name, which is sent raw.
+                            // shareholder name, which is sent as typed (XML-escaped).
                             String gdmc = GetCodes(item.GDMC);
                             strXml.Append("<gdmc>" + gdmc + "</gdmc>");
                             String gdlxDm = GetCodes(item.GDLX);
@@ -1029,8 +1029,8 @@ namespace Mibeto.KJPT.Client.AssetReport
                     foreach (var item in cyfxxGridEntity)
                     {
                         strXml.Append("	<cyfxxGridlbVO>");
-                        strXml.Append("<cbftxymc>" + item.CBFTXYMC + "</cbftxymc>");
-                        strXml.Append("<xygcyfmc>" + item.XYGCYFMC + "</xygcyfmc>");
+                        strXml.Append("<cbftxymc>" + System.Security.SecurityElement.Escape(item.CBFTXYMC) + "</cbftxymc>");
+                        strXml.Append("<xygcyfmc>" + System.Security.SecurityElement.Escape(item.XYGCYFMC) + "</xygcyfmc>");
                         String gjhdqszDm = GetCodes(item.GJDQ);
                         strXml.Append("<gjhdqszDm>" + gjhdqszDm + "</gjhdqszDm>");
                         String glgxlxDm = GetCodes(item.GLGXLX);
@@ -1090,7 +1090,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                     foreach (var item in jbxxGridEntity)
                     {
                         strXml.Append("	<jbxxGridlbVO>");
-                        strXml.Append("<cbftxymc>" + item.CBFTXY + "</cbftxymc>");
+                        strXml.Append("<cbftxymc>" + System.Security.SecurityElement.Escape(item.CBFTXY) + "</cbftxymc>");
                         String cbftxysjnrlxDm = GetCodes(item.YXSJNR);
                         strXml.Append("<cbftxysjnrlxDm>" + cbftxysjnrlxDm + "</cbftxysjnrlxDm>");
                         String qdrq1 = "", xyqxq = "", xyqxz = "";
@@ -1152,7 +1152,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                         foreach (M_SB_GN2016_JWGLXXEntity model in glfxxhjLV)
                         {
                             strXml.Append("	<glfxxhjlbVO>");
-                            strXml.Append("<nsrmc>" + model.NSRMC + "</nsrmc>");
+                            strXml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(model.NSRMC) + "</nsrmc>");
                             // The ID is cut after the first '|' as with party names. NSRSBH must
                             // not be null here.
                             strXml.Append("<nsrsbh>" + model.NSRSBH.Substring(model.NSRSBH.IndexOf("|") + 1) + "</nsrsbh>");
@@ -1331,7 +1331,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                             strXml.Append("	<kgqyywhdxxGridlbVO>");
                             String country = GetCodes(model.GJDQ);
                             strXml.Append("<gjhdqszDm>" + country + "</gjhdqszDm>");
-                            strXml.Append("<cystmc>" + model.STMC + "</cystmc>");
+                            strXml.Append("<cystmc>" + System.Security.SecurityElement.Escape(model.STMC) + "</cystmc>");
                             strXml.Append("<zcszd>" + model.STZCDZ + "</zcszd>");
                             // Anything other than true, including an unset value, is written as
                             // "0".
@@ -1379,7 +1379,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                             strXml.Append("	<kgqyywhdxxywbGridlbVO>");
                             String country = GetCodes(model.GJDQ);
                             strXml.Append("<gjhdqszDm>" + country + "</gjhdqszDm>");
-                            strXml.Append("<cystmc>" + model.STMC + "</cystmc>");
+                            strXml.Append("<cystmc>" + System.Security.SecurityElement.Escape(model.STMC) + "</cystmc>");
                             strXml.Append("<zcszd>" + model.STZCDZ + "</zcszd>");
                             String yffy = (model.YF == true) ? "1" : "0";
                             strXml.Append("<yffy>" + yffy + "</yffy>");

@@ -51,7 +51,8 @@ namespace Mibeto.KJPT.Client.GLYWWL.ReportShowWindows
         public void GLYWWL_Show(string sbuuid, UC_GYXXEntity curEntity)
         {
             // The loading window is shown during the service call and the parsing. It is closed
-            // before the modal report opens and in the catch, so it never stays over the report.
+            // before the modal report opens, before an error reply is shown and in the catch, so
+            // it never stays over the report.
             LoadlingWindow loading = new LoadlingWindow();
             try
             {
@@ -1764,6 +1765,7 @@ namespace Mibeto.KJPT.Client.GLYWWL.ReportShowWindows
                 {
                     // The service's own message is appended so the user sees why the report could
                     // not be opened.
+                    loading.Close();
                     Common.ShowErrorMesssgeBoxMibeto("打开已申报信息出错，返回消息：" + str_MSG);
                     return;
                 }
