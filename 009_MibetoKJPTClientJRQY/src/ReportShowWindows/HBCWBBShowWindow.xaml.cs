@@ -292,12 +292,11 @@ namespace Mibeto.KJPT.Client.JRQY.ReportShowWindows
             catch (Exception ex)
             {
                 #region 调用执行上传方法
-                // The failure is recorded with its message before the exception is rethrown to the
-                // caller.
+                // The failure is recorded with its message and then shown, as print does.
                 Common.ExecuteDataWriteBack("数据统计", "网上申报>申报信息查询>已申报财务报表查询>已申报信息查询-查询-导出", App.SelectedQYXX.QYSH, "false", ex.Message);
                 #endregion
 
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
 
             }
         }

@@ -1014,7 +1014,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 sbNew.Append(@"<zlbsuuid></zlbsuuid>" + Environment.NewLine);
                 sbNew.Append(@"<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
                 sbNew.Append(@"<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sbNew.Append(@"<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sbNew.Append(@"<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 sbNew.Append(@"<zlbsdlDm>" + zlbsdlDm + "</zlbsdlDm>" + Environment.NewLine);
                 sbNew.Append(@"<zlbsxlDm>" + zlbsxlDm + "</zlbsxlDm>" + Environment.NewLine);
                 sbNew.Append(@"<zllx>1</zllx>" + Environment.NewLine);
@@ -1250,7 +1250,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 sbNew.Append(@"</taxML>");
                  
                 //将业务报文转义后嵌入外层报文
-                JointSubmitXMLHeadAndEnd(sbNew.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), sbNew, 4, "ZL1001", "ZL1001045", "ZLA0610275");
+                // An ampersand is escaped for the body and again for the envelope.
+                JointSubmitXMLHeadAndEnd(sbNew.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""), sbNew, 4, "ZL1001", "ZL1001045", "ZLA0610275");
                 // Commas are stripped again over the whole envelope. This also covers the taxpayer
                 // name and the header values written by JointSubmitXMLHeadAndEnd.
                 return sbNew.ToString().Replace(",", "");

@@ -1124,6 +1124,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         this.Dispatcher.Invoke(new Action(() =>
                         {
                             Common.ExecuteDataWriteBack("数据统计", strTJNR, Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYSH, "false", this.Name);
+                            ldwindow.Close();
                             Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, dtbFinance.returnMessage);
                             Common.CloseTabItemByUserControl(this);
                         }));
@@ -1794,7 +1795,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 // The whole inner document is entity-escaped here, after "*" and "," have been
                 // stripped, so that it travels as the text of the cjbdxml element rather than as
                 // child markup. Reordering these replacements would escape the outer wrapper as
-                // well.
+                // well. An ampersand is escaped for the body and again for the envelope.
+                innerXML = innerXML.Replace("&", "&amp;amp;");
                 innerXML = innerXML.Replace("<", "&lt;");
                 innerXML = innerXML.Replace(">", "&gt;");
 
@@ -1807,7 +1809,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 allXML.Append("<zlbsuuid></zlbsuuid>" + Environment.NewLine);
                 allXML.Append("<djxh>" + Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
                 allXML.Append("<nsrsbh>" + Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                allXML.Append("<nsrmc>" + Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                allXML.Append("<nsrmc>" + System.Security.SecurityElement.Escape(Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 allXML.Append("<zlbsdlDm>ZL1001</zlbsdlDm>" + Environment.NewLine);
                 allXML.Append("<zlbsxlDm>ZL1001002</zlbsxlDm>" + Environment.NewLine);
                 allXML.Append("<zllx>1</zllx>" + Environment.NewLine);

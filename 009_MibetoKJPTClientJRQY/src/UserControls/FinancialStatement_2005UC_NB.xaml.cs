@@ -931,6 +931,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 				{
 					this.Dispatcher.Invoke(new Action(() =>
 					{
+						ldwindow.Close();
 						Common.ShowMesssgeBoxMibeto(MibetoMessageType.ERROR, financialBaseDataEntity.returnMessage);
 						Common.ExecuteDataWriteBack("数据统计", strTJNR, App.SelectedQYXX.QYSH, "false", this.Name);
 						Common.CloseTabItemByUserControl(this);
@@ -1591,8 +1592,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 			string dataBW = sb.ToString().Replace("*", "");
 			dataBW = dataBW.Replace(",", "");
 			// After this step every tag of the inner document reads as &lt;tag&gt;. The outer
-			// parser sees one text node rather than nested elements. The ampersand itself is not
-			// escaped here, so a literal & in a name or value stays as it is.
+			// parser sees one text node rather than nested elements. An ampersand is escaped for
+			// the body and again for the envelope.
+			dataBW = dataBW.Replace("&", "&amp;amp;");
 			dataBW = dataBW.Replace("<", "&lt;");
 			dataBW = dataBW.Replace(">", "&gt;");
 
@@ -1604,7 +1606,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 			sb2.Append("<zlbsuuid></zlbsuuid>" + Environment.NewLine);
 			sb2.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
 			sb2.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-			sb2.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+			sb2.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
 			sb2.Append("<zlbsdlDm>ZL1001</zlbsdlDm>" + Environment.NewLine);
 			sb2.Append("<zlbsxlDm>ZL1001002</zlbsxlDm>" + Environment.NewLine);
 			sb2.Append("<zllx>1</zllx>" + Environment.NewLine);

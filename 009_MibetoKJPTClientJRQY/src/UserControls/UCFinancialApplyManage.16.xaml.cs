@@ -134,7 +134,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         // of statement blocks above, three here.
                         JointSubmitXMLHeadAndEnd(new JointSubmitXMLHeadAndEndEntity()
                         {
-                            XML = ZB.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                            // An ampersand is escaped for the body and again for the envelope.
+                            XML = ZB.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                             zlsl = 3,
                             zlbsdlDm = "ZL1001",
                             zlbsxlDm = "ZL1001003",
@@ -429,7 +430,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         // removed.
                         JointSubmitXMLHeadAndEnd(new JointSubmitXMLHeadAndEndEntity()
                         {
-                            XML = ZB.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                            // An ampersand is escaped for the body and again for the envelope.
+                            XML = ZB.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                             zlsl = 4,
                             zlbsdlDm = "ZL1001",
                             zlbsxlDm = "ZL1001001",
@@ -603,7 +605,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         // zlsl is 4, matching the four VO blocks written for the bank statements.
                         JointSubmitXMLHeadAndEnd(new JointSubmitXMLHeadAndEndEntity()
                         {
-                            XML = ZB.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                            // The header escapes the company name; '&' is escaped again for the envelope.
+                            XML = ZB.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                             zlsl = 4,
                             zlbsdlDm = "ZL1001",
                             zlbsxlDm = "ZL1001036",
@@ -764,7 +767,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         // statements.
                         JointSubmitXMLHeadAndEnd(new JointSubmitXMLHeadAndEndEntity()
                         {
-                            XML = ZB.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                            // The header escapes the company name; '&' is escaped again for the envelope.
+                            XML = ZB.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                             zlsl = 4,
                             zlbsdlDm = "ZL1001",
                             zlbsxlDm = "ZL1001038",
@@ -981,7 +985,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         // statements.
                         JointSubmitXMLHeadAndEnd(new JointSubmitXMLHeadAndEndEntity()
                         {
-                            XML = ZB.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                            // The header escapes the company name; '&' is escaped again for the envelope.
+                            XML = ZB.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                             zlsl = 4,
                             zlbsdlDm = "ZL1001",
                             zlbsxlDm = "ZL1001037",
@@ -1143,7 +1148,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         // blocks are written in this case; there is no cash-flow block.
                         JointSubmitXMLHeadAndEnd(new JointSubmitXMLHeadAndEndEntity()
                         {
-                            XML = ZB.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
+                            // The header escapes the company name; '&' is escaped again for the envelope.
+                            XML = ZB.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", ""),
                             zlsl = 3,
                             zlbsdlDm = "ZL1001",
                             zlbsxlDm = "ZL1001039",

@@ -169,6 +169,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     this.Dispatcher.Invoke(new Action(() =>
                     {
                         Common.ExecuteDataWriteBack("数据统计", strTJNR, App.SelectedQYXX.QYSH, "false", FinancialBaseDataInformation.returnMessage);
+                        ldwindow.Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.MessageError, FinancialBaseDataInformation.returnMessage);
                         Common.CloseTabItemByUserControl(this);
                         return;

@@ -31,10 +31,10 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 sb.Append("<syyhljbqkbVO>");
                 sb.Append("<syyhljbqkbxxGridlb></syyhljbqkbxxGridlb>" + Environment.NewLine);
                 sb.Append("<NsrxxFormVO>" + Environment.NewLine);
-                // Values go in by plain concatenation with no escaping, so a name containing '&'
-                // or '<' yields XML the schema check will reject.
+                // The company name is XML-escaped, so a name containing '&' or '<' does not break
+                // the XML.
                 sb.Append("<nsrsbh>" + Commons.App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sb.Append("<nsrmc>" + Commons.App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(Commons.App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The filing date is always the local machine's current date, while the period
                 // start and end come from SSKSRQ and SSJSRQ.
                 sb.Append("<bsrq>" + System.DateTime.Now.ToString("yyyy-MM-dd") + "</bsrq>" + Environment.NewLine);
@@ -151,7 +151,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 sbNew.Append("<zlbsuuid></zlbsuuid>" + Environment.NewLine);
                 sbNew.Append("<djxh>" + Commons.App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
                 sbNew.Append("<nsrsbh>" + Commons.App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sbNew.Append("<nsrmc>" + Commons.App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sbNew.Append("<nsrmc>" + System.Security.SecurityElement.Escape(Commons.App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 sbNew.Append("<zlbsdlDm>" + entity.zlbsdlDm + "</zlbsdlDm>" + Environment.NewLine);
                 sbNew.Append("<zlbsxlDm>" + entity.zlbsxlDm + "</zlbsxlDm>" + Environment.NewLine);
                 sbNew.Append("<zllx>1</zllx>" + Environment.NewLine);

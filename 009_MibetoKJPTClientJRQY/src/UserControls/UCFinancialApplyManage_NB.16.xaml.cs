@@ -138,10 +138,11 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         // The entity gets an escaped copy of the body, taken before
                         // JointSubmitXMLHeadAndEnd runs. It therefore holds only the taxML
                         // document up to its closing tag. Angle brackets become &lt; and &gt; so
-                        // the whole document can be carried as element text. Every comma is
+                        // the whole document can be carried as element text; an ampersand is
+                        // escaped for the body and again for the envelope. Every comma is
                         // removed, from amounts and equally from QYMC, item captions and any other
                         // text written above.
-                        xml1222.XML = SB_TXMLFile.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
+                        xml1222.XML = SB_TXMLFile.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
                         // zlsl equals the number of statement sections written above: balance
                         // sheet, income statement and cash flow. Keep it in step if a section is
                         // added or dropped.
@@ -402,7 +403,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         }
                         SB_TXMLFile.Append("</taxML>" + Environment.NewLine);
                         JointSubmitXMLHeadAndEndEntity xml1013 = new JointSubmitXMLHeadAndEndEntity();
-                        xml1013.XML = SB_TXMLFile.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
+                        // An ampersand is escaped for the body and again for the envelope.
+                        xml1013.XML = SB_TXMLFile.ToString().Replace("&", "&amp;amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
                         // zlsl equals the four sections written above: balance sheet, income
                         // statement, cash flow and equity changes.
                         xml1013.zlsl = 4;
@@ -612,7 +614,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 
                         SB_TXMLFile.Append("</taxML>" + Environment.NewLine);
                         JointSubmitXMLHeadAndEndEntity xml606 = new JointSubmitXMLHeadAndEndEntity();
-                        xml606.XML = SB_TXMLFile.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
+                        // The header escapes the company name; '&' is escaped again for the envelope.
+                        xml606.XML = SB_TXMLFile.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
                         // Four sections are written in this case: balance sheet, income statement,
                         // cash flow and equity changes.
                         xml606.zlsl = 4;
@@ -803,7 +806,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 
                         SB_TXMLFile.Append("</taxML>" + Environment.NewLine);
                         JointSubmitXMLHeadAndEndEntity xml607 = new JointSubmitXMLHeadAndEndEntity();
-                        xml607.XML = SB_TXMLFile.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
+                        // The header escapes the company name; '&' is escaped again for the envelope.
+                        xml607.XML = SB_TXMLFile.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
                         // Four sections are written in this case: balance sheet, income statement,
                         // cash flow and equity changes.
                         xml607.zlsl = 4;
@@ -1047,7 +1051,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 
                         SB_TXMLFile.Append("</taxML>" + Environment.NewLine);
                         JointSubmitXMLHeadAndEndEntity xml605 = new JointSubmitXMLHeadAndEndEntity();
-                        xml605.XML = SB_TXMLFile.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
+                        // The header escapes the company name; '&' is escaped again for the envelope.
+                        xml605.XML = SB_TXMLFile.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
                         // Four sections are written in this case: balance sheet, income statement,
                         // cash flow and equity changes.
                         xml605.zlsl = 4;
@@ -1236,7 +1241,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 
                         SB_TXMLFile.Append("</taxML>" + Environment.NewLine);
                         JointSubmitXMLHeadAndEndEntity xml609 = new JointSubmitXMLHeadAndEndEntity();
-                        xml609.XML = SB_TXMLFile.ToString().Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
+                        // The header escapes the company name; '&' is escaped again for the envelope.
+                        xml609.XML = SB_TXMLFile.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace(",", "");
                         // Only three sections are written in this case: balance sheet, income
                         // statement and equity changes, with no cash-flow section.
                         xml609.zlsl = 3;

@@ -551,6 +551,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     this.Dispatcher.Invoke(new Action(() =>
                     {
                         Mibeto.KJPT.Client.Commons.Common.ExecuteDataWriteBack("数据统计", strTJNR, App.SelectedQYXX.QYSH, "false", FBDEnt.returnMessage);
+                        ldwindow.Close();
                         Mibeto.KJPT.Client.Commons.Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, FBDEnt.returnMessage);
                         Mibeto.KJPT.Client.Commons.Common.CloseTabItemByUserControl(this);
                     }));
