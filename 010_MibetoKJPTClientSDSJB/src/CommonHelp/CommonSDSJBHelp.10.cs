@@ -23,8 +23,8 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
         private static string JointSubmitXML()
         {
             // Builds the quarterly B-class return as plain text. Values from the report grid are
-            // appended without XML escaping, so the grid and the company fields must not contain
-            // markup characters.
+            // appended without XML escaping, so the grid must not contain markup characters. The
+            // company name is escaped.
             try
             {
                 //构建XML文档头
@@ -42,7 +42,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                 // before calling Submit, so that order must be kept.
                 sb.Append("<nsrsbh>" + Commons.App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
                 sb.Append("<djxh>" + Commons.App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
-                sb.Append("<nsrmc>" + Commons.App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(Commons.App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // GetServerDataTime is called separately for tbrq, sbrq and the headAffix sbrq. A
                 // call made just across midnight can give them different dates.
                 sb.Append("<tbrq>" + Commons.Common.GetServerDataTime().ToString("yyyyMMdd") + "</tbrq>" + Environment.NewLine);

@@ -52,11 +52,11 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                 sbsubmitXML.Append(@"<qysdsczzsyjdSbbdxxVO bbh=""String"" xmlbh=""String"" xmlmc=""String"">" + System.Environment.NewLine);
                 sbsubmitXML.Append(@"<qysdsyjdyjnssbbal>" + System.Environment.NewLine);
                 sbsubmitXML.Append(@"<sbbhead>" + System.Environment.NewLine);
-                // Values are concatenated in without any XML escaping. A company name containing
-                // "&", "<" or ">" makes the document malformed. The same applies to every other
-                // free-text value appended below.
+                // Values are concatenated in without XML escaping, except the company, branch and
+                // shareholder names and the legal representative, which are escaped. Any other
+                // free-text value containing "&", "<" or ">" makes the document malformed.
                 sbsubmitXML.Append(@"<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                sbsubmitXML.Append(@"<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                sbsubmitXML.Append(@"<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                 // Filing date, period start and period end go through the same converter, so all
                 // three share one date format.
                 sbsubmitXML.Append(@"<sbrq1>" + Common.ConvertToStringForJS(SDSJBAInitData.dtTBRQ) + "</sbrq1>" + System.Environment.NewLine);
@@ -623,9 +623,9 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
 
                 //受理信息
                 sbsubmitXML.Append(@"<slxx>" + System.Environment.NewLine);
-                sbsubmitXML.Append(@"<fddbr>" + App.SelectedQYXX.QYFRDB + "</fddbr>" + System.Environment.NewLine);
+                sbsubmitXML.Append(@"<fddbr>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYFRDB) + "</fddbr>" + System.Environment.NewLine);
                 sbsubmitXML.Append(@"<smrq></smrq>" + System.Environment.NewLine);
-                sbsubmitXML.Append(@"<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                sbsubmitXML.Append(@"<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                 sbsubmitXML.Append(@"<dlsbzjjgzyzjhm></dlsbzjjgzyzjhm>" + System.Environment.NewLine);
                 sbsubmitXML.Append(@"<zgswjgDm></zgswjgDm>" + System.Environment.NewLine);
                 sbsubmitXML.Append(@"<hjzg></hjzg>" + System.Environment.NewLine);
@@ -2084,7 +2084,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     // than falling back to empty.
                     if (!string.IsNullOrEmpty(SDSJBAInitData.QYSDS_FZJGSDSFPB_2014_NSRMC.Trim()))
                     {
-                        sbsubmitXML.Append(@"<zjgmc>" + SDSJBAInitData.QYSDS_FZJGSDSFPB_2014_NSRMC.Trim() + "</zjgmc>" + System.Environment.NewLine);
+                        sbsubmitXML.Append(@"<zjgmc>" + System.Security.SecurityElement.Escape(SDSJBAInitData.QYSDS_FZJGSDSFPB_2014_NSRMC.Trim()) + "</zjgmc>" + System.Environment.NewLine);
                     }
                     else
                     {
@@ -2224,7 +2224,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                             //a.2.167.分支机构名称[FZJGMC]
                             if (!string.IsNullOrEmpty(varFZJGXX.FZJGMC))
                             {
-                                sbsubmitXML.Append(@"<fzjgmc>" + varFZJGXX.FZJGMC + "</fzjgmc>" + System.Environment.NewLine);
+                                sbsubmitXML.Append(@"<fzjgmc>" + System.Security.SecurityElement.Escape(varFZJGXX.FZJGMC) + "</fzjgmc>" + System.Environment.NewLine);
                             }
                             else
                             {
@@ -2390,7 +2390,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                         //（1）受让企业的境内股权（投资）企业名称
                         if (!string.IsNullOrEmpty(SB_JMQYCGWGQYXXBGB_BT.WGQYMC.Trim()))
                         {
-                            sbsubmitXML.Append(@"<wgqyzwmc>" + SB_JMQYCGWGQYXXBGB_BT.WGQYMC.Trim() + "</wgqyzwmc>" + System.Environment.NewLine);
+                            sbsubmitXML.Append(@"<wgqyzwmc>" + System.Security.SecurityElement.Escape(SB_JMQYCGWGQYXXBGB_BT.WGQYMC.Trim()) + "</wgqyzwmc>" + System.Environment.NewLine);
                         }
                         else
                         {
@@ -2408,7 +2408,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                         //（3）受让企业的境外股权（投资）企业名称
                         if (!string.IsNullOrEmpty(SB_JMQYCGWGQYXXBGB_BT.WGQYMC_WW.Trim()))
                         {
-                            sbsubmitXML.Append(@"<wgqywwmc>" + SB_JMQYCGWGQYXXBGB_BT.WGQYMC_WW.Trim() + "</wgqywwmc>" + System.Environment.NewLine);
+                            sbsubmitXML.Append(@"<wgqywwmc>" + System.Security.SecurityElement.Escape(SB_JMQYCGWGQYXXBGB_BT.WGQYMC_WW.Trim()) + "</wgqywwmc>" + System.Environment.NewLine);
                         }
                         else
                         {
@@ -2464,7 +2464,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                                 sbsubmitXML.Append(@"<cywgqyTenGdxx>" + System.Environment.NewLine);
                                 if (!string.IsNullOrEmpty(listJMQYCGWGQYXXBGB_MX1[i].CGGDMC))
                                 {
-                                    sbsubmitXML.Append(@"<cggdzwmc>" + listJMQYCGWGQYXXBGB_MX1[i].CGGDMC + "</cggdzwmc>" + System.Environment.NewLine);
+                                    sbsubmitXML.Append(@"<cggdzwmc>" + System.Security.SecurityElement.Escape(listJMQYCGWGQYXXBGB_MX1[i].CGGDMC) + "</cggdzwmc>" + System.Environment.NewLine);
                                 }
                                 else
                                 {
@@ -2472,7 +2472,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                                 }
                                 if (!string.IsNullOrEmpty(listJMQYCGWGQYXXBGB_MX1[i].CGGDMC_WW))
                                 {
-                                    sbsubmitXML.Append(@"<cggdwwmc>" + listJMQYCGWGQYXXBGB_MX1[i].CGGDMC_WW + "</cggdwwmc>" + System.Environment.NewLine);
+                                    sbsubmitXML.Append(@"<cggdwwmc>" + System.Security.SecurityElement.Escape(listJMQYCGWGQYXXBGB_MX1[i].CGGDMC_WW) + "</cggdwwmc>" + System.Environment.NewLine);
                                 }
                                 else
                                 {

@@ -311,6 +311,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                 {
                     this.Dispatcher.Invoke(new Action(() =>
                     {
+                        ldwindow.Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, IncomeTaxABaseData.returnMessage);
                         Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>所得税月季报>打开", App.SelectedQYXX.QYSH, "false", IncomeTaxABaseData.returnMessage);
                         Common.CloseTabItemByUserControl(this);

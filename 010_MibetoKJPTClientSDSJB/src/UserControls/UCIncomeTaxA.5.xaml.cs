@@ -407,10 +407,10 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
             }
             catch (Exception ex)
             {
-                // The loading window is topmost, so it is closed before rethrowing to keep it from
-                // covering the error.
+                // The loading window is topmost, so it is closed before the error is shown to keep
+                // it from covering the error.
                 ldwindow.Close();
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         #endregion

@@ -49,7 +49,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                     sb.Append("<qysdshdzsyjdndsb>");
                     sb.Append("<nsrxxFrom>");
                     sb.Append("	<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>");
-                    sb.Append("	<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>");
+                    sb.Append("	<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>");
                     sb.Append("	<skssqq>" + dtSSKSSJ.ToString("yyyy-MM-dd") + "</skssqq>");
                     sb.Append("	<skssqz>" + dtSSJSSJ.ToString("yyyy-MM-dd") + "</skssqz>");
                     sb.Append("	<sbsxDm1>11</sbsxDm1>");
@@ -137,7 +137,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                     sb.Append("<publicHead>" + Environment.NewLine);
                     sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
                     sb.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
-                    sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                    sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                     // GetServerDataTime is called separately for tbrq, sbrq and the headAffix
                     // sbrq. A call made just across midnight can therefore yield different dates
                     // within one document.

@@ -98,11 +98,10 @@ namespace Mibeto.KJPT.Client.SDSJB.Windows
             catch (Exception ex)
             {
 
-                // Failures are logged with the exception message and then rethrown, so the
-                // statistics record is written even though the error propagates.
+                // Failures are logged with the exception message and then shown, as export does.
                 Common.ExecuteDataWriteBack("数据统计", "网上申报>申报信息查询>已申报信息查询>已申报信息查询-查询-打印",
                     App.SelectedQYXX.QYSH, "false", ex.Message);
-                throw;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
