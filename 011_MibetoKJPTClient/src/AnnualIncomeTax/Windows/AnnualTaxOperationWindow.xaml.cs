@@ -1602,7 +1602,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
 					xmls.Append(Common.GetApplyRowForCommon(txtZWCZ_ZMJZ.Text, "zwzmjz"));
 					// The tax rows are read by fixed position from the full grid source, deleted
 					// rows included, so the grid must hold at least twelve rows in a fixed order;
-					// fewer rows throw an index exception that the catch block rethrows.
+					// fewer rows throw an index exception that the catch block shows.
 					xmls.Append(Common.GetApplyRowForCommon(zwczmxs[0].XMJE1, "zwrczywjsjc"));
 					xmls.Append(Common.GetApplyRowForCommon(zwczmxs[0].XMJE2, "yfzkjsjc"));
 					xmls.Append(Common.GetApplyRowForCommon(zwczmxs[1].XMJE2, "qtyfkjsjc"));
@@ -2202,9 +2202,8 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
             }
 			catch (Exception ex)
 			{
-				// The exception is rethrown with throw ex, so the original stack trace is lost and
-				// the caller sees this line as the source.
-				throw ex;
+				// The error is shown here, as the other click handlers do.
+				Common.ShowSystemErrorMesssgeBoxMibeto(ex);
 			}
         }
 		#endregion

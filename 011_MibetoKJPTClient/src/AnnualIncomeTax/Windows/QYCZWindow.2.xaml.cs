@@ -78,7 +78,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 SaveAnnualIncomeTaxReportEntity sr = new SaveAnnualIncomeTaxReportEntity();
                 var m_SaveReportEntity = new M_SaveReportEntity();
                 // Convert.ToDateTime throws if the stored period-end string cannot be parsed. The
-                // exception reaches the catch at the bottom and is rethrown, so the save is
+                // exception reaches the catch at the bottom and is shown, so the save is
                 // abandoned.
                 SSJSRQ = Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQZ);
                 // The dictionary is recreated on every save, so any entries from an earlier click
@@ -1869,9 +1869,9 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
             }
             catch (Exception ex)
             {
-                // Rethrowing with "throw ex" resets the stack trace to this line. Any SaveNBSDS
-                // arrays assigned before the failure stay assigned.
-                throw ex;
+                // The error is shown here, as the other click handlers do. Any SaveNBSDS arrays
+                // assigned before the failure stay assigned.
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         #endregion

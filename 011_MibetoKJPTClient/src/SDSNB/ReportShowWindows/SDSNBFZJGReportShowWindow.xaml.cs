@@ -1135,8 +1135,8 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
             catch (Exception ex)
             {
                 Common.ExecuteDataWriteBack("数据统计", "网上申报>申报信息查询>已申报信息查询>已申报信息查询-查询-导出", App.SelectedQYXX.QYSH, "false", ex.Message);
-                // Unlike print, the error is rethrown after logging instead of being shown here.
-                throw;
+                // As print does, the error is shown after logging.
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         private void ExportExcel(string savePath)

@@ -64,7 +64,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                         // SelectSingleNode returns null if the node is absent, so a response
                         // without returnMessage or returnCode throws NullReferenceException here.
-                        // The catch block then rethrows it.
+                        // The catch block then shows it.
                         string returnMessage = Convert.ToString(xmlDocumentKKXX.SelectSingleNode("taxML/business/returnMessage").InnerText);
                         string returnCode = Convert.ToString(xmlDocumentKKXX.SelectSingleNode("taxML/business/returnCode").InnerText);
 
@@ -183,8 +183,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             catch (Exception ex)
             {
                 ldwindow.Close();
-                // "throw ex" resets the stack trace to this method.
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 

@@ -18,7 +18,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
         /// <summary>
         /// Builds the annual branch return as one GBK-declared XML string by plain concatenation,
-        /// so field values are inserted without XML escaping. The profit and tax blocks under
+        /// so field values are inserted without XML escaping, except the company, head office and
+        /// branch names, which are escaped. The profit and tax blocks under
         /// nsrJsYj, sndPjeYj and swjgQdfsYj are always zero; only the allocation section and the
         /// branch list carry user data.
         /// </summary>
@@ -38,7 +39,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 sbXML.Append(@"<publicHead>" + Environment.NewLine);
 
                 sbXML.Append(@"<nsrsbh>" + App.SelectedQYXX.QYSH + @"</nsrsbh>" + Environment.NewLine);
-                sbXML.Append(@"<nsrmc>" + App.SelectedQYXX.QYMC + @"</nsrmc>" + Environment.NewLine);
+                sbXML.Append(@"<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + @"</nsrmc>" + Environment.NewLine);
                 // The filing date comes from serverDate instead of the local clock.
                 sbXML.Append(@"<tbrq>" + serverDate.ToString("yyyy-MM-dd") + @"</tbrq>" + Environment.NewLine);
                 sbXML.Append(@"<djxh>" + App.SelectedQYXX.QYBZZD_1 + @"</djxh>" + Environment.NewLine);
@@ -263,7 +264,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 // trimmed before both the emptiness check and the write.
                 if (!String.IsNullOrEmpty(branchNameTextBox.Text.Trim()))
                 {
-                    sbXML.Append(@"<zjgMc>" + branchNameTextBox.Text.Trim() + "</zjgMc>" + Environment.NewLine);
+                    sbXML.Append(@"<zjgMc>" + System.Security.SecurityElement.Escape(branchNameTextBox.Text.Trim()) + "</zjgMc>" + Environment.NewLine);
                 }
                 else
                 {
@@ -324,7 +325,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                             }
                             if (!String.IsNullOrEmpty(item.FZJGMC))
                             {
-                                sbXML.Append(@"<fzjgMc>" + item.FZJGMC + "</fzjgMc>" + Environment.NewLine);
+                                sbXML.Append(@"<fzjgMc>" + System.Security.SecurityElement.Escape(item.FZJGMC) + "</fzjgMc>" + Environment.NewLine);
                             }
                             else
                             {

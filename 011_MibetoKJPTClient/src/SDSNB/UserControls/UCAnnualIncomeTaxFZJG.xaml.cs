@@ -329,6 +329,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     this.Dispatcher.Invoke(new Action(() =>
                     {
                         Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表年报>打开", App.SelectedQYXX.QYSH, "false", CorporateIncomeTaxAFZJGBaseDataEntity.returnMessage);
+                        ldwindow.Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, CorporateIncomeTaxAFZJGBaseDataEntity.returnMessage);
                         Common.CloseTabItemByUserControl(this);
                     }));

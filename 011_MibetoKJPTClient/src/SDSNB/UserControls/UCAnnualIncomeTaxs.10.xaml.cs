@@ -129,10 +129,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             }
             catch (Exception ex)
             {
-                // The loading window is closed before rethrowing so it does not stay on top after
-                // an error. "throw ex" resets the stack trace.
+                // The loading window is closed before the error is shown so it does not stay on
+                // top after an error.
                 ldwindow.Close();
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
 
         }

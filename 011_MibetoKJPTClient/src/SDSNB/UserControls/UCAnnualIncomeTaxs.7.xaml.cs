@@ -506,10 +506,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     Common.ShowMesssgeBoxMibeto(MibetoMessageType.Confirmation, "风险效验通过，请单击提交按钮将报表提交到国税局！");
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {                
-                // Rethrown unchanged, so the caller sees the original exception.
-                throw;
+                // Shown as btnSave_Click does.
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
     }

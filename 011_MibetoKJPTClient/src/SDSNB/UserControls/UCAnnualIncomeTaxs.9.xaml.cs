@@ -270,9 +270,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     ReportDataGrid.ItemsSource = ReorgWindow.SaveNBSDS.listSB_SDSNBA_CZ_CLBG;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                throw;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
@@ -306,7 +306,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
@@ -337,7 +337,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         #endregion

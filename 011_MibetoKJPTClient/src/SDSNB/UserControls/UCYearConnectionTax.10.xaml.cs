@@ -28,8 +28,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             // Builds the annual related-party dealings report as one XML string, in the fixed
             // element order the submission expects. Values are joined in as plain text, so
             // whatever a field or grid cell holds ends up in the document unchanged, apart from
-            // the comma removal at the end. Any exception, such as a missing report-status entry
-            // or a date that will not parse, reaches the caller and no partial XML is returned.
+            // the comma removal at the end and the XML escaping of the company, legal
+            // representative, related-party and free item names. Any exception, such as a
+            // missing report-status entry or a date that will not parse, reaches the caller and
+            // no partial XML is returned.
             try
             {
                 // Always "N" here. It is written into tjfsxx/czdwtz at the end and is never
@@ -65,7 +67,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 //登记注册类型代码
                 stbProjectXML.Append(Common.GetApplyRowForCommon(App.SelectedQYXX.QYBZZD_1, "djxh", false));
                 //纳税人名称
-                stbProjectXML.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                stbProjectXML.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                 //填报日期
                 stbProjectXML.Append("<tbrq>" + Common.GetServerDataTime().ToString("yyyyMMdd") + "</tbrq>" + System.Environment.NewLine);
                 //所属期起
@@ -114,11 +116,11 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 //实际年度
                 stbProjectXML.Append("<ssnd>" + Convert.ToDateTime(LabelTaxYear.Content).ToString("yyyy") + "</ssnd>" + System.Environment.NewLine);
                 //纳税人名称
-                stbProjectXML.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                stbProjectXML.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                 //纳税人识别号
                 stbProjectXML.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
                 //法定代表人
-                stbProjectXML.Append("<fddbr>" + App.SelectedQYXX.QYFRDB + "</fddbr>" + System.Environment.NewLine);
+                stbProjectXML.Append("<fddbr>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYFRDB) + "</fddbr>" + System.Environment.NewLine);
                 //联系电话
                 stbProjectXML.Append("<lxdh>" + App.SelectedQYXX.LXDH + "</lxdh>" + System.Environment.NewLine);
                 //申报日期
@@ -145,7 +147,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         {
                             stbProjectXML.Append("<fb1Mxxx>" + System.Environment.NewLine);
                             //关联方名称
-                            stbProjectXML.Append(Common.GetApplyRowForCommon(Fb1Entity.GLFMC, "glfmc", true));
+                            stbProjectXML.Append(Common.GetApplyRowForCommon(System.Security.SecurityElement.Escape(Fb1Entity.GLFMC), "glfmc", true));
                             //纳税人识别号
                             stbProjectXML.Append(Common.GetApplyRowForCommon(Fb1Entity.NSRSBH, "nsrsbh", true));
                             // Writes one name/code pair for each selected country or region. In
@@ -598,7 +600,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         // holding the text the user entered in QZ.
                         if (ckjList[_idxSYQ] == "qzqtxm")
                         {
-                            stbProjectXML.Append("<xmmc>" + itemEntity.QZ + "</xmmc>" + System.Environment.NewLine);
+                            stbProjectXML.Append("<xmmc>" + System.Security.SecurityElement.Escape(itemEntity.QZ) + "</xmmc>" + System.Environment.NewLine);
                         }
 
                         stbProjectXML.Append("<sr>" + System.Environment.NewLine);

@@ -491,10 +491,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             }
             catch (Exception ex)
             {
-                // The loading window is closed before the exception goes up, so it does not stay
+                // The loading window is closed before the error is shown, so it does not stay
                 // open on top after a failed query or payment.
                 ldwindow.Close();
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
     }
