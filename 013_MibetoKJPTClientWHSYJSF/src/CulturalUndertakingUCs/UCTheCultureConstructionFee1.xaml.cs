@@ -806,6 +806,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                             }
                             else
                             {
+                                ldwindow.Close();
                                 Common.ShowErrorMesssgeBoxMibeto("暂未查询到缴款信息，请稍候重试。");
                                 return;
                             }
@@ -843,7 +844,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
             catch (Exception ex)
             {
                 ldwindow.Close();
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
@@ -1803,6 +1804,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                     {
                         this.Dispatcher.Invoke(new Action(() =>
                         {
+                            ldwindow.Close();
                             Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, dataEntity.returnMessage);
                             Common.CloseTabItemByUserControl(this);
                         }));
@@ -2156,7 +2158,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                 jointXml.Append("<head>" + Environment.NewLine);
                 jointXml.Append("<publicHead>" + Environment.NewLine);
                 jointXml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                jointXml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                jointXml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 jointXml.Append("<tbrq>" + serverDate.ToString("yyyyMMdd") + "</tbrq>" + Environment.NewLine);
                 jointXml.Append("<sssq>" + Environment.NewLine);
                 jointXml.Append("<rqQ>" + SSKSRQ.ToString("yyyyMMdd") + "</rqQ>" + Environment.NewLine);
@@ -2187,10 +2189,10 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                 {
                     jointXml.Append("<fb1mx>" + Environment.NewLine);
                     jointXml.Append("<kfpNsrsbh>" + entity.KPFNSRSBH + "</kfpNsrsbh>" + Environment.NewLine);
-                    jointXml.Append("<kpfDwmc>" + entity.KPFDWMC + "</kpfDwmc>" + Environment.NewLine);
+                    jointXml.Append("<kpfDwmc>" + System.Security.SecurityElement.Escape(entity.KPFDWMC) + "</kpfDwmc>" + Environment.NewLine);
                     jointXml.Append("<whsyPzzlDm>" + entity.PZZLValue + "</whsyPzzlDm>" + Environment.NewLine);
                     jointXml.Append("<fphm>" + entity.PZHM + "</fphm>" + Environment.NewLine);
-                    jointXml.Append("<fwxmMc>" + entity.WFXMMC + "</fwxmMc>" + Environment.NewLine);
+                    jointXml.Append("<fwxmMc>" + System.Security.SecurityElement.Escape(entity.WFXMMC) + "</fwxmMc>" + Environment.NewLine);
                     jointXml.Append("<je>" + GetSubmitValue(entity.JE) + "</je>" + Environment.NewLine);
                     jointXml.Append("</fb1mx>" + Environment.NewLine);
                 }

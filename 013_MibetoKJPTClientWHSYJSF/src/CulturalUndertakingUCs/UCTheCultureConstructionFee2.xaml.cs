@@ -1526,6 +1526,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                     {
                         this.Dispatcher.Invoke(new Action(() =>
                         {
+                            ldwindow.Close();
                             Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, dataEntity.returnMessage);
                             Common.CloseTabItemByUserControl(this);
                         }));
@@ -1879,7 +1880,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                 jointXml.Append("<head>" + Environment.NewLine);
                 jointXml.Append("<publicHead>" + Environment.NewLine);
                 jointXml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                jointXml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                jointXml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The fill date comes from the server clock read in Initialization, not from the
                 // local machine.
                 jointXml.Append("<tbrq>" + serverDate.ToString("yyyyMMdd") + "</tbrq>" + Environment.NewLine);

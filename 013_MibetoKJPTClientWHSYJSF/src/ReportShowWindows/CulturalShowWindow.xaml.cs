@@ -667,9 +667,8 @@ namespace Mibeto.KJPT.Client.WHSYJSF.ReportShowWindows
             catch (Exception ex)
             {
                 Common.ExecuteDataWriteBack("数据统计", "网上申报>申报信息查询>已申报信息查询>已申报信息查询-查询-导出", App.SelectedQYXX.QYSH, "false", ex.Message);
-                // The exception is recorded and then rethrown without showing a message, so it
-                // goes to the window's callers or to the application's handler.
-                throw;
+                // The exception is recorded and then shown, as print does.
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
