@@ -227,7 +227,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
             catch (Exception ex)
             {
                 ldwindow.Close();
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }   
         }
         /// <summary>

@@ -219,6 +219,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     this.Dispatcher.Invoke(new Action(() =>
                     {
                         //提示错误信息
+                        ldwindow.Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.ErrorMessage, returnEntity.returnMessage);
                         Common.CloseTabItemByUserControl(this);
                     }));

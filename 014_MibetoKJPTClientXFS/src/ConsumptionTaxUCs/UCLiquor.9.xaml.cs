@@ -41,7 +41,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 // so a company must be selected before this runs.
                 xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
                 xml.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
-                xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // Both the fill date here and sbrq in headAffix come from TBRQ, so the two dates
                 // always match.
                 xml.Append("<tbrq>" + TBRQ.ToString("yyyy-MM-dd") + "</tbrq>" + Environment.NewLine);
@@ -266,7 +266,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                             xml.Append("<mxxx>" + Environment.NewLine);
                             if (!string.IsNullOrEmpty(item.HM) && !item.HM.Equals("— —"))
                             {
-                                xml.Append("<hm>" + item.HM + "</hm>" + Environment.NewLine);
+                                xml.Append("<hm>" + System.Security.SecurityElement.Escape(item.HM) + "</hm>" + Environment.NewLine);
                             }
                             else
                             {
@@ -597,19 +597,18 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     xml.Append("</sbbXfs2008JlxfsFb3>" + Environment.NewLine);
                 }
                 // Schedule 4 is omitted completely when it has no live rows. Its text fields are
-                // written exactly as entered, and a null property concatenates as an empty
-                // element.
+                // written XML-escaped, and a null property concatenates as an empty element.
                 if (rdgLiquorFB4.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Delete).Count() > 0)
                 {
                     xml.Append("<sbbXfs2008JlxfsFb4>" + Environment.NewLine);
                     foreach (LiquorFB4Entity item in rdgLiquorFB4.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Delete))
                     {
                         xml.Append("<fb4Yhdbjqdxx>" + Environment.NewLine);
-                        xml.Append("<pm>" + item.PM + "</pm>" + Environment.NewLine);
-                        xml.Append("<gg>" + item.GG + "</gg>" + Environment.NewLine);
+                        xml.Append("<pm>" + System.Security.SecurityElement.Escape(item.PM) + "</pm>" + Environment.NewLine);
+                        xml.Append("<gg>" + System.Security.SecurityElement.Escape(item.GG) + "</gg>" + Environment.NewLine);
                         xml.Append("<ccjg>" + item.CCJG + "</ccjg>" + Environment.NewLine);
                         xml.Append("<hdJsjg>" + item.HDXFSZDJSJG + "</hdJsjg>" + Environment.NewLine);
-                        xml.Append("<bz>" + item.BZ + "</bz>" + Environment.NewLine);
+                        xml.Append("<bz>" + System.Security.SecurityElement.Escape(item.BZ) + "</bz>" + Environment.NewLine);
 
                         xml.Append("</fb4Yhdbjqdxx>" + Environment.NewLine);
                     }

@@ -190,8 +190,8 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                             string yzpzxh = null;
                             string iskk = null;
                             XmlNode exceList = OutputDoc.SelectSingleNode("taxML/business/returnData/kkxx");
-                            // A success with no item list is reported to the user and ends here,
-                            // leaving the loading window to the caller's flow.
+                            // A success with no item list closes the loading window, is reported to
+                            // the user and ends here.
                             if (exceList != null && exceList.ChildNodes.Count > 0)
                             {
                                 foreach (XmlNode node in exceList.ChildNodes)
@@ -230,6 +230,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                             }
                             else
                             {
+                                ldwindow.Close();
                                 Common.ShowErrorMesssgeBoxMibeto("暂未查询到缴款信息，请稍候重试。");
                                 return;
                             }
@@ -268,10 +269,10 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
             }
             catch (Exception ex)
             {
-                // The loading window is closed before rethrowing so it does not stay on top after
-                // a failure.
+                // The loading window is closed before the error is shown so it does not stay on
+                // top after a failure.
                 ldwindow.Close();
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 

@@ -407,6 +407,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 {
                     this.Dispatcher.Invoke(new Action(() =>
                     {
+                        ldwindow.Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.ErrorMessage, ctbDataEntity.returnMessage);
                         Common.CloseTabItemByUserControl(this);
                     }));

@@ -192,6 +192,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 {
                     this.Dispatcher.Invoke(new Action(() =>
                     {
+                        ldwindow.Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.ErrorMessage, consumptionTaxBaseDataEntity.returnMessage);
                         Common.CloseTabItemByUserControl(this);
                     }));

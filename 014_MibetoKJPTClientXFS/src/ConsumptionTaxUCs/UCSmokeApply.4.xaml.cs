@@ -31,8 +31,8 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
         private string JointSubmitXML()
         {
             // Builds the filing as plain text in a fixed element order: head, then main form,
-            // schedules 1 to 3, relief details, then headAffix. Values are not XML-escaped, so
-            // grid text goes into the document exactly as entered.
+            // schedules 1 to 3, relief details, then headAffix. The company name and the text
+            // cells of schedule 3 are XML-escaped; other values go in exactly as entered.
             try
             {
                 StringBuilder sbXXZL = new StringBuilder();
@@ -43,7 +43,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 sbXXZL.Append("<publicHead>" + Environment.NewLine);
                 sbXXZL.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
                 sbXXZL.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
-                sbXXZL.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sbXXZL.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 sbXXZL.Append("<tbrq>" + this.TBRQ.ToString("yyyyMMdd") + "</tbrq>" + Environment.NewLine);
                 sbXXZL.Append("<sssq>" + Environment.NewLine);
                 sbXXZL.Append("<rqQ>" + this.SSKSRQ.ToString("yyyyMMdd") + "</rqQ>" + Environment.NewLine);
@@ -272,13 +272,13 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     if (item.BES != BaseEntity.BaseEntityState.Kong)
                     {
                         sbXXZL.Append("<fb3Mxxx>" + Environment.NewLine);
-                        sbXXZL.Append(Common.GetApplyRowForCommon(item.Project, "jyph", false));
-                        sbXXZL.Append(Common.GetApplyRowForCommon(item.Project1, "yzbzgg", false));
+                        sbXXZL.Append(Common.GetApplyRowForCommon(System.Security.SecurityElement.Escape(item.Project), "jyph", false));
+                        sbXXZL.Append(Common.GetApplyRowForCommon(System.Security.SecurityElement.Escape(item.Project1), "yzbzgg", false));
                         sbXXZL.Append(Common.GetApplyRowForCommon(item.CL, "cl", true, true));
                         sbXXZL.Append(Common.GetApplyRowForCommon(item.XL, "xl", true, true));
                         sbXXZL.Append(Common.GetApplyRowForCommon(item.XFSJSJG, "xfsJsjg", true, true));
                         sbXXZL.Append(Common.GetApplyRowForCommon(item.XSE, "xse", true, true));
-                        sbXXZL.Append(Common.GetApplyRowForCommon(item.BZ, "beizhu", false));
+                        sbXXZL.Append(Common.GetApplyRowForCommon(System.Security.SecurityElement.Escape(item.BZ), "beizhu", false));
                         sbXXZL.Append("</fb3Mxxx>" + Environment.NewLine);
                     }
                 }

@@ -41,7 +41,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 xml.Append("<publicHead>" + Environment.NewLine);
                 xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
                 xml.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
-                xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 xml.Append("<tbrq>" + TBRQ.ToString("yyyy-MM-dd") + "</tbrq>" + Environment.NewLine);
                 xml.Append("<sssq>" + Environment.NewLine);
                 xml.Append("<rqQ>" + SSKSRQ.ToString("yyyy-MM-dd") + "</rqQ>" + Environment.NewLine);
@@ -70,7 +70,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 {
                     xml.Append("<zspmXx>" + Environment.NewLine);
                     xml.Append("<zspmDm>" + row.BBXMBM + "</zspmDm>" + Environment.NewLine);
-                    xml.Append("<ysxfpMc>" + row.XM + "</ysxfpMc>" + Environment.NewLine);
+                    xml.Append("<ysxfpMc>" + System.Security.SecurityElement.Escape(row.XM) + "</ysxfpMc>" + Environment.NewLine);
                     xml.Append("<blsl>" + GetSubmitValue(row.SYSL) + "</blsl>" + Environment.NewLine);
                     xml.Append("<xssl>" + GetSubmitValue(row.XSSL) + "</xssl>" + Environment.NewLine);
                     xml.Append("<xse>" + GetSubmitValue(row.XSE) + "</xse>" + Environment.NewLine);

@@ -271,7 +271,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 // window for this payment was created. In that case ldwindow still refers to an
                 // earlier window, or to none at all.
                 ldwindow.Close();
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 

@@ -112,7 +112,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 xml.Append("<publicHead>" + Environment.NewLine);
                 xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
                 xml.Append("<djxh>" + App.SelectedQYXX.QYBZZD_1 + "</djxh>" + Environment.NewLine);
-                xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 xml.Append("<tbrq>" + TBRQ.ToString("yyyy-MM-dd") + "</tbrq>" + Environment.NewLine);
                 xml.Append("<sssq>" + Environment.NewLine);
                 xml.Append("<rqQ>" + SSKSRQ.ToString("yyyy-MM-dd") + "</rqQ>" + Environment.NewLine);
@@ -145,7 +145,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         SedanCarZBEntity row = rdgXQCZB.DataSource[i];
                         xml.Append("<zspmXx>" + Environment.NewLine);
                         xml.Append("<zspmDm>" + XQCZSPMDM[i] + "</zspmDm>" + Environment.NewLine);
-                        xml.Append("<ysxfpMc>" + row.Project + "</ysxfpMc>" + Environment.NewLine);
+                        xml.Append("<ysxfpMc>" + System.Security.SecurityElement.Escape(row.Project) + "</ysxfpMc>" + Environment.NewLine);
                         xml.Append("<desl>" + GetSubmitValue(row.DESL) + "</desl>" + Environment.NewLine);
                         xml.Append("<blsl>" + GetSubmitValue(row.BLSLS) + "</blsl>" + Environment.NewLine);
                         xml.Append("<xssl>" + GetSubmitValue(row.XSSL) + "</xssl>" + Environment.NewLine);
@@ -197,7 +197,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     {
                         xml.Append("<fb2Zspmxx>" + Environment.NewLine);
                         xml.Append("<zspmDm>" + XQCZSPMDM[c] + "</zspmDm>" + Environment.NewLine);
-                        xml.Append("<ysxfpMc>" + rdgXQCZB.DataSource[c].Project + "</ysxfpMc>" + Environment.NewLine);
+                        xml.Append("<ysxfpMc>" + System.Security.SecurityElement.Escape(rdgXQCZB.DataSource[c].Project) + "</ysxfpMc>" + Environment.NewLine);
                         for (int r = 0; r < fb2Names.Length && r < rdgXQCFB2.DataSource.Count; r++)
                         {
                             object value = typeof(SedanCarFB2Entity).GetProperty(XQCFBColumn[c]).GetValue(rdgXQCFB2.DataSource[r], null);
