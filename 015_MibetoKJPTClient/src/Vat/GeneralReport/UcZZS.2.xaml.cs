@@ -323,7 +323,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
             xmldoc.XmlResolver = null;
             xmldoc.LoadXml(result);
             // SelectSingleNode returns null when a node is missing, and InnerText then throws. The
-            // catch block closes the loading window and rethrows.
+            // catch block closes the loading window and shows the error.
             string returnMessage = Convert.ToString(xmldoc.SelectSingleNode("taxML/business/returnMessage").InnerText);
             string returnCode = Convert.ToString(xmldoc.SelectSingleNode("taxML/business/returnCode").InnerText);
             // Only code "100" reads the debit list. Any other code leaves the list empty, yet the
@@ -420,9 +420,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
       catch (Exception ex)
       {
         ldwindow.Close();//隐藏 loading提示框
-        // Rethrowing with "throw ex" resets the stack trace to this line. The caller has to handle
-        // the exception, because it is not shown in a message box here.
-        throw ex;
+        Common.ShowSystemErrorMesssgeBoxMibeto(ex);
 
       }
     }

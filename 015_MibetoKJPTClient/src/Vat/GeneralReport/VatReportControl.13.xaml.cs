@@ -120,10 +120,10 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 				#endregion
 
 				#region 生成zzs申报主表文件
-				// The main return is assembled as raw text, not through an XML writer. Values
-				// taken from text boxes and grids are inserted without escaping, apart from the
-				// header's taxpayer name, so a character such as "<" or "&" in an address ends up
-				// in the XML unchanged.
+				// The main return is assembled as raw text, not through an XML writer. The
+				// taxpayer name, the legal representative and the addresses are XML-escaped, so a
+				// character such as "<" or "&" in them does not break the file; the other values
+				// are inserted as they are.
 				StringBuilder sbZzsFile = new StringBuilder();
 				sbZzsFile.Append("<?xml version=\"1.0\" encoding=\"GBK\"?>" + Environment.NewLine);
 				sbZzsFile.Append("<DZSBB>" + Environment.NewLine);
@@ -147,9 +147,9 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 				// elements. They are never filled from the screen.
 				sbZzsFile.Append("			<SB_NSSBB_KHYH/>" + Environment.NewLine);
 				sbZzsFile.Append("			<SB_NSSBB_YHZH/>" + Environment.NewLine);
-				sbZzsFile.Append("			<SB_NSSBB_FRXM>" + this.tbFRDBXM.Text + "</SB_NSSBB_FRXM>" + Environment.NewLine);
-				sbZzsFile.Append("			<SB_NSSBB_ZCDZ>" + this.tbZCDZ.Text + "</SB_NSSBB_ZCDZ>" + Environment.NewLine);
-				sbZzsFile.Append("			<SB_NSSBB_YYDZ>" + this.tbSCDZ.Text + "</SB_NSSBB_YYDZ>" + Environment.NewLine);
+				sbZzsFile.Append("			<SB_NSSBB_FRXM>" + System.Security.SecurityElement.Escape(this.tbFRDBXM.Text) + "</SB_NSSBB_FRXM>" + Environment.NewLine);
+				sbZzsFile.Append("			<SB_NSSBB_ZCDZ>" + System.Security.SecurityElement.Escape(this.tbZCDZ.Text) + "</SB_NSSBB_ZCDZ>" + Environment.NewLine);
+				sbZzsFile.Append("			<SB_NSSBB_YYDZ>" + System.Security.SecurityElement.Escape(this.tbSCDZ.Text) + "</SB_NSSBB_YYDZ>" + Environment.NewLine);
 				sbZzsFile.Append("			<SB_NSSBB_LXDH>" + this.tbDHHM.Text + "</SB_NSSBB_LXDH>" + Environment.NewLine);
 				sbZzsFile.Append("			<SB_NSSBB_SQR/>" + Environment.NewLine);
 				sbZzsFile.Append("			<SB_NSSBB_SMR/>" + Environment.NewLine);
@@ -230,7 +230,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 				// its own date format.
 				sbZzsFile.Append("			<SB_FLZLY_SKSSQ>" + Convert.ToDateTime(this.PeriodStartTextBox.Text).ToString("yyyyMM") + "</SB_FLZLY_SKSSQ>" + Environment.NewLine);
 				sbZzsFile.Append("			<SB_FLZLY_TBRQ>" + Convert.ToDateTime(this.FilingDateTextBox.Text).ToString("yyyy-MM-dd") + "</SB_FLZLY_TBRQ>" + Environment.NewLine);
-				sbZzsFile.Append("			<SB_FLZLY_NSRMC>" + this.tbNSRXM.Text + "</SB_FLZLY_NSRMC>" + Environment.NewLine);
+				sbZzsFile.Append("			<SB_FLZLY_NSRMC>" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "</SB_FLZLY_NSRMC>" + Environment.NewLine);
 				sbZzsFile.Append("		</SB_FLZLY_BTXX>" + Environment.NewLine);
 				sbZzsFile.Append("		<SB_FLZLY_MXXX>" + Environment.NewLine);
 				//一般计税
@@ -901,7 +901,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 				sbZzsFile.Append("		<SB_FLZLE_BTXX>" + Environment.NewLine);
 				sbZzsFile.Append("			<SB_FLZLE_SKSSQ>" + Convert.ToDateTime(this.PeriodStartTextBox.Text).ToString("yyyyMM") + "</SB_FLZLE_SKSSQ>" + Environment.NewLine);
 				sbZzsFile.Append("			<SB_FLZLE_TBRQ>" + Convert.ToDateTime(this.FilingDateTextBox.Text).ToString("yyyy-MM-dd") + "</SB_FLZLE_TBRQ>" + Environment.NewLine);
-				sbZzsFile.Append("			<SB_FLZLE_NSRMC>" + this.tbNSRXM.Text + "</SB_FLZLE_NSRMC>" + Environment.NewLine);
+				sbZzsFile.Append("			<SB_FLZLE_NSRMC>" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "</SB_FLZLE_NSRMC>" + Environment.NewLine);
 				sbZzsFile.Append("		</SB_FLZLE_BTXX>" + Environment.NewLine);
 				sbZzsFile.Append("		<SB_FLZLE_MXXX>" + Environment.NewLine);
 				sbZzsFile.Append("			<!-- 附表二明细一 -->" + Environment.NewLine);
@@ -1045,7 +1045,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 				sbZzsFile.Append("		<SB_FLZLS_BTXX>" + Environment.NewLine);
 				sbZzsFile.Append("			<SB_FLZLS_SKSSQ>" + Convert.ToDateTime(this.PeriodStartTextBox.Text).ToString("yyyyMM") + "</SB_FLZLS_SKSSQ>" + Environment.NewLine);
 				sbZzsFile.Append("			<SB_FLZLS_TBRQ>" + Convert.ToDateTime(this.FilingDateTextBox.Text).ToString("yyyyMMdd") + "</SB_FLZLS_TBRQ>" + Environment.NewLine);
-				sbZzsFile.Append("			<SB_FLZLS_NSRMC>" + this.tbNSRXM.Text + "</SB_FLZLS_NSRMC>" + Environment.NewLine);
+				sbZzsFile.Append("			<SB_FLZLS_NSRMC>" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "</SB_FLZLS_NSRMC>" + Environment.NewLine);
 				sbZzsFile.Append("		</SB_FLZLS_BTXX>" + Environment.NewLine);
 				sbZzsFile.Append("		<SB_FLZLS_MXXX>" + Environment.NewLine);
 				sbZzsFile.Append("			<SB_FLZLBDXX>" + Environment.NewLine);
@@ -1119,7 +1119,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 				sbZzsFile.Append("		<SB_FLZLS_BTXX>" + Environment.NewLine);
 				sbZzsFile.Append("			<SB_FLZLS_SKSSQ>" + Convert.ToDateTime(this.PeriodStartTextBox.Text).ToString("yyyyMM") + "</SB_FLZLS_SKSSQ>" + Environment.NewLine);
 				sbZzsFile.Append("			<SB_FLZLS_TBRQ>" + Convert.ToDateTime(this.FilingDateTextBox.Text).ToString("yyyyMMdd") + "</SB_FLZLS_TBRQ>" + Environment.NewLine);
-				sbZzsFile.Append("			<SB_FLZLS_NSRMC>" + this.tbNSRXM.Text + "</SB_FLZLS_NSRMC>" + Environment.NewLine);
+				sbZzsFile.Append("			<SB_FLZLS_NSRMC>" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "</SB_FLZLS_NSRMC>" + Environment.NewLine);
 				sbZzsFile.Append("		</SB_FLZLS_BTXX>" + Environment.NewLine);
 				sbZzsFile.Append("		<SB_FLZL_SEDJQK_MXXX>" + Environment.NewLine);
 				// Exactly two rows are read from schedule four, so its grid must hold at least two
@@ -1227,7 +1227,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 				sbZzsFile.Append("	<!-- 成品油购销存情况明细表 -->" + Environment.NewLine);
 				sbZzsFile.Append("	<SB_CPYGXCMX>" + Environment.NewLine);
 				sbZzsFile.Append("		<SB_CPYGXCMX_BTXX>" + Environment.NewLine);
-				sbZzsFile.Append("			<SB_CPYGXCMX_NSRMC>" + this.tbNSRXM.Text + "</SB_CPYGXCMX_NSRMC>" + Environment.NewLine);
+				sbZzsFile.Append("			<SB_CPYGXCMX_NSRMC>" + System.Security.SecurityElement.Escape(this.tbNSRXM.Text) + "</SB_CPYGXCMX_NSRMC>" + Environment.NewLine);
 				sbZzsFile.Append("			<SB_CPYGXCMX_SKSSQ>" + Convert.ToDateTime(this.PeriodStartTextBox.Text).ToString("yyyyMM") + "</SB_CPYGXCMX_SKSSQ>" + Environment.NewLine);
 				sbZzsFile.Append("		</SB_CPYGXCMX_BTXX>" + Environment.NewLine);
 				sbZzsFile.Append("		<SB_CPYGXCMX_MXXX>" + Environment.NewLine);
@@ -1449,7 +1449,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 				// RECORDCOUNT is taken from the grid's row count, and the loop below writes
 				// exactly one Record per row, so the two always agree. Company name and tax number
 				// come from App.SelectedQYXX, not from the screen boxes.
-				sbDeductFile.Append("<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + App.SelectedQYXX.QYMC + "\" SBRQ=\"" + Convert.ToDateTime(this.FilingDateTextBox.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + this.rdgVATTransportInvoiceDeduction.DataSource.Count + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + App.SelectedQYXX.QYMC + "\">" + Environment.NewLine);
+				sbDeductFile.Append("<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "\" SBRQ=\"" + Convert.ToDateTime(this.FilingDateTextBox.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + this.rdgVATTransportInvoiceDeduction.DataSource.Count + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "\">" + Environment.NewLine);
 				sbDeductFile.Append("<Records>" + Environment.NewLine);
 
 				for (int i = 0; i < rdgVATTransportInvoiceDeduction.DataSource.Count; i++)
@@ -1475,13 +1475,13 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 					{ sbDeductFile.Append("KPRQ=\"" + Convert.ToDateTime(this.rdgVATTransportInvoiceDeduction.DataSource[i].InvoiceDate).ToString("yyyy-MM-dd") + "\" "); }
 					else { sbDeductFile.Append("KPRQ=\"\" "); }
 					if (this.rdgVATTransportInvoiceDeduction.DataSource[i].TransportUnitName != null && !string.IsNullOrEmpty(this.rdgVATTransportInvoiceDeduction.DataSource[i].TransportUnitName.Trim()) && !this.rdgVATTransportInvoiceDeduction.DataSource[i].TransportUnitName.Equals("— —"))
-					{ sbDeductFile.Append("YSDWMC=\"" + this.rdgVATTransportInvoiceDeduction.DataSource[i].TransportUnitName + "\" "); }
+					{ sbDeductFile.Append("YSDWMC=\"" + System.Security.SecurityElement.Escape(this.rdgVATTransportInvoiceDeduction.DataSource[i].TransportUnitName) + "\" "); }
 					else { sbDeductFile.Append("YSDWMC=\"\" "); }
 					if (this.rdgVATTransportInvoiceDeduction.DataSource[i].TaxpayerNumberTransportUnits != null && !string.IsNullOrEmpty(this.rdgVATTransportInvoiceDeduction.DataSource[i].TaxpayerNumberTransportUnits.Trim()) && !this.rdgVATTransportInvoiceDeduction.DataSource[i].TaxpayerNumberTransportUnits.Equals("— —"))
 					{ sbDeductFile.Append("YSDWSWSBH=\"" + this.rdgVATTransportInvoiceDeduction.DataSource[i].TaxpayerNumberTransportUnits + "\" "); }
 					else { sbDeductFile.Append("YSDWSWSBH=\"\" "); }
 					if (this.rdgVATTransportInvoiceDeduction.DataSource[i].NameOfLocalTaxationBureau != null && !string.IsNullOrEmpty(this.rdgVATTransportInvoiceDeduction.DataSource[i].NameOfLocalTaxationBureau.Trim()) && !this.rdgVATTransportInvoiceDeduction.DataSource[i].NameOfLocalTaxationBureau.Equals("— —"))
-					{ sbDeductFile.Append("YSDWSWJGMC=\"" + this.rdgVATTransportInvoiceDeduction.DataSource[i].NameOfLocalTaxationBureau + "\" "); }
+					{ sbDeductFile.Append("YSDWSWJGMC=\"" + System.Security.SecurityElement.Escape(this.rdgVATTransportInvoiceDeduction.DataSource[i].NameOfLocalTaxationBureau) + "\" "); }
 					else { sbDeductFile.Append("YSDWSWJGMC=\"\" "); }
 					if (this.rdgVATTransportInvoiceDeduction.DataSource[i].LocalTaxationBureau != null && !string.IsNullOrEmpty(this.rdgVATTransportInvoiceDeduction.DataSource[i].LocalTaxationBureau.Trim()) && !this.rdgVATTransportInvoiceDeduction.DataSource[i].LocalTaxationBureau.Equals("— —"))
 					{ sbDeductFile.Append("YSDWSWJG=\"" + this.rdgVATTransportInvoiceDeduction.DataSource[i].LocalTaxationBureau + "\" "); }
@@ -1533,7 +1533,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 				sbBunkFile.Append("<SCHEMA NAME=\"HGWSPZDKL\" CHSNAME=\"增值税海关完税凭证抵扣清单\" SSSQ=\"" + Convert.ToDateTime(this.PeriodStartTextBox.Text).ToString("yyyyMM") + "\" CRC=\"" + BunkCRCName + "\">" + Environment.NewLine);
 				// RECORDCOUNT is taken from the customs grid's row count, so it agrees with the
 				// one-Record-per-row loop below.
-				sbBunkFile.Append("<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + App.SelectedQYXX.QYMC + "\" SBRQ=\"" + Convert.ToDateTime(this.FilingDateTextBox.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + this.rdgVATTheCustomsDutyOn.DataSource.Count + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + App.SelectedQYXX.QYMC + "\">" + Environment.NewLine);
+				sbBunkFile.Append("<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "\" SBRQ=\"" + Convert.ToDateTime(this.FilingDateTextBox.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + this.rdgVATTheCustomsDutyOn.DataSource.Count + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "\">" + Environment.NewLine);
 				sbBunkFile.Append("<Records>" + Environment.NewLine);
 
 				for (int i = 0; i < rdgVATTheCustomsDutyOn.DataSource.Count; i++)
@@ -1550,7 +1550,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 					{ sbBunkFile.Append("JKKADM=\"" + this.rdgVATTheCustomsDutyOn.DataSource[i].ImportPortNo + "\" "); }
 					else { sbBunkFile.Append("JKKADM=\"0\" "); }
 					if (this.rdgVATTheCustomsDutyOn.DataSource[i].ImportPortName != null && !string.IsNullOrEmpty(this.rdgVATTheCustomsDutyOn.DataSource[i].ImportPortName.Trim()) && !this.rdgVATTheCustomsDutyOn.DataSource[i].ImportPortName.Equals("— —"))
-					{ sbBunkFile.Append("JKKAMC=\"" + this.rdgVATTheCustomsDutyOn.DataSource[i].ImportPortName + "\" "); }
+					{ sbBunkFile.Append("JKKAMC=\"" + System.Security.SecurityElement.Escape(this.rdgVATTheCustomsDutyOn.DataSource[i].ImportPortName) + "\" "); }
 					else { sbBunkFile.Append("JKKAMC=\"0\" "); }
 					// The issue date is reformatted as yyyy-MM-dd. An unparseable value throws
 					// before this file is written.
@@ -1562,7 +1562,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 					else { sbBunkFile.Append("SE=\"0\" "); }
 					// BZ is the last attribute and closes the Record tag in both branches.
 					if (this.rdgVATTheCustomsDutyOn.DataSource[i].Remark != null && !string.IsNullOrEmpty(this.rdgVATTheCustomsDutyOn.DataSource[i].Remark.Trim()) && !this.rdgVATTheCustomsDutyOn.DataSource[i].Remark.Equals("— —"))
-					{ sbBunkFile.Append("BZ=\"" + this.rdgVATTheCustomsDutyOn.DataSource[i].Remark + "\"/>" + Environment.NewLine); }
+					{ sbBunkFile.Append("BZ=\"" + System.Security.SecurityElement.Escape(this.rdgVATTheCustomsDutyOn.DataSource[i].Remark) + "\"/>" + Environment.NewLine); }
 					else { sbBunkFile.Append("BZ=\"0\"/>" + Environment.NewLine); }
 				}
 				sbBunkFile.Append("</Records>" + Environment.NewLine);

@@ -281,6 +281,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 {
                     Dispatcher.Invoke(new Action(() =>
                     {
+                        ldwindow.Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, vatReportBaseData.returnMessage);
                         Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>所得税月季报>打开", App.SelectedQYXX.QYSH, "false", vatReportBaseData.returnMessage);
                         Common.CloseTabItemByUserControl(this);

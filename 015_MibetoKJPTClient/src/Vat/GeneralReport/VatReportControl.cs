@@ -54,7 +54,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<zzssyyybnsr_zb>" + System.Environment.NewLine);
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
                     // The filing-matter code 11 is fixed here, and it is sent again in the
@@ -149,7 +149,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<zzssyyybnsr01_bqxsqkmxb>" + System.Environment.NewLine);
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
                     xml.Append("</sbbhead>" + System.Environment.NewLine);
@@ -248,7 +248,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<zzssyyybnsr02_bqjxsemxb>" + System.Environment.NewLine);
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
                     xml.Append("</sbbhead>" + System.Environment.NewLine);
@@ -392,7 +392,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<zzssyyybnsr03_ysfwkcxmmx>" + System.Environment.NewLine);
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
                     xml.Append("</sbbhead>" + System.Environment.NewLine);
@@ -440,7 +440,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<zzssyyybnsr04_bqjxsemxb>" + System.Environment.NewLine);
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
                     xml.Append("</sbbhead>" + System.Environment.NewLine);
@@ -483,7 +483,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<zzssyyybnsr05_bdcfqdkjsb>" + System.Environment.NewLine);
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
                     xml.Append("</sbbhead>" + System.Environment.NewLine);
@@ -534,7 +534,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<sbbheadVO>" + System.Environment.NewLine);
 
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
 
@@ -575,7 +575,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<zzssyyybnsr_zzsysfpdkqd>" + System.Environment.NewLine);
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
                     xml.Append("</sbbhead>" + System.Environment.NewLine);
@@ -590,9 +590,9 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                             xml.Append("<fpzlDm>" + seg.InvoicesValue + "</fpzlDm>" + System.Environment.NewLine);
                             xml.Append("<fphm>" + seg.InvoiceNumber + "</fphm>" + System.Environment.NewLine);
                             xml.Append("<kprq>" + seg.InvoiceDate + "</kprq>" + System.Environment.NewLine);
-                            xml.Append("<ysdwMc>" + seg.TransportUnitName + "</ysdwMc>" + System.Environment.NewLine);
+                            xml.Append("<ysdwMc>" + System.Security.SecurityElement.Escape(seg.TransportUnitName) + "</ysdwMc>" + System.Environment.NewLine);
                             xml.Append("<ysdwNsrsbh>" + seg.TaxpayerNumberTransportUnits + "</ysdwNsrsbh>" + System.Environment.NewLine);
-                            xml.Append("<ysdwZgdfswjmc>" + seg.NameOfLocalTaxationBureau + "</ysdwZgdfswjmc>" + System.Environment.NewLine);
+                            xml.Append("<ysdwZgdfswjmc>" + System.Security.SecurityElement.Escape(seg.NameOfLocalTaxationBureau) + "</ysdwZgdfswjmc>" + System.Environment.NewLine);
                             xml.Append("<ysdwZgdfswjDm>" + seg.LocalTaxationBureau + "</ysdwZgdfswjDm>" + System.Environment.NewLine);
                             xml.Append(Common.GetApplyRowForCommon(seg.FreightAmount, "yfje"));
                             xml.Append(Common.GetApplyRowForCommon(seg.OffsetTheFreightAmount, "jsdkYfje"));
@@ -608,7 +608,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<zzssyyybnsr_cpygxcqkmxb>" + System.Environment.NewLine);
                     xml.Append("<sbbheadVO>" + System.Environment.NewLine);
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
                     xml.Append("</sbbheadVO>" + System.Environment.NewLine);
@@ -652,7 +652,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<zzssyyybnsr_bqdkjxsejgmxb>" + System.Environment.NewLine);
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
                     xml.Append("</sbbhead>" + System.Environment.NewLine);
@@ -675,7 +675,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<zzssyyybnsr_tljsjjnssbb>" + System.Environment.NewLine);
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
                     xml.Append("</sbbhead>" + System.Environment.NewLine);
@@ -922,7 +922,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<sbbheadVO>" + System.Environment.NewLine);
 
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
 
@@ -943,7 +943,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                         xml.Append(Common.GetApplyRowForCommon(rdgVATDXQYFZJG_MX1.DataSource[i].CBXSE.Trim(), "cbxse"));
                         xml.Append(Common.GetApplyRowForCommon(rdgVATDXQYFZJG_MX1.DataSource[i].SYSL.Trim(), "sysl"));
                         xml.Append(Common.GetApplyRowForCommon(rdgVATDXQYFZJG_MX1.DataSource[i].CBSE.Trim(), "cbse"));
-                        xml.Append(Common.GetApplyRowForCommon(rdgVATDXQYFZJG_MX1.DataSource[i].BZ.Trim(), "bz"));
+                        xml.Append(Common.GetApplyRowForCommon(System.Security.SecurityElement.Escape(rdgVATDXQYFZJG_MX1.DataSource[i].BZ.Trim()), "bz"));
 
                         xml.Append("</dxyjnzzsqkGridlbVO>" + System.Environment.NewLine);
                     }
@@ -970,7 +970,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                             xml.Append(Common.GetApplyRowForCommon(rdgVATDXQYFZJG_MX2.DataSource[i].JXSE, "jxse"));
                             xml.Append(Common.GetApplyRowForCommon(rdgVATDXQYFZJG_MX2.DataSource[i].JE, "je"));
                             xml.Append(Common.GetApplyRowForCommon(rdgVATDXQYFZJG_MX2.DataSource[i].PZZL, "pzzlDm1"));
-                            xml.Append(Common.GetApplyRowForCommon(rdgVATDXQYFZJG_MX2.DataSource[i].BZ, "bz"));
+                            xml.Append(Common.GetApplyRowForCommon(System.Security.SecurityElement.Escape(rdgVATDXQYFZJG_MX2.DataSource[i].BZ), "bz"));
 
                             xml.Append("</qdjxseGridlbVO>" + System.Environment.NewLine);
                         }
@@ -984,7 +984,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<zzssyyybnsr_hznsqyzzsfpb>" + System.Environment.NewLine);
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
                     xml.Append("</sbbhead>" + System.Environment.NewLine);
@@ -1022,9 +1022,9 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("</hznsqyzzsfpbGrid>" + System.Environment.NewLine);
 
                     xml.Append("<hznsqyzzsfpbForm>" + System.Environment.NewLine);
-                    xml.Append("<zjgnsrmc>" + txtZJG_NSRMC.Text + "</zjgnsrmc>" + System.Environment.NewLine);
-                    xml.Append("<fddbrxm>" + txtZJG_FDDBRMC.Text + "</fddbrxm>" + System.Environment.NewLine);
-                    xml.Append("<yydz>" + txtZJG_YYDZ.Text + "</yydz>" + System.Environment.NewLine);
+                    xml.Append("<zjgnsrmc>" + System.Security.SecurityElement.Escape(txtZJG_NSRMC.Text) + "</zjgnsrmc>" + System.Environment.NewLine);
+                    xml.Append("<fddbrxm>" + System.Security.SecurityElement.Escape(txtZJG_FDDBRMC.Text) + "</fddbrxm>" + System.Environment.NewLine);
+                    xml.Append("<yydz>" + System.Security.SecurityElement.Escape(txtZJG_YYDZ.Text) + "</yydz>" + System.Environment.NewLine);
                     if (cmbKHYH.SelectedIndex != -1) {
                         xml.Append("<khyh>" + cmbKHYH.SelectedValue + "</khyh>" + System.Environment.NewLine);
                     }
@@ -1076,7 +1076,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<zzssyyybnsr_ygzsffxcsmxb>" + System.Environment.NewLine);
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     // This schedule takes its period from its own text boxes rather than from the
                     // main return period.
                     xml.Append("<skssqq>" + Convert.ToDateTime(TextReverseTaxPeriodStart.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
@@ -1124,7 +1124,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<sbbheadVO>" + System.Environment.NewLine);
 
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(TextPostalPeriodStart.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(TextPostalPeriodEnd.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
 
@@ -1136,7 +1136,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     // rows.
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[9].XSE, "dbsdwllywcjjrqdsrje"));
 
-                    xml.Append("<qtyzfwDlsdwllywBz>" + vYZQY_MX1[7].BZ + "</qtyzfwDlsdwllywBz>" + System.Environment.NewLine);
+                    xml.Append("<qtyzfwDlsdwllywBz>" + System.Security.SecurityElement.Escape(vYZQY_MX1[7].BZ) + "</qtyzfwDlsdwllywBz>" + System.Environment.NewLine);
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[7].YDK, "qtyzfwDlsdwllywYdk"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[7].XSE, "qtyzfwDlsdwllywXse"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[7].YZL, "qtyzfwDlsdwllywYzl"));
@@ -1145,7 +1145,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[7].SYSL, "qtyzfwDlsdwllywSysl"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[7].CBSE, "qtyzfwDlsdwllywCbse"));
 
-                    xml.Append("<qtyzfwDljrbxywBz>" + vYZQY_MX1[6].BZ + "</qtyzfwDljrbxywBz>" + System.Environment.NewLine);
+                    xml.Append("<qtyzfwDljrbxywBz>" + System.Security.SecurityElement.Escape(vYZQY_MX1[6].BZ) + "</qtyzfwDljrbxywBz>" + System.Environment.NewLine);
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[6].YDK, "qtyzfwDljrbxywYdk"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[6].XSE, "qtyzfwDljrbxywXse"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[6].YZL, "qtyzfwDljrbxywYzl"));
@@ -1154,7 +1154,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[6].SYSL, "qtyzfwDljrbxywSysl"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[6].CBSE, "qtyzfwDljrbxywCbse"));
 
-                    xml.Append("<yztsfwBz>" + vYZQY_MX1[5].BZ + "</yztsfwBz>" + System.Environment.NewLine);
+                    xml.Append("<yztsfwBz>" + System.Security.SecurityElement.Escape(vYZQY_MX1[5].BZ) + "</yztsfwBz>" + System.Environment.NewLine);
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[5].YDK, "yztsfwYdk"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[5].XSE, "yztsfwXse"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[5].YZL, "yztsfwYzl"));
@@ -1163,7 +1163,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[5].SYSL, "yztsfwSysl"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[5].CBSE, "yztsfwCbse"));
 
-                    xml.Append("<yzpbfwBz>" + vYZQY_MX1[4].BZ + "</yzpbfwBz>" + System.Environment.NewLine);
+                    xml.Append("<yzpbfwBz>" + System.Security.SecurityElement.Escape(vYZQY_MX1[4].BZ) + "</yzpbfwBz>" + System.Environment.NewLine);
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[4].YDK, "yzpbfwYdk"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[4].XSE, "yzpbfwXse"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[4].YZL, "yzpbfwYzl"));
@@ -1172,7 +1172,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[4].SYSL, "yzpbfwSysl"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[4].CBSE, "yzpbfwCbse"));
 
-                    xml.Append("<qtBz>" + vYZQY_MX1[2].BZ + "</qtBz>" + System.Environment.NewLine);
+                    xml.Append("<qtBz>" + System.Security.SecurityElement.Escape(vYZQY_MX1[2].BZ) + "</qtBz>" + System.Environment.NewLine);
 
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[2].CBSE, "qtCbse"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[2].SYSL, "qtSysl"));
@@ -1182,7 +1182,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[2].YDK, "qtYdk"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[2].XSE, "qtXse"));
 
-                    xml.Append("<ypxsBz>" + vYZQY_MX1[1].BZ + "</ypxsBz>" + System.Environment.NewLine);
+                    xml.Append("<ypxsBz>" + System.Security.SecurityElement.Escape(vYZQY_MX1[1].BZ) + "</ypxsBz>" + System.Environment.NewLine);
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[1].CBSE, "ypxsCbse"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[1].SYSL, "ypxsSysl"));
                     xml.Append(Common.GetApplyRowForCommon(vYZQY_MX1[1].CBXSE, "ypxsCbxse"));
@@ -1204,7 +1204,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                             xml.Append(Common.GetApplyRowForCommon(seg.JE, "je"));
                             xml.Append(Common.GetApplyRowForCommon(seg.JXSE, "jxse"));
                             xml.Append("<rzhjhyf>" + seg.RZYF + "</rzhjhyf>" + System.Environment.NewLine);
-                            xml.Append("<bz>" + seg.BZ + "</bz>" + System.Environment.NewLine);
+                            xml.Append("<bz>" + System.Security.SecurityElement.Escape(seg.BZ) + "</bz>" + System.Environment.NewLine);
                             xml.Append("</zzsybnsrsb_qdjxseqkGridlb>" + System.Environment.NewLine);
                             i++;
                         }
@@ -1220,7 +1220,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
 
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(tbHZSSKSSJ.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(tbHZSSJSSJ.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
 
@@ -1270,10 +1270,10 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("</hznsqytycddjxGrid>" + System.Environment.NewLine);
 
                     xml.Append("<hznsqytycddForm>" + System.Environment.NewLine);
-                    xml.Append("<fddbrxm>" + tbHZNFDDBRMC.Text + "</fddbrxm>" + System.Environment.NewLine);
+                    xml.Append("<fddbrxm>" + System.Security.SecurityElement.Escape(tbHZNFDDBRMC.Text) + "</fddbrxm>" + System.Environment.NewLine);
                     xml.Append("<lxdh>" + tbHZNLXDH.Text + "</lxdh>" + System.Environment.NewLine);
-                    xml.Append("<yydz>" + tbHZNYYDZ.Text + "</yydz>" + System.Environment.NewLine);
-                    xml.Append("<khyh>" + tbHZNKSYH.Text + "</khyh>" + System.Environment.NewLine);
+                    xml.Append("<yydz>" + System.Security.SecurityElement.Escape(tbHZNYYDZ.Text) + "</yydz>" + System.Environment.NewLine);
+                    xml.Append("<khyh>" + System.Security.SecurityElement.Escape(tbHZNKSYH.Text) + "</khyh>" + System.Environment.NewLine);
                     xml.Append("<yhzh>" + tbHZNYHZH.Text + "</yhzh>" + System.Environment.NewLine);
                     xml.Append("<dhhm>" + tbHZNDHHM.Text + "</dhhm>" + System.Environment.NewLine);
                     xml.Append("<zgswjgshyj>" + i + "</zgswjgshyj>" + System.Environment.NewLine);
@@ -1295,7 +1295,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<sbbheadVO>" + System.Environment.NewLine);
 
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(TextRailwayPeriodStart.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(TextRailwayPeriodEnd.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
 
@@ -1334,7 +1334,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                             xml.Append(Common.GetApplyRowForCommon(seg.JE, "je"));
                             xml.Append("<rzhjhyf>" + seg.RZJHYF + "</rzhjhyf>" + System.Environment.NewLine);
                             xml.Append(Common.GetApplyRowForCommon(seg.JXSE, "jxse"));
-                            xml.Append("<bz>" + seg.BZ + "</bz>" + System.Environment.NewLine);
+                            xml.Append("<bz>" + System.Security.SecurityElement.Escape(seg.BZ) + "</bz>" + System.Environment.NewLine);
                             xml.Append("</qdjxseqkGridlb>" + System.Environment.NewLine);
                         }
                     }
@@ -1350,7 +1350,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
 
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(tbHKYSQYSSSSJ_Q.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(tbHKYSQYSSSSJ_Z.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
 
@@ -1372,7 +1372,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                             xml.Append("<bz></bz>" + System.Environment.NewLine);
                         }
                         else {
-                            xml.Append("<bz>" + seg.BZ + "</bz>" + System.Environment.NewLine);
+                            xml.Append("<bz>" + System.Security.SecurityElement.Escape(seg.BZ) + "</bz>" + System.Environment.NewLine);
                         }
                         xml.Append("</yjnzzsqkGridlbVO>" + System.Environment.NewLine);
                     }
@@ -1399,7 +1399,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                             if ((seg.BZ == null) || (seg.BZ == "— —" || seg.BZ.Trim() == "")) {
                                 xml.Append("<bz></bz>" + System.Environment.NewLine);
                             } else {
-                                xml.Append("<bz>" + seg.BZ + "</bz>" + System.Environment.NewLine);
+                                xml.Append("<bz>" + System.Security.SecurityElement.Escape(seg.BZ) + "</bz>" + System.Environment.NewLine);
                             }
                             xml.Append("</qdjxseqkGridlbVO>" + System.Environment.NewLine);
                             i++;
@@ -1420,7 +1420,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
 
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
 
@@ -1468,7 +1468,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<skzsForm>" + System.Environment.NewLine);
 
                     xml.Append("<qylxDm>" + EnterpriseTypeComboBox.SelectedValue + "</qylxDm>" + System.Environment.NewLine);
-                    xml.Append("<slsdljt>" + GroupNameTextBox.Text + "</slsdljt>" + System.Environment.NewLine);
+                    xml.Append("<slsdljt>" + System.Security.SecurityElement.Escape(GroupNameTextBox.Text) + "</slsdljt>" + System.Environment.NewLine);
                     xml.Append("<xsdl>" + i + "</xsdl>" + System.Environment.NewLine);
                     xml.Append("<dj>0</dj>" + System.Environment.NewLine);
                     xml.Append("<sdsr>0</sdsr>" + System.Environment.NewLine);
@@ -1500,7 +1500,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<sbbheadVO>" + System.Environment.NewLine);
 
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
 
@@ -1512,13 +1512,13 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     // Once the grid has any row, indexes 0 to 3 are read, so a non-empty grid must
                     // hold all four rows.
                     if (rdgYBNSR_NCPFB1.DataSource.Count() > 0) {
-                        xml.Append(Common.GetApplyRowForCommon(rdgYBNSR_NCPFB1.DataSource[3].BZ, "scjyBz", true, false));
+                        xml.Append(Common.GetApplyRowForCommon(System.Security.SecurityElement.Escape(rdgYBNSR_NCPFB1.DataSource[3].BZ), "scjyBz", true, false));
                         xml.Append(Common.GetApplyRowForCommon(rdgYBNSR_NCPFB1.DataSource[3].JXSE, "scjyJxse"));
-                        xml.Append(Common.GetApplyRowForCommon(rdgYBNSR_NCPFB1.DataSource[2].BZ, "zjxsBz", true, false));
+                        xml.Append(Common.GetApplyRowForCommon(System.Security.SecurityElement.Escape(rdgYBNSR_NCPFB1.DataSource[2].BZ), "zjxsBz", true, false));
                         xml.Append(Common.GetApplyRowForCommon(rdgYBNSR_NCPFB1.DataSource[2].JXSE, "zjxsJxse"));
-                        xml.Append(Common.GetApplyRowForCommon(rdgYBNSR_NCPFB1.DataSource[1].BZ, "schwCbfBz", true, false));
+                        xml.Append(Common.GetApplyRowForCommon(System.Security.SecurityElement.Escape(rdgYBNSR_NCPFB1.DataSource[1].BZ), "schwCbfBz", true, false));
                         xml.Append(Common.GetApplyRowForCommon(rdgYBNSR_NCPFB1.DataSource[1].JXSE, "schwCbfJxse"));
-                        xml.Append(Common.GetApplyRowForCommon(rdgYBNSR_NCPFB1.DataSource[0].BZ, "schwTrccfBz", true, false));
+                        xml.Append(Common.GetApplyRowForCommon(System.Security.SecurityElement.Escape(rdgYBNSR_NCPFB1.DataSource[0].BZ), "schwTrccfBz", true, false));
                         xml.Append(Common.GetApplyRowForCommon(rdgYBNSR_NCPFB1.DataSource[0].JXSE, "schwTrccfJxse"));
                     }
                     xml.Append("</ncphdkczzsjxsejsbGridlbVO>");
@@ -1535,7 +1535,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
 
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
 
@@ -1578,7 +1578,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<sbbheadVO>" + System.Environment.NewLine);
 
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
 
@@ -1615,7 +1615,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
 
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
 
@@ -1659,7 +1659,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<sbbhead>" + System.Environment.NewLine);
 
                     xml.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + System.Environment.NewLine);
-                    xml.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + System.Environment.NewLine);
+                    xml.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + System.Environment.NewLine);
                     xml.Append("<skssqq>" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyy-MM-dd") + "</skssqq>" + System.Environment.NewLine);
                     xml.Append("<skssqz>" + Convert.ToDateTime(PeriodEndTextBox.Text).ToString("yyyy-MM-dd") + "</skssqz>" + System.Environment.NewLine);
 
@@ -1734,7 +1734,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("		<SCHEMA NAME=\"HGWSPZ\" CHSNAME=\"海关完税凭证抵扣清单\" SSSQ=\"" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyyMM") + "\" CRC=\"HGWSPZDKL" + Convert.ToDateTime(PeriodStartTextBox.Text).ToString("yyyyMM") + "_" + App.SelectedQYXX.QYSH + "_CRC.xml\">" + System.Environment.NewLine);
                     // RECORDCOUNT counts the rows not marked for deletion, which are the rows the
                     // loop below writes.
-                    xml.Append("			<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + tbNSRXM.Text + "\" SBRQ=\"" + Convert.ToDateTime(FilingDateTextBox.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + rdgVATTheCustomsDutyOn.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Delete).Count() + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + App.SelectedQYXX.QYMC + "\">" + System.Environment.NewLine);
+                    xml.Append("			<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + System.Security.SecurityElement.Escape(tbNSRXM.Text) + "\" SBRQ=\"" + Convert.ToDateTime(FilingDateTextBox.Text).ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + rdgVATTheCustomsDutyOn.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Delete).Count() + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "\">" + System.Environment.NewLine);
                     xml.Append("				<Records>" + System.Environment.NewLine);
                     for (int i = 0; i < rdgVATTheCustomsDutyOn.DataSource.Count; i++) {
                         if (rdgVATTheCustomsDutyOn.DataSource[i].BES != BaseEntity.BaseEntityState.Delete) {
@@ -1754,7 +1754,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                                 xml.Append("JKKADM=\"\" ");
                             }
                             if (rdgVATTheCustomsDutyOn.DataSource[i].ImportPortName != null && !string.IsNullOrEmpty(rdgVATTheCustomsDutyOn.DataSource[i].ImportPortName.Trim()) && !rdgVATTheCustomsDutyOn.DataSource[i].ImportPortName.Equals("— —")) {
-                                xml.Append("JKKAMC=\"" + rdgVATTheCustomsDutyOn.DataSource[i].ImportPortName + "\" ");
+                                xml.Append("JKKAMC=\"" + System.Security.SecurityElement.Escape(rdgVATTheCustomsDutyOn.DataSource[i].ImportPortName) + "\" ");
                             }
                             else {
                                 xml.Append("JKKAMC=\"\" ");
@@ -1774,7 +1774,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                                 xml.Append("SE=\"0\" ");
                             }
                             if (rdgVATTheCustomsDutyOn.DataSource[i].Remark != null && !string.IsNullOrEmpty(rdgVATTheCustomsDutyOn.DataSource[i].Remark.Trim()) && !rdgVATTheCustomsDutyOn.DataSource[i].Remark.Equals("— —")) {
-                                xml.Append("BZ=\"" + rdgVATTheCustomsDutyOn.DataSource[i].Remark + "\"/>" + System.Environment.NewLine);
+                                xml.Append("BZ=\"" + System.Security.SecurityElement.Escape(rdgVATTheCustomsDutyOn.DataSource[i].Remark) + "\"/>" + System.Environment.NewLine);
                             }
                             else {
                                 xml.Append("BZ=\"\"/>" + System.Environment.NewLine);

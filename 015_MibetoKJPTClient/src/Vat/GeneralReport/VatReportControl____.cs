@@ -136,6 +136,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                     this.Dispatcher.Invoke(new Action(() =>
                     {
                         Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>一般纳税人增值税>常规申报-打开", App.SelectedQYXX.QYSH, "false", vatReportBaseData.returnMessage);
+                        ldwindow.Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, vatReportBaseData.returnMessage);
                         Common.CloseTabItemByUserControl(this);
                     }));

@@ -472,12 +472,12 @@ namespace Mibeto.KJPT.Client.Vat.Report
                 // The help spreadsheet is found relative to the application base directory, not
                 // the working directory. Process.Start opens it with whatever program is
                 // associated with .xls files. A missing file or missing association makes it
-                // throw, and the exception leaves this handler.
+                // throw, and the error is shown in the error box.
                 System.Diagnostics.Process.Start(AppDomain.CurrentDomain.BaseDirectory + @"FillingExplanation\VATReport\增值税纳税申报一表集成辅助系统与增值税申报表（适用于一般纳税人）的表内对应关系.xls");
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         /// <summary>

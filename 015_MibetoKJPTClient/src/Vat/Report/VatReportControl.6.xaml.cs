@@ -539,13 +539,13 @@ namespace Mibeto.KJPT.Client.Vat.Report
             }
             catch (Exception ex)
             {
-                // The loading window is closed on the UI thread before the exception is rethrown,
-                // so it does not stay open after a failure.
+                // The loading window is closed on the UI thread before the error is shown, so it
+                // does not stay open after a failure.
                 Dispatcher.Invoke(new Action(() =>
                 {
                     ldwindow.Close();
                 }));
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
@@ -560,7 +560,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
 
         }
@@ -576,7 +576,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
 
         }

@@ -241,6 +241,10 @@ namespace Mibeto.KJPT.Client.Vat.Report
                     this.Dispatcher.Invoke((Action)delegate()
                     {
                         Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>一般纳税人增值税>常规申报-打开", Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYSH, "false", vatReportBaseDataEntity.returnMessage);
+                        // On failure the loading window is closed before the message, and the tab
+                        // holding this control is removed after it, so no half-built return stays
+                        // open.
+                        ldwindow.Close();
                         // The base-data message takes priority. The ZZS message is shown only when
                         // the base data succeeded and the ZZS load did not. The write-back above
                         // always records the base-data message.
@@ -252,9 +256,6 @@ namespace Mibeto.KJPT.Client.Vat.Report
                         {
                             Common.ShowMesssgeBoxMibeto(MibetoMessageType.错误信息, vatReportZZSBaseDataEntity.returnMessage);
                         }             
-                        // On failure the loading window is closed and the tab holding this control
-                        // is removed, so no half-built return stays open.
-                        ldwindow.Close();
                         Common.CloseTabItemByUserControl(this);
                     });
                 }

@@ -273,9 +273,8 @@ namespace Mibeto.KJPT.Client.Vat.Report {
             }
             catch (System.Exception ex)
             {
-                // Any failure in GetcommonSave leaves this click handler and is not shown in a
-                // message box here.
-                throw ex;
+                // Any failure in GetcommonSave is shown in the error box, as btnSave_Click does.
+                Mibeto.KJPT.Client.Commons.Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
 
         }

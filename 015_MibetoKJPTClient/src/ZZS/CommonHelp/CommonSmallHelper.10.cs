@@ -49,10 +49,10 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
 
                 sb.Append("<zzssyyxgmnsr>" + Environment.NewLine);
                 sb.Append("<sbbhead>" + Environment.NewLine);
-                // Values are joined into the markup as they are, with no XML escaping. A name
-                // containing & or < would make the document malformed.
+                // The name is XML-escaped, so a name containing & or < does not make the
+                // document malformed.
                 sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The period start and end come from the loaded finance data, not from the screen,
                 // and both use the same ConvertToStringForJS text format as the filing date.
                 sb.Append("<skssqq>" + Common.ConvertToStringForJS(FinanceInitData.dtSSKSRQ) + "</skssqq>" + Environment.NewLine);

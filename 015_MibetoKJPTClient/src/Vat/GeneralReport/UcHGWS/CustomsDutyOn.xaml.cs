@@ -1906,14 +1906,14 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcHGWS
                 xml.Append("<?xml version=\"1.0\" encoding=\"gbk\"?>" + Environment.NewLine);
                 //CRC
                 xml.Append("<SCHEMA NAME=\"HGWSPZ\" CHSNAME=\"海关完税凭证抵扣清单\" SSSQ=\"" + yearMonth + "\" CRC=\"HGWSPZDKL" + yearMonth + "_" + App.SelectedQYXX.QYSH + "_CRC.xml\">" + Environment.NewLine);
-                xml.Append("<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + App.SelectedQYXX.QYMC + "\" SBRQ=\"" + this.serverDate.ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + recordscount + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + App.SelectedQYXX.QYMC + "\">" + Environment.NewLine);
+                xml.Append("<TAXPAYER SWSBH=\"" + App.SelectedQYXX.QYSH + "\" NSRMC=\"" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "\" SBRQ=\"" + this.serverDate.ToString("yyyy-MM-dd") + "\" RECORDCOUNT=\"" + recordscount + "\" CJLX=\"DKZK\" CJRDM=\"" + App.SelectedQYXX.QYSH + "\" CJRMC=\"" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "\">" + Environment.NewLine);
                 xml.Append("<Records>" + Environment.NewLine);
                 // Deleted rows are left out of the submission, matching validation and printing.
                 foreach (VATTheCustomsDutyOnEntity item in this.rdgVATTheCustomsDutyOn.DataSource.Where(p => p.BES != VATTheCustomsDutyOnEntity.BaseEntityState.Delete))
                 {
                     xml.Append("<Record ");
-                    // Values are inserted into attributes without escaping, so a quote, "<" or "&"
-                    // in a name or remark ends up in the XML as typed.
+                    // The port name and the remark are XML-escaped, so a quote, "<" or "&" typed in
+                    // them does not break the attributes.
                     if (item.PaymentNumber != null && !string.IsNullOrEmpty(item.PaymentNumber.Trim()) && !item.PaymentNumber.Equals("— —"))
                     {
                         xml.Append("FPHM=\"" + item.PaymentNumber + "\" ");
@@ -1932,7 +1932,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcHGWS
                     }
                     if (item.ImportPortName != null && !string.IsNullOrEmpty(item.ImportPortName.Trim()) && !item.ImportPortName.Equals("— —"))
                     {
-                        xml.Append("JKKAMC=\"" + item.ImportPortName + "\" ");
+                        xml.Append("JKKAMC=\"" + System.Security.SecurityElement.Escape(item.ImportPortName) + "\" ");
                     }
                     else
                     {
@@ -1958,7 +1958,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcHGWS
                     }
                     if (item.Remark != null && !string.IsNullOrEmpty(item.Remark.Trim()) && !item.Remark.Equals("— —"))
                     {
-                        xml.Append("BZ=\"" + item.Remark + "\"/>" + Environment.NewLine);
+                        xml.Append("BZ=\"" + System.Security.SecurityElement.Escape(item.Remark) + "\"/>" + Environment.NewLine);
                     }
                     else
                     {

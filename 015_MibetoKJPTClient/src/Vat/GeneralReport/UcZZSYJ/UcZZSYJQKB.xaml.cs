@@ -206,6 +206,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcZZSYJ
                         {
                             vatDeclareInAdvanceBaseDataEntity = vatDeclareInAdvanceBaseDataEntityN;
                         }
+                        ldwindow.Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.错误信息, vatDeclareInAdvanceBaseDataEntity.returnMessage);
                         Common.CloseTabItemByUserControl(this);
                     });
@@ -724,7 +725,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcZZSYJ
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         #endregion

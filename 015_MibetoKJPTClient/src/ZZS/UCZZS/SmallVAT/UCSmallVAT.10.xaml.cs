@@ -60,11 +60,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
                 savebuilder.Append("<zzssyyxgmnsr>" + Environment.NewLine);
                 savebuilder.Append("<sbbhead>" + Environment.NewLine);
-                // Taxpayer id and name come from the currently selected enterprise. They are
-                // inserted as raw text with no XML escaping, so a name containing & or < changes
-                // the markup.
+                // Taxpayer id and name come from the currently selected enterprise. The name is
+                // XML-escaped, so a name containing & or < does not change the markup.
                 savebuilder.Append("<nsrsbh>" + Commons.App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                savebuilder.Append("<nsrmc>" + Commons.App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                savebuilder.Append("<nsrmc>" + System.Security.SecurityElement.Escape(Commons.App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The tax period bounds are formatted with ConvertToStringForJS, the same
                 // formatter used for the filing date below.
                 savebuilder.Append("<skssqq>" + Common.ConvertToStringForJS(taxPeriodStart) + "</skssqq>" + Environment.NewLine);

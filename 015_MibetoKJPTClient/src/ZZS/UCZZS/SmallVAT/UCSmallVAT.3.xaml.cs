@@ -453,6 +453,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 {
                     Dispatcher.Invoke(new Action(() =>
                     {
+                        ldwindow.Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, returnData.returnMessage);
                         Common.CloseTabItemByUserControl(this);
                     }));

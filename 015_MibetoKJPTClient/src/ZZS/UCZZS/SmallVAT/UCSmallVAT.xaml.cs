@@ -189,6 +189,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 								{
 										this.Dispatcher.Invoke(new Action(delegate()
 										{
+												ldwindow.Close();
 												Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, ReportBaseData.returnMessage);
 												Common.CloseTabItemByUserControl(this);
 										}));

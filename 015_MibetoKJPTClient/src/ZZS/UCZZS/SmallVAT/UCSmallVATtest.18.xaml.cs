@@ -31,7 +31,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
 
         }
@@ -96,7 +96,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
 
         }
@@ -178,7 +178,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 

@@ -209,7 +209,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
@@ -365,7 +365,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
@@ -387,7 +387,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
@@ -399,7 +399,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
@@ -409,9 +409,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             {
                 PrintLoading();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                throw;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
@@ -430,9 +430,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     Common.ShowMesssgeBoxMibeto(MibetoMessageType.Hint, "导出Excel成功。", "温馨提示", MibetoMessageButtonType.OK, new ButtonMessage() { okMessage = "知道了" });
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                throw;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
@@ -636,7 +636,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             }
             catch (Exception ex)
             {
-                throw ex;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
     }

@@ -283,6 +283,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 {
                     string strMessage = "";
                     strMessage = smallReportBaseDataEntity.returnMessage;
+                    ldwindow.Close();
                     Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, strMessage);
                     Common.ExecuteDataWriteBack("数据统计", strTZLR, App.SelectedQYXX.QYSH, "false",strMessage);
                     Common.CloseTabItemByUserControl(this);

@@ -54,7 +54,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 xmlsb.Append("<zzssyyxgmnsr>" + Environment.NewLine);//2
                 xmlsb.Append("<sbbhead>" + Environment.NewLine);
                 xmlsb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                xmlsb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                xmlsb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The period start and end come from TaxPeriodStart and TaxPeriodEnd and use the
                 // same conversion as the filing date below.
                 xmlsb.Append("<skssqq>" + Common.ConvertToStringForJS(TaxPeriodStart) + "</skssqq>" + Environment.NewLine);

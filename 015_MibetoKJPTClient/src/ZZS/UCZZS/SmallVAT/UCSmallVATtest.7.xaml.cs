@@ -415,10 +415,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 
-                throw;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         #endregion
@@ -452,10 +452,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
 
-                throw;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         #endregion
@@ -510,10 +510,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
 
-                throw;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         #endregion
@@ -569,10 +569,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
 
-                throw;
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         #endregion

@@ -176,6 +176,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 {
                     Dispatcher.Invoke(new Action(() =>
                     {
+                        ldwindow.Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, smallReportBaseDataEntity.returnMessage);
                         Common.ExecuteDataWriteBack("数据统计", strTZLR, App.SelectedQYXX.QYSH, "false", smallReportBaseDataEntity.returnMessage);
                         Common.CloseTabItemByUserControl(this);
@@ -186,7 +187,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             {
                 Dispatcher.Invoke(new Action(() =>
                 {
-                    // This outer catch is the only path that closes ldwindow.
+                    // This outer catch and the error-code branch above close ldwindow.
                     ldwindow.Close();
                     Common.ExecuteDataWriteBack("数据统计", strTZLR, App.SelectedQYXX.QYSH, "false", ex.Message);
                     Common.ShowSystemErrorMesssgeBoxMibeto(ex);

@@ -514,6 +514,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 {
                     string message = "";
                     message = smallReportBaseDataEntity.returnMessage;
+                    ldwindow.Close();
                     Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, message);
                     Common.ExecuteDataWriteBack("数据统计", strTZLR, App.SelectedQYXX.QYSH, "false", message);
                     Common.CloseTabItemByUserControl(this);

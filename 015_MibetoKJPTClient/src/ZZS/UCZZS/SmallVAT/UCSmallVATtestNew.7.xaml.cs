@@ -58,9 +58,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 sb.Append("<zzssyyxgmnsrySbSbbdxxVO bbh=\"String\" xmlbh=\"String\" xmlmc=\"String\">" + Environment.NewLine);
                 sb.Append("<zzssyyxgmnsr>" + Environment.NewLine);
                 sb.Append("<sbbhead>" + Environment.NewLine);
-                // The taxpayer ID and name are inserted as they are, with no XML escaping.
+                // The taxpayer name is XML-escaped; the ID is inserted as it is.
                 sb.Append("<nsrsbh>" + App.SelectedQYXX.QYSH + "</nsrsbh>" + Environment.NewLine);
-                sb.Append("<nsrmc>" + App.SelectedQYXX.QYMC + "</nsrmc>" + Environment.NewLine);
+                sb.Append("<nsrmc>" + System.Security.SecurityElement.Escape(App.SelectedQYXX.QYMC) + "</nsrmc>" + Environment.NewLine);
                 // The period dates use the same formatter as the filing date below. The
                 // amended-return section uses "yyyy-MM-dd" directly instead.
                 sb.Append("<skssqq>" + Common.ConvertToStringForJS(PeriodStartDate) + "</skssqq>" + Environment.NewLine);
