@@ -382,7 +382,8 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     }), null);
                     return;
                 }
-                else if (financialBaseDataEntity != null && !financialBaseDataEntity.returnCode.Equals("100"))         //抛出
+                else if (financialBaseDataEntity != null && !financialBaseDataEntity.returnCode.Equals("100")
+                    && !financialBaseDataEntity.returnCode.Equals("105"))         //抛出
                 {
                     this.Dispatcher.Invoke(new Action(delegate //使用Invoke或BeginInvoke把加载界面另起一线程执行，否则加载界面上的动画会不显示或卡顿
                    {
