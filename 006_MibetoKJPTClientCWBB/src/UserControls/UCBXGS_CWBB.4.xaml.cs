@@ -160,9 +160,9 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     for (int i = 0; i < list3L.Count; i++)
                     {
                         initializeLRBEntityList[i].ZJ = list3L[i].ZJ;
-                        // From the server only L2 and L3 are copied, into L3 and L4. L2 of the
-                        // grid keeps its template value, unlike the local loader, which also fills
-                        // L2 from L1.
+                        // As in the local loader, L1, L2 and L3 from the server are copied into
+                        // L2, L3 and L4.
+                        initializeLRBEntityList[i].L2 = list3L[i].L1;
                         initializeLRBEntityList[i].L3 = list3L[i].L2;
                         initializeLRBEntityList[i].L4 = list3L[i].L3;
                         initializeLRBEntityList[i].BES = BaseEntity.BaseEntityState.UPDATED;
@@ -180,6 +180,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     for (int i = 0; i < list3L.Count; i++)
                     {
                         initializeXJLLBEntityList[i].ZJ = list3L[i].ZJ;
+                        initializeXJLLBEntityList[i].L2 = list3L[i].L1;
                         initializeXJLLBEntityList[i].L3 = list3L[i].L2;
                         initializeXJLLBEntityList[i].L4 = list3L[i].L3;
                         initializeXJLLBEntityList[i].BES = BaseEntity.BaseEntityState.UPDATED;
@@ -324,32 +325,32 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 // states and _CZWDBH are left untouched in that case, and the method returns null.
                 if (!string.IsNullOrEmpty(strReportNo))
                 {
-                    // After a successful save, every row that is not NEW is marked UPDATED. Rows
-                    // still flagged NEW keep that state.
+                    // After a successful save, every row still flagged NEW is marked UPDATED, so
+                    // later saves update it rather than insert it again.
                     foreach (BXGS_CWBB_ZCFZBEntity modelITEM in rdgBXGS_CWBB_ZCFZB.DataSource)
                     {
-                        if (modelITEM.BES != BaseEntity.BaseEntityState.NEW)
+                        if (modelITEM.BES == BaseEntity.BaseEntityState.NEW)
                         {
                             modelITEM.BES = BaseEntity.BaseEntityState.UPDATED;
                         }
                     }
                     foreach (BXGS_CWBB_LRBEntity modelITEM in rdgBXGS_CWBB_LRB.DataSource)
                     {
-                        if (modelITEM.BES != BaseEntity.BaseEntityState.NEW)
+                        if (modelITEM.BES == BaseEntity.BaseEntityState.NEW)
                         {
                             modelITEM.BES = BaseEntity.BaseEntityState.UPDATED;
                         }
                     }
                     foreach (BXGS_CWBB_XJLLBEntity modelITEM in rdgBXGS_CWBB_XJLLB.DataSource)
                     {
-                        if (modelITEM.BES != BaseEntity.BaseEntityState.NEW)
+                        if (modelITEM.BES == BaseEntity.BaseEntityState.NEW)
                         {
                             modelITEM.BES = BaseEntity.BaseEntityState.UPDATED;
                         }
                     }
                     foreach (BXGS_CWBB_SYZQYBDBEntity modelITEM in rdgBXGS_CWBB_SYZQYBDB.DataSource)
                     {
-                        if (modelITEM.BES != BaseEntity.BaseEntityState.NEW)
+                        if (modelITEM.BES == BaseEntity.BaseEntityState.NEW)
                         {
                             modelITEM.BES = BaseEntity.BaseEntityState.UPDATED;
                         }
