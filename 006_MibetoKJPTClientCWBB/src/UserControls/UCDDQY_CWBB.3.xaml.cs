@@ -47,11 +47,11 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 if (listSB_CWBB_GY_3L != null)
                 {
                     // Rows are sorted by CZWDXH because the loop below pairs saved rows with
-                    // template rows purely by position. The saved list must hold at least as many
-                    // rows as the template, in the same order.
+                    // template rows purely by position. Template rows beyond the saved list keep
+                    // their template values.
                     listSB_CWBB_GY_3L = listSB_CWBB_GY_3L.OrderBy(p => p.CZWDXH).ToList();
 
-                    for (int i = 0; i < langLRB.Count; i++)
+                    for (int i = 0; i < langLRB.Count && i < listSB_CWBB_GY_3L.Count; i++)
                     {
                         // Copying the saved key ZJ onto the template row lets a later save update
                         // the stored row instead of adding a new one.
@@ -88,7 +88,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     // L1 to L3 map to template L2 to L4.
                     listSB_CWBB_GY_3L = listSB_CWBB_GY_3L.OrderBy(p => p.CZWDXH).ToList();
 
-                    for (int i = 0; i < langXJLLB.Count; i++)
+                    for (int i = 0; i < langXJLLB.Count && i < listSB_CWBB_GY_3L.Count; i++)
                     {
                         langXJLLB[i].ZJ = listSB_CWBB_GY_3L[i].ZJ;                            // 将数据加载到模板ID序列与正式ID序列中需要特别处理
                         langXJLLB[i].L2 = listSB_CWBB_GY_3L[i].L1;
@@ -119,7 +119,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     // Template L2, L5 and L6 keep their template values.
                     listSB_CWBB_GY_6L = listSB_CWBB_GY_6L.OrderBy(p => p.CZWDXH).ToList();
 
-                    for (int i = 0; i < langZCFZB.Count; i++)
+                    for (int i = 0; i < langZCFZB.Count && i < listSB_CWBB_GY_6L.Count; i++)
                     {
                         langZCFZB[i].ZJ = listSB_CWBB_GY_6L[i].ZJ;                            // 将数据加载到模板ID序列与正式ID序列中需要特别处理
                         langZCFZB[i].L3 = listSB_CWBB_GY_6L[i].L2;
@@ -149,7 +149,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     // map one to one with no shift, and L1 and L2 keep their template values.
                     listSB_CWBB_GY_16L = listSB_CWBB_GY_16L.OrderBy(p => p.CZWDXH).ToList();
 
-                    for (int i = 0; i < langSYZQYBDB.Count; i++)
+                    for (int i = 0; i < langSYZQYBDB.Count && i < listSB_CWBB_GY_16L.Count; i++)
                     {
                         langSYZQYBDB[i].ZJ = listSB_CWBB_GY_16L[i].ZJ;                            // 将数据加载到模板ID序列与正式ID序列中需要特别处理
                         langSYZQYBDB[i].L3 = listSB_CWBB_GY_16L[i].L3;
