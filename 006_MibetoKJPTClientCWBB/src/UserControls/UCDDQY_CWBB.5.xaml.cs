@@ -425,9 +425,9 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sheet = null;
                 if (hssfworkbook != null) { sheet = hssfworkbook.GetSheet("利润分配表"); }
                 if (xssfworkbook != null) { sheet = xssfworkbook.GetSheet("利润分配表"); }
-                // Every sheet's visibility test reads tiZCFZB, so the four sheets are either all
-                // filled or all removed together.
-                if (tiZCFZB.Visibility == Visibility.Visible)
+                // Each sheet's visibility test reads its own tab, so each sheet is filled or
+                // removed on its own.
+                if (tiLRB.Visibility == Visibility.Visible)
                 {
                     sheet.GetRow(2).GetCell(0).SetCellValue("所属时间：" + lbSSQZ1.Content);
                     sheet.GetRow(3).GetCell(0).SetCellValue("报送日期：" + lbZCFZB_LRRQ.Content.ToString());
@@ -452,7 +452,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sheet = null;
                 if (hssfworkbook != null) { sheet = hssfworkbook.GetSheet("现金流量表"); }
                 if (xssfworkbook != null) { sheet = xssfworkbook.GetSheet("现金流量表"); }
-                if (tiZCFZB.Visibility == Visibility.Visible)
+                if (tiXJLLB.Visibility == Visibility.Visible)
                 {
                     sheet.GetRow(2).GetCell(0).SetCellValue("所属时间：" + lbSSQZ1.Content);
                     sheet.GetRow(3).GetCell(0).SetCellValue("报送日期：" + lbZCFZB_LRRQ.Content.ToString());
@@ -478,7 +478,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 sheet = null;
                 if (hssfworkbook != null) { sheet = hssfworkbook.GetSheet("所有者权益变动表"); }
                 if (xssfworkbook != null) { sheet = xssfworkbook.GetSheet("所有者权益变动表"); }
-                if (tiZCFZB.Visibility == Visibility.Visible)
+                if (tiSYZQYBDB.Visibility == Visibility.Visible)
                 {
                     sheet.GetRow(2).GetCell(0).SetCellValue("所属时间：" + lbSSQZ1.Content);
                     sheet.GetRow(3).GetCell(0).SetCellValue("报送日期：" + lbZCFZB_LRRQ.Content.ToString());
