@@ -409,20 +409,21 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                             }
                         }
                         
-                        // The equity side is looked up by the L4 label. The asset side uses the L1
+                        // The equity side is looked up by the L5 label and fills columns "6" and
+                        // "7" (L7 and L8, which the filing sends). The asset side uses the L1
                         // label, and the two are matched independently.
-                        if (financialBaseDataEntity.dZCFZB_CWBB.ContainsKey(rdgNMZY_ZCFZB.DataSource[i].L4.Trim()))
+                        if (financialBaseDataEntity.dZCFZB_CWBB.ContainsKey(rdgNMZY_ZCFZB.DataSource[i].L5.Trim()))
                         {
                             // This writes through rdgZCFZB, taken from reportDictionary, whereas
                             // the asset side writes through the field rdgNMZY_ZCFZB. The lookup
                             // throws if the "NMZY_ZCFZB" key is missing, and the cast yields null
                             // if the entry has another type.
-                            sFormulaCellName = rdgZCFZB.SetCellValue(financialBaseDataEntity.dZCFZB_CWBB[rdgNMZY_ZCFZB.DataSource[i].L4.Trim()].QYNMYE, "5", i.ToString(), false, false);
+                            sFormulaCellName = rdgZCFZB.SetCellValue(financialBaseDataEntity.dZCFZB_CWBB[rdgNMZY_ZCFZB.DataSource[i].L5.Trim()].QYNMYE, "6", i.ToString(), false, false);
                             if (!string.IsNullOrEmpty(sFormulaCellName))
                             {
                                 formulaCellNames.Add(sFormulaCellName);
                             }
-                            sFormulaCellName = rdgZCFZB.SetCellValue(financialBaseDataEntity.dZCFZB_CWBB[rdgNMZY_ZCFZB.DataSource[i].L4.Trim()].QYNCYE, "6", i.ToString(), false, false);
+                            sFormulaCellName = rdgZCFZB.SetCellValue(financialBaseDataEntity.dZCFZB_CWBB[rdgNMZY_ZCFZB.DataSource[i].L5.Trim()].QYNCYE, "7", i.ToString(), false, false);
                             if (!string.IsNullOrEmpty(sFormulaCellName))
                             {
                                 formulaCellNames.Add(sFormulaCellName);
