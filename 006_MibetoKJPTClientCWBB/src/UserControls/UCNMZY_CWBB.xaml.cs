@@ -88,6 +88,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
             try
             {                                
                 dicReport.Clear();                    
+                bool isTabClosed = false;
                 // The switch and the period lookup run on the UI thread because this.Name and the
                 // App status lists are read there; everything after the Invoke continues on the
                 // worker thread.
@@ -148,9 +149,9 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         if (str_result.Equals("02"))
                         {
                             Common.CloseTabItemByUserControl(this);
-                            // This return leaves only the Invoke delegate, so the worker still
-                            // goes on to read the server time and templates after the tab is
-                            // closed.
+                            // This return leaves only the Invoke delegate; the flag makes the
+                            // worker stop as well once the tab is closed.
+                            isTabClosed = true;
                             return;
                         }
                         else if (str_result.Equals("01"))
@@ -164,6 +165,10 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     }
                 }));
  
+                if (isTabClosed)
+                {
+                    return;
+                }
                 //获取服务器时间
                 serverDate = Common.GetServerDataTime();
                 //获取模板数据
