@@ -74,6 +74,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
             {
                 #region  参数修改
                 dicReport.Clear();
+                bool isTabClosed = false;
                 Dispatcher.Invoke(new Action(() =>
                 {
                     try
@@ -140,8 +141,9 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         if (ReturnCode.Equals("02"))
                         {
                             Common.CloseTabItemByUserControl(this);
-                            // This return only leaves the dispatched lambda. The worker goes on to
-                            // load templates and reports after the tab has been closed.
+                            // This return only leaves the dispatched lambda. The flag tells the
+                            // worker to stop once the tab has been closed.
+                            isTabClosed = true;
                             return;
                         }
                         else if (ReturnCode.Equals("01"))
@@ -155,6 +157,10 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         }
                     }
                 }));
+                if (isTabClosed)
+                {
+                    return;
+                }
                 #endregion
                 // The server date, not the local clock, is the upper bound when previously filed
                 // reports are queried below.
