@@ -78,10 +78,9 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 if (listSB_CWBB_GY_3L != null)
                 {
                     listSB_CWBB_GY_3L = listSB_CWBB_GY_3L.OrderBy(p => p.CZWDXH).ToList();
-                    // Unlike the other reports, this loop runs over the template rows. The saved
-                    // list must therefore hold at least as many rows as the template, or
-                    // listSB_CWBB_GY_3L[i] throws.
-                    for (int i = 0; i < listTemplateRecords_XJLLB.Count; i++)
+                    // Unlike the other reports, this loop runs over the template rows, stopping
+                    // early if fewer rows were saved than the template holds.
+                    for (int i = 0; i < listTemplateRecords_XJLLB.Count && i < listSB_CWBB_GY_3L.Count; i++)
                     {
                         listTemplateRecords_XJLLB[i].ZJ = listSB_CWBB_GY_3L[i].ZJ;
                         listTemplateRecords_XJLLB[i].L2 = listSB_CWBB_GY_3L[i].L2;
