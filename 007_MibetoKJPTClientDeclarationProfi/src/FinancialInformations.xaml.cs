@@ -1013,7 +1013,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
             int iRowIndexq = 0;
             XmlNode xdZCFZB = xd_XQY.SelectSingleNode("taxML/business/returnData/cwbb2013Xqy/body/xqyCwbbxx/zcfzb");
             Dictionary<string, ZCFZB> dList = new Dictionary<string, ZCFZB>();
-            if (xdZCFZB.ChildNodes.Count > 0)
+            if (xdZCFZB != null && xdZCFZB.ChildNodes.Count > 0)
             {
                 foreach (XmlNode item in xdZCFZB.ChildNodes)
                 {
@@ -1630,7 +1630,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                     if (!string.IsNullOrEmpty(item.Field1))
                     {
                         {
-                            CWBB2005 oKJSO = dList[item.Field1];
+                            CWBB2005 oKJSO = dList.ContainsKey(item.Field1) ? dList[item.Field1] : null;
                             // A left-column row is filled only when its line number is below 68;
                             // the right column has no such limit. Field1 must be numeric text, or
                             // Convert.ToInt32 throws.
@@ -1645,7 +1645,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                     if (!string.IsNullOrEmpty(item.Field2))
                     {
                         {
-                            CWBB2005 oKJSO = dList[item.Field2];
+                            CWBB2005 oKJSO = dList.ContainsKey(item.Field2) ? dList[item.Field2] : null;
                             if (oKJSO != null)
                             {
                                 item.NCS2 = oKJSO.Sum_1;
@@ -1706,7 +1706,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                 {
                     if (!string.IsNullOrEmpty(item.Field))
                     {
-                        CWBB2005 oKJSO = dList[item.Field];
+                        CWBB2005 oKJSO = dList.ContainsKey(item.Field) ? dList[item.Field] : null;
                         if (oKJSO != null)
                         {
                             item.JE = oKJSO.Sum_1;
@@ -1845,7 +1845,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
 
                     if (!string.IsNullOrEmpty(item.Row))
                     {
-                        CWBB2005 oKJSO = dList[item.Row];
+                        CWBB2005 oKJSO = dList.ContainsKey(item.Row) ? dList[item.Row] : null;
                         if (oKJSO != null)
                         {
                             item.BNS = oKJSO.Sum_1;
@@ -2211,7 +2211,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                 // without the zcfzb_ prefix.
                 xdJRQYXML = xd_BXL.SelectSingleNode("taxML/business/returnData/cwbb2013JrqyBxl//body/jrqybxlCwbbxx/zcfzb");
                 Dictionary<string, ZCFZB> dList1 = new Dictionary<string, ZCFZB>();
-                if (xdJRQYXML.ChildNodes.Count > 0)
+                if (xdJRQYXML != null && xdJRQYXML.ChildNodes.Count > 0)
                 {
                     foreach (XmlNode item in xdJRQYXML.ChildNodes)
                     {
@@ -2618,7 +2618,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
 
                 xdJRQYXML = xd_YHL.SelectSingleNode("taxML/business/returnData/cwbb2013JrqyYhl//body/jrqyyhlcwbbxx/zcfzb");
                 Dictionary<string, ZCFZB> dList1 = new Dictionary<string, ZCFZB>();
-                if (xdJRQYXML.ChildNodes.Count > 0)
+                if (xdJRQYXML != null && xdJRQYXML.ChildNodes.Count > 0)
                 {
                     foreach (XmlNode item in xdJRQYXML.ChildNodes)
                     {
