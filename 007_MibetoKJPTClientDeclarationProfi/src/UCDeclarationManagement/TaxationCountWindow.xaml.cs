@@ -574,14 +574,20 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls.UCDeclarationManage
                     btnBatchDeclarationList.IsEnabled = true;
                 }));
                 // The success write-back runs only after the save and the message. On any
-                // exception the failure write-back runs and the exception is rethrown on this
-                // background thread.
+                // exception the failure write-back runs and the error is reported on the UI
+                // thread.
                 Common.ExecuteDataWriteBack("数据统计", "网上申报>税款统计>点击>导出EXCEL>成功", App.SelectedQYXX.QYSH, "true", null); 
             }
             catch (Exception Ex)
             {
                 Common.ExecuteDataWriteBack("数据统计", "网上申报>税款统计>点击>导出EXCEL>失败", App.SelectedQYXX.QYSH, "false", Ex.Message);
-                throw;
+                this.Dispatcher.Invoke(new Action(() =>
+                {
+                    this.Load.Close();
+                    this.BtQuery.IsEnabled = true;
+                    btnBatchDeclarationList.IsEnabled = true;
+                    BravatorMiddleWare.SendMessageToTax(MibetoTaxMessage.Message, Ex.Message, "错误");
+                }));
             }
 
         }
