@@ -393,6 +393,8 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls.UCDeclarationManage
                                             ListEnterpriseReportStatusTemp[i].SBZT_MC = "已申报";
                                             ListEnterpriseReportStatusTemp[i].IsEnable = false;
                                             ListEnterpriseReportStatusTemp[i].IsCheck = false;
+                                            App.EnterpriseReportStatusList[ListEnterpriseReportStatusTemp[i].QYSH][ListEnterpriseReportStatusTemp[i].PZZL_DM].SBZT_DM = "00";
+                                            App.EnterpriseReportStatusList[ListEnterpriseReportStatusTemp[i].QYSH][ListEnterpriseReportStatusTemp[i].PZZL_DM].SBZT_MC = "已申报";
                                         }
                                         else
                                         {
@@ -617,7 +619,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls.UCDeclarationManage
                         btnBatchDeclarationList.IsEnabled = true;
                         // App.SelectedQYXX here is whichever company the last submission set, not
                         // the one that opened the tab.
-                        Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>点击>批量0申报>成功", App.SelectedQYXX.QYSH, "true", this.Name);
+                        Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>点击>批量0申报>成功", App.SelectedQYXX != null ? App.SelectedQYXX.QYSH : "", "true", this.Name);
                     });
                     Common.ISNeedCA = true;
                 }
@@ -625,7 +627,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls.UCDeclarationManage
             catch (Exception e)
             {
                 this.Dispatcher.Invoke((Action)delegate
-                { Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>点击>批量0申报>失败", App.SelectedQYXX.QYSH, "false", this.Name);
+                { Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>点击>批量0申报>失败", App.SelectedQYXX != null ? App.SelectedQYXX.QYSH : "", "false", this.Name);
                     Load.Close();
                     Common.ISNeedCA = true;
                     ReportDataGrid.IsEnabled = true;
