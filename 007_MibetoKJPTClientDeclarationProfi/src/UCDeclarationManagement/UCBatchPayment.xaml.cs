@@ -406,6 +406,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls.UCDeclarationManage
                 }
                 this.Dispatcher.Invoke(new Action(() =>
                 {
+                    Load.Close();
                     Load = new ReportLoadingWindow();
                     Load.Show();
                     ReportDataGrid.IsEnabled = false;
