@@ -140,7 +140,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls.UCDeclarationManage
                             // Every company is filtered by the BY2 of Listcs[0], the first row
                             // after the BY3 sort, whatever tax row is later counted.
                             // Financial-report records (CWBBLB_DM set) are kept here as well.
-                            var lstTemp = item.Value.Values.Where(p => Listcs[0].BY2.Contains(p.PZZL_DM) || p.CWBBLB_DM != null).ToList();
+                            var lstTemp = item.Value.Values.Where(p => (p.PZZL_DM != null && Listcs[0].BY2.Contains(p.PZZL_DM)) || p.CWBBLB_DM != null).ToList();
                             List<PaymentEntity> lstPaymentEntity = new List<PaymentEntity>();
                             foreach (var itemStaus in lstTemp)
                             {
