@@ -917,7 +917,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                             //用汇总查询报表结注信息接口获取报表列表
                             bool isSummarysuccesss = ServerConfigManager.ReportSummaryInfor(App.SelectedQYXX.QYBZZD_1, "10101", dtStart.ToString(), dtEnd.ToString(), m_BQYSBBBList, false);
 
-                            if (!isSummarysuccesss)
+                            if (!isSummarysuccesss || m_BQYSBBBList.Count == 0)
                             {
                                 smallScaleBaseData = GetReportBaseData.GetSmallScaleReportBaseData(App.SelectedQYXX.QYBZZD_1, dtStart, dtEnd);
                             }
@@ -1275,7 +1275,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                                 //终止日期与起始日期的月份差为0表示月报，为2表示季报，否则为年报
                                 if (Convert.ToDateTime(item.Value.SBSSQZ).Month - Convert.ToDateTime(item.Value.SBSSQQ).Month == 0 || Convert.ToDateTime(item.Value.SBSSQZ).Month - Convert.ToDateTime(item.Value.SBSSQQ).Month == 2)
                                 {
-                                    if (!item.Value.PZZL_DM.Equals("BDA0611033") || !item.Value.PZZL_DM.Equals("BDA0610779"))
+                                    if (!item.Value.PZZL_DM.Equals("BDA0611033") && !item.Value.PZZL_DM.Equals("BDA0610779"))
                                     {
                                         jsEnd = jsEnd + Dic_BQYJNSE["Dic_SDSYJB"];
                                         m_BQYJNKXList.Add(new BQMoneyEntity { XM = "所得税月季报", KX = string.Format("{0:N2}", Dic_BQYJNSE["Dic_SDSYJB"]) });
@@ -1712,7 +1712,11 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                     var ybjc = m_BQYSBBBList.SingleOrDefault(p => p.XM.Contains("一表集成"));
                     if (ybjc != null)
                     {
-                        ybjc.SSQ = m_BQYSBBBList.SingleOrDefault(p => p.XM.Contains("增值税申报表")).SSQ;
+                        var zzsbb = m_BQYSBBBList.SingleOrDefault(p => p.XM.Contains("增值税申报表"));
+                        if (zzsbb != null)
+                        {
+                            ybjc.SSQ = zzsbb.SSQ;
+                        }
                     }
                 }
             }
