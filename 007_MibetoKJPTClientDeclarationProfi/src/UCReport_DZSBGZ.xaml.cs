@@ -100,9 +100,10 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
 
         private void btSBGZ_Click(object sender, RoutedEventArgs e)
         {
+            LoadlingWindow ldw = null;
             try
             {
-                LoadlingWindow ldw = new LoadlingWindow("正在获取概要信息，请稍候……");
+                ldw = new LoadlingWindow("正在获取概要信息，请稍候……");
                 ldw.Show();
                 if (ReportDataGrid.SelectedIndex == -1)
                 {
@@ -202,6 +203,12 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                         tempUC_GYXXEntity = item.Value[0];
                     }
                 }
+                if (tempUC_GYXXEntity == null)
+                {
+                    string msg = "尊敬的纳税人：" + Environment.NewLine + "　　该企业当前所属期未申报，请申报后再进行更正。";
+                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.none, msg, "温馨提示", MibetoMessageButtonType.none, new ButtonMessage() { okMessage = "知道了" });
+                    return;
+                }
                 // A false rebate-mark result for the return's PZXH stops the correction.
                 if (!Common.ExportRebateMark(tempUC_GYXXEntity.PZXH))
                 {
@@ -215,6 +222,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                 }
                 // The loading window is closed before control passes to the correction screen.
                 ldw.Close();
+                ldw = null;
                 // Opens the correction screen for this DJXH, passing the fixed identifier as it
                 // stands.
                 BravatorMiddleWare.SendMessageToTax(MibetoTaxMessage.OpenUCNSSBZC, new object[] { tempUC_GYXXEntity.DJXH, "F71AFE80700F1D68E040007F01004020" });
@@ -222,6 +230,13 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                if (ldw != null)
+                {
+                    ldw.Close();
+                }
             }
         }
 
