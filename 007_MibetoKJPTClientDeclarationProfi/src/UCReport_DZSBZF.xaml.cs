@@ -148,7 +148,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                 }
                 if (!string.IsNullOrWhiteSpace(qyshmc))
                 {
-                    ListQyxxtemp = ListQyxx.Where(p => (p.QYMC.ToLower() != null && p.QYMC.Contains(qyshmc.ToLower().Trim()))
+                    ListQyxxtemp = ListQyxx.Where(p => (p.QYMC != null && p.QYMC.ToLower().Contains(qyshmc.ToLower().Trim()))
                                         ||
                                         (p.QYSH != null && p.QYSH.ToLower().Contains(qyshmc.ToLower().Trim()))).ToList();
 
@@ -470,6 +470,10 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                                 Load.Close();
                                 Common.ShowMesssgeBoxMibeto(returnMessage);
                             }
+                        }
+                        else
+                        {
+                            Load.Close();
                         }
 
                         #endregion
