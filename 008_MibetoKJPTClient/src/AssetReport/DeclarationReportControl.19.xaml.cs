@@ -896,7 +896,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                     string hgdays = "365";
                     for (int i = 0; i < listrdgG107000.Count; ++i)
                     {
-                        int year = Common.GetServerDataTime().Year;
+                        int year = periodStartDate.Year;
                         double numdays = StrToDoubleTableValue(listrdgG107000[i].SJZYTS);
                         if (year % 4 == 0 && (year % 100 != 0 || year % 400 == 0))
                         {
@@ -924,7 +924,7 @@ namespace Mibeto.KJPT.Client.AssetReport
 
                     for (int i = 0; i < listrdgG107000_2.Count; ++i)
                     {
-                        int year2 = Common.GetServerDataTime().Year;
+                        int year2 = periodStartDate.Year;
                         double numdays = StrToDoubleTableValue(listrdgG107000_2[i].SJZYTS);
                         if (year2 % 4 == 0 && (year2 % 100 != 0 || year2 % 400 == 0))
                         {
