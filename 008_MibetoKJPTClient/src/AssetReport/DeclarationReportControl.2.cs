@@ -937,11 +937,10 @@ namespace Mibeto.KJPT.Client.AssetReport
                 List<M_SB_GN2016_GLHZMXEntity> lstGN2016_GLHZMX = ReportHelper.GetTemplate<M_SB_GN2016_GLHZMXEntity>("M_GN2016_GLHZMX", dTemplate["M_GN2016_GLHZMX"].MBNR);
                 if (S_G130000 != null)
                 {
-                    // This loop runs over the template row count, not the server row count. The
-                    // server is therefore expected to return at least as many rows as the template
-                    // has.
+                    // This loop runs over the template row count and stops early when the server
+                    // returns fewer rows than the template has.
                     S_G130000 = S_G130000.OrderBy(p => p.SXH).ToList();
-                    for (int i = 0; i < lstGN2016_GLHZMX.Count; i++)
+                    for (int i = 0; i < lstGN2016_GLHZMX.Count && i < S_G130000.Count; i++)
                     {
                         SB_GN2016_GLHZMXEntity ServerInfo = S_G130000[i];
                         // The ZJ field is copied twice in this loop, and the second copy writes
@@ -1485,9 +1484,8 @@ namespace Mibeto.KJPT.Client.AssetReport
                         {
                             lstGN2016_QYTZQKEntity[i].SSZBJE = ServerInfo.SSZBJE.ToString();
                         }
-                        // The condition here checks the template row's ZBFJJE, not the server's.
-                        // The value is written only when the template already has one.
-                        if (lstGN2016_QYTZQKEntity[i].ZBFJJE != null)
+                        // The value is written only when the server row has one.
+                        if (ServerInfo.ZBFJJE != null)
                         {
                             lstGN2016_QYTZQKEntity[i].ZBFJJE = ServerInfo.ZBFJJE.ToString();
                         }
