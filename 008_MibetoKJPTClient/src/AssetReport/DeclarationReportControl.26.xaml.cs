@@ -226,9 +226,9 @@ namespace Mibeto.KJPT.Client.AssetReport {
         foreach (M_SB_GN2016_CYSTMDEntity item in entitys) {
           DataRow drGLBBG114020_1 = dtGLBBG114020_1.NewRow();
           drGLBBG114020_1["HC"] = index;
-          // The country column here is filled from item.GJDQ itself.
+          // The country column here is filled with the name looked up from item.GJDQ.
           string gjdq = GetjxName(item.GJDQ);//国家或地区
-          drGLBBG114020_1["GJDQ"] = item.GJDQ;
+          drGLBBG114020_1["GJDQ"] = gjdq;
           drGLBBG114020_1["CYSTMC"] = item.STMC;
           drGLBBG114020_1["CYSTZCCLD"] = item.STZCDZ;
           drGLBBG114020_1["YF"] = item.YF == false ? "否" : "是";
