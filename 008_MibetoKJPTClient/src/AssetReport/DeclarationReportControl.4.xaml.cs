@@ -1392,10 +1392,10 @@ namespace Mibeto.KJPT.Client.AssetReport
                                     else
                                     {
 
-                                        // Clearing uses column SenderName_X + "1". With X "1" this
-                                        // is the string "11", not column 2.
+                                        // Clearing empties the clicked column and the party name
+                                        // in column "2" of the same row.
                                         this.JwglxxGrid.SetCellValue("", SenderName_X, SenderName_Y, true, true);
-                                        this.JwglxxGrid.SetCellValue("", SenderName_X + "1", SenderName_Y, true, true);
+                                        this.JwglxxGrid.SetCellValue("", "2", SenderName_Y, true, true);
                                     }
                                 }
                             }
