@@ -88,7 +88,7 @@ namespace Mibeto.KJPT.Client.GLYWWL
                 double qnjz = 0;
                 for (int i = 0; i < BNJZMCWZDCSS.Count; i++)
                 {
-                    double sj = !string.IsNullOrEmpty(BNJZMCWZDCSS[i].PJQYTZJE) ? Convert.ToDouble(BNJZMCWZDCSS[i].PJQYTZJE) : 0;
+                    double sj = !ReferenceEquals(BNJZMCWZDCSS[i], QytzqkReportGrid.DataSource[12]) && !string.IsNullOrEmpty(BNJZMCWZDCSS[i].PJQYTZJE) ? Convert.ToDouble(BNJZMCWZDCSS[i].PJQYTZJE) : 0;
                
                     qnjz = qnjz + sj;
                 }
