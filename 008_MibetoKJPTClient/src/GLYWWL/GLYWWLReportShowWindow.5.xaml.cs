@@ -513,7 +513,7 @@ namespace Mibeto.KJPT.Client.GLYWWL
                     dr["GDLX_402"] = row.GDLX;
                     dr["GJ_403"] = row.GJDQ;
                     dr["DJZCLX_404"] = row.ZCLX;
-                    dr["ZJZL_405"] = row.ZJHM;
+                    dr["ZJZL_405"] = row.ZJZL;
                     dr["NSRSBH_406"] = row.ZJHM;
                     dr["CGQZRQ_407"] = row.CGQSRQ;
                     dr["CGBL_408"] = row.CGBL;
