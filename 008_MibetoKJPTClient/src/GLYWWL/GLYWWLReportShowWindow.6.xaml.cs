@@ -85,7 +85,8 @@ namespace Mibeto.KJPT.Client.GLYWWL
                     // counterparty-name column instead, and the type column is left blank.
                     if (m.HC == "7" || m.HC == "14" || m.HC == "15" || m.HC == "22" || m.HC == "29" || m.HC == "30")
                     {
-                        glfmc = m.GLFMC = m.GLJYLX;
+                        glfmc = m.GLFMC;
+                        m.GLFMC = m.GLJYLX;
                         m.GLJYLX = "";
 
                     }
@@ -109,7 +110,8 @@ namespace Mibeto.KJPT.Client.GLYWWL
                     }
                     if (m.HC == "7" || m.HC == "14" || m.HC == "15" || m.HC == "22" || m.HC == "29" || m.HC == "30")
                     {
-                        m.GLJYLX = glfmc;
+                        m.GLJYLX = m.GLFMC;
+                        m.GLFMC = glfmc;
 
                     }
                     #endregion 调整回原始状态
