@@ -924,10 +924,10 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 					}));
 					return;
 				}
-				// Any return code other than "100", or the 103207 case above, shows the service
-				// message and closes the tab. If financialBaseDataEntity were null here, this line
-				// throws and the catch below closes the tab.
-				if (!financialBaseDataEntity.returnCode.Equals("100"))
+				// Any return code other than "100" and "105", or the 103207 case above, shows the
+				// service message and closes the tab. A null financialBaseDataEntity skips this
+				// check and goes on to manual entry.
+				if (financialBaseDataEntity != null && !financialBaseDataEntity.returnCode.Equals("100") && !financialBaseDataEntity.returnCode.Equals("105"))
 				{
 					this.Dispatcher.Invoke(new Action(() =>
 					{
@@ -1064,6 +1064,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 
@@ -2614,9 +2615,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 				if (!storageLocation.HasValue || storageLocation != 3 || string.IsNullOrEmpty(oracleCZWDBH))
 				{
 					SB_SBJLBEntity sb_SbjlbEntity = new SB_SBJLBEntity();
-					sb_SbjlbEntity.ZJ = ucSb_JrqycwbbbtEntity.CZWDBH;
-					sb_SbjlbEntity.CZWDBH = ucSb_JrqycwbbbtEntity.CZWDBH;
-					sb_SbjlbEntity.F_SBZB_ZJ = ucSb_JrqycwbbbtEntity.F_SQZB_ZJ;
+					sb_SbjlbEntity.ZJ = ucSb_JrqycwbbbtEntity.F_SQZB_ZJ;
+					sb_SbjlbEntity.CZWDBH = ucSb_JrqycwbbbtEntity.F_SQZB_ZJ;
+					sb_SbjlbEntity.F_SBZB_ZJ = ucSb_JrqycwbbbtEntity.CZWDBH;
 					sb_SbjlbEntity.NSRDZDAH = App.SelectedQYXX.QYBZZD_1;
 					sb_SbjlbEntity.NSRSBH = App.SelectedQYXX.QYSH;
 					sb_SbjlbEntity.NSRMC = App.SelectedQYXX.QYMC;
