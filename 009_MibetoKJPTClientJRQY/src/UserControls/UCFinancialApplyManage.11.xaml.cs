@@ -606,12 +606,11 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             {
                                 entity.SNJE = Convert.ToDecimal(item.SNJE);
                             }
-                            // The right-hand current amount is written to BQJE, the same field the
-                            // left-hand amount was written to just above. When both cells hold
-                            // values, the right-hand one is the one kept.
+                            // The right-hand current amount is written to BQJE1, kept apart from
+                            // the left-hand amount written to BQJE just above.
                             if (!string.IsNullOrEmpty(item.BQJE1) && !item.BQJE1.Equals("——"))
                             {
-                                entity.BQJE = Convert.ToDecimal(item.BQJE1);
+                                entity.BQJE1 = Convert.ToDecimal(item.BQJE1);
                             }
                             if (!string.IsNullOrEmpty(item.SNJE1) && !item.SNJE1.Equals("——"))
                             {
