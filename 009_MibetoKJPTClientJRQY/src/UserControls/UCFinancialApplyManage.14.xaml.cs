@@ -588,6 +588,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             kvPair.Add("1", Common.NewMessageShow("11023022"));
                             return kvPair;
                         }
+                        IsVerification = SZSJ != null && Convert.ToDateTime(SZSJ).Year < SBSSQZ.Year;
                         if (IsVerification)
                         {
                             foreach (GeneralCorporateLRBEntity generalCorporateLRBEntity in rdgGeneralCorporateLRB
