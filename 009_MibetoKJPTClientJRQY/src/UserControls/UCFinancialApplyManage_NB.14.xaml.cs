@@ -666,6 +666,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         messageResultDictionary.Add("1", Common.NewMessageShow("11023022"));
                         return messageResultDictionary;
                     }
+                    GxBkong = releationDate != null && Convert.ToDateTime(releationDate).Year < dqrq.Year;
                     if (GxBkong)
                     {
                         foreach (GeneralCorporateLRBEntity model in rdgGeneralCorporateLRB.DataSource)
