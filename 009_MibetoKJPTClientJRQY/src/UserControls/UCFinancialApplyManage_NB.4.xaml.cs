@@ -262,9 +262,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         rdgGeneralCorporateZCFZB.PerformFormula(formulaCellNames);
                         break;
 
-                    // For this type every grid is optional, but the lines after the three checks
-                    // still use all three grid fields. If a key is absent, those fields keep their
-                    // earlier value or are null.
+                    // For this type every grid is optional. After the three checks the title lines
+                    // run only for a grid whose key is present, but the balance-sheet field is still
+                    // used; if its key is absent, it keeps its earlier value or is null.
                     case "ZL1001003":
                         if (reportDictionary.ContainsKey("SmallEnterprisesZCFZB"))
                         {
@@ -288,8 +288,10 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         // The fourth column title is replaced here after binding. Column 4 at
                         // title row 0 of both the income and cash-flow grids reads "上年金额" for this
                         // report type.
-                        rdgSmallEnterprisesLRB_YB.SetTitleValue("上年金额", 4, 0);
-                        rdgSmallEnterprisesXJLLB_YB.SetTitleValue("上年金额", 4, 0);
+                        if (reportDictionary.ContainsKey("SmallEnterprisesLRBYB"))
+                            rdgSmallEnterprisesLRB_YB.SetTitleValue("上年金额", 4, 0);
+                        if (reportDictionary.ContainsKey("SmallEnterprisesXJLLBYB"))
+                            rdgSmallEnterprisesXJLLB_YB.SetTitleValue("上年金额", 4, 0);
                         rdgSmallEnterprisesZCFZB.PerformFormula(formulaCellNames);
                         break;
                     case "ZL1001036":
