@@ -460,14 +460,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                     if (lstEntitySYZQY[iCount].JKCG_BNJE != null) lstNewEntitySYZQY[iCount].BNJE_MGS_JKCG = lstEntitySYZQY[iCount].JKCG_BNJE.ToString();
                                     if (lstEntitySYZQY[iCount].YYGJ_BNJE != null) lstNewEntitySYZQY[iCount].BNJE_MGS_YYGJ = lstEntitySYZQY[iCount].YYGJ_BNJE.ToString();
                                     if (lstEntitySYZQY[iCount].YBFXZB_BNJE != null) lstNewEntitySYZQY[iCount].BNJE_MGS_YBFXZB = lstEntitySYZQY[iCount].YBFXZB_BNJE.ToString();
-                                    if (lstEntitySYZQY[iCount].WFPLR_BNJE != null)
-                                        if (lstEntitySYZQY[iCount].WFPLR_BNJE.Equals("——"))
-                                        {
-                                            lstNewEntitySYZQY[iCount].BNJE_MGS_WFPLR = lstEntitySYZQY[iCount].WFPLR_BNJE.ToString();
-                                        }
-
-                                    // From here on every current-year and prior-year field is
-                                    // copied whenever it is not null.
+                                    if (lstEntitySYZQY[iCount].WFPLR_BNJE != null) lstNewEntitySYZQY[iCount].BNJE_MGS_WFPLR = lstEntitySYZQY[iCount].WFPLR_BNJE.ToString();
+                                    // Every current-year and prior-year field is copied whenever
+                                    // it is not null.
                                     if (lstEntitySYZQY[iCount].QT_BNJE != null) lstNewEntitySYZQY[iCount].BNJE_MGS_QT = lstEntitySYZQY[iCount].QT_BNJE.ToString();
                                     if (lstEntitySYZQY[iCount].SSGDQY_BNJE != null) lstNewEntitySYZQY[iCount].BNJE_SSGDQY = lstEntitySYZQY[iCount].SSGDQY_BNJE.ToString();
                                     if (lstEntitySYZQY[iCount].SSZQYHJ_BNJE != null) lstNewEntitySYZQY[iCount].BNJE_SYZQYHJ = lstEntitySYZQY[iCount].SSZQYHJ_BNJE.ToString();
