@@ -166,10 +166,13 @@ namespace Mibeto.KJPT.Client.JRQY.Windows
                             SetReportPanel<GeneralCorporateLRBEntity>(this.gLRB_YBQY, 1, mdgGeneralCorporateLRBEntity);
                         }
 
-                        // The cash flow grid is bound on every path of this case. Its creation
-                        // above runs only when "GeneralCorporateXJLLB" is present.
-                        mdgGeneralCorporateXJLLBEntity = reportDictionary["GeneralCorporateXJLLB"] as ReportDataGrid<GeneralCorporateXJLLBEntity>;
-                        SetReportPanel<GeneralCorporateXJLLBEntity>(this.gXJLLB_YBQY, 1, mdgGeneralCorporateXJLLBEntity);
+                        // The cash flow grid is bound only when it was created above, which
+                        // happens when "GeneralCorporateXJLLB" is present.
+                        if (dicReportData.ContainsKey("GeneralCorporateXJLLB"))
+                        {
+                            mdgGeneralCorporateXJLLBEntity = reportDictionary["GeneralCorporateXJLLB"] as ReportDataGrid<GeneralCorporateXJLLBEntity>;
+                            SetReportPanel<GeneralCorporateXJLLBEntity>(this.gXJLLB_YBQY, 1, mdgGeneralCorporateXJLLBEntity);
+                        }
                         // The equity-change panel gSYZQYBDB_YBQY is shared by both variants. When
                         // neither key is present, the panel is left empty.
                         if (dicReportData.ContainsKey("GeneralCorporateSYZQYBDB"))
