@@ -438,19 +438,27 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                                     var messageXml = new System.Xml.XmlDocument();
                                     // LoadXml throws if the reply is not XML. A missing returnCode
                                     // or returnMessage node throws a NullReferenceException, and
-                                    // that ends the whole batch.
-                                    messageXml.LoadXml(messageReturn);
-
-                                    var returnCode = messageXml.SelectSingleNode("taxML/business/returnCode").InnerText;
+                                    // that is recorded as a failure for this company.
+                                    string returnCode = "";
                                     string returnMessage = "";
-                                    // Both branches read the same node.
-                                    if (returnCode.Equals("100"))
+                                    try
                                     {
-                                        returnMessage = messageXml.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                                        messageXml.LoadXml(messageReturn);
+
+                                        returnCode = messageXml.SelectSingleNode("taxML/business/returnCode").InnerText;
+                                        // Both branches read the same node.
+                                        if (returnCode.Equals("100"))
+                                        {
+                                            returnMessage = messageXml.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                                        }
+                                        else
+                                        {
+                                            returnMessage = messageXml.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                                        }
                                     }
-                                    else
+                                    catch (Exception xmlEx)
                                     {
-                                        returnMessage = messageXml.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                                        returnMessage = xmlEx.Message;
                                     }
 
                                     // 100 is the success code. Only then is the local filing
@@ -529,8 +537,8 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                         }
                         else
                         {
-                            // This branch fills us_log but never writes or inserts it. The result
-                            // key here is also spelled differently from the other branches.
+                            // This branch records the filing status in us_log and in the result.
+                            us_log.NSRSBH = item.QYSH;
                             GetUS_LOGGL(us_log);
                             us_log.LOGTYPE = 0;
                             // 00 is recorded as already filed. Any other status except 01 is
@@ -545,8 +553,10 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                             }
                             us_log.LOGNAME = "SBZT" + us_log.ZJ + DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒");
                             us_log.RESULTS = 0;
+                            filePath = Commons.Common.WriteXMLLogs("SBZT" + us_log.ZJ, JointXML(us_log));
                             us_log.FILEPATH = filePath;
-                            dicResult.Add("所得税季报B类", "失败:重复申报");
+                            InsertUS_LOGGL(us_log);
+                            dicResult.Add("所得税B类季报", "失败:" + us_log.CONTENT);
                         }
                     }
                     else
