@@ -207,7 +207,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     // parsed only when present and not "— —".
                     if (!string.IsNullOrEmpty(item.BQJE) && !item.BQJE.Equals("— —")) model.BQJE = Convert.ToDecimal(item.BQJE);
                     if (!string.IsNullOrEmpty(item.LJJE) && !item.LJJE.Equals("— —")) model.LJJE = Convert.ToDecimal(item.LJJE);
-                    if (!string.IsNullOrEmpty(item.JMXZDM)) model.JMXZDM = item.JMXZ;
+                    if (!string.IsNullOrEmpty(item.JMXZDM)) model.JMXZDM = string.IsNullOrEmpty(item.JMXZ) ? item.JMXZDM : item.JMXZ;
                     model.BES = item.BES.ToProxyState();
                     #endregion
                     List_IncomeTaxA_FB3.Add(model);
@@ -232,7 +232,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     if (!string.IsNullOrEmpty(item.CGLXKey) && !item.CGLXKey.Equals("— —") && !item.CGLXKey.Equals("*")) model.CGLX = item.CGLXKey;
                     if (!string.IsNullOrEmpty(item.ID.ToString()) && !item.ID.Equals("— —") && !item.ID.Equals("*")) model.CZWDXH = Convert.ToInt16(item.ID);
                     if (!string.IsNullOrEmpty(item.JZDHCLD) && !item.JZDHCLD.Equals("— —") && !item.JZDHCLD.Equals("*")) model.JZDHCLD = item.JZDHCLD;
-                    if (!string.IsNullOrEmpty(item.JZDHCLD) && !item.JZDHCLD.Equals("— —") && !item.JZDHCLD.Equals("*")) model.JZDHCLD_WW = item.JZDHCLD_WW;
+                    if (!string.IsNullOrEmpty(item.JZDHCLD_WW) && !item.JZDHCLD_WW.Equals("— —") && !item.JZDHCLD_WW.Equals("*")) model.JZDHCLD_WW = item.JZDHCLD_WW;
                     // Convert.ToDateTime parses with the current culture. A date cell typed in
                     // another format throws FormatException and stops the conversion.
                     if (!string.IsNullOrEmpty(item.QSRQ) && !item.QSRQ.Equals("— —") && !item.QSRQ.Equals("*")) model.QSRQ = Convert.ToDateTime(item.QSRQ);
