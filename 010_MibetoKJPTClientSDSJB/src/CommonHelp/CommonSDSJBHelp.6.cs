@@ -490,19 +490,19 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     // filled.
                     SDSJBAInitData.isNull_JMQYXX = false;
 
-                    if (!string.IsNullOrEmpty(SB_JMQYCGWGQYXXBGB_BT.WGQYMC) || SB_JMQYCGWGQYXXBGB_BT.WGQYMC != "")
+                    if (!string.IsNullOrEmpty(SB_JMQYCGWGQYXXBGB_BT.WGQYMC) && SB_JMQYCGWGQYXXBGB_BT.WGQYMC != "")
                     {
                         SDSJBAInitData.isNull_JMQYXX = true;
                     }
-                    if (!string.IsNullOrEmpty(SB_JMQYCGWGQYXXBGB_BT.SZGNSRSBH) || SB_JMQYCGWGQYXXBGB_BT.SZGNSRSBH != "")
+                    if (!string.IsNullOrEmpty(SB_JMQYCGWGQYXXBGB_BT.SZGNSRSBH) && SB_JMQYCGWGQYXXBGB_BT.SZGNSRSBH != "")
                     {
                         SDSJBAInitData.isNull_JMQYXX = true;
                     }
-                    if (!string.IsNullOrEmpty(SB_JMQYCGWGQYXXBGB_BT.CLD) || SB_JMQYCGWGQYXXBGB_BT.CLD != "")
+                    if (!string.IsNullOrEmpty(SB_JMQYCGWGQYXXBGB_BT.CLD) && SB_JMQYCGWGQYXXBGB_BT.CLD != "")
                     {
                         SDSJBAInitData.isNull_JMQYXX = true;
                     }
-                    if (!string.IsNullOrEmpty(SB_JMQYCGWGQYXXBGB_BT.ZYYWLX) || SB_JMQYCGWGQYXXBGB_BT.ZYYWLX != "")
+                    if (!string.IsNullOrEmpty(SB_JMQYCGWGQYXXBGB_BT.ZYYWLX) && SB_JMQYCGWGQYXXBGB_BT.ZYYWLX != "")
                     {
                         SDSJBAInitData.isNull_JMQYXX = true;
                     }
