@@ -233,9 +233,9 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                                         InsertUS_LOGGL(US_LOGGL);
                                         //获取主表信息
                                         var Entity = VerificationForm(SB_JMQYCGWGQYXXBGB_BT);
-                                        // Validation passes only when XXDM is "0"; on a null
-                                        // Entity the else branch below reads Entity.XXNR and
-                                        // throws.
+                                        // Validation passes only when XXDM is "0"; a null
+                                        // Entity goes to the else branch below with an empty
+                                        // message.
                                         if (Entity != null && Entity.XXDM.Equals("0"))
                                         {
                                             GetUS_LOGGL(US_LOGGL);
@@ -252,20 +252,28 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                                             // With no XmlResolver the response is parsed without
                                             // resolving external entities or DTDs.
                                             doc.XmlResolver = null;
-                                            doc.LoadXml(BGSBXML);
                                             // SelectSingleNode returns null when the node is
-                                            // missing, so a response without
-                                            // taxML/business/returnCode throws here and ends the
-                                            // whole batch.
-                                            string returnCode = doc.SelectSingleNode("taxML/business/returnCode").InnerText;
+                                            // missing, so a reply that is not XML or lacks
+                                            // taxML/business/returnCode is recorded as a failure
+                                            // for this company.
+                                            string returnCode = "";
                                             string returnResult = "";
-                                            if (returnCode.Equals("100"))
+                                            try
                                             {
-                                                returnResult = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                                                doc.LoadXml(BGSBXML);
+                                                returnCode = doc.SelectSingleNode("taxML/business/returnCode").InnerText;
+                                                if (returnCode.Equals("100"))
+                                                {
+                                                    returnResult = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                                                }
+                                                else
+                                                {
+                                                    returnResult = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                                                }
                                             }
-                                            else
+                                            catch (Exception xmlEx)
                                             {
-                                                returnResult = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                                                returnResult = xmlEx.Message;
                                             }
                                             //申报成功
                                             if (returnCode.Equals("100"))
@@ -320,13 +328,13 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                                         {
                                             GetUS_LOGGL(US_LOGGL);
                                             US_LOGGL.LOGTYPE = 2;
-                                            US_LOGGL.CONTENT = Entity.XXNR;
+                                            US_LOGGL.CONTENT = Entity != null ? Entity.XXNR : "";
                                             US_LOGGL.LOGNAME = "JY" + US_LOGGL.ZJ + DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒");
                                             US_LOGGL.RESULTS = 0;
                                             filepath = Common.WriteXMLLogs("JY" + US_LOGGL.ZJ, JointXML(US_LOGGL));
                                             US_LOGGL.FILEPATH = filepath;
                                             InsertUS_LOGGL(US_LOGGL);
-                                            DictSubmitOnly.Add("所得税A类季报", "失败:" + Entity.XXNR);
+                                            DictSubmitOnly.Add("所得税A类季报", "失败:" + (Entity != null ? Entity.XXNR : ""));
                                         }
                                     }
                                     else
@@ -371,8 +379,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                         }
                         else
                         {
-                            // In this branch the log entry is filled in but never written: no XML
-                            // log and no InsertUS_LOGGL call.
+                            // This branch records the filing status in the log and in the result.
                             GetUS_LOGGL(US_LOGGL);
                             US_LOGGL.LOGTYPE = 0;
                             // "00" is logged as already filed; any other status that is not "01"
@@ -387,10 +394,10 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                             }
                             US_LOGGL.LOGNAME = "SBZT" + US_LOGGL.ZJ + DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒");
                             US_LOGGL.RESULTS = 0;
+                            filepath = Common.WriteXMLLogs("SBZT" + US_LOGGL.ZJ, JointXML(US_LOGGL));
                             US_LOGGL.FILEPATH = filepath;
-                            // This result key reads "所得税季报A类", while every other branch uses
-                            // "所得税A类季报", so callers that look up one key will miss the other.
-                            DictSubmitOnly.Add("所得税季报A类", "失败:重复申报");
+                            InsertUS_LOGGL(US_LOGGL);
+                            DictSubmitOnly.Add("所得税A类季报", "失败:" + US_LOGGL.CONTENT);
                         }
 
                     }
