@@ -723,9 +723,8 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
         {
             try
             {
-                // The key is built from the voucher type and period end held in SDSJBAInitData,
-                // not from SDSJBBInitData.
-                string billGuid = Common.GetApplyKey(App.SelectedQYXX.QYSH, SDSJBAInitData.PZZLDM, SDSJBAInitData.dtSSJSRQ);
+                // The key is built from the voucher type and period end held in SDSJBBInitData.
+                string billGuid = Common.GetApplyKey(App.SelectedQYXX.QYSH, SDSJBBInitData.PZZLDM, Convert.ToDateTime(SDSJBBInitData.dtSSJSRQ));
                 SB_SBZBEntity SB_SBZBEntity = ServerConfigManager.QuerySB_SBZBByGUID(billGuid);
                 if (SB_SBZBEntity != null)
                 {
