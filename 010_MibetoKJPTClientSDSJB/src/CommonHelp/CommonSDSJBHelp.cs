@@ -36,13 +36,12 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                 Grid.SetRow(report, 2);
                 //添加报表到网格
                 grid.Children.Add(report);
-                // The throwaway UserControl gets the grid as Content only so RegisterName can find
+                // The throwaway UserControl gets its own namescope so RegisterName can find
                 // a namescope; the report's name is registered there under report.Name, so
                 // duplicate names across calls go to separate scopes.
-                new UserControl()
-                {
-                    Content = grid
-                }.RegisterName(report.Name, report);
+                var host = new UserControl();
+                NameScope.SetNameScope(host, new NameScope());
+                host.RegisterName(report.Name, report);
             }
             catch (Exception ex)
             {
