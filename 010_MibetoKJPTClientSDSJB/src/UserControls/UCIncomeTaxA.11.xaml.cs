@@ -403,12 +403,17 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                 #region 居民企业参股外国企业信息报告表
 
                 // The foreign shareholding report and its row-format sheet "格式模版" are looked up
-                // only in the .xls workbook.
+                // in whichever workbook was opened.
                 sheet = null;
                 if (wbk != null)
                 {
                     sheet = wbk.GetSheet("居民企业参股外国企业信息报告表");
                     sheet_FJ = wbk.GetSheet("格式模版");
+                }
+                if (xwk != null)
+                {
+                    sheet = xwk.GetSheet("居民企业参股外国企业信息报告表");
+                    sheet_FJ = xwk.GetSheet("格式模版");
                 }
 
 
