@@ -152,6 +152,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                                     string ERRMSG = SaveReportToOracle();
                                     if (!string.IsNullOrEmpty(ERRMSG))//保存成功
                                     {
+                                        ZJ2 = ERRMSG;
                                         //=========================写保存日志=========================
                                         GetUS_LOGGL(US_LOGGL);
                                         US_LOGGL.LOGTYPE = 1;
@@ -166,8 +167,8 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                                         //=========================开始校验公式=========================
                                         NewMessageEntity vc_obj = VerificationForm();
                                         // Validation counts as passed only when the result is
-                                        // non-null and XXDM is "0". The else branch reads
-                                        // vc_obj.XXNR, so it expects a non-null result.
+                                        // non-null and XXDM is "0". A null result goes to the
+                                        // else branch with an empty message.
                                         if (vc_obj != null && vc_obj.XXDM.Equals("0"))
                                         {
                                             //=========================写校验日志=========================
@@ -190,18 +191,26 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                                             // LoadXml throws XmlException on a malformed reply.
                                             // SelectSingleNode returns null when
                                             // business/returnCode or returnMessage is missing, so
-                                            // reading InnerText then throws. Either case ends the
-                                            // batch through the catch.
-                                            doc.LoadXml(returnXList);
-                                            string returnCode = doc.SelectSingleNode("taxML/business/returnCode").InnerText;
+                                            // reading InnerText then throws. Either case is recorded
+                                            // as a failure for this enterprise.
+                                            string returnCode = "";
                                             string returnMessage = "";
-                                            if (returnCode.Equals("100"))
+                                            try
                                             {
-                                                returnMessage = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                                                doc.LoadXml(returnXList);
+                                                returnCode = doc.SelectSingleNode("taxML/business/returnCode").InnerText;
+                                                if (returnCode.Equals("100"))
+                                                {
+                                                    returnMessage = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                                                }
+                                                else
+                                                {
+                                                    returnMessage = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                                                }
                                             }
-                                            else
+                                            catch (Exception xmlEx)
                                             {
-                                                returnMessage = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
+                                                returnMessage = xmlEx.Message;
                                             }
                                             // "100" is the only code treated as an accepted
                                             // filing. Any other code is logged with RESULTS 0 and
@@ -266,14 +275,14 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                                             //=========================写校验日志=========================
                                             GetUS_LOGGL(US_LOGGL);
                                             US_LOGGL.LOGTYPE = 2;
-                                            US_LOGGL.CONTENT = vc_obj.XXNR;
+                                            US_LOGGL.CONTENT = vc_obj != null ? vc_obj.XXNR : "";
                                             US_LOGGL.LOGNAME = "JY" + US_LOGGL.ZJ + DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒");
                                             US_LOGGL.RESULTS = 0;
                                             ZJ = Common.WriteXMLLogs("JY" + US_LOGGL.ZJ, JointXML(US_LOGGL));
                                             US_LOGGL.FILEPATH = ZJ;
                                             InsertUS_LOGGL(US_LOGGL);
                                             //===============================================================
-                                            dic.Add("所得税A类季报", "失败:" + vc_obj.XXNR);
+                                            dic.Add("所得税A类季报", "失败:" + (vc_obj != null ? vc_obj.XXNR : ""));
                                         }
                                         //===============================================================
                                     }
@@ -333,8 +342,10 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                                 US_LOGGL.CONTENT = "所得税A类季报逾期未申报";
                             US_LOGGL.LOGNAME = "SBZT" + US_LOGGL.ZJ + DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒");
                             US_LOGGL.RESULTS = 0;
+                            ZJ = Common.WriteXMLLogs("SBZT" + US_LOGGL.ZJ, JointXML(US_LOGGL));
                             US_LOGGL.FILEPATH = ZJ;
-                            dic.Add("所得税季报A类", "失败:重复申报");
+                            InsertUS_LOGGL(US_LOGGL);
+                            dic.Add("所得税A类季报", "失败:" + US_LOGGL.CONTENT);
                         }
                     }
                     else//企业在协总服务端与客户端企业表未比对成功
