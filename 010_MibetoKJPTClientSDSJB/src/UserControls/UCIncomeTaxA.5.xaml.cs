@@ -353,8 +353,8 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                                                     }
                                                 }
                                             }
-                                            //增值税10101 
-                                            if (return_ZSXM_DM == "10101" && return_ISKK != "Y")
+                                            //企业所得税10104
+                                            if (return_ZSXM_DM == "10104" && return_ISKK != "Y")
                                             {
                                                 YZPZXH.Add(return_YZPZXH);
                                             }
@@ -368,6 +368,12 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                                 Common.ShowErrorMesssgeBoxMibeto("暂未查询到缴款信息，请稍候重试。");
                                 return;
                             }
+                        }
+                        else
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto(returnMessage);
+                            return;
                         }
                         // Items are paid one at a time. On the first failure the loop stops, and
                         // items already paid in earlier iterations stay paid.
