@@ -314,11 +314,11 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                         sb.LJJE = Convert.ToDecimal(temp.LJJE);
                     }
 
-                    // This guard checks JMXZDM but sends JMXZ, unlike the table above. A row whose
-                    // JMXZDM is empty sends no relief code, even if JMXZ is filled.
+                    // This guard checks JMXZDM and sends JMXZ, falling back to JMXZDM when JMXZ is
+                    // empty. A row whose JMXZDM is empty sends no relief code, even if JMXZ is filled.
                     if (!string.IsNullOrEmpty(temp.JMXZDM))
                     {
-                        sb.JMXZDM = temp.JMXZ;
+                        sb.JMXZDM = string.IsNullOrEmpty(temp.JMXZ) ? temp.JMXZDM : temp.JMXZ;
                     }
 
                     sb.BES = temp.BES.ToProxyState();
@@ -371,10 +371,9 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                     {
                         sb.JZDHCLD = temp.JZDHCLD;
                     }
-                    // JZDHCLD_WW is sent only when JZDHCLD itself holds a real value. A
-                    // foreign-language entry is dropped when the local one is blank or a
-                    // placeholder, and it is copied unchecked otherwise.
-                    if (!string.IsNullOrEmpty(temp.JZDHCLD) && !temp.JZDHCLD.Equals("— —") && !temp.JZDHCLD.Equals("*"))
+                    // JZDHCLD_WW is sent only when it holds a real value of its own. Blank and
+                    // placeholder entries stay unset.
+                    if (!string.IsNullOrEmpty(temp.JZDHCLD_WW) && !temp.JZDHCLD_WW.Equals("— —") && !temp.JZDHCLD_WW.Equals("*"))
                     {
                         sb.JZDHCLD_WW = temp.JZDHCLD_WW;
                     }
