@@ -372,11 +372,16 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                                     }
                                     #endregion
                                 }
-                                else if (msg != null && msg.XXDM != "-999990")
+                                else
                                 {
                                     mssType = 1;
                                     messages = "校验失败：" + msg.XXNR;
                                 }
+                            }
+                            else
+                            {
+                                mssType = 1;
+                                messages = "校验失败";
                             }
                         }
                         else
