@@ -324,8 +324,14 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
 
                 //保存报表数据
                 string strResult = SaveApplyReport();
-                // Unlike the submit button, a null or empty save result is not treated as a
-                // failure here; the flow goes on to the confirmation prompt.
+                // As with the submit button, a null or empty save result is treated as a
+                // failure here and the flow stops before the confirmation prompt.
+                if (string.IsNullOrEmpty(strResult))
+                {
+                    Common.ExecuteDataWriteBack("数据统计", strTZNR, App.SelectedQYXX.QYSH, "false", "申报过程中保存失败。");
+                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, "申报过程中保存失败。");
+                    return;
+                }
                 if (strResult == "SuccessNoSave")
                 {
                     return;
@@ -389,9 +395,14 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                         xmlDoc.LoadXml(result_sendxml);
                         string foudrn = Convert.ToString(xmlDoc.SelectSingleNode("taxML/business/returnMessage").InnerText);
                         string foud = Convert.ToString(xmlDoc.SelectSingleNode("taxML/business/returnCode").InnerText);
-                        // Only returnCode "100" is treated as success. Any other code falls
-                        // through with an empty konkuanyzpzxhdm list, so no payment request is
-                        // sent but the success message below is still shown.
+                        // Only returnCode "100" is treated as success. Any other code closes the
+                        // loading window, shows the returned message and stops.
+                        if (!foud.Equals("100"))
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto(foudrn);
+                            return;
+                        }
                         if (foud.Equals("100"))
                         {
                             string zsxm_dm = null;
@@ -430,9 +441,9 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                                         // The three variables are declared outside the item loop
                                         // and never cleared, so an item missing one of the fields
                                         // reuses the value from the previous item.
-                                        if (zsxm_dm == "10101" && izkk != "Y")
+                                        if (zsxm_dm == "10104" && izkk != "Y")
                                         {
-                                            // Only items whose zsxm_dm is "10101" and whose iskk
+                                            // Only items whose zsxm_dm is "10104" and whose iskk
                                             // is not "Y" are collected for payment; any iskk value
                                             // other than "Y", or none at all, counts as unpaid.
                                             konkuanyzpzxhdm.Add(yzpzxh);
@@ -468,13 +479,13 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                             xmlDoc.LoadXml(result_sendxml);
                             foudrn = xmlDoc.SelectSingleNode("taxML/business/returnMessage").InnerText;
                             foud = xmlDoc.SelectSingleNode("taxML/business/returnCode").InnerText;
-                            // A failed payment closes the loading window but does not stop the
-                            // loop. Later items are still paid, the success message below is still
-                            // shown, and ldwindow.Close is called again at the end.
+                            // A failed payment closes the loading window, shows the returned
+                            // message and stops, leaving the pay button enabled.
                             if (!foud.Equals("100"))
                             {
                                 ldwindow.Close();
                                 Common.ShowErrorMesssgeBoxMibeto(foudrn);
+                                return;
                             }
                         }
                         Common.ShowMesssgeBoxMibeto("繳款成功！");
