@@ -258,7 +258,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
             try
             {
                 RadioButton control = sender as RadioButton;
-                if (control.Name.Equals("rbIs_JZHY"))
+                if (control == rbIs_JZHY)
                 {
                     if ((bool)control.IsChecked)
                     {
@@ -267,7 +267,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                         rbNo_JZHY.IsChecked = false;
                     }
                 }
-                if (control.Name.Equals("rbNo_JZHY"))
+                if (control == rbNo_JZHY)
                 {
                     if ((bool)control.IsChecked)
                     {
