@@ -613,8 +613,11 @@ namespace Mibeto.KJPT.Client.SDSJB.Windows
                             rbIs_JZHY.IsChecked = true;
                             rbNo_JZHY.IsChecked = false;
                         }
-                        rbIs_XWLQY.IsChecked = false;
-                        rbNo_XWLQY.IsChecked = false;
+                        if (stIsXWLQY == null)
+                        {
+                            rbIs_XWLQY.IsChecked = false;
+                            rbNo_XWLQY.IsChecked = false;
+                        }
                     }
                     ReportShow(tmpdicReportData);
                 }
