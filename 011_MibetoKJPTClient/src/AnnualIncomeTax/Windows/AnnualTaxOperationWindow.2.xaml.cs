@@ -656,15 +656,15 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                         Common.ShowMesssgeBoxMibeto("不符合规则：" + Environment.NewLine + "“所转让资产占资产转让方全部资产的比例%”应大于等于50%");
                         return false;
                     }
-                    // When the return has this value, row 0 of the detail grid must match it
-                    // exactly, or the form is rejected.
-                    if (this.dicNBdata.ContainsKey("A105100_1H_5L"))
+                }
+                // For debt restructuring, when return data was passed in and has this value, row 0
+                // of the detail grid must match it exactly, or the form is rejected.
+                if (this.CbDebtRestructuring.IsChecked == true && this.dicNBdata != null && this.dicNBdata.ContainsKey("A105100_1H_5L"))
+                {
+                    if (this.rdgM_SB_SDSNBA_CZ_ZWCZ_MX.DataSource[0].XMJE1 != this.dicNBdata["A105100_1H_5L"])
                     {
-                        if (this.rdgM_SB_SDSNBA_CZ_ZWCZ_MX.DataSource[0].XMJE1 != this.dicNBdata["A105100_1H_5L"])
-                        {
-                            Common.ShowMesssgeBoxMibeto("不符合规则：" + Environment.NewLine + "“债务人重组业务涉及的债务计税基础（1）”应等于《2015年版企业所得税年度纳税申报表 A类》A105100第1行第5列。");
-                            return false;
-                        }
+                        Common.ShowMesssgeBoxMibeto("不符合规则：" + Environment.NewLine + "“债务人重组业务涉及的债务计税基础（1）”应等于《2015年版企业所得税年度纳税申报表 A类》A105100第1行第5列。");
+                        return false;
                     }
                 }
                 return true;
