@@ -51,7 +51,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                         // The record is matched on ZJ, the report's own key, against _strCurKey.
                         // The section tables below match the same _strCurKey on F_CLBG_ZJ, so
                         // every part of the form loads from one report.
-                        SB_SDSNBA_CZ_CLBGEntity tempModel = SaveNBSDS.listSB_SDSNBA_CZ_CLBG.Where(p => p.ZJ == _strCurKey).First();
+                        SB_SDSNBA_CZ_CLBGEntity tempModel = SaveNBSDS.listSB_SDSNBA_CZ_CLBG.Where(p => p.ZJ == _strCurKey).FirstOrDefault();
                         if (tempModel != null)
                         {
                             txtNSRMC.Text = tempModel.NSRMC;
@@ -210,7 +210,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                     {
                         if (SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_BT != null)
                         {
-                            SB_SDSNBA_CZ_ZWCZ_BTEntity tempModel1 = SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).First();
+                            SB_SDSNBA_CZ_ZWCZ_BTEntity tempModel1 = SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).FirstOrDefault();
                             if (tempModel1 != null)
                             {
                                 // ZWCZFS 0 checks cbCZSD and 1 checks cbZZG. Any other value
@@ -235,7 +235,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                     {
                         if (SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT != null)
                         {
-                            SB_SDSNBA_CZ_GQSG_BTEntity tempModel2 = SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).First();
+                            SB_SDSNBA_CZ_GQSG_BTEntity tempModel2 = SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).FirstOrDefault();
                             if (tempModel2 != null)
                             {
                                 txtBSGQYMC.Text = tempModel2.BSGQYMC;
@@ -328,8 +328,8 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                             // The matching rows are first collected into a list, and the first one
                             // drives the form. Any further rows for the same key are not shown.
                             List<SB_SDSNBA_CZ_ZCSG_BTEntity> tempModelList2 = SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).ToList();
-                            SB_SDSNBA_CZ_ZCSG_BTEntity tempModel2 = tempModelList2.First();
-                            if (tempModelList2 != null)
+                            SB_SDSNBA_CZ_ZCSG_BTEntity tempModel2 = tempModelList2.FirstOrDefault();
+                            if (tempModel2 != null)
                             {
                                 TXTQYSBMC.Text = tempModel2.SBQYMC;
                                 // The loaded entity's BES is set to UnChanged here, during
@@ -396,8 +396,8 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                         if (SaveNBSDS.listSB_SDSNBA_CZ_QYHB_BT != null)
                         {
                             List<SB_SDSNBA_CZ_QYHB_BTEntity> tempModelList3 = SaveNBSDS.listSB_SDSNBA_CZ_QYHB_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).ToList();
-                            SB_SDSNBA_CZ_QYHB_BTEntity tempModel3 = tempModelList3.First();
-                            if (tempModelList3 != null)
+                            SB_SDSNBA_CZ_QYHB_BTEntity tempModel3 = tempModelList3.FirstOrDefault();
+                            if (tempModel3 != null)
                             {
                                 txtSBQYMC_QYHB.Text = tempModel3.SBQYMC;//企业合并
                                 txtHBQYNSRSBH.Text = tempModel3.HBQYSH;
@@ -499,10 +499,10 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                     }
                     if (tiM_SB_SDSNBA_QYFL.Visibility == System.Windows.Visibility.Visible)
                     {
-                        if (SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT != null)
+                        if (SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT != null && SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT.Any(p => p.F_CLBG_ZJ == _strCurKey))
                         {
                             // Only the first matching division row is used. Its values are written
-                            // straight to the form without a separate check that a row was found.
+                            // straight to the form.
                             List<SB_SDSNBA_CZ_QYFL_BTEntity> tempModelList4 = SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).ToList();
                             SB_SDSNBA_CZ_QYFL_BTEntity tempModel4 = tempModelList4.First();
                             // The division record is marked UnChanged on load, as the asset
