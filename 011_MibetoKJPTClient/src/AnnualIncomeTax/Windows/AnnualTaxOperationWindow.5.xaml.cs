@@ -464,9 +464,9 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 SetReportPanel<M_SB_SDSNBA_CZ_QYFL_BFLEntity>(gM_SB_SDSNBA_QYFL, 7, rdgM_SB_SDSNBA_CZ_QYFL_BFL);
 
 
-                // The FLXX grid is not cleared after generation.
+                // The FLXX grid is cleared after generation.
                 rdgM_SB_SDSNBA_CZ_QYFL_FLXX = ReportHelper.GenerateForm<M_SB_SDSNBA_CZ_QYFL_FLXXEntity>("M_SB_SDSNBA_CZ_QYFL_FLXX", "M_SB_SDSNBA_CZ_QYFL_FLXX", dTemplate["M_SB_SDSNBA_CZ_QYFL_FLXX"].MBNR, false);
-
+                rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource.Clear();
                 if (SaveNBSDS.listSB_SDSNBA_CZ_QYFL_FLXX != null)
                 {
                     var q = SaveNBSDS.listSB_SDSNBA_CZ_QYFL_FLXX.Where(p => p.F_CLBG_ZJ == _strCurKey).ToList();
@@ -474,18 +474,17 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                     {
                         var addData = new M_SB_SDSNBA_CZ_QYFL_FLXXEntity();
                         addData.ZJ = q[i].ZJ;
+                        addData.ID = i;
                         addData.BES = M_SB_SDSNBA_CZ_QYFL_FLXXEntity.BaseEntityState.Added;
                         addData.NSRSBH = q[i].NSRSBH;
-                        if (q[i].JSJCZC != null) { rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource[i].JSJCZC = q[i].JSJCZC.Value.ToString(); }
+                        if (q[i].JSJCZC != null) { addData.JSJCZC = q[i].JSJCZC.Value.ToString(); }
                         addData.QYMC = q[i].QYMC;
-                        if (q[i].JSJCFZ != null) { rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource[i].JSJCFZ = q[i].JSJCFZ.Value.ToString(); }
+                        if (q[i].JSJCFZ != null) { addData.JSJCFZ = q[i].JSJCFZ.Value.ToString(); }
 
-                        rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource[i].NSRSBH = q[i].NSRSBH;
-                        rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource[i].QYMC = q[i].QYMC;
                         rdgM_SB_SDSNBA_CZ_QYFL_FLXX.DataSource.Add(addData);
                     }
                 }
-
+                rdgM_SB_SDSNBA_CZ_QYFL_FLXX.Refresh();
                 SetReportPanel<M_SB_SDSNBA_CZ_QYFL_FLXXEntity>(gM_SB_SDSNBA_QYFL, 6, rdgM_SB_SDSNBA_CZ_QYFL_FLXX);
 
                 // The shareholder grid carries the ratio and two equity amounts, and each amount
