@@ -1400,9 +1400,9 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
 				xmls.Append(Common.GetApplyRowForCommon(txtCWFZR.Text, "cwfzrxm"));
 				xmls.Append(Common.GetApplyRowForCommon(txtZGSWJG.Text, "zgswjgmc"));
 				xmls.Append(Common.GetApplyRowForCommon(txtLXDH.Text, "zcdlxdh"));
-				// DisplayDate is used even when no date was picked, so czri is always written with
-				// a date value while the entity leaves CZR unset.
-				xmls.Append(Common.GetApplyRowForCommon(txtCZR.DisplayDate.ToString("yyyy-MM-dd"), "czri"));
+				// czri is written from the selected date and left empty when no date was picked,
+				// matching the entity's CZR.
+				xmls.Append(Common.GetApplyRowForCommon(txtCZR.SelectedDate.HasValue ? txtCZR.SelectedDate.Value.ToString("yyyy-MM-dd") : "", "czri"));
 				xmls.Append(Common.GetApplyRowForCommon(txtCZ_KSND.Text, "czywksnd"));
 				xmls.Append(Common.GetApplyRowForCommon(txtCZ_WCND.Text, "czywwcnd"));
 
