@@ -360,12 +360,16 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 var txt = sender as TextBox;
                 if (txt != null)
                 {
-                    if (!string.IsNullOrEmpty(txt.Text))
+                    double value;
+                    if (!string.IsNullOrEmpty(txt.Text) && !txt.IsKeyboardFocusWithin)
                     {
-                        // double.Parse uses the current culture and throws FormatException on text
-                        // that is not a number, such as a lone "." or "-". The rethrow below sends
-                        // that exception on to the caller of the event.
-                        txt.Text = (double.Parse(txt.Text).ToString("N2"));
+                        // double.TryParse uses the current culture; text that is not a number,
+                        // such as a lone "." or "-", is left as it is. While the box is being
+                        // edited the text is not reformatted.
+                        if (double.TryParse(txt.Text, out value))
+                        {
+                            txt.Text = value.ToString("N2");
+                        }
                     }
                 }
             }
@@ -389,11 +393,14 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 var txt = sender as TextBox;
                 if (txt != null)
                 {
+                    double value;
                     if (!string.IsNullOrEmpty(txt.Text))
                     {
-                        // Text that does not parse throws here and is rethrown, with no message
-                        // box.
-                        txt.Text = (double.Parse(txt.Text).ToString("N2"));
+                        // Text that does not parse, such as a lone ".", is left as it is.
+                        if (double.TryParse(txt.Text, out value))
+                        {
+                            txt.Text = value.ToString("N2");
+                        }
                     }
                 }
             }
