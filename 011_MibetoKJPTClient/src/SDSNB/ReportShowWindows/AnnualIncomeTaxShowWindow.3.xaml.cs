@@ -30,11 +30,18 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
 				if (txt != null)
 				{
 					// Empty text is left as is. Non-empty text must parse as a double in the
-					// current culture, or double.Parse throws and the rethrow below passes it on
-					// to the caller. "1234.5" becomes "1,234.50" with the N2 format.
+					// current culture, or it is cleared. "1234.5" becomes "1,234.50" with the N2 format.
 					if (!string.IsNullOrEmpty(txt.Text))
 					{
-						txt.Text = double.Parse(txt.Text).ToString("N2");
+						double value;
+						if (double.TryParse(txt.Text, out value))
+						{
+							txt.Text = value.ToString("N2");
+						}
+						else
+						{
+							txt.Text = string.Empty;
+						}
 					}
 
 				}
