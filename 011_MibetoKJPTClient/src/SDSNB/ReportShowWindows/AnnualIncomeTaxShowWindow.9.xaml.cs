@@ -33,26 +33,29 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
 
                 SB_SDSNBA_CZ_GQSG_BTEntity[] BT = restructuringWindow.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT;
                 SB_SDSNBA_CZ_GQSG_BTEntity BTST = null;
-                if (BT != null)
+                if (BT != null && BT.Length > 0)
                     BTST = BT[0];
 
                 DataRow BJsGqtzqyzqzcqkRow = BJsGqtzqyzqzcqk.NewRow();
                 BJsGqtzqyzqzcqkRow["DataColumn1"] = restructuringWindow.SaveNBSDS.listSB_SDSNBA_CZ_CLBG[0].NSRMC;
-                BJsGqtzqyzqzcqkRow["BSGQYMC"] = BTST.BSGQYMC;
-                BJsGqtzqyzqzcqkRow["GQSGFMC"] = BTST.GQSGFMC;
-                BJsGqtzqyzqzcqkRow["BSGNSSBH"] = BTST.BSGQYSH;
-                BJsGqtzqyzqzcqkRow["GQSGFNSSBH"] = BTST.GQSGFSH;
-                BJsGqtzqyzqzcqkRow["BSGQYSWJG"] = BTST.BSGQYSWJG;
-                BJsGqtzqyzqzcqkRow["GQSGFSWJG"] = BTST.GQSGFSWJG;
-                BJsGqtzqyzqzcqkRow["GQSGFZBL"] = BTST.GQSGFGQBL;
-                BJsGqtzqyzqzcqkRow["GQSGFZFJEBL"] = BTST.GQSGFZEBL;
-                BJsGqtzqyzqzcqkRow["GQSGJEZFZE"] = BTST.GQSGZFZE;
-                BJsGqtzqyzqzcqkRow["GQZFE"] = BTST.GQZFE;
-                BJsGqtzqyzqzcqkRow["FGQZFE"] = BTST.FGQZFE;
-                // Convert.ToDateTime turns null into DateTime.MinValue. In the custom format, "/"
-                // is replaced by the current culture's date separator.
-                BJsGqtzqyzqzcqkRow["GQZRHTSXR"] = Convert.ToDateTime(BTST.SXR).ToString("yyyy/MM/dd");
-                BJsGqtzqyzqzcqkRow["GQSGFBGDJR"] = Convert.ToDateTime(BTST.BGDJR).ToString("yyyy/MM/dd");
+                if (BTST != null)
+                {
+                    BJsGqtzqyzqzcqkRow["BSGQYMC"] = BTST.BSGQYMC;
+                    BJsGqtzqyzqzcqkRow["GQSGFMC"] = BTST.GQSGFMC;
+                    BJsGqtzqyzqzcqkRow["BSGNSSBH"] = BTST.BSGQYSH;
+                    BJsGqtzqyzqzcqkRow["GQSGFNSSBH"] = BTST.GQSGFSH;
+                    BJsGqtzqyzqzcqkRow["BSGQYSWJG"] = BTST.BSGQYSWJG;
+                    BJsGqtzqyzqzcqkRow["GQSGFSWJG"] = BTST.GQSGFSWJG;
+                    BJsGqtzqyzqzcqkRow["GQSGFZBL"] = BTST.GQSGFGQBL;
+                    BJsGqtzqyzqzcqkRow["GQSGFZFJEBL"] = BTST.GQSGFZEBL;
+                    BJsGqtzqyzqzcqkRow["GQSGJEZFZE"] = BTST.GQSGZFZE;
+                    BJsGqtzqyzqzcqkRow["GQZFE"] = BTST.GQZFE;
+                    BJsGqtzqyzqzcqkRow["FGQZFE"] = BTST.FGQZFE;
+                    // Convert.ToDateTime turns null into DateTime.MinValue. In the custom format, "/"
+                    // is replaced by the current culture's date separator.
+                    BJsGqtzqyzqzcqkRow["GQZRHTSXR"] = Convert.ToDateTime(BTST.SXR).ToString("yyyy/MM/dd");
+                    BJsGqtzqyzqzcqkRow["GQSGFBGDJR"] = Convert.ToDateTime(BTST.BGDJR).ToString("yyyy/MM/dd");
+                }
                 // IsChecked.Value throws if the radio button's state is null. Each yes/no pair is
                 // printed as two separate boxes taken from two separate buttons.
                 BJsGqtzqyzqzcqkRow["ZRFISGLQY1"] = restructuringWindow.rb_yes_Zr.IsChecked.Value ? "☑是" : "□是";
