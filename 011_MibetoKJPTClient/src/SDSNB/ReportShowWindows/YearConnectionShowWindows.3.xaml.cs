@@ -29,9 +29,8 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     
                     // Table one is emptied when its first row has no GJDQ value, so a filed report
                     // with no related parties shows an empty grid instead of one blank row. The
-                    // check reads row 0 directly, so the grid is expected to hold at least one
-                    // row.
-                    if (rdgM_SB_NDGLYWWL001.DataSource[0].GJDQ == null)
+                    // Count check comes first, so an empty list skips indexing row 0.
+                    if (rdgM_SB_NDGLYWWL001.DataSource.Count != 0 && rdgM_SB_NDGLYWWL001.DataSource[0].GJDQ == null)
                     {
                         // The rows are cleared in place and then Refresh is called, because the
                         // grid does not redraw on its own after its DataSource list changes.
