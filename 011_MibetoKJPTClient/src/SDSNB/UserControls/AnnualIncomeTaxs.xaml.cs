@@ -1022,8 +1022,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                     // Column 14 of the A108000 totals row must equal column 13 of the A108030
                     // totals row. This check applies even when the A108000 tab is hidden.
-                    double creditTotal108000 = StrToDoubleTableValue(GridA108000.GetFooterCellValue("0", "14", false));
-                    double creditTotal108030 = StrToDoubleTableValue(rdgM_SB_SDSNBA108030.GetFooterCellValue("0", "13", false));
+                    double creditTotal108000 = StrToDoubleTableValue(GridA108000.GetFooterCellValue("14", "0", false));
+                    double creditTotal108030 = StrToDoubleTableValue(rdgM_SB_SDSNBA108030.GetFooterCellValue("13", "0", false));
                     if (creditTotal108000 != creditTotal108030)
                     {
                         return fail("\u3000\u3000A108000第14列合计行（" + creditTotal108000.ToString("N2") + "元）应等于A108030第13列合计行（" + creditTotal108030.ToString("N2") + "元）");
