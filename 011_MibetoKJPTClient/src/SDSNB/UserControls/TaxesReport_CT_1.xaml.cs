@@ -56,7 +56,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         return resultStr;
                     }
 
-                    if (string.IsNullOrEmpty(ConsolidatedTaxpayerYesRadio.IsEnabled.ToString()) && string.IsNullOrEmpty(BranchAllocationRadio.IsEnabled.ToString()) && string.IsNullOrEmpty(A000000_101_NOT.IsEnabled.ToString()))
+                    if (ConsolidatedTaxpayerYesRadio.IsChecked == false && BranchAllocationRadio.IsChecked == false && A000000_101_NOT.IsChecked == false)
                     {
                         resultStr = "不符合规则：" + Environment.NewLine + "《企业基础信息表》101汇总纳税企业为必填选项";
                         return resultStr;
@@ -95,10 +95,11 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         cyrs = cyrs.Substring(cyrs.IndexOf(".")+1);
 
                         //正整数判断
-                        var flagZZS = System.Text.RegularExpressions.Regex.IsMatch(cyrs, @"^[1-9]\d*$");//正整数
+                        var flagZZS = txtA000000_104_CYRS.Text.IndexOf(".") < 0 && System.Text.RegularExpressions.Regex.IsMatch(cyrs, @"^[1-9]\d*$");//正整数
                         // The pattern accepts only a digit 1-9 followed by digits, so "0" and "00"
                         // are let through explicitly. With the cut above, "12.00" leaves "00" and
-                        // passes, while "12.5" leaves "5" and also passes.
+                        // passes, while "12.5" leaves "5" and is rejected, since only text without
+                        // a point can pass the regex check.
                         if (flagZZS == false && cyrs != "0" && cyrs != "00")
                         {
                             resultStr = "不符合规则：" + Environment.NewLine + "《企业基础信息表》104从业人数必须为正整数";
@@ -331,9 +332,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                             resultStr = "不符合规则：" + Environment.NewLine + "\u3000\u3000A000000企业基础信息表：当其中" + (ii + 1) + "行某个字段已填写，该行次剩余字段必填；";
                             return resultStr;
                         }
-                        // ToString is called on ZJHM directly, so a row whose ID number is null
-                        // throws here, including a wholly empty row.
-                        var ZJHM = ShareholderGrid.DataSource[ii].ZJHM.ToString();
+                        // A null ID number is treated as empty text, including in a wholly
+                        // empty row.
+                        var ZJHM = ShareholderGrid.DataSource[ii].ZJHM ?? string.Empty;
                         // The length rule depends on the exact document type text; any other type,
                         // or a differently worded value, skips the length test.
                         if (ShareholderGrid.DataSource[ii].ZJZLValue == "居民身份证")
@@ -1087,9 +1088,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         }
                     }
 
-                    // IndexOf("1") == 0 means the choice text starts with "1"; qq2 being null
-                    // throws here.
-                    if (qq2.IndexOf("1") == 0 && string.IsNullOrEmpty(qq1))
+                    // IndexOf("1") == 0 means the choice text starts with "1"; an empty qq2
+                    // skips this check.
+                    if (!string.IsNullOrEmpty(qq2) && qq2.IndexOf("1") == 0 && string.IsNullOrEmpty(qq1))
                     {
                         resultStr = "不符合规则："
                                + Environment.NewLine
@@ -2975,7 +2976,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     // The tolerance comes from a server parameter; lmdatajsq[0].SCSJ is parsed
                     // with double.Parse and throws on non-numeric text.
                     var lmdatajsq = ServerConfigManager.ScreenUS_CSGL(new US_CSGLEntity { ZJ = "ABCDE0123456789ABCDE1234errB0041" });
-                    if (lmdatajsq != null && lmdatajsq.Count > 1)
+                    if (lmdatajsq != null && lmdatajsq.Count > 0)
                     {
                         totall_jsq = double.Parse(lmdatajsq[0].SCSJ);
                     }
@@ -3285,15 +3286,15 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     double value6 = StrToDoubleTableValue(rdgM_SB_SDSNBA105060.GetCellValue("3", "9", false));//10	符合条件的支出金额
                     double value7 = StrToDoubleTableValue(rdgM_SB_SDSNBA105060.DataSource[5].JE);//6	可税前扣除的不征税收入
                     double value8 = 0;
-                    // value8 is the absolute difference of rows 3 and 6, rounded to 2 decimals.
-                    // For example 500 and 300 give 200.
+                    // value8 is the smaller of rows 3 and 6, rounded to 2 decimals.
+                    // For example 500 and 300 give 300.
                     if (value1 > value7)
                     {
-                        value8 = Math.Round(value1 - value7, 2);
+                        value8 = Math.Round(value7, 2);
                     }
                     else
                     {
-                        value8 = Math.Round(value7 - value1, 2);
+                        value8 = Math.Round(value1, 2);
                     }
                     if (value6 > value8)
                     {
@@ -3562,8 +3563,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     var lsSB107012SBBlurry1 = rdgM_SB_SDSNBA107012.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.D).ToList();
                     for (int i = 0; i < lsSB107012SBBlurry1.Count; i++)
                     {
-                        // Trim is called on the value, so a null field throws here.
-                        if (string.IsNullOrEmpty(lsSB107012SBBlurry1[i].SCDCPMC.Trim()))
+                        // A null field is treated as empty text before Trim.
+                        if (string.IsNullOrEmpty((lsSB107012SBBlurry1[i].SCDCPMC ?? string.Empty).Trim()))
                         {
                             resultStr = "不符合规则："
                                              + Environment.NewLine
@@ -3571,7 +3572,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                             return resultStr;
 
                         }
-                        if (string.IsNullOrEmpty(lsSB107012SBBlurry1[i].ZYZHLYSQDSJ.Trim()))
+                        if (string.IsNullOrEmpty((lsSB107012SBBlurry1[i].ZYZHLYSQDSJ ?? string.Empty).Trim()))
                         {
                             resultStr = "不符合规则："
                                              + Environment.NewLine
@@ -3589,7 +3590,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                             return resultStr;
                         }
 
-                        if (string.IsNullOrEmpty(lsSB107012SBBlurry1[i].ZYZHLYSYXQ.Trim()))
+                        if (string.IsNullOrEmpty((lsSB107012SBBlurry1[i].ZYZHLYSYXQ ?? string.Empty).Trim()))
                         {
                             resultStr = "不符合规则："
                                              + Environment.NewLine
@@ -3598,7 +3599,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                         }
 
-                        if (string.IsNullOrEmpty(lsSB107012SBBlurry1[i].ZYZHLYSBH.Trim()))
+                        if (string.IsNullOrEmpty((lsSB107012SBBlurry1[i].ZYZHLYSBH ?? string.Empty).Trim()))
                         {
                             resultStr = "不符合规则："
                                              + Environment.NewLine
@@ -3606,7 +3607,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                             return resultStr;
 
                         }
-                        if (string.IsNullOrEmpty(lsSB107012SBBlurry1[i].SYZYZHLYQYSDSYFMLLBValue.Trim()))
+                        if (string.IsNullOrEmpty((lsSB107012SBBlurry1[i].SYZYZHLYQYSDSYFMLLBValue ?? string.Empty).Trim()))
                         {
                             resultStr = "不符合规则："
                                            + Environment.NewLine
@@ -3614,7 +3615,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                             return resultStr;
 
                         }
-                        if (string.IsNullOrEmpty(lsSB107012SBBlurry1[i].ZHLYDZY.Trim()))
+                        if (string.IsNullOrEmpty((lsSB107012SBBlurry1[i].ZHLYDZY ?? string.Empty).Trim()))
                         {
 
                             resultStr = "不符合规则："
@@ -3623,7 +3624,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                             return resultStr;
                         }
-                        if (string.IsNullOrEmpty(lsSB107012SBBlurry1[i].ZHLYDZYZSCCPCLDBL.Trim()))
+                        if (string.IsNullOrEmpty((lsSB107012SBBlurry1[i].ZHLYDZYZSCCPCLDBL ?? string.Empty).Trim()))
                         {
                             resultStr = "不符合规则："
                                        + Environment.NewLine
@@ -3640,7 +3641,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                             return resultStr;
 
                         }
-                        if (string.IsNullOrEmpty(lsSB107012SBBlurry1[i].ZYZHLYQYSDSYFMLGDDBZ.Trim()))
+                        if (string.IsNullOrEmpty((lsSB107012SBBlurry1[i].ZYZHLYQYSDSYFMLGDDBZ ?? string.Empty).Trim()))
                         {
                             resultStr = "不符合规则："
                                            + Environment.NewLine
