@@ -162,7 +162,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                                 row8["SJXMMC"] = array8gq[j].XMMC;
                                 row8["SJGYJZ"] = array8gq[j].GYJZ;
                                 row8["SJJSJC"] = array8gq[j].JSJC;
-                                row8Title["SJQDGQJQTZC"] = "实际取得股权及其他资产";
+                                row8["SJQDGQJQTZC"] = "实际取得股权及其他资产";
                             }
                             nB_GQSGBGB_LIST2DataTable.Rows.Add(row8);
                         }
