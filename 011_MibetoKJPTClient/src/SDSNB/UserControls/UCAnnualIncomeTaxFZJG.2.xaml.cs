@@ -424,6 +424,12 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls {
                 // The cleared data is saved before validation, following the same order as a
                 // normal submit.
                 string strError = SaveReport();
+                if (string.IsNullOrEmpty(strError))
+                {
+                    Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表年报>提交", App.SelectedQYXX.QYSH, "false", "申报过程中保存失败。");
+                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "申报过程中保存失败。");
+                    return;
+                }
                 if (strError.Equals("SuccessNoSave"))
                 {
                     return;
