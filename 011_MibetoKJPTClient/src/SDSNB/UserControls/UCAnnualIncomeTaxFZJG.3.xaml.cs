@@ -30,8 +30,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 if (deductedTaxAmount >= 1)
                 {
                     // Collects the voucher numbers to pay. If the query's returnCode is not "100",
-                    // the list stays empty, nothing is paid, and the success message is still
-                    // shown.
+                    // the service's message is shown and nothing is paid.
                     List<string> yzpzxhList = new List<string>();
 
                     if (Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "尊敬的纳税人：\n    您本期消费税应缴纳税款" + deductedTaxAmount + "元，请确认缴款账户余额足够支付本期应缴纳税款。“立即缴款”和“稍后缴款”\n    点击“立即缴款”按钮完成税款缴纳，点击“稍后缴款”停留在原页面，不执行缴款操作。", "提示",
@@ -70,10 +69,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                         if (returnCode.Equals("100"))
                         {
-                            // These are declared outside the voucher loop, so they carry over
-                            // between vouchers. If a voucher lacks one of these children, it keeps
-                            // the previous voucher's value. For example, a voucher with no iskk
-                            // element reuses the last iskk seen.
+                            // These are declared outside the voucher loop and reset for each
+                            // voucher. If a voucher lacks one of these children, that value stays
+                            // null.
                             string zsxm_dm = null;
                             string yzpzxh = null;
                             string iskk = null;
@@ -85,6 +83,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                                 {
                                     if (kkxx.NodeType == XmlNodeType.Element)
                                     {
+                                        zsxm_dm = null;
+                                        yzpzxh = null;
+                                        iskk = null;
                                         foreach (XmlNode xmldoc in kkxx.ChildNodes)
                                         {
                                             if (xmldoc.NodeType == XmlNodeType.Element)
@@ -109,10 +110,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                                             }
                                         }
 
-                                        // Only vouchers with levy item code "10101" that are not
+                                        // Only vouchers with levy item code "10104" that are not
                                         // already marked paid ("Y") are queued. Any other iskk
                                         // value, or a missing one, counts as unpaid.
-                                        if (zsxm_dm == "10101" && iskk != "Y")
+                                        if (zsxm_dm == "10104" && iskk != "Y")
                                         {
                                             yzpzxhList.Add(yzpzxh);
                                         }
@@ -128,9 +129,21 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                                 return;
                             }
                         }
+                        else
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto(returnMessage);
+                            return;
+                        }
                         #endregion
 
                         #region 发起缴款
+                        if (yzpzxhList.Count == 0)
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto("暂未查询到缴款信息，请稍候重试。");
+                            return;
+                        }
                         // Vouchers are paid one after another. If a later request fails, the
                         // earlier ones have already been deducted and are not rolled back. The
                         // button also stays enabled, so a retry re-queries and requeues only
