@@ -179,14 +179,14 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 }
 
 
-                // Rows are marked as saved only when a key came back. Rows still in Create state
+                // Rows are marked as saved only when a key came back. Rows marked for deletion
                 // keep that state; every other row becomes Update so the next save updates instead
                 // of inserting.
                 if (!string.IsNullOrEmpty(CZWDBH))
                 {
                     foreach (QYSDSNB_FZJG_2014_01Entity item in headOfficeGrid.DataSource)
                     {
-                        if (item.BES != BaseEntity.BaseEntityState.Create)
+                        if (item.BES != BaseEntity.BaseEntityState.Delete)
                         {
                             item.BES = BaseEntity.BaseEntityState.Update;
                         }
@@ -194,7 +194,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                     foreach (QYSDSNB_FZJG_2014_02Entity item in branchListGrid.DataSource)
                     {
-                        if (item.BES != BaseEntity.BaseEntityState.Create)
+                        if (item.BES != BaseEntity.BaseEntityState.Delete)
                         {
                             item.BES = BaseEntity.BaseEntityState.Update;
                         }
@@ -202,7 +202,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                     foreach (QYSDSNB_FZJG_2014_ZBEntity item in summaryGrid.DataSource)
                     {
-                        if (item.BES != BaseEntity.BaseEntityState.Create)
+                        if (item.BES != BaseEntity.BaseEntityState.Delete)
                         {
                             item.BES = BaseEntity.BaseEntityState.Update;
                         }
