@@ -372,7 +372,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 //分支机构所得税分配表
                 if (branchListGrid.DataSource.Where(p => p.BES != BaseEntity.BaseEntityState.Deleted).ToList().Count > 0)
                 {
-                    double fpblTotal = 0;
+                    decimal fpblTotal = 0;
                     var entity_LSE_A104000 = branchListGrid.DataSource
                     .Where(p => p.BES != BaseEntity.BaseEntityState.Deleted).ToList();
                     for (int i = 0; i < entity_LSE_A104000.Count; i++)
@@ -385,7 +385,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                             {
                                 return "不符合规则：" + System.Environment.NewLine + "《分支机构所得税分配表》中的“分配比例”数据不能大于1。";
                             }
-                            fpblTotal += Convert.ToDouble(entity_LSE_A104000[i].FPBL);
+                            fpblTotal += Convert.ToDecimal(Convert.ToDouble(entity_LSE_A104000[i].FPBL));
                         }
                     }
 
