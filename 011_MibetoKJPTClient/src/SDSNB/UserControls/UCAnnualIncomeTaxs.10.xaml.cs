@@ -47,9 +47,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         doc.LoadXml(result);
                         string returnMessage = Convert.ToString(doc.SelectSingleNode("taxML/business/returnMessage").InnerText);
                         string returnCode = Convert.ToString(doc.SelectSingleNode("taxML/business/returnCode").InnerText);
-                        // Only returnCode "100" counts as success. On any other code the collected
-                        // list stays empty, no payment is sent, and the success message is still
-                        // shown.
+                        // Only returnCode "100" counts as success. On any other code the server
+                        // message is shown and no payment is sent.
                         if (returnCode.Equals("100"))
                         {
                             string zsxm_dm = null;
@@ -62,6 +61,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                                 {
                                     if (hotel.NodeType == XmlNodeType.Element)
                                     {
+                                        zsxm_dm = null;
+                                        yzpzxh = null;
+                                        iskk = null;
                                         foreach (XmlNode mxbs in hotel.ChildNodes)
                                         {
                                             if (mxbs.NodeType == XmlNodeType.Element)
@@ -80,12 +82,11 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                                                 }
                                             }
                                         }
-                                        // The values carry over between records. A record that
-                                        // lacks one of these fields reuses the value from the
-                                        // previous record.
-                                        if (zsxm_dm == "10101" && iskk != "Y")
+                                        // The values are reset for each record, so a record that
+                                        // lacks one of these fields leaves that value null.
+                                        if (zsxm_dm == "10104" && iskk != "Y")
                                         {
-                                            // Only items with zsxm_dm "10101" that have not yet
+                                            // Only items with zsxm_dm "10104" that have not yet
                                             // been paid (iskk not "Y") are collected for payment.
                                             yzpzxhList.Add(yzpzxh);
                                         }
@@ -99,7 +100,19 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                                 return;
                             }
                         }
+                        else
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto(returnMessage);
+                            return;
+                        }
 
+                        if (yzpzxhList.Count == 0)
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto("暂未查询到缴款信息，请稍候重试。");
+                            return;
+                        }
                         // Each outstanding item is paid in turn. The first failure stops the loop,
                         // and items already paid stay paid.
                         foreach (string yzpzxh in yzpzxhList)
