@@ -20,10 +20,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 System.Windows.Controls.Grid.SetRow(reportDataGrid, rowNumber);
                 panel.Children.Add(reportDataGrid);
 
-                reportDataGrid.CellValueChange += new ReportDataGrid<T>.CellValueChangeHandler(this.CellValueChange);
-                reportDataGrid.CellMouseDoubleClick += new ReportDataGrid<T>.CellMouseDoubleClickHandler(this.CellMouseDoubleClick);
+                reportDataGrid.CellValueChange -= new ReportDataGrid<T>.CellValueChangeHandler(this.CellValueChange);
+                reportDataGrid.CellMouseDoubleClick -= new ReportDataGrid<T>.CellMouseDoubleClickHandler(this.CellMouseDoubleClick);
                 reportDataGrid.DeleteOrAddRow += new ReportDataGrid<T>.DeleteOrAddRowHandler(this.DeleteOrAddRow);
-                reportDataGrid.CellLostFocus += new ReportDataGrid<T>.CellLostFocusHandler(this.CellLostFocus);
+                reportDataGrid.CellLostFocus -= new ReportDataGrid<T>.CellLostFocusHandler(this.CellLostFocus);
 
                 reportDataGrid.CellValueChange += new ReportDataGrid<T>.CellValueChangeHandler(this.CellValueChange);
                 reportDataGrid.CellMouseDoubleClick += new ReportDataGrid<T>.CellMouseDoubleClickHandler(this.CellMouseDoubleClick);
