@@ -220,7 +220,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 			{
 				A105110BTB.IsChecked = true;
 			}
-			if (bt.A105100 != null && bt.A105100.Equals("1"))
+			if (bt.A105120 != null && bt.A105120.Equals("1"))
 			{
 				Form105120Radio.IsChecked = true;
 			}
