@@ -38,7 +38,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     {
                         return "不符合规则：" + Environment.NewLine + "《企业基础信息表》会计主管姓名不能为空，允许修改";
                     }
-                    if (string.IsNullOrEmpty(ConsolidatedTaxpayerYesRadio.IsEnabled.ToString()) && string.IsNullOrEmpty(BranchAllocationRadio.IsEnabled.ToString()) && string.IsNullOrEmpty(A000000_101_NOT.IsEnabled.ToString()))
+                    if (ConsolidatedTaxpayerYesRadio.IsChecked == false && BranchAllocationRadio.IsChecked == false && A000000_101_NOT.IsChecked == false)
                     {
                         return "不符合规则：" + Environment.NewLine + "《企业基础信息表》101汇总纳税企业为必填选项";
                     }
@@ -61,10 +61,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     // only that part.
                     strA000000_104_CYRS = strA000000_104_CYRS.Substring(strA000000_104_CYRS.IndexOf(".") + 1);
                     /*判断是否为正整数*/
-                    bool boolA000000_104_CYRS = Regex.IsMatch(strA000000_104_CYRS, @"^[1-9]\d*$");/*判断如果不是正整数,并且不是0*/
+                    bool boolA000000_104_CYRS = txtA000000_104_CYRS.Text.IndexOf(".") < 0 && Regex.IsMatch(strA000000_104_CYRS, @"^[1-9]\d*$");/*判断如果不是正整数,并且不是0*/
                     // The regex accepts only digits with no leading zero, such as "5" or "120".
                     // "0" and "00" are let through explicitly, so a trailing ".0" or ".00" passes.
-                    // "0.5" gives "5" and also passes.
+                    // "0.5" gives "5" and is rejected, since only text without a point can pass the regex check.
                     if (boolA000000_104_CYRS == false && strA000000_104_CYRS != "0" && strA000000_104_CYRS != "00")
                     {
                         return "不符合规则：" + Environment.NewLine + "《企业基础信息表》104从业人数必须为正整数";
