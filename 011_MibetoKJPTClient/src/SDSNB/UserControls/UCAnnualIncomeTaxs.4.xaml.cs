@@ -112,7 +112,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         {
                                        //是小型微利企业
                                      
-                                        double SDSNBA10720_8 = Math.Round(double.Parse(rdgM_SB_SDSNBA107020.GetCellValue("8", "39", false)),2);//应纳税所得额=RDSQ06,8
+                                        string SDSNBA10720_8Text = rdgM_SB_SDSNBA107020.GetCellValue("8", "39", false);
+                                        double SDSNBA10720_8 = (string.IsNullOrEmpty(SDSNBA10720_8Text) || SDSNBA10720_8Text == "-") ? 0 : Math.Round(double.Parse(SDSNBA10720_8Text),2);//应纳税所得额=RDSQ06,8
 
                                         // With no positive taxable income the deduction cell is
                                         // forced to zero and locked.
