@@ -27,7 +27,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             {
                 List<CellEntity> parameterList = new List<CellEntity>();
                 #region   数据源
-                List<M_SB_SDSNBA105091MX5Entity> mxxja = rdgM_SB_SDSNBA105091MX5.DataSource;
+                List<M_SB_SDSNBA105091MX5Entity> mxxja = rdgM_SB_SDSNBA105091MX5.DataSource.Where(q => q.BES != BaseEntity.BaseEntityState.Deleted).ToList();
                 // Rows marked Deleted in the grid are dropped, so they take no row number and do
                 // not shift the numbering of later sections.
                 List<M_SB_SDSNBA105091MX1Entity> mxza = rdgM_SB_SDSNBA105091MX1.DataSource.Where(q => q.BES != BaseEntity.BaseEntityState.Deleted).ToList();
@@ -317,11 +317,11 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 // pattern would also match inside it. Only one branch applies per item.
                 for (int i = 0; i < mxA.Count; i++)
                 {
+                    string originalXM = mxA[i].XM;
                     if (mxA[i].XM.IndexOf("                ") >= 0)
                     {
-                        // The entity in the grid is changed in place, so the on-screen text
-                        // changes as well. Calling this again shortens the spaces further: for
-                        // example, 16 spaces become 10 on the first call and 7 on the next.
+                        // The entity in the grid gets its original text back once the row is
+                        // filled, so calling this again gives the same output.
                         mxA[i].XM = mxA[i].XM.Replace("                ", "          ");
                     }
                     else if (mxA[i].XM.IndexOf("       ") >= 0)
@@ -333,6 +333,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     // has fixed rows and is not renumbered here.
                     defRow["HC"] = mxA[i].HC;
                     defRow["XM"] = mxA[i].XM;
+                    mxA[i].XM = originalXM;
                     defRow["ZZJEYBXSWCL"] = mxA[i].ZZJEYBXSWCL;
                     defRow["SSJEYBXSWCL"] = mxA[i].SSJEYBXSWCL;
                     defRow["NSTZJEYBXSWCL"] = mxA[i].NSTZJEYBXSWCL;
@@ -376,13 +377,13 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 #region   用表格中的数据填充dataset
                 for (int i = 0; i < mxA.Count; i++)
                 {
+                    string originalXM = mxA[i].XM;
                     // There are four indentation levels, checked from the longest run (16 spaces)
                     // down to the shortest (5). This order keeps a deeper level from being read as
                     // a shallower one.
                     if (mxA[i].XM.IndexOf("                ") >= 0)
                     {
-                        // As in A105100, the grid's own entity is changed, so the display and any
-                        // later print use the shortened text.
+                        // As in A105100, the grid's own entity gets its original text back.
                         mxA[i].XM = mxA[i].XM.Replace("                ", "          ");
                     }
                     else if (mxA[i].XM.IndexOf("             ") >= 0)
@@ -400,6 +401,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     DataRow defRow = ds.NewRow();
                     defRow["HC"] = mxA[i].HC;
                     defRow["XM"] = mxA[i].XM;
+                    mxA[i].XM = originalXM;
                     defRow["JE"] = mxA[i].JE;
                     ds.Rows.Add(defRow);
                 }
@@ -437,6 +439,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 #region   用表格中的数据填充dataset
                 for (int i = 0; i < mxA.Count; i++)
                 {
+                    string originalXM = mxA[i].XM;
                     // Same rule with three levels: 25, 15 and 5 spaces, checked longest first so
                     // each item is reduced only once.
                     if (mxA[i].XM.IndexOf("                         ") >= 0)
@@ -454,6 +457,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     DataRow defRow = ds.NewRow();
                     defRow["HC"] = mxA[i].HC;
                     defRow["XM"] = mxA[i].XM;
+                    mxA[i].XM = originalXM;
                     defRow["ZZJE"] = mxA[i].ZZJE;
                     defRow["SSJE"] = mxA[i].SSJE;
                     defRow["NSTZJE"] = mxA[i].NSTZJE;
