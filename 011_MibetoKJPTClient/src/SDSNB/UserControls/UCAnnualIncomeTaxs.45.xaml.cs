@@ -354,32 +354,33 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 // rows whose state is None. It is a fixed-item list, and each row carries its own
                 // HC.
                 List<M_SB_SDSNBA109000Entity> SDSNBA109000 = rdgM_SB_SDSNBA109000.DataSource;
+                List<string> xmList = SDSNBA109000.Select(q => q.XM).ToList();
 
                 for (int i = 0; i < SDSNBA109000.Count; i++)
                 {
-                    // This loop rewrites XM on the entity objects held in the grid's data source,
-                    // not on copies, so the shortened indentation stays on those objects after
-                    // printing. A null XM throws here, and the catch below rethrows it.
-                    if (SDSNBA109000[i].XM.IndexOf("             ")>=0)
+                    // This loop rewrites copies of XM held in a local list, so the entity objects
+                    // in the grid's data source keep their original text. A null XM throws here,
+                    // and the catch below rethrows it.
+                    if (xmList[i].IndexOf("             ")>=0)
                     {
                         // The branches test the longest run of spaces first and are exclusive, so
                         // each XM is shortened by one rule only. For example, a 13-space indent
                         // becomes 9 spaces and is not then matched again by the 7- or 5-space
                         // rules. Replace changes every occurrence of the run in the string, not
                         // just the leading one.
-                        SDSNBA109000[i].XM=SDSNBA109000[i].XM.Replace("             ","         ");
+                        xmList[i] = xmList[i].Replace("             ","         ");
                     }
-                    else if (SDSNBA109000[i].XM.IndexOf("       ") >= 0)
+                    else if (xmList[i].IndexOf("       ") >= 0)
                     {
                         // This branch is reached only when no 13-space run exists. Each 7-space
                         // run becomes 3 spaces.
-                        SDSNBA109000[i].XM = SDSNBA109000[i].XM.Replace("       ", "   ");
+                        xmList[i] = xmList[i].Replace("       ", "   ");
                     }
-                    else if (SDSNBA109000[i].XM.IndexOf("     ") >= 0)
+                    else if (xmList[i].IndexOf("     ") >= 0)
                     {
                         // This branch is reached only when neither longer run exists. Each 5-space
                         // run becomes 3 spaces.
-                        SDSNBA109000[i].XM = SDSNBA109000[i].XM.Replace("     ", "   ");
+                        xmList[i] = xmList[i].Replace("     ", "   ");
                     }
                     
                 }
@@ -393,7 +394,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     // HC is copied from the entity rather than counted, so the printed line
                     // numbers follow the data source as it stands.
                     dr["HC"] = SDSNBA109000[i].HC;
-                    dr["XM"] = SDSNBA109000[i].XM;
+                    dr["XM"] = xmList[i];
                     dr["JE"] = SDSNBA109000[i].JE;
            
                     A109000DataTable.Rows.Add(dr);
