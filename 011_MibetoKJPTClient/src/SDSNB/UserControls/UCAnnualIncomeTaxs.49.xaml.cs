@@ -34,7 +34,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 NB_GQSGBGB_TITLE1DataTable nB_GQSGBGB_TITLE1DataTable = new NB_GQSGBGB_TITLE1DataTable();
                 SB_SDSNBA_CZ_GQSG_BTEntity gQSG_BTEntity = null;
                 // Only the first header entry is used. If the list is null, gQSG_BTEntity stays
-                // null and the field reads below throw NullReferenceException.
+                // null and the header fields below are left blank.
                 var GQSG_BTEntity = ReorgWindow.SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT;
                 if (GQSG_BTEntity != null)
                 {
@@ -43,21 +43,24 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 DataRow nrow11 = nB_GQSGBGB_TITLE1DataTable.NewRow();
                 // This assumes the saved CLBG list has at least one entry.
                 nrow11["DataColumn1"] = ReorgWindow.SaveNBSDS.listSB_SDSNBA_CZ_CLBG[0].NSRMC;
-                nrow11["BSGQYMC"] = gQSG_BTEntity.BSGQYMC;
-                nrow11["GQSGFMC"] = gQSG_BTEntity.GQSGFMC;
-                nrow11["BSGNSSBH"] = gQSG_BTEntity.BSGQYSH;
-                nrow11["GQSGFNSSBH"] = gQSG_BTEntity.GQSGFSH;
-                nrow11["BSGQYSWJG"] = gQSG_BTEntity.BSGQYSWJG;
-                nrow11["GQSGFSWJG"] = gQSG_BTEntity.GQSGFSWJG;
-                nrow11["GQSGFZBL"] = gQSG_BTEntity.GQSGFGQBL;
-                nrow11["GQSGFZFJEBL"] = gQSG_BTEntity.GQSGFZEBL;
-                nrow11["GQSGJEZFZE"] = gQSG_BTEntity.GQSGZFZE;
-                nrow11["GQZFE"] = gQSG_BTEntity.GQZFE;
-                nrow11["FGQZFE"] = gQSG_BTEntity.FGQZFE;
-                // The "/" in the format string is the current culture's date separator, not always
-                // a literal slash.
-                nrow11["GQZRHTSXR"] = Convert.ToDateTime(gQSG_BTEntity.SXR).ToString("yyyy/MM/dd");
-                nrow11["GQSGFBGDJR"] = Convert.ToDateTime(gQSG_BTEntity.BGDJR).ToString("yyyy/MM/dd");
+                if (gQSG_BTEntity != null)
+                {
+                    nrow11["BSGQYMC"] = gQSG_BTEntity.BSGQYMC;
+                    nrow11["GQSGFMC"] = gQSG_BTEntity.GQSGFMC;
+                    nrow11["BSGNSSBH"] = gQSG_BTEntity.BSGQYSH;
+                    nrow11["GQSGFNSSBH"] = gQSG_BTEntity.GQSGFSH;
+                    nrow11["BSGQYSWJG"] = gQSG_BTEntity.BSGQYSWJG;
+                    nrow11["GQSGFSWJG"] = gQSG_BTEntity.GQSGFSWJG;
+                    nrow11["GQSGFZBL"] = gQSG_BTEntity.GQSGFGQBL;
+                    nrow11["GQSGFZFJEBL"] = gQSG_BTEntity.GQSGFZEBL;
+                    nrow11["GQSGJEZFZE"] = gQSG_BTEntity.GQSGZFZE;
+                    nrow11["GQZFE"] = gQSG_BTEntity.GQZFE;
+                    nrow11["FGQZFE"] = gQSG_BTEntity.FGQZFE;
+                    // The "/" in the format string is the current culture's date separator, not always
+                    // a literal slash.
+                    nrow11["GQZRHTSXR"] = Convert.ToDateTime(gQSG_BTEntity.SXR).ToString("yyyy/MM/dd");
+                    nrow11["GQSGFBGDJR"] = Convert.ToDateTime(gQSG_BTEntity.BGDJR).ToString("yyyy/MM/dd");
+                }
                 // IsChecked is a nullable bool, and Value throws InvalidOperationException if it
                 // is null. Each box in a yes/no pair is drawn from its own radio button.
                 nrow11["ZRFISGLQY1"] = ReorgWindow.rb_yes_Zr.IsChecked.Value ? "☑是" : "□是";
