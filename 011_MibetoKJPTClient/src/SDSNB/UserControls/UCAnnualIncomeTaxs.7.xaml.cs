@@ -496,6 +496,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     else if (!ret.Equals("ISXW"))
                     {
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, "校验过程中保存失败。");
+                        return;
                     }
                 }
                 // The risk check runs on every path that is not stopped above. Passing it sets
