@@ -372,9 +372,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         }
                     }
                     // After a successful A000000 validation the status moves to "-1", the
-                    // form-selection stage. The visibility changes below run in both the success
-                    // and the save-failure paths, but not after a validation error, which returns
-                    // early.
+                    // form-selection stage. The visibility changes below do not run after a
+                    // validation error or a failed save, which both return early.
                     reportStatus = "-1";
                 }
                 else
@@ -382,6 +381,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     reportStatus = "-2";
                     ChangeButtonStatus(reportStatus);
                     Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "保存失败。");
+                    return;
                 }
                 A000000Head.Visibility = Visibility.Collapsed;
                 A000000Foot.Visibility = Visibility.Collapsed;
