@@ -109,13 +109,6 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                                 return;
                             }
                         }
-                        form101010Sub.IsChecked = true;
-                        form102010Sub.IsChecked = true;
-                        form101020Sub.IsChecked = true;
-                        form102020Sub.IsChecked = true;
-                        Form105090Radio.IsChecked = false;
-                        Form105070Radio.IsChecked = false;
-
                         // A103000 and A104000 cannot both be filled. If the user confirms, A104000
                         // moves to its "Sub" button and A103000 stays selected.
                         if (Form104000Radio.IsChecked == true)
@@ -129,6 +122,12 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                             Form105090Radio.IsChecked = false;
                             Form105070Radio.IsChecked = false;
                         }
+                        form101010Sub.IsChecked = true;
+                        form102010Sub.IsChecked = true;
+                        form101020Sub.IsChecked = true;
+                        form102020Sub.IsChecked = true;
+                        Form105090Radio.IsChecked = false;
+                        Form105070Radio.IsChecked = false;
                     }
                     else if (rdb.Name.Equals("A107042TB"))
                     {
@@ -648,11 +647,12 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             try
             {
                 TextBox txt = sender as TextBox;
-                if (txt != null && !string.IsNullOrEmpty(txt.Text))
+                double value;
+                if (txt != null && !string.IsNullOrEmpty(txt.Text) && double.TryParse(txt.Text, out value))
                 {
                     // For example, "1234.5" becomes "1,234.50". The group separators are accepted
                     // again when the field loses focus the next time.
-                    txt.Text = double.Parse(txt.Text).ToString("N2");
+                    txt.Text = value.ToString("N2");
                 }
                 if (IsLoadingOver)
                 {
