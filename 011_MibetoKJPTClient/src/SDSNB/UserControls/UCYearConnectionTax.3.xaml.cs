@@ -354,6 +354,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             try
             {
                 var erroyzszxh = new List<string>();
+                bool payFailed = false;
 
                 // The confirmation and payment run only when DeductedAmount is at least 1. Below
                 // that, the click does nothing.
@@ -406,6 +407,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                                 {
                                     if (item.NodeType == XmlNodeType.Element)
                                     {
+                                        zsuuid = null;
+                                        zspzsphm = null;
+                                        iskk = null;
                                         foreach (XmlNode itemnkkxx in item.ChildNodes)
                                         {
                                             if (itemnkkxx.NodeType == XmlNodeType.Element)
@@ -426,12 +430,12 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                                                 }
                                             }
                                         }
-                                        // One kkxx entry is read at a time. The values carry over
-                                        // between entries, so an entry missing one of the three
-                                        // fields reuses the previous entry's value. A voucher is
-                                        // queued only when the collection item code is 10101 and
-                                        // iskk is not "Y".
-                                        if (zsuuid == "10101" && iskk != "Y")
+                                        // One kkxx entry is read at a time. The values are reset
+                                        // for each entry, so an entry missing one of the three
+                                        // fields leaves that value null. A voucher is queued only
+                                        // when the collection item code is 10104 and iskk is not
+                                        // "Y".
+                                        if (zsuuid == "10104" && iskk != "Y")
                                         {
                                             erroyzszxh.Add(zspzsphm);
                                         }
@@ -445,11 +449,23 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                                 return;  
                             }
                         }
+                        else
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto(message);
+                            return;
+                        }
                         #endregion
 
                         #region 纳税人申报缴款（HXZG.ZS.NSRSBKK）
+                        if (erroyzszxh.Count == 0)
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto("暂未查询到缴款信息，请稍候重试。");
+                            return;
+                        }
                         // One payment request is sent for each queued voucher number. If none were
-                        // queued, no request is sent and the success message below still appears.
+                        // queued, the user is told to retry and nothing is sent.
                         foreach (string itempz in erroyzszxh)
                         {
                             string body2 = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>"
@@ -474,14 +490,16 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                             {
                                 ldwindow.Close();
                                 Common.ShowErrorMesssgeBoxMibeto(message2);
+                                payFailed = true;
                             }
                         }
-                        Common.ShowMesssgeBoxMibeto("繳款成功！");
-
-
-                        // After a run that ends here, the payment button is disabled for this
-                        // screen.
-                        btnCutPayment_Ora.IsEnabled = false;
+                        if (!payFailed)
+                        {
+                            Common.ShowMesssgeBoxMibeto("繳款成功！");
+                            // After a run with no failed payment, the payment button is disabled
+                            // for this screen.
+                            btnCutPayment_Ora.IsEnabled = false;
+                        }
                         ldwindow.Close();    
                         #endregion
 
