@@ -1267,8 +1267,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             List<SB_NDGLYWWL007MX1Entity> lt_Entity_J007MX1 = ScreenSB_NDGLYWWL007MX1(J_007MX1EN);
 
 
-            // This sub-table appends rows for extra stored data, but the 007MX2 and 007MX4 loops
-            // below do not, so those two depend on the template being long enough.
+            // This sub-table appends rows for extra stored data, as do the 007MX2, 007MX3 and
+            // 007MX4 loops below.
             List<M_SB_NDGLYWWL007MX1Entity> template4mx1 = ReportHelper.GetTemplate<M_SB_NDGLYWWL007MX1Entity>("M_SB_NDGLYWWL007MX1", dTemplate["M_SB_NDGLYWWL007MX1"].MBNR); if (lt_Entity_J007MX1 != null)
             {
                 while (template4mx1.Count < lt_Entity_J007MX1.Count)
@@ -1377,6 +1377,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             List<M_SB_NDGLYWWL007MX2Entity> template4mx2 = ReportHelper.GetTemplate<M_SB_NDGLYWWL007MX2Entity>("M_SB_NDGLYWWL007MX2", dTemplate["M_SB_NDGLYWWL007MX2"].MBNR);//模板;
             if (lt_Entity_J007MX2 != null)
             {
+                while (template4mx2.Count < lt_Entity_J007MX2.Count)
+                {
+                    template4mx2.Add(new M_SB_NDGLYWWL007MX2Entity());
+                }
                 for (int i = 0; i < lt_Entity_J007MX2.Count; i++)
                 {
                     if (lt_Entity_J007MX2[i].BZ != null)
@@ -1570,6 +1574,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             List<M_SB_NDGLYWWL007MX4Entity> template4mx4 = ReportHelper.GetTemplate<M_SB_NDGLYWWL007MX4Entity>("M_SB_NDGLYWWL007MX4", dTemplate["M_SB_NDGLYWWL007MX4"].MBNR);//模板;
             if (lt_Entity_J007MX4 != null)
             {
+                while (template4mx4.Count < lt_Entity_J007MX4.Count)
+                {
+                    template4mx4.Add(new M_SB_NDGLYWWL007MX4Entity());
+                }
                 for (int i = 0; i < lt_Entity_J007MX4.Count; i++)
                 {
                     if (lt_Entity_J007MX4[i].BZ != null)
