@@ -42,27 +42,30 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 // labels to be filled.
                 var ucQYNDGLYWWLBTEntities = new UC_SB_NDGLYWWLBTBLL().ScreenUC_SB_NDGLYWWLBT(
                     new UC_SB_NDGLYWWLBTEntity() { CZWDBH = WorkUnitCode });
-                // The header labels take the stored values unchanged. Only the filing date below
-                // is reformatted.
-                LabelTaxYear.Content = ucQYNDGLYWWLBTEntities[0].SSND;
-                LabelTaxpayerName.Content = ucQYNDGLYWWLBTEntities[0].QYSBMC;
-                LabelTaxpayerId.Content = ucQYNDGLYWWLBTEntities[0].QYSBBH;
-                LabelLegalRepresentative.Content = ucQYNDGLYWWLBTEntities[0].FDDBR;
-                LabelContact.Content = ucQYNDGLYWWLBTEntities[0].LXDH;
-                //加上判断条件，因开发没有说明具体业务逻辑
-                if (!string.IsNullOrEmpty(ucQYNDGLYWWLBTEntities[0].BBTBRQ))
+                if (ucQYNDGLYWWLBTEntities != null)
                 {
-                    // A stored filing date is parsed and shown in a Chinese year-month-day
-                    // pattern, for example 2016年03月05日. It must be text that Convert.ToDateTime
-                    // can parse under the current culture. When it is empty, the label keeps its
-                    // value from the markup.
-                    this.LabelFilingDate.Content = Convert.ToDateTime(ucQYNDGLYWWLBTEntities[0].BBTBRQ).ToString("yyyy年MM月dd日");
-                }
+                    // The header labels take the stored values unchanged. Only the filing date below
+                    // is reformatted.
+                    LabelTaxYear.Content = ucQYNDGLYWWLBTEntities[0].SSND;
+                    LabelTaxpayerName.Content = ucQYNDGLYWWLBTEntities[0].QYSBMC;
+                    LabelTaxpayerId.Content = ucQYNDGLYWWLBTEntities[0].QYSBBH;
+                    LabelLegalRepresentative.Content = ucQYNDGLYWWLBTEntities[0].FDDBR;
+                    LabelContact.Content = ucQYNDGLYWWLBTEntities[0].LXDH;
+                    //加上判断条件，因开发没有说明具体业务逻辑
+                    if (!string.IsNullOrEmpty(ucQYNDGLYWWLBTEntities[0].BBTBRQ))
+                    {
+                        // A stored filing date is parsed and shown in a Chinese year-month-day
+                        // pattern, for example 2016年03月05日. It must be text that Convert.ToDateTime
+                        // can parse under the current culture. When it is empty, the label keeps its
+                        // value from the markup.
+                        this.LabelFilingDate.Content = Convert.ToDateTime(ucQYNDGLYWWLBTEntities[0].BBTBRQ).ToString("yyyy年MM月dd日");
+                    }
 
-                // Only the code "0" sets this option. Any other value leaves the button as the
-                // markup set it, and nothing here clears it.
-                if (ucQYNDGLYWWLBTEntities[0].CZDWZFKXQK == "0")
-                    this.LinkedRadioButton.IsChecked = true;
+                    // Only the code "0" sets this option. Any other value leaves the button as the
+                    // markup set it, and nothing here clears it.
+                    if (ucQYNDGLYWWLBTEntities[0].CZDWZFKXQK == "0")
+                        this.LinkedRadioButton.IsChecked = true;
+                }
 
                 // Saved rows for this section are fetched by the same work unit code that keys
                 // every section below.
@@ -1234,10 +1237,13 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 var ucQYNDGLYWWL007MX2Entities = new UC_SB_NDGLYWWL007MX2BLL().ScreenUC_SB_NDGLYWWL007MX2(
                     new UC_SB_NDGLYWWL007MX2Entity() { CZWDBH = WorkUnitCode });
                 var mQYNDGLYWWL007MX2Entities = ReportHelper.GetTemplate<M_SB_NDGLYWWL007MX2Entity>("M_SB_NDGLYWWL007MX2", dTemplate["M_SB_NDGLYWWL007MX2"].MBNR);
-                // There is no padding here, unlike 7.2 and 7.4. The template must have at least as
-                // many rows as were saved.
+                // This variable-row section is padded to the saved row count.
                 if (ucQYNDGLYWWL007MX2Entities != null)
                 {
+                    while (mQYNDGLYWWL007MX2Entities.Count < ucQYNDGLYWWL007MX2Entities.Count)
+                    {
+                        mQYNDGLYWWL007MX2Entities.Add(new M_SB_NDGLYWWL007MX2Entity());
+                    }
                     for (int i = 0; i < ucQYNDGLYWWL007MX2Entities.Count; i++)
                     {
                         if (!string.IsNullOrEmpty(ucQYNDGLYWWL007MX2Entities[i].BZ))
@@ -1315,8 +1321,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 }
                 var gridControlQYNDGLYWWL007MX2Entity = ReportHelper.GenerateForm<M_SB_NDGLYWWL007MX2Entity>("M_SB_NDGLYWWL007MX2",
                     "MSBNDGLYWWL007MX2", dTemplate["M_SB_NDGLYWWL007MX2"].MBNR, mQYNDGLYWWL007MX2Entities, IsReadOnly);
-                // This clears the grid when nothing was saved, even though the section has no
-                // padding.
+                // When nothing was saved, the grid is emptied.
                 if (ucQYNDGLYWWL007MX2Entities == null)
                 {
                     gridControlQYNDGLYWWL007MX2Entity.DataSource.Clear();
@@ -1425,10 +1430,13 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 var ucQYNDGLYWWL007MX4Entities = new UC_SB_NDGLYWWL007MX4BLL().ScreenUC_SB_NDGLYWWL007MX4(
                     new UC_SB_NDGLYWWL007MX4Entity() { CZWDBH = WorkUnitCode });
                 var mQYNDGLYWWL007MX4Entities = ReportHelper.GetTemplate<M_SB_NDGLYWWL007MX4Entity>("M_SB_NDGLYWWL007MX4", dTemplate["M_SB_NDGLYWWL007MX4"].MBNR);
-                // This section has no padding, so the saved row count is bounded by the template
-                // rows.
+                // This variable-row section is padded to the saved row count.
                 if (ucQYNDGLYWWL007MX4Entities != null)
                 {
+                    while (mQYNDGLYWWL007MX4Entities.Count < ucQYNDGLYWWL007MX4Entities.Count)
+                    {
+                        mQYNDGLYWWL007MX4Entities.Add(new M_SB_NDGLYWWL007MX4Entity());
+                    }
                     for (int i = 0; i < ucQYNDGLYWWL007MX4Entities.Count; i++)
                     {
                         if (!string.IsNullOrEmpty(ucQYNDGLYWWL007MX4Entities[i].BZ))
