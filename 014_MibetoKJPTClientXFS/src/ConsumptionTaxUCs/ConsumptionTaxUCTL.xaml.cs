@@ -160,11 +160,11 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                                                     }
                                             }
                                             // A payment item is kept only when its levy code is
-                                            // "10101" and its "iskk" flag is not "Y". The three
+                                            // "10102" and its "iskk" flag is not "Y". The three
                                             // fields are reset only before the first item, so a
                                             // child element missing from a later item keeps the
                                             // value from the item before it.
-                                            if (zsxm_dm == "10101" && iskk != "Y")
+                                            if (zsxm_dm == "10102" && iskk != "Y")
                                                 yzpzxhList.Add(yzpzxh);
                                         }
                                     }
@@ -184,6 +184,11 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         else
                         {
                             Common.ShowErrorMesssgeBoxMibeto(responseMsg);
+                            return;
+                        }
+                        if (yzpzxhList.Count == 0)
+                        {
+                            Common.ShowErrorMesssgeBoxMibeto("暂未查询到缴款信息，请稍候重试。");
                             return;
                         }
                         // One payment request is sent per kept item, in the order returned. The
@@ -214,8 +219,8 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                                 return;
                             }
                         }
-                        // Reached only when every request returned "100", including the case where
-                        // no item was kept, in which nothing was paid but success is still shown.
+                        // Reached only when at least one item was kept and every request returned
+                        // "100".
                         Common.ShowMesssgeBoxMibeto("繳款成功！");
                         // Disabling the button after success keeps the same items from being
                         // submitted a second time in this session.
