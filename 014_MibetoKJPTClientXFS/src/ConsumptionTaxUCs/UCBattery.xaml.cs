@@ -371,6 +371,10 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 
                 // "0" is the success code; every failure path returns earlier with its own
                 // message.
+                if (common == null)
+                {
+                    common = new NewMessageEntity();
+                }
                 common.XXDM = "0";
                 return common;
             }
