@@ -97,8 +97,8 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 
                     
                     // The cut-payment button is offered only when the payment menu is shown and
-                    // row 2, column 25 holds more than 1.
-                    if (Menu_Ora.Visibility == System.Windows.Visibility.Visible && Convert.ToDouble(rdgQTZB.GetCellValue("2", "25", false)) > 1)
+                    // row 2, column 28 holds more than 1.
+                    if (Menu_Ora.Visibility == System.Windows.Visibility.Visible && Convert.ToDouble(rdgQTZB.GetCellValue("2", "28", false)) > 1)
                     {
                         btnCutPayment_Ora.IsEnabled = true;
                     }
