@@ -212,37 +212,37 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 {
                     foreach (SedanSmokeZBEntity eSedanSmokeZB in this.rdgSedanSmokeZB.DataSource)
                     {
-                        // Rows still flagged Insert keep that flag; every other row is marked
-                        // UnModified so the next save does not resend it.
-                        if (eSedanSmokeZB.BES != BaseEntity.BaseEntityState.Insert)
+                        // Every saved row, including newly inserted ones, is marked UnModified so
+                        // the next save does not resend it.
+                        if (eSedanSmokeZB.BES != BaseEntity.BaseEntityState.UnModified)
                         {
                             eSedanSmokeZB.BES = BaseEntity.BaseEntityState.UnModified;
                         }
                     }
                     foreach (SedanSmokeFB1Entity eSedanSmokeFB1 in this.rdgSedanSmokeFB1.DataSource)
                     {
-                        if (eSedanSmokeFB1.BES != BaseEntity.BaseEntityState.Insert)
+                        if (eSedanSmokeFB1.BES != BaseEntity.BaseEntityState.UnModified)
                         {
                             eSedanSmokeFB1.BES = BaseEntity.BaseEntityState.UnModified;
                         }
                     }
                     foreach (SedanSmokeFB2Entity eSedanSmokeFB2 in this.rdgSedanSmokeFB2.DataSource)
                     {
-                        if (eSedanSmokeFB2.BES != BaseEntity.BaseEntityState.Insert)
+                        if (eSedanSmokeFB2.BES != BaseEntity.BaseEntityState.UnModified)
                         {
                             eSedanSmokeFB2.BES = BaseEntity.BaseEntityState.UnModified;
                         }
                     }
                     foreach (SedanSmokeFB3Entity eSedanSmokeFB3 in this.rdgSedanSmokeFB3.DataSource)
                     {
-                        if (eSedanSmokeFB3.BES != BaseEntity.BaseEntityState.Insert)
+                        if (eSedanSmokeFB3.BES != BaseEntity.BaseEntityState.UnModified)
                         {
                             eSedanSmokeFB3.BES = BaseEntity.BaseEntityState.UnModified;
                         }
                     }
                     foreach (LiquorJMSBMXEntity eLiquorJMSBMX in this.rdgSmokeJMSBMX.DataSource)
                     {
-                        if (eLiquorJMSBMX.BES != BaseEntity.BaseEntityState.Insert)
+                        if (eLiquorJMSBMX.BES != BaseEntity.BaseEntityState.UnModified)
                         {
                             eLiquorJMSBMX.BES = BaseEntity.BaseEntityState.UnModified;
                         }
