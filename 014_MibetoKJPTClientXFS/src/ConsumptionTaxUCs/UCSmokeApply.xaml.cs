@@ -62,9 +62,8 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         doc1.LoadXml(xmlResult1);
                         var errorInfo1 = Convert.ToString(doc1.SelectSingleNode("taxML/business/returnMessage").InnerText);
                         var ret1 = Convert.ToString(doc1.SelectSingleNode("taxML/business/returnCode").InnerText);
-                        // Only return code "100" lets the records be read. Any other code skips
-                        // this block with pzxhs still empty, so the loop below pays nothing and
-                        // the success message still shows.
+                        // Only return code "100" lets the records be read. Any other code shows
+                        // the server's returnMessage and stops without paying.
                         if (ret1.Equals("100"))
                         {
                             // These three values are declared outside the record loop, so a record
@@ -99,11 +98,11 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                                                 }
                                             }
                                         }
-                                        // Only records whose zsxm_dm is "10101" and whose iskk is
+                                        // Only records whose zsxm_dm is "10102" and whose iskk is
                                         // not "Y" are collected; every other item or
                                         // already-flagged record is left unpaid. A record with no
                                         // iskk field also counts as unpaid.
-                                        if (zsxm_dm== "10101"&&iskk!="Y")
+                                        if (zsxm_dm== "10102"&&iskk!="Y")
                                         {
                                             pzxhs.Add(yzpzxh);
                                         }
@@ -119,6 +118,18 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                                 Common.ShowErrorMesssgeBoxMibeto("暂未查询到缴款信息，请稍候重试。");
                                 return;
                             }
+                        }
+                        else
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto(errorInfo1);
+                            return;
+                        }
+                        if (pzxhs.Count == 0)
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto("暂未查询到缴款信息，请稍候重试。");
+                            return;
                         }
                         //缴款
                         foreach (var pzxh in pzxhs)
@@ -159,8 +170,11 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 // The loading window is closed first so an exception does not leave it open on
                 // top. If the exception happens before the window is created, ldwindow may be null
                 // or may be an earlier window.
-                ldwindow.Close();
-                throw ex;
+                if (ldwindow != null)
+                {
+                    ldwindow.Close();
+                }
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         #endregion
