@@ -105,7 +105,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
             // here.
             SSKSRQ = Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQQ);
             SSJSRQ = Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQZ);
-            ConsumptionTaxBaseDataEntity ctbde = GetReportBaseData.GetConsumptionTaxBaseData(App.SelectedQYXX.QYSH, SSJSRQ, SSJSRQ, MibetoConstumptionTaxType.TL);
+            ConsumptionTaxBaseDataEntity ctbde = GetReportBaseData.GetConsumptionTaxBaseData(App.SelectedQYXX.QYSH, SSKSRQ, SSJSRQ, MibetoConstumptionTaxType.TL);
             // The report is built only when the base data call returns code "100". For any other
             // code nothing is drawn and the buttons keep their current state.
             if (ctbde.returnCode.Equals("100"))
