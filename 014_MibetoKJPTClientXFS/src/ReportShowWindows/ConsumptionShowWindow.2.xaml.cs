@@ -697,10 +697,9 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                 PrintWindow.dsConsumption.DCTL_XFS_JBXX_1DataTable jbxx_dt = new PrintWindow.dsConsumption.DCTL_XFS_JBXX_1DataTable();
                 if (M_SB_XFS_TLFB2Entity.Count > 0)
                 {
-                    // The loop starts at index 1, so the first entry of this grid never reaches
-                    // the printed table. With a single entry the table is empty, but the header
-                    // row is still written.
-                    for (int i = 1; i < M_SB_XFS_TLFB2Entity.Count; i++)
+                    // The loop starts at index 0, so every entry of this grid reaches the printed
+                    // table. The header row is written once after the entries.
+                    for (int i = 0; i < M_SB_XFS_TLFB2Entity.Count; i++)
                     {
                         DataRow dr = dt.NewRow();
                         dr["XM"] = M_SB_XFS_TLFB2Entity[i].XM;
