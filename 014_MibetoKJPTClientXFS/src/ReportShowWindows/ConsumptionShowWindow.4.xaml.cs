@@ -550,6 +550,10 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                     // and widths are left unchanged.
                     tableColumn.ChildNodes[i].ChildNodes[0].InnerText = (totalWidth / showColumns).ToString() + "cm";
                 }
+                for (int i = (int)showColumns + 1; showColumns > 0 && i < tableColumn.ChildNodes.Count - 1; i++)
+                {
+                    tableColumn.ChildNodes[i].ChildNodes[0].InnerText = "0cm";
+                }
 
                 // The returned stream holds UTF-8 bytes of the whole document including the
                 // declaration text, at position 0, ready to be loaded as a report definition.
