@@ -508,7 +508,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                                     LiquorFB2List[4].LSBJ = columnDictionary[key].ZCJSJG;
                                     LiquorFB2List[5].LSBJ = columnDictionary[key].BQDSDJSK;
                                     break;
-                                case "101020203":
+                                case "101020202":
                                     LiquorFB2List[0].SLBJ = columnDictionary[key].STJGSL;
                                     LiquorFB2List[1].SLBJ = columnDictionary[key].TLCPXSJG;
                                     LiquorFB2List[2].SLBJ = columnDictionary[key].CLCB;
