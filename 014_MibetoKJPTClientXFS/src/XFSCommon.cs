@@ -1083,9 +1083,9 @@ namespace Mibeto.KJPT.Client.XFS
 
                     itemTable.Rows.Add(dr);
 
-                    // The total row is added after the last list entry only when that entry is not
-                    // deleted. The case where all rows are deleted is handled below.
-                    if (i == listJMSBMXEntity.Count - 1)
+                    // The total row is added after the last entry that is not deleted. The case
+                    // where all rows are deleted is handled below.
+                    if (i == listJMSBMXEntity.FindLastIndex(p => p.BES != BaseEntity.BaseEntityState.DeleteFromClient))
                     {
                         DataRow dri = itemTable.NewRow();
                         dri["Project"] = "合  计";
@@ -1095,7 +1095,7 @@ namespace Mibeto.KJPT.Client.XFS
                         dri["SYSL_CJDE"] = "——";
                         dri["SL"] = "——";
                         dri["SYSL_CLDE"] = "——";
-                        dri["SE"] = listJMSBMXEntity.Sum(p => Convert.ToDouble(p.JMSE == "" ? "0" : p.JMSE)).ToString("N2");
+                        dri["SE"] = listJMSBMXEntity.Where(p => p.BES != BaseEntity.BaseEntityState.DeleteFromClient).Sum(p => Convert.ToDouble(p.JMSE == "" ? "0" : p.JMSE)).ToString("N2");
                         itemTable.Rows.Add(dri);
                     }
                 }
@@ -1113,7 +1113,7 @@ namespace Mibeto.KJPT.Client.XFS
                 dri["SYSL_CJDE"] = "——";
                 dri["SL"] = "——";
                 dri["SYSL_CLDE"] = "——";
-                dri["SE"] = listJMSBMXEntity.Sum(p => Convert.ToDouble(p.JMSE == "" ? "0" : p.JMSE)).ToString("N2");
+                dri["SE"] = listJMSBMXEntity.Where(p => p.BES != BaseEntity.BaseEntityState.DeleteFromClient).Sum(p => Convert.ToDouble(p.JMSE == "" ? "0" : p.JMSE)).ToString("N2");
                 itemTable.Rows.Add(dri);
             }
             #endregion
