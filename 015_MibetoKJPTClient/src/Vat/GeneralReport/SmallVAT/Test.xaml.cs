@@ -277,7 +277,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport.SmallVAT
             ItemLabel6 = new TextBlock();
             ServiceTransferBox3 = CreateSalesBox();
             ItemLabel7 = new TextBlock();
-            ServiceTransferBox5 = new DecimalBox();
+            ServiceTransferBox5 = CreateSalesBox();
             ItemLabel8 = new TextBlock();
             ExportGoodsInvoicedBox = CreateSalesBox();
             ExportGoodsOtherBox = CreateSalesBox();
