@@ -326,8 +326,8 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
             // catch block closes the loading window and shows the error.
             string returnMessage = Convert.ToString(xmldoc.SelectSingleNode("taxML/business/returnMessage").InnerText);
             string returnCode = Convert.ToString(xmldoc.SelectSingleNode("taxML/business/returnCode").InnerText);
-            // Only code "100" reads the debit list. Any other code leaves the list empty, yet the
-            // flow still reports success.
+            // Only code "100" reads the debit list. Any other code leaves the list empty, and the
+            // flow then stops with the returned message.
             if (returnCode.Equals("100"))
             {
               String zsxm_dm = null;
@@ -379,6 +379,14 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
               }
             }
 
+            if (yzpzxhlist.Count == 0)
+            {
+              ldwindow.Close();
+              Common.ShowErrorMesssgeBoxMibeto(returnCode.Equals("100") ? "暂未查询到缴款信息，请稍候重试。" : returnMessage);
+              return;
+            }
+
+            bool debitFailed = false;
             // Each queued voucher is debited separately. A failure shows its message but does not
             // stop the loop.
             foreach (String item in yzpzxhlist)
@@ -405,13 +413,18 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 // voucher.
                 ldwindow.Close();
                 Common.ShowErrorMesssgeBoxMibeto(returnMessage);
+                debitFailed = true;
               }
+            }
+            if (debitFailed)
+            {
+              return;
             }
             //提示缴款成功
             Common.ShowMesssgeBoxMibeto("繳款成功！");
 
-            // The payment button is disabled once the loop ends, even if some debits failed, which
-            // stops a second click from debiting again.
+            // The payment button is disabled once every debit has succeeded, which stops a second
+            // click from debiting again.
             btnCutPayment_Ora.IsEnabled = false;
             ldwindow.Close();
           }
