@@ -2076,7 +2076,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcZZSYJ
 
                         // The payment prompt gets the footer total. Totals of 1 or less produce
                         // the second message instead of a payment.
-                        Common.DeclarationAndCutPaymentMessage(Convert.ToDouble(rdgVATYJSKB.GetFooterCellValue("6")), this, Convert.ToDateTime(tbSSKSSJ.Text), Convert.ToDateTime(tbSSKSSJ.Text), "03", "尊敬的纳税人，您本次已申报成功，请在【缴款管理】模块发起缴款并查询缴款结果。", "尊敬的纳税人，您本次已申报成功，根据税总【2012】第25号公告，本期应缴纳税款≤1元，不会产生缴款信息。", "我要预缴", "暂不预缴");
+                        Common.DeclarationAndCutPaymentMessage(Convert.ToDouble(rdgVATYJSKB.GetFooterCellValue("6")), this, Convert.ToDateTime(tbSSKSSJ.Text), Convert.ToDateTime(tbSSJSSJ.Text), "03", "尊敬的纳税人，您本次已申报成功，请在【缴款管理】模块发起缴款并查询缴款结果。", "尊敬的纳税人，您本次已申报成功，根据税总【2012】第25号公告，本期应缴纳税款≤1元，不会产生缴款信息。", "我要预缴", "暂不预缴");
 
                         // The submitted form is disabled so the declared figures cannot be edited.
                         gVATYJSKB.IsEnabled = false;
