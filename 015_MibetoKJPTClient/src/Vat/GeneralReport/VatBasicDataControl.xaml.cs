@@ -375,11 +375,17 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
         {
             try
             {
-                ((Window)ldwindow).Close();
+                if (ldwindow != null)
+                {
+                    ((Window)ldwindow).Close();
+                }
             }
             catch (Exception ex)
             {
-                ((Window)ldwindow).Close();
+                if (ldwindow != null)
+                {
+                    ((Window)ldwindow).Close();
+                }
                 Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
 
