@@ -680,7 +680,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 			CellEntity P_SKSSQ = new CellEntity();
 			P_SKSSQ.ParameterName = "P_SKSSQ";
 			P_SKSSQ.CellDataType = DataType.String;
-			if (!string.IsNullOrEmpty(tbSSSJ_Q.Text) && !string.IsNullOrEmpty(tbSSSJ_Z.Text))
+			if (!string.IsNullOrEmpty(PeriodStartTextBox.Text) && !string.IsNullOrEmpty(PeriodEndTextBox.Text))
 			{
 				// Start and end text are joined with "至" as typed. For example, "2017-07-01" and
 				// "2017-07-31" give "2017-07-01至2017-07-31".
