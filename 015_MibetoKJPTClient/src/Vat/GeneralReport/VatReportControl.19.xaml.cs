@@ -420,11 +420,10 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 item = new Cell();
                 item.ParameterName = "rpSKSSQ";
                 item.CellDataType = DataType.@string;
-                if (!string.IsNullOrEmpty(this.PeriodStartTextBox.Text))
+                if (!string.IsNullOrEmpty(this.PeriodStartTextBox.Text) && !string.IsNullOrEmpty(this.PeriodEndTextBox.Text))
                 {
-                    // Only the start box is checked for emptiness here. An empty end box with a
-                    // filled start box sends "" to Convert.ToDateTime, which throws and fails the
-                    // whole report.
+                    // Both boxes must be filled for the period range to be printed; otherwise
+                    // the parameter gets a single space.
                     item.CellValue = Convert.ToDateTime(this.PeriodStartTextBox.Text).ToString("yyyy年MM月dd日") + "至" + Convert.ToDateTime(this.PeriodEndTextBox.Text).ToString("yyyy年MM月dd日");
                 }
                 else
