@@ -197,7 +197,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         return;
                     }
                     //基础数据错误
-                    if (FinancialBaseData != null && !FinancialBaseData.returnCode.Equals("100"))
+                    if (FinancialBaseData != null && !FinancialBaseData.returnCode.Equals("100") && !FinancialBaseData.returnCode.Equals("105"))
                     {
                         this.Dispatcher.Invoke(new Action(() =>
                        {

@@ -70,7 +70,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                 }
                 else
                 {
-                    if (FBDE.returnCode.Equals("100"))
+                    if (FBDE == null || FBDE.returnCode.Equals("100") || FBDE.returnCode.Equals("105"))
                     {
                         // A filing status of "00" skips drawing and only sets up the read-only
                         // state. DrawReport also maps "00" to status "3", so both paths end with
@@ -128,7 +128,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                             {
                                 // This entry is logged under the correction path ("申报更正") rather
                                 // than the normal open path, and all buttons are hidden.
-                                Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表月季报申报更正>打开", App.SelectedQYXX.QYSH, "false", FBDE.returnMessage);
+                                Common.ExecuteDataWriteBack("数据统计", "网上申报>纳税申报>财务报表月季报申报更正>打开", App.SelectedQYXX.QYSH, "false", FBDE == null ? null : FBDE.returnMessage);
                                 Initialization();
                                 ChangeButtonStatus("3");
                             }));
@@ -142,7 +142,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                             ldwindow.Close();
                             Common.ShowMesssgeBoxMibeto(MibetoMessageType.错误框, FBDE.returnMessage);
 
-                            // For any return code other than 100 or 103207, the error is shown and
+                            // For any return code other than 100, 105 or 103207, the error is shown and
                             // the tab closes, so no report is drawn from an unknown response.
                             Common.CloseTabItemByUserControl(this);
                         }));

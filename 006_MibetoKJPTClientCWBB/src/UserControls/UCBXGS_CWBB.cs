@@ -280,8 +280,8 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 				{
 					iSheet = xSSFWorkbook.GetSheet("资产负债表");
 				}
-				// All four sheets depend on the visibility of tiZCFZB, so they are either all
-				// filled or all removed together.
+				// Each sheet's visibility test reads its own tab, so each sheet is filled or
+				// removed on its own.
 				if (this.tiZCFZB.Visibility == System.Windows.Visibility.Visible)
 				{
 					// Template rows are zero-based. Rows 2 to 4 hold the header texts, and grid
@@ -322,7 +322,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 				{
 					iSheet = xSSFWorkbook.GetSheet("利润表");
 				}
-				if (this.tiZCFZB.Visibility == System.Windows.Visibility.Visible)
+				if (this.tiLRB.Visibility == System.Windows.Visibility.Visible)
 				{
 					iSheet.GetRow(2).GetCell(0).SetCellValue("所属时间：" + this.lbSSQZ1.Content);
 					iSheet.GetRow(3).GetCell(0).SetCellValue("报送日期：" + this.lbZCFZB_LRRQ.Content.ToString());
@@ -352,7 +352,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 				{
 					iSheet = xSSFWorkbook.GetSheet("现金流量表");
 				}
-				if (this.tiZCFZB.Visibility == System.Windows.Visibility.Visible)
+				if (this.tiXJLLB.Visibility == System.Windows.Visibility.Visible)
 				{
 					iSheet.GetRow(2).GetCell(0).SetCellValue("所属时间：" + this.lbSSQZ1.Content);
 					iSheet.GetRow(3).GetCell(0).SetCellValue("报送日期：" + this.lbZCFZB_LRRQ.Content.ToString());
@@ -381,7 +381,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 				{
 					iSheet = xSSFWorkbook.GetSheet("所有者权益变动表");
 				}
-				if (this.tiZCFZB.Visibility == System.Windows.Visibility.Visible)
+				if (this.tiSYZQYBDB.Visibility == System.Windows.Visibility.Visible)
 				{
 					iSheet.GetRow(2).GetCell(0).SetCellValue("所属时间：" + this.lbSSQZ1.Content);
 					iSheet.GetRow(3).GetCell(0).SetCellValue("报送日期：" + this.lbZCFZB_LRRQ.Content.ToString());

@@ -647,7 +647,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                     ldwindow.Close();
                     _TBZT = "2";
                     ChangeButtonStatus(_TBZT);
-                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, returnMessage.Replace("|", Environment.NewLine));
+                    Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, (returnMessage ?? "未获取到报表基础信息，无法提交！").Replace("|", Environment.NewLine));
                 }
             }
             catch (Exception ex)

@@ -124,6 +124,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
             try
             {
                 dicReport.Clear();
+                bool isTabClosed = false;
                 // DoWork runs on a worker thread, so everything that reads Name or touches
                 // controls is marshalled through Dispatcher.Invoke. A return inside this lambda
                 // ends only the lambda, and the later steps of DoWork still run. For load status
@@ -185,6 +186,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         if (loadStatus.Equals("02"))
                         {
                             Common.CloseTabItemByUserControl(this);//关闭存储过程调用失败的界面
+                            isTabClosed = true;
                             return;
                         }
                         else if (loadStatus.Equals("01"))
@@ -198,6 +200,10 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         }
                     }
                 }));
+                if (isTabClosed)
+                {
+                    return;
+                }
                 // Fetched before any loading method runs, because Initialization copies it into
                 // dtTBRQ.
                 serverDate = Common.GetServerDataTime();

@@ -60,6 +60,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 			try
 			{
 				this.dicReport.Clear();
+				bool isTabClosed = false;
 				this.Dispatcher.Invoke(new Action(() =>
 				{
 					try
@@ -95,8 +96,8 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 					this.dtSSJSRQ = Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][this.CWBBLBDM].SBSSQZ);
 					this.dtSSKSRQ = Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][this.CWBBLBDM].SBSSQQ);
 					// Load type "00" opens a normal filing and "02" a correction. A result of "02"
-					// closes the tab, and "01" marks the status as "00"; both return only from
-					// this delegate, so the worker still goes on to load templates and the report.
+					// closes the tab and stops the worker through the flag; "01" marks the status
+					// as "00" and the worker goes on to load templates and the report.
 					if (this.IsLoadCWBBProcedure)
 					{
 						string loadType = "";
@@ -112,6 +113,7 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 						if (loadResult.Equals("02"))
 						{
 							Common.CloseTabItemByUserControl(this);
+							isTabClosed = true;
 							return;
 						}
 						if (loadResult.Equals("01"))
@@ -122,6 +124,10 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
 						this.SBZTBM = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][this.CWBBLBDM].SBZT_DM;
 					}
 				}));
+				if (isTabClosed)
+				{
+					return;
+				}
 				// Templates are keyed by MBMC; when names repeat, the first template returned
 				// wins.
 				this.serverDate = Common.GetServerDataTime();
