@@ -85,15 +85,15 @@ namespace Mibeto.KJPT.Client.JRQY
                 // The balance sheet rows sit under sysydwbdxxGrid, and each row element is
                 // sysydwzcfzbdxxGridlb.
                 XmlNode nodeXMLZCFZB = xd_SYDW.SelectSingleNode("taxML/business/returnData/sydwcwbbsbmx/sysydwzcfzb/sysydwbdxxGrid");
-                // The message box only informs the user. Execution continues, so a null node then
-                // fails at the ChildNodes access below.
+                // The message box only informs the user. Execution continues, and a null node
+                // leaves the template rows below unfilled.
                 if (nodeXMLZCFZB == null)
                 {
                     Common.ShowErrorMesssgeBoxMibeto("没有资产负债表的详细信息");
                 }
                 // The child count taken here includes non-element nodes such as whitespace or
                 // comments, if any are present. That count also decides the row offset below.
-                if (nodeXMLZCFZB.ChildNodes.Count > 0)
+                if (nodeXMLZCFZB != null && nodeXMLZCFZB.ChildNodes.Count > 0)
                 {
                     foreach (var item in nodeXMLZCFZB.ChildNodes)
                     {
@@ -324,10 +324,10 @@ namespace Mibeto.KJPT.Client.JRQY
                 List<BussinessUnitSRZCEntity> BussinessUnitSRZCNB = ReportHelper.GetTemplate<BussinessUnitSRZCEntity>("BussinessUnitSRZC", dTemplate["BussinessUnitSRZC"].MBNR);
                 List<BussinessUnitSRZCCZBZEntity> BussinessUnitSRZCCZBZ = ReportHelper.GetTemplate<BussinessUnitSRZCCZBZEntity>("BussinessUnitSRZCCZBZ", dTemplate["BussinessUnitSRZCCZBZ"].MBNR);
 
-                // No null check is made and no message is shown. A reply without this grid throws
-                // NullReferenceException on the next line.
+                // No message is shown. A reply without this grid leaves the balance-sheet rows
+                // unfilled.
                 XmlNode nodeXMLZCFZB = xd_SYDW.SelectSingleNode("taxML/business/returnData/sydwcwbbsbmx/sysydwzcfzb/sysydwbdxxGrid");
-                if (nodeXMLZCFZB.ChildNodes.Count > 0)
+                if (nodeXMLZCFZB != null && nodeXMLZCFZB.ChildNodes.Count > 0)
                 {
                     foreach (var item in nodeXMLZCFZB.ChildNodes)
                     {
@@ -613,10 +613,9 @@ namespace Mibeto.KJPT.Client.JRQY
                         // a template row.
                         if (!string.IsNullOrEmpty(item.Field1))
                         {
-                            // The dictionary indexer is used without ContainsKey. Every non-empty
-                            // Field1 in the template must therefore appear as an fblc in the
-                            // reply, or KeyNotFoundException is thrown.
-                            var cwbb2005Temp = ls_CWBB2005[item.Field1];
+                            // A Field1 that does not appear as an fblc in the reply gives null,
+                            // and that half of the row is left unfilled.
+                            var cwbb2005Temp = ls_CWBB2005.ContainsKey(item.Field1) ? ls_CWBB2005[item.Field1] : null;
                             // The left half is filled only for line numbers below 68.
                             // Convert.ToInt32 requires Field1 to be numeric text.
                             if (cwbb2005Temp != null && Convert.ToInt32(item.Field1) < 68)
@@ -629,8 +628,8 @@ namespace Mibeto.KJPT.Client.JRQY
                         }
                         if (!string.IsNullOrEmpty(item.Field2))
                         {
-                            // The right half uses the same direct lookup, with no range limit.
-                            var cwbb2005Temp = ls_CWBB2005[item.Field2];
+                            // The right half uses the same lookup, with no range limit.
+                            var cwbb2005Temp = ls_CWBB2005.ContainsKey(item.Field2) ? ls_CWBB2005[item.Field2] : null;
                             if (cwbb2005Temp != null)
                             {
                                 item.NCS2 = cwbb2005Temp.Sum_1;
@@ -831,9 +830,9 @@ namespace Mibeto.KJPT.Client.JRQY
                     {
                         if (!string.IsNullOrEmpty(item.Row))
                         {
-                            // Direct lookup: every non-empty Row in the template must exist in the
-                            // reply.
-                            var lsdata = ls_CWBB2005[item.Row];
+                            // A Row missing from the reply gives null, and that row is left
+                            // unfilled.
+                            var lsdata = ls_CWBB2005.ContainsKey(item.Row) ? ls_CWBB2005[item.Row] : null;
                             if (lsdata != null)
                             {
                                 // bns (this year) goes to BNS and sns (last year) goes to SNS.
@@ -1217,10 +1216,9 @@ namespace Mibeto.KJPT.Client.JRQY
                                         // first row wins.
                                         ls_dataZCFZB[field] = cWBB2013JrqyZqlEntitytemp;
                                     }
-                                    // ContainsKey runs before the null check, so a null project
-                                    // throws ArgumentNullException. This happens for any row
-                                    // without a non-empty xmmc.
-                                    if (!ls_dataZCFZBNew.ContainsKey(project) && !string.IsNullOrEmpty(project))
+                                    // Rows without a non-empty xmmc are skipped before
+                                    // ContainsKey runs.
+                                    if (!string.IsNullOrEmpty(project) && !ls_dataZCFZBNew.ContainsKey(project))
                                     {
                                         ls_dataZCFZBNew.Add(project, cWBB2013JrqyZqlEntitytemp);
                                     }
@@ -2565,15 +2563,14 @@ namespace Mibeto.KJPT.Client.JRQY
                             }
                         }
                     }
-                    // When enabled, this Add throws ArgumentException if the monthly section
-                    // already added "SmallEnterprisesLRBYB". A reply with both monthly and annual
-                    // profit therefore requires IsEnable to be false.
+                    // When enabled, the annual form replaces any monthly form already stored
+                    // under "SmallEnterprisesLRBYB".
                     if (IsEnable)
                     {
                         // The annual layout SmallEnterprisesLRBNB is used with the monthly
                         // template content.
                         var myReportNB = ReportHelper.GenerateForm<SmallEnterprisesLRBYBEntity>("SmallEnterprisesLRBYB", "SmallEnterprisesLRBNB", dTemplate["SmallEnterprisesLRBYB"].MBNR, dataLRBYB, IsEnable);
-                        ReturnDictionary.Add("SmallEnterprisesLRBYB", myReportNB);
+                        ReturnDictionary["SmallEnterprisesLRBYB"] = myReportNB;
                     }
                     else if (!ReturnDictionary.ContainsKey("SmallEnterprisesLRBYB"))
                     {
@@ -2639,12 +2636,12 @@ namespace Mibeto.KJPT.Client.JRQY
                             }
                         }
                     }
-                    // The same rule applies to cash flow: when enabled, monthly and annual
-                    // sections together throw on the second Add.
+                    // The same rule applies to cash flow: when enabled, the annual form replaces
+                    // any monthly one.
                     if (IsEnable)
                     {
                         var myReportXJLLBNB = ReportHelper.GenerateForm<SmallEnterprisesXJLLBYBEntity>("SmallEnterprisesXJLLBYB", "SmallEnterprisesXJLLBNB", dTemplate["SmallEnterprisesXJLLBYB"].MBNR, dataXJLLBYB, IsEnable);
-                        ReturnDictionary.Add("SmallEnterprisesXJLLBYB", myReportXJLLBNB);
+                        ReturnDictionary["SmallEnterprisesXJLLBYB"] = myReportXJLLBNB;
                     }
                     else if (!ReturnDictionary.ContainsKey("SmallEnterprisesXJLLBYB"))
                     {
@@ -2967,10 +2964,10 @@ namespace Mibeto.KJPT.Client.JRQY
                             }
                         }
                         var reportSYZQYBDB = ReportHelper.GenerateForm<GeneralCorporateSYZQYBDBEntity>("GeneralCorporateSYZQYBDB", "GeneralCorporateSYZQYBDB", dTemplate["GeneralCorporateSYZQYBDB"].MBNR, dataSYZQYBDB, IsEnable);
-                        // The raw list is stored, not the generated form reportSYZQYBDB. No
+                        // The generated form reportSYZQYBDB is stored. No
                         // "GeneralCorporateSYZQYBDB_NB" is added in this branch, so the fallback
                         // below adds that key as well.
-                        ReturnDictionary.Add("GeneralCorporateSYZQYBDB", dataSYZQYBDB);
+                        ReturnDictionary.Add("GeneralCorporateSYZQYBDB", reportSYZQYBDB);
                     }
                     else if (nodeQYKJZDCWBB.ChildNodes.Count == 21)//月报的一般
                     {

@@ -1119,7 +1119,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         }));
                         return;
                     }
-                    else if (!dtbFinance.returnCode.Equals("100"))
+                    else if (!dtbFinance.returnCode.Equals("100") && !dtbFinance.returnCode.Equals("105"))
                     {
                         this.Dispatcher.Invoke(new Action(() =>
                         {
@@ -1195,7 +1195,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                     }));
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
           
         }
 
@@ -1265,7 +1265,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 
                 }));
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
 
         }
@@ -3038,9 +3038,9 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 {
 
                     Mibeto.KJPT.Client.Server.MibetoService.SB_SBJLBEntity sb_sbjlb = new Client.Server.MibetoService.SB_SBJLBEntity();
-                    sb_sbjlb.ZJ = uC_SB_JRQYCWBBBT.CZWDBH;
-                    sb_sbjlb.CZWDBH = uC_SB_JRQYCWBBBT.CZWDBH;
-                    sb_sbjlb.F_SBZB_ZJ = uC_SB_JRQYCWBBBT.F_SQZB_ZJ;
+                    sb_sbjlb.ZJ = uC_SB_JRQYCWBBBT.F_SQZB_ZJ;
+                    sb_sbjlb.CZWDBH = uC_SB_JRQYCWBBBT.F_SQZB_ZJ;
+                    sb_sbjlb.F_SBZB_ZJ = uC_SB_JRQYCWBBBT.CZWDBH;
                     sb_sbjlb.NSRDZDAH = Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYBZZD_1;
                     sb_sbjlb.NSRSBH = Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYSH;
                     sb_sbjlb.NSRMC = Mibeto.KJPT.Client.Commons.App.SelectedQYXX.QYMC;

@@ -47,8 +47,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                 // report is locked to status "3" and output and print are hidden.
                 if (FinancialBaseDataInformation == null)
                 {
-                    // When SBZTBM is "00", the else branch below reads returnMessage from an
-                    // object that is null at this point.
+                    // When SBZTBM is "00", the object is null at this point, so the else branch
+                    // below does not read returnMessage from it.
                     if (!SBZTBM.Equals("00"))
                     {
                         this.Dispatcher.Invoke(new Action(() =>
@@ -76,7 +76,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         this.Dispatcher.Invoke(new Action(() =>
                         {
                             SetSelectReport();
-                            Common.ExecuteDataWriteBack("数据统计", strTJNR, App.SelectedQYXX.QYSH, "false", FinancialBaseDataInformation.returnMessage);
+                            Common.ExecuteDataWriteBack("数据统计", strTJNR, App.SelectedQYXX.QYSH, "false", string.Empty);
                             Initialization();
                             ChangeButtonStatus("3");
                             btnOutPut.Visibility = Visibility.Collapsed;

@@ -584,14 +584,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 }
                                 if (list_screen_010[i].WFPLR_BNJE != null)
                                 {
-                                    // For the current-year undistributed profit column, the stored
-                                    // value is copied only when it equals the dash string "——".
-                                    // Any other stored value leaves the template cell as it was,
-                                    // unlike every other column in this loop.
-                                    if (list_screen_010[i].WFPLR_BNJE.Equals("——"))
-                                    {
-                                        list_010[i].BNJE_MGS_WFPLR = list_screen_010[i].WFPLR_BNJE.ToString();
-                                    }                                    
+                                    list_010[i].BNJE_MGS_WFPLR = list_screen_010[i].WFPLR_BNJE.ToString();
                                 }
                                 if (list_screen_010[i].QT_BNJE != null)
                                 {

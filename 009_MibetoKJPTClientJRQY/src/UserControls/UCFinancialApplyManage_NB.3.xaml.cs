@@ -466,7 +466,7 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                         this.Dispatcher.Invoke(new Action(() =>
                         {
                             SetSelectReport();//切换报表后同步重新计算报表位置
-                            Mibeto.KJPT.Client.Commons.Common.ExecuteDataWriteBack("数据统计", strTJNR, App.SelectedQYXX.QYSH, "false", FBDEnt.returnMessage);
+                            Mibeto.KJPT.Client.Commons.Common.ExecuteDataWriteBack("数据统计", strTJNR, App.SelectedQYXX.QYSH, "false", "");
                             Initialization();
                             SetSFMXBFootToolTip();//小论个表表尾计算项提示
                             ChangeButtonStatus("3");
