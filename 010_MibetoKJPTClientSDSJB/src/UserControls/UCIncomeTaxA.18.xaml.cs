@@ -344,7 +344,7 @@ namespace Mibeto.KJPT.Client.SDSJB.UserControls
                     tmp.LJJE = AccessValue(entity.LJJE);
                     if (!string.IsNullOrEmpty(entity.JMXZDM))
                     {
-                        tmp.JMXZDM = entity.JMXZ;
+                        tmp.JMXZDM = string.IsNullOrEmpty(entity.JMXZ) ? entity.JMXZDM : entity.JMXZ;
                     }
                     tmp.BES = entity.BES;
                     listFB3.Add(tmp);
