@@ -1165,9 +1165,9 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 sb.Append(Common.GetApplyRowForCommon(this.txtCWFZR.Text, "cwfzrxm", true, false));
                 sb.Append(Common.GetApplyRowForCommon(this.txtZGSWJG.Text, "zgswjgmc", true, false));
                 sb.Append(Common.GetApplyRowForCommon(this.txtLXDH.Text, "zcdlxdh", true, false));
-                // The XML takes DisplayDate, while the header row takes SelectedDate. If no date
-                // is selected, DisplayDate is the calendar's shown month, not an empty value.
-                sb.Append(Common.GetApplyRowForCommon(this.txtCZR.DisplayDate.ToString("yyyy-MM-dd"), "czri", true, false));
+                // The XML takes SelectedDate, as the header row does, and is left empty when no
+                // date is selected.
+                sb.Append(Common.GetApplyRowForCommon(this.txtCZR.SelectedDate.HasValue ? this.txtCZR.SelectedDate.Value.ToString("yyyy-MM-dd") : "", "czri", true, false));
                 sb.Append(Common.GetApplyRowForCommon(this.txtCZ_KSND.Text, "czywksnd", true, false));
                 sb.Append(Common.GetApplyRowForCommon(this.txtCZ_WCND.Text, "czywwcnd", true, false));
                 // In the XML a ticked box is written as "1" and an unticked one as an empty
@@ -1856,7 +1856,7 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 CzSaveReport = new CzSaveReportEntity();
                 CzSaveReport.ZJ = CLBGEntity.ZJ;
                 // CzSaveReport keeps the raw text of txtCZR, while the header stores SelectedDate
-                // and the XML uses DisplayDate.
+                // and the XML uses SelectedDate.
                 CzSaveReport.CZR = this.txtCZR.Text;
                 CzSaveReport.CZYWKSND = txtCZ_KSND.Text;
                 CzSaveReport.CZYWWCND = txtCZ_WCND.Text;

@@ -627,14 +627,14 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                         Common.ShowMesssgeBoxMibeto("不符合规则：" + Environment.NewLine + "“所转让资产占资产转让方全部资产的比例%”应大于等于50%");
                         return false;
                     }
-                    // XMJE1 and the return value are compared as strings. The amount formats must
-                    // therefore match exactly, not just the numbers. The check is skipped when the
-                    // return lacks that cell.
-                    if (dicNBdata.ContainsKey("A105100_1H_5L") && this.rdgM_SB_SDSNBA_CZ_ZWCZ_MX.DataSource[0].XMJE1 != dicNBdata["A105100_1H_5L"])
-                    {
-                        Common.ShowMesssgeBoxMibeto("不符合规则：" + Environment.NewLine + "“债务人重组业务涉及的债务计税基础（1）”应等于《2015年版企业所得税年度纳税申报表 A类》A105100第1行第5列。");
-                        return false;
-                    }
+                }
+                // For debt restructuring, XMJE1 and the return value are compared as strings. The
+                // amount formats must therefore match exactly, not just the numbers. The check is
+                // skipped when no return data was passed in or the return lacks that cell.
+                if (DebtRestructuringCheck.IsChecked == true && dicNBdata != null && dicNBdata.ContainsKey("A105100_1H_5L") && this.rdgM_SB_SDSNBA_CZ_ZWCZ_MX.DataSource[0].XMJE1 != dicNBdata["A105100_1H_5L"])
+                {
+                    Common.ShowMesssgeBoxMibeto("不符合规则：" + Environment.NewLine + "“债务人重组业务涉及的债务计税基础（1）”应等于《2015年版企业所得税年度纳税申报表 A类》A105100第1行第5列。");
+                    return false;
                 }
                 return true;
             }

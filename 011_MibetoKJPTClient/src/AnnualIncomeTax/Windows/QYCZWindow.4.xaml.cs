@@ -62,10 +62,9 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                     // tables below use F_CLBG_ZJ for the same link.
                     if (SaveNBSDS.listSB_SDSNBA_CZ_CLBG != null)
                     {
-                        // First() throws when no header row carries _strCurKey. That exception
-                        // goes to the catch and is rethrown, so the bg null check after it never
-                        // runs with a null value.
-                        var bg = SaveNBSDS.listSB_SDSNBA_CZ_CLBG.Where(p => p.ZJ == _strCurKey).First();
+                        // When no header row carries _strCurKey, bg is null and the header
+                        // fields keep the defaults set above.
+                        var bg = SaveNBSDS.listSB_SDSNBA_CZ_CLBG.Where(p => p.ZJ == _strCurKey).FirstOrDefault();
                         if (bg != null)
                         {
                             txtNSRMC.Text = bg.NSRMC;
@@ -195,9 +194,9 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                     {
                         if (SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_BT != null)
                         {
-                            // Like the header, First() throws if the debt-restructuring table has
-                            // no row for this report.
-                            var bg = SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).First();
+                            // Like the header, bg is null if the debt-restructuring table has no
+                            // row for this report.
+                            var bg = SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).FirstOrDefault();
                             if (bg != null)
                             {
                                 // ZWCZFS is compared against the BJZWCZFS enum cast to short. A
@@ -226,8 +225,8 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                         if (SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT != null)
                         {
 
-                            // First() throws here as well when no row matches.
-                            var bg = SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).First();
+                            // bg is null here as well when no row matches.
+                            var bg = SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).FirstOrDefault();
 
                             if (bg != null)
                             {
@@ -330,14 +329,13 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                         {
 
 
-                            // ToList() never returns null, so the bgs check below is always true.
-                            // An empty list makes First() throw before that check.
+                            // An empty list leaves bg null, and the form is not filled.
                             var bgs = SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).ToList();
 
                             //我们系统只可能存在一个转让方或者受让方
-                            var bg = bgs.First();
+                            var bg = bgs.FirstOrDefault();
 
-                            if (bgs != null)
+                            if (bg != null)
                             {
                                 TXTQYSBMC.Text = bg.SBQYMC;
                                 // The loaded row is marked Unchanged, so reading it into the form
@@ -409,8 +407,8 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                         var bgs = SaveNBSDS.listSB_SDSNBA_CZ_QYHB_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).ToList();
 
                         //我们系统只可能存在一个转让方或者受让方
-                        var bg = bgs.First();
-                        if (bgs != null)
+                        var bg = bgs.FirstOrDefault();
+                        if (bg != null)
                         {
                             txtSBQYMC_QYHB.Text = bg.SBQYMC;
                             txtHBQYNSRSBH.Text = bg.HBQYSH;
@@ -518,14 +516,14 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                     #region 企业分立
                     // Split loads under the same tab-visible and table-present condition as
                     // merger.
-                    if (SplitTab.Visibility == Visibility.Visible && SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT != null)
+                    if (SplitTab.Visibility == Visibility.Visible && SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT != null && SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT.Any(p => p.F_CLBG_ZJ == _strCurKey))
                     {
                         var bgs = SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).ToList();
 
                         //我们系统只可能存在一个转让方或者受让方
                         var bg = bgs.First();
-                        // The state reset to Unchanged happens before the bgs check, so it applies
-                        // to the first row whenever First() succeeds.
+                        // The state reset to Unchanged happens before the bgs check and applies to
+                        // the first matching row.
                         bg.BES = Mibeto.KJPT.Client.Server.MibetoService.BaseEntity.BaseEntityState.Unchanged;
                         if (bgs != null)
                         {

@@ -367,11 +367,12 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
             try
             {
                 TextBox TXT = sender as TextBox;
+                double value;
                 if (TXT != null)
                 {
-                    if (!string.IsNullOrEmpty(TXT.Text))
+                    if (!string.IsNullOrEmpty(TXT.Text) && double.TryParse(TXT.Text, out value))
                     {
-                        TXT.Text = double.Parse(TXT.Text).ToString("N2");
+                        TXT.Text = value.ToString("N2");
                     }
                 }
 

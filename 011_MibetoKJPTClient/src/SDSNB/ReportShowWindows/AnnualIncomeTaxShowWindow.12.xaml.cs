@@ -32,11 +32,11 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 // pattern would also match inside it. Only one branch applies per item.
                 for (int i = 0; i < mxA.Count; i++)
                 {
+                    string originalXM = mxA[i].XM;
                     if (mxA[i].XM.IndexOf("                ") >= 0)
                     {
-                        // The entity in the grid is changed in place, so the on-screen text
-                        // changes as well. Calling this again shortens the spaces further: for
-                        // example, 16 spaces become 10 on the first call and 7 on the next.
+                        // The entity in the grid gets its original text back once the row is
+                        // filled, so calling this again gives the same output.
                         mxA[i].XM = mxA[i].XM.Replace("                ", "          ");
                     }
                     else if (mxA[i].XM.IndexOf("       ") >= 0)
@@ -48,6 +48,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     // has fixed rows and is not renumbered here.
                     defRow["HC"] = mxA[i].HC;
                     defRow["XM"] = mxA[i].XM;
+                    mxA[i].XM = originalXM;
                     defRow["ZZJEYBXSWCL"] = mxA[i].ZZJEYBXSWCL;
                     defRow["SSJEYBXSWCL"] = mxA[i].SSJEYBXSWCL;
                     defRow["NSTZJEYBXSWCL"] = mxA[i].NSTZJEYBXSWCL;
@@ -91,13 +92,13 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 #region   用表格中的数据填充dataset
                 for (int i = 0; i < mxA.Count; i++)
                 {
+                    string originalXM = mxA[i].XM;
                     // There are four indentation levels, checked from the longest run (16 spaces)
                     // down to the shortest (5). This order keeps a deeper level from being read as
                     // a shallower one.
                     if (mxA[i].XM.IndexOf("                ") >= 0)
                     {
-                        // As in A105100, the grid's own entity is changed, so the display and any
-                        // later print use the shortened text.
+                        // As in A105100, the grid's own entity gets its original text back.
                         mxA[i].XM = mxA[i].XM.Replace("                ", "          ");
                     }
                     else if (mxA[i].XM.IndexOf("             ") >= 0)
@@ -115,6 +116,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     DataRow defRow = ds.NewRow();
                     defRow["HC"] = mxA[i].HC;
                     defRow["XM"] = mxA[i].XM;
+                    mxA[i].XM = originalXM;
                     defRow["JE"] = mxA[i].JE;
                     ds.Rows.Add(defRow);
                 }
@@ -152,6 +154,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 #region   用表格中的数据填充dataset
                 for (int i = 0; i < mxA.Count; i++)
                 {
+                    string originalXM = mxA[i].XM;
                     // Same rule with three levels: 25, 15 and 5 spaces, checked longest first so
                     // each item is reduced only once.
                     if (mxA[i].XM.IndexOf("                         ") >= 0)
@@ -169,6 +172,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     DataRow defRow = ds.NewRow();
                     defRow["HC"] = mxA[i].HC;
                     defRow["XM"] = mxA[i].XM;
+                    mxA[i].XM = originalXM;
                     defRow["ZZJE"] = mxA[i].ZZJE;
                     defRow["SSJE"] = mxA[i].SSJE;
                     defRow["NSTZJE"] = mxA[i].NSTZJE;
@@ -293,13 +297,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 // totals row is appended for this schedule.
                 for (int i = 0; i < listModelPerson.Count; i++)
                 {
-                    // The shrunk item name is written back onto the entity in the grid's list, not
-                    // only into the printed row. The object shown on screen therefore carries the
-                    // changed text too.
-                    listModelPerson[i].XM = this.CompactIndentSpacesC(listModelPerson[i].XM);
                     DataRow rowStkwprmx = tableStkwprmx.NewRow();
                     rowStkwprmx["HC"] = listModelPerson[i].HC;
-                    rowStkwprmx["XM"] = listModelPerson[i].XM;
+                    rowStkwprmx["XM"] = this.CompactIndentSpacesC(listModelPerson[i].XM);
                     rowStkwprmx["JE"] = listModelPerson[i].JE;
                     tableStkwprmx.Rows.Add(rowStkwprmx);
                 }
@@ -567,10 +567,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 // schedule has no totals row.
                 for (int i = 0; i < listModelPerson.Count; i++)
                 {
-                    listModelPerson[i].XM = this.CompactIndentSpacesC(listModelPerson[i].XM);
                     DataRow rowStkwprmx = tableStkwprmx.NewRow();
                     rowStkwprmx["HC"] = listModelPerson[i].HC;
-                    rowStkwprmx["XM"] = listModelPerson[i].XM;
+                    rowStkwprmx["XM"] = this.CompactIndentSpacesC(listModelPerson[i].XM);
                     rowStkwprmx["JE"] = listModelPerson[i].JE;
                     tableStkwprmx.Rows.Add(rowStkwprmx);
                 }
@@ -719,10 +718,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 // schedule gets no totals row.
                 for (int i = 0; i < listModelPerson.Count; i++)
                 {
-                    listModelPerson[i].XM = this.CompactIndentSpacesC(listModelPerson[i].XM);
                     DataRow rowStkwprmx = tableStkwprmx.NewRow();
                     rowStkwprmx["HC"] = listModelPerson[i].HC;
-                    rowStkwprmx["XM"] = listModelPerson[i].XM;
+                    rowStkwprmx["XM"] = this.CompactIndentSpacesC(listModelPerson[i].XM);
                     rowStkwprmx["XMSR"] = listModelPerson[i].XMSR;
                     rowStkwprmx["XMCB"] = listModelPerson[i].XMCB;
                     rowStkwprmx["XGSF"] = listModelPerson[i].XGSF;
@@ -776,12 +774,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 #region 数据赋值
                 for (int i = 0; i < listModelPerson.Count; i++)
                 {
-                    // The item name is passed through Replace and written back onto the entity
-                    // before it is copied into the row.
-                    listModelPerson[i].XM = this.Replace(listModelPerson[i].XM);
                     DataRow rowStkwprmx = tableStkwprmx.NewRow();
                     rowStkwprmx["HC"] = listModelPerson[i].HC;
-                    rowStkwprmx["XM"] = listModelPerson[i].XM;
+                    rowStkwprmx["XM"] = this.Replace(listModelPerson[i].XM);
                     rowStkwprmx["JE"] = listModelPerson[i].JE;
                     tableStkwprmx.Rows.Add(rowStkwprmx);
                 }
@@ -840,30 +835,25 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     // the form's row order changes, these bounds must move with it.
                     if (i > 0 && i < 9)
                     {
-                        // As elsewhere, the item name is rewritten on the entity itself before
-                        // printing.
-                        listModelPerson[i].XM = this.Replace(listModelPerson[i].XM);
                         DataRow rowStkwprmx = tableStkwprmx.NewRow();
                         rowStkwprmx["HC"] = listModelPerson[i].HC;
-                        rowStkwprmx["XM"] = listModelPerson[i].XM;
+                        rowStkwprmx["XM"] = this.Replace(listModelPerson[i].XM);
                         rowStkwprmx["JE"] = listModelPerson[i].JE;
                         tableStkwprmx.Rows.Add(rowStkwprmx);
                     }
                     else if (i > 9 && i < 16)
                     {
-                        listModelPerson[i].XM = this.Replace(listModelPerson[i].XM);
                         DataRow rowStkwprmx2 = tableStkwprmx2.NewRow();
                         rowStkwprmx2["HC"] = listModelPerson[i].HC;
-                        rowStkwprmx2["XM"] = listModelPerson[i].XM;
+                        rowStkwprmx2["XM"] = this.Replace(listModelPerson[i].XM);
                         rowStkwprmx2["JE"] = listModelPerson[i].JE;
                         tableStkwprmx2.Rows.Add(rowStkwprmx2);
                     }
                     else if (i > 16 && i < 19)
                     {
-                        listModelPerson[i].XM = this.Replace(listModelPerson[i].XM);
                         DataRow rowStkwprmx3 = tableStkwprmx3.NewRow();
                         rowStkwprmx3["HC"] = listModelPerson[i].HC;
-                        rowStkwprmx3["XM"] = listModelPerson[i].XM;
+                        rowStkwprmx3["XM"] = this.Replace(listModelPerson[i].XM);
                         rowStkwprmx3["JE"] = listModelPerson[i].JE;
                         tableStkwprmx3.Rows.Add(rowStkwprmx3);
                     }
@@ -1053,13 +1043,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
 
                 for (int i = 0; i < lstA107040Datas.Count; i++)
                 {
-                    // The grid's XM value is replaced in place, not only in the printed copy. The
-                    // entity therefore keeps the shrunken text after printing, and a second print
-                    // shrinks it again.
-                    lstA107040Datas[i].XM = this.CompactIndentSpacesC(lstA107040Datas[i].XM);
                     DataRow row1 = dtA107040.NewRow();
                     row1["HC"] = lstA107040Datas[i].HC;
-                    row1["XM"] = lstA107040Datas[i].XM;
+                    row1["XM"] = this.CompactIndentSpacesC(lstA107040Datas[i].XM);
                     row1["JE"] = lstA107040Datas[i].JE;
                     dtA107040.Rows.Add(row1);
                 }
@@ -1106,6 +1092,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 // never printed in this table; row 25 is printed separately as JBXX_10 below.
                 for (int i = 1; i < lstA107041Datas.Count - 1; i++)
                 {
+                    string originalXM = lstA107041Datas[i].XM;
                     // The longest run of spaces is checked first and only one branch applies. A
                     // 15-space run becomes 10, a 13-space run becomes 7, and a 7-space run becomes
                     // 4, so deeper indents keep more space than shallower ones. Testing the
@@ -1142,6 +1129,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     }
 
                     row1["XM"] = lstA107041Datas[i].XM;
+                    lstA107041Datas[i].XM = originalXM;
                     row1["NR"] = lstA107041Datas[i].NR;
                     dtA107041.Rows.Add(row1);
                 }
@@ -1202,6 +1190,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 // rows.
                 for (int i = 1; i < lstA107042Datas.Count - 12; i++)
                 {
+                    string originalXM = lstA107042Datas[i].XM;
                     // The 16-space run is checked before the 7-space run, so the deeper indent
                     // shrinks to 8 and the shallower one to 4. Only one replacement happens per
                     // row.
@@ -1249,12 +1238,14 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                         row1["ZB"] = "费用";
                     }
                     row1["XM"] = lstA107042Datas[i].XM;
+                    lstA107042Datas[i].XM = originalXM;
                     row1["NR"] = lstA107042Datas[i].NR;
                     dtA107042MX1.Rows.Add(row1);
                 }
                 // The last grid row, Count - 1, is excluded here, as is index 0 in the first loop.
                 for (int i = 26; i < lstA107042Datas.Count - 1; i++)
                 {
+                    string originalXM = lstA107042Datas[i].XM;
                     if (lstA107042Datas[i].XM.IndexOf("                ") >= 0)
                     {
                         lstA107042Datas[i].XM = lstA107042Datas[i].XM.Replace("                ", "        ");
@@ -1286,6 +1277,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                         row1["ZB"] = "经费指标";
                     }
                     row1["XM"] = lstA107042Datas[i].XM;
+                    lstA107042Datas[i].XM = originalXM;
                     row1["NR"] = lstA107042Datas[i].NR;
                     dtA107042MX2.Rows.Add(row1);
                 }

@@ -211,13 +211,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A100000DataTableDataTable dt = new Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A100000DataTableDataTable();
                 for (int i = 0; i < M.Count; i++)
                 {
-                    // The item text is rewritten in the grid's own entity, not only in the printed
-                    // row. Running this again on the same data shrinks the indentation again.
-                    M[i].XM = Replace(M[i].XM);
-
                     DataRow drow = dt.NewRow();
                     drow["HC"] = M[i].HC;
-                    drow["XM"] = M[i].XM;
+                    drow["XM"] = Replace(M[i].XM);
                     drow["JE"] = M[i].JE;
                     // The LB column carries the vertical group labels printed down the side of the
                     // form. Each label is split into two-character pieces and put on consecutive
@@ -320,13 +316,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A101010DataTableDataTable dt = new Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A101010DataTableDataTable();
                 for (int i = 0; i < M.Count; i++)
                 {
-                    // This changes the grid's entity in place as well as the printed copy, so
-                    // printing twice applies the indentation change twice.
-                    M[i].XM = Replace(M[i].XM); ;
-
                     DataRow drow = dt.NewRow();
                     drow["HC"] = M[i].HC;
-                    drow["XM"] = M[i].XM;
+                    drow["XM"] = Replace(M[i].XM);
                     drow["JE"] = M[i].JE;
                     dt.Rows.Add(drow);
                 }
@@ -367,6 +359,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A101020DataTableDataTable dt = new Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A101020DataTableDataTable();
                 for (int i = 0; i < M.Count; i++)
                 {
+                    string originalXM = M[i].XM;
                     // The longest run is tested first because a shorter run also matches inside a
                     // longer one. Only the first matching branch is applied, and every occurrence
                     // of that run in the text is replaced. For example, 14 leading spaces become 9
@@ -395,6 +388,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     DataRow drow = dt.NewRow();
                     drow["HC"] = M[i].HC;
                     drow["XM"] = M[i].XM;
+                    M[i].XM = originalXM;
                     drow["JE"] = M[i].JE;
                     dt.Rows.Add(drow);
                 }
@@ -435,6 +429,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A102010DataTableDataTable dt = new Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A102010DataTableDataTable();
                 for (int i = 0; i < M.Count; i++)
                 {
+                    string originalXM = M[i].XM;
                     // The indentation is narrowed from the screen width to the print width by the
                     // same longest-first rule. Only three indent levels are recognised here, and
                     // any other run of five or more spaces falls through to the 5→3 case.
@@ -453,6 +448,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     DataRow drow = dt.NewRow();
                     drow["HC"] = M[i].HC;
                     drow["XM"] = M[i].XM;
+                    M[i].XM = originalXM;
                     drow["JE"] = M[i].JE;
                     dt.Rows.Add(drow);
                 }
@@ -492,8 +488,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A102020DataTableDataTable dt = new Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A102020DataTableDataTable();
                 for (int i = 0; i < M.Count; i++)
                 {
+                    string originalXM = M[i].XM;
                     // The rules are the same as in A102010: 14→9, then 12→7, then 5→3, with the
-                    // longest match first, and the grid entity is changed in place.
+                    // longest match first, and the grid entity gets its text back after its row.
                     if (M[i].XM.IndexOf("              ") >= 0)
                     {
                         M[i].XM = M[i].XM.Replace("              ", "         ");
@@ -509,6 +506,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     DataRow drow = dt.NewRow();
                     drow["HC"] = M[i].HC;
                     drow["XM"] = M[i].XM;
+                    M[i].XM = originalXM;
                     drow["JE"] = M[i].JE;
                     dt.Rows.Add(drow);
                 }
@@ -550,6 +548,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A103000DataTableDataTable dt = new Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A103000DataTableDataTable();
                 for (int i = 0; i < M.Count; i++)
                 {
+                    string originalXM = M[i].XM;
                     // The 24-space level must be tested before the 15-space one because it
                     // contains it. For example, 24 spaces become 14 and 15 spaces become 8.
                     if (M[i].XM.IndexOf("                        ") >= 0)
@@ -567,6 +566,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     DataRow drow = dt.NewRow();
                     drow["HC"] = M[i].HC;
                     drow["XM"] = M[i].XM;
+                    M[i].XM = originalXM;
                     drow["JE"] = M[i].JE;
                     dt.Rows.Add(drow);
                 }

@@ -27,13 +27,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 var dataTable = new A105010DataTableDataTable();                
                 for (int i = 0; i < data.Count; i++)
                 {                    
-                    // This writes the rewritten label back into the grid's own item, not just into
-                    // the report row. Each time the preview is built, the on-screen text changes
-                    // too, and the rewrite is applied again to text it has already changed.
-                    data[i].XM = Replace(data[i].XM);
                     DataRow row = dataTable.NewRow();                    
                     row["HC"] = data[i].HC;
-                    row["XM"] = data[i].XM;
+                    row["XM"] = Replace(data[i].XM);
                     row["SSJE"] =data[i].SSJE;
                     row["NSTZJE"] = data[i].NSTZJE;
                     dataTable.Rows.Add(row);                    
@@ -77,10 +73,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 var dataTable = new A105020DataTableDataTable();
                 for (int i = 0; i < data.Count; i++)
                 {
-                    data[i].XM = Replace(data[i].XM);
                     DataRow row = dataTable.NewRow();
                     row["HC"] = data[i].HC;
-                     row["XM"] = data[i].XM;
+                     row["XM"] = Replace(data[i].XM);
                     row["HTJE"] = data[i].HTJE;
                     row["ZZJEBN"] = data[i].ZZJEBN;
                     row["ZZJELJ"] = data[i].ZZJELJ;
@@ -212,6 +207,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 var dataTable = new A105050DataTableDataTable();                
                 for (int i = 0; i < data.Count; i++)
                 {
+                    string originalXM = data[i].XM;
                     #region 调整长度
                     // The longer run of spaces is checked first because it also contains the
                     // shorter one. If the seven-space test ran first, a seventeen-space indent
@@ -230,6 +226,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     DataRow row = dataTable.NewRow();
                     row["HC"] = data[i].HC;
                     row["XM"] = data[i].XM;
+                    data[i].XM = originalXM;
                     row["ZZJE"] = data[i].ZZJE;
                     row["SSGDKCL"] = data[i].SSGDKCL;
                     row["YQNDZKCE"] = data[i].YQNDZKCE;
@@ -265,10 +262,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 var dataTable = new A105060DataTableDataTable();               
                 for (int i = 0; i < data.Count; i++)
                 {                    
-                    data[i].XM = Replace(data[i].XM);
                     DataRow row = dataTable.NewRow();
                     row["HC"] = data[i].HC;
-                    row["XM"] = data[i].XM;                   
+                    row["XM"] = Replace(data[i].XM);                   
                     row["JE"] = data[i].JE;                    
                     dataTable.Rows.Add(row);
                 }
@@ -382,10 +378,9 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 var dataTable = new A105080DataTableDataTable();                
                 for (int i = 0; i < data.Count; i++)
                 {                    
-                    data[i].XM = Replace(data[i].XM);
                     DataRow row = dataTable.NewRow();
                     row["HC"] = data[i].HC;
-                    row["XM"] = data[i].XM;
+                    row["XM"] = Replace(data[i].XM);
                     row["ZCZZJE"] = data[i].ZCZZJE;
                     row["BNZJTXE"] = data[i].BNZJTXE;
                     row["LJZJTXEZZJE"] = data[i].LJZJTXEZZJE;
@@ -426,13 +421,11 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                 var dataTable = new A105081DataTableDataTable();
                 for (int i = 0; i < data.Count; i++)
                 {
-                    // Like Replace in the other schedules, this changes the bound grid item in
-                    // place. It uses a different compaction than the other schedules, so its
-                    // result should not be assumed to match Replace.
-                    data[i].XM = CompactIndentSpacesB(data[i].XM);
+                    // This uses a different compaction than the other schedules, so its result
+                    // should not be assumed to match Replace.
                     DataRow row = dataTable.NewRow();
                     row["HC"] = data[i].HC;
-                    row["XM"] = data[i].XM;                                       
+                    row["XM"] = CompactIndentSpacesB(data[i].XM);                                       
                     row["FWJZWYZ"] = data[i].FWJZWYZ;
                     row["FWJZWBJSJ"] = data[i].FWJZWBJSJ;
                     row["FWJZWLJSJ"] = data[i].FWJZWLJSJ;

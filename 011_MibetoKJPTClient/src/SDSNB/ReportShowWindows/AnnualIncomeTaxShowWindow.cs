@@ -78,9 +78,6 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows {
                 // each table receives.
                 for (int i = 0; i < dt.Count; i++) {
                             if (i < 14) {
-                                // XM is rewritten on the grid's entity before the row is built,
-                                // but XM itself is never copied into dataRow.
-                                dt[i].XM = CompactIndentSpacesB(dt[i].XM);
                                 System.Data.DataRow dataRow = dataSource.NewRow();
                                 // Most column names differ between the entity and the report
                                 // table, for example FWJZWSSZJKCE maps to FWJZWSSZJE. Each pair
@@ -107,7 +104,6 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows {
                                 dataSource.Rows.Add(dataRow);
                             }
                             if (i > 14) {
-                                dt[i].XM = CompactIndentSpacesB(dt[i].XM);
                                 System.Data.DataRow dataRow = dataSource2.NewRow();
                                 dataRow["FWJZWYZ"] = dt[i].FWJZWYZ;
                                 dataRow["FWJZWSSZJE"] = dt[i].FWJZWSSZJKCE;
@@ -170,6 +166,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows {
                 Mibeto.KJPT.Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A105090DataTableDataTable dataSource = new Mibeto.KJPT.Client.SDSNB.PrintWindow.dsAnnualIncomeTax.A105090DataTableDataTable();
                 
                 for (int i = 0; i < dt.Count; i++) {
+                    string originalXM = dt[i].XM;
                     // Every run of four spaces in XM becomes three. For example, eight spaces
                     // become six. The IndexOf test only skips the Replace when there is nothing to
                     // change; Replace alone would give the same text.
@@ -181,6 +178,7 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows {
                     // report row per grid row, in grid order. An empty grid gives an empty table.
                     dataRow["HC"] = dt[i].HC;
                     dataRow["XM"] = dt[i].XM;
+                    dt[i].XM = originalXM;
                     dataRow["ZZJE"] = dt[i].ZZJE;
                     dataRow["SSJE"] = dt[i].SSJE;
                     dataRow["NSTZJE"] = dt[i].NSTZJE;

@@ -31,13 +31,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                 for (int i = 0; i < lstA107040Datas.Count; i++)
                 {
-                    // The grid's XM value is replaced in place, not only in the printed copy. The
-                    // entity therefore keeps the shrunken text after printing, and a second print
-                    // shrinks it again.
-                    lstA107040Datas[i].XM = this.ShrinkSpacesLevel2(lstA107040Datas[i].XM);
                     DataRow row1 = dtA107040.NewRow();
                     row1["HC"] = lstA107040Datas[i].HC;
-                    row1["XM"] = lstA107040Datas[i].XM;
+                    row1["XM"] = this.ShrinkSpacesLevel2(lstA107040Datas[i].XM);
                     row1["JE"] = lstA107040Datas[i].JE;
                     dtA107040.Rows.Add(row1);
                 }
@@ -111,6 +107,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 // never printed in this table; row 25 is printed separately as JBXX_10 below.
                 for (int i = 1; i < lstA107041Datas.Count - 1; i++)
                 {
+                    string originalXM = lstA107041Datas[i].XM;
                     // The longest run of spaces is checked first and only one branch applies. A
                     // 15-space run becomes 10, a 13-space run becomes 7, and a 7-space run becomes
                     // 4, so deeper indents keep more space than shallower ones. Testing the
@@ -147,6 +144,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     }
 
                     row1["XM"] = lstA107041Datas[i].XM;
+                    lstA107041Datas[i].XM = originalXM;
                     row1["NR"] = lstA107041Datas[i].NR;
                     dtA107041.Rows.Add(row1);
                 }
@@ -207,6 +205,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 // rows.
                 for (int i = 1; i < lstA107042Datas.Count - 12; i++)
                 {
+                    string originalXM = lstA107042Datas[i].XM;
                     // The 16-space run is checked before the 7-space run, so the deeper indent
                     // shrinks to 8 and the shallower one to 4. Only one replacement happens per
                     // row.
@@ -254,12 +253,14 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         row1["ZB"] = "费用";
                     }
                     row1["XM"] = lstA107042Datas[i].XM;
+                    lstA107042Datas[i].XM = originalXM;
                     row1["NR"] = lstA107042Datas[i].NR;
                     dtA107042MX1.Rows.Add(row1);
                 }
                 // The last grid row, Count - 1, is excluded here, as is index 0 in the first loop.
                 for (int i = 26; i < lstA107042Datas.Count - 1; i++)
                 {
+                    string originalXM = lstA107042Datas[i].XM;
                     if (lstA107042Datas[i].XM.IndexOf("                ") >= 0)
                     {
                         lstA107042Datas[i].XM = lstA107042Datas[i].XM.Replace("                ", "        ");
@@ -291,6 +292,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         row1["ZB"] = "经费指标";
                     }
                     row1["XM"] = lstA107042Datas[i].XM;
+                    lstA107042Datas[i].XM = originalXM;
                     row1["NR"] = lstA107042Datas[i].NR;
                     dtA107042MX2.Rows.Add(row1);
                 }

@@ -282,9 +282,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     {
                         foreach (ruleResultsEntity r in body.ruleResults)
                         {
-                            // Each warning gets its own dialog. The first OK result stops the
-                            // submission at once, and the remaining warnings are never shown.
-                            if (Common.ShowMesssgeBoxMibeto(MibetoMessageType.Question,"\u3000\u3000" + r.ruleTip + "请确认是否继续？", "风险提示", MibetoMessageButtonType.yesNo, new ButtonMessage() { yesMessage = "是", noMessage = "否" }) == MibetoMessageResult.OK)
+                            // Each warning gets its own dialog. The first result other than OK stops
+                            // the submission at once, and the remaining warnings are never shown.
+                            if (Common.ShowMesssgeBoxMibeto(MibetoMessageType.Question,"\u3000\u3000" + r.ruleTip + "请确认是否继续？", "风险提示", MibetoMessageButtonType.yesNo, new ButtonMessage() { yesMessage = "是", noMessage = "否" }) != MibetoMessageResult.OK)
                             {
                                 ldwindow.Close();
                                 return false;
@@ -329,7 +329,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                         // Replace removes every occurrence of that text in the body, not only the
                         // one in the root tag.
                         string ss = xmlform.Substring(6, xmlform.IndexOf(">") - 6);
-                        riskEntity.body = riskEntity.body.Replace(ss, "");
+                        if (ss.Length > 0)
+                            riskEntity.body = riskEntity.body.Replace(ss, "");
                     }
                     xmlDoc.LoadXml(riskEntity.body);
                     XmlNode node = xmlDoc.SelectSingleNode("taxML/dsAnalyseResult/ruleResults");

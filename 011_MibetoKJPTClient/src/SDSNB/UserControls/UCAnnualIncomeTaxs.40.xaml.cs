@@ -320,23 +320,18 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                 List<CellEntity> entities = new List<CellEntity>();
 
-                // The rows come from the grid's own entity list, so edits made below change the
-                // objects the grid shows.
+                // The rows come from the grid's own entity list. The cleaned XM goes only into
+                // the printed row, so the grid keeps its text.
                 List<M_SB_SDSNBA100000Entity> entitymx1 = ReportGrid.DataSource;
 
                 PrintWindow.dsAnnualIncomeTax.A100000DataTableDataTable param1dt = new PrintWindow.dsAnnualIncomeTax.A100000DataTableDataTable();
 
                 for (int i = 0; i < entitymx1.Count; i++)
                 {
-                    // The cleaned XM is written back into the entity itself, not only into the
-                    // row. Building the report a second time passes the already-replaced text
-                    // through Replace again.
-                    entitymx1[i].XM = Replace(entitymx1[i].XM);
-
                     System.Data.DataRow dr1 = param1dt.NewRow();
 
                     dr1["HC"] = entitymx1[i].HC;
-                    dr1["XM"] = entitymx1[i].XM;
+                    dr1["XM"] = Replace(entitymx1[i].XM);
                     dr1["JE"] = entitymx1[i].JE;
 
                     // LB labels are placed by row position, not by HC. Each section label is split
@@ -415,14 +410,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
 
                 for (int i = 0; i < entitymx1.Count; i++)
                 {
-                    // As in A100000, XM is rewritten in place on the grid's entity. Each build
-                    // applies Replace again to the same text.
-                    entitymx1[i].XM = Replace(entitymx1[i].XM);
-
                     System.Data.DataRow dr1 = param1dt.NewRow();
 
                     dr1["HC"] = entitymx1[i].HC;
-                    dr1["XM"] = entitymx1[i].XM;
+                    dr1["XM"] = Replace(entitymx1[i].XM);
                     dr1["JE"] = entitymx1[i].JE;
 
                     param1dt.Rows.Add(dr1);

@@ -119,13 +119,15 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             try
             {
                 List<CellEntity> cellEntities = new List<CellEntity>();
-                // This list is mutated in place, and unlike A101020 its labels are not put back.
+                // As in A101020, each shortened label is put back into its grid item once its row
+                // is filled.
                 List<M_SB_SDSNBA102010Entity> listData = rdgM_SB_SDSNBA102010.DataSource;
 
                 #region 纳税调整项目明细表（一） 收入
                 PrintWindow.dsAnnualIncomeTax.A102010DataTableDataTable A102010DataTable = new PrintWindow.dsAnnualIncomeTax.A102010DataTableDataTable();
                 for (int i = 0; i < listData.Count; i++)
                 {
+                    string originalXM = listData[i].XM;
                     #region XM 相关处理
                     // Three levels are used here: 14 spaces become 9, 12 become 7, and 5 become 3.
                     // A 13-space run matches the 12-space test, so it becomes 7 followed by 1
@@ -147,6 +149,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     DataRow objRow = A102010DataTable.NewRow();
                     objRow["HC"] = listData[i].HC;
                     objRow["XM"] = listData[i].XM;
+                    listData[i].XM = originalXM;
                     objRow["JE"] = listData[i].JE;
                     A102010DataTable.Rows.Add(objRow);
                 }
@@ -190,6 +193,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 PrintWindow.dsAnnualIncomeTax.A102020DataTableDataTable A102020DataTable = new PrintWindow.dsAnnualIncomeTax.A102020DataTableDataTable();
                 for (int i = 0; i < listData.Count; i++)
                 {
+                    string originalXM = listData[i].XM;
                     #region XM 相关处理
                     // The same three-step shortening is used here as in A102010. The longest run
                     // is tested first.
@@ -210,6 +214,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     DataRow objRow = A102020DataTable.NewRow();
                     objRow["HC"] = listData[i].HC;
                     objRow["XM"] = listData[i].XM;
+                    listData[i].XM = originalXM;
                     objRow["JE"] = listData[i].JE;
                     A102020DataTable.Rows.Add(objRow);
                 }
@@ -250,6 +255,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 PrintWindow.dsAnnualIncomeTax.A103000DataTableDataTable A103000DataTable = new PrintWindow.dsAnnualIncomeTax.A103000DataTableDataTable();
                 for (int i = 0; i < listData.Count; i++)
                 {
+                    string originalXM = listData[i].XM;
                     #region XM 相关处理
                     // This schedule uses deeper indents: 24 spaces become 14, 15 become 8, and 5
                     // become 3. An 18-space run matches the 15-space test, so it becomes 8
@@ -271,6 +277,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     DataRow objRow = A103000DataTable.NewRow();
                     objRow["HC"] = listData[i].HC;
                     objRow["XM"] = listData[i].XM;
+                    listData[i].XM = originalXM;
                     objRow["JE"] = listData[i].JE;
                     A103000DataTable.Rows.Add(objRow);
                 }
@@ -373,8 +380,8 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     objRow["TZJE"] = listData[i].TZJE;
                     objRow["TJJE"] = listData[i].TJJE;
 
-                    // Unlike the other schedules, only the row cell changes here. The grid item
-                    // keeps its original indentation, so calling this again gives the same output.
+                    // Only the row cell changes here. The grid item keeps its original indentation,
+                    // so calling this again gives the same output.
                     if (listData[i].XM.IndexOf("                  ") >= 0)
                     {
                         // 18 spaces become 12, 15 become 10, and 5 become 4. A 17-space run
@@ -429,13 +436,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 PrintWindow.dsAnnualIncomeTax.A105010DataTableDataTable A105010DataTable = new PrintWindow.dsAnnualIncomeTax.A105010DataTableDataTable();
                 for (int i = 0; i < listData.Count; i++)
                 {
-                    // The shared Replace helper does the indentation here, and its result is
-                    // stored back into the grid item.
-                    listData[i].XM = (Replace(listData[i].XM));
-
                     DataRow objRow = A105010DataTable.NewRow();
                     objRow["HC"] = listData[i].HC;
-                    objRow["XM"] = listData[i].XM;
+                    objRow["XM"] = Replace(listData[i].XM);
                     objRow["SSJE"] = listData[i].SSJE;
                     objRow["NSTZJE"] = listData[i].NSTZJE;
                     A105010DataTable.Rows.Add(objRow);
@@ -477,13 +480,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 PrintWindow.dsAnnualIncomeTax.A105020DataTableDataTable A105020DataTable = new PrintWindow.dsAnnualIncomeTax.A105020DataTableDataTable();
                 for (int i = 0; i < listData.Count; i++)
                 {
-                    // The grid item is updated in place by the shared Replace helper before it is
-                    // copied.
-                    listData[i].XM = (Replace(listData[i].XM));
-
                     DataRow objRow = A105020DataTable.NewRow();
                     objRow["HC"] = listData[i].HC;
-                    objRow["XM"] = listData[i].XM;
+                    objRow["XM"] = Replace(listData[i].XM);
                     objRow["HTJE"] = listData[i].HTJE;
                     objRow["ZZJEBN"] = listData[i].ZZJEBN;
                     objRow["ZZJELJ"] = listData[i].ZZJELJ;
@@ -643,6 +642,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 PrintWindow.dsAnnualIncomeTax.A105050DataTableDataTable A105050DataTable = new PrintWindow.dsAnnualIncomeTax.A105050DataTableDataTable();
                 for (int i = 0; i < listData.Count; i++)
                 {
+                    string originalXM = listData[i].XM;
                     #region XM 相关处理
                     // 17 spaces become 10 and 7 become 4. Runs of 5 or 6 spaces are left as
                     // entered. A 10-space run becomes 4 followed by 3 spaces.
@@ -659,6 +659,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     DataRow objRow = A105050DataTable.NewRow();
                     objRow["HC"] = listData[i].HC;
                     objRow["XM"] = listData[i].XM;
+                    listData[i].XM = originalXM;
                     objRow["ZZJE"] = listData[i].ZZJE;
                     objRow["SSGDKCL"] = listData[i].SSGDKCL;
                     objRow["YQNDZKCE"] = listData[i].YQNDZKCE;
@@ -705,12 +706,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 PrintWindow.dsAnnualIncomeTax.A105060DataTableDataTable A105060DataTable = new PrintWindow.dsAnnualIncomeTax.A105060DataTableDataTable();
                 for (int i = 0; i < listData.Count; i++)
                 {
-                    // The shared Replace helper updates the grid item before the row is built.
-                    listData[i].XM = (Replace(listData[i].XM));
-
                     DataRow objRow = A105060DataTable.NewRow();
                     objRow["HC"] = listData[i].HC;
-                    objRow["XM"] = listData[i].XM;
+                    objRow["XM"] = Replace(listData[i].XM);
                     objRow["JE"] = listData[i].JE;
                     A105060DataTable.Rows.Add(objRow);
                 }

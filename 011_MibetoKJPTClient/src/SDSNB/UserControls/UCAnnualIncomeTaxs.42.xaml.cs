@@ -121,12 +121,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 dsAnnualIncomeTax.A105080DataTableDataTable rpADataTable = new dsAnnualIncomeTax.A105080DataTableDataTable();
                 for (int i = 0; i < thisDate.Count; i++)
                 {
-                    // The cleaned XM is written back onto the grid's entity, so the on-screen item
-                    // text changes as well as the printed text.
-                    thisDate[i].XM = Replace(thisDate[i].XM);
                     DataRow dr = rpADataTable.NewRow();
                     dr["HC"] = thisDate[i].HC;
-                    dr["XM"] = thisDate[i].XM;
+                    dr["XM"] = Replace(thisDate[i].XM);
                     dr["ZCZZJE"] = thisDate[i].ZCZZJE;
                     dr["BNZJTXE"] = thisDate[i].BNZJTXE;
                     dr["LJZJTXEZZJE"] = thisDate[i].LJZJTXEZZJE;
@@ -170,9 +167,6 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 dsAnnualIncomeTax.A105081DataTableDataTable rpADataTable = new dsAnnualIncomeTax.A105081DataTableDataTable();
                 for (int i = 0; i < thisDate.Count; i++)
                 {
-                    // The shrunk XM is stored back on the grid entity, changing what the grid
-                    // shows.
-                    thisDate[i].XM = ShrinkSpacesLevel1(thisDate[i].XM);
                     DataRow dr = rpADataTable.NewRow();
 
                     rpADataTable.Rows.Add(dr);
@@ -271,9 +265,6 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     // table.
                     if (i < 14)
                     {
-                        // The shrunk XM is written back onto the grid entity. XM itself is not
-                        // copied into the report row.
-                        thisDate[i].XM = ShrinkSpacesLevel1(thisDate[i].XM);
                         DataRow dr = rpADataTable_2016.NewRow();
 
                         dr["FWJZWYZ"] = thisDate[i].FWJZWYZ;
@@ -301,7 +292,6 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     }
                     else if (i > 14)
                     {
-                        thisDate[i].XM = ShrinkSpacesLevel1(thisDate[i].XM);
                         DataRow dr = rpADataTable_2016_1.NewRow();
 
                         dr["FWJZWYZ"] = thisDate[i].FWJZWYZ;
@@ -364,9 +354,10 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 dsAnnualIncomeTax.A105090DataTableDataTable rpADataTable = new dsAnnualIncomeTax.A105090DataTableDataTable();
                 for (int i = 0; i < thisDate.Count; i++)
                 {
+                    string originalXM = thisDate[i].XM;
                     // Each run of four spaces in XM becomes three, so a name indented by 8 spaces
-                    // prints with 6. The change is written back to the grid entity. A null XM
-                    // throws here.
+                    // prints with 6. The grid entity gets its text back once the row is filled. A
+                    // null XM throws here.
                     if (thisDate[i].XM.IndexOf("    ") >= 0)
                     {
                         thisDate[i].XM = thisDate[i].XM.Replace("    ", "   ");
@@ -376,6 +367,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     // grid exactly.
                     dr["HC"] = thisDate[i].HC;
                     dr["XM"] = thisDate[i].XM;
+                    thisDate[i].XM = originalXM;
                     dr["ZZJE"] = thisDate[i].ZZJE;
                     dr["SSJE"] = thisDate[i].SSJE;
                     dr["NSTZJE"] = thisDate[i].NSTZJE;

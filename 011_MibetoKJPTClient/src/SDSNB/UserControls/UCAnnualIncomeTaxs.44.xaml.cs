@@ -38,13 +38,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 // totals row is appended for this schedule.
                 for (int i = 0; i < listModelPerson.Count; i++)
                 {
-                    // The shrunk item name is written back onto the entity in the grid's list, not
-                    // only into the printed row. The object shown on screen therefore carries the
-                    // changed text too.
-                    listModelPerson[i].XM = this.ShrinkSpacesLevel2(listModelPerson[i].XM);
                     DataRow rowStkwprmx = tableStkwprmx.NewRow();
                     rowStkwprmx["HC"] = listModelPerson[i].HC;
-                    rowStkwprmx["XM"] = listModelPerson[i].XM;
+                    rowStkwprmx["XM"] = this.ShrinkSpacesLevel2(listModelPerson[i].XM);
                     rowStkwprmx["JE"] = listModelPerson[i].JE;
                     tableStkwprmx.Rows.Add(rowStkwprmx);
                 }
@@ -324,10 +320,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 // schedule has no totals row.
                 for (int i = 0; i < listModelPerson.Count; i++)
                 {
-                    listModelPerson[i].XM = this.ShrinkSpacesLevel2(listModelPerson[i].XM);
                     DataRow rowStkwprmx = tableStkwprmx.NewRow();
                     rowStkwprmx["HC"] = listModelPerson[i].HC;
-                    rowStkwprmx["XM"] = listModelPerson[i].XM;
+                    rowStkwprmx["XM"] = this.ShrinkSpacesLevel2(listModelPerson[i].XM);
                     rowStkwprmx["JE"] = listModelPerson[i].JE;
                     tableStkwprmx.Rows.Add(rowStkwprmx);
                 }
@@ -484,10 +479,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 // schedule gets no totals row.
                 for (int i = 0; i < listModelPerson.Count; i++)
                 {
-                    listModelPerson[i].XM = this.ShrinkSpacesLevel2(listModelPerson[i].XM);
                     DataRow rowStkwprmx = tableStkwprmx.NewRow();
                     rowStkwprmx["HC"] = listModelPerson[i].HC;
-                    rowStkwprmx["XM"] = listModelPerson[i].XM;
+                    rowStkwprmx["XM"] = this.ShrinkSpacesLevel2(listModelPerson[i].XM);
                     rowStkwprmx["XMSR"] = listModelPerson[i].XMSR;
                     rowStkwprmx["XMCB"] = listModelPerson[i].XMCB;
                     rowStkwprmx["XGSF"] = listModelPerson[i].XGSF;
@@ -544,12 +538,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                 #region 数据赋值
                 for (int i = 0; i < listModelPerson.Count; i++)
                 {
-                    // The item name is passed through Replace and written back onto the entity
-                    // before it is copied into the row.
-                    listModelPerson[i].XM = this.Replace(listModelPerson[i].XM);
                     DataRow rowStkwprmx = tableStkwprmx.NewRow();
                     rowStkwprmx["HC"] = listModelPerson[i].HC;
-                    rowStkwprmx["XM"] = listModelPerson[i].XM;
+                    rowStkwprmx["XM"] = this.Replace(listModelPerson[i].XM);
                     rowStkwprmx["JE"] = listModelPerson[i].JE;
                     tableStkwprmx.Rows.Add(rowStkwprmx);
                 }
@@ -608,30 +599,25 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     // the form's row order changes, these bounds must move with it.
                     if (i > 0 && i < 9)
                     {
-                        // As elsewhere, the item name is rewritten on the entity itself before
-                        // printing.
-                        listModelPerson[i].XM = this.Replace(listModelPerson[i].XM);
                         DataRow rowStkwprmx = tableStkwprmx.NewRow();
                         rowStkwprmx["HC"] = listModelPerson[i].HC;
-                        rowStkwprmx["XM"] = listModelPerson[i].XM;
+                        rowStkwprmx["XM"] = this.Replace(listModelPerson[i].XM);
                         rowStkwprmx["JE"] = listModelPerson[i].JE;
                         tableStkwprmx.Rows.Add(rowStkwprmx);
                     }
                     else if (i > 9 && i < 16)
                     {
-                        listModelPerson[i].XM = this.Replace(listModelPerson[i].XM);
                         DataRow rowStkwprmx2 = tableStkwprmx2.NewRow();
                         rowStkwprmx2["HC"] = listModelPerson[i].HC;
-                        rowStkwprmx2["XM"] = listModelPerson[i].XM;
+                        rowStkwprmx2["XM"] = this.Replace(listModelPerson[i].XM);
                         rowStkwprmx2["JE"] = listModelPerson[i].JE;
                         tableStkwprmx2.Rows.Add(rowStkwprmx2);
                     }
                     else if (i > 16 && i < 19)
                     {
-                        listModelPerson[i].XM = this.Replace(listModelPerson[i].XM);
                         DataRow rowStkwprmx3 = tableStkwprmx3.NewRow();
                         rowStkwprmx3["HC"] = listModelPerson[i].HC;
-                        rowStkwprmx3["XM"] = listModelPerson[i].XM;
+                        rowStkwprmx3["XM"] = this.Replace(listModelPerson[i].XM);
                         rowStkwprmx3["JE"] = listModelPerson[i].JE;
                         tableStkwprmx3.Rows.Add(rowStkwprmx3);
                     }
