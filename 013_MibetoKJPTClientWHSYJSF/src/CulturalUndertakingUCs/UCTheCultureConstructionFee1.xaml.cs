@@ -761,8 +761,8 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
 
                         string strMessage = Convert.ToString(doc.SelectSingleNode("taxML/business/returnMessage").InnerText);
                         string strCode = Convert.ToString(doc.SelectSingleNode("taxML/business/returnCode").InnerText);
-                        // With a return code other than "100" no payment items are collected, yet
-                        // the loop below is empty and the success message is still shown.
+                        // With a return code other than "100" no payment items are collected, and
+                        // the returned message is shown instead of paying.
                         if (strCode.Equals("100"))
                         {
                             string zsxmdm = null;
@@ -795,9 +795,9 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                                                 }
                                             }
                                         }
-                                        // Only items with project code "10101" that are not yet
+                                        // Only items with project code "30217" that are not yet
                                         // marked paid ("Y") are collected for payment.
-                                        if (zsxmdm == "10101" && iskk != "Y")
+                                        if (zsxmdm == "30217" && iskk != "Y")
                                         {
                                             jkxx.Add(yzpzxh);
                                         }
@@ -810,6 +810,12 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
                                 Common.ShowErrorMesssgeBoxMibeto("暂未查询到缴款信息，请稍候重试。");
                                 return;
                             }
+                        }
+                        if (jkxx.Count == 0)
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto(strCode.Equals("100") ? "暂未查询到缴款信息，请稍候重试。" : strMessage);
+                            return;
                         }
                         foreach (string s in jkxx)
                         {
@@ -826,13 +832,13 @@ namespace Mibeto.KJPT.Client.WHSYJSF.CulturalUndertakingUCs
 
                             strMessage = doc.SelectSingleNode("taxML/business/returnMessage").InnerText;
                             strCode = doc.SelectSingleNode("taxML/business/returnCode").InnerText;
-                            // A failed payment closes the waiting window and shows the message,
-                            // but the loop goes on with the remaining items and the final success
-                            // message still appears.
+                            // A failed payment closes the waiting window, shows the message and
+                            // stops, so the success message does not appear.
                             if (!strCode.Equals("100"))
                             {
                                 ldwindow.Close();
                                 Common.ShowErrorMesssgeBoxMibeto(strMessage);
+                                return;
                             }
                         }
                         Common.ShowMesssgeBoxMibeto("繳款成功！");

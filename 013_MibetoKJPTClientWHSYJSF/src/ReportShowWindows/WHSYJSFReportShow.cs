@@ -66,7 +66,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.ReportShowWindows
                 //返回CODE
                 string returnCode1 = Convert.ToString(xmldoc1.SelectSingleNode("taxML/business/returnCode").InnerText);
                 // Only return code "100" builds and shows the report; any other code closes the
-                // loading window and returns without a message.
+                // loading window and shows the server's message.
                 if (returnCode1.Equals("100"))
                 {
                     //根据税费种类获取报表模板
@@ -230,6 +230,7 @@ namespace Mibeto.KJPT.Client.WHSYJSF.ReportShowWindows
                 else
                 {
                     loading1.Close();
+                    Common.ShowErrorMesssgeBoxMibeto(returnMessage1);
                 }
                 #endregion
             }
