@@ -205,7 +205,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                                         // are never reset between kkxx entries, so an entry that
                                         // omits a field reuses the value read from the entry
                                         // before it.
-                                        if (zsxmdm1 == "10101" && iskk1 != "Y")
+                                        if (zsxmdm1 == "10102" && iskk1 != "Y")
                                         {
                                             listPZXH.Add(yzpzxh1);
                                         }
@@ -227,6 +227,12 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                             return;
                         }
 
+                        if (listPZXH.Count == 0)
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto("暂未查询到缴款信息，请稍候重试。");
+                            return;
+                        }
                         // Each voucher is paid in a separate request. The first non-"100" reply
                         // stops the loop, so vouchers earlier in the list stay paid and later ones
                         // are never sent.
@@ -253,8 +259,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         }
                         Common.ShowMesssgeBoxMibeto("繳款成功！");
                         // The payment button is disabled only after every voucher has returned
-                        // "100". An empty list also reaches this point, and the success message is
-                        // shown even though no payment request was sent.
+                        // "100".
                         btnCutPayment_Ora.IsEnabled = false;
                         ldwindow.Close();
                     }
@@ -265,7 +270,10 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 // This close runs for any exception, including one thrown before the loading
                 // window for this payment was created. In that case ldwindow still refers to an
                 // earlier window, or to none at all.
-                ldwindow.Close();
+                if (ldwindow != null)
+                {
+                    ldwindow.Close();
+                }
                 Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }

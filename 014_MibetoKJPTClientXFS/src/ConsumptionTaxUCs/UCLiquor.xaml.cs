@@ -183,7 +183,7 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                         string Message = Convert.ToString(OutputDoc.SelectSingleNode("taxML/business/returnMessage").InnerText);
                         string Code = Convert.ToString(OutputDoc.SelectSingleNode("taxML/business/returnCode").InnerText);
                         // Only return code "100" is taken as success; on any other code the item
-                        // list stays empty and the loop below pays nothing.
+                        // list stays empty and the returned message is shown instead of paying.
                         if (Code.Equals("100"))
                         {
                             string Zsxm_dm = null;
@@ -219,9 +219,9 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                                                 }
                                             }
                                         }
-                                        // Only items with code "10101" that are not yet marked "Y"
+                                        // Only items with code "10102" that are not yet marked "Y"
                                         // are collected for payment.
-                                        if (Zsxm_dm == "10101" && iskk != "Y")
+                                        if (Zsxm_dm == "10102" && iskk != "Y")
                                         {
                                             qsnList.Add(yzpzxh);
                                         }
@@ -235,8 +235,13 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                                 return;
                             }
                         }
-                        // One payment request per collected item; with an empty list no request is
-                        // sent.
+                        if (qsnList.Count == 0)
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto(Code.Equals("100") ? "暂未查询到缴款信息，请稍候重试。" : Message);
+                            return;
+                        }
+                        // One payment request per collected item.
                         foreach (string item in qsnList)
                         {
                             InputXml = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
@@ -253,12 +258,13 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                             OutputDoc.LoadXml(Outputxml);
                             Message = OutputDoc.SelectSingleNode("taxML/business/returnMessage").InnerText;
                             Code = OutputDoc.SelectSingleNode("taxML/business/returnCode").InnerText;
-                            // A failed item shows its message, but the loop goes on with the
-                            // remaining items and the success message below still follows.
+                            // A failed item shows its message and stops the payment, so the
+                            // success message is not shown and the button stays enabled.
                             if (!Code.Equals("100"))
                             {
                                 ldwindow.Close();
                                 Common.ShowErrorMesssgeBoxMibeto(Message);
+                                return;
                             }
                         }
                         Common.ShowMesssgeBoxMibeto("繳款成功！");

@@ -419,9 +419,9 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     TotalWidth += Convert.ToDouble(Root.ChildNodes[i].ChildNodes[0].InnerText.Replace("cm", "").Trim());
                 }
 
-                // Only the first showColumns middle columns are resized, each to the average
-                // width. Example: 12cm shared across 3 taxed items gives 4cm each, and the fourth
-                // middle column keeps its old width. The columns are indexed from 1, so
+                // The first showColumns middle columns are resized, each to the average width,
+                // and the other middle columns get 0cm. Example: 12cm shared across 3 taxed items
+                // gives 4cm each and 0cm for the fourth. The columns are indexed from 1, so
                 // showColumns must not exceed Count-2 or the loop reaches the total column and
                 // beyond. A showColumns of zero skips the loop.
                 for (int i = 1; i < (showColumns + 1); i++)
@@ -429,6 +429,10 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     // The result is written with default double formatting, so 10cm across 3
                     // columns is written as "3.33333333333333cm".
                     Root.ChildNodes[i].ChildNodes[0].InnerText = (TotalWidth / showColumns).ToString() + "cm";
+                }
+                for (int i = (int)showColumns + 1; showColumns > 0 && i < Root.ChildNodes.Count - 1; i++)
+                {
+                    Root.ChildNodes[i].ChildNodes[0].InnerText = "0cm";
                 }
 
                 // The edited layout is returned as a new UTF-8 stream, and the caller stores it in

@@ -42,9 +42,8 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                 // date is printed.
                 if (FB2.Count > 0)
                 {
-                    // Starts at index 1, so the first grid row is never copied into the schedule;
-                    // with one grid row the schedule table stays empty.
-                    for (int i = 1; i < FB2.Count; i++)
+                    // Starts at index 0, so every grid row is copied into the schedule.
+                    for (int i = 0; i < FB2.Count; i++)
                     {
                         DataRow dr1 = dtsuishou.NewRow();
 
