@@ -512,18 +512,18 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                     //四、附列资料（二）更正
                     ReportDataGrid<VATSchedule1Entity> dgrdVATSchedule1Entity = reportDictionary["VATSchedule1"] as ReportDataGrid<VATSchedule1Entity>;
-                    // As in the new-filing path, a null or empty rate leaves the cells unset.
-                    // Rounding is to 2 places with the default to-even rule, so for example 0.03
-                    // gives 3 and 0.12345 gives 12.34.
+                    // As in the new-filing path, a null or empty rate leaves the cells unset, and
+                    // the rate is rounded to 6 places with midpoints going away from zero, so for
+                    // example 0.03 gives 3.
                     dgrdVATSchedule1Entity.DataSource[14].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;
                     if (!string.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
                     {
-                        dgrdVATSchedule1Entity.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2)).ToString(), "4", "14", false, false);
+                        dgrdVATSchedule1Entity.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 6, MidpointRounding.AwayFromZero)).ToString(), "4", "14", false, false);
                     }
                     dgrdVATSchedule1Entity.DataSource[15].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;
                     if (!string.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
                     {
-                        dgrdVATSchedule1Entity.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2)).ToString(), "4", "15", false, false);
+                        dgrdVATSchedule1Entity.SetCellValue((Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 6, MidpointRounding.AwayFromZero)).ToString(), "4", "15", false, false);
                     }
                     reportDictionary["VATSchedule1"] = dgrdVATSchedule1Entity;
 

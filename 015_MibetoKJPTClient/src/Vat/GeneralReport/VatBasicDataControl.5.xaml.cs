@@ -602,17 +602,17 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                     var reportDataVATSchedule1 = reportDictionary["VATSchedule1"] as ReportDataGridNew<VATSchedule1Entity>;
                     reportDataVATSchedule1.DataSource[13].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;
-                    // As in the first branch, a null or empty rate leaves the cells unset. Rounding
-                    // uses 2 decimals with Math.Round's default midpoint-to-even rule.
+                    // As in the first branch, a null or empty rate leaves the cells unset, and the
+                    // rate is rounded to 6 decimals with midpoints going away from zero.
                     // "0.13" gives 13.
                     if (!String.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
                     {
-                        reportDataVATSchedule1.SetCellValue(Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2).ToString(), "4", "13", false, false);
+                        reportDataVATSchedule1.SetCellValue(Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 6, MidpointRounding.AwayFromZero).ToString(), "4", "13", false, false);
                     }
                     reportDataVATSchedule1.DataSource[14].TaxRate = vatReportBaseDataEntity.FB1LC13YZL;
                     if (!String.IsNullOrEmpty(vatReportBaseDataEntity.FB1LC13YZL))
                     {
-                        reportDataVATSchedule1.SetCellValue(Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 2).ToString(), "4", "14", false, false);
+                        reportDataVATSchedule1.SetCellValue(Math.Round(Convert.ToDouble(vatReportBaseDataEntity.FB1LC13YZL) * 100, 6, MidpointRounding.AwayFromZero).ToString(), "4", "14", false, false);
                     }
                     reportDictionary["VATSchedule1"] = reportDataVATSchedule1;
 

@@ -1330,9 +1330,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcHGWS
                 else
                 {
                     MibetoService.SB_SBJLBEntity entitySBJLB = new MibetoService.SB_SBJLBEntity();
-                    // Here the filing record key is the main-record key, not the document number
-                    // as in the server path.
-                    entitySBJLB.ZJ = entitySBZLB.ZJ;
+                    // As in the server path, the filing record key is the document number.
+                    entitySBJLB.ZJ = entitySBZLB.CZWDBH;
                     entitySBJLB.CZWDBH = entitySBZLB.CZWDBH;
                     entitySBJLB.F_SBZB_ZJ = entitySBZB.ZJ;
                     entitySBJLB.NSRDZDAH = App.SelectedQYXX.QYBZZD_1;
@@ -1896,9 +1895,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcHGWS
                 StringBuilder xml = new StringBuilder();
                 // The record count is read from the footer cell "1","0" rather than counted here.
                 string recordscount = this.rdgVATTheCustomsDutyOn.GetFooterCellValue("1", "0", false);
-                // Takes the two characters after the first two and drops the full-width colon; if
-                // the footer reads "份数：5" this yields "5".
-                recordscount = recordscount.Substring(2, 2).Replace("：", "");
+                // Takes everything after the first two characters and drops the full-width colon;
+                // if the footer reads "份数：12" this yields "12".
+                recordscount = recordscount.Substring(2).Replace("：", "");
                 DateTime dt=Convert.ToDateTime(this.TBRQ);
                 string yearMonth=dt.ToString("yyyyMM");
                 // The declaration says gbk; the string is handed on as is, so the encoding used
@@ -1912,11 +1911,11 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcHGWS
                 foreach (VATTheCustomsDutyOnEntity item in this.rdgVATTheCustomsDutyOn.DataSource.Where(p => p.BES != VATTheCustomsDutyOnEntity.BaseEntityState.Delete))
                 {
                     xml.Append("<Record ");
-                    // The port name and the remark are XML-escaped, so a quote, "<" or "&" typed in
-                    // them does not break the attributes.
+                    // The typed or imported texts are XML-escaped, so a quote, "<" or "&" in them
+                    // does not break the attributes.
                     if (item.PaymentNumber != null && !string.IsNullOrEmpty(item.PaymentNumber.Trim()) && !item.PaymentNumber.Equals("— —"))
                     {
-                        xml.Append("FPHM=\"" + item.PaymentNumber + "\" ");
+                        xml.Append("FPHM=\"" + System.Security.SecurityElement.Escape(item.PaymentNumber) + "\" ");
                     }
                     else
                     {
@@ -1924,7 +1923,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.UcHGWS
                     }
                     if (item.ImportPortNo != null && !string.IsNullOrEmpty(item.ImportPortNo.Trim()) && !item.ImportPortNo.Equals("— —"))
                     {
-                        xml.Append("JKKADM=\"" + item.ImportPortNo + "\" ");
+                        xml.Append("JKKADM=\"" + System.Security.SecurityElement.Escape(item.ImportPortNo) + "\" ");
                     }
                     else
                     {

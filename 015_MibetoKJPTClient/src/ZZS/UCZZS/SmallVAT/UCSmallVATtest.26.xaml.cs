@@ -330,9 +330,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             txtHZTGMSFW3 = Find<DecimalBox>("txtHZTGMSFW3");
             txtHZTGMSFW3.TextChanged += Text_TextChanged;
             txtxm7 = Find<TextBlock>("txtxm7");
-            // This box is looked up without a TextChanged handler, so edits to it do not trigger
-            // Text_TextChanged.
             txtHZTGMSFW5 = Find<DecimalBox>("txtHZTGMSFW5");
+            txtHZTGMSFW5.TextChanged += Text_TextChanged;
             txtxm8 = Find<TextBlock>("txtxm8");
             txtHZTGCKHW_KJTPFPXSE = Find<DecimalBox>("txtHZTGCKHW_KJTPFPXSE");
             txtHZTGCKHW_KJTPFPXSE.TextChanged += Text_TextChanged;
