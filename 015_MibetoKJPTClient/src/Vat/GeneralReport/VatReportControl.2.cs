@@ -173,7 +173,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                     DT_YZQYFZJGNSXXCDD_LIST1.Rows.Add(drow);
                 }
                 //合计
-                keyValueListWord.Add(new CellEntity { ParameterName = "DBSDWL", CellDataType = DataType.TextType, CellValue = gridPostalDetail1.DataSource[l1lst.Count - 1].XSE });
+                keyValueListWord.Add(new CellEntity { ParameterName = "DBSDWL", CellDataType = DataType.TextType, CellValue = l1lst.Count > 0 ? (object)l1lst[l1lst.Count - 1].XSE : string.Empty });
 
                 DataSet ds1 = new DataSet();
                 ds1.Tables.Add(DT_YZQYFZJGNSXXCDD_LIST1);
