@@ -19,10 +19,14 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
             {
                 using (MibetoServiceClient mibetoServiceClient = Common.GenerateMibetoServiceClient())
                 {
-                    // Unlike the lookups in the region below, this one has no null check. If the
-                    // service sends back no array, ToList throws ArgumentNullException rather than
-                    // returning null.
-                    return mibetoServiceClient.ScreenSB_SLCGHZ(userEntity, entity).ToList();
+                    // Like the lookups in the region below, this returns null when the service
+                    // sends back no array.
+                    SB_SLCGHZEntity[] entities = mibetoServiceClient.ScreenSB_SLCGHZ(userEntity, entity);
+                    if (entities != null)
+                    {
+                        return entities.ToList();
+                    }
+                    return null;
                 }
             }
             catch (Exception ex)
