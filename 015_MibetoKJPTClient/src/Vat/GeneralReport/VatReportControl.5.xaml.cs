@@ -22,6 +22,10 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 XXFPandJXFP = Common.GetParseXml(
                     Common.GetFpXML("YZSFWPT.NSRXX.XXFPHZCX", "销项发票汇总查询", App.SelectedQYXX.QYBZZD_1, taxPeriodStart.ToString("yyyy-MM-dd"), taxPeriodEnd.ToString("yyyy-MM-dd")),
                     Common.GetFpXML("YZSFWPT.NSRXX.JXFPHZCXFORJZPT", "进项发票汇总查询", App.SelectedQYXX.QYBZZD_1, taxPeriodStart.ToString("yyyy-MM-dd"), taxPeriodEnd.ToString("yyyy-MM-dd")));
+                if (XXFPandJXFP == null)
+                {
+                    return;
+                }
 
                 Mibeto.KJPT.ClientEntity.JXFPHZEntity.ZZSZP.FPHZ ZzszpHz = XXFPandJXFP["zzszphz"] as Mibeto.KJPT.ClientEntity.JXFPHZEntity.ZZSZP.FPHZ;
                 List<Mibeto.KJPT.ClientEntity.JXFPHZEntity.ZZSZP> listZZSZP = XXFPandJXFP["zzszp"] as List<Mibeto.KJPT.ClientEntity.JXFPHZEntity.ZZSZP>;
@@ -63,10 +67,6 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 XXFPandJXFP["jdcfp"] = listJDC;
 
                 //销项发票 
-                if (XXFPandJXFP == null)
-                {
-                    return;
-                }
                 // Output totals add the special, motor-vehicle and freight sums from the service
                 // totals. These totals are not recounted from the lists.
                 XX_ZY_HJFS.Content = "合计份数：" + ((((FPHJ)XXFPandJXFP["zzsZpHj"]).FPFSHJ + ((FPHJ)XXFPandJXFP["jdcFpHj"]).FPFSHJ + ((FPHJ)XXFPandJXFP["hyFpHj"]).FPFSHJ)) + "份";
