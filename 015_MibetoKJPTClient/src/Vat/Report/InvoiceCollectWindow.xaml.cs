@@ -288,8 +288,8 @@ namespace Mibeto.KJPT.Client.Vat.Report
                 {
                     if (listSB_YBNSR_ZZSGJBS != null && listSB_YBNSR_ZZSGJBS.Count > 0)
                     {
-                        // Stored rows are put in CZWDXH order so that they pair up by position
-                        // with the filtered invoices in the loop below.
+                        // Stored rows are put in CZWDXH order so that the loop below takes the
+                        // first matching row in that order.
                         listSB_YBNSR_ZZSGJBS = listSB_YBNSR_ZZSGJBS.OrderBy(p => p.CZWDXH).ToList();
 
                         listSB_YBNSR_ZZSGJBS = listSB_YBNSR_ZZSGJBS.Where(t => t.FPGJLB == FPtype).ToList();
@@ -298,17 +298,17 @@ namespace Mibeto.KJPT.Client.Vat.Report
                         // this view-only mode, with FPGJLB added to the three-field match used
                         // elsewhere.
                         FilteredInvoices = SelectedInvoices.Where(a => listSB_YBNSR_ZZSGJBS.Exists(t => a.FPHM.Equals(t.FPHM) && a.BYZD1.Equals(t.BYZD1) && a.BYZD3.Equals(t.BYZD3) && a.FPGJLB.Equals(t.FPGJLB))).ToList();
-                        // The copy pairs rows by index, not by key. It assumes FilteredInvoices
-                        // has at least as many rows as the stored list and in the same order. If
-                        // two stored rows match one invoice, the indexes no longer line up, and a
-                        // shorter FilteredInvoices throws when it is indexed.
-                        for (int i = 0; i < listSB_YBNSR_ZZSGJBS.Count; i++)
+                        // Each shown invoice takes its values from the first stored row that
+                        // matches it on the same four fields.
+                        for (int i = 0; i < FilteredInvoices.Count; i++)
                         {
-                            FilteredInvoices[i].SFDK = listSB_YBNSR_ZZSGJBS[i].SFDK;
-                            FilteredInvoices[i].GJMC = listSB_YBNSR_ZZSGJBS[i].GJMC; 
+                            SB_YBNSR_ZZSGJBEntity inv = FilteredInvoices[i];
+                            ServiceGJBEntity gjb = listSB_YBNSR_ZZSGJBS.Find(t => inv.FPHM.Equals(t.FPHM) && inv.BYZD1.Equals(t.BYZD1) && inv.BYZD3.Equals(t.BYZD3) && inv.FPGJLB.Equals(t.FPGJLB));
+                            FilteredInvoices[i].SFDK = gjb.SFDK;
+                            FilteredInvoices[i].GJMC = gjb.GJMC; 
                             // On the service entity the tax item is kept in BYZD4. Save writes
                             // ZSXM there as well.
-                            FilteredInvoices[i].ZSXM = listSB_YBNSR_ZZSGJBS[i].BYZD4; 
+                            FilteredInvoices[i].ZSXM = gjb.BYZD4; 
                         }
                         this.dataGrid.ItemsSource = null;
                         this.dataGrid.ItemsSource = FilteredInvoices;
@@ -330,14 +330,15 @@ namespace Mibeto.KJPT.Client.Vat.Report
             try
             {
                 CheckBox ckbSelected = (CheckBox)sender;
-                for (int i = 0; i < SelectedInvoices.Count; i++)
+                List<SB_YBNSR_ZZSGJBEntity> shown = (this.dataGrid.ItemsSource as List<SB_YBNSR_ZZSGJBEntity>) ?? SelectedInvoices;
+                for (int i = 0; i < shown.Count; i++)
                 {
-                     // Applies one checkbox state to every invoice, including ones not shown in
-                     // the grid, and then shows the full list.
-                     SelectedInvoices[i].IsChecked = Convert.ToBoolean(ckbSelected.IsChecked);
+                     // Applies one checkbox state to every invoice shown in the grid, and then
+                     // shows that list again.
+                     shown[i].IsChecked = Convert.ToBoolean(ckbSelected.IsChecked);
                 }
                 this.dataGrid.ItemsSource = null;
-                this.dataGrid.ItemsSource = SelectedInvoices;
+                this.dataGrid.ItemsSource = shown;
             }
             catch (Exception ex)
             {
@@ -616,7 +617,7 @@ namespace Mibeto.KJPT.Client.Vat.Report
                             }
                             // For a 0% rate the calculation method is copied without the
                             // placeholder check, so a missing JSFS does not block the save.
-                            if (listdataGrid[i].SL.Equals("0%"))
+                            if ("0%".Equals(listdataGrid[i].SL))
                             {
                                 sB_YBNSR_ZZSGJBEntity.BYZD5 = listdataGrid[i].JSFS;
                             }
