@@ -648,7 +648,7 @@ namespace Mibeto.KJPT.Client.Vat.Report {
                                 // the result is the same. Equals on jcxmItem.L1 needs L1 to be
                                 // non-null in every existing row.
                                 foreach (var jcxmItem in VATYGZSFFXCSMX.DataSource) {
-                                    if (jcxmItem.L1.Equals(item.ysxmdm) && item.zzssl.Equals(jcxmItem.L3) && item.yyssl.Equals(jcxmItem.L4)) {
+                                    if (jcxmItem.L1.Equals(item.ysxmdm) && string.Equals(item.zzssl, jcxmItem.L3) && string.Equals(item.yyssl, jcxmItem.L4)) {
                                         isHasJcxm = false;
                                     }
                                 }
@@ -709,11 +709,9 @@ namespace Mibeto.KJPT.Client.Vat.Report {
                                         L10 = item.yysqmye
                                     });
 
-                                    // The row that receives zj is picked by how many rows this
-                                    // loop has added so far (jcxmCount), not by the position of
-                                    // the row just added. If the grid held rows before the loop,
-                                    // this changes an earlier row.
-                                    VATYGZSFFXCSMX.DataSource[jcxmCount].YYS_YYXMZJ = zj;
+                                    // The row that receives zj is the row just added, the last
+                                    // row in the grid.
+                                    VATYGZSFFXCSMX.DataSource[VATYGZSFFXCSMX.DataSource.Count - 1].YYS_YYXMZJ = zj;
 
                                     // The counter goes up only when a row is added. Skipped and
                                     // duplicate items leave it unchanged.
