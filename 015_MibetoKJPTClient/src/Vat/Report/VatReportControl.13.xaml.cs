@@ -275,10 +275,9 @@ namespace Mibeto.KJPT.Client.Vat.Report
                             JionTheCodeAndNameWindow jionTheCodeAndNameWindow = new JionTheCodeAndNameWindow(InitdicForMS, codeValue + "&" + name_1, "增值税免税性质代码及名称", "免税性质代码", "免税性质名称", str_ZZS_PZZLDM);
                             jionTheCodeAndNameWindow.ShowDialog();
                             string[] strKeyAndValue = jionTheCodeAndNameWindow.ReturnValue.Split('|');
-                            // This dialog needs more than two parts, unlike the relief dialog,
-                            // which needs two or more; a plain "code|name" answer clears the row
-                            // here, so the inner length check always holds.
-                            if (strKeyAndValue != null && strKeyAndValue.Count() > 2)
+                            // Like the relief dialog, this one needs two or more parts; any
+                            // extra part is carried into column 2 as "name|extra".
+                            if (strKeyAndValue != null && strKeyAndValue.Count() >= 2)
                             {
                                 rdgVATJMSSB_MX2.SetCellValue(strKeyAndValue[0], "1", row);
                                 string strJMXZDMMC_CCBL = "";
