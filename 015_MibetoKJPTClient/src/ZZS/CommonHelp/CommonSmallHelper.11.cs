@@ -307,10 +307,10 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                 foreach (US_QYXXEntity qyxx in listqyxx)
                 {
                     Dictionary<string, string> SBResult = new Dictionary<string, string>();
-                    // The shared login entity is replaced for every company, so nothing from the
-                    // previous company's session is carried into this one's service calls or log
-                    // rows.
-                    App.loginResultEntity = new LoginResultEntity();
+                    // The shared login entity is created only when none exists, so the logged-in
+                    // user is kept for this company's service calls and log rows.
+                    if (App.loginResultEntity == null)
+                        App.loginResultEntity = new LoginResultEntity();
                     US_LOGGLEntity US_LOGGL = new US_LOGGLEntity();
                     sbjglj = "";
                     Dictionary<string, EnterpriseReportStatusEntity> dic = null;//模块状态
@@ -412,7 +412,7 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                                     //验证
                                     NewMessageEntity messageEntity = VerificationForm();
                                     // Only XXDM "0" counts as passing validation. In the else
-                                    // branch, messageEntity is dereferenced for XXNR.
+                                    // branch, XXNR is read only when messageEntity is not null.
                                     if (messageEntity != null && messageEntity.XXDM.Equals("0"))
                                     {
                                         GetUS_LOGGL(US_LOGGL);
@@ -522,13 +522,14 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                                     {
                                         GetUS_LOGGL(US_LOGGL);
                                         US_LOGGL.LOGTYPE = 2;
-                                        US_LOGGL.CONTENT = messageEntity.XXNR;
+                                        string xxnr = messageEntity != null ? messageEntity.XXNR : "";
+                                        US_LOGGL.CONTENT = xxnr;
                                         US_LOGGL.LOGNAME = "JY" + US_LOGGL.ZJ + DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒");
                                         US_LOGGL.RESULTS = 0;
                                         sbjglj = Common.WriteXMLLogs("JY" + US_LOGGL.ZJ, JointXML(US_LOGGL));
                                         US_LOGGL.FILEPATH = sbjglj;
                                         InsertUS_LOGGL(US_LOGGL);
-                                        SBResult.Add("增值税小规模", "失败:"+messageEntity.XXNR);
+                                        SBResult.Add("增值税小规模", "失败:"+xxnr);
                                     }
                                 }
                                 else
@@ -586,8 +587,8 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                     else
                     {
                         sbjglj = "";
-                        US_LOGGL.NSRSBH = qyxx.QYSH;
                         GetUS_LOGGL(US_LOGGL);
+                        US_LOGGL.NSRSBH = qyxx.QYSH;
                         US_LOGGL.LOGTYPE = 4;
                         // When the company exists and the status map also has the key, CONTENT is
                         // not set here. That case cannot reach this branch, because of the
@@ -612,9 +613,9 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                         InsertUS_LOGGL(US_LOGGL);
                         SBResult.Add("增值税小规模", US_LOGGL.CONTENT);
                     }
-                    // Results are keyed by QYSH. A company listed twice makes Add throw, which
-                    // aborts the whole batch and loses the results gathered so far.
-                    SBxx.Add(qyxx.QYSH,SBResult);
+                    // Results are keyed by QYSH. A company listed twice keeps the result of its
+                    // last run.
+                    SBxx[qyxx.QYSH] = SBResult;
                 }
                 return SBxx;
             }
