@@ -23,9 +23,10 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                 {
                     string str = "";
                     Dictionary<string, string> dictionaryMessage = new Dictionary<string, string>();
-                    // Reset per company so no login result from the previous company is carried
-                    // into this one.
-                    App.loginResultEntity = new Server.MibetoService.LoginResultEntity();
+                    // Created only when none exists, so the logged-in user is kept for this
+                    // company's service calls and log rows.
+                    if (App.loginResultEntity == null)
+                        App.loginResultEntity = new Server.MibetoService.LoginResultEntity();
                     Server.MibetoService.US_LOGGLEntity logGLEntity = new Server.MibetoService.US_LOGGLEntity();
                     Filepath = "";
 
@@ -96,9 +97,8 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                             logGLEntity.NSRSBH = qyxx.QYSH;
                             GetUS_LOGGL(logGLEntity);
                             logGLEntity.LOGTYPE = 4;
-                            // This branch requires a BDA0610611 entry to exist as well, or the
-                            // indexer throws.
-                            if (enterpriseStatus["BDA0610611"].SBZT_DM == "00")
+                            // Reads the status of the checked BDA0610606 entry.
+                            if (enterpriseStatus["BDA0610606"].SBZT_DM == "00")
                             {
                                 logGLEntity.CONTENT = "该企业已申报";
                             }
@@ -120,8 +120,8 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                     {
                         Filepath = "";
                         //表示企业信息不存在
-                        logGLEntity.NSRSBH = qyxx.QYSH;
                         GetUS_LOGGL(logGLEntity);
+                        logGLEntity.NSRSBH = qyxx.QYSH;
                         logGLEntity.LOGTYPE = 4;
                         // With a status map that does contain BDA0610606, the company record was
                         // missing yet CONTENT stays unset, so the result records a null message.
@@ -143,9 +143,9 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                         InsertUS_LOGGL(logGLEntity);
                         dictionaryMessage.Add("增值税一般纳税人", logGLEntity.CONTENT);
                     }
-                    // Every path adds exactly one result per company, including the ones that did
-                    // not file.
-                    listRtn.Add(qyxx.QYSH, dictionaryMessage);
+                    // Every path sets exactly one result per company, including the ones that did
+                    // not file. A company listed twice keeps the result of its last run.
+                    listRtn[qyxx.QYSH] = dictionaryMessage;
                 }
                 return listRtn;
             }
