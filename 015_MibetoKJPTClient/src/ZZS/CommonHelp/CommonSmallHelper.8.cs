@@ -72,8 +72,8 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                         kc3Qcye = ParseAmount(kc3.DataSource[0].QCYE);
                         kc3Bqfse = ParseAmount(kc3.DataSource[0].BQFSE);
                         kc3Bqkce = ParseAmount(kc3.DataSource[0].BQKCE);
-                        // Income is read only when both the kc and js schedules have rows. Lines
-                        // 133-135 read it again unconditionally.
+                        // Income is read only when both the kc and js schedules have rows. It is
+                        // read again further down whenever the js schedule has a row.
                         if (!string.IsNullOrEmpty(js3.DataSource[0].QBHSSR))
                             js3Income = Convert.ToDouble(js3.DataSource[0].QBHSSR);
                     }
@@ -130,24 +130,24 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                 double hw10 = ParseAmount(zb[9].BQHWJLW);
                 double hw11 = ParseAmount(zb[10].BQHWJLW);
 
-                // The data source rows are indexed at 0 without a count check. When FB1Show is
-                // set, all four schedules must each have at least one row, or this block throws.
+                // Row 0 of each schedule is read only when that schedule has at least one row;
+                // an empty schedule leaves its amounts at 0.
                 if (FinanceInitData.FB1Show)
                 {
-                    if (!string.IsNullOrEmpty(js3.DataSource[0].BQKCE))
+                    if (js3.DataSource.Count > 0 && !string.IsNullOrEmpty(js3.DataSource[0].BQKCE))
                         js3Deduction = Convert.ToDouble(js3.DataSource[0].BQKCE);
-                    if (!string.IsNullOrEmpty(js5.DataSource[0].BQKCE))
+                    if (js5.DataSource.Count > 0 && !string.IsNullOrEmpty(js5.DataSource[0].BQKCE))
                         js5Deduction = Convert.ToDouble(js5.DataSource[0].BQKCE);
-                    if (!string.IsNullOrEmpty(js3.DataSource[0].QBHSSR))
+                    if (js3.DataSource.Count > 0 && !string.IsNullOrEmpty(js3.DataSource[0].QBHSSR))
                         js3Income = Convert.ToDouble(js3.DataSource[0].QBHSSR);
-                    if (!string.IsNullOrEmpty(js5.DataSource[0].QBHSSR))
+                    if (js5.DataSource.Count > 0 && !string.IsNullOrEmpty(js5.DataSource[0].QBHSSR))
                         js5Income = Convert.ToDouble(js5.DataSource[0].QBHSSR);
-                    if (!string.IsNullOrEmpty(kc3.DataSource[0].QMYE))
+                    if (kc3.DataSource.Count > 0 && !string.IsNullOrEmpty(kc3.DataSource[0].QMYE))
                         Convert.ToDouble(kc3.DataSource[0].QMYE);
-                    js3Hsxse = ParseAmount(js3.DataSource[0].HSXSE);
-                    if (!string.IsNullOrEmpty(kc5.DataSource[0].QMYE))
+                    js3Hsxse = js3.DataSource.Count > 0 ? ParseAmount(js3.DataSource[0].HSXSE) : 0d;
+                    if (kc5.DataSource.Count > 0 && !string.IsNullOrEmpty(kc5.DataSource[0].QMYE))
                         Convert.ToDouble(kc5.DataSource[0].QMYE);
-                    js5Hsxse = ParseAmount(js5.DataSource[0].HSXSE);
+                    js5Hsxse = js5.DataSource.Count > 0 ? ParseAmount(js5.DataSource[0].HSXSE) : 0d;
                 }
 
                 double fw7 = 0d;
@@ -251,11 +251,10 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                 {
                     double qzd = Common.DataConvertTodouble(FinanceInitData.smallReportBaseLSBC.returnData.zzsqzd);
                     double ysfwqzd = Common.DataConvertTodouble(FinanceInitData.smallReportBaseLSBC.returnData.zzsysfwqzd);
-                    // For the combined type, services are measured against the goods threshold
-                    // qzd, but the outer branch also uses the service threshold ysfwqzd. A
-                    // declaration can enter this branch with serviceOverQzd false, and then the
-                    // under-threshold service rules below still apply.
-                    bool serviceOverQzd = serviceSales3 > qzd || serviceSales5 > qzd || serviceSalesMixed > qzd || serviceSalesOther > qzd;
+                    // For the combined type, services are measured against the service threshold
+                    // ysfwqzd. A declaration can enter this branch with serviceOverQzd false, and
+                    // then the under-threshold service rules below still apply.
+                    bool serviceOverQzd = serviceSales3 > ysfwqzd || serviceSales5 > ysfwqzd || serviceSalesMixed > ysfwqzd || serviceSalesOther > ysfwqzd;
                     if (goodsSalesTotal > qzd || serviceSales3 > ysfwqzd || serviceSales5 > ysfwqzd || serviceSalesMixed > ysfwqzd || serviceSalesOther > ysfwqzd)
                     {
                         if (FinanceInitData.IsMicroEnterprise)
@@ -365,10 +364,10 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                 }
 
                 // The footer cell of the deduction-item grid is the total compared with line 18 in
-                // both columns. The comparison is exact and unrounded.
-                double deductionFooterTotal = ParseAmount(FinanceInitData.ReportData.rdgM_SMALL_ZZSSBTESTJMSBMXB_JSXM.GetFooterCellValue("6", "0", false));
+                // both columns. Both sides are rounded to cents before the comparison.
+                double deductionFooterTotal = Math.Round(ParseAmount(FinanceInitData.ReportData.rdgM_SMALL_ZZSSBTESTJMSBMXB_JSXM.GetFooterCellValue("6", "0", false)), 2);
                 double hwMax16And17 = Math.Max(hw16, hw17);
-                double line18Total = hw18 + fw18;
+                double line18Total = Math.Round(hw18 + fw18, 2);
                 // Line 18 may not exceed the larger of lines 16 and 17 within the same column.
                 if (hw18 > hwMax16And17)
                 {
@@ -443,7 +442,7 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                         }
                     }
                     if (js3.DataSource.Count > 0 && !string.IsNullOrEmpty(js3.DataSource[0].BQKCE))
-                        js3Deduction = Convert.ToDouble(js3.DataSource[0].BHSXSE);
+                        js3Deduction = Convert.ToDouble(js3.DataSource[0].BQKCE);
 
                     // Schedule exclusive sales must equal service line 1 unless the schedule is
                     // empty. A zero value skips the check.
@@ -477,10 +476,9 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                         }
 
                         // The code comparison ignores case, and the count includes the row itself,
-                        // so any count above 1 means a duplicate. Every row's code must be
-                        // non-empty before this runs; the row-order check above only covers rows
-                        // up to the current one.
-                        int count = listJMXM.Count(p => p.JSXZDM.ToLower() == listJMXM[row].JSXZDM.ToLower());
+                        // so any count above 1 means a duplicate. Later rows whose code is still
+                        // null are not counted; they are reported when the loop reaches them.
+                        int count = listJMXM.Count(p => p.JSXZDM != null && p.JSXZDM.ToLower() == listJMXM[row].JSXZDM.ToLower());
                         if (count > 1)
                         {
                             return Common.NewMessageShow("11021091", new object[] { (row + 1).ToString() });
@@ -500,8 +498,9 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                         }
 
                         // The same duplicate rule applies to exemption codes. The count includes
-                        // the current row, and the comparison ignores case.
-                        int count = listMSXM.Count(p => p.MSXZDM.ToLower() == listMSXM[row].MSXZDM.ToLower());
+                        // the current row, the comparison ignores case, and later rows whose code
+                        // is still null are not counted.
+                        int count = listMSXM.Count(p => p.MSXZDM != null && p.MSXZDM.ToLower() == listMSXM[row].MSXZDM.ToLower());
                         if (count > 1)
                         {
                             return Common.NewMessageShow("11021094", new object[] { (row + 1).ToString() });
