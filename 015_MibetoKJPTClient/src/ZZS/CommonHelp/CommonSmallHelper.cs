@@ -28,7 +28,7 @@ namespace Mibeto.KJPT.Client.ZZS.CommonHelp
                 // PeriodStatus is reset to 0 on every load. DrawReport(ref, ref) reads it to
                 // choose between local and server records, so this method must run first.
                 FinanceInitData.PeriodStatus = 0;
-                FinanceInitData.smallReportBaseDataEntity = GetReportBaseData.GetSmallReportBaseData(App.SelectedQYXX.QYBZZD_1, FinanceInitData.dtSSKSRQ, FinanceInitData.dtSSKSRQ, vatBasicDataEntity, false, (UC_GYXXEntity)null, ref dStype);
+                FinanceInitData.smallReportBaseDataEntity = GetReportBaseData.GetSmallReportBaseData(App.SelectedQYXX.QYBZZD_1, FinanceInitData.dtSSKSRQ, FinanceInitData.dtSSJSRQ, vatBasicDataEntity, false, (UC_GYXXEntity)null, ref dStype);
                 FinanceInitData.smallReportBaseLSBC = FinanceInitData.smallReportBaseDataEntity;
                 // Only return code "100" refreshes the derived fields below. On any other code
                 // they keep whatever the previous load left in them.
