@@ -441,9 +441,9 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     SetReportPanel(gM_SMALL_ZZSSBJMSMX, 3, rdgM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2);
                 }
                 // The relief tab stays visible only when the relief rows or the exemption detail
-                // rows hold data. This dereferences both grids, so both keys must be present in
-                // the report data or the load throws.
-                if (rdgM_SMALL_ZZSSBTESTJMSBMXB_JSXM.DataSource.Count == 0 && rdgM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1.DataSource.Count == 0)
+                // rows hold data. A grid whose key is absent from the report data counts as
+                // empty.
+                if ((rdgM_SMALL_ZZSSBTESTJMSBMXB_JSXM == null || rdgM_SMALL_ZZSSBTESTJMSBMXB_JSXM.DataSource.Count == 0) && (rdgM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1 == null || rdgM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1.DataSource.Count == 0))
                 {
                     tiSmallVATJMSMX.Visibility = Visibility.Collapsed;
                     gM_SMALL_ZZSSBJMSMX.Visibility = Visibility.Collapsed;
@@ -787,11 +787,10 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
             #region
             List<M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1Entity> lstMSShuoMingXM1 = rdgM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1.DataSource.Where(o => o.BES != BaseEntity.BaseEntityState.Delete).ToList();
             int num2 = lstMSShuoMingXM1.Count;
-            // Detail exemption rows start at line 1 + relief count + 4, which skips the summary
-            // line numbers: with 3 relief rows and 2 summary rows the summary lines are 5 and 6
-            // and the first detail line is 8. This assumes the summary table has 2 rows; a
-            // different count would make the numbers overlap or leave a gap.
-            int shuoMingNum = 1 + lstMSXM1.Count + 4;
+            // Detail exemption rows start directly after the summary line numbers: with 3 relief
+            // rows and 2 summary rows the summary lines are 5 and 6 and the first detail line
+            // is 7.
+            int shuoMingNum = num1 + rdgM_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2.DataSource.Count + 1;
             VAT_SMAll_JMSSBMXB_JSXMTESTDataTable dtMSShuomingJSXM = new VAT_SMAll_JMSSBMXB_JSXMTESTDataTable();
             foreach (M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX1Entity item in lstMSShuoMingXM1)
             {
@@ -988,7 +987,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             sht.GetRow(i + NumberFB1).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(lstMx1[i].BQKCE);
                             sht.GetRow(i + NumberFB1).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(lstMx1[i].QMYE);
                         }
-                        NumberFB1 = NumberFB1 + lstMx1.Count + 3;
+                        NumberFB1 = NumberFB1 + Math.Max(lstMx1.Count, 1) + 3;
                         for (int i = 0; i < lstMx2.Count; i++)
                         {
                             if (i != 0)//空白行1
@@ -1000,7 +999,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             sht.GetRow(i + NumberFB1).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(lstMx2[i].HSXSE);
                             sht.GetRow(i + NumberFB1).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(lstMx2[i].BHSXSE);
                         }
-                        NumberFB1 = NumberFB1 + lstMx2.Count + 3;
+                        NumberFB1 = NumberFB1 + Math.Max(lstMx2.Count, 1) + 3;
                         for (int i = 0; i < lstMx3.Count; i++)
                         {
                             if (i != 0)//空白行1
@@ -1012,7 +1011,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             sht.GetRow(i + NumberFB1).GetCell(2, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(lstMx3[i].BQKCE);
                             sht.GetRow(i + NumberFB1).GetCell(3, MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(lstMx3[i].QMYE);
                         }
-                        NumberFB1 = NumberFB1 + lstMx3.Count + 3;
+                        NumberFB1 = NumberFB1 + Math.Max(lstMx3.Count, 1) + 3;
                         for (int i = 0; i < lstMx4.Count; i++)
                         {
                             if (i != 0)//空白行1
