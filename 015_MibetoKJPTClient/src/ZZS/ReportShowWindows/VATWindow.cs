@@ -458,9 +458,10 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                 {
                     DataRow dr = dtPrPrint.NewRow();
                     dr["Project"] = MX3List[i].XM;
-                    // This numbering uses the full count of grid 1, including rows marked Deleted,
-                    // plus 1 plus RR. With a count of 3, the two rows print as "5" and "6".
-                    dr["Row"] = (ReliefDetailGrid1.DataSource.Count + 1 + RR).ToString();
+                    // This numbering uses the live count of grid 1, MX1List, which leaves out rows
+                    // marked Deleted, plus 1 plus RR. With 3 live rows, the two rows print as "5"
+                    // and "6".
+                    dr["Row"] = (MX1List.Count + 1 + RR).ToString();
                     dr["JE1"] = MX3List[i].MZXSE;
                     dr["JE2"] = MX3List[i].SJKCJE;
                     dr["JE3"] = MX3List[i].KCHMSXSE;
