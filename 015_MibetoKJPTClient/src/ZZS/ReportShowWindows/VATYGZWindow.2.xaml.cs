@@ -499,10 +499,9 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                 {
                     DataRow nRow = dt3.NewRow();
                     nRow["Project"] = entities3[i].XM;
-                    // Row numbers here use the full MX1 DataSource count, which includes rows
-                    // marked deleted, not entities1.Count. With 3 rows in the grid the two rows
-                    // print as 5 and 6.
-                    nRow["Row"] = (this.mdgVATJSMSSBB_MX1.DataSource.Count + 1 + xh3).ToString();
+                    // Row numbers here use the live MX1 count, entities1.Count, which leaves out
+                    // rows marked deleted. With 3 live rows the two rows print as 5 and 6.
+                    nRow["Row"] = (entities1.Count + 1 + xh3).ToString();
                     nRow["JE1"] = entities3[i].MZXSE;
                     nRow["JE2"] = entities3[i].SJKCJE;
                     nRow["JE3"] = entities3[i].KCHMSXSE;
