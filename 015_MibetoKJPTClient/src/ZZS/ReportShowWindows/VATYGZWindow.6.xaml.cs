@@ -244,7 +244,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             // Parameter column j reads grid column j+1. For example, P_5_7 reads
                             // grid column 8 of grid row 4.
                             iColumn = j + 1;
-                            ent.CellValue = mdgVATSchedule1.GetCellValue(iColumn.ToString(), (i - 1).ToString(), true).ToString();
+                            ent.CellValue = Convert.ToString(mdgVATSchedule1.GetCellValue(iColumn.ToString(), (i - 1).ToString(), true));
                             if (ent.CellValue == null)
                             {
                                 ent.CellValue = "";
@@ -259,7 +259,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             ent.ParameterName = "P_" + i.ToString() + "_" + j.ToString() + "b";
                             ent.CellDataType = DataType.stringType;
                             iColumn = j + 1;
-                            ent.CellValue = mdgVATSchedule1.GetCellValue(iColumn.ToString(), (i - 1).ToString(), true).ToString();
+                            ent.CellValue = Convert.ToString(mdgVATSchedule1.GetCellValue(iColumn.ToString(), (i - 1).ToString(), true));
                             if (ent.CellValue == null)
                             {
                                 ent.CellValue = "";
@@ -274,7 +274,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             ent.ParameterName = "P_" + i.ToString() + "_" + j.ToString() + "c";
                             ent.CellDataType = DataType.stringType;
                             iColumn = j + 1;
-                            ent.CellValue = mdgVATSchedule1.GetCellValue(iColumn.ToString(), (i - 1).ToString(), true).ToString();
+                            ent.CellValue = Convert.ToString(mdgVATSchedule1.GetCellValue(iColumn.ToString(), (i - 1).ToString(), true));
                             if (ent.CellValue == null)
                             {
                                 ent.CellValue = "";
@@ -370,7 +370,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             iColumn = j + 1;
                             // In this layout rows 14 to 16 read the grid row with the same number,
                             // not the one before it.
-                            ent.CellValue = mdgVATSchedule1.GetCellValue(iColumn.ToString(), i.ToString(), true).ToString();
+                            ent.CellValue = Convert.ToString(mdgVATSchedule1.GetCellValue(iColumn.ToString(), i.ToString(), true));
                             if (ent.CellValue == null)
                             {
                                 ent.CellValue = "";
@@ -385,7 +385,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             ent.ParameterName = "P_" + i.ToString() + "_" + j.ToString() + "b";
                             ent.CellDataType = DataType.stringType;
                             iColumn = j + 1;
-                            ent.CellValue = mdgVATSchedule1.GetCellValue(iColumn.ToString(), i.ToString(), true).ToString();
+                            ent.CellValue = Convert.ToString(mdgVATSchedule1.GetCellValue(iColumn.ToString(), i.ToString(), true));
                             if (ent.CellValue == null)
                             {
                                 ent.CellValue = "";
@@ -400,8 +400,8 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             ent.ParameterName = "P_" + i.ToString() + "_" + j.ToString() + "c";
                             ent.CellDataType = DataType.stringType;
                             iColumn = j + 1;
-                            // Only the c row checks for a null cell before converting it. The a
-                            // and b rows convert the cell value directly.
+                            // The c row checks for a null cell before converting it. The a and b
+                            // rows go through Convert.ToString and replace a null afterwards.
                             if (mdgVATSchedule1.GetCellValue(iColumn.ToString(), i.ToString(), true) != null)
                             {
                                 ent.CellValue = mdgVATSchedule1.GetCellValue(iColumn.ToString(), i.ToString(), true).ToString();
@@ -531,7 +531,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                                 ent.ParameterName = "P_" + i.ToString() + "_" + j.ToString() + "a";
                                 ent.CellDataType = DataType.stringType;
                                 iColumn = j + 1;
-                                ent.CellValue = mdgVATSchedule1.GetCellValue(iColumn.ToString(), i.ToString(), true).ToString();
+                                ent.CellValue = Convert.ToString(mdgVATSchedule1.GetCellValue(iColumn.ToString(), i.ToString(), true));
                                 if (ent.CellValue == null)
                                 {
                                     ent.CellValue = "";
@@ -548,7 +548,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                                 ent.ParameterName = "P_" + i.ToString() + "_" + j.ToString() + "b";
                                 ent.CellDataType = DataType.stringType;
                                 iColumn = j + 1;
-                                ent.CellValue = mdgVATSchedule1.GetCellValue(iColumn.ToString(), i.ToString(), true).ToString();
+                                ent.CellValue = Convert.ToString(mdgVATSchedule1.GetCellValue(iColumn.ToString(), i.ToString(), true));
                                 if (ent.CellValue == null)
                                 {
                                     ent.CellValue = "";
