@@ -365,7 +365,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                 }
                 // The XSE of that last row is passed as the separate string parameter DBSDWL. With
                 // rows A, B and C, A and B print as detail lines and C's XSE fills DBSDWL.
-                lstCell.Add(new CellEntity { ParameterName = "DBSDWL", CellDataType = DataType.String, CellValue = VATYZQY_XXCDD_MX1List[VATYZQY_XXCDD_MX1List.Count - 1].XSE });
+                lstCell.Add(new CellEntity { ParameterName = "DBSDWL", CellDataType = DataType.String, CellValue = VATYZQY_XXCDD_MX1List.Select(p => p.XSE).LastOrDefault() });
                 DataSet ds1 = new DataSet();
                 ds1.Tables.Add(LISTDt1);
 
@@ -472,15 +472,6 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
 
                     LISTDt1.Rows.Add(drDT_TLYSQYFZHZSXXCDD_LIST1);
                 }
-                // Rows appear in LISTDt2 in the order they are added.
-                DataRow drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES = LISTDt2.NewRow();
-                drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES["FPDMJJKSHM"] = "合计";
-                drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES["JE"] = "－－";
-                drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES["JXSE"] = "－－";
-                drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES["RZJHYF"] = "－－";
-                drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES["BZ"] = "－－";
-                LISTDt2.Rows.Add(drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES);
-
                 DataSet ds1 = new DataSet();
                 ds1.Tables.Add(LISTDt1);
 
@@ -498,6 +489,15 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                     drDT_TLYSQYFZHZSXXCDD_LIST2["BZ"] = VATTLQY_XXCDD_MX2List[i].BZ;
                     LISTDt2.Rows.Add(drDT_TLYSQYFZHZSXXCDD_LIST2);
                 }
+
+                // Rows appear in LISTDt2 in the order they are added.
+                DataRow drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES = LISTDt2.NewRow();
+                drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES["FPDMJJKSHM"] = "合计";
+                drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES["JE"] = "－－";
+                drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES["JXSE"] = "－－";
+                drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES["RZJHYF"] = "－－";
+                drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES["BZ"] = "－－";
+                LISTDt2.Rows.Add(drDT_TLYSQYFZHZSXXCDD_LIST2_VALUES);
 
                 DataSet ds2 = new DataSet();
                 ds2.Tables.Add(LISTDt2);
