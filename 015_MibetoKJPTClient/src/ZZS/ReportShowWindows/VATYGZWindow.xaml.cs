@@ -25,7 +25,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
             {
                 // flag is read only when the deduction detail tables are present, where its
                 // YNSEBZMX1 decides whether the MX2 grid is built.
-                VAT_FLAG flag = dicReportData["vat_flag"] as VAT_FLAG;
+                VAT_FLAG flag = dicReportData.ContainsKey("vat_flag") ? dicReportData["vat_flag"] as VAT_FLAG : null;
                 List<UC_SB_BBMBEntity> lstTemplate = new UC_SB_VATBBMBBLL().ScreenUC_SB_BBMB(new UC_SB_BBMBEntity()
                 {
                     MBLB = "VATGeneralTaxpayer"
