@@ -151,9 +151,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT {
                         // The cap is computed from cells 15 and 16 of column 4. When the absolute
                         // value of cell 15 is at least that of cell 16: if both are negative, cap
                         // = cell 16; if both are non-negative, cap = cell 15; if the signs differ,
-                        // the positive one is used. Otherwise the cap stays 0, so any positive
-                        // deduction gets trimmed to nothing. Example: 15 = 300, 16 = 200 gives a
-                        // cap of 300.
+                        // the positive one is used. Otherwise two negatives give cell 15, two
+                        // non-negatives give cell 16, and mixed signs give the positive one.
+                        // Example: 15 = 300, 16 = 200 gives a cap of 300.
                         if (Math.Abs(dbSKSJMSBBQSJDJSEHJ) >= Math.Abs(dblYE))
                         {
                             if (dbSKSJMSBBQSJDJSEHJ < 0 && dblYE < 0)
@@ -163,6 +163,28 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT {
                             else if (dbSKSJMSBBQSJDJSEHJ >= 0 && dblYE >= 0)
                             {
                                 dbOut = dbSKSJMSBBQSJDJSEHJ;
+                            }
+                            else
+                            {
+                                if (dbSKSJMSBBQSJDJSEHJ > 0)
+                                {
+                                    dbOut = dbSKSJMSBBQSJDJSEHJ;
+                                }
+                                if (dblYE > 0)
+                                {
+                                    dbOut = dblYE;
+                                }
+                            }
+                        }
+                        else
+                        {
+                            if (dbSKSJMSBBQSJDJSEHJ < 0 && dblYE < 0)
+                            {
+                                dbOut = dbSKSJMSBBQSJDJSEHJ;
+                            }
+                            else if (dbSKSJMSBBQSJDJSEHJ >= 0 && dblYE >= 0)
+                            {
+                                dbOut = dblYE;
                             }
                             else
                             {
@@ -344,10 +366,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT {
             if (!string.IsNullOrEmpty(rdgM_SMALL_ZZSSBTESTZB.GetCellValue("5", "16", false))) {
                 dblYE = Convert.ToDouble(rdgM_SMALL_ZZSSBTESTZB.GetCellValue("5", "16", false));
             }
-            // Unlike GetYSHW, this branch also covers the case where cell 16 has the larger
+            // As in GetYSHW, this branch also covers the case where cell 16 has the larger
             // absolute value. Then two negatives give cell 15, two non-negatives give cell 16, and
             // mixed signs give the positive one. For non-negative inputs this is effectively the
-            // smaller of the two.
+            // greater of the two.
             if (Math.Abs(dbSKSJMSBBQSJDJSEHJ) >= Math.Abs(dblYE)) {
                 if (dbSKSJMSBBQSJDJSEHJ < 0 && dblYE < 0) {
                     dbOut = dblYE;
