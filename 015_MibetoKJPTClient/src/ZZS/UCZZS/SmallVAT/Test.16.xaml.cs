@@ -438,6 +438,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         d_Result = Math.Round(d_Transfer3 * 0.03 + d_Transfer5 * 0.05, 2);
                         rdgM_SMALL_ZZSSBTESTZB.SetCellValue(d_Result.ToString(), "5", "18", true, true);
 
+                        if (Common.DataConvertTodouble(d_Relief3_Opening.ToString()) != 0)
+                        {
+                            rdgM_SMALL_ZZSSBTESTFB1_KC3.SetCellValue(d_Relief3_Opening.ToString(), "1", "0", true, true);
+                        }
                         rdgM_SMALL_ZZSSBTESTFB1_KC3.SetCellValue(d_Relief3_Current.ToString(), "2", "0", true, true);
                         rdgM_SMALL_ZZSSBTESTFB1_KC3.SetCellValue(d_Relief3_Deducted.ToString(), "3", "0", true, true);
                         rdgM_SMALL_ZZSSBTESTFB1_JS3.SetCellValue(d_Relief3_Prior.ToString(), "1", "0", true, true);
@@ -590,11 +594,11 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                 d_Windfall_OutRule = Convert.ToDouble(rdgM_SMALL_ZZSSBTESTZB.GetCellValue("5", "16", false));
                             }
                             // Picks the amount allowed in column 17 from the two main-table values
-                            // in columns 15 and 16. When both share a sign, the one with the
-                            // smaller magnitude wins. Examples: 500 and 300 gives 300; -500 and
-                            // -300 gives -300. When the signs differ, the positive one wins. If
-                            // neither is positive (for example one is 0 and one is negative, or
-                            // both are 0), the allowed amount stays 0.
+                            // in columns 15 and 16. When both share a sign, the greater value
+                            // wins. Examples: 500 and 300 gives 500; -500 and -300 gives -300.
+                            // When the signs differ, the positive one wins. If neither is positive
+                            // (for example one is 0 and one is negative, or both are 0), the
+                            // allowed amount stays 0.
                             if (Math.Abs(d_Windfall_Max) >= Math.Abs(d_Windfall_OutRule))
                             {
                                 if (d_Windfall_Max < 0 && d_Windfall_OutRule < 0)
