@@ -133,9 +133,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
         /// </summary>
         private void tcVATReportForGeneral_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {   
-            // Once the return is filed ("3"), tab changes no longer touch these buttons, so the
-            // hidden state set by ChangeButtonStatus is kept.
-            if (!reportStatus.Equals("3"))
+            // Once the return is filed ("3") or paid ("4"), tab changes no longer touch these
+            // buttons, so the hidden state set by ChangeButtonStatus is kept.
+            if (!reportStatus.Equals("3") && !reportStatus.Equals("4"))
             { 
 
                 System.Windows.Controls.TabControl tc = sender as System.Windows.Controls.TabControl;
