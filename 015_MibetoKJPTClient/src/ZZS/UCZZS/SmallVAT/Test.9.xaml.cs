@@ -302,7 +302,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         }
                         if (!String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE))
                         {
-                            KCE_3 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BHSXSE);
+                            KCE_3 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE);
                         }
 
                     }
@@ -411,35 +411,35 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 // before that branch.
                 if (tiSmallVATFB.Visibility == Visibility.Visible)
                 {
-                    if (!String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE))
+                    if (this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource.Count > 0 && !String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE))
                     {
                         KCE_3 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE);
                     }
-                    if (!String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].BQKCE))
+                    if (this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource.Count > 0 && !String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].BQKCE))
                     {
                         KCE_5 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].BQKCE);
                     }
-                    if (!String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].QBHSSR))
+                    if (this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource.Count > 0 && !String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].QBHSSR))
                     {
                         COL8_3 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].QBHSSR);
                     }
-                    if (!String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].QBHSSR))
+                    if (this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource.Count > 0 && !String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].QBHSSR))
                     {
                         COL8 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].QBHSSR);
                     }
-                    if (!String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_KC3.DataSource[0].QMYE))
+                    if (this.rdgM_SMALL_ZZSSBTESTFB1_KC3.DataSource.Count > 0 && !String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_KC3.DataSource[0].QMYE))
                     {
                         double bqfse = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_KC3.DataSource[0].QMYE);
                     }
-                    if (!String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].HSXSE))
+                    if (this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource.Count > 0 && !String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].HSXSE))
                     {
                         HSXSE_3 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].HSXSE);
                     }
-                    if (!String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_KC5.DataSource[0].QMYE))
+                    if (this.rdgM_SMALL_ZZSSBTESTFB1_KC5.DataSource.Count > 0 && !String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_KC5.DataSource[0].QMYE))
                     {
                         double bqfse = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_KC5.DataSource[0].QMYE);
                     }
-                    if (!String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].HSXSE))
+                    if (this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource.Count > 0 && !String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].HSXSE))
                     {
                         HSXSE_5 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].HSXSE);
                     }
@@ -818,7 +818,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         }
                         if (!String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE))
                         {
-                            KCE_3 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BHSXSE);
+                            KCE_3 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE);
                         }
                     }
                     if (!String.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTZB.DataSource[0].BQBDCHWXZC))
