@@ -592,11 +592,11 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     else
                         drMSXM["DMJMC"] = rdgM_SMALL_ZZSJMMXB_MSXM.DataSource[i].JMXZDM + ";" + rdgM_SMALL_ZZSJMMXB_MSXM.DataSource[i].JMXZMC;
                     drMSXM["LC"] = i + 3;
-                    drMSXM["Column1"] = exemptItemGrid.DataSource[i].MZZZSXMXSE;
-                    drMSXM["Column2"] = exemptItemGrid.DataSource[i].MSXSEKCXMBQSJKCJE;
-                    drMSXM["Column3"] = exemptItemGrid.DataSource[i].KCHMSXSE;
-                    drMSXM["Column4"] = exemptItemGrid.DataSource[i].MSXSEDYDJXSE;
-                    drMSXM["Column5"] = exemptItemGrid.DataSource[i].MSE;
+                    drMSXM["Column1"] = rdgM_SMALL_ZZSJMMXB_MSXM.DataSource[i].MZZZSXMXSE;
+                    drMSXM["Column2"] = rdgM_SMALL_ZZSJMMXB_MSXM.DataSource[i].MSXSEKCXMBQSJKCJE;
+                    drMSXM["Column3"] = rdgM_SMALL_ZZSJMMXB_MSXM.DataSource[i].KCHMSXSE;
+                    drMSXM["Column4"] = rdgM_SMALL_ZZSJMMXB_MSXM.DataSource[i].MSXSEDYDJXSE;
+                    drMSXM["Column5"] = rdgM_SMALL_ZZSJMMXB_MSXM.DataSource[i].MSE;
                     dtJMSSBMX_MSXM.Rows.Add(drMSXM);
                 }
                 
