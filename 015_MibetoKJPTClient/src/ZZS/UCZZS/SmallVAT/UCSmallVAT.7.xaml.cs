@@ -158,7 +158,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT {
                 // fill the detail template rather than the summary.
                 System.Collections.Generic.List<Mibeto.KJPT.ClientEntity.UC_SB_SMALL_ZZSJMMXB_MSXMEntity> dataGrid3 = new Mibeto.KJPT.ClientBLL.UC_SB_SMALL_ZZSJMMXB_MSXMBLL().ScreenUC_SB_SMALL_ZZSJMMXB_MSXM(new Mibeto.KJPT.ClientEntity.UC_SB_SMALL_ZZSJMMXB_MSXMEntity() { CZWDBH = this.reportKey, BY = "免税项目明细" });
                 System.Collections.Generic.List<Mibeto.KJPT.ClientEntity.M_SMALL_ZZSJMMXB_MSXMMXEntity> listEntity3 = Mibeto.KJPT.Client.Commons.ReportHelper.GetTemplate<Mibeto.KJPT.ClientEntity.M_SMALL_ZZSJMMXB_MSXMMXEntity>("M_SMALL_ZZSJMMXB_MSXMMX", dTemplate["M_SMALL_ZZSJMMXB_MSXMMX"].MBNR);
-                if (!(dataGrid2 == null))
+                if (!(dataGrid3 == null))
                 {
                     // The list is padded to dataGrid3's length, so every index used in the loop
                     // below is in range.
