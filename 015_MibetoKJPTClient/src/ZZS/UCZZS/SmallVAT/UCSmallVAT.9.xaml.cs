@@ -330,10 +330,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     zzs_19_2 = Convert.ToDouble(rdgM_SMALL_ZZSSBZB.DataSource[18].BQS_YSFW);
                 }
 
-                // The whole condition passes when either side holds. Example: with row 9 column 2
-                // at 1000, row 17 column 2 from 30 to 50 passes. Any other row 17 value still
-                // passes if 1000 is at least row 18 + row 19.
-                if ((zzs_15_2 * 0.03 <= zzs_17_2 && zzs_17_2 <= zzs_15_2 * 0.05) || zzs_15_2 >= (zzs_18_2 + zzs_19_2))
+                // The whole condition passes only when both sides hold. Example: with row 9 column 2
+                // at 1000, row 17 column 2 must lie from 30 to 50 and be at least row 18 + row 19.
+                if ((zzs_15_2 * 0.03 <= zzs_17_2 && zzs_17_2 <= zzs_15_2 * 0.05) && zzs_17_2 >= (zzs_18_2 + zzs_19_2))
                 {
                 }
                 else
@@ -447,9 +446,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
 
 
-                // Unlike the check above, this block tests only for null, not for an empty
-                // DataSource.
-                if (rdgM_SMALL_ZZSSBFB1MX3 != null)
+                // Like the column 14 rule, this block runs only when the third detail grid exists
+                // and has at least one row.
+                if (rdgM_SMALL_ZZSSBFB1MX3 != null && rdgM_SMALL_ZZSSBFB1MX3.DataSource.Count > 0)
                 {
                     double mz_12_fb_1_mx3;
                     double mz_12_zb_4_2;
