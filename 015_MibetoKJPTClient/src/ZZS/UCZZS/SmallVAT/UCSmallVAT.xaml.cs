@@ -295,7 +295,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 								else
 								{
 										// The status is set to verified before saving; it is
-										// lowered to "1" only if the server check fails.
+										// lowered again if the save or the server check fails.
 										reportStatus = "2";
 
 										string isSaveFlag = SaveReport();
@@ -320,9 +320,16 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 																Common.ShowNewMesssgeBoxMibeto(MibetoMessageType.Error, newMessage.XXNR, "校验错误", MibetoMessageButtonType.OK, newMessage.XXBM);
 														}
 												}
+												else
+												{
+														reportStatus = "1";
+														ChangeButtonStatus(reportStatus);
+												}
 										}
 										else
 										{
+												reportStatus = "0";
+												ChangeButtonStatus(reportStatus);
 												Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning, "校验过程中保存失败。");
 										}
 								}
