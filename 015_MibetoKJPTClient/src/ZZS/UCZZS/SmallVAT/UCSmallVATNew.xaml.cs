@@ -326,7 +326,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     {
                         #region 附表1
                         //附表1 第0 行
-                        if (SB_CWBB_GY_4LList != null && SB_CWBB_GY_4LList[1].CZWDXH != 2 || SB_CWBB_GY_4LList[1].CZWDXH == null)
+                        if (SB_CWBB_GY_4LList != null && SB_CWBB_GY_4LList.Count > 1 && (SB_CWBB_GY_4LList[1].CZWDXH != 2 || SB_CWBB_GY_4LList[1].CZWDXH == null))
                         {
                             if (SB_CWBB_GY_4LList[1].L2 != null)
                             {
@@ -358,7 +358,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
                         #region 附表1 第2行
                         //附表1 第2 行
-                        if (SB_CWBB_GY_4LList != null && SB_CWBB_GY_4LList[5].CZWDXH != 6 || SB_CWBB_GY_4LList[5].CZWDXH == null)
+                        if (SB_CWBB_GY_4LList != null && SB_CWBB_GY_4LList.Count > 5 && (SB_CWBB_GY_4LList[5].CZWDXH != 6 || SB_CWBB_GY_4LList[5].CZWDXH == null))
                         {
                             if (SB_CWBB_GY_4LList[5].L4 != null)
                             {
@@ -387,7 +387,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
                         #region 附表1 第4行
                         //附表1 第4行
-                        if (SB_CWBB_GY_4LList != null && SB_CWBB_GY_4LList[9].CZWDXH != 10 || SB_CWBB_GY_4LList[9].CZWDXH == null)
+                        if (SB_CWBB_GY_4LList != null && SB_CWBB_GY_4LList.Count > 9 && (SB_CWBB_GY_4LList[9].CZWDXH != 10 || SB_CWBB_GY_4LList[9].CZWDXH == null))
                         {
                             if (SB_CWBB_GY_4LList[9].L2 != null)
                             {
@@ -417,7 +417,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
                         #region 附表1 第6行
                         //附表1 第6行
-                        if (SB_CWBB_GY_4LList != null && SB_CWBB_GY_4LList[13].CZWDXH != 14 || SB_CWBB_GY_4LList[13].CZWDXH == null)
+                        if (SB_CWBB_GY_4LList != null && SB_CWBB_GY_4LList.Count > 13 && (SB_CWBB_GY_4LList[13].CZWDXH != 14 || SB_CWBB_GY_4LList[13].CZWDXH == null))
                         {
                             if (SB_CWBB_GY_4LList[13].L4 != null)
                             {
