@@ -406,7 +406,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                 // computes the same result.
                                 txtZSLCEKCXM3_QCYE.Text = txtZSLCEKCXM3_QCYE.Text.Replace(",", "");
                             }
-                            aboveresidual = Convert.ToDouble(txtZSLCEKCXM3_QCYE.Text);
+                            double.TryParse(txtZSLCEKCXM3_QCYE.Text, out aboveresidual);
                         }
                         double dangqiamount = 0; //当期应抵扣或退税
                         if (!string.IsNullOrEmpty(txtZSLCEKCXM3_BQFSE.Text))
@@ -415,7 +415,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             {
                                 txtZSLCEKCXM3_BQFSE.Text = txtZSLCEKCXM3_BQFSE.Text.Replace(",", "");
                             }
-                            dangqiamount = Convert.ToDouble(txtZSLCEKCXM3_BQFSE.Text);
+                            double.TryParse(txtZSLCEKCXM3_BQFSE.Text, out dangqiamount);
                         }
                         double currentamount = 0; //需要抵扣或退税                 
                         if (!string.IsNullOrEmpty(txtZSLCEKCXM3_KCQQBHSSR.Text))
@@ -424,7 +424,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             {
                                 txtZSLCEKCXM3_KCQQBHSSR.Text = txtZSLCEKCXM3_KCQQBHSSR.Text.Replace(",", "");
                             }
-                            currentamount = Convert.ToDouble(txtZSLCEKCXM3_KCQQBHSSR.Text);
+                            double.TryParse(txtZSLCEKCXM3_KCQQBHSSR.Text, out currentamount);
                         }
                         double sumamount = aboveresidual + dangqiamount;
                         if (currentamount > sumamount)
@@ -448,7 +448,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             {
                                 txtZSLCEKCXM5_QCYE.Text = txtZSLCEKCXM5_QCYE.Text.Replace(",", "");
                             }
-                            aboveresidual5 = Convert.ToDouble(txtZSLCEKCXM5_QCYE.Text);
+                            double.TryParse(txtZSLCEKCXM5_QCYE.Text, out aboveresidual5);
                         }
                         double dangqiamount5 = 0; //当期应抵扣或退税           
                         if (!string.IsNullOrEmpty(txtZSLCEKCXM5_BQFSE.Text))
@@ -457,7 +457,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             {
                                 txtZSLCEKCXM5_BQFSE.Text = txtZSLCEKCXM5_BQFSE.Text.Replace(",", "");
                             }
-                            dangqiamount5 = Convert.ToDouble(txtZSLCEKCXM5_BQFSE.Text);
+                            double.TryParse(txtZSLCEKCXM5_BQFSE.Text, out dangqiamount5);
                         }
                         double currentamount5 = 0; //需要抵扣或退税                   
                         if (!string.IsNullOrEmpty(txtZSLCEKCXM5_KCQQBHSSR.Text))
@@ -466,7 +466,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             {
                                 txtZSLCEKCXM5_KCQQBHSSR.Text = txtZSLCEKCXM5_KCQQBHSSR.Text.Replace(",", "");
                             }
-                            currentamount5 = Convert.ToDouble(txtZSLCEKCXM5_KCQQBHSSR.Text);
+                            double.TryParse(txtZSLCEKCXM5_KCQQBHSSR.Text, out currentamount5);
                         }
                         double sumamount5 = aboveresidual5 + dangqiamount5;
                         if (currentamount5 > sumamount5)
