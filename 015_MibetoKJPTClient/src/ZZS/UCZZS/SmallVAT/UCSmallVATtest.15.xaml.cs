@@ -320,7 +320,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     /**3%的期末余额*/
                     if (!string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE))
                     {
-                        DQZCJE_6_HBEF = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BHSXSE);
+                        DQZCJE_6_HBEF = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE);
                     }
                 }
                 if (this.rdgM_SMALL_ZZSSBTESTFB1_KC5.DataSource.Count > 0 && this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource.Count > 0)
@@ -434,49 +434,49 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 YZNSRXGMFWQDE = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTZB.DataSource[10].BQHWJLW);
             }
 
-            // This block reads row 0 of all four schedule grids without a count check, so the tab
-            // must only be visible once each grid has a row. It reloads the values the earlier
-            // region may have skipped when a grid pair was incomplete.
+            // This block reads row 0 of each schedule grid that has a row; an empty grid leaves its
+            // values at zero. It reloads the values the earlier region may have skipped when a grid
+            // pair was incomplete.
             if (tiSmallVATFB.Visibility == Visibility.Visible)
             {
-                if (!string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE))
+                if (this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource.Count > 0 && !string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE))
                 {
-                    // This time DQZCJE_6_HBEF takes the 3% grid's BQKCE, so the all-zero rule
-                    // below tests that cell.
+                    // DQZCJE_6_HBEF takes the 3% grid's BQKCE, so the all-zero rule below tests
+                    // that cell.
                     DQZCJE_6_HBEF = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE);
                 }
 
-                if (!string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].BQKCE))
+                if (this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource.Count > 0 && !string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].BQKCE))
                 {
                     BQKCE_5 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].BQKCE);
                 }
 
-                if (!string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].QBHSSR))
+                if (this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource.Count > 0 && !string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].QBHSSR))
                 {
                     BQYSFWBHS_1 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].QBHSSR);
                 }
 
-                if (!string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].QBHSSR))
+                if (this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource.Count > 0 && !string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].QBHSSR))
                 {
                     BQYSFWBHS_3 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].QBHSSR);
                 }
 
-                if (!string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_KC3.DataSource[0].QMYE))
+                if (this.rdgM_SMALL_ZZSSBTESTFB1_KC3.DataSource.Count > 0 && !string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_KC3.DataSource[0].QMYE))
                 {
                     Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_KC3.DataSource[0].QMYE);
                 }
 
-                if (!string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].HSXSE))
+                if (this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource.Count > 0 && !string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].HSXSE))
                 {
                     HSXSE_3 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].HSXSE);
                 }
 
-                if (!string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_KC5.DataSource[0].QMYE))
+                if (this.rdgM_SMALL_ZZSSBTESTFB1_KC5.DataSource.Count > 0 && !string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_KC5.DataSource[0].QMYE))
                 {
                     Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_KC5.DataSource[0].QMYE);
                 }
 
-                if (!string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].HSXSE))
+                if (this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource.Count > 0 && !string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].HSXSE))
                 {
                     HSXSE_5 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].HSXSE);
                 }
@@ -589,7 +589,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             // This is the larger of the two after-deduction 3% figures. Example: 40.00 and 55.00
             // give 55.00, and equal values give that value.
             Double KCH_ZDZ = KCH_BQHWJLW_YSFW_3 == KCH_BQHWJLW_YSFW_3_HS ? KCH_BQHWJLW_YSFW_3 : KCH_BQHWJLW_YSFW_3 > KCH_BQHWJLW_YSFW_3_HS ? KCH_BQHWJLW_YSFW_3 : KCH_BQHWJLW_YSFW_3_HS;
-            Double KCH_HJ = KCH_BQHWJLW_YSFW_1 + KCH_BQHWJLW_YSFW_1_HS;
+            Double KCH_HJ = Math.Round(KCH_BQHWJLW_YSFW_1 + KCH_BQHWJLW_YSFW_1_HS, 2, MidpointRounding.AwayFromZero);
 
             // The 1% after-deduction figure may not exceed that maximum.
             if (KCH_BQHWJLW_YSFW_1 > KCH_ZDZ)
@@ -606,8 +606,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 return Mibeto.KJPT.Client.Commons.Common.NewMessageShow("11027023", new object[] { });
             }
 
-            // Skipped while CurrentLimitFlag is set. Otherwise the 1% pair must exactly equal the
-            // reduction total. Example: 30.00 + 20.00 needs a footer of 50.00.
+            // Skipped while CurrentLimitFlag is set. Otherwise the 1% pair, rounded to cents, must equal
+            // the reduction total. Example: 30.00 + 20.00 needs a footer of 50.00.
             if (!CurrentLimitFlag && KCH_HJ != JSXM_BQSJDJSE_HJ)
             {
                 return Mibeto.KJPT.Client.Commons.Common.NewMessageShow("11027024", new object[] { });
@@ -713,7 +713,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
                     if (!string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE))
                     {
-                        DQZCJE_6_HBEF = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BHSXSE);
+                        DQZCJE_6_HBEF = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE);
                     }
                 }
                 if (!string.IsNullOrEmpty(this.rdgM_SMALL_ZZSSBTESTZB.DataSource[0].BQBDCHWXZC))
