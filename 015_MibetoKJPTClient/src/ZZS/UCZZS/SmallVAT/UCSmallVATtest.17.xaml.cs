@@ -137,7 +137,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         // block. The gap covers the next block's title and header rows in the
                         // template. The first KC3 row is 7; if KC3 has 2 rows, JS3 starts at 7 + 2
                         // + 3 = 12.
-                        iFB1Count = iFB1Count + rdgM_SMALL_ZZSSBTESTFB1_KC3Data.Count + 3;
+                        iFB1Count = iFB1Count + Math.Max(rdgM_SMALL_ZZSSBTESTFB1_KC3Data.Count, 1) + 3;
                         for (int i = 0; i < rdgM_SMALL_ZZSSBTESTFB1_JS3Data.Count; i++)
                         {
                             if (i != 0)
@@ -149,7 +149,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             worksheet.GetRow(i + iFB1Count).GetCell(2, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(rdgM_SMALL_ZZSSBTESTFB1_JS3Data[i].HSXSE);
                             worksheet.GetRow(i + iFB1Count).GetCell(3, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(rdgM_SMALL_ZZSSBTESTFB1_JS3Data[i].BHSXSE);
                         }
-                        iFB1Count = iFB1Count + rdgM_SMALL_ZZSSBTESTFB1_JS3Data.Count + 3;
+                        iFB1Count = iFB1Count + Math.Max(rdgM_SMALL_ZZSSBTESTFB1_JS3Data.Count, 1) + 3;
                         for (int i = 0; i < rdgM_SMALL_ZZSSBTESTFB1_KC5Data.Count; i++)
                         {
                             if (i != 0)
@@ -162,7 +162,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             worksheet.GetRow(i + iFB1Count).GetCell(3, NPOI.SS.UserModel.MissingCellPolicy.CREATE_NULL_AS_BLANK).SetCellValue(rdgM_SMALL_ZZSSBTESTFB1_KC5Data[i].QMYE);
 
                         }
-                        iFB1Count = iFB1Count + rdgM_SMALL_ZZSSBTESTFB1_KC5Data.Count + 3;
+                        iFB1Count = iFB1Count + Math.Max(rdgM_SMALL_ZZSSBTESTFB1_KC5Data.Count, 1) + 3;
                         for (int i = 0; i < rdgM_SMALL_ZZSSBTESTFB1_JS5Data.Count; i++)
                         {
                             if (i != 0)
