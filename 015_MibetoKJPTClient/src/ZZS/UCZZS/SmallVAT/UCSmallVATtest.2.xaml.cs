@@ -164,8 +164,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         xmlResult.LoadXml(strResult);
                         string msg = Convert.ToString(xmlResult.SelectSingleNode("taxML/business/returnMessage").InnerText);
                         string code = Convert.ToString(xmlResult.SelectSingleNode("taxML/business/returnCode").InnerText);
-                        // Any code other than "100" leaves the voucher list empty, so the loop
-                        // below sends nothing and the success message is still shown.
+                        // Any code other than "100" leaves the voucher list empty, and an empty
+                        // list is reported as an error before any payment is sent.
                         if (code.Equals("100"))
                         {
                             string zsxm_dm = null;
@@ -216,6 +216,12 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                 Mibeto.KJPT.Client.Commons.Common.ShowErrorMesssgeBoxMibeto("暂未查询到缴款信息，请稍候重试。");
                                 return;
                             }
+                        }
+                        if (yzpzhmList.Count == 0)
+                        {
+                            ldwindow.Close();
+                            Mibeto.KJPT.Client.Commons.Common.ShowErrorMesssgeBoxMibeto(code.Equals("100") ? "暂未查询到缴款信息，请稍候重试。" : msg);
+                            return;
                         }
                         // One payment request is sent per voucher number; the first failure stops
                         // the loop, so vouchers earlier in the list stay paid while later ones are
@@ -458,8 +464,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
         /// <param name="e"></param>
         private void tcVATReportForGeneral_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // While the filing status is "3", button visibility is left unchanged on tab switches.
-            if (!FilingStatus.Equals("3"))
+            // While the filing status is "3" or "4", button visibility is left unchanged on tab
+            // switches.
+            if (!FilingStatus.Equals("3") && !FilingStatus.Equals("4"))
             {
                 TabControl tcControl = sender as TabControl;
 
