@@ -160,9 +160,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         {
                             _nsje = Convert.ToDouble(rdgM_SMALL_ZZSSBTESTZB.GetCellValue("4", "16", false));
                         }
-                        // When the absolute value of 15 is at least that of 16, the cap is the
-                        // greater of the two values. Otherwise the cap stays 0, and any positive
-                        // total is then cut back to 0.
+                        // In every branch the cap is the greater of the values in columns 15 and
+                        // 16, as for row 5.
                         if (Math.Abs(_kcje) >= Math.Abs(_nsje))
                         {
                             if (_kcje < 0 && _nsje < 0)
@@ -180,6 +179,21 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                 if (_nsje > 0)
                                 { _hj3 = _nsje; }
                             }
+                        }
+                        else if (_kcje < 0 && _nsje < 0)
+                        {
+                            _hj3 = _kcje;
+                        }
+                        else if (_kcje >= 0 && _nsje >= 0)
+                        {
+                            _hj3 = _nsje;
+                        }
+                        else
+                        {
+                            if (_kcje > 0)
+                            { _hj3 = _kcje; }
+                            if (_nsje > 0)
+                            { _hj3 = _nsje; }
                         }
 
                         if (_hj > _hj3)
