@@ -190,10 +190,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         if (IsOverStartMoney == true)
                         {
                             double zhe = 0;
-                            // The deduction is divided out and rounded first, then subtracted from
-                            // the gross. Example: kcqqbhssr3 = 10300 and bqkce3 = 1030 give 10300
-                            // - 1000.00 = 9300.00.
-                            zhe = Math.Round(kcqqbhssr3 - Math.Round(bqkce3 / 1.03, 2, MidpointRounding.AwayFromZero), 2, MidpointRounding.AwayFromZero);
+                            // The deduction is subtracted from the gross before dividing.
+                            // Example: kcqqbhssr3 = 10300 and bqkce3 = 1030 give (10300 - 1030)
+                            // / 1.03 = 9000.00.
+                            zhe = Math.Round((kcqqbhssr3 - bqkce3) / 1.03, 2, MidpointRounding.AwayFromZero);
                             rdgM_SMALL_ZZSSBTESTZB.SetCellValue(zhe.ToString(), "5", "0", true, true);
                             rdgM_SMALL_ZZSSBTESTZB.SetCellValue(zkhdkzpxse3.ToString(), "5", "1", true, true);
                             rdgM_SMALL_ZZSSBTESTZB.SetCellValue(kjptfpxse3.ToString(), "5", "2", true, true);
@@ -441,6 +441,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             // elsewhere.
                             zhe = Math.Round(tgmsfw3 * 0.03 + tgmsfw5 * 0.05, 2, MidpointRounding.AwayFromZero);
                             rdgM_SMALL_ZZSSBTESTZB.SetCellValue(zhe.ToString(), "5", "18", true, true);
+                            if (Common.DataConvertTodouble(qcye3.ToString()) != 0)
+                            {
+                                rdgM_SMALL_ZZSSBTESTFB1_KC3.SetCellValue(qcye3.ToString(), "1", "0", true, true);
+                            }
                             rdgM_SMALL_ZZSSBTESTFB1_KC3.SetCellValue(bqfse3.ToString(), "2", "0", true, true);
                             rdgM_SMALL_ZZSSBTESTFB1_KC3.SetCellValue(bqkce3.ToString(), "3", "0", true, true);
                             rdgM_SMALL_ZZSSBTESTFB1_JS3.SetCellValue(kcqqbhssr3.ToString(), "1", "0", true, true);
