@@ -91,8 +91,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         this.OperationNodeCode = App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][VoucherTypeCode].CZWDBH;
                         this.OperationNodeCode = this.SaveSmallReportToOracle();
                         // A null result is recorded as a validation failure. XXDM "0" means the
-                        // form passed. For any other code except "-999990", XXNR is recorded as
-                        // the failure reason; "-999990" records nothing.
+                        // form passed. For any other code, XXNR is recorded as the failure
+                        // reason.
                         NewMessageEntity entity = this.VerificationForm();
                         this.FilingStatus = "2";
                         if (entity != null)
@@ -197,7 +197,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                     returnMsg = "申报失败：" + str6.Replace("|", Environment.NewLine);
                                 }
                             }
-                            else if ((entity != null) && ((entity.XXDM != "-999990")))
+                            else
                             {
                                 returnCode = 1;
                                 returnMsg = "校验失败：" + entity.XXNR;
@@ -216,8 +216,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         returnCode = 1;
                         returnMsg = "获取基础数据失败：" + message;
                     }
-                    // This is reached only when base data was requested. Validation results that
-                    // record nothing still add their default code and message here.
+                    // This is reached only when base data was requested. The code and message set
+                    // above are added here.
                     this.GetReturn.Add(returnCode, returnMsg);
                 }
             }
