@@ -416,9 +416,6 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     if (pageStatus == 1)//主要是修改界面发生变化的时候，也就是预览界面作出修改的时候
                     {
 
-                        // This server-side delete by ApplyKey runs before any MSXMMX2 record is
-                        // built. If a later step throws, the delete has already happened.
-                        ServerConfigManager.DeleteSB_SMALL_ZZSSBJMSBMXB_MSXMMX2CZWDBH(ApplyKey);//按当前编号进行删除先
                         // Only the row whose XM is "合计" gets the value of txtMSE, and that value
                         // must be written before the collection loop below reads the grid.
                         for (int i = 0; i < ExemptionGridMSXMMX2.DataSource.Count; i++)
@@ -504,7 +501,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         {
                             sb_cwbbMSXM2.L2 = "0.00";
                         }
-                        // When pageStatus is 1, the stored rows for ApplyKey were deleted above,
+                        // When pageStatus is 1, the stored rows for ApplyKey are deleted below,
                         // so every row is marked BES_Add to be inserted again. Otherwise the
                         // grid's own state is kept.
                         if (pageStatus == 1)
@@ -517,6 +514,12 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         }
 
                         sb_cwbb_listMSXM2.Add(sb_cwbbMSXM2);
+                    }
+                    if (pageStatus == 1)
+                    {
+                        // This server-side delete by ApplyKey runs only after every MSXMMX2
+                        // record has been built.
+                        ServerConfigManager.DeleteSB_SMALL_ZZSSBJMSBMXB_MSXMMX2CZWDBH(ApplyKey);//按当前编号进行删除
                     }
                     dic.Add("M_SMALL_ZZSSBTESTJMSBMXB_MSXMMX2", sb_cwbb_listMSXM2);
                 }
