@@ -673,9 +673,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                 if (!string.IsNullOrEmpty(item.BQFSE) && !item.BQFSE.Equals("— —") && !item.BQFSE.Equals("*")) modelZNSB.L9 = item.BQFSE;
                                 if (!string.IsNullOrEmpty(item.BQSJDJSE) && !item.BQSJDJSE.Equals("— —") && !item.BQSJDJSE.Equals("*")) modelZNSB.L10 = item.BQSJDJSE;
 
-                                // Here the state comes from the item itself, not from flag, so the
-                                // grid's own add or modify state is what gets sent.
-                                modelZNSB.BES = item.BES;
+                                // Every item is sent as a new row (state 1, as flag uses for a new
+                                // key), because it carries a fresh key.
+                                modelZNSB.BES = (BaseEntity.BaseEntityState)1;
                                 ZNSBModelListsave.Add(modelZNSB);
                                 // num increases once per item, so sequence numbers run on without
                                 // gaps across the list.
