@@ -50,24 +50,24 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         }
                     }
                 }
-                // This can also run after the block above when the box is checked but the grid is
-                // empty. In that case the saved-count test below decides what else gets appended.
-                if (CheckTaxReductionItem.IsChecked == true)
+                // Runs only when the box is checked and the grid has rows.
+                else if (CheckTaxReductionItem.IsChecked == true)
                 {
 
 
                     // This path is taken only when more records are saved than are shown, meaning
-                    // rows were removed on screen. Otherwise the else branch rebuilds everything
-                    // from the grid.
+                    // rows were removed on screen. Every grid row is then rebuilt in the block
+                    // below.
                     if (listSB_SMALL_ZNSBs != null && listSB_SMALL_ZNSBs.Count > this.ExemptionDetailOnlineGrid.DataSource.Count)
                     {
 
-                        // One record is appended per saved record, not per grid row. num advances
-                        // once per saved record.
+                        // A Delete record is appended for each saved record that no grid row
+                        // matches. num is kept for the grid rows below.
                         for (int i = 0; i < listSB_SMALL_ZNSBs.Count; i++)
                         {
-                            // The entity is rebuilt on every grid row. Only the result for the
-                            // last grid row is kept and appended for saved record i.
+                            bool kept = false;
+                            // The entity is rebuilt on every grid row. It is appended only when no
+                            // grid row matches saved record i.
                             foreach (var item in this.ExemptionDetailOnlineGrid.DataSource)
                             {
                                 // A grid row with a null ZJ always counts as a mismatch, even if
@@ -126,13 +126,15 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                     // The grid row's own BES is kept, so the server applies the
                                     // state the screen recorded for that row.
                                     sB_SMALL_ZNSBEntity.BES = item.BES;
+                                    kept = true;
                                 }
                             }
-                            listSB_SMALL_ZNSB.Add(sB_SMALL_ZNSBEntity);
-                            num++;
+                            if (!kept)
+                            {
+                                listSB_SMALL_ZNSB.Add(sB_SMALL_ZNSBEntity);
+                            }
                         }
                     }
-                    else
                     {
                         // Each grid row becomes one record, numbered from num upward in grid
                         // order. An empty grid appends nothing.
@@ -225,25 +227,26 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         }
                     }
                 }
-                if (CheckTaxExemptionItem.IsChecked == true)
+                else if (CheckTaxExemptionItem.IsChecked == true)
                 {
 
-                    // Taken only when more records are saved than rows are shown. Otherwise every
-                    // grid row is rebuilt in the else branch.
+                    // Taken only when more records are saved than rows are shown. Every grid row
+                    // is then rebuilt in the block below.
                     if (listSB_SMALL_ZNSBs != null && listSB_SMALL_ZNSBs.Count > this.ExemptionGridMSXMMX1Znsb.DataSource.Count)
                     {
 
 
                         for (int i = 0; i < listSB_SMALL_ZNSBs.Count; i++)
                         {
+                            bool kept = false;
                             // Every saved record is compared with every grid row.
                             foreach (var item in this.ExemptionGridMSXMMX1Znsb.DataSource)
                             {
                                 // A null ZJ on the grid row counts as a mismatch.
                                 if (listSB_SMALL_ZNSBs[i].ZJ != item.ZJ || item.ZJ == null)
                                 {
-                                    // The record built here is replaced on the next comparison and
-                                    // is not appended in this loop.
+                                    // The record built here is appended after the comparisons only
+                                    // if no grid row matches.
                                     sB_SMALL_ZNSBEntity = new SB_CWBB_GY_15LEntity();
                                     sB_SMALL_ZNSBEntity.CZWDBH = listSB_SMALL_ZNSBs[i].CZWDBH;
                                     sB_SMALL_ZNSBEntity.CZWDXH = Convert.ToInt16(num);
@@ -260,8 +263,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                 }
                                 else
                                 {  //修改自身
-                                    // Only a matching pair of saved record and grid row appends a
-                                    // record and advances num.
+                                    // A matching pair marks the saved record as kept. The grid row
+                                    // itself is appended with the other rows below.
                                     sB_SMALL_ZNSBEntity = new SB_CWBB_GY_15LEntity();
                                     sB_SMALL_ZNSBEntity.CZWDBH = CZWNDH;
                                     sB_SMALL_ZNSBEntity.CZWDXH = Convert.ToInt16(num);
@@ -294,13 +297,15 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                         sB_SMALL_ZNSBEntity.L10 = item.MSE;
                                     }
                                     sB_SMALL_ZNSBEntity.BES = item.BES;
-                                    listSB_SMALL_ZNSB.Add(sB_SMALL_ZNSBEntity);
-                                    num++;
+                                    kept = true;
                                 }
+                            }
+                            if (!kept)
+                            {
+                                listSB_SMALL_ZNSB.Add(sB_SMALL_ZNSBEntity);
                             }
                         }
                     }
-                    else
                     {
                         // One record per grid row, numbered consecutively from the num worked out
                         // above.
