@@ -324,27 +324,27 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 }
                 if (tiSmallVATFB.Visibility == Visibility.Visible)
                 {
-                    if (!string.IsNullOrEmpty(rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE))
+                    if (rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource.Count > 0 && !string.IsNullOrEmpty(rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE))
                     {
                         BMBDCZRYJZE = Convert.ToDouble(rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].BQKCE);
                     }
-                    if (!string.IsNullOrEmpty(rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].BQKCE))
+                    if (rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource.Count > 0 && !string.IsNullOrEmpty(rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].BQKCE))
                     {
                         BQKCE5 = Convert.ToDouble(rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].BQKCE);
                     }
-                    if (!string.IsNullOrEmpty(rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].QBHSSR))
+                    if (rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource.Count > 0 && !string.IsNullOrEmpty(rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].QBHSSR))
                     {
                         QBHSSR3 = Convert.ToDouble(rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].QBHSSR);
                     }
-                    if (!string.IsNullOrEmpty(rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].QBHSSR))
+                    if (rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource.Count > 0 && !string.IsNullOrEmpty(rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].QBHSSR))
                     {
                         QBHSSR5 = Convert.ToDouble(rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].QBHSSR);
                     }
-                    if (!string.IsNullOrEmpty(rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].HSXSE))
+                    if (rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource.Count > 0 && !string.IsNullOrEmpty(rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].HSXSE))
                     {
                         HSXSE3 = Convert.ToDouble(rdgM_SMALL_ZZSSBTESTFB1_JS3.DataSource[0].HSXSE);
                     }
-                    if (!string.IsNullOrEmpty(rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].HSXSE))
+                    if (rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource.Count > 0 && !string.IsNullOrEmpty(rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].HSXSE))
                     {
                         HSXSE5 = Convert.ToDouble(rdgM_SMALL_ZZSSBTESTFB1_JS5.DataSource[0].HSXSE);
                     }
@@ -468,8 +468,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     }
                 }
                 // Category "03" exceeds when either the goods threshold or the services threshold
-                // is exceeded. The inner checks then compare the service totals against zzsqzd,
-                // not zzsysfwqzd.
+                // is exceeded. The inner checks then compare the service totals against
+                // zzsysfwqzd.
                 if (CategoryCode == "03")
                 {
                     if (DYNSE5 > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsqzd) ||
@@ -487,10 +487,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                 newMessage = Common.NewMessageShow("11027021");
                                 return newMessage;
                             }
-                            else if (BQTDYWJSYNSE3 > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsqzd) ||
-                                     BQTDYWJSYNSE5 > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsqzd) ||
-                                     BQTDYWJSYNSE5JZ > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsqzd) ||
-                                     BQTDYWJSYNSEZZSXW > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsqzd))
+                            else if (BQTDYWJSYNSE3 > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsysfwqzd) ||
+                                     BQTDYWJSYNSE5 > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsysfwqzd) ||
+                                     BQTDYWJSYNSE5JZ > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsysfwqzd) ||
+                                     BQTDYWJSYNSEZZSXW > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsysfwqzd))
                             {
                                 if (XSEX3 != 0)
                                 {
@@ -506,10 +506,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                 newMessage = Common.NewMessageShow("11027036");
                                 return newMessage;
                             }
-                            else if (BQTDYWJSYNSE3 > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsqzd) ||
-                                     BQTDYWJSYNSE5 > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsqzd) ||
-                                     BQTDYWJSYNSE5JZ > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsqzd) ||
-                                     BQTDYWJSYNSEZZSXW > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsqzd))
+                            else if (BQTDYWJSYNSE3 > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsysfwqzd) ||
+                                     BQTDYWJSYNSE5 > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsysfwqzd) ||
+                                     BQTDYWJSYNSE5JZ > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsysfwqzd) ||
+                                     BQTDYWJSYNSEZZSXW > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsysfwqzd))
                             {
                                 if (XSEX5 != 0)
                                 {
@@ -531,12 +531,12 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                 return newMessage;
                             }
                         }
-                        // This runs when the service totals do not exceed zzsqzd, even though the
+                        // This runs when the service totals do not exceed zzsysfwqzd, even though the
                         // outer condition was met.
-                        if (!(BQTDYWJSYNSE3 > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsqzd) ||
-                              BQTDYWJSYNSE5 > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsqzd) ||
-                              BQTDYWJSYNSE5JZ > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsqzd) ||
-                              BQTDYWJSYNSEZZSXW > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsqzd)))
+                        if (!(BQTDYWJSYNSE3 > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsysfwqzd) ||
+                              BQTDYWJSYNSE5 > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsysfwqzd) ||
+                              BQTDYWJSYNSE5JZ > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsysfwqzd) ||
+                              BQTDYWJSYNSEZZSXW > Common.DataConvertTodouble(smallReportBaseLSBC.returnData.zzsysfwqzd)))
                         {
                             if (BQFSE3 != 0 || BQDCE3 != 0 || QBHSSR3 != 0 || BMBDCZRYJZE != 0 ||
                                 HSXSE3 != 0 || BMBDCZRYJZBDSE1 != 0 || BQFSE5 != 0 || BQDCE5 != 0 ||
@@ -658,8 +658,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     newMessage = Common.NewMessageShow("11027023");
                     return newMessage;
                 }
-                // The comparison is an exact double comparison with no rounding.
-                if (!IsCurrentLimitFlag && BQINJSHJ != JSXZZSSEHJ)
+                // Both sides are rounded to cents before the comparison.
+                if (!IsCurrentLimitFlag && Math.Round(BQINJSHJ, 2, MidpointRounding.AwayFromZero) != Math.Round(JSXZZSSEHJ, 2, MidpointRounding.AwayFromZero))
                 {
                     newMessage = Common.NewMessageShow("11027024");
                     return newMessage;
