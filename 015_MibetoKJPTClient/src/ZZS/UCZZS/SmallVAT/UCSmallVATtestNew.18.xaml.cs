@@ -174,6 +174,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     if (!string.IsNullOrEmpty(smallReportBaseLSBC.returnData.ysfwFpdkbhsxse))
                     { RealEstateDeductionAmount3.Text = Convert.ToDouble(smallReportBaseLSBC.returnData.ysfwFpdkbhsxse).ToString("N2"); }
                     else { this.RealEstateDeductionAmount3.Text = "0.00"; }
+                    this.RealEstateOtherAmount3.Text = "0.00";
                 }
                 else
                 {
