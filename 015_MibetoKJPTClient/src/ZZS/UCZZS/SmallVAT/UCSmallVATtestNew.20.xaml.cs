@@ -141,9 +141,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 						{
 							num14 = Convert.ToDouble(this.rdgM_SMALL_ZZSSBTESTZB.GetCellValue("4", "16", false));
 						}
-						// The cap stays 0 when |col 15| < |col 16|, unlike
-						// SetMainReportORowTColValue which also covers that case, so any positive
-						// claim is then fully cut back.
+						// The cap is chosen from columns 15 and 16 the same way as in
+						// SetMainReportORowTColValue.
 						if (Math.Abs(num13) >= Math.Abs(num14))
 						{
 							// When both values are negative the cap becomes the one with the
@@ -166,6 +165,25 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 								{
 									num15 = num14;
 								}
+							}
+						}
+						else if (num13 < 0.0 && num14 < 0.0)
+						{
+							num15 = num13;
+						}
+						else if (num13 >= 0.0 && num14 >= 0.0)
+						{
+							num15 = num14;
+						}
+						else
+						{
+							if (num13 > 0.0)
+							{
+								num15 = num13;
+							}
+							if (num14 > 0.0)
+							{
+								num15 = num14;
 							}
 						}
 						// The reduction reported in column 17 may not exceed the cap. Only when it
