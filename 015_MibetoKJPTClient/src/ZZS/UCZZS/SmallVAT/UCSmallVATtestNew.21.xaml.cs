@@ -172,10 +172,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     {
                         double wlkcdkhdkzyjfpje_dj = 0;
                         // The taxable 3% sales figure is the gross 3% amount minus the
-                        // tax-inclusive deduction, with the deduction converted to a net amount
-                        // first. Example: SR_6 = 1030 and BQFSE_6 = 103 give 103 / 1.03 = 100.00,
-                        // so 1030 - 100.00 = 930.00.
-                        wlkcdkhdkzyjfpje_dj = Math.Round((SR_6 - Math.Round(BQFSE_6 / (1 + 0.03), 2, MidpointRounding.AwayFromZero)), 2, MidpointRounding.AwayFromZero);
+                        // tax-inclusive deduction, converted to a net amount. Example:
+                        // SR_6 = 1030 and BQFSE_6 = 103 give 927 / 1.03 = 900.00.
+                        wlkcdkhdkzyjfpje_dj = Math.Round((SR_6 - BQFSE_6) / (1 + 0.03), 2, MidpointRounding.AwayFromZero);
                         rdgM_SMALL_ZZSSBTESTZB.SetCellValue(wlkcdkhdkzyjfpje_dj.ToString(), "5", "0");
                         rdgM_SMALL_ZZSSBTESTZB.SetCellValue(zkhdkzyjfpse_qt.ToString(), "5", "1");
                         rdgM_SMALL_ZZSSBTESTZB.SetCellValue(wlkcdkhdkzyjfpse.ToString(), "5", "2");
@@ -326,7 +325,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         rdgM_SMALL_ZZSSBTESTZB.SetCellValue(wlkcdkhdkzyjfpse.ToString(), "5", "2");
 
                         double ykcdkzyjfpbje_3qt_dj = 0;
-                        // Unlike the 3%-only branch, the deduction is subtracted before converting
+                        // As in the 3%-only branch, the deduction is subtracted before converting
                         // to net. Example: SR_5 = 1050 and BQFSE_5 = 105 give 945 / 1.05 = 900.00.
                         ykcdkzyjfpbje_3qt_dj = Math.Round((SR_5 - BQFSE_5) / (1 + 0.05), 2, MidpointRounding.AwayFromZero);
                         rdgM_SMALL_ZZSSBTESTZB.SetCellValue(ykcdkzyjfpbje_3qt_dj.ToString(), "5", "3");
@@ -456,8 +455,11 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         yjsdjse_dj = Math.Round(tgms_ykjs_qt * 0.03 + tgms_ykjs_qt_5 * 0.05, 2, MidpointRounding.AwayFromZero);
                         rdgM_SMALL_ZZSSBTESTZB.SetCellValue(yjsdjse_dj.ToString(), "5", "18");
 
-                        // Row 1 of the 3% schedule is not written in this branch. Only the 5%
-                        // schedule gets its row 1, and only when that amount is non-zero.
+                        // Row 1 of each schedule is written only when that amount is non-zero.
+                        if (Common.DataConvertTodouble(BHSSREWR_6.ToString()) != 0)
+                        {
+                            rdgM_SMALL_ZZSSBTESTFB1_KC3.SetCellValue(BHSSREWR_6.ToString(), "1", "0");
+                        }
                         rdgM_SMALL_ZZSSBTESTFB1_KC3.SetCellValue(QCYE_6.ToString(), "2", "0");
                         rdgM_SMALL_ZZSSBTESTFB1_KC3.SetCellValue(BQFSE_6.ToString(), "3", "0");
                         rdgM_SMALL_ZZSSBTESTFB1_JS3.SetCellValue(SR_6.ToString(), "1", "0");
