@@ -373,19 +373,19 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             // Writing the text without commas raises TextChanged again on the same
                             // field. The second pass finds no commas and parses the same value.
                             if (DeductibleItemOpeningBalance3.Text.Contains(",")) DeductibleItemOpeningBalance3.Text = DeductibleItemOpeningBalance3.Text.Replace(",", "");
-                            QCYE = Convert.ToDouble(DeductibleItemOpeningBalance3.Text);
+                            double.TryParse(DeductibleItemOpeningBalance3.Text, out QCYE);
                         }
                         double BQFSE = 0;
                         if (!string.IsNullOrEmpty(DeductibleItemCurrentAmount3.Text))
                         {
                             if (DeductibleItemCurrentAmount3.Text.Contains(",")) DeductibleItemCurrentAmount3.Text = DeductibleItemCurrentAmount3.Text.Replace(",", "");
-                            BQFSE = Convert.ToDouble(DeductibleItemCurrentAmount3.Text);
+                            double.TryParse(DeductibleItemCurrentAmount3.Text, out BQFSE);
                         }
                         double KCQQBHSSR = 0;
                         if (!string.IsNullOrEmpty(DeductibleItemPriorPeriodAmount3.Text))
                         {
                             if (DeductibleItemPriorPeriodAmount3.Text.Contains(",")) DeductibleItemPriorPeriodAmount3.Text = DeductibleItemPriorPeriodAmount3.Text.Replace(",", "");
-                            KCQQBHSSR = Convert.ToDouble(DeductibleItemPriorPeriodAmount3.Text);
+                            double.TryParse(DeductibleItemPriorPeriodAmount3.Text, out KCQQBHSSR);
                         }
                         // The current deducted amount is the smaller of the prior-period figure
                         // and the available balance (opening balance plus the current amount). For
@@ -411,19 +411,19 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         if (!string.IsNullOrEmpty(DeductibleItemOpeningBalance5.Text))
                         {
                             if (DeductibleItemOpeningBalance5.Text.Contains(",")) DeductibleItemOpeningBalance5.Text = DeductibleItemOpeningBalance5.Text.Replace(",", "");
-                            QCYE = Convert.ToDouble(DeductibleItemOpeningBalance5.Text);
+                            double.TryParse(DeductibleItemOpeningBalance5.Text, out QCYE);
                         }
                         double BQFSE = 0;
                         if (!string.IsNullOrEmpty(DeductibleItemCurrentAmount5.Text))
                         {
                             if (DeductibleItemCurrentAmount5.Text.Contains(",")) DeductibleItemCurrentAmount5.Text = DeductibleItemCurrentAmount5.Text.Replace(",", "");
-                            BQFSE = Convert.ToDouble(DeductibleItemCurrentAmount5.Text);
+                            double.TryParse(DeductibleItemCurrentAmount5.Text, out BQFSE);
                         }
                         double KCQQBHSSR = 0;
                         if (!string.IsNullOrEmpty(DeductibleItemPriorPeriodAmount5.Text))
                         {
                             if (DeductibleItemPriorPeriodAmount5.Text.Contains(",")) DeductibleItemPriorPeriodAmount5.Text = DeductibleItemPriorPeriodAmount5.Text.Replace(",", "");
-                            KCQQBHSSR = Convert.ToDouble(DeductibleItemPriorPeriodAmount5.Text);
+                            double.TryParse(DeductibleItemPriorPeriodAmount5.Text, out KCQQBHSSR);
                         }
                         var jksm = QCYE + BQFSE;
                         if (KCQQBHSSR > jksm)
