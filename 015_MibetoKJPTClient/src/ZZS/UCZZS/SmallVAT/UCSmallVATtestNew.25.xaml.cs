@@ -231,7 +231,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 else
                 {
                     // Example: 3% row 1000.00 and 5% row 500.00 need exempt sales of 1500.00.
-                    double tgmsfw_hj = xbgz + xbhj;    //小规模提供免税服务
+                    double tgmsfw_hj = Math.Round(xbgz + xbhj, 2, MidpointRounding.AwayFromZero);    //小规模提供免税服务
                     if (CheckTaxExemptionItem.IsChecked == false && tgmsfw_hj != 0)//未勾选免税优惠项目时小规模提供免税服务不应填报    11027030
                     {
                         message = Common.NewMessageShow("11027030");
