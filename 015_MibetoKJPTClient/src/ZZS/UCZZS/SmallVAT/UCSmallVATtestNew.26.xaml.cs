@@ -320,7 +320,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
             WrapPanel itemRow7 = new WrapPanel();
             txtxm7 = CreateTextBlock(itemRow7);
-            TransferExemptServiceAmount5 = CreateAmountBox(itemRow7, null);
+            TransferExemptServiceAmount5 = CreateAmountBox(itemRow7, Text_TextChanged);
             AppendLayoutRow(SalesGrid, itemRow7);
 
             WrapPanel itemRow8 = new WrapPanel();
