@@ -23,7 +23,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
 
         public void LoadTable()
         {
-            // Runs on a thread-pool thread through BeginInvoke, so LoadTable returns before the
+            // Runs on the UI thread through Dispatcher.BeginInvoke, so LoadTable returns before the
             // tables are loaded. Any failure is caught below and handled on the UI thread.
             Action action = () =>
             {
@@ -135,8 +135,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 }
                 catch (Exception eex)
                 {
-                    // This is the only step marshalled back to the Dispatcher. The write-back, the
-                    // message box and closing the tab all run there after a failure.
+                    // The write-back, the message box and closing the tab all run on the
+                    // Dispatcher after a failure.
                     this.Dispatcher.Invoke(new Action(delegate
                     {
                         Common.ExecuteDataWriteBack("数据统计", strTZLR, App.SelectedQYXX.QYSH, "false", eex.Message);
@@ -145,9 +145,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     }));
                 }
             };
-            // Nothing ever calls EndInvoke. Only the catch block above reports errors from the
-            // worker.
-            action.BeginInvoke(null, null);
+            // Only the catch block above reports errors from the queued action.
+            this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, action);
         }
     }
 }
