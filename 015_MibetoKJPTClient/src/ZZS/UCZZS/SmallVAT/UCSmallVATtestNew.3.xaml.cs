@@ -76,6 +76,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     ChangeButtonStatus(FillStatus);
                     Common.ExecuteDataWriteBack("数据统计", strTZLR, App.SelectedQYXX.QYSH, "false", "保存失败");
                     Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "保存失败。");
+                    return;
                 }
                 //美化处理
                 if (pageStatus == 1)
