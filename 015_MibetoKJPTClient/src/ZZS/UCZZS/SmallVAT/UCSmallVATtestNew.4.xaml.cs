@@ -176,8 +176,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         string iskk = null;
                         string yzpzxh = null;
 
-                        // Any return code other than "100" leaves the list empty, so the loop
-                        // below sends nothing and the success message is still shown.
+                        // Any return code other than "100" closes the loading window and shows
+                        // the service's message without sending any payment.
                         if (sReturnCode.Equals("100"))
                         {
                             XmlNode _firstNode = docXml.SelectSingleNode("taxML/business/returnData/kkxx");
@@ -228,6 +228,12 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             }
 
 
+                        }
+                        else
+                        {
+                            ldwindow.Close();
+                            Common.ShowErrorMesssgeBoxMibeto(sMessage);
+                            return;
                         }
                         // Payments are sent in the order the service returned the items; the first
                         // failure stops the loop, so items paid before it stay paid and the
