@@ -290,9 +290,9 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                             {
                                 DateTime currentDateTime = Common.GetServerDataTime();
                                 // The query window runs from the first day of the server month one
-                                // year ago to the last day of the previous month. For example, a
+                                // year ago to the last day of the server month. For example, a
                                 // server date of 2024-03-15 gives KSRQ 2023-03-01 and JSRQ
-                                // 2024-02-29. Server time is used, not DateTime.Now, so a wrong
+                                // 2024-03-31. Server time is used, not DateTime.Now, so a wrong
                                 // local clock cannot move this window.
                                 KSRQ = new DateTime(currentDateTime.Year, currentDateTime.Month, 1).AddYears(-1);
                                 JSRQ = KSRQ.AddMonths(1).AddDays(-1).AddYears(1);
