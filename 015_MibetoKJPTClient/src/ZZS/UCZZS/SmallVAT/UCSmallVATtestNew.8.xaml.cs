@@ -304,10 +304,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                 // The amount actually deducted this period starts equal to the
                                 // opening balance.
                                 entity.BQSJDJSE = item.qcye;
-                                // Items whose code contains this document number go to their own
+                                // Items whose name contains this document number go to their own
                                 // panel and tick its box. All other items go to the general relief
                                 // panel.
-                                if (item.jsxzdm.Contains("财税〔2012〕15号"))
+                                if (!string.IsNullOrEmpty(item.jsxzmc) && item.jsxzmc.Contains("财税〔2012〕15号"))
                                 {
                                     Control.TaxSksbjsyhxmReduction(this.wpsksbjsContent, Mibeto.KJPT.ClientEntity.BaseEntity.BaseEntityState.Added, entity);
                                     this.ckSKSBJSYHXM.IsChecked = true;
