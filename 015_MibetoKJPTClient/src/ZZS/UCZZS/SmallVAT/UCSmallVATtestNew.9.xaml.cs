@@ -612,9 +612,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             {
                 str = str.Substring(1, str.Length - 1);
             }
-            // A lone "," has already become "" above, so this check never matches and
-            // Convert.ToDecimal("") throws FormatException.
-            if (str == ",")
+            // A lone "," has become "" above and ",," has become ","; both are converted as zero.
+            if (str == "" || str == ",")
             {
                 str = "0";
             }
