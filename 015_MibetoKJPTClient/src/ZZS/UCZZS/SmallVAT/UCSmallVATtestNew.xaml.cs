@@ -118,8 +118,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
             strTZLR = "网上申报>纳税申报>小规模增值税>常规申报-打开";//设置退出原因
             try
             {
-                // The parameterless constructor never assigns pageStatus, so it keeps its initial
-                // value of 1 while the log and exit text name regular filing.
+                // The parameterless constructor selects regular filing, matching the log and exit text.
+                pageStatus = 0;
                 BackgroundWorker ReportLoadingWorker = new BackgroundWorker();
                 ReportLoadingWorker.DoWork += new DoWorkEventHandler(ReportLoadingWorker_DoWork);
                 ReportLoadingWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ReportLoadingWorker_RunWorkerCompleted);
