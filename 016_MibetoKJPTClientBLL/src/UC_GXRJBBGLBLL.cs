@@ -118,12 +118,14 @@ namespace Mibeto.KJPT.ClientBLL
                 List<UC_GXRJBBGLEntity> UC_GXRJBBGLEntityList = this.QueryUC_GXRJBBGLAll();
                 if(UC_GXRJBBGLEntityList != null)
                 {
+                    bool found = false;
                     foreach(var item in UC_GXRJBBGLEntityList)
                     {
                         //如果是要设置的 就设为有效
                         if(item.ZJ.Equals(UC_GXRJBBGLEntity.ZJ))
                         {
                             item.QYBZ = 1;
+                            found = true;
                             // Looks up by the argument's ZJ, which equals item.ZJ here. That row
                             // came from the list, so it is updated rather than inserted.
                             if(this.QueryUC_GXRJBBGLByGUID(UC_GXRJBBGLEntity.ZJ) == null)
@@ -140,6 +142,11 @@ namespace Mibeto.KJPT.ClientBLL
                             item.QYBZ = 0;
                             this.UpdateUC_GXRJBBGL(item);
                         }
+                    }
+                    if(!found)
+                    {
+                        UC_GXRJBBGLEntity.QYBZ = 1;
+                        this.InsertUC_GXRJBBGL(UC_GXRJBBGLEntity);
                     }
                 }
                 else//一次没插入过 就直接插入
