@@ -86,6 +86,10 @@ namespace Mibeto.KJPT.ClientBLL
         {
             try
             {
+                if (_baseDALEntity != null)
+                {
+                    dal.SetDALConfig(_baseDALEntity);
+                }
                 return dal.QueryUC_SB_GY_18LAll();
             }
             catch (Exception ex)
