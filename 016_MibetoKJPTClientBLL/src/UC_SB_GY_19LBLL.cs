@@ -91,9 +91,12 @@ namespace Mibeto.KJPT.ClientBLL
         {
             try
             {
-                // Unlike the other methods, no configuration is applied here. The list comes from
-                // whatever database the data layer was last set to, for example by an earlier call
-                // on this instance.
+                // As in the other methods, the stored configuration is applied before the query.
+                if (this._baseDALEntity != null)
+                {
+                    dal.SetDALConfig(this._baseDALEntity);
+                }
+
                 return dal.QueryUC_SB_GY_19LAll();
             }
             catch (Exception Ex)
