@@ -48,7 +48,7 @@ namespace Mibeto.KJPT.ClientBLL
 
         /// <summary>
         /// Private, so the data layer is reached only through the methods below. Every one of them
-        /// applies the stored configuration first, except the list-all query.
+        /// applies the stored configuration first.
         /// </summary>
         private UC_SB_GY_1LDAL dal = new UC_SB_GY_1LDAL();
 
@@ -91,9 +91,11 @@ namespace Mibeto.KJPT.ClientBLL
         {
             try
             {
-                // No configuration is applied before this call. The result depends on what the
-                // data layer was last set to, for example by an earlier call on this same
-                // instance.
+                if (this._baseDALEntity != null)
+                {
+                    dal.SetDALConfig(this._baseDALEntity);
+                }
+
                 return dal.QueryUC_SB_GY_1LAll();
             }
             catch (Exception Ex)
