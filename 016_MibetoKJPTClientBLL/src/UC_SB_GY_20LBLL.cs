@@ -91,9 +91,11 @@ namespace Mibeto.KJPT.ClientBLL
         {
             try
             {
-                // Unlike its neighbours, this method applies no configuration. It reads from
-                // whichever database the data layer was last pointed at, for example by an earlier
-                // call on this instance.
+                if (this._baseDALEntity != null)
+                {
+                    dal.SetDALConfig(this._baseDALEntity);
+                }
+
                 return dal.QueryUC_SB_GY_20LAll();
             }
             catch (Exception Ex)
