@@ -91,9 +91,12 @@ namespace Mibeto.KJPT.ClientBLL
         {
             try
             {
-                // This method applies no configuration, unlike the others. The list comes from
-                // whatever database the data layer was last set to, for example by an earlier call
-                // on this instance.
+                // Like the others, this method applies the stored configuration when there is one.
+                if (this._baseDALEntity != null)
+                {
+                    dal.SetDALConfig(this._baseDALEntity);
+                }
+
                 return dal.QueryUC_SB_GY_21LAll();
             }
             catch (Exception Ex)
