@@ -92,9 +92,12 @@ namespace Mibeto.KJPT.ClientBLL
         {
             try
             {
-                // Here, unlike the other methods, no configuration is applied. Records come from
-                // whatever database the data layer was last pointed at, for example by an earlier
-                // call on this instance.
+                // As in the other methods, the stored configuration is applied before reading.
+                if (this._baseDALEntity != null)
+                {
+                    dal.SetDALConfig(this._baseDALEntity);
+                }
+
                 return dal.QueryUC_SB_GY_22LAll();
             }
             catch (Exception Ex)
