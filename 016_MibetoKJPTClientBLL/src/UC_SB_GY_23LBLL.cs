@@ -92,9 +92,12 @@ namespace Mibeto.KJPT.ClientBLL
         {
             try
             {
-                // No configuration is applied before this query, unlike the other methods. It
-                // reads from whichever database the data layer was last set to, for example by an
-                // earlier call on this instance.
+                // The stored configuration is applied before this query, as in the other methods.
+                if (this._baseDALEntity != null)
+                {
+                    dal.SetDALConfig(this._baseDALEntity);
+                }
+
                 return dal.QueryUC_SB_GY_23LAll();
             }
             catch (Exception Ex)
