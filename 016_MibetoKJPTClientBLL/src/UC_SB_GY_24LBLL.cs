@@ -91,9 +91,12 @@ namespace Mibeto.KJPT.ClientBLL
         {
             try
             {
-                // Unlike the rest, this call applies no configuration. The list comes from
-                // whatever database the data layer was last pointed at, for example by an earlier
-                // call on this instance.
+                // Like the rest, this call applies the stored configuration when there is one.
+                if (this._baseDALEntity != null)
+                {
+                    dal.SetDALConfig(this._baseDALEntity);
+                }
+
                 return dal.QueryUC_SB_GY_24LAll();
             }
             catch (Exception Ex)
