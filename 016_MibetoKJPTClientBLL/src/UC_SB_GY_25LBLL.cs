@@ -92,9 +92,12 @@ namespace Mibeto.KJPT.ClientBLL
         {
             try
             {
-                // This method applies no configuration, unlike the others. It reads from whatever
-                // database the data layer was last set to, for example by an earlier call on this
-                // instance.
+                // Like the other methods, this applies the stored configuration when one is set.
+                if (this._baseDALEntity != null)
+                {
+                    dal.SetDALConfig(this._baseDALEntity);
+                }
+
                 return dal.QueryUC_SB_GY_25LAll();
             }
             catch (Exception Ex)
