@@ -91,9 +91,14 @@ namespace Mibeto.KJPT.ClientBLL
         {
             try
             {
-                // Unlike the other methods, this one applies no configuration. Records come from
-                // whichever database the data layer was last pointed at, for example by an earlier
-                // call on this instance.
+                // Like the other methods, this one applies the stored configuration first. If none
+                // was stored, records come from whichever database the data layer was last pointed
+                // at.
+                if (this._baseDALEntity != null)
+                {
+                    dal.SetDALConfig(this._baseDALEntity);
+                }
+
                 return dal.QueryUC_SB_GY_26LAll();
             }
             catch (Exception Ex)
