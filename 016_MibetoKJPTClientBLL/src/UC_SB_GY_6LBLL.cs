@@ -82,6 +82,10 @@ namespace Mibeto.KJPT.ClientBLL
         {
             try
             {
+                if (_baseDALEntity != null)
+                {
+                    dal.SetDALConfig(_baseDALEntity);
+                }
                 return dal.QueryUC_SB_GY_6LAll();
             }
             catch (Exception ex)
