@@ -77,7 +77,11 @@ namespace Mibeto.KJPT.ClientBLL
         {
             try
             {
-                // Unlike the other methods, this one does not apply _baseDALEntity first.
+                // Like the other methods, this one applies _baseDALEntity first.
+                if (this._baseDALEntity != null)
+                {
+                    this.dal.SetDALConfig(_baseDALEntity);
+                }
                 return this.dal.QueryUC_SB_GY_SBZBAll();
             }
             catch (Exception ex)
