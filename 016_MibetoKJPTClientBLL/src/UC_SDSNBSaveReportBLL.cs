@@ -370,11 +370,15 @@ namespace Mibeto.KJPT.ClientBLL
                     UC_SB_SDSNBA105091MX4BLL uc_sb_sdsnba105091_mx4_bll = new UC_SB_SDSNBA105091MX4BLL();
                     foreach (UC_SB_SDSNBA105091MX4Entity uc_sb_sdsnba105091_mx4Entity in listUC_SB_SDSNBA105091MX4Entity)
                     {
-                        // This table is the reverse of its neighbours. Modify updates the row, and
-                        // every other state, Delete included, is inserted.
+                        // Modify updates the row, Delete removes it by ZJ, and every other
+                        // state is inserted.
                         if (uc_sb_sdsnba105091_mx4Entity.BES == BaseEntity.BaseEntityState.Modify)
                         {
                             uc_sb_sdsnba105091_mx4_bll.UpdateUC_SB_SDSNBA105091MX4(uc_sb_sdsnba105091_mx4Entity);
+                        }
+                        else if (uc_sb_sdsnba105091_mx4Entity.BES == BaseEntity.BaseEntityState.Delete)
+                        {
+                            uc_sb_sdsnba105091_mx4_bll.DeleteUC_SB_SDSNBA105091MX4(uc_sb_sdsnba105091_mx4Entity.ZJ);
                         }
                         else
                         {
