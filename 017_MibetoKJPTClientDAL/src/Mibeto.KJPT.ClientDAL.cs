@@ -134,9 +134,9 @@ namespace Mibeto.KJPT.ClientDAL
             }
             try
             {
-                // The reader is never closed, and OLE DB allows one open reader per connection, so
-                // the next command on the shared connection can fail until it is released.
-                OleDbDataReader reader = command.ExecuteReader();
+                // The reader is closed after the loop, because OLE DB allows one open reader per
+                // connection and the next command on the shared connection would otherwise fail.
+                using (OleDbDataReader reader = command.ExecuteReader())
                 while (reader.Read())
                 {
                     // The nonPublic flag allows T to have a private parameterless constructor; a T
@@ -227,7 +227,7 @@ namespace Mibeto.KJPT.ClientDAL
             command.CommandType = ct;
             try
             {
-                OleDbDataReader reader = command.ExecuteReader();
+                using (OleDbDataReader reader = command.ExecuteReader())
                 while (reader.Read())
                 {
                     T local = (T) Activator.CreateInstance(typeof(T), true);
