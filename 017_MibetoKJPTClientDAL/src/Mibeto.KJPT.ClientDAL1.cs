@@ -126,9 +126,9 @@ namespace Mibeto.KJPT.ClientDAL
             }
             try
             {
-                // The reader is left open, which can block the next command on the same shared
-                // connection.
-                OleDbDataReader reader = command.ExecuteReader();
+                // The reader is closed when reading ends or fails, so the shared connection is
+                // free for the next command.
+                using (OleDbDataReader reader = command.ExecuteReader())
                 while (reader.Read())
                 {
                     // T needs a parameterless constructor, public or private.
@@ -210,7 +210,7 @@ namespace Mibeto.KJPT.ClientDAL
             command.CommandType = ct;
             try
             {
-                OleDbDataReader reader = command.ExecuteReader();
+                using (OleDbDataReader reader = command.ExecuteReader())
                 while (reader.Read())
                 {
                     T local = (T) Activator.CreateInstance(typeof(T), true);
