@@ -138,7 +138,7 @@ namespace Mibeto.KJPT.Update.Client.DAL
                 {
                     strSql += "[BBH],";
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != new DateTime())
                 {
                     strSql += "[GXSJ],";
                 }
@@ -160,7 +160,7 @@ namespace Mibeto.KJPT.Update.Client.DAL
                     strSql += "@BBH,";
                     parms.Add(new OleDbParameter("@BBH", entity.BBH));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != new DateTime())
                 {
                     strSql += "@GXSJ,";
                     parms.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -194,9 +194,9 @@ namespace Mibeto.KJPT.Update.Client.DAL
         /// <returns>是否成功</returns>
         public int UpdateUC_RJBBGL(UC_RJBBGLEntity entity)
         {
-            // Updates the row whose ZJ matches. A null BBH or QYBZ is written as NULL, so every
-            // field the caller leaves unset clears that column instead of keeping its stored
-            // value.
+            // Updates the row whose ZJ matches. A null BBH or QYBZ is written as NULL, so those
+            // columns are cleared when unset; an unset GXSJ (the default DateTime) keeps its
+            // stored value.
             try
             {
                 string strSql = "update [UC_RJBBGL] set ";
@@ -211,7 +211,7 @@ namespace Mibeto.KJPT.Update.Client.DAL
                     strSql += "[BBH] = @BBH,";
                     parms.Add(new OleDbParameter("@BBH", DBNull.Value));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != new DateTime())
                 {
                     strSql += "[GXSJ] = @GXSJ,";
                     parms.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
