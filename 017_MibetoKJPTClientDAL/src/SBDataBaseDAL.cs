@@ -202,7 +202,7 @@ namespace Mibeto.KJPT.ClientDAL
             }
             try
             {
-                OleDbDataReader dr = cmd.ExecuteReader();
+                using (OleDbDataReader dr = cmd.ExecuteReader())
                 while (dr.Read())
                 {
                     // true allows a non-public parameterless constructor on T.
@@ -298,7 +298,7 @@ namespace Mibeto.KJPT.ClientDAL
             cmd.CommandType = ct;
             try
             {
-                OleDbDataReader dr = cmd.ExecuteReader();
+                using (OleDbDataReader dr = cmd.ExecuteReader())
                 while (dr.Read())
                 {
                     T o = (T)Activator.CreateInstance(typeof(T), true);
