@@ -182,6 +182,10 @@ namespace Mibeto.KJPT.ClientDAL
             // already be set, because its State is read here.
             if (_isOpenConnection || _conn.State == ConnectionState.Closed)
             {
+                if (_isOpenConnection && _conn != null)
+                {
+                    _conn.Dispose();
+                }
                 OpenConnection();
             }
             SQLiteCommand cmd = new SQLiteCommand(Sql, _conn);
@@ -223,6 +227,10 @@ namespace Mibeto.KJPT.ClientDAL
             List<T> t = new List<T>();
             if (_isOpenConnection || _conn.State == ConnectionState.Closed)
             {
+                if (_isOpenConnection && _conn != null)
+                {
+                    _conn.Dispose();
+                }
                 OpenConnection();
             }
             SQLiteCommand cmd = new SQLiteCommand(Sql, _conn);
@@ -237,7 +245,7 @@ namespace Mibeto.KJPT.ClientDAL
             }
             try
             {
-                SQLiteDataReader dr = cmd.ExecuteReader();
+                using (cmd) using (SQLiteDataReader dr = cmd.ExecuteReader())
                 while (dr.Read())
                 {
                     // Passing true allows a non-public parameterless constructor, and T must have
@@ -329,6 +337,10 @@ namespace Mibeto.KJPT.ClientDAL
             List<T> t = new List<T>();
             if (_isOpenConnection || _conn.State == ConnectionState.Closed)
             {
+                if (_isOpenConnection && _conn != null)
+                {
+                    _conn.Dispose();
+                }
                 OpenConnection();
             }
             SQLiteCommand cmd = new SQLiteCommand(Sql, _conn);
@@ -339,7 +351,7 @@ namespace Mibeto.KJPT.ClientDAL
             cmd.CommandType = ct;
             try
             {
-                SQLiteDataReader dr = cmd.ExecuteReader();
+                using (cmd) using (SQLiteDataReader dr = cmd.ExecuteReader())
                 while (dr.Read())
                 {
                     T o = (T)Activator.CreateInstance(typeof(T), true);
