@@ -90,6 +90,7 @@ namespace Mibeto.KJPT.ClientDAL
             {
                 // Requires BeginTransaction to have been called; otherwise _tansaction is null.
                 _tansaction.Commit();
+                _tansaction = null;
             }
             catch (Exception ex)
             {
@@ -105,6 +106,7 @@ namespace Mibeto.KJPT.ClientDAL
             try
             {
                 _tansaction.Rollback();
+                _tansaction = null;
             }
             catch (Exception ex)
             {
@@ -138,8 +140,10 @@ namespace Mibeto.KJPT.ClientDAL
         {
             try
             {
-                // Requires BeginTransaction to have been called earlier.
-                _tansaction.Dispose();
+                if (_tansaction != null)
+                {
+                    _tansaction.Dispose();
+                }
             }
             catch (Exception ex)
             {
@@ -235,8 +239,7 @@ namespace Mibeto.KJPT.ClientDAL
 
             try
             {
-                OleDbDataReader reader = com.ExecuteReader();
-
+                using (OleDbDataReader reader = com.ExecuteReader())
                 while (reader.Read())
                 {
                     // Passing true for nonPublic lets T use a private parameterless constructor,
@@ -343,8 +346,7 @@ namespace Mibeto.KJPT.ClientDAL
 
             try
             {
-                OleDbDataReader reader = com.ExecuteReader();
-
+                using (OleDbDataReader reader = com.ExecuteReader())
                 while (reader.Read())
                 {
                     T Entity = (T)Activator.CreateInstance(typeof(T), true);
