@@ -159,7 +159,7 @@ namespace Mibeto.KJPT.ClientDAL
                 {
                     commandText += @"[GXBZ],";
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     commandText += @"[GXSJ],";
                 }
@@ -189,7 +189,7 @@ namespace Mibeto.KJPT.ClientDAL
                     commandText += @"@GXBZ,";
                     nowParamsList.Add(new OleDbParameter("@GXBZ", entity.GXBZ));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     commandText += @"@GXSJ,";
                     nowParamsList.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -239,7 +239,7 @@ namespace Mibeto.KJPT.ClientDAL
                     commandText += @"GXBZ = @GXBZ,";
                     nowParamsList.Add(new OleDbParameter("@GXBZ", entity.GXBZ));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     commandText += @"GXSJ = @GXSJ,";
                     nowParamsList.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
