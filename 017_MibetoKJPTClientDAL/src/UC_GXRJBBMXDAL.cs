@@ -161,7 +161,7 @@ namespace Mibeto.KJPT.ClientDAL
                 {
                     commandText += @"[GXBZ],";
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     commandText += @"[GXSJ],";
                 }
@@ -192,7 +192,7 @@ namespace Mibeto.KJPT.ClientDAL
                     commandText += @"@GXBZ,";
                     nowParamsList.Add(new OleDbParameter("@GXBZ", entity.GXBZ));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     commandText += @"@GXSJ,";
                     nowParamsList.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -242,7 +242,7 @@ namespace Mibeto.KJPT.ClientDAL
                     commandText += @"GXBZ = @GXBZ,";
                     nowParamsList.Add(new OleDbParameter("@GXBZ", entity.GXBZ));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     commandText += @"GXSJ = @GXSJ,";
                     nowParamsList.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
