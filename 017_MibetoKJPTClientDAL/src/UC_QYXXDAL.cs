@@ -28,6 +28,8 @@ namespace Mibeto.KJPT.ClientDAL
             entityMap.Add("LXDZ", "LXDZ");
             entityMap.Add("LXR", "LXR");
             entityMap.Add("QYBZ", "QYBZ");
+            entityMap.Add("QYJYDZ", "QYJYDZ");
+            entityMap.Add("SWJGBM", "SWJGBM");
             entityMap.Add("QYMC", "QYMC");
             entityMap.Add("QYSH", "QYSH");
             entityMap.Add("YHZH", "YHZH");
@@ -133,7 +135,7 @@ namespace Mibeto.KJPT.ClientDAL
 				    sql_str += " and [GXR] like '%'+@GXR+'%'";
 				    param.Add(new OleDbParameter("@GXR", entity.GXR));
 			    }
-				// Unlike insert and update, the screen treats the default DateTime as "not given".
+				// As in insert and update, the screen treats the default DateTime as "not given".
 				// An unset GXSJ therefore adds no filter. When it is set, it must match the stored
 				// text exactly, to the second.
 				if (entity.GXSJ != new DateTime())
@@ -165,8 +167,6 @@ namespace Mibeto.KJPT.ClientDAL
 				    sql_str += " and [QYBZ] = @QYBZ";
 				    param.Add(new OleDbParameter("@QYBZ", entity.QYBZ));
 			    }
-				// QYJYDZ and SWJGBM are filtered here and written by insert and update, but they
-				// are not in entityMap.
 				if (!string.IsNullOrEmpty(entity.QYJYDZ))
 			    {
 				    sql_str += " and [QYJYDZ] like '%'+@QYJYDZ+'%'";
@@ -284,10 +284,9 @@ namespace Mibeto.KJPT.ClientDAL
                 {
                     sql_str += "[GXR],";
                 }
-                // GXSJ is a DateTime, a value type, so this comparison with null is always true.
-                // GXSJ is therefore always inserted. An unset value is written as 0001/01/01
-                // 00:00:00.
-                if (entity.GXSJ != null)
+                // GXSJ is a DateTime, a value type, so an unset value is the default DateTime and
+                // leaves the column out.
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     sql_str += "[GXSJ],";
                 }
@@ -342,8 +341,7 @@ namespace Mibeto.KJPT.ClientDAL
                     sql_str += "[ISFWSKQY],";
                 }
                 // Drops the trailing comma left by the last column added. If no column was added,
-                // this instead cuts the "(" and the statement becomes malformed. In practice GXSJ
-                // is always added, so at least one column is always present.
+                // this instead cuts the "(" and the statement becomes malformed.
                 sql_str = sql_str.Substring(0, sql_str.Length - 1);
 
                 sql_str += ") values (";
@@ -383,9 +381,9 @@ namespace Mibeto.KJPT.ClientDAL
                     sql_str += "@GXR,";
                     param.Add(new OleDbParameter("@GXR", entity.GXR));
                 }
-                // Same rule as the column list: GXSJ always gets a placeholder and a parameter.
-                // That keeps its position matched with the always-present [GXSJ] column.
-                if (entity.GXSJ != null)
+                // Same rule as the column list, which keeps the GXSJ placeholder and parameter
+                // matched with the [GXSJ] column.
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     sql_str += "@GXSJ,";
                     // The date is sent as text in year/month/day 24-hour form, so stored values
@@ -540,9 +538,9 @@ namespace Mibeto.KJPT.ClientDAL
                     sql_str += "GXR = @GXR,";
                     param.Add(new OleDbParameter("@GXR", entity.GXR));
                 }
-                // As in insert, GXSJ is always set, because a DateTime is never null. An unset
-                // value overwrites the stored time with 0001/01/01 00:00:00.
-                if (entity.GXSJ != null)
+                // As in insert, an unset GXSJ (the default DateTime) leaves the stored time
+                // unchanged.
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     sql_str += "GXSJ = @GXSJ,";
                     param.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -603,7 +601,7 @@ namespace Mibeto.KJPT.ClientDAL
                     param.Add(new OleDbParameter("@ISFWSKQY", entity.ISFWSKQY));
                 }
                 // Removes the trailing comma. The set list is never empty, because the BYZD fields
-                // and GXSJ are always appended.
+                // are always appended.
                 sql_str = sql_str.Substring(0, sql_str.Length - 1);
 
                 // ZJ is the key and only selects the row; it is never part of the set list. A null
