@@ -186,7 +186,7 @@ namespace Mibeto.KJPT.ClientDAL
 				{
 					insertString += "[GXR],";
 				}
-				if (entity.GXSJ != null)
+				if (entity.GXSJ != null && entity.GXSJ != new DateTime())
 				{
 					insertString += "[GXSJ],";
 				}
@@ -226,7 +226,7 @@ namespace Mibeto.KJPT.ClientDAL
                     // them positionally.
                     paraList.Add(new OleDbParameter("@GXR", entity.GXR));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     insertString +="@GXSJ,";
                     // Timestamps are stored as text at seconds resolution, and this format is what
@@ -290,7 +290,7 @@ namespace Mibeto.KJPT.ClientDAL
                     updateString +="GXR = @GXR,";
                     paraList.Add(new OleDbParameter("@GXR", entity.GXR));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     updateString +="GXSJ = @GXSJ,";
                     paraList.Add(new OleDbParameter("@GXSJ",entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
