@@ -106,9 +106,8 @@ namespace Mibeto.KJPT.ClientDAL
                     paraList.Add(new SQLiteParameter("@gxsj", entity.gxsj));
                 }
                     
-                // Because of "|| true" this condition always holds, so every screen filters on id,
-                // including when the caller set no id.
-                if (entity.id != null || true)
+                // id filters only when the caller set it.
+                if (entity.id != null)
                 {
                     sql += " and [id] = @id";
                     paraList.Add(new SQLiteParameter("@id", entity.id));
@@ -165,9 +164,8 @@ namespace Mibeto.KJPT.ClientDAL
                 }
                     
                     
-                // gxsj and id are tested only for null, so a default value is still inserted
-                // rather than left out.
-                if (entity.gxsj != null)
+                // A default gxsj, like a null id, is left out.
+                if (entity.gxsj != null && entity.gxsj != new DateTime(0))
                 {
                     sql += "[gxsj],";
                 }
@@ -207,7 +205,7 @@ namespace Mibeto.KJPT.ClientDAL
                 }
             
                     
-                if (entity.gxsj != null)
+                if (entity.gxsj != null && entity.gxsj != new DateTime(0))
                 {
                     sql += "@gxsj,";
                     paraList.Add(new SQLiteParameter("@gxsj", entity.gxsj));
@@ -271,7 +269,7 @@ namespace Mibeto.KJPT.ClientDAL
                     paraList.Add(new SQLiteParameter("@gxr",  DBNull.Value));
                 }
                 
-                if (entity.gxsj != null)
+                if (entity.gxsj != null && entity.gxsj != new DateTime(0))
                 {
                     sql += "[gxsj] = @gxsj,";
                     paraList.Add(new SQLiteParameter("@gxsj", entity.gxsj));
