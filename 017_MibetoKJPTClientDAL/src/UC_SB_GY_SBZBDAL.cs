@@ -205,6 +205,9 @@ namespace Mibeto.KJPT.ClientDAL
                     nowParamsList.Add(new SQLiteParameter("@SBBLB", entity.SBBLB));
                 }
 
+                if (nowParamsList.Count == 0)
+                    return 0;
+
                 // Drops the trailing comma, so "set BZ = @BZ,SBBLB = @SBBLB," ends at "@SBBLB"
                 // before the where clause is added.
                 commandText = commandText.Substring(0, commandText.Length - 1);
