@@ -171,6 +171,11 @@ namespace Mibeto.KJPT.ClientDAL
 					strSQL += " and [ZW] like '%'+@ZW+'%'";
 					parameters.Add(new OleDbParameter("@ZW",entity.ZW));
 				}
+				if (!string.IsNullOrEmpty(entity.ZJZL))
+				{
+					strSQL += " and [ZJZL] like '%'+@ZJZL+'%'";
+					parameters.Add(new OleDbParameter("@ZJZL",entity.ZJZL));
+				}
 				// Rows come back ordered by CZWDXH whatever filters are applied.
 				strSQL += " order by [CZWDXH]";
 				List<UC_SB_JMQYCGWGQYXXBGB_MX2Entity> list = ExecuteQuery<UC_SB_JMQYCGWGQYXXBGB_MX2Entity>(strSQL, parameters, CommandType.Text, entityMap);
