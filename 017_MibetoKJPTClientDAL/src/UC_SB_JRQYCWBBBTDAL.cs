@@ -145,12 +145,12 @@ namespace Mibeto.KJPT.ClientDAL
                 if (!string.IsNullOrEmpty(entity.CZWDBH)) commandText += "[CZWDBH],";
                 if (!string.IsNullOrEmpty(entity.F_SQZB_ZJ)) commandText += "[F_SQZB_ZJ],";
                 if (!string.IsNullOrEmpty(entity.GXR)) commandText += "[GXR],";
-                if (entity.GXSJ != null) commandText += "[GXSJ],";
+                if (entity.GXSJ != DateTime.MinValue) commandText += "[GXSJ],";
                 if (!string.IsNullOrEmpty(entity.QYMC)) commandText += "[QYMC],";
                 if (!string.IsNullOrEmpty(entity.QYSH)) commandText += "[QYSH],";
-                if (entity.SSJSRQ != null) commandText += "[SSJSRQ],";
-                if (entity.SSKSRQ != null) commandText += "[SSKSRQ],";
-                if (entity.TBRQ != null) commandText += "[TBRQ],";
+                if (entity.SSJSRQ != DateTime.MinValue) commandText += "[SSJSRQ],";
+                if (entity.SSKSRQ != DateTime.MinValue) commandText += "[SSKSRQ],";
+                if (entity.TBRQ != DateTime.MinValue) commandText += "[TBRQ],";
                 if (!string.IsNullOrEmpty(entity.TBZT)) commandText += "[TBZT],";
 
                 // Removes the trailing comma left by the last column that was appended.
@@ -162,12 +162,12 @@ namespace Mibeto.KJPT.ClientDAL
                 if (!string.IsNullOrEmpty(entity.CZWDBH)) { commandText += "@CZWDBH,"; parms.Add(new OleDbParameter("@CZWDBH", entity.CZWDBH)); }
                 if (!string.IsNullOrEmpty(entity.F_SQZB_ZJ)) { commandText += "@F_SQZB_ZJ,"; parms.Add(new OleDbParameter("@F_SQZB_ZJ", entity.F_SQZB_ZJ)); }
                 if (!string.IsNullOrEmpty(entity.GXR)) { commandText += "@GXR,"; parms.Add(new OleDbParameter("@GXR", entity.GXR)); }
-                if (entity.GXSJ != null) { commandText += "@GXSJ,"; parms.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss"))); }
+                if (entity.GXSJ != DateTime.MinValue) { commandText += "@GXSJ,"; parms.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss"))); }
                 if (!string.IsNullOrEmpty(entity.QYMC)) { commandText += "@QYMC,"; parms.Add(new OleDbParameter("@QYMC", entity.QYMC)); }
                 if (!string.IsNullOrEmpty(entity.QYSH)) { commandText += "@QYSH,"; parms.Add(new OleDbParameter("@QYSH", entity.QYSH)); }
-                if (entity.SSJSRQ != null) { commandText += "@SSJSRQ,"; parms.Add(new OleDbParameter("@SSJSRQ", entity.SSJSRQ.ToString("yyyy/MM/dd HH:mm:ss"))); }
-                if (entity.SSKSRQ != null) { commandText += "@SSKSRQ,"; parms.Add(new OleDbParameter("@SSKSRQ", entity.SSKSRQ.ToString("yyyy/MM/dd HH:mm:ss"))); }
-                if (entity.TBRQ != null) { commandText += "@TBRQ,"; parms.Add(new OleDbParameter("@TBRQ", entity.TBRQ.ToString("yyyy/MM/dd HH:mm:ss"))); }
+                if (entity.SSJSRQ != DateTime.MinValue) { commandText += "@SSJSRQ,"; parms.Add(new OleDbParameter("@SSJSRQ", entity.SSJSRQ.ToString("yyyy/MM/dd HH:mm:ss"))); }
+                if (entity.SSKSRQ != DateTime.MinValue) { commandText += "@SSKSRQ,"; parms.Add(new OleDbParameter("@SSKSRQ", entity.SSKSRQ.ToString("yyyy/MM/dd HH:mm:ss"))); }
+                if (entity.TBRQ != DateTime.MinValue) { commandText += "@TBRQ,"; parms.Add(new OleDbParameter("@TBRQ", entity.TBRQ.ToString("yyyy/MM/dd HH:mm:ss"))); }
                 if (!string.IsNullOrEmpty(entity.TBZT)) { commandText += "@TBZT,"; parms.Add(new OleDbParameter("@TBZT", entity.TBZT)); }
 
                 // Removes the trailing comma left by the last placeholder that was appended.
@@ -197,12 +197,12 @@ namespace Mibeto.KJPT.ClientDAL
 
                 if (!string.IsNullOrEmpty(entity.F_SQZB_ZJ)) { commandText += "F_SQZB_ZJ = @F_SQZB_ZJ,"; parms.Add(new OleDbParameter("@F_SQZB_ZJ", entity.F_SQZB_ZJ)); }
                 if (!string.IsNullOrEmpty(entity.GXR)) { commandText += "GXR = @GXR,"; parms.Add(new OleDbParameter("@GXR", entity.GXR)); }
-                if (entity.GXSJ != null) { commandText += "GXSJ = @GXSJ,"; parms.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss"))); }
+                if (entity.GXSJ != DateTime.MinValue) { commandText += "GXSJ = @GXSJ,"; parms.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss"))); }
                 if (!string.IsNullOrEmpty(entity.QYMC)) { commandText += "QYMC = @QYMC,"; parms.Add(new OleDbParameter("@QYMC", entity.QYMC)); }
                 if (!string.IsNullOrEmpty(entity.QYSH)) { commandText += "QYSH = @QYSH,"; parms.Add(new OleDbParameter("@QYSH", entity.QYSH)); }
-                if (entity.SSJSRQ != null) { commandText += "SSJSRQ = @SSJSRQ,"; parms.Add(new OleDbParameter("@SSJSRQ", entity.SSJSRQ.ToString("yyyy/MM/dd HH:mm:ss"))); }
-                if (entity.SSKSRQ != null) { commandText += "SSKSRQ = @SSKSRQ,"; parms.Add(new OleDbParameter("@SSKSRQ", entity.SSKSRQ.ToString("yyyy/MM/dd HH:mm:ss"))); }
-                if (entity.TBRQ != null) { commandText += "TBRQ = @TBRQ,"; parms.Add(new OleDbParameter("@TBRQ", entity.TBRQ.ToString("yyyy/MM/dd HH:mm:ss"))); }
+                if (entity.SSJSRQ != DateTime.MinValue) { commandText += "SSJSRQ = @SSJSRQ,"; parms.Add(new OleDbParameter("@SSJSRQ", entity.SSJSRQ.ToString("yyyy/MM/dd HH:mm:ss"))); }
+                if (entity.SSKSRQ != DateTime.MinValue) { commandText += "SSKSRQ = @SSKSRQ,"; parms.Add(new OleDbParameter("@SSKSRQ", entity.SSKSRQ.ToString("yyyy/MM/dd HH:mm:ss"))); }
+                if (entity.TBRQ != DateTime.MinValue) { commandText += "TBRQ = @TBRQ,"; parms.Add(new OleDbParameter("@TBRQ", entity.TBRQ.ToString("yyyy/MM/dd HH:mm:ss"))); }
                 if (!string.IsNullOrEmpty(entity.TBZT)) { commandText += "TBZT = @TBZT,"; parms.Add(new OleDbParameter("@TBZT", entity.TBZT)); }
 
                 // Removes the trailing comma after the last assignment.
