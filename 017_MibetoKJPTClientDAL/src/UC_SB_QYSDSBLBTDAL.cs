@@ -424,7 +424,7 @@ namespace Mibeto.KJPT.ClientDAL
                 // Add calls has to follow the order of the placeholders in the text, because OleDb
                 // binds by position.
                 List<OleDbParameter> parameters = new List<OleDbParameter>();
-                if (entity.BBTBRQ != null)
+                if (entity.BBTBRQ != null && entity.BBTBRQ != DateTime.MinValue)
                 {
                     strSQL += "BBTBRQ = @BBTBRQ,";
                     parameters.Add(new OleDbParameter("@BBTBRQ", entity.BBTBRQ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -439,7 +439,7 @@ namespace Mibeto.KJPT.ClientDAL
                     strSQL += "GXR = @GXR,";
                     parameters.Add(new OleDbParameter("@GXR", entity.GXR));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)
                 {
                     strSQL += "GXSJ = @GXSJ,";
                     parameters.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -454,7 +454,7 @@ namespace Mibeto.KJPT.ClientDAL
                     strSQL += "QYSBMC = @QYSBMC,";
                     parameters.Add(new OleDbParameter("@QYSBMC", entity.QYSBMC));
                 }
-                if (entity.SKQSRQ != null)
+                if (entity.SKQSRQ != null && entity.SKQSRQ != DateTime.MinValue)
                 {
                     strSQL += "SKQSRQ = @SKQSRQ,";
                     parameters.Add(new OleDbParameter("@SKQSRQ", entity.SKQSRQ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -464,7 +464,7 @@ namespace Mibeto.KJPT.ClientDAL
                     strSQL += "SKSSSQ = @SKSSSQ,";
                     parameters.Add(new OleDbParameter("@SKSSSQ", entity.SKSSSQ));
                 }
-                if (entity.SKZZRQ != null)
+                if (entity.SKZZRQ != null && entity.SKZZRQ != DateTime.MinValue)
                 {
                     strSQL += "SKZZRQ = @SKZZRQ,";
                     parameters.Add(new OleDbParameter("@SKZZRQ", entity.SKZZRQ.ToString("yyyy/MM/dd HH:mm:ss")));
