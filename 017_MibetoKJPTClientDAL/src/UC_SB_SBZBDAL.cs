@@ -213,6 +213,10 @@ namespace Mibeto.KJPT.ClientDAL
                     updateString +="SBBLB = @SBBLB,";
                     paraList.Add(new OleDbParameter("@SBBLB", entity.SBBLB));
                 }
+				if (paraList.Count == 0)
+				{
+					return 0;
+				}
 				//去掉最后一个逗号，添加where条件
 				updateString = updateString.Substring(0, updateString.Length - 1);
                 // ZJ appears only in the WHERE clause, so the key itself is never updated.
