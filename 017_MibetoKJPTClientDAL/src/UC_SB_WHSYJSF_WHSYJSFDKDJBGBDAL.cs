@@ -103,11 +103,10 @@ namespace Mibeto.KJPT.ClientDAL
 					commandText += " and [BYQS] like '%'+@BYQS+'%'";
 					list.Add(new OleDbParameter("@BYQS", entity.BYQS));
 				}
-				// Passing a CZWDBH selects one header's lines, but as a substring match it can
-				// also pick up lines of other headers whose CZWDBH contains it.
+				// Passing a CZWDBH selects one header's lines, matched exactly.
 				if (!string.IsNullOrEmpty(entity.CZWDBH))
 				{
-					commandText += " and [CZWDBH] like '%'+@CZWDBH+'%'";
+					commandText += " and [CZWDBH] = @CZWDBH";
 					list.Add(new OleDbParameter("@CZWDBH", entity.CZWDBH));
 				}
 				// CZWDXH is nullable, so "no filter" is HasValue == false rather than a sentinel
