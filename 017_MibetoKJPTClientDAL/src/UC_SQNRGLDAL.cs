@@ -172,15 +172,15 @@ namespace Mibeto.KJPT.ClientDAL
                 // order, since OLE DB binds by position.
                 string cmdString = "insert into [UC_SQNRGL]([BZ],[F_SQMBGL_ZJ],[QYBZ],[SQBM],[SQLX],[SQMC],[SQSTL],[SQZD],[ZJ]) values (@BZ,@F_SQMBGL_ZJ,@QYBZ,@SQBM,@SQLX,@SQMC,@SQSTL,@SQZD,@ZJ)";
                 List<OleDbParameter> parms = new List<OleDbParameter>();
-                parms.Add(new OleDbParameter("@BZ", entity.BZ));
-                parms.Add(new OleDbParameter("@F_SQMBGL_ZJ", entity.F_SQMBGL_ZJ));
-                parms.Add(new OleDbParameter("@QYBZ", entity.QYBZ));
-                parms.Add(new OleDbParameter("@SQBM", entity.SQBM));
-                parms.Add(new OleDbParameter("@SQLX", entity.SQLX));
-                parms.Add(new OleDbParameter("@SQMC", entity.SQMC));
-                parms.Add(new OleDbParameter("@SQSTL", entity.SQSTL));
-                parms.Add(new OleDbParameter("@SQZD", entity.SQZD));
-                parms.Add(new OleDbParameter("@ZJ", entity.ZJ));
+                parms.Add(new OleDbParameter("@BZ", (object)entity.BZ ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@F_SQMBGL_ZJ", (object)entity.F_SQMBGL_ZJ ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@QYBZ", (object)entity.QYBZ ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@SQBM", (object)entity.SQBM ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@SQLX", (object)entity.SQLX ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@SQMC", (object)entity.SQMC ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@SQSTL", (object)entity.SQSTL ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@SQZD", (object)entity.SQZD ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@ZJ", (object)entity.ZJ ?? DBNull.Value));
                 return ExecuteCompilation(cmdString, parms, CommandType.Text);
             }
             catch (Exception ex)
@@ -201,15 +201,16 @@ namespace Mibeto.KJPT.ClientDAL
                 // since OLE DB binds by position.
                 string cmdString = "update [UC_SQNRGL] set [BZ] = @BZ,[F_SQMBGL_ZJ] = @F_SQMBGL_ZJ,[QYBZ] = @QYBZ,[SQBM] = @SQBM,[SQLX] = @SQLX,[SQMC] = @SQMC,[SQSTL] = @SQSTL,[SQZD] = @SQZD,[ZJ] = @ZJ where [ZJ] = @ZJ";
                 List<OleDbParameter> parms = new List<OleDbParameter>();
-                parms.Add(new OleDbParameter("@BZ", entity.BZ));
-                parms.Add(new OleDbParameter("@F_SQMBGL_ZJ", entity.F_SQMBGL_ZJ));
-                parms.Add(new OleDbParameter("@QYBZ", entity.QYBZ));
-                parms.Add(new OleDbParameter("@SQBM", entity.SQBM));
-                parms.Add(new OleDbParameter("@SQLX", entity.SQLX));
-                parms.Add(new OleDbParameter("@SQMC", entity.SQMC));
-                parms.Add(new OleDbParameter("@SQSTL", entity.SQSTL));
-                parms.Add(new OleDbParameter("@SQZD", entity.SQZD));
-                parms.Add(new OleDbParameter("@ZJ", entity.ZJ));
+                parms.Add(new OleDbParameter("@BZ", (object)entity.BZ ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@F_SQMBGL_ZJ", (object)entity.F_SQMBGL_ZJ ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@QYBZ", (object)entity.QYBZ ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@SQBM", (object)entity.SQBM ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@SQLX", (object)entity.SQLX ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@SQMC", (object)entity.SQMC ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@SQSTL", (object)entity.SQSTL ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@SQZD", (object)entity.SQZD ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@ZJ", (object)entity.ZJ ?? DBNull.Value));
+                parms.Add(new OleDbParameter("@ZJ", (object)entity.ZJ ?? DBNull.Value));
                 return ExecuteCompilation(cmdString, parms, CommandType.Text);
             }
             catch (Exception ex)
