@@ -28,7 +28,7 @@ namespace Mibeto.KJPT.ClientEntity
             {
                 // Keys are two-digit, zero-padded strings, so "01" and "1" are different keys.
                 // Lookups must use the padded form.
-                priceFunctionList = new Dictionary<string, string>();
+                var priceFunctionList = new Dictionary<string, string>();
                 // Dictionary.Add throws ArgumentException on a repeated key. Any new entry must
                 // use a code not already present, or every read of this property fails.
                 priceFunctionList.Add("01", "可比非受控价格法");
@@ -37,7 +37,7 @@ namespace Mibeto.KJPT.ClientEntity
                 priceFunctionList.Add("04", "交易净利润法");
                 priceFunctionList.Add("05", "利润分割法");
                 priceFunctionList.Add("06", "其他方法");
-                return priceFunctionList;
+                return CommonContent.priceFunctionList = priceFunctionList;
             }
             set { priceFunctionList = value; }
         }
@@ -253,7 +253,7 @@ namespace Mibeto.KJPT.ClientEntity
             {
                 // Keys are three-character strings. Numeric codes are zero-padded, so the code
                 // shown as 8 in the summary above is stored as "008", and 64 is stored as "064".
-                currencyList = new Dictionary<string, string>();
+                var currencyList = new Dictionary<string, string>();
                 // Each key must be unique because Add throws on a duplicate. Display names may
                 // repeat, so code should resolve by key, not by name.
                 currencyList.Add("997", "(次日)");
@@ -465,7 +465,7 @@ namespace Mibeto.KJPT.ClientEntity
                 currencyList.Add("152", "智利比索");
                 currencyList.Add("764", "铢");
                 currencyList.Add("985", "兹罗提");
-                return currencyList;
+                return CommonContent.currencyList = currencyList;
             }
             set { currencyList = value; }
         }
@@ -489,12 +489,12 @@ namespace Mibeto.KJPT.ClientEntity
             {
                 // Keys are two-digit, zero-padded strings from "01" to "04". Lookups must use the
                 // same form.
-                ownerShipTypesList = new Dictionary<string, string>();
+                var ownerShipTypesList = new Dictionary<string, string>();
                 ownerShipTypesList.Add("01", "有表决权的普通股");
                 ownerShipTypesList.Add("02", "无表决权的普通股");
                 ownerShipTypesList.Add("03", "优先股");
                 ownerShipTypesList.Add("04", "其他类似股份的权益性资本");
-                return ownerShipTypesList;
+                return CommonContent.ownerShipTypesList = ownerShipTypesList;
             }
             set { ownerShipTypesList = value; }
         }
