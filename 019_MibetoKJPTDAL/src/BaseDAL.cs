@@ -27,6 +27,7 @@ namespace Mibeto.KJPT.DAL
         /// statement starts one.
         /// </summary>
         private static List<string> SqlLog = null;
+        private static readonly object SqlLogLock = new object();
         /// <summary>
         /// Tick count since the last flush; the buffer is written when it reaches 60.
         /// </summary>
@@ -75,6 +76,9 @@ namespace Mibeto.KJPT.DAL
         {
             try
             {
+                t.Interval = 1000;
+                t.Elapsed += new ElapsedEventHandler(t_Elapsed);
+                t.Start();
             }
             catch (Exception ex)
             {
@@ -96,7 +100,7 @@ namespace Mibeto.KJPT.DAL
                 t.Enabled = false;
                 if (SqlLog != null)
                 {
-                    lock (SqlLog)
+                    lock (SqlLogLock)
                     {
                         // The closing tag is added only here, so the buffered text is a complete
                         // document only at flush time.
@@ -303,7 +307,7 @@ namespace Mibeto.KJPT.DAL
             }
             try
             {
-                OleDbDataReader dr = com.ExecuteReader();
+                using (OleDbDataReader dr = com.ExecuteReader())
                 while (dr.Read()) {
 
                     if (dr != null) {
@@ -360,12 +364,13 @@ namespace Mibeto.KJPT.DAL
                 }
                 com.Parameters.Add(Ops[i]);
             }
+            OleDbDataReader dr = null;
             try
             {
                 // Logged before execution, so a failing statement is still logged. Nulls were
                 // already turned into DBNull.Value, which prints as '' rather than 'Null'.
                 WritingSqlLog(Sql, Ops);
-                OleDbDataReader dr = com.ExecuteReader();
+                dr = com.ExecuteReader();
                 while (dr.Read())
                 {
                     T t = (T)Activator.CreateInstance(typeof(T), true);
@@ -444,6 +449,10 @@ namespace Mibeto.KJPT.DAL
             }
             finally
             {
+                if (dr != null)
+                {
+                    dr.Close();
+                }
                 if (this._isOpenConnection)
                 {
                     CloseConnection();
@@ -477,7 +486,7 @@ namespace Mibeto.KJPT.DAL
             com.CommandType = ct;
             try
             {
-                OleDbDataReader dr = com.ExecuteReader();
+                using (OleDbDataReader dr = com.ExecuteReader())
                 while (dr.Read())
                 {
                     T t = (T)Activator.CreateInstance(typeof(T), true);
@@ -564,6 +573,7 @@ namespace Mibeto.KJPT.DAL
             // and a null value logs "where a = '5' and b = 'Null'". Extra parameters are ignored
             // once no ? remains, and DBNull.Value prints as ''. Sql is a local copy, so the
             // caller's text is unchanged.
+            lock (SqlLogLock)
             try
             {
                 
