@@ -22,6 +22,7 @@ namespace Mibeto.KJPT.DAL
         /// one with the XML declaration and root element.
         /// </summary>
         private static List<string> SqlLog = null;
+        private static readonly object SqlLogLock = new object();
         /// <summary>
         /// Counts timer ticks since the last flush. At 60 ticks of 1000 ms, about once a minute,
         /// the buffer is written to a file.
@@ -79,7 +80,7 @@ namespace Mibeto.KJPT.DAL
                 t.Enabled = false;
                 if (SqlLog != null)
                 {
-                    lock (SqlLog)
+                    lock (SqlLogLock)
                     {
                         // The closing tag is added only here, so the buffered text is a complete
                         // document only at flush time.
@@ -225,7 +226,7 @@ namespace Mibeto.KJPT.DAL
             }
             try
             {
-                OleDbDataReader dr = com.ExecuteReader();
+                using (OleDbDataReader dr = com.ExecuteReader())
                 while (dr.Read())
                 {
                     T t = (T)Activator.CreateInstance(typeof(T), true);
@@ -331,7 +332,7 @@ namespace Mibeto.KJPT.DAL
             com.CommandType = ct;
             try
             {
-                OleDbDataReader dr = com.ExecuteReader();
+                using (OleDbDataReader dr = com.ExecuteReader())
                 while (dr.Read())
                 {
                     T t = (T)Activator.CreateInstance(typeof(T), true);
@@ -415,6 +416,7 @@ namespace Mibeto.KJPT.DAL
             // b = ?" with 5 and a null value logs "select * from t where a = '5' and b = 'Null'".
             // Extra parameters are ignored once no ? remains. DBNull.Value is not null and prints
             // as ''. Sql is a local copy, so the caller's text is unchanged.
+            lock (SqlLogLock)
             try
             {
 
