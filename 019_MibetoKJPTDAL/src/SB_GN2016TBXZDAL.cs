@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using System.Linq;
 
 using Mibeto.KJPT.Entity;
@@ -272,7 +273,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)
                 {
                     sql += @" and ""GXSJ"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parametersList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    parametersList.Add(new OleDbParameter("GXSJ", string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss}", entity.GXSJ)));
                 }
                 // If the filter finds no rows, the result is null rather than an empty list.
                 List<SB_GN2016TBXZEntity> resultList = ExecuteQuery<SB_GN2016TBXZEntity>(sql, parametersList, CommandType.Text, entityMap);
