@@ -149,19 +149,25 @@ namespace Mibeto.KJPT.DAL
 					 sql += @" and ""ZW"" like '%'||?||'%'";
 					parameterList.Add(new OleDbParameter("ZW", entity.ZW));
                 }
+
+                if (!string.IsNullOrEmpty(entity.ZJZL))
+                {
+					 sql += @" and ""ZJZL"" like '%'||?||'%'";
+					parameterList.Add(new OleDbParameter("ZJZL", entity.ZJZL));
+                }
 				
                 // A DateTime equal to 0001-01-01 00:00:00 counts as "not set" and adds no date
                 // filter.
                 if (entity.RZRQ_Q!=default(DateTime) && entity.RZRQ_Q!=null)
                 {
 					 sql += @" and ""RZRQ_Q"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					parameterList.Add(new OleDbParameter("RZRQ_Q", entity.RZRQ_Q));
+					parameterList.Add(new OleDbParameter("RZRQ_Q", Convert.ToDateTime(entity.RZRQ_Q).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 				
                 if (entity.RZRQ_Z!=default(DateTime) && entity.RZRQ_Z!=null)
                 {
 					 sql += @" and ""RZRQ_Z"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					parameterList.Add(new OleDbParameter("RZRQ_Z", entity.RZRQ_Z));
+					parameterList.Add(new OleDbParameter("RZRQ_Z", Convert.ToDateTime(entity.RZRQ_Z).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 if (!string.IsNullOrEmpty(entity.GXR))
@@ -173,7 +179,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ!=default(DateTime) && entity.GXSJ!=null)
                 {
 					 sql += @" and ""GXSJ"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					parameterList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+					parameterList.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                  // Rows come back in CZWDXH order, so the detail lines of one return keep their
