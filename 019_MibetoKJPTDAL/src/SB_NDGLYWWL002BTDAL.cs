@@ -153,7 +153,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     sql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    param.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    param.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 // Results always come back sorted by CZWDXH.
                 sql += " order by \"CZWDXH\"";
