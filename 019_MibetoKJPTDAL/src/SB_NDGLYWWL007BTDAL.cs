@@ -141,7 +141,7 @@ namespace Mibeto.KJPT.DAL
                     // to_date parses the bound value with this format. An exact match needs the
                     // stored time to agree down to the second.
                     strSql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameterList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    parameterList.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 // Rows come back in CZWDXH order, which gives a stable sequence within a document.
                 strSql += " order by \"CZWDXH\"";
