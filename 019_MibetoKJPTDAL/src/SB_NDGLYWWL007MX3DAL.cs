@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;//引用Oledb驱动程序的类
+using System.Globalization;
 using Mibeto.KJPT.Entity;
 namespace Mibeto.KJPT.DAL
 {
@@ -197,12 +198,12 @@ namespace Mibeto.KJPT.DAL
                     // The bound value is read through to_date with the mask 'yyyy-mm-dd
                     // hh24:mi:ss'.
                     query += " and \"RZQZSJ_Q\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameterList.Add(new OleDbParameter("RZQZSJ_Q", entity.RZQZSJ_Q));
+                    parameterList.Add(new OleDbParameter("RZQZSJ_Q", ((DateTime)entity.RZQZSJ_Q).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
                 }
                 if (entity.RZQZSJ_Z != null && entity.RZQZSJ_Z != new DateTime())
                 {
                     query += " and \"RZQZSJ_Z\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameterList.Add(new OleDbParameter("RZQZSJ_Z", entity.RZQZSJ_Z));
+                    parameterList.Add(new OleDbParameter("RZQZSJ_Z", ((DateTime)entity.RZQZSJ_Z).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
                 }
                 if (entity.YJLXZC != null)
                 {
@@ -237,7 +238,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     query += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameterList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    parameterList.Add(new OleDbParameter("GXSJ", ((DateTime)entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
                 }
 
                 List<SB_NDGLYWWL007MX3Entity> resultList = this.ExecuteQuery<SB_NDGLYWWL007MX3Entity>(query, parameterList, CommandType.Text, entityMap);
