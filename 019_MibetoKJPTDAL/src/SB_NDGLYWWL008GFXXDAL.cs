@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Data.OleDb;
 using Mibeto.KJPT.Entity;
 namespace Mibeto.KJPT.DAL
@@ -39,6 +40,14 @@ namespace Mibeto.KJPT.DAL
 			entityMap.Add("GXR", "GXR");
 			entityMap.Add("GWGFQZSJ_Z", "GWGFQZSJ_Z");
 			entityMap.Add("GXSJ", "GXSJ");
+		}
+
+		/// <summary>
+		/// Formats a date as text matching the 'yyyy-mm-dd hh24:mi:ss' to_date mask.
+		/// </summary>
+		private static string ToDateText(DateTime? value)
+		{
+			return value.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
 		}
 		
 		#region 基础方法
@@ -152,7 +161,7 @@ namespace Mibeto.KJPT.DAL
 					// it must reach the database in that textual form for the match to succeed.
 					// The match is exact to the second.
 					sql += " and \"GWGFQZSJ_Q\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					listParameter.Add(new OleDbParameter("GWGFQZSJ_Q", entity.GWGFQZSJ_Q));
+					listParameter.Add(new OleDbParameter("GWGFQZSJ_Q", ToDateText(entity.GWGFQZSJ_Q)));
 				}
 				if (!string.IsNullOrEmpty(entity.QYGFZL))
 				{
@@ -162,12 +171,12 @@ namespace Mibeto.KJPT.DAL
 				if (entity.QYGFQZSJ_Q != null && entity.QYGFQZSJ_Q != new DateTime())
 				{
 					sql += " and \"QYGFQZSJ_Q\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					listParameter.Add(new OleDbParameter("QYGFQZSJ_Q", entity.QYGFQZSJ_Q));
+					listParameter.Add(new OleDbParameter("QYGFQZSJ_Q", ToDateText(entity.QYGFQZSJ_Q)));
 				}
 				if (entity.QYGFQZSJ_Z != null && entity.QYGFQZSJ_Z != new DateTime())
 				{
 					sql += " and \"QYGFQZSJ_Z\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					listParameter.Add(new OleDbParameter("QYGFQZSJ_Z", entity.QYGFQZSJ_Z));
+					listParameter.Add(new OleDbParameter("QYGFQZSJ_Z", ToDateText(entity.QYGFQZSJ_Z)));
 				}
 				if (entity.QYCGSL != null)
 				{
@@ -187,12 +196,12 @@ namespace Mibeto.KJPT.DAL
 				if (entity.GWGFQZSJ_Z != null && entity.GWGFQZSJ_Z != new DateTime())
 				{
 					sql += " and \"GWGFQZSJ_Z\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					listParameter.Add(new OleDbParameter("GWGFQZSJ_Z", entity.GWGFQZSJ_Z));
+					listParameter.Add(new OleDbParameter("GWGFQZSJ_Z", ToDateText(entity.GWGFQZSJ_Z)));
 				}
 				if (entity.GXSJ != null && entity.GXSJ != new DateTime())
 				{
 					sql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					listParameter.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+					listParameter.Add(new OleDbParameter("GXSJ", ToDateText(entity.GXSJ)));
 				}
 				// Returns null rather than an empty list when nothing matches, so callers must
 				// check for null.
