@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using Mibeto.KJPT.Entity;
 using Mibeto.KJPT.DAL;
 namespace Mibeto.KJPT.DAL
@@ -152,7 +153,7 @@ namespace Mibeto.KJPT.DAL
             	// the bound value has to arrive as text in that layout.
             	if(entity.GXSJ != null && entity.GXSJ != DateTime.MinValue){
             		sql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					parameters.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+					parameters.Add(new OleDbParameter("GXSJ", string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss}", entity.GXSJ)));
 				}
 				// Results are ordered by sequence number so the rows of a document come back in
 				// their set order.
