@@ -130,7 +130,7 @@ namespace Mibeto.KJPT.DAL
                     
                     // Filters on the saver's login name from the joined user table, by substring
                     // match.
-                    query += " and \"YHGL.DLMC\" like '%'||?||'%'";
+                    query += " and YHGL.DLMC like '%'||?||'%'";
                     myCmdParameters.Add(new OleDbParameter("BCRMC", entity.BCRMC));
                 }
                 if (!string.IsNullOrEmpty(entity.SaveStartTime))
@@ -351,7 +351,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.BCSJ != null && entity.BCSJ != new DateTime())
                 {
                     query += " and \"BCSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    myCmdParameters.Add(new OleDbParameter("BCSJ", entity.BCSJ));
+                    myCmdParameters.Add(new OleDbParameter("BCSJ", Convert.ToDateTime(entity.BCSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 List<SB_SBJLBEntity> result = ExecuteQuery<SB_SBJLBEntity>(query, myCmdParameters, CommandType.Text, entityMap);
@@ -393,9 +393,8 @@ namespace Mibeto.KJPT.DAL
                 if (entity.SSSQZ != null && entity.SSSQZ != new DateTime())
                 {
                     query = query + " and \"SSSQZ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    // The date is passed as text from ToString(), so that text must fit the
-                    // to_date mask for the match to work.
-                    myCmdParameters.Add(new OleDbParameter("SSSQZ", entity.SSSQZ.ToString()));
+                    // The date is passed as text in the to_date mask's format.
+                    myCmdParameters.Add(new OleDbParameter("SSSQZ", Convert.ToDateTime(entity.SSSQZ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 List<SB_SBJLBEntity> result = ExecuteQuery<SB_SBJLBEntity>(query, myCmdParameters, CommandType.Text, entityMap);
@@ -867,7 +866,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.BCSJ != null && entity.BCSJ != new DateTime())
                 {
                     query += " and \"BCSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    myCmdParameters.Add(new OleDbParameter("BCSJ", entity.BCSJ));
+                    myCmdParameters.Add(new OleDbParameter("BCSJ", Convert.ToDateTime(entity.BCSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 List<SB_SBJLBEntity> result = ExecuteQuery<SB_SBJLBEntity>(query, myCmdParameters, CommandType.Text, entityMap);
