@@ -188,7 +188,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)
                 {
                     sql = sql + " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    paramsList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    paramsList.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)));
                 }
                 // Rows come back ordered by CZWDXH, so callers see detail lines in sequence order.
                 sql = sql + " order by \"CZWDXH\"";
