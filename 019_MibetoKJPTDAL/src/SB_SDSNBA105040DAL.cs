@@ -1,6 +1,7 @@
 using System;
 using System.Data.OleDb;
 using System.Data;
+using System.Globalization;
 using Mibeto.KJPT.Entity;
 using System.Collections.Generic;
 namespace Mibeto.KJPT.DAL
@@ -274,7 +275,7 @@ namespace Mibeto.KJPT.DAL
                     // Equality is to the second, so a search must carry the full stored timestamp
                     // to match.
                     execSql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    paramList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    paramList.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
                 }
                 // Results are sorted by CZWDXH whatever filters are applied.
                 execSql += " order by \"CZWDXH\"";
