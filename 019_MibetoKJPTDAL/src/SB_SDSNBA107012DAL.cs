@@ -3,6 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using Mibeto.KJPT.Entity;
 namespace Mibeto.KJPT.DAL
 {
@@ -173,7 +174,7 @@ namespace Mibeto.KJPT.DAL
                  // Date filters match exactly, to the second, against the text form given by the
                  // format string.
                  sql += " and \"ZYZGLYRDZSQDSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                 paramList.Add(new OleDbParameter("ZYZGLYRDZSQDSJ", entity.ZYZGLYRDZSQDSJ));
+                 paramList.Add(new OleDbParameter("ZYZGLYRDZSQDSJ", ((DateTime)entity.ZYZGLYRDZSQDSJ).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
                  }
                  if (!string.IsNullOrEmpty(entity.ZYZGLYRDZSYXJ))//类型为 tableStringOracle 编辑框输入项
                  {
@@ -223,7 +224,7 @@ namespace Mibeto.KJPT.DAL
                  if (entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)//类型为 tableDateTimeOracle 日期时间输入项
                  {
                  sql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                 paramList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                 paramList.Add(new OleDbParameter("GXSJ", ((DateTime)entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
                  }
                 // Rows come back ordered by CZWDXH. Rows with equal values have no fixed order.
                 sql += " order by \"CZWDXH\"";
