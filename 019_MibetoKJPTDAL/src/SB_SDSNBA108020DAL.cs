@@ -297,7 +297,7 @@ namespace Mibeto.KJPT.DAL
 
                 if (entity.JZYHNDXJ != null)
                 {
-                    sql += " and \"JZYHNDXJ\" like '%'||?||'%'";
+                    sql += " and \"JZYHNDXJ\" = ?";
                     parms.Add(new OleDbParameter("JZYHNDXJ", entity.JZYHNDXJ));
                 }
 
@@ -311,7 +311,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)
                 {
                     sql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parms.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    parms.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
 
