@@ -1571,10 +1571,10 @@ namespace Mibeto.KJPT.Client.Commons
                     sb.Append("<khyh>" + App.SelectedQYXX.KHYHMC + "</khyh>" + Environment.NewLine);
                     sb.Append("<yhzh>" + App.SelectedQYXX.YHZH + "</yhzh>" + Environment.NewLine);
                     sb.Append("<dhhm>" + App.SelectedQYXX.LXDH + "</dhhm>" + Environment.NewLine);
-                    sb.Append("<zgswjgshyj>" + i + "</zgswjgshyj>" + Environment.NewLine);
-                    sb.Append("<zgswry>" + i + "</zgswry>" + Environment.NewLine);
-                    sb.Append("<shswry>" + i + "</shswry>" + Environment.NewLine);
-                    sb.Append("<bsdw>" + i + "</bsdw>" + Environment.NewLine);
+                    sb.Append("<zgswjgshyj></zgswjgshyj>" + Environment.NewLine);
+                    sb.Append("<zgswry></zgswry>" + Environment.NewLine);
+                    sb.Append("<shswry></shswry>" + Environment.NewLine);
+                    sb.Append("<bsdw></bsdw>" + Environment.NewLine);
                     sb.Append("</hznsqytycddForm>" + Environment.NewLine);
                     sb.Append("<slxx>" + Environment.NewLine);
                     sb.Append("<slrDm></slrDm>" + Environment.NewLine);
@@ -1784,7 +1784,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                     sb.Append("<slsdljt>" + modedlqyzzsxxsehjxsecdd.DataSource[0].L5 + "</slsdljt>" + Environment.NewLine);
 
-                    sb.Append("<xsdl>" + i + "</xsdl>" + Environment.NewLine);
+                    sb.Append("<xsdl>0</xsdl>" + Environment.NewLine);
                     // The per-unit and summary figures of this form are always sent as 0. The
                     // prepaid and paid amounts come from row 0 of the fourth grid.
                     sb.Append("<dj>0</dj>" + Environment.NewLine);
