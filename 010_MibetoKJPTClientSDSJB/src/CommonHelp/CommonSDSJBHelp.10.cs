@@ -332,19 +332,21 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
         public static Dictionary<string, Dictionary<string, string>> GetSDSJBBSubmit(List<US_QYXXEntity> listqyxx)
         {
             // Files the B-class quarterly return for each company in listqyxx. The result maps
-            // company tax number (QYSH) to a single status entry. Duplicate QYSH values make
-            // listview.Add throw, which aborts the batch.
+            // company tax number (QYSH) to a single status entry. A company listed twice keeps
+            // the result of its last run.
             try
             {
                 Dictionary<string, Dictionary<string, string>> listview = new Dictionary<string, Dictionary<string, string>>();
                 string filePath = "";
                 foreach (var item in listqyxx)
                 {
-                    // Resets the shared static report state and login entity for each company, so
-                    // no data from the previous company carries into this one.
+                    // Resets the shared static report state for each company, so no data from the
+                    // previous company carries into this one. The login entity is created only
+                    // when none exists, so the logged-in user is kept.
                     SDSJBBInitData = new SDSJBBInitData();
                     Dictionary<string, string> dicResult = new Dictionary<string, string>();
-                    Commons.App.loginResultEntity = new LoginResultEntity();
+                    if (Commons.App.loginResultEntity == null)
+                        Commons.App.loginResultEntity = new LoginResultEntity();
                     US_LOGGLEntity us_log = new US_LOGGLEntity();
                     filePath = "";
 
@@ -562,8 +564,8 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     else
                     {
                         filePath = "";
-                        us_log.NSRSBH = item.QYSH;
                         GetUS_LOGGL(us_log);
+                        us_log.NSRSBH = item.QYSH;
                         us_log.LOGTYPE = 4;
                         // When the status exists and contains the key, CONTENT is left at whatever
                         // GetUS_LOGGL set. That can only happen when the company lookup returned
@@ -586,7 +588,7 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                         InsertUS_LOGGL(us_log);
                         dicResult.Add("所得税B类季报", us_log.CONTENT);
                     }
-                    listview.Add(item.QYSH, dicResult);
+                    listview[item.QYSH] = dicResult;
                 }
                 return listview;
             }

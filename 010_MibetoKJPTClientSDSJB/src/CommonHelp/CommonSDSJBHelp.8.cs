@@ -117,9 +117,8 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     filepath = "";
                     //获取企业缓存信息
                     Dictionary<string, EnterpriseReportStatusEntity> DictStateOnly = null;
-                    // The lookup is by QYBZZD_1, but results are keyed by item.QYSH, so two items
-                    // with the same QYSH make the Add at the end of the loop throw and abort the
-                    // whole batch.
+                    // The lookup is by QYBZZD_1, but results are keyed by item.QYSH, so of two
+                    // items with the same QYSH the later one's result is kept.
                     US_QYXXEntity selqyxx = Common.GetCompanyInformationDJXH(item.QYBZZD_1);
                     if (selqyxx != null)
                     {
@@ -404,8 +403,8 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                     else
                     {
                         filepath = "";
-                        US_LOGGL.NSRSBH = item.QYSH;
                         GetUS_LOGGL(US_LOGGL);
+                        US_LOGGL.NSRSBH = item.QYSH;
                         US_LOGGL.LOGTYPE = 4;
                         // When DictStateOnly is not null and does contain the form code (that is,
                         // selqyxx was null), CONTENT is left as it was, so the result text can be
@@ -428,9 +427,9 @@ namespace Mibeto.KJPT.Client.SDSJB.CommonHelp
                         InsertUS_LOGGL(US_LOGGL);
                         DictSubmitOnly.Add("所得税A类季报", US_LOGGL.CONTENT);
                     }
-                    // The result is keyed by QYSH; a repeated QYSH throws ArgumentException, and
-                    // that ends the whole batch.
-                    DictSubmitAll.Add(item.QYSH, DictSubmitOnly);
+                    // The result is keyed by QYSH; a repeated QYSH keeps the result of its last
+                    // run.
+                    DictSubmitAll[item.QYSH] = DictSubmitOnly;
                 }
                 //返回结果集
                 return DictSubmitAll;
