@@ -99,7 +99,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                                 // The grid column is always one more than the parameter column.
                                 // For example, P_14_3a reads grid column "4", row "14".
                                 icol = i + 1;
-                                cell2.CellValue = rdgVATSchedule1.GetCellValue(icol.ToString(), irow.ToString(), true).ToString();
+                                cell2.CellValue = Convert.ToString(rdgVATSchedule1.GetCellValue(icol.ToString(), irow.ToString(), true));
                                 if (cell2.CellValue == null)
                                     cell2.CellValue = "";
                                 cellEntities.Add(cell2);
@@ -114,7 +114,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                                 cell2.ParameterName = "P_" + irow.ToString() + "_" + i.ToString() + "b";
                                 cell2.CellDataType = DataType.STRING;
                                 icol = i + 1;
-                                cell2.CellValue = rdgVATSchedule1.GetCellValue(icol.ToString(), irow.ToString(), true).ToString();
+                                cell2.CellValue = Convert.ToString(rdgVATSchedule1.GetCellValue(icol.ToString(), irow.ToString(), true));
                                 if (cell2.CellValue == null)
                                     cell2.CellValue = "";
                                 cellEntities.Add(cell2);
@@ -272,7 +272,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             cell2.ParameterName = "P_" + irow.ToString() + "_" + i.ToString() + "a";
                             cell2.CellDataType = DataType.STRING;
                             icol = i + 1;
-                            cell2.CellValue = rdgVATSchedule1.GetCellValue(icol.ToString(), (irow - 1).ToString(), true).ToString();
+                            cell2.CellValue = Convert.ToString(rdgVATSchedule1.GetCellValue(icol.ToString(), (irow - 1).ToString(), true));
                             if (cell2.CellValue == null)
                                 cell2.CellValue = "";
                             cellEntities.Add(cell2);
@@ -287,7 +287,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             cell2.ParameterName = "P_" + irow.ToString() + "_" + i.ToString() + "b";
                             cell2.CellDataType = DataType.STRING;
                             icol = i + 1;
-                            cell2.CellValue = rdgVATSchedule1.GetCellValue(icol.ToString(), (irow - 1).ToString(), true).ToString();
+                            cell2.CellValue = Convert.ToString(rdgVATSchedule1.GetCellValue(icol.ToString(), (irow - 1).ToString(), true));
                             if (cell2.CellValue == null)
                                 cell2.CellValue = "";
                             cellEntities.Add(cell2);
@@ -300,7 +300,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             cell2.ParameterName = "P_" + irow.ToString() + "_" + i.ToString() + "c";
                             cell2.CellDataType = DataType.STRING;
                             icol = i + 1;
-                            cell2.CellValue = rdgVATSchedule1.GetCellValue(icol.ToString(), (irow - 1).ToString(), true).ToString();
+                            cell2.CellValue = Convert.ToString(rdgVATSchedule1.GetCellValue(icol.ToString(), (irow - 1).ToString(), true));
                             if (cell2.CellValue == null)
                                 cell2.CellValue = "";
                             cellEntities.Add(cell2);

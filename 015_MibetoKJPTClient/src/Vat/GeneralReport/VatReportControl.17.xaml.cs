@@ -595,7 +595,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         rdg2.ParameterName = "P_" + m + "_" + r + "b";
                         rdg2.CellDataType = DataType.String;
                         n = r + 1;
-                        rdg2.CellValue = rdgVATSchedule1.GetCellValue(n.ToString(), (m - 1).ToString(), true).ToString();
+                        rdg2.CellValue = Convert.ToString(rdgVATSchedule1.GetCellValue(n.ToString(), (m - 1).ToString(), true));
 						if (rdg2.CellValue == null)
 						{
 							rdg2.CellValue = "";
@@ -610,7 +610,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         rdg3.ParameterName = "P_" + m + "_" + r + "c";
                         rdg3.CellDataType = DataType.String;
                         n = r + 1;
-                        rdg3.CellValue = rdgVATSchedule1.GetCellValue(n.ToString(), (m - 1).ToString(), true).ToString();
+                        rdg3.CellValue = Convert.ToString(rdgVATSchedule1.GetCellValue(n.ToString(), (m - 1).ToString(), true));
 						if (rdg3.CellValue == null)
 						{
 							rdg3.CellValue = "";

@@ -504,9 +504,8 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
 
                             var strKeyAndValue = jionTheCodeAndNameWindow.ReturnValue.Split('|');
                             // ReturnValue is split as code|name with an optional third part. Fewer
-                            // than two parts clears both cells of the row. The exemption picker
-                            // below needs more than two parts, so there a two-part result clears
-                            // the row.
+                            // than two parts clears both cells of the row, as in the exemption
+                            // picker below.
                             if (strKeyAndValue != null && strKeyAndValue.Count() >= 2)
                             {
                                 #region 验证一下之前的界面上是否存在选取的项
@@ -581,12 +580,12 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             JionTheCodeAndNameWindow jionTheCodeAndNameWindow = new JionTheCodeAndNameWindow(InitdicForMS, msxzdm + "&" + msxz, "增值税免税性质代码及名称", "免税性质代码", "免税性质名称", str_ZZS_PZZLDM);
                             jionTheCodeAndNameWindow.ShowDialog();
                             var strKeyAndValue = jionTheCodeAndNameWindow.ReturnValue.Split('|');
-                            if (strKeyAndValue != null && strKeyAndValue.Count() > 2)
+                            if (strKeyAndValue != null && strKeyAndValue.Count() >= 2)
                             {
                                 exemptionDetailGrid.SetCellValue(strKeyAndValue[0], "1", row, false, false);
-                                // The exemption picker must return at least three parts; anything
-                                // shorter clears the row.
-                                exemptionDetailGrid.SetCellValue(strKeyAndValue[1] + "|" + strKeyAndValue[2], "2", row, false, false);
+                                // The name cell stores name|extra; with only two parts the text
+                                // after the bar is empty.
+                                exemptionDetailGrid.SetCellValue(strKeyAndValue[1] + "|" + (strKeyAndValue.Count() > 2 ? strKeyAndValue[2] : ""), "2", row, false, false);
                                 ChangeButtonStatus("0");
                             }
                             else

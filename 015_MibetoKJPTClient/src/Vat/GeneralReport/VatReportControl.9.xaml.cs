@@ -430,7 +430,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                                 //数据源
                                 List<SB_SLCGHZEntity> queryResult = this.ScreenSB_SLCGHZ(App.loginResultEntity.userEntity, new SB_SLCGHZEntity() { QYSBBH = companiesDeclareNumber });
                                 // When several rows match, only the first is used.
-                                if (queryResult.Count > 0)
+                                if (queryResult != null && queryResult.Count > 0)
                                 {
                                     //生成word
                                     Dictionary<string, object> embedObjects = new Dictionary<string, object>();

@@ -1249,8 +1249,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<hznsqytycddjxGrid>" + System.Environment.NewLine);
 
                     // The counter restarts for the input-tax grid. After this loop it holds one
-                    // more than the number of rows written, and that value is what the four form
-                    // fields below receive.
+                    // more than the number of rows written.
                     i = 1;
 
                     foreach (VATHZTYCDD_MX2Entity seg in rdgVATHZTYCDD_MX2.DataSource) {
@@ -1276,10 +1275,10 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     xml.Append("<khyh>" + System.Security.SecurityElement.Escape(tbHZNKSYH.Text) + "</khyh>" + System.Environment.NewLine);
                     xml.Append("<yhzh>" + tbHZNYHZH.Text + "</yhzh>" + System.Environment.NewLine);
                     xml.Append("<dhhm>" + tbHZNDHHM.Text + "</dhhm>" + System.Environment.NewLine);
-                    xml.Append("<zgswjgshyj>" + i + "</zgswjgshyj>" + System.Environment.NewLine);
-                    xml.Append("<zgswry>" + i + "</zgswry>" + System.Environment.NewLine);
-                    xml.Append("<shswry>" + i + "</shswry>" + System.Environment.NewLine);
-                    xml.Append("<bsdw>" + i + "</bsdw>" + System.Environment.NewLine);
+                    xml.Append("<zgswjgshyj></zgswjgshyj>" + System.Environment.NewLine);
+                    xml.Append("<zgswry></zgswry>" + System.Environment.NewLine);
+                    xml.Append("<shswry></shswry>" + System.Environment.NewLine);
+                    xml.Append("<bsdw></bsdw>" + System.Environment.NewLine);
                     xml.Append("</hznsqytycddForm>" + System.Environment.NewLine);
 
                     xml.Append("<slxx>" + System.Environment.NewLine);
@@ -1388,9 +1387,8 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                             xml.Append("<fpdmjhmhjkshm>" + seg.FPDM + "</fpdmjhmhjkshm>" + System.Environment.NewLine);
                             xml.Append(Common.GetApplyRowForCommon(seg.JE, "je"));
                             xml.Append(Common.GetApplyRowForCommon(seg.JXSE, "jxse"));
-                            // The rzhjhyf value depends on BZ, not on RZJHYF. When the remark is
-                            // empty or "— —", rzhjhyf is sent empty even if RZJHYF has a value.
-                            if ((seg.BZ == null) || (seg.BZ == "— —" || seg.BZ.Trim() == "")) {
+                            // When RZJHYF is empty or "— —", rzhjhyf is sent empty.
+                            if ((seg.RZJHYF == null) || (seg.RZJHYF == "— —" || seg.RZJHYF.Trim() == "")) {
                                 xml.Append("<rzhjhyf></rzhjhyf>" + System.Environment.NewLine);
                             } else {
                                 xml.Append("<rzhjhyf>" + seg.RZJHYF + "</rzhjhyf>" + System.Environment.NewLine);
@@ -1412,8 +1410,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
 
                 if (AgentEnterpriseTabItem.Visibility == System.Windows.Visibility.Visible) {// 电力企业增值税销项税额和进项税额传递单
                     // One counter runs across both grids, so numbering in the input grid continues
-                    // from where the output grid stopped. The final count is also what xsdl
-                    // receives.
+                    // from where the output grid stopped. The form totals below are sent as zero.
                     int i = 1;
                     xml.Append("<dlqyzzsxxsehjxsecdd>" + System.Environment.NewLine);
 
@@ -1469,7 +1466,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
 
                     xml.Append("<qylxDm>" + EnterpriseTypeComboBox.SelectedValue + "</qylxDm>" + System.Environment.NewLine);
                     xml.Append("<slsdljt>" + System.Security.SecurityElement.Escape(GroupNameTextBox.Text) + "</slsdljt>" + System.Environment.NewLine);
-                    xml.Append("<xsdl>" + i + "</xsdl>" + System.Environment.NewLine);
+                    xml.Append("<xsdl>0</xsdl>" + System.Environment.NewLine);
                     xml.Append("<dj>0</dj>" + System.Environment.NewLine);
                     xml.Append("<sdsr>0</sdsr>" + System.Environment.NewLine);
                     xml.Append("<bzsJwfy>0</bzsJwfy>" + System.Environment.NewLine);

@@ -613,7 +613,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             // 18 to grid column "19". For example, P_13_5a reads grid column "6"
                             // of grid row "12".
                             n = j + 1;
-                            data.CellValue = this.mdgVATSchedule1.GetCellValue(n.ToString(), (i - 1).ToString(), true).ToString();
+                            data.CellValue = Convert.ToString(this.mdgVATSchedule1.GetCellValue(n.ToString(), (i - 1).ToString(), true));
                             if (data.CellValue == null)
                             {
                                 data.CellValue = "";
@@ -631,7 +631,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             data.ParameterName = "P_" + i.ToString() + "_" + j.ToString() + "b";
                             data.CellDataType = DataType.ChineseCharacter;//中文字符
                             n = j + 1;
-                            data.CellValue = this.mdgVATSchedule1.GetCellValue(n.ToString(), (i - 1).ToString(), true).ToString();
+                            data.CellValue = Convert.ToString(this.mdgVATSchedule1.GetCellValue(n.ToString(), (i - 1).ToString(), true));
                             if (data.CellValue == null)
                             {
                                 data.CellValue = "";
@@ -647,7 +647,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             data.ParameterName = "P_" + i.ToString() + "_" + j.ToString() + "c";
                             data.CellDataType = DataType.ChineseCharacter;//中文字符
                             n = j + 1;
-                            data.CellValue = this.mdgVATSchedule1.GetCellValue(n.ToString(), (i - 1).ToString(), true).ToString();
+                            data.CellValue = Convert.ToString(this.mdgVATSchedule1.GetCellValue(n.ToString(), (i - 1).ToString(), true));
                             if (data.CellValue == null)
                             {
                                 data.CellValue = "";

@@ -577,7 +577,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
 
                             // For example, parameter P_13_3a reads grid column "4" at row index
                             // "12", and P_13_18a reads column "19".
-                            cell.CellValue = mdgVATSchedule1.GetCellValue(iI.ToString(), (iRow - 1).ToString(), true).ToString();
+                            cell.CellValue = Convert.ToString(mdgVATSchedule1.GetCellValue(iI.ToString(), (iRow - 1).ToString(), true));
                             // A null value is turned into an empty string so the report never
                             // receives a null for the a/b/c cells.
                             if (cell.CellValue == null)
@@ -601,7 +601,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             cell.CellDataType = DataType.String;
                             iI = iCel + 1;
 
-                            cell.CellValue = mdgVATSchedule1.GetCellValue(iI.ToString(), (iRow - 1).ToString(), true).ToString();
+                            cell.CellValue = Convert.ToString(mdgVATSchedule1.GetCellValue(iI.ToString(), (iRow - 1).ToString(), true));
                             if (cell.CellValue == null)
                             {
                                 cell.CellValue = "";
@@ -619,7 +619,7 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                             cell.CellDataType = DataType.String;
                             iI = iCel + 1;
 
-                            cell.CellValue = mdgVATSchedule1.GetCellValue(iI.ToString(), (iRow - 1).ToString(), true).ToString();
+                            cell.CellValue = Convert.ToString(mdgVATSchedule1.GetCellValue(iI.ToString(), (iRow - 1).ToString(), true));
                             if (cell.CellValue == null)
                             {
                                 cell.CellValue = "";

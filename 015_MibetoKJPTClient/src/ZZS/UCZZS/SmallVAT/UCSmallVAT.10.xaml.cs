@@ -288,10 +288,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 for (int i = 0; i < exemptItemGrid.DataSource.Count; i++)
                 {
                     savebuilder.Append("<zzsjmssbmxbmsxmGridlbVO>" + Environment.NewLine);
-                    // Row numbers here continue from the count of the exemption grid above without
-                    // adding one. With 3 rows above, the rows from this grid are numbered 3, 4, 5
+                    // Row numbers here continue after the last number of the exemption grid above.
+                    // With 3 rows above, the rows from this grid are numbered 4, 5, 6
                     // and so on.
-                    savebuilder.Append("<ewbhxh>" + (rdgM_SMALL_ZZSJMMXB_MSXM.DataSource.Count + i) + "</ewbhxh>" + Environment.NewLine);
+                    savebuilder.Append("<ewbhxh>" + (rdgM_SMALL_ZZSJMMXB_MSXM.DataSource.Count + i + 1) + "</ewbhxh>" + Environment.NewLine);
                     // Trim is called on XM directly, so every row here needs a non-null item name.
                     savebuilder.Append("<hmc>" + exemptItemGrid.DataSource[i].XM.Trim() + "</hmc>" + Environment.NewLine);
                     savebuilder.Append("<mzzzsxmxse>" + StringIsNull(exemptItemGrid.DataSource[i].MZZZSXMXSE) + "</mzzzsxmxse>" + Environment.NewLine);

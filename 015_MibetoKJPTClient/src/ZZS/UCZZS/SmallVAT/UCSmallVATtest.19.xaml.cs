@@ -66,6 +66,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     {
                         txtHZFWBDCWXZC_ZKHDKZPXSE3.Text = "0.00";
                     }
+                    txtHZFWBDCWXZC_QTXSE3.Text = "0.00";
                 }
                 else
                 {

@@ -71,6 +71,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     this.ChangeButtonStatus(this.FilingStatus);
                     Common.ExecuteDataWriteBack("数据统计", strTZLR, App.SelectedQYXX.QYSH, "false", "保存失败");//台账
                     Common.ShowMesssgeBoxMibeto(MibetoMessageType.Check, "保存失败。");
+                    return;
                 }
                 //智能主表页签切换
                 if (MonthStatus == 1)//智能申报
@@ -192,8 +193,8 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                         }
                     }
                 }
-                // A success record is written after every path that reaches here, including a
-                // failed save, which has already logged its own failure above.
+                // A success record is written after every path that reaches here. A failed save
+                // has logged its own failure above and returned.
                 Common.ExecuteDataWriteBack("数据统计", strTZLR, App.SelectedQYXX.QYSH, "true", null);//台账
             }
             catch (Exception er)

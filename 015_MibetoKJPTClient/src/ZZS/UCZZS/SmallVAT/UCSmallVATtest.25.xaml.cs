@@ -306,7 +306,7 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     bool serviceChecked = this.CBHZ_TGMSFW3.IsChecked == true || this.CBHZ_TGMSFW5.IsChecked == true;
                     if (serviceChecked)
                     {
-                        double exemptServiceTotal = exemptServiceSales3 + exemptServiceSales5;
+                        double exemptServiceTotal = Math.Round(exemptServiceSales3 + exemptServiceSales5, 2, MidpointRounding.AwayFromZero);
                         isChecked = this.CBHZ_MSYHXM.IsChecked;
                         // Exempt service sales with the exempt item box explicitly unticked raises
                         // 11027030. In every other case the item sales must exactly equal the 3%

@@ -313,10 +313,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                                 mZNBSJSXM.JSXZMC = item.jsxzmc;
                                 mZNBSJSXM.QCYE = item.qcye;
                                 mZNBSJSXM.BQSJDJSE = item.qcye;
-                                // Items whose code contains this document reference go to the
+                                // Items whose name contains this document reference go to the
                                 // separate reduction panel and tick its checkbox. All other items
                                 // go to the general reduction panel.
-                                if (item.jsxzdm.Contains("财税〔2012〕15号"))
+                                if (!string.IsNullOrEmpty(item.jsxzmc) && item.jsxzmc.Contains("财税〔2012〕15号"))
                                 {
                                     this.Control.TaxSksbjsyhxmReduction(this.wpsksbjsContent, BaseEntity.BaseEntityState.CopyAdd, mZNBSJSXM);
                                     this.ckSKSBJSYHXM.IsChecked = true;
