@@ -81,7 +81,10 @@ namespace Mibeto.KJPT.ClientBLL
         {
             try
             {
-                // Unlike the other methods, this one does not apply _baseDALEntity first.
+                if (this._baseDALEntity != null)
+                {
+                    this.dal.SetDALConfig(_baseDALEntity);
+                }
                 return this.dal.QueryUC_SB_GY_8LAll();
             }
             catch (Exception ex)

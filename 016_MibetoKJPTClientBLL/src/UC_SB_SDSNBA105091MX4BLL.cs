@@ -11,6 +11,11 @@ namespace Mibeto.KJPT.ClientBLL
     {
         UC_SB_SDSNBA105091MX4DAL dal = new UC_SB_SDSNBA105091MX4DAL();
 
+        public int DeleteUC_SB_SDSNBA105091MX4(string deleteGUID)
+        {
+            return dal.DeleteUC_SB_SDSNBA105091MX4(deleteGUID);
+        }
+
         public int InsertUC_SB_SDSNBA105091MX4(UC_SB_SDSNBA105091MX4Entity entity)
         {
             return dal.InsertUC_SB_SDSNBA105091MX4(entity);
