@@ -199,9 +199,8 @@ namespace Mibeto.KJPT.ClientDAL
                 {
                     sql = sql + "[GXR],";
                 }
-                // This test is always true for a DateTime value, so GXSJ is always inserted, as
-                // "0001/01/01 00:00:00" when the member was never set.
-                if (entity.GXSJ != null)
+                // A member that was never set holds the default DateTime and leaves GXSJ out.
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     sql = sql + "[GXSJ],";
                 }
@@ -239,7 +238,7 @@ namespace Mibeto.KJPT.ClientDAL
                     sql = sql + "@" + "GXR" + ",";
                     parameterList.Add(new OleDbParameter("@" + "GXR", entity.GXR));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     sql = sql + "@" + "GXSJ" + ",";
                     parameterList.Add(new OleDbParameter("@" + "GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -305,9 +304,8 @@ namespace Mibeto.KJPT.ClientDAL
                     sql = sql + "GXR = " + "@" + "GXR" + ",";
                     parameterList.Add(new OleDbParameter("@" + "GXR", entity.GXR));
                 }
-                // This test is always true, so GXSJ is overwritten on every update, with the
-                // minimum date when the member was never set.
-                if (entity.GXSJ != null)
+                // A member that was never set holds the default DateTime and leaves GXSJ unchanged.
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     sql = sql + "GXSJ = " + "@" + "GXSJ" + ",";
                     parameterList.Add(new OleDbParameter("@" + "GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -333,8 +331,7 @@ namespace Mibeto.KJPT.ClientDAL
                     parameterList.Add(new OleDbParameter("@" + "MBNR", entity.MBNR));
                 }
 
-                // GXSJ always adds an assignment, so there is always a comma to strip and the set
-                // clause is never empty.
+                // Removes the comma after the last assignment.
                 sql = sql.Substring(0, sql.Length - 1);
                 sql = sql + " where ZJ = @" + "ZJ";
                 // The key parameter is added last to match the "where" placeholder that was

@@ -250,7 +250,7 @@ namespace Mibeto.KJPT.ClientDAL
                 {
                     strSQL += "[GXR],";
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     strSQL += "[GXSJ],";
                 }
@@ -262,15 +262,15 @@ namespace Mibeto.KJPT.ClientDAL
                 {
                     strSQL += "[QYSH],";
                 }
-                if (entity.SSJSRQ != null)
+                if (entity.SSJSRQ != null && entity.SSJSRQ != new DateTime())
                 {
                     strSQL += "[SSJSRQ],";
                 }
-                if (entity.SSKSRQ != null)
+                if (entity.SSKSRQ != null && entity.SSKSRQ != new DateTime())
                 {
                     strSQL += "[SSKSRQ],";
                 }
-                if (entity.TBRQ != null)
+                if (entity.TBRQ != null && entity.TBRQ != new DateTime())
                 {
                     strSQL += "[TBRQ],";
                 }
@@ -326,7 +326,7 @@ namespace Mibeto.KJPT.ClientDAL
                     strSQL += "@GXR,";
                     paraList.Add(new OleDbParameter("@GXR", entity.GXR));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     strSQL += "@GXSJ,";
                     // Dates are sent as text in the form "yyyy/MM/dd HH:mm:ss". For example, 31
@@ -343,17 +343,17 @@ namespace Mibeto.KJPT.ClientDAL
                     strSQL += "@QYSH,";
                     paraList.Add(new OleDbParameter("@QYSH", entity.QYSH));
                 }
-                if (entity.SSJSRQ != null)
+                if (entity.SSJSRQ != null && entity.SSJSRQ != new DateTime())
                 {
                     strSQL += "@SSJSRQ,";
                     paraList.Add(new OleDbParameter("@SSJSRQ", entity.SSJSRQ.ToString("yyyy/MM/dd HH:mm:ss")));
                 }
-                if (entity.SSKSRQ != null)
+                if (entity.SSKSRQ != null && entity.SSKSRQ != new DateTime())
                 {
                     strSQL += "@SSKSRQ,";
                     paraList.Add(new OleDbParameter("@SSKSRQ", entity.SSKSRQ.ToString("yyyy/MM/dd HH:mm:ss")));
                 }
-                if (entity.TBRQ != null)
+                if (entity.TBRQ != null && entity.TBRQ != new DateTime())
                 {
                     strSQL += "@TBRQ,";
                     paraList.Add(new OleDbParameter("@TBRQ", entity.TBRQ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -433,7 +433,7 @@ namespace Mibeto.KJPT.ClientDAL
                     strSQL += "GXR = @GXR,";
                     paraList.Add(new OleDbParameter("@GXR", entity.GXR));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     strSQL += "GXSJ = @GXSJ,";
                     paraList.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -448,17 +448,17 @@ namespace Mibeto.KJPT.ClientDAL
                     strSQL += "QYSH = @QYSH,";
                     paraList.Add(new OleDbParameter("@QYSH", entity.QYSH));
                 }
-                if (entity.SSJSRQ != null)
+                if (entity.SSJSRQ != null && entity.SSJSRQ != new DateTime())
                 {
                     strSQL += "SSJSRQ = @SSJSRQ,";
                     paraList.Add(new OleDbParameter("@SSJSRQ", entity.SSJSRQ.ToString("yyyy/MM/dd HH:mm:ss")));
                 }
-                if (entity.SSKSRQ != null)
+                if (entity.SSKSRQ != null && entity.SSKSRQ != new DateTime())
                 {
                     strSQL += "SSKSRQ = @SSKSRQ,";
                     paraList.Add(new OleDbParameter("@SSKSRQ", entity.SSKSRQ.ToString("yyyy/MM/dd HH:mm:ss")));
                 }
-                if (entity.TBRQ != null)
+                if (entity.TBRQ != null && entity.TBRQ != new DateTime())
                 {
                     strSQL += "TBRQ = @TBRQ,";
                     paraList.Add(new OleDbParameter("@TBRQ", entity.TBRQ.ToString("yyyy/MM/dd HH:mm:ss")));

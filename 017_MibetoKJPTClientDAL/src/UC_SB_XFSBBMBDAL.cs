@@ -201,9 +201,8 @@ namespace Mibeto.KJPT.ClientDAL
 				{
 					executeSql += "[GXR],";
 				}
-				// A DateTime never equals null, so GXSJ is always inserted, even when it holds
-				// DateTime.MinValue.
-				if (entity.GXSJ != null)
+				// A GXSJ left at DateTime.MinValue is not inserted.
+				if (entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)
 				{
 					executeSql += "[GXSJ],";
 				}
@@ -244,7 +243,7 @@ namespace Mibeto.KJPT.ClientDAL
 					executeSql += "@GXR,";
 					sqlParameterList.Add(new OleDbParameter("@GXR", entity.GXR));
 				}
-				if (entity.GXSJ != null)
+				if (entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)
 				{
 					executeSql += "@GXSJ,";
 					// The time is sent as text in a fixed year/month/day pattern rather than as a
@@ -313,8 +312,8 @@ namespace Mibeto.KJPT.ClientDAL
 					executeSql += "GXR = @GXR,";
 					sqlParameterList.Add(new OleDbParameter("@GXR", entity.GXR));
 				}
-				// This is always true for a DateTime, so every update rewrites GXSJ.
-				if (entity.GXSJ != null)
+				// A GXSJ left at DateTime.MinValue leaves the stored value unchanged.
+				if (entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)
 				{
 					executeSql += "GXSJ = @GXSJ,";
 					sqlParameterList.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));

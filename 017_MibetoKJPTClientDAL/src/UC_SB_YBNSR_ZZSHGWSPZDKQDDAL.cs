@@ -264,10 +264,9 @@ namespace Mibeto.KJPT.ClientDAL
                 {
                     SQLCommandHeadString = SQLCommandHeadString + "[SKJE],";
                 }
-                // TFRQ is a DateTime, so comparing it with null is always true in C#. This column
-                // is always included, and an unset date is stored as DateTime.MinValue formatted
-                // as text.
-                if (entity.TFRQ != null)
+                // TFRQ is a DateTime, so an unset date is DateTime.MinValue and leaves the column
+                // out.
+                if (entity.TFRQ != DateTime.MinValue)
                 {
                     SQLCommandHeadString = SQLCommandHeadString + "[TFRQ],";
                 }
@@ -336,7 +335,7 @@ namespace Mibeto.KJPT.ClientDAL
                     SQLCommandHeadString = SQLCommandHeadString + "@SKJE,";
                     parameters.Add(new OleDbParameter("@SKJE", entity.SKJE));
                 }
-                if (entity.TFRQ != null)
+                if (entity.TFRQ != DateTime.MinValue)
                 {
                     SQLCommandHeadString = SQLCommandHeadString + "@TFRQ,";
                     // The date is sent as a "yyyy/MM/dd HH:mm:ss" string, so the provider converts
@@ -477,9 +476,9 @@ namespace Mibeto.KJPT.ClientDAL
                     SQLCommandString = SQLCommandString + "[SKJE] = @SKJE,";
                     parameters.Add(new OleDbParameter("@SKJE", DBNull.Value));
                 }
-                // Comparing a DateTime with null is always true in C#, so TFRQ is always set. It
-                // has no DBNull branch, unlike the other columns.
-                if (entity.TFRQ != null)
+                // An unset TFRQ (DateTime.MinValue) leaves the stored date unchanged. It has no
+                // DBNull branch, unlike the other columns.
+                if (entity.TFRQ != DateTime.MinValue)
                 {
                     SQLCommandString = SQLCommandString + "[TFRQ] = @TFRQ,";
                     parameters.Add(new OleDbParameter("@TFRQ", entity.TFRQ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -495,7 +494,7 @@ namespace Mibeto.KJPT.ClientDAL
                     parameters.Add(new OleDbParameter("@ZYSKSHM", DBNull.Value));
                 }
                 // Removes the trailing comma after the last SET clause. At least one clause is
-                // always present, because TFRQ is always included.
+                // always present, because the other columns are always included.
                 SQLCommandString = SQLCommandString.Substring(0, SQLCommandString.Length - 1);
                 // The key goes in last because its parameter must follow all the SET parameters.
                 SQLCommandString = SQLCommandString + " where ZJ = @ZJ";

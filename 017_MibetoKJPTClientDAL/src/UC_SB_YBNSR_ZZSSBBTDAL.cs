@@ -265,10 +265,8 @@ namespace Mibeto.KJPT.ClientDAL
 			try
 			{
 				string queryString = "insert into [UC_SB_YBNSR_ZZSSBBT](";
-				// BBTBRQ is compared with null, and the filter tests the same field against new
-				// DateTime(1,1,1), so it is treated as a DateTime. Unlike the string fields, it is
-				// written even when it holds 0001/01/01.
-				if (entity.BBTBRQ != null)
+				// As in the filter, a date field left at new DateTime(1,1,1) is not written.
+				if (entity.BBTBRQ != null && entity.BBTBRQ != new DateTime(1,1,1))
 				{
 					queryString += "[BBTBRQ],";
 				}
@@ -290,7 +288,7 @@ namespace Mibeto.KJPT.ClientDAL
 				{
 					queryString += "[GXR],";
 				}
-				if (entity.GXSJ != null)
+				if (entity.GXSJ != null && entity.GXSJ != new DateTime(1,1,1))
 				{
 					queryString += "[GXSJ],";
 				}
@@ -338,7 +336,7 @@ namespace Mibeto.KJPT.ClientDAL
 				{
 					queryString += "[QYZCDZ],";
 				}
-				if (entity.SKQSRQ != null)
+				if (entity.SKQSRQ != null && entity.SKQSRQ != new DateTime(1,1,1))
 				{
 					queryString += "[SKQSRQ],";
 				}
@@ -346,7 +344,7 @@ namespace Mibeto.KJPT.ClientDAL
 				{
 					queryString += "[SKSSSQ],";
 				}
-				if (entity.SKZZRQ != null)
+				if (entity.SKZZRQ != null && entity.SKZZRQ != new DateTime(1,1,1))
 				{
 					queryString += "[SKZZRQ],";
 				}
@@ -362,7 +360,7 @@ namespace Mibeto.KJPT.ClientDAL
 				List<OleDbParameter> values = new List<OleDbParameter>();
 				// OleDb binds parameters by position, not by name, so the order of values.Add
 				// calls must match the order in which the placeholders appear in the text.
-				if (entity.BBTBRQ != null)
+				if (entity.BBTBRQ != null && entity.BBTBRQ != new DateTime(1,1,1))
 				{
 				   queryString += "@BBTBRQ,";
 				   // Dates are sent as text in the "yyyy/MM/dd HH:mm:ss" form, so 2015-03-31
@@ -390,7 +388,7 @@ namespace Mibeto.KJPT.ClientDAL
 				   queryString += "@GXR,";
 				   values.Add(new OleDbParameter("@GXR", entity.GXR));
 				}
-				if (entity.GXSJ != null)
+				if (entity.GXSJ != null && entity.GXSJ != new DateTime(1,1,1))
 				{
 				   queryString += "@GXSJ,";
 				   values.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -450,7 +448,7 @@ namespace Mibeto.KJPT.ClientDAL
 				   queryString += "@QYZCDZ,";
 				   values.Add(new OleDbParameter("@QYZCDZ", entity.QYZCDZ));
 				}
-				if (entity.SKQSRQ != null)
+				if (entity.SKQSRQ != null && entity.SKQSRQ != new DateTime(1,1,1))
 				{
 				   queryString += "@SKQSRQ,";
 				   values.Add(new OleDbParameter("@SKQSRQ", entity.SKQSRQ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -460,7 +458,7 @@ namespace Mibeto.KJPT.ClientDAL
 				   queryString += "@SKSSSQ,";
 				   values.Add(new OleDbParameter("@SKSSSQ", entity.SKSSSQ));
 				}
-				if (entity.SKZZRQ != null)
+				if (entity.SKZZRQ != null && entity.SKZZRQ != new DateTime(1,1,1))
 				{
 				   queryString += "@SKZZRQ,";
 				   values.Add(new OleDbParameter("@SKZZRQ", entity.SKZZRQ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -495,7 +493,7 @@ namespace Mibeto.KJPT.ClientDAL
 			{
 				string queryString = "update [UC_SB_YBNSR_ZZSSBBT] set ";
 				List<OleDbParameter> values = new List<OleDbParameter>();
-				if (entity.BBTBRQ != null)
+				if (entity.BBTBRQ != null && entity.BBTBRQ != new DateTime(1,1,1))
 				{
 					queryString += "BBTBRQ = @BBTBRQ,";
 					values.Add(new OleDbParameter("@BBTBRQ", entity.BBTBRQ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -517,9 +515,8 @@ namespace Mibeto.KJPT.ClientDAL
 					queryString += "GXR = @GXR,";
 					values.Add(new OleDbParameter("@GXR", entity.GXR));
 				}
-				// The date fields are always written, including the 0001/01/01 default, so an
-				// entity whose dates were never set overwrites stored dates with that value.
-				if (entity.GXSJ != null)
+				// A date field left at the 0001/01/01 default leaves the stored date unchanged.
+				if (entity.GXSJ != null && entity.GXSJ != new DateTime(1,1,1))
 				{
 					queryString += "GXSJ = @GXSJ,";
 					values.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -579,7 +576,7 @@ namespace Mibeto.KJPT.ClientDAL
 					queryString += "QYZCDZ = @QYZCDZ,";
 					values.Add(new OleDbParameter("@QYZCDZ", entity.QYZCDZ));
 				}
-				if (entity.SKQSRQ != null)
+				if (entity.SKQSRQ != null && entity.SKQSRQ != new DateTime(1,1,1))
 				{
 					queryString += "SKQSRQ = @SKQSRQ,";
 					values.Add(new OleDbParameter("@SKQSRQ", entity.SKQSRQ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -589,7 +586,7 @@ namespace Mibeto.KJPT.ClientDAL
 					queryString += "SKSSSQ = @SKSSSQ,";
 					values.Add(new OleDbParameter("@SKSSSQ", entity.SKSSSQ));
 				}
-				if (entity.SKZZRQ != null)
+				if (entity.SKZZRQ != null && entity.SKZZRQ != new DateTime(1,1,1))
 				{
 					queryString += "SKZZRQ = @SKZZRQ,";
 					values.Add(new OleDbParameter("@SKZZRQ", entity.SKZZRQ.ToString("yyyy/MM/dd HH:mm:ss")));

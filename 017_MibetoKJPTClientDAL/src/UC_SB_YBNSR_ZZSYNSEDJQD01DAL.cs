@@ -252,10 +252,9 @@ namespace Mibeto.KJPT.ClientDAL
                 {
                     sql += "[JSHJJE],";
                 }
-                // RQ is a DateTime, which is never null, so this check always passes and RQ is
-                // always written. This is also why the column list is never empty when the last
-                // comma is removed.
-                if (entity.RQ != null)
+                // RQ is a DateTime, so an unset date is DateTime.MinValue and leaves the column
+                // out.
+                if (entity.RQ != DateTime.MinValue)
                 {
                     sql += "[RQ],";
                 }
@@ -320,7 +319,7 @@ namespace Mibeto.KJPT.ClientDAL
                     sql += "@JSHJJE,";
                     parameters.Add(new OleDbParameter("@JSHJJE", entity.JSHJJE));
                 }
-                if (entity.RQ != null)
+                if (entity.RQ != DateTime.MinValue)
                 {
                     sql += "@RQ,";
                     // The date is stored as text in the same format that Screen uses for matching.
@@ -455,9 +454,9 @@ namespace Mibeto.KJPT.ClientDAL
                     sql += "[JSHJJE] = @JSHJJE,";
                     parameters.Add(new OleDbParameter("@JSHJJE", DBNull.Value));
                 }
-                // As in Insert, this branch always runs, so RQ is always overwritten with the
-                // entity's date. A default date is written as 0001/01/01.
-                if (entity.RQ != null)
+                // As in Insert, an unset RQ (DateTime.MinValue) is not written as a date; it
+                // stores NULL.
+                if (entity.RQ != DateTime.MinValue)
                 {
                     sql += "[RQ] = @RQ,";
                     parameters.Add(new OleDbParameter("@RQ", entity.RQ.ToString("yyyy/MM/dd HH:mm:ss")));

@@ -186,6 +186,7 @@ namespace Mibeto.KJPT.ClientDAL
                 parameters.Add(new OleDbParameter("@QYBZ", entity.QYBZ));
                 parameters.Add(new OleDbParameter("@WJLJ", entity.WJLJ));
                 parameters.Add(new OleDbParameter("@ZJ", entity.ZJ));
+                parameters.Add(new OleDbParameter("@ZJ", entity.ZJ));
                 return ExecuteCompilation(sql, parameters, CommandType.Text);
             }
             catch (Exception ex)

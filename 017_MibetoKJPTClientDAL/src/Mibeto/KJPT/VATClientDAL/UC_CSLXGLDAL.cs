@@ -198,6 +198,7 @@ namespace Mibeto.KJPT.VATClientDAL
                 param.Add(new System.Data.OleDb.OleDbParameter("@SFLB",entity.SFLB));
                 param.Add(new System.Data.OleDb.OleDbParameter("@SFYXSC",entity.SFYXSC));
                 param.Add(new System.Data.OleDb.OleDbParameter("@ZJ_CSLJGL",entity.ZJ_CSLJGL));
+                param.Add(new System.Data.OleDb.OleDbParameter("@ZJ_CSLJGL",entity.ZJ_CSLJGL));
                 return this.ExecuteCompilation(sql,param,System.Data.CommandType.Text);
             }
             catch (Exception ex)

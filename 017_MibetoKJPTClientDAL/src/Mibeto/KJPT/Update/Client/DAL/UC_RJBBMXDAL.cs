@@ -168,7 +168,7 @@ namespace Mibeto.KJPT.Update.Client.DAL
                 {
                     strSql += "[BBWJM],";
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != new DateTime())
                 {
                     strSql += "[GXSJ],";
                 }
@@ -211,7 +211,7 @@ namespace Mibeto.KJPT.Update.Client.DAL
                     strSql += "@BBWJM,";
                     parms.Add(new OleDbParameter("@BBWJM", entity.BBWJM));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != new DateTime())
                 {
                     strSql += "@GXSJ,";
                     parms.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
@@ -295,7 +295,7 @@ namespace Mibeto.KJPT.Update.Client.DAL
                     strSql += "[BBWJM] = @BBWJM,";
                     parms.Add(new OleDbParameter("@BBWJM", DBNull.Value));
                 }
-                if (entity.GXSJ != null)
+                if (entity.GXSJ != new DateTime())
                 {
                     strSql += "[GXSJ] = @GXSJ,";
                     parms.Add(new OleDbParameter("@GXSJ", entity.GXSJ.ToString("yyyy/MM/dd HH:mm:ss")));
