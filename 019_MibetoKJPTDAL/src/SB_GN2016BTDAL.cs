@@ -413,7 +413,7 @@ namespace Mibeto.KJPT.DAL
                     // Matching on GXSJ is exact to the second after to_date conversion, so a
                     // filter value with a different time of day will not match.
                     querySql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    inputParamList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    inputParamList.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 if (entity.TBZT != null)

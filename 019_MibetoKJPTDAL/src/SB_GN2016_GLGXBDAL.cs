@@ -186,12 +186,12 @@ namespace Mibeto.KJPT.DAL
 					if (entity.QSRQ != null & entity.QSRQ!= DateTime.MinValue)
 					{
 						sql += @" and ""QSRQ"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-						listParameter.Add(new OleDbParameter("QSRQ",entity.QSRQ));
+						listParameter.Add(new OleDbParameter("QSRQ",Convert.ToDateTime(entity.QSRQ).ToString("yyyy-MM-dd HH:mm:ss")));
 					}
 					if (entity.JZRQ != null & entity.JZRQ!= DateTime.MinValue)
 					{
 						sql += @" and ""JZRQ"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-						listParameter.Add(new OleDbParameter("JZRQ",entity.JZRQ));
+						listParameter.Add(new OleDbParameter("JZRQ",Convert.ToDateTime(entity.JZRQ).ToString("yyyy-MM-dd HH:mm:ss")));
 					}
 					if (!String.IsNullOrEmpty(entity.BZ))
 					{
@@ -206,7 +206,7 @@ namespace Mibeto.KJPT.DAL
 					if (entity.GXSJ != null & entity.GXSJ!= DateTime.MinValue)
 					{
 						sql += @" and ""GXSJ"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-						listParameter.Add(new OleDbParameter("GXSJ",entity.GXSJ));
+						listParameter.Add(new OleDbParameter("GXSJ",Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
 					}
 				    // An empty result gives null, not an empty list, so callers must check for
 				    // null.

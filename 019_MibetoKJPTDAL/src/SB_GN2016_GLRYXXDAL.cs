@@ -176,12 +176,12 @@ namespace Mibeto.KJPT.DAL
                     // to_date wraps the bound value with an explicit format. A bound value that
                     // does not fit 'yyyy-mm-dd hh24:mi:ss' will make the database raise an error.
                     sql += " and \"QSRQ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameters.Add(new OleDbParameter("QSRQ", entity.QSRQ));
+                    parameters.Add(new OleDbParameter("QSRQ", Convert.ToDateTime(entity.QSRQ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 if (entity.JZRQ != null && entity.JZRQ != DateTime.MinValue)
                 {
                     sql += " and \"JZRQ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameters.Add(new OleDbParameter("JZRQ", entity.JZRQ));
+                    parameters.Add(new OleDbParameter("JZRQ", Convert.ToDateTime(entity.JZRQ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 if (!string.IsNullOrEmpty(entity.WRFMC))
                 {
@@ -201,7 +201,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)
                 {
                     sql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameters.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    parameters.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 List<SB_GN2016_GLRYXXEntity> entityList = this.ExecuteQuery<SB_GN2016_GLRYXXEntity>(sql, parameters,System.Data.CommandType.Text, entityMap);
                 if (entityList.Count > 0)

@@ -209,7 +209,7 @@ namespace Mibeto.KJPT.DAL
                     // full date-time format. A date-only value will not match rows stored with a
                     // time part.
                     commandText += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameters.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    parameters.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 List<SB_GN2016_QYNBXXEntity> entitys = ExecuteQuery<SB_GN2016_QYNBXXEntity>(commandText, parameters, CommandType.Text, entityMap);

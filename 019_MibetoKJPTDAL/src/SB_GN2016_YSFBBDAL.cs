@@ -224,7 +224,7 @@ namespace Mibeto.KJPT.DAL
                     // The timestamp is passed through to_date with a 'yyyy-mm-dd hh24:mi:ss' mask.
                     // The bound value has to be acceptable to that mask on the database side.
                     strSql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    paras.Add(new OleDbParameter("GXSJ" , entity.GXSJ));
+                    paras.Add(new OleDbParameter("GXSJ" , Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 // No match gives null, not an empty list, the same as QuerySB_GN2016_YSFBBAll.
                 List<SB_GN2016_YSFBBEntity> listEntity = ExecuteQuery<SB_GN2016_YSFBBEntity>(strSql, paras, System.Data.CommandType.Text, entityMap);

@@ -184,7 +184,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     strSql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    pars.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    pars.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 if (!string.IsNullOrEmpty(entity.WGQYMC_WW))

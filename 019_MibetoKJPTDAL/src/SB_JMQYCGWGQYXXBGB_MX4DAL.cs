@@ -136,7 +136,7 @@ namespace Mibeto.KJPT.DAL
                     // the same order as the ? markers appended to the statement; moving one filter
                     // block without its Add shifts every later value onto the wrong column.
                     sqlstr += " and \"CZRQ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    sqlparameterList.Add(new OleDbParameter("CZRQ",entity.CZRQ));
+                    sqlparameterList.Add(new OleDbParameter("CZRQ",Convert.ToDateTime(entity.CZRQ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 if (!string.IsNullOrEmpty(entity.CZFS))
                 {
@@ -161,7 +161,7 @@ namespace Mibeto.KJPT.DAL
                 if (null != entity.GXSJ && !entity.GXSJ.Equals(DateTime.MinValue))
                 {
                     sqlstr += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    sqlparameterList.Add(new OleDbParameter("GXSJ",entity.GXSJ));
+                    sqlparameterList.Add(new OleDbParameter("GXSJ",Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 // Results come ordered by CZWDXH so the detail rows of one document keep their

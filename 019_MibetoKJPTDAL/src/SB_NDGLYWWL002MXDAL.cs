@@ -208,7 +208,7 @@ namespace Mibeto.KJPT.DAL
 		        if (entity.GXSJ != null && entity.GXSJ != new DateTime())
 		        {
 		           sql=sql + " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')" ;
-		           parms.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+		           parms.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
 		        }
 		        // Rows come back ordered by CZWDXH, which callers rely on for line order within a
 		        // form. Rows with equal CZWDXH come back in no fixed order.

@@ -229,13 +229,13 @@ namespace Mibeto.KJPT.DAL
                     // the second, so the filter value must agree with the stored time to the
                     // second.
                     strSQL += " and \"RZQZSJ_Q\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    param.Add(new OleDbParameter("RZQZSJ_Q", entity.RZQZSJ_Q));
+                    param.Add(new OleDbParameter("RZQZSJ_Q", Convert.ToDateTime(entity.RZQZSJ_Q).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 if (entity.RZQZSJ_Z != null && entity.RZQZSJ_Z != new DateTime())
                 {
                     strSQL += " and \"RZQZSJ_Z\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    param.Add(new OleDbParameter("RZQZSJ_Z", entity.RZQZSJ_Z));
+                    param.Add(new OleDbParameter("RZQZSJ_Z", Convert.ToDateTime(entity.RZQZSJ_Z).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 if (entity.YJLXZC != null)
@@ -277,7 +277,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     strSQL += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    param.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    param.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 // The same entityMap as the other queries maps the columns onto the entity.

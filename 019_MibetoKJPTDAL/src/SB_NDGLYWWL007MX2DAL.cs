@@ -211,13 +211,13 @@ namespace Mibeto.KJPT.DAL
                 if (entity.RZQZSJ_Q != null && entity.RZQZSJ_Q != new DateTime())
                 {
                     sql = sql + " and \"RZQZSJ_Q\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    paramsList.Add(new OleDbParameter("RZQZSJ_Q", entity.RZQZSJ_Q));
+                    paramsList.Add(new OleDbParameter("RZQZSJ_Q", Convert.ToDateTime(entity.RZQZSJ_Q).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 if (entity.RZQZSJ_Z != null && entity.RZQZSJ_Z != new DateTime())
                 {
                     sql = sql + " and \"RZQZSJ_Z\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    paramsList.Add(new OleDbParameter("RZQZSJ_Z", entity.RZQZSJ_Z));
+                    paramsList.Add(new OleDbParameter("RZQZSJ_Z", Convert.ToDateTime(entity.RZQZSJ_Z).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 if (entity.YJLXZC != null)
@@ -264,7 +264,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     sql = sql + " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    paramsList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    paramsList.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 // Returns null, not an empty list, when nothing matches, so callers must check for

@@ -226,14 +226,14 @@ namespace Mibeto.KJPT.DAL
                     // hh24:mi:ss' mask, so a filter on a date alone does not match rows that carry
                     // a time of day.
                     commandText += " and \"RZQZSJ_Q\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameters.Add(new OleDbParameter("RZQZSJ_Q", entity.RZQZSJ_Q));
+                    parameters.Add(new OleDbParameter("RZQZSJ_Q", Convert.ToDateTime(entity.RZQZSJ_Q).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
 
                 if (entity.RZQZSJ_Z != null && entity.RZQZSJ_Z != new DateTime(1, 1, 1, 0, 0, 0, 0))
                 {
                     commandText += " and \"RZQZSJ_Z\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameters.Add(new OleDbParameter("RZQZSJ_Z", entity.RZQZSJ_Z));
+                    parameters.Add(new OleDbParameter("RZQZSJ_Z", Convert.ToDateTime(entity.RZQZSJ_Z).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
 
@@ -282,7 +282,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != new DateTime(1, 1, 1, 0, 0, 0, 0))
                 {
                     commandText += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameters.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    parameters.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 // Parameters were appended in the same order as their placeholders, and any new

@@ -168,7 +168,7 @@ namespace Mibeto.KJPT.DAL
                    // The bound value is passed to to_date with this format mask, so the time must
                    // match to the second.
                    sql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                   parameters.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                   parameters.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 // Results come back in CZWDXH order, which keeps the detail rows in their numbered
                 // sequence.

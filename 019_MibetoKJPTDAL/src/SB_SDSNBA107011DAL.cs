@@ -182,7 +182,7 @@ namespace Mibeto.KJPT.DAL
 				    // The date is compared after to_date with this format, so a row matches only
 				    // when its stored value equals that timestamp to the second.
 				    strSQL += " and \"BTZQYZCLRFPHZGJDSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-			        listParam.Add(new OleDbParameter("BTZQYZCLRFPHZGJDSJ", entity.BTZQYZCLRFPHZGJDSJ));
+			        listParam.Add(new OleDbParameter("BTZQYZCLRFPHZGJDSJ", Convert.ToDateTime(entity.BTZQYZCLRFPHZGJDSJ).ToString("yyyy-MM-dd HH:mm:ss")));
 			    }
 			    if(entity.YJDGSYBGSDLXHLDQYXZTZSYJE != null)
 			    {
@@ -247,7 +247,7 @@ namespace Mibeto.KJPT.DAL
 			    if (!(entity.GXSJ == null || entity.GXSJ == new DateTime()))
 			    {
 				    strSQL += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-			        listParam.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+			        listParam.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
 			    }
 
                 // Conditions were appended in the same order as their parameters, which positional

@@ -282,7 +282,7 @@ namespace Mibeto.KJPT.DAL
                 {
                     //实体存在，则进行查询条件组合   
                     sql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameterListOfEquals.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    parameterListOfEquals.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                  
                 // The order by always comes last, after every optional condition has been

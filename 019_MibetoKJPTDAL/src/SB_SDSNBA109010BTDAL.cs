@@ -173,7 +173,7 @@ namespace Mibeto.KJPT.DAL
                     // value has to convert to text in this format, such as "2000-01-31 13:05:00",
                     // or Oracle rejects it.
                     query += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    listpar.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    listpar.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
 

@@ -277,7 +277,7 @@ namespace Mibeto.KJPT.DAL
                 // column in this class uses, here and in insert and update. It still takes exactly
                 // one parameter.
                 selectSql += @" and ""GXSJ"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                paramList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                paramList.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
             }
             // The A-fields from A000000 to A109010 are all tested against null only and compared
             // with =. Each filled one narrows the result further.
@@ -512,12 +512,12 @@ namespace Mibeto.KJPT.DAL
             if (entity.SSKSSJ != null && entity.SSKSSJ != DateTime.MinValue)
             {
                 selectSql += @" and ""SSKSSJ"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                paramList.Add(new OleDbParameter("SSKSSJ", entity.SSKSSJ));
+                paramList.Add(new OleDbParameter("SSKSSJ", Convert.ToDateTime(entity.SSKSSJ).ToString("yyyy-MM-dd HH:mm:ss")));
             }
             if (entity.SSJSRQ != null && entity.SSJSRQ != DateTime.MinValue)
             {
                 selectSql += @" and ""SSJSRQ"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                paramList.Add(new OleDbParameter("SSJSRQ", entity.SSJSRQ));
+                paramList.Add(new OleDbParameter("SSJSRQ", Convert.ToDateTime(entity.SSJSRQ).ToString("yyyy-MM-dd HH:mm:ss")));
             }
             // TBZT is compared exactly. Any non-null value, zero included, restricts the list to
             // rows holding that value.
@@ -534,7 +534,7 @@ namespace Mibeto.KJPT.DAL
             if (entity.GXJSQYZSQDSJ != null && entity.GXJSQYZSQDSJ != DateTime.MinValue)
             {
                 selectSql += @" and ""GXJSQYZSQDSJ"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                paramList.Add(new OleDbParameter("GXJSQYZSQDSJ", entity.GXJSQYZSQDSJ));
+                paramList.Add(new OleDbParameter("GXJSQYZSQDSJ", Convert.ToDateTime(entity.GXJSQYZSQDSJ).ToString("yyyy-MM-dd HH:mm:ss")));
             }
             if (!string.IsNullOrEmpty(entity.CPFWSYGDDFW))
             {
@@ -559,12 +559,12 @@ namespace Mibeto.KJPT.DAL
             if (entity.QYCLRQ != null && entity.QYCLRQ != DateTime.MinValue)
             {
                 selectSql += @" and ""QYCLRQ"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                paramList.Add(new OleDbParameter("QYCLRQ", entity.QYCLRQ));
+                paramList.Add(new OleDbParameter("QYCLRQ", Convert.ToDateTime(entity.QYCLRQ).ToString("yyyy-MM-dd HH:mm:ss")));
             }
             if (entity.RJQYZSQDRQ != null && entity.RJQYZSQDRQ != DateTime.MinValue)
             {
                 selectSql += @" and ""RJQYZSQDRQ"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                paramList.Add(new OleDbParameter("RJQYZSQDRQ", entity.RJQYZSQDRQ));
+                paramList.Add(new OleDbParameter("RJQYZSQDRQ", Convert.ToDateTime(entity.RJQYZSQDRQ).ToString("yyyy-MM-dd HH:mm:ss")));
             }
             if (!string.IsNullOrEmpty(entity.RJQYRDZSBH))
             {
@@ -623,7 +623,7 @@ namespace Mibeto.KJPT.DAL
             if (entity.BY4 != null && entity.BY4 != DateTime.MinValue)
             {
                 selectSql += @" and ""BY4"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                paramList.Add(new OleDbParameter("BY4", entity.BY4));
+                paramList.Add(new OleDbParameter("BY4", Convert.ToDateTime(entity.BY4).ToString("yyyy-MM-dd HH:mm:ss")));
             }
             
             // 执行sql语句

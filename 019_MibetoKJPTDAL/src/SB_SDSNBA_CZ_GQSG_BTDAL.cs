@@ -227,13 +227,13 @@ entityMap.Add("GXSJ","GXSJ");
                     // The date is matched exactly, including the time part, so a value that
                     // differs by one second will not match.
                     strSql += " and \"SXR\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameter.Add(new OleDbParameter("SXR", entity.SXR));
+                    parameter.Add(new OleDbParameter("SXR", Convert.ToDateTime(entity.SXR).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 
                 if(entity.BGDJR != null && entity.BGDJR != DateTime.MinValue)
                 {
                     strSql += " and \"BGDJR\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameter.Add(new OleDbParameter("BGDJR", entity.BGDJR));
+                    parameter.Add(new OleDbParameter("BGDJR", Convert.ToDateTime(entity.BGDJR).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 
                 if(entity.SFGLQY != null)
@@ -289,7 +289,7 @@ entityMap.Add("GXSJ","GXSJ");
                 if(entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)
                 {
                     strSql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameter.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    parameter.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 
                 

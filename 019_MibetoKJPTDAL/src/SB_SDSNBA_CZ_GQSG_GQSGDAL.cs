@@ -179,7 +179,7 @@ namespace Mibeto.KJPT.DAL
                  if ((entity.GXSJ != null) && (entity.GXSJ != new DateTime(0)))
                 {
                     strSql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    paras.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    paras.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                  List<SB_SDSNBA_CZ_GQSG_GQSGEntity> entityList = ExecuteQuery<SB_SDSNBA_CZ_GQSG_GQSGEntity>(strSql, paras, CommandType.Text, entityMap);

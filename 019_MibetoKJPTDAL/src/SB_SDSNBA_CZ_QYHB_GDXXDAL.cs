@@ -194,7 +194,7 @@ namespace Mibeto.KJPT.DAL
                     // The date parameter is passed through to_date with a 24-hour "yyyy-mm-dd
                     // hh24:mi:ss" pattern, and matching is exact to the second.
                     sql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    paramsList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    paramsList.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
 
                 }
 

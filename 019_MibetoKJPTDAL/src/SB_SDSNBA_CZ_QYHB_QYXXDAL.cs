@@ -160,7 +160,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     sql += @" and ""GXSJ"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameters.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    parameters.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 List<SB_SDSNBA_CZ_QYHB_QYXXEntity> entities = this.ExecuteQuery<SB_SDSNBA_CZ_QYHB_QYXXEntity>(sql, parameters, CommandType.Text, entityMap);

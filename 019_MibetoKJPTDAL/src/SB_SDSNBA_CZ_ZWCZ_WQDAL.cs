@@ -158,7 +158,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)
                 {
                     sql = sql + " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    lstParams.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    lstParams.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
 
                 List<SB_SDSNBA_CZ_ZWCZ_WQEntity> lstSB_SDSNBA_CZ_ZWCZ_WQEntitys = ExecuteQuery<SB_SDSNBA_CZ_ZWCZ_WQEntity>(sql, lstParams, CommandType.Text, entityMap);

@@ -182,7 +182,7 @@ namespace Mibeto.KJPT.DAL
 				{
 					// The timestamp must match to the second under this format mask.
 					tmp +=@" and ""GXSJ"" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					templist.Add(new OleDbParameter("GXSJ",entity.GXSJ));
+					templist.Add(new OleDbParameter("GXSJ",Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
 				}
 
             	if(!string.IsNullOrEmpty(entity.BY1))

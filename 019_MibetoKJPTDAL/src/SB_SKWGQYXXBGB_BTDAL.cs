@@ -179,7 +179,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.SKRCLSJ != null && entity.SKRCLSJ != new DateTime())
                 {
                     sql += " and \"SKRCLSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    paraList.Add(new OleDbParameter("SKRCLSJ", entity.SKRCLSJ));
+                    paraList.Add(new OleDbParameter("SKRCLSJ", Convert.ToDateTime(entity.SKRCLSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 if (!string.IsNullOrEmpty(entity.SKRFDDBR))
                 {
@@ -225,7 +225,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != new DateTime())
                 {
                     sql += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    paraList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    paraList.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 if (!string.IsNullOrEmpty(entity.TBZT))
                 {

@@ -122,7 +122,7 @@ namespace Mibeto.KJPT.DAL
 				if (!string.IsNullOrEmpty(entity.GXR)) { strQuery += " and \"GXR\" like '%'||?||'%'"; parameters.Add(new OleDbParameter("GXR", entity.GXR));}
 				// default(DateTime) counts as "not filled", so that value can never be searched
 				// for. The time is matched exactly to the second through to_date.
-				if (entity.GXSJ != null && entity.GXSJ != default(DateTime)) { strQuery += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')"; parameters.Add(new OleDbParameter("GXSJ", entity.GXSJ));}
+				if (entity.GXSJ != null && entity.GXSJ != default(DateTime)) { strQuery += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')"; parameters.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));}
 				if (!string.IsNullOrEmpty(entity.BY1)) { strQuery += " and \"BY1\" like '%'||?||'%'"; parameters.Add(new OleDbParameter("BY1", entity.BY1));}
 				if (entity.BY2 != null) { strQuery += " and \"BY2\" = ?"; parameters.Add(new OleDbParameter("BY2", entity.BY2));}
 				if (!string.IsNullOrEmpty(entity.TBRQ)) { strQuery += " and \"TBRQ\" like '%'||?||'%'"; parameters.Add(new OleDbParameter("TBRQ", entity.TBRQ));}

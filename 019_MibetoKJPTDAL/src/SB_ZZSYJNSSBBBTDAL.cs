@@ -126,12 +126,12 @@ namespace Mibeto.KJPT.DAL
 				if(entity.SKQSRQ!=null && entity.SKQSRQ!=new DateTime())
 				{
 					query += " and \"SKQSRQ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-							parasList.Add(new OleDbParameter("SKQSRQ", entity.SKQSRQ));
+							parasList.Add(new OleDbParameter("SKQSRQ", Convert.ToDateTime(entity.SKQSRQ).ToString("yyyy-MM-dd HH:mm:ss")));
 				}									
 				if(entity.SKZZRQ!=null && entity.SKZZRQ!=new DateTime())
 				{
 					query += " and \"SKZZRQ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-							parasList.Add(new OleDbParameter("SKZZRQ", entity.SKZZRQ));
+							parasList.Add(new OleDbParameter("SKZZRQ", Convert.ToDateTime(entity.SKZZRQ).ToString("yyyy-MM-dd HH:mm:ss")));
 				}									
 				if (!string.IsNullOrEmpty(entity.NSRMC)) 
 				{
@@ -161,7 +161,7 @@ namespace Mibeto.KJPT.DAL
 				if(entity.GXSJ!=null && entity.GXSJ!=new DateTime())
 				{
 					query += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-							parasList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+							parasList.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
 				}									
 				if (!string.IsNullOrEmpty(entity.TBZT)) 
 				{

@@ -135,11 +135,10 @@ namespace Mibeto.KJPT.DAL
 				// adds no SJ filter; the same rule applies to GXR below.
 				if(entity.SJ != null && entity.SJ != new DateTime(0001, 1, 1))
 				{
-					// The parameter is bound as a DateTime but the SQL wraps it in to_date with a
-					// text format, so the comparison depends on how the provider turns that value
-					// into text for to_date.
+					// The SQL wraps the parameter in to_date with a text format, so the value is
+					// bound as text in that format.
 					strSql += " and \"SJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					paramObj.Add(new OleDbParameter("SJ", entity.SJ));
+					paramObj.Add(new OleDbParameter("SJ", Convert.ToDateTime(entity.SJ).ToString("yyyy-MM-dd HH:mm:ss")));
 				}
 				if(!(string.IsNullOrEmpty(entity.CJR)))
 				{
@@ -149,7 +148,7 @@ namespace Mibeto.KJPT.DAL
 				if(entity.GXR != null && entity.GXR != new DateTime(0001, 1, 1))
 				{
 					strSql += " and \"GXR\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					paramObj.Add(new OleDbParameter("GXR", entity.GXR));
+					paramObj.Add(new OleDbParameter("GXR", Convert.ToDateTime(entity.GXR).ToString("yyyy-MM-dd HH:mm:ss")));
 				}
 				if(!(string.IsNullOrEmpty(entity.GXSJ)))
 				{

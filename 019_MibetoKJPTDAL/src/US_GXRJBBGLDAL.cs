@@ -121,10 +121,10 @@ namespace Mibeto.KJPT.DAL
                 // is what stands for "not set".
                 if (entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)
                 {
-                    // to_date is applied to the bound GXSJ value. The match depends on how the
-                    // provider renders that DateTime in the 'yyyy-mm-dd hh24:mi:ss' mask.
+                    // to_date is applied to the bound GXSJ value, which is sent as text in the
+                    // 'yyyy-mm-dd hh24:mi:ss' mask.
                     sqlText += " and GXSJ = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    paramList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    paramList.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 List<US_GXRJBBGLEntity> entityList = ExecuteQuery<US_GXRJBBGLEntity>(sqlText, paramList, System.Data.CommandType.Text, entityMap);
                 // When no rows match, the result is null rather than an empty list.

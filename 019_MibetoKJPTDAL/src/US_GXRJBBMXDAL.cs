@@ -127,7 +127,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)
                 {
                     sqlText += " and GXSJ = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    paramList.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    paramList.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 if (!string.IsNullOrEmpty(entity.GXR))
                 {

@@ -115,7 +115,7 @@ namespace Mibeto.KJPT.DAL
                     // GXSJ is matched exactly, to the second, through to_date with this format
                     // mask.
                     cmdText += " and GXSJ = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    ps.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    ps.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 if (!string.IsNullOrEmpty(entity.GXR))
                 {

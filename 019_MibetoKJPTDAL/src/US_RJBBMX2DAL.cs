@@ -109,7 +109,7 @@ namespace Mibeto.KJPT.DAL
                 if (entity.GXSJ != null && entity.GXSJ != DateTime.MinValue)
                 {
                     cmdText += " and GXSJ = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    ps.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    ps.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 if (!string.IsNullOrEmpty(entity.GXR))
                 {

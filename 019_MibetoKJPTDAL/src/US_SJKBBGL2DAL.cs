@@ -129,7 +129,7 @@ namespace Mibeto.KJPT.DAL
                 if (null != entity.GCSJ && new DateTime(0)!= entity.GCSJ)
                 {
                     sql += " and GCSJ = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameters.Add(new OleDbParameter("GCSJ",entity.GCSJ));
+                    parameters.Add(new OleDbParameter("GCSJ",Convert.ToDateTime(entity.GCSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 if(!string.IsNullOrEmpty(entity.GXNR))
                 {

@@ -133,7 +133,7 @@ namespace Mibeto.KJPT.DAL
 				if( entity.GCSJ != null && entity.GCSJ != new DateTime())
 				{
 					strSql += " and GCSJ = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
- 					parameters.Add( new OleDbParameter("GCSJ",entity.GCSJ));
+ 					parameters.Add( new OleDbParameter("GCSJ",Convert.ToDateTime(entity.GCSJ).ToString("yyyy-MM-dd HH:mm:ss")));
 				}				
 				List<US_SJKBBGLEntity> entityList = ExecuteQuery<US_SJKBBGLEntity>(strSql, parameters, CommandType.Text, entityMap);
 

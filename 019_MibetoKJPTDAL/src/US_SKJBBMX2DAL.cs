@@ -119,7 +119,7 @@ namespace Mibeto.KJPT.DAL
                 if (null != entity.GXSJ && new DateTime(0)!= entity.GXSJ)
                 {
                     sql += " and GXSJ = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    parameters.Add(new OleDbParameter("GXSJ",entity.GXSJ));
+                    parameters.Add(new OleDbParameter("GXSJ",Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 if(!string.IsNullOrEmpty(entity.GXML))
                 {

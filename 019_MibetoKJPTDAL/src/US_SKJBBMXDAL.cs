@@ -120,7 +120,7 @@ namespace Mibeto.KJPT.DAL
 				if( entity.GXSJ != null && entity.GXSJ != new DateTime())
 				{
 					strSql += " and GXSJ = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
- 					parameters.Add( new OleDbParameter("GXSJ",entity.GXSJ));
+ 					parameters.Add( new OleDbParameter("GXSJ",Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
 				}				
 				
 				if (!string.IsNullOrEmpty(entity.GXML ))

@@ -143,7 +143,7 @@ namespace Mibeto.KJPT.DAL
                     // The value is passed through to_date with a 'yyyy-mm-dd hh24:mi:ss' pattern.
                     // It must match the stored time exactly, to the second.
                     selectCommand += " and \"GXSJ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-                    selectParams.Add(new OleDbParameter("GXSJ", entity.GXSJ));
+                    selectParams.Add(new OleDbParameter("GXSJ", Convert.ToDateTime(entity.GXSJ).ToString("yyyy-MM-dd HH:mm:ss")));
                 }
                 if (!string.IsNullOrEmpty(entity.GXR))
                 {

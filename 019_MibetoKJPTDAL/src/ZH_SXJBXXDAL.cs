@@ -162,7 +162,7 @@ namespace Mibeto.KJPT.DAL
 				{
 
 					querySql += " and \"YWFSRQ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					listOleDbParameter.Add(new OleDbParameter("YWFSRQ", entity.YWFSRQ));
+					listOleDbParameter.Add(new OleDbParameter("YWFSRQ", Convert.ToDateTime(entity.YWFSRQ).ToString("yyyy-MM-dd HH:mm:ss")));
 
 				}
 				if (!string.IsNullOrEmpty(entity.LRR_DM))
@@ -193,7 +193,7 @@ namespace Mibeto.KJPT.DAL
 				{
 
 					querySql += " and \"XGRQ\" = to_date(?, 'yyyy-mm-dd hh24:mi:ss')";
-					listOleDbParameter.Add(new OleDbParameter("XGRQ", entity.XGRQ));
+					listOleDbParameter.Add(new OleDbParameter("XGRQ", Convert.ToDateTime(entity.XGRQ).ToString("yyyy-MM-dd HH:mm:ss")));
 
 				}
 				if (!string.IsNullOrEmpty(entity.SJGSDQ))
