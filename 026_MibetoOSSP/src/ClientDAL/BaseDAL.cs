@@ -180,7 +180,7 @@ namespace Mibeto.OSSP.ClientDAL
             }
             try
             {
-                OleDbDataReader odr = myCommand.ExecuteReader();
+                using (OleDbDataReader odr = myCommand.ExecuteReader())
                 while (odr.Read())
                 {
                     // Passing true allows T to have a non-public parameterless constructor, but T
@@ -281,7 +281,7 @@ namespace Mibeto.OSSP.ClientDAL
             myCommand.CommandType = ct;
             try
             {
-                OleDbDataReader odr = myCommand.ExecuteReader();
+                using (OleDbDataReader odr = myCommand.ExecuteReader())
                 while (odr.Read())
                 {
                     T t = (T)System.Activator.CreateInstance(typeof(T), true);

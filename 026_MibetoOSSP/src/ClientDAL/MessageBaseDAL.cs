@@ -174,7 +174,7 @@ namespace Mibeto.OSSP.ClientDAL
             }
             try
             {
-                OleDbDataReader odr = myCommand.ExecuteReader();
+                using (OleDbDataReader odr = myCommand.ExecuteReader())
                 while (odr.Read())
                 {
                     // T needs a parameterless constructor, which may be non-public.
@@ -267,7 +267,7 @@ namespace Mibeto.OSSP.ClientDAL
             myCommand.CommandType = ct;
             try
             {
-                OleDbDataReader odr = myCommand.ExecuteReader();
+                using (OleDbDataReader odr = myCommand.ExecuteReader())
                 while (odr.Read())
                 {
                     // Same mapping rules as above. Rows with all-NULL columns are still returned.

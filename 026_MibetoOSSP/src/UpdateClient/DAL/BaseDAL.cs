@@ -242,8 +242,8 @@ namespace Mibeto.OSSP.UpdateClient.DAL
             #endregion
             try
             {
-                OleDbDataReader Reader = dataCommand.ExecuteReader();
                 T t;
+                using (OleDbDataReader Reader = dataCommand.ExecuteReader())
                 while (Reader.Read())
                 {
                     // The true flag lets T use a non-public parameterless constructor, but T must
@@ -361,8 +361,8 @@ namespace Mibeto.OSSP.UpdateClient.DAL
             #endregion
             try
             {
-                OleDbDataReader Reader = dataCommand.ExecuteReader();
                 T t;
+                using (OleDbDataReader Reader = dataCommand.ExecuteReader())
                 while (Reader.Read())
                 {
                     t = (T)Activator.CreateInstance(typeof(T), true);
