@@ -364,13 +364,12 @@ namespace Mibeto.KJPT.DAL
                 }
                 com.Parameters.Add(Ops[i]);
             }
-            OleDbDataReader dr = null;
             try
             {
                 // Logged before execution, so a failing statement is still logged. Nulls were
                 // already turned into DBNull.Value, which prints as '' rather than 'Null'.
                 WritingSqlLog(Sql, Ops);
-                dr = com.ExecuteReader();
+                using (OleDbDataReader dr = com.ExecuteReader())
                 while (dr.Read())
                 {
                     T t = (T)Activator.CreateInstance(typeof(T), true);
@@ -449,10 +448,6 @@ namespace Mibeto.KJPT.DAL
             }
             finally
             {
-                if (dr != null)
-                {
-                    dr.Close();
-                }
                 if (this._isOpenConnection)
                 {
                     CloseConnection();
