@@ -144,7 +144,7 @@ namespace Mibeto.KJPT.DAL
                     paras.Add(new OleDbParameter("XMMC", entity.XMMC));
                 }
 
-                 if (entity.GQLX != null)
+                 if (!string.IsNullOrEmpty(entity.GQLX))
                 {
                     strSql += " and \"GQLX\" = ?";
                     paras.Add(new OleDbParameter("GQLX", entity.GQLX));
