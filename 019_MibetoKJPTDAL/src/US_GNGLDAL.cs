@@ -512,57 +512,57 @@ where 1=1";
                 // GXR and CJR to US_YHGL, so an entry whose updater or creator has no user row is
                 // not listed.
                 string sql =
-                    @"select g1.jdmc fjdmc,gxr.dlmc gxrmc,cjr.dlmc cjrmc,g2.jdmc,g2.f_fjdzj,g2.dj,g2.jdpx,g2.gnbz,g2.jdlx,g2.jdsx,g2.remark,g2.qybz,g2.gxr,g2.cjr,g2.gxsj,g2.cjsj,g2.zj 
+                    @"select * from (select g1.jdmc fjdmc,gxr.dlmc gxrmc,cjr.dlmc cjrmc,g2.jdmc,g2.f_fjdzj,g2.dj,g2.jdpx,g2.gnbz,g2.jdlx,g2.jdsx,g2.remark,g2.qybz,g2.gxr,g2.cjr,g2.gxsj,g2.cjsj,g2.zj 
 from US_GNGL g1,US_GNGL g2,us_yhgl gxr,us_yhgl cjr where g2.f_fjdzj = g1.zj and g2.gxr = gxr.zj and g2.cjr = cjr.zj
 union all
 select ''fjdmc,gxr.dlmc gxrmc,cjr.dlmc cjrmc,g2.jdmc,g2.f_fjdzj,g2.dj,g2.jdpx,g2.gnbz,g2.jdlx,g2.jdsx,g2.remark,g2.qybz,g2.gxr,g2.cjr,g2.gxsj,g2.cjsj,g2.zj 
-from US_GNGL g2,us_yhgl gxr,us_yhgl cjr where g2.gxr = gxr.zj and g2.cjr = cjr.zj and g2.f_fjdzj is null ";
+from US_GNGL g2,us_yhgl gxr,us_yhgl cjr where g2.gxr = gxr.zj and g2.cjr = cjr.zj and g2.f_fjdzj is null) where 1=1 ";
 
                 if (!string.IsNullOrEmpty(entity.ZJ))
                 {
-                    sql += "ZJ like '%'||:ZJ||'%' and ";
+                    sql += " and ZJ like '%'||:ZJ||'%' ";
                     operList.Add(new OleDbParameter("ZJ", entity.ZJ));
                 }
 
                 if (!string.IsNullOrEmpty(entity.JDMC))
                 {
-                    sql += "JDMC like '%'||:JDMC||'%' and ";
+                    sql += " and JDMC like '%'||:JDMC||'%' ";
                     operList.Add(new OleDbParameter("JDMC", entity.JDMC));
                 }
 
                 if (!string.IsNullOrEmpty(entity.F_FJDZJ))
                 {
-                    sql += "F_FJDZJ like '%'||:F_FJDZJ||'%' and ";
+                    sql += " and F_FJDZJ like '%'||:F_FJDZJ||'%' ";
                     operList.Add(new OleDbParameter("F_FJDZJ", entity.F_FJDZJ));
                 }
 
                 if (entity.DJ != null)
                 {
-                    sql += "DJ = :DJ and ";
+                    sql += " and DJ = :DJ ";
                     operList.Add(new OleDbParameter("DJ", entity.DJ));
                 }
 
                 if (!string.IsNullOrEmpty(entity.JDLX))
                 {
-                    sql += "JDLX like '%'||:JDLX||'%' and ";
+                    sql += " and JDLX like '%'||:JDLX||'%' ";
                     operList.Add(new OleDbParameter("JDLX", entity.JDLX));
                 }
 
                 if (!string.IsNullOrEmpty(entity.JDSX))
                 {
-                    sql += "JDSX like '%'||:JDSX||'%' and ";
+                    sql += " and JDSX like '%'||:JDSX||'%' ";
                     operList.Add(new OleDbParameter("JDSX", entity.JDSX));
                 }
 
                 if (!string.IsNullOrEmpty(entity.GXR))
                 {
-                    sql += "GXR like '%'||:GXR||'%' and ";
+                    sql += " and GXR like '%'||:GXR||'%' ";
                     operList.Add(new OleDbParameter("GXR", entity.GXR));
                 }
 
                 if (!string.IsNullOrEmpty(entity.CJR))
                 {
-                    sql += "CJR like '%'||:CJR||'%' and ";
+                    sql += " and CJR like '%'||:CJR||'%' ";
                     operList.Add(new OleDbParameter("CJR", entity.CJR));
                 }
 
