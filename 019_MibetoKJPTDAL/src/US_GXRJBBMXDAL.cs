@@ -386,8 +386,8 @@ namespace Mibeto.KJPT.DAL
         public List<US_GXRJBBMXEntity> GetUpdateFilesInformation(string localFileVersion)
         {
             // With a version given, only enabled rows (QYBZ = 1) with a higher BBH come back,
-            // ordered by BBH. With a null or empty version, every row comes back, disabled ones
-            // included.
+            // ordered by BBH. With a null or empty version, every enabled row comes back, ordered
+            // by BBH.
             try
             {
                 if (!string.IsNullOrEmpty(localFileVersion))
@@ -412,9 +412,18 @@ namespace Mibeto.KJPT.DAL
                 }
                 else
                 {
-                    // Calls the unfiltered query, so this branch ignores QYBZ and the BBH
-                    // ordering. It also returns null when the table is empty.
-                    return QueryUS_GXRJBBMXAll();
+                    // Returns every enabled row, ordered by BBH. It also returns null when no
+                    // row is enabled.
+                    string sqlText = "select * from US_GXRJBBMX where QYBZ = 1 order by BBH";
+                    List<US_GXRJBBMXEntity> entityList = ExecuteQuery<US_GXRJBBMXEntity>(sqlText, System.Data.CommandType.Text, entityMap);
+                    if (entityList.Count > 0)
+                    {
+                        return entityList;
+                    }
+                    else
+                    {
+                        return null;
+                    }
                 }
             }
             catch (Exception ex)
