@@ -327,12 +327,12 @@ from US_QYJSGXGL qj,Us_Jsgl js,Us_Qyxx qy,Us_Yhgl yh where qj.f_jszj = js.zj and
                 List<OleDbParameter> parms = new List<OleDbParameter>();
                 // Unlike the screen methods, this returns the list as is, which may be empty, and
                 // it has no BCWZ filter.
-                string queryStr = @"select * from US_QYJSGXGL where 1=1";
+                string queryStr = @"select * from US_QYJSGXGL where 1=1 ";
                 if (!string.IsNullOrEmpty(entity.ZJ))
                 {
                     // Clauses appended in this method begin with "and" and no leading space. They
-                    // rely on the previous fragment ending in a space; the base string here is the
-                    // only one that does not.
+                    // rely on the previous fragment ending in a space, so the base string here ends
+                    // in one too.
                     queryStr += "and ZJ = ? ";
                     parms.Add(new OleDbParameter("ZJ", entity.ZJ));
                 }
