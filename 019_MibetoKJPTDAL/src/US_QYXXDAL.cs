@@ -483,42 +483,42 @@ namespace Mibeto.KJPT.DAL
                 }
                 if (!string.IsNullOrEmpty(entity.ZJ))
                 {
-                    strSql += "and qy.ZJ like '%'||:ZJ||'%'";
+                    strSql += "and qy.ZJ like '%'||?||'%'";
                     sqlParams.Add(new OleDbParameter("ZJ", entity.ZJ));
                 }
                 if (!string.IsNullOrEmpty(entity.QYSH))
                 {
-                    strSql += "and qy.QYSH like '%'||:QYSH||'%'  ";
+                    strSql += "and qy.QYSH like '%'||?||'%'  ";
                     sqlParams.Add(new OleDbParameter("QYSH", entity.QYSH));
                 }
                 if (!string.IsNullOrEmpty(entity.QYMC))
                 {
-                    strSql += "and qy.QYMC like '%'||:QYMC||'%'  ";
+                    strSql += "and qy.QYMC like '%'||?||'%'  ";
                     sqlParams.Add(new OleDbParameter("QYMC", entity.QYMC));
                 }
                 if (!string.IsNullOrEmpty(entity.YHZH))
                 {
-                    strSql += "and qy.YHZH like '%'||:YHZH||'%'  ";
+                    strSql += "and qy.YHZH like '%'||?||'%'  ";
                     sqlParams.Add(new OleDbParameter("YHZH", entity.YHZH));
                 }
                 if (!string.IsNullOrEmpty(entity.LXDH))
                 {
-                    strSql += "and qy.LXDH like '%'||:LXDH||'%'  ";
+                    strSql += "and qy.LXDH like '%'||?||'%'  ";
                     sqlParams.Add(new OleDbParameter("LXDH", entity.LXDH));
                 }
                 if (!string.IsNullOrEmpty(entity.LXR))
                 {
-                    strSql += "and qy.LXR like '%'||:LXR||'%'  ";
+                    strSql += "and qy.LXR like '%'||?||'%'  ";
                     sqlParams.Add(new OleDbParameter("LXR", entity.LXR));
                 }
                 if (!string.IsNullOrEmpty(entity.LXDZ))
                 {
-                    strSql += "and qy.LXDZ like '%'||:LXDZ||'%'  ";
+                    strSql += "and qy.LXDZ like '%'||?||'%'  ";
                     sqlParams.Add(new OleDbParameter("LXDZ", entity.LXDZ));
                 }
                 if (!string.IsNullOrEmpty(entity.YZBM))
                 {
-                    strSql += "and qy.YZBM like '%'||:YZBM||'%'  ";
+                    strSql += "and qy.YZBM like '%'||?||'%'  ";
                     sqlParams.Add(new OleDbParameter("YZBM", entity.YZBM));
                 }
                 // QYBZ is tested against null rather than emptiness, so any set value, including a
@@ -530,28 +530,28 @@ namespace Mibeto.KJPT.DAL
                 }
                 if (!string.IsNullOrEmpty(entity.BZ))
                 {
-                    strSql += "and qy.BZ like '%'||:BZ||'%'  ";
+                    strSql += "and qy.BZ like '%'||?||'%'  ";
                     sqlParams.Add(new OleDbParameter("BZ", entity.BZ));
                 }
                 if (entity.GXSJ != null)
                 {
-                    strSql += "and qy.GXSJ = :GXSJ  ";
+                    strSql += "and qy.GXSJ = ?  ";
                     sqlParams.Add(new OleDbParameter("GXSJ", entity.GXSJ));
                 }
                 if (!string.IsNullOrEmpty(entity.GXR))
                 {
-                    strSql += "and qy.GXR like '%'||:GXR||'%'";
+                    strSql += "and qy.GXR like '%'||?||'%'";
                     sqlParams.Add(new OleDbParameter("GXR", entity.GXR));
                 }
 
                 if (!string.IsNullOrEmpty(entity.ISFWSKQY))
                 {
-                    strSql += "and qy.ISFWSKQY like '%'||:ISFWSKQY||'%'";
+                    strSql += "and qy.ISFWSKQY like '%'||?||'%'";
                     sqlParams.Add(new OleDbParameter("ISFWSKQY", entity.ISFWSKQY));
                 }
                 if (!string.IsNullOrEmpty(entity.QYBZZD_1))
                 {
-                    strSql += "and qy.QYBZZD_1 like '%'||:QYBZZD_1||'%'";
+                    strSql += "and qy.QYBZZD_1 like '%'||?||'%'";
                     sqlParams.Add(new OleDbParameter("QYBZZD_1", entity.QYBZZD_1));
                 }
                 return ExecuteQuery<US_QYXXEntity>(strSql, sqlParams, System.Data.CommandType.Text, entityMap);
