@@ -193,8 +193,9 @@ namespace Mibeto.KJPT.DAL
                 }
                 if (entity.IsZIP != null)
                 {
-                    // Unlike the filter and update statements, this writes IsZIP without quotes.
-                    cmdText += "IsZIP,";
+                    // As in the filter and update statements, this writes IsZIP as a quoted
+                    // identifier.
+                    cmdText += "\"IsZIP\",";
                 }
                 if (entity.QYBZ != null)
                 {
