@@ -389,10 +389,10 @@ namespace Mibeto.KJPT.DAL
                 if(BBH!=null)
                 {
                     // Returns active scripts (QYBZ = 1) from every version above BBH, ordered by
-                    // JBZXSX alone. Scripts from different versions are therefore interleaved by
-                    // that value, not grouped by version. With BBH 3, active rows of versions 4
-                    // and 5 come back sorted only by JBZXSX.
-                    sql = @"select * from US_SKJBBMX2 where BBH > ? and QYBZ = 1 order by JBZXSX";
+                    // version and then by JBZXSX within each version. Scripts are therefore
+                    // grouped by version. With BBH 3, active rows of version 4 come back before
+                    // those of version 5, each group sorted by JBZXSX.
+                    sql = @"select * from US_SKJBBMX2 where BBH > ? and QYBZ = 1 order by BBH, JBZXSX";
                     List<OleDbParameter> parameters = new List<OleDbParameter>();
                     parameters.Add(new OleDbParameter("BBH", BBH));
                     // Unlike the other reads, an empty result comes back as an empty list, not
