@@ -71,7 +71,7 @@ namespace Mibeto.KJPT.DAL
             try
             {
 
-                string strSql = "select * from US_YHGNGL where ZJ = :QueryGUID";
+                string strSql = "select * from US_YHGNGL where ZJ = ?";
 
 
                 List<OleDbParameter> paramList = new List<OleDbParameter>();
