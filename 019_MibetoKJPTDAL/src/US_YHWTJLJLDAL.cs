@@ -137,7 +137,7 @@ namespace Mibeto.KJPT.DAL
                     sql += " and HDNR like '%'||?||'%'";
                     paramList.Add(new OleDbParameter("HDNR", entity.HDNR));
                 }
-                if(entity.HDSJ != null)
+                if(entity.HDSJ != null && entity.HDSJ != new DateTime(1,1,1))
                 {
                     sql += " and HDSJ = ?";
                     paramList.Add(new OleDbParameter("HDSJ", entity.HDSJ));
