@@ -550,7 +550,7 @@ namespace Mibeto.KJPT.DAL
                 }
                 if (entity.USERFLAG != 100)
                 {
-                    sql += " and yhgl.userflag like '%'||?||'%'";
+                    sql += " and yhgl.userflag = ?";
                     parameters.Add(new System.Data.OleDb.OleDbParameter("USERFLAG", entity.USERFLAG));
                 }
                 //帅选条件:CJSJQ 表示起始时间,统一按天为单位查询 格式为"2013/07/07".
