@@ -113,9 +113,10 @@ namespace Mibeto.KJPT.InsideUCs
                    NewMode.SFYXSC = Convert.ToInt16(this.cmbSFYXSC.SelectedValue);
 
                    //先查询该类型是否已经存在
-                   var list = ServerConfigManager.ScreenUS_CSGLLXS(new US_CSLXGLEntity() { ZJ = NewMode.ZJ });
-                   // Any match blocks the insert and keeps the window open.
-                   if (list.Count != 0)
+                   var list = ServerConfigManager.ScreenUS_CSGLLXS(new US_CSLXGLEntity() { LXBM = NewMode.LXBM });
+                   // LXBM is matched as a substring there, so only an equal code blocks the insert
+                   // and keeps the window open.
+                   if (list.Exists(p => p.LXBM == NewMode.LXBM))
                    {
                        Common.ShowMesssgeBoxMibeto("你已经重复了数据");
 
