@@ -289,8 +289,13 @@ namespace Mibeto.KJPT.InsideUCs
             {
                 inUSQYXX.QYSH = txtQYSH.Text.Trim();
                 listQYXX = ServerConfigManager.ScreenUS_QYXXYHGL(inUSQYXX);
-                // Takes the first match only. An empty result list throws here, and this handler
-                // has no try/catch.
+                if (listQYXX == null || listQYXX.Count == 0)
+                {
+                    listQYXX = new List<US_QYXXEntity>();
+                    Common.ShowMesssgeBoxMibeto("未查询到该税号对应的企业！");
+                    return;
+                }
+                // Takes the first match only.
                 txtQYMC.Text = listQYXX[0].QYMC;
                 txtQYSH.Text = listQYXX[0].QYSH;
                 stQYXX_ZJ = listQYXX[0].ZJ;
