@@ -81,9 +81,13 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
             if (!string.IsNullOrEmpty(this.tbxPageNum.Text))
             {
                 // The page box and total label are parsed as integers; text that is not a number
-                // throws here, as this handler has no catch.
-                int numPage = int.Parse(this.tbxPageNum.Text);
-                int num2 = int.Parse(this.lbZYS.Content.ToString());
+                // is ignored.
+                int numPage;
+                int num2;
+                if (!int.TryParse(this.tbxPageNum.Text, out numPage) || !int.TryParse(this.lbZYS.Content.ToString(), out num2))
+                {
+                    return;
+                }
                 // Only pages from 1 to the current total are accepted; any other number is
                 // silently ignored.
                 if ((numPage >= 1) && (numPage <= num2))
