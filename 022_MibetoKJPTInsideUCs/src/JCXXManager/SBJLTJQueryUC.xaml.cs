@@ -258,9 +258,8 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
             foreach (KeyValuePair<string, double> item in darry)
             {
                 DataPoint dataPoint = new DataPoint();
-                // "202403" becomes "2024年03月". The "其他" key is shorter than 4 characters, so
-                // Insert(4) throws for it.
-                dataPoint.AxisXLabel = item.Key.Insert(4, "年").Insert(7, "月");
+                // "202403" becomes "2024年03月". A shorter key such as "其他" is shown as it is.
+                dataPoint.AxisXLabel = item.Key.Length >= 6 ? item.Key.Insert(4, "年").Insert(7, "月") : item.Key;
                 dataPoint.YValue = item.Value;
                 dataPoint.MouseLeftButtonDown += dataPoint_MouseLeftButtonDown;
                 ds.DataPoints.Add(dataPoint);
@@ -302,9 +301,12 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
             foreach (KeyValuePair<string, double> item in darry)
             {
                 DataPoint dataPoint = new DataPoint();
-                // XValue takes the raw key, e.g. "202403", on a numeric axis; a "其他" key cannot be
-                // read as a number.
-                dataPoint.XValue = item.Key;
+                // XValue takes the key read as a number, e.g. 202403, on a numeric axis; a "其他" key
+                // cannot be read as a number and is left off the line.
+                double xValue;
+                if (!double.TryParse(item.Key, out xValue))
+                    continue;
+                dataPoint.XValue = xValue;
                 dataPoint.YValue = item.Value;
                 dataPoint.MarkerSize = 8;
                 dataPoint.MouseLeftButtonDown += dataPoint_MouseLeftButtonDown;
@@ -335,10 +337,10 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
             // until TjdDictionary holds data.
             if (cmbUI.SelectedIndex != -1 )
             {
-                // Each call adds a new chart to Simon without removing the previous one, so
-                // switching the type stacks charts.
+                // Each call replaces the chart in Simon with one of the selected type.
                 if (TjdDictionary != null && TjdDictionary.Count > 0)
                 {
+                    this.Simon.Children.Clear();
                     switch (cmbUI.SelectedValue.ToString())
                     {
                         case "1":  //柱状图
