@@ -22,10 +22,11 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
         private void btnInsert_Click(object sender, RoutedEventArgs e)
         {
             // Turning on CanUserAddRows also shows the grid's own new-item row. A List does not
-            // raise change notifications, so ItemsSource is reassigned to make the new row
-            // visible.
+            // raise change notifications, so ItemsSource is cleared and reassigned to make the new
+            // row visible.
             dgFDXXList.CanUserAddRows = true;
             listFDXX.Add(new UC_QYFDXX());
+            dgFDXXList.ItemsSource = null;
             dgFDXXList.ItemsSource = listFDXX;
         }
 
