@@ -441,7 +441,7 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
 
                 {
                     ReportDataGrid<M_SB_SWDJB_TZFXXEntity> reportDataGrid4 =
-                    reportDictionary["M_SB_SWDJB_FZJGXX"] as ReportDataGrid<M_SB_SWDJB_TZFXXEntity>;
+                    reportDictionary["M_SB_SWDJB_TZFXX"] as ReportDataGrid<M_SB_SWDJB_TZFXXEntity>;
                     SetReportPanel(gSWDJB_SYDWNSR, 24, reportDataGrid4);
                 }
             }
