@@ -606,8 +606,8 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                         selGNGL.GGNBZ = Common.BindingDictionary("FunctionMarkType")[selGNGL.GNBZ.ToString()];
                         selGNGL.JJDLX = Common.BindingDictionary("TreeNodeType")[selGNGL.JDLX.ToString()];
                         selGNGL.QQYBZ = dicQYBZ[selGNGL.QYBZ.ToString()];
-                        txtCJSJ.Text = selGNGL.GXSJ.Value.ToString("yyyy年MM月dd日");
-                        txtGXSJ.Text = selGNGL.CJSJ.Value.ToString("yyyy年MM月dd日");
+                        txtCJSJ.Text = selGNGL.CJSJ.Value.ToString("yyyy年MM月dd日");
+                        txtGXSJ.Text = selGNGL.GXSJ.Value.ToString("yyyy年MM月dd日");
                         grid_GNGL.DataContext = selGNGL;
                     }
                 }
