@@ -59,11 +59,9 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
 
                 //新建一个DataSet用于逐行读取缓存Excel中的数据 [不引用OLE也可读出Excel相关信息]
                 System.Data.DataSet dataSet = new System.Data.DataSet();
-                // This array is shared by every sheet and is never cleared. A later sheet with a
-                // narrower first row still sees column names left over from a wider earlier sheet.
-                // Writing to a column that does not exist in the current table throws, and the
-                // import aborts. A first row wider than 100 cells throws when index 100 is
-                // reached.
+                // This array is shared by every sheet and is cleared at the start of each sheet,
+                // so only the current sheet's first row supplies column names. A first row wider
+                // than 100 cells throws when index 100 is reached.
                 string[] datasetColumnStr = new string[100];
                 //请先获取Excel中的所有Sheet名称
                 List<string> lstTitleName = new List<string>();
@@ -86,10 +84,10 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                     {
                         ISheet sheet = workbook.GetSheetAt(s);
                         System.Data.DataTable dataTable = new System.Data.DataTable();
-                        // PhysicalNumberOfRows counts only rows that exist. When the sheet has
-                        // gaps, rows below that count are read by index and later rows are missed.
-                        // GetRow returns null for a gap, and such rows are skipped.
-                        for (int i = 0; i < sheet.PhysicalNumberOfRows; i++)
+                        Array.Clear(datasetColumnStr, 0, datasetColumnStr.Length);
+                        // LastRowNum is the index of the last row that exists, so rows after gaps
+                        // are still read. GetRow returns null for a gap, and such rows are skipped.
+                        for (int i = 0; i <= sheet.LastRowNum; i++)
                         {
                             // The column letter counter restarts for every row, but it is only
                             // used when i is 0. Each table therefore gets columns "A", "B", "C",
@@ -184,12 +182,13 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                     {
                         ISheet sheet = workbook2003.GetSheetAt(s);
                         System.Data.DataTable dataTable = new System.Data.DataTable();
-                        for (int i = 0; i < sheet.PhysicalNumberOfRows; i++)
+                        Array.Clear(datasetColumnStr, 0, datasetColumnStr.Length);
+                        for (int i = 0; i <= sheet.LastRowNum; i++)
                         {
                             int asciiChar = 64;
                             IRow row = sheet.GetRow(i);
                             //逐行创建Excel第一行的第一列名列名缓存到数据表的每一列内
-                            if (i == 0)
+                            if (i == 0 && row != null)
                             {
                                 for (int j = 0; j < row.LastCellNum; j++)
                                 {
