@@ -293,6 +293,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             keyid = Common.GetApplyKey(row.NSRSBH, row.PZZLDM, Convert.ToDateTime(row.KSSJ), Convert.ToDateTime(row.JSSJ));
                             client.DeleteFinancialEnterprisesReport(App.loginResultEntity.userEntity, keyid, row.PZZLDM);
                         }
+                        result = true;
                         break;
                     case "ZL1001003":
                         using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
@@ -300,6 +301,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             keyid = Common.GetApplyKey(row.NSRSBH, row.PZZLDM, Convert.ToDateTime(row.KSSJ), Convert.ToDateTime(row.JSSJ));
                             client.DeleteFinancialEnterprisesReport(App.loginResultEntity.userEntity, keyid, row.PZZLDM);
                         }
+                        result = true;
                         break;
                     case "ZL1001001":
                         using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
@@ -307,6 +309,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             keyid = Common.GetApplyKey(row.NSRSBH, row.PZZLDM, Convert.ToDateTime(row.KSSJ), Convert.ToDateTime(row.JSSJ));
                             client.DeleteFinancialEnterprisesReport(App.loginResultEntity.userEntity, keyid, row.PZZLDM);
                         }
+                        result = true;
                         break;
 
                     case "ZL1001036":
@@ -315,6 +318,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             keyid = Common.GetApplyKey(row.NSRSBH, row.PZZLDM, Convert.ToDateTime(row.KSSJ), Convert.ToDateTime(row.JSSJ));
                             client.DeleteFinancialEnterprisesReport(App.loginResultEntity.userEntity, keyid, row.PZZLDM);
                         }
+                        result = true;
                         break;
 
 
@@ -324,6 +328,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             keyid = Common.GetApplyKey(row.NSRSBH, row.PZZLDM, Convert.ToDateTime(row.KSSJ), Convert.ToDateTime(row.JSSJ));
                             client.DeleteFinancialEnterprisesReport(App.loginResultEntity.userEntity, keyid, row.PZZLDM);
                         }
+                        result = true;
                         break;
 
                     case "ZL1001037":
@@ -332,6 +337,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             keyid = Common.GetApplyKey(row.NSRSBH, row.PZZLDM, Convert.ToDateTime(row.KSSJ), Convert.ToDateTime(row.JSSJ));
                             client.DeleteFinancialEnterprisesReport(App.loginResultEntity.userEntity, keyid, row.PZZLDM);
                         }
+                        result = true;
                         break;
 
                     case "ZL1001039":
@@ -340,6 +346,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             keyid = Common.GetApplyKey(row.NSRSBH, row.PZZLDM, Convert.ToDateTime(row.KSSJ), Convert.ToDateTime(row.JSSJ));
                             client.DeleteFinancialEnterprisesReport(App.loginResultEntity.userEntity, keyid, row.PZZLDM);
                         }
+                        result = true;
                         break;
 
                     case "BDA0610732":
@@ -351,6 +358,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             // BDA0610017 passes its own form code.
                             client.DeleteConsumptionTaxReport(App.loginResultEntity.userEntity, keyid, "007");
                         }
+                        result = true;
                         break;
                     case "BDA0610017":
                         using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
@@ -358,6 +366,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             keyid = Common.GetApplyKey(row.NSRSBH, row.PZZLDM, Convert.ToDateTime(row.JSSJ));
                             client.DeleteConsumptionTaxReport(App.loginResultEntity.userEntity, keyid, row.PZZLDM);
                         }
+                        result = true;
                         break;
                     case "BDA0610744":
                         using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
@@ -365,6 +374,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             keyid = Common.GetApplyKey(row.NSRSBH, row.PZZLDM, Convert.ToDateTime(row.JSSJ));
                             client.DeleteConsumptionTaxReport(App.loginResultEntity.userEntity, keyid, "002");
                         }
+                        result = true;
                         break;
                     case "BDA0610109":
                         using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
@@ -372,6 +382,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             keyid = Common.GetApplyKey(row.NSRSBH, row.PZZLDM, Convert.ToDateTime(row.JSSJ));
                             client.DeleteConsumptionTaxReport(App.loginResultEntity.userEntity, keyid, "005");
                         }
+                        result = true;
                         break;
                     case "BDA0610738":
                         using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
@@ -379,6 +390,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             keyid = Common.GetApplyKey(row.NSRSBH, row.PZZLDM, Convert.ToDateTime(row.JSSJ));
                             client.DeleteConsumptionTaxReport(App.loginResultEntity.userEntity, keyid, "003");
                         }
+                        result = true;
                         break;
                     case "BDA0610090":
                         using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
@@ -388,6 +400,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             // operations and take no sub-type argument.
                             client.DeleteConsumptionTaxReportForSmoke(App.loginResultEntity.userEntity, keyid);
                         }
+                        result = true;
                         break;
                     case "BDA0610735":
                         using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
@@ -395,6 +408,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             keyid = Common.GetApplyKey(row.NSRSBH, row.PZZLDM, Convert.ToDateTime(row.JSSJ));
                             client.DeleteTLReport(App.loginResultEntity.userEntity, keyid);
                         }
+                        result = true;
                         break;
                     case "BDA0610091":
                         using (MibetoServiceClient client = Common.GenerateMibetoServiceClient())
@@ -402,6 +416,7 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                             keyid = Common.GetApplyKey(row.NSRSBH, row.PZZLDM, Convert.ToDateTime(row.JSSJ));
                             client.DeleteConsumptionTaxReportForLittleCar(App.loginResultEntity.userEntity, keyid);
                         }
+                        result = true;
                         break;
                     default:
                         break;
