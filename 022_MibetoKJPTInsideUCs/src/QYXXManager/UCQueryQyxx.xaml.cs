@@ -143,11 +143,12 @@ namespace Mibeto.KJPT.InsideUCs.QYXXManager
                 }
                 this.DeductionDataGrid.ItemsSource = null;
                 this.DeductionDataGrid.ItemsSource = this.returndate;
-                // The wait window is not closed if an exception skips this line.
+                // The catch block closes the wait window if an exception skips this line.
                 shQueryWindow.Close();
             }
             catch (Exception ex)
             {
+                shQueryWindow.Close();
                 Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
