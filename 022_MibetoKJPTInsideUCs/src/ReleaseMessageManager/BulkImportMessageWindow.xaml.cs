@@ -150,7 +150,10 @@ namespace Mibeto.KJPT.InsideUCs.ReleaseMessageManager
                 {
                     cbXXLX.Text = dicXXLX[xxfb.XXLX];
                 }
-                cbXYWZ.Text = xxfb.XXXYWZ;
+                if (xxfb.XXXYWZ != null && dicXYWZ.ContainsKey(xxfb.XXXYWZ))
+                {
+                    cbXYWZ.Text = dicXYWZ[xxfb.XXXYWZ];
+                }
                 if (xxfb.QYBZ != null && dicYXBZ.ContainsKey(xxfb.QYBZ))
                 {
                     cbYXBZ.Text = dicYXBZ[xxfb.QYBZ];
