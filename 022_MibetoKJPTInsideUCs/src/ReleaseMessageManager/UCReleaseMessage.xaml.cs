@@ -40,8 +40,8 @@ namespace Mibeto.KJPT.InsideUCs.ReleaseMessageManager
 
             //消息类型;
             dicXXLX = new System.Collections.Generic.Dictionary<string, string>();
-            // The empty key means "all types" and is sent as the type filter, so it must stay
-            // first to match SelectedIndex = 0.
+            // The empty key means "all types" and sets no type filter, so it must stay first to
+            // match SelectedIndex = 0.
             dicXXLX.Add("", "全部");
             dicXXLX.Add("0", "普通消息");
             dicXXLX.Add("1", "网页消息");
@@ -170,10 +170,11 @@ namespace Mibeto.KJPT.InsideUCs.ReleaseMessageManager
             {
                 US_XXFBGLEntity USparm = new US_XXFBGLEntity();
                 // SelectedItem is cast to KeyValuePair because ItemsSource is the dictionary
-                // itself. An empty key selects every type and every user.
-                if (cbXXLX.SelectedIndex != -1)
+                // itself. Type index 0 ("all") leaves XXLX unset; an empty user key selects every
+                // user.
+                if (cbXXLX.SelectedIndex > 0)
                 {
-                    USparm.XXLJ = ((KeyValuePair<string, string>)cbXXLX.SelectedItem).Key;
+                    USparm.XXLX = short.Parse(((KeyValuePair<string, string>)cbXXLX.SelectedItem).Key);
                 }
                 if (CbGXR.SelectedIndex != -1)
                 {
