@@ -246,6 +246,8 @@ namespace Mibeto.KJPT.InsideUCs.RoleManagerWindows
         /// </summary>
         private void btnSave_Click(object sender, RoutedEventArgs e)
         {
+            try
+            {
             List<US_JSGNGXEntity> listJSGNGXNew = new List<US_JSGNGXEntity>();
             // A partly ticked (null) checkbox does not count as ticked here.
             List<TreeEntity> listData = listTree.Where(q => q.TreeNodeCheckBox.IsChecked == true).ToList();
@@ -259,7 +261,7 @@ namespace Mibeto.KJPT.InsideUCs.RoleManagerWindows
                 us_JSGNGX.F_JSGL_ZJ = us_JSGL.ZJ;
                 listJSGNGXNew.Add(us_JSGNGX);
             }
-            int resultRows = ServerConfigManager.InsertUS_JSGNGX(listJSGNGX.ToArray(), listJSGNGXNew.ToArray(), App.loginResultEntity.userEntity);
+            int resultRows = ServerConfigManager.InsertUS_JSGNGX(listJSGNGXNew.ToArray(), listJSGNGX.ToArray(), App.loginResultEntity.userEntity);
             // Only a return value of exactly 1 is reported as success; either way the tree is
             // rebuilt from the server.
             if (resultRows == 1)
@@ -271,6 +273,11 @@ namespace Mibeto.KJPT.InsideUCs.RoleManagerWindows
             {
                 Common.ShowMesssgeBoxMibeto("保存失败。");
                 Initialization();
+            }
+            }
+            catch (Exception ex)
+            {
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
 
