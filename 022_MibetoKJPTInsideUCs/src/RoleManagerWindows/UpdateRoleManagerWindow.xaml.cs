@@ -15,14 +15,21 @@ namespace Mibeto.KJPT.InsideUCs.RoleManagerWindows
     public partial class UpdateRoleManagerWindow : Window
     {
         US_JSGLEntity us_JSGL = new US_JSGLEntity();
+        string originalJSMC;
+        string originalJSMS;
+        bool isSaved = false;
         /// <summary>
         /// Edits the passed entity in place; the text boxes are bound to it through the grid's
-        /// DataContext, so the caller's object changes even if saving fails or is cancelled.
+        /// DataContext, and the name and description are put back if the window closes without a
+        /// successful save.
         /// </summary>
         public UpdateRoleManagerWindow(US_JSGLEntity us_JSGLEntity)
         {
             InitializeComponent();
             us_JSGL = us_JSGLEntity;
+            originalJSMC = us_JSGLEntity.JSMC;
+            originalJSMS = us_JSGLEntity.JSMS;
+            this.Closed += (s, e) => { if (!isSaved) { us_JSGL.JSMC = originalJSMC; us_JSGL.JSMS = originalJSMS; } };
             this.dataGridUpdata.DataContext = us_JSGLEntity;
         }
 
@@ -126,6 +133,7 @@ namespace Mibeto.KJPT.InsideUCs.RoleManagerWindows
                     if (res == 1)
                     {
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "保存成功。");
+                        isSaved = true;
                         this.Close();
                         if (MyEvent != null)
                             MyEvent(null, null);
