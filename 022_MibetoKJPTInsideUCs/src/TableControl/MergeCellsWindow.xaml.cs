@@ -106,6 +106,7 @@ namespace Mibeto.KJPT.InsideUCs.TableControl
                     if (list != null && list.Count > 0)
                     {
                         Common.ShowMesssgeBoxMibeto("该合并单元格在报表中已存在！");
+                        this._SB_MERGECELLS = null;
                         return;
                     }
 
