@@ -91,10 +91,11 @@ namespace Mibeto.KJPT.InsideUCs.TableControl
                 }
 
                 US_GNGLEntity  us = ListGngl.Find(p => p.ZJ == this.cbSSGN.SelectedValue.ToString());
+                SB_BBMBEntity sbbb = _sbbb ?? ServerConfigManager.ScreenSB_BBMB(new SB_BBMBEntity()).Find(p => p.ZJ == this.cbBBMC.SelectedValue.ToString());
 
                 // REMARK of the function is compared with the template's category code; a mismatch
                 // needs confirmation but is allowed.
-                if (us.REMARK != _sbbb.PZZLDM)
+                if (us.REMARK != sbbb.PZZLDM)
                 {
                     if ((Common.ShowMesssgeBoxMibeto(MibetoMessageType.Ask, "你即将分配的功能与报表的种类不一致，请确定是否继续？", "提示", MibetoMessageButtonType.YesAndNo, new ClientEntity.ButtonMessage() { yesMessage = "是", noMessage = "否" })) == MibetoMessageResult.No)
                     {
@@ -102,8 +103,8 @@ namespace Mibeto.KJPT.InsideUCs.TableControl
                     }
                 }
                 // GNMC and BBMC are stored from the displayed names; PZZLDM and MD5 come from the
-                // template passed in, not from the selected one.
-                ServerConfigManager.InsertSB_SBGNGL(new SB_SBGNGLEntity() { ZJ = Guid.NewGuid().ToString("N"), F_GNZJ = this.cbSSGN.SelectedValue.ToString(), F_MBZJ=this.cbBBMC.SelectedValue.ToString(), GNMC=this.cbSSGN.Text,BBMC=this.cbBBMC.Text,GXR=App.loginResultEntity.userEntity.DLID,GXSJ=DateTime.Now,QYBZ=this.cbQYBZ.SelectedValue.ToString(),PZZLDM=_sbbb.PZZLDM,MD5=_sbbb.MD5});
+                // template passed in, or from the selected one when none was passed.
+                ServerConfigManager.InsertSB_SBGNGL(new SB_SBGNGLEntity() { ZJ = Guid.NewGuid().ToString("N"), F_GNZJ = this.cbSSGN.SelectedValue.ToString(), F_MBZJ=this.cbBBMC.SelectedValue.ToString(), GNMC=this.cbSSGN.Text,BBMC=this.cbBBMC.Text,GXR=App.loginResultEntity.userEntity.DLID,GXSJ=DateTime.Now,QYBZ=this.cbQYBZ.SelectedValue.ToString(),PZZLDM=sbbb.PZZLDM,MD5=sbbb.MD5});
                 this.Close();
             }
             catch (Exception ex)
