@@ -13,9 +13,8 @@ namespace Mibeto.KJPT.InsideUCs.TableControl
     public partial class TablePreview
     {
         /// <summary>
-        /// This field is set only by Prveiw_Click. btReLoad_Click builds its grid into a local
-        /// variable of the same name, so after a refresh this field still refers to the grid from
-        /// the last preview.
+        /// This field is set by Prveiw_Click and btReLoad_Click, so it refers to the grid from
+        /// the last preview or refresh.
         /// </summary>
         ReportDataGrid<SB_MBBEntity> MBB;
         /// <summary>
@@ -39,8 +38,8 @@ namespace Mibeto.KJPT.InsideUCs.TableControl
         Dictionary<string, string> dicPzzldmAndGnzj = new Dictionary<string, string>();
 
         /// <summary>
-        /// Body style key of the report from the last merge-tab query. It is null until
-        /// ScreentableMerageCell finds a body style.
+        /// Body style key of the report from the last merge-tab query or add. It is null until
+        /// ScreentableMerageCell or btAddMerageCell_Click finds a body style.
         /// </summary>
         private string F_TBODY_ZJ;
 
@@ -709,7 +708,7 @@ namespace Mibeto.KJPT.InsideUCs.TableControl
                 listReportEntity.Add(Table);
                 string reportCode = ReportHelper.GenerateXML(Table.ListSB_BBMB[0].MODENAME, ReportHelper.GenerateFormulaXML(listReportEntity), Table);
                 ReportHelper.dLoadingReports.Clear();
-                ReportDataGrid<SB_MBBEntity> MBB = ReportHelper.GenerateForm<SB_MBBEntity>(Table.ListSB_BBMB[0].MODENAME, Table.ListSB_BBMB[0].MODENAME, reportCode, false);
+                MBB = ReportHelper.GenerateForm<SB_MBBEntity>(Table.ListSB_BBMB[0].MODENAME, Table.ListSB_BBMB[0].MODENAME, reportCode, false);
                 ReportInitClass.ReportHeadMergeCells(Table.ListSB_BBMB[0].ZJ, MBB);
                 ReportInitClass.SetCellBorderHidden(Table.ListSB_BBMB[0].ZJ, MBB);
                 ReportInitClass.SetValueBold(Table.ListSB_BBMB[0].ZJ, MBB);
@@ -774,11 +773,11 @@ namespace Mibeto.KJPT.InsideUCs.TableControl
                         MaxLength.Text = temp.MaxLength.ToString();
                         DecimalDigits.Text = temp.DECIMALDIGITS.ToString();
                         FooterText.Text = temp.FooterText;
+                        cbSustainingControl.SelectedValue = temp.SustainingControl;
+                        TextFormattingValue(temp.SustainingControl);
                         cbFooterCategory.SelectedValue = temp.FooterCategory;
                         cbTextFormatting.SelectedValue = temp.TextFormatting;
-                        cbSustainingControl.SelectedValue = temp.SustainingControl;
                         cbAlignment.SelectedValue = temp.Alignment;
-                        TextFormattingValue(temp.SustainingControl);
                     }
                     else
                     {
@@ -967,7 +966,7 @@ namespace Mibeto.KJPT.InsideUCs.TableControl
 
                 // When add/delete buttons are off, the rows currently in the preview grid are
                 // stored on Table and tagged with the template key. MBB here is the grid from the
-                // last Prveiw_Click.
+                // last preview or refresh.
                 if (Table.ListSB_TBODY_STYLE[0].IsAddAndDeleteButton == "False")
                 {
                     Table.ListSB_MBB = MBB.DataSource.ToArray();
@@ -1147,8 +1146,17 @@ namespace Mibeto.KJPT.InsideUCs.TableControl
                     Common.ShowMesssgeBoxMibeto("请选择需要新增的报表！");
                     return;
                 }
-                // F_TBODY_ZJ comes from the last successful query, not from the current cbHBSSBB
-                // selection, and it is still null if no query has run.
+                // F_TBODY_ZJ is taken from the body style of the current cbHBSSBB selection.
+                List<SB_TBODY_STYLEEntity> tbodystyle = ServerConfigManager.ScreenSB_TBODY_STYLE(new SB_TBODY_STYLEEntity
+                {
+                    F_BBMB_ZJ = cbHBSSBB.SelectedValue.ToString()
+                });
+                if (tbodystyle == null || tbodystyle.Count == 0)
+                {
+                    Common.ShowMesssgeBoxMibeto("无数据！");
+                    return;
+                }
+                F_TBODY_ZJ = tbodystyle[0].ZJ;
                 MergeCellsWindow win = new MergeCellsWindow(dicMergeCellsresult,this.F_TBODY_ZJ);
                 win.ShowDialog();
                 // Reloaded whether or not the dialog saved anything.
