@@ -118,6 +118,7 @@ namespace Mibeto.KJPT.InsideUCs
             }
             catch (Exception ex)
             {
+                queryWindow.Close();
                 Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
@@ -138,12 +139,12 @@ namespace Mibeto.KJPT.InsideUCs
                 if (condition.QYSH != null)
                 {
                     List<UserManagementEntity> users = QueryUserManagementByDLID(condition.QYSH);
-                    if (users.Count != 0)
+                    if (users != null && users.Count != 0)
                     {
                         // Only the first user returned for that login id is used.
                         List<US_QYXXEntity> userCompanies = ScreenUS_QYXXWithUser(new US_QYXXEntity { ZJ_YHGL = users[0].Guid });
                         List<US_QYJSGXGLEntity> relations = new List<US_QYJSGXGLEntity>();
-                        if (userCompanies.Count != 0)
+                        if (userCompanies != null && userCompanies.Count != 0)
                         {
                             for (int index = 0; index < userCompanies.Count; index++)
                             {
@@ -270,10 +271,10 @@ namespace Mibeto.KJPT.InsideUCs
         {
             if (!string.IsNullOrEmpty(tbxPageNum.Text))
             {
-                int target = int.Parse(tbxPageNum.Text);
-                int total = int.Parse(tbkTotal.Text);
+                int target;
+                int total;
                 // Pages outside 1..total are ignored silently, and the grid stays where it is.
-                if (target >= 1 && target <= total)
+                if (int.TryParse(tbxPageNum.Text, out target) && int.TryParse(tbkTotal.Text, out total) && target >= 1 && target <= total)
                 {
                     FENYE page = Binding(Num, target, returndate);
                     DeductionDataGrid.ItemsSource = page.OBJECT;
