@@ -118,6 +118,17 @@ namespace Mibeto.KJPT.InsideUCs
         /// <param name="e"></param>
         private void btnSave_Click(object sender, RoutedEventArgs e)
         {
+            var oldJSZJ = us_QYJSGX.F_JSZJ;
+            var oldKSSJ = us_QYJSGX.YXKSSJ;
+            var oldZZSJ = us_QYJSGX.YXZZSJ;
+            var oldQYBZ = us_QYJSGX.QYBZ;
+            var oldBCWZ = us_QYJSGX.BCWZ;
+            var oldGXLB = us_QYJSGX.GXLB;
+            var oldGXSJ = us_QYJSGX.GXSJ;
+            var oldGXR = us_QYJSGX.GXR;
+            var oldRZMM = us_QYJSGX.RZMM;
+            var oldBZ = us_QYJSGX.BZ;
+            bool blSaved = false;
             try
             {
                 US_QYJSGXGLEntity US_QYJS = new US_QYJSGXGLEntity();
@@ -235,6 +246,7 @@ namespace Mibeto.KJPT.InsideUCs
                     // Only exactly one updated row counts as success.
                     if (i == 1)
                     {
+                        blSaved = true;
                         Close();
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.提示, "保存成功。");
                         Close();
@@ -255,6 +267,28 @@ namespace Mibeto.KJPT.InsideUCs
             catch (Exception ex)
             {
                 Common.ShowSystemErrorMesssgeBoxMibeto(ex);
+            }
+            finally
+            {
+                if (!blSaved)
+                {
+                    // The auth code and remarks boxes are bound to the entity, so the typed text is
+                    // put back after the entity is restored.
+                    string stRZMM = txtRZMM.Text;
+                    string stBZ = txtBZ.Text;
+                    us_QYJSGX.F_JSZJ = oldJSZJ;
+                    us_QYJSGX.YXKSSJ = oldKSSJ;
+                    us_QYJSGX.YXZZSJ = oldZZSJ;
+                    us_QYJSGX.QYBZ = oldQYBZ;
+                    us_QYJSGX.BCWZ = oldBCWZ;
+                    us_QYJSGX.GXLB = oldGXLB;
+                    us_QYJSGX.GXSJ = oldGXSJ;
+                    us_QYJSGX.GXR = oldGXR;
+                    us_QYJSGX.RZMM = oldRZMM;
+                    us_QYJSGX.BZ = oldBZ;
+                    txtRZMM.Text = stRZMM;
+                    txtBZ.Text = stBZ;
+                }
             }
         }
         #endregion
