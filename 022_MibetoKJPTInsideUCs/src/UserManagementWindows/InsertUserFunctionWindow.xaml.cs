@@ -296,6 +296,7 @@ namespace Mibeto.KJPT.InsideUCs.UserManagementWindows
                                 if (count != 1) 
                                 {
                                     Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "保存失败。");
+                                    check.IsChecked = varDic.Value;
                                 }
                                 // countNumber counts only unbinds. Binds show their own message in
                                 // the insert helpers.
@@ -309,6 +310,7 @@ namespace Mibeto.KJPT.InsideUCs.UserManagementWindows
                                 if (count != 1) 
                                 {
                                     Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "保存失败。");
+                                    check.IsChecked = varDic.Value;
                                 }
                                
                                 countNumber++;
@@ -355,10 +357,15 @@ namespace Mibeto.KJPT.InsideUCs.UserManagementWindows
                         GXSJ = Common.GetServerDataTime(),
                         GXR = App.loginResultEntity.userEntity.Guid
                     });
-            // A count other than 1 gives no message here.
+            // A count other than 1 is reported and the role's box is unticked again.
             if (count == 1)
             {
                 Common.ShowMesssgeBoxMibeto("用户功能关系绑定成功！");
+            }
+            else
+            {
+                Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "保存失败。");
+                listCheck.First(q => q.Tag == us_JSGL).IsChecked = false;
             }
         }
 
@@ -382,6 +389,11 @@ namespace Mibeto.KJPT.InsideUCs.UserManagementWindows
             if (count == 1)
             {
                 Common.ShowMesssgeBoxMibeto("用户功能关系绑定成功！");
+            }
+            else
+            {
+                Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "保存失败。");
+                listCheck.First(q => q.Tag == us_JSGL).IsChecked = false;
             }
         }
 
