@@ -65,10 +65,9 @@ namespace Mibeto.KJPT.InsideUCs.YHXXManager
                     {
                         NPOI.SS.UserModel.ISheet wb = hssfworkbook.GetSheetAt(j);
                         DataTable dt = new DataTable();
-                        // The loop runs PhysicalNumberOfRows times, counting from index 0, and
-                        // null rows are skipped. With blank rows in the sheet, rows beyond that
-                        // count are not read.
-                        for (int i = 0; i < wb.PhysicalNumberOfRows; i++)
+                        // The loop runs from index 0 up to LastRowNum, and null rows are
+                        // skipped, so rows after blank rows are still read.
+                        for (int i = 0; i <= wb.LastRowNum; i++)
                         {
                             // Column names come from ASCII codes, starting at 65. The first header
                             // cell gets code 65 ("A"), the second 66 ("B"), and so on. The limit
@@ -99,7 +98,8 @@ namespace Mibeto.KJPT.InsideUCs.YHXXManager
                                             // st maps a cell index to its column name and is
                                             // shared by every sheet. A sheet with a narrower
                                             // header keeps the names left over from an earlier,
-                                            // wider sheet.
+                                            // wider sheet; cells under them are skipped below,
+                                            // as dt has no such column.
                                             st[q] = tss;
                                         }
                                     }
@@ -108,7 +108,7 @@ namespace Mibeto.KJPT.InsideUCs.YHXXManager
                                 for (int j2 = 0; j2 < row.LastCellNum; j2++)
                                 {
                                     NPOI.SS.UserModel.ICell cell = row.GetCell(j2);
-                                    if (cell != null && st[j2] != null)
+                                    if (cell != null && st[j2] != null && dt.Columns.Contains(st[j2]))
                                     {
                                         row2[st[j2]] = cell.ToString();
                                     }
@@ -155,7 +155,7 @@ namespace Mibeto.KJPT.InsideUCs.YHXXManager
                     {
                         NPOI.SS.UserModel.ISheet wb = hssfworkbook1.GetSheetAt(j1);
                         DataTable dt = new DataTable();
-                        for (int i = 0; i < wb.PhysicalNumberOfRows; i++)
+                        for (int i = 0; i <= wb.LastRowNum; i++)
                         {
                             int t = 64;
                             NPOI.SS.UserModel.IRow row = wb.GetRow(i);
@@ -185,7 +185,7 @@ namespace Mibeto.KJPT.InsideUCs.YHXXManager
                                 for (int j2 = 0; j2 < row.LastCellNum; j2++)
                                 {
                                     NPOI.SS.UserModel.ICell cell = row.GetCell(j2);
-                                    if (cell != null && st[j2] != null)
+                                    if (cell != null && st[j2] != null && dt.Columns.Contains(st[j2]))
                                     {
                                         row2[st[j2]] = cell.ToString();
                                     }
@@ -749,7 +749,7 @@ namespace Mibeto.KJPT.InsideUCs.YHXXManager
                     return;
                 }
 
-                bool b = false;
+                bool b = true;
                 {
                     List<US_QYXXEntity> lsQYXX1 = new List<US_QYXXEntity>();
                     {
@@ -771,21 +771,21 @@ namespace Mibeto.KJPT.InsideUCs.YHXXManager
                                 {
                                     using (MibetoServiceClient csc = Common.GenerateMibetoServiceClient())
                                     {
-                                        // Each call replaces b, so the result of earlier batches
-                                        // is not kept. Batches that were already sent stay deleted
-                                        // even if a later call throws.
-                                        b = csc.DELETEQYXX(App.loginResultEntity.userEntity, lsQYXX1.ToArray(), App.YhglGUID);
+                                        // Each call's result is combined into b, so a failed
+                                        // earlier batch is kept. Batches that were already sent
+                                        // stay deleted even if a later call throws.
+                                        b = csc.DELETEQYXX(App.loginResultEntity.userEntity, lsQYXX1.ToArray(), App.YhglGUID) && b;
                                     }
                                     lsQYXX1.Clear();
                                 }
                             }
-                            // This sends the batch left over after the last full 100. Only this
-                            // call's result decides whether the success message is shown.
+                            // This sends the batch left over after the last full 100. Its result
+                            // and the earlier batches' decide whether the success message is shown.
                             if (lsQYXX1 != null && lsQYXX1.Count > 0)
                             {
                                 using (MibetoServiceClient csc = Common.GenerateMibetoServiceClient())
                                 {
-                                    b = csc.DELETEQYXX(App.loginResultEntity.userEntity, lsQYXX1.ToArray(), App.YhglGUID);
+                                    b = csc.DELETEQYXX(App.loginResultEntity.userEntity, lsQYXX1.ToArray(), App.YhglGUID) && b;
                                 }
                                 loding.Close();
 
@@ -804,7 +804,17 @@ namespace Mibeto.KJPT.InsideUCs.YHXXManager
                             else
                             {
                                 loding.Close();
-                                Common.ShowMesssgeBoxMibeto("数据删除成功。");
+                                if (b)
+                                {
+                                    if (!string.IsNullOrEmpty(st))
+                                    {
+                                        Common.ShowMesssgeBoxMibeto(MibetoMessageType.Info, "除以下税号外删除成功！" + Environment.NewLine + st);
+                                    }
+                                    else
+                                    {
+                                        Common.ShowMesssgeBoxMibeto("数据删除成功。");
+                                    }
+                                }
                             }
                         }
                     }
