@@ -214,6 +214,8 @@ namespace Mibeto.KJPT.InsideUCs.YHXXManager
         /// </summary>
         private void btnDelete_Click(object sender, RoutedEventArgs e)
         {
+            try
+            {
             UserManagementEntity entity = dataGridUserManagement.SelectedItem as UserManagementEntity;
             if (entity != null)
             {
@@ -237,6 +239,11 @@ namespace Mibeto.KJPT.InsideUCs.YHXXManager
             else
             {
                 Common.ShowMesssgeBoxMibeto(MibetoMessageType.Infomation, "对不起，未获取到选中项！");
+            }
+            }
+            catch (Exception ex)
+            {
+                Common.ShowSystemErrorMesssgeBoxMibeto(ex);
             }
         }
         /// <summary>
