@@ -74,7 +74,7 @@ namespace Mibeto.KJPT.InsideUCs
 
                 // Parents are listed by level, so top-level nodes come first. Dictionary.Add
                 // throws on a repeated ZJ, and the constructor does not catch it.
-                List<US_GNGLEntity> _listQY = listGNGL.OrderBy(q => q.DJ).ToList();
+                List<US_GNGLEntity> _listQY = listGNGL.Where(q => !IsSelfOrDescendant(q)).OrderBy(q => q.DJ).ToList();
                 foreach (US_GNGLEntity item in _listQY)
                 {
                     dic.Add(item.ZJ, item.JDMC);
@@ -166,6 +166,21 @@ namespace Mibeto.KJPT.InsideUCs
                 cmbGNBZ.IsEnabled = false;
                 cmbQYBZ.IsEnabled = false;
             }
+        }
+        /// <summary>
+        /// True when item is the edited node or lies under it.
+        /// </summary>
+        private bool IsSelfOrDescendant(US_GNGLEntity item)
+        {
+            HashSet<string> seen = new HashSet<string>();
+            string key = item.ZJ;
+            while (!string.IsNullOrEmpty(key) && seen.Add(key))
+            {
+                if (key == us_GNGL.ZJ) return true;
+                US_GNGLEntity node = listGNGL.FirstOrDefault(q => q.ZJ == key);
+                key = node == null ? null : node.F_FJDZJ;
+            }
+            return false;
         }
         /// <summary>
         /// 保存
