@@ -2388,10 +2388,10 @@ namespace Mibeto.KJPT.Orange.CWXX
 
                         ZCFZB zcfzb = new ZCFZB();
                         string hang = null;
-                        // project starts as null here, unlike the guarantee table. A row with no
-                        // xmmc, or with an empty one, leaves it null, and ContainsKey then throws
-                        // ArgumentNullException. Every row must carry an item name.
-                        string project = null;
+                        // project starts empty, as in the guarantee table. A row with no xmmc, or
+                        // with an empty one, skips the name lookup instead of failing on a null
+                        // key.
+                        string project = "";
                         foreach (XmlNode subNode in childNode.ChildNodes)
                         {
                             if (subNode.NodeType != XmlNodeType.Element) continue;
