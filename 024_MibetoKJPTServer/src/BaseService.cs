@@ -21,6 +21,7 @@ namespace Mibeto.KJPT.Server
         static List<String> ErrorLog = null;
         static double LogTime = 0;
         static Timer t = new Timer();
+        static readonly object LogLock = new object();
         static string strLocalIp = "";
         /// <summary>
         /// Runs once per AppDomain before first use; an exception here leaves the type unusable for
@@ -80,34 +81,46 @@ namespace Mibeto.KJPT.Server
             {
                 // Stops the timer during the write so ticks don't pile up on a slow disk.
                 t.Enabled = false;
-                if (ErrorLog != null)
+                try
                 {
-                    lock (ErrorLog)
+                    lock (LogLock)
                     {
-                        // Closes the root element opened in WritingErrorLog.
-                        ErrorLog.Add("</ErrorCollection>");
-                        String yymm = DateTime.Now.ToString("yyyy年");
-                        String yymmdd = DateTime.Now.ToString("yyyy年MM月");
-                        string currenttime = DateTime.Now.ToString("yyyy年MM月dd日 HH时mm分ss秒");
-                        // One folder per year, with a folder per month inside it:
-                        // ErrorLog\yyyy年\yyyy年MM月.
-                        String pathname = AppDomain.CurrentDomain.BaseDirectory + @"ErrorLog\" + yymm + @"\" + yymmdd;
-                        Directory.CreateDirectory(pathname);
-                        pathname = pathname + "\\" + currenttime + ".xml";
-                        FileStream fs = new FileStream(pathname, FileMode.Create);
-                        StreamWriter    sw = new StreamWriter(fs);
-                        sw.Write(string.Join("", ErrorLog));
-                        sw.Close();
-                        fs.Close();
-                        ErrorLog.Clear();
-                        // Nulling makes the next error start a new document with its header and IP
-                        // element.
-                        ErrorLog = null;
+                        if (ErrorLog != null)
+                        {
+                            try
+                            {
+                                // Closes the root element opened in WritingErrorLog.
+                                ErrorLog.Add("</ErrorCollection>");
+                                String yymm = DateTime.Now.ToString("yyyy年");
+                                String yymmdd = DateTime.Now.ToString("yyyy年MM月");
+                                string currenttime = DateTime.Now.ToString("yyyy年MM月dd日 HH时mm分ss秒");
+                                // One folder per year, with a folder per month inside it:
+                                // ErrorLog\yyyy年\yyyy年MM月.
+                                String pathname = AppDomain.CurrentDomain.BaseDirectory + @"ErrorLog\" + yymm + @"\" + yymmdd;
+                                Directory.CreateDirectory(pathname);
+                                pathname = pathname + "\\" + currenttime + ".xml";
+                                FileStream fs = new FileStream(pathname, FileMode.Create);
+                                StreamWriter    sw = new StreamWriter(fs);
+                                sw.Write(string.Join("", ErrorLog));
+                                sw.Close();
+                                fs.Close();
+                            }
+                            finally
+                            {
+                                ErrorLog.Clear();
+                                // Nulling makes the next error start a new document with its
+                                // header and IP element.
+                                ErrorLog = null;
+                            }
+                        }
                     }
                 }
-                // Resets whether or not anything was written.
-                LogTime = 0;
-                t.Enabled = true;
+                finally
+                {
+                    // Resets whether or not anything was written.
+                    LogTime = 0;
+                    t.Enabled = true;
+                }
             }
         }
 
@@ -115,19 +128,22 @@ namespace Mibeto.KJPT.Server
         {
             try
             {
-                // The first error after a flush writes the header, the root element and the IP
-                // element before its own entry.
-                if (ErrorLog == null)
+                lock (LogLock)
                 {
-                    ErrorLog = new List<String>();
-                    ErrorLog.Add(@"<?xml version=""1.0"" encoding=""utf-8""?>" + Environment.NewLine);
-                    ErrorLog.Add("<ErrorCollection>" + Environment.NewLine);
-                    ErrorLog.Add("<Error ExceptionIP = \"" + SecurityElement.Escape(strLocalIp) + "\"/>" + Environment.NewLine);
-                    ErrorLog.Add("<Error DateTime = \"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "\" Message = \"" + SecurityElement.Escape(ex.ToString()) + "\" StackTrace = \"" + SecurityElement.Escape(ex.StackTrace) + "\"/>" + Environment.NewLine);
-                }
-                else
-                {
-                    ErrorLog.Add("<Error DateTime = \"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "\" Message = \"" + SecurityElement.Escape(ex.ToString()) + "\" StackTrace = \"" + SecurityElement.Escape(ex.StackTrace) + "\"/>" + Environment.NewLine);
+                    // The first error after a flush writes the header, the root element and the IP
+                    // element before its own entry.
+                    if (ErrorLog == null)
+                    {
+                        ErrorLog = new List<String>();
+                        ErrorLog.Add(@"<?xml version=""1.0"" encoding=""utf-8""?>" + Environment.NewLine);
+                        ErrorLog.Add("<ErrorCollection>" + Environment.NewLine);
+                        ErrorLog.Add("<Error ExceptionIP = \"" + SecurityElement.Escape(strLocalIp) + "\"/>" + Environment.NewLine);
+                        ErrorLog.Add("<Error DateTime = \"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "\" Message = \"" + SecurityElement.Escape(ex.ToString()) + "\" StackTrace = \"" + SecurityElement.Escape(ex.StackTrace) + "\"/>" + Environment.NewLine);
+                    }
+                    else
+                    {
+                        ErrorLog.Add("<Error DateTime = \"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "\" Message = \"" + SecurityElement.Escape(ex.ToString()) + "\" StackTrace = \"" + SecurityElement.Escape(ex.StackTrace) + "\"/>" + Environment.NewLine);
+                    }
                 }
             }
             catch (Exception e)
