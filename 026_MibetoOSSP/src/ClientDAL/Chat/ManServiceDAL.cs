@@ -77,17 +77,18 @@ namespace Mibeto.OSSP.ClientDAL.Chat
         {
             try
             {
-                // One insert clause per message, separated by semicolons. Example: 2 messages give
-                // 2 clauses and 14 parameters, added message by message in the same order. An
-                // empty list gives empty command text, and the resulting error is swallowed.
-                string strSqls = entityMsgs.Aggregate("", (current, msg) => current + "insert into Contacts (ContactsId,ContactsName,MsgDate,msg,ContactsServerId,ContactsServerName,LTLX) values(?,?,?,?,?,?,?);");
+                // One insert per message, run one after another on the same command with its
+                // seven parameters reset each time. An empty list inserts nothing.
+                string strSqls = "insert into Contacts (ContactsId,ContactsName,MsgDate,msg,ContactsServerId,ContactsServerName,LTLX) values(?,?,?,?,?,?,?)";
                 OleDbCommand odc = new OleDbCommand(strSqls, this.dbConnection);
+                dbConnection.Open();
+                int i = 0;
                 foreach (AccessMsgEntity msg in entityMsgs)
                 {
+                    odc.Parameters.Clear();
                     AddParameters(odc, msg.ContactsID, msg.ContactsName, msg.MsgDate, msg.Msg, msg.ContactsServerId, msg.ContactsServerName, msg.LTLX);
+                    i += odc.ExecuteNonQuery();
                 }
-                dbConnection.Open();
-                int i = odc.ExecuteNonQuery();
                 dbConnection.Close(); dbConnection.Dispose();
                 odc.Dispose();
             }
