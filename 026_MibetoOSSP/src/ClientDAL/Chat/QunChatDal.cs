@@ -22,28 +22,39 @@ namespace Mibeto.OSSP.ClientDAL.Chat
             AddParameters(odc, entity.QunGuid, entity.ContactsName, entity.MsgTime, entity.Msg, entity.QunName, entity.LTLX, entity.UserGuid);
 
             dbConnection.Open();
-            odc.ExecuteNonQuery();
-            dbConnection.Close();
-            odc.Dispose();
+            try
+            {
+                odc.ExecuteNonQuery();
+            }
+            finally
+            {
+                dbConnection.Close();
+                odc.Dispose();
+            }
         }
 
         public void SaveMsgsToAccdb(List<AccessQunMsgEntity> entitys)
         {
-            // One insert clause per message, with 7 parameters each in the same order. An empty
-            // list gives empty command text and throws to the caller.
-            string strSql = entitys.Aggregate("", (current, entity) => current +
-                    "insert into Qun (qunid,ContactsName,MsgDate,msg,QunName,LTLX,UserGuid) values(?,?,?,?,?,?,?);");
+            // One insert run per message, with 7 parameters each in the same order. An empty
+            // list saves nothing.
+            string strSql = "insert into Qun (qunid,ContactsName,MsgDate,msg,QunName,LTLX,UserGuid) values(?,?,?,?,?,?,?)";
 
             OleDbCommand odc = new OleDbCommand(strSql, base.dbConnection);
-            foreach (AccessQunMsgEntity entity in entitys)
-            {
-                AddParameters(odc, entity.QunGuid, entity.ContactsName, entity.MsgTime, entity.Msg, entity.QunName, entity.LTLX, entity.UserGuid);
-            }
-
             dbConnection.Open();
-            odc.ExecuteNonQuery();
-            dbConnection.Close();
-            odc.Dispose();
+            try
+            {
+                foreach (AccessQunMsgEntity entity in entitys)
+                {
+                    odc.Parameters.Clear();
+                    AddParameters(odc, entity.QunGuid, entity.ContactsName, entity.MsgTime, entity.Msg, entity.QunName, entity.LTLX, entity.UserGuid);
+                    odc.ExecuteNonQuery();
+                }
+            }
+            finally
+            {
+                dbConnection.Close();
+                odc.Dispose();
+            }
         }
 
         /// <summary>
