@@ -33,9 +33,10 @@ namespace Mibeto.OSSP.ClientDAL
             }
             catch (Exception e)
             {
-                // Failures, including errors while closing the client, are logged and not
-                // rethrown, so the caller gets no failure signal.
+                // Failures, including errors while closing the client, are logged and
+                // rethrown to the caller.
                 ErrorLogRecode.WriteErrorLog(e);
+                throw;
             }
         }
 
