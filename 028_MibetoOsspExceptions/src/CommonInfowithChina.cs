@@ -3148,7 +3148,7 @@ namespace Mibeto.Ossp.Exceptions
         /// <summary>
         /// Binds three data sets, MX1, MX2 and HJ.
         /// </summary>
-        public const string CONS_UC_PRINT_ANNUALINCOMETAX_A109010_PATH = "Mibeto.KJPT.Client.GeneralWindow.PrintWindow.AnnualIncomeTax.Rp_A107050.rdlc";
+        public const string CONS_UC_PRINT_ANNUALINCOMETAX_A109010_PATH = "Mibeto.KJPT.Client.GeneralWindow.PrintWindow.AnnualIncomeTax.Rp_A109010.rdlc";
         #endregion
         #endregion
 
