@@ -41,9 +41,8 @@ namespace Mibeto.UpdateClient.DAL
 				// Looks up by the key column ZJ_CSLJGL; the single ? binds to queryGUID.
 				string queryStr = "select * from [UC_CSLXGL] where [ZJ_CSLJGL] = ?";
 				DataSet elementSet = SQLiteHelper.ExecuteDataset(queryStr, queryGUID);
-				// This test passes even with zero rows, so an unmatched GUID gives a new entity
-				// with default properties rather than null.
-				if (elementSet.Tables != null && elementSet.Tables.Count > 0 && elementSet.Tables[0].Rows != null)
+				// An unmatched GUID gives null.
+				if (elementSet.Tables != null && elementSet.Tables.Count > 0 && elementSet.Tables[0].Rows != null && elementSet.Tables[0].Rows.Count > 0)
 				{
 					UC_CSLXGLEntity findEntity = new UC_CSLXGLEntity();
 					//数据行转换为实体对象
@@ -141,10 +140,12 @@ namespace Mibeto.UpdateClient.DAL
 					queryStr = queryStr + " and [LXMS] like ?";
 					paramList.Add("%" + entity.LXMS + "%");
 				}
-				// QYBZ is always filtered by equality, even when the caller left it at its
-				// default, so it must be set to the wanted state.
-				queryStr = queryStr + " and [QYBZ] = ?";
-				paramList.Add(entity.QYBZ);
+				// QYBZ is filtered by equality whenever the caller has set it.
+				if (entity.QYBZ != null)
+				{
+					queryStr = queryStr + " and [QYBZ] = ?";
+					paramList.Add(entity.QYBZ);
+				}
 				if (!string.IsNullOrEmpty(entity.SFLB))
 				{
 					queryStr = queryStr + " and [SFLB] like ?";
