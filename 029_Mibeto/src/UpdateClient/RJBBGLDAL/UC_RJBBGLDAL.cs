@@ -35,9 +35,8 @@ namespace Mibeto.UpdateClient.RJBBGLDAL
 				// Looks up by the key column ZJ; the single ? binds to queryGUID.
 				string queryStr = "select * from [UC_RJBBGL] where [ZJ] = ?";
 				DataSet elementSet = SQLiteHelper.ExecuteDataset(queryStr, queryGUID);
-				// This test passes even with zero rows, so an unmatched GUID gives a new entity
-				// with default properties rather than null.
-				if (elementSet.Tables != null && elementSet.Tables.Count > 0 && elementSet.Tables[0].Rows != null)
+				// An unmatched GUID gives null.
+				if (elementSet.Tables != null && elementSet.Tables.Count > 0 && elementSet.Tables[0].Rows != null && elementSet.Tables[0].Rows.Count > 0)
 				{
 					UC_RJBBGLEntity findEntity = new UC_RJBBGLEntity();
 					//数据行转换为实体对象
