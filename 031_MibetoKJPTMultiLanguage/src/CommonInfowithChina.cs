@@ -1617,7 +1617,7 @@ namespace Mibeto.KJPT.MultiLanguage
         public const string CONS_UC_PRINT_ANNUALINCOMETAX_A109010_DATA_1 = "A109010MX1DataTable";
         public const string CONS_UC_PRINT_ANNUALINCOMETAX_A109010_DATA_2 = "A109010MX2DataTable";
         public const string CONS_UC_PRINT_ANNUALINCOMETAX_A109010_DATA_3 = "A109010HJDataTable";
-        public const string CONS_UC_PRINT_ANNUALINCOMETAX_A109010_PATH = "Mibeto.KJPT.Client.GeneralWindow.PrintWindow.AnnualIncomeTax.Rp_A107050.rdlc";
+        public const string CONS_UC_PRINT_ANNUALINCOMETAX_A109010_PATH = "Mibeto.KJPT.Client.GeneralWindow.PrintWindow.AnnualIncomeTax.Rp_A109010.rdlc";
 
        
         //年度关联对象列表及常数
