@@ -333,12 +333,13 @@ namespace ReportSummaryInformations.UserControls
                 waitWindows.Close();
                 if (bQueryResult)//中间件访问成功
                 {
+                    this.ReportDataGrid.ItemsSource = null;
                     // The narrowed list is bound only when the selected name is exactly "附加税".
                     // Every other selection binds the full collection.
                     if (strZSXMMC == "附加税")//附加税使用筛选后的结果
                     {
-                        // Binds only a non-empty result. An empty result leaves ItemsSource
-                        // unchanged.
+                        // Binds only a non-empty result. An empty result leaves the grid
+                        // cleared.
                         if (ucGyxxList != null && ucGyxxList.Count() > 0)
                         {
                             // OrderByDescending is deferred, so SBRQ is parsed when the grid
