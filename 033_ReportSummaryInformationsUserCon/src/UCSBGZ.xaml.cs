@@ -74,12 +74,12 @@ namespace ReportSummaryInformations.UserControls
                 if (App.SelectedQYXX != null)
                     this.TextBoxCompanyTaxNumber.Text = App.SelectedQYXX.QYSH;
                 else this.TextBoxCompanyTaxNumber.Text = null;
-                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报更正>打开>成功", App.SelectedQYXX.QYSH, "true", this.Name);
+                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报更正>打开>成功", App.SelectedQYXX != null ? App.SelectedQYXX.QYSH : null, "true", this.Name);
 
             }
             catch (Exception ex)
             {
-                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报更正>打开>失败", App.SelectedQYXX.QYSH, "false", this.Name);
+                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报更正>打开>失败", App.SelectedQYXX != null ? App.SelectedQYXX.QYSH : null, "false", this.Name);
                 Common.ShowErrorMesssgeBoxMibeto("已申报概要窗体加载" + ex.ToString());
             }
         }
@@ -295,6 +295,7 @@ namespace ReportSummaryInformations.UserControls
                 if (GYXXflag)
                 {
                     List<UC_GYXXEntity> Reconfigparamlist = new List<UC_GYXXEntity>();
+                    this.ReportDataGrid.ItemsSource = null;
                     if (UC_GYXXList != null && UC_GYXXList.Count() > 0)
                     {
                         // Only 10101 and 10104 select form kinds. Any other levy code leaves
@@ -1135,7 +1136,7 @@ namespace ReportSummaryInformations.UserControls
             {
                 // Also fires when SelectedIndex is set in the constructor and in QueryData, so
                 // those selections are logged too.
-                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报管理>申报更正>征收项目>选择" + this.ComboBoxZSXMMC.SelectedValue, App.SelectedQYXX.QYSH, "true", this.Name);
+                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报管理>申报更正>征收项目>选择" + this.ComboBoxZSXMMC.SelectedValue, App.SelectedQYXX != null ? App.SelectedQYXX.QYSH : null, "true", this.Name);
             }
             catch (Exception ex)
             {
