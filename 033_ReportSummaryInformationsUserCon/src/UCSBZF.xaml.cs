@@ -80,7 +80,7 @@ namespace ReportSummaryInformations.UserControls
                 ComboBoxZSXMMC.DisplayMemberPath = "Value";
                 ComboBoxZSXMMC.SelectedValuePath = "Key";
                 // Setting SelectedIndex here raises SelectionChanged, so a selection statistic is
-                // written on every open.
+                // written on every open while a company is selected.
                 ComboBoxZSXMMC.SelectedIndex = 0;
                 #endregion
                 // The company tax number is blank when no company is selected, so a query then
@@ -95,12 +95,18 @@ namespace ReportSummaryInformations.UserControls
                 }
 
                 //数据统计
-                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>成功", App.SelectedQYXX.QYSH, "true", null);
+                if (App.SelectedQYXX != null)
+                {
+                    Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>成功", App.SelectedQYXX.QYSH, "true", null);
+                }
             }
             catch (Exception ex)
             {
                 //数据统计
-                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>失败", App.SelectedQYXX.QYSH, "false", ex.Message);
+                if (App.SelectedQYXX != null)
+                {
+                    Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>失败", App.SelectedQYXX.QYSH, "false", ex.Message);
+                }
                 Common.ShowErrorMesssgeBoxMibeto("已申报概要窗体加载" + ex.ToString());
             }
         }
@@ -138,12 +144,18 @@ namespace ReportSummaryInformations.UserControls
                 #endregion
                 TextBoxCompanyTaxNumber.Text = qysh;
                 //数据统计
-                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>成功", App.SelectedQYXX.QYSH, "true", null);
+                if (App.SelectedQYXX != null)
+                {
+                    Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>成功", App.SelectedQYXX.QYSH, "true", null);
+                }
             }
             catch (Exception ex)
             {
                 //数据统计
-                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>失败", App.SelectedQYXX.QYSH, "false", ex.Message);
+                if (App.SelectedQYXX != null)
+                {
+                    Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>失败", App.SelectedQYXX.QYSH, "false", ex.Message);
+                }
                 Common.ShowErrorMesssgeBoxMibeto("已申报概要窗体加载" + ex.ToString());
             }
         }
@@ -177,12 +189,18 @@ namespace ReportSummaryInformations.UserControls
                 }
 
                 //数据统计
-                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>成功", App.SelectedQYXX.QYSH, "true", null);
+                if (App.SelectedQYXX != null)
+                {
+                    Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>成功", App.SelectedQYXX.QYSH, "true", null);
+                }
             }
             catch (Exception ex)
             {
                 //数据统计
-                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>失败", App.SelectedQYXX.QYSH, "false", ex.Message);
+                if (App.SelectedQYXX != null)
+                {
+                    Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>失败", App.SelectedQYXX.QYSH, "false", ex.Message);
+                }
                 Common.ShowErrorMesssgeBoxMibeto("已申报概要窗体加载" + ex.ToString());
             }
         }
@@ -218,12 +236,18 @@ namespace ReportSummaryInformations.UserControls
                 }
 
                 //数据统计
-                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>成功", App.SelectedQYXX.QYSH, "true", null);
+                if (App.SelectedQYXX != null)
+                {
+                    Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>成功", App.SelectedQYXX.QYSH, "true", null);
+                }
             }
             catch (Exception ex)
             {
                 //数据统计
-                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>失败", App.SelectedQYXX.QYSH, "false", ex.Message);
+                if (App.SelectedQYXX != null)
+                {
+                    Common.ExecuteDataWriteBack("数据统计", "网上申报>申报作废>打开>失败", App.SelectedQYXX.QYSH, "false", ex.Message);
+                }
                 Common.ShowErrorMesssgeBoxMibeto("已申报概要窗体加载" + ex.ToString());
             }
         }
@@ -309,7 +333,7 @@ namespace ReportSummaryInformations.UserControls
                 // own zspmdm.
                 if (strZSXMDM.Contains("10109") || strZSXMDM.Contains("30203") || strZSXMDM.Contains("30216"))
                 {
-                    isSuccess = ServerConfigManager.ReportSummaryInfor(App.SelectedQYXX.QYBZZD_1, "", strStartDate, strEnddDate, observableCollection);
+                    isSuccess = ServerConfigManager.ReportSummaryInfor(string.IsNullOrEmpty(djxh) ? App.SelectedQYXX.QYBZZD_1 : djxh, "", strStartDate, strEnddDate, observableCollection);
                     listFJS = observableCollection.Where(p => p.zspmdm == "10109" || p.zspmdm == "30203" || p.zspmdm == "30216").ToList();
                 }
                 else
@@ -327,10 +351,10 @@ namespace ReportSummaryInformations.UserControls
                 }
                 if (isSuccess)
                 {
+                    ReportDataGrid.ItemsSource = null;
                     #region 判断增值税个非 13/06/2017 ---所城市建设税与教育费附加一样
                     // The surcharge list is chosen by the item's display name, not by its code.
-                    // When the chosen list is empty, ItemsSource is left untouched, so the grid
-                    // keeps the rows from the previous query.
+                    // When the chosen list is empty, the grid stays cleared.
                     if (strZSXMMC == "附加税")
                     {
                         if (listFJS != null && listFJS.Count() > 0)
@@ -588,7 +612,10 @@ namespace ReportSummaryInformations.UserControls
         private void ComboBoxZSXMMC_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             //数据统计
-            Common.ExecuteDataWriteBack("数据统计", "网上申报>申报管理>撤销申报>征收项目>选择" + this.ComboBoxZSXMMC.SelectedValue, App.SelectedQYXX.QYSH, "true", null);
+            if (App.SelectedQYXX != null)
+            {
+                Common.ExecuteDataWriteBack("数据统计", "网上申报>申报管理>撤销申报>征收项目>选择" + this.ComboBoxZSXMMC.SelectedValue, App.SelectedQYXX.QYSH, "true", null);
+            }
         }
     }
 }
