@@ -3059,7 +3059,7 @@ namespace Mibeto.KJPT.Client.DeclarationProfile.UserControls
                                 {
                                     dList1[BH] = temp;
                                 }
-                                if (!dList2.ContainsKey(strXMMC) && !string.IsNullOrEmpty(strXMMC))
+                                if (!string.IsNullOrEmpty(strXMMC) && !dList2.ContainsKey(strXMMC))
                                 {
                                     dList2.Add(strXMMC, temp);
                                 }
