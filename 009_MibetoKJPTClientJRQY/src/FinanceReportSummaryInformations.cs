@@ -2818,7 +2818,7 @@ namespace Mibeto.KJPT.Client.JRQY
                                                 {
                                                     HC = "60";
                                                 }
-                                                else if (ZCFZBTemp.InnerText.Contains("所有者权益(或股东权 益)合计") ||
+                                                else if (ZCFZBTemp.InnerText.Contains("所有者权益(或股东权益)合计") ||
                                                     ZCFZBTemp.InnerText.Contains("所有者权益（或股东权益）合计"))
                                                 {
                                                     HC = "61";
