@@ -439,27 +439,32 @@ namespace Mibeto.KJPT.DAL
                 // order: registration number, region, tax id, then tax office. Each added
                 // parameter follows the same order as its placeholder.
                 string selectCommand = "select * from us_xxjsgl t where t.qybz=1 ";
+                string keyCommand = "";
                 if (!string.IsNullOrEmpty(MessageCondtion.djxh))
                 {
                     // Every supplied value is compared against the same JSGJZ column. A rule can
                     // therefore match whichever kind of key it stores.
-                    selectCommand += " and t.jsgjz=?";
+                    keyCommand += " or t.jsgjz=?";
                     selectParams.Add(new OleDbParameter("djxh", MessageCondtion.djxh));
                 }
                 if (!string.IsNullOrEmpty(MessageCondtion.dqdm))
                 {
-                    selectCommand += " or t.jsgjz=?";
+                    keyCommand += " or t.jsgjz=?";
                     selectParams.Add(new OleDbParameter("dqdm", MessageCondtion.dqdm));
                 }
                 if (!string.IsNullOrEmpty(MessageCondtion.nsrsbh))
                 {
-                    selectCommand += " or t.jsgjz=?";
+                    keyCommand += " or t.jsgjz=?";
                     selectParams.Add(new OleDbParameter("nsrsbh", MessageCondtion.nsrsbh));
                 }
                 if (!string.IsNullOrEmpty(MessageCondtion.swjgdm))
                 {
-                    selectCommand += " or t.jsgjz=?";
+                    keyCommand += " or t.jsgjz=?";
                     selectParams.Add(new OleDbParameter("swjgdm", MessageCondtion.swjgdm));
+                }
+                if (keyCommand.Length > 0)
+                {
+                    selectCommand += " and (" + keyCommand.Substring(4) + ")";
                 }
                 //获取数据
                 List<US_XXJSGLEntity> dataList = this.ExecuteQuery<US_XXJSGLEntity>(selectCommand, selectParams, System.Data.CommandType.Text, entityMap);
