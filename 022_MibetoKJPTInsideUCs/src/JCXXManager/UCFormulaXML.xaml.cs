@@ -255,14 +255,20 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                         listZB.RemoveAt(dgFormulaName.SelectedIndex);
                         dgFormulaName.ItemsSource = null;
                         dgFormulaName.ItemsSource = listZB;
-                        // The lower grids are cleared only when the deleted set is the checked
-                        // one. formulaZBZJ is not reset here.
-                        if (selected.IsChecked)
+                        // The lower grids are cleared when the deleted set is the checked
+                        // one or the one being edited. formulaZBZJ is reset when the edited set
+                        // is deleted.
+                        if (selected.IsChecked || selected.ZJ.Equals(UC_FormulaXML_MX1Entity.formulaZBZJ))
                         {
                             listMX1.Clear();
                             listMX2.Clear();
                             dgFormulaAttribute.ItemsSource = null;
                             dgCellAttribute.ItemsSource = null;
+                        }
+                        if (selected.ZJ.Equals(UC_FormulaXML_MX1Entity.formulaZBZJ))
+                        {
+                            UC_FormulaXML_MX1Entity.formulaZBZJ = null;
+                            txtMessage.Text = "";
                         }
                         Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "删除成功。", "提示");
                     }
@@ -545,7 +551,18 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                     fileStream.Close();
                     // Imported formulas and cells are appended with no BES set here, so whether
                     // Save inserts them depends on the entities' default state.
-                    ImportFormulaData(xml);
+                    int mx1Count = listMX1.Count;
+                    int mx2Count = listMX2.Count;
+                    try
+                    {
+                        ImportFormulaData(xml);
+                    }
+                    catch
+                    {
+                        listMX1.RemoveRange(mx1Count, listMX1.Count - mx1Count);
+                        listMX2.RemoveRange(mx2Count, listMX2.Count - mx2Count);
+                        throw;
+                    }
                     dgFormulaAttribute.ItemsSource = null;
                     dgFormulaAttribute.ItemsSource = listMX1;
                     Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "将公式XML文件导入为数据成功。", "提示");
@@ -855,9 +872,8 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                                     // Only the first cell of a formula (XH 0) is checked for
                                     // duplicates. A formula whose first cell already has the same
                                     // Row, Column and UserControlName as an existing one is
-                                    // rejected. Every mx1 and mx2 added before the throw stays in
-                                    // the lists, so a failed import can leave part of the file
-                                    // loaded.
+                                    // rejected. btnImport_Click then removes every mx1 and mx2
+                                    // added by this import.
                                     if (cellIndex == 0)
                                     {
                                         IEnumerable<UC_FormulaXML_MX2Entity> existing = listMX2.Where(p => p.XH == 0 && p.Row == mx2.Row && p.Column == mx2.Column && p.UserControlName == mx2.UserControlName);

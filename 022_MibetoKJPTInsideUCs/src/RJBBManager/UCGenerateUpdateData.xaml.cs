@@ -22,6 +22,7 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
     {
         LoadlingWindow ldwindow;
         List<US_CSGLEntity> listCSGL = null;
+        List<US_CSGLEntity> listCSGLAll = null;
         string UserName;
         string UserPwd;
         string BdwjLoad;
@@ -31,9 +32,10 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
             InitializeComponent();
             // Loads the server list once, when the control is built. Each entry gives a share path
             // in SCMC, a user and password in SCSJ and SCBYSJ, and an environment code in SCBM
-            // ("cshj" for test, "zshj" for production). Every upload handler reads from this one
-            // field.
-            listCSGL = ServerConfigManager.ScreenUS_CSGLJMMX(new US_CSGLEntity() { ZJ_CSLJGL = "6DE7332E650C4BEF96864A6332A11111", QYBZ = 1 });
+            // ("cshj" for test, "zshj" for production). Every upload handler starts from this full
+            // list.
+            listCSGLAll = ServerConfigManager.ScreenUS_CSGLJMMX(new US_CSGLEntity() { ZJ_CSLJGL = "6DE7332E650C4BEF96864A6332A11111", QYBZ = 1 });
+            listCSGL = listCSGLAll;
         }
         #region 浏览按钮事件
         /// <summary>
@@ -118,9 +120,9 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
                 }
                 GetDataGXRJGX();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                throw;
+                Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, ex.ToString(), "错误");
             }
         }
 
@@ -136,8 +138,8 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
                 // The key is a new GUID in "N" format, 32 hex digits without dashes, upper-cased.
                 // Each click on generate therefore produces a new header row.
                 us_gxrjbbgl.ZJ = System.Guid.NewGuid().ToString("N").ToUpper();
-                // A version that is not numeric throws FormatException. This handler rethrows it
-                // instead of showing a message.
+                // A version that is not numeric throws FormatException. The click handler shows it
+                // as an error message.
                 us_gxrjbbgl.BBH = Convert.ToInt64(txtgxrjVersion.Text);
                 us_gxrjbbgl.QYBZ = 1;
                 us_gxrjbbgl.GXSJ = DateTime.Now;
@@ -245,9 +247,9 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
                     Common.ShowMesssgeBoxMibeto(MibetoMessageType.Information, "更新数据插入成功。", "提示");
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                throw;
+                Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, ex.ToString(), "错误");
             }
         }
         #endregion
@@ -271,11 +273,11 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
                 // shown below.
                 string NewInfos = BdwjLoad.Substring(BdwjLoad.LastIndexOf("\\") + 1);
 
+                listCSGL = listCSGLAll;
                 if (rdocs.IsChecked == true)
                 {
-                    // The filter result replaces listCSGL itself. Later clicks on any upload
-                    // button in this control therefore start from the list left by the last
-                    // filter, not from the full list loaded in the constructor.
+                    // The filter result replaces listCSGL itself, which is first reset to the
+                    // full list loaded in the constructor.
                     listCSGL = listCSGL.Where(p => p.SCBM == "cshj").ToList();
                 }
                 // If neither radio button is checked, no filter runs, and every loaded entry is
@@ -512,6 +514,7 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
                 string pathNew = "";
                 // Unlike the other handlers this uses else-if, so at most one filter applies. The
                 // group allows only one checked button anyway.
+                listCSGL = listCSGLAll;
                 if (rdocs.IsChecked == true)
                 {
                     listCSGL = listCSGL.Where(p => p.SCBM == "cshj").ToList();
@@ -796,12 +799,13 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
         {
             try
             {
-                // The stream is closed only after hashing succeeds. If ComputeHash throws, the
-                // handle stays open until collected.
-                FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                MD5 md5 = new MD5CryptoServiceProvider();
-                byte[] retVal = md5.ComputeHash(file);
-                file.Close();
+                // The stream is opened for reading only and is closed even if hashing throws.
+                byte[] retVal;
+                using (FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    MD5 md5 = new MD5CryptoServiceProvider();
+                    retVal = md5.ComputeHash(file);
+                }
 
                 StringBuilder sb = new StringBuilder();
                 for (int i = 0; i < retVal.Length; i++)
@@ -915,6 +919,7 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
                 load.Show();
                 string pathNew = "";
 
+                listCSGL = listCSGLAll;
                 if (rdocsF.IsChecked == true)
                 {
                     listCSGL = listCSGL.Where(p => p.SCBM == "cshj").ToList();
@@ -1190,14 +1195,14 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
         /// <param name="e"></param>
         private void btnUploadS_Click(object sender, RoutedEventArgs e)
         {
+            LoadlingWindow load = new LoadlingWindow("正在上传...");
             try
             {
-                LoadlingWindow load = new LoadlingWindow("正在上传...");
                 load.Show();
                 // With no files queued, only the message is shown and no server is contacted.
                 if (filesList.Count > 0)
                 {
-
+                    listCSGL = listCSGLAll;
                     if (rdocsF.IsChecked == true)
                     {
                         listCSGL = listCSGL.Where(p => p.SCBM == "cshj").ToList();
@@ -1211,7 +1216,7 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
                     {
                         // A null SCMC becomes "", but the path still needs at least four
                         // backslash-separated segments, or path[3] throws. That exception is
-                        // rethrown from this handler.
+                        // shown as an error message by this handler.
                         addresss = listCSGL[i].SCMC ?? "";
                         var path = addresss.Split('\\');
                         // Files go straight to the root of the share, "\\host\share\", which
@@ -1241,10 +1246,10 @@ namespace Mibeto.KJPT.InsideUCs.RJBBManager
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
-                throw;
+                load.Close();
+                Common.ShowMesssgeBoxMibeto(MibetoMessageType.Error, ex.Message.ToString());
             }
         }
 

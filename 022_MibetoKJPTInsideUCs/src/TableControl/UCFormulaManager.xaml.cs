@@ -622,10 +622,9 @@ namespace Mibeto.KJPT.InsideUCs.TableControl {
                             }
                         }
                     }
-                    // From here DicBBMBZJ holds the F_MBZJ to BBMC map. It is shared with the
-                    // validation window and with later formula windows.
-                    this.DicBBMBZJ = DicResult;
-                    VerificationRule = new AddVerificationRules(DicGN, this.DicBBMBZJ);
+                    // DicResult holds the F_MBZJ to BBMC map. It is handed to the validation
+                    // window only.
+                    VerificationRule = new AddVerificationRules(DicGN, DicResult);
                     VerificationRule.Topmost = true;
                     VerificationRule.Show();
                 }

@@ -217,7 +217,7 @@ namespace Mibeto.KJPT.InsideUCs.GeneralWindow.BasisManageWindows
                             //获取第i行
                             IRow row = sheet.GetRow(i);
 
-                            if (i == 0)
+                            if (i == 0 && row != null)
                             {
                                 //一行一行的把列的名称添加进来
                                 for (int j = 0; j < row.LastCellNum; j++)
