@@ -34,13 +34,13 @@ namespace Mibeto.KJPT.Server
 			    // Logging runs before the fault is built, so the log entry exists even if building
 			    // or sending the fault fails.
 			    WritingErrorLog(ex);
-			    // The fault's only content is the reason text, ex.ToString(), which holds the
-			    // exception type, message, inner exceptions and stack trace. The ErrorEntity
-			    // detail is constructed with no values, so clients that read the detail object get
-			    // nothing beyond an empty instance.
+			    // The fault's only content is the reason text, a general message; the exception
+			    // details stay in the server log. The ErrorEntity detail is constructed with no
+			    // values, so clients that read the detail object get nothing beyond an empty
+			    // instance.
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -66,10 +66,10 @@ namespace Mibeto.KJPT.Server
 			{
 			    WritingErrorLog(ex);
 			    // A new fault is thrown here instead of rethrowing ex. The original exception
-			    // object is not sent over the wire, only its ToString() text.
+			    // object is not sent over the wire, only a general message.
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -81,7 +81,7 @@ namespace Mibeto.KJPT.Server
 		public int UpdateSB_XFS_JLFB3(UserManagementEntity userEntity, SB_XFS_JLFB3Entity entity)
 		{
 			// catch (Exception) also catches a FaultException raised by CheckSSOUser or the BLL.
-			// That fault is logged and wrapped again, so its text ends up inside a new reason.
+			// That fault is logged and wrapped again, with a general message as the new reason.
 			try
 			{
 			    CheckSSOUser(userEntity);
@@ -96,7 +96,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -122,7 +122,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion
@@ -137,8 +137,8 @@ namespace Mibeto.KJPT.Server
 		public SB_XFS_JLFB2Entity QuerySB_XFS_JLFB2ByGUID(UserManagementEntity userEntity, string queryGUID)
 		{
 			// Lookup by GUID uses the same check-then-call pattern as the other operations. Any
-			// exception, including one from the identity check, becomes a fault carrying the full
-			// exception text.
+			// exception, including one from the identity check, becomes a fault carrying a general
+			// message.
 			try
 			{
 			    CheckSSOUser(userEntity);
@@ -152,7 +152,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -177,7 +177,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -202,7 +202,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -226,7 +226,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -250,7 +250,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -274,7 +274,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion
@@ -301,7 +301,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -322,7 +322,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -345,7 +345,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -369,7 +369,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -391,7 +391,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -414,7 +414,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion
@@ -441,7 +441,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -462,7 +462,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -484,7 +484,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -506,7 +506,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -528,7 +528,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -550,7 +550,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion
@@ -577,7 +577,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -598,7 +598,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -620,7 +620,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -642,7 +642,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -664,7 +664,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -686,7 +686,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion
@@ -712,7 +712,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -733,7 +733,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -755,7 +755,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -777,7 +777,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -800,7 +800,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -822,7 +822,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion
@@ -849,7 +849,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -870,7 +870,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -892,7 +892,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -914,7 +914,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -937,7 +937,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -960,7 +960,7 @@ namespace Mibeto.KJPT.Server
 			    WritingErrorLog(ex);
 			    throw new System.ServiceModel.FaultException<ErrorEntity>(
 			        new ErrorEntity(),
-			        new System.ServiceModel.FaultReason(ex.ToString()));
+			        new System.ServiceModel.FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion

@@ -281,7 +281,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity error = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(error, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(error, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -297,7 +297,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity error = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(error, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(error, new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion

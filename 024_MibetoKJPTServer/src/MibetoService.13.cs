@@ -23,7 +23,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #region 企业会计报表-轻工类行业-利润表（月报）
@@ -39,7 +39,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-轻工类行业-利润表（月报）
@@ -57,7 +57,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -79,7 +79,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #region 企业会计报表-轻工类行业-资产负债表（季报）
@@ -100,7 +100,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-轻工类行业-资产负债表（季报）
@@ -122,7 +122,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-轻工类行业-现金流量表（季报）
@@ -144,7 +144,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-轻工类行业-所有者权益变动表（季报）
@@ -166,7 +166,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-轻工类行业-利润表（季报）
@@ -188,7 +188,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-银行业-资产负债表（月报）
@@ -210,7 +210,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-银行业-现金流量表（月报）
@@ -232,7 +232,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-银行业-所有者权益变动表（月报）
@@ -254,7 +254,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-银行业-利润表（月报）
@@ -276,7 +276,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-农林牧渔业-资产负债表（旬报）
@@ -298,7 +298,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-农林牧渔业-所有者权益增加表（旬报）
@@ -320,7 +320,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-农林牧渔业-利润及利润分配表（旬报）
@@ -342,7 +342,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-保险业-资产负债表（旬报）
@@ -364,7 +364,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-保险业-现金流量表（旬报）
@@ -386,7 +386,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-保险业-所有者权益变动表（旬报）
@@ -408,7 +408,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业会计报表-保险业-利润表（旬报）
@@ -429,7 +429,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 税金计算之一：根据证书类型共用（列表）
@@ -446,7 +446,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -461,7 +461,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -476,7 +476,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -491,7 +491,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -507,7 +507,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -527,7 +527,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -545,7 +545,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -563,7 +563,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -581,7 +581,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -599,7 +599,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -617,7 +617,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -635,7 +635,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -653,7 +653,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
     }

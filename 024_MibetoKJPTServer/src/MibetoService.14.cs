@@ -34,9 +34,9 @@ namespace Mibeto.KJPT.Server
           // The error is logged first because the fault thrown next replaces the exception, and
           // the server log is the only place the original exception object is kept.
           WritingErrorLog(ex);
-          // This fault uses ex.ToString(), so the reason carries the exception type, message and
-          // stack trace. The GUID, All and CRUD operations further down send only ex.Message.
-          throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+          // This fault sends a general message; the exception type, message and stack trace stay
+          // in the log. The GUID, All and CRUD operations further down send ex.Message.
+          throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
         }
       }/// <summary>
       /// 查询符合条件的SB_YBNSR_ZZSSBFB4信息
@@ -56,9 +56,8 @@ namespace Mibeto.KJPT.Server
         catch (Exception ex)
         {
           WritingErrorLog(ex);
-          // Like the FB201 screen, this reason uses ex.ToString() and therefore includes the stack
-          // trace.
-          throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+          // Like the FB201 screen, this reason is a general message.
+          throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
         }
       }/// <summary>
       /// 查询符合条件的SB_YBNSR_ZZSSBFB3信息
@@ -77,9 +76,8 @@ namespace Mibeto.KJPT.Server
         catch (Exception ex)
         {
           WritingErrorLog(ex);
-          // This reason uses ex.ToString() and includes the full exception text, not just the
-          // message.
-          throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+          // This reason is a general message.
+          throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
         }
       }/// <summary>
       /// 查询符合条件的SB_YBNSR_ZZSSBFB1信息
@@ -98,8 +96,8 @@ namespace Mibeto.KJPT.Server
         catch (Exception ex)
         {
           WritingErrorLog(ex);
-          // This reason uses ex.ToString() and includes the full exception text.
-          throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+          // This reason is a general message.
+          throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
         }
       }/// <summary>
       /// 查询符合条件的SB_YBNSR_ZZSHGWSPZDKQD信息
@@ -118,9 +116,9 @@ namespace Mibeto.KJPT.Server
         catch (Exception ex)
         {
           WritingErrorLog(ex);
-          // This reason uses ex.ToString(), matching the other list screens at the top of the
+          // This reason is a general message, matching the other list screens at the top of the
           // class.
-          throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+          throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
         }
       }/// <summary>
       /// 查询符合条件的SB_YBNSR_ZZSCPYGXCQKMXB信息
@@ -139,9 +137,9 @@ namespace Mibeto.KJPT.Server
         catch (Exception ex)
         {
           WritingErrorLog(ex);
-          // This is the last operation whose fault reason uses ex.ToString(). Every operation
+          // This is the last operation whose fault reason is a general message. Every operation
           // below uses ex.Message.
-          throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+          throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
         }
       }
        

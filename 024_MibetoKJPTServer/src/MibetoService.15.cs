@@ -358,7 +358,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -379,7 +379,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -400,7 +400,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -421,7 +421,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -442,7 +442,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -463,7 +463,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -490,7 +490,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -513,7 +513,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -536,7 +536,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -559,7 +559,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -582,7 +582,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -605,7 +605,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -628,7 +628,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -652,7 +652,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -672,7 +672,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -694,7 +694,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -716,7 +716,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -741,7 +741,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -761,7 +761,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -781,7 +781,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -802,7 +802,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -822,7 +822,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -842,7 +842,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -863,7 +863,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion

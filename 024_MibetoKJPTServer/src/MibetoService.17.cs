@@ -21,7 +21,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         public int UpdateUS_QYXX_DL(US_QYXXEntity entity)
@@ -34,7 +34,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -49,7 +49,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 企业信息
@@ -65,7 +65,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -80,7 +80,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -95,7 +95,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -110,7 +110,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -125,7 +125,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -140,7 +140,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 用户功能管理
@@ -156,7 +156,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -171,7 +171,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         public void HelloUserCustomPrintDataEntity(UserManagementEntity userEntity, UserCustomPrintDataEntity userCustomPrintDataEntity)
@@ -183,7 +183,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 报表打印设置
@@ -200,7 +200,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -215,7 +215,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -233,7 +233,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -248,7 +248,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         public List<UserManagementEntity> ScreenUserManagementYHGL(UserManagementEntity userEntity, UserManagementEntity entity)
@@ -262,7 +262,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -277,7 +277,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -292,7 +292,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         public List<UserManagementEntity> ScreenUserManageYHQY(UserManagementEntity userEntity, UserManagementEntity entity)
@@ -306,7 +306,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -322,7 +322,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -337,7 +337,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion  用户管理
@@ -354,7 +354,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         public List<US_YHDLJLGLEntity> ScreenUS_YHDLJLGL(UserManagementEntity userEntity, US_YHDLJLGLEntity entity)
@@ -368,7 +368,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 用户登陆记录
@@ -384,7 +384,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -399,7 +399,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -414,7 +414,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -429,7 +429,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -444,7 +444,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 用户委托管理
@@ -460,7 +460,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -475,7 +475,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -492,7 +492,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -507,7 +507,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -522,7 +522,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -537,7 +537,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -555,7 +555,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         public List<SB_XFS_XQCZBEntity> ScreenSB_XFS_XQCZB(UserManagementEntity userEntity, SB_XFS_XQCZBEntity entity)
@@ -569,7 +569,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -584,7 +584,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -599,7 +599,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -614,7 +614,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -629,7 +629,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -644,7 +644,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception e)
             {
                 WritingErrorLog(e);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(e.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 消费税增值税

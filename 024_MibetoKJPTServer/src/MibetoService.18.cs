@@ -30,7 +30,7 @@ namespace Mibeto.KJPT.Server
              {
                  this.WritingErrorLog(ex);
                  throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                     new FaultReason(ex.ToString()));
+                                     new FaultReason("An error occurred while processing the request."));
 
              }
          }
@@ -53,7 +53,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -75,7 +75,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -97,7 +97,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -119,7 +119,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -141,7 +141,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -162,7 +162,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
 
             }
         }
@@ -190,7 +190,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -212,7 +212,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -234,7 +234,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -256,7 +256,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -316,7 +316,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -338,7 +338,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -360,7 +360,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -382,7 +382,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -404,7 +404,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -426,7 +426,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -448,7 +448,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -470,7 +470,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -487,8 +487,9 @@ namespace Mibeto.KJPT.Server
             }
             catch (Exception ex)
             {
+                this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString())); 
+                                    new FaultReason("An error occurred while processing the request.")); 
             }
         }
         #endregion
@@ -507,7 +508,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -530,7 +531,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -557,7 +558,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -579,7 +580,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -601,7 +602,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -623,7 +624,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -645,7 +646,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -670,7 +671,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -696,7 +697,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -717,7 +718,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -739,7 +740,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -761,7 +762,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -783,7 +784,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -805,7 +806,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
         }
             #endregion
@@ -823,7 +824,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                    new FaultReason(ex.ToString()));
+                                    new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -845,7 +846,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                new FaultReason(ex.ToString()));
+                                new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -867,7 +868,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                new FaultReason(ex.ToString()));
+                                new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -890,7 +891,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                new FaultReason(ex.ToString()));
+                                new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -913,7 +914,7 @@ namespace Mibeto.KJPT.Server
             {
                 this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                new FaultReason(ex.ToString()));
+                                new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -936,7 +937,7 @@ namespace Mibeto.KJPT.Server
             {
                  this.WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(),
-                                new FaultReason(ex.ToString()));
+                                new FaultReason("An error occurred while processing the request."));
             }
         }
 

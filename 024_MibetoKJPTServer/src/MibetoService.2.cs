@@ -36,11 +36,11 @@ namespace Mibeto.KJPT.Server
                 // would lose the log entry, because nothing after the throw runs.
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                // The fault reason is the whole exception text from ex.ToString(), so the client
-                // receives the exception type, message and stack trace, while the ErrorEntity
-                // detail stays empty. Every method in this class builds its fault the same way. A
-                // client that reads error details must read the reason, not the detail object.
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                // The fault reason is a general message, so the exception type, message and stack
+                // trace stay in the server log, while the ErrorEntity detail stays empty. Every
+                // method in this class builds its fault the same way. A client that reads the
+                // error must read the reason, not the detail object.
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -65,7 +65,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -89,7 +89,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -113,7 +113,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -140,7 +140,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -169,7 +169,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -192,7 +192,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -215,7 +215,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -239,7 +239,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -262,7 +262,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -286,7 +286,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -312,7 +312,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -334,7 +334,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -358,7 +358,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -381,7 +381,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -404,7 +404,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -428,7 +428,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -453,7 +453,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -475,7 +475,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -498,7 +498,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -521,7 +521,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -544,7 +544,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -568,7 +568,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -593,7 +593,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -615,7 +615,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -638,7 +638,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -661,7 +661,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -684,7 +684,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -707,7 +707,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -732,7 +732,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -754,7 +754,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -777,7 +777,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -800,7 +800,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -823,7 +823,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -846,7 +846,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -871,7 +871,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -893,7 +893,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -916,7 +916,7 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -934,14 +934,14 @@ namespace Mibeto.KJPT.Server
                 SB_NDGLYWWL008MX3BLL bll = new SB_NDGLYWWL008MX3BLL();
                 // The insert result is passed back unchanged. As with every method in this class,
                 // a failure anywhere in the try block, including the identity check, is logged and
-                // then returned as a fault whose reason holds the full exception text.
+                // then returned as a fault whose reason holds a general message.
                 return bll.InsertSB_NDGLYWWL008MX3(entity);
             }
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
                 ErrorEntity errorEntity = new ErrorEntity();
-                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(errorEntity, new FaultReason("An error occurred while processing the request."));
             }
         }
     }

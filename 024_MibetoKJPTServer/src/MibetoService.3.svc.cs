@@ -838,9 +838,9 @@ namespace Mibeto.KJPT.Server
         public bool DeleteFormulaXMLByZBZJ(UserManagementEntity userEntity, string ZBZJ)
         {
             // Unlike the tax-return regions above, the formula, SB_SDSNBABT and SB_NDGLYWWL001
-            // regions put ex.ToString() into the fault reason. The client therefore receives the
-            // exception type, the stack trace and any inner exceptions, not only the message. Keep
-            // this in mind if the fault text is shown to users or parsed.
+            // regions put a general message into the fault reason. The client therefore receives
+            // neither the exception message nor its stack trace. Keep this in mind if the fault
+            // text is shown to users or parsed.
             try
             {
                 //验证SSO参数
@@ -857,7 +857,7 @@ namespace Mibeto.KJPT.Server
                 //写错误日志
                 WritingErrorLog(ex);
                 //抛出异常
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -888,7 +888,7 @@ namespace Mibeto.KJPT.Server
                 //写错误日志
                 WritingErrorLog(ex);
                 //抛出异常
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -904,8 +904,7 @@ namespace Mibeto.KJPT.Server
         /// <returns>相应SB_SDSNBABT实体</returns>
         public SB_SDSNBABTEntity QuerySB_SDSNBABTByGUID(UserManagementEntity userEntity, string queryGUID)
         {
-            // This region returns the full exception text, including the stack trace, in the fault
-            // reason.
+            // This region returns a general message in the fault reason.
             try
             {
                 //验证SSO参数
@@ -921,7 +920,7 @@ namespace Mibeto.KJPT.Server
                 //写错误日志
                 WritingErrorLog(ex);
                 //抛出异常
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -932,7 +931,7 @@ namespace Mibeto.KJPT.Server
         /// <returns>相应SB_SDSNBABT实体集合</returns>
         public List<SB_SDSNBABTEntity> QuerySB_SDSNBABTAll(UserManagementEntity userEntity)
         {
-            // A sign-on failure is logged and returned with its full exception text.
+            // A sign-on failure is logged and returned with a general message.
             try
             {
                 //验证SSO参数
@@ -948,7 +947,7 @@ namespace Mibeto.KJPT.Server
                 //写错误日志
                 WritingErrorLog(ex);
                 //抛出异常
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -960,7 +959,7 @@ namespace Mibeto.KJPT.Server
         /// <returns>相应SB_SDSNBABT实体集合</returns>
         public List<SB_SDSNBABTEntity> ScreenSB_SDSNBABT(UserManagementEntity userEntity, SB_SDSNBABTEntity entity)
         {
-            // Uses the full ex.ToString() fault, unlike the tax-return regions.
+            // Uses the general-message fault, unlike the tax-return regions.
             try
             {
                 //验证SSO参数
@@ -976,7 +975,7 @@ namespace Mibeto.KJPT.Server
                 //写错误日志
                 WritingErrorLog(ex);
                 //抛出异常
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -1004,7 +1003,7 @@ namespace Mibeto.KJPT.Server
                 //写错误日志
                 WritingErrorLog(ex);
                 //抛出异常
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -1016,7 +1015,7 @@ namespace Mibeto.KJPT.Server
         /// <returns>-1：修改失败，1：修改成功</returns>
         public int UpdateSB_SDSNBABT(UserManagementEntity userEntity, SB_SDSNBABTEntity entity)
         {
-            // Errors return the full exception text.
+            // Errors return a general message.
             try
             {
                 //验证SSO参数
@@ -1032,7 +1031,7 @@ namespace Mibeto.KJPT.Server
                 //写错误日志
                 WritingErrorLog(ex);
                 //抛出异常
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -1060,7 +1059,7 @@ namespace Mibeto.KJPT.Server
                 //写错误日志
                 WritingErrorLog(ex);
                 //抛出异常
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -1093,7 +1092,7 @@ namespace Mibeto.KJPT.Server
                 //写错误日志
                 WritingErrorLog(ex);
                 //抛出异常
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -1104,7 +1103,7 @@ namespace Mibeto.KJPT.Server
         /// <returns>相应SB_NDGLYWWL001实体集合</returns>
         public List<SB_NDGLYWWL001Entity> QuerySB_NDGLYWWL001All(UserManagementEntity userEntity)
         {
-            // Faults from this method include the stack trace.
+            // Faults from this method carry a general message.
             try
             {
                 //验证SSO参数
@@ -1120,7 +1119,7 @@ namespace Mibeto.KJPT.Server
                 //写错误日志
                 WritingErrorLog(ex);
                 //抛出异常
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 

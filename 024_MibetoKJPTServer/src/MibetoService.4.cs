@@ -33,16 +33,16 @@ namespace Mibeto.KJPT.Server
             }
             catch (Exception ex)
             {
-                // Logging has to happen before the throw. The fault built below takes only the
-                // string form of ex, not the exception object, so this call is the one place in
-                // this method where the original exception is kept on the server.
+                // Logging has to happen before the throw. The fault built below takes nothing from
+                // ex, so this call is the one place in this method where the original exception
+                // is kept on the server.
                 WritingErrorLog(ex);
                 // The fault carries an empty ErrorEntity, so the client gets nothing in the typed
-                // detail. All of the error text is in the FaultReason, which holds ex.ToString():
-                // the exception type, message, stack trace and any inner exceptions. This catch
-                // also takes FaultExceptions thrown by CheckSSOUser or the BLL and wraps them
-                // again, so the client never sees their own detail objects, only their text.
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                // detail. The FaultReason holds a general message; the exception type, message,
+                // stack trace and any inner exceptions stay in the log. This catch also takes
+                // FaultExceptions thrown by CheckSSOUser or the BLL and wraps them again, so the
+                // client sees neither their detail objects nor their text.
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -62,7 +62,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -81,7 +81,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -100,7 +100,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -120,7 +120,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -141,11 +141,11 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 // Same logging rule as above: the original exception survives only in this log
-                // entry and in the reason text.
+                // entry.
                 WritingErrorLog(ex);
-                // Same fault shape as everywhere in this class: an empty ErrorEntity, with the
-                // full exception text in the reason.
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                // Same fault shape as everywhere in this class: an empty ErrorEntity, with a
+                // general message in the reason.
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -163,7 +163,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -182,7 +182,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -200,7 +200,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -215,7 +215,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -233,7 +233,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -256,7 +256,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -271,7 +271,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -289,7 +289,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -304,7 +304,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -319,7 +319,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -337,7 +337,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -345,7 +345,7 @@ namespace Mibeto.KJPT.Server
         #region SB_SDSNBA105010
         /// <summary>
         /// Same steps as the other regions. The user check comes first, and every exception becomes
-        /// a fault with the full exception text.
+        /// a fault with a general message.
         /// </summary>
         public SB_SDSNBA105010Entity QuerySB_SDSNBA105010ByGUID(UserManagementEntity userEntity, string queryGUID)
         {
@@ -358,7 +358,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -373,7 +373,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -391,7 +391,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -406,7 +406,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -421,7 +421,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -439,7 +439,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -459,7 +459,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -474,7 +474,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -492,7 +492,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -507,7 +507,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -522,7 +522,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -540,7 +540,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -562,7 +562,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -577,7 +577,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -595,7 +595,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -610,7 +610,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -625,7 +625,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -643,7 +643,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -664,7 +664,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -679,7 +679,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -697,7 +697,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -712,7 +712,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -727,7 +727,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -745,7 +745,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -769,7 +769,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion 

@@ -37,11 +37,10 @@ namespace Mibeto.KJPT.Server
 				// a record even when the client drops or ignores the fault.
 				WritingErrorLog(ex);
 				// Any exception, including a failed identity check, reaches the client as a
-				// FaultException carrying an empty ErrorEntity. The only detail the client gets is
-				// ex.ToString() in the fault reason, which includes the exception type, message
-				// and stack trace. A client that needs to tell failures apart has only that reason
-				// text to go on.
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				// FaultException carrying an empty ErrorEntity and a general message as the fault
+				// reason; the exception type, message and stack trace stay in the log. A client
+				// cannot tell failures apart from the fault.
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -64,7 +63,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -86,7 +85,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -108,7 +107,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion
@@ -132,7 +131,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -151,7 +150,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}		
 
@@ -171,7 +170,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -191,7 +190,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -211,7 +210,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -232,7 +231,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion
@@ -256,7 +255,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -273,7 +272,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}		
 
@@ -293,7 +292,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -313,7 +312,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -333,7 +332,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -353,7 +352,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion
@@ -377,7 +376,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -394,7 +393,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}		
 
@@ -414,7 +413,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -434,7 +433,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -454,7 +453,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -474,7 +473,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion
@@ -498,7 +497,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -515,7 +514,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}		
 
@@ -535,7 +534,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -555,7 +554,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -575,7 +574,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -595,7 +594,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion
@@ -619,7 +618,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -636,7 +635,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}		
 
@@ -656,7 +655,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -676,7 +675,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -696,7 +695,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -716,7 +715,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion
@@ -740,7 +739,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		/// <summary>
@@ -757,7 +756,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}		
 
@@ -777,7 +776,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -797,7 +796,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -817,7 +816,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		
@@ -838,7 +837,7 @@ namespace Mibeto.KJPT.Server
 			catch (Exception ex)
 			{
 				WritingErrorLog(ex);
-				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+				throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 			}
 		}
 		#endregion

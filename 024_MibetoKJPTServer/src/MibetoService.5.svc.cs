@@ -35,11 +35,10 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(exp);
                 // Any exception is caught here, including one raised by the session check, and is
                 // rethrown as FaultException<ErrorEntity> so the client receives a declared fault
-                // instead of a channel failure. The reason text is exp.ToString(), which holds the
-                // exception type, message, inner exceptions and stack trace, so that full text
-                // reaches the caller. The ErrorEntity detail is created empty and carries no data
-                // of its own.
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                // instead of a channel failure. The reason text is a general message; the
+                // exception type, message, inner exceptions and stack trace stay in the log. The
+                // ErrorEntity detail is created empty and carries no data of its own.
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -63,7 +62,7 @@ namespace Mibeto.KJPT.Server
                 // A failed delete is logged and rethrown as a fault, so the client never gets a
                 // return value for a delete that threw.
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -85,7 +84,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -104,7 +103,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -125,7 +124,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -146,7 +145,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -165,7 +164,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -184,7 +183,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -204,7 +203,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -222,7 +221,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -240,7 +239,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -258,7 +257,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -276,7 +275,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -294,7 +293,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -313,7 +312,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -331,7 +330,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -349,7 +348,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -367,7 +366,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -385,7 +384,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -403,7 +402,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -422,7 +421,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -440,7 +439,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -458,7 +457,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -476,7 +475,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -494,7 +493,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -512,7 +511,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -531,7 +530,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -549,7 +548,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -567,7 +566,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -585,7 +584,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -603,7 +602,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -621,7 +620,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -640,7 +639,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -658,7 +657,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -676,7 +675,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -694,7 +693,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -712,7 +711,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -730,7 +729,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -750,7 +749,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -769,7 +768,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception exp)
             {
                 WritingErrorLog(exp);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(exp.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion

@@ -39,14 +39,12 @@ namespace Mibeto.KJPT.Server
             }
             catch (Exception ex)
             {
-                // The error is logged before the fault is thrown. Once the throw happens the
-                // original exception only travels on inside the reason text, so the log is the
-                // only place it is recorded as an exception object.
+                // The error is logged before the fault is thrown. The fault takes nothing from the
+                // original exception, so the log is the only place it is recorded.
                 WritingErrorLog(ex);
-                // Every failure becomes the same fault type with an empty ErrorEntity. The whole
-                // exception text, including the stack, goes into the reason, so clients can only
-                // tell errors apart by reading that string.
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                // Every failure becomes the same fault type with an empty ErrorEntity and a general
+                // message as the reason, so clients cannot tell errors apart.
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -74,8 +72,8 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 // Failures are wrapped the same way as in the other operations, so a lookup error
-                // is indistinguishable from a session failure except by its reason text.
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                // is indistinguishable from a session failure, reason text included.
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -99,7 +97,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -124,7 +122,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -151,7 +149,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
                 // If the business layer fails partway through, this wrapper only reports the
                 // failure. It does not undo anything the business layer has already written.
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -176,7 +174,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -201,7 +199,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -223,7 +221,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -240,7 +238,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -261,7 +259,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -282,7 +280,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -299,7 +297,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -320,7 +318,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -342,7 +340,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -359,7 +357,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -379,7 +377,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -396,7 +394,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -413,7 +411,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -434,7 +432,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -456,7 +454,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -473,7 +471,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -490,7 +488,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -507,7 +505,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -524,7 +522,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -544,7 +542,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -566,7 +564,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -583,7 +581,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -600,7 +598,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -617,7 +615,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -634,7 +632,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -655,7 +653,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -677,7 +675,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -694,7 +692,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -711,7 +709,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -728,7 +726,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -745,7 +743,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -766,7 +764,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -788,7 +786,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -805,7 +803,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         
@@ -822,7 +820,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -839,7 +837,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -860,7 +858,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
     }

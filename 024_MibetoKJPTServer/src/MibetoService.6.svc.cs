@@ -22,7 +22,7 @@ namespace Mibeto.KJPT.Server
             {
                 // The sign-on check runs inside the try, so a rejected user is logged and returned
                 // as the same FaultException as a data error. The client cannot tell an
-                // authentication failure from a query failure except by reading the reason text.
+                // authentication failure from a query failure, not even by the reason text.
                 CheckSSOUser(userEntity);
                 // The BLL object is created only after CheckSSOUser returns, so a caller who fails
                 // the check never reaches the data layer. Each call gets its own instance, so no
@@ -36,11 +36,9 @@ namespace Mibeto.KJPT.Server
                 // call itself throws, that exception escapes uncaught and no FaultException is
                 // sent.
                 WritingErrorLog(ex);
-                // The fault detail is a fresh, empty ErrorEntity, so the client learns what went
-                // wrong only from the fault reason, which carries the full ex.ToString() text with
-                // the exception type, message and stack trace. A client that parses this text
-                // depends on that layout.
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                // The fault detail is a fresh, empty ErrorEntity and the fault reason carries a
+                // general message; the exception type, message and stack trace stay in the log.
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -64,9 +62,9 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(ex);
                 // The same wrap pattern is used in every method: log first, then throw
-                // FaultException<ErrorEntity> with the exception text as the reason. Changing it
+                // FaultException<ErrorEntity> with a general message as the reason. Changing it
                 // in one place leaves the schedules behaving differently for clients.
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -89,7 +87,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -112,7 +110,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -135,7 +133,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -159,7 +157,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -178,7 +176,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -201,7 +199,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -224,7 +222,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -247,7 +245,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -270,7 +268,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -293,7 +291,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -311,7 +309,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -334,7 +332,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -356,7 +354,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -378,7 +376,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -401,7 +399,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -423,7 +421,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -441,7 +439,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -463,7 +461,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -485,7 +483,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -507,7 +505,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -529,7 +527,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -551,7 +549,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -569,7 +567,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -591,7 +589,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -613,7 +611,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -636,7 +634,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -658,7 +656,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -680,7 +678,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -698,7 +696,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -720,7 +718,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -742,7 +740,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -764,7 +762,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -786,7 +784,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -808,7 +806,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -826,7 +824,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -848,7 +846,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -870,7 +868,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -893,7 +891,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -915,7 +913,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<Entity.ErrorEntity>(new Entity.ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 

@@ -37,18 +37,17 @@ namespace Mibeto.KJPT.Server
                 // Logging comes before the throw so the original exception is kept on the server.
                 // After this point only the FaultException reaches WCF.
                 this.WritingErrorLog(ex);
-                // ex.ToString() puts the exception type, message, inner exceptions and stack trace
-                // into the FaultReason. A client that reads the reason sees all of that text. The
-                // ErrorEntity detail is always newly constructed, so the reason string is the only
-                // place the failure is described.
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                // The FaultReason holds a general message; the exception type, message, inner
+                // exceptions and stack trace stay in the log. The ErrorEntity detail is always
+                // newly constructed, so the client gets no description of the failure.
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
         /// <summary>
         /// Updates the SB_SDSNBA109010MX row described by entity after the identity check. Which
         /// row is matched is decided by the business layer, not here. Errors are logged and
-        /// returned as a fault carrying the full exception text.
+        /// returned as a fault carrying a general message.
         /// </summary>
         public int UpdateSB_SDSNBA109010MX(UserManagementEntity userEntity, SB_SDSNBA109010MXEntity entity)
         {
@@ -63,7 +62,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -83,7 +82,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -106,7 +105,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -127,7 +126,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -148,7 +147,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -169,7 +168,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -189,7 +188,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -210,7 +209,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -232,7 +231,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -252,7 +251,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -273,7 +272,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -293,7 +292,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -313,7 +312,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -333,7 +332,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -354,7 +353,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -374,7 +373,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -394,7 +393,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -414,7 +413,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -434,7 +433,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -454,14 +453,14 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
         #region SB_XFS_CPYZB
         /// <summary>
-        /// Single-record lookup for SB_XFS_CPYZB by GUID. Failures here carry the full exception
-        /// text (ToString) in the fault reason.
+        /// Single-record lookup for SB_XFS_CPYZB by GUID. Failures here carry a general
+        /// message in the fault reason.
         /// </summary>
         public SB_XFS_CPYZBEntity QuerySB_XFS_CPYZBByGUID(UserManagementEntity userEntity, string queryGUID)
         {
@@ -476,7 +475,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -496,7 +495,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -516,7 +515,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -536,7 +535,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -556,7 +555,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -576,7 +575,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -597,7 +596,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -617,7 +616,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -637,7 +636,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -657,7 +656,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -677,7 +676,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -697,7 +696,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -832,7 +831,7 @@ namespace Mibeto.KJPT.Server
 
         /// <summary>
         /// Single-record lookup for SB_XFS_CPYFB2 by GUID. This region exposes only the two query
-        /// operations, and its faults again carry the full ToString text.
+        /// operations, and its faults again carry a general message.
         /// </summary>
         public SB_XFS_CPYFB2Entity QuerySB_XFS_CPYFB2ByGUID(UserManagementEntity userEntity, string queryGUID)
         {
@@ -847,7 +846,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -867,7 +866,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 this.WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 

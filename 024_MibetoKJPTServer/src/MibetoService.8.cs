@@ -41,11 +41,11 @@ namespace Mibeto.KJPT.Server
                 // The log is written before the fault is thrown, so the server keeps the original
                 // exception even though the client gets only the wrapped fault.
                 WritingErrorLog(ex);
-                // The fault reason is built from ex.ToString(), so the client receives the
-                // exception type, message, stack trace and any inner exceptions. The DCFB1, DCFB2
-                // and DCZB methods use ex.Message instead and send only the top-level message.
+                // The fault reason is a general message; the exception type, message, stack trace
+                // and any inner exceptions stay in the log. The DCFB1, DCFB2 and DCZB methods use
+                // ex.Message instead and send the top-level message.
                 // Keep this in mind if clients parse the reason text.
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -68,7 +68,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -87,7 +87,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -108,7 +108,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -132,7 +132,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -152,7 +152,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -173,7 +173,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -192,7 +192,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -211,7 +211,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -230,7 +230,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -256,7 +256,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                // This group uses ex.Message, unlike the ToString-based groups. The client sees
+                // This group uses ex.Message, unlike the general-message groups. The client sees
                 // only the outermost message, with no stack trace or inner exception text; the
                 // full detail is in the log written just above.
                 throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.Message));
@@ -619,13 +619,13 @@ namespace Mibeto.KJPT.Server
                 CheckSSOUser(userEntity);
                 BLL.SB_XFS_JYFB1BLL bll = new BLL.SB_XFS_JYFB1BLL();
                 // The JYFB1 region exposes only the GUID query and the screen method, and its
-                // faults carry ex.ToString().
+                // faults carry a general message.
                 return bll.QuerySB_XFS_JYFB1ByGUID(queryGUID);
             }
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -644,7 +644,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -667,7 +667,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -686,7 +686,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -712,7 +712,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -737,7 +737,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -754,13 +754,13 @@ namespace Mibeto.KJPT.Server
             {
                 CheckSSOUser(userEntity);
                 BLL.SB_XFS_JYZBMX2BLL bll = new BLL.SB_XFS_JYZBMX2BLL();
-                // JYZBMX2 offers read and screen only, with faults carrying ex.ToString().
+                // JYZBMX2 offers read and screen only, with faults carrying a general message.
                 return bll.QuerySB_XFS_JYZBMX2ByGUID(queryGUID);
             }
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -779,7 +779,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -798,14 +798,14 @@ namespace Mibeto.KJPT.Server
             {
                 CheckSSOUser(userEntity);
                 BLL.SB_XFS_QTFB1BLL bll = new BLL.SB_XFS_QTFB1BLL();
-                // The QTFB1 group uses ex.ToString() for its fault reason, unlike the DCFB/DCZB
+                // The QTFB1 group uses a general message for its fault reason, unlike the DCFB/DCZB
                 // groups.
                 return bll.QuerySB_XFS_QTFB1ByGUID(queryGUID);
             }
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -824,7 +824,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -843,7 +843,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -863,7 +863,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -884,7 +884,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason(ex.ToString()));
+                throw new System.ServiceModel.FaultException<ErrorEntity>(new ErrorEntity(), new System.ServiceModel.FaultReason("An error occurred while processing the request."));
             }
         }
 

@@ -21,7 +21,7 @@ namespace Mibeto.KJPT.Server
         {
             // The session check sits inside the try block, so a rejected user is written to the
             // error log and reaches the client as the same FaultException<ErrorEntity> as a
-            // database failure. The client cannot tell the two apart by fault type, only by the
+            // database failure. The client cannot tell the two apart by fault type, nor by the
             // reason text.
             try
             {
@@ -41,7 +41,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -74,7 +74,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -100,7 +100,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -127,7 +127,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -153,7 +153,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -180,7 +180,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -205,7 +205,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -235,7 +235,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -260,7 +260,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -287,7 +287,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -313,7 +313,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -339,7 +339,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -363,7 +363,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -391,7 +391,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -415,7 +415,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -441,7 +441,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -466,7 +466,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -492,7 +492,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -516,7 +516,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -544,7 +544,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -568,7 +568,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -594,7 +594,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -619,7 +619,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -645,7 +645,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -669,7 +669,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -701,7 +701,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -727,7 +727,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -755,7 +755,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -782,7 +782,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -808,7 +808,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -834,7 +834,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -859,7 +859,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -886,7 +886,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -911,7 +911,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -942,7 +942,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -966,7 +966,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -992,7 +992,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -1017,7 +1017,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -1043,7 +1043,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -1067,7 +1067,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }
@@ -1095,7 +1095,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         /// <summary>
@@ -1119,7 +1119,7 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
 
                 //抛出异常
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
 
         }

@@ -37,9 +37,9 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                // Every exception is wrapped the same way: an empty ErrorEntity, with the full
-                // ex.ToString() as the fault reason.
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                // Every exception is wrapped the same way: an empty ErrorEntity, with a general
+                // message as the fault reason.
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -61,7 +61,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -84,7 +84,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -106,7 +106,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -125,7 +125,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 
@@ -147,7 +147,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
     }

@@ -35,9 +35,9 @@ namespace Mibeto.KJPT.Server
             catch (Exception ex)
             {
                 WritingErrorLog(ex);
-                // Failures are logged, then returned with an empty ErrorEntity and the full
-                // exception text as the reason.
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.ToString()));
+                // Failures are logged, then returned with an empty ErrorEntity and a general
+                // message as the reason.
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
 

@@ -33,9 +33,9 @@ namespace Mibeto.KJPT.Server
                 // The error is logged first, so the server keeps a record even if sending the
                 // fault fails.
                 WritingErrorLog(err);
-                // The fault carries an empty ErrorEntity. The reason holds err.ToString(), the
-                // full exception text, so the client sees the same message that was logged.
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                // The fault carries an empty ErrorEntity. The reason holds a general message; the
+                // full exception text is only in the log.
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion

@@ -36,8 +36,8 @@ namespace Mibeto.KJPT.Server
                 // runs.
                 WritingErrorLog(err);
                 // Every exception, including a failed session check, reaches the client as this
-                // one fault type. Its reason text is err.ToString().
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                // one fault type. Its reason text is a general message.
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -59,7 +59,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception err)
             {
                 WritingErrorLog(err);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 
             }
         }
@@ -83,7 +83,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception err)
             {
                 WritingErrorLog(err);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 
             }
         }
@@ -107,7 +107,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception err)
             {
                 WritingErrorLog(err);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -130,7 +130,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception err)
             {
                 WritingErrorLog(err);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -155,7 +155,7 @@ namespace Mibeto.KJPT.Server
                 // The error is logged before it is wrapped, so the server copy survives whatever
                 // happens to the fault.
                 WritingErrorLog(err);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion

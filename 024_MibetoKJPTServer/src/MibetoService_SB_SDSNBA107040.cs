@@ -35,8 +35,8 @@ namespace Mibeto.KJPT.Server
                 // runs.
                 WritingErrorLog(err);
                 // Every exception reaches the client as this one fault type with an empty
-                // ErrorEntity. Its reason text is err.ToString().
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                // ErrorEntity. Its reason text is a general message.
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -58,7 +58,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception err)
             {
                 WritingErrorLog(err);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 
             }
         }
@@ -81,7 +81,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception err)
             {
                 WritingErrorLog(err);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 
             }
         }
@@ -105,7 +105,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception err)
             {
                 WritingErrorLog(err);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -128,7 +128,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception err)
             {
                 WritingErrorLog(err);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -151,7 +151,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception err)
             {
                 WritingErrorLog(err);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion

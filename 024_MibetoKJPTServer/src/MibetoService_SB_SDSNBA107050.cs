@@ -33,8 +33,8 @@ namespace Mibeto.KJPT.Server
             {
                 WritingErrorLog(err);
                 // Every exception reaches the client as this one fault type with an empty
-                // ErrorEntity. Its reason text is err.ToString(), logged just before.
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                // ErrorEntity. Its reason text is a general message; err is logged just before.
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
@@ -55,7 +55,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception err)
             {
                 WritingErrorLog(err);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 
             }
         }
@@ -77,7 +77,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception err)
             {
                 WritingErrorLog(err);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
 
             }
         }
@@ -101,7 +101,7 @@ namespace Mibeto.KJPT.Server
             catch (Exception err)
             {
                 WritingErrorLog(err);
-                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(err.ToString()));
+                throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason("An error occurred while processing the request."));
             }
         }
         #endregion
