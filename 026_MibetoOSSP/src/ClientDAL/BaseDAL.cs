@@ -86,9 +86,9 @@ namespace Mibeto.OSSP.ClientDAL
         {
             try
             {
-                // Needs an earlier BeginTransaction. _tansaction is not reset here, so it stays
-                // non-null afterwards.
+                // Needs an earlier BeginTransaction. _tansaction is cleared after this call.
                 _tansaction.Commit();
+                _tansaction = null;
             }
             catch (Exception ex)
             {
@@ -106,6 +106,7 @@ namespace Mibeto.OSSP.ClientDAL
                 // Like Commit, this acts on the shared static transaction, whichever instance
                 // started it.
                 _tansaction.Rollback();
+                _tansaction = null;
             }
             catch (Exception ex)
             {

@@ -81,8 +81,9 @@ namespace Mibeto.OSSP.ClientDAL
         {
             try
             {
-                // Needs BeginTransaction first. _tansaction stays set after this call.
+                // Needs BeginTransaction first. _tansaction is cleared after this call.
                 _tansaction.Commit();
+                _tansaction = null;
             }
             catch (Exception ex)
             {
@@ -99,6 +100,7 @@ namespace Mibeto.OSSP.ClientDAL
             {
                 // Acts on the shared static transaction.
                 _tansaction.Rollback();
+                _tansaction = null;
             }
             catch (Exception ex)
             {

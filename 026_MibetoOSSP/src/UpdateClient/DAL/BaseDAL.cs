@@ -108,6 +108,7 @@ namespace Mibeto.OSSP.UpdateClient.DAL
             try
             {
                 _tansaction.Commit();
+                _tansaction = null;
             }
             catch (Exception e)
             {
@@ -123,6 +124,7 @@ namespace Mibeto.OSSP.UpdateClient.DAL
             try
             {
                 _tansaction.Rollback();
+                _tansaction = null;
             }
             catch (Exception e)
             {
