@@ -21,7 +21,7 @@ namespace Mibeto.UpdateClient.BLL
         {
             try
             {
-                // Gives an empty entity, not null, when no row has the key.
+                // Gives null when no row has the key.
                 return dal.QueryUC_CSLXGLByGUID(queryGUID);
             }
             catch (Exception ex)
