@@ -1161,7 +1161,7 @@ namespace ReportSummaryInformations.UserControls
                             }
                             // The name index is keyed by the trimmed name, and the first row with
                             // a given name wins.
-                            if (!dic_xm_ZCFZBXX.ContainsKey(strProject) && !string.IsNullOrEmpty(strProject))
+                            if (!string.IsNullOrEmpty(strProject) && !dic_xm_ZCFZBXX.ContainsKey(strProject))
                             {
                                 dic_xm_ZCFZBXX.Add(strProject, sp_ZCFZB);
                             }
@@ -3025,7 +3025,7 @@ namespace ReportSummaryInformations.UserControls
                                             {
                                                 strField = "60";
                                             }
-                                            else if (node.InnerText.Contains("所有者权益(或股东权 益)合计") || node.InnerText.Contains("所有者权益（或股东权益）合计"))
+                                            else if (node.InnerText.Contains("所有者权益(或股东权益)合计") || node.InnerText.Contains("所有者权益（或股东权益）合计"))
                                             {
                                                 strField = "61";
                                             }
