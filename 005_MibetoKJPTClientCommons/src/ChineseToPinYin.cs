@@ -1,7 +1,7 @@
 namespace Mibeto.KJPT.Client.Commons
 {
     /// <summary>
-    /// Pinyin of a text, as the company list sorts by it (Common.15).
+    /// Pinyin of a text, as the company list sorts by it (Common.CompanyListInit).
     /// </summary>
     public static class ChineseToPinYin
     {

@@ -2,7 +2,7 @@ namespace Mibeto.KJPT.Client.Commons
 {
     /// <summary>
     /// Report names that CellValueChangeClass compares with a grid's name, which is the template's
-    /// MODENAME. A107020_4 and A105090 are the ids that CellValueChangeClass.2/.4 handle with
+    /// MODENAME. A107020_4 and A105090 are the ids that CellValueChangeClass.CellValueChange/.LostFocusFormulas handle with
     /// FormulaA107020_4 and A105090Formal. The other templates' ids do not stand in these files;
     /// those names hold the form's own code until a template carries it.
     /// </summary>

@@ -8,8 +8,9 @@ using Mibeto.KJPT.ClientEntity;
 namespace Mibeto.KJPT.Client.Commons
 {
     /// <summary>
-    /// The pieces of the web-platform login addresses (Common.9, Common.11, Common.14 and the
-    /// welcome window): the parameter string, its signature, the timestamp and the field encryption.
+    /// The pieces of the web-platform login addresses (Common.LogsEncryptionNethall,
+    /// Common.StampTaxAndUnionPay, Common.OrangeMemberAndBatchStatus and the welcome window): the
+    /// parameter string, its signature, the timestamp and the field encryption.
     /// </summary>
     public static partial class Common
     {

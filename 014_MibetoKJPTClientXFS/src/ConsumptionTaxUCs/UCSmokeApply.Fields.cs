@@ -11,7 +11,7 @@ using System.Windows.Controls.Primitives;
 namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
 {
     /// <summary>
-    /// The elements of the view that InitializeComponent (UCSmokeApply.6) builds in code, and the
+    /// The elements of the view that InitializeComponent (UCSmokeApply.CodeLayout) builds in code, and the
     /// state the pieces share. PZZLDM is the form's voucher kind (the key of the company's report
     /// status list) and JMSBMXModelName the template of its tax relief list, as XFSReportShow
     /// names them for this form.
