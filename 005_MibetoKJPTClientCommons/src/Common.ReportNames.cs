@@ -2,9 +2,9 @@ namespace Mibeto.KJPT.Client.Commons
 {
     /// <summary>
     /// Report names that CellValueChangeClass compares with a grid's name, which is the template's
-    /// MODENAME. A107020_4 and A105090 are the ids that CellValueChangeClass.CellValueChange/.LostFocusFormulas handle with
-    /// FormulaA107020_4 and A105090Formal. The other templates' ids do not stand in these files;
-    /// those names hold the form's own code until a template carries it.
+    /// MODENAME. A107020_4 and A105090 are the ids that CellValueChangeClass.CellValueChange and
+    /// .LostFocusFormulas handle with FormulaA107020_4 and A105090Formal. The other templates' ids
+    /// do not stand in these files; those names hold the form's own code until a template carries it.
     /// </summary>
     public static partial class Common
     {
