@@ -161,13 +161,17 @@ namespace Mibeto.KJPT.BLL
         }
 
         /// <summary>
-        /// No configuration is applied here. The query runs against whatever configuration the
-        /// shared dal last received.
+        /// Applies baseDALEntity like the other calls, so a lookup made before a write runs on the
+        /// same connection and transaction as that write.
         /// </summary>
         public List<Mibeto.KJPT.Entity.US_QYXXEntity> QueryUS_QYXX(Mibeto.KJPT.Entity.US_QYXXEntity entity)
         {
             try
             {
+                if (baseDALEntity != null)
+                {
+                    dal.SetDALConfig(baseDALEntity);
+                }
                 return dal.QueryUS_QYXX(entity);
             }
             catch(Exception exception)
@@ -186,11 +190,14 @@ namespace Mibeto.KJPT.BLL
             try
             {
                 List<Mibeto.KJPT.Entity.US_QYXXEntity> list = new List<Mibeto.KJPT.Entity.US_QYXXEntity>();
+                if (baseDALEntity != null)
+                {
+                    dal.SetDALConfig(baseDALEntity);
+                }
                 // A null listZJ throws. The result has one entry per key, in the same order,
                 // holding whatever the dal returns for that key.
                 foreach (string zj in listZJ)
                 {
-                    // Uses the shared dal without applying baseDALEntity.
                     list.Add(dal.QueryUS_QYXXByGUID(zj));
                 }
                 return list;
@@ -210,8 +217,10 @@ namespace Mibeto.KJPT.BLL
         {
             try
             {
-                // No configuration is applied here, so the shared dal's current configuration is
-                // used.
+                if (baseDALEntity != null)
+                {
+                    dal.SetDALConfig(baseDALEntity);
+                }
                 return dal.ScreenUS_QYXXWithUser(entity);
             }
             catch (Exception exception)
