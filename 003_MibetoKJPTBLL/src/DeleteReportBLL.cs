@@ -108,7 +108,7 @@ namespace Mibeto.KJPT.BLL
                     // 一般纳税人增值税申报（税收实体简径格式申报表）
                     new SB_YBNSR_ZZSSBTLJSJJNSSBBBLL(baseEntity).DeleteSB_YBNSR_ZZSSBTLJSJJNSSBBByCZWDBH(czwdbh);
                     // 一般纳税人增值税申报（增值税预缴税款表）
-                    new SB_YBNSR_ZZSSBZZSYJSKBBLL(baseEntity).DeleteSB_YBNSR_ZZSSBZZSYJSKB(czwdbh);
+                    new SB_YBNSR_ZZSSBZZSYJSKBBLL(baseEntity).DeleteSB_YBNSR_ZZSSBZZSYJSKBByCZWDBH(czwdbh);
                     // 一般纳税人增值税申报（本期代扣代缴境外应税行为扣除税额计算明细表）
                     new SB_YBNSR_ZZSSBBQDKJXSEJGMXBBLL(baseEntity).DeleteSB_YBNSR_ZZSSBBQDKJXSEJGMXBByCZWDBH(czwdbh);
                     // 一般纳税人增值税申报（增值税纳税申报表附表5）
@@ -349,7 +349,7 @@ namespace Mibeto.KJPT.BLL
                             new SB_JRQYCWBB_CWBB2005_ZCFZBBLL(baseEntity).DeleteSB_JRQYCWBB_CWBB2005_ZCFZBByCZWDBH(czwdbh);
                             new SB_JRQYCWBB_CWBB2005_SYBBLL(baseEntity).DeleteSB_JRQYCWBB_CWBB2005_SYBByCZWDBH(czwdbh);
                             new SB_JRQYCWBB_CWBB2005_XJLLBBLL(baseEntity).DeleteSB_JRQYCWBB_CWBB2005_XJLLBByCZWDBH(czwdbh);
-                            new SB_JRQYCWBB_CWBB2005_SYZQYBBLL(baseEntity).DeleteSB_JRQYCWBB_CWBB2005_SYZQYB(czwdbh);
+                            new SB_JRQYCWBB_CWBB2005_SYZQYBBLL(baseEntity).DeleteSB_JRQYCWBB_CWBB2005_SYZQYBByCZWDBH(czwdbh);
                             break;
                     }
                 }

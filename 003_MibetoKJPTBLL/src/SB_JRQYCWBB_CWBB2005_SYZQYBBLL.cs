@@ -147,6 +147,26 @@ namespace Mibeto.KJPT.BLL
                 throw ex;
             }           
         }
+
+        /// <summary>
+        /// Matches on CZWDBH instead of GUID, so the result may cover any number of rows, including
+        /// zero.
+        /// </summary>
+        public int DeleteSB_JRQYCWBB_CWBB2005_SYZQYBByCZWDBH(string CZWDBH)
+        {
+            try
+            {
+                if (baseDALEntity != null)
+                {
+                    this.dal.SetDALConfig(baseDALEntity);
+                }
+                return dal.DeleteSB_JRQYCWBB_CWBB2005_SYZQYBByCZWDBH(CZWDBH);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }           
+        }
  
 
     }

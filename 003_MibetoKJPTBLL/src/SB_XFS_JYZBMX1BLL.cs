@@ -347,9 +347,9 @@ namespace Mibeto.KJPT.BLL
                     new SB_SBZBBLL(tbd).DeleteSB_SBZB(SBZBZJ);
                     new SB_XFS_BTBLL(tbd).DeleteSB_XFS_BT(SBZBZJ);
                     new SB_SBJLBBLL(tbd).DeleteSB_SBJLB(QSZBZJ);
-                    new SB_XFS_JYFB1BLL(tbd).DeleteSB_XFS_JYFB1(QSZBZJ);
-                    new SB_XFS_JYZBMX1BLL(tbd).DeleteSB_XFS_JYZBMX1(QSZBZJ);
-                    new SB_XFS_JYZBMX2BLL(tbd).DeleteSB_XFS_JYZBMX2(QSZBZJ);
+                    new SB_XFS_JYFB1BLL(tbd).DeleteSB_XFS_JYFB1ByCZWDBH(QSZBZJ);
+                    new SB_XFS_JYZBMX1BLL(tbd).DeleteSB_XFS_JYZBMX1ByCZWDBH(QSZBZJ);
+                    new SB_XFS_JYZBMX2BLL(tbd).DeleteSB_XFS_JYZBMX2ByCZWDBH(QSZBZJ);
                 }
                 else
                 {

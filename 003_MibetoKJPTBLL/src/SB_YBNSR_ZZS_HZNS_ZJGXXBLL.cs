@@ -184,7 +184,7 @@ namespace Mibeto.KJPT.BLL
                 {
                     dal.SetDALConfig(baseDALEntity);
                 }
-                return dal.DeleteSB_YBNSR_ZZS_HZNS_ZJGXX(CZWDBH);
+                return dal.DeleteSB_YBNSR_ZZS_HZNS_ZJGXXByCZWDBH(CZWDBH);
             }
             catch (Exception e)
             {

@@ -404,5 +404,27 @@ namespace Mibeto.KJPT.DAL
                 throw Error;
             }
         }
+
+        /// <summary>
+        /// 根据CZWDBH删除SB_JRQYCWBB_CWBB2005_SYZQYB
+        /// </summary>
+        /// <param name="CZWDBH">所属文档编号</param>
+        /// <returns>受影响行数</returns>
+        public Int32 DeleteSB_JRQYCWBB_CWBB2005_SYZQYBByCZWDBH(String CZWDBH)
+        {
+            try
+            {
+                string sqlText = "delete from \"SB_JRQYCWBB_CWBB2005_SYZQYB\" where \"CZWDBH\" = ?";
+
+                List<OleDbParameter> parameters = new List<OleDbParameter>();
+                parameters.Add(new OleDbParameter("CZWDBH", CZWDBH));
+
+                return ExecuteCompilation(sqlText, parameters, CommandType.Text);
+            }
+            catch (Exception Error)
+            {
+                throw Error;
+            }
+        }
     }
 }

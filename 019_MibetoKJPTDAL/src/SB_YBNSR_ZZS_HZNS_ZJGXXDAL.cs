@@ -71,5 +71,13 @@ namespace Mibeto.KJPT.DAL
         {
             return DeleteRows(KeyColumn, deleteGUID);
         }
+
+        /// <summary>
+        /// 根据CZWDBH删除表SB_YBNSR_ZZS_HZNS_ZJGXX中的记录
+        /// </summary>
+        public int DeleteSB_YBNSR_ZZS_HZNS_ZJGXXByCZWDBH(string CZWDBH)
+        {
+            return DeleteRows("CZWDBH", CZWDBH);
+        }
     }
 }
