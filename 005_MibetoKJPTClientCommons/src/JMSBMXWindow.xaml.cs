@@ -84,9 +84,8 @@ namespace Mibeto.KJPT.Client.Commons
                         selectUid.Add(sgeb.KEY);
                 }
                 // CXJG and lv_CXJG.ItemsSource point to the same list, because they are assigned
-                // together at the end of this method and of Query. The loop above must therefore
-                // collect the checked keys into selectUid before this Clear empties that list.
-                this.CXJG.Clear();
+                // together at the end of this method and of Query. It is left whole, so that
+                // with no match the rows still shown stay the ones CheckBox_Click walks.
                 CXJG2 = new List<SDSNBGLBEntity>();
                 // Only the emptiness test trims. The filter below uses the text as typed, so
                 // leading or trailing spaces must match too.
@@ -432,9 +431,8 @@ namespace Mibeto.KJPT.Client.Commons
                         selectUid.Add(sgeb.KEY);
                 }
                 // CXJG and lv_CXJG.ItemsSource point to the same list, because they are assigned
-                // together at the end of this method and of Query. The loop above must therefore
-                // collect the checked keys into selectUid before this Clear empties that list.
-                this.CXJG.Clear();
+                // together at the end of this method and of Query. It is left whole, so that
+                // with no match the rows still shown stay the ones CheckBox_Click walks.
                 CXJG2 = new List<SDSNBGLBEntity>();
                 // Only the emptiness test trims. The filter below uses the text as typed, so
                 // leading or trailing spaces must match too.

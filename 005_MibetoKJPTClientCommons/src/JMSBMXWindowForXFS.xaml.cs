@@ -243,7 +243,6 @@ namespace Mibeto.KJPT.Client.Commons
                     }
 
                 }
-                CXJG.Clear();
                 List<SDSNBGLBEntity> list = new List<SDSNBGLBEntity>();
                 if (!string.IsNullOrEmpty(tb_CXNR.Text.Trim()))
                 {

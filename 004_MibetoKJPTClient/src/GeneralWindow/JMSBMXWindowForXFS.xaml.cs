@@ -230,8 +230,8 @@ namespace Mibeto.KJPT.Client.GeneralWindow
             try
             {
                 #region 保存已选择
-                // CXJG and the list view share one list object, so checked keys must be collected
-                // from it here, before the Clear below empties that same list.
+                // Checked keys are collected from the shown rows here, before a new search
+                // replaces them.
                 foreach (var item in lv_CXJG.ItemsSource as List<SDSNBGLBEntity>)
                 {
                     if (item.IsChecked && !ContainsListValue(selectUid, item.KEY))
@@ -240,7 +240,6 @@ namespace Mibeto.KJPT.Client.GeneralWindow
                     }
                 }
                 #endregion
-                CXJG.Clear();
                 List<SDSNBGLBEntity> searchList = new List<SDSNBGLBEntity>();
                 // Blank or whitespace-only input lists every entry. Matching below uses the
                 // untrimmed text and is case-sensitive, so " 0001" does not match code "0001".
