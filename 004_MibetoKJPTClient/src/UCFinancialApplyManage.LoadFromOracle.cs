@@ -79,16 +79,16 @@ namespace Mibeto.KJPT.Client
                                     DattaMPZSmallEnterprisesZCFZB[i].ZJ = resultSmallEnterprisesZCFZB[i].ZJ;
                                 }
                                 //1.期末余额
-                                if (resultSmallEnterprisesZCFZB[i].NCYE1 != null)
+                                if (resultSmallEnterprisesZCFZB[i].QMYE1 != null)
                                 { DattaMPZSmallEnterprisesZCFZB[i].QMYE1 = resultSmallEnterprisesZCFZB[i].QMYE1.ToString(); }
                                 //1.期初余额
-                                if (resultSmallEnterprisesZCFZB[i].QMYE1 != null)
+                                if (resultSmallEnterprisesZCFZB[i].NCYE1 != null)
                                 { DattaMPZSmallEnterprisesZCFZB[i].NCYE1 = resultSmallEnterprisesZCFZB[i].NCYE1.ToString(); }
                                 //2.期末余额
-                                if (resultSmallEnterprisesZCFZB[i].NCYE2 != null)
+                                if (resultSmallEnterprisesZCFZB[i].QMYE2 != null)
                                 { DattaMPZSmallEnterprisesZCFZB[i].QMYE2 = resultSmallEnterprisesZCFZB[i].QMYE2.ToString(); }
                                 //2.期初余额
-                                if (resultSmallEnterprisesZCFZB[i].QMYE2 != null)
+                                if (resultSmallEnterprisesZCFZB[i].NCYE2 != null)
                                 { DattaMPZSmallEnterprisesZCFZB[i].NCYE2 = resultSmallEnterprisesZCFZB[i].NCYE2.ToString(); }
                                 // Only rows covered by the service result are set to Search.
                                 // Template rows past the end of the result keep the state
