@@ -487,13 +487,14 @@ namespace Mibeto.KJPT.Client
                     {
 
                         SB_USERPASSWORDWRONGEntity entityeditupdate = new SB_USERPASSWORDWRONGEntity();
+                        entityeditupdate.NSRSBH = UserID;
                         entityeditupdate.COUNTWRONG = entity.COUNTWRONG + 1;
                         entityeditupdate.LASTTIME = Common.GetServerDataTime();
                         ServerConfigManager.UpdateSB_USERPASSWORDWRONGByNSRSBH(entityeditupdate);
                     }
                     else
                     {
-                        ServerConfigManager.UpdateSB_USERPASSWORDWRONGByNSRSBH(new SB_USERPASSWORDWRONGEntity() { COUNTWRONG = 1, STARTTIME = Common.GetServerDataTime(), LASTTIME = Common.GetServerDataTime() });
+                        ServerConfigManager.UpdateSB_USERPASSWORDWRONGByNSRSBH(new SB_USERPASSWORDWRONGEntity() { NSRSBH = UserID, COUNTWRONG = 1, STARTTIME = Common.GetServerDataTime(), LASTTIME = Common.GetServerDataTime() });
                     }
                 }
             }
@@ -643,7 +644,14 @@ namespace Mibeto.KJPT.Client
                 }
                 RKSubKeyMIBETOUserInfo.SetValue("DefaultUserID", strQYSH);
                 RKSubKeyMIBETOUserInfo.SetValue("DefaultUserQYSH", strQYSH);
-                RKSubKeyMIBETOUserInfo.SetValue("DefaultUserMM", datasfff);
+                if (IsRememberUserCheckBox)
+                {
+                    RKSubKeyMIBETOUserInfo.SetValue("DefaultUserMM", datasfff);
+                }
+                else
+                {
+                    RKSubKeyMIBETOUserInfo.DeleteValue("DefaultUserMM", false);
+                }
                 RKSubKeyMIBETOUserInfo.SetValue("DefaultUserNUM", strPhone);
                 RKSubKeyMIBETOUserInfo.SetValue("DefaultQymc", strQymc);
                 RKSubKeyMIBETOUserInfo.SetValue("DefaultAppPath", AppDomain.CurrentDomain.BaseDirectory + "Mibeto.KJPT.Client.exe");
