@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.ServiceModel;
 using System.Threading;
@@ -29,6 +30,11 @@ namespace Mibeto.KJPT.Server
         /// 最新的数据库版本信息
         /// </summary>
         private string _lastestDatabaseVersion;
+
+        /// <summary>
+        /// 更新文件的根目录（Web.config appSettings 中的 UpdateRoot，相对路径从站点目录算起）：只下发此目录内的文件
+        /// </summary>
+        public static string UpdateRoot = ConfigurationManager.AppSettings["UpdateRoot"];
         #endregion
 
         #region 属性
@@ -178,6 +184,10 @@ namespace Mibeto.KJPT.Server
             try
             {
                 string fullPath = updateFile.ServerFilePath + "\\" + updateFile.FileName;
+                if (!IsInUpdateRoot(fullPath))
+                {
+                    throw new Exception("文件不在更新目录中：" + fullPath);
+                }
                 if (!File.Exists(fullPath))
                 {
                     return null;
@@ -191,6 +201,17 @@ namespace Mibeto.KJPT.Server
                 WritingErrorLog(ex);
                 throw new FaultException<ErrorEntity>(new ErrorEntity(), new FaultReason(ex.Message));
             }
+        }
+
+        /// <summary>
+        /// 文件是否在更新根目录（UpdateRoot）之内
+        /// </summary>
+        /// <param name="fullPath">文件路径</param>
+        /// <returns></returns>
+        private static bool IsInUpdateRoot(string fullPath)
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, UpdateRoot)).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            return Path.GetFullPath(fullPath).StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -356,7 +377,7 @@ namespace Mibeto.KJPT.Server
         {
             try
             {
-                return new FileStream(fullPath, FileMode.Open);
+                return new FileStream(fullPath, FileMode.Open, FileAccess.Read, FileShare.Read);
             }
             catch
             {
@@ -382,6 +403,8 @@ namespace Mibeto.KJPT.Server
             try
             {
                 Int32 readed = 0;
+                if (!IsInUpdateRoot(fullPath))
+                    throw new Exception("文件不在更新目录中：" + fullPath);
                 if (!File.Exists(fullPath))
                     throw new Exception("文件不存在：" + fullPath);
                 byte[] file_Byte = new byte[51200];

@@ -17,6 +17,7 @@ namespace Mibeto.KJPT.Tests
         public ServerServicesTests()
         {
             Directory.CreateDirectory(dir);
+            UpdateService.UpdateRoot = dir;
         }
 
         public void Dispose()
@@ -60,6 +61,44 @@ namespace Mibeto.KJPT.Tests
             Assert.Equal(original.Skip(60000).Take(51200), service.DownloadedFileByte(path, 60000));
             Assert.Equal(original.Skip(102000), service.DownloadedFileByte(path, 102000));
             Assert.Null(service.DownloadedFileByte(path, original.Length + 5));
+        }
+
+        [Fact]
+        public void OnlyFilesInsideTheUpdateRootAreServed()
+        {
+            string outside = NewFile(300);
+            string root = Path.Combine(dir, "update");
+            Directory.CreateDirectory(root);
+            File.Copy(outside, Path.Combine(root, "update.bin"));
+            UpdateService.UpdateRoot = root;
+            UpdateService service = NewService();
+
+            // the paths that the update lists hand out: the root's files
+            Assert.Equal(300, service.DownloadedFileByte(Path.Combine(root, "update.bin"), 0).Length);
+            using (Stream stream = service.GetFileStream(new Mibeto.KJPT.Entity.ServiceEntity.UpdateFile { ServerFilePath = root, FileName = "update.bin" }, 0))
+            {
+                Assert.Equal(300, stream.Length);
+            }
+
+            // nothing outside it comes back (the refusal's error log stops here at BaseService's Oracle
+            // read; on a server it is a FaultException)
+            Assert.ThrowsAny<Exception>(() => service.DownloadedFileByte(outside, 0));
+            Assert.ThrowsAny<Exception>(() => service.DownloadedFileByte(Path.Combine(root, "..", "update.bin"), 0));
+            Assert.ThrowsAny<Exception>(() => service.GetFileStream(new Mibeto.KJPT.Entity.ServiceEntity.UpdateFile { ServerFilePath = dir, FileName = "update.bin" }, 0).Dispose());
+            Assert.ThrowsAny<Exception>(() => service.GetFileStream(new Mibeto.KJPT.Entity.ServiceEntity.UpdateFile { ServerFilePath = root, FileName = "..\\update.bin" }, 0).Dispose());
+        }
+
+        [Fact]
+        public void TwoDownloadsOfOneFileAtOnceBothSucceed()
+        {
+            string path = NewFile(300);
+            UpdateService service = NewService();
+
+            // another download of the same file holds it open for reading
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.Equal(300, service.DownloadedFileByte(path, 0).Length);
+            }
         }
 
         [Fact]
