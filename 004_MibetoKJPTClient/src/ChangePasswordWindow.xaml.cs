@@ -83,7 +83,10 @@ namespace Mibeto.KJPT.Client
                     return;
                 }
                 
-                ServerConfigManager.UpdateUserPasswordByUser(new UserPasswordEntity() { MM = Function.GetStringMD5Code(pbNewPassword1.Password), F_YHZJ = Commons.App.loginResultEntity.userEntity.Guid, QYBZ = 1 });
+                if (ServerConfigManager.UpdateUserPasswordByUser(new UserPasswordEntity() { MM = Function.GetStringMD5Code(pbNewPassword1.Password.Trim()), F_YHZJ = Commons.App.loginResultEntity.userEntity.Guid, QYBZ = 1 }) == 1)
+                {
+                    Commons.App.loginResultEntity.userEntity.MM = Function.GetStringMD5Code(pbNewPassword1.Password.Trim());
+                }
             }
             catch (Exception err)
             {

@@ -61,11 +61,12 @@ namespace Mibeto.KJPT.Client.UserControls
                     {
                         F_YHZJ = App.loginResultEntity.userEntity.Guid,
                         GXSJ = Common.GetServerDataTime(),
-                        MM = Function.GetStringMD5Code(pbNewPassWord_1.Password),
+                        MM = Function.GetStringMD5Code(pbNewPassWord_1.Password.Trim()),
                         QYBZ = 0
                     });
                     if (irst == 1)
                     {
+                        App.loginResultEntity.userEntity.MM = Function.GetStringMD5Code(pbNewPassWord_1.Password.Trim());
                         Common.ShowMesssgeBoxMibeto("保存成功。");
                     }
                     else

@@ -66,12 +66,13 @@ namespace Mibeto.KJPT.InsideUCs.YHXXManager
                                                 {
                                                     F_YHZJ = App.loginResultEntity.userEntity.Guid,
                                                     GXSJ = Common.GetServerDataTime(),
-                                                    MM = Function.GetStringMD5Code(pbNewPassWord_1.Password),
+                                                    MM = Function.GetStringMD5Code(pbNewPassWord_1.Password.Trim()),
                                                     QYBZ = 0
                                                 });
 
                     if (i == (int)Result.OK)
                     {
+                        App.loginResultEntity.userEntity.MM = Function.GetStringMD5Code(pbNewPassWord_1.Password.Trim());
                         Common.ShowMesssgeBoxMibeto("保存成功。");
                     }
                     else
