@@ -552,7 +552,7 @@ namespace Mibeto.KJPT.Client
                     if (!string.IsNullOrEmpty(item.NSTZJECZSY) && !item.NSTZJECZSY.Equals("*") && !item.NSTZJECZSY.Equals("*"))
                         UCSB105030.CZSYNSTZJE = item.NSTZJECZSY;
                     if (!string.IsNullOrEmpty(item.SSJE) && !item.SSJE.Equals("*") && !item.SSJE.Equals("*"))
-                        UCSB105030.CYSYNSTZJE = item.SSJE;
+                        UCSB105030.CYSYSSJE = item.SSJE;
                     // SSJSDCZSD goes into CZSYSSJSDCZSD.
                     if (!string.IsNullOrEmpty(item.SSJSDCZSD) && !item.SSJSDCZSD.Equals("*") && !item.SSJSDCZSD.Equals("*"))
                         UCSB105030.CZSYSSJSDCZSD = item.SSJSDCZSD;
