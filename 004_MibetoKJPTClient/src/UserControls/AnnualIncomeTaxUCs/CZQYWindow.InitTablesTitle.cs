@@ -261,9 +261,9 @@ namespace Mibeto.KJPT.Client.UserControls.AnnualIncomeTaxUCs
                                 txtGQSGFMC.Text = entityGQSG_BT.GQSGFMC;
                                 txtGQSGFNSRSBH.Text = entityGQSG_BT.GQSGFSH;
                                 txtGQSGFSSZGSWJGMC.Text = entityGQSG_BT.GQSGFSWJG;
-                                if (entityGQSG_BT.GQSGFGQBL != null)
+                                if (entityGQSG_BT.ZCZRSDHSS != null)
                                 {
-                                    txt_ZCZRSDHSS.Text = entityGQSG_BT.GQSGFGQBL.Value.ToString();
+                                    txt_ZCZRSDHSS.Text = entityGQSG_BT.ZCZRSDHSS.Value.ToString();
                                 }
                                 if (entityGQSG_BT.GQSGFGQBL != null)
                                 {

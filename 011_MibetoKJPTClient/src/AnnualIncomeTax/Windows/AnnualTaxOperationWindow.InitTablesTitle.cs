@@ -247,9 +247,9 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                                 // Every nullable amount follows the same rule: it is written only
                                 // when a value exists, so a missing amount leaves the box's
                                 // previous text.
-                                if (tempModel2.GQSGFGQBL != null)
+                                if (tempModel2.ZCZRSDHSS != null)
                                 {
-                                    txt_ZCZRSDHSS.Text = tempModel2.GQSGFGQBL.Value.ToString();
+                                    txt_ZCZRSDHSS.Text = tempModel2.ZCZRSDHSS.Value.ToString();
                                 }
                                 if (tempModel2.GQSGFGQBL != null)
                                 {

@@ -238,10 +238,10 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                                 txtGQSGFNSRSBH.Text = bg.GQSGFSH;
                                 txtGQSGFSSZGSWJGMC.Text = bg.GQSGFSWJG;
 
-                                //股权收购 转让方的投资比例
-                                if (bg.GQSGFGQBL != null)
+                                //股权收购 资产转让所得或损失
+                                if (bg.ZCZRSDHSS != null)
                                 {
-                                    txt_ZCZRSDHSS.Text = bg.GQSGFGQBL.Value.ToString();
+                                    txt_ZCZRSDHSS.Text = bg.ZCZRSDHSS.Value.ToString();
                                 }
                                 //股权收购 受让方的投资比例
                                 if (bg.GQSGFGQBL != null)
