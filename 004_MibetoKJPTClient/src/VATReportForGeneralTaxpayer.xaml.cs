@@ -92,6 +92,7 @@ namespace Mibeto.KJPT.Client
                         {
                             sBJLBEntity.SSSQZ = Convert.ToDateTime(tbSSJSSJ.Text);
                         }
+                        sBJLBEntity.SBZT = 2;
                         sBJLBEntity.BCR = App.loginResultEntity.YHGLGUID;
                         // Only whether tbTBSJ is empty matters. The saved time is always the
                         // server's, never the text box value.
@@ -99,6 +100,7 @@ namespace Mibeto.KJPT.Client
                         {
                             sBJLBEntity.BCSJ = Common.GetServerDataTime();
                         }
+                        ServerConfigManager.UpdateSB_SBJLB(sBJLBEntity);
 
 
                         // This assumes the control sits in a TabItem inside a TabControl inside a

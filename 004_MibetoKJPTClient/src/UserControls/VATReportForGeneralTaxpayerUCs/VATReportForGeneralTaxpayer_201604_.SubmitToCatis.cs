@@ -103,11 +103,13 @@ namespace Mibeto.KJPT.Client.UserControls.VATReportForGeneralTaxpayerUCs {
                             ss.SSSQZ = Convert.ToDateTime(this.tbSSJSSJ.Text);
 
                         }
+                        ss.SBZT = 2;
                         ss.BCR = App.loginResultEntity.YHGLGUID;
                         if (!string.IsNullOrEmpty(this.tbTBSJ.Text))
                         {
                             ss.BCSJ = Common.GetServerDataTime();
                         }
+                        ServerConfigManager.UpdateSB_SBJLB(ss);
                         // The control must sit in a TabItem, inside a TabControl, inside a Grid.
                         // Otherwise one of the "as" casts yields null and the next member access
                         // throws NullReferenceException.

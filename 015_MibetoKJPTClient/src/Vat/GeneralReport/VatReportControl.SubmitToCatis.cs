@@ -520,11 +520,13 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         {
                             sb_sbjl.SSSQZ = Convert.ToDateTime(PeriodEndTextBox.Text);
                         }
+                        sb_sbjl.SBZT = 2;
                         sb_sbjl.BCR = App.loginResultEntity.YHGLGUID;
                         if (!string.IsNullOrEmpty(FilingDateTextBox.Text))
                         {
                             sb_sbjl.BCSJ = Common.GetServerDataTime();
                         }
+                        ServerConfigManager.UpdateSB_SBJLB(sb_sbjl);
                         // This requires the control to sit in a TabItem, inside a TabControl,
                         // inside a Grid that contains GuideTreeView. Any other hosting breaks the
                         // cast chain with a null reference.

@@ -251,11 +251,13 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                                                 SBJLBEntity.SSSQQ = Convert.ToDateTime(PeriodStartTextBox.Text);
                                             if (!string.IsNullOrEmpty(PeriodEndTextBox.Text))
                                                 SBJLBEntity.SSSQZ = Convert.ToDateTime(PeriodEndTextBox.Text);
+                                            SBJLBEntity.SBZT = 2;
                                             SBJLBEntity.BCR = App.loginResultEntity.YHGLGUID;
                                             // The save time is taken from the server clock, and
                                             // only when the filing-date box is not empty.
                                             if (!string.IsNullOrEmpty(FilingDateTextBox.Text))
                                                 SBJLBEntity.BCSJ = Common.GetServerDataTime();
+                                            ServerConfigManager.UpdateSB_SBJLB(SBJLBEntity);
                                             returnCode = 0;
                                             resultMesssge = "申报成功";
                                             FillStatus = "3";
