@@ -81,15 +81,15 @@ namespace Mibeto.KJPT.Client.Commons
                                     if (value.ToString().ToLower().Equals("true"))
                                     {
                                         reportA107042["主表"].GetCheckBox("2", "11").IsChecked = false;
+                                        // When the "yes" tick (column 2) becomes unchecked through
+                                        // column 3 being ticked, the amount in column 5 of the
+                                        // same row is blanked. A figure is only kept while column
+                                        // 2 is checked.
+                                        reportA107042["主表"].SetCellValue("", "5", "11", false, false);
                                     }
                                     else
                                     {
                                         reportA107042["主表"].GetCheckBox("2", "11").IsChecked = true;
-                                        // When the "yes" tick (column 2) becomes unchecked through
-                                        // column 3 being cleared, the amount in column 5 of the
-                                        // same row is blanked. A figure is only kept while column
-                                        // 2 is checked.
-                                        reportA107042["主表"].SetCellValue("", "5", "11", false, false);
                                     }
                                 }
                             }
