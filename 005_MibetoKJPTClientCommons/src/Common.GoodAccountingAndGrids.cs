@@ -16,7 +16,7 @@ namespace Mibeto.KJPT.Client.Commons
         /// <param name="pzzldm">企业报表类型</param>
         /// <param name="Url">API地址</param>
         /// <returns></returns>
-        public static object GetGoodAccountingInterface(string pzzldm,string Url  = "https://mcp.chanjet.com/rpt/downloadBatch?taxNos=91000000000000001A&dateType=month&period=201810&force=1")
+        public static object GetGoodAccountingInterface(string pzzldm,string Url  = "https://mcp.chanjet.com/rpt/downloadBatch?taxNos=91000000000000002B&dateType=quarter&period=201810&force=1")
         {
             // Returns one of three things: a Dictionary of table rows on success, the service's
             // returnmsg text when returncode is not "100", or the fixed text "请求失败" when no data
@@ -24,9 +24,6 @@ namespace Mibeto.KJPT.Client.Commons
             try
             {
                 Dictionary<string, List<object[]>> obj = new Dictionary<string, List<object[]>>();
-                // The Url parameter is reassigned here, so any value a caller passes, including
-                // the default, is never used for the request.
-                Url = "https://mcp.chanjet.com/rpt/downloadBatch?taxNos=91000000000000002B&dateType=quarter&period=201810&force=1";
                 string GetData = GoodAccountingInterface.GAI.GetDataXMl(Url, "91000000000000002B", "YOUR_APP_ID", "YOUR_PUBLIC_KEY");
                 if (GetData != null)
                 {
