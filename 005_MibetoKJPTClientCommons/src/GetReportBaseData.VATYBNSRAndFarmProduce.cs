@@ -62,6 +62,7 @@ namespace Mibeto.KJPT.Client.Commons
                     XmlNode xn = xd.SelectSingleNode("taxML/business/returnData/cxvo");
                     if (xn != null)
                     {
+                        VATReportBaseData.AgriProductDeductionServices = new List<AgriculturalDeductionEntity>();
                         foreach (XmlNode xn1 in xn.ChildNodes)
                         {
                             // Whitespace and comment nodes between records are skipped, so only
@@ -184,6 +185,7 @@ namespace Mibeto.KJPT.Client.Commons
                                         }
                                     }
                                 }
+                                VATReportBaseData.AgriProductDeductionServices.Add(tionSuQing);
                             }
                         }
                     }
