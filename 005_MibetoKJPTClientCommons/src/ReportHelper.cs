@@ -2014,18 +2014,18 @@ namespace Mibeto.KJPT.Client.Commons
                 {
                     if (curEntity != null)
                     {
-                        Content = Content + ":" + Convert.ToDateTime(curEntity.SSSQQ).ToString("yyyy年MM月dd日");
+                        Content = Content + ":" + Convert.ToDateTime(curEntity.SSSQZ).ToString("yyyy年MM月dd日");
                     }
                     else if (App.SelectedQYXX != null && App.EnterpriseReportStatusList != null)
                     {
-                        Content = Content + ":" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQQ).ToString("yyyy年MM月dd日");
+                        Content = Content + ":" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQZ).ToString("yyyy年MM月dd日");
                     }
                 }
                 else if (Content.Contains("所属期起") || Content.Contains("开始时间"))
                 {
                     if (App.SelectedQYXX != null && App.EnterpriseReportStatusList != null)
                     {
-                        Content = Content + ":" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQZ).ToString("yyyy年MM月dd日");
+                        Content = Content + ":" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQQ).ToString("yyyy年MM月dd日");
                     }
                 }
                 else if (Content.Contains("所属时间") || Content.Contains("所属期间") || Content.Contains("基金所属期") || Content.Contains("所属期起止")
@@ -2276,11 +2276,11 @@ namespace Mibeto.KJPT.Client.Commons
                 }
                 else if (Content.Contains("所属期止") || Content.Contains("结束时间"))
                 {
-                    Content = Content + ":" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQQ).ToString("yyyy年MM月dd日");
+                    Content = Content + ":" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQZ).ToString("yyyy年MM月dd日");
                 }
                 else if (Content.Contains("所属期起") || Content.Contains("开始时间"))
                 {
-                    Content = Content + ":" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQZ).ToString("yyyy年MM月dd日");
+                    Content = Content + ":" + Convert.ToDateTime(App.EnterpriseReportStatusList[App.SelectedQYXX.QYSH][PZZLDM].SBSSQQ).ToString("yyyy年MM月dd日");
                 }
                 else if (Content.Contains("所属期") || Content.Contains("所属期起止"))
                 {
