@@ -414,8 +414,8 @@ namespace Mibeto.KJPT.Client.Commons
 
                     sb.Append(@"</zzsjmssbmxbmsxmGrid>" + Environment.NewLine);
                     sb.Append(@"</zzsjmssbmxb>" + Environment.NewLine);
-                    sb.Append(@"</zzssyyxgmnsrySbSbbdxxVO>" + Environment.NewLine);
                 }
+                sb.Append(@"</zzssyyxgmnsrySbSbbdxxVO>" + Environment.NewLine);
 
                 #endregion
 
