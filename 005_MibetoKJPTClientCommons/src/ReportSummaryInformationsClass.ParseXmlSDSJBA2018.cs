@@ -1111,12 +1111,12 @@ namespace Mibeto.KJPT.Client.Commons
                     case "A202000_2":
                         if (xd != null && xd.ChildNodes.Count > 0)
                         {
+                            // The template's incoming rows are discarded. Each fzjgxxGridlb
+                            // entry then appends a fresh row, and i points at that new row.
+                            listTemplate.Clear();
+                            int i = 0;
                             foreach (XmlNode node in xd.ChildNodes)
                             {
-                                // The template's incoming rows are discarded. Each fzjgxxGridlb
-                                // entry then appends a fresh row, and i points at that new row.
-                                listTemplate.Clear();
-                                int i = 0;
                                 if (node.Name == "fzjgxxGrid")
                                 {
                                     foreach (XmlNode node2 in node.ChildNodes)
