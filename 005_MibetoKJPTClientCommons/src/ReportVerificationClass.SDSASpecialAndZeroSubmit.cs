@@ -890,7 +890,7 @@ namespace Mibeto.KJPT.Client.Commons
                     return null;
                 }
                 string[] CellValues = strCell.Split(';');
-                string[] Cells = Cell.Split(';');
+                string[] Cells = Cell == null ? null : Cell.Split(';');
                 List<string> ListCellValue = new List<string>();
                 for (int i = 0; i < CellValues.Length; i++)
                 {
@@ -909,17 +909,17 @@ namespace Mibeto.KJPT.Client.Commons
                             {
                                 for (int j = 0; j < Cells.Length; j++)
                                 {
-                                    // Each element of Cells is expected to be "x;a-b", read as a
+                                    // Each element of Cells is expected to be "x,a-b", read as a
                                     // range from a to b. LX "1" reads by row number and any other
                                     // LX reads by column.
-                                    string[] lx = Cells[j].Split(';');
+                                    string[] lx = Cells[j].Split(',');
                                     int lxscell1 = Convert.ToInt32(lx[1].Split('-')[0]);
                                     int lxscell2 = Convert.ToInt32(lx[1].Split('-')[1]);
                                     if (LX == "1")
                                     {
                                         if (lxscell1 <= lxscell2)
                                         {
-                                            strValue = MyRdg.GetCellValue(Values[1].Split('-')[1], lxscell1.ToString(), false, false);
+                                            strValue = MyRdg.GetCellValue(Values[1].Split(',')[1], lxscell1.ToString(), false, false);
                                         }
                                     }
                                     else
