@@ -162,6 +162,7 @@ namespace Mibeto.KJPT.Client.Commons
 
                     if (b)
                     {
+                        ServerConfigManager.CALogin(TaxNum.Text, newstr);
                         // The signing certificate is kept in shared state only after the server
                         // has accepted the login.
                         Common._certsinger = (ICertificate)_m_certs[cacbo.SelectedIndex];
@@ -176,7 +177,6 @@ namespace Mibeto.KJPT.Client.Commons
                         timer.Stop();
                         // Callers read this flag after the dialog closes.
                         isLoginSussces = true;
-                        ServerConfigManager.CALogin(TaxNum.Text, newstr);
                         Close();
                     }
                 }                

@@ -24,7 +24,8 @@ namespace Mibeto.KJPT.Client.Commons
         ArrayList _m_certs = new ArrayList();
 
         /// <summary>
-        /// Read by the caller after the window closes; only set once a signature was produced.
+        /// Read by the caller after the window closes; only set once a signature was produced
+        /// and the server recorded the login.
         /// </summary>
         public bool isLoginSussces = false;
 
@@ -130,14 +131,14 @@ namespace Mibeto.KJPT.Client.Commons
 
                 //获取签名数据
                 newstr = Common.SignMsgPKCS7Login(mw1);
-                    // A non-empty signature alone marks the login as successful. The tax number is
-                    // recorded before the server call.
+                    // A non-empty signature marks the login as successful once the server call has
+                    // recorded it; if that call throws, nothing is marked.
                     if (!string.IsNullOrEmpty(newstr))
                     {
+                        ServerConfigManager.CALogin(TaxNum.Text, newstr);
                         isLoginSussces = true;
                         Common.loginway = LoginWay.ZjCA;
                         qysh = TaxNum.Text;
-                        ServerConfigManager.CALogin(TaxNum.Text, newstr);
                         this.Close();
                     }
                     else
