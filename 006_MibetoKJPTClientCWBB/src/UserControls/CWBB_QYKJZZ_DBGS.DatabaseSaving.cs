@@ -634,10 +634,10 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                                                     ewbhxh = temp2.InnerText;
                                                     break;
                                                 case "sqqms":
-                                                    zcfzbbwxm.BQQM = temp2.InnerText;
+                                                    zcfzbbwxm.SQQM = temp2.InnerText;
                                                     break;
                                                 case "bqqms":
-                                                    zcfzbbwxm.SQQM = temp2.InnerText;
+                                                    zcfzbbwxm.BQQM = temp2.InnerText;
                                                     break;
                                             }
 
