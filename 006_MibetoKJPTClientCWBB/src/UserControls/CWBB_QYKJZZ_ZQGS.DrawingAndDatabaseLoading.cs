@@ -224,11 +224,11 @@ namespace Mibeto.KJPT.Client.CWBB.UserControls
                         {
                             TBZT = sb_gy_bt.TBZT;
                         }
+                        CZWDBH = sb_gy_bt.F_SQZB_ZJ;
+                        // The dimension number must be set before this call, because the local row
+                        // queries filter on _CZWDBH.
+                        dReport = ReportLoadingFromAccess(false, dTemplate);
                     }
-                    CZWDBH = sb_gy_bt.F_SQZB_ZJ;
-                    // The dimension number must be set before this call, because the local row
-                    // queries filter on _CZWDBH.
-                    dReport = ReportLoadingFromAccess(false, dTemplate);
                 }
                 else
                 {
