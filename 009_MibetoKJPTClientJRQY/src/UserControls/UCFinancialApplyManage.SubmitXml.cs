@@ -372,7 +372,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             // ID gives an empty ewbhxh. IDs 7 to 10 add six, so 7 becomes 13 and
                             // 10 becomes 16. ID 11 becomes 12, and IDs from 12 up add five, so 12
                             // becomes 17. This mapping never produces numbers 7 to 11; the rows
-                            // appended after this grid carry those numbers with every value empty.
+                            // appended at the end of this grid carry those numbers with every
+                            // value empty.
                             if (item.ID > 6 && item.ID != null)
                             {
                                 if (item.ID == 11)
@@ -401,8 +402,6 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             ZB.Append(Common.GetApplyRowForCommon(item.SNJE_SYZQYHJ, "snsyzqyhj", true, true));
                             ZB.Append("</ybqysyzqybdbGridlb>");
                         }
-                        ZB.Append("</ybqysyzqybdbGrid>");
-                        ZB.Append("</ybqysyzqybdbVO>");
                         for (int i = 7; i < 12; i++)
                         {
                             ZB.Append("<ybqysyzqybdbGridlb>");
@@ -424,6 +423,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             ZB.Append("<snsyzqyhj/>");
                             ZB.Append("</ybqysyzqybdbGridlb>");
                         }
+                        ZB.Append("</ybqysyzqybdbGrid>");
+                        ZB.Append("</ybqysyzqybdbVO>");
                         ZB.Append("</taxML>" + Environment.NewLine);
                         // zlsl is 4, one for each block: balance sheet, income statement, cash
                         // flow and equity changes. It must change whenever a block is added or

@@ -378,8 +378,6 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             SB_TXMLFile.Append(Common.GetApplyRowForCommon(p.SNJE_SYZQYHJ, "snsyzqyhj"));
                             SB_TXMLFile.Append("</ybqysyzqybdbGridlb>");
                         }
-                        SB_TXMLFile.Append("</ybqysyzqybdbGrid>");
-                        SB_TXMLFile.Append("</ybqysyzqybdbVO>");
                         for (int i = 7; i < 12; i++)
                         {
                             SB_TXMLFile.Append("<ybqysyzqybdbGridlb>");
@@ -401,6 +399,8 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             SB_TXMLFile.Append("<snsyzqyhj/>");
                             SB_TXMLFile.Append("</ybqysyzqybdbGridlb>");
                         }
+                        SB_TXMLFile.Append("</ybqysyzqybdbGrid>");
+                        SB_TXMLFile.Append("</ybqysyzqybdbVO>");
                         SB_TXMLFile.Append("</taxML>" + Environment.NewLine);
                         JointSubmitXMLHeadAndEndEntity xml1013 = new JointSubmitXMLHeadAndEndEntity();
                         // An ampersand is escaped for the body and again for the envelope.
