@@ -634,7 +634,7 @@ namespace Mibeto.KJPT.Client
                                 { DattaMPZInsuranceSYZQYBDB[i].BNJE_MGS_YBFXZB = resultInsuranceSYZQYBDB[i].YBFXZB_BNJE.ToString(); }
                                 if (resultInsuranceSYZQYBDB[i].WFPLR_BNJE != null)
                                 {
-                                    if (resultInsuranceSYZQYBDB[i].WFPLR_BNJE.Equals("——"))
+                                    if (!resultInsuranceSYZQYBDB[i].WFPLR_BNJE.Equals("——"))
                                     {
                                         DattaMPZInsuranceSYZQYBDB[i].BNJE_MGS_WFPLR = resultInsuranceSYZQYBDB[i].WFPLR_BNJE.ToString();
                                     }

@@ -618,8 +618,6 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                 {
                                     list_010[i].SNJE_MGS_YBFXZB = list_screen_010[i].YBFXZB_SNJE.ToString();
                                 }
-                                // The prior-year undistributed profit column has no such check and
-                                // copies any non-null value.
                                 if (list_screen_010[i].WFPLR_SNJE != null)
                                 {
                                     list_010[i].SNJE_MGS_WFPLR = list_screen_010[i].WFPLR_SNJE.ToString();
