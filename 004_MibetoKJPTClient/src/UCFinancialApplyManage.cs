@@ -767,9 +767,9 @@ namespace Mibeto.KJPT.Client
                                     if (!string.IsNullOrEmpty(guaranteeLRJLRFPB.DataSource[i].Field1))
                                         if (financialBaseDataEntity.dLRJLRFPB.ContainsKey(guaranteeLRJLRFPB.DataSource[i].Field1))
                                         {
-                                            // The guarantee grids use columns "3" and "7" instead
-                                            // of "4" and "8". This table takes BNS for both sides.
-                                            formulaCellName = guaranteeLRJLRFPB.SetCellValue(financialBaseDataEntity.dLRJLRFPB[guaranteeLRJLRFPB.DataSource[i].Field1].BNS, "3", i.ToString());
+                                            // This table takes BNS for both sides, in columns
+                                            // "4" and "8".
+                                            formulaCellName = guaranteeLRJLRFPB.SetCellValue(financialBaseDataEntity.dLRJLRFPB[guaranteeLRJLRFPB.DataSource[i].Field1].BNS, "4", i.ToString());
                                             if (!string.IsNullOrEmpty(formulaCellName))
                                                 formulaCellNames.Add(formulaCellName);
                                         }
@@ -777,7 +777,7 @@ namespace Mibeto.KJPT.Client
                                     if (!string.IsNullOrEmpty(guaranteeLRJLRFPB.DataSource[i].Field2))
                                         if (financialBaseDataEntity.dLRJLRFPB.ContainsKey(guaranteeLRJLRFPB.DataSource[i].Field2))
                                         {
-                                            formulaCellName = guaranteeLRJLRFPB.SetCellValue(financialBaseDataEntity.dLRJLRFPB[guaranteeLRJLRFPB.DataSource[i].Field2].BNS, "7", i.ToString());
+                                            formulaCellName = guaranteeLRJLRFPB.SetCellValue(financialBaseDataEntity.dLRJLRFPB[guaranteeLRJLRFPB.DataSource[i].Field2].BNS, "8", i.ToString());
                                             if (!string.IsNullOrEmpty(formulaCellName))
                                                 formulaCellNames.Add(formulaCellName);
                                         }

@@ -839,15 +839,14 @@ namespace Mibeto.KJPT.Client.JRQY
                                     }
                                     if (!string.IsNullOrEmpty(reportgrid_LRJLRFPB.DataSource[i].Field2) && FinanceInitData.financialBaseData.dLRJLRFPB.ContainsKey(reportgrid_LRJLRFPB.DataSource[i].Field2))
                                     {
-                                        // On the right-hand side the order is swapped relative to
-                                        // the left: column 7 takes BNS and column 8 takes SNS,
-                                        // while columns 3 and 4 take SNS and BNS.
-                                        sCheckResult = reportgrid_LRJLRFPB.SetCellValue(FinanceInitData.financialBaseData.dLRJLRFPB[reportgrid_LRJLRFPB.DataSource[i].Field2].BNS, "7", i.ToString(), false, false);
+                                        // On the right-hand side the order is the same as on
+                                        // the left: column 7 takes SNS and column 8 takes BNS.
+                                        sCheckResult = reportgrid_LRJLRFPB.SetCellValue(FinanceInitData.financialBaseData.dLRJLRFPB[reportgrid_LRJLRFPB.DataSource[i].Field2].BNS, "8", i.ToString(), false, false);
                                         if (!string.IsNullOrEmpty(sCheckResult))
                                         {
                                             FinanceInitData.formulaCellNames.Add(sCheckResult);
                                         }
-                                        sCheckResult = reportgrid_LRJLRFPB.SetCellValue(FinanceInitData.financialBaseData.dLRJLRFPB[reportgrid_LRJLRFPB.DataSource[i].Field2].SNS, "8", i.ToString(), false, false);
+                                        sCheckResult = reportgrid_LRJLRFPB.SetCellValue(FinanceInitData.financialBaseData.dLRJLRFPB[reportgrid_LRJLRFPB.DataSource[i].Field2].SNS, "7", i.ToString(), false, false);
                                         if (!string.IsNullOrEmpty(sCheckResult))
                                         {
                                             FinanceInitData.formulaCellNames.Add(sCheckResult);

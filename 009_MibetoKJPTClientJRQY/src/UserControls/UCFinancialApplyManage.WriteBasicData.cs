@@ -888,15 +888,15 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                                     }
                                     if (!string.IsNullOrEmpty(GuaranteeLRJLRFPBDataGrid.DataSource[i].Field2) && financialBaseDataEntity.dLRJLRFPB.ContainsKey(GuaranteeLRJLRFPBDataGrid.DataSource[i].Field2))
                                     {
-                                        // For the Field2 half, BNS goes to column "7" and SNS to
-                                        // column "8", the reverse of the Field1 half.
-                                        cellIndex = GuaranteeLRJLRFPBDataGrid.SetCellValue(financialBaseDataEntity.dLRJLRFPB[GuaranteeLRJLRFPBDataGrid.DataSource[i].Field2].BNS, "7", i.ToString(), false, false);
+                                        // For the Field2 half, BNS goes to column "8" and SNS to
+                                        // column "7", as in the Field1 half.
+                                        cellIndex = GuaranteeLRJLRFPBDataGrid.SetCellValue(financialBaseDataEntity.dLRJLRFPB[GuaranteeLRJLRFPBDataGrid.DataSource[i].Field2].BNS, "8", i.ToString(), false, false);
                                         if (!string.IsNullOrEmpty(cellIndex))
                                         {
                                             formulaCellNames.Add(cellIndex);
                                         }
 
-                                        cellIndex = GuaranteeLRJLRFPBDataGrid.SetCellValue(financialBaseDataEntity.dLRJLRFPB[GuaranteeLRJLRFPBDataGrid.DataSource[i].Field2].SNS, "8", i.ToString(), false, false);
+                                        cellIndex = GuaranteeLRJLRFPBDataGrid.SetCellValue(financialBaseDataEntity.dLRJLRFPB[GuaranteeLRJLRFPBDataGrid.DataSource[i].Field2].SNS, "7", i.ToString(), false, false);
                                         if (!string.IsNullOrEmpty(cellIndex))
                                         {
                                             formulaCellNames.Add(cellIndex);

@@ -655,11 +655,11 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
 
                                     if (!string.IsNullOrEmpty(guaranteeLRJLRFPB.DataSource[i].Field2) && financialBaseDataEntity.dLRJLRFPB.ContainsKey(guaranteeLRJLRFPB.DataSource[i].Field2))
                                     {
-                                        // The Field2 half is in the reverse order: column 7 takes
-                                        // BNS and column 8 takes SNS.
-                                        valueCellName = guaranteeLRJLRFPB.SetCellValue(financialBaseDataEntity.dLRJLRFPB[guaranteeLRJLRFPB.DataSource[i].Field2].BNS, "7", i.ToString(), false, false);
+                                        // The Field2 half is in the same order: column 7 takes
+                                        // SNS and column 8 takes BNS.
+                                        valueCellName = guaranteeLRJLRFPB.SetCellValue(financialBaseDataEntity.dLRJLRFPB[guaranteeLRJLRFPB.DataSource[i].Field2].BNS, "8", i.ToString(), false, false);
                                         if (!string.IsNullOrEmpty(valueCellName)) { formulaCellNames.Add(valueCellName); }
-                                        valueCellName = guaranteeLRJLRFPB.SetCellValue(financialBaseDataEntity.dLRJLRFPB[guaranteeLRJLRFPB.DataSource[i].Field2].SNS, "8", i.ToString(), false, false);
+                                        valueCellName = guaranteeLRJLRFPB.SetCellValue(financialBaseDataEntity.dLRJLRFPB[guaranteeLRJLRFPB.DataSource[i].Field2].SNS, "7", i.ToString(), false, false);
                                         if (!string.IsNullOrEmpty(valueCellName)) { formulaCellNames.Add(valueCellName); }
                                     }
                                 }
