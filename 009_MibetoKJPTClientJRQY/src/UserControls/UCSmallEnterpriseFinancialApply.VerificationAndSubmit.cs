@@ -531,29 +531,29 @@ namespace Mibeto.KJPT.Client.JRQY.UserControls
                             Common.GovernmentPushAuthentication("025");
                             #endregion
                         }
-                        #endregion
-                    }
-                    else
-                    {
-                        #region 中断提交，提示错误信息
-                        //提交日志
-                        ServerConfigManager.MibetoUserRecord("提交",
-                            sResult.Replace("|", Environment.NewLine), null, null);
-                        ldwindow.Close();
+                        else
+                        {
+                            #region 中断提交，提示错误信息
+                            //提交日志
+                            ServerConfigManager.MibetoUserRecord("提交",
+                                sResult.Replace("|", Environment.NewLine), null, null);
+                            ldwindow.Close();
 
-                        //自定义统计数据写入函数
-                        Common.ExecuteDataWriteBack("数据统计", sstrTJNR,
-                            App.SelectedQYXX.QYSH, "false", sResult.Replace("|", Environment.NewLine));
+                            //自定义统计数据写入函数
+                            Common.ExecuteDataWriteBack("数据统计", sstrTJNR,
+                                App.SelectedQYXX.QYSH, "false", sResult.Replace("|", Environment.NewLine));
 
-                        //按钮状态设定
-                        _TBZT = "2";
-                        // On the failure path the status is set back to "2". Save and verify stay
-                        // highlighted, so the user can correct the data and resubmit.
-                        ChangeButtonStatus(_TBZT);
+                            //按钮状态设定
+                            _TBZT = "2";
+                            // On the failure path the status is set back to "2". Save and verify stay
+                            // highlighted, so the user can correct the data and resubmit.
+                            ChangeButtonStatus(_TBZT);
 
-                        //输出错误日志
-                        Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning,
-                            sResult.Replace("|", Environment.NewLine));
+                            //输出错误日志
+                            Common.ShowMesssgeBoxMibeto(MibetoMessageType.Warning,
+                                sResult.Replace("|", Environment.NewLine));
+                            #endregion
+                        }
                         #endregion
                     }
                     #endregion
