@@ -399,7 +399,7 @@ namespace Mibeto.KJPT.Client.SDSJB.PrintWindow
                 }
 
                 listData.Add(new CellEntity() { CellValue = dt2, CellDataType = DataType.Dataset, ParameterName = "SDS2014B" });
-
+                listData.Add(new CellEntity() { CellValue = dt1, CellDataType = DataType.Dataset, ParameterName = "SDS2014B_1" });
                 listData.Add(new CellEntity() { CellValue = dt3, CellDataType = DataType.Dataset, ParameterName = "SDS2014B_2" });
                 // This entry gets a ReportPath but no template is loaded into a stream, unlike the
                 // 2015 forms.
