@@ -234,9 +234,7 @@ namespace Mibeto.KJPT.Client.AssetReport
                     else
                         _sb_gn2016_glhzbtEntity.CBFTXY = null;
 
-                    // This amount is converted to a 16-bit integer, not a double like the amounts
-                    // around it.
-                    _sb_gn2016_glhzbtEntity.SJFTCBJE = DataConvert.ToInt16(((TextBox)this.txtG100000CBJE).Text);
+                    _sb_gn2016_glhzbtEntity.SJFTCBJE = DataConvert.ToDouble(((TextBox)this.txtG100000CBJE).Text);
                     _sb_gn2016_glhzbtEntity.JRZFJE = DataConvert.ToDouble(((TextBox)this.PaidAmountBox).Text);
                     _sb_gn2016_glhzbtEntity.TCBCJE = DataConvert.ToDouble(((TextBox)this.txtG100000BCJE).Text);
                      
