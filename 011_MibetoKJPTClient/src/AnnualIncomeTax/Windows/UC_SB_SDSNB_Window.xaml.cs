@@ -332,11 +332,11 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
             }
         }
         /// <summary>
-        /// Every change is reformatted to two decimals with group separators; for example "1234.5"
-        /// becomes "1,234.50" where the culture groups with a comma and uses a period for decimals.
-        /// Assigning Text raises TextChanged again, and the formatted text parses back to the same
-        /// string, so the nested pass leaves it unchanged. Text that double.Parse rejects, such as
-        /// a lone ".", throws and the exception is rethrown to the caller.
+        /// A change made while the box is not being edited is reformatted to two decimals with group
+        /// separators; for example "1234.5" becomes "1,234.50" where the culture groups with a comma
+        /// and uses a period for decimals. Assigning Text raises TextChanged again, and the
+        /// formatted text parses back to the same string, so the nested pass leaves it unchanged.
+        /// Text that double.TryParse rejects, such as a lone ".", is left as it is.
         /// </summary>
         private void txtTextChanged(object sender, TextChangedEventArgs e)
         {
@@ -345,9 +345,10 @@ namespace Mibeto.KJPT.Client.AnnualIncomeTax.Windows
                 TextBox TXT = sender as TextBox;
                 if (TXT != null)
                 {
-                    if (!string.IsNullOrEmpty(TXT.Text))
+                    double value;
+                    if (!string.IsNullOrEmpty(TXT.Text) && !TXT.IsKeyboardFocusWithin && double.TryParse(TXT.Text, out value))
                     {
-                        TXT.Text = double.Parse(TXT.Text).ToString("N2");
+                        TXT.Text = value.ToString("N2");
                     }
 
                 }
