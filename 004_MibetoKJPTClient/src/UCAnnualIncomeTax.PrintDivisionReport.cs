@@ -71,11 +71,11 @@ namespace Mibeto.KJPT.Client
                     if (modelFlxx.NSRSBH == "股权支付额（公允价值）" && modelFlxx.QYMC == "股权支付额（原计税基础）")//第10行
                     {
                         dr["GQZFE"] = modelFlxx.JSJCZC;
-                        dr["FGQZFEYJSJC"] = modelFlxx.JSJCFZ;
+                        dr["GQZFEYJSJC"] = modelFlxx.JSJCFZ;
                     }
                     if (modelFlxx.NSRSBH == "非股权支付额（公允价值）" && modelFlxx.QYMC == "非股权支付额（原计税基础）")//第11行
                     {
-                        dr["GQZFEYJSJC"] = modelFlxx.JSJCFZ;
+                        dr["FGQZFEYJSJC"] = modelFlxx.JSJCFZ;
                         dr["FGQZFE"] = modelFlxx.JSJCZC;
                     }
                     // This line has a single label, so only JSJCZC is read and JSJCFZ is ignored.

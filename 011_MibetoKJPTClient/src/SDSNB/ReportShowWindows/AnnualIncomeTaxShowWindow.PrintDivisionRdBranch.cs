@@ -73,11 +73,11 @@ namespace Mibeto.KJPT.Client.SDSNB.ReportShowWindows
                     if (fl.NSRSBH == "股权支付额（公允价值）" && fl.QYMC == "股权支付额（原计税基础）")
                     {
                         row1["GQZFE"] = fl.JSJCZC;
-                        row1["FGQZFEYJSJC"] = fl.JSJCFZ;
+                        row1["GQZFEYJSJC"] = fl.JSJCFZ;
                     }
                     if (fl.NSRSBH == "非股权支付额（公允价值）" && fl.QYMC == "非股权支付额（原计税基础）")
                     {
-                        row1["GQZFEYJSJC"] = fl.JSJCFZ;
+                        row1["FGQZFEYJSJC"] = fl.JSJCFZ;
                         row1["FGQZFE"] = fl.JSJCZC;
                     }
                     // This pair matches only when QYMC is exactly empty. A null QYMC does not

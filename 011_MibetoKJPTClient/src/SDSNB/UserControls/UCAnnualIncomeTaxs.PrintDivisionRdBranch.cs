@@ -77,12 +77,12 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     if (item.NSRSBH == "股权支付额（公允价值）" && item.QYMC == "股权支付额（原计税基础）")
                     {
                         title_dr["GQZFE"] = item.JSJCZC;
-                        title_dr["FGQZFEYJSJC"] = item.JSJCFZ;
+                        title_dr["GQZFEYJSJC"] = item.JSJCFZ;
                     }
                     #region
                     if (item.NSRSBH == "非股权支付额（公允价值）" && item.QYMC == "非股权支付额（原计税基础）")
                     {
-                        title_dr["GQZFEYJSJC"] = item.JSJCFZ;
+                        title_dr["FGQZFEYJSJC"] = item.JSJCFZ;
                         title_dr["FGQZFE"] = item.JSJCZC;
                     }
                     // This row has only one label, so it matches only when QYMC is the empty
