@@ -1019,7 +1019,7 @@ namespace Mibeto.KJPT.Client
                 cZ_ZCHZ_BTEntity.CWFZR = txtSBH_HCF.Text;//财务负责人跳转行143
                 cZ_ZCHZ_BTEntity.DWDZ = lb_HCFQYMC.Text;//单位地址
                 cZ_ZCHZ_BTEntity.CWFZR2 = txtSBH_HRF.Text;//财务负责人跳转行143
-                cZ_ZCHZ_BTEntity.DWDZ2 = lb_HRFZGSWJG.Text;//单位地址//txtSBH_FZR1跳转行266
+                cZ_ZCHZ_BTEntity.DWDZ2 = lb_HRFQYMC.Text;//单位地址//txtSBH_FZR1跳转行266
                 cZ_ZCHZ_BTEntity.ZGSWJG2 = lb_HRFZGSWJG.Text; //txtSBH_FZR1跳转行266 
                 cZ_ZCHZ_BTEntity.ZGSWJG = lb_HCFZGSWJG.Text; //txtSBH_FZR1跳转行143
                 // LXDH holds an option code, "1" or "2", taken from the two radio buttons. When

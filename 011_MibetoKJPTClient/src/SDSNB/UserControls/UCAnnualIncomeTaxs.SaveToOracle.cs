@@ -901,7 +901,7 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
             SB_SDSNBA_CZ_ZCHZ_BTEntity.CWFZR = txtSBH_HCF.Text;
             SB_SDSNBA_CZ_ZCHZ_BTEntity.DWDZ = lb_HCFQYMC.Text;
             SB_SDSNBA_CZ_ZCHZ_BTEntity.CWFZR2 = txtSBH_HRF.Text;
-            SB_SDSNBA_CZ_ZCHZ_BTEntity.DWDZ2 = lb_HRFZGSWJG.Text;
+            SB_SDSNBA_CZ_ZCHZ_BTEntity.DWDZ2 = lb_HRFQYMC.Text;
             SB_SDSNBA_CZ_ZCHZ_BTEntity.ZGSWJG2 = lb_HRFZGSWJG.Text;
             SB_SDSNBA_CZ_ZCHZ_BTEntity.ZGSWJG = lb_HCFZGSWJG.Text;
             // If neither group radio is ticked, LXDH is left unassigned rather than cleared.
