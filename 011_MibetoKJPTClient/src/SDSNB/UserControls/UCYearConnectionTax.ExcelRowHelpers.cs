@@ -53,6 +53,9 @@ namespace Mibeto.KJPT.Client.SDSNB.UserControls
                     NPOI.SS.UserModel.ICell newCell = newRow.GetCell(j, MissingCellPolicy.CREATE_NULL_AS_BLANK);
                     NPOI.SS.UserModel.ICell cell = oldRow.Cells[j];
                     newCell.CellStyle = cell.CellStyle;
+                }
+                if (oldRow.Cells.Count > 0)
+                {
                     // Columns 2–3, 4–5 and 6–7 are merged only on the new row; the source row's
                     // merges are not copied.
                     ExcelMergeCells(sheet, row, row, 2, 3);
