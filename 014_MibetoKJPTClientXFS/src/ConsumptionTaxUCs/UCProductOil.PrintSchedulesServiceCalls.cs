@@ -248,15 +248,14 @@ namespace Mibeto.KJPT.Client.XFS.ConsumptionTaxUCs
                     cellEntities.Add(ZSPMSL);
                 }
 
-                // Schedule three is built from the same grid and table type as schedule two, so
-                // both printouts show the same rows. Only the dataset name and the layout file
-                // differ.
+                // Schedule three shares schedule two's table type; its rows come from the
+                // schedule three grid, and only the dataset name and the layout file differ.
                 XFS_CPY_2015_FB2_FB3DataTable XFS_CPY_2015_FB2 = new XFS_CPY_2015_FB2_FB3DataTable();
 
                 DataRow row_2;
-                if (rdgProductOilFB2.DataSource.Count > 0)
+                if (rdgProductOilFB3.DataSource.Count > 0)
                 {
-                    foreach (ProductOilFB2Entity item in rdgProductOilFB2.DataSource)
+                    foreach (ProductOilFB3Entity item in rdgProductOilFB3.DataSource)
                     {
                         row_2 = XFS_CPY_2015_FB2.NewRow();
                         row_2["XM"] = item.Project;

@@ -310,7 +310,7 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
         #region CPY_FB3 表
         /// <summary>
         /// Builds schedule 3 with the same parameter and column layout as schedule 2. Its rows are
-        /// also taken from mdgProductOilFB2.
+        /// taken from mdgProductOilFB3.
         /// </summary>
         private Dictionary<string, PrintPreviewEntity> FillCPY_FB3(Dictionary<string, PrintPreviewEntity> listReport)
         {
@@ -370,11 +370,10 @@ namespace Mibeto.KJPT.Client.XFS.ReportShowWindows
                 }
 
                 XFS_CPY_2015_FB2_FB3DataTable dt = new XFS_CPY_2015_FB2_FB3DataTable();
-                // Rows come from the schedule 2 grid, so both schedules print the same item
-                // values.
-                if (mdgProductOilFB2.DataSource.Count > 0)
+                // Rows come from the schedule 3 grid.
+                if (mdgProductOilFB3.DataSource.Count > 0)
                 {
-                    foreach (ProductOilFB2Entity p in mdgProductOilFB2.DataSource)
+                    foreach (ProductOilFB3Entity p in mdgProductOilFB3.DataSource)
                     {
                         DataRow dr = dt.NewRow();
                         dr["XM"] = p.Project;
