@@ -916,7 +916,7 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                         entity.CZWDBH = CZWDBH;
                         entity.ZJ = CZWDBH;
                         entity.NSRMC = this.txtZJG_NSRMC.Text.Trim();
-                        entity.NSRSBH = entity.FDDBRMC = this.txtZJG_FDDBRMC.Text.Trim();
+                        entity.FDDBRMC = this.txtZJG_FDDBRMC.Text.Trim();
                         entity.YYDZ = this.txtZJG_YYDZ.Text.Trim();
                         entity.LXDH = this.txtZJG_LXDH.Text.Trim();
                         if (this.cmbKHYH.SelectedIndex != -1)
