@@ -578,8 +578,8 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                             btnCutPayment_Ora.IsEnabled = true;
                         }
 
-                        // Column 19 of rows 4 and 6 is summed after stripping separators. An empty
-                        // cell makes double.Parse throw.
+                        // Row 19 of columns 4 and 6 is summed after stripping separators. An empty
+                        // cell reads as zero ("0.00" or "0") from GetCellValue.
                         double YingjiaodeTaxNums = double.Parse(rdgVATScheduleMaster.GetCellValue("4", "19").Replace(",", "")) + double.Parse(rdgVATScheduleMaster.GetCellValue("6", "19").Replace(",", ""));
                         // A correction always reconciles payments using the payments captured
                         // before submission. A normal filing only starts payment when
