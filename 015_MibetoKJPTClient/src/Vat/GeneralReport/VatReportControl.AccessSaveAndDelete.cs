@@ -38,10 +38,11 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 #region 一般纳税人申报主表
                 UC_SB_YBNSR_ZZSSBBTEntity uc_SB_YBNSR_ZZSSBBTEntity = new UC_SB_YBNSR_ZZSSBBTEntity();
                 // CZWDBH on the main table carries the local header key, while F_SQZB_ZJ carries
-                // the server key. The two must not be swapped, because the schedules are gathered
-                // by the server key on the next line.
+                // the server key, or with local storage (no server key) the header key, as the
+                // server save keys it. The two must not be swapped, because the schedules are
+                // gathered by F_SQZB_ZJ further down.
                 uc_SB_YBNSR_ZZSSBBTEntity.CZWDBH = tblReportHeadEntity.ZJ;
-                uc_SB_YBNSR_ZZSSBBTEntity.F_SQZB_ZJ = oracleCZWDBH;
+                uc_SB_YBNSR_ZZSSBBTEntity.F_SQZB_ZJ = string.IsNullOrEmpty(oracleCZWDBH) ? tblReportHeadEntity.ZJ : oracleCZWDBH;
                 uc_SB_YBNSR_ZZSSBBTEntity.QYSBBH = App.SelectedQYXX.QYSH;
                 uc_SB_YBNSR_ZZSSBBTEntity.QYSBMC = App.SelectedQYXX.QYMC;
                 if (!string.IsNullOrEmpty(this.PeriodStartTextBox.Text)) { uc_SB_YBNSR_ZZSSBBTEntity.SKQSRQ = Convert.ToDateTime(this.PeriodStartTextBox.Text); }
@@ -60,8 +61,8 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 uc_SB_YBNSR_ZZSSBBTEntity.GXSJ = Common.GetServerDataTime();
                 uc_SB_YBNSR_ZZSSBBTEntity.TBZT = this.FillStatus;
                 #endregion
-                // Schedule entities are built against the server key, so they are linked to the
-                // same filing as the main table.
+                // Schedule entities are built against F_SQZB_ZJ, so they are linked to the same
+                // filing as the main table.
                 Dictionary<string, Object> dicReportEntity = this.ReportTemplateToReportAccessEntity(uc_SB_YBNSR_ZZSSBBTEntity.F_SQZB_ZJ);
                 UC_SaveVATGeneralTaxpayerReportEntity uc_SaveVATGeneralTaxpayerReportEntity = new UC_SaveVATGeneralTaxpayerReportEntity();
                 uc_SaveVATGeneralTaxpayerReportEntity.uc_sb_sbzbEntity = tblReportHeadEntity;
@@ -264,7 +265,8 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 // ReportKey decides insert versus update for both the local save and the server
                 // record. An empty key means a temporary save or a new return, and anything else
                 // is an edit. Both branches must stay in step, or the local data and the server
-                // record diverge.
+                // record diverge. A return not stored locally (as after DeleteVatReport) is
+                // inserted whole by the local save either way.
                 if (string.IsNullOrEmpty(ReportKey))//如果是暂存或新建操作为空 否则是修改操作
                 {
                     strResult = new UC_VATSaveReportBLL().SaveVATGeneralTaxpayerReport(uc_SaveVATGeneralTaxpayerReportEntity, true);
@@ -280,9 +282,10 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 if (!(generatrix == 3 && !string.IsNullOrEmpty(oracleCZWDBH)))
                 {
                     SB_SBJLBEntity tblEntity = new SB_SBJLBEntity();
-                    // The record's ZJ and CZWDBH both take the server return key, while F_SBZB_ZJ
-                    // points at the local header key. Lookups by ZJ, as in DeleteVatReport,
-                    // therefore depend on which key was used here.
+                    // The record's ZJ and CZWDBH both take F_SQZB_ZJ (here the header key, as no
+                    // server key was passed), while F_SBZB_ZJ points at the local header key.
+                    // Lookups by ZJ, as in DeleteVatReport, therefore depend on which key was used
+                    // here.
                     tblEntity.ZJ = uc_SB_YBNSR_ZZSSBBTEntity.F_SQZB_ZJ;
                     tblEntity.CZWDBH = uc_SB_YBNSR_ZZSSBBTEntity.F_SQZB_ZJ;
                     tblEntity.F_SBZB_ZJ = tblReportHeadEntity.ZJ;

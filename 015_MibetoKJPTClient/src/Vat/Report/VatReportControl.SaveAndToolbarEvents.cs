@@ -69,9 +69,10 @@ namespace Mibeto.KJPT.Client.Vat.Report
                 accesszb.SBBLB = str_ZZS_PZZLDM;
                 UC_SB_YBNSR_ZZSSBBTEntity accessJHZZSsbbt = new UC_SB_YBNSR_ZZSSBBTEntity();
                 // The local header is keyed by the same ZJ as the main record, and F_SQZB_ZJ links
-                // it to the server-side key passed in.
+                // it to the server-side key passed in, or with local storage (no server key) takes
+                // that ZJ, as the server save keys it.
                 accessJHZZSsbbt.CZWDBH = accesszb.ZJ;
-                accessJHZZSsbbt.F_SQZB_ZJ = oracleCZWDBH;
+                accessJHZZSsbbt.F_SQZB_ZJ = string.IsNullOrEmpty(oracleCZWDBH) ? accesszb.ZJ : oracleCZWDBH;
                 accessJHZZSsbbt.QYSBBH = App.SelectedQYXX.QYSH;
                 accessJHZZSsbbt.QYSBMC = App.SelectedQYXX.QYMC;
                 accessJHZZSsbbt.SKQSRQ = Convert.ToDateTime(declarationPeriodStart);
