@@ -212,7 +212,8 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 // The same empty-reportKey test that chose the key picks insert (true) or update
                 // (false). The log below follows it too, so a new report is inserted in both
                 // places and an existing one is updated in both. A return no longer stored locally
-                // (btnSave_Click deletes it first) is inserted whole by the save either way.
+                // (btnSave_Click deletes it first) is inserted by the save either way, all but the
+                // railway-fund rows, which keep their states.
                 if (string.IsNullOrEmpty(reportKey))
                 {
                     result = new UC_VATSaveReportBLL().SaveVATGeneralTaxpayerReport(entity, insertOrUpdate: true);

@@ -266,7 +266,8 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport
                 // record. An empty key means a temporary save or a new return, and anything else
                 // is an edit. Both branches must stay in step, or the local data and the server
                 // record diverge. A return not stored locally (as after DeleteVatReport) is
-                // inserted whole by the local save either way.
+                // inserted by the local save either way, all but the railway-fund rows, which
+                // keep their states.
                 if (string.IsNullOrEmpty(ReportKey))//如果是暂存或新建操作为空 否则是修改操作
                 {
                     strResult = new UC_VATSaveReportBLL().SaveVATGeneralTaxpayerReport(uc_SaveVATGeneralTaxpayerReportEntity, true);
