@@ -36,10 +36,10 @@ namespace Mibeto.KJPT.Client.Vat.GeneralReport {
                     // The header is only read when the power-enterprise tab is shown, so other
                     // filers skip this service call.
                     List<SB_YBNSR_ZZS_DLQY_CDD_BTEntity> headerData = ScreenSB_YBNSR_ZZS_DLQY_CDD_BT(new SB_YBNSR_ZZS_DLQY_CDD_BTEntity { CZWDBH = ReportKey });
-                    if (headerData != null) {
+                    if (headerData != null && headerData.Count > 0) {
                         // QYLX is stored 1-based while the combo box is 0-based. A stored "1"
                         // selects index 0 and "2" selects index 1. Only the first header row is
-                        // used, and an empty list throws here.
+                        // used.
                         EnterpriseTypeComboBox.SelectedIndex = Convert.ToInt32(headerData[0].QYLX) - 1;
                         GroupNameTextBox.Text = headerData[0].SSDLJT;
                     }
