@@ -46,18 +46,17 @@ namespace Mibeto.KJPT.Client
                 cellEntities.Add(cellEntity);
 
 
-                // The tax period year and month are fixed text and are not read from any input on
-                // the window.
+                // The tax period year and month come from the period start shown on the window.
                 cellEntity = new CellEntity();
                 cellEntity.CellDataType = DataType.STRING;
                 cellEntity.ParameterName = "SKSSQYear";
-                cellEntity.CellValue = "2016";
+                cellEntity.CellValue = string.IsNullOrEmpty(tbSSKSSJ.Text) ? " " : Convert.ToDateTime(tbSSKSSJ.Text).Year.ToString();
                 cellEntities.Add(cellEntity);
 
                 cellEntity = new CellEntity();
                 cellEntity.CellDataType = DataType.STRING;
                 cellEntity.ParameterName = "SQSSQMonth";
-                cellEntity.CellValue = "6";
+                cellEntity.CellValue = string.IsNullOrEmpty(tbSSKSSJ.Text) ? " " : Convert.ToDateTime(tbSSKSSJ.Text).Month.ToString();
                 cellEntities.Add(cellEntity);
 
                 //明细数据填充

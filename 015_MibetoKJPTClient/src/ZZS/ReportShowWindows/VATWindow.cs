@@ -53,12 +53,12 @@ namespace Mibeto.KJPT.Client.ZZS.ReportShowWindows
                 cell = new CellEntity();
                 cell.CellDataType = DataType.StringType;
                 cell.ParameterName = "SKSSQYear";
-                cell.CellValue = "2016";
+                cell.CellValue = string.IsNullOrEmpty(TaxPeriodStartBlock.Text) ? " " : Convert.ToDateTime(TaxPeriodStartBlock.Text).Year.ToString();
                 lsCellValues.Add(cell);
                 cell = new CellEntity();
                 cell.CellDataType = DataType.StringType;
                 cell.ParameterName = "SQSSQMonth";
-                cell.CellValue = "6";
+                cell.CellValue = string.IsNullOrEmpty(TaxPeriodStartBlock.Text) ? " " : Convert.ToDateTime(TaxPeriodStartBlock.Text).Month.ToString();
                 lsCellValues.Add(cell);
                 // Rows marked Deleted in the grid are still in its data source until saved, so
                 // they are filtered out before printing.
