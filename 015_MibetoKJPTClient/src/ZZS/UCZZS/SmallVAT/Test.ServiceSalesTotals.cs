@@ -183,10 +183,10 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                     if (bIsOverStartMoney)
                     {
                         d_Result = 0;
-                        // The 3% main-row figure is the prior amount less the deducted amount
+                        // The 3% main-row figure is the prior amount less the deducted amount,
                         // taken back to a pre-tax base. Example: prior 1030, deducted 103 gives
-                        // 1030 - round(103 / 1.03) = 1030 - 100 = 930.
-                        d_Result = Math.Round(d_Relief3_Prior - Math.Round(d_Relief3_Deducted / 1.03, 2), 2);
+                        // (1030 - 103) / 1.03 = 900.
+                        d_Result = Math.Round((d_Relief3_Prior - d_Relief3_Deducted) / 1.03, 2);
                         rdgM_SMALL_ZZSSBTESTZB.SetCellValue(d_Result.ToString(), "5", "0", true, true);
                         rdgM_SMALL_ZZSSBTESTZB.SetCellValue(d_Lease3_Deducted.ToString(), "5", "1", true, true);
                         rdgM_SMALL_ZZSSBTESTZB.SetCellValue(d_Lease3_Invoiced.ToString(), "5", "2", true, true);
