@@ -299,44 +299,45 @@ namespace Mibeto.KJPT.Client.ZZS.UCZZS.SmallVAT
                 {
                     foreach (var data in reductionDetailGrid.DataSource)
                     {
-                        // Rows that are still Added keep that state, and every other row becomes
-                        // Modified. This affects how the next save handles each row.
-                        if (data.BES != BaseEntity.BaseEntityState.Added)
+                        // Rows marked Delete keep that state, and every other row, including the
+                        // Added rows this save inserted, becomes Modified, so the next save
+                        // updates them instead of inserting them again.
+                        if (data.BES != BaseEntity.BaseEntityState.Delete)
                             data.BES = BaseEntity.BaseEntityState.Modified;
                     }
                     foreach (var data in rdgM_SMALL_ZZSJMMXB_MSXM.DataSource)
                     {
-                        if (data.BES != BaseEntity.BaseEntityState.Added)
+                        if (data.BES != BaseEntity.BaseEntityState.Delete)
                             data.BES = BaseEntity.BaseEntityState.Modified;
                     }
                     foreach (var data in exemptItemGrid.DataSource)
                     {
-                        if (data.BES != BaseEntity.BaseEntityState.Added)
+                        if (data.BES != BaseEntity.BaseEntityState.Delete)
                             data.BES = BaseEntity.BaseEntityState.Modified;
                     }
                     foreach (var data in rdgM_SMALL_ZZSSBFB1.DataSource)
                     {
-                        if (data.BES != BaseEntity.BaseEntityState.Added)
+                        if (data.BES != BaseEntity.BaseEntityState.Delete)
                             data.BES = BaseEntity.BaseEntityState.Modified;
                     }
                     foreach (var data in rdgM_SMALL_ZZSSBFB1MX.DataSource)
                     {
-                        if (data.BES != BaseEntity.BaseEntityState.Added)
+                        if (data.BES != BaseEntity.BaseEntityState.Delete)
                             data.BES = BaseEntity.BaseEntityState.Modified;
                     }
                     foreach (var data in rdgM_SMALL_ZZSSBFB1MX2.DataSource)
                     {
-                        if (data.BES != BaseEntity.BaseEntityState.Added)
+                        if (data.BES != BaseEntity.BaseEntityState.Delete)
                             data.BES = BaseEntity.BaseEntityState.Modified;
                     }
                     foreach (var data in rdgM_SMALL_ZZSSBFB1MX3.DataSource)
                     {
-                        if (data.BES != BaseEntity.BaseEntityState.Added)
+                        if (data.BES != BaseEntity.BaseEntityState.Delete)
                             data.BES = BaseEntity.BaseEntityState.Modified;
                     }
                     foreach (var data in rdgM_SMALL_ZZSSBZB.DataSource)
                     {
-                        if (data.BES != BaseEntity.BaseEntityState.Added)
+                        if (data.BES != BaseEntity.BaseEntityState.Delete)
                             data.BES = BaseEntity.BaseEntityState.Modified;
                     }
                     // Once reportKey is set, later saves take the update path (false) instead of
