@@ -60,14 +60,13 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                     // system error.
                     gnglEntity = listGNGL.Where(q => q.ZJ == treeNode.ID).First();
                     FunctionTreeWindow functionTreeWingow = new FunctionTreeWindow(gnglEntity, listGNGL, "Insert");
-                    // isUpData is read before ShowDialog, so only a value already set by the
-                    // window's constructor can trigger this refresh, and edits made in the dialog
-                    // are not picked up here.
+                    functionTreeWingow.ShowDialog();
+                    // isUpData is read after the modal dialog closes, so the tree is reloaded
+                    // only when the dialog saved a node.
                     if (functionTreeWingow.isUpData == true)
                     {
                         Initialization();
                     }
-                    functionTreeWingow.ShowDialog();
                 } 
                 else 
                 {
@@ -98,13 +97,12 @@ namespace Mibeto.KJPT.InsideUCs.JCXXManager
                     // entity's ZJ, or First() throws.
                     gnglEntity = listGNGL.Where(q => q.ZJ == treeNode.ID).First();
                     FunctionTreeWindow functionTreeWindow = new FunctionTreeWindow(gnglEntity, listGNGL, "Update");
+                    functionTreeWindow.ShowDialog();
                     if (functionTreeWindow.isUpData == true)
                     {
-                        // Checked before the dialog is shown, as in insert, so the refresh cannot
-                        // reflect what the dialog changes.
+                        // Checked after the dialog closes, as in insert.
                         Initialization();
                     }
-                    functionTreeWindow.ShowDialog();
                 } else {
                     Common.ShowMesssgeBoxMibeto("对不起，未获取到选中项！");
                 }
