@@ -94,13 +94,13 @@ namespace Mibeto.KJPT.InsideUCs.TableControl
                 {
                     bbh = int.Parse(selectItem.BBH)+1;
                 }
-                // The link row is saved before the table is published, so if the publish call
-                // fails the new MD5 and version are already stored.
+                //发布消息
+                ServerConfigManager.TableControlAddTable(App.loginResultEntity.userEntity, entity);
+                // The link row takes the new MD5 and version only after the table is published,
+                // so a failed publish leaves them as they were and a later attempt publishes again.
                 selectItem.MD5 = entity.ListSB_BBMB[0].MD5;
                 selectItem.BBH = bbh.ToString();
                 ServerConfigManager.UpdateSB_SBGNGL(selectItem);
-                //发布消息
-                ServerConfigManager.TableControlAddTable(App.loginResultEntity.userEntity, entity);
                 Common.ShowMesssgeBoxMibeto("发布成功!");
             }
             catch (Exception ex)
