@@ -109,7 +109,7 @@ namespace Mibeto.KJPT.InsideUCs
                     if (list != null && list.Count > 0)
                     {
                         UpdataQyxx.ZJ = list[0].ZJ;
-                        UpdataQyxx.GXR = "d885d0f1935e47b5adf34e412fd9dc83";
+                        UpdataQyxx.GXR = App.loginResultEntity.userEntity.Guid;
                         UpdataQyxx.GXSJ = Common.GetServerDataTime();
                         UpdataQyxx.QYBZZD_1 = list[0].QYBZZD_1;
                         // Empty boxes are skipped, and that property keeps whatever the reused
