@@ -29,8 +29,8 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
             //用于显示正在处理中。。。
             LoadlingWindow lw = new LoadlingWindow();
             MyClasses.CWBB_GY_SBXX SBXX = new MyClasses.CWBB_GY_SBXX();
-            // The loading window is shown here and nothing in this method closes it, on success or
-            // on failure; the caller sees it stay up unless closed elsewhere.
+            // The loading window is shown here and the finally block closes it, on success or on
+            // failure.
             lw.Show();
             try
             {
@@ -344,9 +344,12 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
             }
             catch (Exception exc)
             {
-                // Rethrowing with throw exc resets the stack trace to this line, and the loading
-                // window is still left open.
+                // Rethrowing with throw exc resets the stack trace to this line.
                 throw exc;
+            }
+            finally
+            {
+                lw.Close();
             }
         }
         #endregion

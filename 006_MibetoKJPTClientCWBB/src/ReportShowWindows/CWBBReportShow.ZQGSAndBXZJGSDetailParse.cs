@@ -24,9 +24,9 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
         /// </summary>
         public static Dictionary<string, object> ZQGS_CWBB_Has_been_detail(XmlDocument xd, Dictionary<string,UC_SB_BBMBEntity> dTemplate, Dictionary<string, object> ReturnDictionary, Boolean IsEnable)
         {
+            LoadlingWindow loadWin = new LoadlingWindow();
             try
             {
-                LoadlingWindow loadWin = new LoadlingWindow();
                 loadWin.Show();
 
                 // A flag is set only when its section's grid node has at least one child. A
@@ -391,6 +391,10 @@ namespace Mibeto.KJPT.Client.CWBB.ReportShowWindows
             catch (Exception ee)
             {
                 throw ee;
+            }
+            finally
+            {
+                loadWin.Close();
             }
         }
         /// <summary>
