@@ -548,9 +548,10 @@ namespace Mibeto.KJPT.Client
                 }
                 #endregion
 
-                // This is read whatever the return code is, so head/xxwlqyBz must exist even in a
-                // reply that is not "100". Its text becomes the flag passed to the show window.
-                ZJG_Flag = sb_xmlDoc.SelectSingleNode("taxML/business/returnData/head/xxwlqyBz").InnerText;
+                // This is read whatever the return code is. Its text becomes the flag passed to the
+                // show window; a reply without head/xxwlqyBz, such as one that is not "100", passes
+                // null and leaves both choices unticked.
+                ZJG_Flag = sb_xmlDoc.SelectSingleNode("taxML/business/returnData/head/xxwlqyBz")?.InnerText;
                 UC_TableHeaderEntity TableHeader = new UC_TableHeaderEntity();
                 TableHeader.QYMC = App.SelectedQYXX.QYMC;
                 TableHeader.QYSH = App.SelectedQYXX.QYSH;
