@@ -189,7 +189,7 @@ namespace Mibeto.KJPT.Client
                 dr1["GQSGFNSSBH"] = entity.GQSGFSH;
                 dr1["BSGQYSWJG"] = entity.BSGQYSWJG;
                 dr1["GQSGFSWJG"] = entity.GQSGFSWJG;
-                dr1["GQSGFZBL"] = entity.GQSGFZEBL;
+                dr1["GQSGFZBL"] = entity.GQSGFGQBL;
                 dr1["GQSGFZFJEBL"] = entity.GQSGFZEBL;
                 dr1["GQSGJEZFZE"] = entity.GQSGZFZE;
                 dr1["FGQZFE"] = entity.FGQZFE;
