@@ -227,7 +227,7 @@ namespace Mibeto.KJPT.Client.UserControls.AnnualIncomeTaxUCs
                         if (SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_BT != null)
                         {
                             SB_SDSNBA_CZ_ZWCZ_BTEntity entityZWCZ_BT =
-                                SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).First();
+                                SaveNBSDS.listSB_SDSNBA_CZ_ZWCZ_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).FirstOrDefault();
                             if (entityZWCZ_BT != null)
                             {
                                 // ZWCZFS 0 selects cbCZSD and 1 selects cbZZG. Other values check
@@ -252,7 +252,7 @@ namespace Mibeto.KJPT.Client.UserControls.AnnualIncomeTaxUCs
                         if (SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT != null)
                         {
                             SB_SDSNBA_CZ_GQSG_BTEntity entityGQSG_BT =
-                                SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).First();
+                                SaveNBSDS.listSB_SDSNBA_CZ_GQSG_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).FirstOrDefault();
                             if (entityGQSG_BT != null)
                             {
                                 txtBSGQYMC.Text = entityGQSG_BT.BSGQYMC;
@@ -343,11 +343,11 @@ namespace Mibeto.KJPT.Client.UserControls.AnnualIncomeTaxUCs
                         if (SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_BT != null)
                         {
                             // Every record matching the key is collected, but only the first one
-                            // is shown. First throws when the list is empty.
+                            // is shown. An empty list leaves the section unfilled.
                             List<SB_SDSNBA_CZ_ZCSG_BTEntity> listEntityZCSG_ZRF =
                                 SaveNBSDS.listSB_SDSNBA_CZ_ZCSG_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).ToList();
-                            SB_SDSNBA_CZ_ZCSG_BTEntity entityZCSG_BT = listEntityZCSG_ZRF.First();
-                            if (listEntityZCSG_ZRF != null)
+                            SB_SDSNBA_CZ_ZCSG_BTEntity entityZCSG_BT = listEntityZCSG_ZRF.FirstOrDefault();
+                            if (entityZCSG_BT != null)
                             {
 
 
@@ -430,8 +430,8 @@ namespace Mibeto.KJPT.Client.UserControls.AnnualIncomeTaxUCs
                         {
                             List<SB_SDSNBA_CZ_QYHB_BTEntity> listEntityQYHB_BT =
                                 SaveNBSDS.listSB_SDSNBA_CZ_QYHB_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).ToList();
-                            SB_SDSNBA_CZ_QYHB_BTEntity entityQYHB_BT = listEntityQYHB_BT.First();
-                            if (listEntityQYHB_BT != null)
+                            SB_SDSNBA_CZ_QYHB_BTEntity entityQYHB_BT = listEntityQYHB_BT.FirstOrDefault();
+                            if (entityQYHB_BT != null)
                             {
                                 // This replaces the company name set for txtSBQYMC_QYHB in the
                                 // header step with the name stored on the record.
@@ -550,12 +550,12 @@ namespace Mibeto.KJPT.Client.UserControls.AnnualIncomeTaxUCs
                     #region SB_SDSNBA_CZ_QYFL_BT
                     if (this.tiM_SB_SDSNBA_QYFL.Visibility == Visibility.Visible)
                     {
-                        if (SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT != null)
+                        if (SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT != null && SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT.Any(p => p.F_CLBG_ZJ == _strCurKey))
                         {
                             List<SB_SDSNBA_CZ_QYFL_BTEntity> listEntityQYFL_BT =
                                 SaveNBSDS.listSB_SDSNBA_CZ_QYFL_BT.Where(p => p.F_CLBG_ZJ == _strCurKey).ToList();
-                            // First throws when the split section has no record for this key. No
-                            // null check is made on the list before it.
+                            // The section is read only when the split table has a record for this
+                            // key, so First finds one.
                             SB_SDSNBA_CZ_QYFL_BTEntity entityQYFL = listEntityQYFL_BT.First();
                             // The cached split record is marked Unchang while it is loaded.
                             entityQYFL.BES = BaseEntity.BaseEntityState.Unchang;
