@@ -1591,7 +1591,7 @@ namespace Mibeto.KJPT.Client
                                 // The 2005 income statement is keyed by XM and fills BYS and BNLJS
                                 // rather than BQJE and SNJE. A repeated row keeps the first
                                 // occurrence.
-                                if (!financialBaseDataEntity.dLRB.ContainsKey(lrb.XM) && !string.IsNullOrEmpty(lrb.XM))
+                                if (!string.IsNullOrEmpty(lrb.XM) && !financialBaseDataEntity.dLRB.ContainsKey(lrb.XM))
                                 {
                                     financialBaseDataEntity.dLRB.Add(lrb.XM, lrb);
                                 }

@@ -988,7 +988,7 @@ namespace Mibeto.KJPT.Client.Commons
                                 }
                                 // With a repeated fblc the first row is kept, unlike the earlier
                                 // tables where the last row wins.
-                                if (!entity.dLRB.ContainsKey(lrb1.XM) && !string.IsNullOrEmpty(lrb1.XM))
+                                if (!string.IsNullOrEmpty(lrb1.XM) && !entity.dLRB.ContainsKey(lrb1.XM))
                                     entity.dLRB.Add(lrb1.XM, lrb1);
                             }
                         }
