@@ -22,9 +22,9 @@ namespace Mibeto.KJPT.ClientDAL
         /// </summary>
         public UC_SB_SDSNBA108000DAL()
         {
-            // Each column name maps to an entity property of the same name. ExecuteQuery uses this
-            // map when it fills entities, so a new column needs an entry here before it can be
-            // read.
+            // Each entity property maps to the column that holds it, of the same name except
+            // ADY12D5DSJSLJSDDME, stored in ADO54S8BCMSQYPTCDQ. ExecuteQuery uses this map when it
+            // fills entities, so a new column needs an entry here before it can be read.
             entityMap.Add("A12D5JSDDME", "A12D5JSDDME");
             entityMap.Add("A25JSDDME", "A25JSDDME");
             entityMap.Add("ADY12D5DSJSLJSDDME", "ADO54S8BCMSQYPTCDQ");
