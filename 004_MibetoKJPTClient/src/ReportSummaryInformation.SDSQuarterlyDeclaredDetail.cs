@@ -551,7 +551,8 @@ namespace Mibeto.KJPT.Client
                 // This is read whatever the return code is. Its text becomes the flag passed to the
                 // show window; a reply without head/xxwlqyBz, such as one that is not "100", passes
                 // null and leaves both choices unticked.
-                ZJG_Flag = sb_xmlDoc.SelectSingleNode("taxML/business/returnData/head/xxwlqyBz")?.InnerText;
+                XmlNode flagNode = sb_xmlDoc.SelectSingleNode("taxML/business/returnData/head/xxwlqyBz");
+                ZJG_Flag = flagNode == null ? null : flagNode.InnerText;
                 UC_TableHeaderEntity TableHeader = new UC_TableHeaderEntity();
                 TableHeader.QYMC = App.SelectedQYXX.QYMC;
                 TableHeader.QYSH = App.SelectedQYXX.QYSH;
